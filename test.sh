@@ -9,11 +9,20 @@ cd tests/bin/Debug
 # The tests run in the runner's own domain, with the tests' configuration as the runner's: under Mono, in a domain of
 # its own, the windows' appSettings (ChartWebPathURL) went missing once a web-service proxy had read its settings.
 cp tests.dll.config xunit.console.exe.config
-rm -f results.xml
-xvfb-run -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied -xml results.xml "$@" &
-# The runner writes results.xml when the run ends. Threads that the tests leave running (the UI's worker thread, the
-# remoting channel) keep its process alive after that, as the program's exit would end them: it is stopped then.
-while kill -0 $! 2>/dev/null && ! grep -q "</assemblies>" results.xml 2>/dev/null; do sleep 1; done
-pkill -f "mono xunit.console.exe tests.dll" || true
-wait || true
-grep -q "</assemblies>" results.xml && ! grep -q '<assembly [^>]*failed="[1-9]' results.xml && ! grep -q '<error ' results.xml
+# Two runner processes, 031's windows in one and the rest in the other: windows that a test leaves behind keep their
+# timers and waiting requests in the process, and in one process of all the windows they slowed the later windows'
+# replies past their tests' waits.
+status=0
+for filter in "-namespace Tests.SolveLia" "-nonamespace Tests.SolveLia"; do
+    results="results${filter%% *}.xml"
+    rm -f "$results"
+    xvfb-run -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied $filter -xml "$results" "$@" &
+    runner=$!
+    # The runner writes its results file when the run ends. Threads that the tests leave running (the UI's worker thread,
+    # the remoting channel) keep its process alive after that, as the program's exit would end them: it is stopped then.
+    while kill -0 $runner 2>/dev/null && ! grep -q "</assemblies>" "$results" 2>/dev/null; do sleep 1; done
+    pkill -f "mono xunit.console.exe tests.dll .*$results" || true
+    wait $runner || true
+    grep -q "</assemblies>" "$results" && ! grep -q '<assembly [^>]*failed="[1-9]' "$results" && ! grep -q '<error ' "$results" || status=1
+done
+exit $status

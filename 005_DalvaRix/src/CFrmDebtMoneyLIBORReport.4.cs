@@ -152,6 +152,18 @@ namespace DalvaRix
                             // Detaching first makes the grid rebuild its columns from the filtered
                             // view set below.
                             m_dgvGridView.DataSource = null;
+                            if (!m_bIsComingFromWorkSpace)
+                            {
+                                // The column profile is applied only on the first bind, before the
+                                // grid is bound again, so that its columns bind to the view;
+                                // m_bRefreshTimer then blocks it so timer-driven rebinds keep the
+                                // user's column layout.
+                                if (m_bRefreshTimer == false)
+                                {
+                                    UpdateColumnProfileInGridView(m_objColumnInfo);
+                                }
+                                m_bRefreshTimer = true;
+                            }
 
                             DataView objDataView = new DataView();
                             // The DefaultView is shared with the table, so the filter and sort set
@@ -192,17 +204,6 @@ namespace DalvaRix
                             // This throws if the table has no Key column; it is added above, so
                             // the order of these steps matters.
                             m_dgvGridView.Columns["Key"].Visible = false;
-                            if (!m_bIsComingFromWorkSpace)
-                            {
-                                // The column profile is applied only on the first bind;
-                                // m_bRefreshTimer then blocks it so timer-driven rebinds keep the
-                                // user's column layout.
-                                if (m_bRefreshTimer == false)
-                                {
-                                    UpdateColumnProfileInGridView(m_objColumnInfo);
-                                }
-                                m_bRefreshTimer = true;
-                            }
 
                             for (int i = 0; i < objDataView.Count; i++)
                             {

@@ -100,7 +100,7 @@ namespace NorviNor
             catch (Exception ex)
             {
 
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " FrmAlertHistoryNews_Load()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " FrmAlertHistoryNews_Load()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
             }
 
         }
@@ -163,7 +163,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " InitializeGridViewColumns()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " InitializeGridViewColumns()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
                 return -1;
             }
         }
@@ -206,7 +206,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog("FrmAlertHistoryNews.cs", "UpdateColumnProfileInGridView()", ex.Message, (short)enmLorvaDex.CONST_LORVADEX_INFORMATION);
+                CErrorLog.WriteLog("FrmAlertHistoryNews.cs", "UpdateColumnProfileInGridView()", ex.Message, (short)enmTickerPlant.CONST_LORVADEX_INFORMATION);
             }
         }
 
@@ -240,7 +240,7 @@ namespace NorviNor
             catch (Exception ex)
             {
 
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " SetGridProperties()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " SetGridProperties()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
             }
         }
 
@@ -316,12 +316,12 @@ namespace NorviNor
                     // time string has the same fixed-width format.
                     m_DataGridViewAlert.Sort(m_DataGridViewAlert.Columns["Time"], ListSortDirection.Ascending);
                 }
-                return (short)enmLorvaDex.RETURN_SUCCESS;
+                return (short)enmTickerPlant.RETURN_SUCCESS;
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " LoadAlertHistoryListView()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
-                return (short)enmLorvaDex.RETURN_FAILURE;
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " LoadAlertHistoryListView()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                return (short)enmTickerPlant.RETURN_FAILURE;
             }
         }
 
@@ -336,8 +336,8 @@ namespace NorviNor
                 CLINKLIST l_objLink = new CLINKLIST();
                 // On failure the combo box stays empty and nothing is selected, so no load is
                 // triggered.
-                if (m_objLorvaDexSegmentAllowed.GetSegmentAllowed(l_objLink) == (short)enmLorvaDex.RETURN_FAILURE)
-                    return (short)enmLorvaDex.RETURN_FAILURE;
+                if (m_objLorvaDexSegmentAllowed.GetSegmentAllowed(l_objLink) == (short)enmTickerPlant.RETURN_FAILURE)
+                    return (short)enmTickerPlant.RETURN_FAILURE;
 
 
                 // "All" must stay first, because AddItemInListView treats index 0 as "show every
@@ -375,13 +375,13 @@ namespace NorviNor
                 }
 
                 m_ComboBoxExchange.SelectedIndex = 0;
-                return (short)enmLorvaDex.RETURN_SUCCESS;
+                return (short)enmTickerPlant.RETURN_SUCCESS;
             }
             catch (Exception ex)
             {
 
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " FillExchangeComboBox()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
-                return (short)enmLorvaDex.RETURN_FAILURE;
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " FillExchangeComboBox()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                return (short)enmTickerPlant.RETURN_FAILURE;
             }
         }
 
@@ -403,7 +403,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " m_ComboBoxExchange_SelectedIndexChanged()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " m_ComboBoxExchange_SelectedIndexChanged()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
             }
         }
 
@@ -435,12 +435,12 @@ namespace NorviNor
                             f_objAlertHistoryInfo.m_strFilter, strHeadLine, f_objAlertHistoryInfo.m_strKey);
                     }
                 }
-                return (short)enmLorvaDex.RETURN_SUCCESS;
+                return (short)enmTickerPlant.RETURN_SUCCESS;
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " AddItemInListView()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
-                return (short)enmLorvaDex.RETURN_FAILURE;
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " AddItemInListView()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                return (short)enmTickerPlant.RETURN_FAILURE;
             }
         }
 
@@ -475,7 +475,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " DeleteItemFromGrid()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " DeleteItemFromGrid()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
             }
         }
         #endregion
@@ -543,7 +543,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " m_DataGridViewAlert_CellDoubleClick()", ex.Message, (short)enmLorvaDex.CONST_TERMINAL_PRIORITY_MIDLEVEL);
+                CErrorLog.WriteLog(TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING, " m_DataGridViewAlert_CellDoubleClick()", ex.Message, (short)enmTickerPlant.CONST_TERMINAL_PRIORITY_MIDLEVEL);
             }
         }
         #endregion datagridview events

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using TickerPlant_UI;
+using CGlobalVariables = TickerPlant_UI.CGlobalVariables;
 using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_DowJonesNews;
@@ -318,7 +319,7 @@ namespace NorviNor
             try
             {
 
-                int nInstruType = f_objCommonNewsData.m_nInstrumentType;
+                int nInstruType = f_objCommonNewsData.m_objLorvaDexMsgHeader.m_nInstrumentType;
                 string strCategory = CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btCategories);
                 string strHeadline=CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btHeadline);
                 string strIsinCode=CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btISINCode);

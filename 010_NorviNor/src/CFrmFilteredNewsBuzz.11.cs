@@ -8,7 +8,6 @@ using TickerPlant_Global;
 using System.Collections;
 using NorviNor;
 using System.Data;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using System.Xml;
 
@@ -242,9 +241,9 @@ namespace NorviNor
                     stTerminalNewsRequest.MsgCode = f_nNewsMsgCode;
                     stTerminalNewsRequest.UserPrivileges = System.Text.Encoding.ASCII.GetBytes(f_strUserPrivileges);
                     stTerminalNewsRequest.FilterCriteria = System.Text.Encoding.ASCII.GetBytes(f_strFilterCriteria);
-                    if (aw != null)
+                    if (GetNewsserviceDataEvent != null)
                     {
-                        aw(this, stTerminalNewsRequest, ref f_DataSetNews);
+                        GetNewsserviceDataEvent(this, stTerminalNewsRequest, ref f_DataSetNews);
                     }
                 }
                 return 0;
@@ -276,9 +275,9 @@ namespace NorviNor
                 stTerminalNewsRequest.InstrumentType = f_nInstrumentType;
                 stTerminalNewsRequest.MsgCode = f_nNewsMsgCode;
                 stTerminalNewsRequest.FilterCriteria = System.Text.Encoding.ASCII.GetBytes(f_strFilterCriteria);
-                if (aw != null)
+                if (GetNewsserviceDataEvent != null)
                 {
-                    aw(this, stTerminalNewsRequest, ref f_DataSetNews);
+                    GetNewsserviceDataEvent(this, stTerminalNewsRequest, ref f_DataSetNews);
                 }
                 return 0;
             }

@@ -262,9 +262,9 @@ namespace NorviNor
         {
             try
             {
-                if (ax != null)
+                if (m_eventNewsFilterManager != null)
                 {
-                    ax(NewsSource, m_strAppliedFilter);
+                    m_eventNewsFilterManager(NewsSource, m_strAppliedFilter);
                     m_ComboNewsSource.SelectedItem = NewsSource;
                 }
             }
@@ -323,14 +323,14 @@ namespace NorviNor
                         if (f_strHeadLine.StartsWith("*") || f_nNewsType == 2)
                         {
                             //p-Issue-Flashnews Size no changed-28/04/2010
-                            if (m_nFlashNews == 1 && ar != null)
+                            if (m_nFlashNews == 1 && m_eventNewsDetail != null)
                             {
-                                ar(NewsSource, f_strKey, f_strHeadLine, this);
+                                m_eventNewsDetail(NewsSource, f_strKey, f_strHeadLine, this);
                             }
                         }
-                        else if (ar != null)
+                        else if (m_eventNewsDetail != null)
                         {
-                            ar(NewsSource, f_strKey, f_strHeadLine, this);
+                            m_eventNewsDetail(NewsSource, f_strKey, f_strHeadLine, this);
                         }
                     }
                 }
@@ -355,14 +355,14 @@ namespace NorviNor
                                         if (f_strHeadLine.StartsWith("*") || f_nNewsType == 2)
                                         {
                                             //p-Issue-Flashnews Size no changed-28/04/2010
-                                            if (m_nFlashNews == 1 && ar != null)
+                                            if (m_nFlashNews == 1 && m_eventNewsDetail != null)
                                             {
-                                                ar(l_strNewsSource, f_strKey, f_strHeadLine, this);
+                                                m_eventNewsDetail(l_strNewsSource, f_strKey, f_strHeadLine, this);
                                             }
                                         }
-                                        else if (ar != null)
+                                        else if (m_eventNewsDetail != null)
                                         {
-                                            ar(l_strNewsSource, f_strKey, f_strHeadLine, this);
+                                            m_eventNewsDetail(l_strNewsSource, f_strKey, f_strHeadLine, this);
                                         }
 
                                     }
@@ -782,20 +782,20 @@ namespace NorviNor
                                                     string l_strexchSegment = "";
                                                     string l_szScripId = "";
                                                     l_szNSEScripId = "";
-                                                    bi(l_nBSESC, ref l_objLorvaDexBSEEQScripInfo);
-                                                    l_szScripId = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+                                                    m_eventGetDetailFromFTCode(l_nBSESC, ref l_objLorvaDexBSEEQScripInfo);
+                                                    l_szScripId = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
                                                     if (l_szScripId != "")
                                                     {
                                                         l_strexchSegment = Convert.ToString(Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.BSEEQCASHSEGMENT));
                                                     }
 
-                                                    bj(l_nBSESC, ref l_szNSEScripId);
+                                                    m_eventGetNSEDetail(l_nBSESC, ref l_szNSEScripId);
                                                     if (l_szNSEScripId != "")
                                                     {
                                                         l_strexchSegment = l_strexchSegment + '|' + Convert.ToString(Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.NSEEQCASHSEGMENT));
                                                     }
 
-                                                    bk(l_nBSESC, ref l_szMCXScripId);
+                                                    m_eventGetMCXSEDetail(l_nBSESC, ref l_szMCXScripId);
                                                     if (l_szMCXScripId != "")
                                                     {
                                                         l_strexchSegment = l_strexchSegment + '|' + Convert.ToString(Convert.ToInt32(TickerPlant_Common.CCommonConstants.InfoFeedSegmentId.MCXSXCOMSEGMENT));

@@ -79,18 +79,18 @@ namespace NorviNor
                                         l_objLorvaDexBSEEQScripInfo = new CTickerPlantBSEEQScripInfo();
                                         l_strScripId = "";
                                         l_strScripName = "";
-                                        m_CTBSEEQInputOutputHandler.PPGetScripInfo(l_nScripCode, ref l_objLorvaDexBSEEQScripInfo);
-                                        l_strScripId = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+                                        m_eventGetDetailFromFTCode(l_nScripCode, ref l_objLorvaDexBSEEQScripInfo);
+                                        l_strScripId = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
                                         if (l_strScripId != "")
                                         {
                                             l_strExchangeSegments = Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.BSEIndustryIndex));
                                         }
-                                        m_CTBSENIFTYEQInputOutputHandler.NIFTYPPGetScripInfo(l_nScripCode, ref l_strScripName);
+                                        m_eventGetNSEDetail(l_nScripCode, ref l_strScripName);
                                         if (l_strScripName != "")
                                         {
                                             l_strExchangeSegments += '|' + Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.NSEIndustryIndex));
                                         }
-                                        m_CTOTCEQInputOutputHandler.PPGetOTCEQScripName(l_nScripCode, ref l_strOTCScripName);
+                                        m_eventGetMCXSEDetail(l_nScripCode, ref l_strOTCScripName);
                                         if (l_strOTCScripName != "")
                                         {
                                             l_strExchangeSegments += '|' + Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.OTCIndustryIndex));
@@ -139,7 +139,7 @@ namespace NorviNor
                         ZALVORIX.Converter l_rtf_html_Converter = new ZALVORIX.Converter();
                         ZALVORIX.mht.mhtImageCollection l_images = new ZALVORIX.mht.mhtImageCollection();
                         ArrayList paths = new ArrayList();
-                        l_strStory = l_rtf_html_Converter.ConvertString(l_strStory, paths, 0, out l_images);
+                        l_strStory = l_rtf_html_Converter.ConvertString(l_strStory, paths, 0, ref l_images);
                         ZALVORIX.mht.mht l_mht_Converter = new ZALVORIX.mht.mht();
                         string l_mht_body = l_mht_Converter.convertWebControlToMHTString(l_strStory, l_images);
                         l_strStory = l_mht_Converter.sendMHTFile(l_mht_body, "myFirstMht.mht");
@@ -223,19 +223,19 @@ namespace NorviNor
                                     m_objNewsAttachmentFileList.Add(l_strFileName);
                                 }
                             }
-                            if (CGlobals.Instance.ConnectManager.DelGetNewsAttachment != null)
+                            if (m_eventNewsAttachmentFileList != null)
                             {
-                                CGlobals.Instance.ConnectManager.DelGetNewsAttachment(m_objNewsAttachmentFileList);
+                                m_eventNewsAttachmentFileList(m_objNewsAttachmentFileList);
                             }
 
                         }
                     }
                     else
                     {
-                        if (CGlobals.Instance.ConnectManager.DelGetNewsAttachment != null)
+                        if (m_eventNewsAttachmentFileList != null)
                         {
                             m_objNewsAttachmentFileList.Clear();
-                            CGlobals.Instance.ConnectManager.DelGetNewsAttachment(m_objNewsAttachmentFileList);
+                            m_eventNewsAttachmentFileList(m_objNewsAttachmentFileList);
                         }
                     }
                 }
@@ -244,7 +244,7 @@ namespace NorviNor
             }
             catch (Exception e)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayNorviNor()", e.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayNorviNor()", e.Message, CErrorLog.LOG_VERB);
                 return -1;
             }
         }
@@ -262,7 +262,7 @@ namespace NorviNor
                 string l_strAttachmentName = sender.ToString();
                 if (!IsPlainFileName(l_strAttachmentName))
                 {
-                    CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_ContextMenuAttachments_ItemClicked()", "Invalid attachment name: " + l_strAttachmentName, CErrorLog.LOG_VERB);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_ContextMenuAttachments_ItemClicked()", "Invalid attachment name: " + l_strAttachmentName, CErrorLog.LOG_VERB);
                     return;
                 }
                 m_strTPClientFilePath = m_strAttachFolderPath + l_strAttachmentName;
@@ -278,15 +278,15 @@ namespace NorviNor
                 string l_strFilterCriteria = "";
                 l_stTerminalNewsRequest.UserPrivileges = Encoding.ASCII.GetBytes(l_strFilterCriteria);
                 l_stTerminalNewsRequest.FilterCriteria = Encoding.ASCII.GetBytes(m_strTPServerFilePath);
-                if (CGlobals.Instance.ConnectManager.DelRequestTerminalNews != null)
+                if (GetNewsserviceDataEvent != null)
                 {
                     DataSet l_objEODEQData = new DataSet();
-                    CGlobals.Instance.ConnectManager.DelRequestTerminalNews(null, l_stTerminalNewsRequest, out l_objEODEQData);
+                    GetNewsserviceDataEvent(null, l_stTerminalNewsRequest, ref l_objEODEQData);
                 }
             }
             catch (System.Exception a)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_ContextMenuAttachments_ItemClicked()", a.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_ContextMenuAttachments_ItemClicked()", a.Message, CErrorLog.LOG_VERB);
             }
         }
 
@@ -321,7 +321,7 @@ namespace NorviNor
             }
             catch (System.Exception a)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DownloadingCompleted()", a.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DownloadingCompleted()", a.Message, CErrorLog.LOG_VERB);
             }
         }
 
@@ -344,7 +344,7 @@ namespace NorviNor
             }
             catch (System.Exception a)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "SetProgressBarValues()", a.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "SetProgressBarValues()", a.Message, CErrorLog.LOG_VERB);
             }
 
         }
@@ -372,7 +372,7 @@ namespace NorviNor
             }
             catch (System.Exception ae)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "MessageHandler()", ae.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "MessageHandler()", ae.Message, CErrorLog.LOG_VERB);
             }
         }
 
@@ -428,7 +428,7 @@ namespace NorviNor
                         }
                         catch (System.Exception l_objProxyException)
                         {
-                            CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "ProcessRoutine()", l_objProxyException.Message, CErrorLog.LOG_MINIMAL);
+                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "ProcessRoutine()", l_objProxyException.Message, CErrorLog.LOG_MINIMAL);
                         }
                     }
 
@@ -443,7 +443,7 @@ namespace NorviNor
                     catch (System.Exception l_objEx)
                     {
                         CTopMostMessageBox.Show("File doesn't exists", "News");
-                        CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ProcessRoutine()", l_objEx.Message, CErrorLog.LOG_VERB);
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ProcessRoutine()", l_objEx.Message, CErrorLog.LOG_VERB);
                     }
                     if (l_objResponse != null)
                     {
@@ -599,7 +599,7 @@ namespace NorviNor
             }
             catch (System.Exception a)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "GetAttachentImage()", a.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "GetAttachentImage()", a.Message, CErrorLog.LOG_VERB);
             }
         }
 
@@ -621,7 +621,7 @@ namespace NorviNor
             }
             catch (System.Exception a)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_labelAttachment_MouseClick()", a.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_labelAttachment_MouseClick()", a.Message, CErrorLog.LOG_VERB);
             }
         }
 
@@ -640,7 +640,7 @@ namespace NorviNor
             }
             catch (System.Exception a)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_btnCancel_Click()", a.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_btnCancel_Click()", a.Message, CErrorLog.LOG_VERB);
             }
         }
 
@@ -689,7 +689,7 @@ namespace NorviNor
             }
             catch (System.Exception e)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayTPContentsNews()", e.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayTPContentsNews()", e.Message, CErrorLog.LOG_VERB);
                 return -1;
             }
         }
@@ -736,7 +736,7 @@ namespace NorviNor
             }
             catch (Exception e)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayPTINews()", e.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayPTINews()", e.Message, CErrorLog.LOG_VERB);
                 return -1;
             }
         }
@@ -786,7 +786,7 @@ namespace NorviNor
             }
             catch (Exception e)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayAgriWatchNews()", e.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayAgriWatchNews()", e.Message, CErrorLog.LOG_VERB);
                 return -1;
             }
         }
@@ -837,7 +837,7 @@ namespace NorviNor
             }
             catch (Exception e)
             {
-                CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayBSENews()", e.Message, CErrorLog.LOG_VERB);
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "DisplayBSENews()", e.Message, CErrorLog.LOG_VERB);
                 return -1;
             }
         }

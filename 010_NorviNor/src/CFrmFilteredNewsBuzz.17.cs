@@ -84,7 +84,7 @@ namespace NorviNor
         {
             try
             {
-                SetVisualSettings objSetVisualSettings = az;
+                SetVisualSettings objSetVisualSettings = SetVisualSettingsEvent;
             }
             catch (Exception exp)
             {
@@ -264,7 +264,7 @@ namespace NorviNor
                 if (!m_objHashTableNewsStatus.Contains(strSelectedKey))
                 {
                     m_objHashTableNewsStatus.Add(strSelectedKey, "Read");
-                    an(ref m_objHashTableNewsStatus);
+                    m_eventWriteFromHashTable(ref m_objHashTableNewsStatus);
                 }
                 if ((m_DataGridViewNews.SelectedRows.Count > 0) && (m_DataGridViewNews.Columns.Contains("Status")))
                     m_DataGridViewNews["Status", m_DataGridViewNews.SelectedRows[0].Index].Value = null;

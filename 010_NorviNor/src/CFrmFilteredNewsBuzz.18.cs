@@ -327,9 +327,9 @@ namespace NorviNor
         {
             try
             {
-                if (this.ax != null)
+                if (this.m_eventNewsFilterManager != null)
                 {
-                    this.ax(NewsSource, FilterName);
+                    this.m_eventNewsFilterManager(NewsSource, FilterName);
                 }
             }
             catch (Exception msgException)
@@ -348,9 +348,9 @@ namespace NorviNor
                     // The aj delegate is called with true before the attachments are fetched and
                     // with false after the mail is sent. The false call runs even when a fetch
                     // fails, because the inner catch swallows the failure.
-                    if (this.aj != null)
+                    if (this.m_eventIsSendMail != null)
                     {
-                        this.aj(true);
+                        this.m_eventIsSendMail(true);
                     }
                     m_LabelStatus.Text = "";
 
@@ -373,10 +373,10 @@ namespace NorviNor
                         string strData = ""; 
                         objTerminalNewsRequest.UserPrivileges = Encoding.ASCII.GetBytes(strData);
                         objTerminalNewsRequest.FilterCriteria = Encoding.ASCII.GetBytes(this.m_strTPServerFilePath);
-                        if(this.aw != null)
+                        if(this.GetNewsserviceDataEvent != null)
                         {
                             DataSet dsOut = new DataSet(); 
-                            this.aw(null, objTerminalNewsRequest, ref dsOut);
+                            this.GetNewsserviceDataEvent(null, objTerminalNewsRequest, ref dsOut);
                         }
                     }
                     
@@ -389,13 +389,13 @@ namespace NorviNor
                 
                 // The mail is only sent when there is a message text, and after all the attachment
                 // requests have returned.
-                if (this.ba != null && this.m_strMailMessage != "")
+                if (this.m_eventSendNewsMail != null && this.m_strMailMessage != "")
                 {
-                    this.ba(this.m_strMailMessage,"", "");
+                    this.m_eventSendNewsMail(this.m_strMailMessage,"", "");
                 }
-                if (this.aj != null)
+                if (this.m_eventIsSendMail != null)
                 {
-                    this.aj(false);
+                    this.m_eventIsSendMail(false);
                 }                
             }
             catch (Exception msgException)
@@ -558,13 +558,13 @@ namespace NorviNor
         {
             try
             {
-                if (this.az != null)
+                if (this.SetVisualSettingsEvent != null)
                 {
                     // The current colours are stored in the properties before the settings dialog
                     // opens. The calls after it read back whatever the dialog changed.
                     SetPropertyColor();
 
-                    this.az(this, NewsSource, FilterName);
+                    this.SetVisualSettingsEvent(this, NewsSource, FilterName);
 
                     SetNewsColor();
 

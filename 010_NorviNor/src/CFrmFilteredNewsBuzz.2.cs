@@ -11,7 +11,6 @@ using ZALVORIX;
 using Microsoft.Win32;
 using System.ComponentModel;
 using System.Collections.Generic;
-using CALDARIA_Interop;
 using System.Web;
 
 #endregion // using

@@ -55,7 +55,7 @@ namespace NorviNor
             }
             catch (Exception a_Exception)
             {
-                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_TxtBoxQuickSearch_KeyPress()", a_Exception.Message, (short)(CLorvaDexErrors.ERROR_0003));
+                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_TxtBoxQuickSearch_KeyPress()", a_Exception.Message, (short)(CTickerPlantErrors.ERROR_0003));
             }
         }
 
@@ -78,9 +78,9 @@ namespace NorviNor
                     cCheck = (int)cChar;
                     if (!(cCheck >= CUIConstants.VAL_ASCII_A && cCheck <= CUIConstants.VAL_ASCII_Z) && !(cCheck >= CUIConstants.VAL_ASCII_a && cCheck <= CUIConstants.VAL_ASCII_z) && !(cCheck >= CUIConstants.VAL_ASCII_0 && cCheck <= CUIConstants.VAL_ASCII_9) && !(cCheck == CUIConstants.VAL_ASCII_Space))
                     {
-                        if (ao != null)
+                        if (m_eventNewsFilterTab != null)
                         {
-                            ao(NewsSource, QuickSearchText, NumberOfDays);
+                            m_eventNewsFilterTab(NewsSource, QuickSearchText, NumberOfDays);
                         }
 
                         return;
@@ -449,7 +449,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " m_menuItemSaveQuickSearch_Click()", aException.Message, (short)(CLorvaDexErrors.ERROR_0003));
+                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " m_menuItemSaveQuickSearch_Click()", aException.Message, (short)(CTickerPlantErrors.ERROR_0003));
             }
         }
         #endregion
@@ -471,37 +471,37 @@ namespace NorviNor
                 }
                 // Each segment id notifies only its own matching callback with a value of 1; the
                 // ids are checked exactly, so other segments send nothing.
-                if (at != null && m_nSegmentId == 11)
+                if (SendTPNewsDelBCastRequestEvnt != null && m_nSegmentId == 11)
                 {
-                    at(11, 1);
+                    SendTPNewsDelBCastRequestEvnt(11, 1);
                 }
 
-                if (be != null && m_nSegmentId == 44)
+                if (SendTPContentsNewsDelBCastRequestEvnt != null && m_nSegmentId == 44)
                 {
-                    be(44, 1);
+                    SendTPContentsNewsDelBCastRequestEvnt(44, 1);
                 }
 
-                if (av != null && m_nSegmentId == 6)
+                if (SendDJNewsDelBCastRequestEvnt != null && m_nSegmentId == 6)
                 {
-                    av(6, 1);
+                    SendDJNewsDelBCastRequestEvnt(6, 1);
                 }
 
-                if (bg != null && m_nSegmentId == 62)
+                if (SendCMOTSNewsDelBCastRequestEvnt != null && m_nSegmentId == 62)
                 {
-                    bg(62, 1);
+                    SendCMOTSNewsDelBCastRequestEvnt(62, 1);
                 }
-                if (ay != null)
+                if (m_eventProcessMenutItemWindow != null)
                 {
-                    ay(false);
+                    m_eventProcessMenutItemWindow(false);
                 }
-                if (al != null)
+                if (m_eventProcessMenuItemSaveWorkSpace != null)
                 {
-                    al(this);
+                    m_eventProcessMenuItemSaveWorkSpace(this);
                 }
             }
             catch (Exception a_Exception)
             {
-                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CFrmFilteredNewsBuzz_FormClosing()", a_Exception.Message, (short)(CLorvaDexErrors.ERROR_0003));
+                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "CFrmFilteredNewsBuzz_FormClosing()", a_Exception.Message, (short)(CTickerPlantErrors.ERROR_0003));
             }
         }
         #endregion CFrmFilteredNewsBuzz_FormClosing
@@ -566,7 +566,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "SetAttributes()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "SetAttributes()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion set attributes function
@@ -583,7 +583,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_DataGridViewNews_ColumnDisplayIndexChanged()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_DataGridViewNews_ColumnDisplayIndexChanged()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion m_DataGridViewNews_ColumnDisplayIndexChanged
@@ -607,7 +607,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_DataGridViewNews_ColumnWidthChanged()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_DataGridViewNews_ColumnWidthChanged()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion m_DataGridViewNews_ColumnWidthChanged
@@ -645,7 +645,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_DataGridViewNews_MouseDown()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_DataGridViewNews_MouseDown()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion MOuse down event
@@ -676,7 +676,7 @@ namespace NorviNor
             }
             catch (Exception a_Exception)
             {
-                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_ContextMenuStrip_Opening()", a_Exception.Message, (short)(CLorvaDexErrors.ERROR_0003));
+                CErrorLog.WriteLog(CFrmFilteredNewsBuzz.TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "m_ContextMenuStrip_Opening()", a_Exception.Message, (short)(CTickerPlantErrors.ERROR_0003));
             }
         }
         #endregion m_ContextMenuStrip_Opening
@@ -691,7 +691,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_TextChanged()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_TextChanged()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
 
@@ -711,7 +711,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_KeyDown()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_KeyDown()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
 
@@ -731,7 +731,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_MouseDown()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_MouseDown()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
 
@@ -745,7 +745,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_LostFocus()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_TxtBoxHeading_LostFocus()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion Textbox Events
@@ -760,7 +760,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_MenuItemCopyObject_Click()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_MenuItemCopyObject_Click()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
 
@@ -773,7 +773,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemCutObject_Click()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemCutObject_Click()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion Object Copy Cut Events
@@ -795,7 +795,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_MenuItemHighlightFlashNews_CheckedChanged()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_MenuItemHighlightFlashNews_CheckedChanged()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion m_MenuItemHighlightFlashNews_CheckedChanged
@@ -820,7 +820,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemRightPane_Click()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemRightPane_Click()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion m_ToolStripMenuItemRightPane_Click
@@ -844,7 +844,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemBottomPane_Click()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemBottomPane_Click()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
         }
         #endregion m_ToolStripMenuItemBottomPane_Click
@@ -863,7 +863,7 @@ namespace NorviNor
             }
             catch (Exception aException)
             {
-                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemOffPane_Click()", aException.Message, (short)(CLorvaDexErrors.ERROR_0001));
+                CErrorLog.WriteLog("CFrmFilteredNewsBuzz", "m_ToolStripMenuItemOffPane_Click()", aException.Message, (short)(CTickerPlantErrors.ERROR_0001));
             }
 
         }

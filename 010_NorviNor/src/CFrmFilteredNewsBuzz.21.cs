@@ -46,7 +46,7 @@ namespace NorviNor
                         m_objHashTableNewsStatus.Add(strKey, "Read");
                         // The status table is passed by reference, so the callee may replace it
                         // and the field then holds the new table.
-                        an(ref m_objHashTableNewsStatus);
+                        m_eventWriteFromHashTable(ref m_objHashTableNewsStatus);
                     }
                 }
                 if (m_DataGridViewStaticNews.SelectedRows.Count > 0)

@@ -124,7 +124,7 @@ namespace NorviNor
                 {
                     m_objHashTableNewsStatus.Add(f_strKeyValue, "Read");
 
-                    UpdatedNewsStatus(ref m_objHashTableNewsStatus);
+                    m_eventWriteFromHashTable(ref m_objHashTableNewsStatus);
                 }
 
                 // Clearing the Status cell removes the unread marker from the row on screen.
@@ -199,7 +199,7 @@ namespace NorviNor
                     if (!m_objHashTableNewsStatus.Contains(f_strKey) && m_objReadingPane != ReadingPane.OFF)
                     {
                         m_objHashTableNewsStatus.Add(f_strKey, "Read");
-                        UpdatedNewsStatus(ref m_objHashTableNewsStatus);
+                        m_eventWriteFromHashTable(ref m_objHashTableNewsStatus);
                     }
 
 

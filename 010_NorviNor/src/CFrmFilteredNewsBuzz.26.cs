@@ -45,9 +45,9 @@ namespace NorviNor
                 // null first so that a value left over from an earlier pick is not shown. Null or
                 // empty restores the placeholder text.
                 CUIFunctions.m_strCalenderDate = null;
-                if (ak != null)
+                if (m_eventCalenderProcess != null)
                 {
-                    ak(PointToScreen(this.m_BtnFromDate.Location).X, PointToScreen(this.m_BtnFromDate.Location).Y);
+                    m_eventCalenderProcess(PointToScreen(this.m_BtnFromDate.Location).X, PointToScreen(this.m_BtnFromDate.Location).Y);
                 }
 
                 if (CUIFunctions.m_strCalenderDate != null)
@@ -80,9 +80,9 @@ namespace NorviNor
             try
             {
                 CUIFunctions.m_strCalenderDate = null;
-                if (ak != null)
+                if (m_eventCalenderProcess != null)
                 {
-                    ak(PointToScreen(this.m_BtnToDate.Location).X, PointToScreen(this.m_BtnToDate.Location).Y);
+                    m_eventCalenderProcess(PointToScreen(this.m_BtnToDate.Location).X, PointToScreen(this.m_BtnToDate.Location).Y);
                 }
 
                 if (CUIFunctions.m_strCalenderDate != null)

@@ -99,7 +99,7 @@ namespace NorviNor
                     {
                         //Cancel Browser page to open.
                         e.Cancel = true;
-                        if (bt != null)
+                        if (m_objEventGetTopNewsFromDeatilWindow != null)
                         {
                             // Exactly one opening parenthesis is required; a segment without one,
                             // or with more than one, is ignored.
@@ -114,11 +114,11 @@ namespace NorviNor
                                 {
                                     // An FSN link passes the number as the first argument and zero
                                     // as the news id; the NEWSID branch does the reverse.
-                                    bt(Convert.ToInt32(l_strArrActionString[1].Trim()), 0, "FSN : " + l_strArrActionString[1].Trim(), this);
+                                    m_objEventGetTopNewsFromDeatilWindow(Convert.ToInt32(l_strArrActionString[1].Trim()), 0, "FSN : " + l_strArrActionString[1].Trim(), this);
                                 }
                                 else if (l_strArrActionString[0].Trim() == "NEWSID")
                                 {
-                                    bt(0, Convert.ToInt32(l_strArrActionString[1].Trim()), "NEWSID : " + l_strArrActionString[1].Trim(), this);
+                                    m_objEventGetTopNewsFromDeatilWindow(0, Convert.ToInt32(l_strArrActionString[1].Trim()), "NEWSID : " + l_strArrActionString[1].Trim(), this);
                                 }                          
                             }                            
                         }

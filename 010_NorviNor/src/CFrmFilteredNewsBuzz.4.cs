@@ -24,7 +24,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using FennoRel;
-using FORM_General;
 using System.Drawing;
 using NorviNor.Properties;
 
@@ -218,10 +217,10 @@ namespace NorviNor
 
                 // Both subscribers receive the status table by reference, so they share this
                 // form's table rather than a copy.
-                if (AddEvent != null)
-                    AddEvent(ref m_objHashTableNewsStatus);
-                if (AddReportEvent != null)
-                    AddReportEvent(ref m_objHashTableNewsStatus);
+                if (m_eventReadFromHashTable != null)
+                    m_eventReadFromHashTable(ref m_objHashTableNewsStatus);
+                if (m_eventWriteFromHashTable != null)
+                    m_eventWriteFromHashTable(ref m_objHashTableNewsStatus);
 
                 //Takes the Indexname from the controller. Used to get the project in which the code is running.
                 m_strIndexName = IndexName;
@@ -679,8 +678,8 @@ namespace NorviNor
                 m_SplitContainerNews.SizeChanged += new EventHandler(m_SplitContainerNews_SizeChanged);
 
                 //For Performance Logging
-                if (AfterFormOpenEvent != null)
-                    AfterFormOpenEvent(ref m_stProxyRegistryValuesStructure);
+                if (m_eventGetProxyRegistryValues != null)
+                    m_eventGetProxyRegistryValues(ref m_stProxyRegistryValuesStructure);
             }
             catch (Exception f_objException)
             {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using RTFTOHTMLCONVERTER = RTFTOHTMLConverter;
 using TickerPlant_BSE;
 using TickerPlant_Common;
 using TickerPlant_DowJonesNews;
@@ -277,24 +276,24 @@ namespace NorviNor
                     // the handler with that number and 1, and then resets the id to 0. Only the
                     // branch whose number equals the current id can fire. Because the id is
                     // cleared right away, later branches will not match it.
-                    if ( ( this.at != null ) && ( this.m_nSegmentId == 11 ) )
+                    if ( ( this.SendTPNewsDelBCastRequestEvnt != null ) && ( this.m_nSegmentId == 11 ) )
                     {
-                        this.at( 11, 1 );
+                        this.SendTPNewsDelBCastRequestEvnt( 11, 1 );
                         this.m_nSegmentId = 0;
                     }
-                    if (this.be != null && this.m_nSegmentId == 44)
+                    if (this.SendTPContentsNewsDelBCastRequestEvnt != null && this.m_nSegmentId == 44)
                     {
-                        this.be(44, 1);
+                        this.SendTPContentsNewsDelBCastRequestEvnt(44, 1);
                         this.m_nSegmentId = 0;
                     }
-                    if (( this.av != null ) && ( this.m_nSegmentId == 6 ) )
+                    if (( this.SendDJNewsDelBCastRequestEvnt != null ) && ( this.m_nSegmentId == 6 ) )
                     {
-                        this.av( 6, 1 );
+                        this.SendDJNewsDelBCastRequestEvnt( 6, 1 );
                         this.m_nSegmentId = 0;
                     }
-                    if (( this.bg != null ) && (this.m_nSegmentId == 62))
+                    if (( this.SendCMOTSNewsDelBCastRequestEvnt != null ) && (this.m_nSegmentId == 62))
                     {
-                        this.bg(62, 1);
+                        this.SendCMOTSNewsDelBCastRequestEvnt(62, 1);
                         this.m_nSegmentId = 0;
                     }
 
@@ -309,7 +308,7 @@ namespace NorviNor
                     // example 62 when the CMOTS branch runs.
                     if ( ( this.NewsSource == "TickerNews" || this.NewsSource == "ALL" ) )
                     {
-                        if ( this.ap != null )
+                        if ( this.SendTPNewsBCastRequestEvnt != null )
                         {
                             // For a single source, the handler runs only if that segment is not
                             // already the current one. This stops a second call for a segment that
@@ -318,7 +317,7 @@ namespace NorviNor
                             {
                                 this.m_nSegmentId = 11;
                                 this.m_nInstrumentType = 1;
-                                this.ap( this.m_nSegmentId, this.m_nInstrumentType);                                
+                                this.SendTPNewsBCastRequestEvnt( this.m_nSegmentId, this.m_nInstrumentType);                                
                             }
                         }
                     }
@@ -329,13 +328,13 @@ namespace NorviNor
                         // "FrmFilterNewsBuzzProfile" index name, even when the source is "ALL".
                         if (this.m_strIndexName != "FrmFilterNewsBuzzProfile")
                         {
-                            if (this.bd != null)
+                            if (this.SendTPContentsNewsBCastRequestEvnt != null)
                             {
                                 if ((this.m_nSegmentId != 44) || (this.NewsSource == "ALL"))
                                 {
                                     this.m_nSegmentId = 44;
                                     this.m_nInstrumentType = 1;
-                                    this.bd(this.m_nSegmentId, this.m_nInstrumentType);                                    
+                                    this.SendTPContentsNewsBCastRequestEvnt(this.m_nSegmentId, this.m_nInstrumentType);                                    
                                 }
                             }
                         }
@@ -345,26 +344,25 @@ namespace NorviNor
 
                     if ( ( this.NewsSource == "DowJones" || this.NewsSource == "ALL" ) )
                     {
-                        if ( this.au != null )
+                        if ( this.SendDJNewsBCastRequestEvnt != null )
                         {
                             if ( ( this.m_nSegmentId != 6 ) || ( this.NewsSource == "ALL" ) )
                             {
                                 this.m_nSegmentId = 6;
                                 this.m_nInstrumentType = 1;
-                                this.au( this.m_nSegmentId, this.m_nInstrumentType );                                
+                                this.SendDJNewsBCastRequestEvnt( this.m_nSegmentId, this.m_nInstrumentType );                                
                             }
                         }
                     }
-                    // The null check here is on bg, but the call below goes through bf.
                     if ((this.NewsSource == "CMOTS" || this.NewsSource == "ALL"))
                     {
-                        if (this.bg != null)
+                        if (this.SendCMOTSNewsBCastRequestEvnt != null)
                         {
                             if ((this.m_nSegmentId != 62) || (this.NewsSource == "ALL"))
                             {
                                 this.m_nSegmentId = 62;
                                 this.m_nInstrumentType = 1;
-                                this.bf(this.m_nSegmentId, this.m_nInstrumentType);
+                                this.SendCMOTSNewsBCastRequestEvnt(this.m_nSegmentId, this.m_nInstrumentType);
                             }
                         }
                     }
@@ -399,19 +397,19 @@ namespace NorviNor
                     // The first argument chosen here depends on the source: 2 for TickerNews, 1
                     // for DowJones, 7 for Moneylife. Any other source, including "ALL", leaves
                     // m_objLiveTickDataSet as the empty set created above.
-                    if (this.bc != null)
+                    if (this.GetLatestNewsDataSetEvent != null)
                     {
                         if (this.NewsSource == "TickerNews")
                         {
-                            this.bc(2, ref m_objLiveTickDataSet);
+                            this.GetLatestNewsDataSetEvent(2, ref m_objLiveTickDataSet);
                         }
                         else if (this.NewsSource == "DowJones")
                         {
-                            this.bc(1, ref m_objLiveTickDataSet);
+                            this.GetLatestNewsDataSetEvent(1, ref m_objLiveTickDataSet);
                         }
                         else if (this.NewsSource == "Moneylife")
                         {
-                            this.bc(7, ref m_objLiveTickDataSet);
+                            this.GetLatestNewsDataSetEvent(7, ref m_objLiveTickDataSet);
                         }
                         
                     }

@@ -265,7 +265,7 @@ namespace NorviNor
                                     nFromDate = 0;
                                     nToDate = 0;
                                     if (objXmlNodeFilter.Attributes["SelectPeriod"] != null)
-                                        GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                        GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                     if (objXmlNodeFilter.OuterXml.Contains("Search"))
                                         strSearchText = objXmlNodeFilter.Attributes["Search"].Value;
 
@@ -376,7 +376,7 @@ namespace NorviNor
                                         CTopMostMessageBox.Show("Improper Search Text for multiple searching", "News");
                                         return 0;
                                     }
-                                    if (FillFilterALLNews(m_nCurrentPage, nFromDate, nToDate, 0, strSearchText, m_nNewsPerPage, out strDJUserFilterEquity, strCategory) == -1)
+                                    if (FillFilterALLNews(m_nCurrentPage, nFromDate, nToDate, 0, strSearchText, m_nNewsPerPage, ref strDJUserFilterEquity, strCategory) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterALLNews", "FillFilterALLNews() failed", (short)3);
                                         return 0;
@@ -395,8 +395,8 @@ namespace NorviNor
 
                                 // The privilege string for source code 5 travels with the combined
                                 // filter string into the request.
-                                CheckUserPrivileges(5, out strDJUserFilterBankers);
-                                FillNewsRequestStructure(m_strUserId, null, 5, 0, 500, strDJUserFilterBankers, strDJUserFilterCommodity, out objDataSet);
+                                CheckUserPrivileges(5, ref strDJUserFilterBankers);
+                                FillNewsRequestStructure(m_strUserId, null, 5, 0, 500, strDJUserFilterBankers, strDJUserFilterCommodity, ref objDataSet);
 
                                 m_objDataSetTemp = new DataSet();
                                 // Times are shifted only when an offset is configured and the
@@ -471,7 +471,7 @@ namespace NorviNor
                             // Without a saved filter, the range comes from NumberOfDays instead of
                             // the filter's SelectPeriod.
                             int nFromDateParam = 0, nToDateParam = 0;
-                            GetFromAndToDateTime(NumberOfDays, out nFromDateParam, out nToDateParam);
+                            GetFromAndToDateTime(NumberOfDays, ref nFromDateParam, ref nToDateParam);
 
                            
                             try
@@ -489,15 +489,15 @@ namespace NorviNor
                                     // when passed to FillNewsRequestStructure.
                                     if (f_strFilterName == "NA")
                                     {
-                                        if (FillFilterALLNews(m_nCurrentPage, nFromDateParam, nToDateParam, 0, strSearchText, m_nNewsPerPage, out strDJUserFilter, "") == -1)
+                                        if (FillFilterALLNews(m_nCurrentPage, nFromDateParam, nToDateParam, 0, strSearchText, m_nNewsPerPage, ref strDJUserFilter, "") == -1)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterALLNews", "FillFilterALLNews() ALL failed", (short)3);
                                             return 0;
                                         }
                                     }
-                                    CheckUserPrivileges(5, out strDJUserFilter_Unimplemented);
+                                    CheckUserPrivileges(5, ref strDJUserFilter_Unimplemented);
 
-                                    FillNewsRequestStructure(m_strUserId, null, 5, 0, 500, strDJUserFilter_Unimplemented, strDJUserFilter, out objDataSet);
+                                    FillNewsRequestStructure(m_strUserId, null, 5, 0, 500, strDJUserFilter_Unimplemented, strDJUserFilter, ref objDataSet);
                                     
                                     m_objDataSetTemp = new DataSet();
                                     if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET != 0)
@@ -740,7 +740,7 @@ namespace NorviNor
                                                 }
 
                                                 if (objXmlNodeFilter != null && objXmlNodeFilter.Attributes["SelectPeriod"] != null)
-                                                    GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                                    GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                                 // Each missing DJ attribute is sent as "-1".
                                                 if (objXmlNodeFilter.Attributes["IndustryCode"] != null && objXmlNodeFilter.Attributes["IndustryCode"].Value != null)
                                                     strIndustryCode = objXmlNodeFilter.Attributes["IndustryCode"].Value;
@@ -797,7 +797,7 @@ namespace NorviNor
                                                     CTopMostMessageBox.Show("Improper Search Text for multiple searching", "News");
                                                     return 0;
                                                 }
-                                                if (FillFilterDJNews(nDJUserFilter, DJMappedCategoryID, 1, m_nCurrentPage, nFromDate, nToDate, 0, strIndustryCode, strSubjectCategory, strStatisticCode, strRegionCode, strNewsSubjectCode, strSearchText, m_nNewsPerPage, out strDJUserFilter, strCompanyCode, strIsinCode) == -1)
+                                                if (FillFilterDJNews(nDJUserFilter, DJMappedCategoryID, 1, m_nCurrentPage, nFromDate, nToDate, 0, strIndustryCode, strSubjectCategory, strStatisticCode, strRegionCode, strNewsSubjectCode, strSearchText, m_nNewsPerPage, ref strDJUserFilter, strCompanyCode, strIsinCode) == -1)
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterDJNews", "FillFilterDJNews() failed", (short)3);
                                                     return 0;
@@ -808,7 +808,7 @@ namespace NorviNor
                                         {
                                             (m_DataGridViewNews).Refresh();
                                             int nFromDateParam = 0, nToDateParam = 0;
-                                            GetFromAndToDateTime(NumberOfDays, out nFromDateParam, out nToDateParam);
+                                            GetFromAndToDateTime(NumberOfDays, ref nFromDateParam, ref nToDateParam);
                                             objDataSet = new DataSet();
                                             if (m_strIndexName == "FrmFilterNewsBuzz")
                                             {
@@ -817,7 +817,7 @@ namespace NorviNor
                                                     // "NA" fetches all DJ news with the quick search
                                                     // text and ISIN code. The feed names below ignore
                                                     // both and pass "" and "-1".
-                                                    if (FillFilterDJNews(0, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", strSearchText, m_nNewsPerPage, out strDJUserFilter, "-1", strIsinCode) == -1)
+                                                    if (FillFilterDJNews(0, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", strSearchText, m_nNewsPerPage, ref strDJUserFilter, "-1", strIsinCode) == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterDJNews", "FillFilterDJNews() ALL failed", (short)3);
                                                         return 0;
@@ -825,7 +825,7 @@ namespace NorviNor
                                                 }
                                                 else if (strValue == "COMMODITY")
                                                 {
-                                                    if (FillFilterDJNews(CUIConstants.TERMINAL_VARIABLE_DOWJONES_NEWS_COMMODITY_VALUE, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, out strDJUserFilter, "-1", "-1") == -1)
+                                                    if (FillFilterDJNews(CUIConstants.TERMINAL_VARIABLE_DOWJONES_NEWS_COMMODITY_VALUE, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, ref strDJUserFilter, "-1", "-1") == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterDJNews", "FillFilterDJNews() Commodity failed", (short)3);
                                                         return 0;
@@ -833,7 +833,7 @@ namespace NorviNor
                                                 }
                                                 else if (strValue == "EQUITY")
                                                 {
-                                                    if (FillFilterDJNews(CUIConstants.TERMINAL_VARIABLE_DOWJONES_NEWS_EQUITY_VALUE, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, out strDJUserFilter, "-1", "-1") == -1)
+                                                    if (FillFilterDJNews(CUIConstants.TERMINAL_VARIABLE_DOWJONES_NEWS_EQUITY_VALUE, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, ref strDJUserFilter, "-1", "-1") == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterDJNews", "FillFilterDJNews() Equity failed", (short)3);
                                                         return 0;
@@ -841,7 +841,7 @@ namespace NorviNor
                                                 }
                                                 else if (strValue == "BANKERS")
                                                 {
-                                                    if (FillFilterDJNews(CUIConstants.TERMINAL_VARIABLE_DOWJONES_NEWS_BANKERS_VALUE, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, out strDJUserFilter, "-1", "-1") == -1)
+                                                    if (FillFilterDJNews(CUIConstants.TERMINAL_VARIABLE_DOWJONES_NEWS_BANKERS_VALUE, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, ref strDJUserFilter, "-1", "-1") == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterDJNews", "FillFilterDJNews() Commodity failed", (short)3);
                                                         return 0;
@@ -851,7 +851,7 @@ namespace NorviNor
                                                 {
                                                     // FLASHNEWS has no named constant, so the literal 5
                                                     // is passed as the DJ filter value.
-                                                    if (FillFilterDJNews(5, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, out strDJUserFilter, "-1", "-1") == -1)
+                                                    if (FillFilterDJNews(5, "-1", 1, m_nCurrentPage, nFromDateParam, nToDateParam, 0, "-1", "-1", "-1", "-1", "-1", "", m_nNewsPerPage, ref strDJUserFilter, "-1", "-1") == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterDJNews", "FillFilterDJNews() Flash News failed", (short)3);
                                                         return 0;
@@ -866,8 +866,8 @@ namespace NorviNor
                                     }
                                     if (strDJUserFilterCommodity != null || strDJUserFilterCommodity != "")
                                     {
-                                        CheckUserPrivileges(1, out strDJUserFilterEquity);
-                                        FillNewsRequestStructure(m_strUserId, null, 1, 0, 100, strDJUserFilterEquity, strDJUserFilterCommodity, out objDataSet);
+                                        CheckUserPrivileges(1, ref strDJUserFilterEquity);
+                                        FillNewsRequestStructure(m_strUserId, null, 1, 0, 100, strDJUserFilterEquity, strDJUserFilterCommodity, ref objDataSet);
                                         
                                         m_objDataSetTemp = new DataSet();
                                         // The time shift runs only for the "FrmFilterNewsBuzz"
@@ -981,7 +981,7 @@ namespace NorviNor
                                             nFromDate = 0;
                                             nToDate = 0;
                                             if (objXmlNodeFilter.Attributes["SelectPeriod"] != null)
-                                                GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                                GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                             if (objXmlNodeFilter.OuterXml.Contains("Search"))
                                                 strSearchText = objXmlNodeFilter.Attributes["Search"].Value;
                                             // A missing NewsType is sent as "-1".
@@ -1126,7 +1126,7 @@ namespace NorviNor
                                             }
                                             // News id and keyword id are passed only here, so they
                                             // narrow only TickerNews requests.
-                                            if (FillFilterNorviNor(1, m_nCurrentPage, nFromDate, nToDate, 0, strNewsType, strCategory, strSubCategory, strSectorCode, strHouseCode, strSchemeCode, strStateCode, strCompanyCode, strSearchText, m_nNewsPerPage, out strDJUserFilter, strIsinCode, strNewsId, strKeyWordID) == -1)
+                                            if (FillFilterNorviNor(1, m_nCurrentPage, nFromDate, nToDate, 0, strNewsType, strCategory, strSubCategory, strSectorCode, strHouseCode, strSchemeCode, strStateCode, strCompanyCode, strSearchText, m_nNewsPerPage, ref strDJUserFilter, strIsinCode, strNewsId, strKeyWordID) == -1)
                                             {
                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterNorviNor()", "FillFilterNorviNor() failed", (short)3);
                                                 return 0;
@@ -1136,8 +1136,8 @@ namespace NorviNor
                                     }
                                     if (objXmlNodeFilter != null)
                                     {
-                                        CheckUserPrivileges(2, out strDJUserFilterEquity);
-                                        FillNewsRequestStructure(m_strUserId, null, 2, 0, 200, strDJUserFilterEquity, strNorviNor, out objDataSet);
+                                        CheckUserPrivileges(2, ref strDJUserFilterEquity);
+                                        FillNewsRequestStructure(m_strUserId, null, 2, 0, 200, strDJUserFilterEquity, strNorviNor, ref objDataSet);
 
                                         m_objDataSetTemp = new DataSet();
                                         if (m_strIndexName == "FrmFilterNewsBuzz")
@@ -1196,7 +1196,7 @@ namespace NorviNor
                                     nFromDate = 0;
                                     nToDate = 0;
                                     // Without a saved filter, the range comes from NumberOfDays.
-                                    GetFromAndToDateTime(NumberOfDays, out nFromDate, out nToDate);
+                                    GetFromAndToDateTime(NumberOfDays, ref nFromDate, ref nToDate);
 
                                     try
                                     {
@@ -1215,14 +1215,14 @@ namespace NorviNor
                                         if (m_strIndexName == "FrmFilterNewsBuzz" && f_strFilterName == "NA")
                                         {
 
-                                            if (FillFilterNorviNor(1, m_nCurrentPage, nFromDate, nToDate, 0, "-1", "-1", "-1", "-1", "-1", "-1", "-1", "-1", strSearchText, m_nNewsPerPage, out strNorviNor, strIsinCode, strNewsId, strKeyWordID) == -1)
+                                            if (FillFilterNorviNor(1, m_nCurrentPage, nFromDate, nToDate, 0, "-1", "-1", "-1", "-1", "-1", "-1", "-1", "-1", strSearchText, m_nNewsPerPage, ref strNorviNor, strIsinCode, strNewsId, strKeyWordID) == -1)
                                             {
 
                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterNorviNor()", "FillFilterNorviNor() failed.", (short)3);
                                                 return 0;
                                             }
-                                            CheckUserPrivileges(2, out strDJUserFilter);
-                                            FillNewsRequestStructure(m_strUserId, null, 2, 0, 200, strDJUserFilter, strNorviNor, out objDataSet);
+                                            CheckUserPrivileges(2, ref strDJUserFilter);
+                                            FillNewsRequestStructure(m_strUserId, null, 2, 0, 200, strDJUserFilter, strNorviNor, ref objDataSet);
 
 
                                         }
@@ -1559,7 +1559,7 @@ namespace NorviNor
                                         nToDate = 0;
                                         if (objXmlNodeFilter.Attributes["SelectPeriod"] != null)
 
-                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                         if (objXmlNodeFilter.OuterXml.Contains("Search"))
                                             strSearchText = objXmlNodeFilter.Attributes["Search"].Value;
                                         // Category is taken as written, without mapping, and a
@@ -1585,7 +1585,7 @@ namespace NorviNor
                                             return 0;
                                         }
 
-                                        if (FillFilterTPContents(1, m_nCurrentPage, nFromDate, nToDate, 0, strCategory, strSearchText, m_nNewsPerPage, out strDJUserFilter) == -1)
+                                        if (FillFilterTPContents(1, m_nCurrentPage, nFromDate, nToDate, 0, strCategory, strSearchText, m_nNewsPerPage, ref strDJUserFilter) == -1)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterTPContents()", "FillFilterLorvaDexCompNews() failed", (short)3);
                                             return 0;
@@ -1596,8 +1596,8 @@ namespace NorviNor
                                 }
                                if (objXmlNodeFilter != null)
                                 {
-                                    CheckUserPrivileges(7, out strDJUserFilterEquity);
-                                    FillNewsRequestStructure(m_strUserId, null, 7, 0, 700, strDJUserFilterEquity, strTPContentsNews, out objDataSet);
+                                    CheckUserPrivileges(7, ref strDJUserFilterEquity);
+                                    FillNewsRequestStructure(m_strUserId, null, 7, 0, 700, strDJUserFilterEquity, strTPContentsNews, ref objDataSet);
 
                                     m_objDataSetTemp = new DataSet();
                                     // In the saved-filter path of this branch, rows are stored
@@ -1609,7 +1609,7 @@ namespace NorviNor
                             {
                                 nFromDate = 0;
                                 nToDate = 0;
-                                GetFromAndToDateTime(NumberOfDays, out nFromDate, out nToDate);
+                                GetFromAndToDateTime(NumberOfDays, ref nFromDate, ref nToDate);
                                 try
                                 {
                                     strTPContentsNews = "";
@@ -1622,14 +1622,14 @@ namespace NorviNor
                                     if (f_strFilterName == "NA")
                                     {
 
-                                        if (FillFilterTPContents(1, m_nCurrentPage, nFromDate, nToDate, 0, "-1", strSearchText, m_nNewsPerPage, out strTPContentsNews) == -1)
+                                        if (FillFilterTPContents(1, m_nCurrentPage, nFromDate, nToDate, 0, "-1", strSearchText, m_nNewsPerPage, ref strTPContentsNews) == -1)
                                         {
 
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterTPContents()", "FillFilterLorvaDexCompNews() failed.", (short)3);
                                             return 0;
                                         }
-                                        CheckUserPrivileges(7, out strDJUserFilter);
-                                        FillNewsRequestStructure(m_strUserId, null, 7, 0, 700, strDJUserFilter, strTPContentsNews, out objDataSet);
+                                        CheckUserPrivileges(7, ref strDJUserFilter);
+                                        FillNewsRequestStructure(m_strUserId, null, 7, 0, 700, strDJUserFilter, strTPContentsNews, ref objDataSet);
                                         
                                     }
                                    
@@ -1723,7 +1723,7 @@ namespace NorviNor
                                         nFromDate = 0;
                                         nToDate = 0;
                                         if (objXmlNodeFilter.Attributes["SelectPeriod"] != null)
-                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                         if (objXmlNodeFilter.OuterXml.Contains("Search"))
                                             strSearchText = objXmlNodeFilter.Attributes["Search"].Value;
                                         if (objXmlNodeFilter.OuterXml.Contains("Category"))
@@ -1749,7 +1749,7 @@ namespace NorviNor
                                         // FillFilterPTINews takes its arguments in a different
                                         // order from the other fill methods: the dates and
                                         // category come before the page number.
-                                        if (FillFilterPTINews(2, nFromDate, nToDate, strCategory, strSearchText, m_nCurrentPage, 0, m_nNewsPerPage, out strDJUserFilter) == -1)
+                                        if (FillFilterPTINews(2, nFromDate, nToDate, strCategory, strSearchText, m_nCurrentPage, 0, m_nNewsPerPage, ref strDJUserFilter) == -1)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterPTINews()", "FillFilterPTINews() failed", (short)3);
                                             return 0;
@@ -1761,8 +1761,8 @@ namespace NorviNor
                                 
                                if (objXmlNodeFilter != null)
                                 {
-                                    CheckUserPrivileges(3, out strDJUserFilterEquity);
-                                    FillNewsRequestStructure(m_strUserId, null, 3, 0, 300, strDJUserFilterEquity, strPTINews, out objDataSet);
+                                    CheckUserPrivileges(3, ref strDJUserFilterEquity);
+                                    FillNewsRequestStructure(m_strUserId, null, 3, 0, 300, strDJUserFilterEquity, strPTINews, ref objDataSet);
 
                                     m_objDataSetTemp = new DataSet();
                                     m_objDataSetTemp = objDataSet.Copy();
@@ -1772,7 +1772,7 @@ namespace NorviNor
                             {
                                 nFromDate = 0;
                                 nToDate = 0;
-                                GetFromAndToDateTime(NumberOfDays, out nFromDate, out nToDate);
+                                GetFromAndToDateTime(NumberOfDays, ref nFromDate, ref nToDate);
                                 try
                                 {
                                     strPTINews = "";
@@ -1782,7 +1782,7 @@ namespace NorviNor
                                     if (f_strFilterName == "NA")
                                     {
 
-                                        if (FillFilterPTINews(2, nFromDate, nToDate, "-1", strSearchText, m_nCurrentPage, 0, m_nNewsPerPage, out strPTINews) == -1)
+                                        if (FillFilterPTINews(2, nFromDate, nToDate, "-1", strSearchText, m_nCurrentPage, 0, m_nNewsPerPage, ref strPTINews) == -1)
                                         {
 
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : FillFilterPTINews()", "FillFilterPTINews() ALL News failed.", (short)3);
@@ -1792,8 +1792,8 @@ namespace NorviNor
                                     // Unlike the Moneylife, AgriWatch, BSE and CMOTS branches, the
                                     // request here is built even when the name is not "NA". In
                                     // that case the empty strPTINews is sent.
-                                    CheckUserPrivileges(3, out strDJUserFilter);
-                                    FillNewsRequestStructure(m_strUserId, null, 3, 0, 300, strDJUserFilter, strPTINews, out objDataSet);
+                                    CheckUserPrivileges(3, ref strDJUserFilter);
+                                    FillNewsRequestStructure(m_strUserId, null, 3, 0, 300, strDJUserFilter, strPTINews, ref objDataSet);
                                    
                                     m_objDataSetTemp = new DataSet();
                                     if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET != 0)
@@ -1913,7 +1913,7 @@ namespace NorviNor
                                         nFromDate = 0;
                                         nToDate = 0;
                                         if (objXmlNodeFilter.Attributes["SelectPeriod"] != null)
-                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                         if (objXmlNodeFilter.OuterXml.Contains("Search"))
                                             strSearchText = objXmlNodeFilter.Attributes["Search"].Value;
                                         else
@@ -1953,7 +1953,7 @@ namespace NorviNor
                                             return 0;
                                         }
 
-                                        if (FillFilterAgriWatchNews(2, m_nCurrentPage, nFromDate, nToDate, 0, strCategory, strSubCategory, strSearchText, m_nNewsPerPage, out strDJUserFilter) == -1)
+                                        if (FillFilterAgriWatchNews(2, m_nCurrentPage, nFromDate, nToDate, 0, strCategory, strSubCategory, strSearchText, m_nNewsPerPage, ref strDJUserFilter) == -1)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : m_objTerminalNewsService.GetFilteredDJNews", "GetFilteredDJNews failed", (short)3);
                                             return 0;
@@ -1964,8 +1964,8 @@ namespace NorviNor
                                 }
                                 if (objXmlNodeFilter != null)
                                 {
-                                    CheckUserPrivileges(4, out strDJUserFilterEquity);
-                                    FillNewsRequestStructure(m_strUserId, null, 4, 0, 400, strDJUserFilterEquity, strAgriWatchNews, out objDataSet);
+                                    CheckUserPrivileges(4, ref strDJUserFilterEquity);
+                                    FillNewsRequestStructure(m_strUserId, null, 4, 0, 400, strDJUserFilterEquity, strAgriWatchNews, ref objDataSet);
 
                                     m_objDataSetTemp = new DataSet();
                                     m_objDataSetTemp = objDataSet.Copy();
@@ -1975,7 +1975,7 @@ namespace NorviNor
                             {
                                 nFromDate = 0;
                                 nToDate = 0;
-                                GetFromAndToDateTime(NumberOfDays, out nFromDate, out nToDate);
+                                GetFromAndToDateTime(NumberOfDays, ref nFromDate, ref nToDate);
                                 try
 
                                 {
@@ -1986,14 +1986,14 @@ namespace NorviNor
                                     if (f_strFilterName == "NA")
                                     {
 
-                                        if (FillFilterAgriWatchNews(2, m_nCurrentPage, nFromDate, nToDate, 0, "-1", "-1", strSearchText, m_nNewsPerPage, out strAgriWatchNews) == -1)
+                                        if (FillFilterAgriWatchNews(2, m_nCurrentPage, nFromDate, nToDate, 0, "-1", "-1", strSearchText, m_nNewsPerPage, ref strAgriWatchNews) == -1)
                                         {
 
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : m_objTerminalNewsService.GetFilteredDJNews", "GetFilteredDJNews ALL News failed.", (short)3);
                                             return 0;
                                         }
-                                        CheckUserPrivileges(4, out strDJUserFilter);
-                                        FillNewsRequestStructure(m_strUserId, null, 4, 0, 400, strDJUserFilter, strAgriWatchNews, out objDataSet);
+                                        CheckUserPrivileges(4, ref strDJUserFilter);
+                                        FillNewsRequestStructure(m_strUserId, null, 4, 0, 400, strDJUserFilter, strAgriWatchNews, ref objDataSet);
                                         
                                     }
                                     
@@ -2114,7 +2114,7 @@ namespace NorviNor
                                         nFromDate = 0;
                                         nToDate = 0;
                                         if (objXmlNodeFilter.Attributes["SelectPeriod"] != null)
-                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                         if (objXmlNodeFilter.OuterXml.Contains("Search"))
                                             strSearchText = objXmlNodeFilter.Attributes["Search"].Value;
                                        
@@ -2139,7 +2139,7 @@ namespace NorviNor
                                             CTopMostMessageBox.Show("Improper Search Text for multiple searching", "News");
                                             return 0;
                                         }
-                                        if (FillFilterBSENews(2, m_nCurrentPage, nFromDate, nToDate, 0, strCategory, strSearchText, m_nNewsPerPage, out strDJUserFilter) == -1)
+                                        if (FillFilterBSENews(2, m_nCurrentPage, nFromDate, nToDate, 0, strCategory, strSearchText, m_nNewsPerPage, ref strDJUserFilter) == -1)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : m_objTerminalNewsService.GetFilteredDJNews", "GetFilteredDJNews failed", (short)3);
                                             return 0;
@@ -2150,8 +2150,8 @@ namespace NorviNor
                                 }
                                 if (objXmlNodeFilter != null)
                                 {
-                                    CheckUserPrivileges(6, out strDJUserFilterEquity);
-                                    FillNewsRequestStructure(m_strUserId, null, 6, 0, 600, strDJUserFilterEquity, strBSENews, out objDataSet);
+                                    CheckUserPrivileges(6, ref strDJUserFilterEquity);
+                                    FillNewsRequestStructure(m_strUserId, null, 6, 0, 600, strDJUserFilterEquity, strBSENews, ref objDataSet);
 
                                     m_objDataSetTemp = new DataSet();
                                     m_objDataSetTemp = objDataSet.Copy();
@@ -2161,7 +2161,7 @@ namespace NorviNor
                             {
                                 nFromDate = 0;
                                 nToDate = 0;
-                                GetFromAndToDateTime(NumberOfDays, out nFromDate, out nToDate);
+                                GetFromAndToDateTime(NumberOfDays, ref nFromDate, ref nToDate);
                                 try
 
                                 {
@@ -2172,14 +2172,14 @@ namespace NorviNor
                                     if (f_strFilterName == "NA")
                                     {
 
-                                        if (FillFilterBSENews(2, m_nCurrentPage, nFromDate, nToDate, 0, "-1", strSearchText, m_nNewsPerPage, out strBSENews) == -1)
+                                        if (FillFilterBSENews(2, m_nCurrentPage, nFromDate, nToDate, 0, "-1", strSearchText, m_nNewsPerPage, ref strBSENews) == -1)
                                         {
 
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : m_objTerminalNewsService.GetFilteredDJNews", "GetFilteredDJNews ALL News failed.", (short)3);
                                             return 0;
                                         }
-                                        CheckUserPrivileges(6, out strDJUserFilter);
-                                        FillNewsRequestStructure(m_strUserId, null, 6, 0, 600, strDJUserFilter, strBSENews, out objDataSet);
+                                        CheckUserPrivileges(6, ref strDJUserFilter);
+                                        FillNewsRequestStructure(m_strUserId, null, 6, 0, 600, strDJUserFilter, strBSENews, ref objDataSet);
 
                                     }
 
@@ -2297,7 +2297,7 @@ namespace NorviNor
                                         nFromDate = 0;
                                         nToDate = 0;
                                         if (objXmlNodeFilter.Attributes["SelectPeriod"] != null)
-                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, out nFromDate, out nToDate);
+                                            GetFromAndToDateTime(objXmlNodeFilter.Attributes["SelectPeriod"].Value, ref nFromDate, ref nToDate);
                                         if (objXmlNodeFilter.OuterXml.Contains("Search"))
                                             strSearchText = objXmlNodeFilter.Attributes["Search"].Value;
                                         else
@@ -2402,7 +2402,7 @@ namespace NorviNor
                                             CTopMostMessageBox.Show("Improper Search Text for multiple searching", "News");
                                             return 0;
                                         }
-                                        if (FillFilterCMOTSNews(2, m_nCurrentPage, nFromDate, nToDate, 0, strSearchText, m_nNewsPerPage, strCategory, out strDJUserFilter) == -1)
+                                        if (FillFilterCMOTSNews(2, m_nCurrentPage, nFromDate, nToDate, 0, strSearchText, m_nNewsPerPage, strCategory, ref strDJUserFilter) == -1)
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : m_objTerminalNewsService.GetFilteredDJNews", "GetFilteredDJNews failed", (short)3);
                                             return 0;
@@ -2413,8 +2413,8 @@ namespace NorviNor
                                 }
                                if (objXmlNodeFilter != null)
                                 {
-                                    CheckUserPrivileges(8, out strDJUserFilterEquity);
-                                    FillNewsRequestStructure(m_strUserId, null, 8, 0, 707, strDJUserFilterEquity, strCMOTSNews, out objDataSet);
+                                    CheckUserPrivileges(8, ref strDJUserFilterEquity);
+                                    FillNewsRequestStructure(m_strUserId, null, 8, 0, 707, strDJUserFilterEquity, strCMOTSNews, ref objDataSet);
                                     
                                     m_objDataSetTemp = new DataSet();
                                     m_objDataSetTemp = objDataSet.Copy();
@@ -2424,7 +2424,7 @@ namespace NorviNor
                             {
                                 nFromDate = 0;
                                 nToDate = 0;
-                                GetFromAndToDateTime(NumberOfDays, out nFromDate, out nToDate);
+                                GetFromAndToDateTime(NumberOfDays, ref nFromDate, ref nToDate);
                                 try
                                 {
                                     strCMOTSNews = "";
@@ -2437,14 +2437,14 @@ namespace NorviNor
                                         // strCategory is still "-1" here unless a quick-search
                                         // path changed it. The all-news request is therefore
                                         // unrestricted by category.
-                                        if (FillFilterCMOTSNews(2, m_nCurrentPage, nFromDate, nToDate, 0, strSearchText, m_nNewsPerPage, strCategory, out strCMOTSNews) == -1)
+                                        if (FillFilterCMOTSNews(2, m_nCurrentPage, nFromDate, nToDate, 0, strSearchText, m_nNewsPerPage, strCategory, ref strCMOTSNews) == -1)
                                         {
 
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " ReadFilterXml() : m_objTerminalNewsService.GetFilteredDJNews", "GetFilteredCMOTSNews ALL News failed.", (short)3);
                                             return 0;
                                         }
-                                        CheckUserPrivileges(8, out strDJUserFilter);
-                                        FillNewsRequestStructure(m_strUserId, null, 8, 0, 707, strDJUserFilter, strCMOTSNews, out objDataSet);
+                                        CheckUserPrivileges(8, ref strDJUserFilter);
+                                        FillNewsRequestStructure(m_strUserId, null, 8, 0, 707, strDJUserFilter, strCMOTSNews, ref objDataSet);
                                         
                                         
                                     }

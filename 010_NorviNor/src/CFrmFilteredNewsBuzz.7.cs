@@ -7,12 +7,10 @@ using CommonFunctions = TickerPlant_Common.CCommonFunctions;
 using TickerPlant_UI;
 using FennoRel;
 using TickerPlant_Common;
-using LorvaDex_Generalmessage = TickerPlant_Common.CLorvaDexGeneralMsgEx;
 using System.IO;
 using Common = TickerPlant_Common;
 using Excel = Microsoft.Office.Interop.Excel;
 using TickerPlant_Global;
-using LorvaDex_UIGlobal;
 using TickerPlant_BSE;
 
 namespace NorviNor
@@ -438,7 +436,7 @@ namespace NorviNor
                                             // this message class. A different class throws
                                             // InvalidCastException, which is logged, and -1 is
                                             // returned.
-                                            TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_DowJonesNews.CTickerPlantDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CTickerPlantDJNewsMsg)f_objGeneralMessage;
                                             objCommonNewsData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineData(objCommonNewsData);
                                         }
@@ -455,7 +453,7 @@ namespace NorviNor
                                         if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)e_FunctionIds.eDJNEWSWIRE, (short)e_MenuIds.eMENU_LIVE) && (CheckIsDateSelected() == 0))
                                         {
                                             objCommonNewsData = new CCommonNewsData();
-                                            TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_DowJonesNews.CTickerPlantDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CTickerPlantDJNewsMsg)f_objGeneralMessage;
                                             objCommonNewsData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineData(objCommonNewsData);
                                         }
@@ -469,7 +467,7 @@ namespace NorviNor
                                         if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)e_FunctionIds.eDJNEWSWIRE, (short)e_MenuIds.eMENU_HISTORICAL) && (CheckIsDateSelected() == 0))
                                         {
                                             objCommonNewsData = new CCommonNewsData();
-                                            TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CLorvaDexDJNewsMsg)f_objGeneralMessage;
+                                            TickerPlant_DowJonesNews.CTickerPlantDJNewsMsg objLorvaDexDJNewsMsg = (TickerPlant_DowJonesNews.CTickerPlantDJNewsMsg)f_objGeneralMessage;
                                             objCommonNewsData.CopyFrom(objLorvaDexDJNewsMsg);
                                             AddOnlineData(objCommonNewsData);
                                         }
@@ -661,7 +659,7 @@ namespace NorviNor
                             {
                                 // A second headline line is built only when the item carries
                                 // codes.
-                                this.bl(sFTCode, ref sHeadline2);
+                                this.m_eventGetCompanyName(sFTCode, ref sHeadline2);
                             }
                             int nNewsSourceId = 0;
                             GetNewsSourceId("TickerNews", ref nNewsSourceId);
@@ -705,7 +703,7 @@ namespace NorviNor
                             }
                             if (sFTCode != "")
                             {
-                                this.bl(sFTCode, ref sHeadline2);
+                                this.m_eventGetCompanyName(sFTCode, ref sHeadline2);
                             }
                             int nNewsSourceId = 0;
                             GetNewsSourceId("TickerNews", ref nNewsSourceId);

@@ -8,8 +8,6 @@ using System.Collections;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using TickerPlant_Global;
-using TickerPlant_UI.SampleTemplateForThreading;
-using TickerPlant_DowJonesNews.DowJonesNews;
 #endregion Using
 
 namespace NorviNor
@@ -867,7 +865,7 @@ namespace NorviNor
                                 // In this branch the company codes are passed to bl still
                                 // pipe-separated. The single-source branch below first turns the
                                 // pipes into commas.
-                                bl(strCompanyCode, ref strCompanyName);
+                                m_eventGetCompanyName(strCompanyCode, ref strCompanyName);
                             }
                             GetNewsSourceId("DowJones", ref nNewsSourceFlag);
                             AddNewsInGridView(strNewsDate, strHeadline, strNewsType, strCompanyName, strNewsTime, nNewsSourceFlag, m_bLiveTick,
@@ -916,7 +914,7 @@ namespace NorviNor
                             strCompanyCode = strCompanyCode.Replace('|', ',');
                             if (strCompanyCode != "")
                             {
-                                bl(strCompanyCode, ref strCompanyName);
+                                m_eventGetCompanyName(strCompanyCode, ref strCompanyName);
                             }
 
                             GetNewsSourceId("DowJones", ref nNewsSourceFlag);
@@ -1000,7 +998,7 @@ namespace NorviNor
                         strCompanyCode = f_objCommonNewsData.m_nFTCode.ToString();
                         if (strCompanyCode != "")
                         {
-                            bl(strCompanyCode, ref strCompanyName);
+                            m_eventGetCompanyName(strCompanyCode, ref strCompanyName);
                         }
 
                         GetNewsSourceId("CMOTS", ref nNewsSourceFlag);
@@ -1030,7 +1028,7 @@ namespace NorviNor
                             strCompanyCode = strCompanyCode.Replace('|', ',');
                             if (strCompanyCode != "")
                             {
-                                bl(strCompanyCode, ref strCompanyName);
+                                m_eventGetCompanyName(strCompanyCode, ref strCompanyName);
                             }
                             GetNewsSourceId("CMOTS", ref nNewsSourceFlag);
                             AddNewsInGridView(strNewsDate, strHeadline, strNewsType, strCompanyName, strNewsTime, nNewsSourceFlag, m_bLiveTick,

@@ -737,7 +737,7 @@ namespace NorviNor
                             {
 
                                 m_objHashTableNewsStatus.Remove(f_strRowKey);
-                                this.an.Invoke(ref m_objHashTableNewsStatus);
+                                this.m_eventWriteFromHashTable.Invoke(ref m_objHashTableNewsStatus);
                             }
 
                         }

@@ -11,6 +11,7 @@ using TickerPlant_Common;
 using FennoRel;
 using TickerPlant_Global;
 using TickerPlant_UI;
+using CGlobalVariables = TickerPlant_UI.CGlobalVariables;
 using TickerPlant_BSE;
 using Excel = Microsoft.Office.Interop.Excel;
 using ZALVORIX;
@@ -531,7 +532,7 @@ namespace NorviNor
         /// This <c> ReadingPane</c> object is used to show ReadingPane on right and bottom
         /// </summary>
         /// <seealso cref="ReadingPane"/>
-        private ReadingPane m_objReadingPane = null;
+        private ReadingPane m_objReadingPane;
 
         /// <summary>
         /// This int variable stores the Distance of Splitter in Reading Pane
@@ -982,9 +983,10 @@ namespace NorviNor
         #region WORKSPACE MEMBERS
 
         /// <summary>
-        /// News Source, for setting menuitem in settings menu
+        /// News Source, for setting menuitem in settings menu; null until a workspace sets it (the source list then
+        /// selects the source the main program set, NewsSource).
         /// </summary>
-        private string m_strWorkSpaceNewsSource = "";
+        private string m_strWorkSpaceNewsSource = null;
 
         /// <summary>
         /// Applied filter name from filter profile for Workspace

@@ -96,19 +96,19 @@ namespace NorviNor
                                         string l_strNSEScripId = "";
                                         l_strSymbol = "";
 
-                                        m_fnGetBSEScripInfo.Invoke(l_nSymbolCode, ref  l_objLorvaDexBSEEQScripInfo);
+                                        m_eventGetDetailFromFTCode.Invoke(l_nSymbolCode, ref  l_objLorvaDexBSEEQScripInfo);
 
-                                        l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+                                        l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
 
                                         if (l_strSymbol != "")
                                             l_strScrip_exch = Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.BSE_EQ));
 
-                                        m_fnGetNSEScripId.Invoke(l_nSymbolCode, ref l_strNSEScripId);
+                                        m_eventGetNSEDetail.Invoke(l_nSymbolCode, ref l_strNSEScripId);
 
                                         if (l_strNSEScripId != "")
                                             l_strScrip_exch += "|" + Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.NSE_EQ));
 
-                                        m_fnGetMCXScripId.Invoke(l_nSymbolCode, ref l_strScripMCXId);
+                                        m_eventGetMCXSEDetail.Invoke(l_nSymbolCode, ref l_strScripMCXId);
 
                                         if (l_strScripMCXId != "")
                                             l_strScrip_exch += "|" + Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.MCX));
@@ -239,20 +239,20 @@ namespace NorviNor
                                             string l_strNSEScripId = "";
                                             l_strSymbol = "";
 
-                                            m_fnGetBSEScripInfo.Invoke(l_nSymbolCode, ref  l_objLorvaDexBSEEQScripInfo);
+                                            m_eventGetDetailFromFTCode.Invoke(l_nSymbolCode, ref  l_objLorvaDexBSEEQScripInfo);
 
-                                            l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+                                            l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
 
                                             if (l_strSymbol != "")
                                                 l_strScrip_exch = Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.BSE_EQ));
 
-                                            m_fnGetNSEScripId.Invoke(l_nSymbolCode, ref l_strNSEScripId);
+                                            m_eventGetNSEDetail.Invoke(l_nSymbolCode, ref l_strNSEScripId);
 
                                             if (l_strNSEScripId != "")
                                                 l_strScrip_exch += "|" + Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.NSE_EQ));
 
                                             string l_strScripMCXId = "";
-                                            m_fnGetMCXScripId.Invoke(l_nSymbolCode, ref l_strScripMCXId);
+                                            m_eventGetMCXSEDetail.Invoke(l_nSymbolCode, ref l_strScripMCXId);
 
                                             if (l_strScripMCXId != "")
                                                 l_strScrip_exch += "|" + Convert.ToString(Convert.ToInt32(CCommonConstants.InfoFeedSegmentId.MCX));
@@ -439,10 +439,10 @@ namespace NorviNor
             l_objTerminalNewsRequest.UserPrivileges = ASCIIEncoding.ASCII.GetBytes(l_strPriviliges);
             l_objTerminalNewsRequest.FilterCriteria = ASCIIEncoding.ASCII.GetBytes(m_strTPServerFilePath);
 
-            if (m_fnUpdateBuzzCount != null)
+            if (GetNewsserviceDataEvent != null)
             {
                 DataSet l_objTempDataSet=new DataSet();
-                m_fnUpdateBuzzCount.Invoke(null, l_objTerminalNewsRequest, out l_objTempDataSet);
+                GetNewsserviceDataEvent.Invoke(null, l_objTerminalNewsRequest, ref l_objTempDataSet);
             }
         }
 

@@ -321,9 +321,9 @@ namespace NorviNor
             tagNewsRequest.MsgCode = f_nNewsMsgCode;
             tagNewsRequest.FilterCriteria = Encoding.ASCII.GetBytes(f_strFilterCriteria);
 
-            if (s != null)
+            if (GetNewsserviceDataEvent != null)
             {
-                s(this, tagNewsRequest, ref f_DataSetNews);
+                GetNewsserviceDataEvent(this, tagNewsRequest, ref f_DataSetNews);
             }
 
             return 0;
@@ -449,6 +449,9 @@ namespace NorviNor
             this.Close();
         }
 
+        // m_MenuItemSave_Click: declared once, in CFrmNewsBuzzDetail.cs (the fuller form, saving the news text the window
+        // holds; this piece repeated it, saving the browser's document)
+#if NEWS_DETAIL_SAVE_OTHER_VERSION
         private void m_MenuItemSave_Click(object sender, EventArgs e)
         {
             SaveFileDialog objSaveFileDlg = new SaveFileDialog();
@@ -479,6 +482,7 @@ namespace NorviNor
                 CTopMostMessageBox.Show("News Detail Saved Successfully", this.Text);
             }
         }
+#endif
 
         private void CFrmNewsBuzzDetail_KeyDown(object sender, KeyEventArgs e)
         {
@@ -552,9 +556,9 @@ namespace NorviNor
             {
                 case "BSE":
                     {
-                        w(nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                        nSegmentId = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        m_eventGetDetailFromFTCode(nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                        nSegmentId = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode));
                         break;
                     }
@@ -562,7 +566,7 @@ namespace NorviNor
 
                 case "NSE":
                     {
-                        y(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
+                        m_eventGetDetailFromFTCodeForNSE(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
                         strSpecialValue = CCommonFunctions.RemoveTrailingNullChar(btSpecialValue);
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode) + '|' + strSpecialValue + '|' + 'N');
                         break;
@@ -570,7 +574,7 @@ namespace NorviNor
 
                 case "MCX-SX":
                     {
-                        z(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
+                        m_eventGetDetailFromFTCodeForMCXSE(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
                         strSpecialValue = CCommonFunctions.RemoveTrailingNullChar(btSpecialValue);
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode) + '|' + (short)2 + '|' + strSpecialValue);
                         break;
@@ -578,9 +582,9 @@ namespace NorviNor
             }
 
             // for applying T&S to a scrip
-            if (ab != null)
+            if (m_eventApplyTimeAndSales != null)
             {
-                ab(strScripInfo, m_nToken);
+                m_eventApplyTimeAndSales(strScripInfo, m_nToken);
             }
         }
 
@@ -603,12 +607,12 @@ namespace NorviNor
             {
                 case "BSE":
                     {
-                        w(nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                        int scripcode = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nScripCode;
+                        m_eventGetDetailFromFTCode(nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                        int scripcode = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nScripCode;
 
-                        string groupName = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
-                        nSegmentId = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        string groupName = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
+                        nSegmentId = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         strChartTitle = "BSE  " + strSymbol.Trim() + ' ' + Convert.ToString(scripcode) + " " + groupName;
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode));
                         break;
@@ -617,7 +621,7 @@ namespace NorviNor
 
                 case "NSE":
                     {
-                        y(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
+                        m_eventGetDetailFromFTCodeForNSE(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
                         strSpecialValue = CCommonFunctions.RemoveTrailingNullChar(btSpecialValue);
                         strChartTitle = "NSE  " + strSymbol.Trim() + " " + strSpecialValue;
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode) + '|' + strSpecialValue + '|' + 'N');
@@ -626,7 +630,7 @@ namespace NorviNor
 
                 case "MCX-SX":
                     {
-                        z(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
+                        m_eventGetDetailFromFTCodeForMCXSE(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
                         strSpecialValue = CCommonFunctions.RemoveTrailingNullChar(btSpecialValue);
                         strChartTitle = "MCX-SX  " + strSymbol.Trim() + " " + strSpecialValue;
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode) + '|' + (short)2 + '|' + strSpecialValue);
@@ -636,9 +640,9 @@ namespace NorviNor
             }
 
             // for applying chart to a scrip
-            if (v != null)
+            if (m_eventApplyChart != null)
             {
-                v(m_nMsgType, m_strViewType, strScripInfo, strChartTitle);
+                m_eventApplyChart(m_nMsgType, m_strViewType, strScripInfo, strChartTitle);
             }
         }
 
@@ -661,9 +665,9 @@ namespace NorviNor
             {
                 case "BSE":
                     {
-                        w(nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                        nSegmentId = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        m_eventGetDetailFromFTCode(nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                        nSegmentId = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode));
                         break;
                     }
@@ -671,7 +675,7 @@ namespace NorviNor
 
                 case "NSE":
                     {
-                        y(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
+                        m_eventGetDetailFromFTCodeForNSE(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
                         strSpecialValue = CCommonFunctions.RemoveTrailingNullChar(btSpecialValue);
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode) + '|' + strSpecialValue + '|' + 'N');
                         break;
@@ -679,15 +683,15 @@ namespace NorviNor
 
                 case "MCX-SX":
                     {
-                        z(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
+                        m_eventGetDetailFromFTCodeForMCXSE(nFTCode, ref nSegmentId, ref nInstrumentType, ref btSpecialValue);
                         strSpecialValue = CCommonFunctions.RemoveTrailingNullChar(btSpecialValue);
                         strScripInfo = (Convert.ToString(nSegmentId) + '|' + Convert.ToString(nInstrumentType) + '|' + Convert.ToString(nFTCode) + '|' + (short)2 + '|' + strSpecialValue);
                         break;
                     }
             }
-            if (aa != null)
+            if (m_eventApplygetQuote != null)
             {
-                aa(this, strScripInfo, m_nToken);
+                m_eventApplygetQuote(this, strScripInfo, m_nToken);
             }
         }
     }

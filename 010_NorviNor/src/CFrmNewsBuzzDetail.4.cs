@@ -39,19 +39,19 @@ namespace NorviNor
                 switch (m_ComboExchange.Text)
                 {
                     case CCommonConstants.BSE_TEXT:
-                        w(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        l_nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        m_eventGetDetailFromFTCode(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        l_nInstrumentType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_strInputKey = Convert.ToString(l_nSegmentID)+ "|"+Convert.ToString(l_nInstrumentType)+"|"+Convert.ToString(l_nFTCode);
                         break;
                     case CCommonConstants.NSE_TEXT:
-                        y(l_nFTCode, ref l_nSegmentID, ref l_nInstrumentType, ref l_arrDescription);
+                        m_eventGetDetailFromFTCodeForNSE(l_nFTCode, ref l_nSegmentID, ref l_nInstrumentType, ref l_arrDescription);
                         l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_arrDescription);
                         l_strInputKey = Convert.ToString(l_nSegmentID)+ "|" +Convert.ToString(l_nInstrumentType)+ "|" +Convert.ToString(l_nFTCode)
                         + "|" + l_strSymbol + "|" + CCommonConstants.SYMBOL_TYPE_EQUITY.ToString();
                         break;
                     case CCommonConstants.MCX_SX_TEXT:
-                        z(l_nFTCode, ref l_nSegmentID, ref l_nInstrumentType, ref l_arrDescription);
+                        m_eventGetDetailFromFTCodeForMCXSE(l_nFTCode, ref l_nSegmentID, ref l_nInstrumentType, ref l_arrDescription);
                         l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_arrDescription);
                         l_strInputKey = Convert.ToString(l_nSegmentID) + "|" + Convert.ToString(l_nInstrumentType) + "|" + Convert.ToString(l_nFTCode)
                         + "|" + CCommonConstants.MCXTypeTrade + "|" + l_strSymbol;
@@ -62,12 +62,12 @@ namespace NorviNor
                 m_objKeyCollection.Add(l_strInputKey);
             }
 
-            if (ac != null)
+            if (m_eventExportToMarketWatch != null)
             {
                 // The message code is inserted into the list before it is passed on with an empty
                 // first argument.
                 CUIFunctions.InsertMsgCode(ref m_objKeyCollection);
-                ac(String.Empty, m_objKeyCollection);
+                m_eventExportToMarketWatch(String.Empty, m_objKeyCollection);
             }
         }
 
@@ -77,9 +77,9 @@ namespace NorviNor
             int l_nFTCode = Convert.ToInt32(m_objSymbolFTCodeHashTable[l_strSymbol]);
             // A code of 0 means the symbol was not in the code table, so no company information is
             // requested.
-            if (null != ad &&   0 != l_nFTCode)
+            if (null != m_eventGetCorporateInfo &&   0 != l_nFTCode)
             {
-                ad(l_nFTCode);
+                m_eventGetCorporateInfo(l_nFTCode);
             }
         }
 
@@ -301,7 +301,7 @@ namespace NorviNor
                 {
                     // The busy state is set before fetching attachments and cleared at the end; if
                     // an error escapes the inner block it is not cleared.
-                    if(u!=null) u(true);
+                    if(m_eventIsDetailSendMail!=null) m_eventIsDetailSendMail(true);
                     m_LabelStatus.Text = "";
                     string l_strDBData;
                     // Each attachment is requested from the server by its server path, carried in
@@ -319,10 +319,10 @@ namespace NorviNor
                         l_strDBData = "";
                         l_objNewsMsgRequest.UserPrivileges = Encoding.ASCII.GetBytes(l_strDBData);
                         l_objNewsMsgRequest.FilterCriteria = Encoding.ASCII.GetBytes(m_strTPServerFilePath);
-                        if (s != null)
+                        if (GetNewsserviceDataEvent != null)
                         {
                             System.Data.DataSet l_tpContentsDs = new System.Data.DataSet();
-                            s(null, l_objNewsMsgRequest, ref l_tpContentsDs);
+                            GetNewsserviceDataEvent(null, l_objNewsMsgRequest, ref l_tpContentsDs);
                         }
                     }
                 }
@@ -333,11 +333,11 @@ namespace NorviNor
 
                 // Mail goes out only with a non-empty message, even if attachment fetches failed,
                 // since those errors are logged and skipped.
-                if (t!=null && m_strMailMessage != "")
+                if (m_eventSendNewsMail!=null && m_strMailMessage != "")
                 {
-                    t(m_strMailMessage,"","");
+                    m_eventSendNewsMail(m_strMailMessage,"","");
                 }
-                if(u!=null) u(false);
+                if(m_eventIsDetailSendMail!=null) m_eventIsDetailSendMail(false);
                 #endregion
             }
             catch (Exception l_objException)

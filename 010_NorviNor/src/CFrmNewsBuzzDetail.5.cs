@@ -585,7 +585,7 @@ namespace NorviNor
                     if (strHref.Contains("NewsLinking"))
                     {
                         e.Cancel = true;
-                        if (ai != null)
+                        if (m_objEventGetTopNewsFromDeatilWindow != null)
                         {
                             String[] strTemparr = strHref.Split('(');
                             // Exactly one "(" is required. Any other shape is cancelled without
@@ -599,11 +599,11 @@ namespace NorviNor
                                     // FSN numbers go in the first argument and NEWSID numbers in
                                     // the second, with 0 in the other slot. A non-numeric id
                                     // throws and is logged by the catch.
-                                    ai(Convert.ToInt32(strNumbers[1].Trim()), 0, "FSN : " + strNumbers[1].Trim(), this);
+                                    m_objEventGetTopNewsFromDeatilWindow(Convert.ToInt32(strNumbers[1].Trim()), 0, "FSN : " + strNumbers[1].Trim(), this);
                                 }
                                 else if (strNumbers[0].Trim() == "NEWSID")
                                 {
-                                    ai(0, Convert.ToInt32(strNumbers[1].Trim()), "NEWSID : " + strNumbers[1].Trim(), this);
+                                    m_objEventGetTopNewsFromDeatilWindow(0, Convert.ToInt32(strNumbers[1].Trim()), "NEWSID : " + strNumbers[1].Trim(), this);
                                 }
                                 
                             }
@@ -687,7 +687,7 @@ namespace NorviNor
 
                         // ah performs the actual maximize. This form sets only the flag, and the
                         // restore bounds are those saved by the last move or size command.
-                        ah.Invoke(this);
+                        MaximizeWindowEvent.Invoke(this);
                         return;
                     }
                     else
@@ -712,7 +712,7 @@ namespace NorviNor
                             m_bMinimize = false;
 
                         m_bMaximize = true;
-                        ah.Invoke(this);
+                        MaximizeWindowEvent.Invoke(this);
                         return;
                     }
                     else

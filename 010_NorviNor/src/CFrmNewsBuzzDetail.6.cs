@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using LDMS;
+using Excel = Microsoft.Office.Interop.Excel;
 using System.Text.RegularExpressions;
 
 using TickerPlant_UI;

@@ -39,7 +39,7 @@ namespace NorviNor
         #region Datamembers
 
         public const string TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL = "FrmNewsBuzzDetail.cs";
-        public delegate void GetNewsserviceData(string strNewsID, short shMessageType, string strViewType);
+        // delegate GetNewsserviceData: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event GetNewsserviceData GetNewsserviceDataEvent;
 
         private string m_strTempMhtFilePath = "";
@@ -67,34 +67,34 @@ namespace NorviNor
         private string m_strAttachFolderPath = "";
         private string m_strAttachmentUrl = "";
 
-        public delegate void DelegateType(string f_strMessage, bool f_bIsSent, string f_strFilePath);
+        // delegate DelegateType: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         DelegateType m_objTheDelegate;
-        public delegate void DelegateDownloadCompleted(bool f_bIsCompleted);
+        // delegate DelegateDownloadCompleted: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         DelegateDownloadCompleted m_objDelDownloadStatus;
-        public delegate void DelegateSetProgressBarValues(string f_strStatusText, string f_strAttachmentMessageText, int f_nNumberOfBytes, int f_nCompletedBytes);
+        // delegate DelegateSetProgressBarValues: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         DelegateSetProgressBarValues m_objDelProgressBarStatus;
         ManualResetEvent CancelEvent = new ManualResetEvent(false);
         SingleTonNewsThread m_objSingleTonNewsThreadForNewsDetail;
         private NEWSThreadCallback m_objNEWSThreadCallback;
         string m_strMailMessage = "";
 
-        public delegate short m_objSendNewsMail(string StrSender, string StrSubject, string StrMessage, string StrReceiver, string StrSenderSMTPAddress);
+        // delegate m_objSendNewsMail: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event m_objSendNewsMail m_eventSendNewsMail;
 
-        public delegate bool m_objIsDetailSendMail(string f_strNSENSE_AlertMailID, string f_strNSENSE_AlertEnabled, MailFormState f_enMailFormState, string StrSenderSMTPAddress, string f_strCopyTo);
+        // delegate m_objIsDetailSendMail: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event m_objIsDetailSendMail m_eventIsDetailSendMail;
 
-        public delegate bool m_objApplyChart(string f_strNSENSE_ApplyChart, string f_strBSE_ApplyChart, string f_strMCXSE_ApplyChart, MailFormState f_enMailFormState);
+        // delegate m_objApplyChart: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event m_objApplyChart m_eventApplyChart;
 
         #region Delegates for Combo seleced index changed
-        public delegate void GetDetailFromFTCode(string strSymbolName, string strRequestFor, ref string strExchangeSelected);
+        // delegate GetDetailFromFTCode: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event GetDetailFromFTCode m_eventGetDetailFromFTCode;
 
-        public delegate void GetDetailFromFTCodeForNSE(string strSymbolName, string strRequestFor, ref string strExchangeSelected);
+        // delegate GetDetailFromFTCodeForNSE: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event GetDetailFromFTCodeForNSE m_eventGetDetailFromFTCodeForNSE;
 
-        public delegate void GetDetailFromFTCodeForMCXSE(string strSymbolName, string strRequestFor, ref string strExchangeSelected);
+        // delegate GetDetailFromFTCodeForMCXSE: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event GetDetailFromFTCodeForMCXSE m_eventGetDetailFromFTCodeForMCXSE;
         #endregion Delegates for Combo seleced index changed
 
@@ -119,9 +119,9 @@ namespace NorviNor
 
         public event m_objGetProxyRegistryValues m_eventGetProxyRegistryValues;
 
-        public delegate void MaximizeWindow();
+        // delegate MaximizeWindow: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event MaximizeWindow MaximizeWindowEvent;
-        public delegate void m_objGetTopNewsFromDeatilWindow(ref bool f_bCheckNews);
+        // delegate m_objGetTopNewsFromDeatilWindow: declared once, in CFrmNewsBuzzDetail.7.cs (the form 046 and this class's other pieces fit; this piece repeated it in another form)
         public event m_objGetTopNewsFromDeatilWindow m_objEventGetTopNewsFromDeatilWindow;
         #endregion preferaces alert mail datamembers
         public Font m_objPreFont;
@@ -862,7 +862,7 @@ namespace NorviNor
 
                     // The host is notified only when maximizing, not when the window is restored.
                     if (MaximizeWindowEvent != null)
-                        MaximizeWindowEvent();
+                        MaximizeWindowEvent(this);
                 }
                 else
                 {
@@ -897,6 +897,11 @@ namespace NorviNor
         #endregion
 
         #region Close Event
+        // The other version's closing handler: nothing wires it (the designer, CFrmNewsBuzzDetail.7.cs, wires FormClosed,
+        // CFrmNewsBuzzDetail.3.cs, which removes the window's temporary file); it asks the main program through
+        // m_objEventGetTopNewsFromDeatilWindow in the other version's form (ref bool) and tears down a download browser
+        // (m_objBrowser) that no piece declares. It stays out.
+#if NEWS_DETAIL_CLOSING_OTHER_VERSION
         private void CFrmNewsBuzzDetail_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             #region Cancel Download process and remothe the files on close
@@ -972,16 +977,10 @@ namespace NorviNor
             }
             #endregion Clean Up datamebers
         }
+#endif
         #endregion Close Event
         #endregion Events
 
-        #region Funtion Name : AttachNavigation()
-        /// <summary>
-        /// method called after the news detail has been loaded into the browser
-        /// </summary>
-        public void AttachNavigation()
-        {
-        }
-        #endregion
+        // AttachNavigation(): declared once, in CFrmNewsBuzzDetail.5.cs (the fuller form; this piece repeated it with an empty body)
     }
 }

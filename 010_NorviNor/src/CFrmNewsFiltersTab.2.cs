@@ -182,11 +182,11 @@ namespace NorviNor
 
         private void m_BtnFromDate_Click(object sender, EventArgs e)
         {
-            if (OpenCalenderEvent != null)
+            if (m_eventCalenderProcess != null)
             {
                 // The popup is placed at the button's bottom-right corner, offset from its screen
                 // position by Width and Height.
-                OpenCalenderEvent(PointToScreen(m_BtnFromDate.Location).X + m_BtnFromDate.Width,
+                m_eventCalenderProcess(PointToScreen(m_BtnFromDate.Location).X + m_BtnFromDate.Width,
                     PointToScreen(m_BtnFromDate.Location).Y + m_BtnFromDate.Height);
             }
 
@@ -197,9 +197,9 @@ namespace NorviNor
 
         private void m_BtnToDate_Click(object sender, EventArgs e)
         {
-            if (OpenCalenderEvent != null)
+            if (m_eventCalenderProcess != null)
             {
-                OpenCalenderEvent(PointToScreen(m_BtnToDate.Location).X + m_BtnToDate.Width,
+                m_eventCalenderProcess(PointToScreen(m_BtnToDate.Location).X + m_BtnToDate.Width,
                 PointToScreen(m_BtnToDate.Location).Y + m_BtnToDate.Height);
             }
 
@@ -261,9 +261,9 @@ namespace NorviNor
             stTerminalNewsReq.FilterCriteria = (Encoding.ASCII.GetBytes(f_strFilterCriteria));
 
             // With no subscriber, no request is sent and no error is raised.
-            if (GetTerminalNewsByIdStructEvent_5Parm != null)
+            if (GetNewsserviceDataEvent != null)
             {
-                GetTerminalNewsByIdStructEvent_5Parm(this, stTerminalNewsReq, ref f_DataSetNews);
+                GetNewsserviceDataEvent(this, stTerminalNewsReq, ref f_DataSetNews);
             }
             return 0;
         }

@@ -654,14 +654,14 @@ namespace NorviNor
                 }
 
                 // delete filter from mapped hash
-                if (g != null && f_nFilterModifyFlag == 1)
+                if (m_eventDeleteFilterFromMappedHash != null && f_nFilterModifyFlag == 1)
                 {                    
-                    g(l_strName);
+                    m_eventDeleteFilterFromMappedHash(l_strName);
                 }             
                 // add popup filter
-                if (f != null)
+                if (m_eventAddPopupFilter != null)
                 {
-                    f();
+                    m_eventAddPopupFilter();
                 }
 
                 return 0;

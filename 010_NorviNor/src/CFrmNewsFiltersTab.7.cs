@@ -13,12 +13,10 @@ using System.IO;
 using TickerPlant_BSE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_Global;
-using NorviNor.MyFailSafe;
 using TickerPlant_NorviNor;
 using FennoRel;
 using TickerPlant_UI;
 using TickerPlant_Common;
-using TickerPlant_Common.OtherConfigs;
 using TickerPlant_TPContentsNews;
 using TickerPlant_CMOTSNews;
 
@@ -30,6 +28,11 @@ namespace NorviNor
     /// </summary>
     public partial class CFrmNewsFiltersTab : Form
     {
+        // Another version of the filter window's logic (a constructor taking a station and permissions, its handlers,
+        // and loading and saving through filter objects, ONewsCategoryFilter, OColorFilter, CFilterDateSetting ..., that no
+        // part holds); the handlers repeat those of CFrmNewsFiltersTab.2.cs and .6.cs, which the built version (constructors
+        // in CFrmNewsFiltersTab.cs) uses. It stays out; this piece's designer code below is built.
+#if NEWS_FILTERS_TAB_OTHER_VERSION
         #region Constructor
 
         /// <summary>
@@ -1137,6 +1140,7 @@ namespace NorviNor
             return true;
         }
         #endregion
+#endif
 
         #region Windows Form Designer generated code
 

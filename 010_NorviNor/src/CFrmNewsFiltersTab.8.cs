@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TickerPlant_Global;
 using TickerPlant_UI;
 using FennoRel;
-using TickerPlant_Common.IoC;
 using TickerPlant_NorviNor;
 using TickerPlant_Common;
 using TickerPlant_TPContentsNews;

@@ -394,7 +394,7 @@ namespace NorviNor
                             m_objHashTableNewsStatus.Remove(l_strkey);
                             // The read-state table is handed on only when it actually changed, so
                             // repeating the same action sends nothing.
-                            OnIndicateNewsRead(ref m_objHashTableNewsStatus);
+                            m_eventWriteFromHashTable(ref m_objHashTableNewsStatus);
                         }
                     }
                     else
@@ -402,7 +402,7 @@ namespace NorviNor
                         if (m_objHashTableNewsStatus.Contains(l_strkey) == false)
                         {
                             m_objHashTableNewsStatus.Add(l_strkey, "Read");
-                            OnIndicateNewsRead(ref m_objHashTableNewsStatus);
+                            m_eventWriteFromHashTable(ref m_objHashTableNewsStatus);
                         }
                     }
                 }
@@ -472,33 +472,33 @@ namespace NorviNor
                 switch (m_ComboExchange.Text)
                 {
                     case "BSE":
-                        OnGetScripInfoForBSE(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                        l_nScripCode = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nScripCode;
-                        l_strGroup = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
-                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        m_eventGetDetailFromFTCode(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                        l_nScripCode = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nScripCode;
+                        l_strGroup = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
+                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         // The display key has two spaces after the exchange name, followed by the
                         // symbol, scrip code and group.
                         l_strSelectedKey = "BSE  " + l_strSymbol.Trim() + " " + l_nScripCode + " " + l_strGroup;
                         l_strKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode;
                         break;
                     case "NSE":
-                        OnGetContractDesc(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                        m_eventGetDetailFromFTCodeForNSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                         string l_strContractDesc = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                         l_strSelectedKey = "NSE  " + l_strSymbol.Trim() + " " + l_strContractDesc;
                         l_strKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + l_strContractDesc + "|" + 'N';
                         break;
                     case "MCX-SX":
-                        OnGetContractDescForMCXSX(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                        m_eventGetDetailFromFTCodeForMCXSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                         string l_strContractDesc1 = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                         l_strSelectedKey = "MCX-SX  " + l_strSymbol.Trim() + " " + l_strContractDesc1;
                         l_strKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + 2 + "|" + l_strContractDesc1;
                         break;
                 }
                 // The chart request is sent only when an exchange above produced a key.
-                if (SendRequestForChart != null && l_strKey != "")
+                if (m_eventApplyChart != null && l_strKey != "")
                 {
-                    SendRequestForChart(m_nMsgType, m_strViewType, l_strKey, l_strSelectedKey);
+                    m_eventApplyChart(m_nMsgType, m_strViewType, l_strKey, l_strSelectedKey);
                 }
             }
             catch (Exception err)
@@ -527,27 +527,27 @@ namespace NorviNor
                 switch (m_ComboExchange.Text)
                 {
                     case "BSE":
-                        OnGetScripInfoForBSE(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        m_eventGetDetailFromFTCode(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode;
                         break;
                     case "NSE":
-                        OnGetContractDesc(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                        m_eventGetDetailFromFTCodeForNSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                         l_strContractDesc = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                         l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + l_strContractDesc + "|" + 'N';
                         break;
                     case "MCX-SX":
-                        OnGetContractDescForMCXSX(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                        m_eventGetDetailFromFTCodeForMCXSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                         string l_strContractDesc1 = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                         l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + 2 + "|" + l_strContractDesc1;
                         break;
                 }
                 // As with the chart, no quote request is sent for an exchange that produced no
                 // key; l_nTotalRecords is always 0 here.
-                if (l_strSelectedKey != "" && SendRequestForGetQuote != null)
+                if (l_strSelectedKey != "" && m_eventApplygetQuote != null)
                 {
-                    SendRequestForGetQuote(this, l_strSelectedKey, l_nTotalRecords);
+                    m_eventApplygetQuote(this, l_strSelectedKey, l_nTotalRecords);
                 }
             }
             catch (Exception err)
@@ -576,18 +576,18 @@ namespace NorviNor
                 switch (m_ComboExchange.Text)
                 {
                     case "BSE":
-                        OnGetScripInfoForBSE(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                        m_eventGetDetailFromFTCode(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                        l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode;
                         break;
                     case "NSE":
-                        OnGetContractDesc(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                        m_eventGetDetailFromFTCodeForNSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                         l_strContractDesc = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                         l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + l_strContractDesc + "|" + 'N';
                         break;
                     case "MCX-SX":
-                        OnGetContractDescForMCXSX(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                        m_eventGetDetailFromFTCodeForMCXSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                         string l_strContractDesc1 = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                         l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + 2 + "|" + l_strContractDesc1;
                         break;
@@ -595,9 +595,9 @@ namespace NorviNor
 
                 // Unlike chart and quote, this request is sent even when the key is empty because
                 // the exchange matched no case.
-                if (SendRequestForTimeAndSales != null)
+                if (m_eventApplyTimeAndSales != null)
                 {
-                    SendRequestForTimeAndSales(l_strSelectedKey, l_nTotalRecords);
+                    m_eventApplyTimeAndSales(l_strSelectedKey, l_nTotalRecords);
                 }
             }
             catch (Exception err)
@@ -627,18 +627,18 @@ namespace NorviNor
                     switch (m_ComboExchange.Text)
                     {
                         case "BSE":
-                            OnGetScripInfoForBSE(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
-                            l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                            l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                            m_eventGetDetailFromFTCode(l_nFTCode, ref l_objLorvaDexBSEEQScripInfo);
+                            l_nSegmentID = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                            l_nUnderIType = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                             l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode;
                             break;
                         case "NSE":
-                            OnGetContractDesc(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                            m_eventGetDetailFromFTCodeForNSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                             l_strContractDesc = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                             l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + l_strContractDesc + "|" + 'N';
                             break;
                         case "MCX-SX":
-                            OnGetContractDescForMCXSX(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
+                            m_eventGetDetailFromFTCodeForMCXSE(l_nFTCode, ref l_nSegmentID, ref l_nUnderIType, ref l_btContractDesc);
                             string l_strContractDesc1 = CCommonFunctions.RemoveTrailingNullChar(l_btContractDesc);
                             l_strSelectedKey = l_nSegmentID + "|" + l_nUnderIType + "|" + l_nFTCode + "|" + 2 + "|" + l_strContractDesc1;
                             break;
@@ -648,12 +648,12 @@ namespace NorviNor
                     // added again, because l_strSelectedKey is not reset inside the loop.
                     m_objKeyCollection.Add(l_strSelectedKey);
                 }
-                if (SendRequestForMarketWatch != null)
+                if (m_eventExportToMarketWatch != null)
                 {
                     // The message code is inserted into the collection just before it is sent, and
                     // only when a receiver is attached.
                     CUIFunctions.InsertMsgCode(ref m_objKeyCollection);
-                    SendRequestForMarketWatch("", m_objKeyCollection);
+                    m_eventExportToMarketWatch("", m_objKeyCollection);
                 }
             }
             catch (Exception err)
@@ -669,9 +669,9 @@ namespace NorviNor
                 string l_strSymbol = Convert.ToString(m_ComboSymbol.SelectedItem);
                 int l_nFTCode = Convert.ToInt32(m_objSymbolFTCodeHashTable[l_strSymbol]);
                 // A code of 0 means the symbol was not found in the table, so no request is sent.
-                if (SendRequestForCorporateInfo != null && l_nFTCode != 0)
+                if (m_eventGetCorporateInfo != null && l_nFTCode != 0)
                 {
-                    SendRequestForCorporateInfo(l_nFTCode);
+                    m_eventGetCorporateInfo(l_nFTCode);
                 }
             }
             catch (Exception err)

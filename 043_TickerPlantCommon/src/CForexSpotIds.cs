@@ -11,12 +11,13 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
-    /// Instrument type of the spot quotes on those segments: 1 (the TP contributors' spot, CCommonConstants'
-    /// INSTRUMENT_TYPE_EQUITY; the international forex spot pairs, as the FWD rate calculator asks for them).
+    /// Instrument type of the spot quotes on those segments: the international forex spot pairs 2 (001's
+    /// INFOFEED_INTL_FOREX_SPOT_INST, as the FWD rate calculator takes them), the TP contributors' spot 1
+    /// (CCommonConstants' INSTRUMENT_TYPE_EQUITY).
     /// </summary>
     public enum eTP_TP_INSTRUMENT_TYPE
     {
-        INSTRUMENT_TYPE_SPOT = 1,
+        INSTRUMENT_TYPE_SPOT = 2,
         INSTRUMENT_TYPE_FOREX = 1
     }
 }

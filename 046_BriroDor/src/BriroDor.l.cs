@@ -544,9 +544,9 @@ namespace BriroDor
 
                     break;
                     case 41:
-                    CLorvaDexTullettFOREXTouchline objTullettTicker              = null;
+                    CTickerPlantTullettFOREXTouchline objTullettTicker              = null;
 
-                    objTullettTicker        = (CLorvaDexTullettFOREXTouchline)f_objGeneralMessage;
+                    objTullettTicker        = (CTickerPlantTullettFOREXTouchline)f_objGeneralMessage;
                     // The broker feed also records a full date and time in m_strLastUpdateTime,
                     // such as 05-March-2024 14:05:09 in this format, which is kept after the
                     // method returns.

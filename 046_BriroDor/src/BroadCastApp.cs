@@ -41,7 +41,6 @@ using TickerPlant_GlobalIndices;
 using TickerPlant_BSEINX;
 using TickerPlant_ICE;
 using TickerPlant_Insurance;
-using TickerPlant_UI.Utility;
 using TickerPlant_GeneralFeed;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NMCE;
@@ -59,10 +58,8 @@ using TickerPlant_NSEL;
 using TickerPlant_GBOT;
 using TickerPlant_BFX;
 using TickerPlant_USE;
-using TickerPlant_GeneralFeed.FITLChat;
 using TickerPlant_MoneyMarket;
 using TickerPlant_MutualFund;
-using TickerPlant_UI.Splash;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Reflection;
@@ -437,8 +434,8 @@ namespace BriroDor
                                                                      (int)eUserPrivilegeType.SP_CASH))
                 return 0;
 
-            CLorvaDexNSEEQScripInfo objNSEEQScripInfo;
-            objNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
+            CTickerPlantNSEEQScripInfo objNSEEQScripInfo;
+            objNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
 
 
             CTickerPlantNSEEQTouchline objNSEEQTouchline;
@@ -509,13 +506,13 @@ namespace BriroDor
                     "  GetSectorCode() Failed.", (short)eMessageType.FATAL);
             }
 
-            CLorvaDexEquityMarketBreadthIndicatorInfo objNSEEqMarketBreadth;
+            CTickerPlantEquityMarketBreadthIndicatorInfo objNSEEqMarketBreadth;
 
             // When the scrip master record is missing, the market breadth master supplies the
             // header, FT code, symbol and series. If both lookups fail, the method returns -1.
             if (-1 == m_objNSEDataInfo.GetNSEEQScrip(f_nFTCode, f_btSeries, f_btMarketType, ref objNSEEQScripInfo))
             {
-                objNSEEqMarketBreadth = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                objNSEEqMarketBreadth = new CTickerPlantEquityMarketBreadthIndicatorInfo();
 
                 if (-1 == m_objNSEDataInfo.GetNSEEQMarketBreadthMasterRecord(f_nFTCode, f_btSeries, ref objNSEEqMarketBreadth))
                 {

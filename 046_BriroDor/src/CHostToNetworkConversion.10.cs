@@ -3,7 +3,6 @@ using System.Text;
 using System.Net;
 using System.Runtime.InteropServices;
 
-using LorvaDex_InformationFeed;
 using TickerPlant_CCIL;
 using TickerPlant_Common;
 using TickerPlant_TPContributors;

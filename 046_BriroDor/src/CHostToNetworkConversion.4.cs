@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Net;
 using System.Xml.Serialization;
 using TickerPlant_Common;
-using TickerPlant_Common.MessageHandler;
 using TickerPlant_NCX;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;

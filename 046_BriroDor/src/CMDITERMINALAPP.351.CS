@@ -13,14 +13,8 @@ using System.Timers;
 using System.Net.Mail;
 
 
-using NDde;
-using NDde.Server;
-using NDde.Client;
 
-using TP_Common;
 
-using TP_Marquee;
-using CLOCKCONTROL;
 
 namespace BriroDor
 {

@@ -7,54 +7,9 @@ using System.Net.NetworkInformation;
 using System.Data;
 using System.Windows.Forms;
 using TickerPlant_Common;
-using LorvaDex_BSEDatabase;
-using LorvaDex_GlobalDatabase;
-using LorvaDex_ICEXDatabase;
-using LorvaDex_MCXDatabase;
-using LorvaDex_NCDEXDatabase;
-using LorvaDex_NCXDatabase;
-using LorvaDex_NSEDatabase;
-using LorvaDex_COMEXDatabase;
-using LorvaDex_NYMEXDatabase;
-using LorvaDex_TPContributorsDatabase;
-using LorvaDex_NorviNorDatabase;
-using LorvaDex_TPContentsNewsDatabase;
-using LorvaDex_DowJonesNewsDatabase;
-using LorvaDex_PrciousMetalDatabase;
-using LorvaDex_INTL_FOREXDatabase;
-using LorvaDex_LMEDatabase;
-using LorvaDex_MoneyMarketDatabase;
-using LorvaDex_CCILDatabase;
-using LorvaDex_TUIMFDatabase;
-using LorvaDex_TUIInsuranceDatabase;
-using LorvaDex_FIMMDADatabase;
-using LorvaDex_FBILDatabase;
-using LorvaDex_GlobalIndicesDatabase;
-using LorvaDex_InsuranceDatabase;
-using LorvaDex_MutualFundDatabase;
-using LorvaDex_SGXDatabase;
-using LorvaDex_DGCXDatabase;
-using LorvaDex_GeneralFeedDatabase;
-using LorvaDex_ICEDatabase;
-using LorvaDex_NMCEDatabase;
-using LorvaDex_CMOTSNewsDatabase;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using LorvaDex_CBOTDatabase;
-using LorvaDex_CMEDatabase;
-using LorvaDex_MCXSEDatabase;
-using LorvaDex_ECOINDDatabase;
-using LorvaDex_DCEDatabase;
 using TickerPlant_BURSAMALAYSIA;
-using LorvaDex_CSEDatabase;
-using LorvaDex_ACEDatabase;
-using LorvaDex_NSELDatabase;
-using LorvaDex_LIFFEDatabase;
-using LorvaDex_BFXDatabase;
-using LorvaDex_SMXDatabase;
-using LorvaDex_USEDatabase;
-using LorvaDex_GBOTDatabase;
-using LorvaDex_TullettDatabase;
 
 namespace BriroDor
 {
@@ -200,7 +155,7 @@ namespace BriroDor
 								int i;
 								for (i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									int l_nFTCode = ((TickerPlant_Global.CTickerPlantCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
                             
 									short	l_sScripIndex=0;
 									TickerPlant_BSE.CTickerPlantBSEEQScripInfo l_objLorvaDexBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
@@ -321,7 +276,7 @@ namespace BriroDor
 				case CommonConstants.MCX:
 				
 					// This MCX scrip object is created but not used in the branches shown.
-					TickerPlant_MCX.CLorvaDexMCXScripInfo l_objLorvaDexMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+					TickerPlant_MCX.CTickerPlantMCXScripInfo l_objLorvaDexMCXScripInfo = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -400,7 +355,7 @@ namespace BriroDor
 				
 				case CommonConstants.ICEX:
 				
-					TickerPlant_ICEX.CLorvaDexICEXScripInfo l_objLorvaDexICEXScripInfo = new TickerPlant_ICEX.CLorvaDexICEXScripInfo();
+					TickerPlant_ICEX.CTickerPlantICEXScripInfo l_objLorvaDexICEXScripInfo = new TickerPlant_ICEX.CTickerPlantICEXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -466,7 +421,7 @@ namespace BriroDor
 
 				case CommonConstants.NCDEX:
 				
-					TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
+					TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -538,7 +493,7 @@ namespace BriroDor
 
 				case CommonConstants.COMEX:
 					
-					TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+					TickerPlant_COMEX.CTickerPlantCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -569,7 +524,7 @@ namespace BriroDor
 
 				case CommonConstants.NYMEX:
 					
-					TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+					TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -647,7 +602,7 @@ namespace BriroDor
 										l_btArraySeries = System.Text.Encoding.ASCII.GetBytes(l_stSeries);										
 									}
 
-									TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+									TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
 
 									// A failed scrip lookup is ignored. The FT code check below
 									// drops records that were never filled.
@@ -719,7 +674,7 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									l_nFTCode = ((TickerPlant_Global.CTickerPlantCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlNSEEQScripListMiscOne.Add(l_nFTCode);
 								}
 
@@ -826,7 +781,7 @@ namespace BriroDor
 									l_arlNSEIndexFTCodeLinkMasterList.Add(f_objLorvaDexPortFolioInfo.m_nIndexFTCode);
 								}
 
-								TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+								TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
 
 								// With no contract type, the lookup is filtered by expiry date.
 								// With a contract type, the lookup has no expiry filter and
@@ -873,11 +828,11 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									int l_nFTCode = ((TickerPlant_Global.CTickerPlantCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlNSEIndexFTCodeLinkMasterList.Add(l_nFTCode);
 								}
 
-								TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+								TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
 
 								if(f_objLorvaDexPortFolioInfo.m_nContractType < 0)
 								{
@@ -1245,7 +1200,7 @@ namespace BriroDor
 										l_btArraySeries = System.Text.Encoding.ASCII.GetBytes(l_stSeries);										
 									}
 
-									TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+									TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo l_objMCXSEEQScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
 
 									// The literal 2 passed here differs from the 0 passed in the
 									// NSE lookup. Its meaning is defined by GetMCXSEEQScrip.
@@ -1309,7 +1264,7 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									l_nFTCode = ((TickerPlant_Global.CTickerPlantCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlCompanyScripMasterList.Add(l_nFTCode);
 								}
 
@@ -1451,7 +1406,7 @@ namespace BriroDor
 									l_arlMCXSEIndexFTCodeLinkMasterList.Add(f_objLorvaDexPortFolioInfo.m_nIndexFTCode);
 								}
 
-								TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
 
 								if(f_objLorvaDexPortFolioInfo.m_nContractType < 0)
 								{
@@ -1493,14 +1448,14 @@ namespace BriroDor
 						
 								for (int i=0;i<l_objCompanyScripMasterList.GetNoOfNodes();i++)
 								{
-									int l_nFTCode = ((TickerPlant_Global.CLorvaDexCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
+									int l_nFTCode = ((TickerPlant_Global.CTickerPlantCompanyMaster) l_objCompanyScripMasterList.GetNode(i)).m_nFTCode;
 									l_arlMCXSEIndexFTCodeLinkMasterList.Add(l_nFTCode);
 									// Sorting inside the loop leaves the list sorted after every
 									// addition, so the final list is in ascending FT code order.
 									l_arlMCXSEIndexFTCodeLinkMasterList.Sort();
 								}
 
-								TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
 
 								if(f_objLorvaDexPortFolioInfo.m_nContractType < 0)
 								{
@@ -1758,7 +1713,7 @@ namespace BriroDor
 
 				case CommonConstants.SGX:
 
-					TickerPlant_SGX.CLorvaDexSGXScripInfo l_objLorvaDexSGXScripInfo = new TickerPlant_SGX.CLorvaDexSGXScripInfo();
+					TickerPlant_SGX.CTickerPlantSGXScripInfo l_objLorvaDexSGXScripInfo = new TickerPlant_SGX.CTickerPlantSGXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -1787,7 +1742,7 @@ namespace BriroDor
 				case CommonConstants.ICE:
 				
 					
-					TickerPlant_ICE.CLorvaDexICEFutureScripInfo l_objLorvaDexICEScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();
+					TickerPlant_ICE.CTickerPlantICEFutureScripInfo l_objLorvaDexICEScripInfo = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -1878,7 +1833,7 @@ namespace BriroDor
 
 				case CommonConstants.NMCE:
 				
-					TickerPlant_NMCE.CLorvaDexNMCEScripInfo l_objLorvaDexNMCEScripInfo = new TickerPlant_NMCE.CLorvaDexNMCEScripInfo();
+					TickerPlant_NMCE.CTickerPlantNMCEScripInfo l_objLorvaDexNMCEScripInfo = new TickerPlant_NMCE.CTickerPlantNMCEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -1909,7 +1864,7 @@ namespace BriroDor
 
 				case CommonConstants.CBOT:
 				
-					TickerPlant_CBOT.CLorvaDexCBOTScripInfo l_objLorvaDexCBOTScripInfo = new TickerPlant_CBOT.CLorvaDexCBOTScripInfo();
+					TickerPlant_CBOT.CTickerPlantCBOTScripInfo l_objLorvaDexCBOTScripInfo = new TickerPlant_CBOT.CTickerPlantCBOTScripInfo();
 					switch (l_nInstrumentType)
 					{
 						case CommonConstants.CBOT_FXIDX_INSTRUMENT_TYPE:
@@ -1954,7 +1909,7 @@ namespace BriroDor
 
 				case CommonConstants.CME:
 				
-					TickerPlant_CME.CLorvaDexCMEScripInfo l_objLorvaDexCMEScripInfo = new TickerPlant_CME.CLorvaDexCMEScripInfo();
+					TickerPlant_CME.CTickerPlantCMEScripInfo l_objLorvaDexCMEScripInfo = new TickerPlant_CME.CTickerPlantCMEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2004,7 +1959,7 @@ namespace BriroDor
 
 				case CommonConstants.BURSAMALAYSIA:
 				
-					TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+					TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -2100,7 +2055,7 @@ namespace BriroDor
 
 				case CommonConstants.LIFFE:
 				
-					TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
+					TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2126,7 +2081,7 @@ namespace BriroDor
 					break; //end of LIFFE
 			
 				case CommonConstants.SMX:
-					TickerPlant_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+					TickerPlant_SMX.CTickerPlantSMXScripInfo l_objLorvaDexSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
 					
 					switch (l_nInstrumentType)
 					{
@@ -2157,7 +2112,7 @@ namespace BriroDor
 				case 10:
 
 					TickerPlant_DGCX.CTickerPlantDGCXScripInfo l_objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
-					TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+					TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2207,7 +2162,7 @@ namespace BriroDor
 
 				case CommonConstants.GBOT:
 				
-					TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+					TickerPlant_GBOT.CTickerPlantGBOTScripInfo l_objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2248,7 +2203,7 @@ namespace BriroDor
 
 				case CommonConstants.BFX:
 				
-					TickerPlant_BFX.CLorvaDexBFXScripInfo l_objLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
+					TickerPlant_BFX.CTickerPlantBFXScripInfo l_objLorvaDexBFXScripInfo = new TickerPlant_BFX.CTickerPlantBFXScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2377,7 +2332,7 @@ namespace BriroDor
 
 				case CommonConstants.DCE:
 
-					TickerPlant_DCE.CLorvaDexDCEScripInfo l_objLorvaDexDCEScripInfo = new TickerPlant_DCE.CLorvaDexDCEScripInfo();
+					TickerPlant_DCE.CTickerPlantDCEScripInfo l_objLorvaDexDCEScripInfo = new TickerPlant_DCE.CTickerPlantDCEScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2403,7 +2358,7 @@ namespace BriroDor
 
 				case CommonConstants.CSE:
 
-					TickerPlant_CSE.CLorvaDexCSEEQScripInfo l_objLorvaDexCSEScripInfo = new TickerPlant_CSE.CLorvaDexCSEEQScripInfo();
+					TickerPlant_CSE.CTickerPlantCSEEQScripInfo l_objLorvaDexCSEScripInfo = new TickerPlant_CSE.CTickerPlantCSEEQScripInfo();
 
 					switch (l_nInstrumentType)
 					{
@@ -2433,7 +2388,7 @@ namespace BriroDor
 				#region ACE
 				case CommonConstants.ACE:
 
-					TickerPlant_ACE.CLorvaDexACEScripInfo l_objLorvaDexACEScripInfo = new TickerPlant_ACE.CLorvaDexACEScripInfo();
+					TickerPlant_ACE.CTickerPlantACEScripInfo l_objLorvaDexACEScripInfo = new TickerPlant_ACE.CTickerPlantACEScripInfo();
 					
 					// For ACE and NSEL, the search key is built from the portfolio window's own
 					// controls, not from the message. It is "type|symbol", or just "type" when the
@@ -2477,7 +2432,7 @@ namespace BriroDor
 
 				case CommonConstants.NSEL:
 					
-					TickerPlant_NSEL.CLorvaDexNSELScripInfo l_objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
+					TickerPlant_NSEL.CTickerPlantNSELScripInfo l_objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CTickerPlantNSELScripInfo();
 					
 					string l_stNSELTempSymbol			= m_objfrmPortfolio.m_TxtBoxSymbol.Text;
 					string l_stNSELTempInstrumentSymbol	= "";

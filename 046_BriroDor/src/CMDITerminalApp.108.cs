@@ -156,7 +156,7 @@ namespace BriroDor
                             }
                             else
                             {
-                                CLorvaDexEquityMarketBreadthIndicatorInfo l_objEQMarketBreadthIndicatorInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                CTickerPlantEquityMarketBreadthIndicatorInfo l_objEQMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                 if (m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(Convert.ToInt32(l_strarrSearchKey[3]), ref l_bytResultCode, ref l_objEQMarketBreadthIndicatorInfo) == -1)
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "GetProfileData()", "GetBSEEQMarketBreadthMasterRecord() Failed .", 1);
@@ -184,13 +184,13 @@ namespace BriroDor
                             // so such names will not match byte for byte.
                             byte[] l_bytCompanyName = System.Text.Encoding.ASCII.GetBytes(l_strarrSearchKey[4]);
 
-                            CLorvaDexNSEEQScripInfo l_objEQScripInfo = new CLorvaDexNSEEQScripInfo();
+                            CTickerPlantNSEEQScripInfo l_objEQScripInfo = new CTickerPlantNSEEQScripInfo();
                             // For NSE a -1 from the scrip lookup is not treated as a failure. It
                             // sends the request to the market breadth record, and only a failed
                             // breadth lookup aborts with -1.
                             if (m_objNSEDataInfo.GetNSEEQScrip(l_intScripCode, l_bytCompanyName, Convert.ToByte('N'), ref l_objEQScripInfo) == -1)
                             {
-                                CLorvaDexEquityMarketBreadthIndicatorInfo l_objEQMarketBreadthIndicatorInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                CTickerPlantEquityMarketBreadthIndicatorInfo l_objEQMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                 if (m_objNSEDataInfo.GetNSEEQMarketBreadthMasterRecord(Convert.ToInt32(l_strarrSearchKey[3]), l_bytCompanyName, ref l_objEQMarketBreadthIndicatorInfo) == -1)
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "GetProfileData()", "GetNSEEQScrip() Failed .", 1);
@@ -222,12 +222,12 @@ namespace BriroDor
                             // Convert.ToInt16 throws if the id is outside -32768..32767.
                             Int16 ls_shrInstrumentID = Convert.ToInt16(l_strarrSearchKey[4]);
 
-                            CLorvaDexMCXSEEQScripInfo l_objEQScripInfo = new CLorvaDexMCXSEEQScripInfo();
+                            CTickerPlantMCXSEEQScripInfo l_objEQScripInfo = new CTickerPlantMCXSEEQScripInfo();
                             // As with NSE, a failed MCXSX scrip lookup falls back to the breadth
                             // record. Only a failed breadth lookup ends the call with -1.
                             if (m_objMCXSEDataInfo.GetMCXSEEQScrip(l_intScripCode, l_bytCompanyName, ls_shrInstrumentID, ref l_objEQScripInfo) == -1)
                             {
-                                CLorvaDexEquityMarketBreadthIndicatorInfo l_objEQMarketBreadthIndicatorInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                CTickerPlantEquityMarketBreadthIndicatorInfo l_objEQMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                 if (m_objMCXSEDataInfo.GetMCXSEEQMarketBreadthMasterRecord(Convert.ToInt32(l_strarrSearchKey[3]), l_bytCompanyName, ref l_objEQMarketBreadthIndicatorInfo) == -1)
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "GetProfileData()", "GetMCXSEEQMarketBreadthMasterRecord() Failed .", 1);

@@ -168,7 +168,7 @@ namespace BriroDor
                         {
                             case 2:
                             {
-                                TickerPlant_MCX.CLorvaDexMCXScripInfo objMCX = (TickerPlant_MCX.CLorvaDexMCXScripInfo)objNode;
+                                TickerPlant_MCX.CTickerPlantMCXScripInfo objMCX = (TickerPlant_MCX.CTickerPlantMCXScripInfo)objNode;
                                 // Here and in the DGCX, SMX, GBOT and BFX keys, the expiry date
                                 // comes from the request object rather than from the matched node.
                                 if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCX.m_objLorvaDexMsgHeader.m_nSegmentId, objMCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCX.m_objScripDetail.m_nFTCode, objMCX.m_objScripDetail.m_nIdentifieroftheUnderlying, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objMCX.m_objScripDetail.m_nStrikePrice, objMCX.m_objScripDetail.m_btOptionType, ref strKey))
@@ -184,30 +184,30 @@ namespace BriroDor
                             }
                             case 5:
                             {
-                                TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objCOMEX = (TickerPlant_COMEX.CLorvaDexCOMEXScripInfo)objNode;
+                                TickerPlant_COMEX.CTickerPlantCOMEXScripInfo objCOMEX = (TickerPlant_COMEX.CTickerPlantCOMEXScripInfo)objNode;
                                 if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objCOMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_nFTCode, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CCOMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 7:
                             {
-                                TickerPlant_LME.CLorvaDexLMEScripInfo objLME;
+                                TickerPlant_LME.CTickerPlantLMEScripInfo objLME;
                                 // All three LME instrument types share the same node type. They
                                 // differ only in which touchline class builds the key.
                                 switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
                                 {
                                     case 1:
-                                        objLME = (TickerPlant_LME.CLorvaDexLMEScripInfo)objNode;
+                                        objLME = (TickerPlant_LME.CTickerPlantLMEScripInfo)objNode;
                                         if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMEMetalTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 2:
-                                        objLME = (TickerPlant_LME.CLorvaDexLMEScripInfo)objNode;
+                                        objLME = (TickerPlant_LME.CTickerPlantLMEScripInfo)objNode;
                                         if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMEPlasticTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 3:
-                                        objLME = (TickerPlant_LME.CLorvaDexLMEScripInfo)objNode;
+                                        objLME = (TickerPlant_LME.CTickerPlantLMEScripInfo)objNode;
                                         if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMESteelTouchlineDetail.CreateKey() Failed .";
                                         break;
@@ -216,7 +216,7 @@ namespace BriroDor
                             }
                             case 8:
                             {
-                                TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objNYMEX = (TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo)objNode;
+                                TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo objNYMEX = (TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo)objNode;
                                 if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_nFTCode, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CNYMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
@@ -233,49 +233,49 @@ namespace BriroDor
                                 {
                                     case 1:
                                     {
-                                        TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo objSOM = (TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo)objNode;
+                                        TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo objSOM = (TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo)objNode;
                                         if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objSOM.m_objLorvaDexMsgHeader.m_nSegmentId, objSOM.m_objLorvaDexMsgHeader.m_nInstrumentType, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType, ref strKey))
                                             strFailure = "  CCCILRBINDSOMTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 2:
                                     {
-                                        TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo objCallMoney = (TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo)objNode;
+                                        TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYScripInfo objCallMoney = (TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYScripInfo)objNode;
                                         if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCallMoney.m_objLorvaDexMsgHeader.m_nSegmentId, objCallMoney.m_objLorvaDexMsgHeader.m_nInstrumentType, objCallMoney.m_objScripDetail.m_nFTCode, objCallMoney.m_objScripDetail.m_btInstrumentIdentity, objCallMoney.m_objScripDetail.m_btInstrumentIndicator, objCallMoney.m_objScripDetail.m_btSettlementIndicator, ref strKey))
                                             strFailure = "  CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 3:
                                     {
-                                        TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo objCBLO = (TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo)objNode;
+                                        TickerPlant_CCIL.CTickerPlantCCILCBLOScripInfo objCBLO = (TickerPlant_CCIL.CTickerPlantCCILCBLOScripInfo)objNode;
                                         if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCBLO.m_objLorvaDexMsgHeader.m_nSegmentId, objCBLO.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBLO.m_objScripDetail.m_nFTCode, objCBLO.m_objScripDetail.m_btCBLOID, objCBLO.m_objScripDetail.m_btSettlementIndicator, ref strKey))
                                             strFailure = "  CCCILRBINDSOMTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 4:
                                     {
-                                        TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo objREPO = (TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo)objNode;
+                                        TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo objREPO = (TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo)objNode;
                                         if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objREPO.m_objLorvaDexMsgHeader.m_nSegmentId, objREPO.m_objLorvaDexMsgHeader.m_nInstrumentType, objREPO.m_objScripDetail.m_nFTCode, objREPO.m_objScripDetail.m_btCCILSymbol, ref strKey))
                                             strFailure = "  CCCILREPOTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 5:
                                     {
-                                        TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo objCALL = (TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo)objNode;
+                                        TickerPlant_CCIL.CTickerPlantCCILCALLScripInfo objCALL = (TickerPlant_CCIL.CTickerPlantCCILCALLScripInfo)objNode;
                                         if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCALL.m_objLorvaDexMsgHeader.m_nSegmentId, objCALL.m_objLorvaDexMsgHeader.m_nInstrumentType, objCALL.m_objCCILCALLScripDetail.m_nFTCode, objCALL.m_objCCILCALLScripDetail.m_btCCILSymbol, ref strKey))
                                             strFailure = "  CCCILCALLTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 7:
                                     {
-                                        TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo objForexSpot = (TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo)objNode;
+                                        TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo objForexSpot = (TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo)objNode;
                                         if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objForexSpot.m_objLorvaDexMsgHeader.m_nSegmentId, objForexSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, objForexSpot.m_objLorvaDexScripDetail.m_nFTCode, objForexSpot.m_objLorvaDexScripDetail.m_btCompositeSymbol, ref strKey))
                                             strFailure = "  CCCILFOREXSpotTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 8:
                                     {
-                                        TickerPlant_CCIL.CLorvaDexCCILCROMSScripInfo objCROMS = (TickerPlant_CCIL.CLorvaDexCCILCROMSScripInfo)objNode;
+                                        TickerPlant_CCIL.CTickerPlantCCILCROMSScripInfo objCROMS = (TickerPlant_CCIL.CTickerPlantCCILCROMSScripInfo)objNode;
                                         if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCROMS.m_objLorvaDexMsgHeader.m_nSegmentId, objCROMS.m_objLorvaDexMsgHeader.m_nInstrumentType, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_nFTCode, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator, ref strKey))
                                             strFailure = "  CCCILCROMSTouchlineInfo.CreateKey() Failed .";
                                         break;
@@ -284,7 +284,7 @@ namespace BriroDor
                                 break;
                             case 34:
                             {
-                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSE = (TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo)objNode;
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo objMCXSE = (TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo)objNode;
                                 // This switch reads the instrument type from the matched node, not
                                 // from the request. Elsewhere the request header is used.
                                 switch (objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType)
@@ -306,42 +306,42 @@ namespace BriroDor
                             }
                             case 36:
                             {
-                                TickerPlant_USE.CLorvaDexBCXFAOScripInfo objBCX = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)objNode;
+                                TickerPlant_USE.CTickerPlantBCXFAOScripInfo objBCX = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)objNode;
                                 if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCX.m_objLorvaDexMsgHeader.m_nSegmentId, objBCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nFTCode, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, ref strKey))
                                     strFailure = " CBCXFAOMarketPictureDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 40:
                             {
-                                TickerPlant_NSEL.CLorvaDexNSELScripInfo objNSEL = (TickerPlant_NSEL.CLorvaDexNSELScripInfo)objNode;
+                                TickerPlant_NSEL.CTickerPlantNSELScripInfo objNSEL = (TickerPlant_NSEL.CTickerPlantNSELScripInfo)objNode;
                                 if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSEL.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEL.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEL.m_objScripDetail.m_nFTCode, objNSEL.m_objScripDetail.m_nInstrumentIdentifier, objNSEL.m_objScripDetail.m_btInstrumentCode, ref strKey))
                                     strFailure = " CNSELSPOTTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 52:
                             {
-                                TickerPlant_SMX.CLorvaDexSMXScripInfo objSMX = (TickerPlant_SMX.CLorvaDexSMXScripInfo)objNode;
+                                TickerPlant_SMX.CTickerPlantSMXScripInfo objSMX = (TickerPlant_SMX.CTickerPlantSMXScripInfo)objNode;
                                 if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(objSMX.m_objLorvaDexMsgHeader.m_nSegmentId, objSMX.m_objLorvaDexMsgHeader.m_nInstrumentType, objSMX.m_objSMXFAOScripDetail.m_nFTCode, objSMX.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objSMX.m_objSMXFAOScripDetail.m_nStrikePrice, objSMX.m_objSMXFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 55:
                             {
-                                TickerPlant_GBOT.CLorvaDexGBOTScripInfo objGBOT = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)objNode;
+                                TickerPlant_GBOT.CTickerPlantGBOTScripInfo objGBOT = (TickerPlant_GBOT.CTickerPlantGBOTScripInfo)objNode;
                                 if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOT.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOT.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOT.m_objGBOTFAOScripDetail.m_nFTCode, objGBOT.m_objGBOTFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objGBOT.m_objGBOTFAOScripDetail.m_nStrikePrice, objGBOT.m_objGBOTFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 56:
                             {
-                                TickerPlant_BFX.CLorvaDexBFXScripInfo objBFX = (TickerPlant_BFX.CLorvaDexBFXScripInfo)objNode;
+                                TickerPlant_BFX.CTickerPlantBFXScripInfo objBFX = (TickerPlant_BFX.CTickerPlantBFXScripInfo)objNode;
                                 if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFX.m_objLorvaDexMsgHeader.m_nSegmentId, objBFX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFX.m_objBFXFAOScripDetail.m_nFTCode, objBFX.m_objBFXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objBFX.m_objBFXFAOScripDetail.m_nStrikePrice, objBFX.m_objBFXFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 60:
                             {
-                                TickerPlant_ACE.CLorvaDexACEScripInfo objACE = (TickerPlant_ACE.CLorvaDexACEScripInfo)objNode;
+                                TickerPlant_ACE.CTickerPlantACEScripInfo objACE = (TickerPlant_ACE.CTickerPlantACEScripInfo)objNode;
                                 if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(objACE.m_objLorvaDexMsgHeader.m_nSegmentId, objACE.m_objLorvaDexMsgHeader.m_nInstrumentType, objACE.m_objScripDetail.m_nFTCode, objACE.m_objScripDetail.m_btUniqueIdentifier, objACE.m_objScripDetail.m_btSymbol, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;

@@ -122,8 +122,8 @@ namespace BriroDor
 						break;
 					// Segment 24 matches are cast to their scrip type but fetch no description.
 					case (24) :
-						TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo objCCILRBINDSOMScripInfo = new TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo();
-						objCCILRBINDSOMScripInfo = (TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo)pobjScripInfo;
+						TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo objCCILRBINDSOMScripInfo = new TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo();
+						objCCILRBINDSOMScripInfo = (TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo)pobjScripInfo;
 						break;
 
 
@@ -166,11 +166,11 @@ namespace BriroDor
 				{
 					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
 					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
-					TickerPlant_ACE.CLorvaDexACEScripInfo objACEScripInfo = null;
+					TickerPlant_ACE.CTickerPlantACEScripInfo objACEScripInfo = null;
 					// The inner list is created empty just above, so this loop adds no nodes.
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objACEScripInfo = (TickerPlant_ACE.CLorvaDexACEScripInfo)objScripInfoList.GetNode(j);
+						objACEScripInfo = (TickerPlant_ACE.CTickerPlantACEScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListACEScripDetail.AddNode((object)objACEScripInfo);
 					}
 				}
@@ -187,10 +187,10 @@ namespace BriroDor
 				{
 					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
 					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
-					TickerPlant_NSEL.CLorvaDexNSELScripInfo objNSELScripInfo = null;
+					TickerPlant_NSEL.CTickerPlantNSELScripInfo objNSELScripInfo = null;
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objNSELScripInfo = (TickerPlant_NSEL.CLorvaDexNSELScripInfo)objScripInfoList.GetNode(j);
+						objNSELScripInfo = (TickerPlant_NSEL.CTickerPlantNSELScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListNSELScripDetail.AddNode((object)objNSELScripInfo);
 					}
 				}
@@ -207,10 +207,10 @@ namespace BriroDor
 				{
 					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
 					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
-					TickerPlant_MCX.CLorvaDexMCXScripInfo objMCXScripInfo = null;
+					TickerPlant_MCX.CTickerPlantMCXScripInfo objMCXScripInfo = null;
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objMCXScripInfo = (TickerPlant_MCX.CLorvaDexMCXScripInfo)objScripInfoList.GetNode(j);
+						objMCXScripInfo = (TickerPlant_MCX.CTickerPlantMCXScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListMCXScripDetail.AddNode((object)objMCXScripInfo);
 					}
 				}
@@ -227,10 +227,10 @@ namespace BriroDor
 				{
 					objFTMasterInfo = (TickerPlant_Global.CTickerPlantFTMasterRecord)f_objLinkListCompanyCatalogMaster.GetNode(i);
 					TickerPlant_Common.CLINKLIST objScripInfoList = new TickerPlant_Common.CLINKLIST();
-					TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objNCDEXScripInfo = null;
+					TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo objNCDEXScripInfo = null;
 					for (int j = 0; j < objScripInfoList.GetNoOfNodes(); j++)
 					{
-						objNCDEXScripInfo = (TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo)objScripInfoList.GetNode(j);
+						objNCDEXScripInfo = (TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo)objScripInfoList.GetNode(j);
 						f_objLinkListNCDEXScripDetail.AddNode((object)objNCDEXScripInfo);
 					}
 				}
@@ -346,7 +346,7 @@ namespace BriroDor
 										pbtScripSeries = System.Text.Encoding.ASCII.GetBytes(sBtScripSeries);
 									}
 
-									TickerPlant_NSE.CLorvaDexNSEEQScripInfo pobjNSEScripsInfoList = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+									TickerPlant_NSE.CTickerPlantNSEEQScripInfo pobjNSEScripsInfoList = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
 									// The code is already an int, so this conversion leaves it
 									// unchanged.
 									if (-1 == m_objNSEDataInfo.GetNSEEQScrip(Convert.ToInt32(pnFTCode), pbtScripSeries, Convert.ToByte('N'), ref pobjNSEScripsInfoList))

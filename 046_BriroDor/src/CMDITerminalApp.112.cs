@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_NSE;
@@ -25,7 +24,6 @@ using TickerPlant_NCX;
 using TickerPlant_NorviNor;
 using TickerPlant_DowJonesNews;
 using TickerPlant_TPContentsNews;
-using LorvaDex_ContentProvider;
 
 using NorviNor;
 
@@ -72,7 +70,6 @@ using TorveZo;
 using TordaVia;
 using SelveLor;
 using DalvaRix;
-using LorvaDex_SGMBSX;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form

@@ -7,32 +7,23 @@ using System.Timers;
 using System.Text;
 
 using TickerPlant_Common;
-using LorvaDex_Message;
 using TickerPlant_UI;
-using LorvaDex_Utility;
 
 using TickerPlant_ACE;
 using TickerPlant_BFX;
 using TickerPlant_BSE;
-using LorvaDex_BSENSX;
-using LorvaDex_BSECDX;
 using TickerPlant_BSECOM;
 using TickerPlant_BSEINX;
-using LorvaDex_BSEOTC;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_CBOT;
 using TickerPlant_CCIL;
 using TickerPlant_CME;
-using LorvaDex_CMOTS;
 using TickerPlant_CMOTSNews;
-using LorvaDex_CME_FOREIGN;
 using TickerPlant_CSE;
 using TickerPlant_DCE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_DGCX;
-using LorvaDex_DSE;
 using TickerPlant_ECOIND;
-using LorvaDex_ECOIND_NEWS;
 using TickerPlant_FBIL;
 using TickerPlant_FIMMDA;
 using TickerPlant_GBOT;
@@ -40,13 +31,10 @@ using TickerPlant_Global;
 using TickerPlant_GeneralFeed;
 using TickerPlant_GlobalIndices;
 using TickerPlant_Insurance;
-using LorvaDex_ItemInfo;
 using TickerPlant_LIFFE;
 using TickerPlant_LME;
 using TickerPlant_ICEX;
 using TickerPlant_ICE;
-using LorvaDex_IN_MSEI;
-using LorvaDex_India;
 using TickerPlant_NMCE;
 using TickerPlant_MCX;
 using TickerPlant_MCX_SE;
@@ -54,29 +42,16 @@ using TickerPlant_MCX_SE;
 using TickerPlant_MoneyMarket;
 using TickerPlant_MutualFund;
 using TickerPlant_NCDEX;
-using LorvaDex_NCDEX_SPOT;
-using LorvaDex_NCDEX_REPO;
-using LorvaDex_NCFE;
 using TickerPlant_NCX;
-using LorvaDex_NOW;
 using TickerPlant_NSE;
 using TickerPlant_NSEL;
-using LorvaDex_NSE_IDX;
-using LorvaDex_NSECDS;
-using LorvaDex_NSECM;
 using TickerPlant_NSECOM;
-using LorvaDex_NSECURR;
-using LorvaDex_NSEFO;
-using LorvaDex_NSX;
 using TickerPlant_NYMEX;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_SGX;
-using LorvaDex_SLBM;
 using TickerPlant_SMX;
-using LorvaDex_SSE;
 using TickerPlant_Tullett;
 using TickerPlant_TPContributors;
-using LorvaDex_TPContents;
 using TickerPlant_TPContentsNews;
 using TickerPlant_NorviNor;
 using SelveLor;
@@ -85,14 +60,6 @@ using TordaVia;
 using TorveZo;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_USE;
-using LorvaDex_I2EX;
-using LorvaDex_Matriz;
-using LorvaDex_WCL;
-using LorvaDex_WYDE_BASIC; 
-using LorvaDex_WYDE_FULL;
-using LorvaDex_WYDE_OPINION;
-using LorvaDex_WYDE_IVT;
-using LorvaDex_WYDE_IVTPLUS;
 
 using  NorviNor;
 namespace BriroDor
@@ -309,7 +276,7 @@ namespace BriroDor
                             {
                                 case (int)CMessages.EnumMessageCodesCommodity_IN_MCX_SX.ENUM_MSGCODE_COMMODITY_IN_MCX_SX_INDEX_BCAST:
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
-                                    TickerPlant_MCX_SE.CLorvaDexMCXSEIndex l_objMCXIndex = (TickerPlant_MCX_SE.CLorvaDexMCXSEIndex)f_objGeneralMessage;
+                                    TickerPlant_MCX_SE.CTickerPlantMCXSEIndex l_objMCXIndex = (TickerPlant_MCX_SE.CTickerPlantMCXSEIndex)f_objGeneralMessage;
                                     String l_szkey = "";
                                     if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
                                     {
@@ -427,7 +394,7 @@ namespace BriroDor
                         case (int)CMessages.EnumInstrumentTypeIN_COMEX.ENUM_IT_IN_COMEX_FAO_OPEN:
                             string l_skComex = "";
                             CMarketWatchDataInfo l_objMarketWatchCOMEXData = new CMarketWatchDataInfo();
-                            TickerPlant_COMEX.CLorvaDexCOMEXTouchline l_objCOMEXSpot = (TickerPlant_COMEX.CLorvaDexCOMEXTouchline)f_objGeneralMessage;
+                            TickerPlant_COMEX.CTickerPlantCOMEXTouchline l_objCOMEXSpot = (TickerPlant_COMEX.CTickerPlantCOMEXTouchline)f_objGeneralMessage;
                             if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCOMEXSpot.m_nFTCode, l_objCOMEXSpot.m_btExchangeSymbol, out l_skComex))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CCOMEXFAOTouchlineDetail.CreateKey() failed.", 1);
@@ -460,7 +427,7 @@ namespace BriroDor
                         case (int)CMessages.EnumInstrumentTypeIN_NYMEX.ENUM_IT_IN_NYMEX_FAO_OPEN:
                             string l_skNYMEX = "";
                             CMarketWatchDataInfo l_objMarketWatchNYMEXData = new CMarketWatchDataInfo();
-                            TickerPlant_NYMEX.CLorvaDexNYMEXTouchline l_objNYMEXSpot = (TickerPlant_NYMEX.CLorvaDexNYMEXTouchline)f_objGeneralMessage;
+                            TickerPlant_NYMEX.CTickerPlantNYMEXTouchline l_objNYMEXSpot = (TickerPlant_NYMEX.CTickerPlantNYMEXTouchline)f_objGeneralMessage;
                             if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objNYMEXSpot.m_nFTCode, l_objNYMEXSpot.m_btExchangeSymbol, out l_skNYMEX))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CNYMEXFAOTouchlineDetail.CreateKey() failed.", 1);

@@ -66,7 +66,7 @@ namespace BriroDor
         /// currency, commodity and yield figures, shows or hides each figure, and recolours them
         /// when the skin changes.
         /// </summary>
-        public class CMDITerminalApp : System.Windows.Forms.Form
+        public partial class CMDITerminalApp : System.Windows.Forms.Form
         {
                 #region Private Methods
 

@@ -7,22 +7,16 @@ using System.Text;
 using System.Windows.Forms;
 using System.Net.Sockets;
 
-using LorvaDex_Core;
-using LorvaDex_Transport;
 using TickerPlant_Common;
-using LorvaDex_Library;
 
 using TickerPlant_BSE;
 using TickerPlant_NSE;
-using LorvaDex_TPBSE;
-using LorvaDex_TPNSE;
 using TickerPlant_CCIL;
 using TickerPlant_NCX;
 using TickerPlant_ICEX;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using TickerPlant_UI;
-using LorvaDex_Login;
 using TickerPlant_Global;
 using TickerPlant_MCX_SE;
 using TickerPlant_TPContributors;
@@ -56,16 +50,12 @@ using TickerPlant_CMOTSNews;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
-using LorvaDex_IndexExchange;
-using LorvaDex_TPContentsExchange;
 using TickerPlant_LIFFE;
 using TickerPlant_SMX;
 using TickerPlant_GBOT;
-using LorvaDex_NSE_CD;
 using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
-using LorvaDex_ICE_SWAPS;
 using TickerPlant_DCE;
 using VelviNor;
 using NorviNor;
@@ -74,7 +64,6 @@ using DalvaRix;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
-using LorvaDex_Spreading;
 
 namespace BriroDor
 {

@@ -1884,7 +1884,7 @@ namespace BriroDor
                                                                 byte[] nSymbol = Encoding.ASCII.GetBytes(keyArray[4]);
                                                                 byte[] nSeries = Encoding.ASCII.GetBytes(keyArray[5]);
                                                                 int nExpiryDate = 0;
-                                                                CLorvaDexDGCXFNOScripInfo objScripInfo = new CLorvaDexDGCXFNOScripInfo();
+                                                                CTickerPlantDGCXFNOScripInfo objScripInfo = new CTickerPlantDGCXFNOScripInfo();
                                                                 if (-1 == m_objDGCXDataInfo.GetDGCXFNOScripInfo(nScripCode, nSymbol, nSeries, objScripInfo))
                                                                 {
                                                                     // A scrip missing from the data store rejects the

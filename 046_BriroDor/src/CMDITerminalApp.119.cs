@@ -4,7 +4,6 @@ using System.Xml;
 using System.Collections;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using Dde;
 using System.Media;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Cryptography.X509Certificates;

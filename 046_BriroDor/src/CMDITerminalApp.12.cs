@@ -28,7 +28,6 @@ using TickerPlant_TPContributors;
 using TickerPlant_MoneyMarket;
 using TickerPlant_MCX_SE;
 using TickerPlant_NSECOM;
-using Dde;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_BSECOM;

@@ -10,7 +10,6 @@ using System.Net.NetworkInformation;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using WebServSysInfo;
 using TickerPlant_Common;
 using TickerPlant_NSE;
 using TickerPlant_CCIL;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Ddelib;
 using System.Net.Sockets;
 using System.Text;
 using System.Security.Cryptography;

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Dde;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using TickerPlant_BSE;

@@ -5,7 +5,6 @@ using System.Security.Principal;
 using System.Runtime.Remoting.Messaging;
 using System.Collections;
 using System.Windows.Forms;
-using NDde.Client;
 
 using TickerPlant_Common;
 using VelviNor;

@@ -722,7 +722,7 @@ namespace BriroDor
                                 // The ACE scrip is looked up first, because the expiry comes from
                                 // the stored scrip detail and not from the key. If the lookup
                                 // fails, -1 is returned before the quote is loaded.
-                                CLorvaDexACEScripInfo l_objACEScripInfo = new CLorvaDexACEScripInfo();
+                                CTickerPlantACEScripInfo l_objACEScripInfo = new CTickerPlantACEScripInfo();
                                 if (-1 == m_objACEDataInfo.GetACEFAOScripInfo(l_Token, l_Symbol, l_Identifier, l_objACEScripInfo))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
@@ -770,7 +770,7 @@ namespace BriroDor
                                 int l_nFTCode = Convert.ToInt32(tokens[2]);
                                 int l_instrumentId = Convert.ToInt32(tokens[3]);
                                 byte[] l_Symbol = Encoding.ASCII.GetBytes(tokens[4]);
-                                CLorvaDexNSELScripInfo l_objNSELScripInfo = new CLorvaDexNSELScripInfo();
+                                CTickerPlantNSELScripInfo l_objNSELScripInfo = new CTickerPlantNSELScripInfo();
                                 // The spot scrip must exist in the NSEL data store before the
                                 // quote is loaded. The lookup result object is not used
                                 // afterwards. The log text names GetACEFAOScripInfo even though
@@ -859,7 +859,7 @@ namespace BriroDor
                                 byte[] btAssetSymbol = Encoding.ASCII.GetBytes(tokens[5]);
                                 byte[] btInstrumentName = Encoding.ASCII.GetBytes(tokens[6]);
 
-                                CLorvaDexBSEINXScripInfo l_objINXScripInfo = new CLorvaDexBSEINXScripInfo();
+                                CTickerPlantBSEINXScripInfo l_objINXScripInfo = new CTickerPlantBSEINXScripInfo();
                                 // The scrip must resolve in the BSEINX data store before the quote
                                 // is loaded. If it does not, -1 is returned and nothing is
                                 // subscribed.
@@ -1205,7 +1205,7 @@ namespace BriroDor
                                 //### checking Privillege Allow or not
                                 if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(10, 2) == 0)
                                     return 0;
-                                CLorvaDexDGCXFNOScripInfo l_objDGCXFNOScripInfo = new CLorvaDexDGCXFNOScripInfo();
+                                CTickerPlantDGCXFNOScripInfo l_objDGCXFNOScripInfo = new CTickerPlantDGCXFNOScripInfo();
                                 int l_nFTCode = Convert.ToInt32(tokens[2]);
                                 byte[] l_UniqueIdentifier = Encoding.ASCII.GetBytes(tokens[3]);
                                 byte[] l_Symbol = Encoding.ASCII.GetBytes(tokens[4]);
@@ -1261,7 +1261,7 @@ namespace BriroDor
                                 byte[] l_btOptionType = Encoding.ASCII.GetBytes(tokens[8]);
                                 byte[] l_Symbol = Encoding.ASCII.GetBytes(tokens[5]);
                                 byte[] l_InstrumentTypeName = Encoding.ASCII.GetBytes(tokens[4]);
-                                CLorvaDexBCXFAOScripInfo l_objBCXScripInfo = new CLorvaDexBCXFAOScripInfo();
+                                CTickerPlantBCXFAOScripInfo l_objBCXScripInfo = new CTickerPlantBCXFAOScripInfo();
 
                                 if (-1 == m_objBCXFAODataInfo.GetBCXFAOScripInfo(l_nFTCode, l_nAssetToken, l_btOptionType, l_InstrumentTypeName, l_Symbol, l_nExpiryDate, l_nStrikePrice, l_objBCXScripInfo))
                                 {
@@ -1312,7 +1312,7 @@ namespace BriroDor
                                 int l_nExpiryDate = Convert.ToInt32(tokens[4]);
                                 int l_nStrikePrice = Convert.ToInt32(tokens[5]);
                                 byte[] l_btOptionType = Encoding.ASCII.GetBytes(tokens[6]);
-                                CLorvaDexSMXScripInfo l_objSMXScripInfo = new CLorvaDexSMXScripInfo();
+                                CTickerPlantSMXScripInfo l_objSMXScripInfo = new CTickerPlantSMXScripInfo();
 
                                 if (-1 == m_objSMXDataInfo.GetSMXFAOScripInfo(l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_objSMXScripInfo))
                                 {
@@ -1358,7 +1358,7 @@ namespace BriroDor
                                 int l_nExpiryDate = Convert.ToInt32(tokens[4]);
                                 int l_nStrikePrice = Convert.ToInt32(tokens[5]);
                                 byte[] l_btOptionType = Encoding.ASCII.GetBytes(tokens[6]);
-                                CLorvaDexGBOTScripInfo l_objGBOTScripInfo = new CLorvaDexGBOTScripInfo();
+                                CTickerPlantGBOTScripInfo l_objGBOTScripInfo = new CTickerPlantGBOTScripInfo();
 
                                 if (-1 == m_objGBOTDataInfo.GetGBOTFAOScripInfo(l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_objGBOTScripInfo))
                                 {
@@ -1404,7 +1404,7 @@ namespace BriroDor
                                 int l_nExpiryDate = Convert.ToInt32(tokens[4]);
                                 int l_nStrikePrice = Convert.ToInt32(tokens[5]);
                                 byte[] l_btOptionType = Encoding.ASCII.GetBytes(tokens[6]);
-                                CLorvaDexBFXScripInfo l_objBFXScripInfo = new CLorvaDexBFXScripInfo();
+                                CTickerPlantBFXScripInfo l_objBFXScripInfo = new CTickerPlantBFXScripInfo();
 
                                 if (-1 == m_objBFXDataInfo.GetBFXFAOScripInfo(l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_objBFXScripInfo))
                                 {

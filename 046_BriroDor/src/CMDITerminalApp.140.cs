@@ -353,8 +353,8 @@ namespace BriroDor
                                     else
                                         objNSESeries = System.Text.Encoding.ASCII.GetBytes(nTkn[3]);
 
-                                    CLorvaDexNSEEQScripInfo objTagNSEEQScripInfo;
-                                    objTagNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
+                                    CTickerPlantNSEEQScripInfo objTagNSEEQScripInfo;
+                                    objTagNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
 
                                     // Market type 'N' is fixed for this path. The same value is
                                     // used for the lookup, the touchline subscription and the
@@ -420,14 +420,14 @@ namespace BriroDor
 
 
                             int nFTCode2;
-                            CLorvaDexNSEFAOScripInfo objLorvaDexNSEFAOScripInfo;
+                            CTickerPlantNSEFAOScripInfo objLorvaDexNSEFAOScripInfo;
                             byte[] arrInstrument, arrOptionType;
                             Int32 nExpiryDate, nStrikePrice;
 
                             // NSE FAO key: token 2 is the FTCode, 3 the instrument, 4 the expiry,
                             // 5 the strike and 6 the option type.
                             nFTCode2 = Convert.ToInt32(nTkn[2]);
-                            objLorvaDexNSEFAOScripInfo = new CLorvaDexNSEFAOScripInfo();
+                            objLorvaDexNSEFAOScripInfo = new CTickerPlantNSEFAOScripInfo();
                             // Both of these buffers are replaced by GetBytes two lines below. The
                             // fixed widths of 7 and 3 are applied only when the bytes are copied
                             // into the profile fields.
@@ -499,14 +499,14 @@ namespace BriroDor
 
 
                             int nFTCode2;
-                            CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScripInfo;
+                            CTickerPlantNCXFAOScripInfo objLorvaDexNCXFAOScripInfo;
                             byte[] arrInstrument, arrOptionType;
                             Int32 nExpiryDate, nStrikePrice;
 
                             // NCX FAO uses the same token layout as NSE FAO: FTCode, instrument,
                             // expiry, strike, option type.
                             nFTCode2 = Convert.ToInt32(nTkn[2]);
-                            objLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+                            objLorvaDexNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
                             arrInstrument = new byte[7];
                             arrOptionType = new byte[3];
 
@@ -562,14 +562,14 @@ namespace BriroDor
 
 
                             int nFTCode3;
-                            CLorvaDexNCXFAOScripInfo objLorvaDexNCXIRDScripInfo;
+                            CTickerPlantNCXFAOScripInfo objLorvaDexNCXIRDScripInfo;
                             byte[] arrSymbol, arrOptionType1;
                             Int32 nExpiryDate1, nStrikePrice1;
 
                             // NCX IRD reuses the FAO token layout. Token 3 is the symbol, and it
                             // goes into the profile's Instrument field.
                             nFTCode3 = Convert.ToInt32(nTkn[2]);
-                            objLorvaDexNCXIRDScripInfo = new CLorvaDexNCXFAOScripInfo();
+                            objLorvaDexNCXIRDScripInfo = new CTickerPlantNCXFAOScripInfo();
                             arrSymbol = new byte[7];
                             arrOptionType1 = new byte[3];
 
@@ -632,7 +632,7 @@ namespace BriroDor
                                 if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_MCX_SE, (int)enmInstrumentType_MCXSE.MCXSE_FAO))
                                 {
 
-                                    CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScripInfo = new CLorvaDexMCXSEScripInfo();
+                                    CTickerPlantMCXSEScripInfo objLorvaDexMCXSEScripInfo = new CTickerPlantMCXSEScripInfo();
 
                                     // MCX SE key: token 2 is the FTCode, 3 the underlying id, 4
                                     // the option type, 5 the expiry and 6 the strike. This order
@@ -695,7 +695,7 @@ namespace BriroDor
                                 if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_MCX_SE, (int)enmInstrumentType_MCXSE.MCXSE_IRD))
                                 {
 
-                                    CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScripInfo = new CLorvaDexMCXSEScripInfo();
+                                    CTickerPlantMCXSEScripInfo objLorvaDexMCXSEScripInfo = new CTickerPlantMCXSEScripInfo();
 
                                     int FTCode = Convert.ToInt32(nTkn[2]);
                                     int IdentifierOfTheUnderlying = Convert.ToInt32(nTkn[3]);
@@ -777,7 +777,7 @@ namespace BriroDor
                                                 objMCXSESeries = System.Text.Encoding.ASCII.GetBytes(nTkn[4]);
 
 
-                                            CLorvaDexMCXSEEQScripInfo objTagMCXSEEQScripInfo = new CLorvaDexMCXSEEQScripInfo();
+                                            CTickerPlantMCXSEEQScripInfo objTagMCXSEEQScripInfo = new CTickerPlantMCXSEEQScripInfo();
                                             if (-1 == m_objMCXSEDataInfo.GetMCXSEEQScrip(nFTCode, objMCXSESeries, iMarketType, ref objTagMCXSEEQScripInfo))
                                             {
                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessPivotPointCalculatorInfo()", "GetMCXSEEQScrip() Failed . ", 1);
@@ -832,7 +832,7 @@ namespace BriroDor
                                 int nFTCode = Convert.ToInt32(nTkn[2]);
                                 
 
-                                CLorvaDexMCXSEDERScripInfo objTagMCXSEDERScripInfo = new CLorvaDexMCXSEDERScripInfo();
+                                CTickerPlantMCXSEDERScripInfo objTagMCXSEDERScripInfo = new CTickerPlantMCXSEDERScripInfo();
                                 // This buffer is replaced on the next line. The 3-byte limit is
                                 // applied only by the BlockCopy into the profile field.
                                 byte[] OptionType = new byte[3];
@@ -897,7 +897,7 @@ namespace BriroDor
                         case (int)enmInstrumentType_MCX.MCX_FAO:
                             // This object is built before the privilege check and is filled only
                             // by the lookup on the strike-0 path.
-                            CLorvaDexMCXScripInfo objLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();
+                            CTickerPlantMCXScripInfo objLorvaDexMCXScripInfo = new CTickerPlantMCXScripInfo();
                             //if user does not have the rights of MCX FAO.
                             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_MCX_COMM, (int)enmInstrumentType_MCX.MCX_FAO) == 0)
                                 return 0;
@@ -985,7 +985,7 @@ namespace BriroDor
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_NCDEX_COMM:
                     // This object is created for every NCDEX request, before the privilege check,
                     // and is filled by the lookup.
-                    CLorvaDexNCDEXScripInfo objLorvaDexNCDEXScripInfo = new CLorvaDexNCDEXScripInfo();
+                    CTickerPlantNCDEXScripInfo objLorvaDexNCDEXScripInfo = new CTickerPlantNCDEXScripInfo();
                     switch (nInstrumentType)
                     {
                         case (int)enmInstrumentType_NCDEX.NCDEX_FAO:
@@ -1140,7 +1140,7 @@ namespace BriroDor
                     break;
 
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_SMX_COMM:
-                    CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new CLorvaDexSMXScripInfo();
+                    CTickerPlantSMXScripInfo objLorvaDexSMXScripInfo = new CTickerPlantSMXScripInfo();
 
                     switch (nInstrumentType)
                     {
@@ -1222,7 +1222,7 @@ namespace BriroDor
                                             if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)enmSegmentInstrumentTypeCode.LIFFE, (int)enmInstrumentType_LIFFE.LIFFE_FAO))
                                                 return 0;
 
-                                            CLorvaDexLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
+                                            CTickerPlantLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CTickerPlantLIFFEScripInfo();
 
                                             int FTCode = Convert.ToInt32(nTkn[2]);
                                             // LIFFE key: token 2 is the FTCode and token 3 is the
@@ -1283,7 +1283,7 @@ namespace BriroDor
                     // Both scrip-info objects are created for every DGCX request, though each
                     // branch fills only one of them.
                     CTickerPlantDGCXScripInfo objLorvaDexDGCXScripInfo = new CTickerPlantDGCXScripInfo();
-                    CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new CLorvaDexDGCXFNOScripInfo();
+                    CTickerPlantDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new CTickerPlantDGCXFNOScripInfo();
                     switch (nInstrumentType)
                     {
                         case (int)enmInstrumentType_DGCX .DGCX_FAO:
@@ -1403,7 +1403,7 @@ namespace BriroDor
 
                             // GBOT scrip and index records share the single GBOT_FAO right checked
                             // above.
-                            CLorvaDexGBOTScripInfo objLorvaDexGBOTScripInfo = new CLorvaDexGBOTScripInfo();
+                            CTickerPlantGBOTScripInfo objLorvaDexGBOTScripInfo = new CTickerPlantGBOTScripInfo();
                             switch (f_nMessageType)
                             {
                                 case (int)enmMessageRequestMode.EN_LORVADEX_MSGTYPE_SCRIPINFO:
@@ -1478,7 +1478,7 @@ namespace BriroDor
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_BFX_COMM:
                     // BFX follows the same pattern as GBOT. Scrip values come from the lookup, and
                     // index records form single-record segments.
-                    CLorvaDexBFXScripInfo objLorvaDexBFXScripInfo = new CLorvaDexBFXScripInfo();
+                    CTickerPlantBFXScripInfo objLorvaDexBFXScripInfo = new CTickerPlantBFXScripInfo();
                     switch (nInstrumentType)
                     {
                         case (int)enmInstrumentType_BFX.BFX_FAO:
@@ -1553,7 +1553,7 @@ namespace BriroDor
                     break;
 
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_USE_COMM:
-                    CLorvaDexBCXFAOScripInfo objLorvaDexBCXFAOScripInfo = new CLorvaDexBCXFAOScripInfo();
+                    CTickerPlantBCXFAOScripInfo objLorvaDexBCXFAOScripInfo = new CTickerPlantBCXFAOScripInfo();
                     switch (nInstrumentType)
                     {
                         case (int)enmInstrumentType_USE.USE_FAO:
@@ -1622,7 +1622,7 @@ namespace BriroDor
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_NMCE_COMM:
                      // One scrip-info object serves all four NMCE instrument types. Each branch
                      // refills it through its own lookup.
-                     CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+                     CTickerPlantBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 
                     switch (nInstrumentType)
                     {
@@ -1820,7 +1820,7 @@ namespace BriroDor
                     break;
                 
                 case (int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_CBOT_COMM:
-                    CLorvaDexCBOTScripInfo objLorvaDexCBOTScripInfo = new CLorvaDexCBOTScripInfo();
+                    CTickerPlantCBOTScripInfo objLorvaDexCBOTScripInfo = new CTickerPlantCBOTScripInfo();
 
                     switch (nInstrumentType)
                     {
@@ -2027,8 +2027,8 @@ namespace BriroDor
                                     string strSeries = nTkn[3];
                                     byte[] Series = System.Text.Encoding.ASCII.GetBytes(strSeries);
 
-                                    CLorvaDexLMEScripInfo objTagLMEScripInfo;
-                                    objTagLMEScripInfo = new CLorvaDexLMEScripInfo();
+                                    CTickerPlantLMEScripInfo objTagLMEScripInfo;
+                                    objTagLMEScripInfo = new CTickerPlantLMEScripInfo();
 
                                     // The LME lookup takes nInstrumentType as its first argument.
                                     // LME makes no expiry check.
@@ -2068,8 +2068,8 @@ namespace BriroDor
                                     string strSeries = nTkn[3];
                                     byte[] Series = System.Text.Encoding.ASCII.GetBytes(strSeries);
 
-                                    CLorvaDexDCEScripInfo objTagDCEScripInfo;
-                                    objTagDCEScripInfo = new CLorvaDexDCEScripInfo();
+                                    CTickerPlantDCEScripInfo objTagDCEScripInfo;
+                                    objTagDCEScripInfo = new CTickerPlantDCEScripInfo();
 
                                     // DCE looks up the scrip but makes no expiry check before
                                     // subscribing.

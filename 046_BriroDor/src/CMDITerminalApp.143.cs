@@ -15,16 +15,11 @@ using TickerPlant_COMEX;
 using TickerPlant_BSE;
 using TickerPlant_BSECOM;
 using TickerPlant_NSECOM;
-using LorvaDex_DOWJONESNEWS;
-using LorvaDex_GLOBALINDICES;
 using TickerPlant_SGX;
 using System.Collections;
 using TickerPlant_DGCX;
-using LorvaDex_TPCONTRIBUTORS;
 using TickerPlant_PRECIOUSMETAL;
-using LorvaDex_GENERAL_FEED;
 using TickerPlant_BSEINX;
-using LorvaDex_INSURANCE;
 using TickerPlant_NorviNor;
 using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;
@@ -35,7 +30,6 @@ using TickerPlant_INTL_FOREX;
 using TickerPlant_NYMEX;
 using TickerPlant_NCDEX;
 using TickerPlant_LME;
-using LorvaDex_TPCONTENTS_NEWS;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
@@ -98,8 +92,8 @@ namespace BriroDor
                 return 0;
             }
 
-            CLorvaDexICEXScripInfo icexScripInfo = new CLorvaDexICEXScripInfo();
-            CLorvaDexICEXTouchline lorvaDexICEXTouchline = new CLorvaDexICEXTouchline();
+            CTickerPlantICEXScripInfo icexScripInfo = new CTickerPlantICEXScripInfo();
+            CTickerPlantICEXTouchline lorvaDexICEXTouchline = new CTickerPlantICEXTouchline();
 
             // A missing touchline record is not an error here. nIsExpired is reused as a "no live
             // record" flag, and the touchline is then filled from static scrip info further down.
@@ -272,7 +266,7 @@ namespace BriroDor
                 }
             }
 
-            CLorvaDexMCXScripInfo mcxScripInfo = new CLorvaDexMCXScripInfo();
+            CTickerPlantMCXScripInfo mcxScripInfo = new CTickerPlantMCXScripInfo();
             CTickerPlantMCXTouchline mcxTouchline = new CTickerPlantMCXTouchline();
 
             // If this record is missing, nIsExpired becomes 0, meaning "no live record". That also

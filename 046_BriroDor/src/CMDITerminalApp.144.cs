@@ -9,60 +9,36 @@ using System.Runtime.InteropServices;
 
 using TickerPlant_Common;
 
-using TickerPlant_RBIIndex;
-using TickerPlant_EquityActiveScrips;
-using TickerPlant_FinActiveScrips;
 using TickerPlant_NSE;
 using TickerPlant_CCIL;
 using TickerPlant_BSE;
 using TickerPlant_NCX;
-using TickerPlant_UIStructures;
 using TickerPlant_Global;
 using TickerPlant_ICEX;
 using TickerPlant_MCX;
 
 
-using TickerPlant_TeleConferencingMsgs;
 
-using TickerPlant_BrokInfo;
-using TickerPlant_EquityClosePriceData;
-using TickerPlant_Government;
 using TickerPlant_UI;
 using TickerPlant_NCDEX;
-using TickerPlant_Currency;
 using VelviNor;
 
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using TickerPlant_LifInd;
-using TickerPlant_Mobile;
-using TickerPlant_SameDayData;
 
-using TickerPlant_PreOpen;
-using TickerPlant_Options;
 
-using TickerPlant_Index;
 using System.Data.SqlClient;
-using TickerPlant_FutureIndex;
-using TickerPlant_FutOptData;
-using TickerPlant_PerMifid;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 
-using TickerPlant_FTI;
-using TickerPlant_EquityBandScrip;
 
-using TickerPlant_CDWIndex;
 
 
 using TickerPlant_LME;
 using TickerPlant_Insurance;
-using TickerPlant_FIMM;
 using TordaVia;
-using TickerPlant_Shares;
 using SelveLor;
 
-using TickerPlant_ForeignExchange;
 using TickerPlant_MCX_SE;
 using System.Data;
 

@@ -234,7 +234,7 @@ namespace BriroDor
 		/// </summary>
 		public short ProcessMCXSpotTouchlineScrip(IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, int f_nInstrumentIdentifier)
 		{
-			CLorvaDexMCXScripInfo cLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();
+			CTickerPlantMCXScripInfo cLorvaDexMCXScripInfo = new CTickerPlantMCXScripInfo();
 			CTickerPlantMCXTouchline cLorvaDexMCXTouchline = new CTickerPlantMCXTouchline();
 			short result;
 			if (0 == this.m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(2, 2))
@@ -572,8 +572,8 @@ namespace BriroDor
 		/// </summary>
 		public short ProcessICEXSpotTouchlineScrip(IGeneralUIWindow f_objGeneralUIWindow, int l_nFTcode, byte[] l_btUniqueid, int l_nExpiryDate, int l_nStrikePrice, byte[] l_btOptionType, byte[] l_btSymbol, int l_nContractType)
 		{
-			CLorvaDexICEXScripInfo cLorvaDexICEXScripInfo = new CLorvaDexICEXScripInfo();
-			CLorvaDexICEXTouchline cLorvaDexICEXTouchline = new CLorvaDexICEXTouchline();
+			CTickerPlantICEXScripInfo cLorvaDexICEXScripInfo = new CTickerPlantICEXScripInfo();
+			CTickerPlantICEXTouchline cLorvaDexICEXTouchline = new CTickerPlantICEXTouchline();
 			short result;
 			if (0 == this.m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(66, 2))
 			{

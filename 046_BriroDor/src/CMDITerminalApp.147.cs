@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Dde.Ddg;
 using TickerPlant_CCIL;
 using TickerPlant_COMEX;
 using TickerPlant_Common;
@@ -68,7 +67,7 @@ namespace BriroDor
 				return 0;
 			}
 
-			CLorvaDexNCDEXScripInfo			objScripInfo				= new CLorvaDexNCDEXScripInfo();
+			CTickerPlantNCDEXScripInfo			objScripInfo				= new CTickerPlantNCDEXScripInfo();
 			CTickerPlantNCDEXFAOTouchline		objNCDEXFAOTouchline		= new CTickerPlantNCDEXFAOTouchline();		
 		
 			// A missing touchline record is not fatal. The flag is cleared so that the message is

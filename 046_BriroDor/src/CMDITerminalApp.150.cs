@@ -322,8 +322,8 @@ namespace BriroDor
 
             Int32 nExpiryDate = 0;
             Int16 nIsExpired = (Int16)TickerPlant_Common.CCommonFunctions.eExpiredFlag.NOT_EXPIRED;
-            TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
-            TickerPlant_NYMEX.CLorvaDexNYMEXTouchline objLorvaDexTouchline = new TickerPlant_NYMEX.CLorvaDexNYMEXTouchline();
+            TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
+            TickerPlant_NYMEX.CTickerPlantNYMEXTouchline objLorvaDexTouchline = new TickerPlant_NYMEX.CTickerPlantNYMEXTouchline();
 
             if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(f_nFTCode, f_btExchangeSymbol, ref objLorvaDexNYMEXScripInfo))
             {

@@ -413,9 +413,9 @@ namespace BriroDor
                 return 0;
             }
 
-            CLorvaDexMCXSEDEBTScripInfo objMCXSEDEBTScripInfo;
+            CTickerPlantMCXSEDEBTScripInfo objMCXSEDEBTScripInfo;
             CTickerPlantMCXSEDEBTTouchline objMCXSEDEBTTouchline;
-            objMCXSEDEBTScripInfo = new CLorvaDexMCXSEDEBTScripInfo();
+            objMCXSEDEBTScripInfo = new CTickerPlantMCXSEDEBTScripInfo();
             objMCXSEDEBTTouchline = new CTickerPlantMCXSEDEBTTouchline();
             Int16 nScripExists = 1;
 

@@ -42,7 +42,7 @@ namespace BriroDor
             if(nExpiryDateStatus == 0)
                 return 0;
 
-            CLorvaDexNSEFAOScripInfo objNSEFAOScripRecord;
+            CTickerPlantNSEFAOScripInfo objNSEFAOScripRecord;
             CTickerPlantNSEFAOTouchline objNSEFAOTouchlineRecord;
             string  strCompName="";
             string strSectorName="";
@@ -52,7 +52,7 @@ namespace BriroDor
             TickerPlant_Common.tagTerminalHistoricalColInfo objHistoricalColInfo = new TickerPlant_Common.tagTerminalHistoricalColInfo();
             objHistoricalColInfo.LTP = 0;
             objHistoricalColInfo.OI = 0;
-            objNSEFAOScripRecord = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+            objNSEFAOScripRecord = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
             objNSEFAOTouchlineRecord = new TickerPlant_NSE.CTickerPlantNSEFAOTouchline();
            
             // When no stored touchline exists, the status is set to 0 so that the tick watch

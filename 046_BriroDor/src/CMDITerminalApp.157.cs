@@ -59,8 +59,8 @@ namespace BriroDor
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_WDM) == 0)
             return 0;
 
-        TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScrip =
-            new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
+        TickerPlant_NSE.CTickerPlantNSEWDMScripInfo objNSEWDMScrip =
+            new TickerPlant_NSE.CTickerPlantNSEWDMScripInfo();
 
         TickerPlant_NSE.CTickerPlantNSEWDMTouchline objNSEWDMTouchline = 
             new TickerPlant_NSE.CTickerPlantNSEWDMTouchline();
@@ -282,11 +282,11 @@ namespace BriroDor
         // Without the corporate-bond privilege this returns 0, just as it does on success.
         if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_CORPBOND) == 0)
             return 0;
-        TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScrip =
-            new TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo();
+        TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo objNSECORPBONDScrip =
+            new TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo();
 
-        TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline objNSECORPBONDTouchline = 
-            new TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline();
+        TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline objNSECORPBONDTouchline = 
+            new TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline();
 
         m_objNSEDataInfo.GetNSECORPBONDTouchlineRecord(f_nFTCode,f_btSymbol, objNSECORPBONDTouchline);
 

@@ -8,7 +8,6 @@ using TickerPlant_UI;
 using VelviNor;
 using TickerPlant_BSECOM;
 using TickerPlant_Global;
-using Dde;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
@@ -38,7 +37,7 @@ namespace BriroDor
                 }
                 if (nValidSeries == 0)
                     return (short)CConstants.ERROR_NONE;
-                CLorvaDexBSECOMScripInfo objBSECOMScripInfo = new CLorvaDexBSECOMScripInfo();
+                CTickerPlantBSECOMScripInfo objBSECOMScripInfo = new CTickerPlantBSECOMScripInfo();
                 CTickerPlantBSECOMMarketPictureDetail objBSECOMMarketPictureDetail = new CTickerPlantBSECOMMarketPictureDetail();
 
                 switch (f_nInstrumentType)

@@ -83,10 +83,8 @@ using System.Runtime.InteropServices;
 using TickerPlant_Common;
 using TickerPlant_NSECOM;
 using TickerPlant_BSEINX;
-using LorvaDex_NSECOMDerivatives;
 
 using TickerPlant_BSECOM;
-using LorvaDex_MseCommon;
 
 using TickerPlant_Global;
 using TickerPlant_UI;
@@ -107,7 +105,6 @@ using TickerPlant_MCX_SE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
-using LorvaDex_TPFileNews;
 using TickerPlant_MoneyMarket;
 using TickerPlant_MutualFund;
 using TickerPlant_AgriWatch;
@@ -125,7 +122,6 @@ using TickerPlant_CMOTSNews;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
 using TickerPlant_LIFFE;
-using LorvaDex_EUREX;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_SMX;
 using TickerPlant_GBOT;
@@ -133,7 +129,6 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using Dde;
 using SelveLor;
 using DalvaRix;
 using Tickerplant_SpreadSymbol;
@@ -543,7 +538,7 @@ namespace BriroDor
 					return 0;
 				}
 
-				CLorvaDexNSECOMFAOScripInfo l_objNSECOMTouchlineScripInfo=new CLorvaDexNSECOMFAOScripInfo();
+				CTickerPlantNSECOMFAOScripInfo l_objNSECOMTouchlineScripInfo=new CTickerPlantNSECOMFAOScripInfo();
 				CTickerPlantNSECOMFAOTouchline l_objNSECOMFAOTouchlineScrip = new CTickerPlantNSECOMFAOTouchline();
 				 
 				switch(f_nInstrumentType)

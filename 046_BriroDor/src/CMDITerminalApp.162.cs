@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Threading;
-using Dde.Advanced.Client;
 using Microsoft.Win32;
 using TickerPlant_Common;
 using TickerPlant_UI;
@@ -111,7 +110,7 @@ namespace BriroDor
 
     // These objects are created for each call and then filled either by reference or through the
     // record lookup below.
-    CLorvaDexNCXFAOScripInfo m_objNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+    CTickerPlantNCXFAOScripInfo m_objNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
  
     CTickerPlantNCXFAOTouchline f_objLorvaDexNCXFAOTouchline = new CTickerPlantNCXFAOTouchline();
     

@@ -20,7 +20,6 @@ using TickerPlant_NCDEX;
 using TickerPlant_BSE;
 using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
-using LorvaDex_IndexInfo;
 
 using TickerPlant_BSEINX;          // New Additions
 using TickerPlant_NSECOM;          
@@ -64,15 +63,6 @@ using TickerPlant_ACE;
 using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
-using LorvaDex_UIIndices;
-using LorvaDex_UIEquities;
-using LorvaDex_UIFutures;
-using LorvaDex_UICurrency;
-using LorvaDex_UIInterestRate;
-using LorvaDex_UIPrecMetals;
-using LorvaDex_UICommodities;
-using LorvaDex_UIOptions;
-using LorvaDex_UIBullion;
 using VelviNor;
 using NorviNor;
 using SelveLor;

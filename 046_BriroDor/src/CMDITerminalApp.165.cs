@@ -338,7 +338,7 @@ namespace BriroDor
             // that case.
             Int16 nSpecialCaseToProcessForReports = 1;
 
-            TickerPlant_LME.CLorvaDexLMEScripInfo objLorvaDexLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
+            TickerPlant_LME.CTickerPlantLMEScripInfo objLorvaDexLMEScripInfo = new TickerPlant_LME.CTickerPlantLMEScripInfo();
             TickerPlant_LME.CTickerPlantLMETouchline objLorvaDexLMETouchline = new TickerPlant_LME.CTickerPlantLMETouchline();
 
             Int32 nRetVal = -1;

@@ -459,7 +459,7 @@ namespace BriroDor
             {
                 return 0;
             }
-            TickerPlant_LME.CLorvaDexLMEScripInfo objLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
+            TickerPlant_LME.CTickerPlantLMEScripInfo objLMEScripInfo = new TickerPlant_LME.CTickerPlantLMEScripInfo();
             TickerPlant_LME.CTickerPlantLMETouchline objLMEPlasticTouchline = new TickerPlant_LME.CTickerPlantLMETouchline();
             
             // The result of this first call is ignored; the same lookup is done again below, where

@@ -55,7 +55,6 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using LorvaDex_Spread;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
@@ -570,7 +569,7 @@ namespace BriroDor
                 return 0;
             }
 
-            CLorvaDexLMEScripInfo objScripInfo = new CLorvaDexLMEScripInfo();
+            CTickerPlantLMEScripInfo objScripInfo = new CTickerPlantLMEScripInfo();
             CTickerPlantLMETouchline objTouchline = new CTickerPlantLMETouchline();
 
             int nIndex = -1;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Configuration.Install;
 using System.Security;
 using System.IO;
-using Dde;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_NSE;

@@ -321,7 +321,7 @@ namespace BriroDor
             if (nValidContract == CGlobalVariables.FALSE) return CGlobalVariables.SUCCESS;
 
             CGeneralMessage objGeneralInfo = null;
-            CLorvaDexMCXSEScripInfo objMCXSEDetail = new CLorvaDexMCXSEScripInfo();
+            CTickerPlantMCXSEScripInfo objMCXSEDetail = new CTickerPlantMCXSEScripInfo();
             // Any instrument type other than EQD or IRD leaves objGeneralInfo null, and that null
             // is then passed on to the windows.
             switch (f_nInstrumentTYpe)

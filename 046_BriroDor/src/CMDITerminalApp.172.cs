@@ -8,8 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using NDde.Server;
-using NDde.Client;
 using Microsoft.Win32;
 
 using TickerPlant_Common;
@@ -105,7 +103,7 @@ namespace BriroDor
 
             CGeneralMessage objGeneralMessage = null;
 
-            TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo objLorvaDexMCXSEDERScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+            TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo objLorvaDexMCXSEDERScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
             String strCompanyName = "";
             String strFtDescr = "";
             String strSectorName = ""; 
@@ -128,7 +126,7 @@ namespace BriroDor
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEEQTouchlineScrip()", "  GetSectorCode() Failed.", (short)CErrorCodes.INFORMATION_LEVEL);
             }
-            TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline objLorvaDexMCXSEDERVTouchline = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline();
+            TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline objLorvaDexMCXSEDERVTouchline = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline();
             // Contract details are required, since face value, lot size and symbol come only from
             // here.
             if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScrip(f_nFTCode,f_nUnderlyingUniqueIdentifier, null, f_nExpiryDate, f_nStrikePrice, f_btOptionType, ref objLorvaDexMCXSEDERScripInfo))

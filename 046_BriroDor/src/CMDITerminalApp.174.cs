@@ -11,7 +11,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using Microsoft.Win32;
-using TCPCommunication;
 
 #endregion
 

@@ -11,7 +11,6 @@ using System.Net.Sockets;
 using TickerPlant_Common;
 using TickerPlant_NCDEX;
 
-using Dde.Windows;
 
 using CHART = VelviNor;
 using NEWS = NorviNor;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using Dart.PowerTCP.DDEDisplay;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using VelviNor;

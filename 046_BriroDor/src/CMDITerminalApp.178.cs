@@ -49,7 +49,7 @@ namespace BriroDor
 				return 0;
 			}
 
-			CLorvaDexNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+			CTickerPlantNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
 			CTickerPlantNCXFAOTouchline m_objNCXFAOTouchline = new TickerPlant_NCX.CTickerPlantNCXFAOTouchline();
 
 			String l_strKey = "";
@@ -144,7 +144,7 @@ namespace BriroDor
 					return 0;
 				}
 
-				CLorvaDexNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+				CTickerPlantNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
 				CTickerPlantNSEFAOTouchline m_objNSEFAOTouchline = new TickerPlant_NSE.CTickerPlantNSEFAOTouchline();
 
 				String l_strCompName = "";
@@ -244,7 +244,7 @@ namespace BriroDor
 		/// </summary>
 		public Int16 ProcessNSEFAOOpenInterestScrip(IGeneralUIWindow f_objGeneralUIWindow, Int32 f_nFTCode, Byte[] l_btInstrument, Int32 f_nExpiryDate, Int32 f_nStrikePrice, Byte[] f_btOptionType)
 		{
-			CLorvaDexNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+			CTickerPlantNSEFAOScripInfo m_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
 			CTickerPlantNSEFAOOpenInterestInfo m_objNSEFAOOpenInterest = new TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo();
 
 			// Unlike the touchline paths, there is no privilege or expiry check here. A missing
@@ -399,7 +399,7 @@ namespace BriroDor
 		{
 			// Option-chain variant of NCX open interest. It sends only to the given form, with
 			// Mode 1 for live data and 0 for a placeholder.
-			CLorvaDexNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+			CTickerPlantNCXFAOScripInfo m_objLorvaDexNCXFAOScripInfo = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
 			CTickerPlantNCXFAOOpenInterestInfo m_objNCXFAOOpenInterest = new TickerPlant_NCX.CTickerPlantNCXFAOOpenInterestInfo();
 
 			Int16 Mode = 1;
@@ -441,7 +441,7 @@ namespace BriroDor
 		//BSECOM OpenInterest
 		public Int16 ProcessBSECOMOpenInterestScrip(IGeneralUIWindow f_objGeneralUIWindow, Int32 f_nFTCode, Int32 f_nScripCode, Byte[] l_btInstrument, Byte[] l_btSymbol, Int32 f_nExpiryDate, Int32 f_nStrikePrice, byte[] f_btOptionType, Int32 f_nInstrumentType)
 		{
-			TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo m_objLorvaDexBSECOMScripInfo = new TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo();
+			TickerPlant_BSECOM.CTickerPlantBSECOMScripInfo m_objLorvaDexBSECOMScripInfo = new TickerPlant_BSECOM.CTickerPlantBSECOMScripInfo();
 			TickerPlant_BSECOM.CTickerPlantBSECOMOpenInterestDetail m_objBSECOMOpenInterest = new TickerPlant_BSECOM.CTickerPlantBSECOMOpenInterestDetail();
 			Int16 Mode = 1;
 			// Only instrument type 1 loads the scrip and open interest. For any other type the

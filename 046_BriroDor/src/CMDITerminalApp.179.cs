@@ -84,7 +84,7 @@ namespace BriroDor
         /// </summary>
         public Int16 ProcessNSECOMFAOOpenInterestScrip(IGeneralUIWindow f_objGeneralUIWindow,Int32 f_nFTCode, byte[] l_btInstrument, byte[] l_btSymbol, Int32 f_nExpiryDate, Int32 f_nStrikePrice, byte[] f_btOptionType,Int32 f_nInstrumentType)
         {
-            CLorvaDexNSECOMFAOScripInfo l_objNSECOMFAOScrip = new CLorvaDexNSECOMFAOScripInfo();
+            CTickerPlantNSECOMFAOScripInfo l_objNSECOMFAOScrip = new CTickerPlantNSECOMFAOScripInfo();
             CTickerPlantNSECOMFAOOpenInterestInfo l_objNSECOMFAOOpenInterest = new CTickerPlantNSECOMFAOOpenInterestInfo();
             Int16 l_nExchangeCode = 1;
             byte l_btMarketType = Convert.ToByte(CGeneralConstants.NORMAL_MKT);
@@ -188,7 +188,7 @@ namespace BriroDor
         /// <returns></returns>
         public Int16 ProcessNCXFAOOpenInterestScrip(IGeneralUIWindow f_objGeneralUIWindow, Int32 f_nFTCode, byte[] l_btInstrument, Int32 f_nExpiryDate, Int32 f_nStrikePrice, byte[] f_btOptionType, Int32 f_nInstrumentType)
         {
-            CLorvaDexNCXFAOScripInfo l_objNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
+            CTickerPlantNCXFAOScripInfo l_objNCXFAOScrip = new CTickerPlantNCXFAOScripInfo();
             CTickerPlantNCXFAOOpenInterestInfo l_objNCXFAOOpenInterest = new CTickerPlantNCXFAOOpenInterestInfo();
             Int16 l_nExchangeCode = 1;
 
@@ -327,7 +327,7 @@ namespace BriroDor
                 return (0);
             }
             CTickerPlantMoneyMarketTouchline l_objMoneyMarketTouchline = new CTickerPlantMoneyMarketTouchline();
-            CLorvaDexMoneyMarketScripInfo l_objMoneyMarketScripInfo = new CLorvaDexMoneyMarketScripInfo();
+            CTickerPlantMoneyMarketScripInfo l_objMoneyMarketScripInfo = new CTickerPlantMoneyMarketScripInfo();
 
             if (-1 == m_objMoneyMarketDataInfo.GetMoneyMarketScripInfo(f_nFTCode, f_btExchangeSymbol, ref l_objMoneyMarketScripInfo))
             {

@@ -29,11 +29,8 @@ using NorviNor;
 using TickerPlant_AgriWatch;
 using TickerPlant_CBOT;
 using TickerPlant_COMEX;
-using TickerPlant_CONTENTS_NEWS;
-using TickerPlant_CMOTS_NEWS;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
-using TickerPlant_ECONOMICINDICATORS;
 using TickerPlant_FBIL;
 using TickerPlant_GBOT;
 using TickerPlant_GeneralFeed;
@@ -56,8 +53,6 @@ using SelveLor;
 
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_DGCX;
-using TickerPlant_Debt;
-using TickerPlant_HARD_DISK_MONITOR;
 
 using TickerPlant_FIMMDA;
 using Tickerplant_SpreadSymbol;

@@ -24,7 +24,6 @@ using TickerPlant_FIMMDA;
 using TorveZo;
 using TickerPlant_SGX;
 using TickerPlant_TPContentsNews;
-using LorvaDex_Normal_General;
 using TickerPlant_ICEX;
 using DalvaRix;
 using NorviNor;
@@ -36,25 +35,17 @@ using TickerPlant_GeneralFeed;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 using TickerPlant_NYMEX;
-using LorvaDex_UINews;
 using TickerPlant_NorviNor;
 using TickerPlant_AgriWatch;
 using TickerPlant_TPContributors;
 using TickerPlant_CCIL;
-using LorvaDex_UIDJ;
 using TickerPlant_NSECOM;
 using TickerPlant_CMOTSNews;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_BSEINX;
 using TickerPlant_ECOIND;
-using LorvaDex_UICCIL;
-using LorvaDex_FX;
-using LorvaDex_MCXCOM;
-using DataInfoMgmt;
-using LorvaDex_UITP;
 using TickerPlant_ICE;
 using TickerPlant_NMCE;
-using LorvaDex_SP_SpreadSymbols;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
@@ -63,19 +54,12 @@ using TickerPlant_DCE;
 using TickerPlant_SMX;
 using TickerPlant_GBOT;
 using TickerPlant_BFX;
-using LorvaDex_UISaveKeys;
 using TickerPlant_USE;
 using TickerPlant_DGCX;
-using LorvaDex_InstrumentProfileWindow;
-using LorvaDex_Help;
 using VelviNor;
-using LorvaDex_BSX;
-using TickerPlantSystemPCCheck;
 using TickerPlant_ACE;
-using LorvaDex_ResultAnalytics;
 using TickerPlant_CSE;
 using TickerPlant_NSEL;
-using LorvaDex_ICEX_SX;
 
 namespace BriroDor
 {
@@ -266,8 +250,8 @@ namespace BriroDor
             byte f_btMarketType, byte[] f_btSymbol)
 
         {
-            CLorvaDexNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new CLorvaDexNCDEXScripInfo();
-            CLorvaDexNCDEXOpenInterest l_objLorvaDexNCDEXOpenInterest = new CLorvaDexNCDEXOpenInterest();
+            CTickerPlantNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new CTickerPlantNCDEXScripInfo();
+            CTickerPlantNCDEXOpenInterest l_objLorvaDexNCDEXOpenInterest = new CTickerPlantNCDEXOpenInterest();
 
             // The contract must already be known to the NCDEX data store. Otherwise nothing is
             // delivered.

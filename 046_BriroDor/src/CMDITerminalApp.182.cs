@@ -55,7 +55,6 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using TickerPlant_VOLUME;
 using TickerPlant_CSE;
 using TickerPlant_MCX_SE;
 using TickerPlant_TPContributors;
@@ -64,7 +63,6 @@ using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using SelveLor;
-using TickerPlant_CorpInfoInter;
 using DalvaRix;
 
 namespace BriroDor

@@ -34,7 +34,7 @@ namespace BriroDor
 				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 
-			CLorvaDexCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScripInfo = new CLorvaDexCCILRBINDSOMScripInfo();
+			CTickerPlantCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScripInfo = new CTickerPlantCCILRBINDSOMScripInfo();
 			CTickerPlantCCILRBINDSOMTouchline objLorvaDexCCILRBINDSOMTouchline = new CTickerPlantCCILRBINDSOMTouchline();
 
 			if(-1 == m_objCCILDataInfo.GetCCILRBINDSOMScrip(f_nFTCode, f_btISIN, f_btInstrument, f_btSettlementIndicator, f_btInstrumentShortDescription, f_btMarketType, f_btBookIndicator, f_btSymbolType,
@@ -246,8 +246,8 @@ namespace BriroDor
 				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 
-			CLorvaDexCCILCBLOScripInfo objLorvaDexCCILCBLOScripInfo = new CLorvaDexCCILCBLOScripInfo();
-			CLorvaDexCCILCBLOTouchline objLorvaDexCCILCBLOTouchline = new CLorvaDexCCILCBLOTouchline();
+			CTickerPlantCCILCBLOScripInfo objLorvaDexCCILCBLOScripInfo = new CTickerPlantCCILCBLOScripInfo();
+			CTickerPlantCCILCBLOTouchline objLorvaDexCCILCBLOTouchline = new CTickerPlantCCILCBLOTouchline();
 
 			if(-1 == m_objCCILDataInfo.GetCCILCBLOScrip(f_nFTCode, f_btCBLOID, f_btSettlementIndicator,
 				ref f_nExistStatus,

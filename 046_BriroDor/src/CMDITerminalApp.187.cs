@@ -10,7 +10,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Text;
 using Microsoft.Win32;
 using System.Collections;
-using BriroDor.Logical;
 
 using TickerPlant_Common;
 
@@ -182,7 +181,7 @@ namespace BriroDor
 					
 					l_objCCILCBLOCntrlBCastReqMsg.CCILCBLOProfileReq[l_nCount].FTCode=l_nFTCode;
 
-					TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline l_objCCILCBLOTouchline=new TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline();
+					TickerPlant_CCIL.CTickerPlantCCILCBLOTouchline l_objCCILCBLOTouchline=new TickerPlant_CCIL.CTickerPlantCCILCBLOTouchline();
 					int l_nResult=-1;
 
 					l_nResult=m_objCCILDataInfo.DeleteCCILCBLOTouchlineInfo(l_nFTCode, l_btCBLOID,l_btSettlementIdentifier,l_objCCILCBLOTouchline);
@@ -378,8 +377,8 @@ namespace BriroDor
 				return 0;
 			}
 			
-			TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo l_objReceivedCCILREPOScripInfo=new TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo();
-			TickerPlant_CCIL.CLorvaDexCCILREPOTouchline l_objReceivedCCILREPOTouchline=new TickerPlant_CCIL.CLorvaDexCCILREPOTouchline();
+			TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo l_objReceivedCCILREPOScripInfo=new TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo();
+			TickerPlant_CCIL.CTickerPlantCCILREPOTouchline l_objReceivedCCILREPOTouchline=new TickerPlant_CCIL.CTickerPlantCCILREPOTouchline();
 			
 			// f_nExistStatus is written back to the caller as well as checked here.
 			if(-1==m_objCCILDataInfo.GetCCILREPOScrip(f_nFTCode, f_btCCILSymbol, ref f_nExistStatus, ref l_objReceivedCCILREPOScripInfo))
@@ -580,7 +579,7 @@ namespace BriroDor
 					Buffer.BlockCopy(l_btCCILSymbol, 0, l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq[l_nCount].CCILSymbol, 0, l_btCCILSymbol.Length);
 					l_objCCILREPOCntrlBCastReqMsg.CCILREPOProfileReq[l_nCount].FTCode=l_nFTCode;
 
-					TickerPlant_CCIL.CLorvaDexCCILREPOTouchline l_objCCILCBLOTouchline=new TickerPlant_CCIL.CLorvaDexCCILREPOTouchline();
+					TickerPlant_CCIL.CTickerPlantCCILREPOTouchline l_objCCILCBLOTouchline=new TickerPlant_CCIL.CTickerPlantCCILREPOTouchline();
 					int l_nResult=-1;
 
 					l_nResult=m_objCCILDataInfo.DeleteCCILREPOTouchlineInfo(l_nFTCode, l_btCCILSymbol,l_objCCILCBLOTouchline);
@@ -652,8 +651,8 @@ namespace BriroDor
 				return 0;
 			}
 			
-			TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo l_objReceivedCCILScripInfo=new TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo();
-			TickerPlant_CCIL.CLorvaDexCCILFOREXSpotTouchline l_objReceivedCCILTouchline=new TickerPlant_CCIL.CLorvaDexCCILFOREXSpotTouchline();
+			TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo l_objReceivedCCILScripInfo=new TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo();
+			TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline l_objReceivedCCILTouchline=new TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline();
 			
 			if(-1==m_objCCILDataInfo.GetCCILFOREXScrip(f_nFTCode, f_btCompositeSymbol, ref f_nExistStatus, ref l_objReceivedCCILScripInfo))
 			{

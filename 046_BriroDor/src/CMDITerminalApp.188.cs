@@ -339,7 +339,7 @@ namespace BriroDor
                                 int iTullettFTCode = Convert.ToInt32(strMarketCode[2]);
                                 byte[] uiTullettScripCode = new byte[21];
                                 uiTullettScripCode = Encoding.ASCII.GetBytes(strMarketCode[3]);
-                                CLorvaDexTullettScripInfo objTullettFwdScripInfo = new CLorvaDexTullettScripInfo();
+                                CTickerPlantTullettScripInfo objTullettFwdScripInfo = new CTickerPlantTullettScripInfo();
                                 // The broker lookup is keyed by symbol alone, and iTullettFTCode
                                 // is only used for display and the request. Its log messages reuse
                                 // the international spot names.

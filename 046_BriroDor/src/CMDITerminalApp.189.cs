@@ -17,7 +17,6 @@ using TickerPlant_CCIL;
 using TickerPlant_NCX;
 using TickerPlant_NSE;
 using TickerPlant_MCX;
-using LorvaDex_IcexFAO;
 using TickerPlant_NCDEX;
 using TickerPlant_DGCX;
 using TickerPlant_COMEX;
@@ -25,7 +24,6 @@ using TickerPlant_NYMEX;
 using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
-using LorvaDex_ICEF;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_MCX_SE;
 using TickerPlant_MCX_SE;
@@ -37,9 +35,6 @@ using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 
-using LorvaDex_BACSA;
-using LorvaDex_RBIIND;
-using LorvaDex_RBIINV;
 using TickerPlant_MoneyMarket;
 using TickerPlant_MutualFund;
 using TickerPlant_AgriWatch;
@@ -57,11 +52,8 @@ using TickerPlant_NMCE;
 
 using TickerPlant_CMOTSNews;
 
-using ChartFX;
-using Intersoft.Common.Encryption;
 
 using Tickerplant_SpreadSymbol;
-using Lorvadex_AlertPlant;
 
 using TickerPlant_CSE;
 using TickerPlant_ACE;
@@ -74,7 +66,7 @@ namespace BriroDor
 	/// Main window of the terminal; the method shown turns one watch-window selection into feed
 	/// subscription requests for its exchange segment.
 	/// </summary>
-	public class CMDITerminalApp : Form
+	public partial class CMDITerminalApp : Form
 	{
 		//*********************************************************************
 		public short		ProcessTickWatchInfo(CFrmScripWatch f_objScripWatch,string  f_strKey)

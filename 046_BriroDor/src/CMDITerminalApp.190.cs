@@ -82,7 +82,7 @@ namespace BriroDor
                             // The lookup then searches for a different name.
                             btNSEWDMScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
+                            TickerPlant_NSE.CTickerPlantNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CTickerPlantNSEWDMScripInfo();
 
                             // The scrip lookup runs before the touchline so the touchline can be
                             // keyed by the stored symbol instead of the raw text from the key.
@@ -136,7 +136,7 @@ namespace BriroDor
                             nNSECORPBONDExchID = Convert.ToInt32(words[2]);
                             btNSECORPBONDScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScripInfo = new TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo();
+                            TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo objNSECORPBONDScripInfo = new TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSECORPBONDScrip(nNSECORPBONDExchID, btNSECORPBONDScripName, ref objNSECORPBONDScripInfo))
                             {
@@ -462,7 +462,7 @@ namespace BriroDor
                             nNSEWDMExchID = Convert.ToInt32(words[2]);
                             btNSEWDMScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
+                            TickerPlant_NSE.CTickerPlantNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CTickerPlantNSEWDMScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSEWDMScrip(nNSEWDMExchID, btNSEWDMScripName, ref objNSEWDMScripInfo))
                             {
@@ -509,7 +509,7 @@ namespace BriroDor
                             nNSECORPBONDExchID = Convert.ToInt32(words[2]);
                             btNSECORPBONDScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objNSECORPBONDScripInfo = new TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo();
+                            TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo objNSECORPBONDScripInfo = new TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSECORPBONDScrip(nNSECORPBONDExchID, btNSECORPBONDScripName, ref objNSECORPBONDScripInfo))
                             {
@@ -805,7 +805,7 @@ namespace BriroDor
                             nNSEWDMExchID = Convert.ToInt32(words[2]);
                             btNSEWDMScripName = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
+                            TickerPlant_NSE.CTickerPlantNSEWDMScripInfo objNSEWDMScripInfo = new TickerPlant_NSE.CTickerPlantNSEWDMScripInfo();
 
                             if (-1 == m_objNSEDataInfo.GetNSEWDMScrip(nNSEWDMExchID, btNSEWDMScripName, ref objNSEWDMScripInfo))
                             {

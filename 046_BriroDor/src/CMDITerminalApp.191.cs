@@ -4,71 +4,12 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 //For DDE.
-using NDde.Client;
-using NDde.Server;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using TickerPlant_Global;
 using TickerPlant_NSE;
 using TickerPlant_CCIL;
 using TickerPlant_NCX;
-using TickerPlant_UI.Logon;
-using TickerPlant_UI.NSE_CM;
-using TickerPlant_UI.NSE_FAO;
-using TickerPlant_UI.NSE_CURR;
-using TickerPlant_UI.NSE_CCIL;
-using TickerPlant_UI.ICEX;
-using TickerPlant_UI.MCX;
-using TickerPlant_UI.NCDEX;
-using TickerPlant_UI.BSE;
-using TickerPlant_UI.COMEX;
-using TickerPlant_UI.NYMEX;
-using TickerPlant_UI.BSE_INX;
-using TickerPlant_UI.NSE_COM;
-using TickerPlant_UI.BSE_COM;
-using TickerPlant_UI.PreciousMetal;
-using TickerPlant_UI.INTL_FOREX;
-using TickerPlant_UI.LME;
-using TickerPlant_UI.TPContributors;
-using TickerPlant_UI.MCX_SX;
-using TickerPlant_UI.DowJonesNews;
-using TickerPlant_UI.NorviNor;
-using TickerPlant_UI.TPContentsNews;
-using TickerPlant_UI.MoneyMarket;
-using TickerPlant_UI.MUTUAL_FUND;
-using TickerPlant_UI.AGRI_WATCH;
-using TickerPlant_UI.Tullett;
-using TickerPlant_UI.NIFTY;
-using TickerPlant_UI.NCDEX_SPOT;
-using TickerPlant_UI.FIMMDA;
-using TickerPlant_UI.FBIL;
-using TickerPlant_UI.GlobalIndices;
-using TickerPlant_UI.Insurance;
-using TickerPlant_UI.SGX;
-using TickerPlant_UI.DGCX;
-using TickerPlant_UI.GeneralFeed;
-using TickerPlant_UI.ICE;
-using TickerPlant_UI.NMCE;
-using TickerPlant_UI.CMOTSNews;
-using TickerPlant_UI.CBOT;
-using TickerPlant_UI.CME;
-using TickerPlant_UI.BURSAMALAYSIA;
-using TickerPlant_UI.LIFFE;
-using TickerPlant_UI.SMX;
-using TickerPlant_UI.GBOT;
-using TickerPlant_UI.BFX;
-using TickerPlant_UI.USE;
-using TickerPlant_UI.EconomicIndicator;
-using TickerPlant_UI.DCE;
-using TickerPlant_UI.Tickerplant_SpreadSymbol;
-using TickerPlant_UI.CSE;
-using TickerPlant_UI.ACE;
-using TickerPlant_UI.NSEL;
-using TickerPlant_UI.UIMF;
-using TickerPlant_UI.UIInsurance;
-using TickerPlant_UI.VelviNor;
-using TickerPlant_UI.UICorpInfo;
-using TickerPlant_UI.UIFIMM;
 
 namespace BriroDor
 {
@@ -135,7 +76,7 @@ namespace BriroDor
                                     {
                                         return 0;
                                     }
-                                    TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo objPreciousMetalScripInfo = new TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo();
+                                    TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalScripInfo objPreciousMetalScripInfo = new TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalScripInfo();
                                     int nFTCode;
                                     byte[] btBytes;
                                     nFTCode = Convert.ToInt32(strTemp3[2]);
@@ -188,7 +129,7 @@ namespace BriroDor
                                         return 0;
                                     }
                                     int nFTCode;
-                                    TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+                                    TickerPlant_COMEX.CTickerPlantCOMEXScripInfo objCOMEXScripInfo = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
                                     byte[] btBytes;
                                     nFTCode = Convert.ToInt32(strTemp3[2]);
                                     btBytes = System.Text.Encoding.ASCII.GetBytes(strTemp3[3].ToString());
@@ -232,7 +173,7 @@ namespace BriroDor
                                         return 0;
                                     }
                                     int nFTCode;
-                                    TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+                                    TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo objNYMEXScripInfo = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
                                     byte[] btBytes;
                                     nFTCode = Convert.ToInt32(strTemp3[2]);
                                     btBytes = System.Text.Encoding.ASCII.GetBytes(strTemp3[3].ToString());
@@ -323,7 +264,7 @@ namespace BriroDor
                                         return 0;
                                     }
                                     int nFTCode;
-                                    TickerPlant_SMX.CLorvaDexSMXScripInfo objSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+                                    TickerPlant_SMX.CTickerPlantSMXScripInfo objSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
                                     int nIdentifierOfTheUnderlying;
                                     int nExpiryDate;
                                     int nStrikePrice;
@@ -540,7 +481,7 @@ namespace BriroDor
                                     nMCXSEContractExpiry = Convert.ToInt32(strTemp3[5]);
                                     nMCXSEStrikePrice = Convert.ToInt32(strTemp3[6]);
                                     btMCXSEOptionType = System.Text.Encoding.ASCII.GetBytes(strTemp3[4].ToString());
-                                    TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+                                    TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo objMCXSEScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
 
                                     // The lookup only checks that the contract exists; the
                                     // subscription and the request use the key values, not the
@@ -630,7 +571,7 @@ namespace BriroDor
                                         return 0;
                                     }
 
-                                    TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objDGCXScripDetail = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+                                    TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo objDGCXScripDetail = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
                                     int nFTCode;
                                     byte[] btBytes1;
                                     byte[] btBytes2;

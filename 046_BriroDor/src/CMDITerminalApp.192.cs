@@ -5,17 +5,10 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Collections;
 
-using LorvaDex_Ncx;
 using TickerPlant_Common;
 using TickerPlant_Global;
-using LorvaDex_Nse;
-using LorvaDex_Intl;
 using TickerPlant_CCIL;
-using LorvaDex_Combom;
-using LorvaDex_Ice;
 using TickerPlant_PRECIOUSMETAL;
-using LorvaDex_TPContributor;
-using LorvaDex_Mcx_Sx;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
@@ -27,22 +20,15 @@ using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;
 using TickerPlant_GlobalIndices;
 using TickerPlant_Insurance;
-using LorvaDex_Sgx;
-using LorvaDex_Dgcx;
 using TickerPlant_GeneralFeed;
 using TickerPlant_CMOTSNews;
 using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_LIFFE;
-using LorvaDex_Smx;
 using TickerPlant_UI;
 using VelviNor;
 using Tickerplant_SpreadSymbol;
-using LorvaDex_Ace;
 using SelveLor;
-using LorvaDex_Ecoind;
-using LorvaDex_Dce;
-using LorvaDex_Cbot;
 
 using System.Configuration.Install;
 
@@ -248,7 +234,7 @@ namespace BriroDor
                   CGlobalVariables.IND_CCIL, (int)InstrumentTypeIndex.CCIL_FOREIGN_EXCHANGE_SPOT_INDEX) == 0)
                 return 0;
 
-            CLorvaDexCCILFOREXSpotTouchline l_objCCILFOREXSpotTouchlineOld = null;
+            CTickerPlantCCILFOREXSpotTouchline l_objCCILFOREXSpotTouchlineOld = null;
 
             int l_nIndex = 0;
             int l_nLoop = 0;
@@ -312,7 +298,7 @@ namespace BriroDor
 
                     l_objCCILFOREXSpotProfileReqMsg.CCILFOREXSpotProfileReq[l_nLoopSend].FTCode = l_nFTCode;
 
-                    l_objCCILFOREXSpotTouchlineOld = new CLorvaDexCCILFOREXSpotTouchline();
+                    l_objCCILFOREXSpotTouchlineOld = new CTickerPlantCCILFOREXSpotTouchline();
 
                     // The cached touchline is deleted before the request is sent. If sending later
                     // fails, the cache entry is already gone.
@@ -539,7 +525,7 @@ namespace BriroDor
             if (EnabledSymbolFlag == 0)
                 return 0;
 
-            CLorvaDexCCILCALLScripInfo l_objScripInfo = new CLorvaDexCCILCALLScripInfo();
+            CTickerPlantCCILCALLScripInfo l_objScripInfo = new CTickerPlantCCILCALLScripInfo();
             CTickerPlantCCILCALLTouchline l_objCCILCALLTouchline = new CTickerPlantCCILCALLTouchline();
 
             // The scrip record is needed even when a cached touchline exists. Its exist status

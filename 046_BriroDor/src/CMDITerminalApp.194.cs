@@ -345,7 +345,7 @@ namespace BriroDor
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(24, 8) == 0)
                 return 0;
 
-            CLorvaDexCCILCROMSScripInfo objLorvaDexNSEScripInfo = new CLorvaDexCCILCROMSScripInfo();
+            CTickerPlantCCILCROMSScripInfo objLorvaDexNSEScripInfo = new CTickerPlantCCILCROMSScripInfo();
             CTickerPlantCCILCROMSTouchline objLorvaDexCCILCROMSTouchline = new CTickerPlantCCILCROMSTouchline();
 
             if (-1 == m_objCCILDataInfo.GetCCILCROMSScrip(f_nFTCode, f_btInstrumentIdentifier, f_btREPOIndicator, f_btSettlementIndicator,
@@ -508,8 +508,8 @@ namespace BriroDor
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(41, 4) == 0)
                 return 0;
 
-            CLorvaDexTullettBondTouchline objLorvaDexTullettTouchline = new CLorvaDexTullettBondTouchline();
-            CLorvaDexTullettScripInfo objLorvaDexTullettScripInfo = new CLorvaDexTullettScripInfo();
+            CTickerPlantTullettBondTouchline objLorvaDexTullettTouchline = new CTickerPlantTullettBondTouchline();
+            CTickerPlantTullettScripInfo objLorvaDexTullettScripInfo = new CTickerPlantTullettScripInfo();
 
             if (-1 == m_objTullettDataInfo.GetTulletBondScripInfo(f_nFTCode, f_btExchangeSymbol, ref objLorvaDexTullettScripInfo))
             {

@@ -368,11 +368,11 @@ namespace BriroDor
             {
                 return 0;
             }
-            TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline objLorvaDexTullettForexTl =
-                new TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline();
+            TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline objLorvaDexTullettForexTl =
+                new TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline();
 
-            TickerPlant_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettFeedForexScripInf =
-                new TickerPlant_Tullett.CLorvaDexTullettScripInfo();
+            TickerPlant_Tullett.CTickerPlantTullettScripInfo objLorvaDexTullettFeedForexScripInf =
+                new TickerPlant_Tullett.CTickerPlantTullettScripInfo();
             // The scrip info is required; without it nothing is shown and -1 is returned.
             if (-1 ==
                 m_objTullettDataInfo.GetTulletFOREXSpotScripInfo(f_nFTCode, f_btExchangeSymbol,
@@ -734,11 +734,11 @@ namespace BriroDor
                 return 0;
             }
 
-            TickerPlant_Tullett.CLorvaDexTullettMMTouchline objLorvaDexTullettMMTl =
-                new TickerPlant_Tullett.CLorvaDexTullettMMTouchline();
+            TickerPlant_Tullett.CTickerPlantTullettMMTouchline objLorvaDexTullettMMTl =
+                new TickerPlant_Tullett.CTickerPlantTullettMMTouchline();
 
-            TickerPlant_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettMMScripInf =
-                new TickerPlant_Tullett.CLorvaDexTullettScripInfo();
+            TickerPlant_Tullett.CTickerPlantTullettScripInfo objLorvaDexTullettMMScripInf =
+                new TickerPlant_Tullett.CTickerPlantTullettScripInfo();
 
             // The scrip info is required; without it the touchline cannot be filled and -1 is
             // returned.

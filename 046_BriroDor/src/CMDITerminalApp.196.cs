@@ -38,7 +38,7 @@ namespace BriroDor
 
                 TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline objFIMMDATouchline = new TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline();
 
-			    TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo objFIMMDAScripInfo = new TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo();
+			    TickerPlant_FIMMDA.CTickerPlantFIMMDAScripInfo objFIMMDAScripInfo = new TickerPlant_FIMMDA.CTickerPlantFIMMDAScripInfo();
 
 			    if ( -1 == m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexScripInfo(f_nFTCode, f_btSymbol, ref objFIMMDAScripInfo) )
                 {
@@ -533,9 +533,9 @@ namespace BriroDor
                 return 0;
             }
 
-            TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline objTullettMMTouchline = new TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline();
+            TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline objTullettMMTouchline = new TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline();
 
-            TickerPlant_Tullett.CLorvaDexTullettScripInfo objTullettScripInfo = new TickerPlant_Tullett.CLorvaDexTullettScripInfo();
+            TickerPlant_Tullett.CTickerPlantTullettScripInfo objTullettScripInfo = new TickerPlant_Tullett.CTickerPlantTullettScripInfo();
 
             if (-1 == m_objTullettDataInfo.GetTulletFXOptionScripInfo(f_nFTCode, f_btExchangeSymbol, ref objTullettScripInfo))
             {

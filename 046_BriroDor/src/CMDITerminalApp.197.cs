@@ -283,7 +283,7 @@ namespace BriroDor
 			}
 
 			TickerPlant_FBIL.CTickerPlantFBILTouchline objTPFBILTouchline = new TickerPlant_FBIL.CTickerPlantFBILTouchline();
-			TickerPlant_FBIL.CLorvaDexFBILScripInfo objTPFBILScripInfo = new TickerPlant_FBIL.CLorvaDexFBILScripInfo();
+			TickerPlant_FBIL.CTickerPlantFBILScripInfo objTPFBILScripInfo = new TickerPlant_FBIL.CTickerPlantFBILScripInfo();
 
 			if(-1 == m_objFBILDataInfo.GetFBILBenchmarkIndexScripInfo(f_nFTCode, f_btSymbol, ref objTPFBILScripInfo))
 			{

@@ -33,8 +33,6 @@ using TickerPlant_TPContentsNews;
 using TickerPlant_MCX_SE;
 using TickerPlant_FIMMDA;
 using TickerPlant_MoneyMarket;
-using TickerPlant_MUTUALFUND;
-using TickerPlant_AGRIWATCH;
 using TickerPlant_Tullett;
 using TickerPlant_FBIL;
 using TickerPlant_GlobalIndices;

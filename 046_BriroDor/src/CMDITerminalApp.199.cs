@@ -436,7 +436,7 @@ namespace BriroDor
 				return 0;
 			}
 			int lnExpiryDate;
-			TickerPlant_SGX.CLorvaDexSGXScripInfo lObjLorvaDexSGXScripInfo = new TickerPlant_SGX.CLorvaDexSGXScripInfo();
+			TickerPlant_SGX.CTickerPlantSGXScripInfo lObjLorvaDexSGXScripInfo = new TickerPlant_SGX.CTickerPlantSGXScripInfo();
 			TickerPlant_SGX.CTickerPlantSGXTouchline lObjLorvaDexSGXTouchline = new TickerPlant_SGX.CTickerPlantSGXTouchline();			
 			if(-1 == this.m_objSGXDataInfo.GetSGXFAOScripInfo(f_nFTCode,f_btExchangeSymbol,lObjLorvaDexSGXScripInfo ))
 			{

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Resources;
 using System.IO;
-using NDde;
-using NDde.Server;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using TickerPlant_Global;

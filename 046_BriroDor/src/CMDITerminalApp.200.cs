@@ -305,7 +305,7 @@ namespace BriroDor
 
             int nExpiry = 0;
 
-            CLorvaDexICEFutureScripInfo objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+            CTickerPlantICEFutureScripInfo objLorvaDexICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
             CTickerPlantICEFuturesTouchline objICEFAOTouchline = new CTickerPlantICEFuturesTouchline();
 
             if (-1 == m_objICEDataInfo.GetICEFAOScripInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexICEFutureScripInfo))

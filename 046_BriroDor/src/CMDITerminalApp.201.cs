@@ -86,7 +86,7 @@ namespace BriroDor
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CTerminalGlobals.SEGMENT_ID_ICE_FUTURES, CTerminalGlobals.WINDOW_NAME_GENERAL) == 0) return 0;
 
             int l_nExpiryDate = 0;
-            CLorvaDexICEFutureScripInfo l_objLorvaDexICEScripInfo = new CLorvaDexICEFutureScripInfo();
+            CTickerPlantICEFutureScripInfo l_objLorvaDexICEScripInfo = new CTickerPlantICEFutureScripInfo();
             CTickerPlantICEFuturesTouchline l_objTPLorvaDexMessage = new CTickerPlantICEFuturesTouchline();
 
             if (-1 == m_objICEDataInfo.GetICECommodityScripInfo(f_nFTCode, f_btExchangeSymbol, l_objLorvaDexICEScripInfo))
@@ -476,7 +476,7 @@ namespace BriroDor
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CTerminalGlobals.SEGMENT_ID_ICEEUROPEFAO, CTerminalGlobals.WINDOW_NAME_GENERAL) == 0) return 0;
 
             int l_nExpiryDate = 0;
-            CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+            CTickerPlantICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
             CTickerPlantICEFuturesTouchline l_objTPLorvaDexMessage = new CTickerPlantICEFuturesTouchline();
 
             if (-1 == m_objICEDataInfo.GetICEEUROPEFAOScripInfo(f_nFTCode, f_btExchangeSymbol, l_objLorvaDexICEFutureScripInfo))

@@ -233,7 +233,7 @@ namespace BriroDor
         {
             // Query the database for updating touchlineMessage
 
-            CLorvaDexGeneralFeedScripInfo l_objGeneralFeedScripInfo = new CLorvaDexGeneralFeedScripInfo();
+            CTickerPlantGeneralFeedScripInfo l_objGeneralFeedScripInfo = new CTickerPlantGeneralFeedScripInfo();
             CTickerPlantGeneralFeedTouchline l_objGeneralFeedTouchlineRecord = new CTickerPlantGeneralFeedTouchline();
 
             if (-1 == m_objGeneralFeedDataInfo.GetGeneralFeedCommodityScripInfo(f_nFTCode, f_btSymbol, ref l_objGeneralFeedScripInfo))

@@ -301,8 +301,8 @@ namespace BriroDor
             int l_nExpiryDate = 0;
             Int16 l_nReturn = (Int16)GeneralConstants.NO;
 
-            CLorvaDexCMEScripInfo l_objLorvaDexCMEScripInfo = new CLorvaDexCMEScripInfo();
-            CLorvaDexCMETouchline l_objLorvaDexCMETouchline = new CLorvaDexCMETouchline();
+            CTickerPlantCMEScripInfo l_objLorvaDexCMEScripInfo = new CTickerPlantCMEScripInfo();
+            CTickerPlantCMETouchline l_objLorvaDexCMETouchline = new CTickerPlantCMETouchline();
 
             //Verify with the scrip info table.
             if (-1 == m_objCMEDataInfo.GetCMECURIRDScripInfo(f_nFTCode, f_btExchangeSymbol, l_objLorvaDexCMEScripInfo))

@@ -3,15 +3,12 @@ using System.Data;
 using System.Windows.Forms;
 using System.Text;
 using System.Runtime.InteropServices;
-using NDde.Server;
 using TickerPlant_Common;
 using TickerPlant_QueryModule;
-using MarketWatchModule;
 using TickerPlant_Global;
 using TickerPlant_UI;
 using VelviNor;
 using NorviNor;
-using TickerPlant_QueryModule.TickerPlant_Tullett;
 using SelveLor;
 using DalvaRix;
 

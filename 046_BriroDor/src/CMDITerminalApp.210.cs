@@ -4,7 +4,6 @@ using System.Text;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using TickerPlant_UI;
-using Common_CSharpDLL;
 using BriroDor;
 using TickerPlant_Common;
 using TickerPlant_Global;

@@ -50,7 +50,6 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using LorvaDex_Spread;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;

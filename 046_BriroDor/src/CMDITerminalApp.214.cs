@@ -2,12 +2,9 @@ using System;
 using System.Text;
 using System.Data;
 using System.Threading;
-using LorvaDex_QueryGateway;
 using System.Runtime.InteropServices;
-using LorvaDex_TemporalDataAccess;
 using System.Net.Sockets;
 using TickerPlant_Common;
-using LorvaDex_Controls;
 
 namespace BriroDor
 {

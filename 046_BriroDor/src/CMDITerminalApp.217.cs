@@ -6,12 +6,9 @@ using System.Text;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
-using TestTickerPlant.Functions;
 using TickerPlant_Common;
 using TickerPlant_QueryModule;
 using TickerPlant_Global;
-using NDde.Client;
-using NDde.Server;
 using TickerPlant_UI;
 
 namespace BriroDor 

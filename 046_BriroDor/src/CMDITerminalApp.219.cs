@@ -7,13 +7,10 @@ using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using System.Resources;
 using System.Reflection;
-using CustomDDE;
 using System.Threading;
 
 using TickerPlant_Global;
 using TickerPlant_Common;
-using LorvaDex_TPToClientConv;
-using LorvaDex_BackOfficeModule;
 using TickerPlant_QueryModule;
 
 using TickerPlant_UI;

@@ -83,8 +83,8 @@ namespace BriroDor
 
             int nExpiryDate = 0;
 
-            CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
-            CLorvaDexBURSAMALAYSIATouchline objLorvaDexBURSAMALAYSIATouchline = new CLorvaDexBURSAMALAYSIATouchline();
+            CTickerPlantBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+            CTickerPlantBURSAMALAYSIATouchline objLorvaDexBURSAMALAYSIATouchline = new CTickerPlantBURSAMALAYSIATouchline();
 
             if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommoditySPREADScripInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexBURSAMALAYSIAScripInfo))
             {

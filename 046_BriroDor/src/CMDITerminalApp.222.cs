@@ -34,7 +34,6 @@ namespace BriroDor
     using TickerPlant_GlobalIndices;
     using TickerPlant_SGX;
     using TickerPlant_DGCX;
-    using LorvaDex_Filter;
     using TickerPlant_ICE;
     using TickerPlant_NMCE;
     using TickerPlant_CMOTSNews;
@@ -51,33 +50,15 @@ namespace BriroDor
     using TickerPlant_Common;
     using TickerPlant_FIMMDA;
     using TickerPlant_FBIL;
-    using LorvaDex_UIGeneral;
     using TickerPlant_NorviNor;
     using SelveLor;
     using TickerPlant_TPContentsNews;
-    using LorvaDex_FilterParser;
-    using Old_TickerPlant_Filter;
-    using LorvaDex_UIGlobalSearchResult;
-    using LorvaDex_Transitional;
-    using LorvaDex_UIWatchlistScript;
     using TickerPlant_UI;
-    using LorvaDex_UIGlobalSearchParser;
     using TickerPlant_ACE;
-    using LorvaDex_UISvrClient;
-    using LorvaDex_UIVersionInfo;
-    using LorvaDex_UIAccountActivationLicenseKey;
-    using LorvaDex_UIFrontTuneServer;
-    using LorvaDex_UIFTPClient;
-    using LorvaDex_UIChangeLog;
-    using LorvaDex_xtraPaneService;
     using TickerPlant_NSEL;
-    using LorvaDex_UMIF;
     using TordaVia;
     using VelviNor;
-    using LorvaDex_UINews;
-    using LorvaDex_MemoryMgmt;
     using DalvaRix;
-    using LorvaDex_UICorpBond;
     using Tickerplant_SpreadSymbol;
 
     public partial class CMDITerminalApp : System.Windows.Forms.Form
@@ -97,8 +78,8 @@ namespace BriroDor
             }
 
             int nExpiryDate = 0;
-            CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIAFINANCIALFAOScripinfo = new CLorvaDexBURSAMALAYSIAScripInfo();
-            CLorvaDexBURSAMALAYSIATouchline objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline = new CLorvaDexBURSAMALAYSIATouchline();
+            CTickerPlantBURSAMALAYSIAScripInfo objBURSAMALAYSIAFINANCIALFAOScripinfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+            CTickerPlantBURSAMALAYSIATouchline objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline = new CTickerPlantBURSAMALAYSIATouchline();
 
             if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALFAOScripInfo(f_nFTCode, f_btExchangeSymbol, objBURSAMALAYSIAFINANCIALFAOScripinfo))
             {

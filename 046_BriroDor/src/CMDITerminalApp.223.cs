@@ -14,8 +14,6 @@ using TickerPlant_Common;
 using TickerPlant_Global;
 using SelveLor;
 
-using Dde;
-using Dde.Server;
 using TickerPlant_ACE;
 
 using TickerPlant_NSE;
@@ -38,7 +36,6 @@ using TickerPlant_LIFFE;
 using TickerPlant_ICE;
 using TickerPlant_NMCE;
 using TickerPlant_LME;
-using LorvaDex_MCXSX;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_GeneralFeed;
@@ -109,8 +106,8 @@ namespace BriroDor
 
          int nExpirtyDate = 0;
 
-         CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
-         CLorvaDexBURSAMALAYSIATouchline objLorvaDexBURSAMALAYSIATouchline = new CLorvaDexBURSAMALAYSIATouchline();
+         CTickerPlantBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+         CTickerPlantBURSAMALAYSIATouchline objLorvaDexBURSAMALAYSIATouchline = new CTickerPlantBURSAMALAYSIATouchline();
 
          #endregion
 
@@ -182,7 +179,7 @@ namespace BriroDor
                                               objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
             objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 
-                                              CLorvaDexBURSAMALAYSIATouchline.LORVADEX_BURSAMALAYSIA_MSG_CODE;
+                                              CTickerPlantBURSAMALAYSIATouchline.LORVADEX_BURSAMALAYSIA_MSG_CODE;
 
             objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgLength = 
                                               objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
@@ -197,14 +194,14 @@ namespace BriroDor
                              0,
                              objLorvaDexBURSAMALAYSIATouchline.m_btExchangeSymbol,
                              0,
-                             CLorvaDexBURSAMALAYSIAScripDetail.BURSAMALAYSIA_SYMBOL_LENGTH
-                             + CLorvaDexBURSAMALAYSIAScripDetail.BURSAMALAYSIA_RESERVED_FIELD_LENGTH);
+                             CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_SYMBOL_LENGTH
+                             + CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_RESERVED_FIELD_LENGTH);
 
             Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType,
                              0,
                              objLorvaDexBURSAMALAYSIATouchline.m_btOptionType,
                              0,
-                             CLorvaDexBURSAMALAYSIAScripDetail.BURSAMALAYSIA_OPTION_TYPE_LENGTH);
+                             CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_OPTION_TYPE_LENGTH);
          
             objLorvaDexBURSAMALAYSIATouchline.m_nContractExpiry = 
                                   objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
@@ -221,8 +218,8 @@ namespace BriroDor
                           0,
                           objLorvaDexBURSAMALAYSIATouchline.m_btSymbol,
                           0,
-                          CLorvaDexBURSAMALAYSIAScripDetail.BURSAMALAYSIA_SYMBOL_LENGTH
-                          + CLorvaDexBURSAMALAYSIAScripDetail.BURSAMALAYSIA_RESERVED_FIELD_LENGTH);
+                          CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_SYMBOL_LENGTH
+                          + CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_RESERVED_FIELD_LENGTH);
 
          Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btISIN,
                           0,

@@ -9,16 +9,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Configuration.Install;
 
-using NDde.Server;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using TickerPlant_Global;
 using VelviNor;
-using LorvaDex_Response;
-using LorvaDex_NIFTY50;
-using LorvaDex_NOTIFICATION;
-using LorvaDex_Ticker;
-using LorvaDex_WatanIndexValue;
 using DGCX = TickerPlant_DGCX;
  
 

@@ -32,7 +32,6 @@ using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_LME ;
 using TickerPlant_TPContributors;
 using TickerPlant_MCX_SE;
-using LorvaDex_Util ;
 using TickerPlant_DowJonesNews ;
 using TickerPlant_NorviNor ;
 using TickerPlant_TPContentsNews ;
@@ -97,8 +96,8 @@ namespace BriroDor
             }
 
             Int32 l_nExpiryDate = 0;
-            CLorvaDexLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
-            CLorvaDexLIFFETouchline l_objLorvaDexLIFFETouchline = new CLorvaDexLIFFETouchline();
+            CTickerPlantLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new CTickerPlantLIFFEScripInfo();
+            CTickerPlantLIFFETouchline l_objLorvaDexLIFFETouchline = new CTickerPlantLIFFETouchline();
 
             // The scrip info is required. Without it there is no expiry to check and no symbol
             // fields to fill, so the method stops here.

@@ -339,8 +339,8 @@ namespace BriroDor
                 return 0;
             }
 
-            CLorvaDexMFScripInfo objLorvaDexMFScripInfo = new CLorvaDexMFScripInfo();
-            CLorvaDexMFTouchline objLorvaDexMFTouchline = new CLorvaDexMFTouchline();
+            CTickerPlantMFScripInfo objLorvaDexMFScripInfo = new CTickerPlantMFScripInfo();
+            CTickerPlantMFTouchline objLorvaDexMFTouchline = new CTickerPlantMFTouchline();
 
             if (-1 == m_objMutualFundDataInfo.GetMFScripInfo(f_nFTCode, f_btPolicyCode, ref objLorvaDexMFScripInfo))
             {

@@ -269,8 +269,8 @@ namespace BriroDor
 				return 0;
 			}
 			int contractExpiry = 0;
-			CLorvaDexGBOTScripInfo cLorvaDexGBOTScripInfo = new CLorvaDexGBOTScripInfo();
-			CLorvaDexGBOTFAOTouchline cLorvaDexGBOTFAOTouchline = new CLorvaDexGBOTFAOTouchline();
+			CTickerPlantGBOTScripInfo cLorvaDexGBOTScripInfo = new CTickerPlantGBOTScripInfo();
+			CTickerPlantGBOTFAOTouchline cLorvaDexGBOTFAOTouchline = new CTickerPlantGBOTFAOTouchline();
 			if (-1 == this.m_objGBOTDataInfo.GetGBOTFAOScripInfo(f_nFTCode, f_nIdentifierOfTheUnderLying, f_nExpiryDate, f_nStrikePrice, f_btOptionType, cLorvaDexGBOTScripInfo))
 			{
 				CErrorLog.WriteLog("BroadCastApp.cs", "ProcessGBOTFAOTouchlineScrip()", " GetGBOTFAOScripInfo() Failed.", 1);

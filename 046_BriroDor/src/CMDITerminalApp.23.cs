@@ -1,8 +1,6 @@
 #region Namespaces
 using System.Windows.Forms;
 using System.IO;
-using Dde.ManagedDde;
-using Dde.ManagedDde.Server;
 using System.Data.SqlClient;
 using TickerPlant_Global;
 using TickerPlant_Common;

@@ -58,7 +58,6 @@ namespace BriroDor
 	using TickerPlant_USE;
 	using TickerPlant_ECOIND;
 	using TickerPlant_DCE;
-	using LorvaDex_Lorvadex_SpreadSymbol;
 	using TickerPlant_CSE;
 	using TickerPlant_ACE;
 	using TickerPlant_NSEL;
@@ -84,8 +83,8 @@ namespace BriroDor
 											byte[] f_btSymbol , System.Int32 f_nExpiryDate,
 											System.Int32 f_nStrikePrice)
 		{
-			CLorvaDexBCXFAOScripInfo l_objTPBCXFAOScripInfo = new CLorvaDexBCXFAOScripInfo();
-			CLorvaDexBCXFAOOpenInterestInfo l_objTPBCXFAOOpenInterestInfo = new CLorvaDexBCXFAOOpenInterestInfo();
+			CTickerPlantBCXFAOScripInfo l_objTPBCXFAOScripInfo = new CTickerPlantBCXFAOScripInfo();
+			CTickerPlantBCXFAOOpenInterestInfo l_objTPBCXFAOOpenInterestInfo = new CTickerPlantBCXFAOOpenInterestInfo();
 
 			if (-1 == m_objBCXFAODataInfo.GetBCXFAOScripInfo(f_nFTCode, f_nAssetToken, f_btOptionType, f_btInstrumentType,
 										f_btSymbol, f_nExpiryDate, f_nStrikePrice, l_objTPBCXFAOScripInfo))
@@ -186,8 +185,8 @@ namespace BriroDor
 			// option type, symbol and contract type are always overwritten with scrip data
 			// afterwards.
 			CGeneralMessage l_objGeneralMessage = null;
-			CLorvaDexBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new CLorvaDexBSEINXScripInfo();
-			CLorvaDexBSEINXMarketPictureInfo l_objLorvaDexBSEINXMarketPictureInfo = new CLorvaDexBSEINXMarketPictureInfo();
+			CTickerPlantBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new CTickerPlantBSEINXScripInfo();
+			CTickerPlantBSEINXMarketPictureInfo l_objLorvaDexBSEINXMarketPictureInfo = new CTickerPlantBSEINXMarketPictureInfo();
 
 			if (-1 == m_objBSEINXDataInfo.GetBSEINXScripInfo(f_nContractTokenNo, f_nAssetCode, f_btAssetSymbol, f_nFTCode,
 						f_btInstrumentName, f_nExpiryDate, f_nStrikePrice, f_btOptionType, l_objLorvaDexBSEINXScripInfo))
@@ -277,8 +276,8 @@ namespace BriroDor
 													byte[] f_btInstrumentName, System.Int32 f_nExpiryDate, System.Int32 f_nStrikePrice, 
 													byte[] f_btOptionType)
 		{
-			CLorvaDexBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new CLorvaDexBSEINXScripInfo();
-			CLorvaDexBSEINXOpenInterestInfo l_objLorvaDexBSEINXOpenInterestInfo = new CLorvaDexBSEINXOpenInterestInfo();
+			CTickerPlantBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new CTickerPlantBSEINXScripInfo();
+			CTickerPlantBSEINXOpenInterestInfo l_objLorvaDexBSEINXOpenInterestInfo = new CTickerPlantBSEINXOpenInterestInfo();
 
 			if (-1 == m_objBSEINXDataInfo.GetBSEINXScripInfo(f_nContractTokenNo, f_nAssetCode, f_btAssetSymbol, f_nFTCode,
 										f_btInstrumentName, f_nExpiryDate, f_nStrikePrice,

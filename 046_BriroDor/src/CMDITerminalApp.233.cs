@@ -357,7 +357,7 @@ namespace BriroDor
                 // the data store lookup.
                 string strTemp = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_btSpreadSymbol);
 
-                Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo objLorvaDexTickerSpreadInfo = new Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo();
+                Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo objLorvaDexTickerSpreadInfo = new Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo();
                 if (m_objSpreadSymbolHashtable.Contains(strTemp))
                 {
                     if (-1 == m_objSpreadSymbolDataInfo.GetSpreadSymbolInfo(f_btSpreadSymbol, objLorvaDexTickerSpreadInfo))
@@ -434,7 +434,7 @@ namespace BriroDor
             try
             {
                 string strCustomIndex = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_btCustomIndex);
-                Tickerplant_CustomIndex.CLorvaDexTickerCustomIndexInfo objCustomIndexInfo = new Tickerplant_CustomIndex.CLorvaDexTickerCustomIndexInfo();
+                Tickerplant_CustomIndex.CTickerPlantTickerCustomIndexInfo objCustomIndexInfo = new Tickerplant_CustomIndex.CTickerPlantTickerCustomIndexInfo();
                 if (m_objCustomIndexCountHashtable.ContainsKey(strCustomIndex))
                 {
                     if (-1 == m_objCustomIndexDataInfo.GetCustomIndexInfo(f_btCustomIndex, objCustomIndexInfo))
@@ -508,8 +508,8 @@ namespace BriroDor
             }
 
             TickerPlant_Common.CGeneralMessage objGeneralMessage = null;
-            TickerPlant_ECOIND.CLorvaDexECONDayScripInfo objLorvaDexECONDayScripInfo = new TickerPlant_ECOIND.CLorvaDexECONDayScripInfo();
-            TickerPlant_ECOIND.CLorvaDexECONDayTouchline objLorvaDexECONDayTouchline = new TickerPlant_ECOIND.CLorvaDexECONDayTouchline();
+            TickerPlant_ECOIND.CTickerPlantECONDayScripInfo objLorvaDexECONDayScripInfo = new TickerPlant_ECOIND.CTickerPlantECONDayScripInfo();
+            TickerPlant_ECOIND.CTickerPlantECONDayTouchline objLorvaDexECONDayTouchline = new TickerPlant_ECOIND.CTickerPlantECONDayTouchline();
             if (-1 == m_objECOINDDataInfo.GetECOINDWorldScripInfo(f_nFTCode, f_nEventHeaderId, f_btEventCountryName, f_btEventFrequencyName, objLorvaDexECONDayScripInfo))
             {
                 CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessECOINDWorldTouchlineScrip()", " GetECOINDWorldScripInfo() Failed.", (short)CFileLogInfo.enumFileLogType.FILE_LOG_TYPE_CRITICAL);

@@ -230,7 +230,7 @@ namespace BriroDor
             {
                 CGeneralMessage l_objGeneralMessage = null;
 
-                CLorvaDexECONDayIndianScripInfo l_objECOINDIndiaScripInfo = new CLorvaDexECONDayIndianScripInfo();
+                CTickerPlantECONDayIndianScripInfo l_objECOINDIndiaScripInfo = new CTickerPlantECONDayIndianScripInfo();
                 // The scrip info must exist. Without it no touchline can be built and the call
                 // fails.
                 if (-1 == m_objECOINDDataInfo.GetECOINDIndiaScripInfo(f_nFTCode, f_btSymbol, ref l_objECOINDIndiaScripInfo))
@@ -239,7 +239,7 @@ namespace BriroDor
                     return -1;
                 }
 
-                CLorvaDexECONDayIndianTouchline l_objLorvaDexECOINDTouchline = new CLorvaDexECONDayIndianTouchline();
+                CTickerPlantECONDayIndianTouchline l_objLorvaDexECOINDTouchline = new CTickerPlantECONDayIndianTouchline();
 
                 // A stored touchline is reused when one exists. Only when none is found is it
                 // seeded with header, FT code, period and frequency taken from the scrip info, and
@@ -390,7 +390,7 @@ namespace BriroDor
                 int l_nContractExpiry = 0;
                 //need not be retreived segment and instrument type for getting touchline from m_objDCEFAODataInfo object since touchline object will store the two value information
 
-                CLorvaDexDCEScripInfo l_objLorvaDexDCEScripInfo = new CLorvaDexDCEScripInfo();
+                CTickerPlantDCEScripInfo l_objLorvaDexDCEScripInfo = new CTickerPlantDCEScripInfo();
                 if (-1 == m_objDCEDataInfo.GetDCEFAOScripInfo(f_nFTCode, f_btExchangeSymbol, l_objLorvaDexDCEScripInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessDCEFAOTouchlineScrip()", "GetDCEFAOScripInfo() Failed.", CErrorLog.LOG_IMPACT_LEVEL_MINOR);
@@ -412,7 +412,7 @@ namespace BriroDor
                     if (l_nExpired != (short)EXPIRY_DATE_VS_IST.GREATER)
                         return 0;
                 }
-                CLorvaDexDCETouchline l_objLorvaDexDCETouchline = new CLorvaDexDCETouchline();
+                CTickerPlantDCETouchline l_objLorvaDexDCETouchline = new CTickerPlantDCETouchline();
                 // If a touchline is stored it is kept, and its header, expiry, exchange symbol and
                 // option type are not overwritten. A new touchline is seeded from the scrip info
                 // instead.

@@ -53,7 +53,6 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using LorvaDex_Spread;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
@@ -478,8 +477,8 @@ namespace BriroDor
 				{
 					return 0;
 				}
-				CLorvaDexCSEEQScripInfo l_objCSEEQScripDetail = new CLorvaDexCSEEQScripInfo();
-				CLorvaDexCSETouchlineInfo  l_objCSETouchlineInfo = new CLorvaDexCSETouchlineInfo();
+				CTickerPlantCSEEQScripInfo l_objCSEEQScripDetail = new CTickerPlantCSEEQScripInfo();
+				CTickerPlantCSETouchlineInfo  l_objCSETouchlineInfo = new CTickerPlantCSETouchlineInfo();
 				
 				Int16 l_nRetVal = 0;
 				Int32 l_nHistTouchlineExistInWindow	= -1 ;

@@ -340,7 +340,7 @@ namespace BriroDor
 					return 0;
 			}
 
-			CLorvaDexACEScripInfo						objLorvaDexACEScripInfo			= new CLorvaDexACEScripInfo();
+			CTickerPlantACEScripInfo						objLorvaDexACEScripInfo			= new CTickerPlantACEScripInfo();
 			CTickerPlantACETouchline						objLorvaDexACETouchline			= new CTickerPlantACETouchline();
 
 			//For Getting Scrip Info On On-Line MessageS

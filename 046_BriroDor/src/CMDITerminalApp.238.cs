@@ -29,7 +29,6 @@ using TorveZo;
 using SelveLor;
 using DalvaRix;
 using TordaVia;
-using LorvaDex_TotalView;
 using TickerPlant_AgriWatch;
 using TickerPlant_Tullett;
 using TickerPlant_FIMMDA;
@@ -376,8 +375,8 @@ namespace BriroDor
             }
             short nRetValue = 1;
 
-            TickerPlant_NSEL.CLorvaDexNSELScripInfo objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
-            TickerPlant_NSEL.CLorvaDexNSELTouchline objLorvaDexNSELTouchlineInfo = new TickerPlant_NSEL.CLorvaDexNSELTouchline();
+            TickerPlant_NSEL.CTickerPlantNSELScripInfo objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CTickerPlantNSELScripInfo();
+            TickerPlant_NSEL.CTickerPlantNSELTouchline objLorvaDexNSELTouchlineInfo = new TickerPlant_NSEL.CTickerPlantNSELTouchline();
             // A missing touchline is not an error. nRetValue becomes 0, and an empty record is
             // built from the scrip info so the window can still show the instrument.
             if (-1 == m_objNSELDataInfo.GetNSELSPOTTouchlineRecord(f_nFTCode, f_nInstrumentIdentifier, f_btSymbol, objLorvaDexNSELTouchlineInfo))

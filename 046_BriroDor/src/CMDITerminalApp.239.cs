@@ -23,13 +23,9 @@ using TickerPlant_ECOIND;
 using TickerPlant_CCIL;
 using TickerPlant_FBIL;
 using TickerPlant_FIMMDA;
-using TickerPlant_MFII;
-using TickerPlant_AMFI;
 using TickerPlant_MutualFund;
 using TickerPlant_MoneyMarket;
 using TickerPlant_TPContentsNews;
-using TickerPlant_UIMutualFundDetails;
-using TickerPlant_UIScripDetails;
 using TickerPlant_AgriWatch;
 using TickerPlant_NYMEX;
 using TickerPlant_COMEX;
@@ -42,33 +38,23 @@ using TickerPlant_NMCE;
 using TickerPlant_DGCX;
 using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_SMX;
-using TickerPlant_UIGeneralFeed;
-using TickerPlant_BSP;
 using TickerPlant_GBOT;
 using TickerPlant_USE;
 using TickerPlant_DCE;
-using TickerPlant_UISpreadSymbol;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
-using TickerPlant_DadHighLow;
 using TickerPlant_NSEL;
 using System.Runtime.InteropServices;
-using TickerPlant_HistoryReqHandler;
 using TickerPlant_QueryModule;
-using TickerPlant_UIMCXSec;
 using TickerPlant_UI;
-using TickerPlant_UIFNO;
-using TickerPlant_UIMCX;
 using TorveZo;
 using TordaVia;
-using TickerPlant_UINYMEX;
 using SelveLor;
 using DalvaRix;
 using System.IO;
 using VelviNor;
 
 using NorviNor;
-using TickerPlant_UIGeneralNews;
 #endregion "Namespace"
 
 #region "Terminal Application"

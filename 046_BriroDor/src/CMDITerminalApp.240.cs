@@ -55,18 +55,13 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using LorvaDex_Spreads;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
-using LorvaDex_FundamentalChart;
-using NorviNorDisplay;
-using LorvaDex_UICorperateAction;
 using DalvaRix;
 
-using Dde;
 
 using TickerPlant_BURSAMALAYSIA;
 
@@ -101,7 +96,7 @@ namespace BriroDor
 			Int16 nAlreadyAdded = 0;
 			TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg
 				objNCDEXFAOIndexCntrlBCastReqMsg = new TickerPlant_NCDEX.tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg();
-			TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = null;
+			TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = null;
 
 			for(nIndex = 0; nIndex < NoRecords; nIndex++)
 			{
@@ -121,7 +116,7 @@ namespace BriroDor
 				
 				}
 				string strKey = "";
-				objLorvaDexNCDEXIndexMasterInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
+				objLorvaDexNCDEXIndexMasterInfo = new TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo();
 				
 				TickerPlant_NCDEX.CTickerPlantNCDEXIndex objLorvaDexNCDEXIndex = new TickerPlant_NCDEX.CTickerPlantNCDEXIndex();
 					
@@ -238,7 +233,7 @@ namespace BriroDor
 			int NoRecords = 1;		//Indicates no of index for closing rate request is 1
 			Int16 nAlreadyAdded = 0;
             TickerPlant_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg objBFXFAOIndexCntrlBCastReqMsg = new TickerPlant_BFX.tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg();
-            TickerPlant_BFX.CLorvaDexBFXIndexMasterInfo objLorvaDexBFXIndexMasterInfo = null;
+            TickerPlant_BFX.CTickerPlantBFXIndexMasterInfo objLorvaDexBFXIndexMasterInfo = null;
 
 			for(nIndex = 0; nIndex < NoRecords; nIndex++)
 			{
@@ -251,9 +246,9 @@ namespace BriroDor
 					objBFXFAOIndexCntrlBCastReqMsg.BFXFAOIndicesProfileReq = new TickerPlant_BFX.tagInfoFeedBFXFAOIndicesProfileReq[(int)TickerPlant_BFX.CBFXIndexConstants.BFX_MAXNOOFINDEX_PERFEED];
 				}
 				string strKey = "";
-				objLorvaDexBFXIndexMasterInfo = new TickerPlant_BFX.CLorvaDexBFXIndexMasterInfo();
+				objLorvaDexBFXIndexMasterInfo = new TickerPlant_BFX.CTickerPlantBFXIndexMasterInfo();
 				
-				TickerPlant_BFX.CLorvaDexBFXIndex objLorvaDexBFXIndex = new TickerPlant_BFX.CLorvaDexBFXIndex();
+				TickerPlant_BFX.CTickerPlantBFXIndex objLorvaDexBFXIndex = new TickerPlant_BFX.CTickerPlantBFXIndex();
 					
 							
 				if(-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
@@ -340,7 +335,7 @@ namespace BriroDor
 			int NoRecords = 1;		//Indicates no of index for closing rate request is 1
 			Int16 nAlreadyAdded = 0;
             TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg objGBOTFAOIndexCntrlBCastReqMsg = new TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg();
-            TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo objLorvaDexGBOTIndexMasterInfo = null;
+            TickerPlant_GBOT.CTickerPlantGBOTIndexMasterInfo objLorvaDexGBOTIndexMasterInfo = null;
 
 			for(nIndex = 0; nIndex < NoRecords; nIndex++)
 			{
@@ -353,9 +348,9 @@ namespace BriroDor
 					objGBOTFAOIndexCntrlBCastReqMsg.GBOTFAOIndicesProfileReq = new TickerPlant_GBOT.tagInfoFeedGBOTFAOIndicesProfileReq[(int)TickerPlant_GBOT.CGBOTIndexConstants.GBOT_MAXNOOFINDEX_PERFEED];
 				}
 				string strKey = "";
-				objLorvaDexGBOTIndexMasterInfo = new TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo();
+				objLorvaDexGBOTIndexMasterInfo = new TickerPlant_GBOT.CTickerPlantGBOTIndexMasterInfo();
 				
-				TickerPlant_GBOT.CLorvaDexGBOTIndex objLorvaDexGBOTIndex = new TickerPlant_GBOT.CLorvaDexGBOTIndex();
+				TickerPlant_GBOT.CTickerPlantGBOTIndex objLorvaDexGBOTIndex = new TickerPlant_GBOT.CTickerPlantGBOTIndex();
 					
 							
 				if(-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))

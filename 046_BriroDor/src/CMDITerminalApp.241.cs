@@ -241,7 +241,7 @@ namespace BriroDor
             int l_nCnt, l_nByteSent, l_nReqCtr = 0;
             short l_nControlBCastOn;
             tagInfoFeedNCDEXSpotIndicesCntrlBCastReqMsg l_NCDEXSpotIndicesCntrlBCastReqMsg = new tagInfoFeedNCDEXSpotIndicesCntrlBCastReqMsg();
-            CLorvaDexNCDEXIndexMasterInfo l_objNCDEXSpotIndexMasterInfo;
+            CTickerPlantNCDEXIndexMasterInfo l_objNCDEXSpotIndexMasterInfo;
             for (l_nCnt = 0; l_nCnt < 1; l_nCnt++)
             {
                 if (l_nReqCtr == 0)
@@ -253,7 +253,7 @@ namespace BriroDor
                     l_NCDEXSpotIndicesCntrlBCastReqMsg.NCDEXSpotIndicesProfileReq = new tagInfoFeedNCDEXSpotIndicesProfileReq[50];
                 }
                 string l_strArrKeys = "";
-                l_objNCDEXSpotIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+                l_objNCDEXSpotIndexMasterInfo = new CTickerPlantNCDEXIndexMasterInfo();
                 CTickerPlantNCDEXIndex l_objNCDEXIndex = new CTickerPlantNCDEXIndex();
                 // The key and the master record are looked up first. If either fails, the method
                 // returns -1 before the monitor or the counters change.

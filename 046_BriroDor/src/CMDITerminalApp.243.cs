@@ -157,7 +157,7 @@ namespace BriroDor
             // successful delivery.
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 1) == 0)
                 return 0;
-            CLorvaDexNCDEXIndexMasterInfo l_objTerminalNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+            CTickerPlantNCDEXIndexMasterInfo l_objTerminalNCDEXIndexMasterInfo = new CTickerPlantNCDEXIndexMasterInfo();
             CTickerPlantNCDEXIndex l_objNCDEXIndexInfo = new CTickerPlantNCDEXIndex();
 
             // As in the MCX handler, this early lookup's result is not checked; the later lookup
@@ -228,7 +228,7 @@ namespace BriroDor
 
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 2) == 0)
                 return 0;
-            CLorvaDexNCDEXIndexMasterInfo l_objTerminalNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+            CTickerPlantNCDEXIndexMasterInfo l_objTerminalNCDEXIndexMasterInfo = new CTickerPlantNCDEXIndexMasterInfo();
             CTickerPlantNCDEXIndex l_objNCDEXIndexInfo = new CTickerPlantNCDEXIndex();
 
             m_objNCDEXDataInfo.GetNCDEXIndexInfoRecord(9, 2, f_nFTCode, l_objNCDEXIndexInfo);
@@ -483,8 +483,8 @@ namespace BriroDor
             // A missing right returns 0 before any lookup, the same result as success.
             if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(34, 3) == 0)
                 return 0;
-            CLorvaDexMCXSEEQIndexMasterInfo l_objLorvaDexMCXSEIndexMasterInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
-            CLorvaDexMCXSEIndex l_objMCXIndexInfo = new CLorvaDexMCXSEIndex();
+            CTickerPlantMCXSEEQIndexMasterInfo l_objLorvaDexMCXSEIndexMasterInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
+            CTickerPlantMCXSEIndex l_objMCXIndexInfo = new CTickerPlantMCXSEIndex();
 
             // The master record supplies the FT code used for the live lookup and the index name,
             // so without it the call returns -1.

@@ -18,7 +18,6 @@ using TickerPlant_NCX;
 using TickerPlant_FIMMDA;
 using TickerPlant_MoneyMarket;
 using TickerPlant_NorviNor;
-using LorvaDex_NorviNor_Contents;
 using TickerPlant_TPContributors;
 using TickerPlant_CMOTSNews;
 using TickerPlant_MCX_SE;
@@ -55,8 +54,8 @@ namespace BriroDor
                 return CConstants.SUCCESS;
             }
 
-            CLorvaDexBFXIndexMasterInfo objKeyBFXIndexMasterInfo = new CLorvaDexBFXIndexMasterInfo();
-            CLorvaDexBFXIndex objSelectedBFXIndexMasterInfo = new CLorvaDexBFXIndex();
+            CTickerPlantBFXIndexMasterInfo objKeyBFXIndexMasterInfo = new CTickerPlantBFXIndexMasterInfo();
+            CTickerPlantBFXIndex objSelectedBFXIndexMasterInfo = new CTickerPlantBFXIndex();
             CGeneralMessage f_objGeneralMessage;
 
             if (-1 == m_objBFXDataInfo.GetBFXIndexMasterRecord((short)LorvaDex.BFX, (short)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyBFXIndexMasterInfo))
@@ -151,8 +150,8 @@ namespace BriroDor
                 return CConstants.SUCCESS;
             }
 
-            CLorvaDexGBOTIndexMasterInfo objKeyGBOTIndexMasterInfo = new CLorvaDexGBOTIndexMasterInfo();
-            CLorvaDexGBOTIndex objSelectedGBOTIndexMasterInfo = new CLorvaDexGBOTIndex();
+            CTickerPlantGBOTIndexMasterInfo objKeyGBOTIndexMasterInfo = new CTickerPlantGBOTIndexMasterInfo();
+            CTickerPlantGBOTIndex objSelectedGBOTIndexMasterInfo = new CTickerPlantGBOTIndex();
             CGeneralMessage f_objGeneralMessage;
 
             if (-1 == m_objGBOTDataInfo.GetGBOTIndexMasterRecord((short)LorvaDex.GBOT, (short)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyGBOTIndexMasterInfo))
@@ -456,7 +455,7 @@ namespace BriroDor
             }
 
             CTerminalCSEEQIndexMasterInfo objKeyCSEEQIndexMasterInfo = new CTerminalCSEEQIndexMasterInfo();
-            CLorvaDexCSEEQIndexInformation objSelectedCSEEQIndexMasterInfo = new CLorvaDexCSEEQIndexInformation();
+            CTickerPlantCSEEQIndexInformation objSelectedCSEEQIndexMasterInfo = new CTickerPlantCSEEQIndexInformation();
             CGeneralMessage f_objGeneralMessage;
 
             if (-1 == m_objCSEDataInfo.GetCSEEQIndexMasterRecord((int)LorvaDex.CSE, (int)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyCSEEQIndexMasterInfo))

@@ -22,28 +22,13 @@ using TickerPlant_LIFFE;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 using TickerPlant_BSE;
-using LorvaDex_CPE;
-using LorvaDex_UIMCX;
-using TickerPlant_BSE.UIBSE;
-using LorvaDex_UINSEL;
 using TickerPlant_MCX_SE;
-using LorvaDex_UINCDEX;
-using TickerPlant_BSE.InfoFeed;
-using TickerPlant_MCX.InfoFeed;
-using TickerPlant_NCDEX.InfoFeed;
-using TickerPlant_MCX.UIMCX;
 using TordaVia;
 using TickerPlant_DGCX;
 using TickerPlant_NMCE;
-using LorvaDex_TPContents;
-using LorvaDex_DowJoines;
-using LorvaDex_AgriCommodity;
-using LorvaDex_CMOTS;
 using SelveLor;
-using LorvaDex_INTL_INDICES.InfoFeed;
 using TickerPlant_MoneyMarket;
 using TickerPlant_GeneralFeed;
-using LorvaDex_Gold.InfoFeed;
 
 namespace BriroDor
 {

@@ -8,8 +8,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Text;
 using System.Security.Principal;
-using IWshRuntimeLibrary;
-using LorvaDex.DB;
 using TickerPlant_Common;
 using TickerPlant_NSE;
 using TickerPlant_CCIL;
@@ -2097,7 +2095,7 @@ namespace BriroDor
 													int nTokenNo1 = 0;
 													byte[] byteExpiryDate= System.Text.Encoding.ASCII.GetBytes(strToken[5]);
 
-													TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objInstrumentInfo = new CLorvaDexDGCXFNOScripInfo();
+													TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo objInstrumentInfo = new CTickerPlantDGCXFNOScripInfo();
 													// Unlike the other lookups, a failure here rejects
 													// the whole list with -1 instead of skipping the
 													// entry.

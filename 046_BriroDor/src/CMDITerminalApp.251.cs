@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using System.Xml.Schema;
 using TickerPlant_Common;
 using TickerPlant_UI;
-using Dde.Advanced;
-using Dde;
 
 namespace BriroDor
 {

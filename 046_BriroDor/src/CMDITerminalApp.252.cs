@@ -5,14 +5,11 @@ using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using Systemsharp.Dde;
 
 using TickerPlant_UI;
 using TickerPlant_Common;
-using TickerPlant_DataRepository;
 using Tickerplant_SpreadSymbol;
 using VelviNor;
-using UIOG_MCXSX;
 
 namespace BriroDor
 {

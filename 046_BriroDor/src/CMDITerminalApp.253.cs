@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Text;
 using TickerPlant_Common;
 using TickerPlant_UI;
-using NotificationInfo = TickerPlant_Common.NotificationInfo;
 using System.Net.NetworkInformation;
 using System.Security.Principal;
 

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Text;
-using NDde.Server;
 
 using TickerPlant_Common;
 using TickerPlant_UI;

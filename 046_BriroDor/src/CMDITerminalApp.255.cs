@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-using DDEClientLib;
 using TickerPlant_Common;
 using TickerPlant_UI;
 

@@ -1,7 +1,6 @@
 #region System
 using System;
 using System.Text;
-using Dde;
 using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Configuration.Install;

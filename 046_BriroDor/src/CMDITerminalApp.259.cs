@@ -3,7 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Net.Sockets;
-using DdeClient = NDde.Client.DdeClient;
 using Microsoft.Win32;
 using TickerPlant_NSE;
 using TickerPlant_CCIL;
@@ -52,7 +51,6 @@ using GBOT = TickerPlant_GBOT;
 using BFX = TickerPlant_BFX;
 using USE = TickerPlant_USE;
 using DCE = TickerPlant_DCE;
-using JobberPadSpreadBroadCaster;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
@@ -65,7 +63,7 @@ using DalvaRix;
 
 namespace BriroDor
 {
-    public class CMDITerminalApp : System.Windows.Forms.Form
+    public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         private System.Windows.Forms.WebBrowser m_WebBrowserTicker;
 

@@ -9,8 +9,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Excel=Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 using TickerPlant_Common;
-using TickerPlant_DB;
-using TickerPlant_FileAccess;
 using TickerPlant_UI;
 
 using TickerPlant_NSE;
@@ -23,7 +21,6 @@ using System.Configuration.Install;
 using System.Management;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using System.Deployment.Application;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using DalvaRix;

@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using System.DirectoryServices;
 using Microsoft.Win32;
-using NDde.Client;
 
 
 using TickerPlant_Common;
@@ -11,7 +9,6 @@ using TickerPlant_UI;
 
 using TickerPlant_Global;
 using TickerPlant_INTL_FOREX;
-using LorvaDex_FOREX_Conversion;
 using TickerPlant_BSECOM;
 using TickerPlant_BSEINX;
 using TickerPlant_NSECOM;
@@ -21,7 +18,6 @@ using TickerPlant_NCDEX;
 using TickerPlant_NCX;
 using TickerPlant_DGCX;
 using TickerPlant_MoneyMarket;
-using LorvaDex_MMSpanish;
 using TickerPlant_FIMMDA;
 using TickerPlant_NSE;
 using TickerPlant_FBIL;
@@ -50,7 +46,6 @@ using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_Tullett;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
-using LorvaDex_CME_Chennai;
 using TickerPlant_LIFFE;
 using TickerPlant_AgriWatch;
 using TickerPlant_SMX;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Configuration.Install;
 using TickerPlant_UI;
 using TickerPlant_Common;
-using NDDEDotNET;
 #endregion
 namespace BriroDor
 {

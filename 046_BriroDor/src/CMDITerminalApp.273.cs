@@ -12,7 +12,6 @@ using TickerPlant_NSE;
 
 using TickerPlant_CCIL;
 using TickerPlant_NCX;
-using UTL = TickerPlant_UI.cUTILITY;
 using TickerPlant_Global;
 using TickerPlant_ICEX;
 using TickerPlant_BSE;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using NDde.Server;
-using NDde.Client;
 using TickerPlant_Common;
 using TickerPlant_NSE;
 using TickerPlant_CCIL;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Configuration.Install;
 using System.Text;
-using NDde.Server;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using TickerPlant_Common;

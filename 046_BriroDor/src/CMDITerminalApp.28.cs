@@ -3,15 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using TickerPlant_Common;
-using TickerPlant_ContractSpecification;
-using TickerPlant_Licence;
-using TickerPlant_NSCDExplorer;
 using TickerPlant_Global;
-using TickerPlant_Enumerations;
-using TickerPlant_Login;
-using TickerPlant_MsgDecoder;
-using TickerPlant_OpenOrderBook;
-using Tickerplant_MarketWatch;
 using TickerPlant_NSECOM;
 using TickerPlant_CSE;
 using TickerPlant_TPContributors;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using TickerPlant_Common;
 using TickerPlant_UI;
-using Peter;
 using System.Collections;
 
 namespace BriroDor

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using SelsaNix_ToolKit;
 using System.Data.OleDb;
 using System.Text;
 using System.Xml.Serialization;

@@ -7,7 +7,6 @@ using System.Configuration.Install;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Dde.Server;
 using TickerPlant_UI;
 using TickerPlant_Common;
 using TickerPlant_Global;

@@ -5,7 +5,6 @@ using System.Data;
 using System.IO.Compression;
 using VelviNor;
 using Microsoft.Win32;
-using Dde;
 using TickerPlant_UI;
 //======================================
 namespace BriroDor

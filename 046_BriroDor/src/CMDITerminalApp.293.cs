@@ -88,7 +88,7 @@ namespace BriroDor
                 {
                     case CCommonFunctions.ICEX:
                         {
-                            CLorvaDexICEXScripInfo objLorvaDexICEXScripInfo = new CLorvaDexICEXScripInfo();
+                            CTickerPlantICEXScripInfo objLorvaDexICEXScripInfo = new CTickerPlantICEXScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -200,7 +200,7 @@ namespace BriroDor
                                                     // the method.
                                                     if (CCommonFunctions.m_objMBSymbolsHashTable.Contains(nToken))
                                                     {
-                                                        CLorvaDexEquityMarketBreadthIndicatorInfo objEQMBScripInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                                        CTickerPlantEquityMarketBreadthIndicatorInfo objEQMBScripInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                                         if (m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(nToken, ref nSessionIndicator,
                                                             ref objEQMBScripInfo) == -1)
                                                         {
@@ -252,7 +252,7 @@ namespace BriroDor
 
                     case CCommonFunctions.MCX:
                         {
-                            CLorvaDexMCXScripInfo objLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();
+                            CTickerPlantMCXScripInfo objLorvaDexMCXScripInfo = new CTickerPlantMCXScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -365,7 +365,7 @@ namespace BriroDor
                     case CCommonFunctions.DGCX:
                         {
                             CTickerPlantDGCXScripInfo objLorvaDexDGCXScripInfo = new CTickerPlantDGCXScripInfo();
-                            CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new CLorvaDexDGCXFNOScripInfo();
+                            CTickerPlantDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new CTickerPlantDGCXFNOScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -510,7 +510,7 @@ namespace BriroDor
                                                         int nStrikePrice = Convert.ToInt32(strKeyStringArray[5]);
                                                         byte[] bytSymbol = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
 
-                                                        CLorvaDexNCDEXScripInfo objLorvaDexNCDEXScripInfo = new CLorvaDexNCDEXScripInfo();
+                                                        CTickerPlantNCDEXScripInfo objLorvaDexNCDEXScripInfo = new CTickerPlantNCDEXScripInfo();
                                                         if (m_objNCDEXDataInfo.GetNCDEXFAOScripInfo(nToken, bytSymbol, nExpiry, nStrikePrice,
                                                                 bytProductCode, bytUniqueDesignation, ref objLorvaDexNCDEXScripInfo) == -1)
                                                         {
@@ -552,7 +552,7 @@ namespace BriroDor
                                             // MarketDepthSnapshot.
                                             case (int)TPCommon.MarketDepthSnapshot: //snapshot
                                                 {
-                                                    CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+                                                    CTickerPlantNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CTickerPlantNCDEXIndexMasterInfo();
                                                     if (m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nSegment, nRequestType, nToken, ref
                                                         objLorvaDexNCDEXIndexMasterInfo) == -1)
                                                     {
@@ -570,7 +570,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.COMEX:
                         {
-                            CLorvaDexCOMEXScripInfo objLorvaDexCOMEXScripInfo = new CLorvaDexCOMEXScripInfo();
+                            CTickerPlantCOMEXScripInfo objLorvaDexCOMEXScripInfo = new CTickerPlantCOMEXScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -655,7 +655,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.NYMEX:
                         {
-                            CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new CLorvaDexNYMEXScripInfo();
+                            CTickerPlantNYMEXScripInfo objLorvaDexNYMEXScripInfo = new CTickerPlantNYMEXScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -737,8 +737,8 @@ namespace BriroDor
                                                     }
                                                     byte[] bytBuffer = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
                                                     string strSeries = CCommonFunctions.RemoveTrailingNullChar(bytBuffer);
-                                                    CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
-                                                    CLorvaDexEquityMarketBreadthIndicatorInfo objLorvaDexScripInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                                    CTickerPlantNSEEQScripInfo objLorvaDexNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
+                                                    CTickerPlantEquityMarketBreadthIndicatorInfo objLorvaDexScripInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                                     // Fails only when both the scrip lookup and the
                                                     // market-breadth lookup fail, so either one is
                                                     // enough to continue.
@@ -814,7 +814,7 @@ namespace BriroDor
                                         {
                                             case (int)TPCommon.EachRecord: //each record
                                                 {
-                                                    CLorvaDexNSEWDMScripInfo objLorvaDexNSEWDMScripInfo = new CLorvaDexNSEWDMScripInfo();
+                                                    CTickerPlantNSEWDMScripInfo objLorvaDexNSEWDMScripInfo = new CTickerPlantNSEWDMScripInfo();
 
                                                     byte[] bytInstrumentID = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
                                                     if (m_objNSEDataInfo.GetNSEWDMScrip(nToken, bytInstrumentID, ref objLorvaDexNSEWDMScripInfo) == -1)
@@ -834,7 +834,7 @@ namespace BriroDor
                                         {
                                             case (int)TPCommon.EachRecord: //each record
                                                 {
-                                                    CLorvaDexNSECORPBONDScripInfo objLorvaDexNSECORPBONDScripInfo = new CLorvaDexNSECORPBONDScripInfo();
+                                                    CTickerPlantNSECORPBONDScripInfo objLorvaDexNSECORPBONDScripInfo = new CTickerPlantNSECORPBONDScripInfo();
                                                     byte[] bytInstrumentID = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
                                                     if (m_objNSEDataInfo.GetNSECORPBONDScrip(nToken, bytInstrumentID, ref objLorvaDexNSECORPBONDScripInfo) == -1)
                                                     {
@@ -853,7 +853,7 @@ namespace BriroDor
                                         {
                                             case (int)TPCommon.EachRecord: //each record
                                                 {
-                                                    CLorvaDexNSEDEBTScripInfo objLorvaDexNSEDEBTScripInfo = new CLorvaDexNSEDEBTScripInfo();
+                                                    CTickerPlantNSEDEBTScripInfo objLorvaDexNSEDEBTScripInfo = new CTickerPlantNSEDEBTScripInfo();
 
                                                     byte[] bytSymbolSeries1 = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
                                                     byte[] bytSymbolSeries2 = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[4]);
@@ -898,7 +898,7 @@ namespace BriroDor
                                         }
 
                                         DateTime objStartTime = new DateTime(1980, 01, 01);
-                                        CLorvaDexNSEFAOScripInfo objLorvaDexNSEFAOScripInfo = new CLorvaDexNSEFAOScripInfo();
+                                        CTickerPlantNSEFAOScripInfo objLorvaDexNSEFAOScripInfo = new CTickerPlantNSEFAOScripInfo();
                                         if (m_objNSEDataInfo.GetNSEFAOScrip(nToken, bytSymbol, nExpiry, nStrikePrice, bytOptionType, ref
                                             objLorvaDexNSEFAOScripInfo) == -1)
                                         {
@@ -965,7 +965,7 @@ namespace BriroDor
                                         }
 
                                         DateTime objStartTime = new DateTime(1980, 01, 01);
-                                        CLorvaDexNSEFAOASpreadScripInfo objLorvaDexNSEFAOASpreadScripInfo = new CLorvaDexNSEFAOASpreadScripInfo();
+                                        CTickerPlantNSEFAOASpreadScripInfo objLorvaDexNSEFAOASpreadScripInfo = new CTickerPlantNSEFAOASpreadScripInfo();
                                         if (m_objNSEDataInfo.GetNSEFAOSpreadScrip(nSegmentId, bytSymbol1, nExpiry1, nStrikePrice1, bytOptionType1, nPriority, bytSymbol2, nExpiry2, nStrikePrice2, bytOptionType2, ref
                                             objLorvaDexNSEFAOASpreadScripInfo) == -1)
                                         {
@@ -987,7 +987,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.NCX:
                         {
-                            CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+                            CTickerPlantNCXFAOScripInfo objLorvaDexNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1082,7 +1082,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.NSECOM:
                         {
-                            CLorvaDexNSECOMFAOScripInfo objLorvaDexNSECOMFAOScripInfo = new CLorvaDexNSECOMFAOScripInfo();
+                            CTickerPlantNSECOMFAOScripInfo objLorvaDexNSECOMFAOScripInfo = new CTickerPlantNSECOMFAOScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1145,7 +1145,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.BSECOM:
                         {
-                            CLorvaDexBSECOMScripInfo objLorvaDexBSECOMScripInfo = new CLorvaDexBSECOMScripInfo();
+                            CTickerPlantBSECOMScripInfo objLorvaDexBSECOMScripInfo = new CTickerPlantBSECOMScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1209,7 +1209,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.MCX_SX:
                         {
-                            CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScripInfo = new CLorvaDexMCXSEScripInfo();
+                            CTickerPlantMCXSEScripInfo objLorvaDexMCXSEScripInfo = new CTickerPlantMCXSEScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1312,8 +1312,8 @@ namespace BriroDor
                                                                 byte[] bytInstrumentID = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[4]);
                                                                 string strInstrumentID = CCommonFunctions.RemoveTrailingNullChar(bytInstrumentID);
                                                                 Int16 sScrip_Flag_ind = Convert.ToInt16(strKeyStringArray[3]);
-                                                                CLorvaDexMCXSEEQScripInfo objLorvaDexMCXSEEQScripInfo = new CLorvaDexMCXSEEQScripInfo();
-                                                                CLorvaDexEquityMarketBreadthIndicatorInfo objLorvaDexScripInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                                                CTickerPlantMCXSEEQScripInfo objLorvaDexMCXSEEQScripInfo = new CTickerPlantMCXSEEQScripInfo();
+                                                                CTickerPlantEquityMarketBreadthIndicatorInfo objLorvaDexScripInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                                                 if ((m_objMCXSEDataInfo.GetMCXSEEQScrip(nToken, bytInstrumentID, sScrip_Flag_ind, ref objLorvaDexMCXSEEQScripInfo) == -1)
                                                                     && (m_objMCXSEDataInfo.GetMCXSEEQMarketBreadthMasterRecord(nToken, bytInstrumentID, ref objLorvaDexScripInfo) == -1))
                                                                 {
@@ -1362,7 +1362,7 @@ namespace BriroDor
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()", "User does Not have rights to View EQIndexBroadCast.", (Int16)TPErrorType.Inform);
                                                                     return (-1);
                                                                 }
-                                                                CLorvaDexMCXSEEQIndexMasterInfo objLorvaDexMCXSEIndexMasterInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
+                                                                CTickerPlantMCXSEEQIndexMasterInfo objLorvaDexMCXSEIndexMasterInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
 
                                                                 if (m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(nSegment, nRequestType, nToken, ref
                                                                     objLorvaDexMCXSEIndexMasterInfo) == -1)
@@ -1378,7 +1378,7 @@ namespace BriroDor
                                                 }
                                             case (int)TPCommon.DER_Broadcast: //DERIVATIVE
                                                 {
-                                                    CLorvaDexMCXSEDERScripInfo objLorvaDexMCXSEDERScripInfo = new CLorvaDexMCXSEDERScripInfo();
+                                                    CTickerPlantMCXSEDERScripInfo objLorvaDexMCXSEDERScripInfo = new CTickerPlantMCXSEDERScripInfo();
                                                     int nStrikePrice = Convert.ToInt32(strKeyStringArray[3]);
                                                     string strOptionType = strKeyStringArray[4];
                                                     byte[] bytOptionType = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[4]);
@@ -1436,7 +1436,7 @@ namespace BriroDor
                                                                     return (-1);
                                                                 }
                                                                 int nSecurityCode = Convert.ToInt32(strKeyStringArray[3]);
-                                                                CLorvaDexMCXSEDEBTScripInfo objLorvaDexMCXSEDEBTScripInfo = new CLorvaDexMCXSEDEBTScripInfo();
+                                                                CTickerPlantMCXSEDEBTScripInfo objLorvaDexMCXSEDEBTScripInfo = new CTickerPlantMCXSEDEBTScripInfo();
                                                                 if (m_objMCXSEDataInfo.GetMCXSEDEBTScrip(nToken, nSecurityCode, ref objLorvaDexMCXSEDEBTScripInfo) == -1)
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "GetSymbolInfoforChart()",
@@ -1457,7 +1457,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.SGX:
                         {
-                            CLorvaDexSGXScripInfo objLorvaDexSGXScripInfo = new CLorvaDexSGXScripInfo();
+                            CTickerPlantSGXScripInfo objLorvaDexSGXScripInfo = new CTickerPlantSGXScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1533,7 +1533,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.ICE:
                         {
-                            CLorvaDexICEFutureScripInfo objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+                            CTickerPlantICEFutureScripInfo objLorvaDexICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1720,7 +1720,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.NMCE:
                         {
-                            CLorvaDexNMCEScripInfo objLorvaDexNMCEScripInfo = new CLorvaDexNMCEScripInfo();
+                            CTickerPlantNMCEScripInfo objLorvaDexNMCEScripInfo = new CTickerPlantNMCEScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1772,8 +1772,8 @@ namespace BriroDor
                         }
                     case CCommonFunctions.CBOT:
                         {
-                            CLorvaDexCBOTScripInfo objLorvaDexCBOTScripInfo = new CLorvaDexCBOTScripInfo();
-                            CLorvaDexCBOTScripInfo objLorvaDexCBOTScripInfo1 = new CLorvaDexCBOTScripInfo();
+                            CTickerPlantCBOTScripInfo objLorvaDexCBOTScripInfo = new CTickerPlantCBOTScripInfo();
+                            CTickerPlantCBOTScripInfo objLorvaDexCBOTScripInfo1 = new CTickerPlantCBOTScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -1904,8 +1904,8 @@ namespace BriroDor
                         }
                     case CCommonFunctions.CME:
                         {
-                            CLorvaDexCMEScripInfo objLorvaDexCMEScripInfo = new CLorvaDexCMEScripInfo();
-                            CLorvaDexCMEScripInfo objLorvaDexCMEScripInfo1 = new CLorvaDexCMEScripInfo();
+                            CTickerPlantCMEScripInfo objLorvaDexCMEScripInfo = new CTickerPlantCMEScripInfo();
+                            CTickerPlantCMEScripInfo objLorvaDexCMEScripInfo1 = new CTickerPlantCMEScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2031,10 +2031,10 @@ namespace BriroDor
                         }
                     case CCommonFunctions.BURSAMALAYSIA:
                         {
-                            CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
-                            CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo1 = new CLorvaDexBURSAMALAYSIAScripInfo();
-                            CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo2 = new CLorvaDexBURSAMALAYSIAScripInfo();
-                            CLorvaDexBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo3 = new CLorvaDexBURSAMALAYSIAScripInfo();
+                            CTickerPlantBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
+                            CTickerPlantBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo1 = new CTickerPlantBURSAMALAYSIAScripInfo();
+                            CTickerPlantBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo2 = new CTickerPlantBURSAMALAYSIAScripInfo();
+                            CTickerPlantBURSAMALAYSIAScripInfo objLorvaDexBURSAMALAYSIAScripInfo3 = new CTickerPlantBURSAMALAYSIAScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2274,7 +2274,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.SMX:
                         {
-                            CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new CLorvaDexSMXScripInfo();
+                            CTickerPlantSMXScripInfo objLorvaDexSMXScripInfo = new CTickerPlantSMXScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2316,7 +2316,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.Insurance:
                         {
-                            CLorvaDexInsuranceInfoScripInfo objLorvaDexInsuranceScripInfo = new CLorvaDexInsuranceInfoScripInfo();
+                            CTickerPlantInsuranceInfoScripInfo objLorvaDexInsuranceScripInfo = new CTickerPlantInsuranceInfoScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2337,7 +2337,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.LIFFE:
                         {
-                            CLorvaDexLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
+                            CTickerPlantLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CTickerPlantLIFFEScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2398,7 +2398,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.MF:
                         {
-                            CLorvaDexMFScripInfo objLorvaDexMFScripInfo = new CLorvaDexMFScripInfo();
+                            CTickerPlantMFScripInfo objLorvaDexMFScripInfo = new CTickerPlantMFScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2419,7 +2419,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.GBOT:
                         {
-                            CLorvaDexGBOTScripInfo objLorvaDexGBOTScripInfo = new CLorvaDexGBOTScripInfo();
+                            CTickerPlantGBOTScripInfo objLorvaDexGBOTScripInfo = new CTickerPlantGBOTScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2458,7 +2458,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.BFX:
                         {
-                            CLorvaDexBFXScripInfo objLorvaDexBFXScripInfo = new CLorvaDexBFXScripInfo();
+                            CTickerPlantBFXScripInfo objLorvaDexBFXScripInfo = new CTickerPlantBFXScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2497,7 +2497,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.USE:
                         {
-                            CLorvaDexBCXFAOScripInfo objLorvaDexUSEScripInfo = new CLorvaDexBCXFAOScripInfo();
+                            CTickerPlantBCXFAOScripInfo objLorvaDexUSEScripInfo = new CTickerPlantBCXFAOScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2643,7 +2643,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.GlobalIndices:
                         {
-                            CLorvaDexGlobalIndicesScripInfo objLorvaDexGlobalIndicesScripInfo = new CLorvaDexGlobalIndicesScripInfo();
+                            CTickerPlantGlobalIndicesScripInfo objLorvaDexGlobalIndicesScripInfo = new CTickerPlantGlobalIndicesScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2667,7 +2667,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.GeneralFeed:
                         {
-                            CLorvaDexGeneralFeedScripInfo objLorvaDexGeneralFeedScripInfo = new CLorvaDexGeneralFeedScripInfo();
+                            CTickerPlantGeneralFeedScripInfo objLorvaDexGeneralFeedScripInfo = new CTickerPlantGeneralFeedScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast_RBI_RefRate: //broadcast
@@ -2694,7 +2694,7 @@ namespace BriroDor
                             {
                                 case (int)TickerPlant_Common.Constants.EventIndicator_DayEvent:
                                     {           //dayevent
-                                        CLorvaDexECONDayScripInfo objLorvaDexECONDayScripInfo = new CLorvaDexECONDayScripInfo();
+                                        CTickerPlantECONDayScripInfo objLorvaDexECONDayScripInfo = new CTickerPlantECONDayScripInfo();
                                         // Economic event id, country and frequency are key fields
                                         // 3–5.
                                         int nEconomicEventId = Convert.ToInt32(strKeyStringArray[3]);
@@ -2714,7 +2714,7 @@ namespace BriroDor
                                     }
                                 case (int)TickerPlant_Common.Constants.EventIndicator_DayIndian:
                                     {              //dayindian
-                                        CLorvaDexECONDayIndianScripInfo objLorvaDexECONDayIndianScripInfo = new CLorvaDexECONDayIndianScripInfo();
+                                        CTickerPlantECONDayIndianScripInfo objLorvaDexECONDayIndianScripInfo = new CTickerPlantECONDayIndianScripInfo();
                                         byte[] bytSymbolDescription = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[3]);
                                         if (m_objECOINDDataInfo.GetECOINDIndiaScripInfo(nToken, bytSymbolDescription, ref objLorvaDexECONDayIndianScripInfo) == -1)
                                         {
@@ -2730,7 +2730,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.DCE:
                         {
-                            CLorvaDexDCEScripInfo objLorvaDexDCEScripInfo = new CLorvaDexDCEScripInfo();
+                            CTickerPlantDCEScripInfo objLorvaDexDCEScripInfo = new CTickerPlantDCEScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2769,7 +2769,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.CSE:
                         {
-                            CLorvaDexCSEEQScripInfo objLorvaDexCSEEQScripInfo = new CLorvaDexCSEEQScripInfo();
+                            CTickerPlantCSEEQScripInfo objLorvaDexCSEEQScripInfo = new CTickerPlantCSEEQScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2815,7 +2815,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.ACE:
                         {
-                            CLorvaDexACEScripInfo objLorvaDexACEScripInfo = new CLorvaDexACEScripInfo();
+                            CTickerPlantACEScripInfo objLorvaDexACEScripInfo = new CTickerPlantACEScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2874,7 +2874,7 @@ namespace BriroDor
                         }
                     case CCommonFunctions.NSEL:
                         {
-                            CLorvaDexNSELScripInfo objLorvaDexNSELScripInfo = new CLorvaDexNSELScripInfo();
+                            CTickerPlantNSELScripInfo objLorvaDexNSELScripInfo = new CTickerPlantNSELScripInfo();
                             switch (nRequestType)
                             {
                                 case (int)TickerPlant_Common.Constants.Broadcast: //broadcast
@@ -2905,7 +2905,7 @@ namespace BriroDor
 
                     case CCommonFunctions.LME:
                         {
-                            CLorvaDexLMEScripInfo objLorvaDexLMEScripInfo = new CLorvaDexLMEScripInfo();
+                            CTickerPlantLMEScripInfo objLorvaDexLMEScripInfo = new CTickerPlantLMEScripInfo();
 
                             switch (nRequestType)
                             {

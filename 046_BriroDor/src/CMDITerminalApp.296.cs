@@ -201,7 +201,7 @@ namespace BriroDor
 					int fl_nIndex = 0;
 					string fl_strIndexIdentifier = "";
 					string fl_strIndexName = "";
-					TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo fl_objFIMMDAScripInfo = new TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo();
+					TickerPlant_FIMMDA.CTickerPlantFIMMDAScripInfo fl_objFIMMDAScripInfo = new TickerPlant_FIMMDA.CTickerPlantFIMMDAScripInfo();
 					// Field 2 is the index type and field 3 the index name. The name is passed as
 					// ASCII bytes to the benchmark lookup.
 					int fl_nIndexType = Convert.ToInt32(fl_strarrKeyL1[2]);

@@ -299,7 +299,7 @@
 
         // The expiry date here is not taken from the key. It comes from the scrip record found by
         // scrip code and description, so a key can pass parsing yet fail if the lookup returns -1.
-        CLorvaDexCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new CLorvaDexCOMEXScripInfo();
+        CTickerPlantCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new CTickerPlantCOMEXScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -336,7 +336,7 @@
         }
 
         // The expiry again comes from the NYMEX scrip record, not from the key fields.
-        CLorvaDexNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new CLorvaDexNYMEXScripInfo();
+        CTickerPlantNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new CTickerPlantNYMEXScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -365,7 +365,7 @@
         {
         // Created before the sub-branch switch but never filled in this method; both sub-branches
         // use expiry dates parsed from the key.
-        CLorvaDexNMCEScripInfo l_objLorvaDexNMCEScripInfo = new CLorvaDexNMCEScripInfo();
+        CTickerPlantNMCEScripInfo l_objLorvaDexNMCEScripInfo = new CTickerPlantNMCEScripInfo();
         switch (l_nVendorNameLength)
         {
         case 1:
@@ -476,7 +476,7 @@
         }
 
         System.Int32 l_nAssetInstrument;
-        CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new CLorvaDexNSEFAOScripInfo();
+        CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new CTickerPlantNSEFAOScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         System.Byte[] l_cSymbol = null;
@@ -512,7 +512,7 @@
         }
 
         System.Int32 l_nAssetInstrument;
-        CLorvaDexNSEFAOASpreadScripInfo l_objLorvaDexNSEFAOASpreadScripInfo = new CLorvaDexNSEFAOASpreadScripInfo();
+        CTickerPlantNSEFAOASpreadScripInfo l_objLorvaDexNSEFAOASpreadScripInfo = new CTickerPlantNSEFAOASpreadScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         System.Byte[] l_cSymbol = null;
@@ -565,7 +565,7 @@
         }
 
         System.Int32 l_nAssetInstrument;
-        CLorvaDexNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+        CTickerPlantNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         System.Byte[] l_cSymbol = null;
@@ -601,7 +601,7 @@
         }
 
         System.Int32 l_nAssetInstrument;
-        CLorvaDexNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+        CTickerPlantNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         System.Byte[] l_cSymbol = null;
@@ -723,7 +723,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        CLorvaDexSGXScripInfo l_objLorvaDexSGXScripInfo = new CLorvaDexSGXScripInfo();
+        CTickerPlantSGXScripInfo l_objLorvaDexSGXScripInfo = new CTickerPlantSGXScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -769,7 +769,7 @@
 
         // Each of the four sub-branches differs only in the lookup method and privilege sub-value;
         // all read scrip code from index 2 and symbol from index 3.
-        CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+        CTickerPlantICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSymbol = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -804,7 +804,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+        CTickerPlantICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSymbol = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -839,7 +839,7 @@
         }
 
         System.Int32 l_nScripCode;
-        CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+        CTickerPlantICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
         System.Byte[] l_cSymbol = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
@@ -872,7 +872,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        CLorvaDexICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+        CTickerPlantICEFutureScripInfo l_objLorvaDexICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSymbol = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -916,7 +916,7 @@
         // Converted before the privilege-independent lookup; a non-numeric index 2 throws here
         // instead of returning FAILURE.
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexCBOTScripInfo l_objLorvaDexCBOTScripInfo = new CLorvaDexCBOTScripInfo();
+        CTickerPlantCBOTScripInfo l_objLorvaDexCBOTScripInfo = new CTickerPlantCBOTScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -949,7 +949,7 @@
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexCBOTScripInfo l_objLorvaDexCBOTScripInfo = new CLorvaDexCBOTScripInfo();
+        CTickerPlantCBOTScripInfo l_objLorvaDexCBOTScripInfo = new CTickerPlantCBOTScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -990,7 +990,7 @@
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexCMEScripInfo l_objLorvaDexCMEScripInfo = new CLorvaDexCMEScripInfo();
+        CTickerPlantCMEScripInfo l_objLorvaDexCMEScripInfo = new CTickerPlantCMEScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -1023,7 +1023,7 @@
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexCMEScripInfo l_objLorvaDexCMEScripInfo = new CLorvaDexCMEScripInfo();
+        CTickerPlantCMEScripInfo l_objLorvaDexCMEScripInfo = new CTickerPlantCMEScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -1063,7 +1063,7 @@
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+        CTickerPlantBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -1097,7 +1097,7 @@
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+        CTickerPlantBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -1130,7 +1130,7 @@
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+        CTickerPlantBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -1163,7 +1163,7 @@
         }
 
         System.Int32 l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
-        CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CLorvaDexBURSAMALAYSIAScripInfo();
+        CTickerPlantBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
         System.Byte[] l_cSymbol = null;
         l_cSymbol = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
 
@@ -1315,7 +1315,7 @@
 
         System.Int32 l_nScripCode;
         // The expiry date comes from the LIFFE record found by scrip code and description.
-        CLorvaDexLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
+        CTickerPlantLIFFEScripInfo l_objLorvaDexLIFFEScripInfo = new CTickerPlantLIFFEScripInfo();
         System.Byte[] l_cSecurityDesc = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
         l_cSecurityDesc = System.Text.Encoding.ASCII.GetBytes(l_strArray[3].ToString());
@@ -1505,7 +1505,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        CLorvaDexDCEScripInfo l_objLorvaDexDCEScripInfo = new CLorvaDexDCEScripInfo();
+        CTickerPlantDCEScripInfo l_objLorvaDexDCEScripInfo = new CTickerPlantDCEScripInfo();
         System.Int32 l_nScripCode;
         System.Byte[] l_cSecurityDesc = null;
         l_nScripCode = System.Convert.ToInt32(l_strArray[2]);
@@ -1535,7 +1535,7 @@
         break;
         case 60:
         {
-        CLorvaDexACEScripInfo l_objLorvaDexACEScripInfo = new CLorvaDexACEScripInfo();
+        CTickerPlantACEScripInfo l_objLorvaDexACEScripInfo = new CTickerPlantACEScripInfo();
         switch (l_nVendorNameLength)
         {
         case 1:

@@ -3,18 +3,11 @@ using System;
 using System.Windows.Forms;
 
 
-using TickerConsumer;
 using System.Diagnostics;
 
-using LorvaDex.WindowsApplication;
 using System.Drawing.Printing;
 
-using PrintScr;
 
-using LorvaDex.WindowsApplication.GridOption;
-using ComodityNewsTickerConsumer;
-using TickerCMSNewsConsumer;
-using lorvadex_c_sharp_terminal_application;
 
 namespace BriroDor
 {

@@ -8,81 +8,22 @@ using System.Xml.XPath;
 using System.Net.Sockets;
 using System.Collections.Concurrent;
 
-using NSE_API;
-using MCX_API;
-using MCX_SXAPI;
-using MCXIndex_API;
-using BSE_API;
-using NCDX_API;
-using NCDXIndices_API;
-using Global_API;
-using CCIL_API;
-using CBOT_API;
-using CME_API;
-using NYMEX_API;
-using COMEX_API;
-using LME_API;
-using BSEINX_API;
-using BSECURR_API;
-using NSECURR_API;
-using NSECOM_API;
-using BSECOM_API;
-using ICE_API;
-using BM_API;
-using TPC_API;
-using DGCX_API;
-using SGX_API;
-using SGXNifty_API;
-using DJN_API;
-using TPN_API;
-using NMCE_API;
-using CMOTS_API;
-using GBOT_API;
-using BFX_API;
-using SMX_API;
-using USE_API;
-using ECOIND_API;
-using LIFFE_API;
-using DCE_API;
-using UIMF_API;
-using UIInsurance_API;
-using FIMM_API;
-using FX_API;
-using Common_API;
-using TPC_CHART;
-using TPC_VOLUME;
-using NSELFull_API;
-using Research;
-using TP;
-using TPol;
 
 using TickerPlant_UI;
 using TickerPlant_Common;
 
 using System.Collections.Generic;
 
-using Global_UI;
-using TPC_ALERT;
 
-using CSE_API;
-using DCSEIndices_API;
-using ACE_API;
-using SPOTMARKET_API;
-using News;
 
 // NSE Full
-using NSEL_API;
-using MPLMIS_API;
 //News
-using TPC_NEWS;
 using Excel = Microsoft.Office.Interop.Excel;
-using TPC_RATIO;
 
-using System.Windows.Threading;
 
 namespace BriroDor
 {
-    public class CMDITerminalApp : Form
+    public partial class CMDITerminalApp : Form
     {
 
         /// <summary>

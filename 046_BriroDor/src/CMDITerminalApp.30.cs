@@ -14,19 +14,15 @@ using TickerPlant_NYMEX;
 using TickerPlant_BSECOM;
 using TickerPlant_CBOT;
 using TickerPlant_FIMMDA;
-using LorvaDex_Money_Market;
 using TickerPlant_MutualFund;
 using TickerPlant_GlobalIndices;
 using TickerPlant_Insurance;
-using LorvaDex_LorvaDexContributors;
-using LorvaDex_Currency;
 using TickerPlant_DGCX;
 using TickerPlant_GeneralFeed;
 using TickerPlant_ICE;
 using TickerPlant_NSECOM;
 using TickerPlant_CME;
 using TickerPlant_CMOTSNews;
-using LorvaDex_BursaMalaysia;
 using TickerPlant_BSEINX;
 using TickerPlant_SGX;
 using TickerPlant_LIFFE;
@@ -36,7 +32,6 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using Lorvadex_PrecisionSpreader;
 using System.Data.SqlClient;
 using TickerPlant_LME;
 using TickerPlant_CSE;
@@ -54,7 +49,6 @@ using DalvaRix;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_MCX_SE;
-using LorvaDex_TullettPrebon;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form

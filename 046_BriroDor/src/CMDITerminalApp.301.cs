@@ -105,7 +105,7 @@ namespace BriroDor
                                                 // breadth symbol stays as the result.
                                                 if (_nBroadCastLength == 0)
                                                 {
-                                                    CLorvaDexEquityMarketBreadthIndicatorInfo objLorvaDexMarketBreadthIndicatorInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                                    CTickerPlantEquityMarketBreadthIndicatorInfo objLorvaDexMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                                     int ret = (-1);
                                                     ret = m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(nExchangeCode, ref _nBroadCastLength, ref objLorvaDexMarketBreadthIndicatorInfo);
                                                     f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMarketBreadthIndicatorInfo.m_btSymbol);
@@ -152,7 +152,7 @@ namespace BriroDor
                 // MCX
                 case 2:
                     {
-                        TickerPlant_MCX.CLorvaDexMCXScripInfo objLorvaDexMCXScrip = new CLorvaDexMCXScripInfo();
+                        TickerPlant_MCX.CTickerPlantMCXScripInfo objLorvaDexMCXScrip = new CTickerPlantMCXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -244,7 +244,7 @@ namespace BriroDor
                 case 10:
                     {
                         TickerPlant_DGCX.CTickerPlantDGCXScripInfo objLorvaDexDGCXScrip = new TickerPlant_DGCX.CTickerPlantDGCXScripInfo();
-                        TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScrip = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+                        TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo objLorvaDexDGCXFNOScrip = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -372,7 +372,7 @@ namespace BriroDor
                 //NCDEX
                 case 9:
                     {
-                        TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objLorvaDexNcdexScrip = new CLorvaDexNCDEXScripInfo();
+                        TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo objLorvaDexNcdexScrip = new CTickerPlantNCDEXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -469,7 +469,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+                                                TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CTickerPlantNCDEXIndexMasterInfo();
                                                 if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexNCDEXIndexMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetNCDEXIndexMasterRecord() Failed.", 1);
@@ -509,7 +509,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CLorvaDexNCDEXIndexMasterInfo();
+                                                TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo objLorvaDexNCDEXIndexMasterInfo = new CTickerPlantNCDEXIndexMasterInfo();
                                                 if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexNCDEXIndexMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetNCDEXIndexMasterRecord() Failed.", 1);
@@ -533,7 +533,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objLorvaDexCOMEXScripInfo = new CLorvaDexCOMEXScripInfo();
+                                    TickerPlant_COMEX.CTickerPlantCOMEXScripInfo objLorvaDexCOMEXScripInfo = new CTickerPlantCOMEXScripInfo();
                                     String strSymbol = "";
                                     String strExchangeSymbol = "";
                                     byte[] szExchangeSymbol = Encoding.ASCII.GetBytes(token[4]);
@@ -581,7 +581,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objLorvaDexNYMEXScripInfo = new CLorvaDexNYMEXScripInfo();
+                                    TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo objLorvaDexNYMEXScripInfo = new CTickerPlantNYMEXScripInfo();
                                     String strSymbol = "";
                                     byte[] szExchangeSymbol = Encoding.ASCII.GetBytes(token[4]);
                                     String strExchangeSymbol = "";
@@ -630,7 +630,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                TickerPlant_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScrip = new CLorvaDexNSEEQScripInfo();
+                                                TickerPlant_NSE.CTickerPlantNSEEQScripInfo objLorvaDexNSEEQScrip = new CTickerPlantNSEEQScripInfo();
                                                 byte[] btScripId = Encoding.ASCII.GetBytes(token[4]);
 
                                                 // Scrip lookup with 'N' as the byte argument. If it
@@ -639,7 +639,7 @@ namespace BriroDor
                                                 // fail.
                                                 if (-1 == m_objNSEDataInfo.GetNSEEQScrip(nExchangeCode, btScripId, Convert.ToByte('N'), ref objLorvaDexNSEEQScrip))
                                                 {
-                                                    CLorvaDexEquityMarketBreadthIndicatorInfo objLorvaDexMarketBreadthIndicatorInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                                    CTickerPlantEquityMarketBreadthIndicatorInfo objLorvaDexMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                                     if (-1 == m_objNSEDataInfo.GetNSEEQMarketBreadthMasterRecord(nExchangeCode, btScripId, ref objLorvaDexMarketBreadthIndicatorInfo))
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetNSEEQScrip() Failed.", 1);
@@ -676,7 +676,7 @@ namespace BriroDor
                                 break;
                             case 2:
                                 {
-                                    TickerPlant_NSE.CLorvaDexNSEFAOScripInfo objLorvaDexNSEFAOScrip = new CLorvaDexNSEFAOScripInfo();
+                                    TickerPlant_NSE.CTickerPlantNSEFAOScripInfo objLorvaDexNSEFAOScrip = new CTickerPlantNSEFAOScripInfo();
 
                                     // These preallocated arrays are replaced by GetBytes, so the
                                     // key text sets the real length, not 7 or 3.
@@ -730,7 +730,7 @@ namespace BriroDor
                                 break;
                             case 4:
                                 {
-                                    TickerPlant_NSE.CLorvaDexNSEWDMScripInfo objLorvaDexNSEWDMScrip = new CLorvaDexNSEWDMScripInfo();
+                                    TickerPlant_NSE.CTickerPlantNSEWDMScripInfo objLorvaDexNSEWDMScrip = new CTickerPlantNSEWDMScripInfo();
                                     byte[] btIssueID = new byte[26];
                                     btIssueID = Encoding.ASCII.GetBytes(token[4]);
 
@@ -748,7 +748,7 @@ namespace BriroDor
 
                             case 5:
                                 {
-                                    TickerPlant_NSE.CLorvaDexNSECORPBONDScripInfo objLorvaDexNSECORPBONDScrip = new CLorvaDexNSECORPBONDScripInfo();
+                                    TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo objLorvaDexNSECORPBONDScrip = new CTickerPlantNSECORPBONDScripInfo();
                                     byte[] btSecurityId = new byte[26];
                                     btSecurityId = Encoding.ASCII.GetBytes(token[4]);
 
@@ -774,7 +774,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CTickerPlantNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CTickerPlantNCXFAOScripInfo();
 
                                     // NCX keys use the same token layout as NSE derivatives: scrip
                                     // id, expiry, strike and instrument type in tokens 4, 5, 6 and
@@ -822,7 +822,7 @@ namespace BriroDor
                                 break;
                             case 2:
                                 {
-                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CTickerPlantNCXFAOScripInfo objLorvaDexNCXFAOScrip = new CTickerPlantNCXFAOScripInfo();
 
                                     byte[] btScripId = new byte[7];
                                     byte[] btInstType = new byte[3];
@@ -874,7 +874,7 @@ namespace BriroDor
                 // PreciousMetal..
                 case 13:
                     {
-                        TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo objLorvaDexPreciousMetalScrip = new CLorvaDexPreciousMetalScripInfo();
+                        TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalScripInfo objLorvaDexPreciousMetalScrip = new CTickerPlantPreciousMetalScripInfo();
                         byte[] szScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
                         if (-1 == m_objPRECIOUSMETALDataInfo.GetPreciousMetalScripInfo((int)nExchangeCode, szScripSymbol, objLorvaDexPreciousMetalScrip))
@@ -963,7 +963,7 @@ namespace BriroDor
                 //LME
                 case 7:
                     {
-                        TickerPlant_LME.CLorvaDexLMEScripInfo objLorvaDexLMEScrip = new CLorvaDexLMEScripInfo();
+                        TickerPlant_LME.CTickerPlantLMEScripInfo objLorvaDexLMEScrip = new CTickerPlantLMEScripInfo();
 
                         byte[] btScripCode = new byte[21];
                         btScripCode = Encoding.ASCII.GetBytes(token[4]);
@@ -1123,7 +1123,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScrip = new CLorvaDexMCXSEScripInfo();
+                                                TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo objLorvaDexMCXSEScrip = new CTickerPlantMCXSEScripInfo();
 
                                                 // MCX SE segment 1 keys: token[4] is the option
                                                 // type, token[5] the instrument name, token[6] the
@@ -1191,7 +1191,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objLorvaDexMCXSEScrip = new CLorvaDexMCXSEScripInfo();
+                                                TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo objLorvaDexMCXSEScrip = new CTickerPlantMCXSEScripInfo();
                                                 // Segment 2 reads token[4] as a number and passes it
                                                 // where segment 1 passes the option type.
                                                 int nInstrumentname = Convert.ToInt32(token[4]); // Scrip ID.
@@ -1231,7 +1231,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo objLorvaDexMCXSEEQScrip = new CLorvaDexMCXSEEQScripInfo();
+                                                TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo objLorvaDexMCXSEEQScrip = new CTickerPlantMCXSEEQScripInfo();
 
                                                 // Equity keys carry the scrip id in token[5] and a
                                                 // short indicator in token[4].
@@ -1243,7 +1243,7 @@ namespace BriroDor
                                                 // master, and -1 is returned only if both fail.
                                                 if (-1 == m_objMCXSEDataInfo.GetMCXSEEQScrip(nExchangeCode, btScripId, nInstrumentIdentifierIndicator, ref objLorvaDexMCXSEEQScrip))
                                                 {
-                                                    CLorvaDexEquityMarketBreadthIndicatorInfo objLorvaDexMarketBreadthIndicatorInfo = new CLorvaDexEquityMarketBreadthIndicatorInfo();
+                                                    CTickerPlantEquityMarketBreadthIndicatorInfo objLorvaDexMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                                     if (-1 == m_objMCXSEDataInfo.GetMCXSEEQMarketBreadthMasterRecord(nExchangeCode, btScripId, ref objLorvaDexMarketBreadthIndicatorInfo))
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetMCXSEEQScrip() Failed.", 1);
@@ -1264,7 +1264,7 @@ namespace BriroDor
                                             break;
                                         case 2:
                                             {
-                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo objLorvaDexMCXSEMasterInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
+                                                TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo objLorvaDexMCXSEMasterInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
                                                 if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, ref objLorvaDexMCXSEMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetMCXSEIndexMasterRecord() Failed.", 1);
@@ -1282,7 +1282,7 @@ namespace BriroDor
 
                             case 4:
                                 {
-                                    TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo objLorvaDexMCXSEDERScrip = new CLorvaDexMCXSEDERScripInfo();
+                                    TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo objLorvaDexMCXSEDERScrip = new CTickerPlantMCXSEDERScripInfo();
 
                                     int nInstrumentIdentifierIndicator = Convert.ToInt32(token[4]);
                                     byte[] btInstrumentCode = new byte[3];
@@ -1335,13 +1335,13 @@ namespace BriroDor
                 // CCIL
                 case 24:
                     {
-                        TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScrip = new CLorvaDexCCILRBINDSOMScripInfo();
-                        TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo objLorvaDexCCILRBINDSCALLMONEYScrip = new CLorvaDexCCILRBINDSCALLMONEYScripInfo();
-                        TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo objLorvaDexCcilCBLOScrip = new CLorvaDexCCILCBLOScripInfo();
-                        TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo objLorvaDexCCILREPOScrip = new CLorvaDexCCILREPOScripInfo();
-                        TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo objLorvaDexCCILCALLScrip = new CLorvaDexCCILCALLScripInfo();
-                        TickerPlant_CCIL.CLorvaDexCCILFOREXSpotScripInfo objLorvaDexCCILFORESpotScrip = new CLorvaDexCCILFOREXSpotScripInfo();
-                        TickerPlant_CCIL.CLorvaDexCCILCROMSScripInfo objLorvaDexCCILCROMSScrip = new CLorvaDexCCILCROMSScripInfo();
+                        TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScrip = new CTickerPlantCCILRBINDSOMScripInfo();
+                        TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYScripInfo objLorvaDexCCILRBINDSCALLMONEYScrip = new CTickerPlantCCILRBINDSCALLMONEYScripInfo();
+                        TickerPlant_CCIL.CTickerPlantCCILCBLOScripInfo objLorvaDexCcilCBLOScrip = new CTickerPlantCCILCBLOScripInfo();
+                        TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo objLorvaDexCCILREPOScrip = new CTickerPlantCCILREPOScripInfo();
+                        TickerPlant_CCIL.CTickerPlantCCILCALLScripInfo objLorvaDexCCILCALLScrip = new CTickerPlantCCILCALLScripInfo();
+                        TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo objLorvaDexCCILFORESpotScrip = new CTickerPlantCCILFOREXSpotScripInfo();
+                        TickerPlant_CCIL.CTickerPlantCCILCROMSScripInfo objLorvaDexCCILCROMSScrip = new CTickerPlantCCILCROMSScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -1604,7 +1604,7 @@ namespace BriroDor
                 case 30:
                     // This case has no braces, so this variable belongs to the whole outer switch
                     // block. A variable with the same name in another case would not compile.
-                    TickerPlant_MoneyMarket.CLorvaDexMoneyMarketScripInfo objLorvaDexMoneyMarketScripInfo = new CLorvaDexMoneyMarketScripInfo();
+                    TickerPlant_MoneyMarket.CTickerPlantMoneyMarketScripInfo objLorvaDexMoneyMarketScripInfo = new CTickerPlantMoneyMarketScripInfo();
                     switch (nSegmentCode)
                     {
                         case 1:
@@ -1638,7 +1638,7 @@ namespace BriroDor
                 // TULLETT
                 case 41:
                     // Also declared without braces, in the scope of the outer switch.
-                    TickerPlant_Tullett.CLorvaDexTullettScripInfo objLorvaDexTullettScripInfo = new CLorvaDexTullettScripInfo();
+                    TickerPlant_Tullett.CTickerPlantTullettScripInfo objLorvaDexTullettScripInfo = new CTickerPlantTullettScripInfo();
                     switch (nSegmentCode)
                     {
                         case 1:
@@ -1784,7 +1784,7 @@ namespace BriroDor
                                     {
                                         case 5:
                                             {
-                                                TickerPlant_FIMMDA.CLorvaDexFIMMDAScripInfo objLorvaDexFIMMDAScrip = new CLorvaDexFIMMDAScripInfo();
+                                                TickerPlant_FIMMDA.CTickerPlantFIMMDAScripInfo objLorvaDexFIMMDAScrip = new CTickerPlantFIMMDAScripInfo();
                                                 byte[] btInstrumentCode = Encoding.ASCII.GetBytes(token[4]);
 
                                                 if (-1 == m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexScripInfo(nExchangeCode, btInstrumentCode, ref objLorvaDexFIMMDAScrip))
@@ -1815,7 +1815,7 @@ namespace BriroDor
                                     // token[4] must fit in a 16-bit integer, or Convert.ToInt16
                                     // throws OverflowException.
                                     Int16 nIndexID = Convert.ToInt16(token[4]);
-                                    TickerPlant_GlobalIndices.CLorvaDexGlobalIndicesScripInfo objLorvaDexGlobalIndicesScrip = new CLorvaDexGlobalIndicesScripInfo();
+                                    TickerPlant_GlobalIndices.CTickerPlantGlobalIndicesScripInfo objLorvaDexGlobalIndicesScrip = new CTickerPlantGlobalIndicesScripInfo();
 
                                     if (-1 == m_objGlobalIndicesDataInfo.GetGlobalIndicesScripInfo(nExchangeCode, nIndexID, nSegmentCode, objLorvaDexGlobalIndicesScrip))
                                     {
@@ -1836,7 +1836,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    TickerPlant_SGX.CLorvaDexSGXScripInfo objLorvaDexSGXScrip = new CLorvaDexSGXScripInfo();
+                                    TickerPlant_SGX.CTickerPlantSGXScripInfo objLorvaDexSGXScrip = new CTickerPlantSGXScripInfo();
                                     String strSymbol = "";
                                     String strExchangeSymbol = "";
                                     byte[] szExchangeSymbol = Encoding.ASCII.GetBytes(token[4]);
@@ -1875,7 +1875,7 @@ namespace BriroDor
                 // GENERAL FEED..
                 case 47:
                     {
-                        TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo objLorvaDexGeneralFeedScrip = new CLorvaDexGeneralFeedScripInfo();
+                        TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo objLorvaDexGeneralFeedScrip = new CTickerPlantGeneralFeedScripInfo();
                         switch (nSegmentCode)
                         {
                             case 4:
@@ -1973,7 +1973,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CTickerPlantICEFutureScripInfo objICEFutureScrip = new CTickerPlantICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICEFAOScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     // ICE lookup failures return -1 without logging.
@@ -2017,7 +2017,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CTickerPlantICEFutureScripInfo objICEFutureScrip = new CTickerPlantICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICECommodityScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     return -1;
@@ -2057,7 +2057,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CTickerPlantICEFutureScripInfo objICEFutureScrip = new CTickerPlantICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICEEUROPEFAOScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     return -1;
@@ -2098,7 +2098,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                TickerPlant_ICE.CLorvaDexICEFutureScripInfo objICEFutureScrip = new CLorvaDexICEFutureScripInfo();
+                                                TickerPlant_ICE.CTickerPlantICEFutureScripInfo objICEFutureScrip = new CTickerPlantICEFutureScripInfo();
                                                 if (-1 == m_objICEDataInfo.GetICEEUROPECommodityScripInfo(nExchangeCode, btScripSymbol, objICEFutureScrip))
                                                 {
                                                     return -1;
@@ -2159,7 +2159,7 @@ namespace BriroDor
                                                 byte cMarketSegmentID = cExerciseStyle;
                                                 String strExpiryDate = "";
                                                 String strScripInstrumentname = "";
-                                                TickerPlant_NMCE.CLorvaDexNMCEScripInfo objNMCEFAOScrip = new CLorvaDexNMCEScripInfo();
+                                                TickerPlant_NMCE.CTickerPlantNMCEScripInfo objNMCEFAOScrip = new CTickerPlantNMCEScripInfo();
                                                 if (-1 == m_objNMCEDataInfo.GetNMCEFAOScripInfo(nExchangeCode, nMarketType, nInstrumentGroup, btInstrumentType, nOptionType,
                                                                       nStrikePrice, btScripInstrumentName, cMarketSegmentID, ref objNMCEFAOScrip))
                                                 {
@@ -2202,7 +2202,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                TickerPlant_CBOT.CLorvaDexCBOTScripInfo objCBOTFXIDXScrip = new CLorvaDexCBOTScripInfo();
+                                                TickerPlant_CBOT.CTickerPlantCBOTScripInfo objCBOTFXIDXScrip = new CTickerPlantCBOTScripInfo();
                                                 if (-1 == m_objCBOTDataInfo.GetCBOTFXIDXScripInfo(nExchangeCode, btScripSymbol, objCBOTFXIDXScrip))
                                                 {
                                                     return -1;
@@ -2245,7 +2245,7 @@ namespace BriroDor
                                                 String strSymbol = "";
                                                 String strExchangeSymbol = "";
                                                 String strInstrumentName = "";
-                                                TickerPlant_CBOT.CLorvaDexCBOTScripInfo objCBOTCommodityScrip = new CLorvaDexCBOTScripInfo();
+                                                TickerPlant_CBOT.CTickerPlantCBOTScripInfo objCBOTCommodityScrip = new CTickerPlantCBOTScripInfo();
                                                 if (-1 == m_objCBOTDataInfo.GetCBOTCommodityScripInfo(nExchangeCode, btScripSymbol, objCBOTCommodityScrip))
                                                 {
                                                     return -1;
@@ -2294,7 +2294,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                TickerPlant_CME.CLorvaDexCMEScripInfo objCMECURFAOScrip = new CLorvaDexCMEScripInfo();
+                                                TickerPlant_CME.CTickerPlantCMEScripInfo objCMECURFAOScrip = new CTickerPlantCMEScripInfo();
                                                 if (-1 == m_objCMEDataInfo.GetCMECURFAOScripInfo(nExchangeCode, btScripSymbol, objCMECURFAOScrip))
                                                 {
                                                     return -1;
@@ -2321,7 +2321,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                TickerPlant_CME.CLorvaDexCMEScripInfo objCMECURIRDScrip = new CLorvaDexCMEScripInfo();
+                                                TickerPlant_CME.CTickerPlantCMEScripInfo objCMECURIRDScrip = new CTickerPlantCMEScripInfo();
                                                 if (-1 == m_objCMEDataInfo.GetCMECURIRDScripInfo(nExchangeCode, btScripSymbol, objCMECURIRDScrip))
                                                 {
                                                     return -1;
@@ -2355,7 +2355,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CTickerPlantBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommodityFAOScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_FAOScrip))
                                                 {
                                                     return -1;
@@ -2380,7 +2380,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CTickerPlantBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIACommoditySPREADScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_SpreadScrip))
                                                 {
                                                     return -1;
@@ -2404,7 +2404,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_FAOScrip = new CTickerPlantBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALFAOScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_FAOScrip))
                                                 {
                                                     return -1;
@@ -2428,7 +2428,7 @@ namespace BriroDor
                                                 byte[] btScripSymbol = new byte[21];
                                                 btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
 
-                                                TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CLorvaDexBURSAMALAYSIAScripInfo();
+                                                TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo objBURSAMALAYSIA_CSM_SpreadScrip = new CTickerPlantBURSAMALAYSIAScripInfo();
                                                 if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALYSIAFINANCIALSPREADScripInfo(nExchangeCode, btScripSymbol, objBURSAMALAYSIA_CSM_SpreadScrip))
                                                 {
                                                     return -1;
@@ -2451,7 +2451,7 @@ namespace BriroDor
                 // SMX..
                 case 52:
                     {
-                        TickerPlant_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScrip = new CLorvaDexSMXScripInfo();
+                        TickerPlant_SMX.CTickerPlantSMXScripInfo objLorvaDexSMXScrip = new CTickerPlantSMXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -2493,7 +2493,7 @@ namespace BriroDor
                             case 1:
                                 {
                                     String strExchangeSymbol = "";
-                                    TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CLorvaDexLIFFEScripInfo();
+                                    TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo objLorvaDexLIFFEScripInfo = new CTickerPlantLIFFEScripInfo();
                                     byte[] btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
                                     if (-1 == m_objLIFFEDataInfo.GetLIFFEFAOScripInfo((int)nExchangeCode, btScripSymbol, ref objLorvaDexLIFFEScripInfo))
                                     {
@@ -2513,7 +2513,7 @@ namespace BriroDor
                 // GBOT..
                 case 55:
                     {
-                        TickerPlant_GBOT.CLorvaDexGBOTScripInfo objLorvaDexGBOTScrip = new CLorvaDexGBOTScripInfo();
+                        TickerPlant_GBOT.CTickerPlantGBOTScripInfo objLorvaDexGBOTScrip = new CTickerPlantGBOTScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -2541,7 +2541,7 @@ namespace BriroDor
                                             break;
                                         case 3:
                                             {
-                                                TickerPlant_GBOT.CLorvaDexGBOTIndexMasterInfo objLorvaDexGBOTMasterInfo = new CLorvaDexGBOTIndexMasterInfo();
+                                                TickerPlant_GBOT.CTickerPlantGBOTIndexMasterInfo objLorvaDexGBOTMasterInfo = new CTickerPlantGBOTIndexMasterInfo();
                                                 if (-1 == m_objGBOTDataInfo.GetGBOTIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, objLorvaDexGBOTMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetGBOTIndexMasterRecord() Failed.", 1);
@@ -2559,7 +2559,7 @@ namespace BriroDor
                 // BFX FAO..
                 case 56:
                     {
-                        TickerPlant_BFX.CLorvaDexBFXScripInfo objLorvaDexBFXScrip = new CLorvaDexBFXScripInfo();
+                        TickerPlant_BFX.CTickerPlantBFXScripInfo objLorvaDexBFXScrip = new CTickerPlantBFXScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:
@@ -2587,7 +2587,7 @@ namespace BriroDor
                                             break;
                                         case 3:
                                             {
-                                                TickerPlant_BFX.CLorvaDexBFXIndexMasterInfo objLorvaDexBFXMasterInfo = new CLorvaDexBFXIndexMasterInfo();
+                                                TickerPlant_BFX.CTickerPlantBFXIndexMasterInfo objLorvaDexBFXMasterInfo = new CTickerPlantBFXIndexMasterInfo();
                                                 if (-1 == m_objBFXDataInfo.GetBFXIndexMasterRecord(nTDBFileType, nSegmentCode, nExchangeCode, objLorvaDexBFXMasterInfo))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetBFXIndexMasterRecord() Failed.", 1);
@@ -2613,7 +2613,7 @@ namespace BriroDor
                                     {
                                         case 4:
                                             {
-                                                TickerPlant_USE.CLorvaDexBCXFAOScripInfo objLorvaDexBCXFAOScrip = new CLorvaDexBCXFAOScripInfo();
+                                                TickerPlant_USE.CTickerPlantBCXFAOScripInfo objLorvaDexBCXFAOScrip = new CTickerPlantBCXFAOScripInfo();
 
                                                 // BCX keys: token[4] is the token number, token[5]
                                                 // the option type, token[6] the strike text,
@@ -2697,7 +2697,7 @@ namespace BriroDor
                                     {
                                         case 5:
                                             {
-                                                TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo objLorvaDexBSEINXScrip = new CLorvaDexBSEINXScripInfo();
+                                                TickerPlant_BSEINX.CTickerPlantBSEINXScripInfo objLorvaDexBSEINXScrip = new CTickerPlantBSEINXScripInfo();
 
                                                 // BSEINX keys: token[5] is read as the expiry,
                                                 // token[8] as the value used for the expiry check
@@ -2788,7 +2788,7 @@ namespace BriroDor
                         {
                             case 2:
                                 {
-                                    TickerPlant_ECOIND.CLorvaDexECONDayScripInfo objLorvaDexECODayScrip = new CLorvaDexECONDayScripInfo();
+                                    TickerPlant_ECOIND.CTickerPlantECONDayScripInfo objLorvaDexECODayScrip = new CTickerPlantECONDayScripInfo();
 
                                     int nAssetToken = Convert.ToInt32(token[4]);
                                     byte[] btScriptDateZone = Encoding.ASCII.GetBytes(token[6]);
@@ -2812,7 +2812,7 @@ namespace BriroDor
                                 break;
                             case 1:
                                 {
-                                    TickerPlant_ECOIND.CLorvaDexECONDayIndianScripInfo objLorvaDexECODayIndianScrip = new CLorvaDexECONDayIndianScripInfo();
+                                    TickerPlant_ECOIND.CTickerPlantECONDayIndianScripInfo objLorvaDexECODayIndianScrip = new CTickerPlantECONDayIndianScripInfo();
 
                                     byte[] btScripHeadline = Encoding.ASCII.GetBytes(token[4]);
 
@@ -2840,7 +2840,7 @@ namespace BriroDor
                         {
                             case 1:
                                 {
-                                    TickerPlant_DCE.CLorvaDexDCEScripInfo objLorvaDexDCEScrip = new CLorvaDexDCEScripInfo();
+                                    TickerPlant_DCE.CTickerPlantDCEScripInfo objLorvaDexDCEScrip = new CTickerPlantDCEScripInfo();
                                     byte[] btScripSymbol = Encoding.ASCII.GetBytes(token[4]);
                                     if (-1 == m_objDCEDataInfo.GetDCEFAOScripInfo(nExchangeCode, btScripSymbol, objLorvaDexDCEScrip))
                                     {
@@ -2869,7 +2869,7 @@ namespace BriroDor
                                     {
                                         case 1:
                                             {
-                                                TickerPlant_CSE.CLorvaDexCSEEQScripInfo objLorvaDexCSEEQScrip = new CLorvaDexCSEEQScripInfo();
+                                                TickerPlant_CSE.CTickerPlantCSEEQScripInfo objLorvaDexCSEEQScrip = new CTickerPlantCSEEQScripInfo();
                                                 byte[] btScripId = Encoding.ASCII.GetBytes(token[4]);
                                                 // No lookup is done here. The object was just
                                                 // created, so this test always passes and the scrip
@@ -2902,7 +2902,7 @@ namespace BriroDor
                 // ACE..
                 case 60:
                     {
-                        TickerPlant_ACE.CLorvaDexACEScripInfo objLorvaDexACEScrip = new CLorvaDexACEScripInfo();
+                        TickerPlant_ACE.CTickerPlantACEScripInfo objLorvaDexACEScrip = new CTickerPlantACEScripInfo();
                         switch (nSegmentCode)
                         {
                             case 1:

@@ -1174,7 +1174,7 @@ namespace BriroDor
                 // strScripCode gets the index name but is not used afterward.
                 case 42:
                     {
-                        TickerPlant_GlobalIndices.CLorvaDexGlobalIndicesScripInfo objTPGlobalIndicesScripInfo = new TickerPlant_GlobalIndices.CLorvaDexGlobalIndicesScripInfo();
+                        TickerPlant_GlobalIndices.CTickerPlantGlobalIndicesScripInfo objTPGlobalIndicesScripInfo = new TickerPlant_GlobalIndices.CTickerPlantGlobalIndicesScripInfo();
                         strExchange = "Global IDX";
                         // This is set before the lookup, so the 0.0001 price scale applies even
                         // when the lookup fails and the method returns.

@@ -22,7 +22,6 @@ using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 using TickerPlant_TPContributors;
 using TickerPlant_MCX_SE;
-using Lorvadex_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_MoneyMarket;

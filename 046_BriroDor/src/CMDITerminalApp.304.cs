@@ -48,7 +48,7 @@ namespace BriroDor
 				byte[] szOptionType=null;
 				byte[] szSLBMToken=null;
 				byte byMarketType=0;
-				TickerPlant_ACE.CLorvaDexACEScripInfo objLorvaDexACEScripInfo=null;
+				TickerPlant_ACE.CTickerPlantACEScripInfo objLorvaDexACEScripInfo=null;
 
 				string[] strArrData;
 				string strKey="";
@@ -4330,7 +4330,7 @@ namespace BriroDor
 							case (int)TERMINAL_BROADCAST_TYPE.ACE:
 								// A fresh scrip-info object is created for each ACE alert.
 								// GetACEFAOScripInfo then fills it for this token.
-								objLorvaDexACEScripInfo=new TickerPlant_ACE.CLorvaDexACEScripInfo();
+								objLorvaDexACEScripInfo=new TickerPlant_ACE.CTickerPlantACEScripInfo();
 								//UserPrivilegeCheck
 								if(i1AlertType != (int)TERMINAL_ACE_ALERT_TYPE.FAO_TOUCHLINE || m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TERMINAL_BROADCAST_TYPE.ACE,(int)TERMINAL_ACE_ALERT_TYPE.FAO_TOUCHLINE) == 0)
 								{

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using TickerPlant_Common;
-using Dde;
 using System.Data.OleDb;
 using TickerPlant_UI;
-using TickerPlant_UI.Ticker;
 using TickerPlant_QueryModule;
 using System.Net.Sockets;
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Dde;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using TickerPlant_NSE;

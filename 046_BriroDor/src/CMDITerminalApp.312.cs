@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Media;
-using NDde;
 
 using TickerPlant_Common;
 using TickerPlant_NSE;

@@ -1584,8 +1584,8 @@ namespace BriroDor
                             for (int i = 0; i < l_objLLSMXWatchList.GetNoOfNodes(); i++)
                             {
                                 object lParam = l_objLLSMXWatchList.GetNode(i);
-                                TickerPlant_SMX.CLorvaDexSMXScripInfo l_objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
-                                l_objLorvaDexSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)lParam;
+                                TickerPlant_SMX.CTickerPlantSMXScripInfo l_objLorvaDexSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
+                                l_objLorvaDexSMXScripInfo = (TickerPlant_SMX.CTickerPlantSMXScripInfo)lParam;
                                 // The display symbol comes from a fixed byte buffer, so trailing
                                 // null characters are removed before the text is compared or
                                 // shown.
@@ -1682,8 +1682,8 @@ namespace BriroDor
                                 for (int i = 0; i < l_objLLDGCXFNOWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLDGCXFNOWatchList.GetNode(i);
-                                    TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
-                                    l_objLorvaDexDGCXFNOScripInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo)lParam;
+                                    TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo l_objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
+                                    l_objLorvaDexDGCXFNOScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo)lParam;
                                     // The option scripts carry their display symbol in the FNO
                                     // detail structure, not the futures one. The cast above must
                                     // match that type.
@@ -1719,8 +1719,8 @@ namespace BriroDor
                         for (int i = 0; i < l_objLLBSEINXWatchList.GetNoOfNodes(); i++)
                         {
                             object lParam = l_objLLBSEINXWatchList.GetNode(i);
-                            TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo();
-                            l_objLorvaDexBSEINXScripInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo)lParam;
+                            TickerPlant_BSEINX.CTickerPlantBSEINXScripInfo l_objLorvaDexBSEINXScripInfo = new TickerPlant_BSEINX.CTickerPlantBSEINXScripInfo();
+                            l_objLorvaDexBSEINXScripInfo = (TickerPlant_BSEINX.CTickerPlantBSEINXScripInfo)lParam;
                             // BSEINX takes the asset symbol, not a display symbol. Many scripts
                             // share one asset, so the Contains check below collapses them to one
                             // entry each.
@@ -1754,8 +1754,8 @@ namespace BriroDor
                                 for (int i = 0; i < l_objLLGBOTWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLGBOTWatchList.GetNode(i);
-                                    TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
-                                    l_objLorvaDexGBOTScripInfo = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)lParam;
+                                    TickerPlant_GBOT.CTickerPlantGBOTScripInfo l_objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
+                                    l_objLorvaDexGBOTScripInfo = (TickerPlant_GBOT.CTickerPlantGBOTScripInfo)lParam;
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
@@ -1816,8 +1816,8 @@ namespace BriroDor
                                 for (int i = 0; i < l_objLLBFXWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLBFXWatchList.GetNode(i);
-                                    TickerPlant_BFX.CLorvaDexBFXScripInfo l_objLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
-                                    l_objLorvaDexBFXScripInfo = (TickerPlant_BFX.CLorvaDexBFXScripInfo)lParam;
+                                    TickerPlant_BFX.CTickerPlantBFXScripInfo l_objLorvaDexBFXScripInfo = new TickerPlant_BFX.CTickerPlantBFXScripInfo();
+                                    l_objLorvaDexBFXScripInfo = (TickerPlant_BFX.CTickerPlantBFXScripInfo)lParam;
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
@@ -1877,8 +1877,8 @@ namespace BriroDor
                                 for (int i = 0; i < l_objLLUSEWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLUSEWatchList.GetNode(i);
-                                    TickerPlant_USE.CLorvaDexBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
-                                    l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)lParam;
+                                    TickerPlant_USE.CTickerPlantBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
+                                    l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)lParam;
                                     // The plain symbol field is used here, with trailing nulls
                                     // removed and duplicates dropped as in the other exchanges.
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
@@ -1893,8 +1893,8 @@ namespace BriroDor
                                 for (int i = 0; i < l_objLLUSEWatchList.GetNoOfNodes(); i++)
                                 {
                                     object lParam = l_objLLUSEWatchList.GetNode(i);
-                                    TickerPlant_USE.CLorvaDexBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
-                                    l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)lParam;
+                                    TickerPlant_USE.CTickerPlantBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
+                                    l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)lParam;
                                     string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {

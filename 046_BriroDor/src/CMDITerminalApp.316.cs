@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Data;
 
-using DDEAPILib;
 
 using TickerPlant_Common;
 using TickerPlant_NSE;

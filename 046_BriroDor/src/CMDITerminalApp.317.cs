@@ -273,7 +273,7 @@ namespace BriroDor
             //if NSE equity get scrip info from nse databank
             else if ((strExchange == "NSE") && (strInstrumentType == "EQUITY"))
             {
-                TickerPlant_NSE.CLorvaDexNSEEQScripInfo objNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                TickerPlant_NSE.CTickerPlantNSEEQScripInfo objNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
                 if (-1 == m_objNSEDataInfo.GetNSEEQScripForQuickWatch(strGroupSeries, strSymbol, objNSEEQScripInfo))
                 {
                     return;
@@ -283,7 +283,7 @@ namespace BriroDor
             //if NSE F&O get scrip info from nse databank
             else if ((strExchange == "NSE") && (strInstrumentType == "F&O"))
             {
-                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo objNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+                TickerPlant_NSE.CTickerPlantNSEFAOScripInfo objNSEFAOScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
                 CLINKLIST objNSEFAOLinkList = new CLINKLIST();
                 CTickerPlantPortFolioInfo objNSEPortFolioInfo = new CTickerPlantPortFolioInfo();
 
@@ -308,14 +308,14 @@ namespace BriroDor
                 {
                     for (int i = 0, nNoOfNodes = objNSEFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                     {
-                        SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> objNSEFAOScripList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                        SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> objNSEFAOScripList = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                         if (i == 0)
                         {
-                            objNSEFAOScripList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objNSEFAOLinkList.GetFirstNode();
+                            objNSEFAOScripList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objNSEFAOLinkList.GetFirstNode();
                         }
                         else
                         {
-                            objNSEFAOScripList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objNSEFAOLinkList.GetNextNode();
+                            objNSEFAOScripList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objNSEFAOLinkList.GetNextNode();
                         }
                         ArrayList objList = new ArrayList();
                         for (int j = 0; j < objNSEFAOScripList.Count; j++)
@@ -359,7 +359,7 @@ namespace BriroDor
             //if MCX get scrip info from mcx databank
             else if ((strExchange == "MCX") && (strInstrumentType == "F&O"))
             {
-                TickerPlant_MCX.CLorvaDexMCXScripInfo objMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                TickerPlant_MCX.CTickerPlantMCXScripInfo objMCXScripInfo = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
                 //get scrips with symbol n name 
                 bool bExpiredContract = true;
                 CLINKLIST objMCXLinkList = new CLINKLIST();
@@ -381,14 +381,14 @@ namespace BriroDor
                 {
                     for (int i = 0, nNoOfNodes = objMCXLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                     {
-                        SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> objMCXScripInfoList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                        SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> objMCXScripInfoList = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                         if (i == 0)
                         {
-                            objMCXScripInfoList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objMCXLinkList.GetFirstNode();
+                            objMCXScripInfoList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objMCXLinkList.GetFirstNode();
                         }
                         else
                         {
-                            objMCXScripInfoList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objMCXLinkList.GetNextNode();
+                            objMCXScripInfoList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objMCXLinkList.GetNextNode();
                         }
                         ArrayList objList = new ArrayList();
                         for (int j = 0; j < objMCXScripInfoList.Count; j++)
@@ -427,7 +427,7 @@ namespace BriroDor
 
             else if ((strExchange == "MCX-SX") && (strInstrumentType == "CDS"))
             {
-                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+                TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo objMCXSEScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
 
                 nSegmentID = (int)CCommonConstants.MCXSE_SEGMENT.FAO;
                 nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.MCXFUTINDEX;
@@ -487,14 +487,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objMCXSELinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                            SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
                             if (i == 0)
                             {
-                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
                             }
                             else
                             {
-                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objMCXSEScripInfoList.Count; j++)
@@ -532,14 +532,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objMCXSELinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                            SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
                             if (i == 0)
                             {
-                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
                             }
                             else
                             {
-                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objMCXSEScripInfoList.Count; j++)
@@ -578,14 +578,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objMCXSELinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                            SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> objMCXSEScripInfoList = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
                             if (i == 0)
                             {
-                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objMCXSELinkList.GetFirstNode();
                             }
                             else
                             {
-                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
+                                objMCXSEScripInfoList = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objMCXSELinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objMCXSEScripInfoList.Count; j++)
@@ -673,7 +673,7 @@ namespace BriroDor
             {
                 nSegmentID = (int)CCommonConstants.NSECUR_SEGMENT.NSECUR;
                 nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.FUTCUR;
-                TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objNCXFAOScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+                TickerPlant_NCX.CTickerPlantNCXFAOScripInfo objNCXFAOScripInfo = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
                 int nSelectedContractType = 0;
                 bool bExpiredContract = true;
                 string strTokenNumber1 = "";
@@ -724,14 +724,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objNCXFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                            SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                             if (i == 0)
                             {
-                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
                             }
                             else
                             {
-                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objNCXFAOScripList.Count; j++)
@@ -769,14 +769,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objNCXFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                            SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                             if (i == 0)
                             {
-                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
                             }
                             else
                             {
-                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objNCXFAOScripList.Count; j++)
@@ -814,14 +814,14 @@ namespace BriroDor
                     {
                         for (int i = 0, nNoOfNodes = objNCXFAOLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                         {
-                            SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                            SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> objNCXFAOScripList = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                             if (i == 0)
                             {
-                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objNCXFAOLinkList.GetFirstNode();
                             }
                             else
                             {
-                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
+                                objNCXFAOScripList = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objNCXFAOLinkList.GetNextNode();
                             }
                             ArrayList objList = new ArrayList();
                             for (int j = 0; j < objNCXFAOScripList.Count; j++)
@@ -880,7 +880,7 @@ namespace BriroDor
                 bool bExpiredContract = true;
                 CLINKLIST objNCDEXLinkList = new CLINKLIST();
                 CTickerPlantPortFolioInfo objNCDEXPortFolioInfo = new CTickerPlantPortFolioInfo();
-                TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objNCDEXScripInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
+                TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo objNCDEXScripInfo = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
 
                 //filling port folio info 
                 objNCDEXPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.NCDEX_SEGMENT.NCDEX;
@@ -899,14 +899,14 @@ namespace BriroDor
                 {
                     for (int i = 0, nNoOfNodes = objNCDEXLinkList.GetNoOfNodes(); i < nNoOfNodes; i++)
                     {
-                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> objNCDEXScripInfoList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+                        SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> objNCDEXScripInfoList = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
                         if (i == 0)
                         {
-                            objNCDEXScripInfoList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objNCDEXLinkList.GetFirstNode();
+                            objNCDEXScripInfoList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objNCDEXLinkList.GetFirstNode();
                         }
                         else
                         {
-                            objNCDEXScripInfoList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objNCDEXLinkList.GetNextNode();
+                            objNCDEXScripInfoList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objNCDEXLinkList.GetNextNode();
                         }
                         ArrayList objList = new ArrayList();
                         for (int j = 0; j < objNCDEXScripInfoList.Count; j++)

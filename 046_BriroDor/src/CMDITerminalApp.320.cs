@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Data;
 using System.Windows.Forms;
 using System.Text;
-using Ini.Net;
 using Microsoft.Win32;
 using System.ServiceProcess;
 using System.Media;
@@ -159,7 +158,7 @@ namespace BriroDor
                     }
                 }
                 TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo TPContributorsScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
-                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo pobjMCXSEScripDetail = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+                TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo pobjMCXSEScripDetail = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
                 int nCompFTCode = 0;
                 byte[] fstrCompSymbol = new byte[TickerPlant_Common.LENGTH.SYMBOL];
                 fstrCompSymbol = Encoding.ASCII.GetBytes("USDINRCOMP");
@@ -252,7 +251,7 @@ namespace BriroDor
                     }
                 }
                 TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo TPContributorsScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
-                TickerPlant_NCX.CLorvaDexNCXFAOScripInfo pobjNCXScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+                TickerPlant_NCX.CTickerPlantNCXFAOScripInfo pobjNCXScripInfo = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
                 int nCompFTCode = 0;
                 byte[] fstrCompSymbol = new byte[TickerPlant_Common.LENGTH.SYMBOL];
                 fstrCompSymbol = Encoding.ASCII.GetBytes("USDINRCOMP");

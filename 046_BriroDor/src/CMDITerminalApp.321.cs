@@ -216,7 +216,7 @@ namespace BriroDor
                                                 case 1:
                                                     {
                                                         #region NSE_MsgType -- 1 
-                                                        CLorvaDexNSEEQScripInfo l_objNSEEQScripFile = new CLorvaDexNSEEQScripInfo();
+                                                        CTickerPlantNSEEQScripInfo l_objNSEEQScripFile = new CTickerPlantNSEEQScripInfo();
                                                         string l_strSymbolNSE = "";
                                                         string l_strGroup1 = "";
                                                         if (-1 == m_objNSEDataInfo.GetSeriesForFTCode(l_nFTCode, ref l_strGroup1))
@@ -377,7 +377,7 @@ namespace BriroDor
                                             // its own key and its own subscription.
                                             for (int i = 0; i < 2; i++)
                                             {
-                                                CLorvaDexNSEFAOScripInfo l_objNSEFAOScripFile = new CLorvaDexNSEFAOScripInfo();
+                                                CTickerPlantNSEFAOScripInfo l_objNSEFAOScripFile = new CTickerPlantNSEFAOScripInfo();
                                                 CLINKLIST l_objArrLorvaDexNSEFAOScripFile = new CLINKLIST();
                                                 CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                                 int l_nContrctTpe = 0;
@@ -420,16 +420,16 @@ namespace BriroDor
                                                     int l_nNoOfMainNodes = l_objArrLorvaDexNSEFAOScripFile.GetNoOfNodes();
                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                     {
-                                                        SortedList<int, CLorvaDexNSEFAOScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNSEFAOScripInfo>();
+                                                        SortedList<int, CTickerPlantNSEFAOScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNSEFAOScripInfo>();
                                                         if (j == 0)
                                                         {
                                                             // GetFirstNode must be called before GetNextNode,
                                                             // because the list keeps its own cursor.
-                                                            l_unSortedlist = (SortedList<int, CLorvaDexNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
+                                                            l_unSortedlist = (SortedList<int, CTickerPlantNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_unSortedlist = (SortedList<int, CLorvaDexNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
+                                                            l_unSortedlist = (SortedList<int, CTickerPlantNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
                                                         }
                                                         ArrayList l_objSortedArray = new ArrayList();
                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -469,14 +469,14 @@ namespace BriroDor
                                                     int l_nNoOfMainNodes = l_objArrLorvaDexNSEFAOScripFile.GetNoOfNodes();
                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                     {
-                                                        SortedList<int, CLorvaDexNSEFAOScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNSEFAOScripInfo>();
+                                                        SortedList<int, CTickerPlantNSEFAOScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNSEFAOScripInfo>();
                                                         if (j == 0)
                                                         {
-                                                            l_unSortedlist = (SortedList<int, CLorvaDexNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
+                                                            l_unSortedlist = (SortedList<int, CTickerPlantNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_unSortedlist = (SortedList<int, CLorvaDexNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
+                                                            l_unSortedlist = (SortedList<int, CTickerPlantNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
                                                         }
                                                         ArrayList l_objSortedArray = new ArrayList();
                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -510,14 +510,14 @@ namespace BriroDor
                                                     int l_nNoOfMainNodes = l_objArrLorvaDexNSEFAOScripFile.GetNoOfNodes();
                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                     {
-                                                        SortedList<int, CLorvaDexNSEFAOScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNSEFAOScripInfo>();
+                                                        SortedList<int, CTickerPlantNSEFAOScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNSEFAOScripInfo>();
                                                         if (j == 0)
                                                         {
-                                                            l_unSortedlist = (SortedList<int, CLorvaDexNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
+                                                            l_unSortedlist = (SortedList<int, CTickerPlantNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_unSortedlist = (SortedList<int, CLorvaDexNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
+                                                            l_unSortedlist = (SortedList<int, CTickerPlantNSEFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
                                                         }
                                                         ArrayList l_objSortedArray = new ArrayList();
                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -664,7 +664,7 @@ namespace BriroDor
                                                             for (int i = 0; i < 2; i++)
                                                             {
 
-                                                                CLorvaDexMCXScripInfo l_objMCXScripFile = new CLorvaDexMCXScripInfo();
+                                                                CTickerPlantMCXScripInfo l_objMCXScripFile = new CTickerPlantMCXScripInfo();
                                                                 int l_nKeyName = 0;
                                                                 int l_nFtCodeFutures = 0;
                                                                 int l_nContractType = 0;
@@ -701,14 +701,14 @@ namespace BriroDor
                                                                     int l_nNoOfMainNodes = l_objArrLorvaDexMCXScripFile.GetNoOfNodes();
                                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                     {
-                                                                        SortedList<int, CLorvaDexMCXScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexMCXScripInfo>();
+                                                                        SortedList<int, CTickerPlantMCXScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantMCXScripInfo>();
                                                                         if (j == 0)
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
                                                                         }
                                                                         else
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
                                                                         }
                                                                         ArrayList l_objSortedArray = new ArrayList();
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -744,14 +744,14 @@ namespace BriroDor
                                                                     int l_nNoOfMainNodes = l_objArrLorvaDexMCXScripFile.GetNoOfNodes();
                                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                     {
-                                                                        SortedList<int, CLorvaDexMCXScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexMCXScripInfo>();
+                                                                        SortedList<int, CTickerPlantMCXScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantMCXScripInfo>();
                                                                         if (j == 0)
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
                                                                         }
                                                                         else
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
                                                                         }
                                                                         ArrayList l_objSortedArray = new ArrayList();
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -785,14 +785,14 @@ namespace BriroDor
                                                                     int l_nNoOfMainNodes = l_objArrLorvaDexMCXScripFile.GetNoOfNodes();
                                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                     {
-                                                                        SortedList<int, CLorvaDexMCXScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexMCXScripInfo>();
+                                                                        SortedList<int, CTickerPlantMCXScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantMCXScripInfo>();
                                                                         if (j == 0)
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
                                                                         }
                                                                         else
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantMCXScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
                                                                         }
                                                                         ArrayList l_objSortedArray = new ArrayList();
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -934,7 +934,7 @@ namespace BriroDor
                                                         byte[] l_btSymbol = Encoding.ASCII.GetBytes(l_strSymbol);
                                                         for (int i = 0; i < 2; i++)
                                                         {
-                                                            CLorvaDexNCDEXScripInfo l_objNCDEXScripFile = new CLorvaDexNCDEXScripInfo();
+                                                            CTickerPlantNCDEXScripInfo l_objNCDEXScripFile = new CTickerPlantNCDEXScripInfo();
                                                             int l_nKeyName = 0;
                                                             int l_nFtCodeFutures = 0;
                                                             int l_nContractType = 0;
@@ -963,14 +963,14 @@ namespace BriroDor
                                                                 int l_nNoOfMainNodes = l_objArrLorvaDexNCDEXScripFile.GetNoOfNodes();
                                                                 for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                 {
-                                                                    SortedList<int, CLorvaDexNCDEXScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNCDEXScripInfo>();
+                                                                    SortedList<int, CTickerPlantNCDEXScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNCDEXScripInfo>();
                                                                     if (j == 0)
                                                                     {
-                                                                        l_unSortedlist = (SortedList<int, CLorvaDexNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetFirstNode();
+                                                                        l_unSortedlist = (SortedList<int, CTickerPlantNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetFirstNode();
                                                                     }
                                                                     else
                                                                     {
-                                                                        l_unSortedlist = (SortedList<int, CLorvaDexNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetNextNode();
+                                                                        l_unSortedlist = (SortedList<int, CTickerPlantNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetNextNode();
                                                                     }
                                                                     ArrayList l_objSortedArray = new ArrayList();
                                                                     for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -1005,14 +1005,14 @@ namespace BriroDor
                                                                 int l_nNoOfMainNodes = l_objArrLorvaDexNCDEXScripFile.GetNoOfNodes();
                                                                 for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                 {
-                                                                    SortedList<int, CLorvaDexNCDEXScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNCDEXScripInfo>();
+                                                                    SortedList<int, CTickerPlantNCDEXScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNCDEXScripInfo>();
                                                                     if (j == 0)
                                                                     {
-                                                                        l_unSortedlist = (SortedList<int, CLorvaDexNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetFirstNode();
+                                                                        l_unSortedlist = (SortedList<int, CTickerPlantNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetFirstNode();
                                                                     }
                                                                     else
                                                                     {
-                                                                        l_unSortedlist = (SortedList<int, CLorvaDexNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetNextNode();
+                                                                        l_unSortedlist = (SortedList<int, CTickerPlantNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetNextNode();
                                                                     }
                                                                     ArrayList l_objSortedArray = new ArrayList();
                                                                     for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -1046,14 +1046,14 @@ namespace BriroDor
                                                                 int l_nNoOfMainNodes = l_objArrLorvaDexNCDEXScripFile.GetNoOfNodes();
                                                                 for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                 {
-                                                                    SortedList<int, CLorvaDexNCDEXScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNCDEXScripInfo>();
+                                                                    SortedList<int, CTickerPlantNCDEXScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNCDEXScripInfo>();
                                                                     if (j == 0)
                                                                     {
-                                                                        l_unSortedlist = (SortedList<int, CLorvaDexNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetFirstNode();
+                                                                        l_unSortedlist = (SortedList<int, CTickerPlantNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetFirstNode();
                                                                     }
                                                                     else
                                                                     {
-                                                                        l_unSortedlist = (SortedList<int, CLorvaDexNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetNextNode();
+                                                                        l_unSortedlist = (SortedList<int, CTickerPlantNCDEXScripInfo>)l_objArrLorvaDexNCDEXScripFile.GetNextNode();
                                                                     }
                                                                     ArrayList l_objSortedArray = new ArrayList();
                                                                     for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -1195,7 +1195,7 @@ namespace BriroDor
                                                             }
                                                             {
 
-                                                                CLorvaDexMCXSEScripInfo l_objMCXSEScripFile = new CLorvaDexMCXSEScripInfo();
+                                                                CTickerPlantMCXSEScripInfo l_objMCXSEScripFile = new CTickerPlantMCXSEScripInfo();
                                                                 int l_nKeyName = 0;
                                                                 int l_nFtCodeFutures = 0;
                                                                 CLINKLIST l_objArrLorvaDexMCXScripFile = new CLINKLIST();
@@ -1225,14 +1225,14 @@ namespace BriroDor
                                                                         int l_nNoOfMainNodes = l_objArrLorvaDexMCXScripFile.GetNoOfNodes();
                                                                         for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                         {
-                                                                            SortedList<int, CLorvaDexMCXSEScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexMCXSEScripInfo>();
+                                                                            SortedList<int, CTickerPlantMCXSEScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantMCXSEScripInfo>();
                                                                             if (j == 0)
                                                                             {
-                                                                                l_unSortedlist = (SortedList<int, CLorvaDexMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
+                                                                                l_unSortedlist = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
                                                                             }
                                                                             else
                                                                             {
-                                                                                l_unSortedlist = (SortedList<int, CLorvaDexMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
+                                                                                l_unSortedlist = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
                                                                             }
                                                                             ArrayList l_objSortedArray = new ArrayList();
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -1272,14 +1272,14 @@ namespace BriroDor
                                                                         int l_nNoOfMainNodes = l_objArrLorvaDexMCXScripFile.GetNoOfNodes();
                                                                         for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                         {
-                                                                            SortedList<int, CLorvaDexMCXSEScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexMCXSEScripInfo>();
+                                                                            SortedList<int, CTickerPlantMCXSEScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantMCXSEScripInfo>();
                                                                             if (j == 0)
                                                                             {
-                                                                                l_unSortedlist = (SortedList<int, CLorvaDexMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
+                                                                                l_unSortedlist = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
                                                                             }
                                                                             else
                                                                             {
-                                                                                l_unSortedlist = (SortedList<int, CLorvaDexMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
+                                                                                l_unSortedlist = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
                                                                             }
                                                                             ArrayList l_objSortedArray = new ArrayList();
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -1317,14 +1317,14 @@ namespace BriroDor
                                                                         int l_nNoOfMainNodes = l_objArrLorvaDexMCXScripFile.GetNoOfNodes();
                                                                         for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                         {
-                                                                            SortedList<int, CLorvaDexMCXSEScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexMCXSEScripInfo>();
+                                                                            SortedList<int, CTickerPlantMCXSEScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantMCXSEScripInfo>();
                                                                             if (j == 0)
                                                                             {
-                                                                                l_unSortedlist = (SortedList<int, CLorvaDexMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
+                                                                                l_unSortedlist = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetFirstNode();
                                                                             }
                                                                             else
                                                                             {
-                                                                                l_unSortedlist = (SortedList<int, CLorvaDexMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
+                                                                                l_unSortedlist = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objArrLorvaDexMCXScripFile.GetNextNode();
                                                                             }
                                                                             ArrayList l_objSortedArray = new ArrayList();
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -2174,7 +2174,7 @@ namespace BriroDor
                                                                 l_strSymbol = f_strSymbol;
                                                             }
 
-                                                            CLorvaDexNCXFAOScripInfo l_objNCXScripFile = new CLorvaDexNCXFAOScripInfo();
+                                                            CTickerPlantNCXFAOScripInfo l_objNCXScripFile = new CTickerPlantNCXFAOScripInfo();
                                                             int l_nKeyName = 0;
                                                             CLINKLIST l_objArrLorvaDexNSEFAOScripFile = new CLINKLIST();
                                                             CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
@@ -2197,14 +2197,14 @@ namespace BriroDor
                                                                     int l_nNoOfMainNodes = l_objArrLorvaDexNSEFAOScripFile.GetNoOfNodes();
                                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                     {
-                                                                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                                                                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                                                                         if (j == 0)
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
                                                                         }
                                                                         else
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
                                                                         }
                                                                         ArrayList l_objSortedArray = new ArrayList();
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -2245,14 +2245,14 @@ namespace BriroDor
                                                                     int l_nNoOfMainNodes = l_objArrLorvaDexNSEFAOScripFile.GetNoOfNodes();
                                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                     {
-                                                                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                                                                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                                                                         if (j == 0)
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
                                                                         }
                                                                         else
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
                                                                         }
                                                                         ArrayList l_objSortedArray = new ArrayList();
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
@@ -2290,14 +2290,14 @@ namespace BriroDor
                                                                     int l_nNoOfMainNodes = l_objArrLorvaDexNSEFAOScripFile.GetNoOfNodes();
                                                                     for (int j = 0; j < l_nNoOfMainNodes; j++)
                                                                     {
-                                                                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_unSortedlist = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                                                                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_unSortedlist = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                                                                         if (j == 0)
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetFirstNode();
                                                                         }
                                                                         else
                                                                         {
-                                                                            l_unSortedlist = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
+                                                                            l_unSortedlist = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objArrLorvaDexNSEFAOScripFile.GetNextNode();
                                                                         }
                                                                         ArrayList l_objSortedArray = new ArrayList();
                                                                         for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)

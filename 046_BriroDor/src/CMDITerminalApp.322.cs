@@ -51,7 +51,7 @@ namespace BriroDor
 							// selected one.
 							m_objNSEDataInfo.GetNSEEQSymbol(nExchangeType,nMarketType,nFTCode,ref strSymbol);
 					        m_objNSEDataInfo.GetSeriesForSymbol(ref strSeries,strSymbol);
-							TickerPlant_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+							TickerPlant_NSE.CTickerPlantNSEEQScripInfo objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
                             if(-1==m_objNSEDataInfo.GetNSEEQScripForQuickWatch(strSeries,strSymbol,objLorvaDexNSEEQScripInfo))
 							{
 							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","GetNSEEQSymbolforQuickWatch() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);
@@ -329,7 +329,7 @@ namespace BriroDor
 
 							m_objNSEDataInfo.GetNSEEQSymbol(nExchangeType,nMarketType,nFTCode,ref strSymbol);
 							m_objNSEDataInfo.GetSeriesForSymbol(ref strSeries,strSymbol);
-							TickerPlant_NSE.CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+							TickerPlant_NSE.CTickerPlantNSEEQScripInfo objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
 							if(-1==m_objNSEDataInfo.GetNSEEQScripForQuickWatch(strSeries,strSymbol,objLorvaDexNSEEQScripInfo))
 							{
 							   CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"ProcessMarketWatchKeyForBSENSE()","GetNSEEQSymbolforQuickWatch() Failed",(short)TickerPlant_Global.SEVERITY_LEVEL.HIGH);

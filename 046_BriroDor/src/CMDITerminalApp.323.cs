@@ -58,7 +58,7 @@ namespace BriroDor
             string m_strLMEUniqueInfo = m_ComboBoxLMEUniqueInfo.Text;
             string m_strStrikePrice = m_ComboBoxStrikePrice.Text;
             int m_nSessionIndicator=0;
-            TickerPlant_LME.CLorvaDexLMEScripInfo m_objLorvaDexLMEScripInfo = new @TickerPlant_LME.CLorvaDexLMEScripInfo();
+            TickerPlant_LME.CTickerPlantLMEScripInfo m_objLorvaDexLMEScripInfo = new @TickerPlant_LME.CTickerPlantLMEScripInfo();
 
             // Maps the session text to its numeric code. Any text not listed here, including an
             // empty combo, leaves the code at 0.

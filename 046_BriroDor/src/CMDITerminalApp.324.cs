@@ -10,7 +10,7 @@ using System.Text;
 
 namespace BriroDor
 {
-	public class CMDITerminalApp : System.Windows.Forms.Form
+	public partial class CMDITerminalApp : System.Windows.Forms.Form
 	{
 		public const string TERMINAL_FILE_NAME_QUICK_WATCH = "QuickWatch.cs";
 
@@ -37,7 +37,7 @@ namespace BriroDor
                 case "FOREX":
                     TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo l_objLorvaDexFOREXScripInfo = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
                     TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo l_objLorvaDexTPContributorsFOREXScripInfo = new TickerPlant_TPContributors.CTickerPlantTPContributorsFOREXScripInfo();
-                    TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objLorvaDexGeneralFeedScripInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+                    TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo l_objLorvaDexGeneralFeedScripInfo = new TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo();
                     switch (f_strInstrumentType)
                     {
                         case "SPOT":
@@ -82,7 +82,7 @@ namespace BriroDor
 							// The reference-rate lookup always runs after the spot lookup. When it
 							// finds an FT code, its key overwrites any spot key, so a
 							// reference-rate match takes priority.
-							l_objLorvaDexGeneralFeedScripInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+							l_objLorvaDexGeneralFeedScripInfo = new TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo();
                             byte[] tmpCrossKeyInfo = new Byte[26];
                             tmpCrossKeyInfo = System.Text.Encoding.ASCII.GetBytes(f_strSymbol);
 							m_objGeneralFeedDataInfo.GetGeneralFeedRBIRefRateScripInfo(tmpCrossKeyInfo, ref l_objLorvaDexGeneralFeedScripInfo);

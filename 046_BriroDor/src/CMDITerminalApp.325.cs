@@ -88,7 +88,7 @@ namespace BriroDor
                 case "MCX":
                     {
                         l_nSegmentId = (int)Segment_Ids.MCX;
-                        TickerPlant_MCX.CLorvaDexMCXScripInfo l_objLorvaDexMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                        TickerPlant_MCX.CTickerPlantMCXScripInfo l_objLorvaDexMCXScripInfo = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -171,18 +171,18 @@ namespace BriroDor
                                                 // contracts ends the whole call with 0.
                                                 for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                 {
-                                                    SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                                                    SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                                                     if (l_nListIterator == 0)
                                                     {
                                                         // GetFirstNode must come before any GetNextNode,
                                                         // because the list keeps its own cursor. The cast
                                                         // assumes every node holds a SortedList of MCX scrip
                                                         // info.
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objScripList.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objScripList.GetNextNode();
                                                     }
                                                     // Keys are collected first and removed after the
                                                     // scan. Removing inside the indexed loop would shift
@@ -235,14 +235,14 @@ namespace BriroDor
 
                                                 for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                 {
-                                                    SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                                                    SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                                                     if (l_nListIterator == 0)
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objScripList.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objScripList.GetNextNode();
                                                     }
                                                     ArrayList l_objArrayListToRemove = new ArrayList();
                                                     for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -285,14 +285,14 @@ namespace BriroDor
 
                                                 for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                 {
-                                                    SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                                                    SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                                                     if (l_nListIterator == 0)
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetFirstNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objScripList.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objScripList.GetNextNode();
+                                                        l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objScripList.GetNextNode();
                                                     }
                                                     ArrayList l_objArrayListToRemove = new ArrayList();
                                                     for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -418,7 +418,7 @@ namespace BriroDor
                 case "NCDEX":
                     {
                         l_nSegmentId = (int)Segment_Ids.NCDEX;
-                        TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
+                        TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo l_objLorvaDexNCDEXScripInfo = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -499,14 +499,14 @@ namespace BriroDor
 
                                                     for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                     {
-                                                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                        SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
                                                         if (l_nListIterator == 0)
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)l_objScripList.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)l_objScripList.GetNextNode();
                                                         }
                                                         ArrayList l_objArrayListToRemove = new ArrayList();
                                                         for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -548,14 +548,14 @@ namespace BriroDor
 
                                                     for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                     {
-                                                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                        SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
                                                         if (l_nListIterator == 0)
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)l_objScripList.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)l_objScripList.GetNextNode();
                                                         }
                                                         ArrayList l_objArrayListToRemove = new ArrayList();
                                                         for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -595,14 +595,14 @@ namespace BriroDor
 
                                                     for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                                     {
-                                                        SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                        SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
                                                         if (l_nListIterator == 0)
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetFirstNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)l_objScripList.GetFirstNode();
                                                         }
                                                         else
                                                         {
-                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)l_objScripList.GetNextNode();
+                                                            l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)l_objScripList.GetNextNode();
                                                         }
                                                         ArrayList l_objArrayListToRemove = new ArrayList();
                                                         for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -721,7 +721,7 @@ namespace BriroDor
                 case "COMEX":
                     {
                         l_nSegmentId = (int)Segment_Ids.COMEX;
-                        TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+                        TickerPlant_COMEX.CTickerPlantCOMEXScripInfo l_objLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -822,14 +822,14 @@ namespace BriroDor
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -871,14 +871,14 @@ namespace BriroDor
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -918,14 +918,14 @@ namespace BriroDor
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -995,7 +995,7 @@ namespace BriroDor
                 case "NYMEX":
                     {
                         l_nSegmentId = (int)Segment_Ids.NYMEX;
-                        TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+                        TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo l_objLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
 
                         switch (f_strInstrumentType)
                         {
@@ -1085,14 +1085,14 @@ namespace BriroDor
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -1132,14 +1132,14 @@ namespace BriroDor
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -1179,14 +1179,14 @@ namespace BriroDor
 
                                             for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                             {
-                                                SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
                                                 if (l_nListIterator == 0)
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetFirstNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)l_nScripList.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)l_nScripList.GetNextNode();
+                                                    l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)l_nScripList.GetNextNode();
                                                 }
                                                 ArrayList l_objArrayListToRemove = new ArrayList();
                                                 for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -1261,7 +1261,7 @@ namespace BriroDor
                             // always tries to resolve and show headlines.
                             case "F&O":
                                 #region "For FAO"
-                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+                                TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
                                 Int32 l_nOptExpNSE = 0;
                                 DateTime l_objNSEReferenceDateTime = new DateTime(1980, 1, 1);
                                 TickerPlant_Common.CLINKLIST l_nScripList = new TickerPlant_Common.CLINKLIST();
@@ -1326,14 +1326,14 @@ namespace BriroDor
 
                                         for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                         {
-                                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                                            SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                                             if (l_nListIterator == 0)
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_nScripList.GetFirstNode();
                                             }
                                             else
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_nScripList.GetNextNode();
                                             }
                                             ArrayList l_objArrayListToRemove = new ArrayList();
                                             for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -1376,14 +1376,14 @@ namespace BriroDor
 
                                         for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                         {
-                                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                                            SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                                             if (l_nListIterator == 0)
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_nScripList.GetFirstNode();
                                             }
                                             else
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_nScripList.GetNextNode();
                                             }
                                             ArrayList l_objArrayListToRemove = new ArrayList();
                                             for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -1422,14 +1422,14 @@ namespace BriroDor
 
                                         for (int l_nListIterator = 0; l_nListIterator < l_nTempCount; ++l_nListIterator)
                                         {
-                                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                                            SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objContractTypeFilterSortedList = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                                             if (l_nListIterator == 0)
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetFirstNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_nScripList.GetFirstNode();
                                             }
                                             else
                                             {
-                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_nScripList.GetNextNode();
+                                                l_objContractTypeFilterSortedList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_nScripList.GetNextNode();
                                             }
                                             ArrayList l_objArrayListToRemove = new ArrayList();
                                             for (int l_nInternalCounter = 0; l_nInternalCounter < l_objContractTypeFilterSortedList.Count; l_nInternalCounter++)
@@ -1498,7 +1498,7 @@ namespace BriroDor
                                         {
                                             #region "GetQuickWatch Record For NSE Equity"
                                             /* Get Record Of Quotes */
-                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
 
                                             // The group or series argument selects the equity
                                             // series. The scrip is filled in place.
@@ -1555,7 +1555,7 @@ namespace BriroDor
                                 l_nSym = (int)Exchange_Segment_Instrument_MarketWatch_Mode.ECOIND_WORLD;
                                 if (f_nMsgType == 1)
                                 {
-                                    TickerPlant_ECOIND.CLorvaDexECONDayScripInfo l_objDayWatch = new TickerPlant_ECOIND.CLorvaDexECONDayScripInfo();
+                                    TickerPlant_ECOIND.CTickerPlantECONDayScripInfo l_objDayWatch = new TickerPlant_ECOIND.CTickerPlantECONDayScripInfo();
                                     String l_strEconomicIndicatorInstrument = "";
                                     String l_strEconomicIndicatorGroup = "";
 
@@ -1598,7 +1598,7 @@ namespace BriroDor
                                 l_nSym = (int)Exchange_Segment_Instrument_MarketWatch_Mode.ECOIND_INDIAN;
                                 if (f_nMsgType == 1)
                                 {
-                                    TickerPlant_ECOIND.CLorvaDexECONDayIndianScripInfo l_objDayWatch = new TickerPlant_ECOIND.CLorvaDexECONDayIndianScripInfo();
+                                    TickerPlant_ECOIND.CTickerPlantECONDayIndianScripInfo l_objDayWatch = new TickerPlant_ECOIND.CTickerPlantECONDayIndianScripInfo();
                                     String l_strEconomicIndicatorInstrument = "";
                                     String l_strEconomicIndicatorGroup = "";
 

@@ -407,7 +407,7 @@ namespace BriroDor
                 // The caller must pass a FrmStatisticAnalysis; any other type throws here and is
                 // turned into -1 by the catch.
                 objStaticAna = (FrmStatisticAnalysis)f_objStatisticalAnalysis;
-                CLorvaDexNSEEQScripInfo objScripInfo = new CLorvaDexNSEEQScripInfo();
+                CTickerPlantNSEEQScripInfo objScripInfo = new CTickerPlantNSEEQScripInfo();
                 #endregion
 
                 #region "Exchange wise"

@@ -263,7 +263,7 @@ namespace BriroDor
                                     {
                                         case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
-                                                TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objNSEEQScripData = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                                                TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objNSEEQScripData = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
                                                 // The NSE scrip is found by series plus symbol,
                                                 // because the same symbol can trade in more than one
                                                 // series.
@@ -348,7 +348,7 @@ namespace BriroDor
                                                 return -1;
                                         }
                                     }
-                                    TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objNSEScripData = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+                                    TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objNSEScripData = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
                                     int l_nProductKey = 0;
                                     // NSE expiries are counted in seconds from 1 Jan 1980. A date
                                     // of 2 Jan 1980 gives 86400. The int cast holds dates up to
@@ -405,14 +405,14 @@ namespace BriroDor
                                             // with no live entry ends the method with 0.
                                             for (int nDx = 0; nDx < l_nSize; nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                                                 if (nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -462,14 +462,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int nDx = 0; nDx < l_nSize; nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                                                 if (nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -511,17 +511,17 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int nDx = 0; nDx < l_nSize; nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                                                 if (nDx == 0)
                                                 {
                                                     _objTreeMap =
-                                                        (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.
+                                                        (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)lListExRecords.
                                                             GetFirstNode();
                                                 }
                                                 else
                                                 {
                                                     _objTreeMap =
-                                                        (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)lListExRecords.
+                                                        (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)lListExRecords.
                                                             GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
@@ -625,7 +625,7 @@ namespace BriroDor
                             case "CDS":
                                 {
                                     l_nInstrumentType = 1;
-                                    TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo l_objMCXSECurScripData = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+                                    TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo l_objMCXSECurScripData = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     // MCX-SX counts expiry seconds from 1 Jan 1970, not 1980 as
                                     // NSE does. 2 Jan 1970 gives 86400, and the int cast holds
@@ -677,14 +677,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                                                SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -724,14 +724,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                                                SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -771,14 +771,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+                                                SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -857,7 +857,7 @@ namespace BriroDor
                                     {
                                         case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
-                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScripData = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                                TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo l_objMCXSEEQScripData = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
                                                 // The scrip is found by series plus symbol, as for
                                                 // NSE equity.
                                                 if (m_objMCXSEDataInfo.GetMCXSEEQScripForQuickWatch(l_strGroupSeries, l_strSymbol, ref l_objMCXSEEQScripData) == -1)
@@ -892,7 +892,7 @@ namespace BriroDor
                                             }
                                         case TickerPlant_Common.CDefines.SPECIAL_INDEX:
                                             {
-                                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEEQIndexData = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+                                                TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEEQIndexData = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo();
                                                 if (m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strSymbol, ref l_objMCXSEEQIndexData) == -1)
                                                     return -1;
                                                 // As with NSE indices, FT code 0 skips key creation
@@ -920,7 +920,7 @@ namespace BriroDor
                                 {
                                     // MCX-SX derivatives are instrument type 4.
                                     l_nInstrumentType = 4;
-                                    TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objMCXSEScripData = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+                                    TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo l_objMCXSEScripData = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     // These expiry seconds are also counted from 1970.
                                     DateTime l_objDateTime1 = new DateTime(1970, 1, 1);
@@ -963,16 +963,16 @@ namespace BriroDor
                                         // afterwards. Only the last node's map is kept, so earlier
                                         // nodes are filtered but never chosen from.
                                         Int32 l_nSize = lListExRecords.GetNoOfNodes();
-                                        SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo> TEMPTreeMap = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>();
+                                        SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo> TEMPTreeMap = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo>();
                                         for (Int32 l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                         {
                                             if (l_nDx == 0)
                                             {
-                                                TEMPTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)lListExRecords.GetFirstNode();
+                                                TEMPTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo>)lListExRecords.GetFirstNode();
                                             }
                                             else
                                             {
-                                                TEMPTreeMap = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)lListExRecords.GetNextNode();
+                                                TEMPTreeMap = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo>)lListExRecords.GetNextNode();
                                             }
                                             ArrayList _objAList = new ArrayList();
                                             Int32 _nHashSize;
@@ -1097,7 +1097,7 @@ namespace BriroDor
                                                             return -1;
                                                     }
                                                 }
-                                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXScripData = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                                                TickerPlant_MCX.CTickerPlantMCXScripInfo l_objMCXScripData = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
                                                 Int32 l_eExpiryDate = 0;
                                                 // MCX counts expiry seconds from 1970; the int cast
                                                 // holds dates up to about 2038.
@@ -1156,14 +1156,14 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                                                            SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
-                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)lListExRecords.GetFirstNode();
                                                             }
                                                             else
                                                             {
-                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)lListExRecords.GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
                                                             Int32 _nHashSize;
@@ -1201,14 +1201,14 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                                                            SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
-                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)lListExRecords.GetFirstNode();
                                                             }
                                                             else
                                                             {
-                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)lListExRecords.GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
                                                             Int32 _nHashSize;
@@ -1245,14 +1245,14 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                                                            SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
-                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetFirstNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)lListExRecords.GetFirstNode();
                                                             }
                                                             else
                                                             {
-                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)lListExRecords.GetNextNode();
+                                                                _objTreeMap = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)lListExRecords.GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
                                                             Int32 _nHashSize;
@@ -1330,7 +1330,7 @@ namespace BriroDor
                                     {
                                         case TickerPlant_Common.CDefines.NOT_AN_INDEX:
                                             {
-                                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXSpotScripData = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                                                TickerPlant_MCX.CTickerPlantMCXScripInfo l_objMCXSpotScripData = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
                                                 // The spot record is found by symbol alone.
                                                 if (m_objMCXDataInfo.GetMCXSpotQuickWatch(l_strSymbol, ref l_objMCXSpotScripData) == -1)
                                                 {
@@ -1370,7 +1370,7 @@ namespace BriroDor
                     {
                         // Segment 9; only futures/options are handled for NCDEX.
                         l_nExchangeSegment = 9;
-                        TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objNCDEXScripData = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
+                        TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo l_objNCDEXScripData = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
                         switch (l_strInstrumentType)
                         {
                             #region NCDEX FUTURE
@@ -1440,17 +1440,17 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                            SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)lListExRecords.
                                                                         GetFirstNode();
                                                             }
                                                             else
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)lListExRecords.
                                                                         GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
@@ -1490,17 +1490,17 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                            SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)lListExRecords.
                                                                         GetFirstNode();
                                                             }
                                                             else
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)lListExRecords.
                                                                         GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
@@ -1539,17 +1539,17 @@ namespace BriroDor
                                                         int l_nSize = lListExRecords.GetNoOfNodes();
                                                         for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                                         {
-                                                            SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+                                                            SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
                                                             if (l_nDx == 0)
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)lListExRecords.
                                                                         GetFirstNode();
                                                             }
                                                             else
                                                             {
                                                                 _objTreeMap =
-                                                                    (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)lListExRecords.
+                                                                    (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)lListExRecords.
                                                                         GetNextNode();
                                                             }
                                                             ArrayList _objAList = new ArrayList();
@@ -1642,7 +1642,7 @@ namespace BriroDor
                     {
                         // Segment 5; only futures/options are handled for COMEX.
                         l_nExchangeSegment = 5;
-                        TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objCOMEXScripData = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+                        TickerPlant_COMEX.CTickerPlantCOMEXScripInfo l_objCOMEXScripData = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
                         switch (l_strInstrumentType)
                         {
                             #region COMEX FUTURE
@@ -1736,14 +1736,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -1781,14 +1781,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -1826,14 +1826,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -1911,7 +1911,7 @@ namespace BriroDor
                     {
                         // Segment 8; only futures/options are handled for NYMEX.
                         l_nExchangeSegment = 8;
-                        TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objNYMEXScripData = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+                        TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo l_objNYMEXScripData = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
 
                         switch (l_strInstrumentType)
                         {
@@ -2001,14 +2001,14 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.GetFirstNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)lListExRecords.GetFirstNode();
                                                     }
                                                     else
                                                     {
-                                                        _objTreeMap = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.GetNextNode();
+                                                        _objTreeMap = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)lListExRecords.GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
                                                     Int32 _nHashSize;
@@ -2047,17 +2047,17 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)lListExRecords.
                                                                 GetFirstNode();
                                                     }
                                                     else
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)lListExRecords.
                                                                 GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
@@ -2096,17 +2096,17 @@ namespace BriroDor
                                                 int l_nSize = lListExRecords.GetNoOfNodes();
                                                 for (int nDx = 0; nDx < l_nSize; nDx++)
                                                 {
-                                                    SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+                                                    SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
                                                     if (nDx == 0)
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)lListExRecords.
                                                                 GetFirstNode();
                                                     }
                                                     else
                                                     {
                                                         _objTreeMap =
-                                                            (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)lListExRecords.
+                                                            (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)lListExRecords.
                                                                 GetNextNode();
                                                     }
                                                     ArrayList _objAList = new ArrayList();
@@ -2189,7 +2189,7 @@ namespace BriroDor
                             case TickerPlant_Common.CDefines.NAME_FUTURE_OPT:
                                 {
                                     l_nInstrumentType = 1;
-                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScripData = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CTickerPlantNCXFAOScripInfo l_objNCXScripData = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     CLINKLIST lListExRecords = new CLINKLIST();
                                     if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
@@ -2229,14 +2229,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2273,14 +2273,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2317,14 +2317,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2394,7 +2394,7 @@ namespace BriroDor
                                     // IRD uses the same record type and key builder as NCX
                                     // futures/options, with instrument type 2.
                                     l_nInstrumentType = 2;
-                                    TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScripData = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+                                    TickerPlant_NCX.CTickerPlantNCXFAOScripInfo l_objNCXScripData = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
                                     Int32 l_eExpiryDate = 0;
                                     CLINKLIST lListExRecords = new CLINKLIST();
                                     if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
@@ -2433,14 +2433,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2477,14 +2477,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;
@@ -2521,14 +2521,14 @@ namespace BriroDor
                                             int l_nSize = lListExRecords.GetNoOfNodes();
                                             for (int l_nDx = 0; l_nDx < l_nSize; l_nDx++)
                                             {
-                                                SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+                                                SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> _objTreeMap = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
                                                 if (l_nDx == 0)
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetFirstNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetFirstNode();
                                                 }
                                                 else
                                                 {
-                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)lListExRecords.GetNextNode();
+                                                    _objTreeMap = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)lListExRecords.GetNextNode();
                                                 }
                                                 ArrayList _objAList = new ArrayList();
                                                 Int32 _nHashSize;

@@ -210,7 +210,7 @@ namespace BriroDor
 								{
 									case 1:
                                         {
-                                            CLorvaDexNSEEQScripInfo s_objNSEEQScrip = new CLorvaDexNSEEQScripInfo();
+                                            CTickerPlantNSEEQScripInfo s_objNSEEQScrip = new CTickerPlantNSEEQScripInfo();
                                             // The NSE equity lookup needs both series and symbol.
                                             // A series alone or a symbol alone can match more than
                                             // one scrip.
@@ -306,7 +306,7 @@ namespace BriroDor
 										}
 									}
 								}
-								CLorvaDexNSEFAOScripInfo s_objNSEFAOScrip	= new CLorvaDexNSEFAOScripInfo();
+								CTickerPlantNSEFAOScripInfo s_objNSEFAOScrip	= new CTickerPlantNSEFAOScripInfo();
 								int s_nExpiryTimeStamp							= 0;
 								// NSE F&O expiry seconds are counted from 1 January 1980. For
 								// example, 2 January 1980 gives 86400.
@@ -385,14 +385,14 @@ namespace BriroDor
 										// returns 0 at once.
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexNSEFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNSEFAOScripInfo>();
+											SortedList<int, CTickerPlantNSEFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNSEFAOScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNSEFAOScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNSEFAOScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-                                                s_objSortedListScripInfo = (SortedList<int, CLorvaDexNSEFAOScripInfo>)s_objScripList.GetNextNode();
+                                                s_objSortedListScripInfo = (SortedList<int, CTickerPlantNSEFAOScripInfo>)s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -451,14 +451,14 @@ namespace BriroDor
 										int s_nCount									= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexNSEFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNSEFAOScripInfo>();
+											SortedList<int, CTickerPlantNSEFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNSEFAOScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNSEFAOScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNSEFAOScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-                                                s_objSortedListScripInfo = (SortedList<int, CLorvaDexNSEFAOScripInfo>)s_objScripList.GetNextNode();
+                                                s_objSortedListScripInfo = (SortedList<int, CTickerPlantNSEFAOScripInfo>)s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -507,14 +507,14 @@ namespace BriroDor
 										int s_nCount		= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexNSEFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNSEFAOScripInfo>();
+											SortedList<int, CTickerPlantNSEFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNSEFAOScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNSEFAOScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNSEFAOScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-                                                s_objSortedListScripInfo = (SortedList<int, CLorvaDexNSEFAOScripInfo>)s_objScripList.GetNextNode();
+                                                s_objSortedListScripInfo = (SortedList<int, CTickerPlantNSEFAOScripInfo>)s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -617,7 +617,7 @@ namespace BriroDor
 								{
 									case 1:
 										{
-											CLorvaDexMCXSEEQScripInfo s_objMCXSEScrip	= new CLorvaDexMCXSEEQScripInfo();
+											CTickerPlantMCXSEEQScripInfo s_objMCXSEScrip	= new CTickerPlantMCXSEEQScripInfo();
 											if(-1 == m_objMCXSEDataInfo.GetMCXSEEQScripForQuickWatch(s_stStrSeries,s_stStrSymbol,
 													ref s_objMCXSEScrip))
 											{
@@ -652,7 +652,7 @@ namespace BriroDor
 										}
 									case 2:
 										{
-											CLorvaDexMCXSEEQIndexMasterInfo s_objMCXSEIndex = new CLorvaDexMCXSEEQIndexMasterInfo();
+											CTickerPlantMCXSEEQIndexMasterInfo s_objMCXSEIndex = new CTickerPlantMCXSEEQIndexMasterInfo();
 											if(-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(s_stStrSymbol,ref s_objMCXSEIndex))
 											{
 												return -1;
@@ -678,7 +678,7 @@ namespace BriroDor
 							case "CDS":
 							{
 								s_nInstrumentType				= 1;
-								CLorvaDexMCXSEScripInfo s_objMCXSECurScrip	= new CLorvaDexMCXSEScripInfo();
+								CTickerPlantMCXSEScripInfo s_objMCXSECurScrip	= new CTickerPlantMCXSEScripInfo();
 								int s_nExpiryTimeStamp							= 0;
 								// MCX-SX currency and derivative expiries count seconds from 1
 								// January 1970, not from 1980 as NSE does. Mixing the bases would
@@ -733,14 +733,14 @@ namespace BriroDor
 										int s_nCount									= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexMCXSEScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexMCXSEScripInfo>();
+											SortedList<int, CTickerPlantMCXSEScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantMCXSEScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXSEScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXSEScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXSEScripInfo>) s_objScripList.GetNextNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXSEScripInfo>) s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -792,14 +792,14 @@ namespace BriroDor
 										int s_nCount									= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexMCXSEScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexMCXSEScripInfo>();
+											SortedList<int, CTickerPlantMCXSEScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantMCXSEScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXSEScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXSEScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXSEScripInfo>) s_objScripList.GetNextNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXSEScripInfo>) s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -846,14 +846,14 @@ namespace BriroDor
 										int s_nCount									= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexMCXSEScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexMCXSEScripInfo>();
+											SortedList<int, CTickerPlantMCXSEScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantMCXSEScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXSEScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXSEScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXSEScripInfo>) s_objScripList.GetNextNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXSEScripInfo>) s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -935,7 +935,7 @@ namespace BriroDor
 							{
 								s_nInstrumentType				= 4;
 								//MCCXSE derivatives................
-								CLorvaDexMCXSEDERScripInfo s_objMCXSEDerScrip	= new CLorvaDexMCXSEDERScripInfo();
+								CTickerPlantMCXSEDERScripInfo s_objMCXSEDerScrip	= new CTickerPlantMCXSEDERScripInfo();
 								int s_nExpiryTimeStamp							= 0;
 								DateTime s_objDefaultExpiryDate					= new DateTime(1970,1,1);
 								CLINKLIST s_objScripList						= new CLINKLIST();
@@ -986,16 +986,16 @@ namespace BriroDor
 									// Unlike the other exchanges, derivatives filter every node
 									// first and then pick once, after the loop, from the last
 									// node.
-									SortedList<int, CLorvaDexMCXSEDERScripInfo> s_objSortedListScripInfo = new SortedList<int, CLorvaDexMCXSEDERScripInfo>();
+									SortedList<int, CTickerPlantMCXSEDERScripInfo> s_objSortedListScripInfo = new SortedList<int, CTickerPlantMCXSEDERScripInfo>();
 									for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 									{	
 										if(s_nIndex == 0)
 										{
-											s_objSortedListScripInfo		= (SortedList<int, CLorvaDexMCXSEDERScripInfo>) s_objScripList.GetFirstNode();
+											s_objSortedListScripInfo		= (SortedList<int, CTickerPlantMCXSEDERScripInfo>) s_objScripList.GetFirstNode();
 										}
 										else
 										{
-											s_objSortedListScripInfo		= (SortedList<int, CLorvaDexMCXSEDERScripInfo>) s_objScripList.GetNextNode();
+											s_objSortedListScripInfo		= (SortedList<int, CTickerPlantMCXSEDERScripInfo>) s_objScripList.GetNextNode();
 										}
 										//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
 										ArrayList s_objArrayList				= new ArrayList();
@@ -1125,7 +1125,7 @@ namespace BriroDor
 									}
 								}
 
-								CLorvaDexMCXScripInfo s_objMCXFAOScrip	= new CLorvaDexMCXScripInfo();
+								CTickerPlantMCXScripInfo s_objMCXFAOScrip	= new CTickerPlantMCXScripInfo();
 								int s_nExpiryTimeStamp						= 0;
 								DateTime s_objDefaultExpiryDate				= new DateTime(1970,1,1);
 								CLINKLIST s_objScripList					= new CLINKLIST();
@@ -1183,14 +1183,14 @@ namespace BriroDor
 										int s_nCount									= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexMCXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexMCXScripInfo>();
+											SortedList<int, CTickerPlantMCXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantMCXScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-                        s_objSortedListScripInfo = (SortedList<int, CLorvaDexMCXScripInfo>)s_objScripList.GetNextNode();
+                        s_objSortedListScripInfo = (SortedList<int, CTickerPlantMCXScripInfo>)s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1239,14 +1239,14 @@ namespace BriroDor
 										int s_nCount									= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexMCXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexMCXScripInfo>();
+											SortedList<int, CTickerPlantMCXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantMCXScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-                        s_objSortedListScripInfo = (SortedList<int, CLorvaDexMCXScripInfo>)s_objScripList.GetNextNode();
+                        s_objSortedListScripInfo = (SortedList<int, CTickerPlantMCXScripInfo>)s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1292,14 +1292,14 @@ namespace BriroDor
 										int s_nCount									= s_objScripList.GetNoOfNodes();
 										for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 										{
-											SortedList<int, CLorvaDexMCXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexMCXScripInfo>();
+											SortedList<int, CTickerPlantMCXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantMCXScripInfo>();
 											if(s_nIndex == 0)
 											{
-												s_objSortedListScripInfo				= (SortedList<int, CLorvaDexMCXScripInfo>) s_objScripList.GetFirstNode();
+												s_objSortedListScripInfo				= (SortedList<int, CTickerPlantMCXScripInfo>) s_objScripList.GetFirstNode();
 											}
 											else
 											{
-                        s_objSortedListScripInfo = (SortedList<int, CLorvaDexMCXScripInfo>)s_objScripList.GetNextNode();
+                        s_objSortedListScripInfo = (SortedList<int, CTickerPlantMCXScripInfo>)s_objScripList.GetNextNode();
 											}
 
 											//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1390,7 +1390,7 @@ namespace BriroDor
 						// keeps 0, matches no case below and returns 0.
 						s_nSegmentID						= 9;  
 
-						CLorvaDexNCDEXScripInfo s_objNCDEXScrip = new CLorvaDexNCDEXScripInfo();
+						CTickerPlantNCDEXScripInfo s_objNCDEXScrip = new CTickerPlantNCDEXScripInfo();
 
 						switch(s_stStrInstrumentType)
 						{
@@ -1477,14 +1477,14 @@ namespace BriroDor
 															int s_nCount									= s_objScripList.GetNoOfNodes();
 															for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 															{
-																SortedList<int, CLorvaDexNCDEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCDEXScripInfo>();
+																SortedList<int, CTickerPlantNCDEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCDEXScripInfo>();
 																if(s_nIndex == 0)
 																{
-																	s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCDEXScripInfo>) s_objScripList.GetFirstNode();
+																	s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCDEXScripInfo>) s_objScripList.GetFirstNode();
 																}
 																else
 																{
-                                    s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCDEXScripInfo>)s_objScripList.GetNextNode();
+                                    s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCDEXScripInfo>)s_objScripList.GetNextNode();
 																}
 
 																//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1534,14 +1534,14 @@ namespace BriroDor
 															int s_nCount									= s_objScripList.GetNoOfNodes();
 															for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 															{
-																SortedList<int, CLorvaDexNCDEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCDEXScripInfo>();
+																SortedList<int, CTickerPlantNCDEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCDEXScripInfo>();
 																if(s_nIndex == 0)
 																{
-																	s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCDEXScripInfo>) s_objScripList.GetFirstNode();
+																	s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCDEXScripInfo>) s_objScripList.GetFirstNode();
 																}
 																else
 																{
-                                    s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCDEXScripInfo>)s_objScripList.GetNextNode();
+                                    s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCDEXScripInfo>)s_objScripList.GetNextNode();
 																}
 
 																//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1587,15 +1587,15 @@ namespace BriroDor
 															int s_nCount									= s_objScripList.GetNoOfNodes();
 															for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 															{
-																SortedList<int, CLorvaDexNCDEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCDEXScripInfo>();
+																SortedList<int, CTickerPlantNCDEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCDEXScripInfo>();
 																if(s_nIndex == 0)
 																{
-																	s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCDEXScripInfo>) s_objScripList.GetFirstNode();
+																	s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCDEXScripInfo>) s_objScripList.GetFirstNode();
 																}
 																else
 																{
 
-                                    s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCDEXScripInfo>)s_objScripList.GetNextNode();
+                                    s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCDEXScripInfo>)s_objScripList.GetNextNode();
 																}
 
 																//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1707,7 +1707,7 @@ namespace BriroDor
 						// COMEX uses segment 5, and F&O is instrument type 1.
 						s_nSegmentID						= 5;
 					
-						CLorvaDexCOMEXScripInfo s_objCOMEXScrip = new CLorvaDexCOMEXScripInfo();
+						CTickerPlantCOMEXScripInfo s_objCOMEXScrip = new CTickerPlantCOMEXScripInfo();
 
 						switch(s_stStrInstrumentType)
 						{
@@ -1808,14 +1808,14 @@ namespace BriroDor
 														int s_nCount									= s_objScripList.GetNoOfNodes();
 														for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 														{
-															SortedList<int, CLorvaDexCOMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexCOMEXScripInfo>();
+															SortedList<int, CTickerPlantCOMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantCOMEXScripInfo>();
 															if(s_nIndex == 0)
 															{
-																s_objSortedListScripInfo				= (SortedList<int, CLorvaDexCOMEXScripInfo>) s_objScripList.GetFirstNode();
+																s_objSortedListScripInfo				= (SortedList<int, CTickerPlantCOMEXScripInfo>) s_objScripList.GetFirstNode();
 															}
 															else
 															{
-                                s_objSortedListScripInfo = (SortedList<int, CLorvaDexCOMEXScripInfo>)s_objScripList.GetNextNode();
+                                s_objSortedListScripInfo = (SortedList<int, CTickerPlantCOMEXScripInfo>)s_objScripList.GetNextNode();
 															}
 
 															//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1865,14 +1865,14 @@ namespace BriroDor
 														int s_nCount									= s_objScripList.GetNoOfNodes();
 														for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 														{
-															SortedList<int, CLorvaDexCOMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexCOMEXScripInfo>();
+															SortedList<int, CTickerPlantCOMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantCOMEXScripInfo>();
 															if(s_nIndex == 0)
 															{
-																s_objSortedListScripInfo				= (SortedList<int, CLorvaDexCOMEXScripInfo>) s_objScripList.GetFirstNode();
+																s_objSortedListScripInfo				= (SortedList<int, CTickerPlantCOMEXScripInfo>) s_objScripList.GetFirstNode();
 															}
 															else
 															{
-                                s_objSortedListScripInfo = (SortedList<int, CLorvaDexCOMEXScripInfo>)s_objScripList.GetNextNode();
+                                s_objSortedListScripInfo = (SortedList<int, CTickerPlantCOMEXScripInfo>)s_objScripList.GetNextNode();
 															}
 
 															//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -1919,15 +1919,15 @@ namespace BriroDor
 														int s_nCount									= s_objScripList.GetNoOfNodes();
 														for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 														{
-															SortedList<int, CLorvaDexCOMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexCOMEXScripInfo>();
+															SortedList<int, CTickerPlantCOMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantCOMEXScripInfo>();
 															if(s_nIndex == 0)
 															{
-																s_objSortedListScripInfo				= (SortedList<int, CLorvaDexCOMEXScripInfo>) s_objScripList.GetFirstNode();
+																s_objSortedListScripInfo				= (SortedList<int, CTickerPlantCOMEXScripInfo>) s_objScripList.GetFirstNode();
 															}
 															else
 															{
 
-                                s_objSortedListScripInfo = (SortedList<int, CLorvaDexCOMEXScripInfo>)s_objScripList.GetNextNode();
+                                s_objSortedListScripInfo = (SortedList<int, CTickerPlantCOMEXScripInfo>)s_objScripList.GetNextNode();
 															}
 
 															//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2030,7 +2030,7 @@ namespace BriroDor
 						// NYMEX uses segment 8, and F&O is instrument type 1.
 						s_nSegmentID						= 8;
 					
-						CLorvaDexNYMEXScripInfo s_objNYMEXScrip	= new CLorvaDexNYMEXScripInfo();
+						CTickerPlantNYMEXScripInfo s_objNYMEXScrip	= new CTickerPlantNYMEXScripInfo();
 
 						if(m_ComboBoxInstrumentType.Text == "F&O")
 						{
@@ -2133,14 +2133,14 @@ namespace BriroDor
 													int s_nCount									= s_objScripList.GetNoOfNodes();
 													for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 													{
-														SortedList<int, CLorvaDexNYMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNYMEXScripInfo>();
+														SortedList<int, CTickerPlantNYMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNYMEXScripInfo>();
 														if(s_nIndex == 0)
 														{
-															s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNYMEXScripInfo>) s_objScripList.GetFirstNode();
+															s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNYMEXScripInfo>) s_objScripList.GetFirstNode();
 														}
 														else
 														{
-                              s_objSortedListScripInfo = (SortedList<int, CLorvaDexNYMEXScripInfo>)s_objScripList.GetNextNode();
+                              s_objSortedListScripInfo = (SortedList<int, CTickerPlantNYMEXScripInfo>)s_objScripList.GetNextNode();
 														}
 
 														//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2188,14 +2188,14 @@ namespace BriroDor
 													int s_nCount									= s_objScripList.GetNoOfNodes();
 													for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 													{
-														SortedList<int, CLorvaDexNYMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNYMEXScripInfo>();
+														SortedList<int, CTickerPlantNYMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNYMEXScripInfo>();
 														if(s_nIndex == 0)
 														{
-															s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNYMEXScripInfo>) s_objScripList.GetFirstNode();
+															s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNYMEXScripInfo>) s_objScripList.GetFirstNode();
 														}
 														else
 														{
-                              s_objSortedListScripInfo = (SortedList<int, CLorvaDexNYMEXScripInfo>)s_objScripList.GetNextNode();
+                              s_objSortedListScripInfo = (SortedList<int, CTickerPlantNYMEXScripInfo>)s_objScripList.GetNextNode();
 														}
 
 														//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2243,15 +2243,15 @@ namespace BriroDor
 													int s_nCount									= s_objScripList.GetNoOfNodes();
 													for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 													{
-														SortedList<int, CLorvaDexNYMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNYMEXScripInfo>();
+														SortedList<int, CTickerPlantNYMEXScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNYMEXScripInfo>();
 														if(s_nIndex == 0)
 														{
-															s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNYMEXScripInfo>) s_objScripList.GetFirstNode();
+															s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNYMEXScripInfo>) s_objScripList.GetFirstNode();
 														}
 														else
 														{
 
-                              s_objSortedListScripInfo = (SortedList<int, CLorvaDexNYMEXScripInfo>)s_objScripList.GetNextNode();
+                              s_objSortedListScripInfo = (SortedList<int, CTickerPlantNYMEXScripInfo>)s_objScripList.GetNextNode();
 														}
 
 														//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2351,7 +2351,7 @@ namespace BriroDor
 						// F&O is type 1 and IRD is type 2.
 						s_nSegmentID						= 35;
 
-						CLorvaDexNCXFAOScripInfo s_objNCXFAOScrip = new CLorvaDexNCXFAOScripInfo();
+						CTickerPlantNCXFAOScripInfo s_objNCXFAOScrip = new CTickerPlantNCXFAOScripInfo();
 
 						switch(s_stStrInstrumentType)
 						{
@@ -2411,14 +2411,14 @@ namespace BriroDor
 											int s_nCount									= s_objScripList.GetNoOfNodes();
 											for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 											{
-												SortedList<int, CLorvaDexNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+												SortedList<int, CTickerPlantNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCXFAOScripInfo>();
 												if(s_nIndex == 0)
 												{
-													s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCXFAOScripInfo>) s_objScripList.GetFirstNode();
+													s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCXFAOScripInfo>) s_objScripList.GetFirstNode();
 												}
 												else
 												{
-                          s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCXFAOScripInfo>)s_objScripList.GetNextNode();
+                          s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCXFAOScripInfo>)s_objScripList.GetNextNode();
 												}
 
 												//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2467,14 +2467,14 @@ namespace BriroDor
 											int s_nCount									= s_objScripList.GetNoOfNodes();
 											for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 											{
-												SortedList<int, CLorvaDexNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+												SortedList<int, CTickerPlantNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCXFAOScripInfo>();
 												if(s_nIndex == 0)
 												{
-													s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCXFAOScripInfo>) s_objScripList.GetFirstNode();
+													s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCXFAOScripInfo>) s_objScripList.GetFirstNode();
 												}
 												else
 												{
-                          s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCXFAOScripInfo>)s_objScripList.GetNextNode();
+                          s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCXFAOScripInfo>)s_objScripList.GetNextNode();
 												}
 
 												//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2520,15 +2520,15 @@ namespace BriroDor
 											int s_nCount									= s_objScripList.GetNoOfNodes();
 											for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 											{
-												SortedList<int, CLorvaDexNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+												SortedList<int, CTickerPlantNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCXFAOScripInfo>();
 												if(s_nIndex == 0)
 												{
-													s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCXFAOScripInfo>) s_objScripList.GetFirstNode();
+													s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCXFAOScripInfo>) s_objScripList.GetFirstNode();
 												}
 												else
 												{
 
-                          s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCXFAOScripInfo>)s_objScripList.GetNextNode();
+                          s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCXFAOScripInfo>)s_objScripList.GetNextNode();
 												}
 
 												//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2621,7 +2621,7 @@ namespace BriroDor
 							case "IRD":
 								{
 									s_nInstrumentType				= 2;
-									CLorvaDexNCXFAOScripInfo s_objIRDScripInfo = new CLorvaDexNCXFAOScripInfo();
+									CTickerPlantNCXFAOScripInfo s_objIRDScripInfo = new CTickerPlantNCXFAOScripInfo();
 
 									int s_nExpiryTimeStamp							= 0;
 									CLINKLIST s_objScripList						= new CLINKLIST();
@@ -2677,14 +2677,14 @@ namespace BriroDor
 											int s_nCount									= s_objScripList.GetNoOfNodes();
 											for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 											{
-												SortedList<int, CLorvaDexNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+												SortedList<int, CTickerPlantNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCXFAOScripInfo>();
 												if(s_nIndex == 0)
 												{
-													s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCXFAOScripInfo>) s_objScripList.GetFirstNode();
+													s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCXFAOScripInfo>) s_objScripList.GetFirstNode();
 												}
 												else
 												{
-                          s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCXFAOScripInfo>)s_objScripList.GetNextNode();
+                          s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCXFAOScripInfo>)s_objScripList.GetNextNode();
 												}
 
 												//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2731,14 +2731,14 @@ namespace BriroDor
 											int s_nCount									= s_objScripList.GetNoOfNodes();
 											for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 											{
-												SortedList<int, CLorvaDexNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+												SortedList<int, CTickerPlantNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCXFAOScripInfo>();
 												if(s_nIndex == 0)
 												{
-													s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCXFAOScripInfo>) s_objScripList.GetFirstNode();
+													s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCXFAOScripInfo>) s_objScripList.GetFirstNode();
 												}
 												else
 												{
-                          s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCXFAOScripInfo>)s_objScripList.GetNextNode();
+                          s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCXFAOScripInfo>)s_objScripList.GetNextNode();
 												}
 
 												//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList
@@ -2784,15 +2784,15 @@ namespace BriroDor
 											int s_nCount									= s_objScripList.GetNoOfNodes();
 											for(int s_nIndex = 0;s_nIndex < s_nCount;s_nIndex++)
 											{
-												SortedList<int, CLorvaDexNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+												SortedList<int, CTickerPlantNCXFAOScripInfo> s_objSortedListScripInfo	= new SortedList<int, CTickerPlantNCXFAOScripInfo>();
 												if(s_nIndex == 0)
 												{
-													s_objSortedListScripInfo				= (SortedList<int, CLorvaDexNCXFAOScripInfo>) s_objScripList.GetFirstNode();
+													s_objSortedListScripInfo				= (SortedList<int, CTickerPlantNCXFAOScripInfo>) s_objScripList.GetFirstNode();
 												}
 												else
 												{
 
-                          s_objSortedListScripInfo = (SortedList<int, CLorvaDexNCXFAOScripInfo>)s_objScripList.GetNextNode();
+                          s_objSortedListScripInfo = (SortedList<int, CTickerPlantNCXFAOScripInfo>)s_objScripList.GetNextNode();
 												}
 
 												//Adding Keys of the Expired Scrips in the ArrayList to remove them from the SortedList

@@ -165,8 +165,8 @@ namespace BriroDor
 						if (l_nViewNo == 1)
 						{
 							// get an instance of the scrip information
-							TickerPlant_NSE.CLorvaDexNSEEQScripInfo lo_objTempScripInfo;
-							lo_objTempScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+							TickerPlant_NSE.CTickerPlantNSEEQScripInfo lo_objTempScripInfo;
+							lo_objTempScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
 							if (m_objNSEDataInfo.GetNSEEQScripForQuickWatch(l_sserisegroup, l_sScripSymbol, lo_objTempScripInfo) == -1)
 							{
 								return -1;
@@ -240,8 +240,8 @@ namespace BriroDor
 								}
 							}
 						}
-						TickerPlant_NSE.CLorvaDexNSEFAOScripInfo objLorvaDexScripInfo;
-						objLorvaDexScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+						TickerPlant_NSE.CTickerPlantNSEFAOScripInfo objLorvaDexScripInfo;
+						objLorvaDexScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -316,14 +316,14 @@ namespace BriroDor
 								// returns 0 at once.
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+									SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									// Expired keys are collected first and removed after the scan.
 									// Removing them inside the indexed loop would shift the
@@ -371,14 +371,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+									SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -415,14 +415,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+									SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -482,8 +482,8 @@ namespace BriroDor
 					if (l_sRbuttontext == "CDS")
 					{
 						l_sSeriesStatus = 1;
-						TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo objMCXSEScripInfo;
-						objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+						TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo objMCXSEScripInfo;
+						objMCXSEScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -535,14 +535,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+									SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -582,14 +582,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+									SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -624,14 +624,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>();
+									SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -687,8 +687,8 @@ namespace BriroDor
 						l_sSeriesStatus = 3;
 						if (l_nViewNo == 1)
 						{
-							TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo objTickWatchScripinfo;
-							objTickWatchScripinfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+							TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo objTickWatchScripinfo;
+							objTickWatchScripinfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
 							// get an instance of the quick watch scrip details
 							if (m_objMCXSEDataInfo.GetMCXSEEQScripForQuickWatch(l_sserisegroup, l_sScripSymbol, ref objTickWatchScripinfo) == -1)
 							{
@@ -720,8 +720,8 @@ namespace BriroDor
 						else if (l_nViewNo == 2)
 						{
 							// get an instance of the scrip information
-							TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo objLorvaDexMCXSEEQIndexMasterInfo;
-							objLorvaDexMCXSEEQIndexMasterInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+							TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo objLorvaDexMCXSEEQIndexMasterInfo;
+							objLorvaDexMCXSEEQIndexMasterInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo();
 							if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_sScripSymbol, ref objLorvaDexMCXSEEQIndexMasterInfo))
 							{
 								return -1;
@@ -743,8 +743,8 @@ namespace BriroDor
 					else if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 4;
-						TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo objMCXSEScripInfo;
-						objMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+						TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo objMCXSEScripInfo;
+						objMCXSEScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -789,7 +789,7 @@ namespace BriroDor
 							}
 							int l_nLinkNodes;
 							l_nLinkNodes = objClinklist.GetNoOfNodes();
-							SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo> l_objsorttableidr = new SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>();
+							SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo> l_objsorttableidr = new SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo>();
 							// Unlike the other branches, this one filters expired contracts in
 							// every node first and picks from the last node afterwards. A node
 							// left empty does not stop the scan, and only the final list's size
@@ -798,11 +798,11 @@ namespace BriroDor
 							{
 								if (l_nloop1 == 0)
 								{
-									l_objsorttableidr = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)objClinklist.GetFirstNode();
+									l_objsorttableidr = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo>)objClinklist.GetFirstNode();
 								}
 								else
 								{
-									l_objsorttableidr = (SortedList<int, TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo>)objClinklist.GetNextNode();
+									l_objsorttableidr = (SortedList<int, TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo>)objClinklist.GetNextNode();
 
 								}
 								ArrayList l_arrExpKeys = new ArrayList();
@@ -896,8 +896,8 @@ namespace BriroDor
 								}
 							}
 						}
-						TickerPlant_MCX.CLorvaDexMCXScripInfo objMCXScripInfo;
-						objMCXScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+						TickerPlant_MCX.CTickerPlantMCXScripInfo objMCXScripInfo;
+						objMCXScripInfo = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -983,14 +983,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+									SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1024,14 +1024,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+									SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1065,14 +1065,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+									SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1139,8 +1139,8 @@ namespace BriroDor
 						if (l_nViewNo == 1)
 						{
 							// get an instance of the mcx scrip information
-							TickerPlant_MCX.CLorvaDexMCXScripInfo objTickerScripinfo;
-							objTickerScripinfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+							TickerPlant_MCX.CTickerPlantMCXScripInfo objTickerScripinfo;
+							objTickerScripinfo = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
 							if (m_objMCXDataInfo.GetMCXSpotQuickWatch(l_sScripSymbol, ref objTickerScripinfo) == -1)
 							{
 								return -1;
@@ -1191,8 +1191,8 @@ namespace BriroDor
 				else if (l_sExchange == "NCDEX")
 				{
 					l_sSegmentCode = 9;
-					TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo objTickerScripinfo;
-					objTickerScripinfo = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
+					TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo objTickerScripinfo;
+					objTickerScripinfo = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
 					if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 1;
@@ -1266,14 +1266,14 @@ namespace BriroDor
 									nSize = objClinklist.GetNoOfNodes();
 									for (int nloop = 0; nloop < nSize; nloop++)
 									{
-										SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+										SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
 										if (nloop == 0)
 										{
-											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objClinklist.GetFirstNode();
 										}
 										else
 										{
-											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objClinklist.GetNextNode();
 										}
 										ArrayList l_arrExpKeys = new ArrayList();
 										for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1309,14 +1309,14 @@ namespace BriroDor
 									nSize = objClinklist.GetNoOfNodes();
 									for (int nloop = 0; nloop < nSize; nloop++)
 									{
-										SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+										SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
 										if (nloop == 0)
 										{
-											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objClinklist.GetFirstNode();
 										}
 										else
 										{
-											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objClinklist.GetNextNode();
 										}
 										ArrayList l_arrExpKeys = new ArrayList();
 										for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1350,14 +1350,14 @@ namespace BriroDor
 									nSize = objClinklist.GetNoOfNodes();
 									for (int nloop = 0; nloop < nSize; nloop++)
 									{
-										SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>();
+										SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>();
 										if (nloop == 0)
 										{
-											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetFirstNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objClinklist.GetFirstNode();
 										}
 										else
 										{
-											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo>)objClinklist.GetNextNode();
+											l_objsorttableips = (SortedList<int, TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo>)objClinklist.GetNextNode();
 										}
 										ArrayList l_arrExpKeys = new ArrayList();
 										for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1495,8 +1495,8 @@ namespace BriroDor
 				else if (l_sExchange == "COMEX")
 				{
 					l_sSegmentCode = 5;
-					TickerPlant_COMEX.CLorvaDexCOMEXScripInfo objTickerScripinfo;
-					objTickerScripinfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+					TickerPlant_COMEX.CTickerPlantCOMEXScripInfo objTickerScripinfo;
+					objTickerScripinfo = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
 					if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 1;
@@ -1585,14 +1585,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+									SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1629,14 +1629,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+									SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1670,14 +1670,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>();
+									SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CLorvaDexCOMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_COMEX.CTickerPlantCOMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1733,8 +1733,8 @@ namespace BriroDor
 				else if (l_sExchange == "NYMEX")
 				{
 					l_sSegmentCode = 8;
-					TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo objTickerScripinfo;
-					objTickerScripinfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+					TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo objTickerScripinfo;
+					objTickerScripinfo = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
 					if (l_sRbuttontext == "F&O")
 					{
 						// NYMEX rejects placeholder or empty expiries before any lookup, with no
@@ -1824,14 +1824,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+									SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1866,14 +1866,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+									SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1908,14 +1908,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>();
+									SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -1973,8 +1973,8 @@ namespace BriroDor
 					if (l_sRbuttontext == "F&O")
 					{
 						l_sSeriesStatus = 1;
-						TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objTickerScripinfo;
-						objTickerScripinfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+						TickerPlant_NCX.CTickerPlantNCXFAOScripInfo objTickerScripinfo;
+						objTickerScripinfo = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						DateTime l_dtStartTime;
@@ -2023,14 +2023,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2066,14 +2066,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2108,14 +2108,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2176,8 +2176,8 @@ namespace BriroDor
 						// IRD uses series status 2 but the same scrip type and key builder as
 						// currency F&O.
 						l_sSeriesStatus = 2;
-						TickerPlant_NCX.CLorvaDexNCXFAOScripInfo objTickerScripinfo;
-						objTickerScripinfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+						TickerPlant_NCX.CTickerPlantNCXFAOScripInfo objTickerScripinfo;
+						objTickerScripinfo = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
 						int l_nExpiryDate1;
 						l_nExpiryDate1 = 0;
 						CLINKLIST objClinklist;
@@ -2228,14 +2228,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2270,14 +2270,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)
@@ -2312,14 +2312,14 @@ namespace BriroDor
 								nSize = objClinklist.GetNoOfNodes();
 								for (int nloop = 0; nloop < nSize; nloop++)
 								{
-									SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>();
+									SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo> l_objsorttableips = new SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>();
 									if (nloop == 0)
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetFirstNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetFirstNode();
 									}
 									else
 									{
-										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CLorvaDexNCXFAOScripInfo>)objClinklist.GetNextNode();
+										l_objsorttableips = (SortedList<int, TickerPlant_NCX.CTickerPlantNCXFAOScripInfo>)objClinklist.GetNextNode();
 									}
 									ArrayList l_arrExpKeys = new ArrayList();
 									for (int i = 0; i < l_objsorttableips.Count; i++)

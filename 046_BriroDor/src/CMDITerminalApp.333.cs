@@ -44,7 +44,6 @@ using TickerPlant_CBOT;
 using TickerPlant_COMEX;
 using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;
-using TickerPlant_UI.Terminal;
 using TickerPlant_LIFFE;
 
 using VelviNor;

@@ -574,8 +574,8 @@ namespace BriroDor
                                 {
 
                                     object objCObject = objLink.GetNode(nIndex);
-                                    TickerPlant_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
-                                    objLorvaDexSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)objCObject;
+                                    TickerPlant_SMX.CTickerPlantSMXScripInfo objLorvaDexSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
+                                    objLorvaDexSMXScripInfo = (TickerPlant_SMX.CTickerPlantSMXScripInfo)objCObject;
                                     string strDisplaySymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
                                     if (!arrylist.Contains(strDisplaySymbol))
                                     {

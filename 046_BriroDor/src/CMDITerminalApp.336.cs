@@ -2113,8 +2113,8 @@ namespace BriroDor
                                          nScripCount < clistScripInfo.GetNoOfNodes(); nScripCount++)
                                     {
                                         object objScripInfo = clistScripInfo.GetNode(nScripCount);
-                                        TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
-                                        objLorvaDexDGCXFNOScripInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo)objScripInfo;
+                                        TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
+                                        objLorvaDexDGCXFNOScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo)objScripInfo;
                                         string strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
 
                                         if (!alFNOScripInfo.Contains(strScripSymbol))
@@ -2552,8 +2552,8 @@ namespace BriroDor
                                          nScripCount < clistScripInfo.GetNoOfNodes(); nScripCount++)
                                     {
                                         object objScripInfo = clistScripInfo.GetNode(nScripCount);
-                                        TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo objLorvaDexBSEINXScripInfo = new CLorvaDexBSEINXScripInfo();
-                                        objLorvaDexBSEINXScripInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXScripInfo)objScripInfo;
+                                        TickerPlant_BSEINX.CTickerPlantBSEINXScripInfo objLorvaDexBSEINXScripInfo = new CTickerPlantBSEINXScripInfo();
+                                        objLorvaDexBSEINXScripInfo = (TickerPlant_BSEINX.CTickerPlantBSEINXScripInfo)objScripInfo;
                                         // BSEINX groups options by asset symbol rather than
                                         // display symbol, so each underlying appears once.
                                         string strScripSymbol = CCommonFunctions.RemoveTrailingNullChar

@@ -556,10 +556,10 @@ namespace BriroDor
                                 for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                 {
                                     Object Node = pScripInfo.GetNode(i);
-                                    TickerPlant_SMX.CLorvaDexSMXScripInfo objLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+                                    TickerPlant_SMX.CTickerPlantSMXScripInfo objLorvaDexSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
                                     // The cast throws InvalidCastException if a node is not a
                                     // CLorvaDexSMXScripInfo.
-                                    objLorvaDexSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)Node;
+                                    objLorvaDexSMXScripInfo = (TickerPlant_SMX.CTickerPlantSMXScripInfo)Node;
 
                                     string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol);
                                     // Several scrips share one display symbol, so duplicates are
@@ -745,8 +745,8 @@ namespace BriroDor
                                 for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                 {
                                     Object Node = pScripInfo.GetNode(i);
-                                    TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
-                                    objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo)Node;
+                                    TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
+                                    objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo)Node;
 
                                     string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
                                     if (!objSymbol.Contains(Symbol))
@@ -860,8 +860,8 @@ namespace BriroDor
                                     for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                     {
                                         Object Node = pScripInfo.GetNode(i);
-                                        TickerPlant_GBOT.CLorvaDexGBOTScripInfo objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
-                                        objLorvaDexGBOTScripInfo = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)Node;
+                                        TickerPlant_GBOT.CTickerPlantGBOTScripInfo objLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
+                                        objLorvaDexGBOTScripInfo = (TickerPlant_GBOT.CTickerPlantGBOTScripInfo)Node;
 
                                         string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
                                         if (!objSymbol.Contains(Symbol))
@@ -883,8 +883,8 @@ namespace BriroDor
                                     for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                     {
                                         Object Node = pScripInfo.GetNode(i);
-                                        TickerPlant_BFX.CLorvaDexBFXScripInfo objLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
-                                        objLorvaDexBFXScripInfo = (TickerPlant_BFX.CLorvaDexBFXScripInfo)Node;
+                                        TickerPlant_BFX.CTickerPlantBFXScripInfo objLorvaDexBFXScripInfo = new TickerPlant_BFX.CTickerPlantBFXScripInfo();
+                                        objLorvaDexBFXScripInfo = (TickerPlant_BFX.CTickerPlantBFXScripInfo)Node;
 
                                         string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
                                         if (!objSymbol.Contains(Symbol))
@@ -932,8 +932,8 @@ namespace BriroDor
                                     for (int i = 0; i < pScripInfo.GetNoOfNodes(); i++)
                                     {
                                         Object Node = pScripInfo.GetNode(i);
-                                        TickerPlant_USE.CLorvaDexBCXFAOScripInfo objLorvaDexBCXScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
-                                        objLorvaDexBCXScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)Node;
+                                        TickerPlant_USE.CTickerPlantBCXFAOScripInfo objLorvaDexBCXScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
+                                        objLorvaDexBCXScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)Node;
 
                                         // The symbol is read from m_btSymbol here, not from
                                         // m_btDisplaySymbol as for the other exchanges.

@@ -38,7 +38,7 @@ namespace BriroDor
             // index 0.
             for (int nCount = 0; nCount < arrLMEScripInfo.Count; nCount++)
             {
-                CLorvaDexLMEScripInfo objLMEScripInfo = (CLorvaDexLMEScripInfo)arrLMEScripInfo[nCount];
+                CTickerPlantLMEScripInfo objLMEScripInfo = (CTickerPlantLMEScripInfo)arrLMEScripInfo[nCount];
                 string strString = CCommonFunctions.RemoveTrailingNullChar(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo);
                 // The current combo texts are read on every pass. All scrips are stripped against
                 // the same selection, since nothing in the loop changes them.

@@ -582,8 +582,8 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objTemp = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
-                                l_objTemp = (TickerPlant_MCX.CLorvaDexMCXScripInfo)objScrip_FromList;
+                                TickerPlant_MCX.CTickerPlantMCXScripInfo l_objTemp = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
+                                l_objTemp = (TickerPlant_MCX.CTickerPlantMCXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The MCX key also needs the underlying, the original expiry, the
                                 // strike and the option type, so contracts that share an FT code
@@ -625,8 +625,8 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objTemp = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
-                                l_objTemp = (TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo)objScrip_FromList;
+                                TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo l_objTemp = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
+                                l_objTemp = (TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The NCDEX key adds instrument name, expiry, strike, option type
                                 // and symbol to the FT code.
@@ -669,8 +669,8 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objTemp = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
-                                l_objTemp = (TickerPlant_COMEX.CLorvaDexCOMEXScripInfo)objScrip_FromList;
+                                TickerPlant_COMEX.CTickerPlantCOMEXScripInfo l_objTemp = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
+                                l_objTemp = (TickerPlant_COMEX.CTickerPlantCOMEXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The COMEX key is built from segment, instrument type, FT code
                                 // and exchange symbol.
@@ -707,8 +707,8 @@ namespace BriroDor
                             for (int l_nListCnt = 0; l_nListCnt < lobj_List.GetNoOfNodes(); l_nListCnt++)
                             {
                                 object objScrip_FromList = lobj_List.GetNode(l_nListCnt);
-                                TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objTemp = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
-                                l_objTemp = (TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo)objScrip_FromList;
+                                TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo l_objTemp = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
+                                l_objTemp = (TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo)objScrip_FromList;
                                 string l_strKey = "";
                                 // The NYMEX key is built from the same four fields as the COMEX
                                 // key.

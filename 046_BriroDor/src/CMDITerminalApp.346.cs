@@ -2,7 +2,6 @@
 
 using System;
 using System.Data;
-using NDde.Client;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;

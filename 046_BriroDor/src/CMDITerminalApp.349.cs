@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
-using DDEComponent;// added for dde component on 19-Jan-2016
 using TickerPlant_Common;
 using TickerPlant_Global;
 namespace BriroDor

@@ -6,10 +6,7 @@ using System.Collections.Generic;
 using System.Text;
 
 using TickerPlant_Common;
-using LorvaDex_Utility;
-using LorvaDex_KnownBuySellClientsBase;
 using TickerPlant_TPContributors;
-using LorvaDex_TPContributors_Indices;
 
 namespace BriroDor
 {

@@ -6,7 +6,6 @@ using System.Resources;
 using System.Text;
 
 using System.Configuration.Install;
-using DDE;
 
 using TickerPlant_Common;
 
@@ -31,7 +30,6 @@ using TickerPlant_CSE;
 using TickerPlant_DCE;
 using TickerPlant_DGCX;
 using TickerPlant_DowJonesNews;
-using LorvaDex_EconomicIndicator;
 using TickerPlant_FBIL;
 using TickerPlant_FIMMDA;
 using TickerPlant_GBOT;

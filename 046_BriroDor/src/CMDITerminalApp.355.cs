@@ -3,10 +3,8 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Text;
 
-using XmlConfigClass;
 using TickerPlant_Common;
 using VelviNor;
-using TickerPlantSpreadsheet;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;

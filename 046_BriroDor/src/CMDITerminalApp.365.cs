@@ -16,7 +16,6 @@ using TickerPlant_NSECOM;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_CCIL;
 using TickerPlant_NCDEX;
-using System.Myx.Mylog;
 using System.Data;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;

@@ -62,8 +62,6 @@ using TickerPlant_DCE;
 using Tickerplant_SpreadSymbol;
 using Microsoft.Win32;
 
-using Dde.Advanced;
-using Dde.Server;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using NDde;
 using System.Configuration.Install;
 using TickerPlant_Common;
 using TickerPlant_Global;

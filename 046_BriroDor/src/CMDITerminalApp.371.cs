@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Dde.Server;
-using Dde.Server.Server;  // DDE Server Project Namespaces
 using System.Configuration.Install;
 
 
@@ -47,7 +45,6 @@ using TickerPlant_GeneralFeed;
 using TickerPlant_ICE;
 using TickerPlant_NMCE;
 using TickerPlant_CMOTSNews;
-using LorvaDex_CMOTSNewsUI;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
 using TickerPlant_BURSAMALAYSIA;

@@ -11,7 +11,6 @@ using TickerPlant_Global;
 using VelviNor;
 using NorviNor;
 using SelveLor;
-using UIFIMM;
 using System.Linq;
 
 namespace BriroDor

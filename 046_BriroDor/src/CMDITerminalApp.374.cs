@@ -6,61 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Collections.Generic;
-using LorvaDex.Common;
-using LorvaDex.NSE;
-using LorvaDex.NCX;
-using LorvaDex.ICEX;
-using LorvaDex.MCX;
-using LorvaDex.NCDEX;
-using LorvaDex.BSE;
-using LorvaDex.NYMEX;
-using LorvaDex.COMEX;
-using LorvaDex.G7;
-using LorvaDex.BSEINX;
-using LorvaDex.NSECOM;
-using LorvaDex.BSECOM;
-using LorvaDex.PreciousMetal;
-using LorvaDex.INTL_FOREX;
-using LorvaDex.LME;
-using LorvaDex.TPContributors;
-using LorvaDex.MCX_SX;
-using LorvaDex.DowJonesNews;
-using LorvaDex.NorviNor;
-using LorvaDex.TPContentsNews;
-using LorvaDex.MoneyMarket;
-using LorvaDex.MutualFund;
-using LorvaDex.AgriWatch;
-using LorvaDex.Tullett;
-using LorvaDex.FIMMDA;
-using LorvaDex.FBIL;
-using LorvaDex.GlobalIndices;
-using LorvaDex.Insurance;
-using LorvaDex.SGX;
-using LorvaDex.DGCX;
-using LorvaDex.GeneralFeed;
-using LorvaDex.ICE;
-using LorvaDex.NMCE;
-using LorvaDex.CMOTSNews;
-using LorvaDex.CBOT;
-using LorvaDex.CME; 
-using LorvaDex.BURSAMALAYSIA;
-using LorvaDex.LIFFE;
-using LorvaDex.SMX;
-using LorvaDex.Chart;
-using LorvaDex.News;
-using LorvaDex.GBOT;
-using LorvaDex.BFX;
-using LorvaDex.USE;
-using LorvaDex.ECOIND;
-using LorvaDex.DCE;
-using LorvaDex.SpreadSymbol;
-using LorvaDex.CSE;
-using LorvaDex.ACE;
-using LorvaDex.NSEL;
-using LorvaDex.UIMF;
-using LorvaDex.UIInsurance;
-using LorvaDex.UICorpInfo;
-using LorvaDex.UIFIMM;
 #endregion
  
 namespace BriroDor
@@ -68,7 +13,7 @@ namespace BriroDor
   /// <summary>
   /// Summary description for CMDITerminalApp
   /// </summary>
-  public class CMDITerminalApp : System.Windows.Forms.Form
+  public partial class CMDITerminalApp : System.Windows.Forms.Form
   {
       public const string TERMINAL_DATASET_COLUMN_VOLUME_FEEDPLUGININTERFACE = "Volume";      
     #region PRIVATE DATAMEMBERS    

@@ -7,13 +7,9 @@ using System.Resources;
 using System.Runtime.Serialization.Json;
 using System.Threading;
 using System.Windows.Forms;
-using RTD_Excel;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_UI;
-using LorvaDex.LorvaDexDDE;
-using LorvaDex_Keys;
-using TickerPlant_UI.LorvaDex_UIOptionChain;
 
 namespace BriroDor
 {

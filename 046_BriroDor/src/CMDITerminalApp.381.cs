@@ -4,7 +4,6 @@ using System.Security.Principal;
 using System.Timers;
 using System.Windows.Forms;
 using System.Collections;
-using NDde.Server;
 using Microsoft.Win32;
 using TickerPlant_Common;
 using TickerPlant_UI;

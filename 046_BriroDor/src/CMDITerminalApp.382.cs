@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using Lorvadex.ExchangeLorvaDex;
 namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form

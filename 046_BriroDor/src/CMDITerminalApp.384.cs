@@ -53,7 +53,7 @@ namespace BriroDor
                                     // over from an earlier message.
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         {
-                                        TickerPlant_ICEX.CLorvaDexICEXTouchline objICEXTouchline = (TickerPlant_ICEX.CLorvaDexICEXTouchline)f_objGeneralMessage;
+                                        TickerPlant_ICEX.CTickerPlantICEXTouchline objICEXTouchline = (TickerPlant_ICEX.CTickerPlantICEXTouchline)f_objGeneralMessage;
                                         string strKey = "";
                                         // The key builder fills strKey. On failure the whole call
                                         // returns -1 at once, with no update and no log line.
@@ -120,7 +120,7 @@ namespace BriroDor
                                 case CICEXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    TickerPlant_ICEX.CLorvaDexICEXTouchline objICEXTouchline = (TickerPlant_ICEX.CLorvaDexICEXTouchline)f_objGeneralMessage;
+                                    TickerPlant_ICEX.CTickerPlantICEXTouchline objICEXTouchline = (TickerPlant_ICEX.CTickerPlantICEXTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // The spot key builder is used here and no alias is applied,
                                     // so spot rows are always keyed by the real contract.
@@ -612,7 +612,7 @@ namespace BriroDor
                                 case CNSECorporateBondMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSECORPBONDTouchline = (TickerPlant_NSE.CLorvaDexNSECORPBONDTouchline)f_objGeneralMessage;
+                                    var objNSECORPBONDTouchline = (TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECORPBONDTouchline.m_nFTCode, objNSECORPBONDTouchline.m_btFIMSymbol, out strKey))
                                         { return (-1); }
@@ -815,7 +815,7 @@ namespace BriroDor
                                 case CCOMEX.COMEXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCOMEXFAOTouchline = (TickerPlant_COMEX.CLorvaDexCOMEXTouchline)f_objGeneralMessage;
+                                    var objCOMEXFAOTouchline = (TickerPlant_COMEX.CTickerPlantCOMEXTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     // COMEX keys have no '|' contract field. The alias replaces
                                     // the last backslash segment instead.
@@ -976,7 +976,7 @@ namespace BriroDor
                                 case CNCDEXMsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCDEXOpenInterest = (TickerPlant_NCDEX.CLorvaDexNCDEXOpenInterest)f_objGeneralMessage;
+                                    var objNCDEXOpenInterest = (TickerPlant_NCDEX.CTickerPlantNCDEXOpenInterest)f_objGeneralMessage;
                                     var strKey = "";
                                     // The OI key is built with the touchline builder and the same
                                     // nine fields, so OI and price rows share one key.
@@ -1052,7 +1052,7 @@ namespace BriroDor
                                 case CNCDEXMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNCDEXSpotTouchline = (TickerPlant_NCDEX.CLorvaDexNCDEXSpotTouchline)f_objGeneralMessage;
+                                    var objNCDEXSpotTouchline = (TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXSpotTouchline.m_nFTCode, objNCDEXSpotTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
@@ -1305,7 +1305,7 @@ namespace BriroDor
                                 }
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_EQUITY_IDX:
                                 {
-                                var objMCXSEIndex = (TickerPlant_MCX_SE.CLorvaDexMCXSEIndex)f_objGeneralMessage;
+                                var objMCXSEIndex = (TickerPlant_MCX_SE.CTickerPlantMCXSEIndex)f_objGeneralMessage;
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 var strKey = "";
                                 // The key for this MCXSX index comes from the NSE index builder,
@@ -1346,7 +1346,7 @@ namespace BriroDor
                             case CMCXSE_Terminal.CMCXSETerminalMsgCode.TERMINAL_EQUITY_DERV_TOUCHLINE:
                                 {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline objMCXSEDERVTouchline = (TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline)f_objGeneralMessage;
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline objMCXSEDERVTouchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline)f_objGeneralMessage;
                                 string strKey = "";
                                     {
                                     // The DERV builder takes the underlying identifier, option
@@ -2284,7 +2284,7 @@ namespace BriroDor
                                 case CCCIL.MsgCode.CBLO:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILCBLOTouchline = (TickerPlant_CCIL.CLorvaDexCCILCBLOTouchline)f_objGeneralMessage;
+                                    var objCCILCBLOTouchline = (TickerPlant_CCIL.CTickerPlantCCILCBLOTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCBLOTouchline.m_nFTCode, objCCILCBLOTouchline.m_btCBLOID, objCCILCBLOTouchline.m_btSettlementIndicator, out strKey))
                                         { return (-1); }
@@ -2306,7 +2306,7 @@ namespace BriroDor
                                 case CCCIL.MsgCode.REPO:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILREPOTouchline = (TickerPlant_CCIL.CLorvaDexCCILREPOTouchline)f_objGeneralMessage;
+                                    var objCCILREPOTouchline = (TickerPlant_CCIL.CTickerPlantCCILREPOTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILREPOTouchline.m_nFTCode, objCCILREPOTouchline.m_btCCILSymbol, out strKey))
                                         { return (-1); }
@@ -2330,7 +2330,7 @@ namespace BriroDor
                                 case CCCIL.MsgCode.SPOT:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCCILFOREXSpotTouchline = (TickerPlant_CCIL.CLorvaDexCCILFOREXSpotTouchline)f_objGeneralMessage;
+                                    var objCCILFOREXSpotTouchline = (TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILFOREXSpotTouchline.m_nFTCode, objCCILFOREXSpotTouchline.m_btCompositeSymbol, out strKey))
                                         { return (-1); }
@@ -2407,7 +2407,7 @@ namespace BriroDor
                         case CPRECIOUSMETAL.PRECIOUSMETALMsgCode.PRECIOUSMETAL_TOUCHLINE:
                             {
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                            TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline objPRECIOUSMETALTouchline = (TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline)f_objGeneralMessage;
+                            TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline objPRECIOUSMETALTouchline = (TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline)f_objGeneralMessage;
                             string strKey = "";
                             if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objPRECIOUSMETALTouchline.m_nFTCode, objPRECIOUSMETALTouchline.m_btExchangeSymbol, out strKey))
                                 {
@@ -2522,7 +2522,7 @@ namespace BriroDor
                                 // Each Tullett case declares strKey without braces. This works
                                 // only because each sits in its own inner switch.
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                TickerPlant_Tullett.CLorvaDexTullettBondTouchline objBondTouchline = (TickerPlant_Tullett.CLorvaDexTullettBondTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CTickerPlantTullettBondTouchline objBondTouchline = (TickerPlant_Tullett.CTickerPlantTullettBondTouchline)f_objGeneralMessage;
                                 string strKey = "";
                                 if (-1 == TickerPlant_Tullett.CTulletBondTouchlineDetail.CreateKey(objBondTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBondTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBondTouchline.m_nFTCode, objBondTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -2538,7 +2538,7 @@ namespace BriroDor
                             {
                             case CTullett.MsgCode.FOREX_FORWARD:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline objTullettFOREXFwdTouchline = (TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline objTullettFOREXFwdTouchline = (TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline)f_objGeneralMessage;
                                 string strKey = "";
                                 if (-1 == TickerPlant_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey(objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXFwdTouchline.m_nFTCode, objTullettFOREXFwdTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -2554,7 +2554,7 @@ namespace BriroDor
                             {
                             case CTullett.MsgCode.FOREX_SPOT:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline objTullettFOREXSpotTouchline = (TickerPlant_Tullett.CLorvaDexTullettFOREXTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline objTullettFOREXSpotTouchline = (TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline)f_objGeneralMessage;
                                 string strKey = "";
                                 if (-1 == TickerPlant_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey(objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXSpotTouchline.m_nFTCode, objTullettFOREXSpotTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -2571,7 +2571,7 @@ namespace BriroDor
                             case CTullett.MsgCode.MM_BOND:
                             case CTullett.MsgCode.INTER_BANK:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                TickerPlant_Tullett.CLorvaDexTullettMMTouchline objMMTouchline = (TickerPlant_Tullett.CLorvaDexTullettMMTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CTickerPlantTullettMMTouchline objMMTouchline = (TickerPlant_Tullett.CTickerPlantTullettMMTouchline)f_objGeneralMessage;
                                 string strKey = "";
                                 if (-1 == TickerPlant_Tullett.CTullettMMTouchlineDetail.CreateKey(objMMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMMTouchline.m_nFTCode, objMMTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -2590,7 +2590,7 @@ namespace BriroDor
                             case CTullett.MsgCode.FX_OPTION:
                             case CTullett.MsgCode.FX_SWAP:
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline objFXOptionTouchline = (TickerPlant_Tullett.CLorvaDexTullettFXOptionTouchline)f_objGeneralMessage;
+                                TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline objFXOptionTouchline = (TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline)f_objGeneralMessage;
                                 string strKey = "";
                                 if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey(objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFXOptionTouchline.m_nFTCode, objFXOptionTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -2814,7 +2814,7 @@ namespace BriroDor
                                         case CNMCE.MsgCode.TOUCHLINE:
                                           {                                    
                                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                             var objNMCEFAOTouchline = (TickerPlant_NMCE.CLorvaDexNMCETouchline)f_objGeneralMessage;
+                                             var objNMCEFAOTouchline = (TickerPlant_NMCE.CTickerPlantNMCETouchline)f_objGeneralMessage;
                                                 var strKey = "";
                                                 // NMCE keys include both instrument and underlying
                                                 // identifiers plus market type.
@@ -2849,7 +2849,7 @@ namespace BriroDor
                                 case CCBOT.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCBOTFAOTouchline = (TickerPlant_CBOT.CLorvaDexCBOTTouchline)f_objGeneralMessage;
+                                    var objCBOTFAOTouchline = (TickerPlant_CBOT.CTickerPlantCBOTTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -2907,7 +2907,7 @@ namespace BriroDor
                                 case CCBOT.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCBOTFAOTouchline = (TickerPlant_CBOT.CLorvaDexCBOTTouchline)f_objGeneralMessage;
+                                    var objCBOTFAOTouchline = (TickerPlant_CBOT.CTickerPlantCBOTTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -2971,7 +2971,7 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                    var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -3003,7 +3003,7 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                     {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
                                         if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
@@ -3032,7 +3032,7 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                     {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
                                         if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
@@ -3062,7 +3062,7 @@ namespace BriroDor
                                 case CBURSAMALAYSIA.MsgCode.TOUCHLINE:
                                     {
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline)f_objGeneralMessage;
+                                        var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
                                         if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
@@ -3104,7 +3104,7 @@ namespace BriroDor
                                 case CCME.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCMETouchline = (TickerPlant_CME.CLorvaDexCMETouchline)f_objGeneralMessage;
+                                    var objCMETouchline = (TickerPlant_CME.CTickerPlantCMETouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -3159,7 +3159,7 @@ namespace BriroDor
                                 case CCME.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCMETouchline = (TickerPlant_CME.CLorvaDexCMETouchline)f_objGeneralMessage;
+                                    var objCMETouchline = (TickerPlant_CME.CTickerPlantCMETouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
@@ -3222,7 +3222,7 @@ namespace BriroDor
                                 case CNYMEX.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNYMEXFAOTouchline = (TickerPlant_NYMEX.CLorvaDexNYMEXTouchline)f_objGeneralMessage;
+                                    var objNYMEXFAOTouchline = (TickerPlant_NYMEX.CTickerPlantNYMEXTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEXFAOTouchline.m_nFTCode, objNYMEXFAOTouchline.m_btExchangeSymbol, out strKey))
                                         { return (-1); }
@@ -3320,7 +3320,7 @@ namespace BriroDor
                                 case CLIFFE.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    TickerPlant_LIFFE.CLorvaDexLIFFETouchline objLIFFEFAOTouchline = (TickerPlant_LIFFE.CLorvaDexLIFFETouchline)f_objGeneralMessage;
+                                    TickerPlant_LIFFE.CTickerPlantLIFFETouchline objLIFFEFAOTouchline = (TickerPlant_LIFFE.CTickerPlantLIFFETouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // The LIFFE key comes from the COMEX FAO builder, so LIFFE
                                     // keys have the COMEX format.
@@ -3378,7 +3378,7 @@ namespace BriroDor
                                 case CDGCX.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objDGCXFNOTouchline = (TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline)f_objGeneralMessage;
+                                    var objDGCXFNOTouchline = (TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_DGCX.CDGCXFNOTouchlineDetail.CreateKey(objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCXFNOTouchline.m_nFTCode, objDGCXFNOTouchline.m_btUniqueIdentifier, objDGCXFNOTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
@@ -3440,7 +3440,7 @@ namespace BriroDor
                                 case CINSURANCE.MsgCode.INSURENCE_NAV:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objInsuranceTouchline = (TickerPlant_Insurance.CLorvaDexINSURANCETouchline)f_objGeneralMessage;
+                                    var objInsuranceTouchline = (TickerPlant_Insurance.CTickerPlantINSURANCETouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_Insurance.CInsuranceTouchlineDetail.CreateKey(objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objInsuranceTouchline.m_nFTCode, objInsuranceTouchline.m_btPolicyCode, out strKey))
                                         { return (-1); }
@@ -3473,7 +3473,7 @@ namespace BriroDor
                                 case CUIMutualFund.CMsgCode.MUTUAL_FUND_HOLDING:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objLorvaDexMFTouchline = (TickerPlant_MutualFund.CLorvaDexMFTouchline)f_objGeneralMessage;
+                                    var objLorvaDexMFTouchline = (TickerPlant_MutualFund.CTickerPlantMFTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     if (-1 == TickerPlant_MutualFund.CMFTouchlineDetail.CreateKey(objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexMFTouchline.m_nFTCode, objLorvaDexMFTouchline.m_btTPSchemeCode, out strKey))
                                         { return (-1); }
@@ -3511,7 +3511,7 @@ namespace BriroDor
                                 case CGBOT.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objGBOTFAOTouchline = (TickerPlant_GBOT.CLorvaDexGBOTFAOTouchline)f_objGeneralMessage;
+                                    var objGBOTFAOTouchline = (TickerPlant_GBOT.CTickerPlantGBOTFAOTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOTFAOTouchline.m_nFTCode, objGBOTFAOTouchline.m_nIdentifierOfTheUnderlying, objGBOTFAOTouchline.m_nExpiryDate, objGBOTFAOTouchline.m_nStrikePrice, objGBOTFAOTouchline.m_btOptionType, out strKey))
                                         {
@@ -3529,7 +3529,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     // GBOT index messages are cast to the GBOT index type and
                                     // keyed by code only.
-                                    TickerPlant_GBOT.CLorvaDexGBOTIndex objBFXIndex = (TickerPlant_GBOT.CLorvaDexGBOTIndex)f_objGeneralMessage;
+                                    TickerPlant_GBOT.CTickerPlantGBOTIndex objBFXIndex = (TickerPlant_GBOT.CTickerPlantGBOTIndex)f_objGeneralMessage;
                                     string strKey = "";
                                     if (-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
@@ -3564,7 +3564,7 @@ namespace BriroDor
                                 case CBFX.MsgCode.TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBFXFAOTouchline = (TickerPlant_BFX.CLorvaDexBFXFAOTouchline)f_objGeneralMessage;
+                                    var objBFXFAOTouchline = (TickerPlant_BFX.CTickerPlantBFXFAOTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // BFX FAO keys take the underlying, expiry, strike and option
                                     // type.
@@ -3582,7 +3582,7 @@ namespace BriroDor
                                 case CBFX.MsgCode.INDICES:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    TickerPlant_BFX.CLorvaDexBFXIndex objBFXIndex = (TickerPlant_BFX.CLorvaDexBFXIndex)f_objGeneralMessage;
+                                    TickerPlant_BFX.CTickerPlantBFXIndex objBFXIndex = (TickerPlant_BFX.CTickerPlantBFXIndex)f_objGeneralMessage;
                                     string strKey = "";
                                     if (-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
@@ -3618,7 +3618,7 @@ namespace BriroDor
                                 case CUSE.USEMsgCode.MARKETPICTURE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBCXFAOMarketPictureInfo = (TickerPlant_USE.CLorvaDexBCXFAOMarketPictureInfo)f_objGeneralMessage;
+                                    var objBCXFAOMarketPictureInfo = (TickerPlant_USE.CTickerPlantBCXFAOMarketPictureInfo)f_objGeneralMessage;
 
                                     string strKey = "";
                                     // The USE key builder takes option type before instrument
@@ -3637,7 +3637,7 @@ namespace BriroDor
                                 case CUSE.USEMsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBCXFAOOpenInterestInfo = (TickerPlant_USE.CLorvaDexBCXFAOOpenInterestInfo)f_objGeneralMessage;
+                                    var objBCXFAOOpenInterestInfo = (TickerPlant_USE.CTickerPlantBCXFAOOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
 
                                     // OI keys reuse the market picture builder with the same field
@@ -3679,7 +3679,7 @@ namespace BriroDor
                                 case CECOIND.MsgCode.ECOIND_TOUCHLINE_WORLD:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    TickerPlant_ECOIND.CLorvaDexECONDayTouchline objEconomyIndicatorTouchline = (TickerPlant_ECOIND.CLorvaDexECONDayTouchline)f_objGeneralMessage;
+                                    TickerPlant_ECOIND.CTickerPlantECONDayTouchline objEconomyIndicatorTouchline = (TickerPlant_ECOIND.CTickerPlantECONDayTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // World economic indicator keys combine event id, country and
                                     // frequency.
@@ -3699,7 +3699,7 @@ namespace BriroDor
                                 case CECOIND.MsgCode.ECOIND_TOUCHLINE:
                                 {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    TickerPlant_ECOIND.CLorvaDexECONDayIndianTouchline objEconomyIndicatorTouchline = (TickerPlant_ECOIND.CLorvaDexECONDayIndianTouchline)f_objGeneralMessage;
+                                    TickerPlant_ECOIND.CTickerPlantECONDayIndianTouchline objEconomyIndicatorTouchline = (TickerPlant_ECOIND.CTickerPlantECONDayIndianTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // Indian economic indicator keys use the symbol only.
                                     if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_btSymbol, out strKey))
@@ -3731,7 +3731,7 @@ namespace BriroDor
                                 case CDCE.DCEMsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    TickerPlant_DCE.CLorvaDexDCETouchline objDCEFAOTouchline = (TickerPlant_DCE.CLorvaDexDCETouchline)f_objGeneralMessage;
+                                    TickerPlant_DCE.CTickerPlantDCETouchline objDCEFAOTouchline = (TickerPlant_DCE.CTickerPlantDCETouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // DCE rows are pushed under the real key with the contract
                                     // type attached.
@@ -3767,7 +3767,7 @@ namespace BriroDor
                             {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 string strKey = "";
-                                var objSpreadSymbolTouchline = (Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo)f_objGeneralMessage;
+                                var objSpreadSymbolTouchline = (Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo)f_objGeneralMessage;
                                 // Spread symbol keys come from the spread symbol text alone, with
                                 // no segment or code.
                                 if (-1 == Tickerplant_SpreadSymbol.CSpreadSymbolTouchlineInfo.SpreadSymbolCreateKey(objSpreadSymbolTouchline.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, out strKey))
@@ -3804,7 +3804,7 @@ namespace BriroDor
                             {
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 string strKey = "";
-                                var objCustomIndexTouchline = (Tickerplant_CustomIndex.CLorvaDexTickerCustomIndexInfo)f_objGeneralMessage;
+                                var objCustomIndexTouchline = (Tickerplant_CustomIndex.CTickerPlantTickerCustomIndexInfo)f_objGeneralMessage;
                                 // Custom index keys come from the index name alone.
                                 if (-1 == Tickerplant_CustomIndex.CCustomIndexTouchlineInfo.CustomIndexCreateKey(objCustomIndexTouchline.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, out strKey))
                                 {
@@ -3837,7 +3837,7 @@ namespace BriroDor
                                 case CCSE.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCSEEQTouchline = (TickerPlant_CSE.CLorvaDexCSETouchlineInfo)f_objGeneralMessage;
+                                    var objCSEEQTouchline = (TickerPlant_CSE.CTickerPlantCSETouchlineInfo)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_CSE.CCSEEQTouchlineDetail.CreateKey(objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQTouchline.m_nFTCode, objCSEEQTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
@@ -3848,7 +3848,7 @@ namespace BriroDor
                                 case CCSE.MsgCode.IDX:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objCSEEQIndicesInfo = (TickerPlant_CSE.CLorvaDexCSEEQIndexInformation)f_objGeneralMessage;
+                                    var objCSEEQIndicesInfo = (TickerPlant_CSE.CTickerPlantCSEEQIndexInformation)f_objGeneralMessage;
                                     var strKey = "";
                                     // A CSE index key failure is logged before returning -1.
                                     if (-1 == TickerPlant_CSE.CCSEEQIndexInfo.CreateKey(objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQIndicesInfo.m_nFTCode, out strKey))
@@ -3915,7 +3915,7 @@ namespace BriroDor
                                 case CNSEL.MsgCode.TOUCHLINE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objNSELTouchline = (TickerPlant_NSEL.CLorvaDexNSELTouchline)f_objGeneralMessage;
+                                    var objNSELTouchline = (TickerPlant_NSEL.CTickerPlantNSELTouchline)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSELTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSELTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSELTouchline.m_nFTCode, objNSELTouchline.m_nInstrumentIdentifier, objNSELTouchline.m_btSymbol, out strKey))
                                         { return (-1); }
@@ -3954,7 +3954,7 @@ namespace BriroDor
                                 case CBSEINX.MsgCode.MARKETPICTURE:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBSEINXMarketPictureInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXMarketPictureInfo)f_objGeneralMessage;
+                                    var objBSEINXMarketPictureInfo = (TickerPlant_BSEINX.CTickerPlantBSEINXMarketPictureInfo)f_objGeneralMessage;
                                     var strKey = "";
                                     // BSEINX keys take segment and instrument from the message
                                     // accessors, not from the header fields.
@@ -3968,7 +3968,7 @@ namespace BriroDor
                                 case CBSEINX.MsgCode.OI:
                                     {
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
-                                    var objBSEINXOpenInterestInfo = (TickerPlant_BSEINX.CLorvaDexBSEINXOpenInterestInfo)f_objGeneralMessage;
+                                    var objBSEINXOpenInterestInfo = (TickerPlant_BSEINX.CTickerPlantBSEINXOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
                                     if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXOpenInterestInfo.m_nContractTokenNo, objBSEINXOpenInterestInfo.m_nAssetCode, objBSEINXOpenInterestInfo.m_btAssetSymbol, objBSEINXOpenInterestInfo.m_nFTCode, objBSEINXOpenInterestInfo.m_btInstrumentName, objBSEINXOpenInterestInfo.m_nExpiryDate, objBSEINXOpenInterestInfo.m_nStrikePrice, objBSEINXOpenInterestInfo.m_btOptionType, out strKey))
                                         { return (-1); }

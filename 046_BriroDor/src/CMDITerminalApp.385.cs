@@ -8,8 +8,6 @@ using TickerPlant_UI;
 using SelveLor;
 using NorviNor;
 using System.Resources;
-using Chart.Control;
-using Chart;
 namespace BriroDor
 {
     /// <summary>

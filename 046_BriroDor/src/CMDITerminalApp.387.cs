@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using TickerPlant_UI;
 using TickerPlant_Common;
-using TPDDE;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Text;
@@ -13,7 +12,7 @@ namespace BriroDor
     /// Main terminal form. The members shown rewrite spreadsheet row keys for a chosen near-month
     /// contract and push user-column values to open spreadsheet windows.
     /// </summary>
-    public class CMDITerminalApp : System.Windows.Forms.Form
+    public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         /// <summary>
         /// Passed as the file name to CErrorLog, so send failures from this form are logged under

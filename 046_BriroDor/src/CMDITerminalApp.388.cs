@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Collections;
 using TickerPlant_UI;
 using FennoRel;
-using LorvaDex_UIMain;
-using LorvaDex_Utility;
 using System.Net.Sockets;
 
 

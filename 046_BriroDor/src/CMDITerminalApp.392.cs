@@ -499,7 +499,7 @@ namespace BriroDor
 
                     ArrayList l_objArraylistPortFolioList = new ArrayList();
 
-                    CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
+                    CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
 
                     CfrmMarketWatch l_objPredefMarketWatch;
 
@@ -874,7 +874,7 @@ namespace BriroDor
 
                     CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
-                    CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
+                    CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
 
                     CFrmOnlineBulkDeal l_objPredefOnlineBulkDeal;
                     if (-1 == OpenPredefinedBulkDeal(out l_objPredefOnlineBulkDeal, '#'.ToString() + l_strIndexName + ".SX"))
@@ -1070,7 +1070,7 @@ namespace BriroDor
 
                     CTickerPlantPortFolioInfo l_objPortFolioInfo = new CTickerPlantPortFolioInfo();
 
-                    CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
+                    CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEIndexInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
 
                     CFrmProfileBasedMarketEye l_objPredefMarketEye;
                     if (-1 == OpenPredefinedMarketEye(out l_objPredefMarketEye, '#'.ToString() + l_strIndexName + ".SX"))

@@ -18,7 +18,6 @@ using TickerPlant_Common;
 using TickerPlant_NSE;
 using TickerPlant_Global;
 using TickerPlant_UI;
-using TickerPlant_UI.UserPreference;
 using TickerPlant_BSE;
 using TickerPlant_TPContributors;
 namespace BriroDor

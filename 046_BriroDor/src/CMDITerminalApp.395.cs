@@ -44,7 +44,6 @@ using TickerPlant_NMCE;
 using TickerPlant_CMOTSNews;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
-using LorvaDex_BURSAMALYSIA;
 using TickerPlant_LIFFE;
 using TickerPlant_SMX;
 using TickerPlant_GBOT;

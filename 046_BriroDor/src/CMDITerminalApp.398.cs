@@ -110,7 +110,7 @@ namespace BriroDor
                                 // The scrip key is passed as ASCII bytes; non-ASCII characters
                                 // become '?'.
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[6]);
-                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objTPMCXFAOScripInfo = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                                TickerPlant_MCX.CTickerPlantMCXScripInfo l_objTPMCXFAOScripInfo = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
                                 if (-1 == m_objMCXDataInfo.GetMCXFAOScripInfo(l_nFTCode, l_nCpFlag, l_pbyScripKey, l_nExpDt, l_nStrike, ref l_objTPMCXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetMCXFAOScripInfo() Failed.", 1);
 
@@ -122,7 +122,7 @@ namespace BriroDor
                             case 2:
                                 int l_nFTCodeSpot = Convert.ToInt32(l_strParams[2]);
                                 int l_nCommTradingCode = Convert.ToInt32(l_strParams[3]);
-                                TickerPlant_MCX.CLorvaDexMCXScripInfo l_objTPMCXFAOScripInfoSpot = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                                TickerPlant_MCX.CTickerPlantMCXScripInfo l_objTPMCXFAOScripInfoSpot = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
                                 // Spot layout: 2 = FT code, 3 = commodity trading code.
                                 if (-1 == m_objMCXDataInfo.GetMCXSpotScripInfo(l_nFTCodeSpot, l_nCommTradingCode, ref l_objTPMCXFAOScripInfoSpot))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetMCXSpotScripInfo() Failed.", 1);
@@ -210,7 +210,7 @@ namespace BriroDor
                                 {
                                     return;
                                 }
-                                TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                                TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
                                 if (-1 == m_objNSEDataInfo.GetNSEEQScrip(l_nFTCode, p_szSymbol, Convert.ToByte('N'), ref l_objLorvaDexNSEEQScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetNSEEQScrip() Failed.", 1);
 
@@ -233,7 +233,7 @@ namespace BriroDor
 
                                 int l_nLExpiryDate = Convert.ToInt32(l_strParams[4]);
                                 int l_nLStrikePrice = Convert.ToInt32(l_strParams[5]);
-                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objQScripInfo = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+                                TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objQScripInfo = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
                                 if (-1 == m_objNSEDataInfo.GetNSEFAOScrip(l_nFTCode, l_pL_szUnderlying, l_nLExpiryDate, l_nLStrikePrice, l_pL_szOptionType, ref l_objQScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetNSEFAOScrip() Failed.", 1);
 
@@ -265,7 +265,7 @@ namespace BriroDor
 
                                 int l_nExpiryDate = Convert.ToInt32(l_strParams[4]);
                                 int l_nStrikePrice = Convert.ToInt32(l_strParams[5]);
-                                TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objQScripInfo = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+                                TickerPlant_NCX.CTickerPlantNCXFAOScripInfo l_objQScripInfo = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
                                 if (-1 == m_objNCXDataInfo.GetNCXFAOScrip(l_nFTCodeEd, p_szUnderlying, l_nExpiryDate, l_nStrikePrice, l_pL_szOptionType, ref l_objQScripInfo))
                                 {
                                     // Logs under the broadcast-app file name, unlike the other
@@ -296,7 +296,7 @@ namespace BriroDor
                                 l_strMaturityMonth = l_strParams[4].ToString();
                                 int l_nStrike = Convert.ToInt32(l_strParams[6]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[4]);
-                                TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo l_objLorvaDexMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo l_objLorvaDexMCXSEScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
                                 // The first argument is a fixed 1 rather than l_nSegment.
                                 if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(1, l_nFTCode, l_nCpFlag, l_pbyScripKey, l_nExpiry, l_nStrike, ref l_objLorvaDexMCXSEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ApplyTimeAndSalesForWebPages()", " GetMCXSEScripInfo() Failed.", 1);
@@ -308,7 +308,7 @@ namespace BriroDor
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nFTCode.ToString() + '|' + l_strUnderlyingCommodity + '|' + l_strSymbol + '|' + l_nCpFlag.ToString() + '|' + l_nExpiry.ToString() + '|' + l_nStrike.ToString() + '|' + l_strMaturityMonth);
                                 break;
                             case 3:
-                                TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objTPMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo l_objTPMCXSEEQScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
 
                                 l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 // Convert.ToInt16 throws OverflowException for values outside the
@@ -337,7 +337,7 @@ namespace BriroDor
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nSegment.ToString() + '|' + l_nFTCode.ToString() + '|' + System.Text.Encoding.ASCII.GetString(l_objTPMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentCode).Trim('\0').Trim() + '|' + System.Text.Encoding.ASCII.GetString(l_objTPMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries).Trim('\0').Trim());
                                 break;
                             case 4:
-                                TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objTPMCXSEDERScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo l_objTPMCXSEDERScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
 
                                 l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 int l_nExpirydateDER = Convert.ToInt32(l_strParams[5]);
@@ -479,7 +479,7 @@ namespace BriroDor
 
                                 byte[] l_pbyBuildUPKeyDGCX = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
                                 byte[] l_pbyScripKeyDGCXFNO = System.Text.Encoding.ASCII.GetBytes(l_strParams[4]);
-                                TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo l_objTPDGCXFNOScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+                                TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo l_objTPDGCXFNOScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
                                 // The return value is ignored, so a failed lookup gives no log
                                 // entry and the header uses the object's default fields.
                                 m_objDGCXDataInfo.GetDGCXFNOScripInfo(l_nFTCodeDGCXFNO, l_pbyBuildUPKeyDGCX, l_pbyScripKeyDGCXFNO, l_objTPDGCXFNOScripInfo);
@@ -525,7 +525,7 @@ namespace BriroDor
                             case 1:
                                 int l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
-                                TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo l_objTPLIFFEScripInfo = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
+                                TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo l_objTPLIFFEScripInfo = new TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo();
                                 if (-1 == m_objLIFFEDataInfo.GetLIFFEFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPLIFFEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetLIFFEFAOScripInfo() Failed.", 1);
 
@@ -548,7 +548,7 @@ namespace BriroDor
                                 int l_nStrike = Convert.ToInt32(l_strParams[4]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[6]);
                                 int l_nExpDt = Convert.ToInt32(l_strParams[5]);
-                                TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objTPGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+                                TickerPlant_GBOT.CTickerPlantGBOTScripInfo l_objTPGBOTScripInfo = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
                                 if (-1 == m_objGBOTDataInfo.GetGBOTFAOScripInfo(l_nFTCode, l_nInstrumentType, l_nStrike, l_nExpDt, l_pbyScripKey, l_objTPGBOTScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetGBOTFAOScripInfo() Failed.", 1);
 
@@ -575,7 +575,7 @@ namespace BriroDor
                                 string l_strScripCode = l_strParams[5].ToString();
                                 byte[] l_pbySymbol = System.Text.Encoding.ASCII.GetBytes(l_strParams[4]);
 
-                                TickerPlant_USE.CLorvaDexBCXFAOScripInfo l_objTPBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
+                                TickerPlant_USE.CTickerPlantBCXFAOScripInfo l_objTPBCXFAOScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
                                 if (-1 == m_objBCXFAODataInfo.GetBCXFAOScripInfo(l_nFTCode, l_nInstrumentType, l_pbyOptionType, l_pbySymbol, l_pbyScripCode, l_nExpiry, l_nStrike, l_objTPBCXFAOScripInfo))
                                 {
                                     // Unlike most branches, a failed BCX lookup stops here with no
@@ -616,7 +616,7 @@ namespace BriroDor
                                 int l_nStrike = Convert.ToInt32(l_strParams[4]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[6]);
                                 int l_nExpDt = Convert.ToInt32(l_strParams[5]);
-                                TickerPlant_BFX.CLorvaDexBFXScripInfo l_objTPBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
+                                TickerPlant_BFX.CTickerPlantBFXScripInfo l_objTPBFXScripInfo = new TickerPlant_BFX.CTickerPlantBFXScripInfo();
                                 // The log message names the GBOT lookup though the BFX lookup is
                                 // called.
                                 if (-1 == m_objBFXDataInfo.GetBFXFAOScripInfo(l_nFTCode, l_nInstrumentType, l_nStrike, l_nExpDt, l_pbyScripKey, l_objTPBFXScripInfo))
@@ -633,7 +633,7 @@ namespace BriroDor
                         switch (l_nSegment)
                         {
                             case 1:
-                                TickerPlant_SMX.CLorvaDexSMXScripInfo l_objTPSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+                                TickerPlant_SMX.CTickerPlantSMXScripInfo l_objTPSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
                                 int l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 int l_nInstrumentType = Convert.ToInt32(l_strParams[3]);
                                 int l_nStrike = Convert.ToInt32(l_strParams[4]);
@@ -660,7 +660,7 @@ namespace BriroDor
                             case 1:
                                 int l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
-                                TickerPlant_DCE.CLorvaDexDCEScripInfo l_objTPDCEScripInfo = new TickerPlant_DCE.CLorvaDexDCEScripInfo();
+                                TickerPlant_DCE.CTickerPlantDCEScripInfo l_objTPDCEScripInfo = new TickerPlant_DCE.CTickerPlantDCEScripInfo();
                                 if (-1 == m_objDCEDataInfo.GetDCEFAOScripInfo(l_nFTCode, l_pbyScripKey, l_objTPDCEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetDCEFAOScripInfo() Failed.", 1);
 
@@ -691,7 +691,7 @@ namespace BriroDor
 
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
-                                TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objTPCOMEXFAOScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+                                TickerPlant_COMEX.CTickerPlantCOMEXScripInfo l_objTPCOMEXFAOScripInfo = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
                                 if (-1 == m_objCOMEXDataInfo.GetCOMEXFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPCOMEXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetCOMEXFAOScripInfo() Failed.", 1);
 
@@ -734,7 +734,7 @@ namespace BriroDor
 
                                 byte[] l_pbyScripKey = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
-                                TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objTPNYMEXFAOScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+                                TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo l_objTPNYMEXFAOScripInfo = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
                                 if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPNYMEXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetCOMEXFAOScripInfo() Failed.", 1);
 
@@ -765,7 +765,7 @@ namespace BriroDor
                     case 7:
                         // LME has no segment switch; every segment goes to the same lookup, which
                         // receives the segment.
-                        TickerPlant_LME.CLorvaDexLMEScripInfo l_objTPLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
+                        TickerPlant_LME.CTickerPlantLMEScripInfo l_objTPLMEScripInfo = new TickerPlant_LME.CTickerPlantLMEScripInfo();
                         int l_nFTCodeLME = Convert.ToInt32(l_strParams[2]);
                         byte[] l_pbyScripKeyLME = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
@@ -800,7 +800,7 @@ namespace BriroDor
                                 // only supplies the expiry.
                                 l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_pAceScripKey);
                                 string l_strUnderlying = CCommonFunctions.RemoveTrailingNullChar(l_pAceUnderlying);
-                                TickerPlant_ACE.CLorvaDexACEScripInfo l_objLorvaDexACEScripInfo = new TickerPlant_ACE.CLorvaDexACEScripInfo();
+                                TickerPlant_ACE.CTickerPlantACEScripInfo l_objLorvaDexACEScripInfo = new TickerPlant_ACE.CTickerPlantACEScripInfo();
                                 if (-1 == m_objACEDataInfo.GetACEFAOScripInfo(l_nFTCode, l_pAceScripKey, l_pAceUnderlying, l_objLorvaDexACEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetACEFAOScripInfo() Failed.", 1);
 
@@ -820,7 +820,7 @@ namespace BriroDor
                                 // Despite the name, the scrip key is field 4 and the header shows
                                 // it as the underlying.
                                 string l_strUnderlying = CCommonFunctions.RemoveTrailingNullChar(l_pAceScripKey);
-                                TickerPlant_NSEL.CLorvaDexNSELScripInfo l_objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
+                                TickerPlant_NSEL.CTickerPlantNSELScripInfo l_objLorvaDexNSELScripInfo = new TickerPlant_NSEL.CTickerPlantNSELScripInfo();
 
                                 if (-1 == m_objNSELDataInfo.GetNSELSPOTScripInfo(l_nFTCode, l_nCPFlag, l_pAceScripKey, l_objLorvaDexNSELScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetNSELSPOTScripInfo() Failed.", 1);

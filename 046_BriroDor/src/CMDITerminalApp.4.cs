@@ -23,25 +23,19 @@ using TickerPlant_NMCE;
 using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;
 using TickerPlant_MutualFund;
-using LorvaDex_Money_Market;
-using LorvaDex_General_Feed;
 using TickerPlant_DowJonesNews;
-using LorvaDex_TullettNews;
 using TickerPlant_TPContentsNews;
-using LorvaDex_BondScheduleInfo;
 using TickerPlant_ICEX;
 using TickerPlant_NYMEX;
 using TickerPlant_COMEX;
 using TickerPlant_CME;
 using TickerPlant_ICE;
-using LorvaDex_BM;
 using TickerPlant_GBOT;
 using TickerPlant_LIFFE;
 using TickerPlant_SMX;
 using TickerPlant_DGCX;
 using TickerPlant_BFX;
 using TickerPlant_USE;
-using LorvaDex_ECOARMin;
 using TickerPlant_DCE;
 using TickerPlant_LME;
 using TickerPlant_CBOT;
@@ -56,9 +50,7 @@ using TorveZo;
 using TordaVia;
 using TickerPlant_BSECOM;
 using TickerPlant_NSECOM;
-using TickerPlantPrecMetals;
 using TickerPlant_INTL_FOREX;
-using LorvaDex_eCOMINDIA;
 #endregion
 
 namespace BriroDor

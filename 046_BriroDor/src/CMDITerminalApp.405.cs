@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Runtime;
-using Dde;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_UI;
@@ -240,7 +239,7 @@ namespace BriroDor
                 case 4: //NSE FAO
 
                     /* Gets Expiry Date For NSEFAO */
-                    TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripNSEFAOSearch = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+                    TickerPlant_NSE.CTickerPlantNSEFAOScripInfo lobjScripNSEFAOSearch = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
                     // NSE FAO expiry seconds count from 1 January 1980. For example, an explicit
                     // expiry of 1 January 1981 gives 366 days times 86400, which is 31622400
                     // seconds.
@@ -296,14 +295,14 @@ namespace BriroDor
                         // qualifying node in the list decides the result.
                         for (int i = 0; i < l_objFAOList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                            SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                             // The empty list made on the line above is always replaced by the node
                             // fetched here. The first pass must call GetFirstNode before
                             // GetNextNode can walk the rest of the list.
                             if (i == 0)
-                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_objFAOList.GetNextNode();
                             // Keys are collected first and removed after the loop, because
                             // removing them inside the index loop would shift the positions and
                             // skip entries.
@@ -333,7 +332,7 @@ namespace BriroDor
                             if (l_objSortList.Count > 0)
                             {
                                 // lobjScripFAO is read here but not used later in this method.
-                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[0];
+                                TickerPlant_NSE.CTickerPlantNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[0];
                                 l_nExpiryDate = l_objSortList.Keys[0];
                             }
                         }
@@ -342,11 +341,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objFAOList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                            SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_objFAOList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -370,7 +369,7 @@ namespace BriroDor
                             // expiry.
                             if (l_objSortList.Count > 1)
                             {
-                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[1];
+                                TickerPlant_NSE.CTickerPlantNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[1];
 
                                 l_nExpiryDate = l_objSortList.Keys[1];
                             }
@@ -380,11 +379,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objFAOList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>();
+                            SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo> l_objSortList = new SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_objFAOList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, TickerPlant_NSE.CLorvaDexNSEFAOScripInfo>)l_objFAOList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_NSE.CTickerPlantNSEFAOScripInfo>)l_objFAOList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -407,7 +406,7 @@ namespace BriroDor
                             // unchanged.
                             if (l_objSortList.Count > 2)
                             {
-                                TickerPlant_NSE.CLorvaDexNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[2];
+                                TickerPlant_NSE.CTickerPlantNSEFAOScripInfo lobjScripFAO = l_objSortList.Values[2];
 
                                 l_nExpiryDate = l_objSortList.Keys[2];
                             }
@@ -419,7 +418,7 @@ namespace BriroDor
                 case 2: //MCX FUT
                     // true asks GetContractTypeRecordsWithSymbol for futures records only.
                     bool lbFut = true;
-                    TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCXFutOptSearch = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+                    TickerPlant_MCX.CTickerPlantMCXScripInfo lobjScripMCXFutOptSearch = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
                     CLINKLIST l_objMCXList = new CLINKLIST();
 
                     // Same rule as the NSE FAO branch, but the literal date is measured from 1970.
@@ -445,11 +444,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objMCXList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                            SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objMCXList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objMCXList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -475,7 +474,7 @@ namespace BriroDor
                             // live contract, and the last qualifying node wins.
                             if (l_objSortList.Count > 0)
                             {
-                                TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[0];
+                                TickerPlant_MCX.CTickerPlantMCXScripInfo lobjScripMCX = l_objSortList.Values[0];
                                 l_nExpiryDate = l_objSortList.Keys[0];
                             }
                         }
@@ -484,11 +483,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objMCXList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                            SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objMCXList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objMCXList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -510,7 +509,7 @@ namespace BriroDor
                             // l_nExpiryDate unchanged.
                             if (l_objSortList.Count > 1)
                             {
-                                TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[1];
+                                TickerPlant_MCX.CTickerPlantMCXScripInfo lobjScripMCX = l_objSortList.Values[1];
 
                                 l_nExpiryDate = l_objSortList.Keys[1];
                             }
@@ -520,11 +519,11 @@ namespace BriroDor
                     {
                         for (int i = 0; i < l_objMCXList.GetNoOfNodes(); i++)
                         {
-                            SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>();
+                            SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo> l_objSortList = new SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>();
                             if (i == 0)
-                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetFirstNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objMCXList.GetFirstNode();
                             else
-                                l_objSortList = (SortedList<int, TickerPlant_MCX.CLorvaDexMCXScripInfo>)l_objMCXList.GetNextNode();
+                                l_objSortList = (SortedList<int, TickerPlant_MCX.CTickerPlantMCXScripInfo>)l_objMCXList.GetNextNode();
                             ArrayList l_objKeyRemoveList = new ArrayList();
                             for (int j = 0; j < l_objSortList.Count; j++)
                             {
@@ -547,7 +546,7 @@ namespace BriroDor
                             // l_nExpiryDate unchanged.
                             if (l_objSortList.Count > 2)
                             {
-                                TickerPlant_MCX.CLorvaDexMCXScripInfo lobjScripMCX = l_objSortList.Values[2];
+                                TickerPlant_MCX.CTickerPlantMCXScripInfo lobjScripMCX = l_objSortList.Values[2];
 
                                 l_nExpiryDate = l_objSortList.Keys[2];
                             }

@@ -55,7 +55,7 @@ namespace BriroDor
             string l_strExchangeName = "NSE-CUR";
             if (l_strInstrument == "FUTCUR")
             {
-                CLorvaDexNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+                CTickerPlantNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
                 int l_nExpDate = 0;
                 CLINKLIST l_objLinkList = new CLINKLIST();
                 DateTime l_dtFinalDate = new DateTime(1980, 1, 1);
@@ -74,14 +74,14 @@ namespace BriroDor
                     int l_nNoOfExpiryDate = l_objLinkList.GetNoOfNodes();
                     for (int i = 0; i < l_nNoOfExpiryDate; i++)
                     {
-                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_objSortedList = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_objSortedList = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                         if (i == 0)
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
                         }
                         else
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetNextNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetNextNode();
                         }
 
                         // Expired keys are gathered first and removed after the loop. Removing
@@ -116,7 +116,7 @@ namespace BriroDor
                         // live contract of the last node that still has one.
                         if (l_objSortedList.Count > 0)
                         {
-                            l_objLorvaDexNCXFAOScripInfo = (CLorvaDexNCXFAOScripInfo)l_objSortedList.Values[0];
+                            l_objLorvaDexNCXFAOScripInfo = (CTickerPlantNCXFAOScripInfo)l_objSortedList.Values[0];
                             l_nExpDate = l_objSortedList.Keys[0];
                         }
                     }
@@ -126,14 +126,14 @@ namespace BriroDor
                     int l_nNoOfExpiryDate = l_objLinkList.GetNoOfNodes();
                     for (int i = 0; i < l_nNoOfExpiryDate ; i++)
                     {
-                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_objSortedList = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_objSortedList = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                         if (i == 0)
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
                         }
                         else
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetNextNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetNextNode();
                         }
 
                         ArrayList l_arrDeleteContract = new ArrayList();
@@ -160,7 +160,7 @@ namespace BriroDor
                         // nothing opens.
                         if (l_objSortedList.Count > 1)
                         {
-                            l_objLorvaDexNCXFAOScripInfo = (CLorvaDexNCXFAOScripInfo)l_objSortedList.Values[1];
+                            l_objLorvaDexNCXFAOScripInfo = (CTickerPlantNCXFAOScripInfo)l_objSortedList.Values[1];
                             l_nExpDate = l_objSortedList.Keys[1];
                         }
                     }
@@ -170,14 +170,14 @@ namespace BriroDor
                     int l_nNoOfExpiryDate = l_objLinkList.GetNoOfNodes();
                     for (int i = 0; i < l_nNoOfExpiryDate; i++)
                     {
-                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_objSortedList = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_objSortedList = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                         if (i == 0)
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
                         }
                         else
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetNextNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetNextNode();
                         }
 
                         ArrayList l_arrDeleteContract = new ArrayList();
@@ -202,7 +202,7 @@ namespace BriroDor
                         // three live keys in the node, otherwise the earlier pick, or 0, stays.
                         if (l_objSortedList.Count > 2)
                         {
-                            l_objLorvaDexNCXFAOScripInfo = (CLorvaDexNCXFAOScripInfo)l_objSortedList.Values[2];
+                            l_objLorvaDexNCXFAOScripInfo = (CTickerPlantNCXFAOScripInfo)l_objSortedList.Values[2];
                             l_nExpDate = l_objSortedList.Keys[2];
                         }
                     }
@@ -287,7 +287,7 @@ namespace BriroDor
             else if (l_strInstrument == "FUTIRD" || l_strInstrument == "FUTIRT")
             {
 
-                CLorvaDexNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+                CTickerPlantNCXFAOScripInfo l_objLorvaDexNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
                 int l_nExpDate = 0;
                 CLINKLIST l_objLinkList = new CLINKLIST();
                 DateTime l_dtFinalDate = new DateTime(1980, 1, 1);
@@ -302,14 +302,14 @@ namespace BriroDor
                     int NoOfExpiryDate = l_objLinkList.GetNoOfNodes();
                     for (int i = 0; i < NoOfExpiryDate; i++)
                     {
-                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_objSortedList = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_objSortedList = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                         if (i == 0)
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
                         }
                         else
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetNextNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetNextNode();
                         }
 
                         ArrayList l_arrDeleteContract = new ArrayList();
@@ -332,7 +332,7 @@ namespace BriroDor
                         }
                         if (l_objSortedList.Count > 0)
                         {
-                            l_objLorvaDexNCXFAOScripInfo = (CLorvaDexNCXFAOScripInfo)l_objSortedList.Values[0];
+                            l_objLorvaDexNCXFAOScripInfo = (CTickerPlantNCXFAOScripInfo)l_objSortedList.Values[0];
                             l_nExpDate = l_objSortedList.Keys[0];
                         }
                     }
@@ -342,14 +342,14 @@ namespace BriroDor
                     int NoOfExpiryDate = l_objLinkList.GetNoOfNodes();
                     for (int i = 0; i < NoOfExpiryDate; i++)
                     {
-                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_objSortedList = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_objSortedList = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                         if (i == 0)
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
                         }
                         else
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetNextNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetNextNode();
                         }
 
                         ArrayList l_arrDeleteContract = new ArrayList();
@@ -372,7 +372,7 @@ namespace BriroDor
                         }
                         if (l_objSortedList.Count > 1)
                         {
-                            l_objLorvaDexNCXFAOScripInfo = (CLorvaDexNCXFAOScripInfo)l_objSortedList.Values[1];
+                            l_objLorvaDexNCXFAOScripInfo = (CTickerPlantNCXFAOScripInfo)l_objSortedList.Values[1];
                             l_nExpDate = l_objSortedList.Keys[1];
                         }
                     }
@@ -382,14 +382,14 @@ namespace BriroDor
                     int NoOfExpiryDate = l_objLinkList.GetNoOfNodes();
                     for (int i = 0; i < NoOfExpiryDate; i++)
                     {
-                        SortedList<int, CLorvaDexNCXFAOScripInfo> l_objSortedList = new SortedList<int, CLorvaDexNCXFAOScripInfo>();
+                        SortedList<int, CTickerPlantNCXFAOScripInfo> l_objSortedList = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                         if (i == 0)
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetFirstNode();
                         }
                         else
                         {
-                            l_objSortedList = (SortedList<int, CLorvaDexNCXFAOScripInfo>)l_objLinkList.GetNextNode();
+                            l_objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)l_objLinkList.GetNextNode();
                         }
 
                         ArrayList l_arrDeleteContract = new ArrayList();
@@ -412,7 +412,7 @@ namespace BriroDor
                         }
                         if (l_objSortedList.Count > 2)
                         {
-                            l_objLorvaDexNCXFAOScripInfo = (CLorvaDexNCXFAOScripInfo)l_objSortedList.Values[2];
+                            l_objLorvaDexNCXFAOScripInfo = (CTickerPlantNCXFAOScripInfo)l_objSortedList.Values[2];
                             l_nExpDate = l_objSortedList.Keys[2];
                         }
                     }

@@ -308,7 +308,7 @@ namespace BriroDor
                     string strSymbol = arrKey[3].ToString();
                     byte[] bySymNm = System.Text.Encoding.ASCII.GetBytes(strSymbol);
 
-                    CLorvaDexICEFutureScripInfo objICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+                    CTickerPlantICEFutureScripInfo objICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
 
                     // On lookup failure the error is logged and the method returns with the flag
                     // unchanged. The failure is not otherwise reported to the caller.
@@ -333,7 +333,7 @@ namespace BriroDor
                     string strSymbol = arrKey[3].ToString();
                     byte[] bySymNm = System.Text.Encoding.ASCII.GetBytes(strSymbol);
 
-                    CLorvaDexICEFutureScripInfo objICEFutureScripInfo = new CLorvaDexICEFutureScripInfo();
+                    CTickerPlantICEFutureScripInfo objICEFutureScripInfo = new CTickerPlantICEFutureScripInfo();
 
                     if (-1 == m_objICEDataInfo.GetICEEUROPECommodityScripInfo(nIndex, bySymNm, objICEFutureScripInfo))
                     {
@@ -399,7 +399,7 @@ namespace BriroDor
                     nDated = System.Convert.ToInt32(strDated);
                     //
                     byte[] bySymName = System.Text.Encoding.ASCII.GetBytes(strSymName);
-                    CLorvaDexSMXScripInfo objICEFutureScripInfo = new CLorvaDexSMXScripInfo();
+                    CTickerPlantSMXScripInfo objICEFutureScripInfo = new CTickerPlantSMXScripInfo();
 
                     if (-1 == m_objSMXDataInfo.GetSMXFAOScripInfo(nSegmentId, nInstrumentType, nTimePeriod, nDated, bySymName, objICEFutureScripInfo))
                     {
@@ -462,7 +462,7 @@ namespace BriroDor
                     byte[] bySymName = System.Text.Encoding.ASCII.GetBytes(arrKey[3]);
                     byte[] bySymCode = System.Text.Encoding.ASCII.GetBytes(arrKey[4]);
                     //
-                    CLorvaDexDGCXFNOScripInfo objICEFutureScripInfo = new CLorvaDexDGCXFNOScripInfo();
+                    CTickerPlantDGCXFNOScripInfo objICEFutureScripInfo = new CTickerPlantDGCXFNOScripInfo();
 
                     if (-1 == m_objDGCXDataInfo.GetDGCXFNOScripInfo(nSegmentId, bySymName, bySymCode, objICEFutureScripInfo))
                     {
@@ -500,7 +500,7 @@ namespace BriroDor
                     nStrikePrice = System.Convert.ToInt32(strStrikePrice);
                     //
                     byte[] bySymName = System.Text.Encoding.ASCII.GetBytes(strSymName);
-                    CLorvaDexBFXScripInfo objICEFutureScripInfo = new CLorvaDexBFXScripInfo();
+                    CTickerPlantBFXScripInfo objICEFutureScripInfo = new CTickerPlantBFXScripInfo();
 
                     if (-1 == m_objBFXDataInfo.GetBFXFAOScripInfo(nSegmentId, nInstrumentType, nOptionType, nStrikePrice, bySymName, objICEFutureScripInfo))
                     {
@@ -538,7 +538,7 @@ namespace BriroDor
                     nStrikePrice = System.Convert.ToInt32(strStrikePrice);
                     //
                     byte[] bySymName = System.Text.Encoding.ASCII.GetBytes(strSymName);
-                    CLorvaDexGBOTScripInfo objICEFutureScripInfo = new CLorvaDexGBOTScripInfo();
+                    CTickerPlantGBOTScripInfo objICEFutureScripInfo = new CTickerPlantGBOTScripInfo();
 
                     if (-1 == m_objGBOTDataInfo.GetGBOTFAOScripInfo(nSegmentId, nInstrumentType, nOptionType, nStrikePrice, bySymName, objICEFutureScripInfo))
                     {

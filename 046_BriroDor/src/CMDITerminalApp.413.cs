@@ -10,7 +10,6 @@ using System.Timers;
 using VelviNor;
 
 using TickerPlant_Common;
-using DDE=TickerPlant_dde;
 using TickerPlant_NSE;
 using TickerPlant_CCIL;
 using TickerPlant_NCX;
@@ -42,10 +41,7 @@ using TickerPlant_Tullett;
 using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;
 using TickerPlant_GlobalIndices;
-using TickerPlant_MCDX;
 using TickerPlant_ACE;
-using TickerPlant_TGCL;
-using TickerPlant_TGCLSX;
 using TickerPlant_Insurance;
 using SelveLor;
 using DalvaRix;

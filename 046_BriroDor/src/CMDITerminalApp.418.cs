@@ -174,10 +174,10 @@ namespace BriroDor
                         for (int nLoopCounter = 0; nLoopCounter < objSMXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                         {
                             object objNode = objSMXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                            TickerPlant_SMX.CLorvaDexSMXScripInfo objSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+                            TickerPlant_SMX.CTickerPlantSMXScripInfo objSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
                             // Every node is cast to the SMX scrip type, so a node of any other
                             // type throws here.
-                            objSMXScripInfo = (TickerPlant_SMX.CLorvaDexSMXScripInfo)objNode;
+                            objSMXScripInfo = (TickerPlant_SMX.CTickerPlantSMXScripInfo)objNode;
 
                             // The display symbol is stored as a fixed-size byte field. Trailing
                             // null bytes are removed so that padded names compare equal in
@@ -233,8 +233,8 @@ namespace BriroDor
                     for (int nLoopCounter = 0; nLoopCounter < objBFXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                     {
                         object objNode = objBFXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                        TickerPlant_BFX.CLorvaDexBFXScripInfo objBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
-                        objBFXScripInfo = (TickerPlant_BFX.CLorvaDexBFXScripInfo)objNode;
+                        TickerPlant_BFX.CTickerPlantBFXScripInfo objBFXScripInfo = new TickerPlant_BFX.CTickerPlantBFXScripInfo();
+                        objBFXScripInfo = (TickerPlant_BFX.CTickerPlantBFXScripInfo)objNode;
 
                         string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBFXScripInfo.m_objBFXFAOScripDetail.m_btDisplaySymbol);
 
@@ -259,8 +259,8 @@ namespace BriroDor
                     for (int nLoopCounter = 0; nLoopCounter < objGBOTFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                     {
                         object objNode = objGBOTFAOScripInfoInfoList.GetNode(nLoopCounter);
-                        TickerPlant_GBOT.CLorvaDexGBOTScripInfo objGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
-                        objGBOTScripInfo = (TickerPlant_GBOT.CLorvaDexGBOTScripInfo)objNode;
+                        TickerPlant_GBOT.CTickerPlantGBOTScripInfo objGBOTScripInfo = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
+                        objGBOTScripInfo = (TickerPlant_GBOT.CTickerPlantGBOTScripInfo)objNode;
 
                         string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objGBOTScripInfo.m_objGBOTFAOScripDetail.m_btDisplaySymbol);
 
@@ -290,8 +290,8 @@ namespace BriroDor
                         for (int nLoopCounter = 0; nLoopCounter < objBCXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                         {
                             object objNode = objBCXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                            TickerPlant_USE.CLorvaDexBCXFAOScripInfo objBCXScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
-                            objBCXScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)objNode;
+                            TickerPlant_USE.CTickerPlantBCXFAOScripInfo objBCXScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
+                            objBCXScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)objNode;
 
                             // The USE branch reads m_btSymbol, whereas the other segments read the
                             // display symbol.
@@ -308,8 +308,8 @@ namespace BriroDor
                         for (int nLoopCounter = 0; nLoopCounter < objBCXFAOScripInfoInfoList.GetNoOfNodes(); nLoopCounter++)
                         {
                             object objNode = objBCXFAOScripInfoInfoList.GetNode(nLoopCounter);
-                            TickerPlant_USE.CLorvaDexBCXFAOScripInfo objBCXScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
-                            objBCXScripInfo = (TickerPlant_USE.CLorvaDexBCXFAOScripInfo)objNode;
+                            TickerPlant_USE.CTickerPlantBCXFAOScripInfo objBCXScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
+                            objBCXScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)objNode;
 
                             string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
 

@@ -6,11 +6,8 @@ namespace BriroDor
     using System.Resources;
     using System.Xml.Serialization;
 
-    using ChartFX.WinForms;
-    using ChartFX.Charting.ChartData;
 
 
-    using BriroDor.COM;
 
     using TickerPlant_Common;
 
@@ -200,7 +197,7 @@ namespace BriroDor
                                     {
                                         // This object is only the default. GetICEXScripInfo
                                         // replaces it when a roll happens.
-                                        CLorvaDexICEXScripInfo objICEXScripInfo = new CLorvaDexICEXScripInfo();
+                                        CTickerPlantICEXScripInfo objICEXScripInfo = new CTickerPlantICEXScripInfo();
                                         int nInstrumentType = 0, nExpiryDate = 0;
                                         byte[] btSymbol, btUnderlyingName, btISIN;
                                         btSymbol = null;

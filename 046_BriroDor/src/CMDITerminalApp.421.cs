@@ -3,14 +3,8 @@ using System.Data;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Collections;
-using NDde.Server;
 using ArrayMembers = System.Collections.Generic;
 using TickerPlant_Common;
-using TickerPlant_UI.Global;
-using TickerPlant_UI.Chart;
-using TickerPlant_UI.News;
-using TickerPlant_UI.NewsApp.STOCK_CORPINFO.CorpInfo;
-using TickerPlant_UI.Layouts.FIMM;
 
 
 

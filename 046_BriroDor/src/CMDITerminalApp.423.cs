@@ -55,7 +55,6 @@ using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
 
-using NDde.Server;
 
 namespace BriroDor
 {
@@ -125,7 +124,7 @@ namespace BriroDor
 							// logged.
 							if(m_objBSEDataInfo.GetBSEEQScrip(l_nEventFlag,ref nEventFlag,ref l_objEQScrip) == -1 )
 							{
-								TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+								TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo();
 								if(m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(l_nEventFlag,ref nEventFlag,ref l_objMarketBreadthInfo) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -136,7 +135,7 @@ namespace BriroDor
 							// that case the market-breadth record is tried once more.
 							if(nEventFlag == 0)
 							{
-								TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+								TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo();
 								if(m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(l_nEventFlag,ref nEventFlag,ref l_objMarketBreadthInfo) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -189,13 +188,13 @@ namespace BriroDor
 									l_nScripCode = l_strScripDetails[3];
 								}
 								byte[] l_objScripCode = System.Text.Encoding.ASCII.GetBytes(l_nScripCode);
-								TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objEQScrip = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+								TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objEQScrip = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
 								// The fixed byte 'N' is passed with every NSE equity lookup. If
 								// the scrip lookup fails, the market-breadth master is the
 								// fallback, as for BSE.
 								if(m_objNSEDataInfo.GetNSEEQScrip(l_nEventFlag,l_objScripCode,(byte)'N',ref l_objEQScrip) == -1 )
 								{
-									TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+									TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo();
 									if(m_objNSEDataInfo.GetNSEEQMarketBreadthMasterRecord(l_nEventFlag,l_objScripCode,ref l_objMarketBreadthInfo) == -1)
 									{
 										f_nIsKeyExist = 0;
@@ -227,7 +226,7 @@ namespace BriroDor
 							l_nInstType						= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
 							int l_nExpDate					= Convert.ToInt32(l_strScripDetails[5]);
 							int l_nStrikePrice				= Convert.ToInt32(l_strScripDetails[4]);
-							TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScrip = new TickerPlant_NSE.CLorvaDexNSEFAOScripInfo();
+							TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objFAOScrip = new TickerPlant_NSE.CTickerPlantNSEFAOScripInfo();
 							if(m_objNSEDataInfo.GetNSEFAOScrip(l_nFAOEventFlag,l_strScripGroupID,l_nStrikePrice,l_nExpDate,l_nInstType,ref l_objFAOScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -254,7 +253,7 @@ namespace BriroDor
 							int l_nExpDate2					= Convert.ToInt32(l_strScripDetails[10]);
 							int l_nStrikePrice2				= Convert.ToInt32(l_strScripDetails[9]);
 
-							TickerPlant_NSE.CLorvaDexNSEFAOASpreadScripInfo l_objFAOASpreadScrip = new TickerPlant_NSE.CLorvaDexNSEFAOASpreadScripInfo();
+							TickerPlant_NSE.CTickerPlantNSEFAOASpreadScripInfo l_objFAOASpreadScrip = new TickerPlant_NSE.CTickerPlantNSEFAOASpreadScripInfo();
 							if(m_objNSEDataInfo.GetNSEFAOSpreadScrip(l_nEventFlag1,l_strScripGroupID1,l_nStrikePrice1,l_nExpDate1,l_nInstType1,l_nslot1,l_strScripGroupID2,l_nStrikePrice2,l_nExpDate2,l_nInstType2,ref l_objFAOASpreadScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -267,7 +266,7 @@ namespace BriroDor
 							// length of field 3.
 							byte [] l_strWDMScripID		= new byte[26];
 							l_strWDMScripID				= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							TickerPlant_NSE.CLorvaDexNSEWDMScripInfo l_objWDMScrip = new TickerPlant_NSE.CLorvaDexNSEWDMScripInfo();
+							TickerPlant_NSE.CTickerPlantNSEWDMScripInfo l_objWDMScrip = new TickerPlant_NSE.CTickerPlantNSEWDMScripInfo();
 							if(m_objNSEDataInfo.GetNSEWDMScrip(l_nEventFlag2,l_strWDMScripID,ref l_objWDMScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -294,7 +293,7 @@ namespace BriroDor
 								int l_nStrikePrice	= Convert.ToInt32(l_strScripDetails[5]);
 								byte [] l_strInstType		= new byte[3];
 								l_strInstType		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
-								TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXScrip = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+								TickerPlant_MCX.CTickerPlantMCXScripInfo l_objMCXScrip = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
 								if(m_objMCXDataInfo.GetMCXFAOScripInfo(l_nStreamID,l_nSeriesID,l_strInstType,l_nExpDate,l_nStrikePrice,ref l_objMCXScrip) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -325,7 +324,7 @@ namespace BriroDor
 								// not read.
 								int l_nStreamID1	= Convert.ToInt32(l_strScripDetails[2]);
 								int l_nSeriesID1	= Convert.ToInt32(l_strScripDetails[3]);
-								TickerPlant_MCX.CLorvaDexMCXScripInfo l_objMCXSpotScrip = new TickerPlant_MCX.CLorvaDexMCXScripInfo();
+								TickerPlant_MCX.CTickerPlantMCXScripInfo l_objMCXSpotScrip = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
 								if(m_objMCXDataInfo.GetMCXSpotScripInfo(l_nStreamID1,l_nSeriesID1,ref l_objMCXSpotScrip) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -367,7 +366,7 @@ namespace BriroDor
 								byte [] l_strInstType		= new byte[3];
 								l_strInstType		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
 								byte [] l_strInstSubType	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[8]);
-								TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo l_objNCDEXScrip = new TickerPlant_NCDEX.CLorvaDexNCDEXScripInfo();
+								TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo l_objNCDEXScrip = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
 								if(m_objNCDEXDataInfo.GetNCDEXFAOScripInfo(l_nStreamID,l_strSeriesID,l_nExpDate,l_nStrikePrice,l_strInstType,l_strInstSubType,ref l_objNCDEXScrip) == -1)
 								{
 									f_nIsKeyExist = 0;
@@ -375,7 +374,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)MESSAGETYPE.INDEX_MASTER:
-								TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo l_objNCDEXIndex = new TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
+								TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo l_objNCDEXIndex = new TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo();
 								int l_nNCDEXEvent = Convert.ToInt32(l_strScripDetails[2]);
 								if(m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nDataSource,nExchangeCode,l_nNCDEXEvent,ref l_objNCDEXIndex) == -1)
 								{
@@ -393,7 +392,7 @@ namespace BriroDor
 							// NCDEX spot is only checked for index masters. Other message types
 							// keep the key as existing.
 							case (int)MESSAGETYPE.INDEX_MASTER:
-								TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo l_objNCDEXIndex1 = new TickerPlant_NCDEX.CLorvaDexNCDEXIndexMasterInfo();
+								TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo l_objNCDEXIndex1 = new TickerPlant_NCDEX.CTickerPlantNCDEXIndexMasterInfo();
 								int l_nNCDEXEvent1 = Convert.ToInt32(l_strScripDetails[2]);
 								if(m_objNCDEXDataInfo.GetNCDEXIndexMasterRecord(nDataSource,nExchangeCode,l_nNCDEXEvent1,ref l_objNCDEXIndex1) == -1)
 								{
@@ -419,7 +418,7 @@ namespace BriroDor
 						int l_nCOMEXStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 						byte [] l_strCOMEXIssueID		= new byte[21];
 						l_strCOMEXIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						TickerPlant_COMEX.CLorvaDexCOMEXScripInfo l_objCOMEXScrip = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+						TickerPlant_COMEX.CTickerPlantCOMEXScripInfo l_objCOMEXScrip = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
 						if(m_objCOMEXDataInfo.GetCOMEXFAOScripInfo(l_nCOMEXStreamID,l_strCOMEXIssueID,ref l_objCOMEXScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -434,7 +433,7 @@ namespace BriroDor
 					int l_nNYMEXStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 					byte [] l_strNYMEXIssueID		= new byte[21];
 					l_strNYMEXIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-					TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo l_objNYMEXScrip = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+					TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo l_objNYMEXScrip = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
 					if(m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(l_nNYMEXStreamID,l_strNYMEXIssueID,ref l_objNYMEXScrip) == -1)
 					{
 						f_nIsKeyExist = 0;
@@ -446,7 +445,7 @@ namespace BriroDor
 					int l_nLMEStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 					byte [] l_strLMEIssueID		= new byte[15];
 					l_strLMEIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-					TickerPlant_LME.CLorvaDexLMEScripInfo l_objLMEScrip = new TickerPlant_LME.CLorvaDexLMEScripInfo();
+					TickerPlant_LME.CTickerPlantLMEScripInfo l_objLMEScrip = new TickerPlant_LME.CTickerPlantLMEScripInfo();
 					// LME passes the subtype into the lookup instead of testing it here.
 					if(m_objLMEDataInfo.GetLMEScripInfo(nExchangeCode,l_nLMEStreamID,l_strLMEIssueID,ref l_objLMEScrip) == -1)
 					{
@@ -458,7 +457,7 @@ namespace BriroDor
 					int l_nPMStreamID		= Convert.ToInt32(l_strScripDetails[2]);
 					byte [] l_strPMIssueID		= new byte[21];
 					l_strPMIssueID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-					TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo l_objPreciousMtlScrip = new TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalScripInfo();
+					TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalScripInfo l_objPreciousMtlScrip = new TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalScripInfo();
 					if(m_objPRECIOUSMETALDataInfo.GetPreciousMetalScripInfo(l_nPMStreamID,l_strPMIssueID,l_objPreciousMtlScrip) == -1)
 					{
 						f_nIsKeyExist = 0;
@@ -552,7 +551,7 @@ namespace BriroDor
 							int l_nStrikePrice1	= Convert.ToInt32(l_strScripDetails[6]);
 							byte [] l_strInstType1		= new byte[3];
 							l_strInstType1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-							TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo l_objMCXSEScrip = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+							TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo l_objMCXSEScrip = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
 							// The stream constant MCX_STREAM_ID.USLTP is always the first argument
 							// here. The key's own stream goes second.
 							if(m_objMCXSEDataInfo.GetMCXSEScripInfo((int)MCX_STREAM_ID.USLTP,l_nStreamID1,l_nSeriesID,l_strInstType1,l_nExpDate1,l_nStrikePrice1,ref l_objMCXSEScrip) == -1)
@@ -570,12 +569,12 @@ namespace BriroDor
 									// Field 3 is read as a short. A value outside -32768..32767
 									// throws OverflowException.
 									short l_nExpDate	= Convert.ToInt16(l_strScripDetails[3]);
-									TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objMCXSEEQScrip = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+									TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo l_objMCXSEEQScrip = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
 									// As with NSE, a failed equity lookup falls back to the
 									// market-breadth master before the key counts as missing.
 									if(m_objMCXSEDataInfo.GetMCXSEEQScrip(l_nStreamID,l_strSeriesID,l_nExpDate,ref l_objMCXSEEQScrip) == -1)
 									{
-										TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CLorvaDexEquityMarketBreadthIndicatorInfo();
+										TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo l_objMarketBreadthInfo = new TickerPlant_Common.CTickerPlantEquityMarketBreadthIndicatorInfo();
 										if(m_objMCXSEDataInfo.GetMCXSEEQMarketBreadthMasterRecord(l_nStreamID,l_strSeriesID,ref l_objMarketBreadthInfo) == -1)
 										{
 											f_nIsKeyExist = 0;
@@ -585,7 +584,7 @@ namespace BriroDor
 									break;
 								case (int)MESSAGETYPE.INDEX_MASTER:
 									int l_nMCXSEEvent = Convert.ToInt32(l_strScripDetails[2]);
-									TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEEQIndex = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+									TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEEQIndex = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo();
 									if(m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(nDataSource,nExchangeCode,l_nMCXSEEvent,ref l_objMCXSEEQIndex) == -1)
 									{
 										f_nIsKeyExist = 0;
@@ -606,7 +605,7 @@ namespace BriroDor
 							int l_nExpDate2	= Convert.ToInt32(l_strScripDetails[6]);
 							int l_nOptionType2 = Convert.ToInt32(l_strScripDetails[5]);
 
-						TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo	l_objMCXSEDERScrip = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+						TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo	l_objMCXSEDERScrip = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
 							if(m_objMCXSEDataInfo.GetMCXSEDERScrip(l_nStreamID2,l_StrikePrice2,null,l_nOptionType2,l_nExpDate2,l_strInstType2,ref l_objMCXSEDERScrip) == -1 )
 							{
 								f_nIsKeyExist = 0;
@@ -630,7 +629,7 @@ namespace BriroDor
 						l_nInstType3					= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
 						int l_nExpDate3					= Convert.ToInt32(l_strScripDetails[5]);
 						int l_nStrikePrice3				= Convert.ToInt32(l_strScripDetails[4]);
-						TickerPlant_NCX.CLorvaDexNCXFAOScripInfo l_objNCXScrip = new TickerPlant_NCX.CLorvaDexNCXFAOScripInfo();
+						TickerPlant_NCX.CTickerPlantNCXFAOScripInfo l_objNCXScrip = new TickerPlant_NCX.CTickerPlantNCXFAOScripInfo();
 						if(m_objNCXDataInfo.GetNCXFAOScrip(l_nStreamID3,l_strScripGroupID3,l_nStrikePrice3,l_nExpDate3,l_nInstType3,ref l_objNCXScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -653,7 +652,7 @@ namespace BriroDor
 						l_strBSECOMScripID					= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[5]);
 						int l_nBSECOMStrikePrice				= Convert.ToInt32(l_strScripDetails[7]);
 						int l_nBSECOMExpDate					= Convert.ToInt32(l_strScripDetails[6]);
-						TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo l_objBSECOMScrip = new TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo();
+						TickerPlant_BSECOM.CTickerPlantBSECOMScripInfo l_objBSECOMScrip = new TickerPlant_BSECOM.CTickerPlantBSECOMScripInfo();
 						if(m_objBSECOMDataInfo.GetBSECOMScrip(l_nBSECOMStreamID,l_nBSECOMOptionType,l_strBSECOMScripGroupID,l_strBSECOMScripID,l_nBSECOMExpDate,l_nBSECOMStrikePrice,l_nBSECOMInstType,ref l_objBSECOMScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -678,7 +677,7 @@ namespace BriroDor
 						byte l_nNSECOMOptionType	= Convert.ToByte('N');
 						int l_nNSECOMExpDate					= Convert.ToInt32(l_strScripDetails[6]);
 						int l_nNSECOMStrikePrice				= Convert.ToInt32(l_strScripDetails[5]);
-						TickerPlant_NSECOM.CLorvaDexNSECOMFAOScripInfo l_objNSECOMScrip = new TickerPlant_NSECOM.CLorvaDexNSECOMFAOScripInfo();
+						TickerPlant_NSECOM.CTickerPlantNSECOMFAOScripInfo l_objNSECOMScrip = new TickerPlant_NSECOM.CTickerPlantNSECOMFAOScripInfo();
 
 						if(m_objNSECOMDataInfo.GetNSECOMFAOScrip(l_nNSECOMStreamID2,l_strNSECOMScripGroupID2,l_strNSECOMSymbol2,l_nNSECOMStrikePrice,l_nNSECOMExpDate,l_nNSECOMInstType2,l_nNSECOMOptionType,ref l_objNSECOMScrip) == -1)
 						{
@@ -704,7 +703,7 @@ namespace BriroDor
 							// Convert.ToChar(string) needs exactly one character. Empty or longer
 							// text throws FormatException.
 							byte l_nSOMFlag				= Convert.ToByte(Convert.ToChar(l_strScripDetails[9]));
-							TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo l_objSOMScrip = new TickerPlant_CCIL.CLorvaDexCCILRBINDSOMScripInfo();
+							TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo l_objSOMScrip = new TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo();
 							// CCIL lookups report through the ref nEventFlag, which is still 0
 							// from its declaration. If a lookup leaves it 0, the key is missing
 							// even without a -1 return.
@@ -723,7 +722,7 @@ namespace BriroDor
 							byte [] l_strCallMoneyPart1	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
 							byte [] l_strCallMoneyPart2	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
 							byte [] l_strCallMoneyPart3	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[5]);
-							TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo l_objCallMoneyScrip = new TickerPlant_CCIL.CLorvaDexCCILRBINDSCALLMONEYScripInfo();
+							TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYScripInfo l_objCallMoneyScrip = new TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYScripInfo();
 							if(m_objCCILDataInfo.GetCCILRBINDSCALLMONEYScrip(l_nCallMoneyStreamID,l_strCallMoneyPart1,l_strCallMoneyPart2,l_strCallMoneyPart3,ref nEventFlag,ref l_objCallMoneyScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -738,7 +737,7 @@ namespace BriroDor
 							int l_nCBLOStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strCBLOPart1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
 							byte [] l_strCBLOPart2		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-							TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo l_objCBLOScrip = new TickerPlant_CCIL.CLorvaDexCCILCBLOScripInfo();
+							TickerPlant_CCIL.CTickerPlantCCILCBLOScripInfo l_objCBLOScrip = new TickerPlant_CCIL.CTickerPlantCCILCBLOScripInfo();
 							if(m_objCCILDataInfo.GetCCILCBLOScrip(l_nCBLOStreamID,l_strCBLOPart1,l_strCBLOPart2,ref nEventFlag,ref l_objCBLOScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -752,7 +751,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.CCIL_REPO:
 							int l_nREPOStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strREPOPart1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo l_objREPOScrip = new TickerPlant_CCIL.CLorvaDexCCILREPOScripInfo();
+							TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo l_objREPOScrip = new TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo();
 							if(m_objCCILDataInfo.GetCCILREPOScrip(l_nREPOStreamID,l_strREPOPart1,ref nEventFlag,ref l_objREPOScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -766,7 +765,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.CCIL_CALL:
 							int l_nCALLStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 							byte [] l_strCALLPart1		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-							TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo l_objCALLScrip = new TickerPlant_CCIL.CLorvaDexCCILCALLScripInfo();
+							TickerPlant_CCIL.CTickerPlantCCILCALLScripInfo l_objCALLScrip = new TickerPlant_CCIL.CTickerPlantCCILCALLScripInfo();
 							if(m_objCCILDataInfo.GetCCILCALLScrip(l_nCALLStreamID,l_strCALLPart1,ref nEventFlag,ref l_objCALLScrip) == -1)
 							{
 								f_nIsKeyExist = 0;
@@ -790,7 +789,7 @@ namespace BriroDor
 						// 3 for all three subtypes.
 						int l_nCommodityID = Convert.ToInt32(l_strScripDetails[2]);
 						byte[] l_strRBICode = System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objCommodityInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+						TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo l_objCommodityInfo = new TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo();
 						
 						if(m_objGeneralFeedDataInfo.GetGeneralFeedCommodityScripInfo(l_nCommodityID,l_strRBICode,ref l_objCommodityInfo)  == -1 )
 						{
@@ -801,7 +800,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.DOW_JONES_MONEYMARKET:
 						int l_nRate = Convert.ToInt32(l_strScripDetails[2]);
 						byte [] l_strScripCode = System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objMoneyMarketInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();					
+						TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo l_objMoneyMarketInfo = new TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo();					
 						if(m_objGeneralFeedDataInfo.GetGeneralFeedMoneyMarketsScripInfo(l_nRate,l_strScripCode,ref l_objMoneyMarketInfo)  == -1 )
 						{
 							f_nIsKeyExist = 0;
@@ -811,7 +810,7 @@ namespace BriroDor
 						case (int)SUBTYPEOFDATASOURCETYPE.DOW_JONES_RBIRATES:
 						int l_nRBIRateID = Convert.ToInt32(l_strScripDetails[2]);
 						byte [] l_strRBIRateCode = System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo l_objRbiRefRateInfo = new TickerPlant_GeneralFeed.CLorvaDexGeneralFeedScripInfo();
+						TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo l_objRbiRefRateInfo = new TickerPlant_GeneralFeed.CTickerPlantGeneralFeedScripInfo();
 						
 						if(m_objGeneralFeedDataInfo.GetGeneralFeedRBIRefRateScripInfo(l_nRBIRateID,l_strRBIRateCode,ref l_objRbiRefRateInfo) == -1)
 						{
@@ -831,7 +830,7 @@ namespace BriroDor
 					{
 						int l_nCBOTStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 						byte[] l_strCBOTScripGroupID	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						TickerPlant_CBOT.CLorvaDexCBOTScripInfo l_objCBOTScrip = new TickerPlant_CBOT.CLorvaDexCBOTScripInfo();
+						TickerPlant_CBOT.CTickerPlantCBOTScripInfo l_objCBOTScrip = new TickerPlant_CBOT.CTickerPlantCBOTScripInfo();
 						if(m_objCBOTDataInfo.GetCBOTCommodityScripInfo(l_nCBOTStreamID,l_strCBOTScripGroupID,l_objCBOTScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -848,7 +847,7 @@ namespace BriroDor
 						int l_nSMXContractExpiry		= Convert.ToInt32(l_strScripDetails[4]);
 						int	l_nSMXStrikePrice			= Convert.ToInt32(l_strScripDetails[5]);
 						byte[] l_strSMXInstType			= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[6]);
-						TickerPlant_SMX.CLorvaDexSMXScripInfo l_objSMXScrip = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+						TickerPlant_SMX.CTickerPlantSMXScripInfo l_objSMXScrip = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
 						if(m_objSMXDataInfo.GetSMXFAOScripInfo(l_nSMXStreamID,l_nSMXSeriasID,l_nSMXContractExpiry,l_nSMXStrikePrice,l_strSMXInstType,l_objSMXScrip ) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -861,7 +860,7 @@ namespace BriroDor
 					{
 						int l_nLIFFEStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 						byte[] l_strLIFFEScripGroupID	= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
-						TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo l_objLIFFEScrip = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
+						TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo l_objLIFFEScrip = new TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo();
 						if(m_objLIFFEDataInfo.GetLIFFEFAOScripInfo(l_nLIFFEStreamID,l_strLIFFEScripGroupID,ref l_objLIFFEScrip) == -1 )
 						{
 							f_nIsKeyExist = 0;
@@ -874,7 +873,7 @@ namespace BriroDor
 					{
 						// GBOT and BFX read the group in field 3 as an integer, unlike the text
 						// groups of other exchanges.
-						TickerPlant_GBOT.CLorvaDexGBOTScripInfo l_objGBOTScrip = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+						TickerPlant_GBOT.CTickerPlantGBOTScripInfo l_objGBOTScrip = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
 						int l_nGBOTStreamID = Convert.ToInt32(l_strScripDetails[2]);
 						int l_nGBOTScripGroupID = Convert.ToInt32(l_strScripDetails[3]);
 						int l_nGBOTStrikePrice = Convert.ToInt32(l_strScripDetails[4]);
@@ -891,7 +890,7 @@ namespace BriroDor
 
 					if(nExchangeCode == 1)
 					{
-						TickerPlant_BFX.CLorvaDexBFXScripInfo l_objBFXScrip = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
+						TickerPlant_BFX.CTickerPlantBFXScripInfo l_objBFXScrip = new TickerPlant_BFX.CTickerPlantBFXScripInfo();
 						int l_nBFXStreamID = Convert.ToInt32(l_strScripDetails[2]);
 						int l_nBFXScripGroupID = Convert.ToInt32(l_strScripDetails[3]);
 						int l_nBFXStrikePrice = Convert.ToInt32(l_strScripDetails[4]);
@@ -916,7 +915,7 @@ namespace BriroDor
 								int l_nACEStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 								byte[] l_strACEScripGroupID		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[3]);
 								byte[] l_strACEInstType			= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-								TickerPlant_ACE.CLorvaDexACEScripInfo l_objACEScrip = new TickerPlant_ACE.CLorvaDexACEScripInfo();
+								TickerPlant_ACE.CTickerPlantACEScripInfo l_objACEScrip = new TickerPlant_ACE.CTickerPlantACEScripInfo();
 								if(m_objACEDataInfo.GetACEFAOScripInfo(l_nACEStreamID,l_strACEInstType,l_strACEScripGroupID,l_objACEScrip) == -1 )
 								{
 									f_nIsKeyExist = 0;
@@ -937,7 +936,7 @@ namespace BriroDor
 						byte[] l_strICEXInstType		= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[7]);
 						int l_nICEXStrikePrice		= Convert.ToInt32(l_strScripDetails[6]);
 						byte[] l_strICEXSymbol			= System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-						TickerPlant_ICEX.CLorvaDexICEXScripInfo l_objICEXScrip = new TickerPlant_ICEX.CLorvaDexICEXScripInfo();
+						TickerPlant_ICEX.CTickerPlantICEXScripInfo l_objICEXScrip = new TickerPlant_ICEX.CTickerPlantICEXScripInfo();
 						if(m_objICEXDataInfo.GetICEXFAOScripInfo(l_nICEXStreamID,l_strICEXScripGroupID,l_strICEXSymbol,l_nICEXExpDate,l_nICEXStrikePrice,l_strICEXInstType,ref l_objICEXScrip) == -1)
 						{
 							f_nIsKeyExist = 0;
@@ -980,7 +979,7 @@ namespace BriroDor
 								int l_nNSELStreamID			= Convert.ToInt32(l_strScripDetails[2]);
 								int l_nNSELSeriesID			= Convert.ToInt32(l_strScripDetails[3]);
 								byte [] l_strNSELICCode			=  System.Text.Encoding.ASCII.GetBytes(l_strScripDetails[4]);
-								TickerPlant_NSEL.CLorvaDexNSELScripInfo l_objNSELScrip = new TickerPlant_NSEL.CLorvaDexNSELScripInfo();
+								TickerPlant_NSEL.CTickerPlantNSELScripInfo l_objNSELScrip = new TickerPlant_NSEL.CTickerPlantNSELScripInfo();
 								if(m_objNSELDataInfo.GetNSELSPOTScripInfo(l_nNSELStreamID,l_nNSELSeriesID,l_strNSELICCode,l_objNSELScrip) == -1)
 								{
 									f_nIsKeyExist = 0;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Text;
 using System.Resources;
-using Global = TickerPlant_Global.CGlobalVariables;
 using TickerPlant_Common;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
@@ -75,7 +74,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)BSECOMFAO:
-								TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo oLorvaDexBSECOMScripInfo = new TickerPlant_BSECOM.CLorvaDexBSECOMScripInfo();
+								TickerPlant_BSECOM.CTickerPlantBSECOMScripInfo oLorvaDexBSECOMScripInfo = new TickerPlant_BSECOM.CTickerPlantBSECOMScripInfo();
 								
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nExpiryDate = Convert.ToInt32(strArrKeyDetails[3]);				
@@ -120,7 +119,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)ICEXFAO:
-								TickerPlant_ICEX.CLorvaDexICEXScripInfo oLorvaDexICEXScripInfo = new CLorvaDexICEXScripInfo();
+								TickerPlant_ICEX.CTickerPlantICEXScripInfo oLorvaDexICEXScripInfo = new CTickerPlantICEXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -258,7 +257,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)MCXFAO:
-								TickerPlant_MCX.CLorvaDexMCXScripInfo oLorvaDexMCXScripInfo = new CLorvaDexMCXScripInfo();				
+								TickerPlant_MCX.CTickerPlantMCXScripInfo oLorvaDexMCXScripInfo = new CTickerPlantMCXScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nExpiryDate = Convert.ToInt32(strArrKeyDetails[4]);
@@ -306,7 +305,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)ACEFAO:
-								TickerPlant_ACE.CLorvaDexACEScripInfo oLorvaDexACEScripInfo = new CLorvaDexACEScripInfo();				
+								TickerPlant_ACE.CTickerPlantACEScripInfo oLorvaDexACEScripInfo = new CTickerPlantACEScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								// Key order for ACE: field 3 is the option type and field 4 the
@@ -388,7 +387,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)COMEXFAO:
-								TickerPlant_COMEX.CLorvaDexCOMEXScripInfo oLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CLorvaDexCOMEXScripInfo();
+								TickerPlant_COMEX.CTickerPlantCOMEXScripInfo oLorvaDexCOMEXScripInfo = new TickerPlant_COMEX.CTickerPlantCOMEXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strExchangeSymbol = strArrKeyDetails[3].ToString();
@@ -432,7 +431,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)NYMEXFAO:
-								TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo oLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CLorvaDexNYMEXScripInfo();
+								TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo oLorvaDexNYMEXScripInfo = new TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strExchangeSymbol = strArrKeyDetails[3].ToString();
@@ -475,7 +474,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)ICEFutures:
-								TickerPlant_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICEScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();				
+								TickerPlant_ICE.CTickerPlantICEFutureScripInfo oLorvaDexICEScripInfo = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -521,7 +520,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)ICEFuturesEurope:
-								TickerPlant_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICECONTRACTScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();				
+								TickerPlant_ICE.CTickerPlantICEFutureScripInfo oLorvaDexICECONTRACTScripInfo = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -564,7 +563,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)ICEFuturesCommodity:
-								TickerPlant_ICE.CLorvaDexICEFutureScripInfo oLorvaDexICECOMMODITYScripInfo = new TickerPlant_ICE.CLorvaDexICEFutureScripInfo();				
+								TickerPlant_ICE.CTickerPlantICEFutureScripInfo oLorvaDexICECOMMODITYScripInfo = new TickerPlant_ICE.CTickerPlantICEFutureScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -614,7 +613,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)CMECurFAO:
-								TickerPlant_CME.CLorvaDexCMEScripInfo oLorvaDexCMEScripInfo = new TickerPlant_CME.CLorvaDexCMEScripInfo();				
+								TickerPlant_CME.CTickerPlantCMEScripInfo oLorvaDexCMEScripInfo = new TickerPlant_CME.CTickerPlantCMEScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3];
@@ -656,7 +655,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)CMEIRD:
-								TickerPlant_CME.CLorvaDexCMEScripInfo oLorvaDexCMEScripInfo1 = new TickerPlant_CME.CLorvaDexCMEScripInfo();				
+								TickerPlant_CME.CTickerPlantCMEScripInfo oLorvaDexCMEScripInfo1 = new TickerPlant_CME.CTickerPlantCMEScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								byte[] btSymbol = new byte[21];
@@ -705,10 +704,10 @@ namespace BriroDor
 					//CCIL
 					case (int)CCIL:
 					
-						CLorvaDexCCILRBINDSOMScripInfo oLorvaDexCCILRBINDSOMScripInfo = new CLorvaDexCCILRBINDSOMScripInfo();
-						CLorvaDexCCILRBINDSCALLMONEYScripInfo oLorvaDexCCILRBINDSCALLMONEYScripInfo = new CLorvaDexCCILRBINDSCALLMONEYScripInfo();
-						CLorvaDexCCILCBLOScripInfo oLorvaDexCCILCBLOScripInfo = new CLorvaDexCCILCBLOScripInfo();
-						CLorvaDexCCILCROMSScripInfo oLorvaDexCCILCROMSScripInfo = new CLorvaDexCCILCROMSScripInfo();
+						CTickerPlantCCILRBINDSOMScripInfo oLorvaDexCCILRBINDSOMScripInfo = new CTickerPlantCCILRBINDSOMScripInfo();
+						CTickerPlantCCILRBINDSCALLMONEYScripInfo oLorvaDexCCILRBINDSCALLMONEYScripInfo = new CTickerPlantCCILRBINDSCALLMONEYScripInfo();
+						CTickerPlantCCILCBLOScripInfo oLorvaDexCCILCBLOScripInfo = new CTickerPlantCCILCBLOScripInfo();
+						CTickerPlantCCILCROMSScripInfo oLorvaDexCCILCROMSScripInfo = new CTickerPlantCCILCROMSScripInfo();
 							
 						switch(nSegmentId)
 						{
@@ -995,7 +994,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)SGXFAO:
-								TickerPlant_SGX.CLorvaDexSGXScripInfo oLorvaDexSGXScripInfo = new TickerPlant_SGX.CLorvaDexSGXScripInfo();				
+								TickerPlant_SGX.CTickerPlantSGXScripInfo oLorvaDexSGXScripInfo = new TickerPlant_SGX.CTickerPlantSGXScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 
@@ -1089,7 +1088,7 @@ namespace BriroDor
 								else
 								{
 									nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
-									TickerPlant_NSE.CLorvaDexNSEEQScripInfo oLorvaDexNSEScripInfo = new CLorvaDexNSEEQScripInfo();				
+									TickerPlant_NSE.CTickerPlantNSEEQScripInfo oLorvaDexNSEScripInfo = new CTickerPlantNSEEQScripInfo();				
 									byte[] pbScripCode = System.Text.Encoding.ASCII.GetBytes(strArrKeyDetails[3]);
 		
 									// The literal 'N' is passed as the third lookup argument. A
@@ -1121,7 +1120,7 @@ namespace BriroDor
 								break;
 
 							case (int)NSEFAO:
-								TickerPlant_NSE.CLorvaDexNSEFAOScripInfo oLorvaDexNSEFAOScripInfo = new CLorvaDexNSEFAOScripInfo();				
+								TickerPlant_NSE.CTickerPlantNSEFAOScripInfo oLorvaDexNSEFAOScripInfo = new CTickerPlantNSEFAOScripInfo();				
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 		
@@ -1162,7 +1161,7 @@ namespace BriroDor
 								strSymbolDetails.Append(strInstCode);
 								break;
 							case (int)NSEWDM :
-								TickerPlant_NSE.CLorvaDexNSEWDMScripInfo oLorvaDexNSEWDMScripInfo = new CLorvaDexNSEWDMScripInfo();
+								TickerPlant_NSE.CTickerPlantNSEWDMScripInfo oLorvaDexNSEWDMScripInfo = new CTickerPlantNSEWDMScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 						
@@ -1199,7 +1198,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)NCXFAO:
-								TickerPlant_NCX.CLorvaDexNCXFAOScripInfo oLorvaDexNCXFAOScripInfo = new CLorvaDexNCXFAOScripInfo();
+								TickerPlant_NCX.CTickerPlantNCXFAOScripInfo oLorvaDexNCXFAOScripInfo = new CTickerPlantNCXFAOScripInfo();
 
 								// Same fields as strArrKeyDetails, so mixing the two arrays below
 								// reads one key.
@@ -1252,7 +1251,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)MCXSEEQ :
-								TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo oLorvaDexMCXSEScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEScripInfo();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo oLorvaDexMCXSEScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
 
 								string[] strKey5 = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
@@ -1294,7 +1293,7 @@ namespace BriroDor
 								break;
 
 							case (int)MCXSEEQI :
-								TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo oLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo oLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
 
 								string[] strKey1 = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
@@ -1322,7 +1321,7 @@ namespace BriroDor
 								break;
 
 							case (int)MCXSEDER :
-								TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo oLorvaDexMCXSEDERScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo oLorvaDexMCXSEDERScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo();
 						
 								string[] strKey4 = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
@@ -1369,7 +1368,7 @@ namespace BriroDor
 					case (int)NMCE:
 						// NMCE does no master lookup. The object created here is discarded, and
 						// every output field comes straight from the key.
-						new TickerPlant_NMCE.CLorvaDexNMCEScripInfo();
+						new TickerPlant_NMCE.CTickerPlantNMCEScripInfo();
 
 						string[] strNMCEKey = f_strKey.Split('|');
 
@@ -1439,7 +1438,7 @@ namespace BriroDor
 								strSymbolDetails.Append(strSymbol);
 								break;
 							case (int)DGCXFNO  :
-								TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo oLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CLorvaDexDGCXFNOScripInfo();
+								TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo oLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								
@@ -1499,7 +1498,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)LIFFEFAO:
-								TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo oLorvaDexLIFFEScripInfo = new TickerPlant_LIFFE.CLorvaDexLIFFEScripInfo();
+								TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo oLorvaDexLIFFEScripInfo = new TickerPlant_LIFFE.CTickerPlantLIFFEScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3].ToString();
@@ -1531,7 +1530,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)BFXFAO:
-								TickerPlant_BFX.CLorvaDexBFXScripInfo oLorvaDexBFXScripInfo = new TickerPlant_BFX.CLorvaDexBFXScripInfo();
+								TickerPlant_BFX.CTickerPlantBFXScripInfo oLorvaDexBFXScripInfo = new TickerPlant_BFX.CTickerPlantBFXScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nOptionType = Convert.ToInt32(strArrKeyDetails[3]);
@@ -1568,7 +1567,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)GBOTFAO:
-								TickerPlant_GBOT.CLorvaDexGBOTScripInfo oLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CLorvaDexGBOTScripInfo();
+								TickerPlant_GBOT.CTickerPlantGBOTScripInfo oLorvaDexGBOTScripInfo = new TickerPlant_GBOT.CTickerPlantGBOTScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								nOptionType = Convert.ToInt32(strArrKeyDetails[3]);
@@ -1604,7 +1603,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)BURSAMALAYSIAFAO:
-								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo();
 								// Same fields as strArrKeyDetails.
 								string[] strKeys = f_strKey.Split('|');
 								nInstrumentCode = Convert.ToInt32(strKeys[2]);
@@ -1646,7 +1645,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)BURSAMALAYSIASPREAD:
-								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYScripInfo = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo();
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);				
 								strSymbol = strArrKeyDetails[3].ToString();
 								
@@ -1685,7 +1684,7 @@ namespace BriroDor
 								break;
 
 							case (int)BURSAMALAYSIAFINANCIALFAO:
-								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAFINScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIAFINScripInfo = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3].ToString();
@@ -1722,7 +1721,7 @@ namespace BriroDor
 								}
 								break;
 							case (int)BURSAMALAYSIAFINANCIALSPREAD:
-								TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYFINScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+								TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo oLorvaDexBURSAMALAYSIASYFINScripInfo = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo();
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);				
 								strSymbol = strArrKeyDetails[3].ToString();
 								
@@ -1764,7 +1763,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)SMXFAO:
-								TickerPlant_SMX.CLorvaDexSMXScripInfo oLorvaDexSMXScripInfo = new TickerPlant_SMX.CLorvaDexSMXScripInfo();
+								TickerPlant_SMX.CTickerPlantSMXScripInfo oLorvaDexSMXScripInfo = new TickerPlant_SMX.CTickerPlantSMXScripInfo();
 							
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								 nOptionType = Convert.ToInt32(strArrKeyDetails[3]);
@@ -1800,7 +1799,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)USEFAO:
-								TickerPlant_USE.CLorvaDexBCXFAOScripInfo oLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CLorvaDexBCXFAOScripInfo();
+								TickerPlant_USE.CTickerPlantBCXFAOScripInfo oLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
 								string strBCXSymbol = "";
 								double dStrikePrice = 0;
 
@@ -1876,7 +1875,7 @@ namespace BriroDor
 						switch(nSegmentId)
 						{
 							case (int)DCEFAO:
-								TickerPlant_DCE.CLorvaDexDCEScripInfo oLorvaDexDCEScripInfo = new TickerPlant_DCE.CLorvaDexDCEScripInfo();
+								TickerPlant_DCE.CTickerPlantDCEScripInfo oLorvaDexDCEScripInfo = new TickerPlant_DCE.CTickerPlantDCEScripInfo();
 
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 								strSymbol = strArrKeyDetails[3].ToString();
@@ -1907,7 +1906,7 @@ namespace BriroDor
 						{
 							case (int)CSEEQ:
 								nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
-								TickerPlant_CSE.CLorvaDexCSEEQScripInfo oLorvaDexCSEScripInfo = new TickerPlant_CSE.CLorvaDexCSEEQScripInfo();
+								TickerPlant_CSE.CTickerPlantCSEEQScripInfo oLorvaDexCSEScripInfo = new TickerPlant_CSE.CTickerPlantCSEEQScripInfo();
 								byte[] pbCSEScripCode = System.Text.Encoding.ASCII.GetBytes(strArrKeyDetails[3]);
 
 								// A failed lookup is logged and returns with the caller's string
@@ -1944,7 +1943,7 @@ namespace BriroDor
 					case (int)LME:
 						// LME has no segment switch. The segment id is passed to the lookup, so
 						// any segment is handled here.
-						TickerPlant_LME.CLorvaDexLMEScripInfo oLorvaDexLMEScripInfo = new TickerPlant_LME.CLorvaDexLMEScripInfo();
+						TickerPlant_LME.CTickerPlantLMEScripInfo oLorvaDexLMEScripInfo = new TickerPlant_LME.CTickerPlantLMEScripInfo();
 						nInstrumentCode = Convert.ToInt32(strArrKeyDetails[2]);
 						byte[] pbLMESymbol = System.Text.Encoding.ASCII.GetBytes(strArrKeyDetails[3]);
 

@@ -249,7 +249,7 @@ namespace BriroDor
                     switch (nScripType)
                     {
                         case CGlobalVariables.SCRIP:
-                            CLorvaDexCOMEXScripInfo objCOMEXScripInfo = new CLorvaDexCOMEXScripInfo();
+                            CTickerPlantCOMEXScripInfo objCOMEXScripInfo = new CTickerPlantCOMEXScripInfo();
                             strScripInfo = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[3]);
                             // When the lookup fails, f_strSymbolInfo is left untouched and the
                             // error is logged.
@@ -291,7 +291,7 @@ namespace BriroDor
                     {
                         case CGlobalVariables.SCRIP:
 
-                            CLorvaDexNYMEXScripInfo objNYMEXScripInfo = new CLorvaDexNYMEXScripInfo();
+                            CTickerPlantNYMEXScripInfo objNYMEXScripInfo = new CTickerPlantNYMEXScripInfo();
                             strScripInfo = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[3]);
                             if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(nExchangeType, strScripInfo, ref objNYMEXScripInfo))
                             {
@@ -324,7 +324,7 @@ namespace BriroDor
                     switch (nScripType)
                     {
                         case CGlobalVariables.SCRIP:
-                            CLorvaDexPreciousMetalScripInfo objPreciousMetalScripInfo = new CLorvaDexPreciousMetalScripInfo();
+                            CTickerPlantPreciousMetalScripInfo objPreciousMetalScripInfo = new CTickerPlantPreciousMetalScripInfo();
                             strScripInfo = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[3]);
                             if (-1 == m_objPRECIOUSMETALDataInfo.GetPreciousMetalScripInfo(nExchangeType, strScripInfo, objPreciousMetalScripInfo))
                             {
@@ -403,7 +403,7 @@ namespace BriroDor
                     {
                         case CGlobalVariables.FUTURES:
 
-                            CLorvaDexSMXScripInfo objSMXScripInfo = new CLorvaDexSMXScripInfo();
+                            CTickerPlantSMXScripInfo objSMXScripInfo = new CTickerPlantSMXScripInfo();
 
                             // SMX keys carry more fields: [3] series, [4] expiry seconds, [5]
                             // underlying index, [6] symbol. Missing fields throw
@@ -503,7 +503,7 @@ namespace BriroDor
                         case CGlobalVariables.OPTIONS:
                         case CGlobalVariables.FUTURES:
                             CTickerPlantDGCXScripInfo objDGCXScripInfo = new CTickerPlantDGCXScripInfo();
-                            CLorvaDexDGCXFNOScripInfo objDGCXFNOScripInfo = new CLorvaDexDGCXFNOScripInfo();
+                            CTickerPlantDGCXFNOScripInfo objDGCXFNOScripInfo = new CTickerPlantDGCXFNOScripInfo();
                             byte[] btSeriesNumber = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[3]);
                             byte[] btSymbolName = System.Text.Encoding.ASCII.GetBytes(astrKeyUnits[4]);
                             // DGCX uses key fields [3] as the series and [4] as the symbol name.
@@ -715,7 +715,7 @@ namespace BriroDor
                         {
                             case CGlobalVariables.SCRIP:
                                 nScripCode = Convert.ToInt32(strKeys[2]);
-                                CLorvaDexNSEEQScripInfo objNSEScripInfo = new CLorvaDexNSEEQScripInfo();
+                                CTickerPlantNSEEQScripInfo objNSEScripInfo = new CTickerPlantNSEEQScripInfo();
                                 byte[] strSymbol = System.Text.Encoding.ASCII.GetBytes(strKeys[3]);
                                 // The NSE lookup takes the code from field [2] and the symbol from
                                 // field [3], together with the fixed byte 'N'.
@@ -830,7 +830,7 @@ namespace BriroDor
                         {
                             case CGlobalVariables.SCRIP:
                                 nScripCode = Convert.ToInt32(strKeys[2]);
-                                CLorvaDexNSEEQScripInfo objNSEScripInfo = new CLorvaDexNSEEQScripInfo();
+                                CTickerPlantNSEEQScripInfo objNSEScripInfo = new CTickerPlantNSEEQScripInfo();
                                 byte[] strSymbol = System.Text.Encoding.ASCII.GetBytes(strKeys[3]);
                                 if (-1 == m_objNSEDataInfo.GetNSEEQScrip(nScripCode, strSymbol, Convert.ToByte('N'), ref objNSEScripInfo))
                                 {

@@ -15,8 +15,6 @@ using TickerPlant_Global;
 using TickerPlant_ICEX;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
-using TickerPlant_Comex;
-using TickerPlant_Nymex;
 using TickerPlant_BSE;
 using TickerPlant_COMEX;
 using TickerPlant_NYMEX;

@@ -370,18 +370,18 @@ namespace BriroDor
                                                     for (int nIndexNodes = 0; nIndexNodes < nNoOfNodes; nIndexNodes++)
                                                     {
 
-                                                        SortedList<int, CLorvaDexMCXScripInfo> objMCXDataSortedList = new SortedList<int, CLorvaDexMCXScripInfo>();
+                                                        SortedList<int, CTickerPlantMCXScripInfo> objMCXDataSortedList = new SortedList<int, CTickerPlantMCXScripInfo>();
 
                                                         if (nIndexNodes == 0)
                                                         //If It is first node.
                                                         {
-                                                            objMCXDataSortedList = (SortedList<int, CLorvaDexMCXScripInfo>)objMCXDataList.GetFirstNode();
+                                                            objMCXDataSortedList = (SortedList<int, CTickerPlantMCXScripInfo>)objMCXDataList.GetFirstNode();
                                                         }
 
                                                         else
                                                         //Get next node.
                                                         {
-                                                            objMCXDataSortedList = (SortedList<int, CLorvaDexMCXScripInfo>)objMCXDataList.GetNextNode();
+                                                            objMCXDataSortedList = (SortedList<int, CTickerPlantMCXScripInfo>)objMCXDataList.GetNextNode();
                                                         }
 
                                                         // Expired keys are collected first and removed after

@@ -27,7 +27,6 @@ using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 using TickerPlant_TPContributors;
-using LorvaDex_DDE;
 using TickerPlant_MCX_SE;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;

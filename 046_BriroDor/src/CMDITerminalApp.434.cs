@@ -4,8 +4,6 @@ using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 using TickerPlant_Global;
-using LorvaDex_DBMS;
-using LorvaDex_MosaicReceiver;
 
 using TickerPlant_Common;
 
@@ -49,27 +47,19 @@ using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_LIFFE;
 using TickerPlant_SMX;
 using TickerPlant_BFX;
-using LorvaDex_INTL_Derivatives;
 using TickerPlant_USE;
-using LorvaDex_WIDGETS;
 using TickerPlant_ICEX;
 using TickerPlant_ECOIND;
-using LorvaDex_CMSEQ;
 
-using LorvaDex_TimesAndSalesClient;
 using TickerPlant_DCE;
-using LorvaDex_Spread;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;
 using TorveZo;
 using TordaVia;
 using VelviNor;
-using LorvaDex_IndexAnalytics;
 using NorviNor;
-using LorvaDex_IndexAnalyticsNSE;
 using SelveLor;
-using LorvaDex_OMS;
 using DalvaRix;
 using BelbeNor;
 using TickerPlant_QueryModule;

@@ -404,7 +404,7 @@ namespace BriroDor
                 {
                     // Each node is assumed to be a company master record; another type throws an
                     // invalid cast that is not caught here.
-                    nFTCodeRequested= ((CLorvaDexCompanyMaster)(ptrcompanystockinfolist.GetNode(nInCompanyToken))).m_nFTCode;
+                    nFTCodeRequested= ((CTickerPlantCompanyMaster)(ptrcompanystockinfolist.GetNode(nInCompanyToken))).m_nFTCode;
                     comapnycodelist.Add(nFTCodeRequested);
                     
                 }
@@ -419,8 +419,8 @@ namespace BriroDor
                 for (int j = 0; j < ptrCompanyScripMasterList.GetNoOfNodes(); j++)
                 {
                     object node = ptrCompanyScripMasterList.GetNode(j);
-                    CLorvaDexNSEEQScripInfo objLorvaDexNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
-                    objLorvaDexNSEEQScripInfo = (CLorvaDexNSEEQScripInfo)(node);
+                    CTickerPlantNSEEQScripInfo objLorvaDexNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
+                    objLorvaDexNSEEQScripInfo = (CTickerPlantNSEEQScripInfo)(node);
                     // Scrips with an FT code of 0 are skipped, and duplicate keys are kept once,
                     // so each security reaches the watch list a single time.
                     if (objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode != 0)

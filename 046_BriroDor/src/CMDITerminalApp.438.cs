@@ -14,39 +14,16 @@ using System.Security.Principal;
 
 
 using FennoRel;
-using FennoRel.User_Profiling;
-using FennoRel.Ticker;
-using FennoRel.Caching;
-using FennoRel.Module_Launch.LaunchNews;
-using FennoRel.USE_Market_Spread;
-using FennoRel.Market_Status;
-using FennoRel.TimeStamped_Alert;
-using FennoRel.TimeStamped_Alert.Alert_Manager;
-using FennoRel.TimeStamped_Alert.Alert_Notification;
-using FennoRel.Commodity400;
-using FennoRel.confirmUnderlyingRollover;
-using FennoRel.Signup_PTI;
 
 
-using FennoRel.Commodity400.Commodity;
 
 
 
 
 using Microsoft.Win32;
 
-using BriroDor.HelperWindows;
-using BriroDor.DynamicModuleLoader;
-using BriroDor.ModuleInstaller;
-using BriroDor.HelperWindows.Auto_Update;
 
 using TickerPlant_Common;
-using TickerPlant_Common.Connections;
-using TickerPlant_Common.Connections.TCP;
-using TickerPlant_Common.DataHandler;
-using TickerPlant_Common.DataBase;
-using TickerPlant_Common.Logging;
-using TickerPlant_Common.SingleInsatnce;
 
 
 using TickerPlant_NSE;
@@ -73,7 +50,6 @@ using TickerPlant_TPContributors;
 using TickerPlant_AgriWatch;
 using TickerPlant_Tullett;
 using TickerPlant_MoneyMarket;
-using LorvaDex_DemoMain;
 using TickerPlant_MutualFund;
 using TickerPlant_FBIL;
 using TickerPlant_FIMMDA;
@@ -106,10 +82,7 @@ using NorviNor;
 
 using SelveLor;
 using DalvaRix;
-using FennoRel.LorvaDexMenuStrip;
 
-using FennoRel.Module_Launch.LaunchingModules;
-using System.Windows.Automation;
 using System.ServiceProcess;
 
 

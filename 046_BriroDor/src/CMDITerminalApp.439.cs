@@ -68,9 +68,6 @@ using TordaVia;
 
 using TickerPlant_DCE;
 
-using LorvaDex_ClassMapping;
-using LorvaDex_MetaModels;
-using LorvaDex_SpreaSymbol;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 using TickerPlant_NSEL;

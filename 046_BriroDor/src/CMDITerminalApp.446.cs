@@ -123,7 +123,7 @@ namespace BriroDor
 
                     //on deletion of the spread symbol add the symbol name in the market watch with zero details
 
-                    Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo objSpreadSymbolDataInfo = new CLorvaDexTickerSpreadInfo();
+                    Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo objSpreadSymbolDataInfo = new CTickerPlantTickerSpreadInfo();
 
                     // The segment id is set to the maximum number of scrip keys, the same value
                     // the price-update path uses. This makes the zeroed row land in the same
@@ -921,7 +921,7 @@ namespace BriroDor
                             dCol5 = Convert.ToDouble(res5);
                         }
 
-                        Tickerplant_SpreadSymbol.CLorvaDexTickerSpreadInfo objSpreadSymbolDataInfo = new CLorvaDexTickerSpreadInfo();
+                        Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo objSpreadSymbolDataInfo = new CTickerPlantTickerSpreadInfo();
                         // This check comes after the formulas have already been evaluated, so a
                         // spread removed meanwhile still costs one evaluation.
                         if (m_objSpreadSymbolHashtable.Contains(strSpreadSymbol))

@@ -65,8 +65,8 @@ namespace BriroDor
 						byte[] l_chKey = new byte[21];					
 						l_chKey = System.Text.Encoding.ASCII.GetBytes(l_strArr[4]);
 					
-						TickerPlant_COMEX.CLorvaDexCOMEXTouchline  l_objCOMEXFAOTouchlineInfo 
-							= new TickerPlant_COMEX.CLorvaDexCOMEXTouchline();
+						TickerPlant_COMEX.CTickerPlantCOMEXTouchline  l_objCOMEXFAOTouchlineInfo 
+							= new TickerPlant_COMEX.CTickerPlantCOMEXTouchline();
 					
 						if((-1) == m_objCOMEXDataInfo.GetCOMEXFAOTouchlineInfo(
 							l_ExchangeCode ,  
@@ -86,8 +86,8 @@ namespace BriroDor
 						byte[] l_ENERGY_chKey = new byte[21];					
 						l_ENERGY_chKey = System.Text.Encoding.ASCII.GetBytes(l_strArr[4]);
 					
-						TickerPlant_NYMEX.CLorvaDexNYMEXTouchline  l_objNYMEXFAOTouchlineInfo 
-							= new TickerPlant_NYMEX.CLorvaDexNYMEXTouchline();
+						TickerPlant_NYMEX.CTickerPlantNYMEXTouchline  l_objNYMEXFAOTouchlineInfo 
+							= new TickerPlant_NYMEX.CTickerPlantNYMEXTouchline();
 					
 						if((-1) == m_objNYMEXDataInfo.GetNYMEXFAOTouchlineInfo(
 							l_ExchangeCode ,  
@@ -171,8 +171,8 @@ namespace BriroDor
 										//AGRI_FUTURE
 									case 1: 
 										byte[] l_E_BULLAGRI_SPOT_chkey = System.Text.Encoding.ASCII.GetBytes(l_strArr[4]);
-										TickerPlant_NCDEX.CLorvaDexNCDEXSpotTouchline l_objNCDEXSpotTouchline  
-											= new TickerPlant_NCDEX.CLorvaDexNCDEXSpotTouchline();
+										TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline l_objNCDEXSpotTouchline  
+											= new TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline();
 										if((-1) == m_objNCDEXDataInfo.GetNCDEXSpotTouchlineRecord(
 											l_ExchangeCode, 
 											l_E_BULLAGRI_SPOT_chkey ,
@@ -401,9 +401,9 @@ namespace BriroDor
 						//PRECIOUS METAL
 					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_PRECIOUS_METAL:
-						TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline
+						TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline
 							l_objPreciousMetalTouchlineInfo
-							= new TickerPlant_PRECIOUSMETAL.CLorvaDexPreciousMetalTouchline();
+							= new TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline();
 						switch(l_nSegment)
 						{
 							case 1:
@@ -606,8 +606,8 @@ namespace BriroDor
 							}
 							case 4:
 							{
-								TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline l_objMCXSEDERVTouchlineInfo 
-									= new TickerPlant_MCX_SE.CLorvaDexMCXSEDERVTouchline();
+								TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline l_objMCXSEDERVTouchlineInfo 
+									= new TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline();
 								if(l_nScrip == 1)
 								{
 									int l_nInstType_mcxse_fut = System.Convert.ToInt32(l_strArr[4]);
@@ -636,8 +636,8 @@ namespace BriroDor
 						{
 							case 1:
 							{
-								TickerPlant_LIFFE.CLorvaDexLIFFETouchline l_LIFFE_objTouchLineInfo =
-									new TickerPlant_LIFFE.CLorvaDexLIFFETouchline();
+								TickerPlant_LIFFE.CTickerPlantLIFFETouchline l_LIFFE_objTouchLineInfo =
+									new TickerPlant_LIFFE.CTickerPlantLIFFETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -666,8 +666,8 @@ namespace BriroDor
 						TickerPlant_DGCX.CTickerPlantDGCXTouchline  
 						  l_objDGCXFAOTouchlineInfo 
 						    = new TickerPlant_DGCX.CTickerPlantDGCXTouchline();
-						TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline l_objDGCXFNOTouchlineInfo
-						    = new TickerPlant_DGCX.CLorvaDexDGCXFNOTouchline();
+						TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline l_objDGCXFNOTouchlineInfo
+						    = new TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline();
 							switch(l_nSegment)
 							{
 							case 1:
@@ -725,8 +725,8 @@ namespace BriroDor
 						{
 							case 1:
 							{
-								TickerPlant_CME.CLorvaDexCMETouchline l_CME_ob_FutCurTouchlineInfo =
-									new TickerPlant_CME.CLorvaDexCMETouchline();
+								TickerPlant_CME.CTickerPlantCMETouchline l_CME_ob_FutCurTouchlineInfo =
+									new TickerPlant_CME.CTickerPlantCMETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -748,8 +748,8 @@ namespace BriroDor
 							}
 							case 2:
 							{
-								TickerPlant_CME.CLorvaDexCMETouchline l_CME_ob_FutIrdTouchlineInfo =
-									new TickerPlant_CME.CLorvaDexCMETouchline();
+								TickerPlant_CME.CTickerPlantCMETouchline l_CME_ob_FutIrdTouchlineInfo =
+									new TickerPlant_CME.CTickerPlantCMETouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -780,8 +780,8 @@ namespace BriroDor
 						{
 							case 2:
 							{
-								TickerPlant_CBOT.CLorvaDexCBOTTouchline l_CBOT_ob_CommTouchlineInfo =
-									new TickerPlant_CBOT.CLorvaDexCBOTTouchline();
+								TickerPlant_CBOT.CTickerPlantCBOTTouchline l_CBOT_ob_CommTouchlineInfo =
+									new TickerPlant_CBOT.CTickerPlantCBOTTouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -800,8 +800,8 @@ namespace BriroDor
 							}
 							case 1:
 							{
-								TickerPlant_CBOT.CLorvaDexCBOTTouchline l_CBOT_ob_ForexIDXTouchlineInfo =
-									new TickerPlant_CBOT.CLorvaDexCBOTTouchline();
+								TickerPlant_CBOT.CTickerPlantCBOTTouchline l_CBOT_ob_ForexIDXTouchlineInfo =
+									new TickerPlant_CBOT.CTickerPlantCBOTTouchline();
 								switch(l_nScrip)
 								{
 									case 1:
@@ -1127,8 +1127,8 @@ namespace BriroDor
 						//BursaMalaysia_Commodity
 					case (int)TickerPlant_UI.CGlobals.SPREADAPP_PRODUCT_CODE_
 						.LEC_TP_PRODUCT_CODE_BURSAMALAYSIA_COMMODITY:
-						TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline l_objBURSAMALAYSIAFAOTouchlineInfo
-							= new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIATouchline();
+						TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline l_objBURSAMALAYSIAFAOTouchlineInfo
+							= new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline();
 
 						switch(l_nSegment)
 						{

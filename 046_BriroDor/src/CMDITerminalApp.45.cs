@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using TickerPlant_Common;
 using TickerPlant_NSE;
 using NorviNor;
-using TickerPlant_UI.Resources;
 using TickerPlant_Global;
 using TickerPlant_TPContributors;
 using System.IO;

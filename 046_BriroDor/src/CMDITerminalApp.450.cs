@@ -41,7 +41,6 @@ using TickerPlant_GBOT;
 using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ACE;
-using pEx = TickerPlant_Common.ProjectErrorHandler;
 
 
 namespace BriroDor

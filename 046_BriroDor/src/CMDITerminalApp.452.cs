@@ -503,7 +503,7 @@ namespace BriroDor
                 string l_strIndexName = f_strProfileName;
 
                 CTickerPlantPortFolioInfo l_objTPMPortFolioInfo = new CTickerPlantPortFolioInfo();
-                CLorvaDexMCXSEEQIndexMasterInfo l_objLorvaDexMCXSEEQIndexMasterInfo = new CLorvaDexMCXSEEQIndexMasterInfo();
+                CTickerPlantMCXSEEQIndexMasterInfo l_objLorvaDexMCXSEEQIndexMasterInfo = new CTickerPlantMCXSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strIndexName, ref l_objLorvaDexMCXSEEQIndexMasterInfo))
                 {

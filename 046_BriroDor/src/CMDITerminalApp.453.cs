@@ -27,7 +27,6 @@ using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
 using Microsoft.Win32;
 using TickerPlant_TPContributors;
-using Dde;
 using TickerPlant_DowJonesNews;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;

@@ -360,7 +360,7 @@ namespace BriroDor
 
                 string l_strProfileName = f_strProfileName;
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
-                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndex = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+                TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEIndex = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strProfileName, ref l_objMCXSEIndex))
                 {
@@ -591,7 +591,7 @@ namespace BriroDor
 
                 string l_strProfileName = f_strProfileName;
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
-                TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo l_objMCXSEIndex = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQIndexMasterInfo();
+                TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEIndex = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQIndexMasterInfo();
 
                 if (-1 == this.m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strProfileName, ref l_objMCXSEIndex))
                 {

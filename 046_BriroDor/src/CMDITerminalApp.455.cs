@@ -177,7 +177,7 @@ namespace BriroDor
                                                 l_btSeries = System.Text.Encoding.ASCII.GetBytes ( l_szSeries );
 
                                             //for the particular scrip ft code get the scrip details
-                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
 
                                             // The return value is not checked. A scrip that was
                                             // not found shows up as a zero FT code in the result,
@@ -240,7 +240,7 @@ namespace BriroDor
                                         // This cast throws if the list holds any node of another
                                         // type. The list is filled only by the NSE fetch and the
                                         // filter above.
-                                        TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CTickerPlantNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
                                         if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
                                         {
@@ -311,7 +311,7 @@ namespace BriroDor
                                                 l_btSeries = System.Text.Encoding.ASCII.GetBytes ( l_szSeries );
 
                                             //for the particular scrip ft code get the scrip details
-                                            TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                            TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
 
                                             // A failed lookup is not reported here. It surfaces
                                             // only as a zero FT code, which is checked below.
@@ -364,7 +364,7 @@ namespace BriroDor
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objMCXSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
                                         if ( l_objFAOScripInfo.m_objScripDetail.m_nFTCode != 0 )
                                         {
 
@@ -448,7 +448,7 @@ namespace BriroDor
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objNSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CTickerPlantNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
                                         if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
                                         {
@@ -522,7 +522,7 @@ namespace BriroDor
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objMCXSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
                                         if ( l_objFAOScripInfo.m_objScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion
@@ -621,7 +621,7 @@ namespace BriroDor
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objNSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        TickerPlant_NSE.CLorvaDexNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CLorvaDexNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CTickerPlantNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
                                         if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
                                         {
@@ -692,7 +692,7 @@ namespace BriroDor
 
                                     for ( int l_nScripCounter = 0; l_nScripCounter < l_objMCXSEFAOScrip.GetNoOfNodes(); l_nScripCounter++ )
                                     {
-                                        TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CLorvaDexMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
+                                        TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo l_objFAOScripInfo = ( ( TickerPlant_MCX_SE.CTickerPlantMCXSEDERScripInfo )l_objMCXSEFAOScrip.GetNode ( l_nScripCounter ) );
                                         if ( l_objFAOScripInfo.m_objScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion

@@ -6,7 +6,6 @@ using SelveLor;
 using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_Common;
-using LorvaDex_INTL_Indices;
 using TickerPlant_COMEX;
 using TickerPlant_MCX;
 using TickerPlant_MCX_SE;
@@ -164,7 +163,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
                                             int ret1;
                                             // Success is judged by the returned record, not by the
                                             // return code. A code of 0 left in the record means no
@@ -242,7 +241,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                            TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
                                             int ret1;
                                             // As with NSE, a record code of 0 after this call
                                             // means the stock is skipped rather than the search
@@ -396,7 +395,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            TickerPlant_NSE.CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CLorvaDexNSEEQScripInfo();
+                                            TickerPlant_NSE.CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new TickerPlant_NSE.CTickerPlantNSEEQScripInfo();
                                             int ret1;
                                             // The return code is not used. A record code of 0
                                             // after this call means the stock has no key and is
@@ -464,7 +463,7 @@ namespace BriroDor
                                                 inst = System.Text.Encoding.ASCII.GetBytes(m_strSeries);
                                             }
 
-                                            TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CLorvaDexMCXSEEQScripInfo();
+                                            TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQScripInfo();
                                             int ret1;
                                             // A record code of 0 after this call means this member
                                             // is skipped without stopping the search.

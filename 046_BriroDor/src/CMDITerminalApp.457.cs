@@ -192,7 +192,7 @@ namespace BriroDor
                                         {
                                             l_btSeries = System.Text.Encoding.ASCII.GetBytes(l_szSeries);
                                         }
-                                        CLorvaDexNSEEQScripInfo l_objCLorvaDexNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
+                                        CTickerPlantNSEEQScripInfo l_objCLorvaDexNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
                                         // The return value is not checked. A member counts as
                                         // found only when the scrip comes back with a nonzero
                                         // code, and members that are not found are skipped
@@ -258,7 +258,7 @@ namespace BriroDor
                                         {
                                             l_btSeries = System.Text.Encoding.ASCII.GetBytes(l_szSeries);
                                         }
-                                        CLorvaDexMCXSEEQScripInfo l_objCLorvaDexMCXSEEQScripInfo = new CLorvaDexMCXSEEQScripInfo();
+                                        CTickerPlantMCXSEEQScripInfo l_objCLorvaDexMCXSEEQScripInfo = new CTickerPlantMCXSEEQScripInfo();
                                         // A zero code on the returned scrip means the member is
                                         // skipped. The return value itself is not checked.
                                         int l_nRetVal1 = m_objMCXSEDataInfo.GetMCXSEEQScrip(l_nFtCode, l_btSeries, 0, ref l_objCLorvaDexMCXSEEQScripInfo);
@@ -384,7 +384,7 @@ namespace BriroDor
                                         {
                                             l_btSeries = System.Text.Encoding.ASCII.GetBytes(l_szSeries);
                                         }
-                                        CLorvaDexNSEEQScripInfo l_objCLorvaDexNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
+                                        CTickerPlantNSEEQScripInfo l_objCLorvaDexNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
                                         // A member is used only if the returned scrip has a
                                         // nonzero code. The return value is ignored and misses are
                                         // skipped.
@@ -443,7 +443,7 @@ namespace BriroDor
                                         {
                                             l_btSeries = System.Text.Encoding.ASCII.GetBytes(l_szSeries);
                                         }
-                                        CLorvaDexMCXSEEQScripInfo l_objCLorvaDexMCXSEEQScripInfo = new CLorvaDexMCXSEEQScripInfo();
+                                        CTickerPlantMCXSEEQScripInfo l_objCLorvaDexMCXSEEQScripInfo = new CTickerPlantMCXSEEQScripInfo();
                                         // Members with no matching scrip, shown by a zero code,
                                         // are skipped without an error.
                                         int l_nRetVal1 = m_objMCXSEDataInfo.GetMCXSEEQScrip(l_nFtCode, l_btSeries, 0, ref l_objCLorvaDexMCXSEEQScripInfo);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Collections;
 using Microsoft.Win32;
 using System.Drawing.Drawing2D;
-using NDde.Client;
 
 //Reference to Common Library
 using TickerPlant_Common;
@@ -147,8 +146,8 @@ namespace BriroDor
                                             /* l_objNSEIndexFTCodeLinkMasterList This hold FT code which are mapped to Given Index Hashkey .
                                             For Each returned FTCode Summary Information should be found out based on user given Summary
                                             Filter Criteria */
-                                            CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
-                                            CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = (CLorvaDexNSEFAOScripInfo)l_objNSEFAOScripList.GetNode(l_nIndex);
+                                            CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
+                                            CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = (CTickerPlantNSEFAOScripInfo)l_objNSEFAOScripList.GetNode(l_nIndex);
                                             //Finding the series for the FTCode <l_nIndexFTCode>
                                             String l_szSeries = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries);
                                             // A series saved in the portfolio applies to every
@@ -185,7 +184,7 @@ namespace BriroDor
                                         // Only after filtering is the list turned into keys.
                                         for (int l_nIndex = 0; l_nIndex < l_objNSEFAOScripList.GetNoOfNodes(); l_nIndex++)
                                         {
-                                            CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = (CLorvaDexNSEFAOScripInfo)l_objNSEFAOScripList.GetNode(l_nIndex);
+                                            CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = (CTickerPlantNSEFAOScripInfo)l_objNSEFAOScripList.GetNode(l_nIndex);
                                             // A zero FT code marks a node with no real contract,
                                             // so no key is built from it.
                                             if (l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0)
@@ -251,7 +250,7 @@ namespace BriroDor
                                         // the test below uses whatever l_szScripKey held before.
                                         for (int l_nIndex = 0; l_nIndex < l_objNSEFAOScripList.GetNoOfNodes(); l_nIndex++)
                                         {
-                                            CLorvaDexNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = (CLorvaDexNSEFAOScripInfo)l_objNSEFAOScripList.GetNode(l_nIndex);
+                                            CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = (CTickerPlantNSEFAOScripInfo)l_objNSEFAOScripList.GetNode(l_nIndex);
                                             if (l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0)
                                             {
                                                 //Add in ArrayList for count
@@ -302,7 +301,7 @@ namespace BriroDor
                                     }
                                     for (int l_nIndex = 0; l_nIndex < l_objMCXSEDERScripList.GetNoOfNodes(); l_nIndex++)
                                     {
-                                        CLorvaDexMCXSEDERScripInfo l_objLorvaDexMCXSEDERScripInfo = (CLorvaDexMCXSEDERScripInfo)l_objMCXSEDERScripList.GetNode(l_nIndex);
+                                        CTickerPlantMCXSEDERScripInfo l_objLorvaDexMCXSEDERScripInfo = (CTickerPlantMCXSEDERScripInfo)l_objMCXSEDERScripList.GetNode(l_nIndex);
                                         if (l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode != 0)
                                         {
                                             //Add in ArrayList for count
@@ -463,7 +462,7 @@ namespace BriroDor
                                         {
                                             l_btSeries = Encoding.ASCII.GetBytes(l_szSeries);
                                         }
-                                        CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
+                                        CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
                                         // A -1 is ignored on purpose. The FT code check below
                                         // filters out members that were not found.
                                         if (-1 == m_objNSEDataInfo.GetNSEEQScrip(l_nIndexFTCode, l_btSeries, CTPGlobalConstants.TP_IDENTIFIER_STOCK, ref l_objLorvaDexNSEEQScripInfo))
@@ -546,7 +545,7 @@ namespace BriroDor
                                         {
                                             l_btSeries = Encoding.ASCII.GetBytes(l_szSeries);
                                         }
-                                        CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new CLorvaDexMCXSEEQScripInfo();
+                                        CTickerPlantMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new CTickerPlantMCXSEEQScripInfo();
                                         // A failed member lookup is skipped. The zero FT code
                                         // check below drops that member.
                                         if (-1 == m_objMCXSEDataInfo.GetMCXSEEQScrip( l_nIndexFTCode, l_btSeries, CTPGlobalConstants.TP_IDENTIFIER_STOCK, ref l_objLorvaDexMCXSEEQScripInfo))

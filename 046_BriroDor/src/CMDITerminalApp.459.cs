@@ -113,7 +113,7 @@ namespace BriroDor
                                 l_btSeries = Encoding.ASCII.GetBytes(l_szSeries);
                             }
 
-                            CLorvaDexNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new CLorvaDexNSEEQScripInfo();
+                            CTickerPlantNSEEQScripInfo l_objLorvaDexNSEEQScripInfo = new CTickerPlantNSEEQScripInfo();
                             m_objNSEDataInfo.GetNSEEQScrip(l_nFTCode, l_btSeries, (byte)0, ref l_objLorvaDexNSEEQScripInfo);
 
                             // GetNSEEQScrip's return value is not checked; a zero FT code in the
@@ -165,7 +165,7 @@ namespace BriroDor
                             {
                                 l_btSeries = Encoding.ASCII.GetBytes(l_szSeries);
                             }
-                            CLorvaDexMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new CLorvaDexMCXSEEQScripInfo();                           
+                            CTickerPlantMCXSEEQScripInfo l_objLorvaDexMCXSEEQScripInfo = new CTickerPlantMCXSEEQScripInfo();                           
                             m_objMCXSEDataInfo.GetMCXSEEQScrip(l_nFTCode, l_btSeries, 0, ref l_objLorvaDexMCXSEEQScripInfo);
                             // As in segment 4, a zero FT code after lookup means the scrip was not
                             // found, so the member is skipped without logging or returning -1.

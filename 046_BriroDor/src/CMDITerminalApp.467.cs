@@ -10,7 +10,6 @@ using System.Security;
 using System.Text;
 using TickerPlant_Global;
 using TickerPlant_Common;
-using Dde.Server;
 using Microsoft.Win32;
 
 namespace BriroDor

@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.IO;
-using NDde.Client;
 
 using TickerPlant_Common;
 

@@ -1,20 +1,13 @@
 using System;
 using System.Windows.Forms;
-using Graphs;
 using TickerPlant_BSECOM;
 using TickerPlant_BSEINX;
-using NSECOM = TickerPlant_NSECOM.TickerPlant_NSECOM;
 using TickerPlant_SGX;
 
-using LorvaDex_ReaderWriterDB;
-using LorvaDex_ReaderWriterNpUDP;
-using LorvaDex_ReaderWriteInMemory;
-using LorvaDex_Connector.CommonDeclaration;
 
 
 
 
-using LorvaDex_BuildScreens;
 using TickerPlant_Common;
 using TickerPlant_BSE;
 using TickerPlant_MCX;
@@ -56,17 +49,14 @@ using TickerPlant_ICE;
 using TickerPlant_CMOTSNews;
 using TickerPlant_NSEL;
 using TickerPlant_TPContentsNews;
-using CommonNetwork;
 using MeldaNor;
 using TickerPlant_INTL_FOREX;
 
 
-using TickerInterface;
 using TickerPlant_QueryModule;
 
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
-using BriroDor.Termminal.BusinessLogics;
 
 
 namespace BriroDor

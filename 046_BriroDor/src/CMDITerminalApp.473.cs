@@ -23,19 +23,12 @@ using TickerPlant_UI.TPNTTerminalNews;
 using SelveLor;
 using DalvaRix;
 // keyboard support
-using WindowsHook = BriroDor.Hot_Keys.WindowsHook;
-using KeyboardHook = BriroDor.Hot_Keys.KeyboardHook;
-using TickerPlant_Global.TPGetService;
 
 using System.Runtime.InteropServices.ComTypes;
 #region UICLASSREFERENCE
-using CBSEBuylist = TickerPlant_BSECOM.UICBSEBuylist;																 
-using CNSECMBuylist = TickerPlant_NSECOM.UICNSECMBuylist;																
 using CCommFnd = TickerPlant_UI.CUIFunctions;																  
 
 using TPCommFnd = TickerPlant_Common.CCommonFunctions;														  
-using CNiftyData = TickerPlant_NSE.UICNiftyData;																
-using TickerPlantCFMonitor;
 using TorveZo;
 #endregion UICLASSREFERENCE
 

@@ -7,7 +7,6 @@ using System.IO;
 using System.Text;
 using TickerPlant_Common;
 using System.Xml;
-using TickerPlant_Common.Definitions;
 using TickerPlant_Global;
 using TickerPlant_UI;
 using FennoRel;

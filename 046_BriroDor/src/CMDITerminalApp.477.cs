@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Dde.Server;
 using System.Drawing.Printing;
 using System.Resources;
 using System.Configuration.Install;
@@ -20,7 +19,6 @@ using TickerPlant_MCX_SE;
 using TickerPlant_NCDEX;
 using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
-using LorvaDex_BSEINX_SE;
 using TickerPlant_NSECOM;
 using TickerPlant_BSECOM;
 using TickerPlant_PRECIOUSMETAL;
@@ -346,7 +344,7 @@ namespace BriroDor
                                     // windows.
                                     if (curIndex != 0)
                                     {
-                                        CLorvaDexTickerCustomIndexInfo TptickerCustomIndexInfo = new CLorvaDexTickerCustomIndexInfo();
+                                        CTickerPlantTickerCustomIndexInfo TptickerCustomIndexInfo = new CTickerPlantTickerCustomIndexInfo();
 
                                         TptickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = CUSTOM_INDEX_MSG_SEGMENT_ID;
                                         TptickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = CUSTOM_INDEX_MSG_INSTRUMENT_TYPE;
@@ -544,7 +542,7 @@ namespace BriroDor
                     }
                     m_objCustomIndexDataInfo.DeleteCustomIndexCalculationRecord(byCustomIndxArr);
 
-                    CLorvaDexTickerCustomIndexInfo TptickerSpreadInfo = new CLorvaDexTickerCustomIndexInfo();
+                    CTickerPlantTickerCustomIndexInfo TptickerSpreadInfo = new CTickerPlantTickerCustomIndexInfo();
 
                     TptickerSpreadInfo.m_objLorvaDexMsgHeader.m_nSegmentId = CUSTOM_INDEX_MSG_SEGMENT_ID;
                     TptickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = CUSTOM_INDEX_MSG_INSTRUMENT_TYPE;
@@ -808,14 +806,14 @@ namespace BriroDor
                             // node in the list are the ones kept.
                             for (int j = 0; j < l_NumOfNodes; j++)
                             {
-                                CLorvaDexCompanyShareDetailsMaster l_objCompanyShareDetailsMaster = new CLorvaDexCompanyShareDetailsMaster();
+                                CTickerPlantCompanyShareDetailsMaster l_objCompanyShareDetailsMaster = new CTickerPlantCompanyShareDetailsMaster();
                                 if (j == 0)
                                 {
-                                    l_objCompanyShareDetailsMaster = (CLorvaDexCompanyShareDetailsMaster)l_objCompanyShareDetailsMasterList.GetFirstNode();
+                                    l_objCompanyShareDetailsMaster = (CTickerPlantCompanyShareDetailsMaster)l_objCompanyShareDetailsMasterList.GetFirstNode();
                                 }
                                 else
                                 {
-                                    l_objCompanyShareDetailsMaster = (CLorvaDexCompanyShareDetailsMaster)l_objCompanyShareDetailsMasterList.GetNextNode();
+                                    l_objCompanyShareDetailsMaster = (CTickerPlantCompanyShareDetailsMaster)l_objCompanyShareDetailsMasterList.GetNextNode();
                                 }
 
                                 ((CustomIndexCalcScripDetails)l_objHashCustomIndexDetailsUpdated[l_nFTCode.ToString()]).CurrentFreeFloatShareCapital = l_objCompanyShareDetailsMaster.m_nFreeFloat;

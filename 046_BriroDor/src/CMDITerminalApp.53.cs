@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using Dde.Server;
 
 namespace BriroDor
 {

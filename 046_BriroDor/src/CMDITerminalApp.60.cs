@@ -5,9 +5,6 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using System.Configuration.Install;
-using NDde;
-using NDde.Client;
-using NDde.Server;
 
 using TickerPlant_UI;
 using TickerPlant_Common;

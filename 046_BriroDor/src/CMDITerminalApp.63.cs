@@ -7,9 +7,6 @@ using NorviNor;
 using TickerPlant_QueryModule; 
 using TickerPlant_NSE; 
 using VelviNor; 
-using TickerPlant_Dde; 
-using SimpleSend;
-using Spread;
 
 
 

@@ -12,7 +12,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
-using Tulip;
 using System.ServiceProcess;
 using System.Security.Cryptography;
 using System.Net.Sockets;

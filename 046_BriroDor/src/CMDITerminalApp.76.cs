@@ -45,7 +45,6 @@ using TickerPlant_GBOT;
 using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_DCE;
-using LorvaDex_ICEXSpreads;
 using TickerPlant_NorviNor;
 using TickerPlant_TPContentsNews;
 using TickerPlant_ECOIND;

@@ -11,12 +11,7 @@ using System.Windows.Forms;
 using System.Security;
 using System.Security.Permissions;
 using System.Configuration.Install;
-using BriroDor.StaticData;
 using BriroDor.Properties;
-using RemoteNotifier;
-using RemoteCommands;
-using TickerPlant_EventTracker;
-using DownloadMasters;
 
 
 namespace BriroDor

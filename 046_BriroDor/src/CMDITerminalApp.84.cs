@@ -1,26 +1,17 @@
 using System;
 using System.Windows.Forms;
 
-using NDde;
-using NDde.Client;
 using System.Data.SqlTypes;
 
-using BriroDorApp;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using TickerPlant_UI;
 using SelveLor;
 using MeldaNor;
-using LorvaDex_UIFBIL;
 using DalvaRix;
 using TordaVia;
 using NorviNor;
-using LorvaDex_UIIPS;
 using TorveZo;
-using LorvaDex_ClientData;
-using LorvaDex_UIUtilities;
-using LorvaDex_UserNews;
-using LorvaDex_UISGX;
 using VelviNor;
 
 #region ...MDI Terminal APP Func...

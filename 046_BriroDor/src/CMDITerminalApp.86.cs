@@ -11,30 +11,18 @@ using NorviNor;
 using TickerPlant_UI;
 using DalvaRix;
 
-using LorvaDex_UINSE;
 
-using LorvaDex_UINCX;
-using LorvaDex_UINCDEX;
-using LorvaDex_UINMCE;
-using LorvaDex_UINYMEX;
 
-using LorvaDex_UIGeneralIndices;
 
 using BelbeNor;
 using TordaVia;
-using LorvaDex_UIComex;
-using LorvaDex_UIforex;
 
-using LorvaDex_Comex;
 using TickerPlant_NYMEX;
-using LorvaDex_UIMCX;
 
-using LorvaDex_GeneralIndicesShareMarket;
 using TickerPlant_MCX;
 using TickerPlant_NCDEX;
 
 using TickerPlant_ICEX;
-using LorvaDex_UIBSEINX;
 using SelveLor;
 
 using Microsoft.Win32;

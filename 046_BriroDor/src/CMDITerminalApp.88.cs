@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 
 
-using Dde;
 
 
 using TickerPlant_Global;
@@ -28,7 +27,6 @@ using TickerPlant_BURSAMALAYSIA;
 using TickerPlant_ICE;
 using TickerPlant_FBIL;
 using TickerPlant_NCDEX;
-using LorvaDex_FIMMDA_ND;
 using TickerPlant_MCX;
 using TickerPlant_LME;
 using TickerPlant_Insurance;
@@ -39,7 +37,6 @@ using TickerPlant_Tullett;
 using TickerPlant_BSEINX;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_MoneyMarket;
-using LorvaDex_BSX;
 using TickerPlant_CBOT;
 using TickerPlant_COMEX;
 using TickerPlant_CME;
@@ -49,7 +46,6 @@ using TickerPlant_SMX;
 using TordaVia;
 using TickerPlant_USE;
 
-using LorvaDex_CMOTSNews_Library;
 using TickerPlant_TPContributors;
 using Tickerplant_SpreadSymbol;
 
@@ -65,20 +61,9 @@ using DalvaRix;
 using TorveZo;
 using TickerPlant_GlobalIndices;
 using TickerPlant_NorviNor;
-using DalvaRix.CC;
-using DalvaRix.FIMMDA_CP;
-using DalvaRix.FIMMDA_MIBOR;
-using DalvaRix.FIMMDA_LIBOR;
-using DalvaRix.FIMMDA_EBR;
-using DalvaRix.OIS;
-using DalvaRix.Tullett_FX;
-using DalvaRix.DollarLIBOR;
-using DalvaRix.FIMMDA_GOI;
 using TickerPlant_DCE;
-using FennoRel.ResearchReport;
 using TickerPlant_ECOIND;
 using TickerPlant_AgriWatch;
-using VelviNor.Interactive_Graphing___Charting;
 
 using System.Collections.Concurrent;
 

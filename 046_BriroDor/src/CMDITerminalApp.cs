@@ -471,7 +471,7 @@ namespace BriroDor
                 case ("BURSAMALAYSIA"):
                     {
                         // Declare the variables that are required
-                        TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CLorvaDexBURSAMALAYSIAScripInfo();
+                        TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo l_objLorvaDexBURSAMALAYSIAScripInfo = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo();
                         string l_strDisplayScripName = "";
 
                         /// Based on the Instrument Type of the BURSAMALAYSIAKeyList call the respective DLL methods

@@ -24,8 +24,8 @@ namespace BriroDor
 
             int nExpiryDate = 0;
             Int16 nReturn = 1;
-            TickerPlant_CBOT.CLorvaDexCBOTScripInfo objLorvaDexCBOTScripInfo = new TickerPlant_CBOT.CLorvaDexCBOTScripInfo();
-            TickerPlant_CBOT.CLorvaDexCBOTTouchline objInfoFeedCBOTTouchline = new TickerPlant_CBOT.CLorvaDexCBOTTouchline();
+            TickerPlant_CBOT.CTickerPlantCBOTScripInfo objLorvaDexCBOTScripInfo = new TickerPlant_CBOT.CTickerPlantCBOTScripInfo();
+            TickerPlant_CBOT.CTickerPlantCBOTTouchline objInfoFeedCBOTTouchline = new TickerPlant_CBOT.CTickerPlantCBOTTouchline();
 
             // Scrip master data is required, because the snapshot's symbol, strike and header
             // fields are all filled from it.
@@ -444,8 +444,8 @@ namespace BriroDor
 
             int nExpiryDate = 0;
             Int16 nReturn = 1;
-            TickerPlant_CME.CLorvaDexCMEScripInfo objLorvaDexCMEScripInfo = new TickerPlant_CME.CLorvaDexCMEScripInfo();
-            TickerPlant_CME.CLorvaDexCMETouchline objInfoFeedCMETouchline = new TickerPlant_CME.CLorvaDexCMETouchline();
+            TickerPlant_CME.CTickerPlantCMEScripInfo objLorvaDexCMEScripInfo = new TickerPlant_CME.CTickerPlantCMEScripInfo();
+            TickerPlant_CME.CTickerPlantCMETouchline objInfoFeedCMETouchline = new TickerPlant_CME.CTickerPlantCMETouchline();
 
             if (-1 == m_objCMEDataInfo.GetCMECURFAOScripInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexCMEScripInfo))
             {

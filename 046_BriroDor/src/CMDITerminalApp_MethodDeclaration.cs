@@ -141,7 +141,7 @@ namespace BriroDor
                 }
                 else if (alMCXSE.Contains(strIndexName))
                 {
-                    CLorvaDexMCXSEEQIndexMasterInfo objMCXSEEQIndexMasterRecord = new CLorvaDexMCXSEEQIndexMasterInfo();
+                    CTickerPlantMCXSEEQIndexMasterInfo objMCXSEEQIndexMasterRecord = new CTickerPlantMCXSEEQIndexMasterInfo();
                     CTickerPlantPortFolioInfo objPortFolioValues = new CTickerPlantPortFolioInfo();
                     ArrayList alPredefinedPortfolios = new ArrayList();
                     if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(strIndexName, ref objMCXSEEQIndexMasterRecord))

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Data.OleDb;
 
-using Dde = NDde.Client;
 
 using TickerPlant_Common;
 
@@ -23,9 +22,6 @@ using TickerPlant_NCDEX;
 using TickerPlant_BSE;
 using TickerPlant_NYMEX;
 using TickerPlant_COMEX;
-using LorvaDex_BSE_INX;
-using LorvaDex_NSE_COM;
-using LorvaDex_BSE_COM;
 using TickerPlant_PRECIOUSMETAL;
 using TickerPlant_INTL_FOREX;
 using TickerPlant_LME;
@@ -43,7 +39,6 @@ using NorviNor;
 using TickerPlant_FIMMDA;
 using TickerPlant_FBIL;
 using TickerPlant_GlobalIndices;
-using LorvaDex_NCDEX_IRD;
 using TickerPlant_Insurance;
 using TickerPlant_SGX;
 using TickerPlant_DGCX;
@@ -53,7 +48,6 @@ using TickerPlant_NMCE;
 using TickerPlant_CMOTSNews;
 using TickerPlant_CBOT;
 using TickerPlant_CME;
-using LorvaDex_BURSA;
 using TickerPlant_LIFFE;
 using TickerPlant_SMX;
 using TickerPlant_GBOT;

@@ -74,7 +74,6 @@ using TickerPlant_BFX;
 using TickerPlant_USE;
 using TickerPlant_ECOIND;
 using TickerPlant_DCE;
-using LorvaDex_SpreadSym;
 using TickerPlant_CSE;
 using TickerPlant_ACE;
 

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Collections;
-using System.Delegates_InfoFeedTerminal;
 using System.Runtime.InteropServices;
 
 using TickerPlant_Common;
@@ -20,7 +19,6 @@ using TickerPlant_MCX_SE;
 using TickerPlant_NCDEX;
 using TickerPlant_NCX;
 using TickerPlant_ICEX;
-using LorvaDex_IDEX;
 using TickerPlant_NSE;
 using TickerPlant_BSE;
 using TickerPlant_USE;
@@ -30,14 +28,12 @@ using TickerPlant_MutualFund;
 using TickerPlant_Insurance;
 using TickerPlant_TPContributors;
 
-using LorvaDex_GCX;
 using TickerPlant_ACE;
 
 using TickerPlant_COMEX;
 using TickerPlant_NYMEX;
 
 using TickerPlant_INTL_FOREX;
-using TickerPlant_INTL_FOREX.Utility;
 using TickerPlant_LME;
 using TickerPlant_PRECIOUSMETAL;
 

@@ -1,4 +1,3 @@
-using Dde;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -26,7 +26,6 @@ using System.Runtime.InteropServices;
 
 
 
-using Dde;
 
 using Microsoft.Win32;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Net;
-using TickerPlant_UI.CommonFeed;
-using TickerPlant_UI.BusyLogic;
-using TickerPlant_UI.HostToNetworkConversion;
 using TickerPlant_LIFFE;
 using TickerPlant_SMX;
 

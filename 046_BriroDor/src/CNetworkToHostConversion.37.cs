@@ -3,7 +3,6 @@ using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using TickerPlant_Common;
-using TP_Search;
 
 namespace BriroDor
 {

@@ -59,8 +59,6 @@ namespace Tests.DalvaRix
                         : Reply(1765467300, new[] { "sCompanyName", "nBPLRPercent", "dEffectiveDate" },
                             new[] { "State Bank of India", "9.40", "15-Jun-2026" }, new[] { "HDFC Bank", "9.55", "01-Jul-2026" });
                 };
-                // The column profile the user saved for the window.
-                objForm.m_objColumnInfo = Columns("sCompanyName", "Bank", "nBPLRPercent", "Base Rate", "dEffectiveDate", "Effective From");
                 objForm.StartPosition = FormStartPosition.CenterScreen;
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");

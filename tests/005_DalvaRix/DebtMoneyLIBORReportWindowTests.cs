@@ -31,7 +31,6 @@ namespace Tests.DalvaRix
                         new[] { "USD LIBOR 3M", "US Dollar 3 Month", "3M", "USD", "5.32", "27", "1", "101", "USD3M", "2026-12-10" },
                         new[] { "GBP LIBOR 6M", "Sterling 6 Month", "6M", "GBP", "5.10", "27", "1", "205", "GBP6M", "2026-12-10" });
                 };
-                objForm.m_objColumnInfo = Columns("Key", "Key", "sIndexName", "Index", "sLongDescription", "Description", "sCurrencyName", "Currency", "sCurrencyRate", "Rate", "Date", "Date");
                 objForm.StartPosition = FormStartPosition.CenterScreen;
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
@@ -39,9 +38,8 @@ namespace Tests.DalvaRix
 
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_BENCHMARK_RATES, objRequests[0].l_nMsgCode);
                 Assert.Equal(new[] { CUIFunctions.GetSegmentIdForString("LIBOR"), 1 }, new[] { objRequests[0].l_nSegmentId, objRequests[0].l_nInstrumentType });
-                // The current fixings: no from date, up to today (seconds since 1980).
-                int nToday = (int)((DateTime.Now.Date - new DateTime(1980, 1, 1)).Ticks / TimeSpan.TicksPerSecond);
-                Assert.Equal("|0|" + nToday, Encoding.ASCII.GetString(objRequests[objRequests.Count - 1].l_btFilterCriteria));
+                // A window newly opened asks for the latest fixings: no from or to date.
+                Assert.Equal("|0|0", Encoding.ASCII.GetString(objRequests[objRequests.Count - 1].l_btFilterCriteria));
                 int nAsked = objRequests.Count;
                 Assert.Equal(new[] { "USD LIBOR 3M", "GBP LIBOR 6M" }, DebtMoneySpreadAnalysisWindowTests.Column(dgvGrid, "sIndexName"));
                 Assert.Equal(new[] { "27|1|101|USD3M", "27|1|205|GBP6M" }, DebtMoneySpreadAnalysisWindowTests.Column(dgvGrid, "Key"));

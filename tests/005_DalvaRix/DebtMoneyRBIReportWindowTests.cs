@@ -36,7 +36,6 @@ namespace Tests.DalvaRix
                         new[] { "GOVTSEC", "govtsec.xls", Stamp(dtThreeDays).ToString(), dtThreeDays.ToString("yyyy-MM-dd") },
                         new[] { "TBILL", "tbill-old.xls", Stamp(dtOld).ToString(), dtOld.ToString("yyyy-MM-dd") });   // before the week
                 };
-                objForm.m_objColumnInfo = Columns("Date", "Date", "ReportName", "Report", "DownloadReport", "Download");
                 objForm.StartPosition = FormStartPosition.CenterScreen;
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");

@@ -44,7 +44,6 @@ namespace Tests.DalvaRix
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_CCIL_NDSOM_SPREAD_ANALYSIS_REPORT, objRequests[0].l_nMsgCode);
                 Assert.Equal(new[] { 24, 1 }, new[] { objRequests[0].l_nSegmentId, objRequests[0].l_nInstrumentType });
 
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSecurity", "Security", "nYield", "Yield", "nSpread", "Spread"));
                 FormFields.Call(objForm, "FormAndProcessRequest");
                 PumpUntil(() => objRequests.Count >= 2 && dgvGrid.Rows.Count == 3);
                 Assert.Equal(new[] { "7.26% GS 2033", "7.18% GS 2037", "6.54% GS 2032" }, Column(dgvGrid, "sSecurity"));

@@ -60,10 +60,7 @@ namespace Tests.DalvaRix
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && Convert.ToString(objForm.Tag).Contains("LUT"));
 
-                // The columns the user picks in the field chooser; then the window asks again and shows the risers.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("InstrumentDescription", "Security",
-                    "nLastTradedPrice", "LTP", "nClosePrice", "Close", "nNetChange", "Chg", "%Change", "%Chg",
-                    "nLastTradedYield", "LTY", "nCloseYield", "Close Yield", "nNetChangeYield", "Chg Yield", "%ChangeYield", "%Chg Yield"));
+                // The window asks again and shows the risers.
                 FormFields.Call(objForm, "FormAndProcessRequest");
                 PumpUntil(() => objRequests.Count >= 2 && dgvGrid.Rows.Count == 2);
 
@@ -96,10 +93,6 @@ namespace Tests.DalvaRix
                     foreach (DataRow objRow in objPrices.Tables[0].Rows) objRow["nTradedVolume"] = 100.0;
                     f_objDataSet = objPrices;
                 };
-                // The column profile the user saved for the window.
-                objForm.m_objColumnInfo = Columns("InstrumentDescription", "Security",
-                    "nLastTradedPrice", "LTP", "nClosePrice", "Close", "nNetChange", "Chg", "%Change", "%Chg",
-                    "nLastTradedYield", "LTY", "nCloseYield", "Close Yield", "nNetChangeYield", "Chg Yield", "%ChangeYield", "%Chg Yield");
                 objForm.StartPosition = FormStartPosition.CenterScreen;
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");

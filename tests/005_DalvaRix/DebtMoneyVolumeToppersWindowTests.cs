@@ -32,10 +32,6 @@ namespace Tests.DalvaRix
                         new[] { "NDSOM", "7.26% GS 2033", "CG", "NORMAL", "RGLR", "T+1", "P", "1500" },
                         new[] { "NDSOM", "7.26% GS 2033", "CG", "NORMAL", "RGLR", "T+1", "Y", "1500" });   // the yield row of the same trade
                 };
-                // The column profile the user saved (the window keeps one of 13 columns or more).
-                objForm.m_objColumnInfo = Columns("sInstDesc", "Security", "nTradedVolume", "Volume", "sInstrumentName", "Name", "sInstrumentValue", "Type",
-                    "sMarketType", "Market", "sBookIndicator", "Book", "sSettlementIndicatorValue", "Settlement", "nLastTradedPrice", "LTP",
-                    "nLastTradedYield", "LTY", "nOpenPrice", "Open", "nHighPrice", "High", "nLowPrice", "Low", "nClosePrice", "Close");
                 objForm.StartPosition = FormStartPosition.CenterScreen;
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");

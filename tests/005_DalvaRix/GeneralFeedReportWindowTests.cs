@@ -49,7 +49,6 @@ namespace Tests.DalvaRix
                             new[] { "CP", "91 Days", "7.45", "5" }, new[] { "CP", "182 Days", "7.60", "5" });
                     }
                 };
-                objForm.m_objColumnInfo = Columns("sInstrument", "Instrument", "sDescription", "Description", "nRate", "Rate");
                 objForm.StartPosition = FormStartPosition.CenterScreen;
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");

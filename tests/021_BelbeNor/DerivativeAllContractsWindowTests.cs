@@ -48,13 +48,10 @@ namespace Tests.BelbeNor
                 Assert.Equal("NIFTY 50 Options", FormFields.Get<ComboBox>(objForm, "m_ComboBoxDerContracts").Text);
                 Assert.EndsWith("NSE NIFTY 50 Options   LUT : 11-December-2026 15:30 IST", Convert.ToString(objForm.Tag));
 
-                // The columns the user picks in the field chooser (the key and chart columns stay hidden); the refresh
-                // asks for what changed since the reply.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "sInstrumentName", "Instrument",
-                    "sExpiryDateValue", "Expiry", "nStrikePrice", "Strike", "sOptionType", "Type", "nTradedVolume", "Volume", "Key", "Key", "SeriesForChart", "Series"));
+                // The refresh asks for what changed since the reply.
                 int nAsked = objRequests.Count;
                 objForm.FormAndProcessRequest();
-                PumpUntil(() => dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sSymbol") != "");
+                PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sSymbol") != "");
                 Assert.Equal("|10001=15|1195=1765467300|", Encoding.ASCII.GetString(objRequests[nAsked].l_btFilterCriteria));
                 Assert.Equal("98120", Cell(dgvGrid, 1, "nTradedVolume"));
 

@@ -51,8 +51,7 @@ namespace Tests.BelbeNor
                 Assert.Equal(new[] { 4, 2 }, new[] { stFirst.l_nSegmentId, stFirst.l_nInstrumentType });
                 Assert.Equal("|1041=FUTIDX|1016= |1195=-1|", Encoding.ASCII.GetString(stFirst.l_btFilterCriteria));
 
-                // The user's columns; the refresh asks for what changed since the reply; one expiry shows only its rows.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "sExpiryDateValue", "Expiry", "nTradedVolume", "Volume"));
+                // The refresh asks for what changed since the reply; one expiry shows only its rows.
                 int nAsked = objRequests.Count;
                 objForm.FormAndProcessRequest();
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sSymbol") != "");

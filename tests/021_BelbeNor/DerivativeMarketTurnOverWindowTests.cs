@@ -50,8 +50,7 @@ namespace Tests.BelbeNor
                 Assert.Equal("|1195=-1|", Encoding.ASCII.GetString(stFirst.l_btFilterCriteria));
                 Assert.Equal("Derivatives - Market TurnOver   LUT : 11-December-2026 15:30 IST", Convert.ToString(objForm.Tag));
 
-                // The user's columns; the refresh asks for what changed since the reply; a zero is shown blank.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sDescription", "Description", "nNoOfContracts", "Contracts", "nTurnOver", "Turnover"));
+                // The refresh asks for what changed since the reply; a zero is shown blank.
                 int nAsked = objRequests.Count;
                 objForm.FormAndProcessRequest();
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sDescription") != "");

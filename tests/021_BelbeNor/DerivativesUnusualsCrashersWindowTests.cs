@@ -26,7 +26,7 @@ namespace Tests.BelbeNor
                 objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
                 {
                     lock (objRequests) objRequests.Add(f_stRequest);
-                    f_objDataSet = Reply(1765467300, new[] { "sSymbol", "sInstrumentName", "nSegmentId", "nFTCode", "sExpiryDate", "sExpiryDateValue", "nStrikePrice", "sOptionType", "nVolume", "nPrevVolume" },
+                    f_objDataSet = Reply(1765467300, new[] { "sSymbol", "sInstrumentName", "nSegmentId", "nFTCode", "sExpiryDate", "sExpiryDateValue", "nStrikePrice", "sOptionType", "nTradedVolume", "nPrevTradedVolume" },
                         new[] { "NIFTY", "FUTIDX", "4", "35001", "1450000000", "26MAR2026", "0", "XX", "152340", "52110" },
                         new[] { "BANKNIFTY", "FUTIDX", "4", "35009", "1450000000", "26MAR2026", "0", "XX", "98120", "30400" });
                 };
@@ -40,14 +40,13 @@ namespace Tests.BelbeNor
                 Assert.Equal(4, stLast.l_nSegmentId);
                 Assert.Equal("1041 =FUTIDX|1214=0|1144=15|1171=1|1195=-1", Encoding.ASCII.GetString(stLast.l_btFilterCriteria));
 
-                // The user's columns; open interest crashers, 25 of them: asked as kind 4.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "nVolume", "Volume", "nPrevVolume", "Prev. Volume"));
+                // Open interest crashers, 25 of them: asked as kind 4.
                 FormFields.Get<TextBox>(objForm, "m_TPTextBoxNoOfRecords").Text = "25";
                 int nAsked = objRequests.Count;
                 FormFields.Get<ComboBox>(objForm, "m_TpComboBoxReportBy").SelectedItem = "OI - Crasher";
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sSymbol") != "");
                 Assert.StartsWith("1041 =FUTIDX|1214=0|1144=25|1171=4|1195=", Encoding.ASCII.GetString(objRequests[nAsked].l_btFilterCriteria));
-                Assert.Equal(new[] { "BANKNIFTY", "98120", "30400" }, new[] { Cell(dgvGrid, 1, "sSymbol"), Cell(dgvGrid, 1, "nVolume"), Cell(dgvGrid, 1, "nPrevVolume") });
+                Assert.Equal(new[] { "BANKNIFTY", "98120", "30400" }, new[] { Cell(dgvGrid, 1, "sSymbol"), Cell(dgvGrid, 1, "nTradedVolume"), Cell(dgvGrid, 1, "nPrevTradedVolume") });
 
                 // A count past 100 goes back to 15.
                 FormFields.Get<TextBox>(objForm, "m_TPTextBoxNoOfRecords").Text = "250";

@@ -45,9 +45,7 @@ namespace Tests.BelbeNor
                 Assert.Equal("Derivatives  MCX-SX SX40 Calls   LUT : 11-December-2026 15:30 IST", Convert.ToString(objForm.Tag));
                 Assert.Equal(new[] { "ALL", "26MAR2026", "30APR2026" }, new[] { Convert.ToString(cmbExpiry.Items[0]), Convert.ToString(cmbExpiry.Items[1]), Convert.ToString(cmbExpiry.Items[2]) });
 
-                // The user's columns; the refresh asks for what changed since the reply.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "sExpiryDateValue", "Expiry",
-                    "nStrikePrice", "Strike", "sOptionType", "Type", "nContractsTraded", "Contracts", "Key", "Key", "SeriesForChart", "Series"));
+                // The refresh asks for what changed since the reply.
                 int nAsked = objRequests.Count;
                 objForm.FormAndProcessRequest();
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sSymbol") != "");

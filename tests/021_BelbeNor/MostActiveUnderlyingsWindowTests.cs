@@ -39,9 +39,7 @@ namespace Tests.BelbeNor
                 Assert.Equal("|1054=0|1195=-1|", Encoding.ASCII.GetString(stFirst.l_btFilterCriteria));
                 Assert.Equal("Derivatives - Most Active NSE Underlyings   LUT : 11-December-2026 15:30 IST", Convert.ToString(objForm.Tag));
 
-                // The user's columns; the refresh asks for what changed since the reply.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "sOptionType", "Type",
-                    "nContractsTraded", "Contracts", "nOpenInterest", "OI"));
+                // The refresh asks for what changed since the reply.
                 int nAsked = objRequests.Count;
                 objForm.FormAndProcessRequest();
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sSymbol") != "");

@@ -44,8 +44,7 @@ namespace Tests.BelbeNor
                 Assert.Equal("|1157=1|1153=0|1156=0|1195=-1|", Encoding.ASCII.GetString(stLast.l_btFilterCriteria));
                 Assert.Equal("Derivatives - Put Call Ratio   LUT : 11-December-2026 15:30 IST", Convert.ToString(objForm.Tag));
 
-                // The user's columns; a double click on an underlying asks for its detail and shows it in the detail window.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sDescription", "Description", "nPutVolume", "Puts", "nCallVolume", "Calls", "nRatio", "Ratio"));
+                // A double click on an underlying asks for its detail and shows it in the detail window.
                 int nAsked = objRequests.Count;
                 FormFields.Call(objForm, "FormAndProcessRequest");
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 0, "sDescription") != "");

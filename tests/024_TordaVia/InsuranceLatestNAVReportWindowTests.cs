@@ -35,7 +35,6 @@ namespace Tests.TordaVia
                 };
                 objForm.Show();
                 PumpUntil(() => objFilters.Count == 1 && !FormFields.Get<Panel>(objForm, "m_PanelFront").Visible);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sPolicyName", "Policy", "NAV", "NAV", "nChange", "Change"));
                 ComboBox cmbCompany = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxCompany");
                 ComboBox cmbPlan = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxPlan");
                 ComboBox cmbFund = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxFundOption");

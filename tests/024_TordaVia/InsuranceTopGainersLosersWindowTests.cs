@@ -36,7 +36,6 @@ namespace Tests.TordaVia
                 objForm.GetWebServiceDataEvent += fnService;
                 objForm.Show();
                 PumpUntil(() => objFilters.Count == 1 && !FormFields.Get<Panel>(objForm, "m_PanelFront").Visible);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sPolicyName", "Policy", "NAV", "NAV", "nPercChange", "% Chg"));
 
                 Assert.Equal("Insurance Gainers", objForm.Tag);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_INSURANCE_TOP_GAINERS + "/43:|1132=6598|1142=-1|1143=-1|1133=1|1129=1|1144=15|", objFilters[0]);
@@ -60,7 +59,6 @@ namespace Tests.TordaVia
                 objForm.GetWebServiceDataEvent += fnService;
                 objForm.Show();
                 PumpUntil(() => objFilters.Count == 3 && !FormFields.Get<Panel>(objForm, "m_PanelFront").Visible);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sPolicyName", "Policy", "nPercChange", "% Chg"));
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_INSURANCE_TOP_LOSERS + "/43:|1132=6598|1142=-1|1143=-1|1133=1|1129=2|1144=15|", objFilters[2]);
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 Assert.Equal(1, dgvGrid.Rows.Count);

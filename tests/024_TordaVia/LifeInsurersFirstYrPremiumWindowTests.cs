@@ -26,8 +26,6 @@ namespace Tests.TordaVia
             DataSet objDataReply = Premiums(new[] { "LIC", "5120.5", "0" }, new[] { "HDFC Life", "812.25", "120" });
             using (CFrmLifeInsurersFirstYrPremium objForm = new CFrmLifeInsurersFirstYrPremium())
             {
-                // The column profile the window keeps (as a workspace hands it); both grids take it.
-                objForm.m_objColumnInfo = Columns("sInsurerName", "Insurer", "nPremiumValue", "Premium", "nPolicyValue", "Policies");
                 objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
                 {
                     string strFilter = Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria);

@@ -54,8 +54,6 @@ namespace Tests.TordaVia
                 cmbProfiles.Text = "My Policies";
                 FormFields.Call(objForm, "m_BtnApply_Click", objForm, EventArgs.Empty);
                 PumpUntil(() => objFilters.Count >= 2 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    Columns("sPolicyName", "Policy", "NAV", "NAV", "nChange", "Change"));
 
                 // The policies "IN" by code, from the start (1195=-1).
                 Assert.Equal(new[] { "My Policies" }, objProfiles.ToArray());

@@ -100,9 +100,7 @@ namespace Tests.MeldaNor
                 Assert.Equal("|1134=1|1129=-1|1131=-1|1135=-1|1136=-1|1137=-1|1103=-1|1127=14DEC2026|1128=15MAR2027|1183=2|",
                     Encoding.ASCII.GetString(objRequests[1].l_btFilterCriteria));
 
-                // The columns the field chooser gives; the events listed under them.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("nEventStartDate", "Date", "Location", "Country",
-                    "sDescription", "Event", "nEventFlag", "EventFlag", "nSerialNo", "SerialNo"));
+                // The events listed under the window's columns.
                 DataGridView dgvGrid = objPaging.m_dgvGridView;
                 Assert.Equal(2, dgvGrid.Rows.Count);
                 Assert.Equal("WPI Inflation", Cell(dgvGrid, 0, "sDescription"));

@@ -51,7 +51,6 @@ namespace Tests.SelveLor
             List<string> objRequests = new List<string>();
             List<string> objSubscribed = new List<string>();
             WindowDriver.SetVisualDefaults();
-            DefaultProfile("CFrmBSEAnnouncementOnline", Columns("dtDateTime", "Time", "sSymbol", "Symbol", "sCaption", "Caption"));
             using (global::SelveLor.CFrmBSEAnnouncementOnline objForm = new global::SelveLor.CFrmBSEAnnouncementOnline(new tagInfoFeedUserLogOnResponse()))
             {
                 objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)

@@ -37,7 +37,6 @@ namespace Tests.SelveLor
         {
             List<string> objRequests = new List<string>();
             WindowDriver.SetVisualDefaults();
-            DefaultProfile("CFrmBSEAnnouncements", Columns("sSymbol", "Symbol", "sCaption", "Caption"));
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (global::SelveLor.CFrmBSEAnnouncements objForm = new global::SelveLor.CFrmBSEAnnouncements())
             {

@@ -44,10 +44,7 @@ namespace Tests.SelveLor
                 objForm.m_eventGetTimeStamp += delegate (ref int f_nTimeStamp) { f_nTimeStamp = 1449100000; };
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
-                PumpUntil(() => objCodes.Count >= 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Company", "sPurposeTmp", "Purpose"));
-                // (the window asks again, and lays the reply out under them)
-                PumpUntil(() => objCodes.Count >= 2 && dgvGrid.Rows.Count == 2);
+                PumpUntil(() => objCodes.Count >= 1 && dgvGrid.Rows.Count == 2);
                 Pump(300);
 
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_BOARD_MEETING_MSG_CODE, objCodes[0]);

@@ -52,8 +52,6 @@ namespace Tests.SelveLor
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Exists(s => s.Contains("1017=2")) && dgvGrid.DataSource != null);
-                // The columns the user picks in the field chooser, laid out over the date's closures.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Company", "sPurposeTmp", "Purpose"));
                 PumpUntil(() => dgvGrid.Rows.Count == 2 && Cell(dgvGrid, 0, "sPurposeTmp") != "");
 
                 short nCode = (short)WebServiceConstant.MsgCode.TERMINAL_BOOK_CLOSURE;

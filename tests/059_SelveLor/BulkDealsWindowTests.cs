@@ -56,7 +56,6 @@ namespace Tests.SelveLor
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 ComboBox cboExchange = FormFields.Get<ComboBox>(objForm, "m_TPExchangeComboBox");
                 PumpUntil(() => objRequests.Exists(s => s.Contains("1017=2")) && dgvGrid.DataSource is DataView);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "sClientName", "Client", "nQuantity", "Quantity"));
                 PumpUntil(() => dgvGrid.Rows.Count == 2 && dgvGrid.DataSource is DataView);
 
                 Assert.Equal(new object[] { "NSE", "BSE" }, cboExchange.Items.Cast<object>().ToArray());

@@ -6,32 +6,10 @@ using TickerPlant_UI;
 
 namespace Tests.SelveLor
 {
-    // What the main program (046) hands the corporate information windows: the column profile the field chooser gives
-    // back, and the data web service's reply tables; and a grid cell by the DataSet column it shows.
+    // What the main program (046) hands the corporate information windows: the data web service's reply tables; and a
+    // grid cell by the DataSet column it shows (the columns are the window's built-in profile).
     internal static class CorpInfoTestData
     {
-        // (name, display name) pairs, in order.
-        public static CUIColumnInfo Columns(params string[] f_arrNames)
-        {
-            CUIColumnInfo objInfo = new CUIColumnInfo();
-            for (int i = 0; i < f_arrNames.Length / 2; i++)
-            {
-                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[2 * i]);
-                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[2 * i + 1]);
-                objInfo.m_objColumnAttr[i].m_nWidth = 100;
-            }
-            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length / 2;
-            return objInfo;
-        }
-
-        // The column profile a window reads for itself at load (its built-in profile, by the window's Name).
-        public static void DefaultProfile(string f_strWindowName, CUIColumnInfo f_objColumns)
-        {
-            System.Collections.Generic.Dictionary<string, CUIColumnInfo> objProfiles = (System.Collections.Generic.Dictionary<string, CUIColumnInfo>)typeof(frmUIBase)
-                .GetField("m_objDefaultColumnProfiles", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
-            objProfiles[f_strWindowName] = f_objColumns;
-        }
-
         // A table of the reply: "name" or "name:type" columns (type int, long, double or bytes), then the rows.
         public static DataTable Table(DataSet f_objDataSet, string f_strName, string[] f_arrColumns, params object[][] f_arrRows)
         {

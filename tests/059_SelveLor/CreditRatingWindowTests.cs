@@ -37,7 +37,6 @@ namespace Tests.SelveLor
         {
             List<string> objRequests = new List<string>();
             WindowDriver.SetVisualDefaults();
-            DefaultProfile("CFrmCreditRating", Columns("sCompanyName", "Company", "sAgencyName", "Agency", "sRatingCode", "Rating", "nAmount", "Amount"));
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (global::SelveLor.CFrmCreditRating objForm = new global::SelveLor.CFrmCreditRating())
             {

@@ -44,11 +44,8 @@ namespace Tests.SelveLor
                 };
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
-                PumpUntil(() => objFilters.Count == 1 && FormFields.Get<Label>(objForm, "m_LableReportedDateValue").Text != "");
-                // The columns the user picks in the field chooser; the window asks again and lays the reply out under them.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbolDescription", "Particulars",
-                    "nCurrentIndexValueEQ", "EQ", "nCurrentIndexValueDB", "DB", "nMonthlyValueEQ", "MEQ", "nMonthlyValueDB", "MDB", "nYearlyValueEQ", "YEQ", "nYearlyValueDB", "YDB"));
-                PumpUntil(() => objFilters.Count == 2 && dgvGrid.Columns["nYearlyValueEQ"].HeaderText.StartsWith("Total"));
+                PumpUntil(() => objFilters.Count == 1 && FormFields.Get<Label>(objForm, "m_LableReportedDateValue").Text != ""
+                    && dgvGrid.Columns.Contains("nYearlyValueEQ") && dgvGrid.Columns["nYearlyValueEQ"].HeaderText.StartsWith("Total"));
 
                 Assert.StartsWith((short)WebServiceConstant.MsgCode.TERMINAL_FII_INVESTMENTS + ":1114=", objFilters[0]);
                 Assert.Equal("Gross Purchases", Cell(dgvGrid, 0, "sSymbolDescription"));
@@ -71,14 +68,14 @@ namespace Tests.SelveLor
                 FormFields.Call(objForm, "m_BtnSelectDate_Click", null, EventArgs.Empty);
                 PumpUntil(() => objBoxes.Texts.Count > 1);
                 Assert.Equal("Selected Date is a Holiday", objBoxes.Texts[1]);
-                Assert.Equal(2, objFilters.Count);
+                Assert.Equal(1, objFilters.Count);
 
                 // A working day before it: asked for.
                 dtpDate.Value = new DateTime(2025, 12, 3);
                 FormFields.Call(objForm, "m_BtnSelectDate_Click", null, EventArgs.Empty);
                 FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
-                PumpUntil(() => objFilters.Count == 3);
-                Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_FII_INVESTMENTS + ":1114=" + Convert.ToString(new DateTime(2025, 12, 3)), objFilters[2]);
+                PumpUntil(() => objFilters.Count == 2);
+                Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_FII_INVESTMENTS + ":1114=" + Convert.ToString(new DateTime(2025, 12, 3)), objFilters[1]);
             }
         }
     }

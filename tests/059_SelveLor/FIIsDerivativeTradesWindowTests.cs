@@ -31,8 +31,6 @@ namespace Tests.SelveLor
         public void ShowsTheDaysTradesWithTheirIndicatorDateAndNotesAndAsksForADayChosenUpToTheLastData()
         {
             List<string> objRequests = new List<string>();
-            DefaultProfile("CFrmFIIsDerivativeTrades", Columns("sSymbolDescription", "Particulars", "nBuyContracts", "Buy", "nBuyAmount", "Amount",
-                "nSellContracts", "Sell", "nOpenInterest", "OI"));
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (global::SelveLor.CFrmFIIsDerivativeTrades objForm = new global::SelveLor.CFrmFIIsDerivativeTrades())
             {

@@ -37,7 +37,6 @@ namespace Tests.SelveLor
             List<string> objRequests = new List<string>();
             List<DataTable> objBiddings = new List<DataTable>();
             WindowDriver.SetVisualDefaults();
-            DefaultProfile("CFrmInitialPublicOffer", Columns("sCompanyName", "Company", "sIssueMode", "Issue Mode", "nOverSubscription", "Subscribed (times)"));
             using (global::SelveLor.CFrmInitialPublicOffer objForm = new global::SelveLor.CFrmInitialPublicOffer())
             {
                 objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)

@@ -46,10 +46,8 @@ namespace Tests.SelveLor
                 };
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
-                PumpUntil(() => objRequests.Count == 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbolDescription", "Particulars",
-                    "nCurrentIndexValueEQ", "EQ", "nCurrentIndexValueDB", "DB", "nMonthlyValueEQ", "MEQ", "nMonthlyValueDB", "MDB", "nYearlyValueEQ", "YEQ", "nYearlyValueDB", "YDB"));
-                PumpUntil(() => objRequests.Count == 2 && dgvGrid.Rows.Count == 2 && dgvGrid.Columns["nYearlyValueEQ"].HeaderText.StartsWith("Total"));
+                PumpUntil(() => objRequests.Count == 1 && dgvGrid.Rows.Count == 2 && dgvGrid.Columns.Contains("nYearlyValueEQ")
+                    && dgvGrid.Columns["nYearlyValueEQ"].HeaderText.StartsWith("Total"));
 
                 string strCode = (short)WebServiceConstant.MsgCode.TERMINAL_MF_INVESTMENTS + ":1050=";
                 Assert.StartsWith(strCode, objRequests[0]);
@@ -67,14 +65,14 @@ namespace Tests.SelveLor
                 PumpUntil(() => objBoxes.Texts.Count > 1);
                 Assert.Equal(new[] { "Data available till 05Dec2025", "Selected Date is a Holiday" }, objBoxes.Texts.ToArray());
                 FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
-                Assert.Equal(2, objRequests.Count);
+                Assert.Equal(1, objRequests.Count);
 
                 // A working day before it: asked for on Apply.
                 objCalendar.Dates.Enqueue(new DateTime(2025, 12, 2));
                 FormFields.Call(objForm, "m_BtnSelectDate_Click", null, EventArgs.Empty);
                 FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
-                PumpUntil(() => objRequests.Count == 3);
-                Assert.Equal(strCode + Convert.ToString(new DateTime(2025, 12, 2)), objRequests[2]);
+                PumpUntil(() => objRequests.Count == 2);
+                Assert.Equal(strCode + Convert.ToString(new DateTime(2025, 12, 2)), objRequests[1]);
             }
         }
     }

@@ -16,7 +16,7 @@ using TickerPlant_UI.Properties;
 
 namespace TickerPlant_UI
 {
-    public class CFrmDailyPriceTrend : frmUIBaseAsync
+    public partial class CFrmDailyPriceTrend : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private bool m_bIsHeaderPanelVisible;

@@ -17,7 +17,7 @@ using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
-    public class CFrmIndexBetaValues : frmUIBaseAsync
+    public partial class CFrmIndexBetaValues : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private Size b_d;

@@ -19,7 +19,7 @@ namespace TickerPlant_UI
 {
     #region CLASSDECLARATION
 
-    public class CFrmIndexDrivers : frmUIBaseAsync
+    public partial class CFrmIndexDrivers : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private bool m_bIsFirstLoad;

@@ -9,7 +9,7 @@ using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
-    public class CFrmInsuranceHistoricalNAVReport : frmUIBase
+    public partial class CFrmInsuranceHistoricalNAVReport : frmUIBase
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private bool ac;

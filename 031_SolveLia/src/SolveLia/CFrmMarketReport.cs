@@ -17,7 +17,7 @@ namespace TickerPlant_UI
     /// ProcessFunctionAsync fills m_objDataSet, then CallBackOnMainThread binds it to the grid and
     /// restarts the refresh timer.
     /// </summary>
-    public class CFrmMarketReport : frmUIBaseAsync
+    public partial class CFrmMarketReport : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private bool m_bIsVisibilityChanged;

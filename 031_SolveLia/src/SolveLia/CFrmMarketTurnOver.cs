@@ -11,7 +11,7 @@ using System.Threading;
 
 namespace TickerPlant_UI
 {
-    public class CFrmMarketTurnOver : frmUIBaseAsync
+    public partial class CFrmMarketTurnOver : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private Size l_ObjRestoreTempSize;

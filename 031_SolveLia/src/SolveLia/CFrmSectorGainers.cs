@@ -10,7 +10,7 @@ namespace TickerPlant_UI
     using ZedGraph;
     using System.Threading;
 
-    public  class CFrmSectorGainers : frmUIBaseAsync
+    public partial class CFrmSectorGainers : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private bool From_Variarion_Station;

@@ -932,10 +932,12 @@ namespace TickerPlant_UI
                     strMUSContractKey = "USD" + m_TPComboBoxCurrencyName.Text.Substring(0, 3);
                 }
 
-                // The key is built as FTCode + "|S" + symbol, where the FTCode comes from the spot
-                // symbol table. The 'S' prefix matches the "S..." feed symbols tested in
-                // CalculateSpotRate. A symbol missing from the table gives an empty FTCode part.
-                strConvertedContractKey = Convert.ToString(m_objFOREXSpotSymbolAndFTCodeHashtable[strMUSContractKey]) + '|' + 'S' + strMUSContractKey;
+                // The key is the spot touchline's key (segment|instrument|FTCode|symbol), as ProcessMessage
+                // builds it for each message, the FTCode from the spot symbol table. The 'S' prefix matches
+                // the "S..." feed symbols tested in CalculateSpotRate. A symbol missing from the table gives
+                // FTCode 0.
+                CINTL_FOREXSpotTouchlineDetail.CreateKey((int)TickerPlant_Common.eTP_MARKETSEGMENTID.MARKET_SEGMENT_INTERNATIONAL_FOREX, (int)TickerPlant_Common.eTP_TP_INSTRUMENT_TYPE.INSTRUMENT_TYPE_SPOT,
+                    Convert.ToInt32(m_objFOREXSpotSymbolAndFTCodeHashtable[strMUSContractKey]), Encoding.ASCII.GetBytes("S" + strMUSContractKey), ref strConvertedContractKey);
                 if (!m_arrKeys.Contains(strConvertedContractKey))
                 {
                     m_objArrayListKeyCheck = new ArrayList();
@@ -1062,21 +1064,22 @@ namespace TickerPlant_UI
                             if (m_arrKeys.Contains(strConvertedContractKey))
                             {
 
-                                // Raw feed integers are scaled by the message's price multiplier
-                                // before use, so later code sees only scaled doubles.
-                                dbBidVol = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nBidRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                // Raw feed integers are scaled by the message's price multiplier (a power
+                                // of ten, as the FWD rate calculator reads it) before use, so later code
+                                // sees only scaled doubles.
+                                dbBidVol = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nBidRate / Math.Pow(10, objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier));
                                 objvaluesArrayList.Add(dbBidVol); //Add Bid Price
-                                dbAskVol = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nAskRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbAskVol = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nAskRate / Math.Pow(10, objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier));
                                 objvaluesArrayList.Add(dbAskVol); //Add Ask Price
-                                dbCurrentPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbCurrentPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate / Math.Pow(10, objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier));
                                 objvaluesArrayList.Add(dbCurrentPrice); //Add Current Price
-                                dbPreviousClosePrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbPreviousClosePrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nPreviousCloseRate / Math.Pow(10, objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier));
                                 objvaluesArrayList.Add(dbPreviousClosePrice); //Add Previous Close Price
-                                dbNetChange = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nNetChange * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbNetChange = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nNetChange / Math.Pow(10, objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier));
                                 dbPercentNetChg = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_nPercentNetChange / 100);
-                                dbHighPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nHighRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbHighPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nHighRate / Math.Pow(10, objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier));
                                 objvaluesArrayList.Add(dbHighPrice); //Add High Price
-                                dbLowPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nLowRate * objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier);
+                                dbLowPrice = Convert.ToDouble(objLorvaDexIntlFOREXTouchline.m_objTickerPlantIntlFOREXOHLC.m_nLowRate / Math.Pow(10, objLorvaDexIntlFOREXTouchline.m_nPriceMultiplier));
                                 objvaluesArrayList.Add(dbLowPrice); //Add Low Price
 
                                 // The latest cross values are cached under the contract key, so a
@@ -1460,11 +1463,13 @@ namespace TickerPlant_UI
                     }
                     if (nRowIndex != -1)
                     {
-                        dbEvenColumnPrevBidRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NBID_RATE]);
-                        dbEvenColumnPrevAskRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NASK_RATE]);
-                        dbEvenColumnPrevLTP = Convert.ToDouble(m_objDataTable.Rows[nRowIndex]["LastTradedPrice"]);
-                        dbEvenColumnPrevHighRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex]["HighPrice"]);
-                        dbEvenColumnPrevLowRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex]["LowPrice"]);
+                        // A row's first tick finds its price cells still empty (Apply leaves them so): it
+                        // compares with 0.
+                        dbEvenColumnPrevBidRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NBID_RATE] as string ?? "0");
+                        dbEvenColumnPrevAskRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NASK_RATE] as string ?? "0");
+                        dbEvenColumnPrevLTP = Convert.ToDouble(m_objDataTable.Rows[nRowIndex]["LastTradedPrice"] as string ?? "0");
+                        dbEvenColumnPrevHighRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex]["HighPrice"] as string ?? "0");
+                        dbEvenColumnPrevLowRate = Convert.ToDouble(m_objDataTable.Rows[nRowIndex]["LowPrice"] as string ?? "0");
 
                         m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NBID_RATE] = dbBidPrice;
                         m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NASK_RATE] = dbAskPrice;

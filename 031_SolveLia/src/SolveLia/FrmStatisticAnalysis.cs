@@ -24,7 +24,7 @@ using System.Drawing.Drawing2D;
 
 namespace TickerPlant_UI
 {
-    public class FrmStatisticAnalysis : frmUIBaseAsync
+    public partial class FrmStatisticAnalysis : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private bool m_bIsResizable;

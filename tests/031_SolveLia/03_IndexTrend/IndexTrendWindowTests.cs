@@ -38,7 +38,6 @@ namespace Tests.SolveLia.Indices
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
                 Pump(200);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sIndexName", "Index", "nClose", "Close", "nChange1Week", "1 Week %"));
 
                 // NSE first: its equity, no filter.
                 ComboBox cmbExchange = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange");

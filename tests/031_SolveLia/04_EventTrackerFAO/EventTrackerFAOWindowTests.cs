@@ -60,19 +60,6 @@ namespace Tests.SolveLia.EventTrackerFAO
             return objEvent;
         }
 
-        private static CUIColumnInfo Columns(params string[] f_arrNames)
-        {
-            CUIColumnInfo objInfo = new CUIColumnInfo();
-            for (int i = 0; i < f_arrNames.Length; i++)
-            {
-                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_nWidth = 100;
-            }
-            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length;
-            return objInfo;
-        }
-
         private static string Cell(DataGridView f_dgvGrid, int f_nRow, string f_strColumn)
         {
             foreach (DataGridViewColumn objColumn in f_dgvGrid.Columns)
@@ -122,9 +109,6 @@ namespace Tests.SolveLia.EventTrackerFAO
                 objMcx.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                 Assert.Equal(0, objForm.ProcessMessage(objMcx));
 
-                // No built-in column profile is known for this window: the user picks the columns in the field chooser.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns(frmUIBase.TERMINAL_COLUMN_SEXCHANGE_SYMBOL, "sSymbol",
-                    frmUIBase.TERMINAL_COLUMN_SMESSAGE, "nClosePrice", "PercentChange"));
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 Assert.Equal(2, dgvGrid.Rows.Count);
                 Assert.Equal("NIFTY 30DEC2025", Cell(dgvGrid, 0, "sSymbol"));

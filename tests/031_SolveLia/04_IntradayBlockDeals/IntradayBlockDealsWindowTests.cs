@@ -70,19 +70,6 @@ namespace Tests.SolveLia.IntradayBlockDeals
             return objDeal;
         }
 
-        private static CUIColumnInfo Columns(params string[] f_arrNames)
-        {
-            CUIColumnInfo objInfo = new CUIColumnInfo();
-            for (int i = 0; i < f_arrNames.Length; i++)
-            {
-                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_nWidth = 100;
-            }
-            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length;
-            return objInfo;
-        }
-
         [Fact]
         public void ShowsTheCheckedExchangesDealsFromTheServiceThenTheFeedsDealsOnTop()
         {
@@ -103,9 +90,6 @@ namespace Tests.SolveLia.IntradayBlockDeals
                 objForm.Show();
                 Application.DoEvents();
 
-                // No built-in column profile is known for this window: the user picks the columns in the field chooser.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sExchange", "sSymbol", "BUY_SELL_INDICATOR",
-                    "nLastTradedPrice", "nTradedValue", "dtDateTime"));
 
                 // No exchange checked: the window asks for one and sends nothing.
                 WindowDriver.Click(objForm, "m_BtnApply");

@@ -63,19 +63,6 @@ namespace Tests.SolveLia.ProfileBasedMarketEye
             return objEvent;
         }
 
-        private static CUIColumnInfo Columns(params string[] f_arrNames)
-        {
-            CUIColumnInfo objInfo = new CUIColumnInfo();
-            for (int i = 0; i < f_arrNames.Length; i++)
-            {
-                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_nWidth = 100;
-            }
-            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length;
-            return objInfo;
-        }
-
         private static string Cell(DataGridView f_dgvGrid, int f_nRow, string f_strColumn)
         {
             foreach (DataGridViewColumn objColumn in f_dgvGrid.Columns)
@@ -136,8 +123,6 @@ namespace Tests.SolveLia.ProfileBasedMarketEye
                 // An event never asked for (INFY's day low) is not shown.
                 Assert.Equal(0, objForm.ProcessMessage(InfyEvent(5, "Day Low At 1490.00")));
 
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns(frmUIBase.TERMINAL_COLUMN_SEXCHANGE_SYMBOL, "sSymbol",
-                    frmUIBase.TERMINAL_COLUMN_SMESSAGE, "nClosePrice", "PercentChange", "Volume"));
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 Assert.Equal(2, dgvGrid.Rows.Count);
                 Assert.Equal("BSE", Cell(dgvGrid, 0, frmUIBase.TERMINAL_COLUMN_SEXCHANGE_SYMBOL));

@@ -74,6 +74,11 @@ namespace Tests.SolveLia.TimeSales
                 Assert.Equal("BUY", objTicks.Rows[1]["BUY_SELL_INDICATOR"].ToString());
                 Assert.Equal(500.0, (double)objTicks.Rows[1]["NDIFF_IN_VOLUME"]);
                 Assert.Equal(1000.0, (double)objTicks.Rows[2]["NDIFF_IN_VOLUME"]);
+                // The grid shows them under the window's built-in columns.
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                Assert.Equal(3, dgvGrid.Rows.Count);
+                Assert.Equal("SELL", Convert.ToString(dgvGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_BUY_SELL_INDICATOR].Value));
+                Assert.Equal("BUY", Convert.ToString(dgvGrid.Rows[1].Cells[frmUIBase.TERMINAL_COLUMN_BUY_SELL_INDICATOR].Value));
             }
         }
     }

@@ -47,19 +47,6 @@ namespace Tests.SolveLia.MarketWideOpenPosition
             return objReply;
         }
 
-        private static CUIColumnInfo Columns(params string[] f_arrNames)
-        {
-            CUIColumnInfo objInfo = new CUIColumnInfo();
-            for (int i = 0; i < f_arrNames.Length; i++)
-            {
-                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[i]);
-                objInfo.m_objColumnAttr[i].m_nWidth = 100;
-            }
-            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length;
-            return objInfo;
-        }
-
         [Fact]
         public void ShowsTheLimitsAndOnlyThePortfoliosScripsOnceOneIsApplied()
         {
@@ -94,9 +81,7 @@ namespace Tests.SolveLia.MarketWideOpenPosition
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 WindowDriver.Wait(() => objFilters.Count >= 1 && dgvGrid.DataSource != null);
-                // No built-in column profile is known for this window: the user picks the columns in the field chooser.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "nMWPL", "nOpenInterest", "nPercentOfLimit"));
-                // Apply with no portfolio chosen ("-SELECT-") asks again and shows every scrip under those columns.
+                // Apply with no portfolio chosen ("-SELECT-") asks again and shows every scrip under its built-in columns.
                 WindowDriver.Click(objForm, "m_BtnApply");
                 WindowDriver.Wait(() => objFilters.Count >= 2 && dgvGrid.Rows.Count == 3 && Convert.ToString(dgvGrid.Rows[1].Cells["sSymbol"].Value) != "");
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_MARKET_WIDE_OPEN_POSITION + " |1182=" + CUIFunctions.GetSegmentIdForString("NSE") + "|", objFilters[0]);

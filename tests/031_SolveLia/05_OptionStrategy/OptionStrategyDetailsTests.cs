@@ -65,6 +65,10 @@ namespace Tests.SolveLia
                 Assert.Equal(new object[] { "NIFTY", "SELL", "110", "2.00", "50", "100.00" }, Leg(objLegs.Rows[1]));
                 Assert.Equal("-3.00", objLegs.Rows[2]["PREMIUM"]);
                 Assert.Equal("-150.00", objLegs.Rows[2]["TOTAL_COST"]);
+                // The legs' grid shows them under the window's built-in columns.
+                DataGridView dgvStrategy = FormFields.Get<DataGridView>(objWindow, "m_dgvStrategy");
+                Assert.Equal(3, dgvStrategy.Rows.Count);
+                Assert.Equal("-250.00", Convert.ToString(dgvStrategy.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_TOTAL_COST].Value));
 
                 // Net debit 3: max loss 3 x 50 = 150, max profit (110 - 100 - 3) x 50 = 350, break-even 100 + 3 = 103.
                 // The payoff runs by the strike step 5 around 105 (103 rounded to the step): (S - 103) x 50 within those bounds.

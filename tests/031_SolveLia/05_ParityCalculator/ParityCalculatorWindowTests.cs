@@ -99,6 +99,10 @@ namespace Tests.SolveLia.ParityCalculator
                 Assert.Equal(72.5, Convert.ToDouble(objRows.Rows[0][frmUIBase.TERMINAL_COLUMN_BASE_CONTRACT_VALUE]));
                 Assert.Equal(6050.0, Convert.ToDouble(objRows.Rows[0][frmUIBase.TERMINAL_COLUMN_FUTURE_CONTRACT_VALUE]));
                 Assert.Equal(3.75, Convert.ToDouble(objRows.Rows[0]["Parity/DisParity"]), 4);
+                // The grid shows the row under the window's built-in columns.
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                Assert.Equal(1, dgvGrid.Rows.Count);
+                Assert.Equal(3.75, Convert.ToDouble(dgvGrid.Rows[0].Cells["Parity/DisParity"].Value), 4);
             }
         }
 

@@ -79,10 +79,10 @@ namespace Tests.SolveLia.RateCalculators
                 objForm.SendEventBCastRequestEvnt += delegate (CFrmFWDRateCalculator f_objWindow, System.Collections.ArrayList f_arrKeys) { foreach (object objKey in f_arrKeys) objSubscribed.Add(Convert.ToString(objKey)); };
                 objForm.SendEventDelBCastRequestEvnt += delegate { };
                 objForm.Show();
-                // The window opens on USDINR and asks for it; the user waits for it.
-                PumpUntil(() => objRequests.Count >= 1);
-                DateTime dtSettle = DateTime.Now.AddMilliseconds(500);
-                PumpUntil(() => DateTime.Now > dtSettle);
+                // The window opens on USDINR and asks for it; the user waits for its answer (the window hides its
+                // progress panel when the answer is shown).
+                Panel pnlProgress = FormFields.Get<Panel>(objForm, "m_PanelFront");
+                PumpUntil(() => objRequests.Count >= 1 && !pnlProgress.Visible);
 
                 // The user picks month-wise rates and the pair.
                 FormFields.Get<ComboBox>(objForm, "m_TPComboBoxMonthRates").Text = "Month Wise Rates";

@@ -30,8 +30,6 @@ namespace Tests.SolveLia.EquityReports
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("IndexName", "Index",
-                    frmUIBase.TERMINAL_COLUMN_INDEX_VALUE, "Value", frmUIBase.TERMINAL_COLUMN_INDEX_CHANGE, "Change"));
 
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_DSE_INFO, objRequests[0].l_nMsgCode);
                 Assert.Equal("|1=0|2=-1|3=-1|4=1|", Encoding.ASCII.GetString(objRequests[0].l_btFilterCriteria));   // the whole, first

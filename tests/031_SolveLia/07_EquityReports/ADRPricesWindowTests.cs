@@ -28,20 +28,6 @@ namespace Tests.SolveLia.EquityReports
             return objDataSet;
         }
 
-        // A column profile as the field chooser hands it back: (name, display name) pairs, in order.
-        private static CUIColumnInfo Columns(params string[] f_arrNames)
-        {
-            CUIColumnInfo objInfo = new CUIColumnInfo();
-            for (int i = 0; i < f_arrNames.Length / 2; i++)
-            {
-                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[2 * i]);
-                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[2 * i + 1]);
-                objInfo.m_objColumnAttr[i].m_nWidth = 100;
-            }
-            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length / 2;
-            return objInfo;
-        }
-
         private static void PumpUntil(Func<bool> f_objDone)
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(10);
@@ -74,9 +60,7 @@ namespace Tests.SolveLia.EquityReports
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objFilters.Count >= 1 && dgvGrid.DataSource != null);
 
-                // No built-in column profile is known for this window: the user picks the columns in the field
-                // chooser, whose Apply hands them to the window, which lays them out over the last reply.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sCompanyName", "Company", "nLTP", "LTP"));
+                // The window lays the reply out under its built-in column profile (the company, its LTP).
                 // The first request asked for everything, under the ADR prices message code, and the title
                 // carries the reply's server time.
                 Assert.Equal("1195=-1", objFilters[0]);

@@ -63,8 +63,7 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal("Quantitative Analysis - Price - LUT : 03-January-1980 IST", Convert.ToString(objForm.Tag));
 
                 // 250 rows make three pages of (at most) 100.
-                // No built-in column profile is known for it: the columns are the ones the user picks in the field chooser.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "n5DayChange", "5 Day Chg"));
+                // The columns are those of the window's built-in profile.
                 Assert.Equal("1 Of 3", txtCounter.Text);
                 Assert.Equal(100, dgvGrid.Rows.Count);
                 Assert.Equal("SCRIP0", Cell(dgvGrid, 0, "sSymbol"));

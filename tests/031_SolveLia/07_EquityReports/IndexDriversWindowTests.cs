@@ -55,7 +55,6 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_EQUITY_PRICE_ANALYSIS_INDEX_DRIVERS, objRequests[0].l_nMsgCode);
                 Assert.Equal(4, objRequests[0].l_nSegmentId);
 
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "nContribution", "Contribution"));
                 Assert.Equal("RELIANCE", Cell(dgvGrid, 0, "sSymbol"));
                 Assert.Equal("12.50", Cell(dgvGrid, 0, "nContribution"));
                 // A zero from the service is shown blank.

@@ -48,8 +48,7 @@ namespace Tests.SolveLia.EquityReports
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => dgvGrid.DataSource != null);
 
-                // What it was opened with, under the columns the user picks; a zero weightage is shown blank.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "nWeightage", "Weightage"));
+                // What it was opened with, under its built-in columns; a zero weightage is shown blank.
                 Assert.Equal(2, dgvGrid.Rows.Count);
                 Assert.Equal("10.25", Cell(dgvGrid, 0, "nWeightage"));
                 Assert.Equal("", Cell(dgvGrid, 1, "nWeightage"));

@@ -61,8 +61,7 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal(new[] { 13, 1 }, new[] { objRequests[0].l_nSegmentId, objRequests[0].l_nInstrumentType });
                 Assert.Equal("1195=-1", Encoding.ASCII.GetString(objRequests[0].l_btFilterCriteria));
 
-                // Under the columns the user picks: gold's two rows, a zero shown blank, each keyed for its chart.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sDescription", "Description", "sSource", "Source", "nBid", "Bid", "nAsk", "Ask"));
+                // Under the window's built-in columns: gold's two rows, a zero shown blank, each keyed for its chart.
                 PumpUntil(() => dgvGrid.Rows.Count == 2 && Cell(dgvGrid, 0, "sDescription") != "");
                 Assert.Equal(new[] { "Gold London AM Fix", "Gold Zurich" }, new[] { Cell(dgvGrid, 0, "sDescription"), Cell(dgvGrid, 1, "sDescription") });
                 Assert.Equal("2401.50", Cell(dgvGrid, 0, "nBid"));

@@ -38,8 +38,7 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal(new[] { 4, 1 }, new[] { objRequests[0].l_nSegmentId, objRequests[0].l_nInstrumentType });
                 Assert.Equal("1195=-1", Encoding.ASCII.GetString(objRequests[0].l_btFilterCriteria));
 
-                // The columns the user picks in the field chooser; the refresh asks for what changed since the reply.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sDescription", "Description", "nTradedVolume", "Volume", "nTurnOver", "Turnover"));
+                // Under the window's built-in columns; the refresh asks for what changed since the reply.
                 FormFields.Call(objForm, "FormAndProcessRequest");
                 PumpUntil(() => objRequests.Count >= 2 && dgvGrid.Rows.Count == 3 && Cell(dgvGrid, 1, "nTurnOver") != "");
                 Assert.Equal("1195=1765467300", Encoding.ASCII.GetString(objRequests[1].l_btFilterCriteria));

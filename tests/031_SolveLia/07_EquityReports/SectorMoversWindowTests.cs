@@ -56,9 +56,8 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal(f_strFilter, objFilters[0]);
                 Assert.Equal((short)f_enMsgCode, objCodes[0]);
 
-                // The columns the user picks in the field chooser; the refresh (the window's timer) asks only for
+                // Under the window's built-in columns; the refresh (the window's timer) asks only for
                 // what changed since the reply's newest time stamp and shows it under them.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("SECTOR_NAME", "Sector", "nPercChange", "% Chg"));
                 FormFields.Call(objForm, "FormAndProcessRequest");
                 PumpUntil(() => objFilters.Count >= 2 && dgvGrid.Rows.Count == 2 && Cell(dgvGrid, 0, "SECTOR_NAME") != "");
                 Assert.Equal(f_strFilter.Replace("=-1", "=1765467200"), objFilters[1]);

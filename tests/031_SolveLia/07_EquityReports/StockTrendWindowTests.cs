@@ -56,7 +56,6 @@ namespace Tests.SolveLia.EquityReports
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objFilters.Count >= 1);
                 Pump(300);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "LastTradedPrice", "LTP"));
 
                 FormFields.Get<TextBox>(objForm, "m_TPTextBoxNoOfRecords").Text = "2";
                 int nAsked = objFilters.Count;

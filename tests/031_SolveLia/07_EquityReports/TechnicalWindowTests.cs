@@ -49,7 +49,6 @@ namespace Tests.SolveLia.EquityReports
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 TextBox txtCounter = FormFields.Get<TextBox>(objForm, "m_TextBoxCounter");
                 PumpUntil(() => objRequests.Count >= 1 && txtCounter.Text != "");
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "nRSI", "RSI"));
 
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_EQUITY_TECHNICAL, objRequests[0].l_nMsgCode);
                 Assert.Equal(4, objRequests[0].l_nSegmentId);

@@ -38,8 +38,6 @@ namespace Tests.SolveLia.EquityReports
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns(frmUIBase.TERMINAL_COLUMN_SFT_DESCRIPTION, "Company",
-                    frmUIBase.TERMINAL_COLUMN_NBETA_VALUES, "Beta", frmUIBase.TERMINAL_COLUMN_NRETURNS, "Returns", frmUIBase.TERMINAL_COLUMN_NWEIGHTAGE, "Weightage"));
                 FormAndWait(objForm, objRequests, dgvGrid);
 
                 Assert.Equal("NSE", FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").Text);

@@ -58,7 +58,6 @@ namespace Tests.SolveLia.EquityReports
                 };
                 objForm.Show();
                 Pump(200);
-                FormFields.Call(objForm, "UpdateColumnProfileInGridView", Columns("NAVDate", "Date", "NAV", "NAV"));
                 ComboBox cmbCompany = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxCompany");
                 ComboBox cmbPlan = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxPlan");
                 ComboBox cmbFund = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxFundOption");

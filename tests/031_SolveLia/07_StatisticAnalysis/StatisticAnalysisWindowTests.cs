@@ -41,10 +41,6 @@ namespace Tests.SolveLia.EquityReports
                 Pump(200);
                 Assert.Empty(objRequests);   // a new window waits for the symbol
                 Assert.Equal(frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_SHARPE_RATIO, Convert.ToString(objForm.Tag));
-                FormFields.Call(objForm, "UpdateColumnProfileInGridView", Columns("Date", "Date", "LTP", "LTP",
-                    frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_MEAN_RETURN, "Mean", frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_STD_DEVIATION, "SD",
-                    frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_SHARPE_RATIO, "Sharpe", frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_SORTINO_RATIO, "Sortino",
-                    "Beta", "Beta", "TreynorRatio", "Treynor", "OpenPrice", "Open", "HighPrice", "High"));
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 objForm.FormAndProcessRequest();

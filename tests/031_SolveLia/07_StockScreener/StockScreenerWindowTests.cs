@@ -44,7 +44,6 @@ namespace Tests.SolveLia.EquityReports
                 DataGridView dgvGrid = objPaging.m_dgvGridView;
                 PumpUntil(() => objRequests.Count >= 1 && objPaging.TPDataSource != null);
                 Pump(200);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("sSymbol", "Symbol", "LastTradedPrice", "LTP"));
 
                 Assert.Equal("NSE", FormFields.Get<ComboBox>(objForm, "m_TPComboExchange").Text);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_EQUITY_STOCK_SCREENER, objRequests[0].l_nMsgCode);

@@ -58,8 +58,10 @@ namespace Tests.SolveLia.Commodity
                 Assert.Single(objRequests);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_BOMBAY_METAL_EXCHANGE_MSG_CODE, objRequests[0].l_nMsgCode);
                 Assert.StartsWith("1114=", Encoding.ASCII.GetString(objRequests[0].l_btFilterCriteria));
+                // Both grids under the window's built-in columns.
                 Assert.Equal(new[] { "Copper Wire Bars", "Zinc Slab" },
-                    new[] { Convert.ToString(((DataTable)dgvVirgin.DataSource).Rows[0]["sSymbolDescription"]), Convert.ToString(((DataTable)dgvVirgin.DataSource).Rows[1]["sSymbolDescription"]) });
+                    new[] { Convert.ToString(dgvVirgin.Rows[0].Cells["sSymbolDescription"].Value), Convert.ToString(dgvVirgin.Rows[1].Cells["sSymbolDescription"].Value) });
+                Assert.Equal("Copper Heavy Scrap", Convert.ToString(dgvScrap.Rows[0].Cells["sSymbolDescription"].Value));
                 Assert.Equal("745000", Convert.ToString(((DataTable)dgvScrap.DataSource).Rows[0]["nRate"]));
                 // The latest day with data is shown as the day reported on.
                 Assert.Equal("11-DEC-2026", FormFields.Get<Label>(objForm, "m_LableReportedDateValue").Text);

@@ -78,8 +78,7 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal("SILVER", Convert.ToString(((DataTable)dgvGrid.DataSource).Rows[1]["Symbol"]));
                 Assert.Contains("LUT : ", Convert.ToString(objForm.Tag));
 
-                // Under the columns the user picks, silver chosen: only its row is asked for and shown.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns("Description", "Description", "Source", "Source", "nBid", "Bid"));
+                // Under the window's built-in columns, silver chosen: only its row is asked for and shown.
                 cmbUnderlying.SelectedIndex = 2;
                 PumpUntil(() => dgvGrid.Rows.Count == 1 && Convert.ToString(dgvGrid.Rows[0].Cells["Description"].Value) != "");
                 Assert.Equal(strOffset + "|1234=SILVER|1235=ALL|1129=1|", lstFilters[lstFilters.Count - 1]);
@@ -89,6 +88,7 @@ namespace Tests.SolveLia.Commodity
                 // Double-click on the silver row's description: the detail window opens (modal) with its sources.
                 string strDetailDescription = null;
                 DataTable dtDetail = null;
+                string strDetailBid = null;
                 Timer objCloser = new Timer { Interval = 50 };
                 objCloser.Tick += delegate
                 {
@@ -97,8 +97,9 @@ namespace Tests.SolveLia.Commodity
                         if (objOpen is CFrmBullionReportDetail && objOpen.Visible)
                         {
                             DataGridView dgvDetail = FormFields.Get<DataGridView>(objOpen, "m_dgvDataGridView");
-                            if (!(dgvDetail.DataSource is DataTable))
+                            if (!(dgvDetail.DataSource is DataTable) || dgvDetail.Rows.Count < 2)
                                 return;
+                            strDetailBid = Convert.ToString(dgvDetail.Rows[1].Cells["nBid"].Value);
                             strDetailDescription = FormFields.Get<Label>(objOpen, "m_LblDescriptionValue").Text;
                             dtDetail = ((DataTable)dgvDetail.DataSource).Copy();
                             objOpen.Close();
@@ -115,7 +116,7 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal(strOffset + "|1234=SILVER|1235=ALL|1129=2|", lstFilters[lstFilters.Count - 1]);
                 Assert.Equal("Silver 999 (1 kg)", strDetailDescription);
                 Assert.Equal(2, dtDetail.Rows.Count);
-                Assert.Equal("88150", Convert.ToString(dtDetail.Rows[1]["nBid"]));
+                Assert.Equal("88150", strDetailBid);
             }
         }
     }

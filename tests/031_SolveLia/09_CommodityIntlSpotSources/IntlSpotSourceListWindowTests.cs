@@ -76,6 +76,8 @@ namespace Tests.SolveLia.Commodity
                 FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
                 Assert.Equal("|1173=GOLD LONDON|1174=13|1175=22|1176=8|", Encoding.ASCII.GetString(objRequests[1].l_btFilterCriteria));
                 Assert.Equal(new object[] { "Zurich", "2402.10" }, dgvGrid.TPDataSource.Rows[0].ItemArray);
+                // Shown under the window's built-in columns.
+                Assert.Equal("2402.10", Convert.ToString(dgvGrid.m_dgvGridView.Rows[0].Cells["nBid"].Value));
                 Assert.Equal(1, dgvGrid.TPDataSource.Rows.Count);
             }
         }

@@ -86,6 +86,8 @@ namespace Tests.SolveLia.Commodity
                     new[] { Convert.ToString(dtShown.Rows[0][frmUIBase.TERMINAL_COLUMN_MANDI_NAME]), Convert.ToString(dtShown.Rows[0][frmUIBase.TERMINAL_COLUMN_MANDI_SOURCE_NAME]),
                         Convert.ToString(dtShown.Rows[0][frmUIBase.TERMINAL_COLUMN_MANDI_MIN_PRICE]), Convert.ToString(dtShown.Rows[0][frmUIBase.TERMINAL_COLUMN_MANDI_MAX_PRICE]),
                         Convert.ToString(dtShown.Rows[0]["Price"]) });
+                // Shown under the window's built-in columns.
+                Assert.Equal("Bikaner", Convert.ToString(dgvGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_MANDI_NAME].Value));
             }
         }
     }

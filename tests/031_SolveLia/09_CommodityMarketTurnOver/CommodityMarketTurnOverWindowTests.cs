@@ -59,6 +59,8 @@ namespace Tests.SolveLia.Commodity
                 DataView dvShown = (DataView)dgvGrid.DataSource;
                 Assert.Equal(new[] { "BULLION", "ENERGY" }, new[] { Convert.ToString(dvShown[0]["sCommodity"]), Convert.ToString(dvShown[1]["sCommodity"]) });
                 Assert.Equal("125000.50", Convert.ToString(dvShown[0]["nTurnOver"]));
+                // Shown under the window's built-in columns.
+                Assert.Equal("ENERGY", Convert.ToString(dgvGrid.Rows[1].Cells["sCommodity"].Value));
 
                 // By commodity name: asked again with report type 1.
                 int nAsked = objRequests.Count;

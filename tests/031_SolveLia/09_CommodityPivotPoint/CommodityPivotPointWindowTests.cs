@@ -39,7 +39,7 @@ namespace Tests.SolveLia.Commodity
         {
             List<string> lst = new List<string>();
             foreach (string strColumn in new[] { "sDescription", "PP", "R1", "R2", "R3", "S1", "S2", "S3" })
-                lst.Add(Convert.ToString(((DataTable)f_dgvGrid.DataSource).Rows[f_nRow][strColumn]));
+                lst.Add(Convert.ToString(f_dgvGrid.Rows[f_nRow].Cells[strColumn].Value));
             return lst.ToArray();
         }
 

@@ -78,6 +78,8 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal(new object[] { "ALL", "CHANA", "GUAR" }, new[] { cmbSymbol.Items[0], cmbSymbol.Items[1], cmbSymbol.Items[2] });
                 Assert.Equal(new object[] { "ALL", "FAQ", "PREMIUM" }, new[] { cmbGrade.Items[0], cmbGrade.Items[1], cmbGrade.Items[2] });
                 Assert.Equal(3, Prices(dgvGrid).Length);
+                // Shown under the window's built-in columns.
+                Assert.Equal(Convert.ToString(dgvGrid.TPDataSource.Rows[0]["nPrice"]), Convert.ToString(dgvGrid.m_dgvGridView.Rows[0].Cells["nPrice"].Value));
 
                 // Grade FAQ: the rows of that grade, from the prices already asked for.
                 cmbGrade.Text = "FAQ";

@@ -53,6 +53,8 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal(new[] { 2, (int)CUIConstants.MCXInstrumentType.SPOT }, new[] { stRequest.l_nSegmentId, stRequest.l_nInstrumentType });
                 Assert.Equal("1195=-1", Encoding.ASCII.GetString(stRequest.l_btFilterCriteria));
                 Assert.Equal("GOLD", Convert.ToString(((DataTable)dgvGrid.DataSource).Rows[0]["sSymbol"]));
+                // Shown under the window's built-in columns.
+                Assert.Equal("GOLD", Convert.ToString(dgvGrid.Rows[0].Cells["sSymbol"].Value));
                 Assert.Contains("LUT : 11-December-2026", Convert.ToString(objForm.Tag));
 
                 // NCDEX, whose spot the user may not see: asked for afresh, its rows shown.

@@ -55,6 +55,8 @@ namespace Tests.SolveLia.Commodity
 
                 DataTable dtShown = (DataTable)dgvGrid.DataSource;
                 Assert.Equal("152300", Convert.ToString(dtShown.Rows[0]["nOpeningStock"]));
+                // Shown under the window's built-in columns.
+                Assert.Equal("152300", Convert.ToString(dgvGrid.Rows[0].Cells["nOpeningStock"].Value));
                 Assert.Equal("-1250", Convert.ToString(dtShown.Rows[0]["nNetChange"]));
                 Assert.Equal(DBNull.Value, dtShown.Rows[1]["nNetChange"]);
                 Assert.Equal("LME Aluminium", Convert.ToString(dtShown.Rows[1]["SeriesForChart"]));

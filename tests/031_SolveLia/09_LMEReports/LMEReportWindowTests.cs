@@ -85,10 +85,7 @@ namespace Tests.SolveLia.Commodity
             {
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 WindowDriver.Wait(() => lstSubscribed.Count >= 2);
-                // No built-in column profile is known here: the user picks the columns in the field chooser, whose
-                // Apply lays them out over the last reply.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    EquityReports.EquityReportsTestData.Columns("sDescription", "Metal", "nLastTradedPrice", "LTP"));
+                // Under the window's built-in columns.
                 WindowDriver.Wait(() => dgvGrid.Rows.Count >= 2);
                 Assert.Equal((short)f_enCode, lstRequests[0].l_nMsgCode);
                 Assert.Equal(7, lstRequests[0].l_nSegmentId);
@@ -101,8 +98,8 @@ namespace Tests.SolveLia.Commodity
 
         // The LME windows that list the metals the main program holds (sorted), ask for the first one's report as
         // they load and again for the metal the user picks, and show its rows (046: COMDTY > LME Report > Ring,
-        // > 24 Hours > Brokers Quote, > Prompt Dates, > Monthly Average, > Evaluation > Daily Official Prices and
-        // Daily Unofficial Prices: the same path; the last three add the date field 1127, -1 for the latest).
+        // > 24 Hours > Brokers Quote, > Prompt Dates, > Evaluation > Daily Official Prices and
+        // Daily Unofficial Prices: the same path; the last two add the date field 1127, -1 for the latest).
         // The filter names the metal by the scrip-name field (1106); the brokers quote by its own field, whose number
         // the joined WebServiceConstant gives.
         [Theory]
@@ -110,7 +107,6 @@ namespace Tests.SolveLia.Commodity
         [InlineData(typeof(CFrmLMEReport24HrsBrokersQuote), WebServiceConstant.MsgCode.TERMINAL_LME_REPORT_24HRS_BROKERS_QUOTE_STRING,
             (int)WebServiceConstant.TouchlineDetailResponseId.LME_BROKER_NAME, "")]
         [InlineData(typeof(CFrmLMEReportPromptDates), WebServiceConstant.MsgCode.TERMINAL_LME_PROMPT_DATES_REPORT, 1106, "")]
-        [InlineData(typeof(CFrmLMEReportMonthlyAvg), WebServiceConstant.MsgCode.TERMINAL_MONTHLY_AVERAGE_LME_REPORT, 1106, "1127=-1|")]
         [InlineData(typeof(CFrmLMEReportMorningEvaluation), WebServiceConstant.MsgCode.TERMINAL_MORNING_EVALUATION_LME_REPORT, 1106, "1127=-1|")]
         [InlineData(typeof(CFrmLMEReportEveningEvaluation), WebServiceConstant.MsgCode.TERMINAL_EVENING_EVALUATION_LME_REPORT, 1106, "1127=-1|")]
         public void AsksForTheReportOfEachMetalPickedAndShowsIt(Type f_objType, WebServiceConstant.MsgCode f_enCode, int f_nField, string f_strAfter)
@@ -123,8 +119,6 @@ namespace Tests.SolveLia.Commodity
                 WindowDriver.Wait(() => lstRequests.Count >= 1 && dgvGrid.DataSource != null);
                 cmbSymbol.SelectedItem = "CU";
                 WindowDriver.Wait(() => lstRequests.Count >= 2);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    EquityReports.EquityReportsTestData.Columns("sDescription", "Metal", "nLastTradedPrice", "LTP"));
                 WindowDriver.Wait(() => dgvGrid.Rows.Count >= 2);
 
                 Assert.Equal(new[] { "AL", "CU" }, cmbSymbol.Items.Cast<string>().ToArray());
@@ -133,6 +127,35 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal("|" + f_nField + "=CU|" + f_strAfter, Encoding.ASCII.GetString(lstRequests[lstRequests.Count - 1].l_btFilterCriteria));
                 Assert.Equal("Copper", Convert.ToString(dgvGrid.Rows[1].Cells["sDescription"].Value));
                 Assert.Equal("2250.5", Convert.ToString(dgvGrid.Rows[0].Cells["nLastTradedPrice"].Value));
+            }
+        }
+
+        // The monthly average (046: COMDTY > LME Report > Monthly Average) asks for the first metal's latest month (date
+        // field 1127, -1) and shows its days under its built-in columns, with an AVERAGE row after a blank one.
+        [Fact]
+        public void ShowsTheMonthsDaysAndTheirAverage()
+        {
+            List<tagInfoFeedRequestStructure> lstRequests = new List<tagInfoFeedRequestStructure>();
+            Func<DataSet> fnReply = () =>
+            {
+                DataSet objReply = new DataSet();
+                DataTable objRows = objReply.Tables.Add("Days");
+                objRows.Columns.Add("Date");
+                objRows.Columns.Add(CUIConstants.TERMINAL_COLUMN_CASH_NBID_RATE);
+                objRows.Rows.Add("01-Dec-2026", "2240");
+                objRows.Rows.Add("02-Dec-2026", "2260");
+                return objReply;
+            };
+            using (Form objForm = Open(typeof(CFrmLMEReportMonthlyAvg), lstRequests, new ArrayList(), 0, fnReply))
+            {
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                WindowDriver.Wait(() => dgvGrid.Rows.Count >= 4);
+
+                Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_MONTHLY_AVERAGE_LME_REPORT, lstRequests[0].l_nMsgCode);
+                Assert.Equal("|1106=AL|1127=-1|", Encoding.ASCII.GetString(lstRequests[0].l_btFilterCriteria));
+                Assert.Equal("02-Dec-2026", Convert.ToString(dgvGrid.Rows[1].Cells["Date"].Value));
+                Assert.Equal("AVERAGE", Convert.ToString(dgvGrid.Rows[3].Cells["Date"].Value));
+                Assert.Equal("2250.0000", Convert.ToString(dgvGrid.Rows[3].Cells[CUIConstants.TERMINAL_COLUMN_CASH_NBID_RATE].Value));
             }
         }
 
@@ -165,11 +188,7 @@ namespace Tests.SolveLia.Commodity
             {
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 WindowDriver.Wait(() => lstSubscribed.Count >= 4);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    EquityReports.EquityReportsTestData.Columns("sScripName", "Metal", "nLtprate1", "LTP Cash"));
-                // This window's Apply keeps the old binding: the next load (its refresh) lays the rows under the columns.
-                FormFields.Call(objForm, "FormAndProcessRequest");
-                WindowDriver.Wait(() => lstRequests.Count >= 2 && dgvGrid.Rows.Count >= 2 && Convert.ToString(dgvGrid.Rows[1].Cells["sScripName"].Value) != "");
+                WindowDriver.Wait(() => dgvGrid.Rows.Count >= 2 && Convert.ToString(dgvGrid.Rows[1].Cells["sScripName"].Value) != "");
 
 
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_LME_CASH_PRICE_REPORT, lstRequests[0].l_nMsgCode);

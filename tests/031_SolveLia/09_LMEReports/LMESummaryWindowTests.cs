@@ -37,8 +37,6 @@ namespace Tests.SolveLia.Commodity
                 objForm.Show();
                 // As it is shown the window asks for all the metals.
                 WindowDriver.Wait(() => lstFilters.Count >= 1);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    EquityReports.EquityReportsTestData.Columns("sMetal", "Metal", "nStock", "Stock"));
 
                 global::FennoRel.CTickerPlantCheckComboBoxMVT cmbMetals = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxSelectSymbol");
                 // No metal checked: Apply asks nothing (no request for an empty list).

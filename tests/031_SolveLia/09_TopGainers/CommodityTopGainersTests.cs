@@ -62,6 +62,8 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal(2, dgvGrid.Rows.Count);
                 Assert.Equal("GOLD", Convert.ToString(dgvGrid.Rows[0].Cells["sExchangeSymbol"].Value));
                 Assert.Equal("SILVER", Convert.ToString(dgvGrid.Rows[1].Cells["sExchangeSymbol"].Value));
+                // The price under the window's built-in columns.
+                Assert.Equal("88120", Convert.ToString(dgvGrid.Rows[1].Cells["nLTP"].Value));
                 // Setting IndexName asks once before the exchanges are listed (no segment); the request of the shown
                 // report names the first exchange allowed, MCX.
                 tagInfoFeedRequestStructure stLast = lstRequests[lstRequests.Count - 1];

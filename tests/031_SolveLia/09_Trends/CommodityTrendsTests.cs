@@ -57,9 +57,10 @@ namespace Tests.SolveLia.Commodity
                 Assert.True(lstRequests.Count > 0);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_COMMODITIES_TRENDS, lstRequests[lstRequests.Count - 1].l_nMsgCode);
                 Assert.Equal(3, dgvGrid.Rows.Count);
-                // The grid shows the table of the reply (its columns are the window's own, by column profile).
+                // The grid shows the table of the reply under the window's built-in columns.
                 DataTable dtShown = (DataTable)dgvGrid.DataSource;
                 Assert.Equal("ZINC", Convert.ToString(dtShown.Rows[1]["Symbol"]));
+                Assert.Equal("ZINC", Convert.ToString(dgvGrid.Rows[1].Cells["Symbol"].Value));
                 // The chart keys are built on the worker thread from each row's symbol.
                 Assert.Equal("COPPER", Convert.ToString(dtShown.Rows[0]["SymbolForChart"]));
             }

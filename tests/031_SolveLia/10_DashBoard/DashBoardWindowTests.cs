@@ -64,9 +64,7 @@ namespace Tests.SolveLia.DashBoard
                         objRequests.Add(f_stRequest);
                     f_objDataSet = EmptyHistory();
                 };
-                // The window has no built-in column profile: it shows the periods of the profile it is handed.
-                objForm.m_objColumnInfo = Columns("sIndicator", "Indicator", "s5Mins", "5 Min", "s10Mins", "10 Min", "s15Mins", "15 Min",
-                    "s30Mins", "30 Min", "s1Hours", "1 Hour", "sDaily", "Daily", "sWeekly", "Weekly");
+                // It shows the periods of its built-in column profile.
                 objForm.Show();
                 Application.DoEvents();
 

@@ -73,8 +73,7 @@ namespace Tests.SolveLia.ForexPivotPoint
                         objRequests.Add(f_stRequest);
                     f_objDataSet = Reply();
                 };
-                // The window has no built-in column profile: it shows the columns of the profile it is handed.
-                objForm.m_objColumnInfo = Columns("sDescription", "Contract", "R1", "R1", "R2", "R2", "R3", "R3", "PP", "PP", "S1", "S1", "S2", "S2", "S3", "S3");
+                // It shows the columns of its built-in column profile.
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
 

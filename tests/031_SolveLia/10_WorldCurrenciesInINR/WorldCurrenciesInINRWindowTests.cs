@@ -66,8 +66,7 @@ namespace Tests.SolveLia.WorldCurrenciesInINR
                         objRequests.Add(f_stRequest);
                     f_objDataSet = fnReply();
                 };
-                // The window has no built-in column profile: it shows the columns of the profile it is handed.
-                objForm.m_objColumnInfo = Columns("CURRENCYNAME", "Currency", "nBid", "Bid", "nAsk", "Ask");
+                // It shows the columns of its built-in column profile.
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
 

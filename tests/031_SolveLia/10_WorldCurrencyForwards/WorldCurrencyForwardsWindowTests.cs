@@ -65,9 +65,7 @@ namespace Tests.SolveLia.WorldCurrencyForwards
                         objRequests.Add(f_stRequest);
                     f_objDataSet = Reply();
                 };
-                // The window has no built-in column profile: it shows the columns of the profile it is handed.
-                objForm.m_objColumnInfo = Columns("Symbol", "Currency", frmUIBase.TERMINAL_COLUMN_ONEMONTH_BIDASK, "1M", frmUIBase.TERMINAL_COLUMN_TWOMONTHS_BIDASK, "2M",
-                    frmUIBase.TERMINAL_COLUMN_THREEMONTHS_BIDASK, "3M", frmUIBase.TERMINAL_COLUMN_SIXMONTHS_BIDASK, "6M", frmUIBase.TERMINAL_COLUMN_ONEYEAR_BIDASK, "1Y");
+                // It shows the columns of its built-in column profile.
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
 

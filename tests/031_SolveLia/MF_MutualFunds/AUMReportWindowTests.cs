@@ -47,8 +47,6 @@ namespace Tests.SolveLia.MutualFunds
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    Columns("sMutualFundName", "Fund House", "nAUM", "AUM"));
 
                 // Quarters after September 2010 run over three months; the newest is asked for first, by its
                 // first month.

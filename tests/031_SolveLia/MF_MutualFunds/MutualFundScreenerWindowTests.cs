@@ -63,8 +63,6 @@ namespace Tests.SolveLia.MutualFunds
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(FormFields.Get<object>(objForm, "m_dgvGridView"), "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && FormFields.Get<string>(objForm, "m_strLastUpdate") != "");
-                FormFields.Call(objForm, "CFrmMutualFundScreener_m_objApplySelectFields",
-                    Columns("sSchemeName", "Scheme", "nCurrentNAVValue", "NAV"));
 
                 // The NAV report code on the mutual fund segment, with no filter: the window screens the schemes itself.
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_NAV_REPORT, objRequests[0].MsgCode);

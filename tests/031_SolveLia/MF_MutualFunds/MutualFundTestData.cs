@@ -84,20 +84,6 @@ namespace Tests.SolveLia.MutualFunds
             return objDataSet;
         }
 
-        // A column profile as the field chooser (CFrmUISelectFields) hands it back on Apply: (name, display name) pairs.
-        public static CUIColumnInfo Columns(params string[] f_arrNames)
-        {
-            CUIColumnInfo objInfo = new CUIColumnInfo();
-            for (int i = 0; i < f_arrNames.Length / 2; i++)
-            {
-                objInfo.m_objColumnAttr[i].m_btName = Encoding.ASCII.GetBytes(f_arrNames[2 * i]);
-                objInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes(f_arrNames[2 * i + 1]);
-                objInfo.m_objColumnAttr[i].m_nWidth = 100;
-            }
-            objInfo.ColumnProperites.m_nNoOfSelectedColumns = f_arrNames.Length / 2;
-            return objInfo;
-        }
-
         public static void PumpUntil(Func<bool> f_objDone)
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(10);

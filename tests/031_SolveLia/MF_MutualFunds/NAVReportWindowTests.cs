@@ -53,8 +53,6 @@ namespace Tests.SolveLia.MutualFunds
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 TextBox txtCounter = FormFields.Get<TextBox>(objForm, "m_TxtBoxCounter");
                 PumpUntil(() => objRequests.Count >= 1 && txtCounter.Text != "");
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    Columns("sSchemeName", "Scheme", "nNAV", "NAV", "nReturn", "Return", "sDTTime", "Date"));
 
                 // The NAV report code on the mutual fund segment, first the box criteria only.
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_NAV_REPORT, objRequests[0].MsgCode);

@@ -35,8 +35,6 @@ namespace Tests.SolveLia.MutualFunds
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    Columns("sSchemeName", "Scheme", "sNewOfferLaunchDT", "Opens", "sNewFundOfferClosureDT", "Closes"));
 
                 // The details window is modal: read it from a timer in its loop, then close it.
                 List<string> objShown = new List<string>();

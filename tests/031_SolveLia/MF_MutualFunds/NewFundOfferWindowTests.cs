@@ -38,8 +38,6 @@ namespace Tests.SolveLia.MutualFunds
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    Columns("sSchemeName", "Scheme", "sNewOfferLaunchDT", "Opens", "sNewFundOfferClosureDT", "Closes", "sNewFundEarliestClosureDT", "Earliest Closure"));
 
                 // The new fund offer code on the mutual fund segment.
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_MUTUALFUND_NEW_FUND_OFFER, objRequests[0].MsgCode);

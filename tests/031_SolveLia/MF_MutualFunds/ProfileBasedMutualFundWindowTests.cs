@@ -59,8 +59,6 @@ namespace Tests.SolveLia.MutualFunds
                 FormFields.Call(objForm, "m_BtnApply_Click", objForm, EventArgs.Empty);
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    Columns("sSchemeName", "Scheme", "nCurrentNAVValue", "NAV", "nChange", "Change"));
 
                 // The portfolio code on the mutual fund segment; the schemes "IN" (1042=1) by code (1146), from the
                 // start (1195=-1), IST (1221=0).

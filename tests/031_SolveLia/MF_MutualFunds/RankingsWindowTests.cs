@@ -30,9 +30,7 @@ namespace Tests.SolveLia.MutualFunds
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
-                // The columns are the ones the user picks in the field chooser, whose Apply lays them out over the reply.
-                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields",
-                    Columns("SchemeName", "Scheme", "nReturn", "Return %", "nLastTradedDT", "NAV Date"));
+                // The reply is laid out under the window's built-in columns.
 
                 // The first request: the window's code on the mutual fund segment, all types and categories, the
                 // first period (one week, 2) and 15 records.

@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+
+namespace BelbeNor
+{
+    public partial class CFrmMostActivePutsAllContracts
+    {
+        /// <summary>
+        /// The window's built-in columns go among the base's default profiles before it reads them in its load (ReadWebUISettings,
+        /// under its Name; the field chooser offers them too); with none its grid, built from the profile with AutoGenerateColumns
+        /// off, shows nothing. No file gives this window's profile: its columns are the put's (symbol, expiry, strike) and its contracts traded.
+        /// Key, SymbolForChart and SeriesForChart, which it hides, are the row's touchline key and chart names that its quote,
+        /// chart and time-and-sales hand-overs read from the row.
+        /// </summary>
+        static CFrmMostActivePutsAllContracts()
+        {
+            object[][] arrColumns = new object[][]
+            {
+                new object[] { "sSymbol", 8083, "Symbol", DataGridViewContentAlignment.MiddleLeft, 90 },
+                new object[] { TERMINAL_COLUMN_SEXPIRY_DATE_VALUE, 8084, "Expiry Date", DataGridViewContentAlignment.MiddleCenter, 90 },
+                new object[] { TERMINAL_COLUMN_NSTRIKE_PRICE, 8085, TERMINAL_COLUMN_DISPLAY_NAME_STRIKEPRICE, DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { "nContractsTraded", 8086, "Contracts Traded", DataGridViewContentAlignment.MiddleRight, 100 },
+                new object[] { "Key", 8087, "Key", DataGridViewContentAlignment.MiddleLeft, 50 },
+                new object[] { "SymbolForChart", 8088, "SymbolForChart", DataGridViewContentAlignment.MiddleLeft, 50 },
+                new object[] { "SeriesForChart", 8089, "SeriesForChart", DataGridViewContentAlignment.MiddleLeft, 50 }
+            };
+            RegisterDefaultProfile("CFrmMostActivePutsAllContracts", arrColumns);
+        }
+    }
+}

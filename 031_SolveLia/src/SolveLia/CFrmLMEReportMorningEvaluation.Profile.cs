@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace TickerPlant_UI
+{
+    public partial class CFrmLMEReportMorningEvaluation
+    {
+        /// <summary>
+        /// The window's built-in columns go among the base's default profiles before the first window reads them in its
+        /// Load (ReadWebUISettings, under its Name). No file gives this window's profile: its columns are those its code
+        /// and data use: the contract's description, best bid and ask with their quantities and last traded price (the
+        /// cells it updates from the touchline), and the chart and quote keys it hides; the morning evaluation. No file
+        /// gives their ids: they are numbered from 7184.
+        /// </summary>
+        static CFrmLMEReportMorningEvaluation()
+        {
+            object[][] arrColumns = new object[][]
+            {
+                new object[] { "sDescription", 7184, "Metal", DataGridViewContentAlignment.MiddleLeft, 150 },
+                new object[] { "nBestBuyQty", 7185, "Bid Qty", DataGridViewContentAlignment.MiddleRight, 70 },
+                new object[] { "nBestBuyPrice", 7186, "Bid", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { "nBestSellPrice", 7187, "Ask", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { "nBestSellQty", 7188, "Ask Qty", DataGridViewContentAlignment.MiddleRight, 70 },
+                new object[] { "nLastTradedPrice", 7189, "LTP", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { "Key", 7190, "Key", DataGridViewContentAlignment.MiddleLeft, 50 },
+                new object[] { "SymbolForChart", 7191, "SymbolForChart", DataGridViewContentAlignment.MiddleLeft, 50 },
+                new object[] { "SeriesForChart", 7192, "SeriesForChart", DataGridViewContentAlignment.MiddleLeft, 50 }
+            };
+            RegisterDefaultProfile("CFrmLMEReportMorningEvaluation", arrColumns);
+        }
+    }
+}

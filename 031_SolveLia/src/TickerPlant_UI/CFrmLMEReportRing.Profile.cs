@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace TickerPlant_UI
+{
+    public partial class CFrmLMEReportRing
+    {
+        /// <summary>
+        /// The window's built-in columns go among the base's default profiles before the first window reads them in its
+        /// Load (ReadWebUISettings, under its Name). No file gives this window's profile: its columns are those its code
+        /// and data use: the contract's description, best bid and ask with their quantities and last traded price (the
+        /// cells it updates from the touchline), and the chart and quote keys it hides; the ring. No file gives their ids:
+        /// they are numbered from 7202.
+        /// </summary>
+        static CFrmLMEReportRing()
+        {
+            object[][] arrColumns = new object[][]
+            {
+                new object[] { "sDescription", 7202, "Metal", DataGridViewContentAlignment.MiddleLeft, 150 },
+                new object[] { "nBestBuyQty", 7203, "Bid Qty", DataGridViewContentAlignment.MiddleRight, 70 },
+                new object[] { "nBestBuyPrice", 7204, "Bid", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { "nBestSellPrice", 7205, "Ask", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { "nBestSellQty", 7206, "Ask Qty", DataGridViewContentAlignment.MiddleRight, 70 },
+                new object[] { "nLastTradedPrice", 7207, "LTP", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { "Key", 7208, "Key", DataGridViewContentAlignment.MiddleLeft, 50 },
+                new object[] { "SymbolForChart", 7209, "SymbolForChart", DataGridViewContentAlignment.MiddleLeft, 50 },
+                new object[] { "SeriesForChart", 7210, "SeriesForChart", DataGridViewContentAlignment.MiddleLeft, 50 }
+            };
+            RegisterDefaultProfile("CFrmLMEReportRing", arrColumns);
+        }
+    }
+}

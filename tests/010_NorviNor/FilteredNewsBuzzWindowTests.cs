@@ -1,0 +1,125 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+using TickerPlant_Common;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Global;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.NorviNor
+{
+    public class FilteredNewsBuzzWindowTests
+    {
+        // A Dow Jones headline as the Dow Jones part hands it on (its message: segment 6, the news instrument type).
+        private static CTickerPlantDJNewsMsg DowJonesHeadline(string f_strHeadline, string f_strSequenceNo, string f_strCompanyCodes)
+        {
+            CTickerPlantDJNewsMsg objNews = new CTickerPlantDJNewsMsg();
+            objNews.m_objTickerPlantMsgHeader.m_nSegmentId = 6;
+            objNews.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            Encoding.ASCII.GetBytes(f_strHeadline).CopyTo(objNews.m_btHeadline, 0);
+            Encoding.ASCII.GetBytes("DJ").CopyTo(objNews.m_btProductID, 0);
+            Encoding.ASCII.GetBytes("NW").CopyTo(objNews.m_btServiceID, 0);
+            Encoding.ASCII.GetBytes("20240105").CopyTo(objNews.m_btMsgDate, 0);
+            Encoding.ASCII.GetBytes(f_strSequenceNo).CopyTo(objNews.m_btMsgSequenceNo, 0);
+            Encoding.ASCII.GetBytes("20240105").CopyTo(objNews.m_btGmtDate, 0);
+            Encoding.ASCII.GetBytes("0930").CopyTo(objNews.m_btGmtTime, 0);
+            Encoding.ASCII.GetBytes(f_strCompanyCodes).CopyTo(objNews.m_btFTCode, 0);
+            return objNews;
+        }
+
+        // The news service's reply: the headlines (key, headline, IST date and time), then the page count table.
+        private static DataSet NewsReply(params string[][] f_arrRows)
+        {
+            DataSet objReply = new DataSet();
+            DataTable objNews = objReply.Tables.Add("News");
+            foreach (string strColumn in new[] { "sKey", "sHeadline", "sIstDate", "sIstTime", "nNewsTime", "sNewsType", "nNoOfAttachment", "NewsSourceId", "sCompanyName", "sCategory", "RowNumber" })
+                objNews.Columns.Add(strColumn);
+            int nTime = 1000;
+            foreach (string[] arrRow in f_arrRows)
+                objNews.Rows.Add(arrRow[0], arrRow[1], arrRow[2], arrRow[3], (nTime--).ToString(), "1", "0", "1", "", "", (objNews.Rows.Count + 1).ToString());
+            DataTable objPages = objReply.Tables.Add("Pages");
+            objPages.Columns.Add("TotalRecords");
+            objPages.Columns.Add("TotalNoOfPages");
+            objPages.Rows.Add(f_arrRows.Length.ToString(), "1");
+            return objReply;
+        }
+
+        [Fact]
+        public void DowJonesNewsFromTheServiceAndTheFeedAreListedOtherSourcesLeftOut()
+        {
+            WindowDriver.SetVisualDefaults();
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("NEWSUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 6, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1] = new tagInfoFeedSegmentAllowed { SegmentId = 11, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 2;
+            Tests.SolveLia.EquityReports.EquityReportsTestData.LogOnWith(6, 1, 11, 1);
+
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = new global::NorviNor.CFrmFilteredNewsBuzz(stLogOn, new DataSet());
+            objWindow.IndexName = "FrmFilterNewsBuzz";
+            objWindow.NewsSource = "DowJones";
+            List<string> objRequests = new List<string>();
+            objWindow.GetNewsserviceDataEvent += (object w, tagTerminalNewsRequest st, ref DataSet ds) =>
+            {
+                objRequests.Add(st.SegmentId + ":" + st.MsgCode + ":" + Encoding.ASCII.GetString(st.FilterCriteria ?? new byte[0]));
+                ds = NewsReply(new[] { "DJ|NW|20240104|000090", "Rupee steady ahead of RBI policy", "04-Jan-2024", "17:45" },
+                               new[] { "DJ|NW|20240104|000089", "Sensex ends higher led by banks", "04-Jan-2024", "17:30" });
+            };
+            objWindow.m_eventGetCompanyName += (string f_strCodes, ref string f_strName) => { f_strName = "Company " + f_strCodes; };
+            Hashtable objStatus = new Hashtable();
+            objWindow.m_eventReadFromHashTable += (ref Hashtable h) => { h = objStatus; };
+            objWindow.m_eventWriteFromHashTable += (ref Hashtable h) => { objStatus = h; };
+            // The user's saved filters (none yet for Dow Jones), where the window keeps them.
+            string strFilterFile = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "NEWSUSER" + @"\NewsFilter.dat";
+            System.IO.File.WriteAllText(strFilterFile, "<NewsFilter><DJNews /></NewsFilter>");
+            // Under Mono the XML reader takes the backslashes as folder separators: the same file in the user's folder.
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "NEWSUSER"));
+            System.IO.File.WriteAllText(System.IO.Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "NEWSUSER", "NewsFilter.dat"), "<NewsFilter><DJNews /></NewsFilter>");
+            objWindow.Show();
+            // The window asks the news service for its first page on a worker thread; the page comes back through the message loop.
+            WindowDriver.Wait(() => FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews").Rows.Count >= 2);
+            try
+            {
+                // The page the news service gave for the window's Dow Jones request (source 1, news with attachments 100).
+                Assert.Equal(1, objRequests.Count);
+                Assert.StartsWith("1:100:", objRequests[0]);
+
+                // Two headlines off the feed, as 046 pumps them; then a ticker wire story (another source) and the first
+                // headline again: the Dow Jones window shows neither.
+                objWindow.ProcessMessage(DowJonesHeadline("Gold rises on softer dollar", "000001", "500010"), 1);
+                objWindow.ProcessMessage(DowJonesHeadline("Crude slips as stocks build", "000002", ""), 1);
+                TickerPlant_NorviNor.CNorviNorMsg objOtherSource = new TickerPlant_NorviNor.CNorviNorMsg();
+                objOtherSource.m_objLorvaDexMsgHeader.m_nSegmentId = 11;
+                objOtherSource.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                objOtherSource.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
+                Encoding.ASCII.GetBytes("Ticker wire story").CopyTo(objOtherSource.m_btCaption, 0);
+                objWindow.ProcessMessage(objOtherSource, 1);
+                objWindow.ProcessMessage(DowJonesHeadline("Gold rises on softer dollar", "000001", "500010"), 1);
+                Application.DoEvents();
+
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews");
+                List<string> objShown = new List<string>();
+                foreach (DataGridViewRow objRow in objGrid.Rows)
+                {
+                    objShown.Add(objRow.Cells["sHeadline"].Value + " / " + objRow.Cells["sCompanyName"].Value + " / " + objRow.Cells["sKey"].Value);
+                }
+                Assert.Equal(new[]
+                {
+                    "Crude slips as stocks build /  / DJ|NW|20240105|000002",
+                    "Gold rises on softer dollar / Company 500010 / DJ|NW|20240105|000001",
+                    "Rupee steady ahead of RBI policy /  / DJ|NW|20240104|000090",
+                    "Sensex ends higher led by banks /  / DJ|NW|20240104|000089"
+                }, objShown);
+            }
+            finally
+            {
+                objWindow.Close();
+            }
+        }
+    }
+}
