@@ -1358,11 +1358,11 @@ namespace DalvaRix
                         DataSet ObjDataSet = new DataSet();
                         ObjDataSet = m_objDataSet;
                         DataTable ObjDataTable = new DataTable();
-                        // Filtering runs on Tables[0]'s DefaultView, while the "no filter"
-                        // bindings use Tables[1]. The DataSet from the service must therefore hold
+                        // Filtering runs on the rates, the reply's Tables[1], the table the "no
+                        // filter" bindings use. The DataSet from the service must therefore hold
                         // at least two tables, or the indexer throws and the catch below swallows
                         // the failure silently.
-                        DataView ObjDataView = ObjDataSet.Tables[0].DefaultView;
+                        DataView ObjDataView = ObjDataSet.Tables[1].DefaultView;
 
                         // Live path: the bounds come from the text boxes and the ROI choice from
                         // the combo. Each bound is formatted with "0.00", so 3.5 becomes "3.50" in

@@ -311,7 +311,7 @@ namespace DalvaRix
                 string strWindowName = "";
                 // Only the matrix view responds to double-clicks. Other views reuse this grid
                 // without charting.
-                if (ViewType == (short)TickerPlant_Global.CConstants.enumDMMView.LiborMatrix)
+                if (ViewType == (short)ViewLIBOR.LIBOR_MATRIX)
                 {
                     if (m_dgvGridViewLiborMatrix.SelectedCells.Count > 0)
                     {

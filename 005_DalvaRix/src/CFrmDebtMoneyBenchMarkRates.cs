@@ -11,6 +11,8 @@ using TickerPlant_GeneralFeed;
 using TickerPlant_Global;
 using TickerPlant_UI;
 using FennoRel;
+// Common and the UI both hold a CGlobalVariables; the exchange list's segments are the UI's.
+using CGlobalVariables = TickerPlant_UI.CGlobalVariables;
 
 #endregion
 

@@ -99,7 +99,6 @@ namespace VelviNor
             {
                 return;
             }
-            m_objChartHashTable.Add(f_strChartKey, f_strChartKey);
             if (!m_objChartTitleHashTable.Contains(f_strChartKey))
             {
                 m_objChartTitleHashTable.Add(f_strChartKey, f_strChartTitle);
@@ -111,6 +110,12 @@ namespace VelviNor
             if (m_SentAddReqForChartHandler != null)
             {
                 m_SentAddReqForChartHandler(this, f_strChartKey, f_strChartTitle);
+            }
+            // 046's handler records the chart key with its scrip's key (the key of the touchlines UpdateChartData takes);
+            // without one the chart key stands for itself.
+            if (!m_objChartHashTable.ContainsKey(f_strChartKey))
+            {
+                m_objChartHashTable.Add(f_strChartKey, f_strChartKey);
             }
         }
 

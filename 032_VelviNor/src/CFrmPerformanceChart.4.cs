@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TickerPlant_Common;
+using TickerPlant_UI;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Security.Permissions;
@@ -228,7 +229,7 @@ namespace VelviNor
                         // later checks depend on that order.
                         switch (l_SegmentID)
                         {
-                            case (int)ESegmentCode.eSEGDEF_NSE_FUT:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE:
                                 if (l_InstrumentType == 1)
                                 {
                                     l_NSEFAOInstrIdentifier = f_objCommonFeedDataInfo.m_nScripCode;
@@ -260,10 +261,10 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_NSE_OPT:
+                            // case eSEGDEF_NSE_OPT: merged into eSEGDEF_NSE_FUT above: both are this feed's one segment NSE, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
-                                    if (l_InstrumentType == (int)EInstrumentType.eInstrType_OPT)
+                                    if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                                     {
 
                                         l_ExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
@@ -288,20 +289,20 @@ namespace VelviNor
                                     strPreviousClose = dblPreviousClose.ToString("0.00");
                                 }
                                 break;
-                            case (int)ESegmentCode.eSEGDEF_BSE_EQ:
-                            case (int)ESegmentCode.eSEGDEF_BSE_DEBT: // Added for BSE DEBT
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSE:
+                            // case eSEGDEF_BSE_DEBT: merged into eSEGDEF_BSE_EQ above: both are this feed's one segment BSE, whose first case is kept.
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_EQUITY:
+                                    case (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY:
                                         {
-                                            if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                            if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                             {
                                                 // Buy and Sell broadcasts get different flag fields
                                                 // ("0" and "1"). Any other message type leaves the
                                                 // key unchanged.
                                                 strKey = l_SegmentID.ToString() + "|" + l_InstrumentType.ToString() + "|" + "0" + "|" + l_FT_Code.ToString();
                                             }
-                                            else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                            else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                             {
                                                 strKey = l_SegmentID.ToString() + "|" + l_InstrumentType.ToString() + "|" + "1" + "|" + l_FT_Code.ToString();
                                             }
@@ -324,14 +325,14 @@ namespace VelviNor
                                         break;
                                 }
                                 break;
-                            case (int)ESegmentCode.eSEGDEF_BSE_FUT:
+                            // case eSEGDEF_BSE_FUT: merged into eSEGDEF_BSE_EQ above: both are this feed's one segment BSE, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString();
                                     }
@@ -352,7 +353,7 @@ namespace VelviNor
                                     strPreviousClose = dblPreviousClose.ToString("0.00");
                                 }
                                 break;
-                            case (int)ESegmentCode.eSEGDEF_BSE_OPT:
+                            // case eSEGDEF_BSE_OPT: merged into eSEGDEF_BSE_EQ above: both are this feed's one segment BSE, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     int l_IdentOfUndrlyingstock = f_objCommonFeedDataInfo.m_nIdentifierOfTheUnderlying;
@@ -361,11 +362,11 @@ namespace VelviNor
                                     // key holds the raw integer strike.
                                     int l_StrikePrice1 = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice);
                                     string l_OptionType1 = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_IdentOfUndrlyingstock.ToString() + '|' + l_ExpiryDate1.ToString() + '|' + l_StrikePrice1.ToString() + '|' + l_OptionType1;
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString();
                                     }
@@ -373,11 +374,11 @@ namespace VelviNor
                                 else if (l_InstrumentType == 2)
                                 {
                                     int l_InstrumentIdentifier = f_objCommonFeedDataInfo.m_nInstrumentIdentifier;
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_InstrumentIdentifier.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString();
                                     }
@@ -399,7 +400,7 @@ namespace VelviNor
                                 strPreviousClose = dblPreviousClose.ToString("0.00");
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_BSE_IDX:
+                            // case eSEGDEF_BSE_IDX: merged into eSEGDEF_BSE_EQ above: both are this feed's one segment BSE, whose first case is kept.
                                 {
                                     string l_ExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
@@ -427,12 +428,12 @@ namespace VelviNor
                                 }
                                 break;
                             #region CCIL
-                            case (int)ESegmentCode.eSEGDEF_CCIL_MMLEND: //MMLEND
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL: //MMLEND
 
                                 switch (l_InstrumentType)
                                 {
 
-                                    case (int)EInstrumentType.eInstrType_G_SEC:
+                                    case (int)ENUM_CCIL_INSTRUMENTTYPE.NDS_OM:
                                         // The common CCIL key builder is reused. Its first two
                                         // pipe fields are stripped and replaced with this chart's
                                         // segment|type|flag prefix.
@@ -502,10 +503,10 @@ namespace VelviNor
                                         break;
                                 }
                                 break;
-                            case (int)ESegmentCode.eSEGDEF_CCIL_MMTERM:  //MMTERM
+                            // case eSEGDEF_CCIL_MMTERM: merged into eSEGDEF_CCIL_MMLEND above: both are this feed's one segment CCIL, whose first case is kept.
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_CALLMONEY:
+                                    case (int)ENUM_CCIL_INSTRUMENTTYPE.NDS_CALL_MONEY:
                                         string szCCILKey = "";
                                         TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btInstrumentIdentity, f_objCommonFeedDataInfo.m_btInstrumentIndicator, f_objCommonFeedDataInfo.m_btSettlementIndicator, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
@@ -531,10 +532,10 @@ namespace VelviNor
                                         break;
                                 }
                                 break;
-                            case (int)ESegmentCode.eSEGDEF_CCIL_MMCBLO:// MMCBLO
+                            // case eSEGDEF_CCIL_MMCBLO: merged into eSEGDEF_CCIL_MMLEND above: both are this feed's one segment CCIL, whose first case is kept.
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_CBLO:
+                                    case (int)ENUM_CCIL_INSTRUMENTTYPE.CBLO:
                                         string szCCILKey = "";
                                         TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCBLOID, f_objCommonFeedDataInfo.m_btSettlementIndicator, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
@@ -560,10 +561,10 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_CCIL_MMREPO: //MMREPO
+                            // case eSEGDEF_CCIL_MMREPO: merged into eSEGDEF_CCIL_MMLEND above: both are this feed's one segment CCIL, whose first case is kept.
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_REPO:
+                                    case (int)ENUM_CCIL_INSTRUMENTTYPE.REPO:
                                         string szCCILKey = "";
                                         TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCCILSymbol, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
@@ -588,10 +589,10 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_CCIL_FOREX: // FOREX(Spot Rate)
+                            // case eSEGDEF_CCIL_FOREX: merged into eSEGDEF_CCIL_MMLEND above: both are this feed's one segment CCIL, whose first case is kept.
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_SPOT:
+                                    case (int)ENUM_INTLSPOT_INSTRUMENTTYPE.PRECIOUS_METAL:
                                         string szCCILKey = "";
                                         TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCompositeSymbol, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
@@ -616,10 +617,10 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_CCIL_CALL: // Call
+                            // case eSEGDEF_CCIL_CALL: merged into eSEGDEF_CCIL_MMLEND above: both are this feed's one segment CCIL, whose first case is kept.
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_CALLMONEY:
+                                    case (int)ENUM_CCIL_INSTRUMENTTYPE.NDS_CALL_MONEY:
                                         string szCCILKey = "";
                                         TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btCCILSymbol, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
@@ -644,10 +645,10 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_CCIL_CROMS: //Forex(Swap with legs), CROMS
+                            // case eSEGDEF_CCIL_CROMS: merged into eSEGDEF_CCIL_MMLEND above: both are this feed's one segment CCIL, whose first case is kept.
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_FORWARD:
+                                    case (int)ENUM_CCIL_INSTRUMENTTYPE.CROMS:
                                         string szCCILKey = "";
                                         TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objCommonFeedDataInfo.m_nFTCode, f_objCommonFeedDataInfo.m_btInstrumentShortDescription, f_objCommonFeedDataInfo.m_btCCILREPOIndicator, f_objCommonFeedDataInfo.m_btSettlementIndicator, f_objCommonFeedDataInfo.m_btInstrumentIndicator, ref szCCILKey);
                                         szCCILKey = szCCILKey.Remove(0, szCCILKey.IndexOf('|') + 1);
@@ -685,7 +686,7 @@ namespace VelviNor
                                 }
                                 break;
                             #endregion
-                            case (int)ESegmentCode.SEGMENT_CODE_USESPOT: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.USE: // custom code
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
@@ -730,15 +731,15 @@ namespace VelviNor
                                     }
                                 }
                                 break;
-                            case (int)ESegmentCode.SEGMENT_CODE_NMCE_FUT:// custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE:// custom code
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString();
                                     }
@@ -759,8 +760,8 @@ namespace VelviNor
                                     strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 }
                                 break;
-                            case (int)ESegmentCode.SEGMENT_CODE_NYMEX_FUT:// custom code
-                            case (int)ESegmentCode.eSEGDEF_NYMEX_FUT_SX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX:// custom code
+                            // case eSEGDEF_NYMEX_FUT_SX: merged into SEGMENT_CODE_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btInstrument);
@@ -783,8 +784,8 @@ namespace VelviNor
                                     strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 }
                                 break;
-                            case (int)ESegmentCode.SEGMENT_CODE_NYMEX_OPT: // custom code
-                            case (int)ESegmentCode.eSEGDEF_NYMEX_OPT_SX:
+                            // case SEGMENT_CODE_NYMEX_OPT: merged into SEGMENT_CODE_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
+                            // case eSEGDEF_NYMEX_OPT_SX: merged into SEGMENT_CODE_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     l_ExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
@@ -812,7 +813,7 @@ namespace VelviNor
 
                                 }
                                 break;
-                            case (int)ESegmentCode.SEGMENT_CODE_NYMEX_FUT_OPT:// custom code
+                            // case SEGMENT_CODE_NYMEX_FUT_OPT: merged into SEGMENT_CODE_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
                                 if (l_InstrumentType == 1 || l_InstrumentType == 2)
                                 {
                                     l_ExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
@@ -840,7 +841,7 @@ namespace VelviNor
                                     strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 }
                                 break;
-                            case (int)ESegmentCode.SEGMENT_CODE_NCDEX_FUT:// custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX:// custom code
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
@@ -862,7 +863,7 @@ namespace VelviNor
                                     strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 }
                                 break;
-                            case (int)ESegmentCode.SEGMENT_CODE_NCDEX_SPOT:// custom code
+                            // case SEGMENT_CODE_NCDEX_SPOT: merged into SEGMENT_CODE_NCDEX_FUT above: both are this feed's one segment NCDEX, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
@@ -885,11 +886,11 @@ namespace VelviNor
                                 }
                                 break;
                             // precious metals
-                            case (int)ESegmentCode.eSEGDEF_PreciousMetal:// custom code GLOBAL_XAU_SPOT/GLOBAL_XAG_SPOT/ GLOBAL_XPT_SPOT/GLOBAL_XPD_SPOT
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.INTLSPOT:// custom code GLOBAL_XAU_SPOT/GLOBAL_XAG_SPOT/ GLOBAL_XPT_SPOT/GLOBAL_XPD_SPOT
 
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_SPOT: // at present the value is 4
+                                    case (int)ENUM_INTLSPOT_INSTRUMENTTYPE.PRECIOUS_METAL: // at present the value is 4
                                         l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol;
                                         dblLtp = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * 0.0001, 4);
@@ -910,7 +911,7 @@ namespace VelviNor
 
                                         break;
 
-                                    case (int)EInstrumentType.eInstrType_OUTRIGHT: // at present the value is 5
+                                    case (int)ENUM_DOMESTICFOREX_INSTRUMENTTYPE.FORWARD: // at present the value is 5
                                         l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                                         strKey = l_SegmentID.ToString() + "|" + l_InstrumentType.ToString() + "|" + "0" + "|" + l_FT_Code.ToString() + "|" + l_strSymbol;
                                         dblLtp = Math.Round(f_objCommonFeedDataInfo.m_nLastTradePrice * 0.0001, 4);
@@ -930,7 +931,7 @@ namespace VelviNor
                                         strPreviousClose = dblPreviousClose.ToString("0.0000");
                                         break;
 
-                                    case (int)EInstrumentType.eInstrType_FORWARD: // at present the value is 6
+                                    case (int)ENUM_CCIL_INSTRUMENTTYPE.CROMS: // at present the value is 6
                                         l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                                         l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btInstrument);
                                         long l_MaturityDate = f_objCommonFeedDataInfo.m_nMaturityDate;
@@ -955,10 +956,10 @@ namespace VelviNor
                                         break;
                                 }
                                 break;
-                            case (int)ESegmentCode.eSEGDEF_INTL_COMEX_FUT: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX: // custom code
                                 // Instrument types outside the accepted list clear the key, which
                                 // suppresses the send further down.
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_EQUITY || l_InstrumentType == (int)EInstrumentType.eInstrType_FUTIDX)
+                                if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY || l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                                 {
                                     dblLtp = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4);
                                     GetLTPFromDataInfo(iData, f_objCommonFeedDataInfo, ref dblLtp);
@@ -982,8 +983,8 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_INTL_COMEX_OPT: // custom code
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_OPTIDX || l_InstrumentType == (int)EInstrumentType.eInstrType_OPTSTK)
+                            // case eSEGDEF_INTL_COMEX_OPT: merged into eSEGDEF_INTL_COMEX_FUT above: both are this feed's one segment COMEX, whose first case is kept.
+                                if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES || l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                                 {
                                     l_ExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
                                     l_StrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice * 1000);
@@ -1009,8 +1010,8 @@ namespace VelviNor
                                 dblPreviousClose = f_objCommonFeedDataInfo.m_nPreviousCloseRate * f_objCommonFeedDataInfo.m_nPriceMultiplier;
                                 strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 break;
-                            case (int)ESegmentCode.eSEGDEF_NCX_FOREX: // custom code
-                            case (int)ESegmentCode.eSEGDEF_NCX_SGXFORCNX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency: // custom code
+                            // case eSEGDEF_NCX_SGXFORCNX: merged into eSEGDEF_NCX_FOREX above: both are this feed's one segment NSECurrency, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     // The first byte of the series picks the key layout. F and O
@@ -1052,9 +1053,9 @@ namespace VelviNor
 
                             // MCX_SX
 
-                            case (int)ESegmentCode.eSEGDEF_MCX_SX_CURDRV_FUT:
-                            case (int)ESegmentCode.eSEGDEF_MCX_SX_CURRENCY_FUT:
-                            case (int)ESegmentCode.eSEGDEF_MCX_SX_CURRENCY_INTERBANK_SPOT: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX:
+                            // case eSEGDEF_MCX_SX_CURRENCY_FUT: merged into eSEGDEF_MCX_SX_CURDRV_FUT above: both are this feed's one segment MCXSX, whose first case is kept.
+                            // case eSEGDEF_MCX_SX_CURRENCY_INTERBANK_SPOT: merged into eSEGDEF_MCX_SX_CURDRV_FUT above: both are this feed's one segment MCXSX, whose first case is kept.
 
 
                                 if (l_InstrumentType == 1 || l_InstrumentType == 2 || l_InstrumentType == 3)
@@ -1079,10 +1080,10 @@ namespace VelviNor
                                 strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 break;
 
-                            case (int)ESegmentCode.SEGMENT_CODE_LIFFE_FUT:				// For Fut - LIFFE
-                            case (int)ESegmentCode.SEGMENT_CODE_LIFFE_ALL:
-                            case (int)ESegmentCode.SEGMENT_CODE_LME:
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_EQUITY || l_InstrumentType == (int)EInstrumentType.eInstrType_FUTIDX || l_InstrumentType == (int)EInstrumentType.eInstrType_UNDCOMM)
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.LIFFE:				// For Fut - LIFFE
+                            // case SEGMENT_CODE_LIFFE_ALL: merged into SEGMENT_CODE_LIFFE_FUT above: both are this feed's one segment LIFFE, whose first case is kept.
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.LME:
+                                if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY || l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES || l_InstrumentType == (int)ENUM_ICE_INSTRUMENTTYPE.COMMODITY)
                                 {
                                     dblLtp = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4);
                                     GetLTPFromDataInfo(iData, f_objCommonFeedDataInfo, ref dblLtp);
@@ -1106,8 +1107,8 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.SEGMENT_CODE_LIFFE_OPT:				// For Opt - LIFFE
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_OPTIDX || l_InstrumentType == (int)EInstrumentType.eInstrType_OPTSTK)
+                            // case SEGMENT_CODE_LIFFE_OPT: merged into SEGMENT_CODE_LIFFE_FUT above: both are this feed's one segment LIFFE, whose first case is kept.
+                                if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES || l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                                 {
                                     l_ExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
                                     l_StrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice * 1000);
@@ -1132,9 +1133,9 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.SEGMENT_CODE_GlobalInd: // custom code
-                            case (int)ESegmentCode.eSEGDEF_BFX:
-                            case (int)ESegmentCode.eSEGDEF_FTSE:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.GlobalIndices: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BFX:
+                            // case eSEGDEF_FTSE: merged into SEGMENT_CODE_GlobalInd above: both are this feed's one segment GlobalIndices, whose first case is kept.
                                 if (l_InstrumentType == 1 ||
                                      l_InstrumentType == 2 ||
                                     l_InstrumentType == 3 ||
@@ -1163,10 +1164,10 @@ namespace VelviNor
                                 dblPreviousClose = f_objCommonFeedDataInfo.m_nPreviousCloseRate * f_objCommonFeedDataInfo.m_nPriceMultiplier;
                                 strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 break;
-                            case (int)ESegmentCode.EVENT_CODE: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.ECOIND: // custom code
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_EVENT:
+                                    case (int)ENUM_ECOIND_INSTRUMENTTYPE.INDIAN:
                                         l_EventHeaderId = f_objCommonFeedDataInfo.m_nEventHeaderId;
                                         l_strBriefDescription = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btEventCountryName);
                                         l_strMarketTypes_CCIL = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btEventFrequencyName);
@@ -1193,7 +1194,7 @@ namespace VelviNor
                                         // the date and time sent to the chart are derived from it.
                                         f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nEventTime;
                                         break;
-                                    case (int)EInstrumentType.eInstrType_COUNTRYBUCKET:
+                                    case (int)ENUM_ECOIND_INSTRUMENTTYPE.WORLD:
                                         l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                                         strKey = l_SegmentID.ToString() + "|" + l_InstrumentType.ToString() + "|" + "4" + "|" + +l_FT_Code + "|" + l_strSymbol;
                                         dblLtp = f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier;
@@ -1217,8 +1218,8 @@ namespace VelviNor
                                 break;
 
 
-                            case (int)ESegmentCode.SEGMENT_CODE_COMEX_FUT: // custom code
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_EQUITY || l_InstrumentType == (int)EInstrumentType.eInstrType_FUTIDX)
+                            // case SEGMENT_CODE_COMEX_FUT: merged into eSEGDEF_INTL_COMEX_FUT above: both are this feed's one segment COMEX, whose first case is kept.
+                                if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY || l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                                 {
                                     l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                                     strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strExchangeSymbol;
@@ -1244,8 +1245,8 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.SEGMENT_CODE_COMEX_OPT: // custom code
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_OPTIDX || l_InstrumentType == (int)EInstrumentType.eInstrType_OPTSTK)
+                            // case SEGMENT_CODE_COMEX_OPT: merged into eSEGDEF_INTL_COMEX_FUT above: both are this feed's one segment COMEX, whose first case is kept.
+                                if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES || l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                                 {
                                     l_ExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
                                     l_StrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice * 1000);
@@ -1269,7 +1270,7 @@ namespace VelviNor
                                     strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 }
                                 break;
-                            case (int)ESegmentCode.SEGMENT_CODE_COMEX_SPOT: // custom code
+                            // case SEGMENT_CODE_COMEX_SPOT: merged into eSEGDEF_INTL_COMEX_FUT above: both are this feed's one segment COMEX, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
@@ -1292,7 +1293,7 @@ namespace VelviNor
                                 strPreviousClose = dblPreviousClose.ToString("0.0000");
                                 break;
                             // Insurance Segment
-                            case (int)ESegmentCode.eSEGDEF_Insurance: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE: // custom code
 
 
 
@@ -1301,11 +1302,11 @@ namespace VelviNor
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
@@ -1330,17 +1331,17 @@ namespace VelviNor
                             // Insurance Segment ends here...
 
                             // for MutualFund
-                            case (int)ESegmentCode.eSEGDEF_MutualFund:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.MUTUALFUND:
 
                                 l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_MutualFund)
+                                if (l_InstrumentType == (int)ENUM_MUTUALFUND_INSTRUMENTTYPE.MUTUALFUND)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
@@ -1364,15 +1365,15 @@ namespace VelviNor
                             // MutualFund ends here...
 
                             #region MCX_MF
-                            case (int)ESegmentCode.eSEGDEF_MCX_EQUITY: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX: // custom code
 
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_EQUITY: // EQUITY - 1
+                                    case (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY: // EQUITY - 1
                                         {
                                             l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                            if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                            if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                             {
                                                 strKey = l_SegmentID.ToString() + "|" + l_InstrumentType.ToString() + "|" + "0" + "|" + l_FT_Code.ToString() + "|" + l_strSymbol.ToString();
                                             }
@@ -1400,29 +1401,29 @@ namespace VelviNor
 
                             // DGCX and related segments on chart
 
-                            case (int)ESegmentCode.eSEGDEF_DGCX_FUT:
-                            case (int)ESegmentCode.eSEGDEF_DGCX_SPOT:
-                            case (int)ESegmentCode.eSEGDEF_DGCX_OPT:
-                            case (int)ESegmentCode.eSEGDEF_USE_SPOT:
-                            case (int)ESegmentCode.eSEGDEF_USE_FUT:
-                            case (int)ESegmentCode.eSEGDEF_USE_OPT:
-                            case (int)ESegmentCode.eSEGDEF_SGXNIFTY_FUT:
-                            case (int)ESegmentCode.eSEGDEF_DCE_FUT:
-                            case (int)ESegmentCode.eSEGDEF_BSEINX_FUT:
-                            case (int)ESegmentCode.eSEGDEF_BSEINX_OPT:
-                            case (int)ESegmentCode.eSEGDEF_ECOIND:
-                            case (int)ESegmentCode.eSEGDEF_CSE_FUT:
-                            case (int)ESegmentCode.eSEGDEF_ACE_FUT:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX:
+                            // case eSEGDEF_DGCX_SPOT: merged into eSEGDEF_DGCX_FUT above: both are this feed's one segment DGCX, whose first case is kept.
+                            // case eSEGDEF_DGCX_OPT: merged into eSEGDEF_DGCX_FUT above: both are this feed's one segment DGCX, whose first case is kept.
+                            // case eSEGDEF_USE_SPOT: merged into SEGMENT_CODE_USESPOT above: both are this feed's one segment USE, whose first case is kept.
+                            // case eSEGDEF_USE_FUT: merged into SEGMENT_CODE_USESPOT above: both are this feed's one segment USE, whose first case is kept.
+                            // case eSEGDEF_USE_OPT: merged into SEGMENT_CODE_USESPOT above: both are this feed's one segment USE, whose first case is kept.
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.SGX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSEINX:
+                            // case eSEGDEF_BSEINX_OPT: merged into eSEGDEF_BSEINX_FUT above: both are this feed's one segment BSEINX, whose first case is kept.
+                            // case eSEGDEF_ECOIND: merged into EVENT_CODE above: both are this feed's one segment ECOIND, whose first case is kept.
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.CSE:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE:
                                 {
                                     l_SegmentID = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId; // this is useful in case of equity  swap
 
                                     switch (l_InstrumentType)
                                     {
-                                        case (int)EInstrumentType.eInstrType_EQUITY: // EQUITY - 1
+                                        case (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY: // EQUITY - 1
                                             {
                                                 l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                                if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                                if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                                 {
                                                     strKey = l_SegmentID.ToString() + "|" + l_InstrumentType.ToString() + "|" + "0" + "|" + l_FT_Code.ToString() + "|" + l_strSymbol.ToString();
                                                 }
@@ -1448,13 +1449,13 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_NSECOM_FUT: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECOM: // custom code
 
                                 l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_FUTIDX: // FUTIDX - 2
+                                    case (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES: // FUTIDX - 2
                                         {
                                             l_strBriefDescription = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
@@ -1484,13 +1485,13 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_NSECOM_OPT: // custom code
+                            // case eSEGDEF_NSECOM_OPT: merged into eSEGDEF_NSECOM_FUT above: both are this feed's one segment NSECOM, whose first case is kept.
 
                                 l_InstrumentType = f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 
                                 switch (l_InstrumentType)
                                 {
-                                    case (int)EInstrumentType.eInstrType_OPTIDX: // OPTIDX - 9
+                                    case (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES: // OPTIDX - 9
                                         {
                                             l_strBriefDescription = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
@@ -1532,19 +1533,19 @@ namespace VelviNor
 
                             // BSE FAO
 
-                            case (int)ESegmentCode.eSEGDEF_BSE_FAO_OPT:// custom code
+                            // case eSEGDEF_BSE_FAO_OPT: merged into eSEGDEF_BSE_EQ above: both are this feed's one segment BSE, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     l_InstrIdFor_TUA_WRI_WRO_Index = f_objCommonFeedDataInfo.m_nIdentifierOfTheUnderlying;
                                     l_ExpiryDate = f_objCommonFeedDataInfo.m_nContractExpiry;
                                     l_StrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice);
                                     strOptType = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_InstrIdFor_TUA_WRI_WRO_Index.ToString() +
                                                      '|' + "0" + '|' + l_ExpiryDate.ToString() + '|' + l_StrikePrice.ToString() + '|' + strOptType.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString();
                                     }
@@ -1567,7 +1568,7 @@ namespace VelviNor
                                 break;
 
 
-                            case (int)ESegmentCode.eSEGDEF_NCDEX_SPOTW: // custom code
+                            // case eSEGDEF_NCDEX_SPOTW: merged into SEGMENT_CODE_NCDEX_FUT above: both are this feed's one segment NCDEX, whose first case is kept.
                                 l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                                 strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strExchangeSymbol;
 
@@ -1590,7 +1591,7 @@ namespace VelviNor
                                 break;
 
                             // SMX
-                            case (int)ESegmentCode.eSEGDEF_SMX: // custom code
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.SMX: // custom code
                                 if (l_InstrumentType == 1 || l_InstrumentType == 2)
                                 {
                                     l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
@@ -1613,21 +1614,21 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_BSE_VCX_FUT:
-                            case (int)ESegmentCode.eSEGDEF_BSE_SX_CURRENCY_FUT:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM:
+                            // case eSEGDEF_BSE_SX_CURRENCY_FUT: merged into eSEGDEF_BSE_VCX_FUT above: both are this feed's one segment BSECOM, whose first case is kept.
 
-                            case (int)ESegmentCode.eSEGDEF_BSE_VCX_OPT:////custom code
-                            case (int)ESegmentCode.eSEGDEF_BSE_VCX_SPOT:////custom code
+                            // case eSEGDEF_BSE_VCX_OPT: merged into eSEGDEF_BSE_VCX_FUT above: both are this feed's one segment BSECOM, whose first case is kept.
+                            // case eSEGDEF_BSE_VCX_SPOT: merged into eSEGDEF_BSE_VCX_FUT above: both are this feed's one segment BSECOM, whose first case is kept.
 
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
@@ -1649,16 +1650,16 @@ namespace VelviNor
                                 }
                                 break;
 
-                            case (int)ESegmentCode.eSEGDEF_BURSAMALAYSIA_FX:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BURSAMALAYSIA:
                                 if (l_InstrumentType == 1 || l_InstrumentType == 2 || l_InstrumentType == 3)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
 
-                                    if (l_MsgType == (int)EMsgType.MsgBroadcastActualBuy)
+                                    if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
-                                    else if (l_MsgType == (int)EMsgType.MsgBroadcastActualSell)
+                                    else if (l_MsgType == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                                     {
                                         strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "1" + '|' + l_FT_Code.ToString() + '|' + l_strSymbol.ToString();
                                     }
@@ -1681,7 +1682,7 @@ namespace VelviNor
                                 break;
 
                             //GlobalSecEx
-                            case (int)ESegmentCode.eSEGDEF_GLOBALSEC:
+                            // case eSEGDEF_GLOBALSEC: merged into SEGMENT_CODE_GlobalInd above: both are this feed's one segment GlobalIndices, whose first case is kept.
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
@@ -1819,11 +1820,11 @@ namespace VelviNor
                                 break;
 
                             // TPContributors
-                            case (int)ESegmentCode.eSEGDEF_TPContributors:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.DOMESTICFOREX:
                                 
                                 // Asset text goes through the single-quote handler, so the key can
                                 // be passed safely into the page script.
-                                l_btAsset_Ccil = f_objCommonFeedDataInfo.m_btAsset;
+                                l_btAsset_Ccil = f_objCommonFeedDataInfo.m_btCompositeSymbol;
                                 strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' +
                                    CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(l_btAsset_Ccil);
                                 dblLtp = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4);
@@ -1844,8 +1845,8 @@ namespace VelviNor
                                 break;
 
                             // SGX
-                            case (int)ESegmentCode.eSEGDEF_SGX_EQ:// custom code
-                                if (l_InstrumentType == (int)EInstrumentType.eInstrType_EQUITY)
+                            // case eSEGDEF_SGX_EQ: merged into eSEGDEF_SGXNIFTY_FUT above: both are this feed's one segment SGX, whose first case is kept.
+                                if (l_InstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY)
                                 {
                                     l_strBriefDescription = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                                     strKey = l_SegmentID.ToString() + '|' + l_InstrumentType.ToString() + '|' + "0" + '|' + l_FT_Code.ToString() + '|' + l_strBriefDescription;
@@ -1867,12 +1868,12 @@ namespace VelviNor
                                 strPreviousClose = dblPreviousClose.ToString("0.0000");
 
                                 // SGX ticks are plotted at publish time rather than message time.
-                                f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nPublishTime;
+                                f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = f_objCommonFeedDataInfo.m_nLastTradedTime;
                                 break;
                             //end sgx
 
                             // NSEL
-                            case (int)ESegmentCode.eSEGDEF_NSEL:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSEL:
                                 if (l_InstrumentType == 1)
                                 {
                                     l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
@@ -1895,7 +1896,7 @@ namespace VelviNor
                                 }
                                 break;
                             // FBIL
-                            case (int)ESegmentCode.eSEGDEF_FBIL:
+                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.FBIL:
 
                                 // FBIL keys carry no symbol, so the FT code alone identifies the
                                 // instrument.
@@ -1932,10 +1933,10 @@ namespace VelviNor
                         // MMLEND G-secs, which keep the values set above.
                         if (iData == 2)
                         {
-                            if (!(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_CROMS && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FORWARD) &&
-                                !(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_MMLEND && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_G_SEC))
+                            if (!(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)ENUM_CCIL_INSTRUMENTTYPE.CROMS) &&
+                                !(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)ENUM_CCIL_INSTRUMENTTYPE.NDS_OM))
                             {
-                                if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NYMEX_FUT && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_EQUITY)
+                                if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY)
                                 {
                                     // NYMEX equity uses the yield fields, scaled by 0.0001, for
                                     // its OHLC on kind 2.
@@ -1992,7 +1993,7 @@ namespace VelviNor
                                             strSearchDate = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("yyyyMMdd");
 
                                             // for FAO we are checking the business time stamp to send the correct date
-                                            if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NSE_FAO && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FUTIDX && m_bNSEFAODuration == true)
+                                            if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES && m_bNSEFAODuration == true)
                                             {
                                                 // For NSE FAO index futures, when the FAO duration
                                                 // flag is set, the business date overrides the
@@ -2024,14 +2025,14 @@ namespace VelviNor
                                         // kind (1). Every other kind sends zeros.
                                         if (iData == 1)
                                         {
-                                            if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_NSE_FAO && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)EInstrumentType.eInstrType_FUTSTK)
+                                            if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE && f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK)
                                             {
                                                 // NSE FAO stock futures volume is scaled down by
                                                 // 10000 before plotting, so 50000 becomes 5.
                                                 double traded_Volume = f_objCommonFeedDataInfo.m_nTradedVolume * 0.0001;
                                                 m_objArg[8] = traded_Volume.ToString();
                                             }
-                                            else if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ESegmentCode.eSEGDEF_CCIL_MMLEND)
+                                            else if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL)
                                             {
                                                 m_objArg[8] = f_objCommonFeedDataInfo.m_nTradedVolume_CCIL.ToString();
                                             }
@@ -2068,14 +2069,14 @@ namespace VelviNor
                                         int l_iKey = Convert.ToInt32(strKeyInfo[0].ToString());
                                         switch (l_iKey)
                                         {
-                                            case (int)ESegmentCode.eSEGDEF_NSE_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_NYMEX_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_NYMEX_FUT_SX:
-                                            case (int)ESegmentCode.eSEGDEF_NYMEX_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_NYMEX_OPT_SX:
-                                            case (int)ESegmentCode.eSEGDEF_NY_FUT_OPTION:
-                                            case (int)ESegmentCode.eSEGDEF_INTL_COMEX_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_MCX_SX_FO_OPT:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.NYMEX:
+                                            // case eSEGDEF_NYMEX_FUT_SX: merged into eSEGDEF_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
+                                            // case eSEGDEF_NYMEX_OPT: merged into eSEGDEF_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
+                                            // case eSEGDEF_NYMEX_OPT_SX: merged into eSEGDEF_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
+                                            // case eSEGDEF_NY_FUT_OPTION: merged into eSEGDEF_NYMEX_FUT above: both are this feed's one segment NYMEX, whose first case is kept.
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.COMEX:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX:
                                                 // Option and NYMEX-family ticks are dropped when
                                                 // open, high and low are all zero.
                                                 if (Convert.ToDouble(m_objArg[4]) == 0 && Convert.ToDouble(m_objArg[5]) == 0 && Convert.ToDouble(m_objArg[6]) == 0)
@@ -2084,34 +2085,34 @@ namespace VelviNor
                                                     return (short)l_iChartCommand;
                                                 }
                                                 break;
-                                            case (int)ESegmentCode.eSEGDEF_BSE_EQ:
-                                            case (int)ESegmentCode.eSEGDEF_NSE_EQ:
-                                            case (int)ESegmentCode.eSEGDEF_BSE_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_NSE_SLBQ_EQ:
-                                            case (int)ESegmentCode.eSEGDEF_MCX_SX_CURDRV_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_MCX_SX_CURRENCY_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_MCX_SX_CURRENCY_INTERBANK_SPOT:
-                                            case (int)ESegmentCode.eSEGDEF_MCX_EQUITY:
-                                            case (int)ESegmentCode.eSEGDEF_DGCX_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_USE_SPOT:
-                                            case (int)ESegmentCode.eSEGDEF_USE_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_USE_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_SGXNIFTY_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_BSEINX_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_BSEINX_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_CSE_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_ACE_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_BSE_FAO_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_BSE_VCX_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_BSE_SX_CURRENCY_FUT:
-                                            case (int)ESegmentCode.eSEGDEF_BSE_VCX_OPT:
-                                            case (int)ESegmentCode.eSEGDEF_BSE_VCX_SPOT:
-                                            case (int)ESegmentCode.eSEGDEF_BURSAMALAYSIA_FX:
-                                            case (int)ESegmentCode.eSEGDEF_GLOBALSEC:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSE:
+                                            // case eSEGDEF_NSE_EQ: merged into eSEGDEF_NSE_OPT above: both are this feed's one segment NSE, whose first case is kept.
+                                            // case eSEGDEF_BSE_OPT: merged into eSEGDEF_BSE_EQ above: both are this feed's one segment BSE, whose first case is kept.
+                                            // case eSEGDEF_NSE_SLBQ_EQ: merged into eSEGDEF_NSE_OPT above: both are this feed's one segment NSE, whose first case is kept.
+                                            // case eSEGDEF_MCX_SX_CURDRV_FUT: merged into eSEGDEF_MCX_SX_FO_OPT above: both are this feed's one segment MCXSX, whose first case is kept.
+                                            // case eSEGDEF_MCX_SX_CURRENCY_FUT: merged into eSEGDEF_MCX_SX_FO_OPT above: both are this feed's one segment MCXSX, whose first case is kept.
+                                            // case eSEGDEF_MCX_SX_CURRENCY_INTERBANK_SPOT: merged into eSEGDEF_MCX_SX_FO_OPT above: both are this feed's one segment MCXSX, whose first case is kept.
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.USE:
+                                            // case eSEGDEF_USE_FUT: merged into eSEGDEF_USE_SPOT above: both are this feed's one segment USE, whose first case is kept.
+                                            // case eSEGDEF_USE_OPT: merged into eSEGDEF_USE_SPOT above: both are this feed's one segment USE, whose first case is kept.
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.SGX:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSEINX:
+                                            // case eSEGDEF_BSEINX_OPT: merged into eSEGDEF_BSEINX_FUT above: both are this feed's one segment BSEINX, whose first case is kept.
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.CSE:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE:
+                                            // case eSEGDEF_BSE_FAO_OPT: merged into eSEGDEF_BSE_EQ above: both are this feed's one segment BSE, whose first case is kept.
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM:
+                                            // case eSEGDEF_BSE_SX_CURRENCY_FUT: merged into eSEGDEF_BSE_VCX_FUT above: both are this feed's one segment BSECOM, whose first case is kept.
+                                            // case eSEGDEF_BSE_VCX_OPT: merged into eSEGDEF_BSE_VCX_FUT above: both are this feed's one segment BSECOM, whose first case is kept.
+                                            // case eSEGDEF_BSE_VCX_SPOT: merged into eSEGDEF_BSE_VCX_FUT above: both are this feed's one segment BSECOM, whose first case is kept.
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.BURSAMALAYSIA:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.GlobalIndices:
                                                 // For these segments the third key field is compared
                                                 // to the equity constant. A match drops zero-OHLC
                                                 // ticks; otherwise zero-volume ticks are dropped.
-                                                if (Convert.ToInt32(strKeyInfo[2].ToString()) == (int)EInstrumentType.eInstrType_EQUITY)
+                                                if (Convert.ToInt32(strKeyInfo[2].ToString()) == (int)ENUM_NSE_INSTRUMENTTYPE.EQUITY)
                                                 {
                                                     if (Convert.ToDouble(m_objArg[4]) == 0 && Convert.ToDouble(m_objArg[5]) == 0 && Convert.ToDouble(m_objArg[6]) == 0)
                                                     {
@@ -2130,7 +2131,7 @@ namespace VelviNor
                                                     }
                                                 }
                                                 break;
-                                            case (int)ESegmentCode.eSEGDEF_CCIL_MMLEND:
+                                            case (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL:
                                                 // MMLEND uses its own volume field for the
                                                 // zero-volume filter.
                                                 if (f_objCommonFeedDataInfo.m_nTradedVolume_CCIL == 0)

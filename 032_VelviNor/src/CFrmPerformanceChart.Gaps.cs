@@ -41,7 +41,6 @@ namespace VelviNor
         {
             if (f_strChartKey != "" && !m_objChartHashTable.Contains(f_strChartKey))
             {
-                m_objChartHashTable.Add(f_strChartKey, f_strChartKey);
                 if (!m_objChartTitleHashTable.Contains(f_strChartKey))
                 {
                     m_objChartTitleHashTable.Add(f_strChartKey, f_strChartTitle);
@@ -53,6 +52,12 @@ namespace VelviNor
                 if (m_objSentAddReqForChartEvent != null)
                 {
                     m_objSentAddReqForChartEvent(this, f_strChartKey, f_strChartTitle);
+                }
+                // 046's handler records the chart key with its scrip's key (the key of the touchlines UpdateChartData takes);
+                // without one the chart key stands for itself.
+                if (!m_objChartHashTable.ContainsKey(f_strChartKey))
+                {
+                    m_objChartHashTable.Add(f_strChartKey, f_strChartKey);
                 }
             }
             string l_strScrips = "";

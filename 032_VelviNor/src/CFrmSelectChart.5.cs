@@ -70,9 +70,9 @@ namespace VelviNor
             switch (l_nSegmentId)
             {
                 //BSEEQ
-                case (int)CCommonEnum.enumSegments.BSEEQ:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSE:
                     #region BSEEQ
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
 
                         int l_nScripCode = f_objCommonFeedDataInfo.m_nScripCode;
@@ -92,20 +92,20 @@ namespace VelviNor
 
                         // Prices here are treated as hundredths and shown with two decimals. For
                         // example, 12345 would show as "123.45".
-                        l_strCloseRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nCloseRate / 100), 2)).ToString("0.00").Trim();
-                        l_strOpenRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nOpenRate / 100), 2)).ToString("0.00");
-                        l_strHighRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nHighRate / 100), 2)).ToString("0.00");
-                        l_strLowRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nLowRate / 100), 2)).ToString("0.00");
-                        l_strPreviousCloseNetChange = (Math.Round((double)(f_objCommonFeedDataInfo.m_nPreviousCloseRate / 100), 2)).ToString("0.00");
-                        l_nWeightedAverageTradedRate = Math.Round((double)(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100), 2);
+                        l_strCloseRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nCloseRate / 100.0), 2)).ToString("0.00").Trim();
+                        l_strOpenRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nOpenRate / 100.0), 2)).ToString("0.00");
+                        l_strHighRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nHighRate / 100.0), 2)).ToString("0.00");
+                        l_strLowRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nLowRate / 100.0), 2)).ToString("0.00");
+                        l_strPreviousCloseNetChange = (Math.Round((double)(f_objCommonFeedDataInfo.m_nPreviousCloseRate / 100.0), 2)).ToString("0.00");
+                        l_nWeightedAverageTradedRate = Math.Round((double)(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100.0), 2);
                         l_strWeightedAvgTradedRate = l_nWeightedAverageTradedRate.ToString("0.00");
                     }
                     break;
                 #endregion BSEEQ
                 //NSEEQ
-                case (int)CCommonEnum.enumSegments.NSEEQ:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE:
                     #region NSEEQ
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
                         // Same strike scaling as BSEEQ (×100). The trailing 'N' field is part of
@@ -118,21 +118,21 @@ namespace VelviNor
                             l_nExpiryDate.ToString() + '|' + l_nStrikePrice.ToString() + '|' +
                             CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType) + '|' + 'N';
 
-                        l_strCloseRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nCloseRate / 100), 2)).ToString("0.00").Trim();
-                        l_strOpenRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nOpenRate / 100), 2)).ToString("0.00");
-                        l_strHighRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nHighRate / 100), 2)).ToString("0.00");
-                        l_strLowRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nLowRate / 100), 2)).ToString("0.00");
-                        l_strPreviousCloseNetChange = (Math.Round((double)(f_objCommonFeedDataInfo.m_nPreviousCloseRate / 100), 2)).ToString("0.00");
-                        l_nWeightedAverageTradedRate = Math.Round((double)(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100), 2);
+                        l_strCloseRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nCloseRate / 100.0), 2)).ToString("0.00").Trim();
+                        l_strOpenRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nOpenRate / 100.0), 2)).ToString("0.00");
+                        l_strHighRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nHighRate / 100.0), 2)).ToString("0.00");
+                        l_strLowRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nLowRate / 100.0), 2)).ToString("0.00");
+                        l_strPreviousCloseNetChange = (Math.Round((double)(f_objCommonFeedDataInfo.m_nPreviousCloseRate / 100.0), 2)).ToString("0.00");
+                        l_nWeightedAverageTradedRate = Math.Round((double)(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100.0), 2);
                         l_strWeightedAvgTradedRate = l_nWeightedAverageTradedRate.ToString("0.00");
                     }
                     break;
                 #endregion NSEEQ
                 //BSECOM Segment Slow Moving TBT
-                case (int)CCommonEnum.enumSegments.SLOWMOVING_TBT:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM:
                     #region SLOWMOVING_TBT
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         byte[] l_btUniqueIdentifier = f_objCommonFeedDataInfo.m_btUniqueIdentifier;
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nContractExpiry;
@@ -144,7 +144,7 @@ namespace VelviNor
                         // A key is built only for these two message codes. For other codes the key
                         // stays empty, so the tick is not sent even though the prices below are
                         // still formatted.
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.TO_7207_INDICES_INFO || l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC || l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                          '|' + 0 + '|' + l_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_btUniqueIdentifier) + '|' + l_strSymbol +
@@ -153,29 +153,29 @@ namespace VelviNor
                     }
                     // These prices are formatted for every instrument type in this segment,
                     // including types that never get a key.
-                    l_strCloseRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nCloseRate / 100), 2)).ToString("0.00").Trim();
-                    l_strOpenRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nOpenRate / 100), 2)).ToString("0.00");
-                    l_strHighRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nHighRate / 100), 2)).ToString("0.00");
-                    l_strLowRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nLowRate / 100), 2)).ToString("0.00");
-                    l_strPreviousCloseNetChange = (Math.Round((double)(f_objCommonFeedDataInfo.m_nPreviousCloseRate / 100), 2)).ToString("0.00");
-                    l_nWeightedAverageTradedRate = Math.Round((double)(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100), 2);
+                    l_strCloseRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nCloseRate / 100.0), 2)).ToString("0.00").Trim();
+                    l_strOpenRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nOpenRate / 100.0), 2)).ToString("0.00");
+                    l_strHighRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nHighRate / 100.0), 2)).ToString("0.00");
+                    l_strLowRate = (Math.Round((double)(f_objCommonFeedDataInfo.m_nLowRate / 100.0), 2)).ToString("0.00");
+                    l_strPreviousCloseNetChange = (Math.Round((double)(f_objCommonFeedDataInfo.m_nPreviousCloseRate / 100.0), 2)).ToString("0.00");
+                    l_nWeightedAverageTradedRate = Math.Round((double)(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100.0), 2);
                     l_strWeightedAvgTradedRate = l_nWeightedAverageTradedRate.ToString("0.00");
                     break;
                 #endregion SLOWMOVING_TBT
                 //BSECOM
-                case (int)CCommonEnum.enumSegments.BSECOM:
+                // case BSECOM: merged into SLOWMOVING_TBT above: this feed has one BSECOM segment (69), whose touchline (type 1, code 1) that case takes first.
                     #region BSECOM
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         // UR gives the flag-0 key. RR gives the flag-1 key, which the volume
                         // filter below treats differently. Any other message code leaves the key
                         // empty.
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString();
                         }
-                        else if (l_nMsgCode == (int)CCommonEnum.MsgCodes.RR)
+                        else if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 1 + '|' + l_nFTCode.ToString();
@@ -200,9 +200,9 @@ namespace VelviNor
                     break;
                 #endregion BSECOM
                 //MCX
-                case (int)CCommonEnum.enumSegments.MCX:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX:
                     #region MCX
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         int l_nUnderLyingIdentifier = f_objCommonFeedDataInfo.m_nIdentifierOfTheUnderlying;
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nContractExpiry;
@@ -222,7 +222,7 @@ namespace VelviNor
                         string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
                         // UR builds the full contract key. SR builds the flag-1 key. Other codes
                         // leave the key empty.
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString() +
@@ -231,21 +231,21 @@ namespace VelviNor
                                 '|' + l_nStrikePrice.ToString() +
                                 '|' + l_strOptionType;
                         }
-                        else if (l_nMsgCode == (int)CCommonEnum.MsgCodes.SR)
+                        else if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 1 + '|' + l_nFTCode.ToString();
                         }
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                    else if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         int l_nInstrumentIdentifier = f_objCommonFeedDataInfo.m_nInstrumentIdentifier;
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_nInstrumentIdentifier.ToString();
                         }
-                        else if (l_nMsgCode == (int)CCommonEnum.MsgCodes.SR)
+                        else if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 1 + '|' + l_nFTCode.ToString();
@@ -282,9 +282,9 @@ namespace VelviNor
                     #endregion MCX
                     break;
                 //ICEX Segment
-                case (int)CCommonEnum.enumSegments.ICEX:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.ICEX:
                     #region ICEX
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nContractExpiry;
@@ -303,7 +303,7 @@ namespace VelviNor
                         // The session field is always "N" in this key.
                         string l_strSessionOpen = 'N'.ToString();
                         string l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btInstrument);
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                               '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_strInstrument +
@@ -312,21 +312,21 @@ namespace VelviNor
                         }
                         // This is a separate if rather than else-if. Only one of UR and SR can
                         // match, so at most one key is built.
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.SR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                               '|' + 1 + '|' + l_nFTCode.ToString();
                         }
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                    else if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                               '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_strSymbol;
                         }
-                        else if (l_nMsgCode == (int)CCommonEnum.MsgCodes.SR)
+                        else if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                               '|' + 1 + '|' + l_nFTCode.ToString();
@@ -356,13 +356,13 @@ namespace VelviNor
                     break;
 
                 //NSECOM Segment
-                case (int)CCommonEnum.enumSegments.NSECOM:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECOM:
                 // NSECOM and NSECDS share this block. Only CASH gets a key, and every other type
                 // is cleared so nothing is sent.
-                case (int)CCommonEnum.enumSegments.NSECDS:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency:
                     #region NSECM & NSECDS
 
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -387,20 +387,20 @@ namespace VelviNor
                 #endregion NSECM & NSECDS
 
                 //NSECM Segment
-                case (int)CCommonEnum.enumSegments.NSECM:
+                // case NSECM: merged into NSEEQ above: this feed's NSE equity and F&O are one segment (4), whose equity touchline (type 1) that case takes first.
                     #region NSECM
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         // UR keys identify the instrument by series and market type, while SR uses
                         // the flag-1 key.
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString() + '|' +
                                 CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSeries) + '|' +
                                 CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btMarketType);
                         }
-                        else if (l_nMsgCode == (int)CCommonEnum.MsgCodes.SR)
+                        else if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 1 + '|' + l_nFTCode.ToString();
@@ -436,7 +436,7 @@ namespace VelviNor
                             l_strTotalWeightedAvgRate = l_nTotalWeightedAvgRate.ToString("0.0000");
                         }
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                    else if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
                         // As for NSEEQ, the strike is stored ×100 and the key ends with "N".
@@ -470,7 +470,7 @@ namespace VelviNor
 
                         l_nCumVolForAllExp = f_objCommonFeedDataInfo.m_nCumVolForAllExp;
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.Spread_ORIGINAL)
+                    else if (l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
                         int l_nStrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice * 100);
@@ -496,8 +496,8 @@ namespace VelviNor
                         l_nWeightedAverageTradedRate = Math.Round(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100.0, 4);
                         l_strWeightedAvgTradedRate = l_nWeightedAverageTradedRate.ToString("0.0000");
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTSTK)
+                    else if (l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
                         string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -505,7 +505,7 @@ namespace VelviNor
 
                         // FUTSTK takes its close from the last trade rate and OPTSTK from the last
                         // trade price, both scaled by 0.0001.
-                        if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK)
+                        if (l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK)
                         {
                             l_strCloseRate = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * 0.0001, 4).ToString("0.0000").Trim();
                         }
@@ -523,7 +523,7 @@ namespace VelviNor
                         l_nWeightedAverageTradedRate = Math.Round(f_objCommonFeedDataInfo.m_nAverageTradedPrice / 100.0, 4);
                         l_strWeightedAvgTradedRate = l_nWeightedAverageTradedRate.ToString("0.0000");
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTCUR)
+                    else if (l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTCUR)
                     {
                         string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                         string l_strInstrument = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btInstrument);
@@ -546,10 +546,10 @@ namespace VelviNor
                 #endregion NSECM
 
                 //BSECDS
-                case (int)CCommonEnum.enumSegments.BSECDS:
+                // case BSECDS: merged into SLOWMOVING_TBT above: BSE currency derivatives are this feed's BSECOM segment (69), taken there first.
                     #region BSECDS
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nExpiryDate;
                         // Here the strike is scaled by 10000 instead of 100. For example, 1.2345
@@ -589,8 +589,8 @@ namespace VelviNor
 
                 //ECOIND
                 #region ECOIND
-                case (int)CCommonEnum.enumSegments.ECOIND:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.ECOIND:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -608,9 +608,9 @@ namespace VelviNor
 
                 //BFX Segment
                 #region BFXDLR
-                case (int)CCommonEnum.enumSegments.BFXDLR:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.BFX:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -619,7 +619,7 @@ namespace VelviNor
                         // FUTIDX symbols not containing "INR" get five decimals. For example,
                         // 1234567 × 0.00001 shows as "12.34567", while INR pairs and CASH use
                         // four.
-                        if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX && !l_strExchangeSymbol.Contains("INR"))
+                        if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE && !l_strExchangeSymbol.Contains("INR"))
                         {
                             l_strCloseRate = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 5).ToString("0.00000").Trim();
                             l_strOpenRate = (f_objCommonFeedDataInfo.m_nOpenRate * f_objCommonFeedDataInfo.m_nPriceMultiplier).ToString("0.00000");
@@ -641,11 +641,11 @@ namespace VelviNor
 
                 //MONEYMARKET
                 #region MONEYMARKET
-                case (int)CCommonEnum.enumSegments.MONEYMARKET:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.MONEYMARKET:
                     // CASH, FUTIDX and OPTIDX are keyed. Other types leave the key empty.
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX)
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -662,12 +662,12 @@ namespace VelviNor
 
                 //INDICES
                 #region INDICES
-                case (int)CCommonEnum.enumSegments.INDICES:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTSTK)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.GlobalIndices:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES ||
+                        l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
                         // Indices are keyed by their composite symbol, not the exchange symbol.
                         string l_strCompositeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btCompositeSymbol);
@@ -685,20 +685,20 @@ namespace VelviNor
 
                 //MCXSX
                 #region MCXSX
-                case (int)CCommonEnum.enumSegments.MCXSX:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         int l_nUnderLyingIdentifier = f_objCommonFeedDataInfo.m_nIdentifierOfTheUnderlying;
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nContractExpiry;
                         // The strike is stored ×10000 in this key.
                         int l_nStrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice * 10000);
                         string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             // CASH and FUTIDX use different field orders: option type comes before
                             // expiry only for FUTIDX. The chart key must match that order exactly.
-                            if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                            if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                             {
                                 l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                     '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_nUnderLyingIdentifier +
@@ -718,13 +718,13 @@ namespace VelviNor
                         l_strPreviousCloseNetChange = (f_objCommonFeedDataInfo.m_nPreviousCloseRate * f_objCommonFeedDataInfo.m_nPriceMultiplier).ToString("0.0000");
                         l_strWeightedAvgTradedRate = (f_objCommonFeedDataInfo.m_nAverageTradedPrice * f_objCommonFeedDataInfo.m_nPriceMultiplier).ToString("0.0000");
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTSTK)
+                    else if (l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES ||
+                        l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
-                        if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX)
+                        if (l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                         {
-                            if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                            if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                             {
                                 // OPTIDX UR keys use the market type and series. SR keys use the
                                 // flag-1 form.
@@ -732,15 +732,15 @@ namespace VelviNor
                                     '|' + 0 + '|' + l_nFTCode.ToString() + '|' + f_objCommonFeedDataInfo.m_nMarketType +
                                     '|' + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSeries);
                             }
-                            else if (l_nMsgCode == (int)CCommonEnum.MsgCodes.SR)
+                            else if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                             {
                                 l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                     '|' + 1 + '|' + l_nFTCode.ToString();
                             }
                         }
-                        else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK)
+                        else if (l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK)
                         {
-                            if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                            if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                             {
                                 // The FUTSTK key appends the strike exactly as stored, with no
                                 // scaling or integer conversion.
@@ -752,7 +752,7 @@ namespace VelviNor
                         }
                         else
                         {
-                            if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                            if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                             {
                                 l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                     '|' + 0 + '|' + l_nFTCode.ToString() + '|' + f_objCommonFeedDataInfo.m_nUniqueIdentifier;
@@ -778,8 +778,8 @@ namespace VelviNor
 
                 //CCIL
                 #region CFIXDOMESTIC
-                case (int)CCommonEnum.enumSegments.CFIXDOMESTIC:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         // This drops the first two '|' fields of m_strKeyInfo. For example,
                         // "a|b|c|d" becomes "c|d" after both removals. The segment, type and flag
@@ -815,19 +815,19 @@ namespace VelviNor
                         l_strHighRate = (f_objCommonFeedDataInfo.m_nHighRate * 0.0001).ToString("0.0000");
                         l_strLowRate = (f_objCommonFeedDataInfo.m_nLowRate * 0.0001).ToString("0.0000");
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTSTK ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTCUR ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.Spread_ORIGINAL)
+                    else if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES ||
+                        l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES ||
+                        l_nInstrumentType == (int)ENInstrumentType.INSTRUMENTTYPEOPTCUR ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
                         string l_strKeyInfo = m_strKeyInfo.Remove(0, m_strKeyInfo.IndexOf('|') + 1);
                         l_strKey = l_strKeyInfo.Remove(0, l_strKeyInfo.IndexOf('|') + 1);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() + '|' + 0 + '|' + l_strKey;
                         // Spreads chart the traded yield as the close and use the close rate as
                         // the previous close.
-                        if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.Spread_ORIGINAL)
+                        if (l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                         {
                             l_strCloseRate = Math.Round(f_objCommonFeedDataInfo.m_nLastTradedYieldRate * 0.0001, 4).ToString("0.0000").Trim();
                             l_strPreviousCloseNetChange = (f_objCommonFeedDataInfo.m_nCloseRate * 0.0001).ToString("0.0000");
@@ -847,10 +847,10 @@ namespace VelviNor
 
                 //MMSNSX
                 #region MMSNSX
-                case (int)CCommonEnum.enumSegments.MMSNSX:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                // case MMSNSX: merged into MCXSX above: this feed has one MCX-SX segment (34), whose touchline that case takes first.
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -872,11 +872,11 @@ namespace VelviNor
 
                 //USE Segment
                 #region USE
-                case (int)CCommonEnum.enumSegments.USE:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.USE:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -893,9 +893,9 @@ namespace VelviNor
                             l_strKey = "";
                         }
                     }
-                    else if ((l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX && l_nMsgCode == (int)CCommonEnum.MsgCodes.SR) ||
-                        (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK && l_nMsgCode == (int)CCommonEnum.MsgCodes.RR) ||
-                        (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTSTK && l_nMsgCode == (int)CCommonEnum.MsgCodes.IR))
+                    else if ((l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES && l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST) ||
+                        (l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK && l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST) ||
+                        (l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES && l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST))
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -912,15 +912,15 @@ namespace VelviNor
 
                 //Chart key segments
                 #region TULLETT & GENERALFEED
-                case (int)CCommonEnum.enumSegments.TULLETT:
-                case (int)CCommonEnum.enumSegments.GENERALFEED:
-                    if ((l_nSegmentId == (int)CCommonEnum.enumSegments.TULLETT &&
-                            l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX) ||
-                        (l_nSegmentId == (int)CCommonEnum.enumSegments.GENERALFEED &&
-                            l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH))
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.GeneralFeed:
+                    if ((l_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett &&
+                            l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE) ||
+                        (l_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.GeneralFeed &&
+                            l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH))
                     {
-                        if ((l_nSegmentId == (int)CCommonEnum.enumSegments.TULLETT && l_nMsgCode == (int)CCommonEnum.MsgCodes.CR) ||
-                            (l_nSegmentId == (int)CCommonEnum.enumSegments.GENERALFEED && l_nMsgCode == (int)CCommonEnum.MsgCodes.UR))
+                        if ((l_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett && l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC) ||
+                            (l_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.GeneralFeed && l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC))
                         {
                             l_strKey = m_strChartKey;
                             l_strCloseRate = Math.Round(f_objCommonFeedDataInfo.m_nLastTradeRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4).ToString("0.0000").Trim();
@@ -939,9 +939,9 @@ namespace VelviNor
 
                 //GLOBALINDICES
                 #region GLOBALINDICES
-                case (int)CCommonEnum.enumSegments.GLOBALINDICES:
+                // case GLOBALINDICES: merged into INDICES above: this feed's indices are its global indices segment (42), whose touchline that case takes first.
                     new CTickerPlantGlobalIndicesScripInfo();
-                    if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                    if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                     {
                         l_strKey = m_strChartKey;
                         l_strCloseRate = Math.Round(f_objCommonFeedDataInfo.m_nCloseRate / 10000.0, 4).ToString("0.0000").Trim();
@@ -959,15 +959,15 @@ namespace VelviNor
 
                 //PRECIOUSMETAL & FBIL
                 #region PRECIOUSMETAL & FBIL
-                case (int)CCommonEnum.enumSegments.PRECIOUSMETAL:
-                case (int)CCommonEnum.enumSegments.FBIL:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.INTLSPOT:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.FBIL:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                   '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_strExchangeSymbol;
 
-                        if (l_nSegmentId == (int)CCommonEnum.enumSegments.FBIL)
+                        if (l_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.FBIL)
                         {
                             l_strCloseRate = Math.Round(f_objCommonFeedDataInfo.m_nCloseRate * f_objCommonFeedDataInfo.m_nPriceMultiplier, 4).ToString("0.0000").Trim();
                         }
@@ -989,11 +989,11 @@ namespace VelviNor
 
                 //NSECUR
                 #region NSECUR
-                case (int)CCommonEnum.enumSegments.NSECUR:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.Spread_ORIGINAL)
+                // case NSECUR: merged into NSECDS above: this feed has one NSE currency segment (35), whose touchline (type 1) that case takes first.
+                    if (l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -1010,9 +1010,9 @@ namespace VelviNor
                             l_strKey = "";
                         }
                     }
-                    else if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTSTK)
+                    else if (l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES)
                     {
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -1056,11 +1056,11 @@ namespace VelviNor
 
                 //LME
                 #region LME
-                case (int)CCommonEnum.enumSegments.LME:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.LME:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES ||
+                        l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK)
                     {
                         string l_strExchange = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -1081,8 +1081,8 @@ namespace VelviNor
 
                 //BSEFO
                 #region BSEFO
-                case (int)CCommonEnum.enumSegments.BSEFO:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                // case BSEFO: merged into BSEEQ above: this feed's BSE is one segment (3), whose touchline (type 1) that case takes first.
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
                         int l_nInstrumentIdentifier = f_objCommonFeedDataInfo.m_nInstrumentIdentifier;
@@ -1114,9 +1114,9 @@ namespace VelviNor
 
                 //SGX
                 #region SGX
-                case (int)CCommonEnum.enumSegments.SGX:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.SGX:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -1134,9 +1134,9 @@ namespace VelviNor
 
                 //ICE
                 #region ICE
-                case (int)CCommonEnum.enumSegments.ICE:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.ICE:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -1192,11 +1192,11 @@ namespace VelviNor
 
                 //CME
                 #region CME
-                case (int)CCommonEnum.enumSegments.CME:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.OPTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.CME:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE ||
+                        l_nInstrumentType == (int)ENUM_NSE_INSTRUMENTTYPE.DERIVATIVES ||
+                        l_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK)
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -1213,11 +1213,11 @@ namespace VelviNor
 
                 //NMCE, DCE, ACE and DGCX
                 #region NMCE, DCE, ACE & DGCX
-                case (int)CCommonEnum.enumSegments.NMCE:
-                case (int)CCommonEnum.enumSegments.DCE:
-                case (int)CCommonEnum.enumSegments.ACE:
-                case (int)CCommonEnum.enumSegments.DGCX:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         int l_nUnderLyingIdentifier = f_objCommonFeedDataInfo.m_nIdentifierOfTheUnderlying;
                         int l_nExpiryDate = f_objCommonFeedDataInfo.m_nContractExpiry;
@@ -1225,19 +1225,19 @@ namespace VelviNor
                         string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
                         // Only UR builds a key. In that key, option type comes before expiry and
                         // strike.
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_nUnderLyingIdentifier +
                                 '|' + l_strOptionType + '|' + l_nExpiryDate + '|' + l_nStrikePrice;
                         }
                     }
-                    else if (l_nSegmentId == (int)CCommonEnum.enumSegments.DGCX &&
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                    else if (l_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX &&
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                     {
                         byte[] l_btSymbol = f_objCommonFeedDataInfo.m_btSymbol;
                         byte[] l_btUniqueIdentifier_DGCX = f_objCommonFeedDataInfo.m_btUniqueIdentifier_DGCX;
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.DR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             // These identifiers go through the single-quote-handling variant of
                             // the null trim, unlike the other segments.
@@ -1258,12 +1258,12 @@ namespace VelviNor
 
                 //INSURANCE & MUTUALFUND
                 #region INSURANCE & MUTUALFUND
-                case (int)CCommonEnum.enumSegments.INSURANCE:
-                case (int)CCommonEnum.enumSegments.MUTUALFUND:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.MUTUALFUND:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         string l_strCode;
-                        if (l_nSegmentId == (int)CCommonEnum.enumSegments.INSURANCE)
+                        if (l_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.INSURANCE)
                             l_strCode = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btPolicyCode);
                         else
                             l_strCode = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btTPSchemeCode);
@@ -1283,7 +1283,7 @@ namespace VelviNor
 
                 //BSEINX
                 #region BSEINX
-                case (int)CCommonEnum.enumSegments.BSEINX:
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.BSEINX:
                     {
                         string l_strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
@@ -1300,8 +1300,8 @@ namespace VelviNor
 
                 //NCDX
                 #region NCDX
-                case (int)CCommonEnum.enumSegments.NCDX:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         int l_nAssetToken = f_objCommonFeedDataInfo.m_nAssetToken;
                         string l_strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btInstrumentName);
@@ -1309,7 +1309,7 @@ namespace VelviNor
                         int l_nStrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice);
                         string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
                         string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.AR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                               '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_nAssetToken.ToString() +
@@ -1328,8 +1328,8 @@ namespace VelviNor
 
                 //NCDXDX
                 #region NCDXDX
-                case (int)CCommonEnum.enumSegments.NCDXDX:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                // case NCDXDX: merged into NCDX above: this feed has one NCDEX segment (9), whose touchline (type 1, code 1) that case takes first.
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         int l_nAssetToken = f_objCommonFeedDataInfo.m_nAssetToken;
                         int l_nContractType = f_objCommonFeedDataInfo.m_nContractType;
@@ -1338,7 +1338,7 @@ namespace VelviNor
                         int l_nStrikePrice = Convert.ToInt32(f_objCommonFeedDataInfo.m_nStrikePrice);
                         string l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btOptionType);
                         string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbol);
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.CR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             // The field order differs from NCDX: contract type comes before the
                             // asset token, and FTCode sits after them.
@@ -1361,11 +1361,11 @@ namespace VelviNor
 
                 //Economic calendar
                 #region ECOCALENDAR
-                case (int)CCommonEnum.enumSegments.ECOCALENDAR:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX ||
-                        l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                // case ECOCALENDAR: merged into ECOIND above: this feed's economic data are one segment (38), whose touchline (type 1) that case takes first.
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE ||
+                        l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
-                        if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX)
+                        if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE)
                         {
                             int l_nEventHeaderId = f_objCommonFeedDataInfo.m_nEventHeaderId;
                             string l_strCountryName = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btEventCountryName);
@@ -1397,16 +1397,16 @@ namespace VelviNor
 
                 //SMX
                 #region SMX
-                case (int)CCommonEnum.enumSegments.SMX:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.SMX:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString() + '|' +
                                 CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
                         }
-                        else if (l_nMsgCode == (int)CCommonEnum.MsgCodes.SR)
+                        else if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_NSE_OPEN_INTEREST)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 1 + '|' + l_nFTCode.ToString();
@@ -1422,12 +1422,12 @@ namespace VelviNor
 
                 //BURSAMALAYSIA
                 #region BURSAMALAYSIA
-                case (int)CCommonEnum.enumSegments.BURSAMALAYSIA:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.BURSAMALAYSIA:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         byte[] l_btUniqueIdentifier = f_objCommonFeedDataInfo.m_btUniqueIdentifier;
                         byte[] l_btSymbol = f_objCommonFeedDataInfo.m_btSymbol;
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString() + '|' +
@@ -1449,12 +1449,12 @@ namespace VelviNor
 
                 //CSE
                 #region CSE
-                case (int)CCommonEnum.enumSegments.CSE:
-                    if (l_nInstrumentType == (int)CCommonEnum.enumInstrumentType.CASH)
+                case (int)ENUM_TICKERPLANT_SEGMENT_ID.CSE:
+                    if (l_nInstrumentType == (int)ENUM_MARKET_SEGMENT.CASH)
                     {
                         int l_nInstrumentIdentifier = f_objCommonFeedDataInfo.m_nInstrumentIdentifier;
                         byte[] l_btSymbol = f_objCommonFeedDataInfo.m_btSymbol;
-                        if (l_nMsgCode == (int)CCommonEnum.MsgCodes.UR)
+                        if (l_nMsgCode == (int)CCommonConstants.MESSAGE_CODE.TT_TOUCHLINE_REC)
                         {
                             l_strKey = l_nSegmentId.ToString() + '|' + l_nInstrumentType.ToString() +
                                 '|' + 0 + '|' + l_nFTCode.ToString() + '|' + l_nInstrumentIdentifier.ToString() + '|' +
@@ -1480,13 +1480,9 @@ namespace VelviNor
                     if (RetValue != -1)
                     {
                         #region Object Null Check
-                        // Without a loaded document or the hidden search key element, nothing is
-                        // sent.
-                        if (m_objWebBrowserChart.Document != null)
+                        // The point (m_objArg) is composed first; the page's checks below stand before the calls to it.
                         {
-                            if (m_objWebBrowserChart.Document.GetElementById("m_HdnSearchKey") != null)
                             {
-                                string l_sCurKey = m_objWebBrowserChart.Document.GetElementById("m_HdnSearchKey").GetAttribute("value");
                                 string l_strTime;
                                 string l_strDate;
                                 string l_strDateNew;
@@ -1505,8 +1501,8 @@ namespace VelviNor
                                     // For NSE F&O in the mode set by m_bNSEFAODuration, the date
                                     // comes from the business timestamp when it differs. The time
                                     // still comes from the message stamp.
-                                    if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.NSECM &&
-                                        f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTIDX &&
+                                    if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE &&
+                                        f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)ENUM_MARKET_SEGMENT.FUTURE &&
                                         m_bNSEFAODuration)
                                     {
                                         l_strDateNew = m_objReference.AddSeconds(f_objCommonFeedDataInfo.m_nBusinessTimeStamp).ToString("yyyyMMdd");
@@ -1540,8 +1536,8 @@ namespace VelviNor
                                 m_objArg[16] = l_nCumOIForAllExp;
                                 m_objArg[17] = l_nCumVolForAllExp;
                                 m_objArg[18] = l_strWeightedAvgTradedRate;
-                                if ((f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.NSECM) &&
-                                    (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CCommonEnum.enumInstrumentType.FUTSTK))
+                                if ((f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE) &&
+                                    (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType == (int)CCommonConstants.InstrumentTypes.FUTSTK))
                                 {
                                     double l_nTradedValue;
                                     // NSECM FUTSTK volume is scaled by 0.0001. For example, 50000
@@ -1549,7 +1545,7 @@ namespace VelviNor
                                     l_nTradedValue = (f_objCommonFeedDataInfo.m_nTradedVolume) * 0.0001;
                                     m_objArg[8] = l_nTradedValue.ToString();
                                 }
-                                else if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)CCommonEnum.enumSegments.CFIXDOMESTIC)
+                                else if (f_objCommonFeedDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL)
                                 {
                                     // CCIL sends its own volume field instead of the generic one.
                                     m_objArg[8] = f_objCommonFeedDataInfo.m_nTradedVolume_CCIL.ToString();
@@ -1567,15 +1563,15 @@ namespace VelviNor
                                 // the tick header.
                                 string[] l_strIdentifier_Service = l_strKey.Split('|');
                                 int l_nServiceID = Convert.ToInt32(l_strIdentifier_Service[0].ToString());
-                                if (l_nServiceID == (int)CCommonEnum.enumSegments.ECOIND ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.BFXDLR ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.INDICES ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.MMSNSX ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.USE ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.TULLETT ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.GLOBALINDICES ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.FIMMDA ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.NSECUR)
+                                if (l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.ECOIND ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.BFX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.GlobalIndices ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.MCXSX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.USE ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.GlobalIndices ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.FIMMDA ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency)
                                 {
                                     // For these quote-style segments, a tick with open, high and
                                     // low all zero is treated as empty and skipped.
@@ -1584,19 +1580,19 @@ namespace VelviNor
                                         return 0;
                                     }
                                 }
-                                else if (l_nServiceID == (int)CCommonEnum.enumSegments.BSECOM ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.NSECM ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.MCX ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.ICEX ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.NMCE ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.DGCX ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.BSEINX ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.DCE ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.NCDX ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.ACE ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.SMX ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.BURSAMALAYSIA ||
-                                        l_nServiceID == (int)CCommonEnum.enumSegments.SLOWMOVING_TBT)
+                                else if (l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NSE ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.ICEX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NMCE ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.DGCX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.BSEINX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.DCE ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.NCDEX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.ACE ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.SMX ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.BURSAMALAYSIA ||
+                                        l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.BSECOM)
                                 {
                                     // Flag-1 keys are skipped when open, high and low are all
                                     // zero. Per-instrument keys need non-zero traded volume,
@@ -1617,7 +1613,7 @@ namespace VelviNor
                                         }
                                     }
                                 }
-                                else if (l_nServiceID == (int)CCommonEnum.enumSegments.CFIXDOMESTIC)
+                                else if (l_nServiceID == (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL)
                                 {
                                     // CCIL ticks without traded volume are skipped.
                                     if (f_objCommonFeedDataInfo.m_nTradedVolume_CCIL == 0)
@@ -1663,6 +1659,14 @@ namespace VelviNor
                                     // stay as built above.
                                     m_objArg[0] = l_strKey;
                                 }
+
+                                // Without a loaded document or the hidden search key element, nothing is
+                                // sent.
+                                if (m_objWebBrowserChart.Document == null || m_objWebBrowserChart.Document.GetElementById("m_HdnSearchKey") == null)
+                                {
+                                    return 0;
+                                }
+                                string l_sCurKey = m_objWebBrowserChart.Document.GetElementById("m_HdnSearchKey").GetAttribute("value");
 
                                 try
                                 {

@@ -17,19 +17,50 @@ namespace TickerPlant_SMX
     }
 
     /// <summary>
-    /// The key fields and OHLC of an SMX FAO touchline as it comes off the wire.
+    /// An SMX FAO touchline as it comes off the wire: the layout of the BSE-family feed records, as the BFX and
+    /// GBOT touchlines (tagInfoFeedBFXFAOTouchline), which 046's CNetworkToHostConversion reads field by field.
+    /// TotalBidQty, TotalAskQty, Value and QL are 8 bytes wide.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tagInfoFeedSMXFAOTouchline
     {
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public int FTCode;
+        public int InstrumentIdentifier;
         public int IdentifierOfTheUnderlying;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 11, ArraySubType = UnmanagedType.U1)]
+        public byte[] Symbol;
         public int ExpiryDate;
         public int StrikePrice;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
         public byte[] OptionType;
+        public short PriceMultiplier;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6, ArraySubType = UnmanagedType.U1)]
+        public tagInfoFeedSMXBestBuySell[] InfoFeedSMXBestBuySell;
+        public long TotalBidQty;
+        public long TotalAskQty;
+        public int NumberOfTrades;
+        public int LTP;
+        public int LTQ;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 21, ArraySubType = UnmanagedType.U1)]
+        public byte[] LTT;
+        public int ATP;
+        public int TTQ;
+        public int OI;
         public tagInfoFeedSMXOHLC InfoFeedSMXOHLC;
+        public long Value;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 21, ArraySubType = UnmanagedType.U1)]
+        public byte[] PQU;
+        public long QL;
+        public int PCP;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 21, ArraySubType = UnmanagedType.U1)]
+        public byte[] UnderlyingContract;
+        public int UnderlyingExpiryDate;
+        public int IsSpreadToken;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7, ArraySubType = UnmanagedType.U1)]
+        public byte[] InstrumentName;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.U1)]
+        public byte[] Series;
     }
 
     /// <summary>

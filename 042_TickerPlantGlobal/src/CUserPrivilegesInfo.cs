@@ -9,7 +9,7 @@ namespace TickerPlant_Global
     /// Per-user access rights, keyed by "segment|instrumentType", each mapped to its delay as a
     /// string. The table is static, so every instance shares it.
     /// </summary>
-    public class CUserPrivilegesInfo
+    public partial class CUserPrivilegesInfo
     {
         public const string TICKERPLANT_FILE_NAME_USERPRIVILEGESINFO = "UserPrivilegesInfo.cs";
         static Hashtable m_objUserPrivilegesHash;

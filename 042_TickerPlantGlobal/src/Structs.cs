@@ -100,6 +100,8 @@ namespace TickerPlant_Global
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tagInfoFeedEQPriceAnalysisCntrlBCastReqMsg
     {
+        // The number of profile slots the request carries (SizeConst of EQPriceAnalysisProfileReq).
+        public const int MAX_BSE_EQUITY_PRICE_ANALYSIS_RECORDS = 50;
         public tagInfoFeedMsgHeader InfoFeedMsgHeader; //Declaration of "InfoFeedMessageHeaderInfo" object 
         /// <summary>
         /// Int16 directly followed by Int32 with Pack = 1, so NoOfRecords starts at an odd-aligned
@@ -150,6 +152,8 @@ namespace TickerPlant_Global
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tagInfoFeedEQPriceAnalysisProfileReq
     {
+        // The length of Group (its SizeConst).
+        public const int MAX_SH_GROUP = 3;
         public Int32 RequestedSegmentId;            //Segment Id for which the Price Analysis Infomation was requested 
         public Int32 RequestedInstrumentType;       //Instrument Type for which the Price Analysis Infomation was requested 
         public Int32 VASMessageType;                //VAS Message Type.       
@@ -206,6 +210,8 @@ namespace TickerPlant_Global
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tagInfoFeedEventCntrlBCastReqMsg
     {
+        // The number of profile slots the request carries (SizeConst of EventProfileReq).
+        public const int MAX_BSE_EQUITY_EVENT_RECORDS = 50;
         public tagInfoFeedMsgHeader InfoFeedMsgHeader; //Declaration of "InfoFeedMessageHeaderInfo" object 
         public Int16 MessageTag;                     //Equal to VAS_BCAST_REQ (E6).
         public Int32 NoOfRecords;                     //Number of records in the structure. Should be in the range (1 - 50)

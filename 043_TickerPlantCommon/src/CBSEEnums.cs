@@ -18,7 +18,11 @@ namespace TickerPlant_Common
 
     public enum EnumSegmentId
     {
-        BSE = 3
+        BSE = 3,
+        // the main program's (046) names: the feed's segment ids
+        INFO_ECOIND = 38,
+        BSEEQ = 3,
+        MCXSEQ = 34
     }
 
     /// <summary>
@@ -32,7 +36,9 @@ namespace TickerPlant_Common
         FUTURES = 1,
         OPTIONS = 2,
         SPOT = 3,
-        SPREAD = 4
+        SPREAD = 4,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        EQ = 5
     }
 
     /// <summary>

@@ -8,6 +8,12 @@ namespace TickerPlant_Common
     public partial class CCommonConstants
     {
         /// <summary>
+        /// Instrument types 005's benchmark rates window sends with the traded-spread reports of NSE (4), the Prime
+        /// Index (5) and BSE (3): the numbers its FormAndProcessRequest sends for the same reports.
+        /// </summary>
+        public enum InfoFeedNSEInstrumentTypes { INSTRUMENTTYPE_CORPORATEBONDS = 4, INSTRUMENTTYPE_CORPORATEBONDS_PI = 5 }
+        public enum BSEInstrumentType { INSTRUMENTTYPE_CORPORATEBONDS = 3 }
+        /// <summary>
         /// Answers of the UI's privilege check (CUIFunctions.IsUserPrivilegesAllowed: TRUE 1, FALSE 0) under the
         /// names the forex windows compare them with.
         /// </summary>
@@ -17,6 +23,13 @@ namespace TickerPlant_Common
         /// The label text a window's heading box shows until the user types a heading; compared upper-cased.
         /// </summary>
         public const string LORVADEX_INDICES_ENTER_HEADING_HERE = "Enter Heading Here";
+        /// <summary>
+        /// The empty text and the zero that the strategy tracker (029) compares its filters and counts with; and the
+        /// tracker's first result page (its CurrentPage counts from 1).
+        /// </summary>
+        public const string LORVADEX_STRING_EMPTY = "";
+        public const int LORVADEX_INT_ZERO = 0;
+        public enum TERMINAL_PAGING { FIRST = 1 }
         /// <summary>
         /// The value a filter gives a field to mean every item ("ALL" checked in the forex source list).
         /// </summary>
@@ -114,7 +127,16 @@ namespace TickerPlant_Common
             INSTRUMENT_SPOT = 4,
             // 005's general feed report asks (and checks its privileges) on the general feed's segment (47,
             // ENUM_TICKERPLANT_SEGMENT_ID.GENERAL_FEED) under this name.
-            GENERALFEED_INSTRUMENT = 47
+            GENERALFEED_INSTRUMENT = 47,
+            // the main program's (046) names (no file gives their numbers: distinct)
+            e_Egality = 48,
+            e_Futureidx = 49,
+            e_Equity = 50,
+            e_Derivative = 51,
+            INDEX = 52,
+            OPTIONS = 53,
+            FUTURES = 54,
+            FUTURES_SPECIAL = 55
         }
 
         // 005's volume toppers window: the CCIL segment's and NDS-OM instrument's names as its keys and lists show them.
@@ -187,7 +209,12 @@ namespace TickerPlant_Common
             // (the third of the news buzz's company lookups, the MCX-SX one, is named OTC there).
             BSE_EQ = BSE, BSEEQCASHSEGMENT = BSE, NSEEQCASHSEGMENT = NSE, MCXSXCOMSEGMENT = EXCHANGE_ID_MCX_SX,
             MARKETDEPTH_EQ_BSE = BSE, MARKETDEPTH_EQ_NSE = NSE, MARKETDEPTH_EQ_MCXSE = EXCHANGE_ID_MCX_SX,
-            BSEIndustryIndex = BSE, NSEIndustryIndex = NSE, OTCIndustryIndex = EXCHANGE_ID_MCX_SX }
+            BSEIndustryIndex = BSE, NSEIndustryIndex = NSE, OTCIndustryIndex = EXCHANGE_ID_MCX_SX,
+            // the main program's (046) names: the feed's segment ids
+            CCIL = 24,
+            BSECOM = 69,
+            NSECOM = 68,
+            INFOFEED_EQ_SEGMENT = 70 }
         // The F&O pivot point report's (031) request: its market filter (tag 1040, as the pivot windows send it: live 1,
         // historical 2), and the export privilege it checks (19, 5: CUIFunctions' export check). No file gives them.
         public enum InfoFeedCommonFilterDescriptors { COMMON_FILTER_MARKET = 1040 }
@@ -196,7 +223,22 @@ namespace TickerPlant_Common
         public enum UIUserPrivilegeMapIds { UMPC_PRIVILEGE_TERMINAL_EXPORT_OPTION_ALLOWED = 5 }
         // The log flag the EQ delivery report (031) hands as TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY: the UI log (flag 3).
         public static class TP_ERROR_ENUM_TYPE { public const short TP_ERROR_CLIENT_SEVERITY = 3; }
-        public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1, InfoFeedGlobalInstrumentTypes_INDEX = 1, infotech_GLOBALINTERNET_INSTRUMENT_INTLSPOT_INTLMARKETREPORT = GBL_INSTRUMENT_TYPE_INTL_SPOT }
+        public enum InfoFeedGlobalInstrumentTypes { GBL_INSTRUMENT_TYPE_INTL_SPOT = 1, InfoFeedGlobalInstrumentTypes_INDEX = 1, infotech_GLOBALINTERNET_INSTRUMENT_INTLSPOT_INTLMARKETREPORT = GBL_INSTRUMENT_TYPE_INTL_SPOT,
+            // the main program's (046) names (no file gives their numbers: distinct)
+            S_TPI_NSE_CD = 2,
+            S_TPI_NSE_CURR_DER = 3,
+            S_TPI_NSE_INDEX = 4,
+            S_TPI_DEFAULT_SEGMENT = 5,
+            S_TPI_CCIL = 6,
+            S_TPI_NCDEX = 7,
+            S_TPI_DEBT_STATUS_REPORT = 8,
+            S_TPI_MCX_SX = 9,
+            S_TPI_BSE_EQ = 10,
+            S_TPI_MF_AND_FI_FOREIGN_PORTFOLIO_INVEST = 11,
+            S_TPI_MCX = 12,
+            S_TPI_BSE_INX = 13,
+            S_TPI_INTL_FOREX = 14,
+            S_TPI_FIMMDA = 15 }
         // The NAV report's chart key of a mutual fund row: the feed's mutual fund segment (28, CMarketSegment.MFSCHEME),
         // and the index instrument type above (1). No file gives them.
         public enum InfoFeedGlobalSegmentTypes { InfoFeedGlobalSegmentTypes_MUTUALFUND = 28 }
@@ -223,9 +265,16 @@ namespace TickerPlant_Common
             INSTRUMENT_TYPE_BSE_CAPITAL_MARKET_EQUITY = InstrumentType.EQUITY,
             INSTRUMENT_TYPE_BSE_CAPITAL_MARKET_INDEX = 5,
             INSTRUMENT_TYPE_NSE_CURRENCY_EQUITY = InstrumentType.CURRENCYFUTURES,
-            INSTRUMENT_TYPE_NSE_CURRENCY_FUTURE = InstrumentType.CURRENCYFUTURES
+            INSTRUMENT_TYPE_NSE_CURRENCY_FUTURE = InstrumentType.CURRENCYFUTURES,
+            // the main program's (046) names (no file gives their numbers: distinct)
+            MCXFUTINDEX = 6,
+            FUTSTK = 7,
+            FUTCUR = 8,
+            FUTIDX = 9
         }
-        public enum ERROR_TYPE { NONFATAL = 3 }
+        public enum ERROR_TYPE { NONFATAL = 3,
+            // the main program's (046) names: log flags, the application log (1)
+            WARNING = 1 }
         public const string ENTERHEADING = "Enter Heading Here";
         public const string TICKERPLACE_MVT = "Ticker MVT™";
 
@@ -297,7 +346,89 @@ namespace TickerPlant_Common
             ENUM_NEAR = 1, ENUM_NEXT = 2, ENUM_FAR = 3,
             // The composite share portfolio (031) names the three places after the contracts it keeps them for
             // (no file gives the pairing: near, next, far in that order).
-            futidx = 1, optidx = 2, optstk = 3
+            futidx = 1, optidx = 2, optstk = 3,
+            // the main program's (046) names: near 1, next 2, far 3 as above; the others distinct
+            THIRD = 3,
+            FIRST = 1,
+            SECOND = 2,
+            FirstNearMonth = 1,
+            SecondNearMonth = 2,
+            FARMONTH = 3,
+            NextMonth = 2,
+            FarMonth = 3,
+            CONTRACTTYPE_NEAR = 1,
+            CONTRACTTYPE_NEXT = 2,
+            CONTRACTTYPE_FAR = 3,
+            ThirdNearMonth = 3,
+            Middle = 2,
+            FrontMonth = 1,
+            NEAR_CONTRACT = 1,
+            NEXT_CONTRACT = 2,
+            FAR_CONTRACT = 3,
+            NEARMONTH = 1,
+            NEXTMONTH = 2,
+            nCurrent = 1,
+            nNext = 2,
+            nFar = 3,
+            NSE_MCX_NCDEX_NEAR_MONTH = 1,
+            NSE_MCX_NCDEX_CURR_MONTH = 1,
+            FUTURES = 50,
+            NEARFUTURE = 1,
+            FARFUTURE = 3,
+            SECOND_MONTH = 2,
+            THIRD_MONTH = 3,
+            FIRST_MONTH = 1,
+            NearMonth = 1,
+            KEYCurrentMonth = 1,
+            KEYNextMonth = 2,
+            KEYFarMonth = 3,
+            CURRENT_MONTH = 1,
+            EXCHANGE_CT_CURRENT = 1,
+            EXCHANGE_CT_NEXT = 2,
+            EXCHANGE_CT_FAR = 3,
+            IsCurrentContract = 1,
+            IsNextContract = 2,
+            IsFarContract = 3,
+            INFOFEED_NEAR = 1,
+            INFOFEED_NEXT = 2,
+            INFOFEED_FAR = 3,
+            FAREMONTH = 3,
+            CONTRACT_CURRENT = 1,
+            CONTRACT_SERIAL = 51,
+            AVG = 52,
+            CONTRACT_TYPE_CURENT_MON = 1,
+            NSE_MCX_NCDEX_NEXT_MONTH = 2,
+            INDEX_FUTURES = 53,
+            SINGLE_STOCK_FUTURES = 54,
+            OPTIONS = 55,
+            e_Nth = 1,
+            e_Nextth = 2,
+            e_Far = 3,
+            NEAR_FUT_CONTRACT = 1,
+            NEXT_FUT_CONTRACT = 2,
+            FAR_FUT_CONTRACT = 3,
+            MIDDLE = 2,
+            ExpiryDate = 1,
+            NextExpiry = 2,
+            ThreeExpiry = 3,
+            CONTRACT_TYPE_NEXT_MON = 2,
+            CONTRACT_TYPE_FAR_MON = 3,
+            Native = 56,
+            SpreadTPType = 57,
+            SpreadReuterType = 58,
+            CONTRACT_NEAR_MONTH = 1,
+            CONTRACT_NEXT_MONTH = 2,
+            CONTRACT_FAR_MONTH = 3,
+            enmLatest = 1,
+            enmNext = 2,
+            enmFar = 3,
+            CON_CURMTH = 59,
+            CON_NEXTMTH = 2,
+            CON_FARMTH = 3,
+            NearContract1 = 1,
+            NearContract2 = 2,
+            NearContract3 = 3,
+            INVALID_CONTRACT = 60
         }
 
         // The portfolio search's (031) names. Its list columns' data type (only a tag: no file gives numbers).
@@ -305,7 +436,28 @@ namespace TickerPlant_Common
         // The third field of a list row's key, as every scrip row writes 1 and every index row 2: BSE F&O,
         // BCX, BSE-INX scrips 1, BFX indices 2; DGCX FNO scrips 1, its underlyings 2.
         public enum CALLER_TYPE { BSEFO = 1, BCXFO = 1, BSEINX = 1, BFXINDEX = 2 }
-        public enum EnumInstrumentType { DGCX_DGCXFNOSCRIPINFO = 1, DGCX_DGCXFNOUNDERLYINGSCRIPS = 2 }
+        public enum EnumInstrumentType { DGCX_DGCXFNOSCRIPINFO = 1, DGCX_DGCXFNOUNDERLYINGSCRIPS = 2,
+            // the main program's (046) names (no file gives their numbers: distinct)
+            FAO = 3,
+            EQ = 4,
+            IRF = 5,
+            COMMODITY = 6,
+            DERV = 7,
+            METAL = 8,
+            PLASTIC = 9,
+            STEEL = 10,
+            MF = 11,
+            SPREAD_FAO = 12,
+            FINANCIAL_FAO = 13,
+            FINANCIAL_SPREAD_FAO = 14,
+            SPOT = 15,
+            INTL_FX_Forward = 16,
+            INTL_FX_Spot = 17,
+            TP_CONTRIBUTORS_FWD = 18,
+            TP_CONTRIBUTORS_CROSS_CURRENCY = 19,
+            TP_CONTRIBUTORS_SPOT = 20,
+            TP_CONTRIBUTORS_TDR = 21,
+            FNO = 22 }
         // A BFX contract's instrument id: future 1, option 2, spot (FX index) 3, spread 4, as EnumInstrumentId
         // numbers the DGCX ones (no file gives them).
         public enum INSTRUMENT_STATES
@@ -551,7 +703,18 @@ namespace TickerPlant_Common
         // IRD 2). No file gives the CME IRD segment apart from the CME's: -49, as SEGMENT_ID_MCXSXFO (-34) stands apart
         // from MCX-SX. SEGMENT_ID_NCSNADL, the fourth segment whose tick watch history is asked for by date: no file
         // gives it; -1, which no segment id matches.
-        public enum Segment { NSECM = 4, MCX = 2, NCDEX = 9, COMEX = 5, NYMEX = 8, NCX = 35, DGCX = 10, CME = 49, CME_IRD = -49, MCX_SX = 34 }
+        public enum Segment { NSECM = 4, MCX = 2, NCDEX = 9, COMEX = 5, NYMEX = 8, NCX = 35, DGCX = 10, CME = 49, CME_IRD = -49, MCX_SX = 34,
+            // the main program's (046) names: the feed's segment ids
+            MCXSECD = 34,
+            MCXSX = 34,
+            NCXFUT = 35,
+            MCXSE = 34,
+            NSEFAO = 4,
+            MCXFO = 2,
+            MCXFAO_INDEX_FUTURE = 2,
+            COMEXFAO = 5,
+            NYMEXFAO = 8,
+            NSEFAO_INDEX_FUTURES = 4 }
         public enum EquityInstrumentType { DEFAULT = 2 }
         public enum MCXInstrumentType { DEFAULT = 1, IRD = 2 }
         public enum NCDEXInstrumentType { DEFAULT = 1 }
@@ -582,7 +745,9 @@ namespace TickerPlant_Common
         // instrument (NSE derivatives 4 / 2, MCX-SX 34 / 4 as the market statistics window checks them) and the export
         // privilege 19 / 5 that the other windows check. LogTypes.Exception, TRACE_ERROR: the UI log (flag 3).
         // No file gives these numbers otherwise.
-        public enum INFOFEED_DERIVATIVE_SEGMENT { NSE = 1, MCXSE = 2, MCX = MCXSE, MCXSX = MCXSE }
+        public enum INFOFEED_DERIVATIVE_SEGMENT { NSE = 1, MCXSE = 2, MCX = MCXSE, MCXSX = MCXSE,
+            // the main program's (046) names: the feed's segment ids
+            INFOFEED_DERIVATIVE_SEGMENT_MCX = 2 }
         public enum INFOFEED_UDPSEGMENT_TYPE { BSEFO = 3, NSEFO = 4, MCXSXFO = 34 }
         public enum MsgSegmentID { msgNSEFAO = 4, msgMCXSX = 34 }
         public enum InfoFeedInstrumentType { NSE_TOUCHLINE_REQUEST = 2, EXT_REQUEST = 4, InfoFeedIndexFutures = 4 }
@@ -617,7 +782,10 @@ namespace TickerPlant_Common
         public enum CompModulesForInitials { ECO = 19 }
         public enum UTEcoPriv { PriEcoDataExportExcelComm = 5 }
         // Their log flags: 3, the UI log.
-        public static class MessageType { public const short MSG_CLOSE = 3; }
+        public static class MessageType { public const short MSG_CLOSE = 3;
+            // the main program's (046) names (no file gives their numbers: distinct)
+            public const short FEED_NSE_INDICES = 1;
+            public const short FEED_NSE_EQ_ITEM = 2; }
         public static class eErrorLevel { public const short Critical = 3; }
         public static class ErrorLogReportType { public const short ERROR = 3; }
     }

@@ -23,6 +23,8 @@ namespace TickerPlant_Common
         /// </summary>
         public static int IsCommonDataWindowAllowed = 0;
         public static int IsDefaultChartLoadConfig = 0;
+        // CHART_UPDATE_PER_SECOND of the same file: 1 hands the chart a tick only when its time stamp is later than the last one's.
+        public static int ChartUpdatePerSecond = 0;
 
         /// <summary>
         /// Called after a window or chart is closed or reloaded (046, 032) to give memory back: collects and

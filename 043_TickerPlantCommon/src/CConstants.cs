@@ -6,7 +6,7 @@ namespace TickerPlant_Common
     /// Log flags the parts hand to CErrorLog.WriteLog as CConstants.X; WriteLog takes the flag
     /// to pick the log file, so these go to the application log (flag 1).
     /// </summary>
-    public class CConstants
+    public partial class CConstants
     {
         // The commodity windows of TickerPlant_UI (market turnover, spot prices): the segment ids of the commodity
         // exchanges (as CCommonConstants.TerminalMessageSegment gives them), the separator of a request's filter

@@ -8,7 +8,7 @@ namespace TickerPlant_Common
     /// to CErrorLog.WriteLog (APPLICATION_ERROR, the application log). Callers test failures
     /// against -1.
     /// </summary>
-    public class CErrorCodes
+    public partial class CErrorCodes
     {
         public const Int16 C_OK = 0;
         public const Int16 C_ERROR = -1;

@@ -62,7 +62,12 @@ namespace TickerPlant_Common
 			// the EQ delivery report (031): the application log, as ERROR
 			LOG_MSG_IMP_SEVERE_ERROR_ERR = 1,
 			// the Global (CPI) window (052), as ERROR
-			NORMAL = 1
+			NORMAL = 1,
+			// the main program's (046) names: log flags, the application log (1)
+			CONST_LOG_ERROR = 1,
+			// the main program's (046) names: log flags, the application log (1)
+			INFORMATION = 1,
+			MINOR = 1
 		}
 
 		// Level the Excel add-in (045) hands as (int)CErrorLog.dbglvls.DBGLVL_INFO: the application log (flag 1).
@@ -77,12 +82,19 @@ namespace TickerPlant_Common
 		{
 			public const short LOW = 1;
 			public const short MEDIUM = 1;
+			// the strategy tracker's (029) broadcast request passes
+			public const short DETAIL = 1;
 		}
+
+		// The level the strategy tracker's (029) ProcessMessage logs an exception with: the unmanaged exception level (47).
+		public enum ErrorCode : short { EXCEPTION_OCCURED = 47 }
 
 		// The same level as the bulk deal windows (031 family 04) name it: ERROR_LEVEL.HIGH, Levels.m_LEV_ERROR.
 		public static class ERROR_LEVEL
 		{
 			public const short HIGH = 1;
+			// the main program's (046) names: log flags, the application log (1)
+			public const short ERROR_MEDIUM = 1;
 		}
 
 		public static class Levels
@@ -164,8 +176,12 @@ namespace TickerPlant_Common
 			public const short Normal = 3;
 			public const short MinorError = 3;
 			public const short Low = 1;
+			// the main program's (046) names: log flags, the application log (1)
+			public const short ERROR = 1;
 		}
-		public enum LOGTYPE : short { ERROR = 3, NETWORK = 3 }
+		public enum LOGTYPE : short { ERROR = 3, NETWORK = 3,
+            // the main program's (046) names: log flags, the application log (1)
+            FILE = 1 }
 		public static class m_enErrorSeverity
 		{
 			public const short HIGH = 3;
@@ -248,11 +264,16 @@ namespace TickerPlant_Common
 		}
 
 		// Log flags the economic data windows (052) hand as CErrorLog.X.Y, cast or not: the UI log (flag 3).
-		public static class LogType { public const short UI = 3; }
+		public static class LogType { public const short UI = 3;
+            // the main program's (046) names: log flags, the application log (1)
+            public const short APP_ERROR_LOG = 1;
+            public const short eOWNLOG = 1; }
 		public static class enErrorType { public const short ColumnProfile = 3; }
 		public static class ELogLevel { public const short ERROR = 3; }
 		public static class LOG_MESSAGE_TYPES { public const short CRITICAL = 3; }
-		public static class ERROR_TYPE { public const short EXCEPTION = 3; }
+		public static class ERROR_TYPE { public const short EXCEPTION = 3;
+            // the main program's (046) names: log flags, the application log (1)
+            public const short ERROR = 1; }
 		public static class LOG_INFO_SET { public const short MessageBoxError = 3; }
 
 		// Log flags handed (as short) as CErrorLog.ErrorType.*: the market watch's menu failures (Critical) to the UI
@@ -271,7 +292,9 @@ namespace TickerPlant_Common
 		{
 			SEVERE = 14,
 			// The preferences dialog's load failures: the UI log (flag 3).
-			PROD_LOG = 3
+			PROD_LOG = 3,
+			// the main program's (046) names: log flags, the application log (1)
+			INFO = 1
 		}
 
 		/// <summary>
@@ -281,7 +304,9 @@ namespace TickerPlant_Common
 		public enum enumERROR_TYPE
 		{
 			ERROR_ERROR = 2,
-			ERROR_DATABASE = 2
+			ERROR_DATABASE = 2,
+			// the main program's (046) names: log flags, the application log (1)
+			MISC_ERROR = 1
 		}
 
 		/// <summary>

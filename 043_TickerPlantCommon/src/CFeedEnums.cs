@@ -25,7 +25,9 @@ namespace TickerPlant_Common
         SEGMENT_ID_MCXFAO = 2,
         COMMODITY = 2,                      // the commodity segment of a get-quote key (MCX)
         E_SEGMENT_LIFFE_FUTCUR = 54,        // LIFFE futures (the segment its scrip master and stores key on)
-        GENERAL_FEED = 47                   // general feed (the segment its touchline store keys on)
+        GENERAL_FEED = 47,
+        // the main program's (046) names: the feed's segment ids
+        BC_FAO_DERIVATIVE_SEGMENT = 55                   // general feed (the segment its touchline store keys on)
     }
 
     /// <summary>
@@ -40,7 +42,10 @@ namespace TickerPlant_Common
         FUTURES_OPTIONS_TYPE = 1,           // MCX-SX currency futures and options
         INTEREST_RATE_FUTURES_OPTIONS_TYPE = 2, // MCX-SX interest rate futures (IRD)
         INSTRUMENT_TYPE_FUTURES = 1,        // futures (the arbitrage watch, 031), as FAO
-        INSTRUMENT_TYPE_CDS = 1             // currency futures, as InstrumentType.FUTCUR
+        INSTRUMENT_TYPE_CDS = 1,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        IT_TRADABLE = 5,
+        IT_NONTRADABLE = 6             // currency futures, as InstrumentType.FUTCUR
     }
 
     public enum InstrumentType
@@ -59,7 +64,12 @@ namespace TickerPlant_Common
         // CCIL's government securities (its NDS-OM type, 1) and treasury bills (its CROMS type, 8), as the
         // portfolio search (031) labels them.
         INST_GS = 1,
-        INST_TB = 8
+        INST_TB = 8,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        CCIL_FOREIGN_EXCHANGE_SPOT = 9,
+        CCIL_CALL_MONEY = 10,
+        INTL_FOREIGN_EXCHANGE_FWD = 11,
+        INTL_FOREIGN_EXCHANGE_SPOT = 12
     }
 
     /// <summary>
@@ -71,7 +81,14 @@ namespace TickerPlant_Common
         INST_TYPE_FUTURES = 1,
         INST_TYPE_OPTIONS = 2,
         ENUM_INSTRUMENT_TYPE_FUTURE = 1,    // ICE futures and options (the ICE FAO store's keys)
-        E_INSTRUMENT_TYPE_FUT = 1           // LIFFE futures (the LIFFE additional info store's keys)
+        E_INSTRUMENT_TYPE_FUT = 1,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        INSTRUMENT_FUTURES = 3,
+        FUTIDX = 4,
+        FUTSTK = 5,
+        OPTIDX = 6,
+        OPTSTK = 7,
+        ENUM_EQ_INDEX = 8           // LIFFE futures (the LIFFE additional info store's keys)
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ namespace TickerPlant_Common
     /// (their siblings read the same columns by these texts: sSymbol, nSegmentId, sExpiryDate ...), and the columns
     /// they add for the chart (SymbolForChart, SeriesForChart).
     /// </summary>
-    public class CInfoFeedConstants
+    public partial class CInfoFeedConstants
     {
         public const string SYMBOL = "sSymbol";
         public const string SERIES = "Series";

@@ -4,7 +4,7 @@ namespace TickerPlant_Common
     /// Log levels under the name CLogger: the life insurers' first-year premium window (024) hands
     /// CLogger.enumLogLevel.LOGLEVEL_MEDIUM to CErrorLog.WriteLog as its log flag: 3, the UI error log.
     /// </summary>
-    public static class CLogger
+    public static partial class CLogger
     {
         public static class enumLogLevel
         {

@@ -8,7 +8,11 @@ namespace TickerPlant_Common
     /// </summary>
     public enum enumSegmentID
     {
-        NSE_FO = 4
+        NSE_FO = 4,
+        // the main program's (046) names: the feed's segment ids
+        SEGMENTID_NCDEX = 9,
+        SEGMENTID_BSEEQ = 3,
+        SEGMENTID_MCXSXEQ = 34
     }
 
     /// <summary>
@@ -41,7 +45,9 @@ namespace TickerPlant_Common
     /// </summary>
     public enum enmErrorCodes
     {
-        ISL_C255_FAILURE = 1
+        ISL_C255_FAILURE = 1,
+        // the main program's (046) names: log flags, the application log (1)
+        APP_ERROR = 1
     }
 
     /// <summary>

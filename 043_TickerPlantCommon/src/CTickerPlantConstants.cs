@@ -6,7 +6,7 @@ namespace TickerPlant_Common
     /// Segment ids, instrument types and log priorities that the exchange parts name under
     /// CTickerPlantConstants. Segment ids follow the feed's segment numbering.
     /// </summary>
-    public class CTickerPlantConstants
+    public partial class CTickerPlantConstants
     {
         public enum TICKERPLANT_SEGMENTS
         {

@@ -10,6 +10,8 @@ namespace TickerPlant_Common
         TERMINAL_NEWS_SEARCHTYPE_SINGLE = 2,
         // The name the preferences dialog reads it under.
         MULTIPLE_WORDS = TERMINAL_NEWS_SEARCHTYPE_MULTIPLE,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        ALL = 3
     }
 
     /// <summary>
@@ -51,6 +53,8 @@ namespace TickerPlant_Common
         BOTTOM = READING_PANE_BOTTOM,
         OFF = READING_PANE_OFF,
         Off = READING_PANE_OFF,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        Horizontal = 4
     }
 
     /// <summary>
@@ -202,6 +206,9 @@ namespace TickerPlant_Common
         MAIN_TRANSFER_TYPE = CALCULATE,
         PARTIAL_DOWNLOAD_BASE_ON_MODIFICATION_TIME = REBUILD,
         FULL_DOWNLOAD_FROM_ZERO = CALCULATE,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        TRANSFER_FULL = 6,
+        SYNC = 7
     }
 
     /// <summary>

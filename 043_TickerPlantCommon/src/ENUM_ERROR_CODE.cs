@@ -11,6 +11,9 @@ namespace TickerPlant_Common
         ENUM_SUCCESS = 0,
         ENUM_FAILED = -1,
         // the news detail window (010) logs its failures with it, as a log flag: the UI log (3)
-        ENUM_FUNCTIONALITY_SPECIFIC = 3
+        ENUM_FUNCTIONALITY_SPECIFIC = 3,
+        // the main program's (046) names: log flags, the application log (1)
+        ERROR_FUNCTION_FAILED = 1,
+        ERROR_LEVEL_ONE = 1
     }
 }

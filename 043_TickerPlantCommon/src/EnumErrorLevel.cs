@@ -15,5 +15,7 @@ namespace TickerPlant_Common
         public const short SEVERE = 1;
         // the Global (CPI) window's (052) name
         public const short FATAL = 1;
+        // the main program's (046) name
+        public const short NORMAL = 1;
     }
 }

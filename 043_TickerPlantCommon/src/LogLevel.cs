@@ -18,7 +18,9 @@ namespace TickerPlant_Common
         PROGRAM_ERROR = 1,
         PROGRAM_WARNING = 1,
         // the WPI window's (052) FDI reports
-        ERR = 1
+        ERR = 1,
+        // the main program's (046) name
+        MINOR = 1
     }
 
     /// <summary>
@@ -27,7 +29,10 @@ namespace TickerPlant_Common
     /// </summary>
     public enum LogType
     {
-        ERRORLOG = 3
+        ERRORLOG = 3,
+        // the main program's (046) names: the application log (1)
+        DEBUG_LOG = 1,
+        SHOW_ALL = 1
     }
 
     /// <summary>

@@ -12,6 +12,9 @@ namespace TickerPlant_Common
         // TP Contributors: its spot touchline and additional-info stores log to the TP
         // Contributors log (flag 14).
         MAX = 14,
-        DEBUG = 14
+        DEBUG = 14,
+        // the main program's (046) names: the application log (1)
+        LOG_DEBUG = 1,
+        LOG_FATAL = 1
     }
 }

@@ -30,7 +30,9 @@ namespace TickerPlant_Common
     /// </summary>
     public enum enumErrorLogType
     {
-        EXCEPTION_FILE = 14
+        EXCEPTION_FILE = 14,
+        // the main program's (046) names: log flags, the application log (1)
+        ERROR_LOG = 1
     }
 
     /// <summary>
@@ -56,6 +58,28 @@ namespace TickerPlant_Common
     /// </summary>
     public enum INSTRUMENTTYPE
     {
-        FOREX_SPOT = 1
+        FOREX_SPOT = 1,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        EQUITY = 2,
+        MCXFUT = 3,
+        NCDEXFUT = 4,
+        INDEX = 5,
+        NCXFUT = 6,
+        MCXSXFUT = 7,
+        FIMMDA = 8,
+        NMCEFUT = 9,
+        TULLETTPREBON = 10,
+        DGCXFUT = 11,
+        BSECOMFUTURE = 12,
+        NSECOMFUTURE = 13,
+        ICEXFUT = 14,
+        SMXFUT = 15,
+        BFXFUT = 16,
+        GBOTFUT = 17,
+        USEFUT = 18,
+        BSEINXFUT = 19,
+        CSEEQ = 20,
+        CMEFUTURE = 21,
+        ACE = 22
     }
 }

@@ -8,6 +8,9 @@ namespace TickerPlant_Common
     /// </summary>
     public enum tagInstrumentType
     {
-        CM_INSTRUMENT_CURR_IRD = 2
+        CM_INSTRUMENT_CURR_IRD = 2,
+        // the main program's (046) names (no file gives their numbers: distinct)
+        E_INSTRUMENT_CURRENCY_FUTURE = 3,
+        E_INSTRUMENT_CURRENCY_SPOT = 4
     }
 }

@@ -23,6 +23,9 @@ namespace TickerPlant_Common
         public const short ERROR = 1;
         public const short EXCEPTION = 1;
         public const short MAJOR_LEVEL = 1;   // the option IV and Greeks window (031 family 05)
+        // the main program's (046) names
+        public const short LOG_ERROR = 1;
+        public const short LOG_WARNING = 1;
     }
 
     public class CErrorStatus

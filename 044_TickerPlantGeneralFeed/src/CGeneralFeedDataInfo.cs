@@ -9,7 +9,7 @@ namespace TickerPlant_GeneralFeed
     /// of the UI library): it holds the general feed's scrip masters (CGeneralFeedScripInfo) and answers
     /// from them. Only the look-ups that its callers make are here.
     /// </summary>
-    public class CGeneralFeedDataInfo
+    public partial class CGeneralFeedDataInfo
     {
         private CGeneralFeedScripInfo m_objGeneralFeedScripInfo;
 

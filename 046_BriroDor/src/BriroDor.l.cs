@@ -80,7 +80,7 @@ namespace BriroDor
                     switch( nInstrumentType )
                     {
                         case 1:
-                            CTPContributorSpotTouchlineDetail.CreateKey( nSegmentID, nInstrumentType, nFTCode, System.Text.Encoding.ASCII.GetBytes( strSymbol)   , out  strKey);
+                            CTPContributorSpotTouchlineDetail.CreateKey( nSegmentID, nInstrumentType, nFTCode, System.Text.Encoding.ASCII.GetBytes( strSymbol)   , ref strKey);
                             // The key is rebuilt with a string length in its third field, so it
                             // matches the form stored in the subscription lists.
                             strKey  = GetKeyWithMsgCode( strKey );
@@ -200,7 +200,7 @@ namespace BriroDor
                             break;
                         case 2:
 
-                            CTPContributorFWDTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nFTCode, System.Text.Encoding.ASCII.GetBytes(strSymbol), out strKey);
+                            CTPContributorFWDTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nFTCode, System.Text.Encoding.ASCII.GetBytes(strSymbol), ref strKey);
                             strKey = GetKeyWithMsgCode(strKey);
 
                             if (objFwdArrayList.Contains(strKey))
@@ -270,7 +270,7 @@ namespace BriroDor
                             break;
                         // Cross rates are checked against the spot key list, not the forward list.
                         case 3:
-                                CTPContributorCrossCurrencyTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nFTCode, System.Text.Encoding.ASCII.GetBytes(strSymbol), out strKey);
+                                CTPContributorCrossCurrencyTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nFTCode, System.Text.Encoding.ASCII.GetBytes(strSymbol), ref strKey);
                                 strKey = GetKeyWithMsgCode(strKey);
 
                                 if (objSpotArrayList.Contains(strKey))
@@ -389,13 +389,13 @@ namespace BriroDor
                     strExchangeSymbol   = CCommonFunctions.RemoveTrailingNullChar(objIntlFOREXTicker.m_btExchangeSymbol);
                     nIntlFORFTCode      = objIntlFOREXTicker.m_nFTCode;
                     strIntlSourceName   = CCommonFunctions.RemoveTrailingNullChar(objIntlFOREXTicker.m_btSourceName); 
-			        strIntlFORLUTime    = ConvertToDate(objIntlFOREXTicker.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+			        strIntlFORLUTime    = ConvertToDate(objIntlFOREXTicker.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                     strIntlFORLUTime    = Convert.ToDateTime(strIntlFORLUTime).ToString("HH:mm:ss");
                     switch( nInstrumentType )
                     {
                         case 2:
 
-                            CINTL_FOREXSpotTouchlineDetail.CreateKey( nSegmentID, nInstrumentType, nIntlFORFTCode, System.Text.Encoding.ASCII.GetBytes( strExchangeSymbol)   , out  strKey);
+                            CINTL_FOREXSpotTouchlineDetail.CreateKey( nSegmentID, nInstrumentType, nIntlFORFTCode, System.Text.Encoding.ASCII.GetBytes( strExchangeSymbol)   , ref strKey);
                             strKey  = GetKeyWithMsgCode( strKey );
                             if (objSpotArrayList.Contains(strKey))
                             {
@@ -487,7 +487,7 @@ namespace BriroDor
                         // On the international feed, instrument type 1 is forward and type 2 is
                         // spot, the reverse of the contributed feed.
                         case 1:
-                            CINTL_FOREXFwdTouchlineDetail.CreateKey( nSegmentID, nInstrumentType, nIntlFORFTCode, System.Text.Encoding.ASCII.GetBytes(strExchangeSymbol)   , out  strKey);
+                            CINTL_FOREXFwdTouchlineDetail.CreateKey( nSegmentID, nInstrumentType, nIntlFORFTCode, System.Text.Encoding.ASCII.GetBytes(strExchangeSymbol)   , ref strKey);
                             strKey  = GetKeyWithMsgCode( strKey );
                             if (objFwdArrayList.Contains(strKey))
                             {
@@ -550,11 +550,11 @@ namespace BriroDor
                     // The broker feed also records a full date and time in m_strLastUpdateTime,
                     // such as 05-March-2024 14:05:09 in this format, which is kept after the
                     // method returns.
-                    m_strLastUpdateTime = ConvertToDate(objTullettTicker.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                    m_strLastUpdateTime = ConvertToDate(objTullettTicker.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                     m_strLastUpdateTime = Convert.ToDateTime(m_strLastUpdateTime).ToString("dd-MMMM-yyyy HH:mm:ss");
                     // strLUTime was declared in the segment 17 case. It can be used here because
                     // it shares the switch block's scope, and it is assigned before it is read.
-                    strLUTime = ConvertToDate(objTullettTicker.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+                    strLUTime = ConvertToDate(objTullettTicker.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                     strLUTime = Convert.ToDateTime(strLUTime).ToString("HH:mm:ss");
 
                     string strTullettExchangeSymbol                                 = CCommonFunctions.RemoveTrailingNullChar(objTullettTicker.m_btExchangeSymbol);
@@ -565,7 +565,7 @@ namespace BriroDor
                     // and the raw symbol bytes, and it does not go through GetKeyWithMsgCode. No
                     // subscription list is checked, so every broker quote for a currency that has
                     // a sheet table is written.
-                    CTulletFOREXFwdTouchlineDetail.CreateKey(objTullettTicker.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettTicker.m_objLorvaDexMsgHeader.m_nInstrumentType, nTullettFTCode, objTullettTicker.m_btExchangeSymbol, out strKey);
+                    CTulletFOREXFwdTouchlineDetail.CreateKey(objTullettTicker.m_objTickerPlantMsgHeader.m_nSegmentId, objTullettTicker.m_objTickerPlantMsgHeader.m_nInstrumentType, nTullettFTCode, objTullettTicker.m_btExchangeSymbol, ref strKey);
                     int nTullettBidRate                                             = objTullettTicker.m_nBidRate;
                     int nTullettAskRate                                             = objTullettTicker.m_nAskRate;
                     // Here multiplyFactor holds the decimal count itself, and values are divided
@@ -675,7 +675,7 @@ namespace BriroDor
             }
 
             nStringLength   = 0;
-            GetMsgCode( Convert.ToInt32(strMsgToken) , Convert.ToInt32(strMsgStrToken) , nMsgCode , out nStringLength );
+            GetMsgCode( Convert.ToInt32(strMsgToken) , Convert.ToInt32(strMsgStrToken) , nMsgCode , ref nStringLength );
             
             string    strKeyToken       = strMsgToken + "|"+ strMsgStrToken +"|"+ Convert.ToString( nStringLength ) + strRemainingKeyToken;
 

@@ -173,14 +173,12 @@ namespace BriroDor
 
             for (int iIndex = 0; iIndex < iNoOfRecords; iIndex++)
             {
-                // The short fields are cast back to short, because HostToNetworkOrder(short)
-                // returns a short. The explicit cast keeps the call on the 16-bit overload, so no
-                // field is widened to 4 bytes.
-                f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedSegmentId = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedSegmentId);
+                // The record's fields are all Int32: each goes through the 32-bit overload.
+                f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedSegmentId = IPAddress.HostToNetworkOrder(f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedSegmentId);
 
-                f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedInstrumentType = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedInstrumentType);
+                f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedInstrumentType = IPAddress.HostToNetworkOrder(f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].RequestedInstrumentType);
 
-                f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].VASMessageType = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].VASMessageType);
+                f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].VASMessageType = IPAddress.HostToNetworkOrder(f_stInfoFeedEQPriceAnalysisCntrlBCastReqMsg.EQPriceAnalysisProfileReq[iIndex].VASMessageType);
 
                 // The int fields go through the 32-bit overload. Every multi-byte field of the
                 // record has to be swapped here, or the server reads it in host order.
@@ -250,10 +248,10 @@ namespace BriroDor
 
             for (int iIndex = 0; iIndex < iNoOfRecords; iIndex++)
             {
-                // Both fields are 16-bit and are swapped through the short overload.
-                f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedSegmentId = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedSegmentId);
+                // Both fields are Int32 and are swapped through the 32-bit overload.
+                f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedSegmentId = IPAddress.HostToNetworkOrder(f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedSegmentId);
 
-                f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedInstrumentType = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedInstrumentType);
+                f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedInstrumentType = IPAddress.HostToNetworkOrder(f_stInfoFeedNorviNorCntrlBCastReqMsg.NorviNorProfileReq[iIndex].RequestedInstrumentType);
             }
 
             IntPtr ptrToArrangedMessage = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedNorviNorCntrlBCastReqMsg.InfoFeedMsgHeader));
@@ -314,9 +312,9 @@ namespace BriroDor
 
             for (int iIndex = 0; iIndex < iNoOfRecords; iIndex++)
             {
-                f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedSegmentId = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedSegmentId);
+                f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedSegmentId = IPAddress.HostToNetworkOrder(f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedSegmentId);
 
-                f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedInstrumentType = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedInstrumentType);
+                f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedInstrumentType = IPAddress.HostToNetworkOrder(f_stInfoFeedCMOTSNewsCntrlBCastReqMsg.CMOTSNewsProfileReq[iIndex].RequestedInstrumentType);
             }
 
             // The unmanaged header block stays allocated until after the tag and count are
@@ -378,9 +376,9 @@ namespace BriroDor
             // line above.
             for (int iIndex = 0; iIndex < iNoOfRecords; iIndex++)
             {
-                f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedSegmentId = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedSegmentId);
+                f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedSegmentId = IPAddress.HostToNetworkOrder(f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedSegmentId);
 
-                f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedInstrumentType = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedInstrumentType);
+                f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedInstrumentType = IPAddress.HostToNetworkOrder(f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.TPContentsNewsProfileReq[iIndex].RequestedInstrumentType);
             }
 
             IntPtr ptrToArrangedMessage = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedTPContentsNewsCntrlBCastReqMsg.InfoFeedMsgHeader));
@@ -439,9 +437,9 @@ namespace BriroDor
 
             for (int iIndex = 0; iIndex < iNoOfRecords; iIndex++)
             {
-                f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedSegmentId = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedSegmentId);
+                f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedSegmentId = IPAddress.HostToNetworkOrder(f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedSegmentId);
 
-                f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedInstrumentType = (short)IPAddress.HostToNetworkOrder(f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedInstrumentType);
+                f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedInstrumentType = IPAddress.HostToNetworkOrder(f_stInfoFeedDJNewsCntrlBCastReqMsg.DJNewsProfileReq[iIndex].RequestedInstrumentType);
             }
 
             IntPtr ptrToArrangedMessage = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedDJNewsCntrlBCastReqMsg.InfoFeedMsgHeader));

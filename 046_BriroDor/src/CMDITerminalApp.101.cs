@@ -37,7 +37,6 @@ namespace BriroDor
         public const string TERMINAL_COMPANYMASTERS_COLUMN_ISINCODE_FEEDPLUGININTERFACE = "sISINCode";
 
         public const string TERMINAL_COMMCLIINTERFACE_FILENAME = "CommCliInterface.cs";
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
         private CCommCliDll m_objCommCliInterface;
         private CjZlib m_objjZlib;
         private CFrmIntialize m_objFrmIntilailize;
@@ -51,11 +50,6 @@ namespace BriroDor
         private System.Windows.Forms.ListView m_ListViewShowStatus;
         private string m_strAuthenticatedUserId;
         private string m_strUserKey;
-        /// <summary>
-        /// Holds the time of the last accepted keep-alive. SendKeepAlive compares against it, so it
-        /// has to be set to a recent time before the first call or every call is rejected.
-        /// </summary>
-        private DateTime m_objLastRequestSendKeepAlivePlugInInterfaceDateTime;
        
   
 

@@ -27,14 +27,6 @@ namespace BriroDor
  public partial class CMDITerminalApp : System.Windows.Forms.Form
  {
   /// <summary>
-  /// filename constant for MDITerminal Application File - MDITerminalApp.cs.
-  /// </summary>
-  public const string TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";
-  /// <summary>
-  /// filename constant for CommCliInterface / CommCliWrapper File - CommCliInterface.cs.
-  /// </summary>
-  public const string TERMINAL_COMMCLIINTERFACE_FILENAME = "CommCliInterface.cs";
-  /// <summary>
   /// filename constant for Visual Settings File - VisualSettingsApp.cs.
   /// </summary>
   public const string TERMINAL_VISUAL_SETTINGS_APP_FILENAME = "VisualSettingsApp.cs";
@@ -49,18 +41,12 @@ namespace BriroDor
   public const string WORKSPACE_XML_ATTRIBUTE_COLUMN_BACKCOLOR = "ColBackColor";
   public const string WORKSPACE_XML_ATTRIBUTE_SYMBOL_FORECOLOR = "SymbolForeColor";
 
-  private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-  private CCommCliDll m_objCommCliInterface;
-  private CjZlib m_objjZlib;
   private bool m_bTabCotrolVisible = false;
   private short m_nLoginStatus;
-  private short m_nUIInitializationStatus;
-  private short m_nAppInitialised;
   /// <summary>
   /// structure to store the visual property setting
   /// </summary>
   public MarketWatchProperties m_stMarketWatchProperties;
-  private ListView m_ListViewShowStatus;
   private CTickerPlantTextBoxWorkSpace m_MenuItemTextBoxWrkSpaceName;
   /// <summary>
   /// Determines whether DLL has changed or not

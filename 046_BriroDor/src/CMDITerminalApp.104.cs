@@ -39,8 +39,8 @@ namespace BriroDor
 			// The segment id and instrument type are read once from the message header and drive
 			// both switch levels. The header is read again when results are shown, so both must
 			// stay unchanged while the search runs.
-			int l_nSegmentId			= f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-			int l_nInstrumentType		= f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+			int l_nSegmentId			= f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+			int l_nInstrumentType		= f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
 			switch (l_nSegmentId)		
 			{
@@ -131,7 +131,7 @@ namespace BriroDor
 
 								// Only the filtered temporary list is shown here. The outer scrip
 								// list stays empty on this path.
-								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripTempLinkList);
+								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripTempLinkList);
 							}
 							else if(f_objLorvaDexPortFolioInfo.m_nSecCode != 0)
 							{
@@ -200,7 +200,7 @@ namespace BriroDor
 									}
 								}
 
-								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripTempLinkList);
+								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripTempLinkList);
 							}
 							else if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries) != "")
 							{
@@ -214,7 +214,7 @@ namespace BriroDor
 									return -1;
 								}
 
-								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripListMiscOne);
+								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripListMiscOne);
 							}
 							else
 							{
@@ -262,7 +262,7 @@ namespace BriroDor
 									}
 								}
 
-								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+								m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							}
 							break;
 						
@@ -320,7 +320,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.INSTRUMENT_TYPE_SPOT:
@@ -344,7 +344,7 @@ namespace BriroDor
 								l_objBSEEQScripList.AddNode(l_objBSEEQIndexMasterList.GetNode(j));
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						default:
@@ -386,7 +386,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.INSTRUMENT_TYPE_SPOT:
@@ -410,7 +410,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						default:
@@ -458,7 +458,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.INSTRUMENT_TYPE_SPOT:
@@ -482,7 +482,7 @@ namespace BriroDor
 								l_objBSEEQScripList.AddNode(l_objBSEEQIndexMasterList.GetNode(j));
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						default:
@@ -517,7 +517,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break;
@@ -544,7 +544,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break;
@@ -933,7 +933,7 @@ namespace BriroDor
 
 						#endregion  
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 				break;
 
 				case CommonConstants.NCX:
@@ -981,7 +981,7 @@ namespace BriroDor
 							break;
 
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break;
 
 				case CommonConstants.TP_CONTRIBUTERS:
@@ -1001,7 +1001,7 @@ namespace BriroDor
 							}
 							break;
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break;
 
 				case CommonConstants.INTL_FOREX:
@@ -1106,7 +1106,7 @@ namespace BriroDor
 							}
 							break;
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break;
 
 				case CommonConstants.PRECIOUS_METAL:
@@ -1120,7 +1120,7 @@ namespace BriroDor
 								return -1;
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 					}
@@ -1154,7 +1154,7 @@ namespace BriroDor
 							}
 							break;
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break;
 
 				case CommonConstants.MCX_SX:
@@ -1329,7 +1329,7 @@ namespace BriroDor
 									}
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.MCXSX_IRD_INSTRUMENT_TYPE:
@@ -1349,7 +1349,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.MCXSX_CURRENCY_INSTRUMENT_TYPE:
@@ -1369,7 +1369,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.MCXSX_DER_INSTRUMENT_TYPE:
@@ -1494,7 +1494,7 @@ namespace BriroDor
 									}
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.MCXSX_DEBT_INSTRUMENT_TYPE:
@@ -1506,7 +1506,7 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,"PortFolioSearch()","MCXSE DEBT GetMCXSEDEBTScrip() Failed .", LOG_PRIORITY_HIGH);
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break;
@@ -1564,7 +1564,7 @@ namespace BriroDor
 							}
 							break;
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break;
 
 				case CommonConstants.MONEY_MARKET:
@@ -1576,7 +1576,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetMoneyMarketScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break;
@@ -1590,7 +1590,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetTulletBondScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.TULLETT_FOREX_FWD:
@@ -1598,7 +1598,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetTulletFOREXFWDScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.TULLETT_FOREX_SPOT:
@@ -1606,7 +1606,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetTulletFOREXSpotScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.TULLETT_MM:
@@ -1614,7 +1614,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetTulletMMScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.TULLETT_FOREX_OPTION:
@@ -1622,7 +1622,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetTulletFXOptionScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 
@@ -1644,7 +1644,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetTulletFOREXFWDScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						default:
@@ -1663,7 +1663,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetTulletFOREXFWDScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						default:
@@ -1681,7 +1681,7 @@ namespace BriroDor
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetGlobalIndicesScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break;
 
 				case CommonConstants.GENERAL_FEED:
@@ -1695,7 +1695,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetGeneralFeedMoneyMarketsScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.GENERAL_FEED_COMMODITY:
@@ -1703,7 +1703,7 @@ namespace BriroDor
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetGeneralFeedCommodityScripInfo() Failed" ,LOG_PRIORITY_HIGH);
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						default:
@@ -1734,7 +1734,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break;
@@ -1763,7 +1763,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.ICE_COMMODITY_INSTRUMENT_TYPE:
@@ -1782,7 +1782,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.ICE_EUROPE_FAO_INSTRUMENT_TYPE:
@@ -1802,7 +1802,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.ICE_EUROPE_COMMODITY_INSTRUMENT_TYPE:
@@ -1826,7 +1826,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of ICE
@@ -1855,7 +1855,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 					}
@@ -1883,7 +1883,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.CBOT_COMMODITY_INSTRUMENT_TYPE:
@@ -1902,7 +1902,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of CBOT
@@ -1930,7 +1930,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 						
 						case CommonConstants.CME_CURIRD_INSTRUMENT_TYPE:
@@ -1952,7 +1952,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of CME
@@ -1982,7 +1982,7 @@ namespace BriroDor
 								}	
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.BURSAMALAYSIASPREAD:
@@ -2003,7 +2003,7 @@ namespace BriroDor
 									return -1;
 								}	
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 
 							break;
 
@@ -2025,7 +2025,7 @@ namespace BriroDor
 									return -1;
 								}	
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 
 							break;
 
@@ -2047,7 +2047,7 @@ namespace BriroDor
 									return -1;
 								}	
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 
 							break;
 					}
@@ -2075,7 +2075,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of LIFFE
@@ -2103,7 +2103,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of SMX
@@ -2134,7 +2134,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case 2:
@@ -2155,7 +2155,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of DGCX
@@ -2195,7 +2195,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 
 							break;
 					}
@@ -2236,7 +2236,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of BFX
@@ -2263,7 +2263,7 @@ namespace BriroDor
 								}
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of BCX
@@ -2287,7 +2287,7 @@ namespace BriroDor
 						}
 					}
 
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break;
 
 				case CommonConstants.ECOIND:
@@ -2311,7 +2311,7 @@ namespace BriroDor
 								return -1;
 							}
 
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 
 						case CommonConstants.ECOIND_WORLD:
@@ -2325,7 +2325,7 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP, "PortFolioSearch()","GetECOINDWorldScripInfo() Failed .", LOG_PRIORITY_HIGH);
 								return -1;
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of ECOIND
@@ -2351,7 +2351,7 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of DCE
@@ -2380,7 +2380,7 @@ namespace BriroDor
 							{
 								l_objBSEEQScripList.AddNode(l_objBSEEQIndexMasterList.GetNode(i));
 							}
-							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+							m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 							break;
 					}
 					break; //end of Cse
@@ -2423,7 +2423,7 @@ namespace BriroDor
 						}
 					}
 					
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break; //end of ACE
 
 				#endregion
@@ -2459,7 +2459,7 @@ namespace BriroDor
 						l_objBSEEQScripList.AddNode(l_objBSEEQIndexMasterList.GetNode(i));
 					}
 					
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break; //end of NSEL
 
 				#endregion
@@ -2479,7 +2479,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,"PortFolioSearch()","INSURANCE GetInsuranceScripInfoRecords() Failed .", LOG_PRIORITY_HIGH);
 							return -1; 
 						}
-						m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+						m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					}
 					break; //end of INSURANCE
 
@@ -2495,7 +2495,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_PORTFOLIO_APP,"PortFolioSearch()","MF GetMFScripInfoRecords() Failed .", LOG_PRIORITY_HIGH);
 							return -1; 
 						}
-						m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+						m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					}
 					break; //end of MUTUALFUNDNSE
 
@@ -2526,7 +2526,7 @@ namespace BriroDor
 							}
 							break;
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break; //end of NSECOM
 
 				case 69:
@@ -2552,7 +2552,7 @@ namespace BriroDor
 							}
 							break;
 					}
-					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
+					m_objfrmPortfolio.ProcessProfileSearchInfo(f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBSEEQScripList);
 					break; //end of BSECOM
 			}
 			// This 0 is also returned for segments and types that had no matching case, where

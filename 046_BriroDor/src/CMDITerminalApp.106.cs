@@ -17,8 +17,8 @@ namespace BriroDor
 		/// </summary>
 		private short SearchData(CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo, CLINKLIST f_objLinkListCompanyCatalogMaster,CLINKLIST f_objLinkListScripDetail)
 		{
-			int             nSegmentId          =   f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-			int             nInstrumentType     =   f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+			int             nSegmentId          =   f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+			int             nInstrumentType     =   f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 			// The series bytes are decoded without trimming, so any trailing NUL padding stays in
 			// this string; the BSE group comparison trims only the catalogue side.
 			String          strGroupSeries      =   System.Text.Encoding.ASCII.GetString(f_objLorvaDexPortFolioInfo.m_btSeries); 
@@ -127,8 +127,8 @@ namespace BriroDor
 					{
 						case TickerPlant_Global.FOCommonDefines.EQUITY_CASH:
 							if ( -1 == this.SearchACEData(
-								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,	
-								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,	
+								f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,	
+								f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,	
 								f_objLorvaDexPortFolioInfo.m_nExpiryDate,
 								f_objLinkListCompanyCatalogMaster,
 								f_objLinkListScripDetail ))
@@ -148,8 +148,8 @@ namespace BriroDor
 					{
 						case TickerPlant_Global.FOCommonDefines.EQUITY_CASH:
 							if ( -1 == this.SearchNSELData(
-								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId,	
-								f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,		
+								f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId,	
+								f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,		
 								f_objLinkListCompanyCatalogMaster,
 								f_objLinkListScripDetail ))
 							{

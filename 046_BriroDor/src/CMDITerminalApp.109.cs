@@ -25,7 +25,7 @@ namespace BriroDor
 
             // Segment ids with no case here leave the list empty and strFailure null. The method
             // then skips to the final branch and returns 0 without logging.
-            switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nSegmentId)
+            switch (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nSegmentId)
             {
                 case 2:
                     // Only this lookup and the NSEL and ACE lookups pass a trailing true. The BSE
@@ -62,7 +62,7 @@ namespace BriroDor
                 case 24:
                     // For this segment the instrument type picks the lookup. An instrument type
                     // with no case here leaves the list empty.
-                    switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case 1:
                             if (-1 == m_objCCILDataInfo.GetCCILRBINDSOMScripInfoForMarketDepth(f_objLorvaDexMarketDepthInfo, ref objScripList))
@@ -97,7 +97,7 @@ namespace BriroDor
                 case 34:
                     // Both instrument types call the same GetMCXSEScripInfo lookup. They differ
                     // only in the logged text and in which CreateKey runs later.
-                    switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case 1:
                             if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(f_objLorvaDexMarketDepthInfo, ref objScripList))
@@ -164,28 +164,28 @@ namespace BriroDor
                         // Each case casts the node to the scrip-info type its segment lookup
                         // stores. If a lookup stored another type, the cast throws instead of
                         // returning -1.
-                        switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nSegmentId)
+                        switch (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nSegmentId)
                         {
                             case 2:
                             {
                                 TickerPlant_MCX.CTickerPlantMCXScripInfo objMCX = (TickerPlant_MCX.CTickerPlantMCXScripInfo)objNode;
                                 // Here and in the DGCX, SMX, GBOT and BFX keys, the expiry date
                                 // comes from the request object rather than from the matched node.
-                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCX.m_objLorvaDexMsgHeader.m_nSegmentId, objMCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCX.m_objScripDetail.m_nFTCode, objMCX.m_objScripDetail.m_nIdentifieroftheUnderlying, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objMCX.m_objScripDetail.m_nStrikePrice, objMCX.m_objScripDetail.m_btOptionType, ref strKey))
+                                if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCX.m_objTickerPlantMsgHeader.m_nSegmentId, objMCX.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCX.m_objScripDetail.m_nFTCode, objMCX.m_objScripDetail.m_nIdentifieroftheUnderlying, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objMCX.m_objScripDetail.m_nStrikePrice, objMCX.m_objScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 3:
                             {
                                 TickerPlant_BSE.CTickerPlantBSEEQScripInfo objBSE = (TickerPlant_BSE.CTickerPlantBSEEQScripInfo)objNode;
-                                if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objBSE.m_objLorvaDexMsgHeader.m_nSegmentId, objBSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSE.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref strKey))
+                                if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objBSE.m_objTickerPlantMsgHeader.m_nSegmentId, objBSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objBSE.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref strKey))
                                     strFailure = " CBSEEQMarketPictureInfo.CreateKey() Failed .";
                                 break;
                             }
                             case 5:
                             {
                                 TickerPlant_COMEX.CTickerPlantCOMEXScripInfo objCOMEX = (TickerPlant_COMEX.CTickerPlantCOMEXScripInfo)objNode;
-                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objCOMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_nFTCode, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, ref strKey))
+                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEX.m_objTickerPlantMsgHeader.m_nSegmentId, objCOMEX.m_objTickerPlantMsgHeader.m_nInstrumentType, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_nFTCode, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CCOMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -194,21 +194,21 @@ namespace BriroDor
                                 TickerPlant_LME.CTickerPlantLMEScripInfo objLME;
                                 // All three LME instrument types share the same node type. They
                                 // differ only in which touchline class builds the key.
-                                switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                                switch (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                                 {
                                     case 1:
                                         objLME = (TickerPlant_LME.CTickerPlantLMEScripInfo)objNode;
-                                        if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
+                                        if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(objLME.m_objTickerPlantMsgHeader.m_nSegmentId, objLME.m_objTickerPlantMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMEMetalTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 2:
                                         objLME = (TickerPlant_LME.CTickerPlantLMEScripInfo)objNode;
-                                        if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
+                                        if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(objLME.m_objTickerPlantMsgHeader.m_nSegmentId, objLME.m_objTickerPlantMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMEPlasticTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 3:
                                         objLME = (TickerPlant_LME.CTickerPlantLMEScripInfo)objNode;
-                                        if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(objLME.m_objLorvaDexMsgHeader.m_nSegmentId, objLME.m_objLorvaDexMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
+                                        if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(objLME.m_objTickerPlantMsgHeader.m_nSegmentId, objLME.m_objTickerPlantMsgHeader.m_nInstrumentType, objLME.m_objScripDetail.m_nFTCode, objLME.m_objScripDetail.m_btExchangeSymbol, ref strKey))
                                             strFailure = " CLMESteelTouchlineDetail.CreateKey() Failed .";
                                         break;
                                 }
@@ -217,7 +217,7 @@ namespace BriroDor
                             case 8:
                             {
                                 TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo objNYMEX = (TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo)objNode;
-                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEX.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEX.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_nFTCode, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, ref strKey))
+                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEX.m_objTickerPlantMsgHeader.m_nSegmentId, objNYMEX.m_objTickerPlantMsgHeader.m_nInstrumentType, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_nFTCode, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CNYMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -229,54 +229,54 @@ namespace BriroDor
                                 break;
                             }
                             case 24:
-                                switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                                switch (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                                 {
                                     case 1:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo objSOM = (TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objSOM.m_objLorvaDexMsgHeader.m_nSegmentId, objSOM.m_objLorvaDexMsgHeader.m_nInstrumentType, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objSOM.m_objTickerPlantMsgHeader.m_nSegmentId, objSOM.m_objTickerPlantMsgHeader.m_nInstrumentType, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType, ref strKey))
                                             strFailure = "  CCCILRBINDSOMTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 2:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYScripInfo objCallMoney = (TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCallMoney.m_objLorvaDexMsgHeader.m_nSegmentId, objCallMoney.m_objLorvaDexMsgHeader.m_nInstrumentType, objCallMoney.m_objScripDetail.m_nFTCode, objCallMoney.m_objScripDetail.m_btInstrumentIdentity, objCallMoney.m_objScripDetail.m_btInstrumentIndicator, objCallMoney.m_objScripDetail.m_btSettlementIndicator, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCallMoney.m_objTickerPlantMsgHeader.m_nSegmentId, objCallMoney.m_objTickerPlantMsgHeader.m_nInstrumentType, objCallMoney.m_objScripDetail.m_nFTCode, objCallMoney.m_objScripDetail.m_btInstrumentIdentity, objCallMoney.m_objScripDetail.m_btInstrumentIndicator, objCallMoney.m_objScripDetail.m_btSettlementIndicator, ref strKey))
                                             strFailure = "  CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 3:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILCBLOScripInfo objCBLO = (TickerPlant_CCIL.CTickerPlantCCILCBLOScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCBLO.m_objLorvaDexMsgHeader.m_nSegmentId, objCBLO.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBLO.m_objScripDetail.m_nFTCode, objCBLO.m_objScripDetail.m_btCBLOID, objCBLO.m_objScripDetail.m_btSettlementIndicator, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCBLO.m_objTickerPlantMsgHeader.m_nSegmentId, objCBLO.m_objTickerPlantMsgHeader.m_nInstrumentType, objCBLO.m_objScripDetail.m_nFTCode, objCBLO.m_objScripDetail.m_btCBLOID, objCBLO.m_objScripDetail.m_btSettlementIndicator, ref strKey))
                                             strFailure = "  CCCILRBINDSOMTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 4:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo objREPO = (TickerPlant_CCIL.CTickerPlantCCILREPOScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objREPO.m_objLorvaDexMsgHeader.m_nSegmentId, objREPO.m_objLorvaDexMsgHeader.m_nInstrumentType, objREPO.m_objScripDetail.m_nFTCode, objREPO.m_objScripDetail.m_btCCILSymbol, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objREPO.m_objTickerPlantMsgHeader.m_nSegmentId, objREPO.m_objTickerPlantMsgHeader.m_nInstrumentType, objREPO.m_objScripDetail.m_nFTCode, objREPO.m_objScripDetail.m_btCCILSymbol, ref strKey))
                                             strFailure = "  CCCILREPOTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 5:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILCALLScripInfo objCALL = (TickerPlant_CCIL.CTickerPlantCCILCALLScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCALL.m_objLorvaDexMsgHeader.m_nSegmentId, objCALL.m_objLorvaDexMsgHeader.m_nInstrumentType, objCALL.m_objCCILCALLScripDetail.m_nFTCode, objCALL.m_objCCILCALLScripDetail.m_btCCILSymbol, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCALL.m_objTickerPlantMsgHeader.m_nSegmentId, objCALL.m_objTickerPlantMsgHeader.m_nInstrumentType, objCALL.m_objCCILCALLScripDetail.m_nFTCode, objCALL.m_objCCILCALLScripDetail.m_btCCILSymbol, ref strKey))
                                             strFailure = "  CCCILCALLTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 7:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo objForexSpot = (TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objForexSpot.m_objLorvaDexMsgHeader.m_nSegmentId, objForexSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, objForexSpot.m_objLorvaDexScripDetail.m_nFTCode, objForexSpot.m_objLorvaDexScripDetail.m_btCompositeSymbol, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objForexSpot.m_objTickerPlantMsgHeader.m_nSegmentId, objForexSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, objForexSpot.m_objLorvaDexScripDetail.m_nFTCode, objForexSpot.m_objLorvaDexScripDetail.m_btCompositeSymbol, ref strKey))
                                             strFailure = "  CCCILFOREXSpotTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 8:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILCROMSScripInfo objCROMS = (TickerPlant_CCIL.CTickerPlantCCILCROMSScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCROMS.m_objLorvaDexMsgHeader.m_nSegmentId, objCROMS.m_objLorvaDexMsgHeader.m_nInstrumentType, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_nFTCode, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCROMS.m_objTickerPlantMsgHeader.m_nSegmentId, objCROMS.m_objTickerPlantMsgHeader.m_nInstrumentType, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_nFTCode, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator, ref strKey))
                                             strFailure = "  CCCILCROMSTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
@@ -287,18 +287,18 @@ namespace BriroDor
                                 TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo objMCXSE = (TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo)objNode;
                                 // This switch reads the instrument type from the matched node, not
                                 // from the request. Elsewhere the request header is used.
-                                switch (objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                                switch (objMCXSE.m_objTickerPlantMsgHeader.m_nInstrumentType)
                                 {
                                     case 1:
                                         // Unlike the request-based branches, this key uses the
                                         // node's own original expiry date. Note that the option
                                         // type comes before the expiry date in this argument
                                         // order.
-                                        if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSE.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
+                                        if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSE.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
                                             strFailure = " CMCXSEFAOTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 2:
-                                        if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSE.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSE.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
+                                        if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSE.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
                                             strFailure = " CMCXSEIRDTouchlineDetail.CreateKey() Failed .";
                                         break;
                                 }
@@ -307,21 +307,21 @@ namespace BriroDor
                             case 36:
                             {
                                 TickerPlant_USE.CTickerPlantBCXFAOScripInfo objBCX = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)objNode;
-                                if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCX.m_objLorvaDexMsgHeader.m_nSegmentId, objBCX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nFTCode, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, ref strKey))
+                                if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCX.m_objTickerPlantMsgHeader.m_nSegmentId, objBCX.m_objTickerPlantMsgHeader.m_nInstrumentType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nFTCode, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, ref strKey))
                                     strFailure = " CBCXFAOMarketPictureDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 40:
                             {
                                 TickerPlant_NSEL.CTickerPlantNSELScripInfo objNSEL = (TickerPlant_NSEL.CTickerPlantNSELScripInfo)objNode;
-                                if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSEL.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEL.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEL.m_objScripDetail.m_nFTCode, objNSEL.m_objScripDetail.m_nInstrumentIdentifier, objNSEL.m_objScripDetail.m_btInstrumentCode, ref strKey))
+                                if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSEL.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEL.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEL.m_objScripDetail.m_nFTCode, objNSEL.m_objScripDetail.m_nInstrumentIdentifier, objNSEL.m_objScripDetail.m_btInstrumentCode, ref strKey))
                                     strFailure = " CNSELSPOTTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 52:
                             {
                                 TickerPlant_SMX.CTickerPlantSMXScripInfo objSMX = (TickerPlant_SMX.CTickerPlantSMXScripInfo)objNode;
-                                if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(objSMX.m_objLorvaDexMsgHeader.m_nSegmentId, objSMX.m_objLorvaDexMsgHeader.m_nInstrumentType, objSMX.m_objSMXFAOScripDetail.m_nFTCode, objSMX.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objSMX.m_objSMXFAOScripDetail.m_nStrikePrice, objSMX.m_objSMXFAOScripDetail.m_btOptionType, ref strKey))
+                                if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(objSMX.m_objTickerPlantMsgHeader.m_nSegmentId, objSMX.m_objTickerPlantMsgHeader.m_nInstrumentType, objSMX.m_objSMXFAOScripDetail.m_nFTCode, objSMX.m_objSMXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objSMX.m_objSMXFAOScripDetail.m_nStrikePrice, objSMX.m_objSMXFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -342,7 +342,7 @@ namespace BriroDor
                             case 60:
                             {
                                 TickerPlant_ACE.CTickerPlantACEScripInfo objACE = (TickerPlant_ACE.CTickerPlantACEScripInfo)objNode;
-                                if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(objACE.m_objLorvaDexMsgHeader.m_nSegmentId, objACE.m_objLorvaDexMsgHeader.m_nInstrumentType, objACE.m_objScripDetail.m_nFTCode, objACE.m_objScripDetail.m_btUniqueIdentifier, objACE.m_objScripDetail.m_btSymbol, ref strKey))
+                                if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(objACE.m_objTickerPlantMsgHeader.m_nSegmentId, objACE.m_objTickerPlantMsgHeader.m_nInstrumentType, objACE.m_objScripDetail.m_nFTCode, objACE.m_objScripDetail.m_btUniqueIdentifier, objACE.m_objScripDetail.m_btSymbol, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -383,7 +383,7 @@ namespace BriroDor
                         }
                     }
                 }
-                else if (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 3)
+                else if (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nSegmentId == 3)
                 {
                     // Any earlier lookup dialog is closed first so that only one stays open and
                     // m_objfrmSymbolLookup points at the new one.

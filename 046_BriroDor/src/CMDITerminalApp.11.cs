@@ -62,15 +62,10 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
     {
-        public const string TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP = "DownloadMastersApp.cs";
     
-        tagTerminalMastersTimeInfo m_stTerminalMastersTimeInfo;
-        tagTerminalMastersTimeInfo m_stPrevTerminalMastersTimeInfo;
-        DownloadType m_enumDownloadType;
 
         #region DownloadMCX
 
-        CMCXDataInfo m_objMCXDataInfo;
 
         /// <summary>
         /// Brings the MCX spot scrip master up to date and returns 0 on success or -1 on the first
@@ -576,7 +571,6 @@ namespace BriroDor
         
         #region DownloadNCDEX
 
-        CNCDEXDataInfo m_objNCDEXDataInfo;
 
         /// <summary>
         /// The NCDEX index master has no day files, so both FULL and INCREMENTAL lead to a

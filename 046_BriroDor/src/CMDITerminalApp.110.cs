@@ -11,9 +11,7 @@ namespace BriroDor
 		/// Name written to the error log as the source of these messages.
 		/// </summary>
 		public const string TERMINAL_FILE_NAME_PORTFOLIO_APP = "PortfolioApp.cs";
-		private TickerPlant_Global.CUserPrivilegesInfo m_objUserPrivilegesInfo = null;
 		private TickerPlant_MCX.CMCXDataInfo m_objMCXDataInfo = null;
-		private TickerPlant_BSE.CBSEDataInfo m_objBSEDataInfo = null;
 		private TickerPlant_Global.CGlobalDataInfo m_objGlobalDataInfo = null;
 		private TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo = null;
 		private TickerPlant_CCIL.CCCILDataInfo m_objCCILDataInfo = null;
@@ -49,7 +47,7 @@ namespace BriroDor
 			}
 			else
 			{
-				int pnSegmentId = f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+				int pnSegmentId = f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 				// A segment id not listed here adds no matches, so an empty list is shown.
 				switch (pnSegmentId)
 				{
@@ -107,7 +105,7 @@ namespace BriroDor
 			for (int i = 0; i < pobjScripsInfoList.GetNoOfNodes(); i++)
 			{
 				object pobjScripInfo = (object)pobjScripsInfoList.GetNode(i);
-				switch (f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nSegmentId)
+				switch (f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nSegmentId)
 				{
 					// Only segment 3 fetches a company description per match; other segments leave
 					// the description list empty.

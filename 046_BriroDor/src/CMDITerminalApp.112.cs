@@ -103,7 +103,7 @@ namespace BriroDor
             // tick does nothing, so no chart is opened for a key with no data.
             if (m_ButtonGOLDValue.Text != "")
             {
-                j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
             }
         }
         /// <summary>
@@ -119,7 +119,7 @@ namespace BriroDor
                 // No chart is opened until a value has been painted on the button.
                 if (m_ButtonUSDINRValue.Text != "")
                 {
-                    j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                    m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
                 }
         }
         /// <summary>
@@ -135,7 +135,7 @@ namespace BriroDor
 
             if (m_ButtonBankNIFTYValue.Text != "")
             {
-                j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
             }
         }
         /// <summary>
@@ -152,7 +152,7 @@ namespace BriroDor
 
             if (m_ButtonBank10YGSecYield.Text != "")
             {
-                j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
             }
         }
         /// <summary>
@@ -167,7 +167,7 @@ namespace BriroDor
 
             if (m_ButtonMCXSXIndexValue.Text != "")
             {
-                j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
             }
         }
         /// <summary>
@@ -182,7 +182,7 @@ namespace BriroDor
 
             if (m_ButtonMCXIndexValue.Text != "")
             {
-                j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
             }
         }
         /// <summary>
@@ -197,7 +197,7 @@ namespace BriroDor
 
             if (m_ButtonGarnoTecValue.Text != "")
             {
-                j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
             }
         }
         /// <summary>
@@ -212,7 +212,7 @@ namespace BriroDor
 
             if (m_ButtonNSEIndexValue.Text != "")
             {
-                j.Invoke(key, type, isAscending, chartTitle, "CompactChart");
+                m_eventCallSelectChartIndex.Invoke(key, type, isAscending, chartTitle, "CompactChart");
             }
         }
         #endregion

@@ -94,7 +94,7 @@ namespace BriroDor
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
                                     TickerPlant_BSE.CTerminalBSEEQIndicesInfo l_objBSEEQIndices = (TickerPlant_BSE.CTerminalBSEEQIndicesInfo)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(l_objBSEEQIndices.m_objLorvaDexMsgHeader.m_nSegmentId, l_objBSEEQIndices.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objBSEEQIndices.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(l_objBSEEQIndices.m_objTickerPlantMsgHeader.m_nSegmentId, l_objBSEEQIndices.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objBSEEQIndices.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, ref l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CBSEEQIndicesInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -206,7 +206,7 @@ namespace BriroDor
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
                                     TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXIndexInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -239,7 +239,7 @@ namespace BriroDor
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
                                     TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXIndexInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -278,7 +278,7 @@ namespace BriroDor
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
                                     TickerPlant_MCX_SE.CTickerPlantMCXSEIndex l_objMCXIndex = (TickerPlant_MCX_SE.CTickerPlantMCXSEIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, l_objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXSE_EQIndexMasterInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -315,7 +315,7 @@ namespace BriroDor
                             TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast l_objIndex2NIFTYToolBarNSEMultipleIndices = (TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast)f_objGeneralMessage;
 
                             String l_szkeysNSE = "";
-                            if (-1 == TickerPlant_NSE.CNSEEQIndexInfo.CreateKey(l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objLorvaDexMsgHeader.m_nSegmentId, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode, out l_szkeysNSE))
+                            if (-1 == TickerPlant_NSE.CNSEEQIndexInfo.CreateKey(l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objTickerPlantMsgHeader.m_nSegmentId, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode, ref l_szkeysNSE))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CNSEEQIndexInfo.CreateKey() failed.", 1);
                                 return -1;
@@ -362,7 +362,7 @@ namespace BriroDor
                             string l_skC1 = "";
                             CMarketWatchDataInfo l_objMarketWatchData = new CMarketWatchDataInfo();
                             TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline l_objINTLSpot = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
-                            if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_objINTLSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objINTLSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objINTLSpot.m_nFTCode, l_objINTLSpot.m_btCompositeSymbol, out l_skC1))
+                            if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(l_objINTLSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objINTLSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objINTLSpot.m_nFTCode, l_objINTLSpot.m_btCompositeSymbol, ref l_skC1))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CTPContributorSpotTouchlineDetail.CreateKey() failed.", 1);
                                 return -1;
@@ -395,7 +395,7 @@ namespace BriroDor
                             string l_skComex = "";
                             CMarketWatchDataInfo l_objMarketWatchCOMEXData = new CMarketWatchDataInfo();
                             TickerPlant_COMEX.CTickerPlantCOMEXTouchline l_objCOMEXSpot = (TickerPlant_COMEX.CTickerPlantCOMEXTouchline)f_objGeneralMessage;
-                            if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCOMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCOMEXSpot.m_nFTCode, l_objCOMEXSpot.m_btExchangeSymbol, out l_skComex))
+                            if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objCOMEXSpot.m_objTickerPlantMsgHeader.m_nSegmentId, l_objCOMEXSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objCOMEXSpot.m_nFTCode, l_objCOMEXSpot.m_btExchangeSymbol, ref l_skComex))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CCOMEXFAOTouchlineDetail.CreateKey() failed.", 1);
                                 return -1;
@@ -428,7 +428,7 @@ namespace BriroDor
                             string l_skNYMEX = "";
                             CMarketWatchDataInfo l_objMarketWatchNYMEXData = new CMarketWatchDataInfo();
                             TickerPlant_NYMEX.CTickerPlantNYMEXTouchline l_objNYMEXSpot = (TickerPlant_NYMEX.CTickerPlantNYMEXTouchline)f_objGeneralMessage;
-                            if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nSegmentId, l_objNYMEXSpot.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objNYMEXSpot.m_nFTCode, l_objNYMEXSpot.m_btExchangeSymbol, out l_skNYMEX))
+                            if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objNYMEXSpot.m_objTickerPlantMsgHeader.m_nSegmentId, l_objNYMEXSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objNYMEXSpot.m_nFTCode, l_objNYMEXSpot.m_btExchangeSymbol, ref l_skNYMEX))
                             {
                                 CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CNYMEXFAOTouchlineDetail.CreateKey() failed.", 1);
                                 return -1;
@@ -484,7 +484,7 @@ namespace BriroDor
                 l_nnetchange = f_objIndexWatchData.m_nIndexValue - f_objIndexWatchData.m_nPreviousCloseIndexValue;
                 l_ndblnetchange = Math.Round((double)(l_nnetchange) / 100, 2);
 
-                switch (f_objIndexWatchData.m_objLorvaDexMsgHeader.m_nSegmentId)
+                switch (f_objIndexWatchData.m_objTickerPlantMsgHeader.m_nSegmentId)
                 {
                     case 4://NSE
                         // This block sets the up or down state first, and the equality check
@@ -567,7 +567,7 @@ namespace BriroDor
                 l_nnetchange = f_objIndexWatchData.m_nIndexValue - f_objIndexWatchData.m_nPreviousCloseIndexValue;
                 l_ndblnetchange = Math.Round((double)(l_nnetchange) / 100, 2);
 
-                switch (f_objIndexWatchData.m_objLorvaDexMsgHeader.m_nSegmentId)
+                switch (f_objIndexWatchData.m_objTickerPlantMsgHeader.m_nSegmentId)
                 {
                     case 3://BSE
                         // As in the other overload, the order matters: up or down is set first,

@@ -94,7 +94,7 @@ namespace BriroDor
             int nMarketType, nSegmentType, nCategory, nScripCode, nExpiry1, nExpiry2, nExpiry3;
             string strKey = "";
 
-            byte nRequiredForCheckExpiry = 0;
+            short nRequiredForCheckExpiry = 0;
 
             XmlNode xnPfolioListNode = f_objProfileNode;
             if (xnPfolioListNode.HasChildNodes == true)

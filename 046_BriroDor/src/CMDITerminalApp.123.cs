@@ -20,8 +20,6 @@ namespace BriroDor
     {
         public const string TERMINAL_ALERT_APP_FILENAME = "AlertApp.cs";
 
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
-        private int m_nTimeStamp;
 
         private int m_nBCastTotalItemsToBeProcess = 0;
         private int m_nBCastProcessedItems = 0;
@@ -104,7 +102,7 @@ namespace BriroDor
                                                         nExchange,
                                                         nExchSeg,
                                                         nSCRIP_CD,
-                                                        out sKey))
+                                                        ref sKey))
                                             {
                                                 if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                 {
@@ -146,7 +144,7 @@ namespace BriroDor
                                                          nExchange,
                                                          nExchSeg,
                                                          nIndexCode,
-                                                        out sKey))
+                                                        ref sKey))
                                             {
                                                 if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                 {
@@ -240,7 +238,7 @@ namespace BriroDor
                                                 nFAO_SCRIP_CD,
                                                 nScripID,
                                                 pSYMBOL1,
-                                                out sKey))
+                                                ref sKey))
                                         {
                                             if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                             {
@@ -319,7 +317,7 @@ namespace BriroDor
                                                 pOPTION_TYPE,
                                                 (byte)'N',
                                                 pINFLATIONMONTH,
-                                                out sKey))
+                                                ref sKey))
                                         {
                                             if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                             {
@@ -357,7 +355,7 @@ namespace BriroDor
                                                             nTOKEN,
                                                             pSYMBOL,
                                                             (byte)'N',
-                                                            out sKey))
+                                                            ref sKey))
                                                 {
                                                     if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                     {
@@ -389,7 +387,7 @@ namespace BriroDor
                                                             nExchange,
                                                             nExchSeg,
                                                             nINDEX_ID,
-                                                            out sKey))
+                                                            ref sKey))
                                                 {
                                                     if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                     {
@@ -473,7 +471,7 @@ namespace BriroDor
                                                         nEXP_DATE,
                                                         nFAOScripCd,
                                                         pOPTION_TYPE,
-                                                        out sKey))
+                                                        ref sKey))
                                                 {
                                                     if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                     {
@@ -543,7 +541,7 @@ namespace BriroDor
                                                 nEXP_DATE,
                                                 nFAOScripCd,
                                                 pOPTION_TYPE,
-                                                out sKey))
+                                                ref sKey))
                                         {
                                             if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                             {
@@ -589,7 +587,7 @@ namespace BriroDor
                                                             nTOKEN,
                                                             pSYMBOL,
                                                             nOPTION_TYPE,
-                                                            out sKey))
+                                                            ref sKey))
                                                 {
                                                     if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                     {
@@ -606,7 +604,7 @@ namespace BriroDor
                                                             nExchange,
                                                             nExchSeg,
                                                             nIndexCode,
-                                                            out sKey))
+                                                            ref sKey))
                                                 {
                                                     if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                     {
@@ -689,7 +687,7 @@ namespace BriroDor
                                                     pSYMBOL1,
                                                     nEXP_DATE,
                                                     nFAO_SCRIP_CD,
-                                                    out sKey))
+                                                    ref sKey))
                                             {
                                                 // The logged file name and method name are the fixed
                                                 // strings shown. They do not identify this method or
@@ -766,7 +764,7 @@ namespace BriroDor
                                                         pSYMBOL1,
                                                         nEXP_DATE,
                                                         nFAO_SCRIP_CD,
-                                                        out sKey))
+                                                        ref sKey))
                                                 {
                                                     if (!f_objFrmProfileBasedMarketEye.m_objEventBCastHash.Contains(sKey))
                                                     {

@@ -68,14 +68,8 @@ namespace BriroDor
     {
 
         public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
-        public const string TERMINAL_ALERT_APP_FILENAME = "AlertApp.cs";
 
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
-        int m_nTimeStamp;
 
-        int m_nBCastTotalItemsToBeProcess;
-        int m_nBCastProcessedItems;
-        int m_nBCastSentItems;
 
         private string m_strPortFolioFilePath;
 

@@ -183,7 +183,7 @@ namespace BriroDor
                                             // default if CheckForExpiry leaves the result
                                             // unchanged. Only an explicit 0, or a -1 return, skips
                                             // the item.
-                                            UInt16 nCheckExpiryResult = 1;
+                                            Int16 nCheckExpiryResult = 1;
                                             int nToken = Convert.ToInt32(strtokenItemData[3]);
                                             int nInstType = Convert.ToInt32(strtokenItemData[4]);
                                             int nExpiry = Convert.ToInt32(strtokenItemData[5]);
@@ -337,7 +337,7 @@ namespace BriroDor
                                                     }
                                                 }
                                             }
-                                            UInt16 nCheckExpiryResult = 1;
+                                            Int16 nCheckExpiryResult = 1;
                                             if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiryResult))
                                                 || (nCheckExpiryResult == 0)
                                                 || (-1 == CNSEFAOTouchlineDetail.CreateKey(nContractType, nQuery, nToken, byteSymbol, nExpiry, nStrikeprice, byteOptionType, ref strHashKey)))
@@ -371,7 +371,7 @@ namespace BriroDor
                                             // it is replaced by the resolved entry's first
                                             // element.
                                             byte[] byteUnderlyingExchId = System.Text.Encoding.ASCII.GetBytes(strtokenItemData[9]);
-                                            UInt16 nCheckExpiryResult = 1;
+                                            Int16 nCheckExpiryResult = 1;
 
                                             if (nContractTypeFromDB > 0)
                                             {
@@ -594,7 +594,7 @@ namespace BriroDor
                                             int nExpiry = Convert.ToInt32(strtokenItemData[5]);
                                             int nStrikeprice = Convert.ToInt32(strtokenItemData[6]);
                                             byte[] byteOptionType = System.Text.Encoding.ASCII.GetBytes(strtokenItemData[7]);
-                                            UInt16 nCheckExpiryResult = 1;
+                                            Int16 nCheckExpiryResult = 1;
                                             if (nContractTypeFromDB > 0)
                                             {
                                                 ArrayList ExpiryList = new ArrayList();
@@ -673,7 +673,7 @@ namespace BriroDor
                                             && (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(nContractType, nQuery) != 0)
                                             && nQueryType == 1)
                                         {
-                                            UInt16 nCheckExpiryResult = 1;
+                                            Int16 nCheckExpiryResult = 1;
                                             int nToken = Convert.ToInt32(strtokenItemData[3]);
                                             byte[] byteSymbol = System.Text.Encoding.ASCII.GetBytes(strtokenItemData[4]);
                                             // The instrument type at [5] is the expiry lookup key

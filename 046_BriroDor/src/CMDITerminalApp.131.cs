@@ -261,7 +261,7 @@ namespace BriroDor
                                                                                                       nExpiry,
                                                                                                       nStrikePrice,
                                                                                                       chSymbol,
-                                                                                                      out strKey ) == -1 )
+                                                                                                      ref strKey ) == -1 )
 						                                            continue;
 
                                                                 // Checking first lets two rows that resolve to the
@@ -364,7 +364,7 @@ namespace BriroDor
                                                                                                       nExpiry,
                                                                                                       nStrikePrice,
                                                                                                       chOptionType,
-                                                                                                      out strKey ) == -1 )
+                                                                                                      ref strKey ) == -1 )
 						                                            continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -466,7 +466,7 @@ namespace BriroDor
                                                                                                         chSymbol,
                                                                                                         nExpiry,
                                                                                                         nStrikePrice,
-                                                                                                        out strKey ) == -1 )
+                                                                                                        ref strKey ) == -1 )
                                                                     {
 			                                                        // A failed key here is logged at low level before
 			                                                        // the row is skipped, unlike the other branches,
@@ -511,7 +511,7 @@ namespace BriroDor
                                                                                                      nScripCode ,
                                                                                                      chSymbol,
                                                                                                      Convert.ToByte( 2 ),
-                                                                                                     out strKey ) == -1 )
+                                                                                                     ref strKey ) == -1 )
 						                                            continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -553,7 +553,7 @@ namespace BriroDor
                                                                 if( CBSEEQMarketPictureInfo.CreateKey( nExchangeCode ,
                                                                                                        nSegmentCode ,
                                                                                                        Convert.ToInt32( arrGetData[ 3 ] ),
-                                                                                                       out strKey ) == -1 )
+                                                                                                       ref strKey ) == -1 )
                                                                     continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -594,7 +594,7 @@ namespace BriroDor
                                                                                                      Convert.ToInt32( arrGetData[ 3 ] ),
                                                                                                      System.Text.Encoding.ASCII.GetBytes( arrGetData[ 4 ] ),
                                                                                                      Convert.ToByte( 'N' ),
-                                                                                                     out strKey ) == -1 )
+                                                                                                     ref strKey ) == -1 )
                                                                     continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -615,7 +615,7 @@ namespace BriroDor
                                                                                                      Convert.ToInt32( arrGetData[ 3 ] ),
                                                                                                      System.Text.Encoding.ASCII.GetBytes( "EQ" ),
                                                                                                      Convert.ToByte( 'N' ),
-                                                                                                     out strKey ) == -1 )
+                                                                                                     ref strKey ) == -1 )
                                                                     continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -702,7 +702,7 @@ namespace BriroDor
                                                                                                       nExpiry,
                                                                                                       nStrikePrice,
                                                                                                       chOptionType,
-                                                                                                      out strKey ) == -1 )
+                                                                                                      ref strKey ) == -1 )
 						                                            continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -800,7 +800,7 @@ namespace BriroDor
                                                                                                         chOptionType,
 									                                                                    ( byte ) 'N' ,
                                                                                                         chContractType ,
-                                                                                                        out strKey ) == -1 )
+                                                                                                        ref strKey ) == -1 )
 												                    continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -846,7 +846,7 @@ namespace BriroDor
 									                                                                          nSegmentCode ,
 									                                                                          nScripCode ,
 									                                                                          chSymbol,
-									                                                                          out strKey ) == -1 )
+									                                                                          ref strKey ) == -1 )
                                                                     continue;
 
                                                                 if( !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains( strKey ) )
@@ -1091,7 +1091,7 @@ namespace BriroDor
                                                                                                               chSymbol,
                                                                                                               nStrikePrice,
                                                                                                               chOptionType,
-                                                                                                              out strKey ) == -1 )
+                                                                                                              ref strKey ) == -1 )
                                                                         continue;
 
                                                                     // Checking first keeps one entry per key when

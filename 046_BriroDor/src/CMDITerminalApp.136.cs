@@ -92,14 +92,14 @@ namespace BriroDor
 						{
 							// Asset types and segments without a case fall through with nothing
 							// added, but X still advances for them.
-							case (int)CLorvaDexAssetType.BSE_EQ:
+							case (int)CTickerPlantAssetType.BSE_EQ:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.BSE_EQ:
+									case (int)CTickerPlantSegment.BSE_EQ:
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
 											// An instrument row needs the equity privilege.
-											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BSE_EQ, (int)CLorvaDexSegment.BSE_EQ) == 0)
+											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BSE_EQ, (int)CTickerPlantSegment.BSE_EQ) == 0)
 												continue;
 											int lBSEEQMarketPictureScripToken = Convert.ToInt32(lstrArray[2]);
 
@@ -111,7 +111,7 @@ namespace BriroDor
 											// An index row is kept if the user holds either the
 											// equity privilege or the index privilege. It is
 											// dropped only when both are missing.
-											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BSE_EQ, (int)CLorvaDexSegment.BSE_EQ) == 0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BSE_EQ, (int)CLorvaDexSegment.BSE_INDEX) == 0)
+											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BSE_EQ, (int)CTickerPlantSegment.BSE_EQ) == 0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BSE_EQ, (int)CTickerPlantSegment.BSE_INDEX) == 0)
 												continue;
 											int lINDEXToken = Convert.ToInt32(lstrArray[2]);
 
@@ -123,14 +123,14 @@ namespace BriroDor
 								break;
 							// MCX futures rows are laid out as: security token, expiry, manual
 							// expiry, instrument type, name.
-							case (int)CLorvaDexAssetType.MCX_FAO:
+							case (int)CTickerPlantAssetType.MCX_FAO:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.MCX_FNO:
+									case (int)CTickerPlantSegment.MCX_FNO:
 										// In this segment and in most that follow, the privilege
 										// is checked before the token kind, so it gates index rows
 										// as well.
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.MCX_FAO, (int)CLorvaDexSegment.MCX_FNO) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.MCX_FAO, (int)CTickerPlantSegment.MCX_FNO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -207,8 +207,8 @@ namespace BriroDor
 										break;
 									// MCX spot rows store the security token in field 2 and the
 									// index token in field 3.
-									case (int)CLorvaDexSegment.MCX_SPOT:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.MCX_FAO, (int)CLorvaDexSegment.MCX_SPOT) == 0)
+									case (int)CTickerPlantSegment.MCX_SPOT:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.MCX_FAO, (int)CTickerPlantSegment.MCX_SPOT) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -228,11 +228,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.ICE_FAO:
+							case (int)CTickerPlantAssetType.ICE_FAO:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.ICE_FNO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ICE_FAO, (int)CLorvaDexSegment.ICE_FNO) == 0)
+									case (int)CTickerPlantSegment.ICE_FNO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ICE_FAO, (int)CTickerPlantSegment.ICE_FNO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -296,8 +296,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.ICE_SPOT:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ICE_FAO, (int)CLorvaDexSegment.ICE_SPOT) == 0)
+									case (int)CTickerPlantSegment.ICE_SPOT:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ICE_FAO, (int)CTickerPlantSegment.ICE_SPOT) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -316,11 +316,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.NCDEX_FAO:
+							case (int)CTickerPlantAssetType.NCDEX_FAO:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NCDEX_FNO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NCDEX_FAO, (int)CLorvaDexSegment.NCDEX_FNO) == 0)
+									case (int)CTickerPlantSegment.NCDEX_FNO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NCDEX_FAO, (int)CTickerPlantSegment.NCDEX_FNO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -389,8 +389,8 @@ namespace BriroDor
 												continue;
 										}										
 										break;
-									case (int)CLorvaDexSegment.NCDEX_SPOT:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NCDEX_FAO, (int)CLorvaDexSegment.NCDEX_SPOT) == 0)
+									case (int)CTickerPlantSegment.NCDEX_SPOT:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NCDEX_FAO, (int)CTickerPlantSegment.NCDEX_SPOT) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -409,11 +409,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.COMEX:
+							case (int)CTickerPlantAssetType.COMEX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.COMEX_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.COMEX, (int)CLorvaDexSegment.COMEX_FAO) == 0)
+									case (int)CTickerPlantSegment.COMEX_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.COMEX, (int)CTickerPlantSegment.COMEX_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -474,11 +474,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.NYMEX:
+							case (int)CTickerPlantAssetType.NYMEX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NYMEX_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NYMEX, (int)CLorvaDexSegment.NYMEX_FAO) == 0)
+									case (int)CTickerPlantSegment.NYMEX_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NYMEX, (int)CTickerPlantSegment.NYMEX_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -534,13 +534,13 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.NSE:
+							case (int)CTickerPlantAssetType.NSE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NSE_EQ:
+									case (int)CTickerPlantSegment.NSE_EQ:
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
-											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_EQ) == 0)
+											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_EQ) == 0)
 												continue;
 											int lToken1 = Convert.ToInt32(lstrArray[2]);
 											string lstrScripName=lstrArray[3];
@@ -566,7 +566,7 @@ namespace BriroDor
 										}
 										else if (lToken == INDEX_TOKEN)
 										{
-											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_EQ) == 0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_INDEX) == 0)
+											if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_EQ) == 0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_INDEX) == 0)
 												continue;
 											int lINDEXToken = Convert.ToInt32(lstrArray[2]);
 
@@ -576,8 +576,8 @@ namespace BriroDor
 										break;
 									// NSE F&O rows are laid out as: token, name, expiry, manual
 									// expiry, instrument name.
-									case (int)CLorvaDexSegment.NSE_FO://Parse Future and Outright Option FAO Record
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_FO) == 0)
+									case (int)CTickerPlantSegment.NSE_FO://Parse Future and Outright Option FAO Record
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_FO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -632,10 +632,10 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.NSE_FO_INDEX:
+									case (int)CTickerPlantSegment.NSE_FO_INDEX:
 										// Spread rows are checked against the plain NSE_FO
 										// privilege. There is no separate spread privilege check.
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_FO) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_FO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -733,8 +733,8 @@ namespace BriroDor
 										break;
 									// The WDM, STIR and GOLD segments take their saved fields as
 									// they are, with no expiry check.
-									case (int)CLorvaDexSegment.NSE_FO_WDM:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_FO_WDM) == 0)
+									case (int)CTickerPlantSegment.NSE_FO_WDM:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_FO_WDM) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -745,8 +745,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.NSE_FO_STIR:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_FO_STIR) == 0)
+									case (int)CTickerPlantSegment.NSE_FO_STIR:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_FO_STIR) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -757,8 +757,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.NSE_FO_GOLD:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE, (int)CLorvaDexSegment.NSE_FO_GOLD) == 0)
+									case (int)CTickerPlantSegment.NSE_FO_GOLD:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE, (int)CTickerPlantSegment.NSE_FO_GOLD) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -773,11 +773,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.BSE_CD:
+							case (int)CTickerPlantAssetType.BSE_CD:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.BSE_CD:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BSE_CD, (int)CLorvaDexSegment.BSE_CD) == 0)
+									case (int)CTickerPlantSegment.BSE_CD:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BSE_CD, (int)CTickerPlantSegment.BSE_CD) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -842,11 +842,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.NSE_COM:
+							case (int)CTickerPlantAssetType.NSE_COM:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NSE_COM_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE_COM, (int)CLorvaDexSegment.NSE_COM_FAO) == 0)
+									case (int)CTickerPlantSegment.NSE_COM_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE_COM, (int)CTickerPlantSegment.NSE_COM_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -899,15 +899,15 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.NCX:
+							case (int)CTickerPlantAssetType.NCX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NCX_FNO:
-									case (int)CLorvaDexSegment.NCX_SPOT:
+									case (int)CTickerPlantSegment.NCX_FNO:
+									case (int)CTickerPlantSegment.NCX_SPOT:
 										// FNO and SPOT share this branch. The privilege is checked
 										// with the row's own segment so each segment keeps its own
 										// right.
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NCX, lSegment) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NCX, lSegment) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -957,11 +957,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.PRECIOUS_METAL:
+							case (int)CTickerPlantAssetType.PRECIOUS_METAL:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.PRECIOUS_METAL:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.PRECIOUS_METAL, (int)CLorvaDexSegment.PRECIOUS_METAL) == 0)
+									case (int)CTickerPlantSegment.PRECIOUS_METAL:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.PRECIOUS_METAL, (int)CTickerPlantSegment.PRECIOUS_METAL) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -977,11 +977,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.INTL_FOREX:
+							case (int)CTickerPlantAssetType.INTL_FOREX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.FOREX_FWD:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.INTL_FOREX, (int)CLorvaDexSegment.FOREX_FWD) == 0)
+									case (int)CTickerPlantSegment.FOREX_FWD:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.INTL_FOREX, (int)CTickerPlantSegment.FOREX_FWD) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -992,8 +992,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.FOREX_SPOT:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.INTL_FOREX, (int)CLorvaDexSegment.FOREX_SPOT) == 0)
+									case (int)CTickerPlantSegment.FOREX_SPOT:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.INTL_FOREX, (int)CTickerPlantSegment.FOREX_SPOT) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1006,11 +1006,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.LME:
+							case (int)CTickerPlantAssetType.LME:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.METAL:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.LME, (int)CLorvaDexSegment.METAL) == 0)
+									case (int)CTickerPlantSegment.METAL:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.LME, (int)CTickerPlantSegment.METAL) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1021,8 +1021,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.PLASTIC:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.LME, (int)CLorvaDexSegment.PLASTIC) == 0)
+									case (int)CTickerPlantSegment.PLASTIC:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.LME, (int)CTickerPlantSegment.PLASTIC) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1033,8 +1033,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.STEEL:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.LME, (int)CLorvaDexSegment.STEEL) == 0)
+									case (int)CTickerPlantSegment.STEEL:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.LME, (int)CTickerPlantSegment.STEEL) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1047,11 +1047,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.TP_CONTRIBUTORS:
+							case (int)CTickerPlantAssetType.TP_CONTRIBUTORS:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.TPC_FOREX_DATA2:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TP_CONTRIBUTORS, (int)CLorvaDexSegment.TPC_FOREX_DATA2) == 0)
+									case (int)CTickerPlantSegment.TPC_FOREX_DATA2:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TP_CONTRIBUTORS, (int)CTickerPlantSegment.TPC_FOREX_DATA2) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1062,8 +1062,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TPC_FOREX_DATA1:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TP_CONTRIBUTORS, (int)CLorvaDexSegment.TPC_FOREX_DATA1) == 0)
+									case (int)CTickerPlantSegment.TPC_FOREX_DATA1:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TP_CONTRIBUTORS, (int)CTickerPlantSegment.TPC_FOREX_DATA1) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1074,8 +1074,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TPC_FOREX_DATA3:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TP_CONTRIBUTORS, (int)CLorvaDexSegment.TPC_FOREX_DATA3) == 0)
+									case (int)CTickerPlantSegment.TPC_FOREX_DATA3:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TP_CONTRIBUTORS, (int)CTickerPlantSegment.TPC_FOREX_DATA3) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1086,8 +1086,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TPC_FOREX_DATA5://MIOIS
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TP_CONTRIBUTORS, (int)CLorvaDexSegment.TPC_FOREX_DATA5) == 0)
+									case (int)CTickerPlantSegment.TPC_FOREX_DATA5://MIOIS
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TP_CONTRIBUTORS, (int)CTickerPlantSegment.TPC_FOREX_DATA5) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1098,8 +1098,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TPC_FOREX_DATA4://MIFOR
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TP_CONTRIBUTORS, (int)CLorvaDexSegment.TPC_FOREX_DATA4) == 0)
+									case (int)CTickerPlantSegment.TPC_FOREX_DATA4://MIFOR
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TP_CONTRIBUTORS, (int)CTickerPlantSegment.TPC_FOREX_DATA4) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1110,8 +1110,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TPC_FOREX_DATA6://TDR
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TP_CONTRIBUTORS, (int)CLorvaDexSegment.TPC_FOREX_DATA6) == 0)
+									case (int)CTickerPlantSegment.TPC_FOREX_DATA6://TDR
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TP_CONTRIBUTORS, (int)CTickerPlantSegment.TPC_FOREX_DATA6) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1124,14 +1124,14 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.MCX_SE:
+							case (int)CTickerPlantAssetType.MCX_SE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.MCX_SE_FO:
-									case (int)CLorvaDexSegment.MCX_SE_CURRENCY:
+									case (int)CTickerPlantSegment.MCX_SE_FO:
+									case (int)CTickerPlantSegment.MCX_SE_CURRENCY:
 										// The privilege is checked with the row's own segment,
 										// because FO and CURRENCY share this branch.
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.MCX_SE, lSegment) == 0)
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.MCX_SE, lSegment) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1187,8 +1187,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.MCX_SE_EQ:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.MCX_SE, (int)CLorvaDexSegment.MCX_SE_EQ) == 0)
+									case (int)CTickerPlantSegment.MCX_SE_EQ:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.MCX_SE, (int)CTickerPlantSegment.MCX_SE_EQ) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1211,7 +1211,7 @@ namespace BriroDor
 											}
 
 											// The asset type passed here is MCX_FAO, not MCX_SE.
-											if (-1 == ProcessMCXSEEQTouchlineScrip(f_objMarketWatch, lToken1, lScripName,(byte)CLorvaDexAssetType.MCX_FAO))
+											if (-1 == ProcessMCXSEEQTouchlineScrip(f_objMarketWatch, lToken1, lScripName,(byte)CTickerPlantAssetType.MCX_FAO))
 												continue;
 										}
 										else if (lToken == INDEX_TOKEN)
@@ -1222,8 +1222,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.MCX_SE_DEBT:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.MCX_SE, (int)CLorvaDexSegment.MCX_SE_DEBT) == 0)
+									case (int)CTickerPlantSegment.MCX_SE_DEBT:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.MCX_SE, (int)CTickerPlantSegment.MCX_SE_DEBT) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1235,8 +1235,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.MCX_SE_DER:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.MCX_SE, (int)CLorvaDexSegment.MCX_SE_DER) == 0)
+									case (int)CTickerPlantSegment.MCX_SE_DER:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.MCX_SE, (int)CTickerPlantSegment.MCX_SE_DER) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1289,11 +1289,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.CCIL:
+							case (int)CTickerPlantAssetType.CCIL:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.CCIL_RBINDS_OM:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CCIL, (int)CLorvaDexSegment.CCIL_RBINDS_OM) == 0)
+									case (int)CTickerPlantSegment.CCIL_RBINDS_OM:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CCIL, (int)CTickerPlantSegment.CCIL_RBINDS_OM) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1315,8 +1315,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CCIL_RBINDS_CALLMONEY:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CCIL, (int)CLorvaDexSegment.CCIL_RBINDS_CALLMONEY) == 0)
+									case (int)CTickerPlantSegment.CCIL_RBINDS_CALLMONEY:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CCIL, (int)CTickerPlantSegment.CCIL_RBINDS_CALLMONEY) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1329,8 +1329,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CCIL_CBLO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CCIL, (int)CLorvaDexSegment.CCIL_CBLO) == 0)
+									case (int)CTickerPlantSegment.CCIL_CBLO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CCIL, (int)CTickerPlantSegment.CCIL_CBLO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1342,8 +1342,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CCIL_REPO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CCIL, (int)CLorvaDexSegment.CCIL_REPO) == 0)
+									case (int)CTickerPlantSegment.CCIL_REPO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CCIL, (int)CTickerPlantSegment.CCIL_REPO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1354,8 +1354,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CCIL_FOREX_SPOT:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CCIL, (int)CLorvaDexSegment.CCIL_FOREX_SPOT) == 0)
+									case (int)CTickerPlantSegment.CCIL_FOREX_SPOT:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CCIL, (int)CTickerPlantSegment.CCIL_FOREX_SPOT) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1366,8 +1366,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CCIL_CALL:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CCIL, (int)CLorvaDexSegment.CCIL_CALL) == 0)
+									case (int)CTickerPlantSegment.CCIL_CALL:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CCIL, (int)CTickerPlantSegment.CCIL_CALL) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1378,8 +1378,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CCIL_CROMS:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CCIL, (int)CLorvaDexSegment.CCIL_CROMS) == 0)
+									case (int)CTickerPlantSegment.CCIL_CROMS:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CCIL, (int)CTickerPlantSegment.CCIL_CROMS) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1395,11 +1395,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.NSE_MM:
+							case (int)CTickerPlantAssetType.NSE_MM:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NSE_MM:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSE_MM, (int)CLorvaDexSegment.NSE_MM) == 0)
+									case (int)CTickerPlantSegment.NSE_MM:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSE_MM, (int)CTickerPlantSegment.NSE_MM) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1413,11 +1413,11 @@ namespace BriroDor
 								}
 								break;
 			#region TULLETT
-							case (int)CLorvaDexAssetType.TULLETT:
+							case (int)CTickerPlantAssetType.TULLETT:
 								switch(lSegment)
 								{
-									case (int)CLorvaDexSegment.TULLETT_BONDS:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TULLETT, (int)CLorvaDexSegment.TULLETT_BONDS) == 0)
+									case (int)CTickerPlantSegment.TULLETT_BONDS:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TULLETT, (int)CTickerPlantSegment.TULLETT_BONDS) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1428,8 +1428,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TULLETT_FORWARDS:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TULLETT, (int)CLorvaDexSegment.TULLETT_FORWARDS) == 0)
+									case (int)CTickerPlantSegment.TULLETT_FORWARDS:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TULLETT, (int)CTickerPlantSegment.TULLETT_FORWARDS) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1440,8 +1440,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TULLETT_SPOTS:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TULLETT, (int)CLorvaDexSegment.TULLETT_SPOTS) == 0)
+									case (int)CTickerPlantSegment.TULLETT_SPOTS:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TULLETT, (int)CTickerPlantSegment.TULLETT_SPOTS) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1452,8 +1452,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TULLETT_MONEY:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TULLETT, (int)CLorvaDexSegment.TULLETT_MONEY) == 0)
+									case (int)CTickerPlantSegment.TULLETT_MONEY:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TULLETT, (int)CTickerPlantSegment.TULLETT_MONEY) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1464,8 +1464,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.TULLETT_POINTOPTION:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.TULLETT, (int)CLorvaDexSegment.TULLETT_POINTOPTION) == 0)
+									case (int)CTickerPlantSegment.TULLETT_POINTOPTION:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.TULLETT, (int)CTickerPlantSegment.TULLETT_POINTOPTION) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1479,11 +1479,11 @@ namespace BriroDor
 								}
 								break;
 			#endregion TULLETT
-							case (int)CLorvaDexAssetType.FIMMDA:
+							case (int)CTickerPlantAssetType.FIMMDA:
 								switch(lSegment)
 								{
-									case (int)CLorvaDexSegment.FIMMDA_BENCH_INDEX:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.FIMMDA, (int)CLorvaDexSegment.FIMMDA_BENCH_INDEX) == 0)
+									case (int)CTickerPlantSegment.FIMMDA_BENCH_INDEX:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.FIMMDA, (int)CTickerPlantSegment.FIMMDA_BENCH_INDEX) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1496,11 +1496,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.FBIL:
+							case (int)CTickerPlantAssetType.FBIL:
 								switch(lSegment)
 								{
-									case (int)CLorvaDexSegment.FBIL_REF_RATE:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.FBIL, (int)CLorvaDexSegment.FBIL_REF_RATE) == 0)
+									case (int)CTickerPlantSegment.FBIL_REF_RATE:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.FBIL, (int)CTickerPlantSegment.FBIL_REF_RATE) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1512,10 +1512,10 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.GLOBAL_INDICES:
+							case (int)CTickerPlantAssetType.GLOBAL_INDICES:
 								// Global index rows have no inner segment switch. Any segment
 								// value is checked for privilege and then passed on.
-								if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.GLOBAL_INDICES, lSegment) == 0)
+								if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.GLOBAL_INDICES, lSegment) == 0)
 									continue;
 								if (lToken == MARKET_PICTURE_TOKEN)
 								{
@@ -1527,11 +1527,11 @@ namespace BriroDor
 										continue;
 								}
 								break;
-							case (int)CLorvaDexAssetType.GENERAL_FEED:
+							case (int)CTickerPlantAssetType.GENERAL_FEED:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.MONEY_MARKET:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.GENERAL_FEED, (int)CLorvaDexSegment.MONEY_MARKET) == 0)
+									case (int)CTickerPlantSegment.MONEY_MARKET:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.GENERAL_FEED, (int)CTickerPlantSegment.MONEY_MARKET) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1541,8 +1541,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.RBI_REF_RATE:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.GENERAL_FEED, (int)CLorvaDexSegment.RBI_REF_RATE) == 0)
+									case (int)CTickerPlantSegment.RBI_REF_RATE:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.GENERAL_FEED, (int)CTickerPlantSegment.RBI_REF_RATE) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1552,8 +1552,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.INDICES_COMDTY:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.GENERAL_FEED, (int)CLorvaDexSegment.INDICES_COMDTY) == 0)
+									case (int)CTickerPlantSegment.INDICES_COMDTY:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.GENERAL_FEED, (int)CTickerPlantSegment.INDICES_COMDTY) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1565,11 +1565,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.SGX:
+							case (int)CTickerPlantAssetType.SGX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.SGX_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.SGX, (int)CLorvaDexSegment.SGX_FAO) == 0)
+									case (int)CTickerPlantSegment.SGX_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.SGX, (int)CTickerPlantSegment.SGX_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1630,11 +1630,11 @@ namespace BriroDor
 				#region ICE
 							// The four ICE segments share one flow and differ only in which ICE
 							// data getter supplies the expiry.
-							case (int)CLorvaDexAssetType.ICE:
+							case (int)CTickerPlantAssetType.ICE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.ICE_FUTURES:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ICE, (int)CLorvaDexSegment.ICE_FUTURES) == 0)
+									case (int)CTickerPlantSegment.ICE_FUTURES:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ICE, (int)CTickerPlantSegment.ICE_FUTURES) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1686,8 +1686,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.ICE_COMMODITY:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ICE, (int)CLorvaDexSegment.ICE_COMMODITY) == 0)
+									case (int)CTickerPlantSegment.ICE_COMMODITY:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ICE, (int)CTickerPlantSegment.ICE_COMMODITY) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1739,8 +1739,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.ICE_EUROPE:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ICE, (int)CLorvaDexSegment.ICE_EUROPE) == 0)
+									case (int)CTickerPlantSegment.ICE_EUROPE:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ICE, (int)CTickerPlantSegment.ICE_EUROPE) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1792,8 +1792,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.ICE_EUROPE_SX:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ICE, (int)CLorvaDexSegment.ICE_EUROPE_SX) == 0)
+									case (int)CTickerPlantSegment.ICE_EUROPE_SX:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ICE, (int)CTickerPlantSegment.ICE_EUROPE_SX) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1848,11 +1848,11 @@ namespace BriroDor
 								}
 								break;
 							#endregion ICE
-							case (int)CLorvaDexAssetType.NMCE:
+							case (int)CTickerPlantAssetType.NMCE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NMCE_FUTURES:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NMCE, (int)CLorvaDexSegment.NMCE_FUTURES) == 0)
+									case (int)CTickerPlantSegment.NMCE_FUTURES:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NMCE, (int)CTickerPlantSegment.NMCE_FUTURES) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1926,11 +1926,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.CBOT:
+							case (int)CTickerPlantAssetType.CBOT:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.CBOT_FXIDX:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CBOT, (int)CLorvaDexSegment.CBOT_FXIDX) == 0)
+									case (int)CTickerPlantSegment.CBOT_FXIDX:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CBOT, (int)CTickerPlantSegment.CBOT_FXIDX) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -1986,8 +1986,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CBOT_COMMODITY:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CBOT, (int)CLorvaDexSegment.CBOT_COMMODITY) == 0)
+									case (int)CTickerPlantSegment.CBOT_COMMODITY:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CBOT, (int)CTickerPlantSegment.CBOT_COMMODITY) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2041,11 +2041,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.CME:
+							case (int)CTickerPlantAssetType.CME:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.CME_CUR_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CME, (int)CLorvaDexSegment.CME_CUR_FAO) == 0)
+									case (int)CTickerPlantSegment.CME_CUR_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CME, (int)CTickerPlantSegment.CME_CUR_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2097,8 +2097,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.CME_CUR_IRD:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CME, (int)CLorvaDexSegment.CME_CUR_IRD) == 0)
+									case (int)CTickerPlantSegment.CME_CUR_IRD:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CME, (int)CTickerPlantSegment.CME_CUR_IRD) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2152,11 +2152,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.BURSAMALAYSIA:
+							case (int)CTickerPlantAssetType.BURSAMALAYSIA:
 								switch(lSegment)
 								{
-									case (int)CLorvaDexSegment.BURSA_COMMODITY_FUTURES:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BURSAMALAYSIA, (int)CLorvaDexSegment.BURSA_COMMODITY_FUTURES) == 0)
+									case (int)CTickerPlantSegment.BURSA_COMMODITY_FUTURES:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BURSAMALAYSIA, (int)CTickerPlantSegment.BURSA_COMMODITY_FUTURES) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2208,8 +2208,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.BURSA_COMMODITY_SPREAD_FUTURES:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BURSAMALAYSIA, (int)CLorvaDexSegment.BURSA_COMMODITY_SPREAD_FUTURES) == 0)
+									case (int)CTickerPlantSegment.BURSA_COMMODITY_SPREAD_FUTURES:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BURSAMALAYSIA, (int)CTickerPlantSegment.BURSA_COMMODITY_SPREAD_FUTURES) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2261,8 +2261,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.BURSA_STOCK_FUTURES:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BURSAMALAYSIA, (int)CLorvaDexSegment.BURSA_STOCK_FUTURES) == 0)
+									case (int)CTickerPlantSegment.BURSA_STOCK_FUTURES:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BURSAMALAYSIA, (int)CTickerPlantSegment.BURSA_STOCK_FUTURES) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2314,8 +2314,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.BURSA_STOCK_SPREAD_FUTURES:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BURSAMALAYSIA, (int)CLorvaDexSegment.BURSA_STOCK_SPREAD_FUTURES) == 0)
+									case (int)CTickerPlantSegment.BURSA_STOCK_SPREAD_FUTURES:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BURSAMALAYSIA, (int)CTickerPlantSegment.BURSA_STOCK_SPREAD_FUTURES) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2369,11 +2369,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.SMX:
+							case (int)CTickerPlantAssetType.SMX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.SMX_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.SMX, (int)CLorvaDexSegment.SMX_FAO) == 0)
+									case (int)CTickerPlantSegment.SMX_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.SMX, (int)CTickerPlantSegment.SMX_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2429,11 +2429,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.DGCX:
+							case (int)CTickerPlantAssetType.DGCX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.DGCX_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.DGCX, (int)CLorvaDexSegment.DGCX_FAO) == 0)
+									case (int)CTickerPlantSegment.DGCX_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.DGCX, (int)CTickerPlantSegment.DGCX_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2484,8 +2484,8 @@ namespace BriroDor
 												continue;
 										}
 										break;
-									case (int)CLorvaDexSegment.DGCX_FNO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.DGCX, (int)CLorvaDexSegment.DGCX_FNO) == 0)
+									case (int)CTickerPlantSegment.DGCX_FNO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.DGCX, (int)CTickerPlantSegment.DGCX_FNO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2545,11 +2545,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.INSURANCE:
+							case (int)CTickerPlantAssetType.INSURANCE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.INSURANCE:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.INSURANCE, (int)CLorvaDexSegment.INSURANCE) == 0)
+									case (int)CTickerPlantSegment.INSURANCE:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.INSURANCE, (int)CTickerPlantSegment.INSURANCE) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2565,11 +2565,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.LIFFE:
+							case (int)CTickerPlantAssetType.LIFFE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.LIFFE_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.LIFFE, (int)CLorvaDexSegment.LIFFE_FAO) == 0)
+									case (int)CTickerPlantSegment.LIFFE_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.LIFFE, (int)CTickerPlantSegment.LIFFE_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2623,11 +2623,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.MF:
+							case (int)CTickerPlantAssetType.MF:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.MF:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.MF, (int)CLorvaDexSegment.MF) == 0)
+									case (int)CTickerPlantSegment.MF:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.MF, (int)CTickerPlantSegment.MF) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2640,11 +2640,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.GBOT:
+							case (int)CTickerPlantAssetType.GBOT:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.GBOT_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.GBOT, (int)CLorvaDexSegment.GBOT_FAO) == 0)
+									case (int)CTickerPlantSegment.GBOT_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.GBOT, (int)CTickerPlantSegment.GBOT_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2703,11 +2703,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.BFX:
+							case (int)CTickerPlantAssetType.BFX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.BFX_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BFX, (int)CLorvaDexSegment.BFX_FAO) == 0)
+									case (int)CTickerPlantSegment.BFX_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BFX, (int)CTickerPlantSegment.BFX_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2766,11 +2766,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.BCX:
+							case (int)CTickerPlantAssetType.BCX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.BCX_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BCX, (int)CLorvaDexSegment.BCX_FAO) == 0)
+									case (int)CTickerPlantSegment.BCX_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BCX, (int)CTickerPlantSegment.BCX_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2828,11 +2828,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.BSE_INX:
+							case (int)CTickerPlantAssetType.BSE_INX:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.BSE_INX:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.BSE_INX, (int)CLorvaDexSegment.BSE_INX) == 0)
+									case (int)CTickerPlantSegment.BSE_INX:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.BSE_INX, (int)CTickerPlantSegment.BSE_INX) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2919,11 +2919,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.ECOIND:
+							case (int)CTickerPlantAssetType.ECOIND:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.ECOIND_WORLD:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ECOIND, (int)CLorvaDexSegment.ECOIND_WORLD) == 0)
+									case (int)CTickerPlantSegment.ECOIND_WORLD:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ECOIND, (int)CTickerPlantSegment.ECOIND_WORLD) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2938,13 +2938,13 @@ namespace BriroDor
 												continue;	
 										}
 										break;
-									case (int)CLorvaDexSegment.ECOIND_IN:
-									case (int)CLorvaDexSegment.ECOIND_US:
+									case (int)CTickerPlantSegment.ECOIND_IN:
+									case (int)CTickerPlantSegment.ECOIND_US:
 										// US rows are stored under the India segment, so both are
 										// checked against the ECOIND_IN privilege and loaded
 										// through the India routine.
-										lSegment=(int)CLorvaDexSegment.ECOIND_IN;
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ECOIND, (int)CLorvaDexSegment.ECOIND_IN) == 0)
+										lSegment=(int)CTickerPlantSegment.ECOIND_IN;
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ECOIND, (int)CTickerPlantSegment.ECOIND_IN) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -2957,11 +2957,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.DCE:
+							case (int)CTickerPlantAssetType.DCE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.DCE_FAO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.DCE, (int)CLorvaDexSegment.DCE_FAO) == 0)
+									case (int)CTickerPlantSegment.DCE_FAO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.DCE, (int)CTickerPlantSegment.DCE_FAO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -3015,10 +3015,10 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.SPREAD_SYMBOL:
+							case (int)CTickerPlantAssetType.SPREAD_SYMBOL:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.SPREAD_SYMBOL:
+									case (int)CTickerPlantSegment.SPREAD_SYMBOL:
 										// Spread symbol and custom index rows have no privilege
 										// check. They are keyed only by the name in field 3.
 										if (lToken == MARKET_PICTURE_TOKEN)
@@ -3031,10 +3031,10 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.CUSTOM_INDICES:
+							case (int)CTickerPlantAssetType.CUSTOM_INDICES:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.CUSTOM_INDICES:
+									case (int)CTickerPlantSegment.CUSTOM_INDICES:
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
 											byte[] lSecurityName = System.Text.Encoding.ASCII.GetBytes(lstrArray[3]);
@@ -3044,11 +3044,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.CSE:
+							case (int)CTickerPlantAssetType.CSE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.CSE_EQ:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.CSE, (int)CLorvaDexSegment.CSE_EQ) == 0)
+									case (int)CTickerPlantSegment.CSE_EQ:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.CSE, (int)CTickerPlantSegment.CSE_EQ) == 0)
 											continue;
 
 										if (lToken == MARKET_PICTURE_TOKEN)
@@ -3069,11 +3069,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.ACE:
+							case (int)CTickerPlantAssetType.ACE:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.ACE_FO:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.ACE, (int)CLorvaDexSegment.ACE_FO) == 0)
+									case (int)CTickerPlantSegment.ACE_FO:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.ACE, (int)CTickerPlantSegment.ACE_FO) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{
@@ -3127,11 +3127,11 @@ namespace BriroDor
 										break;
 								}
 								break;
-							case (int)CLorvaDexAssetType.NSEL:
+							case (int)CTickerPlantAssetType.NSEL:
 								switch (lSegment)
 								{
-									case (int)CLorvaDexSegment.NSEL_SPOT:
-										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CLorvaDexAssetType.NSEL, (int)CLorvaDexSegment.NSEL_SPOT) == 0)
+									case (int)CTickerPlantSegment.NSEL_SPOT:
+										if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)CTickerPlantAssetType.NSEL, (int)CTickerPlantSegment.NSEL_SPOT) == 0)
 											continue;
 										if (lToken == MARKET_PICTURE_TOKEN)
 										{

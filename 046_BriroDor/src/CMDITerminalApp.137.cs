@@ -67,16 +67,9 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         #region file name
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         public const string TERMINAL_FILE_NAME_QUICK_WATCH = "QuickWatch.cs";
         #endregion
         #region module level variables
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
-        private CNSEDataInfo m_objNSEDataInfo;
-        private int m_nTimeStamp;
-        private int m_nBCastTotalItemsToBeProcess;
-        private int m_nBCastProcessedItems;
-        private int m_nBCastSentItems;
         #endregion
         #region Touchline For portfolio
         /// <summary>

@@ -67,8 +67,10 @@ namespace BriroDor
         /// Returns -1 when a lookup, the quote load or the send fails, and 0 otherwise. A denied
         /// privilege, an unknown type or subtype, or a filtered-out contract also returns 0, so
         /// callers cannot tell those apart from success by the return value alone.
+        /// The window is any quote window (market depth, Get Quote); its contract type (near, next,
+        /// far month) comes in f_nContractTypeInfo.
         /// </summary>
-        public short ProcessMarketDepthInfo(CFrmMarketDepth f_objMarketDepth, string f_strKey)
+        private short ProcessQuoteWindowInfo(IGeneralUIWindow f_objMarketDepth, int f_nContractTypeInfo, string f_strKey)
         {
             // Each segment has its own request list. Exactly one switch branch runs per call, so
             // at most one of these lists gets an entry, and the dispatch section further down
@@ -196,7 +198,7 @@ namespace BriroDor
                                 // instrument the window could not show.
                                 if (-1 == ProcessMCXFAOTouchlineScrip(f_objMarketDepth,
                                     nFTCode, nToken, nExpiryDate, nStrikePrice, btOptionType,
-                                    f_objMarketDepth.ContractTypeInfo, ""))
+                                    f_nContractTypeInfo, ""))
                                 {
                                     //err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
@@ -499,7 +501,7 @@ namespace BriroDor
                                 // The subtype is passed to the loader so that the shared F&O
                                 // loader can tell F&O requests from IRD requests. Both MCX-SX
                                 // profiles call this same function.
-                                if (-1 == ProcessMCXSEFAOTouchlineScrip(f_objMarketDepth, nFTCode, nToken, nExpiryDate, nStrikePrice, btOptionType, f_objMarketDepth.ContractTypeInfo, i_PacketSubType))
+                                if (-1 == ProcessMCXSEFAOTouchlineScrip(f_objMarketDepth, nFTCode, nToken, nExpiryDate, nStrikePrice, btOptionType, f_nContractTypeInfo, i_PacketSubType))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessMCXSEFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -530,7 +532,7 @@ namespace BriroDor
                                 int nStrikePrice = Convert.ToInt32(tokens[6]);
                                 byte[] btOptionType = Encoding.ASCII.GetBytes(tokens[4]);
 
-                                if (-1 == ProcessMCXSEFAOTouchlineScrip(f_objMarketDepth, nFTCode, nToken, nExpiryDate, nStrikePrice, btOptionType, f_objMarketDepth.ContractTypeInfo, i_PacketSubType))
+                                if (-1 == ProcessMCXSEFAOTouchlineScrip(f_objMarketDepth, nFTCode, nToken, nExpiryDate, nStrikePrice, btOptionType, f_nContractTypeInfo, i_PacketSubType))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessMCXSEFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -613,7 +615,7 @@ namespace BriroDor
                                 // This reaches the derivatives loader and the DERV request list,
                                 // not the DEBT ones. The separate EQDEBT profile below is the one
                                 // that fills DT_MCXSEDEBT.
-                                if (-1 == ProcessMCXSEDERTouchlineScrip(f_objMarketDepth, nFTCode, nUniqIdentifier, nExpiryDate, nStrikePrice, btOptionType, f_objMarketDepth.ContractTypeInfo, i_PacketSubType))
+                                if (-1 == ProcessMCXSEDERTouchlineScrip(f_objMarketDepth, nFTCode, nUniqIdentifier, nExpiryDate, nStrikePrice, btOptionType, f_nContractTypeInfo, i_PacketSubType))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessMCXSEFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -677,7 +679,7 @@ namespace BriroDor
                                 if (nStrikePrice != 0)
                                     break;
 
-                                if (-1 == ProcessICEXFAOTouchlineScrip(f_objMarketDepth, nFTCode, btUniqueIdentifier, nExpiryDate, nStrikePrice, btOptionType, btSymbol, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessICEXFAOTouchlineScrip(f_objMarketDepth, nFTCode, btUniqueIdentifier, nExpiryDate, nStrikePrice, btOptionType, btSymbol, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessICEXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -731,7 +733,7 @@ namespace BriroDor
                                 }
                                 l_ExpDt = l_objACEScripInfo.m_objScripDetail.m_nExpiryDate;
 
-                                if (-1 == ProcessACEFAOTouchlineScrip(f_objMarketDepth, l_Token, l_Identifier, l_Symbol, l_ExpDt, f_objMarketDepth.ContractTypeInfo, ""))
+                                if (-1 == ProcessACEFAOTouchlineScrip(f_objMarketDepth, l_Token, l_Identifier, l_Symbol, l_ExpDt, f_nContractTypeInfo, ""))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessACEFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -870,7 +872,7 @@ namespace BriroDor
                                     return -1;
                                 }
 
-                                if (-1 == ProcessBSEINXTouchlineScrip(f_objMarketDepth, nContractTokenNo, nAssetCode, btAssetSymbol, nFTCode, btInstrumentName, nExpiryDate, nStrikePrice, btOptionType, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessBSEINXTouchlineScrip(f_objMarketDepth, nContractTokenNo, nAssetCode, btAssetSymbol, nFTCode, btInstrumentName, nExpiryDate, nStrikePrice, btOptionType, f_nContractTypeInfo))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessBCXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -914,7 +916,7 @@ namespace BriroDor
                                 int l_nFTCode = Convert.ToInt32(tokens[2]);
                                 byte[] l_ExchSymbol = Encoding.ASCII.GetBytes(tokens[3]);
 
-                                if (-1 == ProcessICEEUROPECommodityTouchlineScrip(f_objMarketDepth, l_nFTCode, l_ExchSymbol, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessICEEUROPECommodityTouchlineScrip(f_objMarketDepth, l_nFTCode, l_ExchSymbol, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessICEFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -948,7 +950,7 @@ namespace BriroDor
                                 int nStrikePrice = Convert.ToInt32(tokens[6]);
                                 byte[] btOptionType = Encoding.ASCII.GetBytes(tokens[7]);
 
-                                if (-1 == ProcessNSECOMFAOTouchlineScrip(f_objMarketDepth, nFTCode, btInstrument, btSymbol, nExpiryDate, nStrikePrice, btOptionType, f_objMarketDepth.ContractTypeInfo, i_PacketSubType))
+                                if (-1 == ProcessNSECOMFAOTouchlineScrip(f_objMarketDepth, nFTCode, btInstrument, btSymbol, nExpiryDate, nStrikePrice, btOptionType, f_nContractTypeInfo, i_PacketSubType))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessNSECOMFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -989,7 +991,7 @@ namespace BriroDor
                                 int l_nStrikePrice = Convert.ToInt32(tokens[7]);
                                 byte[] l_btOptionType = Encoding.ASCII.GetBytes(tokens[8]);
 
-                                if (-1 == ProcessBSECOMMarketPictureScrip(f_objMarketDepth, l_nFTCode, l_ScripCd, l_Instrument, l_Symbol, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_objMarketDepth.ContractTypeInfo, i_PacketSubType))
+                                if (-1 == ProcessBSECOMMarketPictureScrip(f_objMarketDepth, l_nFTCode, l_ScripCd, l_Instrument, l_Symbol, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_nContractTypeInfo, i_PacketSubType))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessBSECOMMarketPictureScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1027,7 +1029,7 @@ namespace BriroDor
                                 int l_nFTCode = Convert.ToInt32(tokens[2]);
                                 byte[] l_ExchSymbol = Encoding.ASCII.GetBytes(tokens[3]);
 
-                                if (-1 == ProcessCOMEXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_ExchSymbol, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessCOMEXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_ExchSymbol, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessCOMEXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1133,7 +1135,7 @@ namespace BriroDor
                                 int l_nFTCode = Convert.ToInt32(tokens[2]);
                                 byte[] l_ExchSymbol = Encoding.ASCII.GetBytes(tokens[3]);
 
-                                if (-1 == ProcessNYMEXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_ExchSymbol, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessNYMEXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_ExchSymbol, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessNYMEXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1182,7 +1184,7 @@ namespace BriroDor
                                 if (l_objDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nInstrumentID == 4)
                                     break;
 
-                                if (-1 == ProcessDGCXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessDGCXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessDGCXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1219,7 +1221,7 @@ namespace BriroDor
                                 if (l_objDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nInstrumentId == 4)
                                     break;
 
-                                if (-1 == ProcessDGCXFNOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_UniqueIdentifier, l_Symbol, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessDGCXFNOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_UniqueIdentifier, l_Symbol, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessDGCXFNOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1272,7 +1274,7 @@ namespace BriroDor
                                 if (l_objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nInstrumentId == 4)
                                     break;
 
-                                if (-1 == ProcessBCXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nAssetToken, l_btOptionType, l_InstrumentTypeName, l_Symbol, l_nExpiryDate, l_nStrikePrice, f_objMarketDepth.ContractTypeInfo, i_PacketSubType))
+                                if (-1 == ProcessBCXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nAssetToken, l_btOptionType, l_InstrumentTypeName, l_Symbol, l_nExpiryDate, l_nStrikePrice, f_nContractTypeInfo, i_PacketSubType))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessBCXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1323,7 +1325,7 @@ namespace BriroDor
                                 if (l_objSMXScripInfo.m_objSMXFAOScripDetail.m_nInstrumentId == 4)
                                     break;
 
-                                if (-1 == ProcessSMXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessSMXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessSMXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1369,7 +1371,7 @@ namespace BriroDor
                                 if (l_objGBOTScripInfo.m_objGBOTFAOScripDetail.m_nInstrumentId == 4)
                                     break;
 
-                                if (-1 == ProcessGBOTFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessGBOTFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessGBOTFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);
@@ -1415,7 +1417,7 @@ namespace BriroDor
                                 if (l_objBFXScripInfo.m_objBFXFAOScripDetail.m_nInstrumentId == 4)
                                     break;
 
-                                if (-1 == ProcessBFXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_objMarketDepth.ContractTypeInfo))
+                                if (-1 == ProcessBFXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nToken, l_nExpiryDate, l_nStrikePrice, l_btOptionType, f_nContractTypeInfo))
                                 {//err log
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMarketDepthInfo()",
                                         " ProcessBFXFAOTouchlineScrip() Failed.", LOG_LEVEL_MAJOR);

@@ -1597,7 +1597,7 @@ namespace BriroDor
 
                                     // The instrument type passed on is the one in the looked-up
                                     // message header, not nInstrumentType from the key.
-                                    if (-1 == this.ProcessBCXFAOTouchlineScrip(f_objFrmPivotPointCalculator, FTCode, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, 0, objLorvaDexBCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType))
+                                    if (-1 == this.ProcessBCXFAOTouchlineScrip(f_objFrmPivotPointCalculator, FTCode, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, 0, objLorvaDexBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPivotPointCalculatorInfo()", " ProcessBFXFAOTouchlineScrip() Failed.", 1);
                                         return -1;

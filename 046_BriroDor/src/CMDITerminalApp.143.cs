@@ -125,10 +125,10 @@ namespace BriroDor
             // 31.
             if (nIsExpired == 0)
             {
-                lorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = icexScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                lorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = icexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                lorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)ENUM_LORVADEX_ICEX_MESSAGE_CODES.LORVADEX_ICEX_TOUCHLINE_BROADCAST_RESPONSE;
-                lorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = icexScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                lorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = icexScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                lorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = icexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                lorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)ENUM_LORVADEX_ICEX_MESSAGE_CODES.LORVADEX_ICEX_TOUCHLINE_BROADCAST_RESPONSE;
+                lorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = icexScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 lorvaDexICEXTouchline.m_nFTCode = icexScripInfo.m_objScripDetail.m_nFTCode;
                 lorvaDexICEXTouchline.m_btUniqueIdentifier = icexScripInfo.m_objScripDetail.m_btUniqueIdentifier;
                 lorvaDexICEXTouchline.m_nStrikePrice = icexScripInfo.m_objScripDetail.m_nStrikePrice;
@@ -294,12 +294,12 @@ namespace BriroDor
 
             if (nIsExpired == 0)
             {
-                mcxTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = mcxScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                mcxTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = mcxScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                mcxTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = mcxScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                mcxTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = mcxScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 // The message code here comes from the ticker exchange family enum, not from an
                 // MCX message-code enum as in the ICEX method.
-                mcxTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)ENUM_TICKER_EXCHANGE_FAMILY.LORVADEX_DERIVATIVE_EXCHANGE;
-                mcxTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = mcxScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                mcxTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)ENUM_TICKER_EXCHANGE_FAMILY.LORVADEX_DERIVATIVE_EXCHANGE;
+                mcxTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = mcxScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 mcxTouchline.m_nFTCode = mcxScripInfo.m_objScripDetail.m_nFTCode;
                 mcxTouchline.m_nIdentifierOfTheUnderlying = mcxScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying;
                 mcxTouchline.m_nMCXStrikePrice = mcxScripInfo.m_objScripDetail.m_nStrikePrice;

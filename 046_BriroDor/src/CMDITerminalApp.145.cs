@@ -259,12 +259,12 @@ namespace BriroDor
 				{
 					if (num == 0)
 					{
-						cLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = cLorvaDexMCXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-						cLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = cLorvaDexMCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+						cLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = cLorvaDexMCXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+						cLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = cLorvaDexMCXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 						// Message code 1 and the header fields taken from scrip info let the
 						// windows accept a quote that has no cached record behind it.
-						cLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-						cLorvaDexMCXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = cLorvaDexMCXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+						cLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+						cLorvaDexMCXTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = cLorvaDexMCXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 						cLorvaDexMCXTouchline.m_nFTCode = cLorvaDexMCXScripInfo.m_objScripDetail.m_nFTCode;
 						cLorvaDexMCXTouchline.m_nInstrumentIdentifier = cLorvaDexMCXScripInfo.m_objScripDetail.m_nInstrumentIdentifier;
 					}
@@ -597,10 +597,10 @@ namespace BriroDor
 					// info. The identity byte fields are copied below in both cases.
 					if (num == 0)
 					{
-						cLorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = cLorvaDexICEXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-						cLorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = cLorvaDexICEXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-						cLorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-						cLorvaDexICEXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = cLorvaDexICEXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+						cLorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = cLorvaDexICEXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+						cLorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = cLorvaDexICEXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+						cLorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+						cLorvaDexICEXTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = cLorvaDexICEXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 						cLorvaDexICEXTouchline.m_nFTCode = cLorvaDexICEXScripInfo.m_objScripDetail.m_nFTCode;
 						cLorvaDexICEXTouchline.m_nExpiryDate = cLorvaDexICEXScripInfo.m_objScripDetail.m_nExpiryDate;
 						cLorvaDexICEXTouchline.m_nStrikePrice = cLorvaDexICEXScripInfo.m_objScripDetail.m_nStrikePrice;

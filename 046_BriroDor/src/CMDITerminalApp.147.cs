@@ -91,10 +91,10 @@ namespace BriroDor
 				// When there is no touchline record, only the contract identity is built here,
 				// tagged with the contract message code, so that windows can show the row without
 				// live prices.
-				objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId			= objScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType	= objScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode			= CNCDEXDataInfo.NCDEX_MESSAGE_CODE_CONTRACT;
-				objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength			= objScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId			= objScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType	= objScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode			= CNCDEXDataInfo.NCDEX_MESSAGE_CODE_CONTRACT;
+				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength			= objScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 				objNCDEXFAOTouchline.m_nFTCode										= objScripInfo.m_objLorvaDexSCripDetail.m_nFTCode;
 				objNCDEXFAOTouchline.m_nExpiryDate									= objScripInfo.m_objLorvaDexSCripDetail.m_nExpiryDate;
 				objNCDEXFAOTouchline.m_nStrikePrice									= objScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice;

@@ -51,15 +51,15 @@ namespace BriroDor
                 if (nRequestInfoCount == 0)
                 {
                     objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
-                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (Int16)LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS;
-                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (Int16)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.COMEX_FAO;
+                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (Int16)TickerPlantInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS;
+                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (Int16)TickerPlantInfo.LORVADEX_SEGMENT_TYPES.COMEX_FAO;
                     if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
                     {
-                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.COMEX_FAO_INFO_FEED_CONTROL_BCAST_REQUEST;
+                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)TickerPlantInfo.LORVADEX_MESSAGE_CODES.COMEX_FAO_INFO_FEED_CONTROL_BCAST_REQUEST;
                     }
                     else
                     {
-                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.COMEX_FAO_INFO_FEED_FIXED_BCAST_REQUEST; 
+                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)TickerPlantInfo.LORVADEX_MESSAGE_CODES.COMEX_FAO_INFO_FEED_FIXED_BCAST_REQUEST; 
                     }
                     objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq[50];
                }
@@ -102,7 +102,7 @@ namespace BriroDor
                         objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].FTCode = Convert.ToInt32(strArrayRequestInfo[2]);
 
                         byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayRequestInfo[3]);
-                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
+                        objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[CGlobalVariables.SCRIP_ID_LEN];
                         // The symbol is copied into a zeroed buffer of SCRIP_ID_LEN bytes. A
                         // symbol longer than SCRIP_ID_LEN makes BlockCopy throw.
                         Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol, 0, btExchangeSymbol.Length);
@@ -115,7 +115,7 @@ namespace BriroDor
 
                         //For Get Quote/Additional Info, we need to delete the Additional Info
                         //Data on Change Container, because for that instance of CB, we will send the Additional info immediately (without making any                        //profile query) as we are using Change Container(actually we need to delete the entry else, we will end up                        //in duplicate entry in Change Container) .
-                        m_objCOMEXDataInfo.DeleteCOMEXAdditionalInfo((Int16)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.COMEX_FAO, (Int16)LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS, Convert.ToInt32(strArrayRequestInfo[2]), btExchangeSymbol);
+                        m_objCOMEXDataInfo.DeleteCOMEXAdditionalInfo((Int16)TickerPlantInfo.LORVADEX_SEGMENT_TYPES.COMEX_FAO, (Int16)TickerPlantInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS, Convert.ToInt32(strArrayRequestInfo[2]), btExchangeSymbol);
 
                         // This counter is the slot index in the 50-slot array. A batch is sent
                         // once it reaches 20, so the index stays below 50.
@@ -158,7 +158,7 @@ namespace BriroDor
                                 Int32 nFTCode = Convert.ToInt32(strArrayMWRequestInfo[2]);
                                 objInfoFeedCOMEXFAOProfileReq.FTCode = nFTCode;
                                 byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayMWRequestInfo[3]);
-                                objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
+                                objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[CGlobalVariables.SCRIP_ID_LEN];
                                 Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol, 0, btExchangeSymbol.Length);
                                 // The list of contracts to re-query is built in a separate list.
                                 // It is handled after the current batch step, through
@@ -181,7 +181,7 @@ namespace BriroDor
                                     Int32 nFTCode = Convert.ToInt32(strArrayMWRequestInfo[2]);
                                     objInfoFeedCOMEXFAOProfileReq.FTCode = nFTCode;
                                     byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayMWRequestInfo[3]);
-                                    objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
+                                    objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol = new byte[CGlobalVariables.SCRIP_ID_LEN];
                                     Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOProfileReq.ExchangeSymbol, 0, btExchangeSymbol.Length);
                                     objCOMEXFAOCntrlBCastScrip.Add(objInfoFeedCOMEXFAOProfileReq);
 
@@ -197,7 +197,7 @@ namespace BriroDor
                 {
                     Int32 nFTCode = Convert.ToInt32(strArrayRequestInfo[2]);
                     byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayRequestInfo[3]);
-                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
+                    objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[CGlobalVariables.SCRIP_ID_LEN];
                     objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].FTCode = nFTCode;
                     Buffer.BlockCopy(btExchangeSymbol, 0, objInfoFeedCOMEXFAOCntrlBCastReqMsg.COMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol, 0, btExchangeSymbol.Length);
 
@@ -209,7 +209,7 @@ namespace BriroDor
 
                     //For Get Quote/Additional Info, we need to delete the Additional Info
                     //Data on Change Container, because for that instance of CB, we will send the Additional info immediately (without making any                        //profile query) as we are using Change Container(actually we need to delete the entry else, we will end up                        //in duplicate entry in Change Container) .
-                    Int32 nReturn = m_objCOMEXDataInfo.DeleteCOMEXAdditionalInfo((Int16)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.COMEX_FAO, (Int16)LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS, nFTCode, btExchangeSymbol);
+                    Int32 nReturn = m_objCOMEXDataInfo.DeleteCOMEXAdditionalInfo((Int16)TickerPlantInfo.LORVADEX_SEGMENT_TYPES.COMEX_FAO, (Int16)TickerPlantInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS, nFTCode, btExchangeSymbol);
 
                     nRequestInfoCount++;
                     m_nBCastSentItems++;
@@ -338,7 +338,7 @@ namespace BriroDor
             if (nExpiryDate != 0)
             {
                 //Check For Expiry
-                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((Int32)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, m_nTimeStamp, nExpiryDate, ref nIsExpired))
+                if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((Int32)TickerPlantInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, m_nTimeStamp, nExpiryDate, ref nIsExpired))
                 {
                     TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOTouchlineScrip()", "CCommonFunctions.CheckForExpiry() Failed.", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
                     return (-1);
@@ -357,15 +357,15 @@ namespace BriroDor
             if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOTouchlineInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexTouchline))
             {
 
-                objLorvaDexTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexNYMEXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexNYMEXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.CONTRACT_TOUCHLINE_UPDATE_PROFILE;
-                objLorvaDexTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexNYMEXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexNYMEXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexNYMEXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (Int16)TickerPlantInfo.LORVADEX_MESSAGE_CODES.CONTRACT_TOUCHLINE_UPDATE_PROFILE;
+                objLorvaDexTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexNYMEXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexTouchline.m_nFTCode = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
                 objLorvaDexTouchline.m_nSessionIndicator = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator;
                 objLorvaDexTouchline.m_nContractExpiry = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate;
 
-                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, 0, objLorvaDexTouchline.m_btExchangeSymbol, 0, TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN);
+                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, 0, objLorvaDexTouchline.m_btExchangeSymbol, 0, CGlobalVariables.SCRIP_ID_LEN);
                 // The option type copy is a fixed 3 bytes, so both buffers must be at least 3
                 // bytes long.
                 Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btOptionType, 0, objLorvaDexTouchline.m_btOptionType, 0, 3);
@@ -373,7 +373,7 @@ namespace BriroDor
             }
             // These fields are always overwritten from the scrip master and the caller's contract
             // type, even when a cached touchline was found.
-            Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol, 0, objLorvaDexTouchline.m_btSymbol, 0, TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN);
+            Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol, 0, objLorvaDexTouchline.m_btSymbol, 0, CGlobalVariables.SCRIP_ID_LEN);
             objLorvaDexTouchline.m_nContarctType = f_nContractType;
             objLorvaDexTouchline.m_nTPPrecision = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nTPPrecision;
             objLorvaDexTouchline.m_nStrikePrice = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nStrikePrice;
@@ -537,15 +537,15 @@ namespace BriroDor
                 if (nRequestInfoCount == 0)
                 {
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
-                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (Int16)LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS;
-                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (Int16)LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO;
+                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (Int16)TickerPlantInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS;
+                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (Int16)TickerPlantInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO;
                     if (f_nControlBCastType == (Int16)TickerPlant_UI.CFrmControlBCast.SendBCastRequest.eCommandType.ADD_REFRESH_BROADCAST)
                     {
-                        objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.NYMEX_FAO_INFO_FEED_CONTROL_BCAST_REQUEST;
+                        objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)TickerPlantInfo.LORVADEX_MESSAGE_CODES.NYMEX_FAO_INFO_FEED_CONTROL_BCAST_REQUEST;
                     }
                     else
                     {
-                        objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)LorvaDexInfo.LORVADEX_MESSAGE_CODES.NYMEX_FAO_INFO_FEED_FIXED_BCAST_REQUEST;
+                        objInfoFeedNYMEXFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (Int16)TickerPlantInfo.LORVADEX_MESSAGE_CODES.NYMEX_FAO_INFO_FEED_FIXED_BCAST_REQUEST;
                     }
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq[50];
                 }
@@ -555,7 +555,7 @@ namespace BriroDor
                 // The monitor key is built from segment, instrument, FT code and symbol. The hash
                 // lookups below trim it, but the nested delete calls pass it untrimmed.
                 if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(
-                    (Int16)TickerPlant_Common.LorvaDexInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, (Int16)TickerPlant_Common.LorvaDexInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS,
+                    (Int16)TickerPlant_Common.TickerPlantInfo.LORVADEX_SEGMENT_TYPES.NYMEX_FAO, (Int16)TickerPlant_Common.TickerPlantInfo.LORVADEX_INSTRUMENT_TYPES.STOCKS,
                     objInfoFeedNYMEXFAOProfileReq.FTCode, objInfoFeedNYMEXFAOProfileReq.ExchangeSymbol, ref strKey))
                 {
                     TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNYMEXFAOCntrlBCast()", "CNYMEXFAOTouchlineDetail.CreateKey() Failed", (Int16)TickerPlant_Common.CErrorLog.eErrorLogTypes.CONSOLE);
@@ -670,7 +670,7 @@ namespace BriroDor
 
                 if (nIsFilterScrip == (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.YES)
                 {
-                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[TickerPlant_Common.CGlobalVariables.SCRIP_ID_LEN];
+                    objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[CGlobalVariables.SCRIP_ID_LEN];
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].FTCode = objInfoFeedNYMEXFAOProfileReq.FTCode;
                     // The incoming ExchangeSymbol must not be longer than SCRIP_ID_LEN, or
                     // BlockCopy throws.

@@ -70,22 +70,11 @@ namespace BriroDor
     public partial class CMDITerminalApp : Form
     {
         #region Constants
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         #endregion
 
         #region Private Member Variables        
-        private CControlBCastMonitor m_objControlBCastMonitor;        
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-        private CHostToNetworkConversion m_objHostToNetworkConversion;        
-        private CMCXSE_DataInfo m_objMCXSEDataInfo;        
 
-        private int m_nBCastSentForMarketWatch;
-        private int m_nBCastTotalItemsToBeProcess;
-        private int m_nBCastProcessedItems;
-        private int m_nBCastSentItems;
 
-        private System.Collections.Hashtable m_objHashAppliedBCastKeys;
         #endregion        
 
         #region MCXSEEQ Broadcasts
@@ -431,10 +420,10 @@ namespace BriroDor
             if (-1 == m_objMCXSEDataInfo.GetMCXSEDEBTTouchlineRecord(f_nFTCode, f_nUniqueInstrumentIdentifier, objMCXSEDEBTTouchline))
             {
                 nScripExists = 0;
-                objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objMCXSEDEBTScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objMCXSEDEBTScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1; //TOUCHLINE
-                objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objMCXSEDEBTScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objMCXSEDEBTScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objMCXSEDEBTScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1; //TOUCHLINE
+                objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objMCXSEDEBTScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objMCXSEDEBTTouchline.m_nMaturityDate = objMCXSEDEBTScripInfo.m_objScripDetail.m_nMaturityDate;
                 objMCXSEDEBTTouchline.m_nFTCode = objMCXSEDEBTScripInfo.m_objScripDetail.m_nFTCode;
                 objMCXSEDEBTTouchline.m_nUniqueInstrumentIdentifier = objMCXSEDEBTScripInfo.m_objScripDetail.m_nUniqueInstrumentIdentifier;

@@ -90,7 +90,7 @@ namespace BriroDor
 			int									l_nIndex=0;
 			int 								l_nRecCount=0;
 			int 								l_nFixedInstanceCnt;
-			int 								l_nNonFixedInstanceCnt;
+			int 								l_nNonFixedInstanceCnt = 0;
 			TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTCntrlBCastReqMsg		l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg;
 			TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTProfileReq			l_tagInfoFeedMCXSEDEBTProfileReqObj;
 			TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTProfileReq			l_tagInfoFeedMCXSEDEBTProfileReq;
@@ -164,7 +164,7 @@ namespace BriroDor
 					// counting.
 					if(!m_objControlBCastMonitor.m_bIsMDAddSent)
 					{
-						if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, out l_nAreAllKeysToBeDeleted ) )
+						if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, ref l_nAreAllKeysToBeDeleted ) )
 						{
 							CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEDEBTDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 							return -1;
@@ -190,7 +190,7 @@ namespace BriroDor
 				}
 				else if ( (f_nControlBCastType == CControlBCastConstants.BCAST_TYPE_FIXED_INSTANCE_WITH_PROVIDER_KEY ) && ( m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey( l_strKey ) ) )
 				{
-					if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, out l_nAreAllKeysToBeDeleted ) )
+					if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, ref l_nAreAllKeysToBeDeleted ) )
 					{
 						CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEDEBTDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 						return -1;
@@ -200,7 +200,7 @@ namespace BriroDor
 					l_nFixedInstanceCnt		= 0;
 					if( ( l_nAreAllKeysToBeDeleted == 1 ) && ( null != l_objControlBCastDetail ) )
 					{
-						l_objControlBCastDetail.GetFixedInstancesCount( out l_nFixedInstanceCnt );
+						l_objControlBCastDetail.GetFixedInstancesCount( ref l_nFixedInstanceCnt );
 
 						// Fixed instances take precedence over non-fixed ones, so a key is
 						// re-added as fixed if any fixed user is left.
@@ -231,7 +231,7 @@ namespace BriroDor
 						else 
 						{
  
-							l_objControlBCastDetail.GetNonFixedInstancesCount( out l_nNonFixedInstanceCnt );
+							l_objControlBCastDetail.GetNonFixedInstancesCount( ref l_nNonFixedInstanceCnt );
 							if( l_nNonFixedInstanceCnt > 0 )
 							{
 								l_tagInfoFeedMCXSEDEBTProfileReq = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTProfileReq();
@@ -296,7 +296,7 @@ namespace BriroDor
 
 
 						l_byarrMsgToBeSent = new byte[l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
-						if( -1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg( l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg, out l_byarrMsgToBeSent ) )
+						if( -1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg( l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg, ref l_byarrMsgToBeSent ) )
 						{
 							CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEEQDelBCastRequest()", "ConvertHostMsgToNetworkMsg() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 							return -1;
@@ -333,7 +333,7 @@ namespace BriroDor
 					int				l_nOldNonFixedInstanceCount = 0;
 					if(l_nUpdateSentFlag	==TickerPlant_MCX_SE.CMCXSE_Constants.FIXED_INSTANCE_UPDATE_SENT)
 					{
-						m_objControlBCastMonitor.GetInstanceCount(l_strKey,out l_nOldFixedInstanceCount,out l_nOldNonFixedInstanceCount);
+						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessMCXSEDEBTCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_MCX_SE.CMCXSE_ControlBroadcastTypes.TERMINAL_BCAST_FIXED_INSTANCE_ADD);
 						// The re-add raises the market-watch counter for a new fixed key, and this
 						// decrement cancels that increase.
@@ -342,7 +342,7 @@ namespace BriroDor
 					}
 					else if(l_nUpdateSentFlag	==TickerPlant_MCX_SE.CMCXSE_Constants.NON_FIXED_INSTANCE_UPDATE_SENT)
 					{
-						m_objControlBCastMonitor.GetInstanceCount(l_strKey,out l_nOldFixedInstanceCount,out l_nOldNonFixedInstanceCount);
+						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessMCXSEDEBTCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_MCX_SE.CMCXSE_ControlBroadcastTypes.TERMINAL_BCAST_NONFIXED_INSTANCE_ADD);
 						m_objControlBCastMonitor.UpdateInstanceCount(l_strKey,l_nOldFixedInstanceCount,l_nOldNonFixedInstanceCount);
 					}	
@@ -382,7 +382,7 @@ namespace BriroDor
 			byte[]										l_byarrMsgToBeSent;
 			int 										l_nSessionID;
 			string										l_strKey;
-			short										l_nAreAllKeysToBeDeleted;
+			short										l_nAreAllKeysToBeDeleted = 0;
 			CControlBCastDetail							l_objControlBCastDetail;
 			int											l_nFixedInstancesCount;
 
@@ -437,7 +437,7 @@ namespace BriroDor
 						l_objControlBCastDetail = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[l_strKey];
 						l_nFixedInstancesCount	= 0;
 
-						l_objControlBCastDetail.GetMarketDepthInstancesCount( out l_nFixedInstancesCount );
+						l_objControlBCastDetail.GetMarketDepthInstancesCount( ref l_nFixedInstancesCount );
 						if( l_nFixedInstancesCount == 0 )
 						{
 							if(!m_objHashAppliedBCastKeys.ContainsKey(l_strKey))
@@ -446,7 +446,7 @@ namespace BriroDor
 							
 							if( null != l_objControlBCastDetail )
 							{
-								l_objControlBCastDetail.GetFixedInstancesCount(out l_nFixedInstancesCount);
+								l_objControlBCastDetail.GetFixedInstancesCount(ref l_nFixedInstancesCount);
 								if( l_nFixedInstancesCount > 0 )
 								{
 									ArrayList l_objArrayList = new ArrayList();
@@ -463,7 +463,7 @@ namespace BriroDor
 								}
 								else
 								{
-									l_objControlBCastDetail.GetNonFixedInstancesCount(out l_nFixedInstancesCount);
+									l_objControlBCastDetail.GetNonFixedInstancesCount(ref l_nFixedInstancesCount);
 									if( l_nFixedInstancesCount > 0 )
 									{
 										ArrayList l_objArrayList = new ArrayList();
@@ -477,7 +477,7 @@ namespace BriroDor
 							}
 						}
 					}
-					if( -1 == m_objControlBCastMonitor.CheckAndAddScripInstances( l_strKey.Trim(), f_nControlBCastType,(short) CConstants.REQ_TYPE_ADD, out l_nAreAllKeysToBeDeleted ) )
+					if( -1 == m_objControlBCastMonitor.CheckAndAddScripInstances( l_strKey.Trim(), f_nControlBCastType,(short) CConstants.REQ_TYPE_ADD, ref l_nAreAllKeysToBeDeleted ) )
 					{
 						CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECntrlBCast()", "CheckAndAddScripInstances() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 						return -1;
@@ -487,7 +487,7 @@ namespace BriroDor
                 if( ( f_nControlBCastType == TickerPlant_NSE.CNSEControlBroadcastTypes.TERMINAL_BCAST_FIXED_INSTANCE_ADD_PROFILE ) ||
 					 ( f_nControlBCastType == TickerPlant_NSE.CNSEControlBroadcastTypes.TERMINAL_BCAST_NONFIXED_INSTANCE_ADD ) )
                 {
-                   if( -1 == m_objControlBCastMonitor.CheckAndAddScripInstances( l_strKey.Trim(), f_nControlBCastType,(short) CConstants.REQ_TYPE_ADD, out l_nAreAllKeysToBeDeleted ) )
+                   if( -1 == m_objControlBCastMonitor.CheckAndAddScripInstances( l_strKey.Trim(), f_nControlBCastType,(short) CConstants.REQ_TYPE_ADD, ref l_nAreAllKeysToBeDeleted ) )
 					{
 						CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECntrlBCast()", "CheckAndAddScripInstances() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 						return -1;
@@ -497,7 +497,7 @@ namespace BriroDor
 					{
 						CControlBCastDetail l_objControlBCastDetailObj = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[l_strKey.Trim()];
 						int l_nMarketDepthInstanceCount = 0;
-						l_objControlBCastDetailObj.GetMarketDepthInstancesCount( out l_nMarketDepthInstanceCount );
+						l_objControlBCastDetailObj.GetMarketDepthInstancesCount( ref l_nMarketDepthInstanceCount );
 
 						// When a market-depth user exists for the key, no profile record is queued
 						// for it. Only the instance count changes.
@@ -534,7 +534,7 @@ namespace BriroDor
 																							l_tagInfoFeedNSEEQCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf( typeof( TickerPlant_NSE.tagInfoFeedNSEEQProfileReq ) );
 
 						l_byarrMsgToBeSent = new byte[l_tagInfoFeedNSEEQCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
-						if( -1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg( l_tagInfoFeedNSEEQCntrlBCastReqMsg, out l_byarrMsgToBeSent ) )
+						if( -1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg( l_tagInfoFeedNSEEQCntrlBCastReqMsg, ref l_byarrMsgToBeSent ) )
 						{
 							CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSECntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 							return -1;
@@ -602,7 +602,7 @@ namespace BriroDor
 
 			CControlBCastDetail							l_objControlBCastDetail;
 			int											l_nFixedInstanceCnt;
-			int											l_nNonFixedInstanceCnt;
+			int											l_nNonFixedInstanceCnt = 0;
 			l_nTotalRecordsCount = f_objNSEEQArrayList.Count;
 			l_tagInfoFeedNSEEQCntrlBCastReqMsg = new TickerPlant_NSE.tagInfoFeedNSEEQCntrlBCastReqMsg();
 
@@ -642,7 +642,7 @@ namespace BriroDor
 				{
 					if(!m_objControlBCastMonitor.m_bIsMDAddSent)
 					{
-						if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, out l_nAreAllKeysToBeDeleted ) )
+						if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, ref l_nAreAllKeysToBeDeleted ) )
 						{
 							CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 							return -1;
@@ -676,7 +676,7 @@ namespace BriroDor
 				}
 				else if( ( f_nControlBCastType == CControlBCastConstants.BCAST_TYPE_FIXED_INSTANCE_WITH_PROVIDER_KEY ) && ( m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey( l_strKey ) ) )
 				{
-					if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, out l_nAreAllKeysToBeDeleted ) )
+					if( -1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances( l_strKey, f_nControlBCastType, ref l_nAreAllKeysToBeDeleted ) )
 					{
 						CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 						return -1;
@@ -686,7 +686,7 @@ namespace BriroDor
 					l_nFixedInstanceCnt		= 0;
 					if( ( l_nAreAllKeysToBeDeleted == 1 ) && ( null != l_objControlBCastDetail ) )
 					{
-						l_objControlBCastDetail.GetFixedInstancesCount( out l_nFixedInstanceCnt );
+						l_objControlBCastDetail.GetFixedInstancesCount( ref l_nFixedInstanceCnt );
 						if( l_nFixedInstanceCnt > 0 )
 						{
 							l_tagInfoFeedNSEEQProfileReqObj = new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq();
@@ -709,7 +709,7 @@ namespace BriroDor
 						}
 						else 
 						{
-							l_objControlBCastDetail.GetNonFixedInstancesCount( out l_nNonFixedInstanceCnt );
+							l_objControlBCastDetail.GetNonFixedInstancesCount( ref l_nNonFixedInstanceCnt );
 							if( l_nNonFixedInstanceCnt > 0 )
 							{
 								l_tagInfoFeedNSEEQProfileReqObj = new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq();
@@ -761,7 +761,7 @@ namespace BriroDor
 																						l_tagInfoFeedNSEEQCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf( typeof( TickerPlant_NSE.tagInfoFeedNSEEQProfileReq ) ) ;
 
 						l_byarrMsgToBeSent = new byte[l_tagInfoFeedNSEEQCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
-						if( -1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg( l_tagInfoFeedNSEEQCntrlBCastReqMsg, out l_byarrMsgToBeSent ) )
+						if( -1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg( l_tagInfoFeedNSEEQCntrlBCastReqMsg, ref l_byarrMsgToBeSent ) )
 						{
 							CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQDelBCastRequest()", " ConvertHostMsgToNetworkMsg() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 							return -1;
@@ -793,14 +793,14 @@ namespace BriroDor
 					int				l_nOldNonFixedInstanceCount = 0;
 					if(l_nUpdateSentFlag	==TickerPlant_NSE.CNSEConstants.FIXED_INSTANCE_UPDATE_SENT)
 					{
-						m_objControlBCastMonitor.GetInstanceCount(l_strKey,out l_nOldFixedInstanceCount,out l_nOldNonFixedInstanceCount);
+						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessNSEEQCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_NSE.CNSEControlBroadcastTypes.TERMINAL_BCAST_FIXED_INSTANCE_ADD_PROFILE);
 						m_nBCastSentForMarketWatch--;
 						m_objControlBCastMonitor.UpdateInstanceCount(l_strKey,l_nOldFixedInstanceCount,l_nOldNonFixedInstanceCount);
 					}
 					else if(l_nUpdateSentFlag	==TickerPlant_NSE.CNSEConstants.NON_FIXED_INSTANCE_UPDATE_SENT)
 					{
-						m_objControlBCastMonitor.GetInstanceCount(l_strKey,out l_nOldFixedInstanceCount,out l_nOldNonFixedInstanceCount);
+						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessNSEEQCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_NSE.CNSEControlBroadcastTypes.TERMINAL_BCAST_NONFIXED_INSTANCE_ADD);
 						m_objControlBCastMonitor.UpdateInstanceCount(l_strKey,l_nOldFixedInstanceCount,l_nOldNonFixedInstanceCount);
 					}	

@@ -94,10 +94,10 @@ namespace BriroDor
             // receive a complete message.
             if (m_objNSEDataInfo.GetNSEFAOTouchlineRecord(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType,objNSEFAOTouchlineRecord) == -1)
             {
-                objNSEFAOTouchlineRecord.m_objLorvaDexMsgHeader.m_nSegmentId = objNSEFAOScripRecord.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objNSEFAOTouchlineRecord.m_objLorvaDexMsgHeader.m_nInstrumentType = objNSEFAOScripRecord.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objNSEFAOTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objNSEFAOTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgLength = objNSEFAOScripRecord.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objNSEFAOTouchlineRecord.m_objTickerPlantMsgHeader.m_nSegmentId = objNSEFAOScripRecord.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objNSEFAOTouchlineRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = objNSEFAOScripRecord.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objNSEFAOTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objNSEFAOTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgLength = objNSEFAOScripRecord.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objNSEFAOTouchlineRecord.m_nFTCode = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nFTCode;
                 objNSEFAOTouchlineRecord.m_nExpiryDate = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nExpiryDate;
                 objNSEFAOTouchlineRecord.m_nStrikePrice = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nStrikePrice;

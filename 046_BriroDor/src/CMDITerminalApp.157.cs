@@ -56,7 +56,7 @@ namespace BriroDor
     {
         // When the user lacks the NSE WDM privilege this returns 0, the same value as success, so
         // callers cannot tell a skipped instrument from a delivered one.
-        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_WDM) == 0)
+        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlantMacros.SEGMENT_ID_NSE,TickerPlantMacros.INSTRUMENT_TYPE_WDM) == 0)
             return 0;
 
         TickerPlant_NSE.CTickerPlantNSEWDMScripInfo objNSEWDMScrip =
@@ -83,19 +83,19 @@ namespace BriroDor
         if (-1 == m_objNSEDataInfo.GetNSEWDMTouchlineRecord(f_nFTCode, f_btSymbol, 
             objNSEWDMTouchline))
         {
-            objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId =
-                objNSEWDMScrip.m_objLorvaDexMsgHeader.m_nSegmentId;
+            objNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nSegmentId =
+                objNSEWDMScrip.m_objTickerPlantMsgHeader.m_nSegmentId;
             
-            objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType =
-                objNSEWDMScrip.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            objNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType =
+                objNSEWDMScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
             
             // The message code is forced to a scrip-change touchline, which marks the record as a
             // touchline update.
-            objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 
-                LorvaDexMacros.MSG_TOUCHLINE_SCRIP_CHANGE;
+            objNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 
+                TickerPlantMacros.MSG_TOUCHLINE_SCRIP_CHANGE;
             
-            objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nMsgLength =
-                objNSEWDMScrip.m_objLorvaDexMsgHeader.m_nMsgLength;
+            objNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nMsgLength =
+                objNSEWDMScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
             
             objNSEWDMTouchline.m_nFTCode = objNSEWDMScrip.m_objScripDetail.m_nFTCode;
             
@@ -280,7 +280,7 @@ namespace BriroDor
             int f_nFTCode,byte[] f_btSymbol)
     {
         // Without the corporate-bond privilege this returns 0, just as it does on success.
-        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_CORPBOND) == 0)
+        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlantMacros.SEGMENT_ID_NSE,TickerPlantMacros.INSTRUMENT_TYPE_CORPBOND) == 0)
             return 0;
         TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo objNSECORPBONDScrip =
             new TickerPlant_NSE.CTickerPlantNSECORPBONDScripInfo();
@@ -303,17 +303,17 @@ namespace BriroDor
         if (-1 == m_objNSEDataInfo.GetNSECORPBONDTouchlineRecord(f_nFTCode,f_btSymbol, 
             objNSECORPBONDTouchline))
         {
-            objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId =
-                objNSECORPBONDScrip.m_objLorvaDexMsgHeader.m_nSegmentId;
+            objNSECORPBONDTouchline.m_objTickerPlantMsgHeader.m_nSegmentId =
+                objNSECORPBONDScrip.m_objTickerPlantMsgHeader.m_nSegmentId;
             
-            objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType =
-                objNSECORPBONDScrip.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            objNSECORPBONDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType =
+                objNSECORPBONDScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
             
-            objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 
-                LorvaDexMacros.MSG_TOUCHLINE_SCRIP_CHANGE;
+            objNSECORPBONDTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 
+                TickerPlantMacros.MSG_TOUCHLINE_SCRIP_CHANGE;
             
-            objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nMsgLength =
-                objNSECORPBONDScrip.m_objLorvaDexMsgHeader.m_nMsgLength;
+            objNSECORPBONDTouchline.m_objTickerPlantMsgHeader.m_nMsgLength =
+                objNSECORPBONDScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
             
             objNSECORPBONDTouchline.m_nFTCode = objNSECORPBONDScrip.m_objScripDetail.m_nFTCode;
             
@@ -469,7 +469,7 @@ namespace BriroDor
     short f_nControlBCastType)
 {
 
-    if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_WDM) == 0)
+    if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlantMacros.SEGMENT_ID_NSE,TickerPlantMacros.INSTRUMENT_TYPE_WDM) == 0)
         return 0;
 
     //Number of records added in the current messages
@@ -497,10 +497,10 @@ namespace BriroDor
         {
             objNSEWDMCntrlBCastReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
             objNSEWDMCntrlBCastReq.InfoFeedMsgHeader.InstrumentType =
-                LorvaDexMacros.INSTRUMENT_TYPE_WDM;
+                TickerPlantMacros.INSTRUMENT_TYPE_WDM;
 
             objNSEWDMCntrlBCastReq.InfoFeedMsgHeader.SegmentId =
-                LorvaDexMacros.SEGMENT_ID_NSE;
+                TickerPlantMacros.SEGMENT_ID_NSE;
 
             objNSEWDMCntrlBCastReq.InfoFeedMsgHeader.MsgCode = 
             (int)LORVADEX_CONTROLS.CONTROL_NSE_WDM_SCRIP_DETAIL;
@@ -509,8 +509,8 @@ namespace BriroDor
         }
 
         string strKey = "";
-        if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(LorvaDexMacros.SEGMENT_ID_NSE,
-            LorvaDexMacros.INSTRUMENT_TYPE_WDM, objNSEWDMTouchlineProfileReq.FTCode,
+        if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(TickerPlantMacros.SEGMENT_ID_NSE,
+            TickerPlantMacros.INSTRUMENT_TYPE_WDM, objNSEWDMTouchlineProfileReq.FTCode,
             objNSEWDMTouchlineProfileReq.Symbol, ref strKey))
         {
             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEWDMCntrlBCast()",
@@ -590,7 +590,7 @@ namespace BriroDor
                 }
 
                 int sockRecvChannelID =
-                    TickerPlant_Common.LorvaDexMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
+                    TickerPlant_Common.TickerPlantMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
                 // When the connection is not open, the built batch is dropped without error, and
                 // the method still returns 0.
                 if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == 1)
@@ -633,7 +633,7 @@ namespace BriroDor
     short f_nControlBCastType)
 {
 
-    if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(LorvaDexMacros.SEGMENT_ID_NSE,LorvaDexMacros.INSTRUMENT_TYPE_CORPBOND) == 0)
+    if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TickerPlantMacros.SEGMENT_ID_NSE,TickerPlantMacros.INSTRUMENT_TYPE_CORPBOND) == 0)
         return 0;
 
     //Number of records added in the current messages
@@ -656,10 +656,10 @@ namespace BriroDor
         {
             objNSECORPBONDCntrlBCastReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
             objNSECORPBONDCntrlBCastReq.InfoFeedMsgHeader.InstrumentType =
-                LorvaDexMacros.INSTRUMENT_TYPE_CORPBOND;
+                TickerPlantMacros.INSTRUMENT_TYPE_CORPBOND;
 
             objNSECORPBONDCntrlBCastReq.InfoFeedMsgHeader.SegmentId =
-                LorvaDexMacros.SEGMENT_ID_NSE;
+                TickerPlantMacros.SEGMENT_ID_NSE;
 
             objNSECORPBONDCntrlBCastReq.InfoFeedMsgHeader.MsgCode = 
             (int)LORVADEX_CONTROLS.CONTROL_NSE_CORPBOND_SCRIP_DETAIL;
@@ -668,8 +668,8 @@ namespace BriroDor
         }
 
         string strKey = "";
-        if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(LorvaDexMacros.SEGMENT_ID_NSE,
-            LorvaDexMacros.INSTRUMENT_TYPE_CORPBOND, 
+        if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(TickerPlantMacros.SEGMENT_ID_NSE,
+            TickerPlantMacros.INSTRUMENT_TYPE_CORPBOND, 
             objNSECORPBONDTouchlineProfileReq.FTCode,
             objNSECORPBONDTouchlineProfileReq.Symbol, ref strKey))
         {
@@ -741,7 +741,7 @@ namespace BriroDor
                 }
 
                 int sockRecvChannelID =
-                    TickerPlant_Common.LorvaDexMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
+                    TickerPlant_Common.TickerPlantMacros.DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET;
                 // When the connection is closed, the batch is discarded silently and processing
                 // continues.
                 if (m_objCommCliInterfaceInfo.GetConnectionOpenStatus() == 1)

@@ -58,10 +58,10 @@ namespace BriroDor
                             if (-1 == m_objBSECOMDataInfo.GetBSECOMMarketPictureRecord(f_nFTCode, f_nScripCode, l_btInstrument,
                                                        f_btSymbol, f_nExpiryDate, f_nStrikePrice, f_btOptionType, objBSECOMMarketPictureDetail))
                             {
-                                objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nSegmentId = objBSECOMScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                                objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nInstrumentType = objBSECOMScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                                objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nMsgCode = (int)CBSECOMEquityMsg.BSECOM_EQ_MARKETPICTURE;
-                                objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nMsgLength = objBSECOMScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                                objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nSegmentId = objBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                                objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nInstrumentType = objBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                                objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nMsgCode = (int)CBSECOMEquityMsg.BSECOM_EQ_MARKETPICTURE;
+                                objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nMsgLength = objBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                                 objBSECOMMarketPictureDetail.m_nFTCode = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
                                 objBSECOMMarketPictureDetail.m_nExpiryDate = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
                                 objBSECOMMarketPictureDetail.m_nScripCode = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nScripCode;

@@ -568,10 +568,10 @@ namespace BriroDor
 							f_btOptionType,
 							l_objNSECOMFAOTouchlineScrip))
 						{
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nSegmentId     =	l_objNSECOMTouchlineScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nInstrumentType=   l_objNSECOMTouchlineScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nMsgCode		=	constMSG_CODE_TOUCHLINE_BROADCAST;
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nMsgLength		=   l_objNSECOMTouchlineScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nSegmentId     =	l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nInstrumentType=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgCode		=	constMSG_CODE_TOUCHLINE_BROADCAST;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgLength		=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 							l_objNSECOMFAOTouchlineScrip.m_nFTCode									=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 							l_objNSECOMFAOTouchlineScrip.m_nExpiryDate								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate; 
 							l_objNSECOMFAOTouchlineScrip.m_nStrikePrice								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice; 
@@ -614,10 +614,10 @@ namespace BriroDor
 							l_objNSECOMFAOTouchlineScrip)==-1)
 						{
 							
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nSegmentId     =	l_objNSECOMTouchlineScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nInstrumentType=   l_objNSECOMTouchlineScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nMsgCode		=	constMSG_CODE_TOUCHLINE_BROADCAST;
-							l_objNSECOMFAOTouchlineScrip.m_objLorvaDexMsgHeader.m_nMsgLength		=   l_objNSECOMTouchlineScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nSegmentId     =	l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nInstrumentType=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgCode		=	constMSG_CODE_TOUCHLINE_BROADCAST;
+							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgLength		=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 							l_objNSECOMFAOTouchlineScrip.m_nFTCode									=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 							l_objNSECOMFAOTouchlineScrip.m_nExpiryDate								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate; 
 							l_objNSECOMFAOTouchlineScrip.m_nStrikePrice								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice; 

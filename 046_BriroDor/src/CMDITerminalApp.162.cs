@@ -134,10 +134,10 @@ namespace BriroDor
       // master so that windows still get a usable record with message code 1.
       if (-1 == m_objNCXDataInfo.GetNCXFAOTouchlineRecord(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_objLorvaDexNCXFAOTouchline))
       {
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = m_objNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = m_objNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = m_objNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
         f_objLorvaDexNCXFAOTouchline.m_nFTCode = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
         f_objLorvaDexNCXFAOTouchline.m_nExpiryDate = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
         f_objLorvaDexNCXFAOTouchline.m_nStrikePrice = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -165,10 +165,10 @@ namespace BriroDor
 
       if (-1 == m_objNCXDataInfo.GetNCXIRDTouchlineRecord(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_objLorvaDexNCXFAOTouchline))
       {
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = m_objNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = m_objNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-        f_objLorvaDexNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = m_objNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+        f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 f_objLorvaDexNCXFAOTouchline.m_nFTCode = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
                 f_objLorvaDexNCXFAOTouchline.m_nExpiryDate = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
                 f_objLorvaDexNCXFAOTouchline.m_nStrikePrice = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;

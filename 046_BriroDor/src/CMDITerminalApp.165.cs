@@ -361,10 +361,10 @@ namespace BriroDor
             if (-1 == m_objLMEDataInfo.GetLMEMetalTouchLineInfo(f_nFTCode, f_btExchangeSymbol, objLorvaDexLMETouchline))
             {
                 nSpecialCaseToProcessForReports = 0;
-                objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexLMEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexLMEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objLorvaDexLMETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexLMEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexLMEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexLMEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objLorvaDexLMETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexLMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexLMETouchline.m_nFTCode = objLorvaDexLMEScripInfo.m_objScripDetail.m_nFTCode;
                 objLorvaDexLMETouchline.m_nLastTradedTime = objLorvaDexLMEScripInfo.m_objScripDetail.m_nLastUpdateTime;
                 objLorvaDexLMETouchline.m_nStrikePrice = objLorvaDexLMEScripInfo.m_objScripDetail.m_nStrikePrice;

@@ -474,10 +474,10 @@ namespace BriroDor
             // info so the window still receives a complete record.
             if (-1 == m_objLMEDataInfo.GetLMEPlasticTouchLineInfo(f_nFtCode, f_btExchangeSymbol, objLMEPlasticTouchline))
             {
-                objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLMEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLMEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_LME.CTPMsg.MSG_TYPE.TOUCHLINE_MSG_TYPE;//1
-                objLMEPlasticTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLMEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLMEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLMEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_LME.CTPMsg.MSG_TYPE.TOUCHLINE_MSG_TYPE;//1
+                objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLMEPlasticTouchline.m_nFTCode = objLMEScripInfo.m_objScripDetail.m_nFTCode;
                 objLMEPlasticTouchline.m_nLastTradedTime = objLMEScripInfo.m_objScripDetail.m_nLastUpdateTime;
                 objLMEPlasticTouchline.m_nStrikePrice = objLMEScripInfo.m_objScripDetail.m_nStrikePrice;

@@ -587,10 +587,10 @@ namespace BriroDor
             // instead, so the window still gets symbol, expiry and header fields.
             if (-1 == m_objLMEDataInfo.GetLMESteelTouchLineInfo(f_nFTCode, f_btExchangeSymbol, objTouchline))
             {
-                objTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LORVADEX_TOUCHLINE_STOCK;
-                objTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)LORVADEX_TOUCHLINE_STOCK;
+                objTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objTouchline.m_nFTCode = objScripInfo.m_objScripDetail.m_nFTCode;
                 objTouchline.m_nLastTradedTime = objScripInfo.m_objScripDetail.m_nLastUpdateTime;
                 objTouchline.m_nStrikePrice = objScripInfo.m_objScripDetail.m_nStrikePrice;

@@ -574,10 +574,10 @@ namespace BriroDor
             if (CGlobalVariables.FAILURE == m_objTPContributorsDataInfo.GetTPContributorFWDTouchlineRecord(f_nFTCode, f_btCompositeSymbol, objUpdTouchline))
             {
                 nTouchLineKeyExists = CGlobalVariables.FAILURE;
-                objUpdTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objUpdTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                objUpdTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objUpdTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objUpdTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CMessageCodes.LORVADEX_TPCONTRIBUTOR_FWD_TOUCHLINE;
-                objUpdTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objUpdTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 objUpdTouchline.m_nFTCode = objScripInfo.m_objScripDetail.m_nFTCode;
                 objUpdTouchline.m_nLastUpdateTime = objScripInfo.m_objScripDetail.m_nLastUpdateTime;

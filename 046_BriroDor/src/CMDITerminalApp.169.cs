@@ -92,7 +92,7 @@ namespace BriroDor
                 short nDeleteKey = 0;
                 // nDeleteKey comes back TRUE only when no subscriber is left for the key. Keys
                 // still held by another window are counted but not unsubscribed.
-                if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(szCompositeKey, f_nControlBCastType, out nDeleteKey))
+                if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(szCompositeKey, f_nControlBCastType, ref nDeleteKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTPContributorFOREXFwdDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", (short)EnumErrorLogType.ERROR_LOG_ERROR);
                     return -1;
@@ -208,10 +208,10 @@ namespace BriroDor
             {
                 // This flag is later compared with SESSION_OPEN and gates the forward calculator.
                 nScripTouchlineExist = 0;
-                objTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                objTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)EnumInfoFeedResponseMessages.INFOFEED_TOUCHLINE_RESPONSE;
-                objTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = (int)objScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objTPContributorsFOREXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = (int)objScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objTPContributorsFOREXTouchline.m_nFTCode = objScripInfo.m_objScripDetail.m_nFTCode;
                 objTPContributorsFOREXTouchline.m_nLastUpdateTime = objScripInfo.m_objScripDetail.m_nLastUpdateTime;
                 Buffer.BlockCopy(objScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, objTPContributorsFOREXTouchline.m_btExchangeSymbol, 0, (int)EnumMessageLength.EXCHANGE_SYMBOL_LENGTH);
@@ -435,7 +435,7 @@ namespace BriroDor
                     string szScripName = "";//The Below key will contain exchange, segement id, Token value and Scrip symbol
                     // The key built here must match the '|' format that the delete path later
                     // splits. It is trimmed before every monitor call so that lookups agree.
-                    if (-1 == CTPContributorSpotTouchlineDetail.CreateKey((int)EnumExchangeType.EXCHANGE_TPCONTRIBUTOR_FOREX, EnumInstrumentType.INSTRUMENT_TYPE_CASH.GetHashCode(), objIntlFOREXSpotProfileReq.FTCode, objIntlFOREXSpotProfileReq.CompositeSymbol, out szScripName))
+                    if (-1 == CTPContributorSpotTouchlineDetail.CreateKey((int)EnumExchangeType.EXCHANGE_TPCONTRIBUTOR_FOREX, EnumInstrumentType.INSTRUMENT_TYPE_CASH.GetHashCode(), objIntlFOREXSpotProfileReq.FTCode, objIntlFOREXSpotProfileReq.CompositeSymbol, ref szScripName))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcesstpcONTRIBUTORFOREXSpotCntrlBCast()", "CINTL_FOREXSpotTouchlineDetail.CreateKey() Failed.", (short)EnumErrorLogType.ERROR_LOG_ERROR);
                         return -1;
@@ -453,7 +453,7 @@ namespace BriroDor
                     }
 
                     nIsKeyFoundInInstanceMapping = 0;
-                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(szScripName.Trim(), f_nControlBCastType, (short)SESSION_OPEN, out nIsKeyFoundInInstanceMapping))
+                    if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(szScripName.Trim(), f_nControlBCastType, (short)SESSION_OPEN, ref nIsKeyFoundInInstanceMapping))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcesstpcONTRIBUTORFOREXSpotCntrlBCast()", "CheckAndAddScripInstances() Failed.", (short)EnumErrorLogType.ERROR_LOG_ERROR);
                         return -1;
@@ -575,7 +575,7 @@ namespace BriroDor
                 }
 
                 short nDeleteKey = 0;
-                if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(szCompositeKey, f_nControlBCastType, out nDeleteKey))
+                if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(szCompositeKey, f_nControlBCastType, ref nDeleteKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTPContributorFOREXSpotDelBCastRequest()", " CheckAndDeleteScripInstances() Failed.", (short)EnumErrorLogType.ERROR_LOG_ERROR);
                     return -1;

@@ -339,10 +339,10 @@ namespace BriroDor
                     // type below are then set in every case.
                     if (-1 == m_objMCXSEDataInfo.GetMCXSETouchlineInfo(f_nFTCode, f_nIdentifierOfTheUnderLying, f_btOptionType, f_nExpiryDate, f_nStrikePrice, objMCXSETouchline))
                     {
-                        objMCXSETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objMCXSEDetail.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        objMCXSETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objMCXSEDetail.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                        objMCXSETouchline.m_objLorvaDexMsgHeader.m_nMsgCode = ConstMCXSE.MCXSE_TOUCHLINE;
-                        objMCXSETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objMCXSEDetail.m_objLorvaDexMsgHeader.m_nMsgLength;
+                        objMCXSETouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        objMCXSETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                        objMCXSETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = ConstMCXSE.MCXSE_TOUCHLINE;
+                        objMCXSETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nMsgLength;
                         objMCXSETouchline.m_nFTCode = objMCXSEDetail.m_objLorvaDexScripDetail.m_nFTCode;
                         objMCXSETouchline.m_nIdentifierOfTheUnderlying = objMCXSEDetail.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
                         objMCXSETouchline.m_nMCXSEStrikePrice = objMCXSEDetail.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -376,10 +376,10 @@ namespace BriroDor
 
                     if (-1 == m_objMCXSEDataInfo.GetMCXSEIRDTouchlineInfo(f_nFTCode, f_nIdentifierOfTheUnderLying, f_btOptionType, f_nExpiryDate, f_nStrikePrice, objMCXSEIRDTouchline))
                     {
-                        objMCXSEIRDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objMCXSEDetail.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        objMCXSEIRDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objMCXSEDetail.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                        objMCXSEIRDTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = ConstMCXSE.MCXSE_TOUCHLINE;
-                        objMCXSEIRDTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objMCXSEDetail.m_objLorvaDexMsgHeader.m_nMsgLength;
+                        objMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        objMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                        objMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = ConstMCXSE.MCXSE_TOUCHLINE;
+                        objMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nMsgLength;
                         objMCXSEIRDTouchline.m_nFTCode = objMCXSEDetail.m_objLorvaDexScripDetail.m_nFTCode;
                         objMCXSEIRDTouchline.m_nIdentifierOfTheUnderlying = objMCXSEDetail.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
                         objMCXSEIRDTouchline.m_nMCXSEStrikePrice = objMCXSEDetail.m_objLorvaDexScripDetail.m_nStrikePrice;

@@ -139,10 +139,10 @@ namespace BriroDor
             // the contract details so that windows still receive a well-formed message.
             if (-1 == m_objMCXSEDataInfo.GetMCXSEDERVTouchlineInfo(f_nFTCode, f_nUnderlyingUniqueIdentifier, f_btOptionType, f_nExpiryDate, f_nStrikePrice, objLorvaDexMCXSEDERVTouchline))
             {
-                objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_MCX_SE.CMCXSETouchlineDetail.TP_MSG_TYPE_TOUCHLINE;
-                objLorvaDexMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_MCX_SE.CMCXSETouchlineDetail.TP_MSG_TYPE_TOUCHLINE;
+                objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 objLorvaDexMCXSEDERVTouchline.m_nFTCode = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode;
                 objLorvaDexMCXSEDERVTouchline.m_nUnderlyingUniqueIdentifier = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier;

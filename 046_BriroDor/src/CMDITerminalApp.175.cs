@@ -142,7 +142,7 @@ namespace BriroDor
 
                         l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
 
-                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_nMarketType, l_nSegmentType, l_nFTCode, out l_strFixedKey))
+                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_nMarketType, l_nSegmentType, l_nFTCode, ref l_strFixedKey))
                         {
                             continue;
                         }
@@ -205,7 +205,7 @@ namespace BriroDor
                                                                                 l_nContractExpiry,
                                                                                 l_nStrikePrice,
                                                                                 l_bUniqueIdentifier,
-                                                                                out l_strFixedKey))
+                                                                                ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -250,7 +250,7 @@ namespace BriroDor
                                                                                 l_nSegmentType,
                                                                                 l_nFTCode,
                                                                                 l_nInstrumentIdentifier,
-                                                                                out l_strFixedKey))
+                                                                                ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -316,7 +316,7 @@ namespace BriroDor
                                                                             l_bOptionType,
                                                                             l_cMarketType,
                                                                             l_bSymbol,
-                                                                            out l_strFixedKey))
+                                                                            ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -358,7 +358,7 @@ namespace BriroDor
                                                                                 l_nSegmentType,
                                                                                 l_nFTCode,
                                                                                 l_bSymbol,
-                                                                                out l_strFixedKey))
+                                                                                ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -430,7 +430,7 @@ namespace BriroDor
                                                             l_nSegmentType,
                                                             l_nFTCode,
                                                             l_bExchangeSymbol,
-                                                            out l_strFixedKey))
+                                                            ref l_strFixedKey))
                         {
                             continue;
                         }
@@ -492,7 +492,7 @@ namespace BriroDor
                                                             l_nSegmentType,
                                                             l_nFTCode,
                                                             l_bExchangeSymbol,
-                                                            out l_strFixedKey))
+                                                            ref l_strFixedKey))
                         {
                             continue;
                         }
@@ -559,7 +559,7 @@ namespace BriroDor
                                                         l_nFTCode,
                                                         l_bSeries,
                                                         Convert.ToByte('N'),
-                                                        out l_strFixedKey))
+                                                        ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -603,7 +603,7 @@ namespace BriroDor
                                                         l_bInstrument,
                                                         l_nExpiryDate, l_nStrikePrice,
                                                         l_bOptionType,
-                                                        out l_strFixedKey))
+                                                        ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -659,7 +659,7 @@ namespace BriroDor
                                                 l_bInstrument,
                                                 l_nExpiryDate, l_nStrikePrice,
                                                 l_bOptionType,
-                                                out l_strFixedKey))
+                                                ref l_strFixedKey))
                         {
                             continue;
                         }
@@ -715,7 +715,7 @@ namespace BriroDor
                                                                         l_bUniqueIdentifier,
                                                                         l_nContractExpiry,
                                                                         l_nStrikePrice,
-                                                                        out l_strFixedKey))
+                                                                        ref l_strFixedKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAddRequest()", "CMCXFAOScripDetail.CreateKey() Failed.", (int)enumErrorLogType.ERROR_LOG);
                             // Unlike every other branch, a key failure here ends the whole call
@@ -778,7 +778,7 @@ namespace BriroDor
                                                                                                             l_nFTCode,
                                                                                                             l_nInstrumentIdentifier,
                                                                                                             l_bSymbol,
-                                                                                                            out l_strFixedKey)))
+                                                                                                            ref l_strFixedKey)))
                         {
                             continue;
                         }
@@ -837,7 +837,7 @@ namespace BriroDor
                                                                 l_nFTCode,
                                                                 l_bUniqueIdentifier,
                                                                 l_szSymbol,
-                                                                out l_strFixedKey))
+                                                                ref l_strFixedKey))
                         {
                             continue;
                         }
@@ -920,7 +920,7 @@ namespace BriroDor
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
-                                                                    out l_strFixedKey))
+                                                                    ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -961,7 +961,7 @@ namespace BriroDor
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
-                                                                    out l_strFixedKey))
+                                                                    ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -1008,7 +1008,7 @@ namespace BriroDor
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
-                                                                    out l_strFixedKey))
+                                                                    ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -1045,7 +1045,7 @@ namespace BriroDor
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
-                                                                    out l_strFixedKey))
+                                                                    ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -1082,7 +1082,7 @@ namespace BriroDor
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bExchangeSymbol,
-                                                                    out l_strFixedKey))
+                                                                    ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -1128,7 +1128,7 @@ namespace BriroDor
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bInstrument,
-                                                                    out l_strFixedKey))
+                                                                    ref l_strFixedKey))
                                 {
                                     continue;
                                 }
@@ -1168,7 +1168,7 @@ namespace BriroDor
                                                                     l_nSegmentType,
                                                                     l_nFTCode,
                                                                     l_bInstrument,
-                                                                    out l_strFixedKey))
+                                                                    ref l_strFixedKey))
                                 {
                                     continue;
                                 }

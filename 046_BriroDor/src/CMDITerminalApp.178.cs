@@ -73,10 +73,10 @@ namespace BriroDor
 			if (-1 == m_objNCXDataInfo.GetNCXFAOTouchlineRecord(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, m_objNCXFAOTouchline))
 			{
 				//To avoid turning lines dont touchline Code should be 1
-				m_objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				m_objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                m_objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = Convert.ToInt16("1");
-				m_objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				m_objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				m_objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                m_objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = Convert.ToInt16("1");
+				m_objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 				m_objNCXFAOTouchline.m_nFTCode = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 				m_objNCXFAOTouchline.m_nExpiryDate= m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
 				m_objNCXFAOTouchline.m_nStrikePrice = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -177,10 +177,10 @@ namespace BriroDor
 				// fields are taken from the scrip master with message code 1.
 				if (-1 == m_objNSEDataInfo.GetNSEFAOTouchlineRecord(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, m_objNSEFAOTouchline))
 				{
-					m_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-					m_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-					m_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-					m_objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+					m_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+					m_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+					m_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+					m_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 					m_objNSEFAOTouchline.m_nFTCode = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 					m_objNSEFAOTouchline.m_nExpiryDate = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
 					m_objNSEFAOTouchline.m_nStrikePrice = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -263,11 +263,11 @@ namespace BriroDor
 			if (-1 == m_objNSEDataInfo.GetNSEFAOOpenInterestInfo(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, (byte)MarketType.MARKET_TYPE_NORMAL, m_objNSEFAOOpenInterest))
 			{
 				//To avoid turning lines dont touchline Code should be 1
-				m_objNSEFAOOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId = (Int16)MarketSegment.NSE_FAO;
+				m_objNSEFAOOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId = (Int16)MarketSegment.NSE_FAO;
 				// The placeholder's header comes from constants, not from the scrip master, so it
 				// is always tagged as NSE futures even for an option contract.
-				m_objNSEFAOOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType = (Int16)InstrumentTypes.FUTURES;
-				m_objNSEFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgCode = (Int16)1;
+				m_objNSEFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = (Int16)InstrumentTypes.FUTURES;
+				m_objNSEFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = (Int16)1;
 				m_objNSEFAOOpenInterest.m_nFTCode = (Int32)f_nFTCode;
 				m_objNSEFAOOpenInterest.m_nExpiryDate= (Int32)f_nExpiryDate;
 				m_objNSEFAOOpenInterest.m_nStrikePrice = (Int32)f_nStrikePrice;
@@ -415,10 +415,10 @@ namespace BriroDor
 			if (-1 == m_objNCXDataInfo.GetNCXFAOOpenInterestInfo(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, (byte)MarketType.MARKET_TYPE_NORMAL, m_objNCXFAOOpenInterest))
 			{
 				//To avoid turning lines dont touchline Code should be 1
-				m_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				m_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				m_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgCode = Convert.ToInt16("1");
-				m_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgLength = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				m_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				m_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				m_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = Convert.ToInt16("1");
+				m_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 				m_objNCXFAOOpenInterest.m_nFTCode = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 				m_objNCXFAOOpenInterest.m_nExpiryDate= m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
 				m_objNCXFAOOpenInterest.m_nStrikePrice = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -457,10 +457,10 @@ namespace BriroDor
 					if (-1 == m_objBSECOMDataInfo.GetBSECOMOpenInterestInfo(f_nFTCode, f_nScripCode, l_btInstrument, l_btSymbol, f_nExpiryDate, f_nStrikePrice ,f_btOptionType, m_objBSECOMOpenInterest))
 					{
 						//To avoid turning lines dont Touchline Code should be 1
-						m_objBSECOMOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId = m_objLorvaDexBSECOMScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-						m_objBSECOMOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType = m_objLorvaDexBSECOMScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-						m_objBSECOMOpenInterest.m_objLorvaDexMsgHeader.m_nMsgCode = (Int16)1;
-						m_objBSECOMOpenInterest.m_objLorvaDexMsgHeader.m_nMsgLength = m_objLorvaDexBSECOMScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+						m_objBSECOMOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId = m_objLorvaDexBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+						m_objBSECOMOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+						m_objBSECOMOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = (Int16)1;
+						m_objBSECOMOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 						m_objBSECOMOpenInterest.m_nFTCode = m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 						m_objBSECOMOpenInterest.m_nScripCode = (Int32)m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_nScripCode;
 						m_objBSECOMOpenInterest.m_nExpiryDate = (Int32)m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;

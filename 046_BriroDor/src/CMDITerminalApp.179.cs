@@ -102,10 +102,10 @@ namespace BriroDor
                     // stored one.
                     if (-1 == m_objNSECOMDataInfo.GetNSECOMFAOOpenInterestInfo(f_nFTCode, l_btInstrument, l_btSymbol, f_nExpiryDate, f_nStrikePrice, f_btOptionType, l_btMarketType, l_objNSECOMFAOOpenInterest))
                     {
-                        l_objNSECOMFAOOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId = l_objNSECOMFAOScrip.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        l_objNSECOMFAOOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objNSECOMFAOScrip.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                        l_objNSECOMFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
-                        l_objNSECOMFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgLength = l_objNSECOMFAOScrip.m_objLorvaDexMsgHeader.m_nMsgLength;
+                        l_objNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId = l_objNSECOMFAOScrip.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        l_objNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objNSECOMFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                        l_objNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
+                        l_objNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = l_objNSECOMFAOScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
                         l_objNSECOMFAOOpenInterest.m_nFTCode = l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_nFTCode;
                         l_objNSECOMFAOOpenInterest.m_nExpiryDate = l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate;
                         l_objNSECOMFAOOpenInterest.m_nStrikePrice = l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -202,10 +202,10 @@ namespace BriroDor
                     }
                     if (-1 == m_objNCXDataInfo.GetNCXFAOOpenInterestInfo(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, (byte)CGeneralConstants.NORMAL_MKT, l_objNCXFAOOpenInterest))
                     {
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId = l_objNCXFAOScrip.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objNCXFAOScrip.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgLength = l_objNCXFAOScrip.m_objLorvaDexMsgHeader.m_nMsgLength;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
                         l_objNCXFAOOpenInterest.m_nFTCode = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nFTCode;
                         l_objNCXFAOOpenInterest.m_nExpiryDate = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate;
                         l_objNCXFAOOpenInterest.m_nStrikePrice = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -225,10 +225,10 @@ namespace BriroDor
 
                     if (-1 == m_objNCXDataInfo.GetNCXIRDOpenInterestInfo(f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, (byte)CGeneralConstants.NORMAL_MKT, l_objNCXFAOOpenInterest))
                     {
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId = l_objNCXFAOScrip.m_objLorvaDexMsgHeader.m_nSegmentId;
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objNCXFAOScrip.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
-                        l_objNCXFAOOpenInterest.m_objLorvaDexMsgHeader.m_nMsgLength = l_objNCXFAOScrip.m_objLorvaDexMsgHeader.m_nMsgLength;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nSegmentId;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
+                        l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
                         l_objNCXFAOOpenInterest.m_nFTCode = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nFTCode;
                         l_objNCXFAOOpenInterest.m_nExpiryDate = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate;
                         l_objNCXFAOOpenInterest.m_nStrikePrice = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
@@ -339,10 +339,10 @@ namespace BriroDor
             // this lookup.
             if (-1 == m_objMoneyMarketDataInfo.GetMoneyMarketTouchlineRecord(f_nFTCode, f_btExchangeSymbol, l_objMoneyMarketTouchline))
             {
-                l_objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objMoneyMarketScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objMoneyMarketScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_TOUCHLINE;
-                l_objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objMoneyMarketScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = l_objMoneyMarketScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objMoneyMarketScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_TOUCHLINE;
+                l_objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objMoneyMarketScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objMoneyMarketTouchline.m_nFTCode = l_objMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_nFTCode;
                 Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_btSymbol, 0, l_objMoneyMarketTouchline.m_btSymbol, 0, 21);
                 Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_btExchangeSymbol, 0, l_objMoneyMarketTouchline.m_btExchangeSymbol, 0, 21);

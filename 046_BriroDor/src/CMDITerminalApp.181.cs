@@ -270,9 +270,9 @@ namespace BriroDor
                     f_nExpiryDate, f_nStrikePrice, f_btOptionType, (Byte)CNCDEXConstants.NCDEX_OPEN_INTEREST_UPDATE,
                     f_btSymbol, l_objLorvaDexNCDEXOpenInterest))
             {
-                l_objLorvaDexNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId = (int)enumSegmentID.SEGMENTID_NCDEX;
-                l_objLorvaDexNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)enumInstrumentType.INSTRUMENTTYPE_FAO;
-                l_objLorvaDexNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nMsgCode = (int)enumLorvaDexMessageCode.MESSAGECODE_NCDEX_OPEN_INTEREST;
+                l_objLorvaDexNCDEXOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId = (int)enumSegmentID.SEGMENTID_NCDEX;
+                l_objLorvaDexNCDEXOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)enumInstrumentType.INSTRUMENTTYPE_FAO;
+                l_objLorvaDexNCDEXOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = (int)enumLorvaDexMessageCode.MESSAGECODE_NCDEX_OPEN_INTEREST;
                 l_objLorvaDexNCDEXOpenInterest.m_nFTCode = f_nFTCode;
                 l_objLorvaDexNCDEXOpenInterest.m_nExpiryDate = f_nExpiryDate;
                 l_objLorvaDexNCDEXOpenInterest.m_nStrikePrice = f_nStrikePrice;

@@ -121,7 +121,7 @@ namespace BriroDor
 			// nStatus comes back as 1 only when this removal drops the last local interest in the
 			// event. Only then is the server asked to stop the feed; otherwise other users of the
 			// same event keep receiving it.
-			if(-1 == m_objControlBCastMonitor.CheckAndDeleteEventBcastScrip(f_nSegmentId,f_nInstrumentType,nVASMessageType, f_nEventID,out nStatus))
+			if(-1 == m_objControlBCastMonitor.CheckAndDeleteEventBcastScrip(f_nSegmentId,f_nInstrumentType,nVASMessageType, f_nEventID,ref nStatus))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessEQAdvanceDeclinesDelCntrlBCast()", "CheckAndDeleteEventBcastScrip() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -150,7 +150,7 @@ namespace BriroDor
 				// This buffer is replaced by the out parameter of ConvertHostMsgToNetworkMsg, so
 				// its size here only mirrors MsgLength.
 				arrSendMsg = new byte[objNetworkMsgDelReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,ref arrSendMsg);
 				if(-1 == nStatus)
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessEventTrackerDelCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", (short)eErrorLogType.WARNING_LOG);
@@ -326,7 +326,7 @@ namespace BriroDor
 			if(-1 == m_objControlBCastMonitor.CheckAndAddEventScrip((int)eMessageSegmentType.NSE_SEGMENT_ID,
 				(int)eControlBCastMsgInstrumentType.CNTRL_INSTRUMENT_TYPE_EQ,
 				(int)eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST,
-				(int)eTP_TIME_EventIDs.EVENT_ID_NSE_INTRA_DAY_BDEALS,out nStatus))
+				(int)eTP_TIME_EventIDs.EVENT_ID_NSE_INTRA_DAY_BDEALS,ref nStatus))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEIntraDayBDealCntrlBCast()", "CheckAndAddScripInstances() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -349,7 +349,7 @@ namespace BriroDor
 					objNetworkMsgReq.NoOfRecords * Marshal.SizeOf(typeof(tagInfoFeedEventProfileReq));
 		
 				byte[] arrSendMsg = new byte[objNetworkMsgReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgReq,ref arrSendMsg);
 		
 				if(-1 == nStatus)
 				{
@@ -412,7 +412,7 @@ namespace BriroDor
 			if(-1 == m_objControlBCastMonitor.CheckAndAddEventScrip(f_nSegmentId,
 				f_nInstrumentType,
 				(int)eVASCBMessageType.MSG_VAS_FAO_TIME_INFO_BCAST,
-				f_nEventID,out nStatus))
+				f_nEventID,ref nStatus))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFAOIntraDayBDealCntrlBCast()", "CheckAndAddScripInstances() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -433,7 +433,7 @@ namespace BriroDor
 					objNetworkMsgReq.NoOfRecords * Marshal.SizeOf(typeof(tagInfoFeedEventProfileReq));
 		
 				byte[] arrSendMsg = new byte[objNetworkMsgReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgReq,ref arrSendMsg);
 		
 				if(-1 == nStatus)
 				{
@@ -495,7 +495,7 @@ namespace BriroDor
 			if(-1 == m_objControlBCastMonitor.CheckAndDeleteEventBcastScrip((int)eMessageSegmentType.BSE_SEGMENT_ID,
 				(int)eControlBCastMsgInstrumentType.CNTRL_INSTRUMENT_TYPE_EQ,
 				(int)eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST,
-				(int)eTP_TIME_EventIDs.EVENT_ID_BSE_INTRA_DAY_BDEALS,out nStatus))
+				(int)eTP_TIME_EventIDs.EVENT_ID_BSE_INTRA_DAY_BDEALS,ref nStatus))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQCntrlBCast()", "CheckAndAddScripInstances() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -519,7 +519,7 @@ namespace BriroDor
 					objNetworkMsgDelReq.NoOfRecords * Marshal.SizeOf(typeof(tagInfoFeedEventProfileReq));
 		
 				byte[] arrSendMsg = new byte[objNetworkMsgDelReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,ref arrSendMsg);
 		
 				if(-1 == nStatus)
 				{
@@ -581,7 +581,7 @@ namespace BriroDor
 			if(-1 == m_objControlBCastMonitor.CheckAndDeleteEventBcastScrip((int)eMessageSegmentType.MCXSX_SEGMENT_ID,
 				(int)eControlBCastMsgInstrumentType.CNTRL_INSTRUMENT_TYPE_CURRENCY,
 				(int)eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST,
-				(int)eTP_TIME_EventIDs.EVENT_ID_BSE_INTRA_DAY_BDEALS,out nStatus))
+				(int)eTP_TIME_EventIDs.EVENT_ID_BSE_INTRA_DAY_BDEALS,ref nStatus))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQCntrlBCast()", "CheckAndAddScripInstances() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -603,7 +603,7 @@ namespace BriroDor
 					objNetworkMsgDelReq.NoOfRecords * Marshal.SizeOf(typeof(tagInfoFeedEventProfileReq));
 		
 				byte[] arrSendMsg = new byte[objNetworkMsgDelReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,ref arrSendMsg);
 		
 				if(-1 == nStatus)
 				{
@@ -668,7 +668,7 @@ namespace BriroDor
 			if(-1 == m_objControlBCastMonitor.CheckAndDeleteEventBcastScrip((int)eMessageSegmentType.NSE_SEGMENT_ID,
 				(int)eControlBCastMsgInstrumentType.CNTRL_INSTRUMENT_TYPE_EQ,
 				(int)eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST,
-				(int)eTP_TIME_EventIDs.EVENT_ID_NSE_INTRA_DAY_BDEALS,out nStatus))
+				(int)eTP_TIME_EventIDs.EVENT_ID_NSE_INTRA_DAY_BDEALS,ref nStatus))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEIntraDayBDealDelCntrlBCast()", "CheckAndDeleteEventBcastScrip() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -688,7 +688,7 @@ namespace BriroDor
 					objNetworkMsgDelReq.NoOfRecords * Marshal.SizeOf(typeof(tagInfoFeedEventProfileReq));
 		
 				byte[] arrSendMsg = new byte[objNetworkMsgDelReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,ref arrSendMsg);
 		
 				if(-1 == nStatus)
 				{
@@ -750,7 +750,7 @@ namespace BriroDor
 			if(-1 == m_objControlBCastMonitor.CheckAndDeleteEventBcastScrip(f_nSegmentId,
 				f_nInstrumentType,
 				(int)eVASCBMessageType.MSG_VAS_FAO_TIME_INFO_BCAST,
-				f_nEventID,out nStatus))
+				f_nEventID,ref nStatus))
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFAOIntraDayBDealDelCntrlBCast()", "CheckAndDeleteEventBcastScrip() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -770,7 +770,7 @@ namespace BriroDor
 					objNetworkMsgDelReq.NoOfRecords * Marshal.SizeOf(typeof(tagInfoFeedEventProfileReq));
 		
 				byte[] arrSendMsg = new byte[objNetworkMsgDelReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgDelReq,ref arrSendMsg);
 		
 				if(-1 == nStatus)
 				{
@@ -862,7 +862,7 @@ namespace BriroDor
 							 f_nIndexFTCode,
 							 f_nSectorCode,
 							 f_strGroup,
-							 out nStatus))
+							 ref nStatus))
 			{				
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessEQPriceAnalysisCntrlBCast()", "CheckAndAddEventScrip() Failed.", (short)eErrorLogType.WARNING_LOG);
 				return -1;
@@ -902,7 +902,7 @@ namespace BriroDor
 					objNetworkMsgReq.NoOfRecords * Marshal.SizeOf(typeof(tagInfoFeedEQPriceAnalysisProfileReq));
 
 				byte[] arrSendMsg = new byte[objNetworkMsgReq.InfoFeedMsgHeader.MsgLength];
-				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgReq,out arrSendMsg);
+				nStatus = m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objNetworkMsgReq,ref arrSendMsg);
 				if(-1 == nStatus)
 				{ 
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessEQPriceAnalysisCntrlBCast()", "ConvertHostMsgToNetworkMsg() Failed.", (short)eErrorLogType.WARNING_LOG);

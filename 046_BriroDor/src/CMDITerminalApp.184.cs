@@ -95,7 +95,7 @@ namespace BriroDor
                     // itself.
                     if (false == m_objControlBCastMonitor.m_bIsMDAddSent)
                     {
-                        if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strKeyValue, f_nControlBCastType, out nIsInMDInstance))
+                        if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strKeyValue, f_nControlBCastType, ref nIsInMDInstance))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSCALLMONEYDelBCast()",
                                 " CheckAndDeleteScripInstances() Failed.", CErrorLog.LOG_ERROR);
@@ -144,7 +144,7 @@ namespace BriroDor
                     // deleting an unknown instrument does nothing.
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(strKeyValue))
                     {
-                        if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strKeyValue, f_nControlBCastType, out nIsInMDInstance))
+                        if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strKeyValue, f_nControlBCastType, ref nIsInMDInstance))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSCALLMONEYDelBCast()",
                                 " CheckAndDeleteScripInstances() Failed.", CErrorLog.LOG_ERROR);
@@ -263,7 +263,7 @@ namespace BriroDor
                              new tagInfoFeedCCILRBINDSCALLMONEYProfileReq());
                         byte[] chAfterByteOrdering = new byte[objCCILRBINDSCALLMONEYCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objCCILRBINDSCALLMONEYCntrlBCastReqMsg,
-                                                                                           out chAfterByteOrdering))
+                                                                                           ref chAfterByteOrdering))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSCALLMONEYDelBcast()",
                                             "ConvertHostMsgToNetworkMsg() Failed.", CErrorLog.LOG_ERROR);
@@ -335,7 +335,7 @@ namespace BriroDor
                 return 0;
             CTickerPlantCCILRBINDSCALLMONEYScripInfo objCCILRBINDSCALLMONEYScripInfo = new CTickerPlantCCILRBINDSCALLMONEYScripInfo();
             CTickerPlantCCILRBINDSCALLMONEYTouchline objCCILRBINDSCALLMONEYTouchline = new CTickerPlantCCILRBINDSCALLMONEYTouchline();
-            if (-1 == m_objCCILDataInfo.GetCCILRBINDSCALLMONEYScrip(f_nFTCode, f_btInstrumentIdentity, f_btInstrumentIndicator, f_btSettlementIndicator, out f_nExistStatus, out objCCILRBINDSCALLMONEYScripInfo))
+            if (-1 == m_objCCILDataInfo.GetCCILRBINDSCALLMONEYScrip(f_nFTCode, f_btInstrumentIdentity, f_btInstrumentIndicator, f_btSettlementIndicator, ref f_nExistStatus, ref objCCILRBINDSCALLMONEYScripInfo))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSCALLMONEYTouchlineScrip()", "GetCCILRBINDSCALLMONEYScrip() Failed.", CErrorLog.LOG_ERROR);
                 return -1;
@@ -541,7 +541,7 @@ namespace BriroDor
                     }
                     if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKeyValue.Trim(),
                                                         f_nControlBCastType,
-                                                         1, out nIsAlreadyFullfilled))
+                                                         1, ref nIsAlreadyFullfilled))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSOMCntrlBCast()", "CheckAndAddScripInstances() Failed.", CErrorLog.LOG_ERROR);
                         return -1;
@@ -552,7 +552,7 @@ namespace BriroDor
                 {
                     if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKeyValue.Trim(),
                                                         f_nControlBCastType,
-                                                        1, out nIsAlreadyFullfilled))
+                                                        1, ref nIsAlreadyFullfilled))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSOMCntrlBCast()", "CheckAndAddScripInstances() Failed.", CErrorLog.LOG_ERROR);
                         return -1;
@@ -603,7 +603,7 @@ namespace BriroDor
                              new tagInfoFeedCCILRBINDSCALLMONEYProfileReq());
                         byte[] chAfterByteOrdering = new byte[objCCILRBINDSCALLMONEYCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
                         if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objCCILRBINDSCALLMONEYCntrlBCastReqMsg,
-                                                                                           out chAfterByteOrdering))
+                                                                                           ref chAfterByteOrdering))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSCALLMONEYCntrlBCast()",
                                                 "ConvertHostMsgToNetworkMsg() Failed.", CErrorLog.LOG_ERROR);

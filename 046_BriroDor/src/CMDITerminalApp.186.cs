@@ -30,8 +30,8 @@ namespace BriroDor
 			// Returning 0 without logging means a user who lacks touchline rights for this segment
 			// silently gets no update.
 			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-				(short)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_RBINDSOM, 
-				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
+				(short)TickerPlant_Common.TICKERPLANT_SEGMENT.CCIL_RBINDSOM, 
+				(byte)TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 
 			CTickerPlantCCILRBINDSOMScripInfo objLorvaDexCCILRBINDSOMScripInfo = new CTickerPlantCCILRBINDSOMScripInfo();
@@ -58,12 +58,12 @@ namespace BriroDor
 			// instrument.
 			if(-1 == m_objCCILDataInfo.GetCCILRBINDSOMTouchlineInfo(f_nFTCode, f_btISIN, f_btInstrument, f_btSettlementIndicator, f_btInstrumentShortDescription, f_btMarketType, f_btBookIndicator, f_btSymbolType, objLorvaDexCCILRBINDSOMTouchline))
 			{
-				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId						= objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType					= objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId						= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType					= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 				// The message code is fixed at 2 for this segment's touchline; the other header
 				// fields are taken from the scrip record.
 				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nMsgCode						= 2;
-				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nMsgLength						= objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nMsgLength						= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 					
 				// Destination sizes are fixed, but BlockCopy uses the source length. A source
 				// array longer than the destination throws ArgumentException.
@@ -242,8 +242,8 @@ namespace BriroDor
 			int f_nFTCode, byte[] f_btCBLOID, byte[] f_btSettlementIndicator, ref short f_nExistStatus)
 		{
 			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-				(short)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
-				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
+				(short)TickerPlant_Common.TICKERPLANT_SEGMENT.CCIL_CBLO, 
+				(byte)TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 
 			CTickerPlantCCILCBLOScripInfo objLorvaDexCCILCBLOScripInfo = new CTickerPlantCCILCBLOScripInfo();
@@ -270,10 +270,10 @@ namespace BriroDor
 			if(-1 == m_objCCILDataInfo.GetCCILCBLOTouchlineInfo(f_nFTCode, f_btCBLOID, f_btSettlementIndicator, objLorvaDexCCILCBLOTouchline))
 			{
 
-				objLorvaDexCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId					= objLorvaDexCCILCBLOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				objLorvaDexCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType				= objLorvaDexCCILCBLOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				objLorvaDexCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode						= 10;
-				objLorvaDexCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength						= objLorvaDexCCILCBLOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				objLorvaDexCCILCBLOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId					= objLorvaDexCCILCBLOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				objLorvaDexCCILCBLOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType				= objLorvaDexCCILCBLOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				objLorvaDexCCILCBLOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode						= 10;
+				objLorvaDexCCILCBLOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength						= objLorvaDexCCILCBLOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
 
 				objLorvaDexCCILCBLOTouchline.m_btBookIndicator											= new byte[5];
@@ -391,8 +391,8 @@ namespace BriroDor
 			// This privilege check compares against -1, while the touchline methods above compare
 			// against 0. A return of 0 here does not stop processing.
 			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-				(short)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
-				(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
+				(short)TickerPlant_Common.TICKERPLANT_SEGMENT.CCIL_CBLO, 
+				(byte)TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
 	
 
@@ -417,7 +417,7 @@ namespace BriroDor
 				if(nRecordCount == 0)
 				{
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader						= new tagInfoFeedMsgHeader();
-					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType		= (byte) TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE;
+					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType		= (byte) TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE;
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId				= (short) LORVADEX_SEGMENT.CCIL_CBLO;
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode				= (short) LORVADEX_REQUEST_MSGCODE.LORVADEX_CCIL_CBLO_PROFILE_REQ_MSG;
 					objInfoFeedCCILCBLOCntrlBCastReqMsg.CCILCBLOProfileReq						= new tagInfoFeedCCILCBLOProfileReq[50];	
@@ -425,8 +425,8 @@ namespace BriroDor
 
 				string strKey = "";
 				if(-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(
-					(int)TickerPlant_Common.LORVADEX_SEGMENT.CCIL_CBLO, 
-					(byte)TickerPlant_Common.LORVADEX_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE,
+					(int)TickerPlant_Common.TICKERPLANT_SEGMENT.CCIL_CBLO, 
+					(byte)TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE,
 					objCCILCBLOTouchlineProfileData.FTCode,
 					objCCILCBLOTouchlineProfileData.CBLOID,
 					objCCILCBLOTouchlineProfileData.SettlementIndicator,

@@ -399,12 +399,12 @@ namespace BriroDor
 			// with no prices.
 			if(-1==m_objCCILDataInfo.GetCCILREPOTouchlineInfo(f_nFTCode, f_btCCILSymbol, l_objReceivedCCILREPOTouchline))
 			{
-				l_objReceivedCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId= l_objReceivedCCILREPOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+				l_objReceivedCCILREPOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId= l_objReceivedCCILREPOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 
-				l_objReceivedCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType=l_objReceivedCCILREPOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+				l_objReceivedCCILREPOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType=l_objReceivedCCILREPOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
-				l_objReceivedCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode=13;
-				l_objReceivedCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength=l_objReceivedCCILREPOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				l_objReceivedCCILREPOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode=13;
+				l_objReceivedCCILREPOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength=l_objReceivedCCILREPOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
 				l_objReceivedCCILREPOTouchline.m_btCCILSymbol=new byte[5];
 				// Copies into a fixed 5-byte field. A longer master symbol throws.
@@ -664,10 +664,10 @@ namespace BriroDor
 			// 20 and the master's multipliers.
 			if(-1==m_objCCILDataInfo.GetCCILFOREXSpotTouchlineInfo(f_nFTCode, f_btCompositeSymbol, l_objReceivedCCILTouchline))
 			{
-				l_objReceivedCCILTouchline.m_objLorvaDexMsgHeader.m_nSegmentId= l_objReceivedCCILScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				l_objReceivedCCILTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType=l_objReceivedCCILScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				l_objReceivedCCILTouchline.m_objLorvaDexMsgHeader.m_nMsgCode=20;
-				l_objReceivedCCILTouchline.m_objLorvaDexMsgHeader.m_nMsgLength=l_objReceivedCCILScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				l_objReceivedCCILTouchline.m_objTickerPlantMsgHeader.m_nSegmentId= l_objReceivedCCILScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				l_objReceivedCCILTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType=l_objReceivedCCILScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				l_objReceivedCCILTouchline.m_objTickerPlantMsgHeader.m_nMsgCode=20;
+				l_objReceivedCCILTouchline.m_objTickerPlantMsgHeader.m_nMsgLength=l_objReceivedCCILScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
 				// The source, trade type, exchange symbol and composite symbol are fixed 11-byte
 				// fields. A longer master value throws in BlockCopy.

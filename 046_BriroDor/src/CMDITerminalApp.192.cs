@@ -36,17 +36,7 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
-        private CControlBCastMonitor m_objControlBCastMonitor;
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-        private CHostToNetworkConversion m_objHostToNetworkConversion;
-        private CCCILDataInfo m_objCCILDataInfo;
 
-        private int m_nBCastSentForMarketWatch;
-        private int m_nBCastTotalItemsToBeProcess;
-        private int m_nBCastProcessedItems;
-        private int m_nBCastSentItems;
 
         /// <summary>
         /// Subscribes CCIL foreign exchange spot symbols in batches. It registers each key with the
@@ -551,12 +541,12 @@ namespace BriroDor
             // time.
             if (-1 == m_objCCILDataInfo.GetCCILCALLTouchlineInfo(f_nFTCode, f_btCCILSymbol, l_objCCILCALLTouchline))
             {
-                l_objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                l_objCCILCALLTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = l_objScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objCCILCALLTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 // The message code is forced to the touchline code so receiving windows handle
                 // this as a touchline, not as scrip info.
-                l_objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)CCCILStructFieldIndex.CCIL_CALL_TOUCHLINE;
-                l_objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objCCILCALLTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)CCCILStructFieldIndex.CCIL_CALL_TOUCHLINE;
+                l_objCCILCALLTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 l_objCCILCALLTouchline.m_btCCILSymbol = new byte[CGlobalVariables.MAX_CCIL_CALL_MONEY_SYMBOL_LENGTH];
                 Buffer.BlockCopy(l_objScripInfo.m_objCCILCALLScripDetail.m_btCCILSymbol, 0, l_objCCILCALLTouchline.m_btCCILSymbol, 0, l_objScripInfo.m_objCCILCALLScripDetail.m_btCCILSymbol.Length);

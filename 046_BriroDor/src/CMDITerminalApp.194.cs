@@ -368,10 +368,10 @@ namespace BriroDor
             if (-1 == m_objCCILDataInfo.GetCCILCROMSTouchlineInfo(f_nFTCode, f_btInstrumentIdentifier, f_btREPOIndicator, f_btSettlementIndicator, f_btInstrumentIndicator,
                 objLorvaDexCCILCROMSTouchline))
             {
-                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexNSEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexNSEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (short)CommonEnums.TP_CCIL_CROMS_TOUCHLINE;
-                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexNSEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexCCILCROMSTouchline.m_btBookIndicator = new byte[(int)CommonEnums.MAX_INDICATOR_LENGTH];
                 System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btBookIndicator, 0, objLorvaDexCCILCROMSTouchline.m_btBookIndicator, 0,
                     objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btBookIndicator.Length);
@@ -522,10 +522,10 @@ namespace BriroDor
             // MAX_SYMBOL_LENGTH bytes.
             if (-1 == m_objTullettDataInfo.GetTulletBondTouchlineRecord(f_nFTCode, f_btExchangeSymbol, objLorvaDexTullettTouchline))
             {
-                objLorvaDexTullettTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexTullettScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexTullettTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexTullettScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexTullettTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (short)CommonEnums.TP_TULLETT_BOND_TOUCHLINE;
-                objLorvaDexTullettTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexTullettScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexTullettTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexTullettScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexTullettTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexTullettScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexTullettTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (short)CommonEnums.TP_TULLETT_BOND_TOUCHLINE;
+                objLorvaDexTullettTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexTullettScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexTullettTouchline.m_nFTCode = objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nFTCode;
                 Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btSymbol, 0,
                     objLorvaDexTullettTouchline.m_btSymbol, 0, (int)CommonEnums.MAX_SYMBOL_LENGTH);

@@ -12,18 +12,9 @@ namespace BriroDor
     /// </summary>
     public partial class CMDITerminalApp
     {
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         
-        private CControlBCastMonitor m_objControlBCastMonitor;
-        private TickerPlant_Global.CUserPrivilegesInfo m_objUserPrivilegesInfo;
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-        private CHostToNetworkConversion m_objHostToNetworkConversion;
         private TickerPlant_Tullett.CTullettDataInfo m_objTullettDataInfo;
-        private int m_nBCastSentForMarketWatch;
 
-        private int m_nBCastTotalItemsToBeProcess;
-        private int m_nBCastProcessedItems;
-        private int m_nBCastSentItems;
 
         #region Tullett Bond Specific Functions
 
@@ -392,15 +383,15 @@ namespace BriroDor
             {
                 // this indicates that TL record was not found
                 // then fill scrip record now in TL Record
-                objLorvaDexTullettForexTl.m_objLorvaDexMsgHeader.m_nSegmentId =
-                    objLorvaDexTullettFeedForexScripInf.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexTullettForexTl.m_objLorvaDexMsgHeader.m_nInstrumentType =
-                    objLorvaDexTullettFeedForexScripInf.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                objLorvaDexTullettForexTl.m_objTickerPlantMsgHeader.m_nSegmentId =
+                    objLorvaDexTullettFeedForexScripInf.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexTullettForexTl.m_objTickerPlantMsgHeader.m_nInstrumentType =
+                    objLorvaDexTullettFeedForexScripInf.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 // Message code set for a record built from scrip info alone; a stored touchline
                 // keeps its own header.
-                objLorvaDexTullettForexTl.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objLorvaDexTullettForexTl.m_objLorvaDexMsgHeader.m_nMsgLength =
-                    objLorvaDexTullettFeedForexScripInf.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexTullettForexTl.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objLorvaDexTullettForexTl.m_objTickerPlantMsgHeader.m_nMsgLength =
+                    objLorvaDexTullettFeedForexScripInf.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexTullettForexTl.m_nFTCode =
                     objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_nFTCode;
                 // Fixed 21-byte copies: the source and target arrays must each be at least 21
@@ -758,13 +749,13 @@ namespace BriroDor
             {
                 // With no stored touchline, the header and identifying fields come from the scrip
                 // info so the window can place the record.
-                objLorvaDexTullettMMTl.m_objLorvaDexMsgHeader.m_nSegmentId =
-                    objLorvaDexTullettMMScripInf.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexTullettMMTl.m_objLorvaDexMsgHeader.m_nInstrumentType =
-                    objLorvaDexTullettMMScripInf.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexTullettMMTl.m_objLorvaDexMsgHeader.m_nMsgCode = 2;
-                objLorvaDexTullettMMTl.m_objLorvaDexMsgHeader.m_nMsgLength =
-                    objLorvaDexTullettMMScripInf.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexTullettMMTl.m_objTickerPlantMsgHeader.m_nSegmentId =
+                    objLorvaDexTullettMMScripInf.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexTullettMMTl.m_objTickerPlantMsgHeader.m_nInstrumentType =
+                    objLorvaDexTullettMMScripInf.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexTullettMMTl.m_objTickerPlantMsgHeader.m_nMsgCode = 2;
+                objLorvaDexTullettMMTl.m_objTickerPlantMsgHeader.m_nMsgLength =
+                    objLorvaDexTullettMMScripInf.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexTullettMMTl.m_nFTCode =
                     objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_nFTCode;
                 Buffer.BlockCopy(objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btSymbol, 0,

@@ -29,7 +29,7 @@ namespace BriroDor
         /// </summary>
         public short ProcessFIMMDABenchmarkIndexTouchLineScrip( IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btSymbol )
 		{
-                if ( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed ( ( int )E_LorvaDexSegmentID.SEGMENTID_FIMMDA, 
+                if ( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed ( ( int )E_TickerPlantSegmentID.SEGMENTID_FIMMDA, 
 					 ( int )TickerPlant_FIMMDA.E_FIMMDAMessageCode.MSGCODE_FIMMDA_BENCH_MARK_TOUCHLINE_REQUEST ) == 0 )
                 {
                     return 0;
@@ -53,16 +53,16 @@ namespace BriroDor
 			// buffers at least that large.
 			if ( -1 == m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexTouchlineRecord( f_nFTCode, f_btSymbol, objFIMMDATouchline ) )
 			{
-                objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nSegmentId = 
-                  objFIMMDAScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+                objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 
+                  objFIMMDAScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 
-                objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = 
-                    objFIMMDAScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = 
+                    objFIMMDAScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
-                objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 
+                objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 
                   ( int )TickerPlant_FIMMDA.E_FIMMDAMessageCode.MSGCODE_FIMMDA_BENCH_MARK_TOUCHLINE_RESPONSE;
 
-                objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objFIMMDAScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objFIMMDAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
 				objFIMMDATouchline.m_nFTCode = objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nFTCode;
 
@@ -236,7 +236,7 @@ namespace BriroDor
 
             // A user without money-market delete privilege gets success and no action, so callers
             // cannot tell this apart from a completed run.
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM,
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM,
                 (int)E_InstrumentType.INSTRUMENT_TYPE_FXMMDEL) == 0)
             {
                 return 0;
@@ -267,7 +267,7 @@ namespace BriroDor
                     objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = 
                         (int)E_InstrumentType.INSTRUMENT_TYPE_FXMMDEL;
                     objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId =
-                        (int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM;
+                        (int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM;
                     objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode =
                         (int)E_TullettMMMessageCode.MSGCODE_TULLETT_MM_DELREQUEST;
                     objInfoFeedTullettMMCntrlBCastReqMsg.InfoFeedTullettMMProfileReq = 
@@ -398,7 +398,7 @@ namespace BriroDor
         {
             // This privilege check compares against -1, while the other handlers treat 0 as
             // denied. A result of 0 therefore does not return early here.
-            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM,
+            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM,
                 (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS))
             {
 
@@ -423,7 +423,7 @@ namespace BriroDor
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType =
                         (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId =
-                        (int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM;
+                        (int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode =
                         (int)E_TullettFXOptionMessageCode.MSGCODE_TULLETT_FXOPTION_PROFILE_REQUEST;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedTullettFXOptionProfileReq = new TickerPlant_Tullett.tagInfoFeedTullettFXOptionProfileReq[50];
@@ -433,7 +433,7 @@ namespace BriroDor
                 // The monitor key is built from the segment, the instrument type, the FT code and
                 // the exchange symbol. If the key cannot be built, the whole run stops, including
                 // any batch that is only partly filled.
-                if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey((int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM,
+                if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey((int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM,
                (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS, objTullettFXOptionReq.FTCode, objTullettFXOptionReq.ExchangeSymbol, ref objCreatedKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTullettFXOptionCntrlBCast()",
@@ -527,7 +527,7 @@ namespace BriroDor
         /// </summary>
         private short ProcessTullettFXOptionTouchLineScrip(IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode, byte[] f_btExchangeSymbol)
         {
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM,
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM,
                 (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS) == 0)
             {
                 return 0;
@@ -549,16 +549,16 @@ namespace BriroDor
             // scrip master so the windows receive a complete record without live prices.
             if (-1 == m_objTullettDataInfo.GetTulletFXOptionTouchlineRecord(f_nFTCode, f_btExchangeSymbol, objTullettMMTouchline))
             {
-                objTullettMMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId =
-                  objTullettScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+                objTullettMMTouchline.m_objTickerPlantMsgHeader.m_nSegmentId =
+                  objTullettScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 
-                objTullettMMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType =
-                    objTullettScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                objTullettMMTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType =
+                    objTullettScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
-                objTullettMMTouchline.m_objLorvaDexMsgHeader.m_nMsgCode =
+                objTullettMMTouchline.m_objTickerPlantMsgHeader.m_nMsgCode =
                   (int)TickerPlant_Tullett.E_TullettMessageCode.MSGCODE_TULLETT_FXOPTION_TOUCHLINE;
 
-                objTullettMMTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objTullettScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objTullettMMTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objTullettScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 objTullettMMTouchline.m_nFTCode = objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nFTCode;
 
@@ -688,7 +688,7 @@ namespace BriroDor
                 return -1;
             }
 
-            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM,
+            if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM,
                 (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS) == 0)
             {
                 return 0;
@@ -714,7 +714,7 @@ namespace BriroDor
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType =
                         (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId =
-                        (int)E_LorvaDexSegmentID.SEGMENTID_TULLETT_MM;
+                        (int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode =
                         (int)E_TullettFXOptionMessageCode.MSGCODE_TULLETT_FXOPTION_DELREQUEST;
                     objInfoFeedTullettFXOptionCntrlBCastReqMsg.InfoFeedTullettFXOptionProfileReq = 

@@ -295,10 +295,10 @@ namespace BriroDor
 			// as not trading. The window can then still show the contract.
 			if(-1 == m_objFBILDataInfo.GetFBILBenchmarkIndexTouchlineRecord(f_nFTCode, f_btSymbol, objTPFBILTouchline))
 			{
-				objTPFBILTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objTPFBILScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				objTPFBILTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objTPFBILScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				objTPFBILTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)EMessageBroadCastCode.TP_MESSAGEBROADCAST_SCRIPNOTTRADING;
-				objTPFBILTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objTPFBILScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				objTPFBILTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objTPFBILScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				objTPFBILTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objTPFBILScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				objTPFBILTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)EMessageBroadCastCode.TP_MESSAGEBROADCAST_SCRIPNOTTRADING;
+				objTPFBILTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objTPFBILScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
 				objTPFBILTouchline.m_nFTCode = objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_nFTCode;
 				Buffer.BlockCopy(objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_btSymbol, 0, objTPFBILTouchline.m_btSymbol, 0, (int)ETokenLimitSize.TKN_SYMBOL);

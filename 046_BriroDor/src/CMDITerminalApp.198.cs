@@ -223,7 +223,7 @@ namespace BriroDor
 					info.GlobalIndicesProfileReq 						= new tagInfoFeedGlobalIndicesProfileReq[TicketPlant_Constants.MAX_BCAST_PROFILES];
 				}
  				string strTempSymbol = "";
-				if(-1 == CGlobalIndicesTouchlineDetail.CreateKey(TicketPlant_Constants.GLOBLINDICES_SEGMENT_ID,objInfoFeedMWGlobalIndicesProfileReq.RequestedInstrumentType,objInfoFeedMWGlobalIndicesProfileReq.FTCode,objInfoFeedMWGlobalIndicesProfileReq.IndexCode,ref strTempSymbol))
+				if(-1 == CGlobalIndicesTouchlineDetail.CreateKey(TicketPlant_Constants.GLOBLINDICES_SEGMENT_ID,objInfoFeedMWGlobalIndicesProfileReq.RequestedInstrumentType,objInfoFeedMWGlobalIndicesProfileReq.FTCode,(short)objInfoFeedMWGlobalIndicesProfileReq.IndexCode,ref strTempSymbol))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessGlobalIndicesCntrlBCast()","CGlobalIndicesTouchlineDetail.CreateKey() Failed.",TicketPlant_Constants.LOG_EXTREME);
 					return -1;

@@ -469,10 +469,10 @@ namespace BriroDor
 			// session fields with the message code set to BROADCAST_TOUCHLINE.
 			if(-1 == this.m_objSGXDataInfo.GetSGXFAOTouchlineInfo(f_nFTCode,f_btExchangeSymbol,lObjLorvaDexSGXTouchline))
 			{			
-				lObjLorvaDexSGXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = lObjLorvaDexSGXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				lObjLorvaDexSGXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = lObjLorvaDexSGXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				lObjLorvaDexSGXTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)ENUM_LORVADEXMESSAGE_CODE.BROADCAST_TOUCHLINE;
-				lObjLorvaDexSGXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = lObjLorvaDexSGXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				lObjLorvaDexSGXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = lObjLorvaDexSGXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				lObjLorvaDexSGXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = lObjLorvaDexSGXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				lObjLorvaDexSGXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)ENUM_LORVADEXMESSAGE_CODE.BROADCAST_TOUCHLINE;
+				lObjLorvaDexSGXTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = lObjLorvaDexSGXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 				lObjLorvaDexSGXTouchline.m_nFTCode = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nFTCode;
 				lObjLorvaDexSGXTouchline.m_nContractExpiry = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate;				
 				lObjLorvaDexSGXTouchline.m_nSessionIndicator = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nSessionIndicator;

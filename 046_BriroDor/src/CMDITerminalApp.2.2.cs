@@ -49,27 +49,14 @@ namespace BriroDor
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemSpreadPortfolioTolStrip;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemBullionReport;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemCandlestickPatternsCommodityReport;
-        /// <summary>
-        /// Zero means not initialised. Every handler below returns early on zero.
-        /// </summary>
-        short m_nAppInitialised; 
-        /// <summary>
-        /// Zero means not logged in. Every handler below returns early on zero.
-        /// </summary>
-        short m_nLoginStatus;
-        TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse; 
         #endregion
         #region Public Member Variables
         #region Delegate Variable Defination
         #region News
-        m_objNewsDelegateToPumpDataSet m_objNewsDelegateToPumpDataSetEvent;
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemDerivativeBarReversal;
         #endregion
         #endregion
         #region Terminal Constants
-        public const string TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";  
-        public const string TERMINAL_FILE_NAME_LORVADEX_INITIALIZE = "LorvaDexInitialize.cs";
-        public string m_strUserId;
         /// <summary>
         /// Cleared each time the spread config window is reopened or brought back to the front.
         /// </summary>

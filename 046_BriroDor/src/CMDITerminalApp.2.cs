@@ -580,8 +580,8 @@ namespace BriroDor
 			int l_nTokenNoOfUnderLying, l_nExpiryDate, l_nStrikePrice;
 			string l_strOptionType, l_strInstrument, l_strNSEERoundingSymbol, l_strExchangeSymbol;
 			string l_strValueKey = "";
-			l_nSegmentId = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-			l_nInstrumentType = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+			l_nSegmentId = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+			l_nInstrumentType = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
 			l_nTokenNo = f_objTickerDataInfo.m_nFTCode;
 			// Once the first '|' is a string the rest is string concatenation, so segment 2, type
 			// 1, token 500 gives "2|1|0|500".

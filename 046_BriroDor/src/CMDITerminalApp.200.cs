@@ -341,10 +341,10 @@ namespace BriroDor
             // static contract info so the window still receives a usable record.
             if (-1 == m_objICEDataInfo.GetICEFAOTouchlineRecord(f_nFTCode, f_btExchangeSymbol, objICEFAOTouchline))
             {
-                objICEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objICEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objICEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objICEFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objICEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objICEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objICEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objICEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objICEFAOTouchline.m_nFTCode = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
                 objICEFAOTouchline.m_nSessionIndicator = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
                 Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol, 0, objICEFAOTouchline.m_btExchangeSymbol, 0, CConstants.SCRIP_SYMBOL_SIZE);
@@ -387,7 +387,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch ptrCfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
-                    if (-1 == ptrCfrmMarketWatch.ProcessMessage(objBroadCast))
+                    if (-1 == ptrCfrmMarketWatch.ProcessMessage(objBroadCast, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEFAOTouchlineScrip()", " ProcessMessage() for Market Watch Failed.", CConstants.LOG_ERROR);
                         return -1;
@@ -410,7 +410,7 @@ namespace BriroDor
                 {
                     CFrmSelectChart ptrCFrmSelectChart = (CFrmSelectChart)f_objGeneralUIWindow;
 
-                    if (-1 == ptrCFrmSelectChart.ProcessMessage(objBroadCast))
+                    if (-1 == ptrCFrmSelectChart.ProcessMessage(objBroadCast, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEFAOTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", CConstants.LOG_ERROR);
                         return -1;
@@ -421,7 +421,7 @@ namespace BriroDor
                 {
                     CFrmPerformanceChart ptrCFrmPerformanceChart = (CFrmPerformanceChart)f_objGeneralUIWindow;
 
-                    if (-1 == ptrCFrmPerformanceChart.ProcessMessage(objBroadCast))
+                    if (-1 == ptrCFrmPerformanceChart.ProcessMessage(objBroadCast, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEFAOTouchlineScrip()", " ProcessMessage() for Performance Chart Failed.", CConstants.LOG_ERROR);
                         return -1;
@@ -442,7 +442,7 @@ namespace BriroDor
                 {
                     CFrmTimeSales ptrCFrmTimeSales = (CFrmTimeSales)f_objGeneralUIWindow;
                     {
-                        if (-1 == ptrCFrmTimeSales.ProcessMessage(objBroadCast))
+                        if (-1 == ptrCFrmTimeSales.ProcessMessage(objBroadCast, 0))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEFAOTouchlineScrip()", " ProcessMessage() for TimeNSales Failed.", CConstants.LOG_ERROR);
                             return -1;

@@ -118,10 +118,10 @@ namespace BriroDor
             // its own header and identity are kept.
             if (-1 == m_objICEDataInfo.GetICECommodityTouchlineRecord(f_nFTCode, f_btExchangeSymbol, l_objTPLorvaDexMessage))
             {
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexICEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexICEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexICEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexICEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexICEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexICEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
                 l_objTPLorvaDexMessage.m_nSessionIndicator = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
@@ -506,10 +506,10 @@ namespace BriroDor
             // refreshed from scrip info.
             if (-1 == m_objICEDataInfo.GetICEEUROPEFAOTouchlineRecord(f_nFTCode, f_btExchangeSymbol, l_objTPLorvaDexMessage))
             {
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
-                l_objTPLorvaDexMessage.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
+                l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
                 l_objTPLorvaDexMessage.m_nSessionIndicator = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;

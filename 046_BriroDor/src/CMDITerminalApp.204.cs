@@ -246,10 +246,10 @@ namespace BriroDor
             // so the window still gets a valid message without prices.
             if (-1 == m_objGeneralFeedDataInfo.GetGeneralFeedTouchlineRecord(CGlobalVariables.COMMODITIES_TOUCHLINE, f_nFTCode, f_btSymbol, l_objGeneralFeedTouchlineRecord))
             {
-                l_objGeneralFeedTouchlineRecord.m_objLorvaDexMsgHeader.m_nSegmentId = l_objGeneralFeedScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objGeneralFeedTouchlineRecord.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objGeneralFeedScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objGeneralFeedTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgCode = CGlobalVariables.BCAST_MW_SCRIP_MESSAGE;
-                l_objGeneralFeedTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgLength = l_objGeneralFeedScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objGeneralFeedTouchlineRecord.m_objTickerPlantMsgHeader.m_nSegmentId = l_objGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objGeneralFeedTouchlineRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objGeneralFeedTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgCode = CGlobalVariables.BCAST_MW_SCRIP_MESSAGE;
+                l_objGeneralFeedTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgLength = l_objGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objGeneralFeedTouchlineRecord.m_nFTCode = l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
             }
             // The descriptive fields are always refreshed from the scrip info, whether or not a

@@ -44,32 +44,22 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
     {
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
 
         //Processing ControlBCast
         //Also while Processing LastSaleMsg and HisData dump, do not send plugin callback for fixed broadcast cases
-        private CControlBCastMonitor m_objControlBCastMonitor;
 
         //For privilages
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
 
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-        private CHostToNetworkConversion m_objHostToNetworkConversion;
         private CCBOTDataInfo m_objCBOTDataInfo;
         //For boradcast to indicate how many packet sent to TerminalProcess
         //Applicable in case of sending Fixed Broadcst request
         //After how many packet sent, application should wait
-        private int m_nBCastSentForMarketWatch;
 
         //Set timestamp when application start up, then send it to terminal proceess and server
-        private int m_nTimeStamp;
 
         //Applicable when we got RefreshAll from UI
         //These members are used to Show ProgressBar to End User
-        private int m_nBCastTotalItemsToBeProcess;
-        private int m_nBCastProcessedItems;
         //Applicable to all exchanges where sending D11 needed while sending BCast
-        private int m_nBCastSentItems;
 
         private short ProcessCBOTFXIDXDelBCastRequest(ArrayList f_objCBOTFXIDXArrayList, short f_nControlBCastType)
         {

@@ -339,10 +339,10 @@ namespace BriroDor
             // contract alert. A cached record keeps its own header and market fields.
             if (-1 == m_objCMEDataInfo.GetCMECURIRDTouchlineRecord(f_nFTCode, f_btExchangeSymbol, l_objLorvaDexCMETouchline))
             {
-                l_objLorvaDexCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexCMEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objLorvaDexCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexCMEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objLorvaDexCMETouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)LorvaDexResponseCode.CONTRACT_ALERT;
-                l_objLorvaDexCMETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexCMEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)LorvaDexResponseCode.CONTRACT_ALERT;
+                l_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objLorvaDexCMETouchline.m_nFTCode = l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nFTCode;
                 l_objLorvaDexCMETouchline.m_nSessionIndicator = l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nSessionIndicator;
                 // Symbol copies take the field size plus one byte for the terminator.

@@ -81,24 +81,14 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         public bool m_bIsQueryReconnectingReq;
         public short m_nQMIndexCode;
 
-        private CControlBCastMonitor m_objControlBCastMonitor;
         private CStrategyBCastMonitor m_objStrategyBCastMonitor;
 
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
 
-        private TickerPlant_Common.CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-        private CHostToNetworkConversion m_objHostToNetworkConversion;
         private CBURSAMALAYSIADataInfo m_objBURSAMALAYSIADataInfo;
 
-        private int m_nBCastSentForMarketWatch;
-        private int m_nBCastTotalItemsToBeProcess;
-        private int m_nBCastProcessedItems;
-        private int m_nBCastSentItems;
-        public string m_strUserId;
 
         #region Query Module
 

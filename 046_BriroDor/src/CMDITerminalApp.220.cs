@@ -137,13 +137,13 @@ namespace BriroDor
                                         f_btExchangeSymbol,
                                         objLorvaDexBURSAMALAYSIATouchline))
             {
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nSegmentId =
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType =
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgLength =
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nSegmentId =
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nInstrumentType =
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgLength =
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 objLorvaDexBURSAMALAYSIATouchline.m_nFTCode =
                     objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;

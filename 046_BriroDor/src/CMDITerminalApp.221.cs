@@ -125,10 +125,10 @@ namespace BriroDor
             // from the scrip info so that windows still receive a displayable market picture.
             if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALAYSIACOMMODITYSPREADTouchlineRecord(f_nFTCode, f_btExchangeSymbol, objLorvaDexBURSAMALAYSIATouchline))
             {
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CTPConstants.BURSAMALAYSIA_MKTPICTURE;
-                objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CTPConstants.BURSAMALAYSIA_MKTPICTURE;
+                objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 objLorvaDexBURSAMALAYSIATouchline.m_nFTCode = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;
                 objLorvaDexBURSAMALAYSIATouchline.m_nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;

@@ -112,10 +112,10 @@ namespace BriroDor
             // and expiry.
             if (-1 == m_objBURSAMALAYSIADataInfo.GetBURSAMALAYSIAFINANCIALFAOTouchlineRecord(f_nFTCode, f_btExchangeSymbol, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline))
             {
-                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int) ELorvaDexMessagesFromVendor.LORVADEXHEADERMESSAGE_TOUCHLINE;
-                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int) ETickerPlantMessagesFromVendor.LORVADEXHEADERMESSAGE_TOUCHLINE;
+                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nFTCode = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;
                 objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nSessionIndicator = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
                 Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btExchangeSymbol, 0, 21);
@@ -256,14 +256,14 @@ namespace BriroDor
                     objBURSAMALAYSIAFINANCIALSPREADScripReq.BURSAMALAYSIAProfileReq = new tagInfoFeedBURSAMALAYSIAProfileReq[50];
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA;
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.MsgCode = (int)ELorvaDexMessagesToVendor.LORVADEXHEADERMESSAGE_PROFILE_REQ;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Global.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.MsgCode = (int)ETickerPlantMessagesToVendor.LORVADEXHEADERMESSAGE_PROFILE_REQ;
 				}
 
 				// CreateKey fills newkey by ref. The trimmed key is the identity used for instance
 				// counting.
 				newkey = "";
-				if(-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey((int)TickerPlant_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA,(int)TickerPlant_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA, objBURSAMALAYSIAFINANCIALSPREADScripRequest.FTCode, objBURSAMALAYSIAFINANCIALSPREADScripRequest.ExchangeSymbol, ref newkey))
+				if(-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey((int)TickerPlant_Global.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA,(int)TickerPlant_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA, objBURSAMALAYSIAFINANCIALSPREADScripRequest.FTCode, objBURSAMALAYSIAFINANCIALSPREADScripRequest.ExchangeSymbol, ref newkey))
 				{
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBURSAMALAYSIAFINANCIALSPREADCntrlBCast()", "CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey() Failed", (short)(EErrorLogKind.ERROR_STATUS_TERMINATE));
 					return -1;
@@ -391,8 +391,8 @@ namespace BriroDor
 					objBURSAMALAYSIAFINANCIALSPREADScripReq = new tagInfoFeedBURSAMALAYSIACntrlBCastReqMsg ();
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader = new tagInfoFeedMsgHeader ();
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.InstrumentType = (int)TickerPlant_Common.CInfoFeedMappingInfo.EInstruments.ENUM_BURSAMALAYSIA;
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Common.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
-					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.MsgCode = (int)ELorvaDexMessagesToVendor.LORVADEXHEADERMESSAGE_PROFILE_DELETE_REQ;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.SegmentId = (int)TickerPlant_Global.CUserPrivilegesInfo.EUserPrivileges.ENUM_EXCHANGE_BURSAMALAYSIA;
+					objBURSAMALAYSIAFINANCIALSPREADScripReq.InfoFeedMsgHeader.MsgCode = (int)ETickerPlantMessagesToVendor.LORVADEXHEADERMESSAGE_PROFILE_DELETE_REQ;
 					objBURSAMALAYSIAFINANCIALSPREADScripReq.BURSAMALAYSIAProfileReq = new tagInfoFeedBURSAMALAYSIAProfileReq[50];
 				}
 				

@@ -172,17 +172,17 @@ namespace BriroDor
          {
             #region Fill Basic Info
 
-            objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nSegmentId = 
-                                              objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+            objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 
+                                              objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 
-            objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = 
-                                              objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = 
+                                              objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
-            objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 
+            objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 
                                               CTickerPlantBURSAMALAYSIATouchline.LORVADEX_BURSAMALAYSIA_MSG_CODE;
 
-            objLorvaDexBURSAMALAYSIATouchline.m_objLorvaDexMsgHeader.m_nMsgLength = 
-                                              objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+            objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgLength = 
+                                              objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
             objLorvaDexBURSAMALAYSIATouchline.m_nFTCode = 
                                         objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;

@@ -556,10 +556,10 @@ namespace BriroDor
                 // before the first quote arrives.
                 if (-1 == m_objDGCXDataInfo.GetDGCXFAOTouchlineRecord(f_nFTCode, f_nIdentifierOfTheUnderLying, f_nExpiryDate, f_nStrikePrice, f_btOptionType, l_objLorvaDexDGCXTouchline))
                 {
-                    l_objLorvaDexDGCXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                    l_objLorvaDexDGCXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                    l_objLorvaDexDGCXTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CInfoFeedMessageCodes.DGCX_INSTRUMENT_STATE_CHANGE;
-                    l_objLorvaDexDGCXTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                    l_objLorvaDexDGCXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+                    l_objLorvaDexDGCXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                    l_objLorvaDexDGCXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CInfoFeedMessageCodes.DGCX_INSTRUMENT_STATE_CHANGE;
+                    l_objLorvaDexDGCXTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexDGCXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
                     l_objLorvaDexDGCXTouchline.m_nFTCode = l_objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nFTCode;
                     Buffer.BlockCopy(l_objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_btOptionType, 0, l_objLorvaDexDGCXTouchline.m_btOptionType, 0, 3);
                     l_objLorvaDexDGCXTouchline.m_nInstrumentIdentifier = l_objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nUniqueIdentifier;

@@ -136,11 +136,11 @@ namespace BriroDor
                 // When no touchline is cached yet, a complete snapshot is built from the scrip
                 // info so the screen still gets identifying fields, with prices left at their
                 // defaults.
-                l_objLorvaDexLIFFETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objLorvaDexLIFFETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objLorvaDexLIFFETouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (Int16)enmMessageTypes.COMPLETE_SNAPSHOT;
+                l_objLorvaDexLIFFETouchline.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objLorvaDexLIFFETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objLorvaDexLIFFETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (Int16)enmMessageTypes.COMPLETE_SNAPSHOT;
 
-                l_objLorvaDexLIFFETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objLorvaDexLIFFETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 l_objLorvaDexLIFFETouchline.m_nFTCode = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nFTCode;
                 Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol, 0, l_objLorvaDexLIFFETouchline.m_btExchangeSymbol, 0, 21);

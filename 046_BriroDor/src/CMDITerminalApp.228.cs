@@ -352,10 +352,10 @@ namespace BriroDor
             // and codes, so the window can show the scheme before any price arrives.
             if (-1 == m_objMutualFundDataInfo.GetMFTouchlineInfo(f_nFTCode, f_btPolicyCode, objLorvaDexMFTouchline))
             {
-                objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexMFScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexMFScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CMessageCode.LORVADEX_MF_TOUCHLINE;
-                objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexMFScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexMFScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexMFScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCode.LORVADEX_MF_TOUCHLINE;
+                objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexMFScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexMFTouchline.m_nFTCode = objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_nFTCode;
 
                 // The copy length is the source length. The destination field must be at least as
@@ -399,7 +399,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CfrmMarketWatch.GetMarketWatchString())
                 {
                     CfrmMarketWatch objCfrmMarketWatch = (CfrmMarketWatch)f_objGeneralUIWindow;
-                    if (-1 == objCfrmMarketWatch.ProcessMessage(objGeneralMessage))
+                    if (-1 == objCfrmMarketWatch.ProcessMessage(objGeneralMessage, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMFTouchlineScrip()", "ProcessMessage() for Market Watch Failed.", CFileLogWriter.LOG_MODE_DATE_TIME);
                         return -1;
@@ -419,7 +419,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmSelectChart.GetSelectChartString())
                 {
                     CFrmSelectChart objCFrmSelectChart = (CFrmSelectChart)f_objGeneralUIWindow;
-                    if (-1 == objCFrmSelectChart.ProcessMessage(objGeneralMessage))
+                    if (-1 == objCFrmSelectChart.ProcessMessage(objGeneralMessage, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMFTouchlineScrip()", " ProcessMessage() for Normal Chart Failed.", CFileLogWriter.LOG_MODE_DATE_TIME);
                         return -1;
@@ -429,7 +429,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmPerformanceChart.GetPerformanceChartString())
                 {
                     CFrmPerformanceChart objCFrmPerformanceChart = (CFrmPerformanceChart)f_objGeneralUIWindow;
-                    if (-1 == objCFrmPerformanceChart.ProcessMessage(objGeneralMessage))
+                    if (-1 == objCFrmPerformanceChart.ProcessMessage(objGeneralMessage, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMFTouchlineScrip", " ProcessMessage() for Performance Chart Failed.", CFileLogWriter.LOG_MODE_DATE_TIME);
                         return -1;

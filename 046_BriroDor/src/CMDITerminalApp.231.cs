@@ -431,7 +431,7 @@ namespace BriroDor
                         m_nBCastSentForMarketWatch--;
                     }
                 }
-                int nNonFixedInstSubs = 0;
+                short nNonFixedInstSubs = 0;
                 if (f_nControlBCastType == CControlBCastConst.CONTROL_BCAST_FIXED || f_nControlBCastType == CControlBCastConst.CONTROL_BCAST_NONFIXED)
                 {
                     // When the call comes from ProcessBCXFAOCntrlBCast while it adds a depth

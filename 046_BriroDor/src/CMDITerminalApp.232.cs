@@ -100,12 +100,12 @@ namespace BriroDor
 				f_btSymbol, f_nExpiryDate,
 				f_nStrikePrice, l_objTPBCXFAOOpenInterestInfo))
 			{
-				l_objTPBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId = l_objTPBCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				l_objTPBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objTPBCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+				l_objTPBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId = l_objTPBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				l_objTPBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objTPBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 				// The message code is the literal 1 here, unlike the named constant used in the
 				// BSEINX path.
-				l_objTPBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-				l_objTPBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nMsgLength = l_objTPBCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				l_objTPBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+				l_objTPBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTPBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 			
 				l_objTPBCXFAOOpenInterestInfo.m_nFTCode = l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nFTCode;
 				l_objTPBCXFAOOpenInterestInfo.m_nAssetToken = l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken;
@@ -199,10 +199,10 @@ namespace BriroDor
 						f_nFTCode, f_btInstrumentName, f_nExpiryDate,
 						f_nStrikePrice, f_btOptionType, l_objLorvaDexBSEINXMarketPictureInfo))
 			{
-				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)BCASTMSG.BCAST_SCRIP_MARKET_PICTURE;
-				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)BCASTMSG.BCAST_SCRIP_MARKET_PICTURE;
+				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
 				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nFTCode;
 				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nContractTokenNo = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nContractTokenNo;
@@ -292,10 +292,10 @@ namespace BriroDor
 					f_btInstrumentName, f_btAssetSymbol, f_nExpiryDate, f_nStrikePrice,
 					l_objLorvaDexBSEINXOpenInterestInfo))
 			{
-				l_objLorvaDexBSEINXOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				l_objLorvaDexBSEINXOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				l_objLorvaDexBSEINXOpenInterestInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)BCASTMSG.BCAST_SCRIP_OPEN_INTEREST_SNAP;
-				l_objLorvaDexBSEINXOpenInterestInfo.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)BCASTMSG.BCAST_SCRIP_OPEN_INTEREST_SNAP;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 			
 				l_objLorvaDexBSEINXOpenInterestInfo.m_nFTCode = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nFTCode;
 				l_objLorvaDexBSEINXOpenInterestInfo.m_nAssetCode = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nAssetCode;

@@ -94,7 +94,7 @@ namespace BriroDor
 					//Scrips for mktwatch are already been handled.
 					if (false == m_objControlBCastMonitor.m_bIsMDAddSent)
 					{
-						if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strTemp, f_nControlBCastType, out nTempDeleteFlag))
+						if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strTemp, f_nControlBCastType, ref nTempDeleteFlag))
 						{
 							CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBSEINXDelBCastRequest()", " " +
 								"CheckAndDeleteScripInstances() Failed.", 
@@ -146,7 +146,7 @@ namespace BriroDor
 						//It contains the key.. This scrip broadcast is not been deleted as scrip key requies by some other users.
 						//Control BCast Request is Already added to Backend.We dont't need to send another request for that.
 						//Sent Delete CCBD only if delay msgs for this scrip is not found.
-						if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strTemp, f_nControlBCastType, out nTempDeleteFlag))
+						if (-1 == m_objControlBCastMonitor.CheckAndDeleteScripInstances(strTemp, f_nControlBCastType, ref nTempDeleteFlag))
 						{
 							CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBSEINXDelBCastRequest()", " " +
 								"CheckAndDeleteScripInstances() Failed.", 
@@ -165,7 +165,7 @@ namespace BriroDor
 							{
 								// Fixed instances take priority. Non-fixed instances are checked
 								// only when there are no fixed ones.
-								objTempControlBCastDetail.GetFixedInstancesCount(out nCountFrmDetailteHash);
+								objTempControlBCastDetail.GetFixedInstancesCount(ref nCountFrmDetailteHash);
 								if (0 < nCountFrmDetailteHash)
 								{
 									//Scrips for marketwatch are bseinx futures....		
@@ -197,7 +197,7 @@ namespace BriroDor
 								}
 								else
 								{
-									objTempControlBCastDetail.GetNonFixedInstancesCount(out nCountFrmDetailteHash);
+									objTempControlBCastDetail.GetNonFixedInstancesCount(ref nCountFrmDetailteHash);
 									if (0 < nCountFrmDetailteHash)
 									{
 										TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq objBSEINXCatchNonFxd = new TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq();
@@ -284,7 +284,7 @@ namespace BriroDor
 							* System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq)) 
 							+ objBSEINXDel.NoOfRecords * System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_BSEINX.tagInfoFeedBSEINXProfileReq));
 						byte[] btTempMsg = new byte[objBSEINXDel.InfoFeedMsgHeader.MsgLength];
-						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBSEINXDel, out btTempMsg))
+						if (-1 == m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(objBSEINXDel, ref btTempMsg))
 						{
 							CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBSEINXDelBCastRequest()", "ConvertHostMsgToNetworkMsg Failed. <SendMessageToCommCliInterface -- 3>", 
 								(short)CFileLogInfo.enumFileLogType.FILE_LOG_TYPE_CRITICAL);
@@ -326,14 +326,14 @@ namespace BriroDor
 						// The instance counts for this key are read before the re-add and written
 						// back after it, so the re-add request does not change them. The fixed
 						// re-add also takes one off the market-watch sent counter.
-						m_objControlBCastMonitor.GetInstanceCount(strTemp, out nInst, out nNonInst);
+						m_objControlBCastMonitor.GetInstanceCount(strTemp, ref nInst, ref nNonInst);
 						ProcessBSEINXCntrlBCast(objBSEINXArrList, (short)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_FIXED);
 						m_nBCastSentForMarketWatch--;
 						m_objControlBCastMonitor.UpdateInstanceCount(strTemp, nInst, nNonInst);
 					}
 					else
 					{
-						m_objControlBCastMonitor.GetInstanceCount(strTemp, out nInst, out nNonInst);
+						m_objControlBCastMonitor.GetInstanceCount(strTemp, ref nInst, ref nNonInst);
 						ProcessBSEINXCntrlBCast(objBSEINXArrList, (short)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_NON_FIXED);
 						m_objControlBCastMonitor.UpdateInstanceCount(strTemp, nInst, nNonInst);
 					}
@@ -364,10 +364,10 @@ namespace BriroDor
                     {
                         //Data not yet initialized. Send Default.
                         Tickerplant_SpreadSymbol.SpreadSymbolDetails objSpreadSymbolDetails = new Tickerplant_SpreadSymbol.SpreadSymbolDetails();
-                        objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
-                        objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                        objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
+                        objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
                         objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nFTCode = 0;
-                        objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                        objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                         // The symbol bytes must fit the destination field, or BlockCopy throws and
                         // the catch below returns 0.
                         Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
@@ -376,9 +376,9 @@ namespace BriroDor
                 }
                 else
                 {
-                    objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
-                    objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
-                    objLorvaDexTickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                    objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
+                    objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                    objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                     Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
                 }
                 TickerPlant_Common.CGeneralMessage objGeneralMessage = null;
@@ -440,10 +440,10 @@ namespace BriroDor
                     if (-1 == m_objCustomIndexDataInfo.GetCustomIndexInfo(f_btCustomIndex, objCustomIndexInfo))
                     {
                         //Data not yet initialized. Send Default.
-                        objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 10001;
-                        objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                        objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 10001;
+                        objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
                         objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nFTCode = 0;
-                        objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                        objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                         // The index name bytes must fit m_btIndexName, or BlockCopy throws and the
                         // exception is logged with 0 returned.
                         Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
@@ -452,9 +452,9 @@ namespace BriroDor
                 else
                 {
                     //Custom Index Not Requested by user..
-                    objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 10001;
-                    objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
-                    objCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                    objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 10001;
+                    objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
+                    objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                     Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
                 }
 
@@ -521,10 +521,10 @@ namespace BriroDor
             if (-1 == m_objECOINDDataInfo.GetECOINDWorldTouchlineRecord(f_nFTCode, f_nEventHeaderId, f_btEventCountryName, f_btEventFrequencyName, objLorvaDexECONDayTouchline))
             {
                 //Data not yet initialized. Send Default.
-                objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexECONDayScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexECONDayScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
-                objLorvaDexECONDayTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexECONDayScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexECONDayScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexECONDayScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
+                objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexECONDayScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 //Update m_nFTCode...
                 objLorvaDexECONDayTouchline.m_nFTCode = objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_nFTCode;
             }

@@ -8,16 +8,8 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
-        private CControlBCastMonitor m_objControlBCastMonitor;
-        private TickerPlant_Global.CUserPrivilegesInfo       m_objUserPrivilegesInfo ;
-        private CCommCliInterfaceInfo                        m_objCommCliInterfaceInfo;
-        private CHostToNetworkConversion                     m_objHostToNetworkConversion;
         private TickerPlant_ECOIND.CECOINDDataInfo           m_objECOINDDataInfo;
         private int m_nBCastSentForMarketWatch = 0;
-        private int m_nBCastTotalItemsToBeProcess = 0;
-        private int m_nBCastProcessedItems = 0;
-        private int m_nBCastSentItems = 0;
 
         /// <summary>
         /// Subscribes world economic-indicator touchline items and sends the server requests in

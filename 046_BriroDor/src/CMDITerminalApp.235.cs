@@ -249,10 +249,10 @@ namespace BriroDor
                     //will be filled with some default tick details
                     //and added to the touchline collection object
 
-                    l_objLorvaDexECOINDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objECOINDIndiaScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                    l_objLorvaDexECOINDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objECOINDIndiaScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                    l_objLorvaDexECOINDTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CGlobalVariables.LORVADEX_NEW_SCRIP;
-                    l_objLorvaDexECOINDTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objECOINDIndiaScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                    l_objLorvaDexECOINDTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = l_objECOINDIndiaScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                    l_objLorvaDexECOINDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objECOINDIndiaScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                    l_objLorvaDexECOINDTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CGlobalVariables.LORVADEX_NEW_SCRIP;
+                    l_objLorvaDexECOINDTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objECOINDIndiaScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                     l_objLorvaDexECOINDTouchline.m_nFTCode = l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode;
                     System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btIndicatorPeriodName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorPeriodName, 0, 31);
@@ -420,10 +420,10 @@ namespace BriroDor
                 {
                     //will be filled with some default tick details
                     //and added to the touchline collection object
-                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexDCEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexDCEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                     l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CGlobalVariables.LORVADEX_NEW_SCRIP;
-                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexDCEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                     l_objLorvaDexDCETouchline.m_nFTCode = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nFTCode;
                     l_objLorvaDexDCETouchline.m_nSessionIndicator = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nSessionIndicator;

@@ -489,10 +489,10 @@ namespace BriroDor
 				if(-1 == m_objCSEDataInfo.GetCSEEQTouchlineRecord(f_nFTCode,f_btSymbol,l_objCSETouchlineInfo))
 				{
 					// Assigns default header values to the touchline info, used in Get Quote
-					l_objCSETouchlineInfo.m_objLorvaDexMsgHeader.m_nSegmentId	= l_objCSEEQScripDetail.m_objLorvaDexMsgHeader.m_nSegmentId; 
-					l_objCSETouchlineInfo.m_objLorvaDexMsgHeader.m_nInstrumentType		= l_objCSEEQScripDetail.m_objLorvaDexMsgHeader.m_nInstrumentType; 
-					l_objCSETouchlineInfo.m_objLorvaDexMsgHeader.m_nMsgCode		= CGlobalVariables.TOUCHLINE; 
-					l_objCSETouchlineInfo.m_objLorvaDexMsgHeader.m_nMsgLength	= l_objCSEEQScripDetail.m_objLorvaDexMsgHeader.m_nMsgLength; 
+					l_objCSETouchlineInfo.m_objTickerPlantMsgHeader.m_nSegmentId	= l_objCSEEQScripDetail.m_objTickerPlantMsgHeader.m_nSegmentId; 
+					l_objCSETouchlineInfo.m_objTickerPlantMsgHeader.m_nInstrumentType		= l_objCSEEQScripDetail.m_objTickerPlantMsgHeader.m_nInstrumentType; 
+					l_objCSETouchlineInfo.m_objTickerPlantMsgHeader.m_nMsgCode		= CGlobalVariables.TOUCHLINE; 
+					l_objCSETouchlineInfo.m_objTickerPlantMsgHeader.m_nMsgLength	= l_objCSEEQScripDetail.m_objTickerPlantMsgHeader.m_nMsgLength; 
 					l_objCSETouchlineInfo.m_nFTCode		= l_objCSEEQScripDetail.m_objLorvaDexCSEScripDetail.m_nFTCode; 
 				}
 				// The copy lengths come from global constants and must not exceed the sizes of the

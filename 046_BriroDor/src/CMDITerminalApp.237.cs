@@ -40,11 +40,8 @@ namespace BriroDor
 	{			
 		#region Variable Declaration					
 
-		public const string TERMINAL_FILE_NAME_BROADCAST_APP	= "BroadCastApp.cs";
 
-		private CControlBCastMonitor							m_objControlBCastMonitor			=null;
 
-		private CUserPrivilegesInfo								m_objUserPrivilegesInfo				=null;
 
 		private CCommCliInterfaceInfo							m_objCommCliInterfaceInfo			=null;
 		
@@ -52,13 +49,8 @@ namespace BriroDor
 
 		private CCSEEQDataInfo									m_objCSEDataInfo					= null;		
 
-		private CACEDataInfo                                    m_objACEDataInfo                    = null;
 
-		private int												m_nBCastSentForMarketWatch			= 0;
 		private int												m_nTimeStamp						= 0;
-		private int												m_nBCastTotalItemsToBeProcess		= 0;
-		private int												m_nBCastProcessedItems				= 0;
-		private int												m_nBCastSentItems					= 0;
 		private Hashtable										m_objHashAppliedBCastKeys			= null;
 
 		#endregion Variable Declaration
@@ -257,7 +249,7 @@ namespace BriroDor
 							return -1;
 						}
 				
-						int nChangeIndex		= TickerPlant_Common.CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
+						int nChangeIndex		= CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
 						
 						// When the connection is not open, the batch is silently dropped and the
 						// method still succeeds. The local touchline records above have already
@@ -362,10 +354,10 @@ namespace BriroDor
 			if(nAllowOperation == 0)
 			{
 				//COPYING THE DATA ACCORDING THE TOUCHLINE MSG
-				objLorvaDexACETouchline.m_objLorvaDexMsgHeader.m_nSegmentId		= objLorvaDexACEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				objLorvaDexACETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType	= objLorvaDexACEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				objLorvaDexACETouchline.m_objLorvaDexMsgHeader.m_nMsgCode			= 1;
-				objLorvaDexACETouchline.m_objLorvaDexMsgHeader.m_nMsgLength		= objLorvaDexACEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				objLorvaDexACETouchline.m_objTickerPlantMsgHeader.m_nSegmentId		= objLorvaDexACEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				objLorvaDexACETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType	= objLorvaDexACEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				objLorvaDexACETouchline.m_objTickerPlantMsgHeader.m_nMsgCode			= 1;
+				objLorvaDexACETouchline.m_objTickerPlantMsgHeader.m_nMsgLength		= objLorvaDexACEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 					
 				objLorvaDexACETouchline.m_nFTCode									= f_nFTCode;
 				objLorvaDexACETouchline.m_nACEContractExpiry							= objLorvaDexACEScripInfo.m_objScripDetail.m_nExpiryDate;
@@ -716,7 +708,7 @@ namespace BriroDor
 							return -1;
 						}
 				
-						int nChangeIndex		= TickerPlant_Common.CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
+						int nChangeIndex		= CGlobalVariables.CLIENT_APP_MSG_TYPE_SUBSCRIPTION;
 						
 						if( 1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus())
 						{

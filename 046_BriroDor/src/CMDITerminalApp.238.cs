@@ -392,12 +392,12 @@ namespace BriroDor
             }
             if (nRetValue == 0)
             {
-                objLorvaDexNSELTouchlineInfo.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexNSELScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexNSELTouchlineInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexNSELScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                objLorvaDexNSELTouchlineInfo.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexNSELScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexNSELTouchlineInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexNSELScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 // Message code 1 is set by hand on the built-up record, because no header came
                 // from a stored touchline.
-                objLorvaDexNSELTouchlineInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objLorvaDexNSELTouchlineInfo.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexNSELScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexNSELTouchlineInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objLorvaDexNSELTouchlineInfo.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexNSELScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexNSELTouchlineInfo.m_nFTCode = f_nFTCode;
                 objLorvaDexNSELTouchlineInfo.m_nInstrumentIdentifier = f_nInstrumentIdentifier;
                 // Copies exactly NSE_SPOT_SCRIP_CODE_LEN + 1 bytes, so both the instrument code

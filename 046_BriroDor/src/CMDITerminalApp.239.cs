@@ -64,25 +64,15 @@ namespace BriroDor
     public partial class CMDITerminalApp : Form
     {
         #region "Constants"
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         public const string TERMINAL_FILE_NAME_INDICES_BCAST_APP = "IndicesBCastApp.cs";
         #endregion "Constants"
 
         #region "Variables"
         #region "Private Variables"
-        private CControlBCastMonitor m_objControlBCastMonitor;
-        private CStrategyBCastMonitor m_objStrategyBCastMonitor;
 
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
 
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-        private CHostToNetworkConversion m_objHostToNetworkConversion;
 
-        private CMCXDataInfo m_objMCXDataInfo;
-        private CBSEDataInfo m_objBSEDataInfo;
-        private CMCXSE_DataInfo m_objMCXSEDataInfo;
 
-        private int m_nBCastSentForMarketWatch;
 
         /// <summary>
         /// Builds and sends a single-record HV delete-broadcast request for a strategy condition
@@ -114,7 +104,7 @@ namespace BriroDor
                 // The condition instance is removed locally first, and the delete request goes to
                 // the server only after that succeeds. A failure here returns -1 and nothing is
                 // sent.
-                if (-1 == m_objStrategyBCastMonitor.CheckAndDeleteCondInstances(strKey, out nConditionType))
+                if (-1 == m_objStrategyBCastMonitor.CheckAndDeleteCondInstances(strKey, ref nConditionType))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessQMDeleteBCastReqHV()", " CheckAndDeleteCondInstances() Failed.", (short)Enum_ErrorLevel.HIGH);
                     return -1;
@@ -215,7 +205,6 @@ namespace BriroDor
 
         #region "Public Variables"
 
-        public string m_strUserId;
         #endregion "Public Variables"
         #endregion "Variables"
 
@@ -362,7 +351,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessBSEIndicesBCastRequest()", "CBSEEQIndicesInfo.CreateKey() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
                 }
-                if (-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(f_objIndicesSegment.m_nFTCode, out nRequestBCast, out objTerminalGarnoTecMasterInfo))
+                if (-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(f_objIndicesSegment.m_nFTCode, ref nRequestBCast, ref objTerminalGarnoTecMasterInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessBSEIndicesBCastRequest()", "GetBSEEQIndexMasterRecord() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
@@ -378,7 +367,7 @@ namespace BriroDor
                     }
                 }
                 short nBcastSent = 0;
-                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_BSE, out nBcastSent);
+                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_BSE, ref nBcastSent);
                 // A record is added only when the monitor reports that no broadcast has been sent
                 // yet for this key. For a key already being broadcast, NoOfRecords stays 0 and a
                 // header-only message is still sent.
@@ -462,7 +451,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXSEEQIndicesBCastRequest()", "CMCXSEEQIndexInfo.CreateKey Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
                 }
-                if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, out objTPMCXSEEQIndexMasterInfo))
+                if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref objTPMCXSEEQIndexMasterInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXSEEQIndicesBCastRequest()", "GetMCXSEIndexMasterRecord() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
@@ -478,7 +467,7 @@ namespace BriroDor
                     }
                 }
                 short nBcastSent = 0;
-                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_MCXSE, out nBcastSent);
+                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_MCXSE, ref nBcastSent);
                 if (0 == nBcastSent)
                 {
                     structInfoFeedMCXSEIndicesCntrlBCastReqMsg.MCXSEEQIndicesProfileReq[nRecordCounter].FTCode = (int) objTPMCXSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
@@ -552,7 +541,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXFAOIndexBCastRequest()", "CMCXIndexInfo.CreateKey() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
                 }
-                if (-1 == m_objMCXDataInfo.GetMCXIndexMasterRecord(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, out objTerminalMCXIndexMasterInfo))
+                if (-1 == m_objMCXDataInfo.GetMCXIndexMasterRecord(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref objTerminalMCXIndexMasterInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXFAOIndexBCastRequest()", "GetMCXIndexMasterRecord() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
@@ -565,7 +554,7 @@ namespace BriroDor
                     }
                 }
                 short nBcastSent = 0;
-                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_MCXFAO, out nBcastSent);
+                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_MCXFAO, ref nBcastSent);
                 if (0 == nBcastSent)
                 {
                     // The FTCode comes from the request itself, not from the master record. The
@@ -648,7 +637,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXSpotIndexBCastRequest()", "CMCXIndexInfo.CreateKey() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
                 }
-                if (-1 == m_objMCXDataInfo.GetMCXIndexMasterRecord(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, out objTerminalMCXIndexMasterInfo))
+                if (-1 == m_objMCXDataInfo.GetMCXIndexMasterRecord(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref objTerminalMCXIndexMasterInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXSpotIndexBCastRequest()", "GetMCXIndexMasterRecord() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
@@ -661,7 +650,7 @@ namespace BriroDor
                     }
                 }
                 short nBcastSent = 0;
-                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_MCXFAO, out nBcastSent);
+                m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)Enum_BCastRequestType.REQUEST_MCXFAO, ref nBcastSent);
                 if (0 == nBcastSent)
                 {
                     structInfoFeedMCXSpotIndicesCntrlBCastReqMsg.MCXSpotIndicesProfileReq[nRecordCounter].FTCode = (int) f_objIndicesSegment.m_nFTCode;

@@ -62,13 +62,8 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
 	{
-        public const string TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP = "DownloadMastersApp.cs";
       
-        tagTerminalMastersTimeInfo m_stTerminalMastersTimeInfo;
-        tagTerminalMastersTimeInfo m_stPrevTerminalMastersTimeInfo;
-        DownloadType        m_enumDownloadType;
 
-        CTPContributorsDataInfo m_objTPContributorsDataInfo;
 
         #region TPCONTRIBUTOR_STR_FUNC 
 

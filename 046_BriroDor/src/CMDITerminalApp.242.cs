@@ -21,25 +21,13 @@ namespace BriroDor
     /// </summary>
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP  = "BroadCastApp.cs";
-        public const string TERMINAL_FILE_NAME_INDICES_BCAST_APP = "IndicesBCastApp.cs";
 
         #region Private Members
-        private CControlBCastMonitor m_objControlBCastMonitor;
-        private CUserPrivilegesInfo m_objUserPrivilegesInfo;
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;        
-        private CHostToNetworkConversion m_objHostToNetworkConversion;
 
         #region Exchange Data Info Members
        
-        private CMCXDataInfo m_objMCXDataInfo;
-        private CBSEDataInfo m_objBSEDataInfo;
-        private CMCXSE_DataInfo m_objMCXSEDataInfo;
-        private CGBOTDataInfo m_objGBOTDataInfo;
-        private CBFXDataInfo m_objBFXDataInfo;
         
         #endregion
-        private int m_nBCastSentForMarketWatch;
         #endregion Private Members
 
         /// <summary>
@@ -414,8 +402,8 @@ namespace BriroDor
             if (nResultCount == 1)
             {
                 nResultCount = 0;
-                if (-1 == m_objBSEDataInfo.GetBSEIndicesInfoRecord(objTerminalGarnoTecMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                    objTerminalGarnoTecMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                if (-1 == m_objBSEDataInfo.GetBSEIndicesInfoRecord(objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                    objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                     objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode,
                     ref nResultCount,
                     objTerminalBSEEQIndicesInfo))
@@ -426,10 +414,10 @@ namespace BriroDor
                 // The window then still gets a record carrying the index identity.
                 if (nResultCount == 0)
                 {
-                    objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId = objTerminalGarnoTecMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                    objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = objTerminalGarnoTecMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                    objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (short)TPBCST_ENUM_FUNCTIONCODE.TPBCST_IF_BSE_BCAST_MSG;
-                    objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nMsgLength = objTerminalGarnoTecMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                    objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nSegmentId = objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                    objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                    objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (short)TPBCST_ENUM_FUNCTIONCODE.TPBCST_IF_BSE_BCAST_MSG;
+                    objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nMsgLength = objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                     objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode = objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
                     objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nIndexCode = (short)objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nIndexCode;
@@ -663,15 +651,15 @@ namespace BriroDor
 
             // If no live record exists, the message is built from the master. The window then
             // receives the index code and name with empty market values.
-            if (-1 == m_objMCXDataInfo.GetMCXIndexInfoRecord(objTerminalMCXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                            objTerminalMCXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+            if (-1 == m_objMCXDataInfo.GetMCXIndexInfoRecord(objTerminalMCXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                            objTerminalMCXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                             objTerminalMCXIndexMasterInfo.m_objTerminalMCXIndexMaster.m_nFTCode,
                                                             objLorvaDexMCXIndex))
             {
-                objLorvaDexMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId = objTerminalMCXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objLorvaDexMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType = objTerminalMCXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objLorvaDexMCXIndex.m_objLorvaDexMsgHeader.m_nMsgCode = (short)TPBCST_ENUM_FUNCTIONCODE.TPBCST_IF_MCXFAO_INDICES_BCAST_MSG;
-                objLorvaDexMCXIndex.m_objLorvaDexMsgHeader.m_nMsgLength = objTerminalMCXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objLorvaDexMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId = objTerminalMCXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType = objTerminalMCXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexMCXIndex.m_objTickerPlantMsgHeader.m_nMsgCode = (short)TPBCST_ENUM_FUNCTIONCODE.TPBCST_IF_MCXFAO_INDICES_BCAST_MSG;
+                objLorvaDexMCXIndex.m_objTickerPlantMsgHeader.m_nMsgLength = objTerminalMCXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexMCXIndex.m_nFTCode = objTerminalMCXIndexMasterInfo.m_objTerminalMCXIndexMaster.m_nFTCode;
                 // 21 name bytes are copied, so both name buffers must be at least that long.
                 System.Buffer.BlockCopy(objTerminalMCXIndexMasterInfo.m_objTerminalMCXIndexMaster.m_btMCXIndexName, 0, objLorvaDexMCXIndex.m_btMCXIndexName, 0, 21);

@@ -91,12 +91,12 @@ namespace BriroDor
             // When no live record matches, a quote is built from the master alone: header copied
             // from the master, message code set to 2, and the FT code and name taken from the
             // master, so the window still gets a row with static fields.
-            if (-1 == m_objMCXDataInfo.GetMCXIndexInfoRecord(l_objTerminalMCXIndexMaster.m_objLorvaDexMsgHeader.m_nSegmentId, l_objTerminalMCXIndexMaster.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objTerminalMCXIndexMaster.m_objTerminalMCXIndexMaster.m_nFTCode, l_objMCXIndexInfo))
+            if (-1 == m_objMCXDataInfo.GetMCXIndexInfoRecord(l_objTerminalMCXIndexMaster.m_objTickerPlantMsgHeader.m_nSegmentId, l_objTerminalMCXIndexMaster.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objTerminalMCXIndexMaster.m_objTerminalMCXIndexMaster.m_nFTCode, l_objMCXIndexInfo))
             {
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = l_objTerminalMCXIndexMaster.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objTerminalMCXIndexMaster.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 2;
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgLength = l_objTerminalMCXIndexMaster.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = l_objTerminalMCXIndexMaster.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objTerminalMCXIndexMaster.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 2;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTerminalMCXIndexMaster.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objMCXIndexInfo.m_nFTCode = l_objTerminalMCXIndexMaster.m_objTerminalMCXIndexMaster.m_nFTCode;
                 // The name is copied only when no live record was found; when one was found its
                 // own name is kept. The 21-byte length must fit both the master and the info name
@@ -169,12 +169,12 @@ namespace BriroDor
                 CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessNCDEXFAOIndexRecord()", " GetNCDEXIndexMasterRecord() Failed.", 1);
                 return -1;
             }
-            if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexInfoRecord(l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objTerminalNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nFTCode, l_objNCDEXIndexInfo))
+            if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexInfoRecord(l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objTerminalNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nFTCode, l_objNCDEXIndexInfo))
             {
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 2;
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgLength = l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 2;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objNCDEXIndexInfo.m_nFTCode = l_objTerminalNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nFTCode;
                 // Only 11 bytes of the master name go into the symbol field, so a longer master
                 // name is cut short in the quote.
@@ -241,12 +241,12 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessNCDEXFAOIndexRecord()", " GetNCDEXIndexMasterRecord() Failed.", 1);
                 return -1;
             }
-            if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexInfoRecord(l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objTerminalNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nFTCode, l_objNCDEXIndexInfo))
+            if (-1 == m_objNCDEXDataInfo.GetNCDEXIndexInfoRecord(l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objTerminalNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nFTCode, l_objNCDEXIndexInfo))
             {
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 2;
-                l_objNCDEXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgLength = l_objTerminalNCDEXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 2;
+                l_objNCDEXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTerminalNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objNCDEXIndexInfo.m_nFTCode = l_objTerminalNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nFTCode;
                 Buffer.BlockCopy(l_objTerminalNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_btNCDEXIndexName, 0, l_objNCDEXIndexInfo.m_btSymbol, 0, 11);
             }
@@ -318,10 +318,10 @@ namespace BriroDor
             l_flag = 0;
             if (-1 == m_objNSEDataInfo.GetNSEEQIndexRecord(l_objTerminalNSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode, l_objLorvaDexNSEEQMultipleIndicesBcast))
             {
-                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nSegmentId = l_objTerminalNSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objTerminalNSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nMsgCode = 2;
-                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nMsgLength = l_objTerminalNSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader.m_nSegmentId = l_objTerminalNSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objTerminalNSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader.m_nMsgCode = 2;
+                l_objLorvaDexNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTerminalNSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objLorvaDexNSEEQMultipleIndicesBcast.m_nFTCode = l_objTerminalNSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
             }
             // The master index name is copied on every call, not only when the live record is
@@ -497,10 +497,10 @@ namespace BriroDor
             // matches the master entry that was found.
             if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexInfoRecord(l_objLorvaDexMCXSEIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode, l_objMCXIndexInfo))
             {
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexMCXSEIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexMCXSEIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 2;
-                l_objMCXIndexInfo.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexMCXSEIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexMCXSEIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexMCXSEIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 2;
+                l_objMCXIndexInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexMCXSEIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 l_objMCXIndexInfo.m_nFTCode = l_objLorvaDexMCXSEIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
             }
             // As in the NSE handler, the name from the master always overwrites the live record's

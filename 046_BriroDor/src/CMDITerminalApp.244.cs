@@ -49,7 +49,7 @@ namespace BriroDor
         /// </summary>
         public short ProcessBFXFAOIndexRecord(IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode)
         {
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)LorvaDex.BFX, (short)InterfaceIds.InterfaceId_UI))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)TickerPlant.BFX, (short)InterfaceIds.InterfaceId_UI))
             {
                 return CConstants.SUCCESS;
             }
@@ -58,7 +58,7 @@ namespace BriroDor
             CTickerPlantBFXIndex objSelectedBFXIndexMasterInfo = new CTickerPlantBFXIndex();
             CGeneralMessage f_objGeneralMessage;
 
-            if (-1 == m_objBFXDataInfo.GetBFXIndexMasterRecord((short)LorvaDex.BFX, (short)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyBFXIndexMasterInfo))
+            if (-1 == m_objBFXDataInfo.GetBFXIndexMasterRecord((short)TickerPlant.BFX, (short)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyBFXIndexMasterInfo))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessBFXFAOIndexRecord()", " GetBFXIndexMasterRecord() Failed.", (short)enumSeverityLevels.SEVERITY_LEVEL_2);
                 return CConstants.ERROR;
@@ -66,12 +66,12 @@ namespace BriroDor
             // When no info record exists yet, the header and FT code are seeded from the master
             // record as a just-tick message. This gives the window a message that still identifies
             // the index.
-            if (-1 == m_objBFXDataInfo.GetBFXIndexInfoRecord(objKeyBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objKeyBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objKeyBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode, objSelectedBFXIndexMasterInfo))
+            if (-1 == m_objBFXDataInfo.GetBFXIndexInfoRecord(objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objKeyBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode, objSelectedBFXIndexMasterInfo))
             {
-                objSelectedBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId = objKeyBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objSelectedBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = objKeyBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objSelectedBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
-                objSelectedBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength = objKeyBFXIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
+                objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength = objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objSelectedBFXIndexMasterInfo.m_nFTCode = objKeyBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode;
             }
             // The name is copied from the master record whether or not the info lookup succeeded.
@@ -145,7 +145,7 @@ namespace BriroDor
         /// </summary>
         public short ProcessGBOTFAOIndexRecord(IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode)
         {
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)LorvaDex.GBOT, (short)InterfaceIds.InterfaceId_UI))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)TickerPlant.GBOT, (short)InterfaceIds.InterfaceId_UI))
             {
                 return CConstants.SUCCESS;
             }
@@ -154,7 +154,7 @@ namespace BriroDor
             CTickerPlantGBOTIndex objSelectedGBOTIndexMasterInfo = new CTickerPlantGBOTIndex();
             CGeneralMessage f_objGeneralMessage;
 
-            if (-1 == m_objGBOTDataInfo.GetGBOTIndexMasterRecord((short)LorvaDex.GBOT, (short)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyGBOTIndexMasterInfo))
+            if (-1 == m_objGBOTDataInfo.GetGBOTIndexMasterRecord((short)TickerPlant.GBOT, (short)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyGBOTIndexMasterInfo))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessGBOTFAOIndexRecord()", " GetGBOTIndexMasterRecord() Failed.", (short)enumSeverityLevels.SEVERITY_LEVEL_2);
                 return CConstants.ERROR;
@@ -162,9 +162,9 @@ namespace BriroDor
 
             if (-1 == m_objGBOTDataInfo.GetGBOTIndexInfoRecord(objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nSegmentId, objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nInstrumentType, objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode, objSelectedGBOTIndexMasterInfo))
             {
-                objSelectedGBOTIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId = objKeyGBOTIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objSelectedGBOTIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = objKeyGBOTIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objSelectedGBOTIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
+                objSelectedGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = objKeyGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objSelectedGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = objKeyGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objSelectedGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
                 objSelectedGBOTIndexMasterInfo.m_nFTCode = objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode;
             }
             Buffer.BlockCopy(objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_btIndexName, CConstants.ZERO, objSelectedGBOTIndexMasterInfo.m_btIndexName, CConstants.ZERO, 51);
@@ -236,7 +236,7 @@ namespace BriroDor
         public short ProcessCSEEQIndexBCastRequest(CIndicesSegment f_objIndicesSegment, short f_nControlBCastType)
         {
 
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)LorvaDex.CSE, (short)InterfaceIds.InterfaceId_UI))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)TickerPlant.CSE, (short)InterfaceIds.InterfaceId_UI))
             {
                 return CConstants.SUCCESS;
             }
@@ -255,8 +255,8 @@ namespace BriroDor
                 if (index == (int)CConstants.ZERO)
                 {
                     ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (short)LorvaDex.IndicesManual;
-                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)LorvaDex.CSE;
+                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (short)TickerPlant.IndicesManual;
+                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)TickerPlant.CSE;
                     ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)enumInfoFeedMessageCodes.MESSAGE_CODE_CSEEQ_INDICES_PROFIEL_REQ;
                     ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.CSEEQIndicesProfileReq = new tagInfoFeedCSEEQIndicesProfileReq[(int)enumConstants.Common_Constants_For_Any_Rows];
                 }
@@ -358,7 +358,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessCSEEQIndexDeleteBCastRequest()", "Arraylist cannot be null .", (short)enumSeverityLevels.SEVERITY_LEVEL_2);
                 return CConstants.ERROR;
             }
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)LorvaDex.CSE, (short)InterfaceIds.InterfaceId_UI))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)TickerPlant.CSE, (short)InterfaceIds.InterfaceId_UI))
             {
                 return CConstants.SUCCESS;
             }
@@ -377,8 +377,8 @@ namespace BriroDor
                 if (index == (int)CConstants.ZERO)
                 {
                     ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader = new tagInfoFeedMsgHeader();
-                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (short)LorvaDex.IndicesManual;
-                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)LorvaDex.CSE;
+                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.InstrumentType = (short)TickerPlant.IndicesManual;
+                    ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.SegmentId = (short)TickerPlant.CSE;
                     ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (int)enumInfoFeedMessageCodes.MESSAGE_CODE_CSEEQ_INDICES_PROFIEL_DELETE_REQ;
                     ststagInfoFeedCSEEQIndicesCntrlBCastReqMsg.CSEEQIndicesProfileReq = new tagInfoFeedCSEEQIndicesProfileReq[(int)enumConstants.Common_Constants_For_Any_Rows];
                 }
@@ -449,7 +449,7 @@ namespace BriroDor
         /// </summary>
         public short ProcessCSEEQIndexRecord(IGeneralUIWindow f_objGeneralUIWindow, int f_nFTCode)
         {
-            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)LorvaDex.CSE, (short)InterfaceIds.InterfaceId_UI))
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)TickerPlant.CSE, (short)InterfaceIds.InterfaceId_UI))
             {
                 return CConstants.SUCCESS;
             }
@@ -458,18 +458,18 @@ namespace BriroDor
             CTickerPlantCSEEQIndexInformation objSelectedCSEEQIndexMasterInfo = new CTickerPlantCSEEQIndexInformation();
             CGeneralMessage f_objGeneralMessage;
 
-            if (-1 == m_objCSEDataInfo.GetCSEEQIndexMasterRecord((int)LorvaDex.CSE, (int)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyCSEEQIndexMasterInfo))
+            if (-1 == m_objCSEDataInfo.GetCSEEQIndexMasterRecord((int)TickerPlant.CSE, (int)InterfaceIds.InterfaceId_UI, f_nFTCode, objKeyCSEEQIndexMasterInfo))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessCSEEQIndexRecord()", " GetCSEEQIndexMasterRecord() Failed.", (short)enumSeverityLevels.SEVERITY_LEVEL_2);
                 return CConstants.ERROR;
             }
 
-            if (-1 == m_objCSEDataInfo.GetCSEEQIndexMasterRecord(objKeyCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objKeyCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objKeyCSEEQIndexMasterInfo.m_objTerminalCSEEQIndexMaster.m_nFTCode, objSelectedCSEEQIndexMasterInfo))
+            if (-1 == m_objCSEDataInfo.GetCSEEQIndexMasterRecord(objKeyCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objKeyCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objKeyCSEEQIndexMasterInfo.m_objTerminalCSEEQIndexMaster.m_nFTCode, objSelectedCSEEQIndexMasterInfo))
             {
-                objSelectedCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId = objKeyCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objSelectedCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = objKeyCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objSelectedCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
-                objSelectedCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength = objKeyCSEEQIndexMasterInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objSelectedCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = objKeyCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objSelectedCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = objKeyCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objSelectedCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
+                objSelectedCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength = objKeyCSEEQIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objSelectedCSEEQIndexMasterInfo.m_nFTCode = objKeyCSEEQIndexMasterInfo.m_objTerminalCSEEQIndexMaster.m_nFTCode;
             }
 

@@ -12,7 +12,6 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
     {
-        private WebBrowser m_WebBrowserTicker;
 
         /// <summary>
         /// Builds the pipe-separated field=value string for a spot-index record and hands it to the

@@ -26,7 +26,7 @@ namespace BriroDor
             // day-month and month-day order.
             DateTime StartTime = System.Convert.ToDateTime("01/01/1980");
             DateTime LastUpdate = StartTime;
-            int nMsgTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int nMsgTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int nInstrumentType = 801;
             // Message time counts seconds from the 1980 base date, e.g. 86400 gives 2 January
             // 1980.
@@ -40,18 +40,18 @@ namespace BriroDor
                 strRowData.Append("10=0");
                 strRowData.Append("|11=0");
                 strRowData.Append("|12=0");
-                strRowData.Append("|100=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                strRowData.Append("|101=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                strRowData.Append("|105=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                strRowData.Append("|100=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                strRowData.Append("|101=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                strRowData.Append("|105=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 strRowData.Append("|102=" + nInstrumentType);
 
                 string strMsgTimestamp;
-                DateTime objMsgTimestamp = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                DateTime objMsgTimestamp = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
                 strMsgTimestamp = objMsgTimestamp.ToString();
                 strRowData.Append("|1011=" + strMsgTimestamp);
 
                 strRowData.Append("|103=");
-                strRowData.Append("|104=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                strRowData.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 strRowData.Append("|700=" + f_objTickerDataInfo.m_nFTCode);
                 strRowData.Append("|2501=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
                 strRowData.Append("|2561=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));
@@ -100,7 +100,7 @@ namespace BriroDor
         {
             DateTime StartTime = System.Convert.ToDateTime("01/01/1980");
             DateTime LastUpdate = StartTime;
-            int nMsgTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int nMsgTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int nInstrumentType = 102;
             LastUpdate = StartTime.AddSeconds(nMsgTime);
             StringBuilder strRowData = new StringBuilder();
@@ -111,17 +111,17 @@ namespace BriroDor
                 strRowData.Append("|11=");
                 strRowData.Append("|12=0");
 
-                strRowData.Append("|100=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                strRowData.Append("|101=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                strRowData.Append("|105=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                strRowData.Append("|100=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                strRowData.Append("|101=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                strRowData.Append("|105=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 strRowData.Append("|102=" + nInstrumentType);
                 string strMsgTimestamp;
-                DateTime objMsgTimestamp = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                DateTime objMsgTimestamp = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
                 strMsgTimestamp = objMsgTimestamp.ToString();
                 strRowData.Append("|1011=" + strMsgTimestamp);
 
                 strRowData.Append("|103=");
-                strRowData.Append("|104=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                strRowData.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 strRowData.Append("|700=" + f_objTickerDataInfo.m_nFTCode);
                 strRowData.Append("|2501=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
                 strRowData.Append("|2503=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSeries));
@@ -167,7 +167,7 @@ namespace BriroDor
             // plus message seconds.
             DateTime StartTime = System.Convert.ToDateTime("01/01/1980");
             DateTime LastUpdate = StartTime;
-            int nMsgTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int nMsgTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int nInstrumentType = 104;
             StringBuilder strRowData = new StringBuilder();
 
@@ -176,9 +176,9 @@ namespace BriroDor
                 strRowData.Append("10=0");
                 strRowData.Append("|11=0");
                 strRowData.Append("|12=0");
-                strRowData.Append("|100=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                strRowData.Append("|101=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                strRowData.Append("|105=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                strRowData.Append("|100=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                strRowData.Append("|101=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                strRowData.Append("|105=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 strRowData.Append("|102=" + nInstrumentType);
 
                 DateTime sDateTime = LastUpdate.AddSeconds(nMsgTime);
@@ -187,7 +187,7 @@ namespace BriroDor
                 strRowData.Append("|1011=" + sDateTime.ToString("ddMMMyyyy hh:mm:ss"));
 
                 strRowData.Append("|103=");
-                strRowData.Append("|104=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                strRowData.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 strRowData.Append("|700=" + f_objTickerDataInfo.m_nFTCode);
                 // Index rows carry the symbol under 2550 rather than 2501, and last, open, high
                 // and low under index fields 1301, 1303, 1304 and 1305; only close stays under

@@ -27,7 +27,7 @@ namespace BriroDor
             DateTime l_objDateTime;
             // For plastics, this constant is sent as the FID_IT value in place of a header field.
             int l_nSegmentId = 2;
-            int l_nInstType = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int l_nInstType = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int l_nCmdid = 1;
 
             l_objDateTime = timeBase.AddSeconds(l_nInstType);
@@ -43,14 +43,14 @@ namespace BriroDor
                 l_sbDataString.Append('|' + 11 + "=0");
                 l_sbDataString.Append('|' + 12 + "=0");
 
-                l_sbDataString.Append('|' + E_CommandIds.FID_SEGMENT_ID + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
+                l_sbDataString.Append('|' + E_CommandIds.FID_SEGMENT_ID + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 l_sbDataString.Append('|' + E_CommandIds.FID_IT + "=" + l_nSegmentId);
                 l_sbDataString.Append('|' + E_CommandIds.FID_TYPE_NO + "=" + l_nCmdid);
                 l_sbDataString.Append('|' + E_CommandIds.FID_TIME + "=" + l_objDateTime.ToString("ddMMMyyyy hh:mm:ss"));
                 // This field is sent with an empty value.
                 l_sbDataString.Append('|' + E_CommandIds.FID_SYM_INST_INDICATOR + "=");
-                l_sbDataString.Append('|' + E_CommandIds.FID_MESSAGE_LENGHT + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                l_sbDataString.Append('|' + E_CommandIds.FID_MESSAGE_LENGHT + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
                 l_sbDataString.Append('|' + E_CommandIds.FID_FT_CODE + "=" + f_objTickerDataInfo.m_nFTCode);
                 // The byte-array symbols are trimmed of trailing null padding before they are
@@ -124,7 +124,7 @@ namespace BriroDor
             // This uses the same 1980 base as the plastics path: the timestamp is in seconds, so
             // 3600 gives 01Jan1980 01:00:00.
             DateTime timeBase = Convert.ToDateTime("01/01/1980");
-            long l_nTimeInSeconds = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            long l_nTimeInSeconds = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             DateTime l_objDateTime;
             l_objDateTime = timeBase.AddSeconds(l_nTimeInSeconds);
             int l_nCmdid = 1;
@@ -138,14 +138,14 @@ namespace BriroDor
                 l_sbDataString.Append('|' + 11 + "=0");
                 l_sbDataString.Append('|' + 12 + "=0");
 
-                l_sbDataString.Append('|' + E_CommandIds.FID_SEGMENT_ID + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                l_sbDataString.Append('|' + E_CommandIds.FID_IT + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                l_sbDataString.Append('|' + E_CommandIds.FID_SEGMENT_ID + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                l_sbDataString.Append('|' + E_CommandIds.FID_IT + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 l_sbDataString.Append('|' + E_CommandIds.FID_TYPE_NO + "=" + l_nCmdid);
                 l_sbDataString.Append('|' + E_CommandIds.FID_TIME + "=" + l_objDateTime.ToString("ddMMMyyyy hh:mm:ss"));
                 l_sbDataString.Append('|' + E_CommandIds.FID_SYM_INST_INDICATOR + "=");
 
-                l_sbDataString.Append('|' + E_CommandIds.FID_MESSAGE_LENGHT + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                l_sbDataString.Append('|' + E_CommandIds.FID_MESSAGE_LENGHT + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 l_sbDataString.Append('|' + E_CommandIds.FID_FT_CODE + "=" + f_objTickerDataInfo.m_nFTCode);
                 l_sbDataString.Append('|' + E_CommandIds.FID_CMT_SYMBOL + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
                 l_sbDataString.Append('|' + E_CommandIds.FID_CMT_MSG_NUMBER + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));

@@ -31,7 +31,7 @@ namespace BriroDor
             // ConvertDate is applied to the header message timestamp, not to the last-traded
             // timestamp, and the result is round-tripped through a string; a string that does not
             // parse as a date throws here, before the skip check runs.
-            l_strConvertDate = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();
+            l_strConvertDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();
 
             l_DateTimeLastTradedTimeStamp = System.Convert.ToDateTime(l_strConvertDate);
 
@@ -51,13 +51,13 @@ namespace BriroDor
                 // sequence the page expects.
                 l_stbTickerUpdate.Append("|" + 11 + "=");
                 l_stbTickerUpdate.Append("|" + 12 + "=" + 0);
-                l_stbTickerUpdate.Append("|" + 100 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                l_stbTickerUpdate.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                l_stbTickerUpdate.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
-                l_stbTickerUpdate.Append("|" + 102 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode);
-                l_stbTickerUpdate.Append("|" + 1011 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                l_stbTickerUpdate.Append("|" + 100 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                l_stbTickerUpdate.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                l_stbTickerUpdate.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
+                l_stbTickerUpdate.Append("|" + 102 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode);
+                l_stbTickerUpdate.Append("|" + 1011 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
                 l_stbTickerUpdate.Append("|" + 103 + "=");
-                l_stbTickerUpdate.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                l_stbTickerUpdate.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
                 l_stbTickerUpdate.Append("|" + 700 + "=" + f_objTickerDataInfo.m_nFTCode);
                 // The byte fields may be padded with trailing nulls; stripping them keeps the null
@@ -118,7 +118,7 @@ namespace BriroDor
             int l_nMsgCode = 4;
             l_LastTradedTimeStampAsDateTime.AddSeconds(l_nLastTradedTimeStamp);
 
-            l_strConvertDate = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();
+            l_strConvertDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();
 
             l_DateTimeLastTradedTimeStamp = System.Convert.ToDateTime(l_strConvertDate);
 
@@ -129,13 +129,13 @@ namespace BriroDor
             }
             else
             {
-                l_stbTickerUpdate.Append("100" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                l_stbTickerUpdate.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                l_stbTickerUpdate.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                l_stbTickerUpdate.Append("100" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                l_stbTickerUpdate.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                l_stbTickerUpdate.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 l_stbTickerUpdate.Append("|" + 102 + "=" + l_nMsgCode);
-                l_stbTickerUpdate.Append("|" + 1011 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+                l_stbTickerUpdate.Append("|" + 1011 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
                 l_stbTickerUpdate.Append("|" + 103 + "=");
-                l_stbTickerUpdate.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                l_stbTickerUpdate.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
                 l_stbTickerUpdate.Append("|" + 700 + "=" + f_objTickerDataInfo.m_nFTCode);
                 l_stbTickerUpdate.Append("|" + 2571 + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSource));

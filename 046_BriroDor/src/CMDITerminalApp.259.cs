@@ -65,7 +65,6 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.WebBrowser m_WebBrowserTicker;
 
         private short ShowTickerNCXFAODataInfo(CCommonFeedDataInfo f_objTickerDataInfo)
         {

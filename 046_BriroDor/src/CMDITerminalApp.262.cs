@@ -29,7 +29,6 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.WebBrowser m_WebBrowserTicker;
 
         /// <summary>
         /// Builds one pipe-delimited "field=value" record for an equity-segment index quote and
@@ -40,7 +39,7 @@ namespace BriroDor
         {
             StringBuilder l_stbString = new StringBuilder();
             DateTime l_objTime = Convert.ToDateTime("01/01/1980");
-            int l_nMsgTimeStamp = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int l_nMsgTimeStamp = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int l_nInstrumentType = (int)TickerPlant_Common.ENUM_INSTRUMENT_TYPE.ENUM_EQ_INDEX;
 
             // DateTime is immutable and the result of AddSeconds is not assigned, so l_objTime
@@ -48,7 +47,7 @@ namespace BriroDor
             l_objTime.AddSeconds(l_nMsgTimeStamp);
             // The header timestamp goes through ConvertDate and is then turned into text, so the
             // value sent later as E_EXPIRY uses the current culture's date format.
-            string l_strLastTradeTime = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();
+            string l_strLastTradeTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();
 
             // Parsing the string back with the current culture throws FormatException if
             // ConvertDate's ToString() output cannot be read in that culture. The parsed value is
@@ -68,9 +67,9 @@ namespace BriroDor
                     l_stbString.Append("|" + TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_SELL_PRICE + "=");
                     l_stbString.Append("|" + TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_VOLUME + "=0");
 
-                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_NEWS_STATUS + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_STATUS + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_INSTRUMENT_TYPE + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_NEWS_STATUS + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_STATUS + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_INSTRUMENT_TYPE + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                     // The key E_SYMBOL_STR_NOT_DELETE carries the fixed ENUM_EQ_INDEX value, while
                     // the header's own instrument type goes out under E_INSTRUMENT_TYPE just
                     // above.
@@ -79,7 +78,7 @@ namespace BriroDor
                     // Several keys are sent with empty values. The page receives the key, but it
                     // carries no data.
                     l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_MSG_TIME_STAMP + "=");
-                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_MSG_LENGTH + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_MSG_LENGTH + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
 
                     // From here the quote fields are placed under existing keys whose names differ

@@ -20,7 +20,7 @@ namespace BriroDor
 			DateTime m_objRefDateTime;			//Calculate Date and time
 			m_objRefDateTime = Convert.ToDateTime("01/01/1980");
 
-			int nTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+			int nTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
 			m_objRefDateTime.AddSeconds(nTime);
 
 			// This constant goes out as field 102. It is separate from the header's instrument
@@ -30,7 +30,7 @@ namespace BriroDor
 			// The header timestamp is sent as text in field 1011 and parsed back by
 			// Convert.ToDateTime under the current culture. Text that culture cannot read throws
 			// FormatException before anything is sent.
-			string lstrTempDateTime = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();					
+			string lstrTempDateTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();					
 
 			DateTime FTTime = Convert.ToDateTime(lstrTempDateTime);
 
@@ -44,13 +44,13 @@ namespace BriroDor
 				lstrTempSendDataOCX.Append("|" + 11 + "=" + "");
 				lstrTempSendDataOCX.Append("|" + 12 + "=" + "0");
 
-				lstrTempSendDataOCX.Append("|" + 100 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-				lstrTempSendDataOCX.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-				lstrTempSendDataOCX.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+				lstrTempSendDataOCX.Append("|" + 100 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+				lstrTempSendDataOCX.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+				lstrTempSendDataOCX.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
 				lstrTempSendDataOCX.Append("|" + 102 + "=" + nInstrumentType);
 				lstrTempSendDataOCX.Append("|" + 1011 + "=" + lstrTempDateTime);
 				lstrTempSendDataOCX.Append("|" + 103 + "=");
-				lstrTempSendDataOCX.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+				lstrTempSendDataOCX.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
 
 				lstrTempSendDataOCX.Append("|" + 700 + "=" + f_objTickerDataInfo.m_nFTCode);
@@ -138,12 +138,12 @@ namespace BriroDor
 			DateTime m_objRefDateTime;			//Calculate Date and time
 			m_objRefDateTime = Convert.ToDateTime("01/01/1980");
 
-			int nTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+			int nTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
 			m_objRefDateTime.AddSeconds(nTime);
 
 			int nInstrumentType = 1;
 
-			string lstrTempDateTime = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();					
+			string lstrTempDateTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();					
 
 			DateTime FTTime = Convert.ToDateTime(lstrTempDateTime);
 
@@ -155,13 +155,13 @@ namespace BriroDor
 				lstrTempSendDataOCX.Append("|" + 11 + "=" + "");
 				lstrTempSendDataOCX.Append("|" + 12 + "=" + "0");
 
-				lstrTempSendDataOCX.Append("|" + 100 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-				lstrTempSendDataOCX.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-				lstrTempSendDataOCX.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+				lstrTempSendDataOCX.Append("|" + 100 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+				lstrTempSendDataOCX.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+				lstrTempSendDataOCX.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
 				lstrTempSendDataOCX.Append("|" + 102 + "=" + nInstrumentType);
 				lstrTempSendDataOCX.Append("|" + 1011 + "=" + lstrTempDateTime);
 				lstrTempSendDataOCX.Append("|" + 103 + "=");
-				lstrTempSendDataOCX.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+				lstrTempSendDataOCX.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
 
 				lstrTempSendDataOCX.Append("|" + 700 + "=" + f_objTickerDataInfo.m_nFTCode);

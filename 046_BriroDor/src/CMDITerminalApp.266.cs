@@ -9,7 +9,6 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.WebBrowser m_WebBrowserTicker;
 
         /// <summary>
         /// Builds the forex spot profile and hands it to the embedded page. Nothing is sent when

@@ -11,7 +11,6 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.WebBrowser m_WebBrowserTicker;        
         #region
 
         /// <summary>
@@ -22,11 +21,11 @@ namespace BriroDor
         {
             System.Text.StringBuilder m_strMessage = new System.Text.StringBuilder();
             DateTime l_dtWinEpoch = Convert.ToDateTime("01/01/1980");
-            int l_nMessageTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int l_nMessageTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int SegmentType = 1;
 
-            l_dtWinEpoch.AddSeconds(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
-            string l_strTime = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();
+            l_dtWinEpoch.AddSeconds(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+            string l_strTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();
             DateTime objTimeStamp = Convert.ToDateTime(l_strTime);
 
             // A quote is sent only when its last trade rate or net change is nonzero. If both are
@@ -36,9 +35,9 @@ namespace BriroDor
                 // Every field is written as "|tag=value", so the finished string starts with a
                 // delimiter and has none at the end. The page splits on "|" and then on the first
                 // "=".
-                m_strMessage.Append("|" + "100" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                m_strMessage.Append("|" + "101" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                m_strMessage.Append("|" + "105" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                m_strMessage.Append("|" + "100" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                m_strMessage.Append("|" + "101" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                m_strMessage.Append("|" + "105" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 // Tag 102 is the only value that differs between the spot (1), money-market (2)
                 // and bond (3) builders. Changing it moves quotes to a different ticker category.
                 m_strMessage.Append("|" + "102" + "=" + SegmentType);
@@ -48,7 +47,7 @@ namespace BriroDor
                 // Tag 103 is always sent with an empty value, so the tag is present even though it
                 // carries no data.
                 m_strMessage.Append("|" + "103" + "=");
-                m_strMessage.Append("|" + "104" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                m_strMessage.Append("|" + "104" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
 
                 m_strMessage.Append("|" + "700" + "=" + f_objTickerDataInfo.m_nFTCode);
@@ -107,22 +106,22 @@ namespace BriroDor
         {
             System.Text.StringBuilder m_strMessage = new System.Text.StringBuilder();
             DateTime l_dtWinEpoch = Convert.ToDateTime("01/01/1980");
-            int l_nMessageTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int l_nMessageTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int SegmentType = 2;
-            l_dtWinEpoch.AddSeconds(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
-            string l_strTime = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();
+            l_dtWinEpoch.AddSeconds(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+            string l_strTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();
             DateTime objTimeStamp = Convert.ToDateTime(l_strTime);
 
             // Same rule as for spot: both zero means no message is sent.
             if (f_objTickerDataInfo.m_nLastTradeRate != 0 || f_objTickerDataInfo.m_nNetChange != 0)
             {
-                m_strMessage.Append("|" + "100" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                m_strMessage.Append("|" + "101" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                m_strMessage.Append("|" + "105" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                m_strMessage.Append("|" + "100" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                m_strMessage.Append("|" + "101" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                m_strMessage.Append("|" + "105" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 m_strMessage.Append("|" + "102" + "=" + SegmentType);
                 m_strMessage.Append("|" + "1011" + "=" + l_strTime);   //added for time stamp
                 m_strMessage.Append("|" + "103" + "=");
-                m_strMessage.Append("|" + "104" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                m_strMessage.Append("|" + "104" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
 
                 m_strMessage.Append("|" + "700" + "=" + f_objTickerDataInfo.m_nFTCode);
@@ -168,23 +167,23 @@ namespace BriroDor
         {
             System.Text.StringBuilder m_strMessage = new System.Text.StringBuilder();
             DateTime l_dtWinEpoch = Convert.ToDateTime("01/01/1980");
-            int l_nMessageTime = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int l_nMessageTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int SegmentType = 3;
-            l_dtWinEpoch.AddSeconds(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
-            string l_strTime = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString();
+            l_dtWinEpoch.AddSeconds(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
+            string l_strTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();
             DateTime objTimeStamp = Convert.ToDateTime(l_strTime);
 
             // Quotes with a zero last trade rate and zero net change are dropped without any
             // message.
             if (f_objTickerDataInfo.m_nLastTradeRate != 0 || f_objTickerDataInfo.m_nNetChange != 0)
             {
-                m_strMessage.Append("|" + "100" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-                m_strMessage.Append("|" + "101" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-                m_strMessage.Append("|" + "105" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+                m_strMessage.Append("|" + "100" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+                m_strMessage.Append("|" + "101" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                m_strMessage.Append("|" + "105" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 m_strMessage.Append("|" + "102" + "=" + SegmentType);
                 m_strMessage.Append("|" + "1011" + "=" + l_strTime);   //added for time stamp
                 m_strMessage.Append("|" + "103" + "=");
-                m_strMessage.Append("|" + "104" + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+                m_strMessage.Append("|" + "104" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 
 
                 m_strMessage.Append("|" + "700" + "=" + f_objTickerDataInfo.m_nFTCode);

@@ -29,7 +29,6 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         #region UI Static
-        private System.Windows.Forms.WebBrowser m_WebBrowserTicker;
         #endregion UI Static
 
         #region Declarations
@@ -51,13 +50,13 @@ namespace BriroDor
             StringBuilder StrRequestedQuery = new StringBuilder();
 
             DateTime objTimeStamp = Convert.ToDateTime("01/01/1980");
-            int nMsgTimeStamp = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int nMsgTimeStamp = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             // Each call sends exactly one record, so the loop count is always 1.
             int nNoOfRecords = 1;
 
             objTimeStamp.AddSeconds(nMsgTimeStamp);
             string sTimeStamp;
-            DateTime nConvertDate = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+            DateTime nConvertDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
             // "hh" is a 12-hour clock with no AM/PM marker, so 01:05 and 13:05 both print "01:05".
             // "MMM" follows the current culture's month abbreviations.
             sTimeStamp = nConvertDate.ToString("ddMMMyyyy hh:mm:ss");
@@ -65,14 +64,14 @@ namespace BriroDor
 
             // The first pair has no leading '|'. Every later pair starts with one, so a new field
             // must be added with the separator in front.
-            StrRequestedQuery.Append(((int)eTPFldID.TP_FLD_EX_REQUEST_ID) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_TYPE) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_INST_TYPE) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+            StrRequestedQuery.Append(((int)eTPFldID.TP_FLD_EX_REQUEST_ID) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_TYPE) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_INST_TYPE) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_NUM_LOOP) + "=" + nNoOfRecords);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_LATEST_BROADCAST_TIME) + "=" + sTimeStamp);
             // The broadcast group key is always sent with an empty value.
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_BRDCST_GRP) + "=");
-            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_LEN) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_LEN) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_FEED_TYPE) + "=" + f_objTickerDataInfo.m_nFTCode);
             // For SGX, both the instrument and symbol fields carry the exchange symbol.
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_INSTR) + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));
@@ -129,24 +128,24 @@ namespace BriroDor
         {
 
             StringBuilder StrRequestedQuery = new StringBuilder();
-            int MsgTimeStamp = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int MsgTimeStamp = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             DateTime objTimeStamp = Convert.ToDateTime("01/01/1980");
             int nNoOfRecords = 1;
             objTimeStamp.AddSeconds(MsgTimeStamp);
             string sTimeStamp;
-            DateTime nConvertDate = ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+            DateTime nConvertDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
             // Same format as the SGX builder: 12-hour "hh" without an AM/PM marker, and
             // culture-dependent "MMM".
             sTimeStamp = nConvertDate.ToString("ddMMMyyyy hh:mm:ss");
             Convert.ToDateTime(sTimeStamp);
             string Symbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol);
-            StrRequestedQuery.Append(((int)eTPFldID.TP_FLD_EX_REQUEST_ID) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_TYPE) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_INST_TYPE) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+            StrRequestedQuery.Append(((int)eTPFldID.TP_FLD_EX_REQUEST_ID) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_TYPE) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_INST_TYPE) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_NUM_LOOP) + "=" + nNoOfRecords);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_LATEST_BROADCAST_TIME) + "=" + sTimeStamp);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_BRDCST_GRP) + "=");
-            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_LEN) + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+            StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_MSG_LEN) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_FEED_TYPE) + "=" + f_objTickerDataInfo.m_nFTCode);
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_INSTR) + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
             StrRequestedQuery.Append("|" + ((int)eTPFldID.TP_FLD_SYMBOL) + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));

@@ -73,11 +73,11 @@ namespace BriroDor
             System.Text.StringBuilder lstrBuildeStr = new System.Text.StringBuilder();
             System.DateTime l_dtTimeStamp = Convert.ToDateTime("01/01/1980");
             //Converting to Human Readable Format
-            int TimeStamp = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int TimeStamp = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int nConvMul = 1;
             l_dtTimeStamp.AddSeconds(TimeStamp);
             string strTime;
-            DateTime m_DateTime = CMDITerminalApp.ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+            DateTime m_DateTime = CMDITerminalApp.ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
             // "hh" is a 12-hour clock with no AM/PM marker, so 01:00 and 13:00 produce the same
             // text. Month names come from the current culture.
             strTime = m_DateTime.ToString("ddMMMyyyy hh:mm:ss");
@@ -88,16 +88,16 @@ namespace BriroDor
             // The first field has no separator. Every later field starts with '|', so the string
             // never ends in a separator. The int tag plus "=" concatenates as text, for example
             // "100=5".
-            lstrBuildeStr.Append(100 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-            lstrBuildeStr.Append('|'.ToString() + 101 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-            lstrBuildeStr.Append('|'.ToString() + 105 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+            lstrBuildeStr.Append(100 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+            lstrBuildeStr.Append('|'.ToString() + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+            lstrBuildeStr.Append('|'.ToString() + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
             //Send Conv Multiplier Here
             lstrBuildeStr.Append('|'.ToString() + 102 + "=" + nConvMul);
             //Send Human Readable Format Here
             lstrBuildeStr.Append('|'.ToString() + 1011 + "=" + strTime);
             // Tag 103 is always sent with an empty value, so the tag stays present in the string.
             lstrBuildeStr.Append('|'.ToString() + 103 + "=");
-            lstrBuildeStr.Append('|'.ToString() + 104 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+            lstrBuildeStr.Append('|'.ToString() + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
             lstrBuildeStr.Append('|'.ToString() + 700 + "=" + f_objTickerDataInfo.m_nFTCode);
             lstrBuildeStr.Append('|'.ToString() + 2501 + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
             lstrBuildeStr.Append('|'.ToString() + 2561 + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));
@@ -155,11 +155,11 @@ namespace BriroDor
             System.Text.StringBuilder lstrBuildeStr = new System.Text.StringBuilder();
             System.DateTime l_dtTimeStamp = Convert.ToDateTime("01/01/1980");
             //Converting to Human Readable Format
-            int TimeStamp = f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+            int TimeStamp = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int nConvMul = 1;
             l_dtTimeStamp.AddSeconds(TimeStamp);
             string strTime;
-            DateTime m_DateTime = CMDITerminalApp.ConvertDate(f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
+            DateTime m_DateTime = CMDITerminalApp.ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
             // "hh" is a 12-hour clock with no AM/PM marker, and month names come from the current
             // culture.
             strTime = m_DateTime.ToString("ddMMMyyyy hh:mm:ss");
@@ -168,16 +168,16 @@ namespace BriroDor
             DateTime l_dtTime = Convert.ToDateTime(strTime);
             // The first field has no separator and every later one starts with '|', so the string
             // has no trailing separator.
-            lstrBuildeStr.Append(100 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId);
-            lstrBuildeStr.Append('|'.ToString() + 101 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgCategory);
-            lstrBuildeStr.Append('|'.ToString() + 105 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+            lstrBuildeStr.Append(100 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
+            lstrBuildeStr.Append('|'.ToString() + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+            lstrBuildeStr.Append('|'.ToString() + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
             //Send Conv Multiplier Here
             lstrBuildeStr.Append('|'.ToString() + 102 + "=" + nConvMul);
             //Send Human Readable Format Here
             lstrBuildeStr.Append('|'.ToString() + 1011 + "=" + strTime);
             // Tag 103 is always sent with an empty value, so the tag stays present in the string.
             lstrBuildeStr.Append('|'.ToString() + 103 + "=");
-            lstrBuildeStr.Append('|'.ToString() + 104 + "=" + f_objTickerDataInfo.m_objTickerPlantMsgHeader.m_nMsgLength);
+            lstrBuildeStr.Append('|'.ToString() + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
             lstrBuildeStr.Append('|'.ToString() + 700 + "=" + f_objTickerDataInfo.m_nFTCode);
             lstrBuildeStr.Append('|'.ToString() + 2501 + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol));
             lstrBuildeStr.Append('|'.ToString() + 2561 + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btExchangeSymbol));

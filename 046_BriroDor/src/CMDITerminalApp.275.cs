@@ -18,10 +18,6 @@ namespace BriroDor
     /// </summary>
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        /// <summary>
-        ///  WebBrowserTicker variable for view ticker applet
-        /// </summary>
-        private System.Windows.Forms.WebBrowser m_WebBrowserTicker;
 
 
         /// <summary>

@@ -2,6 +2,7 @@ using System.Text;
 using System.Windows.Forms;
 using System;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 using System.Security.Principal;
 using System.Security.Permissions;
 using TickerPlant_Common;
@@ -46,7 +47,6 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.WebBrowser m_WebBrowserTicker;
         /// <summary>
         /// Builds one ticker record for a futures-and-options quote and hands it to the embedded
         /// page. Nothing is sent when both last trade rate and traded volume are zero, so

@@ -14,8 +14,6 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         #region File Name Declaration
-        public const string TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";
-        public const string TERMINAL_DATASET_COLUMN_VOLUME_FEEDPLUGININTERFACE = "Volume";
         public const string TERMINAL_EXCEL_DUMP_FILENAME = "ExcelDump.cs";
         public const string WORKSPACE_XMLNODE_COLUMNINFO = "ColumnInfo";
         public const string WORKSPACE_XML_ATTRIBUTE_RSS_CATEGORY = "Category";
@@ -37,8 +35,6 @@ namespace BriroDor
 
         #region Declare_Variable
 
-        private short m_nLoginStatus;
-        private TickerPlant_Global.tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
         private string m_strExcelDumpFolderPathValue;
 
         #endregion

@@ -67,9 +67,6 @@ namespace BriroDor
 {
 	public partial class CMDITerminalApp : System.Windows.Forms.Form
 	{
-		public const string TERMINAL_DATASET_COLUMN_ATP_FEEDPLUGININTERFACE = "ATP";
-		TickerPlant_FIMMDA.CFIMMDADataInfo m_objFIMMDADataInfo;
-		public string m_strUserId;
 
 		private string m_strChartType;
 		/// <summary>

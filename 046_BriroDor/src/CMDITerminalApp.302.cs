@@ -1186,7 +1186,7 @@ namespace BriroDor
                             return -1;
                         }
                         strScripCode = CCommonFunctions.RemoveTrailingNullChar(objTPGlobalIndicesScripInfo.m_objLorvaDexGlobalIndicesScripDetail.m_btIndexName);
-                        string sInstType = Convert.ToString(objTPGlobalIndicesScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
+                        string sInstType = Convert.ToString(objTPGlobalIndicesScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
                         strAlertKey = strAlertKey + "|" + sInstType;
 
                         if (-1 == TickerPlant_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_nIndexCode, ref strScripKey))

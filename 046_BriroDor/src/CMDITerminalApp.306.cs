@@ -66,76 +66,65 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : Form
     {
-        public delegate void m_objGlobalIndicesGetInstrumentType();
         public event m_objGlobalIndicesGetInstrumentType m_eventGetInstrumentType
         {
             add { k += value; }
             remove { k -= value; }
         }
 
-        public delegate void m_objIssuerList();
         public event m_objIssuerList m_eventIssuerList
         {
             add { l += value; }
             remove { l -= value; }
         }
 
-        public delegate void m_objIssuerTypeList();
         public event m_objIssuerTypeList m_eventIssuerTypeList
         {
             add { n += value; }
             remove { n -= value; }
         }
 
-        public delegate void m_objGetIssuerTypeList();
         public event m_objGetIssuerTypeList m_eventGetIssuerTypeList
         {
             add { p += value; }
             remove { p -= value; }
         }
 
-        public delegate void m_objNSEDEBTInstrumentList();
         public event m_objNSEDEBTInstrumentList m_eventNSEDEBTInstrumentList
         {
             add { r += value; }
             remove { r -= value; }
         }
 
-        public delegate void m_objNSEDEBTIssuerList();
         public event m_objNSEDEBTIssuerList m_eventNSEDEBTIssuerList
         {
             add { s += value; }
             remove { s -= value; }
         }
 
-        public delegate void m_objNSEDEBTISINInstrumentList();
         public event m_objNSEDEBTISINInstrumentList m_eventNSEDEBTISINInstrumentList
         {
             add { t += value; }
             remove { t -= value; }
         }
-        public delegate void m_objGetCountryName();
         public event m_objGetCountryName m_eventGetCountryName
         {
             add { u += value; }
             remove { u -= value; }
         }
 
-        public delegate void m_objGetFrequencyName();
         public event m_objGetFrequencyName m_eventGetFrequencyName
         {
             add { v += value; }
             remove { v -= value; }
         }
 
-        public delegate void m_objGetECOINDIndiaFrequencyName();
         public event m_objGetECOINDIndiaFrequencyName m_eventGetECOINDIndiaFrequencyName
         {
             add { w += value; }
             remove { w -= value; }
         }
 
-        public delegate void m_objGetECOINDIndicatorName();
         public event m_objGetECOINDIndicatorName m_eventGetECOINDIndicatorName
         {
             add { z += value; }

@@ -76,28 +76,12 @@ namespace BriroDor
         CLorvaDexToolStrip m_ToolStripQuickWatch;
         bool m_bShowToolBarToolTips = SettingsHelper.AppSetting("IsToolBarTooltips", false);
         private ToolStripLabel m_lblQuickWatch;
-        private ToolStripComboBox m_ComboBoxExchange;
         private ToolStripComboBox m_ComboBoxISINNumber;
-        private ToolStripComboBox m_ComboBoxInstrumentType;
-        private ToolStripComboBox m_ComboBoxInstrument;
-        private ToolStripComboBox m_ComboBoxSymbol;
-        private ToolStripComboBox m_ComboBoxExpiryDate;
         private ToolStripButton m_BtnQuickWatch;
-        private ToolStripComboBox m_ComboBoxOptionType;
-        private ToolStripComboBox m_ComboBoxSessionIndicator;
-        private CLorvaDexQuickWatchTextBoxStrikePrice m_TextBoxStrikePrice;
         private ToolStripComboBox m_ComboBoxScripCode;
-        private ToolStripComboBox m_ComboBoxGroupSeries;
         private ToolStripComboBox m_ComboBoxCurrencyName;
-        private ToolStripComboBox m_ComboBoxLMEUniqueInfo;
-        private ToolStripComboBox m_ComboBoxStrikePrice;
         private ToolStripComboBox m_ComboBoxISINNo;        
         private DataTable m_dtQuickWatchScripInfo;
-        /// <summary>
-        /// This field is static, so the full symbol list outlives any single window and is shared
-        /// across instances.
-        /// </summary>
-        private static ArrayList m_objArrAllSymbols;
 
         /// <summary>
         /// Creates the quick watch toolstrip and its items

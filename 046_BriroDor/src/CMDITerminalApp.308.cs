@@ -10,6 +10,8 @@ using System.Net.Sockets;
 
 namespace BriroDor
 {
+    // The quick watch bar reads its texts as CGlobalVariables.X (NSE is the text "NSE" here).
+    using CGlobalVariables = BriroDor.CQuickWatchNames;
     /// <summary>
     ///[LorvaDexK-8]
     /// This form is the MDI form.

@@ -555,8 +555,8 @@ namespace BriroDor
                 // segments and the instrument type for others.
                 if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NSE_INDEX)
                 {
-                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_INDEX
-                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTURE_STOCK)
+                    if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_STOCK)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");

@@ -291,8 +291,8 @@ namespace BriroDor
                 // always passes and the nearest unexpired contract is used. The NSE F&O selection
                 // ignores the expiry combo.
                 int nContTyp = (int)CCommonConstants.NSE_CONTRACT_TYPE.CURRENT_MONTH;
-                objNSEPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)CCommonConstants.NSE_SEGMENT.FAO;
-                objNSEPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.FUTSTK;
+                objNSEPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)CCommonConstants.NSE_SEGMENT.FAO;
+                objNSEPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.FUTSTK;
                 objNSEPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(strSymbol);
                 objNSEPortFolioInfo.m_nContractType = nContTyp;
                 objNSEPortFolioInfo.m_btInstrument = System.Text.Encoding.ASCII.GetBytes("FUTSTK");
@@ -367,8 +367,8 @@ namespace BriroDor
 
                 //filling port folio info 
                 int nContTyp = (int)CCommonConstants.MCX_CONTRACT_TYPE.CURRENT_MONTH;
-                objMCXPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.MCX_SEGMENT.MCX;
-                objMCXPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.MCXFUTINDEX;
+                objMCXPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.MCX_SEGMENT.MCX;
+                objMCXPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.MCXFUTINDEX;
                 objMCXPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(strSymbol);
                 objMCXPortFolioInfo.m_nContractType = nContTyp;
 
@@ -439,9 +439,9 @@ namespace BriroDor
 
 
 
-                objMCXSEPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.MCXSE_SEGMENT.FAO;
+                objMCXSEPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.MCXSE_SEGMENT.FAO;
 
-                objMCXSEPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.MCXFUTINDEX;
+                objMCXSEPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)CCommonConstants.INSTRUMENT_TYPE.MCXFUTINDEX;
 
                 objMCXSEPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(strSymbol);
 
@@ -883,8 +883,8 @@ namespace BriroDor
                 TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo objNCDEXScripInfo = new TickerPlant_NCDEX.CTickerPlantNCDEXScripInfo();
 
                 //filling port folio info 
-                objNCDEXPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.NCDEX_SEGMENT.NCDEX;
-                objNCDEXPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.INSTRUMENT_TYPE.FUTIDX;
+                objNCDEXPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.NCDEX_SEGMENT.NCDEX;
+                objNCDEXPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.INSTRUMENT_TYPE.FUTIDX;
                 // strOptionType is still empty here unless an earlier step set it.
                 objNCDEXPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(strOptionType);
                 objNCDEXPortFolioInfo.m_nContractType = nContTyp;

@@ -80,16 +80,6 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
        
-        ///<summary>
-        /// This constant variable is used to hold file name.
-        ///</summary>
-        ///<returntype>const string</returntype>
-        public const string TERMINAL_FILE_NAME_QUICK_WATCH = "QuickWatch.cs";
-        ///<summary>
-        /// This variable is used to hold NSE arrays and constants values 
-        ///</summary>
-        ///<returntype>LorvaDex_NSE.CNSEDataInfo</returntype>
-        private TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo = null;
 
         ///<summary>
         /// This variable is used to hold the FIMDA arrays and constant 

@@ -145,7 +145,7 @@ namespace BriroDor
                                                         if (l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode.ToString() != "0")
                                                         {
                                                             int l_nFtCode = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode;
-                                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFtCode, ref l_strKey))
+                                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFtCode, ref l_strKey))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "CBSEEQMarketPictureInfo.CreateKey() Failed", (short)1);
                                                                 return -1;
@@ -389,8 +389,8 @@ namespace BriroDor
                                                 {
                                                     l_nContrctTpe = Convert.ToInt32(CCommonConstants.ContractType.NSE_MCX_NCDEX_NEAR_MONTH);
                                                 }
-                                                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                                                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                                                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                                                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                                                 // The symbol is sent as ASCII bytes. Any character
                                                 // outside ASCII becomes '?'.
                                                 l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(l_strSymbolNSE);
@@ -548,7 +548,7 @@ namespace BriroDor
                                                 // without error.
                                                 if (l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nFTCode != 0)
                                                 {
-                                                    if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objNSEFAOScripFile.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                    if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objNSEFAOScripFile.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                                                  l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nFTCode,
                                                                                                                  l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btInstrumentName,
                                                                                                                  l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nExpiryDate,
@@ -683,8 +683,8 @@ namespace BriroDor
                                                                 // The flag value true is passed unchanged to the
                                                                 // contract-record lookup.
                                                                 bool l_nflag = true;
-                                                                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 2;
-                                                                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                                                                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 2;
+                                                                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                                                                 l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(l_strSymbol);
                                                                 l_objLorvaDexPortFolioInfo.m_nContractType = l_nContractType;
                                                                 l_objLorvaDexPortFolioInfo.m_nIdentifieroftheUnderlying = l_nIdentifierOfUnderlying;
@@ -949,8 +949,8 @@ namespace BriroDor
                                                                 l_nContractType = Convert.ToInt32(CCommonConstants.ContractType.NSE_MCX_NCDEX_NEAR_MONTH);
                                                             }
                                                             bool l_nflag = true;
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 9;
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 9;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                                                             l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(l_strSymbol);
                                                             l_objLorvaDexPortFolioInfo.m_nContractType = l_nContractType;
                                                             if (-1 == m_objNCDEXDataInfo.GetContractTypeRecordsWithSymbol(l_strSymbol, l_nflag, ref l_objArrLorvaDexNCDEXScripFile))
@@ -1203,8 +1203,8 @@ namespace BriroDor
 
 
                                                                 bool l_nflag = true;
-                                                                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                                                                l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                                                                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                                                                l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                                                                 l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(l_strSymbol);
                                                                 l_objLorvaDexPortFolioInfo.m_nContractType = f_nContract;
                                                                 l_objLorvaDexPortFolioInfo.m_nIdentifieroftheUnderlying = l_nIdentifierOfUnderlying;
@@ -1773,8 +1773,8 @@ namespace BriroDor
                                                             byte[] l_Symbol = new byte[41];
                                                             CLINKLIST l_objArrLorvaDexNSEFAOScripFile = new CLINKLIST();
                                                             CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 17;
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 17;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                                                             string l_strSymbol = "";
                                                             if (f_strSymbol != "")
                                                             {
@@ -2012,8 +2012,8 @@ namespace BriroDor
                                                                 }
                                                             }
 
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 17;
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 17;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                                                             l_strCompositecode = Encoding.ASCII.GetBytes(l_strSymbol);
                                                             if (-1 == m_objTPContributorsDataInfo.GetTPContributorFWDScripInfo(l_strCompositecode, l_objTPContributorsForex))
                                                             {
@@ -2180,8 +2180,8 @@ namespace BriroDor
                                                             CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
 
                                                             bool l_nflag = true;
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 35;
-                                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 35;
+                                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                                                             l_objLorvaDexPortFolioInfo.m_nContractType = f_nContract;
                                                             l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(l_strSymbol);
                                                             string l_data = l_strSymbol.Substring(0, 6);
@@ -2562,8 +2562,8 @@ namespace BriroDor
                                                             // The key takes its segment and instrument type from
                                                             // the scrip header, not from the constants of this
                                                             // branch.
-                                                            if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objNCXScripFile.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                                                              l_objNCXScripFile.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                            if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objNCXScripFile.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                                                              l_objNCXScripFile.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                                                               l_nFtCode, l_btInstrument, l_nKeyName,
                                                                                                                               l_nStrikePrice, l_btOptionType, ref l_strKey))
                                                             {

@@ -38,13 +38,13 @@ namespace BriroDor
                     
 		           // Starting from BSE, NSE is added only if the user has that privilege, while
 		           // MCX SE is always tried.
-		           if(nExchangeType == (int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ)
+		           if(nExchangeType == (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.BSE_EQ)
 	                {
-					   if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ,1)==1)
+					   if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Global.TICKERPLANT_EXCHANGE.NSE_EQ,1)==1)
 					   {
 						
-	                        nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ;
-						    nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
+	                        nExchangeType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.NSE_EQ;
+						    nMarketType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.EQ;
                             
 							// The NSE lookup goes by symbol and series found for the incoming
 							// FTCode, so the NSE row can carry a different FTCode from the
@@ -138,7 +138,7 @@ namespace BriroDor
 
 					   // MCX SE uses market type 3 in the key and 2 in the request and row. Both
 					   // values must stay paired as they are for the key lookup to match.
-					   nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.MCX_SE;
+					   nExchangeType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.MCX_SE;
 					   nMarketType = 3;
 						   short shMarketType = 2;
 						// A failed series lookup returns -1 after any NSE row has already been
@@ -202,14 +202,14 @@ namespace BriroDor
 
 	                }
 		           
-	               else if(nExchangeType == (int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ)
+	               else if(nExchangeType == (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.NSE_EQ)
 	                {
 					     // An FTCode of 0 skips BSE but still goes on to try MCX SE.
-					     if(nFTCode!=0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ,1)==1)
+					     if(nFTCode!=0 && m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Global.TICKERPLANT_EXCHANGE.BSE_EQ,1)==1)
 					   {
 						
-                        nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ;
-					    nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
+                        nExchangeType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.BSE_EQ;
+					    nMarketType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.EQ;
 
                              // The BSE key is built from the FTCode alone, with no series, unlike
                              // the NSE and MCX SE keys.
@@ -262,7 +262,7 @@ namespace BriroDor
 
 					    // The same MCX SE steps as in the BSE branch. strKey is left holding the
 					    // last key built, which is the one brought into view at the end.
-					    nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.MCX_SE;
+					    nExchangeType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.MCX_SE;
 					    nMarketType = 3;
 						short shMarketType = 2;
 						if(-1==m_objMCXSEDataInfo.GetSeriesForFTCode(nFTCode,ref strSeries))
@@ -319,13 +319,13 @@ namespace BriroDor
 				  }//if(nExchangeType == (int)LORVADEX_EXCHANGE.NSE_EQ)
 						    
 		
-				 else if(nExchangeType == (int)TickerPlant_Global.LORVADEX_EXCHANGE.MCX_SE)
+				 else if(nExchangeType == (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.MCX_SE)
 					  {
 			//MCX SE
-							nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.NSE_EQ;
+							nExchangeType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.NSE_EQ;
 							// Starting from MCX SE, NSE is tried without the privilege check used
 							// in the other branches.
-							nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
+							nMarketType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.EQ;
 
 							m_objNSEDataInfo.GetNSEEQSymbol(nExchangeType,nMarketType,nFTCode,ref strSymbol);
 							m_objNSEDataInfo.GetSeriesForSymbol(ref strSeries,strSymbol);
@@ -405,8 +405,8 @@ namespace BriroDor
 							if(nFTCode!=0)
 							{
 							
-							nExchangeType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.BSE_EQ;
-							nMarketType = (int)TickerPlant_Global.LORVADEX_EXCHANGE.EQ;
+							nExchangeType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.BSE_EQ;
+							nMarketType = (int)TickerPlant_Global.TICKERPLANT_EXCHANGE.EQ;
 
 							 if(-1==TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(nExchangeType,nMarketType,nFTCode,ref strKey))
 								{

@@ -26,15 +26,6 @@ namespace BriroDor
         private TickerPlant_LME.CLMEDataInfo m_objLMEDataInfo;
         private System.Collections.Hashtable m_objLMEUniqueInfoHash;
 
-        private ToolStripComboBox m_ComboBoxInstrumentType;
-        private ToolStripComboBox m_ComboBoxInstrument;
-        private ToolStripComboBox m_ComboBoxSymbol;
-        private ToolStripComboBox m_ComboBoxExpiryDate;
-        private ToolStripComboBox m_ComboBoxOptionType;
-        private ToolStripComboBox m_ComboBoxSessionIndicator;
-        private ToolStripComboBox m_ComboBoxCurrencyName;
-        private ToolStripComboBox m_ComboBoxLMEUniqueInfo;
-        private ToolStripComboBox m_ComboBoxStrikePrice;
         #endregion
         #region public inits
         #endregion
@@ -100,7 +91,7 @@ namespace BriroDor
             {
             case "METAL":
                 // METAL
-                f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 
                 // The four text fields are ASCII-encoded as they are shown in the combos.
                 // Non-ASCII characters become '?'.
@@ -222,7 +213,7 @@ namespace BriroDor
                 break;
             case "PLASTIC":
                 // PLASTIC
-                f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
 
                 f_objLorvaDexPortFolioInfo.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                 f_objLorvaDexPortFolioInfo.m_btCurrencyName = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxCurrencyName.Text);
@@ -314,7 +305,7 @@ namespace BriroDor
                 break;
             case "STEEL":
                 // STEEL
-                f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
 
                 f_objLorvaDexPortFolioInfo.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                 f_objLorvaDexPortFolioInfo.m_btCurrencyName = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxCurrencyName.Text);

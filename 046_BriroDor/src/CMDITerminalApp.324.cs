@@ -12,7 +12,6 @@ namespace BriroDor
 {
 	public partial class CMDITerminalApp : System.Windows.Forms.Form
 	{
-		public const string TERMINAL_FILE_NAME_QUICK_WATCH = "QuickWatch.cs";
 
 		private TickerPlant_INTL_FOREX.CINTL_FOREXDataInfo m_objIntlFOREXDataInfo;
 		private TickerPlant_TPContributors.CTPContributorsDataInfo m_objTPContributorsDataInfo;
@@ -100,7 +99,7 @@ namespace BriroDor
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "GeneralFeed FOREX FT Code is 0 .", CErrorHandler.INFO);
                                     return -1;
                                 }
-                                if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(l_objLorvaDexGeneralFeedScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_nStreamNo, l_nFTCode, tmpCrossKeyInfo, ref l_strKey))
+                                if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(l_objLorvaDexGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_nStreamNo, l_nFTCode, tmpCrossKeyInfo, ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessGetQuotesFromforQuickWatch()", "CGeneralFeedTouchlineDetail.CreateKey() Failed", CErrorHandler.INFO);
                                     return -1;

@@ -69,8 +69,8 @@ namespace BriroDor
                                         int l_nReqdInstrumentIdentifier = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode;
 
                                         //-----------------creating key and assigning to the variable for search------
-                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                            l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nReqdInstrumentIdentifier, ref l_strKeyToSearch))
+                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                            l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nReqdInstrumentIdentifier, ref l_strKeyToSearch))
                                         {
                                             TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsFromQuickWatch()"
                                                                 , "CBSEEQMarketPictureInfo.CreateKey() Failed", 1);
@@ -800,8 +800,8 @@ namespace BriroDor
                                         // The contract list is requested through a portfolio-info
                                         // filter built from the form's combo boxes, not from the
                                         // method's arguments. The two must therefore agree.
-                                        l_objInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)Exchange_Segments.COMEX;
-                                        l_objInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)Segment_Instruments.FUTCOM;
+                                        l_objInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)Exchange_Segments.COMEX;
+                                        l_objInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)Segment_Instruments.FUTCOM;
                                         // ASCII encoding turns any non-ASCII character in the
                                         // symbol into '?'.
                                         l_objInfo.m_btCodeSymbol = ASCIIEncoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
@@ -1066,8 +1066,8 @@ namespace BriroDor
                                         {
                                             l_nSessionIndicator = (int)TickerPlant_Common.CCommonConstants.SessionIndicator.RTH;
                                         }
-                                        l_objInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)Exchange_Segments.NYMEX;
-                                        l_objInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)Segment_Instruments.FUTCOM;
+                                        l_objInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)Exchange_Segments.NYMEX;
+                                        l_objInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)Segment_Instruments.FUTCOM;
                                         l_objInfo.m_btCodeSymbol = ASCIIEncoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                         l_objInfo.m_nContractType = l_nContract_Type;
                                         l_objInfo.m_nSessionIndicator = l_nSessionIndicator;
@@ -1299,8 +1299,8 @@ namespace BriroDor
 
                                     // The segment here comes from Exchange_Segments, a different
                                     // enum from the Segment_Ids value used for the key.
-                                    l_objFAOSubInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)Exchange_Segments.NFO_Segment;
-                                    l_objFAOSubInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)Segment_Instruments.FUTCOM;
+                                    l_objFAOSubInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)Exchange_Segments.NFO_Segment;
+                                    l_objFAOSubInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)Segment_Instruments.FUTCOM;
                                     l_objFAOSubInfo.m_btCodeSymbol = ASCIIEncoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                     l_objFAOSubInfo.m_nContractType = l_nContract_Type;
                                     l_objFAOSubInfo.m_btInstrument = ASCIIEncoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -1472,7 +1472,7 @@ namespace BriroDor
                                     return -1;
                                 }
 
-                                else if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType
+                                else if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName
                                     , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate
@@ -1577,8 +1577,8 @@ namespace BriroDor
                                     // The World key combines the FT code, the event header, the
                                     // country name and the frequency name. The segment and
                                     // instrument type come from the record's own header.
-                                    if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(l_objDayWatch.m_objLorvaDexMsgHeader.m_nSegmentId
-                                                        , l_objDayWatch.m_objLorvaDexMsgHeader.m_nInstrumentType
+                                    if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(l_objDayWatch.m_objTickerPlantMsgHeader.m_nSegmentId
+                                                        , l_objDayWatch.m_objTickerPlantMsgHeader.m_nInstrumentType
                                                         , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_nEventHeaderId
                                                         , l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_btEventCountryName
                                                         , l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName, ref l_strKeyToSearch))
@@ -1613,8 +1613,8 @@ namespace BriroDor
                                     if (l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode != 0)
                                     {
                                         int l_nReqdInstrumentIdentifier = l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode;
-                                        if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(l_objDayWatch.m_objLorvaDexMsgHeader.m_nSegmentId
-                                                            , l_objDayWatch.m_objLorvaDexMsgHeader.m_nInstrumentType
+                                        if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(l_objDayWatch.m_objTickerPlantMsgHeader.m_nSegmentId
+                                                            , l_objDayWatch.m_objTickerPlantMsgHeader.m_nInstrumentType
                                                             , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_btSymbol, ref l_strKeyToSearch))
                                         {
                                             TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"

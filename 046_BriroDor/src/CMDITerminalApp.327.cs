@@ -370,8 +370,8 @@ namespace BriroDor
                                         // symbol and contract type for GetNSEFAOScrip. The symbol
                                         // and instrument are taken untrimmed from the combos and
                                         // ASCII-encoded, so non-ASCII characters become '?'.
-                                        l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.NSEFAO;
-                                        l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.NSEFAO_INDEX_FUTURES;
+                                        l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.NSEFAO;
+                                        l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.NSEFAO_INDEX_FUTURES;
                                         l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                         l_objLorvaDexPortFolioInfo.m_nContractType = l_iContractTypeIndicator;
                                         l_objLorvaDexPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -585,7 +585,7 @@ namespace BriroDor
                                     // The F&O key is built from the record's own instrument type,
                                     // instrument name, expiry, strike and option type, not from
                                     // the combo text.
-                                    if (CNSEFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_objNSEScripData.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                    if (CNSEFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_objNSEScripData.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                         l_objNSEScripData.m_objLorvaDexScripDetail.m_nFTCode, l_objNSEScripData.m_objLorvaDexScripDetail.m_btInstrumentName,
                                         l_objNSEScripData.m_objLorvaDexScripDetail.m_nExpiryDate, l_objNSEScripData.m_objLorvaDexScripDetail.m_nStrikePrice,
                                         l_objNSEScripData.m_objLorvaDexScripDetail.m_btOptionType, ref l_strKeyGenerated) == -1)
@@ -828,8 +828,8 @@ namespace BriroDor
 
                                     // Segment and instrument type come from the record's header,
                                     // not from the 34 and 1 set above.
-                                    if (CMCXSEFAOTouchlineDetail.CreateKey(l_objMCXSECurScripData.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                        l_objMCXSECurScripData.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_nProductKey,
+                                    if (CMCXSEFAOTouchlineDetail.CreateKey(l_objMCXSECurScripData.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                        l_objMCXSECurScripData.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_nProductKey,
                                         l_strOptionType1, l_eExpiryDate, l_objMCXSECurScripData.m_objLorvaDexScripDetail.m_nStrikePrice, ref l_strKeyGenerated) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed.", (short)LOG_OPTIONS.ERROR_LOG);
@@ -1047,8 +1047,8 @@ namespace BriroDor
                                     // This branch also builds the key without an FT-code-0 check.
                                     l_nFTCode = l_objMCXSEScripData.m_objScripDetail.m_nFTCode;
 
-                                    if (CMCXSEDERVTouchlineDetail.CreateKey(l_objMCXSEScripData.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                        l_objMCXSEScripData.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_nProductKey,
+                                    if (CMCXSEDERVTouchlineDetail.CreateKey(l_objMCXSEScripData.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                        l_objMCXSEScripData.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_nProductKey,
                                         l_strOptionType1, l_eExpiryDate, l_objMCXSEScripData.m_objScripDetail.m_nStrikePrice, ref l_strKeyGenerated) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", (short)LOG_OPTIONS.ERROR_LOG);
@@ -1136,8 +1136,8 @@ namespace BriroDor
                                                     // This portfolio header is filled in but not passed
                                                     // to the fetch below, which takes symbol, flag and
                                                     // instrument.
-                                                    l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.MCXFAO;
-                                                    l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.MCXFAO_INDEX_FUTURE;
+                                                    l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.MCXFAO;
+                                                    l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.MCXFAO_INDEX_FUTURE;
                                                     l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                                     l_objLorvaDexPortFolioInfo.m_nContractType = l_iContractTypeIndicator;
                                                     l_objLorvaDexPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -1295,7 +1295,7 @@ namespace BriroDor
 
                                                 // The key uses the underlying id and original expiry
                                                 // from the record, plus strike and option type.
-                                                if (CMCXFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_objMCXScripData.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                if (CMCXFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_objMCXScripData.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                     l_objMCXScripData.m_objScripDetail.m_nFTCode, l_objMCXScripData.m_objScripDetail.m_nIdentifieroftheUnderlying,
                                                     l_objMCXScripData.m_objScripDetail.m_nOriginalExpiryDate, l_objMCXScripData.m_objScripDetail.m_nStrikePrice,
                                                     l_objMCXScripData.m_objScripDetail.m_btOptionType, ref l_strKeyGenerated) == -1)
@@ -1716,8 +1716,8 @@ namespace BriroDor
                                                         break;
                                                     }
                                             }
-                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.COMEX;
-                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.COMEXFAO;
+                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.COMEX;
+                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.COMEXFAO;
                                             l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                             l_objLorvaDexPortFolioInfo.m_nContractType = l_iContractTypeIndicator;
                                             l_objLorvaDexPortFolioInfo.m_nSessionIndicator = l_iSessionIndicator;
@@ -1982,8 +1982,8 @@ namespace BriroDor
                                                         break;
                                                     }
                                             }
-                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.NYMEX;
-                                            l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.NYMEXFAO;
+                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.InstrumentTypess.NYMEX;
+                                            l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.Segment.NYMEXFAO;
                                             l_objLorvaDexPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                             l_objLorvaDexPortFolioInfo.m_nContractType = l_iContractTypeIndicator;
                                             l_objLorvaDexPortFolioInfo.m_nSessionIndicator = l_iSessionIndicator;

@@ -354,8 +354,8 @@ namespace BriroDor
 									// The portfolio request uses hard-coded segment 4 and
 									// instrument type 2 to match NSE F&O, independent of the local
 									// variables.
-									s_objPortFolio.m_objLorvaDexMsgHeader.m_nSegmentId		= 4;
-									s_objPortFolio.m_objLorvaDexMsgHeader.m_nInstrumentType	= 2;
+									s_objPortFolio.m_objTickerPlantMsgHeader.m_nSegmentId		= 4;
+									s_objPortFolio.m_objTickerPlantMsgHeader.m_nInstrumentType	= 2;
 									s_objPortFolio.m_btCodeSymbol								= System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 									s_objPortFolio.m_nContractType								= s_nContractType;
 									s_objPortFolio.m_btInstrument								= System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -571,7 +571,7 @@ namespace BriroDor
 								
 								//Creating Key for sorted Queue in WatchList
 								if(-1 == CNSEFAOTouchlineDetail.CreateKey(s_nSegmentID,
-																			s_objNSEFAOScrip.m_objLorvaDexMsgHeader.m_nInstrumentType,
+																			s_objNSEFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType,
 																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_nFTCode,
 																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_btInstrumentName,
 																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate,
@@ -909,8 +909,8 @@ namespace BriroDor
 								Buffer.BlockCopy(s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_btOptionType,0,s_btOptionType,0,s_btOptionType.Length);
 								s_nFTCode							= s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_nFTCode;
 								//Creating Key for sorted Queue in WatchList
-								if(-1 == CMCXSEFAOTouchlineDetail.CreateKey(s_objMCXSECurScrip.m_objLorvaDexMsgHeader.m_nSegmentId,
-																			s_objMCXSECurScrip.m_objLorvaDexMsgHeader.m_nInstrumentType,
+								if(-1 == CMCXSEFAOTouchlineDetail.CreateKey(s_objMCXSECurScrip.m_objTickerPlantMsgHeader.m_nSegmentId,
+																			s_objMCXSECurScrip.m_objTickerPlantMsgHeader.m_nInstrumentType,
 																			s_nFTCode,s_nUnderlyingID,s_btOptionType,s_nExpiryTimeStamp,
 																			s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_nStrikePrice,ref s_stStrKey))
 								{
@@ -1072,8 +1072,8 @@ namespace BriroDor
 								Buffer.BlockCopy(s_objMCXSEDerScrip.m_objScripDetail.m_btOptionType,0,s_btOptionType,0,s_btOptionType.Length);
 								s_nFTCode							= s_objMCXSEDerScrip.m_objScripDetail.m_nFTCode;
 								//Creating Key for sorted Queue in WatchList
-								if(-1 == CMCXSEDERVTouchlineDetail.CreateKey(s_objMCXSEDerScrip.m_objLorvaDexMsgHeader.m_nSegmentId,
-																			s_objMCXSEDerScrip.m_objLorvaDexMsgHeader.m_nInstrumentType,
+								if(-1 == CMCXSEDERVTouchlineDetail.CreateKey(s_objMCXSEDerScrip.m_objTickerPlantMsgHeader.m_nSegmentId,
+																			s_objMCXSEDerScrip.m_objTickerPlantMsgHeader.m_nInstrumentType,
 																			s_nFTCode,s_nUnderlyingID,s_btOptionType,s_nExpiryTimeStamp,
 																			s_objMCXSEDerScrip.m_objScripDetail.m_nStrikePrice,ref s_stStrKey))
 								{
@@ -1165,8 +1165,8 @@ namespace BriroDor
 									// This portfolio object is filled in but never passed to the
 									// MCX fetch below, which takes the symbol and instrument
 									// strings directly.
-									s_objPortFolio.m_objLorvaDexMsgHeader.m_nSegmentId		= 2;
-									s_objPortFolio.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
+									s_objPortFolio.m_objTickerPlantMsgHeader.m_nSegmentId		= 2;
+									s_objPortFolio.m_objTickerPlantMsgHeader.m_nInstrumentType	= 1;
 									s_objPortFolio.m_btCodeSymbol								= System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 									s_objPortFolio.m_nContractType								= s_nContractType;
 									s_objPortFolio.m_btInstrument								= System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -1354,7 +1354,7 @@ namespace BriroDor
 								
 								//Creating Key for sorted Queue in WatchList
 								if(-1 == CMCXFAOTouchlineDetail.CreateKey(s_nSegmentID,
-																			s_objMCXFAOScrip.m_objLorvaDexMsgHeader.m_nInstrumentType,
+																			s_objMCXFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType,
 																			s_objMCXFAOScrip.m_objScripDetail.m_nFTCode,
 																			s_objMCXFAOScrip.m_objScripDetail.m_nIdentifieroftheUnderlying,
 																			s_objMCXFAOScrip.m_objScripDetail.m_nOriginalExpiryDate,
@@ -1785,8 +1785,8 @@ namespace BriroDor
 
 													}
 						
-													s_objPortFolio.m_objLorvaDexMsgHeader.m_nSegmentId		= 5;
-													s_objPortFolio.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
+													s_objPortFolio.m_objTickerPlantMsgHeader.m_nSegmentId		= 5;
+													s_objPortFolio.m_objTickerPlantMsgHeader.m_nInstrumentType	= 1;
 													s_objPortFolio.m_btCodeSymbol								= System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 													s_objPortFolio.m_nContractType								= s_nContractType;
 													// The session indicator is part of the portfolio
@@ -2113,8 +2113,8 @@ namespace BriroDor
 												// The hard-coded segment 8 and type 1 must stay
 												// aligned with the values set at the top of this
 												// case.
-												s_objPortFolio.m_objLorvaDexMsgHeader.m_nSegmentId		= 8;
-												s_objPortFolio.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
+												s_objPortFolio.m_objTickerPlantMsgHeader.m_nSegmentId		= 8;
+												s_objPortFolio.m_objTickerPlantMsgHeader.m_nInstrumentType	= 1;
 												s_objPortFolio.m_btCodeSymbol								= System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 												s_objPortFolio.m_nContractType								= s_nContractType;
 												s_objPortFolio.m_nSessionIndicator							= s_nSessionIndicator;

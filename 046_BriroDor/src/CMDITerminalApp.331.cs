@@ -293,8 +293,8 @@ namespace BriroDor
 								l_sViewNo = 3;
 							}
 							//create the expiry key
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
 							objPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 							objPortFolioInfo.m_nContractType = l_sViewNo;
 							objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -461,7 +461,7 @@ namespace BriroDor
 							return -1;
 						}
 						// create the touchline Key
-						if (TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_sSegmentCode, objLorvaDexScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nFTCode, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_sSegmentCode, objLorvaDexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nFTCode, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
 						{
 							//display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNSEFAOTouchlineDetail.CreateKey() Failed", 1);
@@ -671,7 +671,7 @@ namespace BriroDor
 						Buffer.BlockCopy(objMCXSEScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, l_chrOptionType, 0, l_chrOptionType.Length);
 						l_sFTCode = objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
 						// create the touchline key
-						if (TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
 						{
 							// display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed.", 1);
@@ -868,7 +868,7 @@ namespace BriroDor
 						Buffer.BlockCopy(objMCXSEScripInfo.m_objScripDetail.m_btOptionType, 0, l_chrOptionType, 0, l_chrOptionType.Length);
 						l_sFTCode = objMCXSEScripInfo.m_objScripDetail.m_nFTCode;
 						// create the touchline key
-						if (TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEDERVTouchlineDetail.CreateKey() Failed.", 1);
 							return -1;
@@ -966,8 +966,8 @@ namespace BriroDor
 								l_sViewNo = 3;
 							}
 							//create the expiry key
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 2;
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 2;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 							objPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 							objPortFolioInfo.m_nContractType = l_sViewNo;
 							objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -1108,7 +1108,7 @@ namespace BriroDor
 							return -1;
 						}
 						// create the touchline key
-						if (TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, objMCXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXScripInfo.m_objScripDetail.m_nFTCode, objMCXScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying, objMCXScripInfo.m_objScripDetail.m_nOriginalExpiryDate, objMCXScripInfo.m_objScripDetail.m_nStrikePrice, objMCXScripInfo.m_objScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, objMCXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXScripInfo.m_objScripDetail.m_nFTCode, objMCXScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying, objMCXScripInfo.m_objScripDetail.m_nOriginalExpiryDate, objMCXScripInfo.m_objScripDetail.m_nStrikePrice, objMCXScripInfo.m_objScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
 						{
 							// display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNSEFAOTouchlineDetail.CreateKey() Failed", 1);
@@ -1566,8 +1566,8 @@ namespace BriroDor
 									break;
 							}
 							//create the expiry key
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 5;
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 5;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 							objPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 							objPortFolioInfo.m_nContractType = l_sViewNo;
 							// Unlike the NSE and MCX requests, the COMEX and NYMEX portfolio
@@ -1807,8 +1807,8 @@ namespace BriroDor
 							{
 								l_sSessionIndicator = 1;
 							}
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 8;
-							objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 8;
+							objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 							objPortFolioInfo.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 							objPortFolioInfo.m_nContractType = l_sViewNo;
 							objPortFolioInfo.m_nSessionIndicator = l_sSessionIndicator;

@@ -69,8 +69,6 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         #region Delegates
-        delegate void m_objIssuerTypeList(string strInstrument, ref ArrayList f_objReceivedlist);
-        delegate void m_objGetIssuerTypeList(ref ArrayList r_objIssuerlist);
         #endregion Delegates
 
         #region Main function
@@ -140,7 +138,7 @@ namespace BriroDor
             {
                 case "NDSOM":
                     {
-                        f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = E_LorvaDexInstrumentTypes.CCIL_DS_OM;
+                        f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = E_TickerPlantInstrumentTypes.CCIL_DS_OM;
                         // Combo texts are sent as ASCII bytes, so characters outside ASCII are
                         // replaced with '?'.
                         f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
@@ -170,7 +168,7 @@ namespace BriroDor
                 case "NDS CALL MONEY":
                     {
                         String l_strExpiryDate = m_ComboBoxExpiryDate.Text.ToString();
-                        f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = E_LorvaDexInstrumentTypes.CCIL_DS_CALL;
+                        f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = E_TickerPlantInstrumentTypes.CCIL_DS_CALL;
                         f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                         f_objLorvaDexPortfolio.m_btSettlementDealType = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxGroupSeries.Text);  
                        
@@ -178,23 +176,23 @@ namespace BriroDor
                     break;
 
                 case "TREPS":
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = E_LorvaDexInstrumentTypes.CCIL_TREPS;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = E_TickerPlantInstrumentTypes.CCIL_TREPS;
                     f_objLorvaDexPortfolio.m_btSettlementDealType = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxGroupSeries.Text);
                     break;
 
                 case "REPO":
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = E_LorvaDexInstrumentTypes.CCIL_REPO;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = E_TickerPlantInstrumentTypes.CCIL_REPO;
                     break;
 
                 case "CALL":
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = E_LorvaDexInstrumentTypes.CCIL_CALL;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = E_TickerPlantInstrumentTypes.CCIL_CALL;
                     break;
                 case "FOREX":
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = E_LorvaDexInstrumentTypes.CCIL_FOREX;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = E_TickerPlantInstrumentTypes.CCIL_FOREX;
                     break;
                 case "CROMS":
                     {
-                        f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = E_LorvaDexInstrumentTypes.CROMS_REPO;
+                        f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = E_TickerPlantInstrumentTypes.CROMS_REPO;
                         // For CROMS the roles are swapped: the group/series combo carries the
                         // instrument and the instrument combo carries the REPO indicator.
                         f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxGroupSeries.Text);

@@ -356,8 +356,8 @@ namespace BriroDor
 						// character outside ASCII in the symbol, currency, instrument or option
 						// type into '?'.
 						CTickerPlantPortFolioInfo objLme = new CTickerPlantPortFolioInfo();
-						objLme.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
-						objLme.m_objLorvaDexMsgHeader.m_nInstrumentType = nInstrumentType;
+						objLme.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
+						objLme.m_objTickerPlantMsgHeader.m_nInstrumentType = nInstrumentType;
 						objLme.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_strSymbol);
 						objLme.m_btCurrencyName = Encoding.ASCII.GetBytes(m_ComboBoxCurrencyName.Text);
 						objLme.m_btInstrument = Encoding.ASCII.GetBytes(m_strInstrument);

@@ -159,7 +159,7 @@ namespace BriroDor
                         TickerPlant_Common.CTickerPlantPortFolioInfo objLorvaDexPortFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                         // Segment id 7 is also the value FillExpiryDate receives below. Both must
                         // change together if the LME segment id changes.
-                        objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
+                        objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
                         // Encoding.ASCII replaces any non-ASCII character with '?', so the byte
                         // fields carry the combo text only for plain ASCII input.
                         objLorvaDexPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
@@ -201,13 +201,13 @@ namespace BriroDor
                         switch (Segment)
                         {
                             case "METAL":
-                                objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                                objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                                 break;
                             case "PLASTIC":
-                                objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                                objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                                 break;
                             case "STEEL":
-                                objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                                objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                                 break;
                         }
 
@@ -219,7 +219,7 @@ namespace BriroDor
                             return;
                         }
 
-                        FillExpiryDate(objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objExpiryDate);
+                        FillExpiryDate(objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objExpiryDate);
                     }
                     break;
                 case "CCIL":
@@ -261,10 +261,10 @@ namespace BriroDor
                         switch (Segment)
                         {
                             case "NDSOM":
-                                objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                                objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                                 break;
                             case "NDS CALL MONEY":
-                                objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                                objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                                 break;
                         }
                     }

@@ -120,7 +120,7 @@ namespace BriroDor
             string strInstrumentType = f_strInstrumentType;
 
             // Segment 7 is set for both the metals-exchange fill methods in this file.
-            f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
+            f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
             // ASCII.GetBytes turns every non-ASCII character into '?'. A null string throws
             // ArgumentNullException, so callers must pass empty strings rather than null.
             f_objLorvaDexPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(f_strSymbol);
@@ -161,13 +161,13 @@ namespace BriroDor
             switch (strInstrumentType)
             {
                 case "METAL":
-                    f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     break;
                 case "PLASTIC":
-                    f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     break;
                 case "STEEL":
-                    f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                    f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                     break;
             }
             return 0;
@@ -183,7 +183,7 @@ namespace BriroDor
             string strInstrumentName = m_ComboBoxInstrument.Text;
             string strSessionindicator = m_ComboBoxSessionIndicator.Text;
             string strInstrumentType = m_ComboBoxInstrumentType.Text;
-            f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 7;
+            f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
             f_objLorvaDexPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
             f_objLorvaDexPortFolioInfo.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
             f_objLorvaDexPortFolioInfo.m_btOptionType = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxOptionType.Text);
@@ -218,13 +218,13 @@ namespace BriroDor
             switch (strInstrumentType)
             {
                 case "METAL":
-                    f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     break;
                 case "PLASTIC":
-                    f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     break;
                 case "STEEL":
-                    f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                    f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                     break;
             }
             return 0;
@@ -237,7 +237,7 @@ namespace BriroDor
         public void FillPortFolioForSGX(CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             m_ComboBoxExpiryDate.Text = "";
-            f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+            f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
             f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
             f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
             // "XX" is sent whenever no option type is chosen, either empty or "N/A".
@@ -290,7 +290,7 @@ namespace BriroDor
             {
                 case "FXIDX-US":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 
@@ -326,7 +326,7 @@ namespace BriroDor
 
                 case "COMDTY-US":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
@@ -357,7 +357,7 @@ namespace BriroDor
 
                 case "FXIDX-EUR":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
@@ -387,7 +387,7 @@ namespace BriroDor
 
                 case "COMDTY-EUR":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 4;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 4;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
@@ -427,7 +427,7 @@ namespace BriroDor
             {
                 case "FX IDX":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 
@@ -462,7 +462,7 @@ namespace BriroDor
 
                 case "COMMODITY":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
@@ -504,7 +504,7 @@ namespace BriroDor
             {
                 case "CUR-FAO":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
 
@@ -538,7 +538,7 @@ namespace BriroDor
 
                 case "CUR-IRD":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
@@ -580,7 +580,7 @@ namespace BriroDor
             {
                 case "F&O":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
 
                     // m_nInstrumentId is 1 for FUTURE and 2 for OPTION. Any other instrument text
@@ -637,7 +637,7 @@ namespace BriroDor
                 case "SPREAD":
                 case "SPOT":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     // The ids are FUTURE 1, OPTION 2, SPREAD 3 and SPOT 4. Exactly one of these
                     // tests matches, because the case labels only admit these four texts.
@@ -672,7 +672,7 @@ namespace BriroDor
                 case "SPREAD":
                 case "SPOT":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     if (m_ComboBoxInstrumentType.Text == "FUTURE") { f_objLorvaDexPortfolio.m_nInstrumentId = 1; }
                     if (m_ComboBoxInstrumentType.Text == "OPTION") { f_objLorvaDexPortfolio.m_nInstrumentId = 2; }

@@ -57,7 +57,7 @@ namespace BriroDor
             {
                 // The expiry box is cleared before the request is built, so no expiry value is
                 // carried over from an earlier selection.
-                case "COMMODITYFAO": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1; f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text); f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
+                case "COMMODITYFAO": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1; f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text); f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     // An empty option type or "N/A" is sent as the two-byte placeholder "XX", so
                     // the option field is never empty. Any other text is sent as typed.
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
@@ -81,7 +81,7 @@ namespace BriroDor
                         }
                     }
                     break;
-                case "COMMODITYSPREAD": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 2; f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text); f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
+                case "COMMODITYSPREAD": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 2; f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text); f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
                     {
                         f_objLorvaDexPortfolio.m_btOptionType = System.Text.Encoding.ASCII.GetBytes("XX");
@@ -100,7 +100,7 @@ namespace BriroDor
                         }
                     }
                     break;
-                case "FINANCIALFAO": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                case "FINANCIALFAO": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
@@ -121,7 +121,7 @@ namespace BriroDor
                         }
                     }
                     break;
-                case "FINANCIALSPREAD": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 4; f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text); f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
+                case "FINANCIALSPREAD": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 4; f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text); f_objLorvaDexPortfolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                     if (m_ComboBoxOptionType.Text == "" || m_ComboBoxOptionType.Text == "N/A")
                     {
                         f_objLorvaDexPortfolio.m_btOptionType = System.Text.Encoding.ASCII.GetBytes("XX");
@@ -154,7 +154,7 @@ namespace BriroDor
         {
             switch (m_ComboBoxInstrumentType.Text)
             {
-                case "FUTURE": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                case "FUTURE": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     if (m_ComboBoxInstrumentType.Text == "FUTURE")
                     {
@@ -183,7 +183,7 @@ namespace BriroDor
                         f_objLorvaDexPortfolio.m_btOptionType = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxOptionType.Text);
                     }
                     break;
-                case "OPTION": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                case "OPTION": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     if (m_ComboBoxInstrumentType.Text == "FUTURE")
                     {
@@ -211,7 +211,7 @@ namespace BriroDor
                         f_objLorvaDexPortfolio.m_btOptionType = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxOptionType.Text);
                     }
                     break;
-                case "SPREAD": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                case "SPREAD": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     if (m_ComboBoxInstrumentType.Text == "FUTURE")
                     {
@@ -239,7 +239,7 @@ namespace BriroDor
                         f_objLorvaDexPortfolio.m_btOptionType = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxOptionType.Text);
                     }
                     break;
-                case "SPOT": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                case "SPOT": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     if (m_ComboBoxInstrumentType.Text == "FUTURE")
                     {
@@ -302,11 +302,11 @@ namespace BriroDor
                     // type and the instrument bytes.
                     if (m_ComboBoxInstrumentType.Text.EndsWith("."))
                     {
-                        f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                        f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     }
                     else
                     {
-                        f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                        f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     }
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     // Each dotted/undotted pair maps to the same id: 1 future, 2 option, 3 spread,
@@ -354,7 +354,7 @@ namespace BriroDor
                 case "FUTIRT":
                 case "FUTIRD":
                     m_ComboBoxExpiryDate.Text = "";
-                    f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
                     if (m_ComboBoxInstrument.Text == "FUTCUR" )
                     {
@@ -393,7 +393,7 @@ namespace BriroDor
         public void FillPortFolioForBSEINX(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolio)
         {
             m_ComboBoxExpiryDate.Text = "";
-            f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+            f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
             f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
             switch (m_ComboBoxExpiryDate.Text)
             {
@@ -432,7 +432,7 @@ namespace BriroDor
         {
             switch (m_ComboBoxInstrumentType.Text)
             {
-                case "FAO": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                case "FAO": m_ComboBoxExpiryDate.Text = ""; f_objLorvaDexPortfolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objLorvaDexPortfolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(m_ComboBoxInstrumentType.Text);
                     if (m_ComboBoxInstrument.Text == "FUTCOM" || m_ComboBoxInstrument.Text == "FUTIDX")
                     {
@@ -477,7 +477,7 @@ namespace BriroDor
             CFrmGetQuotes objLoginInfo;
             // The segment id selects which exchange data source is searched. Segments 3, 2, 9, 5
             // and 8 are handled here; any other id does nothing and returns 0.
-            switch (f_objLorvaDexGetQuoteInfo.m_objLorvaDexMsgHeader.m_nSegmentId)
+            switch (f_objLorvaDexGetQuoteInfo.m_objTickerPlantMsgHeader.m_nSegmentId)
             {
                 case 3:
                     if (-1 == m_objBSEDataInfo.GetBSEEQScripInfo(f_objLorvaDexGetQuoteInfo, lobj_List))
@@ -502,8 +502,8 @@ namespace BriroDor
                                 string l_strKey = "";
                                 // The market-picture key is built from segment, instrument type
                                 // and FT code. A failure aborts the whole search with -1.
-                                if (-1 == CBSEEQMarketPictureInfo.CreateKey((int)l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                (int)l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                if (-1 == CBSEEQMarketPictureInfo.CreateKey((int)l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                (int)l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                 (int)l_objTemp.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
                                                                 ref l_strKey))
                                 {
@@ -589,8 +589,8 @@ namespace BriroDor
                                 // strike and the option type, so contracts that share an FT code
                                 // but differ in these fields get separate keys.
                                 if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(
-                                                                l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                                l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                 l_objTemp.m_objScripDetail.m_nFTCode,
                                                                 l_objTemp.m_objScripDetail.m_nIdentifieroftheUnderlying,
                                                                 l_objTemp.m_objScripDetail.m_nOriginalExpiryDate,
@@ -630,8 +630,8 @@ namespace BriroDor
                                 string l_strKey = "";
                                 // The NCDEX key adds instrument name, expiry, strike, option type
                                 // and symbol to the FT code.
-                                if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                 l_objTemp.m_objLorvaDexSCripDetail.m_nFTCode,
                                                                 l_objTemp.m_objLorvaDexSCripDetail.m_btInstrumentName,
                                                                 l_objTemp.m_objLorvaDexSCripDetail.m_nExpiryDate,
@@ -674,8 +674,8 @@ namespace BriroDor
                                 string l_strKey = "";
                                 // The COMEX key is built from segment, instrument type, FT code
                                 // and exchange symbol.
-                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                            l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                            l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                             l_objTemp.m_objLorvaDexCOMEXScripDetail.m_nFTCode,
                                                                                             l_objTemp.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol,
                                                                                             ref l_strKey))
@@ -712,8 +712,8 @@ namespace BriroDor
                                 string l_strKey = "";
                                 // The NYMEX key is built from the same four fields as the COMEX
                                 // key.
-                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                            l_objTemp.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                            l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                             l_objTemp.m_objLorvaDexNYMEXScripDetail.m_nFTCode,
                                                                                             l_objTemp.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol,
                                                                                             ref l_strKey))

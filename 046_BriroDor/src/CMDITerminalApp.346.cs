@@ -98,7 +98,7 @@ namespace BriroDor
             }
             else
             {
-                int nSegmentID = f_objLorvaDexMarketDepthInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+                int nSegmentID = f_objLorvaDexMarketDepthInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
                 if (nSegmentID == (int)BSEConstants.SEGMENTCODE.SEGMENT_BSE_BOLT)
                 {
                     if (-1 == m_objBSEDataInfo.GetBSEEQScripInfo(f_objLorvaDexMarketDepthInfo, objMatchedLinkList))

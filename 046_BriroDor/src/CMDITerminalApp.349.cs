@@ -10,20 +10,7 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// This constant is used in workspace Xml File for attribute RSS Source.
-        /// </summary>
-        public const string WORKSPACE_XML_ATTRIBUTE_RSS_SOURCE = "Source";
 
-        /// <summary>
-        /// This is the sender that pushes keyed text to the spreadsheet windows.
-        /// </summary>
-        private CopyData m_objMasterPumpForExcel;
-        /// <summary>
-        /// The registered spreadsheet requests are keyed by the same "FWRC1#..." text. They are
-        /// checked here to choose the decimal count.
-        /// </summary>
-        private Hashtable m_objExcelRequestCollection;
         /// <summary>
         /// This routine set value to Excel for Forward Rate board .
         /// </summary>

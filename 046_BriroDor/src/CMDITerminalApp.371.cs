@@ -337,7 +337,7 @@ namespace BriroDor
 
                 // An expire flag of TRUE points at a single instrument, while MULTIPLE_INDEX
                 // points at an index broadcast, which is keyed without a token.
-                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)CGlobalVariables.TRUE)
                 {
                     if (f_strSheetIdentifierKey.Contains("FUTIDX") == false && f_strSheetIdentifierKey.Contains("FUTSTK") == false)
                     {
@@ -355,7 +355,7 @@ namespace BriroDor
                         }
                     }
                 }
-                else if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.MULTIPLE_INDEX)
+                else if (nExpireFlag == (int)CGlobalVariables.MULTIPLE_INDEX)
                 {
                     int nTempExchangetype = nExchangetype;
 
@@ -375,7 +375,7 @@ namespace BriroDor
             {
                 if (f_strSheetIdentifierKey.Contains("FUTCUR") == false)
                     nInstrumenttype = (int)InstrumentTypeNCXCD.NCXInstrument_EQ;
-                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)CGlobalVariables.TRUE)
                 {
                     if (f_strSheetIdentifierKey.Contains("FUTCUR") == false)
                     {
@@ -406,13 +406,13 @@ namespace BriroDor
                 // Instrument type 1 never reaches this branch. Every other instrument type is
                 // keyed as an MCX-SX equity.
                 nInstrumenttype = (int)InstrumentTypeMCXCD.MCXInstrument_EQ;
-                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)CGlobalVariables.TRUE)
                 {
                     if (-1 == CMCXSEEQTouchlineDetail.CreateKey(nSegmentId, nInstrumenttype, nExchangetype, ASCIIEncoding.ASCII.GetBytes(strToken), Convert.ToByte('N'), ref strEqKey))
                     {
                     }
                 }
-                else if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.MULTIPLE_INDEX)
+                else if (nExpireFlag == (int)CGlobalVariables.MULTIPLE_INDEX)
                 {
                     int nTempExchangetype = nExchangetype;
                     if (-1 == CMCXSXIndexInfo.CreateKey(nSegmentId, nInstrumenttype, nTempExchangetype, ref strEqKey))
@@ -473,7 +473,7 @@ namespace BriroDor
             else if (nSegmentId == CGlobalVariables.NSE_CD && nInstrumenttype == 1)
             {
                 nInstrumenttype = (int)InstrumentTypeNSECD.NSEInstrument_EQ;
-                if (nExpireFlag == (int)TickerPlant_Global.CGlobalVariables.TRUE)
+                if (nExpireFlag == (int)CGlobalVariables.TRUE)
                 {
                     if (-1 == CNCXEQTouchlineDetail.CreateKey(nSegmentId, nInstrumenttype, nExchangetype, ASCIIEncoding.ASCII.GetBytes(strToken), ref strEqKey))
                     {
@@ -501,7 +501,7 @@ namespace BriroDor
                     else
                         f_nMsgCode = (int)EXCELRealTimeMessageCode.ERTMC_SHRT_SPECIAL_BCAST;
                     break;
-                case TickerPlant_Global.CGlobalVariables.NCX:
+                case CGlobalVariables.NCX:
                     f_nMsgCode= (int)EXCELRealTimeMessageCode.ERTMC_SHRT_TOUCHLINE;
                     break;
                 case CGlobalVariables.MCX_SX:

@@ -15,10 +15,8 @@ namespace BriroDor
   /// </summary>
   public partial class CMDITerminalApp : System.Windows.Forms.Form
   {
-      public const string TERMINAL_DATASET_COLUMN_VOLUME_FEEDPLUGININTERFACE = "Volume";      
     #region PRIVATE DATAMEMBERS    
 
-    private CopyData m_objMasterPumpForExcel;
 
     #endregion // END PRIVATE DATAMEMBERS
 

@@ -47,7 +47,7 @@ namespace BriroDor
                     TickerPlant_NSE.CTickerPlantNSEFAOTouchline objNSEFAOFutureTouchLine = (TickerPlant_NSE.CTickerPlantNSEFAOTouchline)f_objGeneralMessage;
 
                     nMarketValue = f_objMarketWatchDataInfo.m_nCloseRate;
-                    nExpiryDateTime = f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+                    nExpiryDateTime = f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
 
                     nOI = f_objMarketWatchDataInfo.m_nOpenInterest;
                     nPrevOI = f_objMarketWatchDataInfo.m_nPreviousOpenInterest;
@@ -158,8 +158,8 @@ namespace BriroDor
                         }
                     }
                     int nMsgCode = 0;
-                    GetMsgCode(f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
-                        f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                    GetMsgCode(f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
+                        f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
                         nMsgType, ref nMsgCode);
                     // The row cache is keyed by this profile key, not by the raw key. The message
                     // code goes in as the third token. For example, "4|2|A|B" with message code 7
@@ -944,7 +944,7 @@ namespace BriroDor
                     TickerPlant_NCX.CTickerPlantNCXFAOTouchline objNCXFAOTouchLine = (TickerPlant_NCX.CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
 
                     nMarketValue = f_objMarketWatchDataInfo.m_nCloseRate;
-                    nExpiryDateTime = f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+                    nExpiryDateTime = f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
 
                     nOI = f_objMarketWatchDataInfo.m_nOpenInterest;
                     nPrevOI = f_objMarketWatchDataInfo.m_nPreviousOpenInterest;
@@ -1042,8 +1042,8 @@ namespace BriroDor
                         }
                     }
                     int nMsgCode = 0;
-                    GetMsgCode(f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
-                        f_objMarketWatchDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                    GetMsgCode(f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
+                        f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
                         nMsgType, ref nMsgCode);
                     // This builds the row-cache key in the same shape as the branch above:
                     // segment, instrument type, message code, then the remaining tokens.

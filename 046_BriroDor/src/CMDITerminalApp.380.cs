@@ -130,7 +130,7 @@ namespace BriroDor
                         arrSymbol.Add(RequiredData);
 
             
-                        SendColumnsName("MINUTE_DATA" + "|" + TempSymbol + "|" + RequiredData, WindowHandle);
+                        SendColumnsName("MINUTE_DATA" + "|" + TempSymbol + "|" + RequiredData, (int)WindowHandle);
         
 
                         // These delegate fields are overwritten on every request. The task itself
@@ -160,7 +160,7 @@ namespace BriroDor
                             }
                             ArrayList arrSymbol = new ArrayList();
                             arrSymbol.Add(RequiredData);                                          			
-                            SendColumnsName("MINUTE_DATA" + "|" + TempSymbol + "|" + RequiredData, WindowHandle);
+                            SendColumnsName("MINUTE_DATA" + "|" + TempSymbol + "|" + RequiredData, (int)WindowHandle);
                             m_objDelProcessStatus = new DelegateProcessCompleted(this.ProcessCompleted);
                             m_objThreadCallback = new ThreadCallback(this.GetDailyMinuteDataFromDataBase);
                             m_objSingleTonThread.AddTaskToThreadProcess(m_objThreadCallback, this, TempSymbol, RequiredData, WindowHandle);
@@ -757,7 +757,7 @@ namespace BriroDor
                                     string tempSymbol = strReqId + "ME";
                                     if (m_objFWRCDataTableHashTable.ContainsKey(tempSymbol) == false)
                                     {
-                                        GetExcelDataFWRCFromDataBase(strReqId, out dsFWRC, strRequiredData);
+                                        GetExcelDataFWRCFromDataBase(strReqId, ref dsFWRC, strRequiredData);
 
                                         if (dsFWRC != null)
                                         {
@@ -787,7 +787,7 @@ namespace BriroDor
                             // up with both tables after a month-end request.
                             if (m_objFWRCDataTableHashTable.ContainsKey(strReqId) == false)
                             {
-                                GetExcelDataFWRCFromDataBase(strReqId, out dsFWRC, strRequiredData);
+                                GetExcelDataFWRCFromDataBase(strReqId, ref dsFWRC, strRequiredData);
 
                                 if (dsFWRC != null)
                                 {
@@ -1018,7 +1018,7 @@ namespace BriroDor
                                     string tempSymbol = strReqId + "ME";
                                     if (m_objFWRCDataTableHashTable.ContainsKey(tempSymbol) == false)
                                     {
-                                        GetExcelDataFWRCFromDataBase(strReqId, out dsFWRC, strBrokenDate);
+                                        GetExcelDataFWRCFromDataBase(strReqId, ref dsFWRC, strBrokenDate);
 
                                         if (dsFWRC != null)
                                         {
@@ -1041,7 +1041,7 @@ namespace BriroDor
                             }
                             if (m_objFWRCDataTableHashTable.ContainsKey(strReqId) == false)
                             {
-                                GetExcelDataFWRCFromDataBase(strReqId, out dsFWRC, strBrokenDate);
+                                GetExcelDataFWRCFromDataBase(strReqId, ref dsFWRC, strBrokenDate);
 
                                 if (dsFWRC != null)
                                 {
@@ -1603,7 +1603,7 @@ namespace BriroDor
                                     string tempSymbol = strReqId + "ME";
                                     if (m_objFWRCDataTableHashTable.ContainsKey(tempSymbol) == false)
                                     {
-                                        GetExcelDataFWRCFromDataBase(strReqId, out dsFWRC, strcalType);
+                                        GetExcelDataFWRCFromDataBase(strReqId, ref dsFWRC, strcalType);
 
                                         if (dsFWRC != null)
                                         {
@@ -1626,7 +1626,7 @@ namespace BriroDor
                             }
                             if (m_objFWRCDataTableHashTable.ContainsKey(strReqId) == false)
                             {
-                                GetExcelDataFWRCFromDataBase(strReqId, out dsFWRC, strcalType);
+                                GetExcelDataFWRCFromDataBase(strReqId, ref dsFWRC, strcalType);
 
                                 if (dsFWRC != null)
                                 {
@@ -2085,7 +2085,7 @@ namespace BriroDor
                                 }
                             }
                             int digit = 0;
-                            GetMsgCode(Convert.ToInt32(strTemp1), Convert.ToInt32(strTemp2), Convert.ToInt32(symbolWithPercentFlag), out digit);
+                            GetMsgCode(Convert.ToInt32(strTemp1), Convert.ToInt32(strTemp2), Convert.ToInt32(symbolWithPercentFlag), ref digit);
                             // The message-code digit is inserted as the third field. For example
                             // fields "1|2|X|Y" with digit 5 become "1|2|5|X|Y".
                             strReqIdNew = strTemp1 + "|" + strTemp2 + "|"+digit.ToString() + strTemp3;
@@ -2243,7 +2243,7 @@ namespace BriroDor
                                 }
                             }
                             int digit = 0;
-                            GetMsgCode(Convert.ToInt32(strTemp1), Convert.ToInt32(strTemp2), Convert.ToInt32(symbolWithPercentFlag), out digit);
+                            GetMsgCode(Convert.ToInt32(strTemp1), Convert.ToInt32(strTemp2), Convert.ToInt32(symbolWithPercentFlag), ref digit);
                             dailyMinuteKey = strTemp1 + "|" + strTemp2 + "|"+digit.ToString() + strTemp3;
     
                             if (iDecLen > 0)

@@ -57,7 +57,7 @@ namespace BriroDor
                                         string strKey = "";
                                         // The key builder fills strKey. On failure the whole call
                                         // returns -1 at once, with no update and no log line.
-                                        if (-1 == TickerPlant_ICEX.CICEXFAOTouchlineDetail.CreateKey(objICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, out strKey))
+                                        if (-1 == TickerPlant_ICEX.CICEXFAOTouchlineDetail.CreateKey(objICEXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objICEXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, ref strKey))
                                             { return (-1); }
 
                                         // The key is '|'-separated, and field 5 is the contract
@@ -124,7 +124,7 @@ namespace BriroDor
                                     string strKey = "";
                                     // The spot key builder is used here and no alias is applied,
                                     // so spot rows are always keyed by the real contract.
-                                    if (-1 == TickerPlant_ICEX.CICEXSpotTouchlineDetail.CreateKey(objICEXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objICEXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_ICEX.CICEXSpotTouchlineDetail.CreateKey(objICEXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objICEXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objICEXTouchline.m_nFTCode, objICEXTouchline.m_btUniqueIdentifier, objICEXTouchline.m_btSymbol, objICEXTouchline.m_nExpiryDate, objICEXTouchline.m_nStrikePrice, objICEXTouchline.m_btOptionType, ref strKey))
                                         { return (-1); }
                                         objMarketWatchDataInfo.CopyFrom(objICEXTouchline);
                                         // Without an alias, both the minute check and the
@@ -166,7 +166,7 @@ namespace BriroDor
                                         var objLorvaDexBSEEQMarketPictureInfo = (TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo)f_objGeneralMessage;
                                         // The BSE market picture key uses only segment, instrument
                                         // and the code nested in the detail record.
-                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, out strKey))
+                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, out strKey))
                                             { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objLorvaDexBSEEQMarketPictureInfo);
@@ -187,7 +187,7 @@ namespace BriroDor
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         var objTerminalBSEEQIndicesInfo = (TickerPlant_BSE.CTerminalBSEEQIndicesInfo)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objTerminalBSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, out strKey))
+                                        if (-1 == TickerPlant_BSE.CBSEEQIndicesInfo.CreateKey(objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objTerminalBSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode, ref strKey))
                                             {
                                             // This failure is logged before returning -1, unlike
                                             // most branches that return silently.
@@ -270,7 +270,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // Multiple-index broadcasts share this one handler. Each call
                                     // carries one index's code.
-                                    if (-1 == TickerPlant_NSE.CNSEEQIndicesInfo.CreateKey(objNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEEQMultipleIndicesBcast.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEEQMultipleIndicesBcast.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEEQIndicesInfo.CreateKey(objNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEEQMultipleIndicesBcast.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEEQMultipleIndicesBcast.m_nFTCode, ref strKey))
                                         {
                                         // Logged on failure like the BSE indices path. The tag
                                         // text differs from the BSE one, which affects log
@@ -311,7 +311,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // The FAO key builder takes instrument, expiry, strike and
                                     // option type, so each strike and side is its own row.
-                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOTouchline.m_nFTCode, objNSEFAOTouchline.m_btInstrument, objNSEFAOTouchline.m_nExpiryDate, objNSEFAOTouchline.m_nStrikePrice, objNSEFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEFAOTouchline.m_nFTCode, objNSEFAOTouchline.m_btInstrument, objNSEFAOTouchline.m_nExpiryDate, objNSEFAOTouchline.m_nStrikePrice, objNSEFAOTouchline.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEFAOTouchline);
                                     // The contract type is set before the OI lookups so every
@@ -397,7 +397,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // The touchline key builder is reused so OI rows line up with
                                     // the touchline rows of the same contract.
-                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOOpenInterestInfo.m_nFTCode, objNSEFAOOpenInterestInfo.m_btInstrument, objNSEFAOOpenInterestInfo.m_nExpiryDate, objNSEFAOOpenInterestInfo.m_nStrikePrice, objNSEFAOOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(objNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEFAOOpenInterestInfo.m_nFTCode, objNSEFAOOpenInterestInfo.m_btInstrument, objNSEFAOOpenInterestInfo.m_nExpiryDate, objNSEFAOOpenInterestInfo.m_nStrikePrice, objNSEFAOOpenInterestInfo.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEFAOOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -512,7 +512,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // Spread keys combine both legs' code, instrument, expiry,
                                     // strike and option type.
-                                    if (-1 == TickerPlant_NSE.CNSEFAOSpreadTouchlineDetail.CreateKey(objNSEFAOSpreadTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEFAOSpreadTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEFAOSpreadTouchline.m_nFTCode1, objNSEFAOSpreadTouchline.m_btInstrument1, objNSEFAOSpreadTouchline.m_nExpiryDate1, objNSEFAOSpreadTouchline.m_nStrikePrice1, objNSEFAOSpreadTouchline.m_btOptionType1, objNSEFAOSpreadTouchline.m_nFTCode2, objNSEFAOSpreadTouchline.m_btInstrument2, objNSEFAOSpreadTouchline.m_nExpiryDate2, objNSEFAOSpreadTouchline.m_nStrikePrice2, objNSEFAOSpreadTouchline.m_btOptionType2, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEFAOSpreadTouchlineDetail.CreateKey(objNSEFAOSpreadTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEFAOSpreadTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEFAOSpreadTouchline.m_nFTCode1, objNSEFAOSpreadTouchline.m_btInstrument1, objNSEFAOSpreadTouchline.m_nExpiryDate1, objNSEFAOSpreadTouchline.m_nStrikePrice1, objNSEFAOSpreadTouchline.m_btOptionType1, objNSEFAOSpreadTouchline.m_nFTCode2, objNSEFAOSpreadTouchline.m_btInstrument2, objNSEFAOSpreadTouchline.m_nExpiryDate2, objNSEFAOSpreadTouchline.m_nStrikePrice2, objNSEFAOSpreadTouchline.m_btOptionType2, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEFAOSpreadTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -590,7 +590,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNSEWDMTouchline = (TickerPlant_NSE.CTickerPlantNSEWDMTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEWDMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEWDMTouchline.m_nFTCode, objNSEWDMTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEWDMTouchlineDetail.CreateKey(objNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEWDMTouchline.m_nFTCode, objNSEWDMTouchline.m_btSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEWDMTouchline);
                                     // STO touchlines are pushed with no subscription, minute or
@@ -614,7 +614,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNSECORPBONDTouchline = (TickerPlant_NSE.CTickerPlantNSECORPBONDTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECORPBONDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECORPBONDTouchline.m_nFTCode, objNSECORPBONDTouchline.m_btFIMSymbol, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSECORPBONDTouchlineDetail.CreateKey(objNSECORPBONDTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSECORPBONDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSECORPBONDTouchline.m_nFTCode, objNSECORPBONDTouchline.m_btFIMSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSECORPBONDTouchline);
                                     // Corporate bond rows are also pushed for every message, with
@@ -639,7 +639,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // Debt keys include the maturity date as well as symbol and
                                     // instrument.
-                                    if (-1 == TickerPlant_NSE.CNSEDEBTTouchlineDetail.CreateKey(objNSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEDEBTTouchline.m_nFTCode, objNSEDEBTTouchline.m_btInstrument, objNSEDEBTTouchline.m_btSymbol, objNSEDEBTTouchline.m_nMaturityDate, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEDEBTTouchlineDetail.CreateKey(objNSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEDEBTTouchline.m_nFTCode, objNSEDEBTTouchline.m_btInstrument, objNSEDEBTTouchline.m_btSymbol, objNSEDEBTTouchline.m_nMaturityDate, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEDEBTTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -672,7 +672,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // The MCX FAO key uses the underlying identifier with the
                                     // MCX-specific expiry, strike and option fields.
-                                    if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nMCXContractExpiry, objMCXFAOTouchline.m_nMCXStrikePrice, objMCXFAOTouchline.m_btMCXOptionType, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nMCXContractExpiry, objMCXFAOTouchline.m_nMCXStrikePrice, objMCXFAOTouchline.m_btMCXOptionType, ref strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -739,7 +739,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXIndex);
                                     // MCX index rows are pushed for every message, with no
@@ -765,7 +765,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // MCX spot rows are keyed by the instrument identifier with no
                                     // alias. A spot row therefore has one fixed key.
-                                    if (-1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nInstrumentIdentifier, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXSpotTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nInstrumentIdentifier, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXFAOTouchline);
                                     if (m_objDailyMinuteHashTable.ContainsKey(strKey) && m_objControlBCastMonitor.IsBCastKeyExist(strKey) == 1)
@@ -784,7 +784,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXIndex);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -819,7 +819,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // COMEX keys have no '|' contract field. The alias replaces
                                     // the last backslash segment instead.
-                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCOMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCOMEXFAOTouchline.m_nFTCode, objCOMEXFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCOMEXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCOMEXFAOTouchline.m_nFTCode, objCOMEXFAOTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCOMEXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -889,7 +889,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // NCDEX FAO keys also carry market type and symbol, so the
                                     // builder takes nine key fields.
-                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXFAOTouchline.m_nFTCode, objNCDEXFAOTouchline.m_btInstrument, objNCDEXFAOTouchline.m_nExpiryDate, objNCDEXFAOTouchline.m_nStrikePrice, objNCDEXFAOTouchline.m_btOptionType,objNCDEXFAOTouchline.m_btMarketType,objNCDEXFAOTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCDEXFAOTouchline.m_nFTCode, objNCDEXFAOTouchline.m_btInstrument, objNCDEXFAOTouchline.m_nExpiryDate, objNCDEXFAOTouchline.m_nStrikePrice, objNCDEXFAOTouchline.m_btOptionType,objNCDEXFAOTouchline.m_btMarketType,objNCDEXFAOTouchline.m_btSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -965,7 +965,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNCDEXIndex = (TickerPlant_NCDEX.CTickerPlantNCDEXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objNCDEXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXIndex);
                                     // NCDEX index rows are pushed for every message, with no
@@ -980,13 +980,13 @@ namespace BriroDor
                                     var strKey = "";
                                     // The OI key is built with the touchline builder and the same
                                     // nine fields, so OI and price rows share one key.
-                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXOpenInterest.m_nFTCode, objNCDEXOpenInterest.m_btInstrument, objNCDEXOpenInterest.m_nExpiryDate, objNCDEXOpenInterest.m_nStrikePrice, objNCDEXOpenInterest.m_btOptionType, objNCDEXOpenInterest.m_btMarketType, objNCDEXOpenInterest.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(objNCDEXOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId, objNCDEXOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCDEXOpenInterest.m_nFTCode, objNCDEXOpenInterest.m_btInstrument, objNCDEXOpenInterest.m_nExpiryDate, objNCDEXOpenInterest.m_nStrikePrice, objNCDEXOpenInterest.m_btOptionType, objNCDEXOpenInterest.m_btMarketType, objNCDEXOpenInterest.m_btSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXOpenInterest);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
                                     // The previous OI comes from the NCDEX store. No 30-minute or
                                     // 1-hour figures are filled on this path.
-                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNCDEXDataInfo.GetPreviousOpenInterest(objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXOpenInterest.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXOpenInterest.m_nFTCode, objNCDEXOpenInterest.m_btInstrument, objNCDEXOpenInterest.m_nExpiryDate, objNCDEXOpenInterest.m_nStrikePrice, objNCDEXOpenInterest.m_btOptionType, objNCDEXOpenInterest.m_btMarketType, objNCDEXOpenInterest.m_btSymbol); // m_objPreviousOI
+                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNCDEXDataInfo.GetPreviousOpenInterest(objNCDEXOpenInterest.m_objTickerPlantMsgHeader.m_nSegmentId, objNCDEXOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCDEXOpenInterest.m_nFTCode, objNCDEXOpenInterest.m_btInstrument, objNCDEXOpenInterest.m_nExpiryDate, objNCDEXOpenInterest.m_nStrikePrice, objNCDEXOpenInterest.m_btOptionType, objNCDEXOpenInterest.m_btMarketType, objNCDEXOpenInterest.m_btSymbol); // m_objPreviousOI
                                     objMarketWatchDataInfo.m_nMsgType = 1;
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1054,7 +1054,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNCDEXSpotTouchline = (TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXSpotTouchline.m_nFTCode, objNCDEXSpotTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXSpotTouchlineDetail.CreateKey(objNCDEXSpotTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNCDEXSpotTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCDEXSpotTouchline.m_nFTCode, objNCDEXSpotTouchline.m_btSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXSpotTouchline);
                                     // NCDEX spot rows are pushed for every message under the real
@@ -1068,7 +1068,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNCDEXIndex = (TickerPlant_NCDEX.CTickerPlantNCDEXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objNCDEXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_NCDEX.CNCDEXIndexInfo.CreateKey(objNCDEXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objNCDEXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCDEXIndex.m_nFTCode, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCDEXIndex);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -1101,7 +1101,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objLMETouchline = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(objLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objLMETouchline);
 
@@ -1141,7 +1141,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objLMETouchline = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_LME.CLMEPlasticTouchlineDetail.CreateKey(objLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objLMETouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -1161,7 +1161,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objLMETouchline = (TickerPlant_LME.CTickerPlantLMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(objLMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_LME.CLMESteelTouchlineDetail.CreateKey(objLMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objLMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objLMETouchline.m_nFTCode, objLMETouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objLMETouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -1195,7 +1195,7 @@ namespace BriroDor
                                 var strKey = "";
                                 // The MCXSX builder takes option type before expiry and strike, an
                                 // order different from MCX.
-                                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_btMCXSEOptionType, objMCXFAOTouchline.m_nMCXSEContractExpiry, objMCXFAOTouchline.m_nMCXSEStrikePrice, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_btMCXSEOptionType, objMCXFAOTouchline.m_nMCXSEContractExpiry, objMCXFAOTouchline.m_nMCXSEStrikePrice, ref strKey))
                                     { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1253,7 +1253,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 var objMCXSEFAOTouchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEIRDTouchline)f_objGeneralMessage;
                                 var strKey = "";
-                                if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEFAOTouchline.m_nFTCode, objMCXSEFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXSEFAOTouchline.m_btMCXSEOptionType, objMCXSEFAOTouchline.m_nMCXSEContractExpiry, objMCXSEFAOTouchline.m_nMCXSEStrikePrice, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSEFAOTouchline.m_nFTCode, objMCXSEFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXSEFAOTouchline.m_btMCXSEOptionType, objMCXSEFAOTouchline.m_nMCXSEContractExpiry, objMCXSEFAOTouchline.m_nMCXSEStrikePrice, ref strKey))
                                     {
                                     return (-1);
                                     }
@@ -1283,7 +1283,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 var objMCXSEEQTouchline = (TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline)f_objGeneralMessage;
                                 var strKey = "";
-                                if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(objMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEEQTouchline.m_nFTCode, objMCXSEEQTouchline.m_btSeries, objMCXSEEQTouchline.m_nMarketType, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey(objMCXSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSEEQTouchline.m_nFTCode, objMCXSEEQTouchline.m_btSeries, objMCXSEEQTouchline.m_nMarketType, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objMCXSEEQTouchline);
 
@@ -1311,7 +1311,7 @@ namespace BriroDor
                                 // The key for this MCXSX index comes from the NSE index builder,
                                 // so it has that builder's format. Sheets must subscribe with a
                                 // key in that format.
-                                if (-1 == TickerPlant_NSE.CNSEEQIndicesInfo.CreateKey(objMCXSEIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEIndex.m_nFTCode, out strKey))
+                                if (-1 == TickerPlant_NSE.CNSEEQIndicesInfo.CreateKey(objMCXSEIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSEIndex.m_nFTCode, ref strKey))
                                     {
                                     CErrorLog.WriteLog("ExcelRTD", "ProcessMessage()", "CMCXSEEQIndicesInfo.CreateKey() Failed.", CErrorLog.ERROR);
                                     return (-1);
@@ -1351,7 +1351,7 @@ namespace BriroDor
                                     {
                                     // The DERV builder takes the underlying identifier, option
                                     // type, expiry and strike in that order.
-                                    if (-1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEDERVTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEDERVTouchline.m_nFTCode, objMCXSEDERVTouchline.m_nUnderlyingUniqueIdentifier, objMCXSEDERVTouchline.m_btOptionType, objMCXSEDERVTouchline.m_nExpiryDate, objMCXSEDERVTouchline.m_nStrikePrice, out strKey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSEDERVTouchlineDetail.CreateKey(objMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSEDERVTouchline.m_nFTCode, objMCXSEDERVTouchline.m_nUnderlyingUniqueIdentifier, objMCXSEDERVTouchline.m_btOptionType, objMCXSEDERVTouchline.m_nExpiryDate, objMCXSEDERVTouchline.m_nStrikePrice, ref strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1408,7 +1408,7 @@ namespace BriroDor
                                 var strKey = "";
                                 // MCXSX debt keys use the unique instrument identifier and have no
                                 // alias.
-                                if (-1 == TickerPlant_MCX_SE.CMCXSEDEBTTouchlineDetail.CreateKey(objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXSEDEBTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXSEDEBTTouchline.m_nFTCode, objMCXSEDEBTTouchline.m_nUniqueInstrumentIdentifier, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEDEBTTouchlineDetail.CreateKey(objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSEDEBTTouchline.m_nFTCode, objMCXSEDEBTTouchline.m_nUniqueInstrumentIdentifier, out strKey))
                                     { return (-1); }
 
                                 objMarketWatchDataInfo.CopyFrom(objMCXSEDEBTTouchline);
@@ -1448,7 +1448,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // BSECOM keys carry scrip code, instrument type and symbol
                                     // ahead of the contract fields.
-                                    if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nSegmentId, objBSECOMMarketPictureDetail.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSECOMMarketPictureDetail.m_nFTCode, objBSECOMMarketPictureDetail.m_nScripCode, objBSECOMMarketPictureDetail.m_btInstrumentType, objBSECOMMarketPictureDetail.m_btSymbol, objBSECOMMarketPictureDetail.m_nExpiryDate, objBSECOMMarketPictureDetail.m_nStrikePrice, objBSECOMMarketPictureDetail.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nSegmentId, objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nInstrumentType, objBSECOMMarketPictureDetail.m_nFTCode, objBSECOMMarketPictureDetail.m_nScripCode, objBSECOMMarketPictureDetail.m_btInstrumentType, objBSECOMMarketPictureDetail.m_btSymbol, objBSECOMMarketPictureDetail.m_nExpiryDate, objBSECOMMarketPictureDetail.m_nStrikePrice, objBSECOMMarketPictureDetail.m_btOptionType, ref strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1514,13 +1514,13 @@ namespace BriroDor
                                     var strKey = "";
                                     // OI keys reuse the market picture builder, so OI and price
                                     // rows share a key.
-                                    if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nSegmentId, objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSECOMOpenInterestDetail.m_nFTCode, objBSECOMOpenInterestDetail.m_nScripCode, objBSECOMOpenInterestDetail.m_btInstrumentType, objBSECOMOpenInterestDetail.m_btSymbol, objBSECOMOpenInterestDetail.m_nExpiryDate, objBSECOMOpenInterestDetail.m_nStrikePrice, objBSECOMOpenInterestDetail.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSECOM.CBSECOMMarketPictureDetail.CreateKey(objBSECOMOpenInterestDetail.m_objTickerPlantMsgHeader.m_nSegmentId, objBSECOMOpenInterestDetail.m_objTickerPlantMsgHeader.m_nInstrumentType, objBSECOMOpenInterestDetail.m_nFTCode, objBSECOMOpenInterestDetail.m_nScripCode, objBSECOMOpenInterestDetail.m_btInstrumentType, objBSECOMOpenInterestDetail.m_btSymbol, objBSECOMOpenInterestDetail.m_nExpiryDate, objBSECOMOpenInterestDetail.m_nStrikePrice, objBSECOMOpenInterestDetail.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objBSECOMOpenInterestDetail);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
                                     // The previous OI comes from the BSECOM store with the same
                                     // nine key fields.
-                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objBSECOMDataInfo.GetPreviousOpenInterest(objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nSegmentId, objBSECOMOpenInterestDetail.m_objLorvaDexMsgHeader.m_nInstrumentType, objBSECOMOpenInterestDetail.m_nFTCode, objBSECOMOpenInterestDetail.m_nScripCode, objBSECOMOpenInterestDetail.m_btInstrumentType, objBSECOMOpenInterestDetail.m_btSymbol, objBSECOMOpenInterestDetail.m_nExpiryDate, objBSECOMOpenInterestDetail.m_nStrikePrice, objBSECOMOpenInterestDetail.m_btOptionType); // m_objPreviousOI
+                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objBSECOMDataInfo.GetPreviousOpenInterest(objBSECOMOpenInterestDetail.m_objTickerPlantMsgHeader.m_nSegmentId, objBSECOMOpenInterestDetail.m_objTickerPlantMsgHeader.m_nInstrumentType, objBSECOMOpenInterestDetail.m_nFTCode, objBSECOMOpenInterestDetail.m_nScripCode, objBSECOMOpenInterestDetail.m_btInstrumentType, objBSECOMOpenInterestDetail.m_btSymbol, objBSECOMOpenInterestDetail.m_nExpiryDate, objBSECOMOpenInterestDetail.m_nStrikePrice, objBSECOMOpenInterestDetail.m_btOptionType); // m_objPreviousOI
 
                                     objMarketWatchDataInfo.m_nMsgType = 1;
 
@@ -1600,7 +1600,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // The NSECOM builder takes symbol before expiry, and the
                                     // contract field is at index 5.
-                                    if (-1 == TickerPlant_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECOMFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECOMFAOTouchline.m_nFTCode, objNSECOMFAOTouchline.m_btInstrument, objNSECOMFAOTouchline.m_btSymbol, objNSECOMFAOTouchline.m_nExpiryDate, objNSECOMFAOTouchline.m_nStrikePrice, objNSECOMFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSECOMFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSECOMFAOTouchline.m_nFTCode, objNSECOMFAOTouchline.m_btInstrument, objNSECOMFAOTouchline.m_btSymbol, objNSECOMFAOTouchline.m_nExpiryDate, objNSECOMFAOTouchline.m_nStrikePrice, objNSECOMFAOTouchline.m_btOptionType, ref strKey))
                                         { return (-1); }
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
@@ -1661,14 +1661,14 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNSECOMFAOOpenInterestInfo = (TickerPlant_NSECOM.CTickerPlantNSECOMFAOOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECOMFAOOpenInterestInfo.m_nFTCode, objNSECOMFAOOpenInterestInfo.m_btInstrument, objNSECOMFAOOpenInterestInfo.m_btSymbol, objNSECOMFAOOpenInterestInfo.m_nExpiryDate, objNSECOMFAOOpenInterestInfo.m_nStrikePrice, objNSECOMFAOOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NSECOM.CNSECOMFAOTouchlineDetail.CreateKey(objNSECOMFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNSECOMFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSECOMFAOOpenInterestInfo.m_nFTCode, objNSECOMFAOOpenInterestInfo.m_btInstrument, objNSECOMFAOOpenInterestInfo.m_btSymbol, objNSECOMFAOOpenInterestInfo.m_nExpiryDate, objNSECOMFAOOpenInterestInfo.m_nStrikePrice, objNSECOMFAOOpenInterestInfo.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSECOMFAOOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
                                     // The NSECOM previous-OI lookup also takes market type, which
                                     // the key builder does not use.
-                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNSECOMDataInfo.GetPreviousOpenInterest(objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                                               objNSECOMFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSECOMFAOOpenInterestInfo.m_nFTCode, objNSECOMFAOOpenInterestInfo.m_btInstrument,
+                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNSECOMDataInfo.GetPreviousOpenInterest(objNSECOMFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                                               objNSECOMFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSECOMFAOOpenInterestInfo.m_nFTCode, objNSECOMFAOOpenInterestInfo.m_btInstrument,
                                                                                                                 objNSECOMFAOOpenInterestInfo.m_btSymbol, objNSECOMFAOOpenInterestInfo.m_nExpiryDate, objNSECOMFAOOpenInterestInfo.m_nStrikePrice,
                                                                                                                 objNSECOMFAOOpenInterestInfo.m_btOptionType, objNSECOMFAOOpenInterestInfo.m_btMarketType); // m_objPreviousOI
 
@@ -1751,7 +1751,7 @@ namespace BriroDor
                                     var strKey = "";
 
                                     // This failure returns -1 without a log line.
-                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOTouchline.m_nFTCode, objNCXFAOTouchline.m_btInstrument, objNCXFAOTouchline.m_nExpiryDate, objNCXFAOTouchline.m_nStrikePrice, objNCXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXFAOTouchline.m_nFTCode, objNCXFAOTouchline.m_btInstrument, objNCXFAOTouchline.m_nExpiryDate, objNCXFAOTouchline.m_nStrikePrice, objNCXFAOTouchline.m_btOptionType, ref strKey))
                                         {
                                         return -1;
                                         }
@@ -1820,15 +1820,15 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNCXFAOOpenInterestInfo = (TickerPlant_NCX.CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCXFAOOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
                                     // The previous, 30-minute and 1-hour OI figures all come from
                                     // the NCX store, keyed by the contract fields.
-                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNCXDataInfo.GetPreviousOpenInterest(objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType); // m_objPreviousOI
-                                    objMarketWatchDataInfo.m_nLast30MinOI = m_objNCXDataInfo.GetLast30MinOpenInterest(objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType); // m_objLast30Min
-                                    objMarketWatchDataInfo.m_nLastOneHourOI = m_objNCXDataInfo.GetLast1HrOpenInterest(objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType);
+                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNCXDataInfo.GetPreviousOpenInterest(objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType); // m_objPreviousOI
+                                    objMarketWatchDataInfo.m_nLast30MinOI = m_objNCXDataInfo.GetLast30MinOpenInterest(objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType); // m_objLast30Min
+                                    objMarketWatchDataInfo.m_nLastOneHourOI = m_objNCXDataInfo.GetLast1HrOpenInterest(objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXFAOOpenInterestInfo.m_nFTCode, objNCXFAOOpenInterestInfo.m_btInstrument, objNCXFAOOpenInterestInfo.m_nExpiryDate, objNCXFAOOpenInterestInfo.m_nStrikePrice, objNCXFAOOpenInterestInfo.m_btOptionType);
 
                                     String[] arFieldsArray = strKey.Split(new Char[] { '|' });
                                     String strToActualField = arFieldsArray[4];
@@ -1905,7 +1905,7 @@ namespace BriroDor
                                     var objNCXIRDTouchline = (TickerPlant_NCX.CTickerPlantNCXFAOTouchline)f_objGeneralMessage;
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var strKey = "";
-                                    if (-1 == CNCXIRDTouchlineDetail.CreateKey(objNCXIRDTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXIRDTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXIRDTouchline.m_nFTCode, objNCXIRDTouchline.m_btInstrument, objNCXIRDTouchline.m_nExpiryDate, objNCXIRDTouchline.m_nStrikePrice, objNCXIRDTouchline.m_btOptionType, out strKey))
+                                    if (-1 == CNCXIRDTouchlineDetail.CreateKey(objNCXIRDTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXIRDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXIRDTouchline.m_nFTCode, objNCXIRDTouchline.m_btInstrument, objNCXIRDTouchline.m_nExpiryDate, objNCXIRDTouchline.m_nStrikePrice, objNCXIRDTouchline.m_btOptionType, ref strKey))
                                         {
                                         return -1;
                                         }
@@ -1926,11 +1926,11 @@ namespace BriroDor
                                     var objNCXIRDOpenInterestInfo = (TickerPlant_NCX.CTickerPlantNCXFAOOpenInterestInfo)f_objGeneralMessage;
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var strKey = "";
-                                    if (-1 == CNCXIRDTouchlineDetail.CreateKey(objNCXIRDOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXIRDOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXIRDOpenInterestInfo.m_nFTCode, objNCXIRDOpenInterestInfo.m_btInstrument, objNCXIRDOpenInterestInfo.m_nExpiryDate, objNCXIRDOpenInterestInfo.m_nStrikePrice, objNCXIRDOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == CNCXIRDTouchlineDetail.CreateKey(objNCXIRDOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXIRDOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXIRDOpenInterestInfo.m_nFTCode, objNCXIRDOpenInterestInfo.m_btInstrument, objNCXIRDOpenInterestInfo.m_nExpiryDate, objNCXIRDOpenInterestInfo.m_nStrikePrice, objNCXIRDOpenInterestInfo.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNCXIRDOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
-                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNCXDataInfo.GetNCXIRDPreviousOpenInterest(objNCXIRDOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objNCXIRDOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objNCXIRDOpenInterestInfo.m_nFTCode, objNCXIRDOpenInterestInfo.m_btInstrument, objNCXIRDOpenInterestInfo.m_nExpiryDate, objNCXIRDOpenInterestInfo.m_nStrikePrice, objNCXIRDOpenInterestInfo.m_btOptionType); // m_objPreviousOI
+                                    objMarketWatchDataInfo.m_nPreviousOpenInterest = m_objNCXDataInfo.GetNCXIRDPreviousOpenInterest(objNCXIRDOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objNCXIRDOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objNCXIRDOpenInterestInfo.m_nFTCode, objNCXIRDOpenInterestInfo.m_btInstrument, objNCXIRDOpenInterestInfo.m_nExpiryDate, objNCXIRDOpenInterestInfo.m_nStrikePrice, objNCXIRDOpenInterestInfo.m_btOptionType); // m_objPreviousOI
                                     objMarketWatchDataInfo.m_nMsgType = 1;
                                     // The IRD OI push runs for every message. It does not update
                                     // the OI tables, so NCX IRD touchlines never read OI back from
@@ -1968,7 +1968,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objINTLFOREXTouchline = (TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objINTLFOREXTouchline);
 
@@ -2000,7 +2000,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objINTLFOREXTouchline = (TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(objINTLFOREXTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objINTLFOREXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objINTLFOREXTouchline.m_nFTCode, objINTLFOREXTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objINTLFOREXTouchline);
 
@@ -2041,7 +2041,7 @@ namespace BriroDor
                                     // Each TP contributor instrument type has its own key builder,
                                     // so a symbol appearing under several types gives distinct
                                     // rows.
-                                    if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFWDTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2071,7 +2071,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorSpotTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2108,7 +2108,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorCrossCurrencyTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2138,7 +2138,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIOISTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
                                     // MIS and MIFOR rows are pushed for every message, with no
@@ -2162,7 +2162,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2183,7 +2183,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objTPCONTRIBUTORSFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_TPContributors.CTPContributorFOREXTDRTouchlineDetail.CreateKey(objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTPCONTRIBUTORSFOREXTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTPCONTRIBUTORSFOREXTouchline.m_nFTCode, objTPCONTRIBUTORSFOREXTouchline.m_btCompositeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objTPCONTRIBUTORSFOREXTouchline);
 
@@ -2286,7 +2286,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCCILCBLOTouchline = (TickerPlant_CCIL.CTickerPlantCCILCBLOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCBLOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCBLOTouchline.m_nFTCode, objCCILCBLOTouchline.m_btCBLOID, objCCILCBLOTouchline.m_btSettlementIndicator, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCILCBLOTouchlineInfo.CreateKey(objCCILCBLOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCCILCBLOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCCILCBLOTouchline.m_nFTCode, objCCILCBLOTouchline.m_btCBLOID, objCCILCBLOTouchline.m_btSettlementIndicator, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILCBLOTouchline);
 
@@ -2308,7 +2308,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCCILREPOTouchline = (TickerPlant_CCIL.CTickerPlantCCILREPOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILREPOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILREPOTouchline.m_nFTCode, objCCILREPOTouchline.m_btCCILSymbol, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILREPOTouchlineInfo.CreateKey(objCCILREPOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCCILREPOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCCILREPOTouchline.m_nFTCode, objCCILREPOTouchline.m_btCCILSymbol, ref strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objCCILREPOTouchline);
@@ -2332,7 +2332,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCCILFOREXSpotTouchline = (TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILFOREXSpotTouchline.m_nFTCode, objCCILFOREXSpotTouchline.m_btCompositeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objCCILFOREXSpotTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCCILFOREXSpotTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCCILFOREXSpotTouchline.m_nFTCode, objCCILFOREXSpotTouchline.m_btCompositeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILFOREXSpotTouchline);
 
@@ -2354,7 +2354,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCCILCALLTouchline = (TickerPlant_CCIL.CTickerPlantCCILCALLTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCALLTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCALLTouchline.m_nFTCode, objCCILCALLTouchline.m_btCCILSymbol, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILCALLTouchlineInfo.CreateKey(objCCILCALLTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCCILCALLTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCCILCALLTouchline.m_nFTCode, objCCILCALLTouchline.m_btCCILSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILCALLTouchline);
 
@@ -2409,7 +2409,7 @@ namespace BriroDor
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
                             TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline objPRECIOUSMETALTouchline = (TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline)f_objGeneralMessage;
                             string strKey = "";
-                            if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objPRECIOUSMETALTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objPRECIOUSMETALTouchline.m_nFTCode, objPRECIOUSMETALTouchline.m_btExchangeSymbol, out strKey))
+                            if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(objPRECIOUSMETALTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objPRECIOUSMETALTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objPRECIOUSMETALTouchline.m_nFTCode, objPRECIOUSMETALTouchline.m_btExchangeSymbol, out strKey))
                                 {
                                     return (-1);
                                 }
@@ -2442,7 +2442,7 @@ namespace BriroDor
                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                     var objGlobalIndicesTouchline = (TickerPlant_GlobalIndices.CTickerPlantGlobalIndicesTouchline)f_objGeneralMessage;
                     var strKey = "";
-                    if (-1 == TickerPlant_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(objGlobalIndicesTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGlobalIndicesTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGlobalIndicesTouchline.m_nFTCode, objGlobalIndicesTouchline.m_nIndexCode, out strKey))
+                    if (-1 == TickerPlant_GlobalIndices.CGlobalIndicesTouchlineDetail.CreateKey(objGlobalIndicesTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objGlobalIndicesTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objGlobalIndicesTouchline.m_nFTCode, objGlobalIndicesTouchline.m_nIndexCode, ref strKey))
                         { return (-1); }
                     objMarketWatchDataInfo.CopyFrom(objGlobalIndicesTouchline);
                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2464,7 +2464,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline objFIMMDATouchline = (TickerPlant_FIMMDA.CTickerPlantFIMMDATouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, out strKey))
+                                if (-1 == TickerPlant_FIMMDA.CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objFIMMDATouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2493,7 +2493,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     TickerPlant_FBIL.CTickerPlantFBILTouchline objFIMMDATouchline = (TickerPlant_FBIL.CTickerPlantFBILTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == TickerPlant_FBIL.CFBILBenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_FBIL.CFBILBenchmarkIndexTouchlineDetail.CreateKey(objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objFIMMDATouchline.m_nFTCode, objFIMMDATouchline.m_btSymbol, ref strKey))
                                     { return (-1); }
                                         objMarketWatchDataInfo.CopyFrom(objFIMMDATouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2524,7 +2524,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_Tullett.CTickerPlantTullettBondTouchline objBondTouchline = (TickerPlant_Tullett.CTickerPlantTullettBondTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_Tullett.CTulletBondTouchlineDetail.CreateKey(objBondTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBondTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBondTouchline.m_nFTCode, objBondTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTulletBondTouchlineDetail.CreateKey(objBondTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objBondTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objBondTouchline.m_nFTCode, objBondTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objBondTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2540,7 +2540,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline objTullettFOREXFwdTouchline = (TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey(objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXFwdTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXFwdTouchline.m_nFTCode, objTullettFOREXFwdTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTulletFOREXFwdTouchlineDetail.CreateKey(objTullettFOREXFwdTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objTullettFOREXFwdTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objTullettFOREXFwdTouchline.m_nFTCode, objTullettFOREXFwdTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objTullettFOREXFwdTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2556,7 +2556,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline objTullettFOREXSpotTouchline = (TickerPlant_Tullett.CTickerPlantTullettFOREXTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey(objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objTullettFOREXSpotTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objTullettFOREXSpotTouchline.m_nFTCode, objTullettFOREXSpotTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTulletFOREXSpotTouchlineDetail.CreateKey(objTullettFOREXSpotTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objTullettFOREXSpotTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objTullettFOREXSpotTouchline.m_nFTCode, objTullettFOREXSpotTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objTullettFOREXSpotTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2573,7 +2573,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_Tullett.CTickerPlantTullettMMTouchline objMMTouchline = (TickerPlant_Tullett.CTickerPlantTullettMMTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_Tullett.CTullettMMTouchlineDetail.CreateKey(objMMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMMTouchline.m_nFTCode, objMMTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTullettMMTouchlineDetail.CreateKey(objMMTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMMTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMMTouchline.m_nFTCode, objMMTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objMMTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2592,7 +2592,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline objFXOptionTouchline = (TickerPlant_Tullett.CTickerPlantTullettFXOptionTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey(objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objFXOptionTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objFXOptionTouchline.m_nFTCode, objFXOptionTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_Tullett.CTullettFXOptionTouchlineDetail.CreateKey(objFXOptionTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objFXOptionTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objFXOptionTouchline.m_nFTCode, objFXOptionTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objFXOptionTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2619,7 +2619,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_MoneyMarket.CTickerPlantMoneyMarketTouchline objMoneyMarketTouchline = (TickerPlant_MoneyMarket.CTickerPlantMoneyMarketTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMoneyMarketTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMoneyMarketTouchline.m_nFTCode, objMoneyMarketTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMoneyMarketTouchline.m_nFTCode, objMoneyMarketTouchline.m_btExchangeSymbol, out strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objMoneyMarketTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2648,7 +2648,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objSGXFAOTouchline = (TickerPlant_SGX.CTickerPlantSGXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_SGX.CSGXFAOTouchlineDetail.CreateKey(objSGXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objSGXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objSGXFAOTouchline.m_nFTCode, objSGXFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_SGX.CSGXFAOTouchlineDetail.CreateKey(objSGXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objSGXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objSGXFAOTouchline.m_nFTCode, objSGXFAOTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objSGXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2685,7 +2685,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 var objGeneralFeedTouchline = (TickerPlant_GeneralFeed.CTickerPlantGeneralFeedTouchline)f_objGeneralMessage;
                                 var strKey = "";
-                                if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(objGeneralFeedTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGeneralFeedTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGeneralFeedTouchline.m_nFTCode, objGeneralFeedTouchline.m_btSymbol, out strKey))
+                                if (-1 == TickerPlant_GeneralFeed.CGeneralFeedTouchlineDetail.CreateKey(objGeneralFeedTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objGeneralFeedTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objGeneralFeedTouchline.m_nFTCode, objGeneralFeedTouchline.m_btSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objGeneralFeedTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -2716,7 +2716,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == TickerPlant_ICE.CICEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_ICE.CICEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, _objICETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2738,7 +2738,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_ICE.CICECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_ICE.CICECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, _objICETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                                 objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2760,7 +2760,7 @@ namespace BriroDor
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
                             TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                             string strKey = "";
-                            if (-1 == TickerPlant_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                            if (-1 == TickerPlant_ICE.CICEEUROPEFAOTouchlineDetail.CreateKey(_objICETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, _objICETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, ref strKey))
                                 { return (-1); }
                             objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                             objMarketWatchDataInfo.m_nContractType = nContType; 
@@ -2782,7 +2782,7 @@ namespace BriroDor
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
                             TickerPlant_ICE.CTickerPlantICEFuturesTouchline _objICETouchline = (TickerPlant_ICE.CTickerPlantICEFuturesTouchline)f_objGeneralMessage;
                             string strKey = "";
-                            if (-1 == TickerPlant_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, _objICETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, out strKey))
+                            if (-1 == TickerPlant_ICE.CICEEUROPECommodityTouchlineDetail.CreateKey(_objICETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, _objICETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, _objICETouchline.m_nFTCode, _objICETouchline.m_btExchangeSymbol, ref strKey))
                                 { return (-1); }
                             objMarketWatchDataInfo.CopyFrom(_objICETouchline);
                             objMarketWatchDataInfo.m_nContractType = nContType; 
@@ -2818,7 +2818,7 @@ namespace BriroDor
                                                 var strKey = "";
                                                 // NMCE keys include both instrument and underlying
                                                 // identifiers plus market type.
-                                                if (-1 == TickerPlant_NMCE.CNMCEFAOTouchlineDetail.CreateKey(objNMCEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNMCEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNMCEFAOTouchline.m_nFTCode, objNMCEFAOTouchline.m_nInstrumentIdentifier, objNMCEFAOTouchline.m_nIdentifierOfTheUnderlying, objNMCEFAOTouchline.m_btSymbol, objNMCEFAOTouchline.m_nContractExpiry, objNMCEFAOTouchline.m_nStrikePrice, objNMCEFAOTouchline.m_btOptionType, objNMCEFAOTouchline.m_btMarketType, out strKey))
+                                                if (-1 == TickerPlant_NMCE.CNMCEFAOTouchlineDetail.CreateKey(objNMCEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNMCEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNMCEFAOTouchline.m_nFTCode, objNMCEFAOTouchline.m_nInstrumentIdentifier, objNMCEFAOTouchline.m_nIdentifierOfTheUnderlying, objNMCEFAOTouchline.m_btSymbol, objNMCEFAOTouchline.m_nContractExpiry, objNMCEFAOTouchline.m_nStrikePrice, objNMCEFAOTouchline.m_btOptionType, objNMCEFAOTouchline.m_btMarketType, ref strKey))
                                                 { return (-1); }
                                                 objMarketWatchDataInfo.CopyFrom(objNMCEFAOTouchline);
                                                 objMarketWatchDataInfo.m_nContractType = nContType;
@@ -2851,7 +2851,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCBOTFAOTouchline = (TickerPlant_CBOT.CTickerPlantCBOTTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CBOT.CCBOTFXIDXTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                     string[] arFieldsArray = strKey.Split(new Char[] { '|' });
                                     // As for COMEX, the expiry list must exist and hold enough
@@ -2909,7 +2909,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCBOTFAOTouchline = (TickerPlant_CBOT.CTickerPlantCBOTTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CBOT.CCBOTCommodityTouchlineDetail.CreateKey(objCBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCBOTFAOTouchline.m_nFTCode, objCBOTFAOTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
 
                                     // The CURIDX path follows the same expiry-list rule as FUTIDX,
@@ -2973,7 +2973,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3005,7 +3005,7 @@ namespace BriroDor
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3034,7 +3034,7 @@ namespace BriroDor
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3064,7 +3064,7 @@ namespace BriroDor
                                         objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         var objBURSAINDICESTouchline = (TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline)f_objGeneralMessage;
                                         var strKey = "";
-                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, out strKey))
+                                        if (-1 == TickerPlant_BURSAMALAYSIA.CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objBURSAINDICESTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objBURSAINDICESTouchline.m_nFTCode, objBURSAINDICESTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objBURSAINDICESTouchline);
@@ -3106,7 +3106,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCMETouchline = (TickerPlant_CME.CTickerPlantCMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CME.CCMECURFAOTouchlineDetail.CreateKey(objCMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
 
                                     // The CME expiry list must be present and large enough for the
@@ -3161,7 +3161,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCMETouchline = (TickerPlant_CME.CTickerPlantCMETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(objCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_CME.CCMECURIRDTouchlineDetail.CreateKey(objCMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCMETouchline.m_nFTCode, objCMETouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
 
                                     var expiryDateSortedList = (SortedList)m_objHashForExpiryDatesExcel[strKey];
@@ -3224,7 +3224,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNYMEXFAOTouchline = (TickerPlant_NYMEX.CTickerPlantNYMEXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNYMEXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNYMEXFAOTouchline.m_nFTCode, objNYMEXFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNYMEXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNYMEXFAOTouchline.m_nFTCode, objNYMEXFAOTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNYMEXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -3286,7 +3286,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objMCXFAOTouchline = (TickerPlant_SMX.CTickerPlantSMXFAOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nExpiryDate, objMCXFAOTouchline.m_nStrikePrice, objMCXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_SMX.CSMXFAOTouchlineDetail.CreateKey(objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXFAOTouchline.m_nFTCode, objMCXFAOTouchline.m_nIdentifierOfTheUnderlying, objMCXFAOTouchline.m_nExpiryDate, objMCXFAOTouchline.m_nStrikePrice, objMCXFAOTouchline.m_btOptionType, ref strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objMCXFAOTouchline);
@@ -3324,7 +3324,7 @@ namespace BriroDor
                                     string strKey = "";
                                     // The LIFFE key comes from the COMEX FAO builder, so LIFFE
                                     // keys have the COMEX format.
-                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objLIFFEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLIFFEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLIFFEFAOTouchline.m_nFTCode, objLIFFEFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objLIFFEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objLIFFEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objLIFFEFAOTouchline.m_nFTCode, objLIFFEFAOTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
                             
                                     objMarketWatchDataInfo.CopyFrom(objLIFFEFAOTouchline);
@@ -3358,7 +3358,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objDGCXFAOTouchline = (TickerPlant_DGCX.CTickerPlantDGCXTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(objDGCXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCXFAOTouchline.m_nFTCode, objDGCXFAOTouchline.m_nIdentifierOfTheUnderlying, objDGCXFAOTouchline.m_nExpiryDate, objDGCXFAOTouchline.m_nStrikePrice, objDGCXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_DGCX.CDGCXFAOTouchlineDetail.CreateKey(objDGCXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objDGCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objDGCXFAOTouchline.m_nFTCode, objDGCXFAOTouchline.m_nIdentifierOfTheUnderlying, objDGCXFAOTouchline.m_nExpiryDate, objDGCXFAOTouchline.m_nStrikePrice, objDGCXFAOTouchline.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objDGCXFAOTouchline);
                                     objMarketWatchDataInfo.m_nContractType = nContType;
@@ -3380,7 +3380,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objDGCXFNOTouchline = (TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_DGCX.CDGCXFNOTouchlineDetail.CreateKey(objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDGCXFNOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDGCXFNOTouchline.m_nFTCode, objDGCXFNOTouchline.m_btUniqueIdentifier, objDGCXFNOTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_DGCX.CDGCXFNOTouchlineDetail.CreateKey(objDGCXFNOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objDGCXFNOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objDGCXFNOTouchline.m_nFTCode, objDGCXFNOTouchline.m_btUniqueIdentifier, objDGCXFNOTouchline.m_btSymbol, ref strKey))
                                         { return (-1); }
 
                                     String strKeys = strKey;
@@ -3475,7 +3475,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objLorvaDexMFTouchline = (TickerPlant_MutualFund.CTickerPlantMFTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == TickerPlant_MutualFund.CMFTouchlineDetail.CreateKey(objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexMFTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexMFTouchline.m_nFTCode, objLorvaDexMFTouchline.m_btTPSchemeCode, out strKey))
+                                    if (-1 == TickerPlant_MutualFund.CMFTouchlineDetail.CreateKey(objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexMFTouchline.m_nFTCode, objLorvaDexMFTouchline.m_btTPSchemeCode, ref strKey))
                                         { return (-1); }
                                         // Mutual fund holdings are keyed by scheme code and pushed
                                         // for every message.
@@ -3531,7 +3531,7 @@ namespace BriroDor
                                     // keyed by code only.
                                     TickerPlant_GBOT.CTickerPlantGBOTIndex objBFXIndex = (TickerPlant_GBOT.CTickerPlantGBOTIndex)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_GBOT.CGBOTIndexInfo.CreateKey(objBFXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objBFXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, ref strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBFXIndex);
@@ -3584,7 +3584,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     TickerPlant_BFX.CTickerPlantBFXIndex objBFXIndex = (TickerPlant_BFX.CTickerPlantBFXIndex)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(objBFXIndex.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXIndex.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_BFX.CBFXIndexInfo.CreateKey(objBFXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objBFXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objBFXIndex.m_nFTCode, ref strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBFXIndex);
@@ -3623,7 +3623,7 @@ namespace BriroDor
                                     string strKey = "";
                                     // The USE key builder takes option type before instrument
                                     // name, symbol, expiry and strike.
-                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOMarketPictureInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objBCXFAOMarketPictureInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nFTCode, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nAssetToken, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType , objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btInstrumentTypeName, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nStrikePrice, out strKey))
+                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nFTCode, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nAssetToken, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType , objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btInstrumentTypeName, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nStrikePrice, out strKey))
                                         {
                                         return (-1);
                                         }
@@ -3642,7 +3642,7 @@ namespace BriroDor
 
                                     // OI keys reuse the market picture builder with the same field
                                     // order, so OI rows match price rows.
-                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objBCXFAOOpenInterestInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objBCXFAOOpenInterestInfo.m_nFTCode, objBCXFAOOpenInterestInfo.m_nAssetToken, objBCXFAOOpenInterestInfo.m_btOptionType  , objBCXFAOOpenInterestInfo.m_btInstrumentTypeName, objBCXFAOOpenInterestInfo.m_btSymbol, objBCXFAOOpenInterestInfo.m_nExpiryDate, objBCXFAOOpenInterestInfo.m_nStrikePrice, out strKey))
+                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objBCXFAOOpenInterestInfo.m_nFTCode, objBCXFAOOpenInterestInfo.m_nAssetToken, objBCXFAOOpenInterestInfo.m_btOptionType  , objBCXFAOOpenInterestInfo.m_btInstrumentTypeName, objBCXFAOOpenInterestInfo.m_btSymbol, objBCXFAOOpenInterestInfo.m_nExpiryDate, objBCXFAOOpenInterestInfo.m_nStrikePrice, ref strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objBCXFAOOpenInterestInfo);
@@ -3683,7 +3683,7 @@ namespace BriroDor
                                     string strKey = "";
                                     // World economic indicator keys combine event id, country and
                                     // frequency.
-                                    if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_nEventHeaderId, objEconomyIndicatorTouchline.m_btEventCountryName, objEconomyIndicatorTouchline.m_btEventFrequencyName, out strKey))
+                                    if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_nEventHeaderId, objEconomyIndicatorTouchline.m_btEventCountryName, objEconomyIndicatorTouchline.m_btEventFrequencyName, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objEconomyIndicatorTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -3702,7 +3702,7 @@ namespace BriroDor
                                     TickerPlant_ECOIND.CTickerPlantECONDayIndianTouchline objEconomyIndicatorTouchline = (TickerPlant_ECOIND.CTickerPlantECONDayIndianTouchline)f_objGeneralMessage;
                                     string strKey = "";
                                     // Indian economic indicator keys use the symbol only.
-                                    if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(objEconomyIndicatorTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objEconomyIndicatorTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objEconomyIndicatorTouchline.m_nFTCode, objEconomyIndicatorTouchline.m_btSymbol, ref strKey))
                                     { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objEconomyIndicatorTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -3756,11 +3756,11 @@ namespace BriroDor
             #endregion
 
             #region  LorvaDexSpreadSymbol
-            case CLorvaDexSpreadSymbol.LorvaDexSpreadSymbolSegmentId:
+            case CTickerPlantSpreadSymbol.LorvaDexSpreadSymbolSegmentId:
                 switch (nInstrumentType)
                     {
                         #region SPREADSYMBOL
-                        case CLorvaDexSpreadSymbol.SpreadSymbolInstrumentType:
+                        case CTickerPlantSpreadSymbol.SpreadSymbolInstrumentType:
                             switch (nMsgCode)
                                 {
                                 case CSpreadSymbol.SpreadSymbolMessageCode:
@@ -3793,11 +3793,11 @@ namespace BriroDor
                     break;
                     #endregion
             #region LorvaDexCustomIndex
-            case CLorvaDexCustomIndex.LorvaDexCustomIndexSegmentId:
+            case CTickerPlantCustomIndex.LorvaDexCustomIndexSegmentId:
                 switch (nInstrumentType)
                     {
                         #region CUSTOMINDEX
-                        case CLorvaDexCustomIndex.CustomIndexInstrumentType:
+                        case CTickerPlantCustomIndex.CustomIndexInstrumentType:
                             switch (nMsgCode)
                                 {
                                 case CCustomIndex.CustomIndexMessageCode:
@@ -3839,7 +3839,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCSEEQTouchline = (TickerPlant_CSE.CTickerPlantCSETouchlineInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CSE.CCSEEQTouchlineDetail.CreateKey(objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQTouchline.m_nFTCode, objCSEEQTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_CSE.CCSEEQTouchlineDetail.CreateKey(objCSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCSEEQTouchline.m_nFTCode, objCSEEQTouchline.m_btSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCSEEQTouchline);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -3851,7 +3851,7 @@ namespace BriroDor
                                     var objCSEEQIndicesInfo = (TickerPlant_CSE.CTickerPlantCSEEQIndexInformation)f_objGeneralMessage;
                                     var strKey = "";
                                     // A CSE index key failure is logged before returning -1.
-                                    if (-1 == TickerPlant_CSE.CCSEEQIndexInfo.CreateKey(objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objCSEEQIndicesInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objCSEEQIndicesInfo.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_CSE.CCSEEQIndexInfo.CreateKey(objCSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objCSEEQIndicesInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objCSEEQIndicesInfo.m_nFTCode, ref strKey))
                                         {
                                         CErrorLog.WriteLog("ExcelRTD", "ProcessMessage()", "CSEEQIndicesInfo.CreateKey() Failed.", CErrorLog.ERROR);
                                         return (-1);
@@ -3885,7 +3885,7 @@ namespace BriroDor
                                         string strKey = "";
                                         // ACE keys use the unique identifier and ACE symbol. The
                                         // contract type is attached, but no alias is applied.
-                                        if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(objACETouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objACETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objACETouchline.m_nFTCode, objACETouchline.m_btUniqueIdentifier, objACETouchline.m_btACESymbol, out strKey))
+                                        if (-1 == TickerPlant_ACE.CACEFAOTouchlineDetail.CreateKey(objACETouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objACETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objACETouchline.m_nFTCode, objACETouchline.m_btUniqueIdentifier, objACETouchline.m_btACESymbol, ref strKey))
                                             { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objACETouchline);
@@ -3917,7 +3917,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objNSELTouchline = (TickerPlant_NSEL.CTickerPlantNSELTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSELTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSELTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSELTouchline.m_nFTCode, objNSELTouchline.m_nInstrumentIdentifier, objNSELTouchline.m_btSymbol, out strKey))
+                                    if (-1 == TickerPlant_NSEL.CNSELSPOTTouchlineDetail.CreateKey(objNSELTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSELTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSELTouchline.m_nFTCode, objNSELTouchline.m_nInstrumentIdentifier, objNSELTouchline.m_btSymbol, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSELTouchline);
                                     // NSEL spot checks minute and subscription tables by the real
@@ -3970,7 +3970,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objBSEINXOpenInterestInfo = (TickerPlant_BSEINX.CTickerPlantBSEINXOpenInterestInfo)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXOpenInterestInfo.m_nContractTokenNo, objBSEINXOpenInterestInfo.m_nAssetCode, objBSEINXOpenInterestInfo.m_btAssetSymbol, objBSEINXOpenInterestInfo.m_nFTCode, objBSEINXOpenInterestInfo.m_btInstrumentName, objBSEINXOpenInterestInfo.m_nExpiryDate, objBSEINXOpenInterestInfo.m_nStrikePrice, objBSEINXOpenInterestInfo.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXOpenInterestInfo.m_nContractTokenNo, objBSEINXOpenInterestInfo.m_nAssetCode, objBSEINXOpenInterestInfo.m_btAssetSymbol, objBSEINXOpenInterestInfo.m_nFTCode, objBSEINXOpenInterestInfo.m_btInstrumentName, objBSEINXOpenInterestInfo.m_nExpiryDate, objBSEINXOpenInterestInfo.m_nStrikePrice, objBSEINXOpenInterestInfo.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objBSEINXOpenInterestInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;

@@ -17,7 +17,6 @@ namespace BriroDor
     {
         #region TPExcelRTDUtil functionalty
 
-        private CopyData m_objMasterPumpForExcel;
         private Hashtable m_objExcelRequestCollection = null;
 
         /// <summary>

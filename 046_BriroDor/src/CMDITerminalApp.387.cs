@@ -14,11 +14,6 @@ namespace BriroDor
     /// </summary>
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Passed as the file name to CErrorLog, so send failures from this form are logged under
-        /// this name.
-        /// </summary>
-        public const string TERMINAL_FILE_NAME_BROADCAST_APP = "BroadCastApp.cs";
         
         /// <summary>
         /// Must be set before UpdateExcelForUserColumn sends. While it is null, Send throws, the

@@ -31,8 +31,6 @@ namespace BriroDor
 		private System.Collections.Hashtable m_objExcelDataCollectionHash;  
 
 
-        public const string TERMINAL_DATASET_COLUMN_ATP_FEEDPLUGININTERFACE = "ATP";
-        public const string TERMINAL_DATASET_COLUMN_VOLUME_FEEDPLUGININTERFACE = "Volume";
 
 
         /// <summary>

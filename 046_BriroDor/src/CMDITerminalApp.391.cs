@@ -315,7 +315,7 @@ namespace BriroDor
         private short InitializeGlobalFileInfo()
         {
             // GlobalCommodities CommodityCatalog
-            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", "Initialize CommodityCatalogMaster FileInfo Start Thread : " + Thread.CurrentThread.Name);
+            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", "Initialize CommodityCatalogMaster FileInfo Start Thread : " + Thread.CurrentThread.Name, 1);
 
             // The catalog goes first. If it fails, the method returns before the contributor
             // master is attempted.
@@ -325,10 +325,10 @@ namespace BriroDor
                 return -1;
             }
 
-            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", "  InitializeCommodityCatalogMasterFileInfo() Start Ends : " + Thread.CurrentThread.Name);
+            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", "  InitializeCommodityCatalogMasterFileInfo() Start Ends : " + Thread.CurrentThread.Name, 1);
 
             // TP Contributors  First contributor if multiple Contributors are allowed
-            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", " Initialize InitializeIntlContributorFileInfo() Start Thread : " + Thread.CurrentThread.Name);
+            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", " Initialize InitializeIntlContributorFileInfo() Start Thread : " + Thread.CurrentThread.Name, 1);
 
             if (-1 == m_objGlobalDataInfo.InitializeIntlContributorFileInfo())
             {
@@ -336,7 +336,7 @@ namespace BriroDor
                 return -1;
             }
 
-            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", " Initialize InitializeIntlContributorFileInfo() Ends Thread : " + Thread.CurrentThread.Name);
+            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseFileInfo:InitializeOtherMastersInfo()", " Initialize InitializeIntlContributorFileInfo() Ends Thread : " + Thread.CurrentThread.Name, 1);
 
             return 0;
         }

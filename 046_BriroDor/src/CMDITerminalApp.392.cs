@@ -189,8 +189,8 @@ namespace BriroDor
                     // The segment and instrument type pair, with the index FT code, selects the
                     // index constituents. BSE uses 3/1, NSE uses 4/1 and MCX-SE uses 34/3, and
                     // each must match the index list the name was found in.
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 3;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 3;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objGarnoTecInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -237,8 +237,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objNSEIndexInfo.m_objIndexMasterRecord.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -360,8 +360,8 @@ namespace BriroDor
                     // segment, instrument type and contract type set below.
                     l_objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
 
 
                     // These three checks are independent, not else-if. Each name contains exactly
@@ -428,8 +428,8 @@ namespace BriroDor
 
                     l_objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
 
                     if (f_strProfileName.Contains("NEAR"))
                     {
@@ -470,8 +470,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     // Of the futures branches, only this one sets m_nIndexFTCode. The other
                     // futures views search all contracts of the given type without an index
                     // filter.
@@ -520,8 +520,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objMCXSEIndexInfo.m_objIndexMasterRecord.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -550,8 +550,8 @@ namespace BriroDor
                     // ".M" variants further down use segment 2 and have no added suffix.
                     l_objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 4;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 4;
 
 
                     if (f_strProfileName.Contains("NEAR"))
@@ -609,8 +609,8 @@ namespace BriroDor
 
                     l_objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 2;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 2;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 
 
                     if (f_strProfileName.Contains("NEAR"))
@@ -669,8 +669,8 @@ namespace BriroDor
 
                     l_objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 9;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 9;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 
 
                     if (f_strProfileName.Contains("NEAR"))
@@ -796,8 +796,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 3;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 3;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objGarnoTecInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -846,8 +846,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objNSEIndexInfo.m_objIndexMasterRecord.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -894,8 +894,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objMCXSEIndexInfo.m_objIndexMasterRecord.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -991,8 +991,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 3;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 3;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objGarnoTecInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -1041,8 +1041,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objNSEIndexInfo.m_objIndexMasterRecord.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -1090,8 +1090,8 @@ namespace BriroDor
                         return;
                     }
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 3;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                     l_objPortFolioInfo.m_nIndexFTCode = l_objMCXSEIndexInfo.m_objIndexMasterRecord.m_nFTCode;
 
                     if (-1 == PredefinedPortFolioSearch(l_objPortFolioInfo, ref l_objArraylistPortFolioList))
@@ -1123,8 +1123,8 @@ namespace BriroDor
                     // The two views can therefore list different contracts.
                     l_objPortFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTCOM");
 
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 2;
-                    l_objPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 2;
+                    l_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 
 
                     if (f_strProfileName.Contains("NEAR"))

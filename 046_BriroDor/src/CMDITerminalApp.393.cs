@@ -189,8 +189,8 @@ namespace BriroDor
                         // The portfolio search is keyed by segment, instrument type and the index
                         // FTCode from the master record; the FTCode must be set from the lookup
                         // above or the search runs against the default value.
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)CLorvaDexMessageHeader.GENERAL_SEGMENT_INDEX.CTP_BSE_EQ_SEGMENT;
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)CTickerPlantMessageHeader.GENERAL_SEGMENT_INDEX.CTP_BSE_EQ_SEGMENT;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
                         l_ObjLorvaDexPortFolioInfo.m_nIndexFTCode = l_ObjTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
                         if (-1 == PredefinedPortFolioSearch(l_ObjLorvaDexPortFolioInfo, ref l_objFTCodeList))
                         {
@@ -228,8 +228,8 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .", EXCEPTION_NOTIFY_LEVEL.EXCEPTION);
                             return;
                         }
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)CLorvaDexMessageHeader.GENERAL_SEGMENT_INDEX.CTP_NSE_EQ_SEGMENT;
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)CTickerPlantMessageHeader.GENERAL_SEGMENT_INDEX.CTP_NSE_EQ_SEGMENT;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
                         l_ObjLorvaDexPortFolioInfo.m_nIndexFTCode = l_ObjLorvaDexNSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
                         if (-1 == PredefinedPortFolioSearch(l_ObjLorvaDexPortFolioInfo, ref l_objFTCodeList))
                         {
@@ -295,8 +295,8 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetBSEEQIndexMasterRecord() Failed .", EXCEPTION_NOTIFY_LEVEL.EXCEPTION);
                             return;
                         }
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)CLorvaDexMessageHeader.GENERAL_SEGMENT_INDEX.CTP_BSE_EQ_SEGMENT;
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)CTickerPlantMessageHeader.GENERAL_SEGMENT_INDEX.CTP_BSE_EQ_SEGMENT;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
                         l_ObjLorvaDexPortFolioInfo.m_nIndexFTCode = l_ObjTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
                         if (-1 == PredefinedPortFolioSearch(l_ObjLorvaDexPortFolioInfo, ref l_objFTCodeList))
                         {
@@ -333,8 +333,8 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .", EXCEPTION_NOTIFY_LEVEL.EXCEPTION);
                             return;
                         }
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)CLorvaDexMessageHeader.GENERAL_SEGMENT_INDEX.CTP_NSE_EQ_SEGMENT;
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)CTickerPlantMessageHeader.GENERAL_SEGMENT_INDEX.CTP_NSE_EQ_SEGMENT;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
                         l_ObjLorvaDexPortFolioInfo.m_nIndexFTCode = l_ObjLorvaDexNSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
                         if (-1 == PredefinedPortFolioSearch(l_ObjLorvaDexPortFolioInfo, ref l_objFTCodeList))
                         {
@@ -400,8 +400,8 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetBSEEQIndexMasterRecord() Failed .", EXCEPTION_NOTIFY_LEVEL.EXCEPTION);
                             return;
                         }
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)CLorvaDexMessageHeader.GENERAL_SEGMENT_INDEX.CTP_BSE_EQ_SEGMENT;
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)CTickerPlantMessageHeader.GENERAL_SEGMENT_INDEX.CTP_BSE_EQ_SEGMENT;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
                         l_ObjLorvaDexPortFolioInfo.m_nIndexFTCode = l_ObjTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
                         if (-1 == PredefinedPortFolioSearch(l_ObjLorvaDexPortFolioInfo, ref l_objFTCodeList))
                         {
@@ -438,8 +438,8 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .", EXCEPTION_NOTIFY_LEVEL.EXCEPTION);
                             return;
                         }
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)CLorvaDexMessageHeader.GENERAL_SEGMENT_INDEX.CTP_NSE_EQ_SEGMENT;
-                        l_ObjLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)CTickerPlantMessageHeader.GENERAL_SEGMENT_INDEX.CTP_NSE_EQ_SEGMENT;
+                        l_ObjLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)EXCHANGE_INSTRUMENT_TYPE.EQ;
                         l_ObjLorvaDexPortFolioInfo.m_nIndexFTCode = l_ObjLorvaDexNSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
                         if (-1 == PredefinedPortFolioSearch(l_ObjLorvaDexPortFolioInfo, ref l_objFTCodeList))
                         {

@@ -36,7 +36,7 @@ namespace BriroDor
         {
             int l_nRetVal = -1;
 
-            ProcessNSEEQTouchlineScrip((frmUIBase)(TickerPlant_UI.frmUIBase)form, f_nFTCode, l_btSeries, f_btMarketType);
+            ProcessNSEEQTouchlineScrip(form, f_nFTCode, l_btSeries, f_btMarketType);
             ProcessNSEEQCntrlBCast(f_objNSEEQTouchlineProfileData, 1);
 
         }
@@ -49,7 +49,7 @@ namespace BriroDor
                    ArrayList f_objNSEEQTouchlineProfileData, short f_nControlBCastType, TickerPlant_UI.CFrmOptionOIAnalysis form, int f_nFTCode, byte[] l_btSeries, byte f_btMarketType)
         {
             int l_nRetVal = -1;
-            ProcessNSEEQTouchlineScrip((frmUIBase)(TickerPlant_UI.frmUIBase)form, f_nFTCode, l_btSeries, f_btMarketType);
+            ProcessNSEEQTouchlineScrip(form, f_nFTCode, l_btSeries, f_btMarketType);
             ProcessNSEEQCntrlBCast(f_objNSEEQTouchlineProfileData, 1);
             
         }
@@ -67,8 +67,8 @@ namespace BriroDor
                 ProcessNSEEQIndexRecord((CFrmOptionChainReq)form, f_nFTCode);
             }
 
-            ProcessNSEFAOTouchlineScrip((frmUIBase)form, f_nFTCode,  l_btInstrument,  f_nExpiryDate,  f_nStrikePrice ,  f_btOptionType ,f_nMessageType);
-            ProcessNSEFAOOpenInterestScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType);
+            ProcessNSEFAOTouchlineScrip(form, f_nFTCode,  l_btInstrument,  f_nExpiryDate,  f_nStrikePrice ,  f_btOptionType ,f_nMessageType);
+            ProcessNSEFAOOpenInterestScrip(form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType);
 
         }
 
@@ -76,24 +76,24 @@ namespace BriroDor
 
         private void frm_m_eventOptinGreeksTouchlinedata(TickerPlant_UI.CFrmOptionIVandGreek form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
-            ProcessNSEFAOTouchlineScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
+            ProcessNSEFAOTouchlineScrip(form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
         }
 
 
         private void frm_m_eventOptinGreeksTouchlinedata(TickerPlant_UI.CFrmOptionOIAnalysis form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
-            ProcessNSEFAOOpenInterestScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType);
+            ProcessNSEFAOOpenInterestScrip(form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType);
         }
 
 
         private void l_objChgInOIAnalysis_m_eventOptionChgInOIAnalysistouchlineData(TickerPlant_UI.CFrmOptionChgInOIAnalysis form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
-            ProcessNSEFAOTouchlineScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
+            ProcessNSEFAOTouchlineScrip(form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
         }
 
         private void frm_m_eventOptinGreeksChartTouchlinedata(TickerPlant_UI.CFrmOptionIVandGreeksChart form, int f_nFTCode, byte[] l_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
         {
-            ProcessNSEFAOTouchlineScrip((frmUIBase)form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
+            ProcessNSEFAOTouchlineScrip(form, f_nFTCode, l_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_nMessageType);
         }
 
         private void frm_m_eventOptionchainEQDelcast(
@@ -224,7 +224,7 @@ namespace BriroDor
                 // The touchline scrip is registered for the form before the control broadcast is
                 // sent. On failure the method returns, so no broadcast request goes out for a
                 // scrip the form does not track.
-                if (-1 == ProcessTPContributorFOREXSpotTouchlineScrip((frmUIBase)(TickerPlant_UI.frmUIBase)form, l_objScripInfo.m_objScripDetail.m_nFTCode,
+                if (-1 == ProcessTPContributorFOREXSpotTouchlineScrip(form, l_objScripInfo.m_objScripDetail.m_nFTCode,
                                                                     l_objScripInfo.m_objScripDetail.m_btCompositeSymbol))
                 {
                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "ProcessNCXFAOTouchlineScrip() Failed", (short)TickerPlant_Common.TxnNotificationType.ERROR);

@@ -474,12 +474,12 @@ namespace BriroDor
 
             if (f_strExchangeName == "BSE")
             {
-                f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)TickerPlant_Common.EnumSegmentId.BSEEQ;
+                f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)TickerPlant_Common.EnumSegmentId.BSEEQ;
                 switch (strInstrumentType)
                 {
                     case "EQUITY":
                         {
-                            f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.EnumInstrumentId.EQ;
+                            f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.EnumInstrumentId.EQ;
                         }
                         break;
                 }

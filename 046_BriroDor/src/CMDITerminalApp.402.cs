@@ -549,7 +549,7 @@ namespace BriroDor
                     // The quick watch strip's maximum height is capped at the bar height. Without
                     // this cap it could stay taller after switching from large icons back to
                     // small.
-                    m_ToolStripQuickWatch.MaximumSize = new Size(CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 29);
+                    m_ToolStripQuickWatch.MaximumSize = new Size(CUIConstants.TICKERPLANT_QUICK_WATCH_PANEL_WIDTH, 29);
                 }
                 else
                 {
@@ -585,7 +585,7 @@ namespace BriroDor
                     m_ToolStripIndexWatch.Padding = new Padding(0);
                     m_ToolStripChartTools.Padding = new Padding(2);
                     // The small-icon cap matches the 25-pixel bar height.
-                    m_ToolStripQuickWatch.MaximumSize = new Size(CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 25);
+                    m_ToolStripQuickWatch.MaximumSize = new Size(CUIConstants.TICKERPLANT_QUICK_WATCH_PANEL_WIDTH, 25);
                 }
             }
             else if (f_strProperty == "ToolTips")

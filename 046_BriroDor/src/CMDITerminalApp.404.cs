@@ -367,7 +367,7 @@ namespace BriroDor
 		/// </summary>
 		private void m_objfrmIntradayHistory_m_eventGetTimeStamp(ref int f_nTimeStamp)
 		{
-            f_nTimeStamp= CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+            f_nTimeStamp= CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
 		}
 
 		private void m_objform_m_eventGetTimeStamp(ref int f_nTimeStamp)
@@ -376,17 +376,17 @@ namespace BriroDor
 		}
 		private void m_objform_m_eventGetISTTimeStamp(ref int f_nTimeStamp)
 		{
-            f_nTimeStamp = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+            f_nTimeStamp = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
 		}
 
         private void l_objFrmCommodityWareHouseReport_m_eventGetTimeStamp(ref int f_nTimeStamp)
         {
-            f_nTimeStamp = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+            f_nTimeStamp = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
         }
 
         private void l_objFrmCommodityLMECashPriceReport_m_eventGetTimeStamp(ref int f_nTimeStamp)
         {
-            f_nTimeStamp = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+            f_nTimeStamp = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
         }
 
         private void m_objFrmDIITrading_m_eventCorpGetTimeStamp(ref int f_nTimeStamp)

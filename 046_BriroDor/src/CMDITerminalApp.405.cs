@@ -265,8 +265,8 @@ namespace BriroDor
                         break;
                     }
 
-                    lstPortFolio.m_objLorvaDexMsgHeader.m_nSegmentId = 4; //NSE FAO
-                    lstPortFolio.m_objLorvaDexMsgHeader.m_nInstrumentType = 2;
+                    lstPortFolio.m_objTickerPlantMsgHeader.m_nSegmentId = 4; //NSE FAO
+                    lstPortFolio.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                     lstPortFolio.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(l_strSymbol);
                     lstPortFolio.m_nContractType = l_nContractType;
                     lstPortFolio.m_btInstrument = System.Text.Encoding.ASCII.GetBytes(l_strInstrument);

@@ -126,7 +126,7 @@ namespace BriroDor
                                     // A failed CreateKey is only logged. l_strBcastKey keeps its
                                     // empty initial value, and the chart, hashtable and
                                     // subscription steps below still run with it.
-                                    if (CNSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTOrICode, l_objTPNSEEQSpotScripInfo.m_objScripDetail.m_btSeries, l_byMarketType, out l_strBcastKey) == -1)
+                                    if (CNSEEQTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTOrICode, l_objTPNSEEQSpotScripInfo.m_objScripDetail.m_btSeries, l_byMarketType, ref l_strBcastKey) == -1)
                                     {
                                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed", CErrorLog.LOG_TYPES.FILE);
                                     }
@@ -165,10 +165,10 @@ namespace BriroDor
                                 // ProcessChartKey resolves from the key, and that value is what
                                 // the chart is opened with. The return codes in this block are
                                 // assigned but not checked.
-                                l_nRetValue = ProcessChartKey(l_strBcastKey, 1, out l_strChartTitle, out l_nSegmentId);
+                                l_nRetValue = ProcessChartKey(l_strBcastKey, 1, ref l_strChartTitle, ref l_nSegmentId);
                                 // For equity, the symbol lookup key is the broadcast key plus "@@"
                                 // and the SYMBOL request type.
-                                l_nRetValue = GetSymbolInfoforChart(l_strBcastKey + "@@" + (int)CCommonConstants.RequestType.SYMBOL, out l_strSymbolName);
+                                l_nRetValue = GetSymbolInfoforChart(l_strBcastKey + "@@" + (int)CCommonConstants.RequestType.SYMBOL, ref l_strSymbolName);
                                 l_nRetValue = l_objfrmSelectChart_NSE_EQ.OpenChartFromQuickWatch(l_strBcastKey, l_strChartTitle, l_strSymbolName, l_nSegmentId);
 
                                 // Hashtable.Add throws on a duplicate key, so a second pick of the
@@ -192,7 +192,7 @@ namespace BriroDor
                                 // check only guards against an empty send.
                                 if ((l_objArrayList_ProfileInfo.Count > 0))
                                 {
-                                    if (-1 == ProcessNSEEQCntrlBCast(l_objArrayList_ProfileInfo, System.Convert.ToInt32(CCommonConstants.ControlBCastMessageFlag.ADD)))
+                                    if (-1 == ProcessNSEEQCntrlBCast(l_objArrayList_ProfileInfo, System.Convert.ToInt16(CCommonConstants.ControlBCastMessageFlag.ADD)))
                                     {
                                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "ProcessNSEEQCntrlBCast() Failed", CErrorLog.LOG_TYPES.FILE);
                                     }
@@ -232,7 +232,7 @@ namespace BriroDor
                                 {
                                     // Index keys carry no series or market type; only segment,
                                     // instrument type and FT code go into them.
-                                    if (CNSEEQMultipleIndicesBcast.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTOrICode, out l_strBcastKey) == -1)
+                                    if (CNSEEQMultipleIndicesBcast.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFTOrICode, ref l_strBcastKey) == -1)
                                     {
                                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNSEEQMultipleIndicesBcast.CreateKey() Failed", CErrorLog.LOG_TYPES.FILE);
                                     }
@@ -258,8 +258,8 @@ namespace BriroDor
 
                                 // Unlike equity, the index path passes FEED_NSE_INDICES as both
                                 // the chart-key type and the "@@" suffix of the symbol lookup.
-                                l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.MessageType.FEED_NSE_INDICES, out l_strChartTitle, out l_nSegmentId);
-                                l_nRetValue = GetSymbolInfoforChart(l_strBcastKey + "@@" + (int)CCommonConstants.MessageType.FEED_NSE_INDICES, out l_strSymbolName);
+                                l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.MessageType.FEED_NSE_INDICES, ref l_strChartTitle, ref l_nSegmentId);
+                                l_nRetValue = GetSymbolInfoforChart(l_strBcastKey + "@@" + (int)CCommonConstants.MessageType.FEED_NSE_INDICES, ref l_strSymbolName);
                                 l_nRetValue = l_objfrmSelectChart_IndicesTouchline.OpenChartFromQuickWatch(l_strBcastKey, l_strChartTitle, l_strSymbolName, l_nSegmentId);
 
                                 if (!m_objChartInfoHashTable.Contains(l_strBcastKey))
@@ -274,7 +274,7 @@ namespace BriroDor
 
                                 if ((l_objTempObj.m_nFTCode != 0))
                                 {
-                                    if (-1 == ProcessNSEEQIndicesBCastRequest(l_objTempObj, System.Convert.ToInt32(CCommonConstants.ControlBCastMessageFlag.ADD)))
+                                    if (-1 == ProcessNSEEQIndicesBCastRequest(l_objTempObj, System.Convert.ToInt16(CCommonConstants.ControlBCastMessageFlag.ADD)))
                                     {
                                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "ProcessNSEEQIndicesBCastRequest() Failed", CErrorLog.LOG_TYPES.FILE);
                                     }
@@ -346,7 +346,7 @@ namespace BriroDor
                                                            l_objTPNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate,
                                                            l_objTPNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice,
                                                            l_objTPNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType,
-                                                           out l_strBcastKey))
+                                                           ref l_strBcastKey))
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_EVENTAPP_FILENAME, "ProcessChartFormforQuickWatch()", "CNSEFAOTouchlineDetail.CreateKey() Failed", CErrorLog.LOG_TYPES.FILE);
                         }
@@ -383,14 +383,14 @@ namespace BriroDor
                     // The chart key is processed with the INSTRUMENT_TYPE position value as its
                     // type argument, and the segment id is replaced by the one resolved from the
                     // key.
-                    l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.SplitKeyStringPosition.INSTRUMENT_TYPE, out l_strChartTitle, out l_nSegmentId);
+                    l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.SplitKeyStringPosition.INSTRUMENT_TYPE, ref l_strChartTitle, ref l_nSegmentId);
                     if (l_strOption_Type == "N/A")
                     {
                         l_strOption_Type = "";
                     }
                     // For futures-and-options the plain broadcast key is used for the symbol
                     // lookup, with no "@@" suffix.
-                    l_nRetValue = GetSymbolInfoforChart(l_strBcastKey, out l_strSymbolName);
+                    l_nRetValue = GetSymbolInfoforChart(l_strBcastKey, ref l_strSymbolName);
                     // The contract type is passed on so the chart form can tell this contract
                     // apart from an equity or index chart for the same key.
                     l_nRetValue = l_objfrmSelectChart_NSE_FAO.OpenChartFromQuickWatch(l_strBcastKey, l_strChartTitle,
@@ -414,7 +414,7 @@ namespace BriroDor
 
                     if ((l_objArrayList_ProfileInfo.Count > 0))
                     {
-                        if (-1 == ProcessNSEFAOCntrlBCast(l_objArrayList_ProfileInfo, System.Convert.ToInt32(CCommonConstants.ControlBCastMessageFlag.ADD)))
+                        if (-1 == ProcessNSEFAOCntrlBCast(l_objArrayList_ProfileInfo, System.Convert.ToInt16(CCommonConstants.ControlBCastMessageFlag.ADD)))
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_EVENTAPP_FILENAME, "ProcessChartFormforQuickWatch()", "ProcessNSEFAOCntrlBCast() Failed", CErrorLog.LOG_TYPES.FILE);
                         }
@@ -472,7 +472,7 @@ namespace BriroDor
             // A failed CreateKey is only logged. The empty key still flows into the limit check,
             // chart and subscription.
             if (-1 == CMCXFAOTouchlineDetail.CreateKey(identifierOfSegment, instrumentType, identifierOfTheUnderlyingAsset, identifierofUnderlyingInstrument,
-                      expirydate, strikePrice, tempOptionType, out l_strBcastKey))
+                      expirydate, strikePrice, tempOptionType, ref l_strBcastKey))
             {
                 CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CMCXFAOTouchlineDetail.CreateKey() Failed", CErrorLog.LOG_TYPES.FILE);
             }
@@ -501,13 +501,13 @@ namespace BriroDor
 
             // Here the symbol name is looked up before ProcessChartKey, and its return value is
             // ignored; an empty name is what goes to the chart and the hashtable.
-            GetSymbolInfoforChart(l_strBcastKey, out l_strSymbolName);
+            GetSymbolInfoforChart(l_strBcastKey, ref l_strSymbolName);
 
             int l_nRetValue = -1;
 
             // The out parameter overwrites identifierOfSegment with the segment resolved from the
             // key.
-            l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.SplitKeyStringPosition.INSTRUMENT_TYPE, out l_strChartTitle, out identifierOfSegment);
+            l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.SplitKeyStringPosition.INSTRUMENT_TYPE, ref l_strChartTitle, ref identifierOfSegment);
 
             l_nRetValue = l_objfrmSelectChart_MCX_FAO.OpenChartFromQuickWatch(l_strBcastKey, l_strChartTitle, l_strSymbolName, identifierOfSegment, f_nContractType);
 
@@ -526,7 +526,7 @@ namespace BriroDor
 
                 if ((ProfileRequestList.Count > 0))
                 {
-                    if (-1 == ProcessMCXFAOCntrlBCast(ProfileRequestList, System.Convert.ToInt32(CCommonConstants.ControlBCastMessageFlag.ADD)))
+                    if (-1 == ProcessMCXFAOCntrlBCast(ProfileRequestList, System.Convert.ToInt16(CCommonConstants.ControlBCastMessageFlag.ADD)))
                     {
                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "ProcessMCXFAOCntrlBCast() Failed", CErrorLog.LOG_TYPES.FILE);
                     }
@@ -559,7 +559,7 @@ namespace BriroDor
             // the month selection below walks.
             Boolean l_bIsNearMonth = true;
             int l_nContractType = f_nContractType;
-            string l_strBcastKey = "", l_strChartTitle, l_strSymbolName;
+            string l_strBcastKey = "", l_strChartTitle = "", l_strSymbolName;
 
             string l_strExchangeSegment = "NCDEX";
 
@@ -611,7 +611,7 @@ namespace BriroDor
                         // call left in it, and any value other than TICK_ELIGIBILITY removes the
                         // contract.
                         if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SEGMENTS_IDS.NCDEX_SEGMENT_ID, m_nTimeStamp, l_objNode.Keys[j],
-                                                      l_objNode.Values[j].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, out l_sExpired))
+                                                      l_objNode.Values[j].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_sExpired))
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CCommonFunctions.CheckForExpiry() for NCDEX  Failed.", CErrorLog.LOG_TYPES.FILE);
                         }
@@ -654,7 +654,7 @@ namespace BriroDor
                     {
                         short l_sExpired = (short)CCommonConstants.ContractStatus.TICK_ELIGIBILITY;
                         if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SEGMENTS_IDS.NCDEX_SEGMENT_ID, m_nTimeStamp, l_objNode.Keys[j],
-                                                      l_objNode.Values[j].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, out l_sExpired))
+                                                      l_objNode.Values[j].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_sExpired))
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CCommonFunctions.CheckForExpiry() for NCDEX  Failed.", CErrorLog.LOG_TYPES.FILE);
                         }
@@ -698,7 +698,7 @@ namespace BriroDor
                     {
                         short l_sExpired = (short)CCommonConstants.ContractStatus.TICK_ELIGIBILITY;
                         if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SEGMENTS_IDS.NCDEX_SEGMENT_ID, m_nTimeStamp, l_objNode.Keys[j],
-                                                      l_objNode.Values[j].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, out l_sExpired))
+                                                      l_objNode.Values[j].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_sExpired))
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CCommonFunctions.CheckForExpiry() for NCDEX  Failed.", CErrorLog.LOG_TYPES.FILE);
                         }
@@ -749,7 +749,7 @@ namespace BriroDor
                                 // The key uses the selected expiry code (the SortedList key),
                                 // while the profile request below uses the scrip detail's
                                 // m_nExpiryDate.
-                                if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(identifierOfSegment, instrumentType, iFTCode, tempInstrument, l_nExpiryDate, ExpiryStrikePrice, tempOptionType, market_type, tempSymbol, out l_strBcastKey))
+                                if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(identifierOfSegment, instrumentType, iFTCode, tempInstrument, l_nExpiryDate, ExpiryStrikePrice, tempOptionType, market_type, tempSymbol, ref l_strBcastKey))
                                 {
                                     CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed", CErrorLog.LOG_TYPES.FILE);
                                 }
@@ -789,7 +789,7 @@ namespace BriroDor
 
                                 // The out parameter replaces identifierOfSegment with the segment
                                 // resolved from the key before the chart is opened.
-                                l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.SplitKeyStringPosition.INSTRUMENT_TYPE, out l_strChartTitle, out identifierOfSegment);
+                                l_nRetValue = ProcessChartKey(l_strBcastKey, (int)CCommonConstants.SplitKeyStringPosition.INSTRUMENT_TYPE, ref l_strChartTitle, ref identifierOfSegment);
 
                                 // With an expiry, the name reads "NCDEX SYMBOL 02JAN1980":
                                 // segment, symbol without trailing nulls, then the upper-cased
@@ -826,7 +826,7 @@ namespace BriroDor
 
                                 if ((ProfileRequestList.Count > 0))
                                 {
-                                    if (-1 == ProcessNCDEXFAOCntrlBCast(ProfileRequestList, System.Convert.ToInt32(CCommonConstants.ControlBCastMessageFlag.ADD)))
+                                    if (-1 == ProcessNCDEXFAOCntrlBCast(ProfileRequestList, System.Convert.ToInt16(CCommonConstants.ControlBCastMessageFlag.ADD)))
                                     {
                                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "ProcessNCDEXFAOTouchlineScrip() Failed", CErrorLog.LOG_TYPES.FILE);
                                     }

@@ -15,20 +15,10 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_QUICK_WATCH = "QuickWatch.cs";
         public const string TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
         public const string TERMINAL_FILE_NAME_WORK_SPACE_APP = "WorkSpaceApp.cs";
-        private CControlBCastMonitor m_objControlBCastMonitor;
-        private CNCXDataInfo m_objNCXDataInfo;
-        private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
-        private tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
-        private short m_nLoginStatus;
-        private tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
-        private short m_nAppInitialised;
         private int m_nMaxBCastLimitFoMarketwatch;
-        private int m_nBCastSentForMarketWatch;
         private string m_strSessionId;
-        private int m_nTimeStamp;
         private Dictionary<string, Dictionary<string, string>> m_objArrChartBacktestStrategy;
         private Hashtable m_objChartInfoHashTable;
         /// <summary>
@@ -221,7 +211,7 @@ namespace BriroDor
                     // The key built here is used for the chart, the chart-info table and the
                     // broadcast-limit check. If CreateKey fails it is only logged and the key
                     // stays empty for the steps below.
-                    if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btInstrumentName, l_nExpDate, l_nStrikePrice, l_btOptionType, ref l_strKey))
+                    if (-1 == CNCXFAOTouchlineDetail.CreateKey(l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_btInstrumentName, l_nExpDate, l_nStrikePrice, l_btOptionType, ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", (short)1);
 
@@ -426,7 +416,7 @@ namespace BriroDor
                     l_btOptionType = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType;
                     int l_nStrikePrice = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
                     int l_nFTCode = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-                    if (-1 == CNCXIRDTouchlineDetail.CreateKey(l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btInstrumentName, l_nExpDate, l_nStrikePrice, l_btOptionType, ref l_strKey))
+                    if (-1 == CNCXIRDTouchlineDetail.CreateKey(l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_btInstrumentName, l_nExpDate, l_nStrikePrice, l_btOptionType, ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", (short)1);
 

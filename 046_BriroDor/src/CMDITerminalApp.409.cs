@@ -12,7 +12,6 @@ namespace BriroDor
     {
         #region"variables"
 
-        public const string     TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
         ICEXDataInfo            m_objICEXDataInfo = null;
         CfrmPortfolioSearch     m_objfrmPortfolio = null;
         CFrmCreateAlerts        m_objFrmCreateAlerts = null;
@@ -24,8 +23,6 @@ namespace BriroDor
         public short            m_nTickerOn = 0;
         public string           m_strTickerProfile;
         
-        short                   m_nAppInitialised = 0;
-        int                     m_nTimeStamp = 0;
        
         short                   m_nBulkDeal = 0;
         short                   m_nMarketEye = 0;

@@ -24,28 +24,15 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
 
 
-        /// <summary>
-        /// Declare the member variable to hold the reference of instance of terminalprice object.
-        /// </summary>
-        TickerPlant_MCX.CMCXDataInfo m_objMCXDataInfo = null;
-        TickerPlant_NCDEX.CNCDEXDataInfo m_objNCDEXDataInfo = null;
-        TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo = null;
         TickerPlant_BSEINX.CBSEINXDataInfo m_objBSEINXDataInfo = null;
         TickerPlant_NCX.CNCXDataInfo m_objNCXDataInfo = null;
         TickerPlant_NSECOM.CNSECOMDataInfo m_objNSECOMDataInfo = null;
         TickerPlant_BSECOM.BSECOMDataInfo m_objBSECOMDataInfo = null;
         TickerPlant_MCX_SE.CMCXSE_DataInfo m_objMCXSEDataInfo = null;
-        TickerPlant_DGCX.CDGCXDataInfo m_objDGCXDataInfo = null;
-        TickerPlant_SMX.CSMXDataInfo m_objSMXDataInfo = null;
-        TickerPlant_GBOT.CGBOTDataInfo m_objGBOTDataInfo = null;
-        TickerPlant_BFX.CBFXDataInfo m_objBFXDataInfo = null;
         TickerPlant_USE.CUSEDataInfo m_objBCXFAODataInfo = null;
-        TickerPlant_ACE.CACEDataInfo m_objACEDataInfo = null;
 
-        int m_nTimeStamp = 0;
 
 
         /// <summary>

@@ -279,10 +279,10 @@ namespace BriroDor
             // Each segment dispatches on its own instrument enumeration. An unlisted segment or
             // instrument type leaves the symbol list as it is. A -1 from a lookup only returns
             // early, which has the same effect as a break, since nothing runs after the switch.
-            switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId)
+            switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId)
             {
                 case (int)m_nSegmentType.INDUS_MFIELDS: //case for MCX			 						
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case (short)CMCXDataInfo.m_enumInstrument.FUTIDX:
                             if (m_objMCXDataInfo.GetMCXFAOScripInfo(ref f_strSymbolList) == -1)
@@ -292,7 +292,7 @@ namespace BriroDor
                     break;
 
                 case (int)m_nSegmentType.MCX_SX_MFIELDS: //MCX SX				 						
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case (short)CMCXSXDataInfo.m_enumInstrument.FUTIDX:
                             if (m_objMCXSXDataInfo.GetMCXCDSScripInfo(ref f_strSymbolList) == -1)
@@ -301,7 +301,7 @@ namespace BriroDor
                     }
                     break;
                 case (int)m_nSegmentType.TPCONTRIBUTORS_MFIELDS://case for "TP Contributors"							
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
 
                         case (int)TickerPlant_TPContributors.CTPContributorsDataInfo.m_nForexMoneyProductType.MIOIS:
@@ -314,7 +314,7 @@ namespace BriroDor
 
 
                 case (int)m_nSegmentType.MONEYMARKET_MFIELDS://case for "Money Market"							
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
 
                         case (int)m_enumMMInstrument.SPOT:
@@ -328,7 +328,7 @@ namespace BriroDor
                 case (int)m_nSegmentType.TULLETTMARKETSFEED_MFIELDS://case for "Tullet"
 
 
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case (int)m_enumTulletInstrument.FORWARD:								
                             if (m_objTullettDataInfo.GetTulletFOREXFwdSymbol(ref f_strSymbolList) == -1)
@@ -359,7 +359,7 @@ namespace BriroDor
 
                 case (int)m_nSegmentType.FIMMDADATA_MFIELDS://case for "FIMMDA"
 
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
 
                         case (int)CFIMMDADataInfo.m_enumFIMMDAInstrument.BENCHMARKBOND:
@@ -396,7 +396,7 @@ namespace BriroDor
                     break;
 
                 case (int)m_nSegmentType.RAESEGACE_MFIELDS: //case for ACE
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case (short)m_enumInstrument.SPOT:
                             // For ACE and NSEL spot, the instrument name is taken from the text
@@ -410,7 +410,7 @@ namespace BriroDor
 
                 case (int)m_nSegmentType.RAESEGNSEL_MFIELDS: //case for NSEL
 
-                    switch (f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType)
+                    switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case (short)TickerPlant_NSEL.CNSELDataInfo.m_enumInstrument.SPOT:
                             string l_strInstrumentName = m_objfrmPortfolio.m_ComboInstrumentType.Text;

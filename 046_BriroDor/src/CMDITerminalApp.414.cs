@@ -65,9 +65,6 @@ namespace BriroDor
     {
         #region Variables
 
-        public const string TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
-        public const string TERMINAL_FILE_NAME_WORK_SPACE_APP = "WorkSpaceApp.cs";
-        private TickerPlant_MCX.CMCXDataInfo m_objMCXDataInfo = null;
         private TickerPlant_NCDEX.CNCDEXDataInfo m_objNCDEXDataInfo = null;
         private TickerPlant_COMEX.CCOMEXDataInfo m_objCOMEXDataInfo = null;
         private TickerPlant_NYMEX.CNYMEXDataInfo m_objNYMEXDataInfo = null;
@@ -77,9 +74,6 @@ namespace BriroDor
         private TickerPlant_GBOT.CGBOTDataInfo m_objGBOTDataInfo = null;
         private TickerPlant_BFX.CBFXDataInfo m_objBFXDataInfo = null;
         private TickerPlant_UI.CFrmTimeSales m_objFrmTimeSales = null;
-        private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
-        private Int16 m_nAppInitialised = 0;
-        private Int32 m_nTimeStamp = 0;
         public Hashtable m_objGetQuoteHash = new Hashtable(); //To Keep a track of all the open GetQuote Windows
         private Hashtable m_objHashTimeNSalesKeyInfo = new Hashtable();
         private ArrayList m_objArrNSEEQIndexName = new ArrayList();

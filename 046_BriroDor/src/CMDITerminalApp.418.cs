@@ -25,8 +25,8 @@ namespace BriroDor
         private void f_objFrmMarketDepth_m_eventGetSymbol(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo,
                                                           ref System.Collections.ArrayList f_objArrayListSymbol)
         {
-            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
             // The CCIL getters return -1 on failure. When that happens the failure is logged and
             // the list may be partly filled.
@@ -330,8 +330,8 @@ namespace BriroDor
         /// </summary>
         private void m_objFrmMarketDepth_m_eventLMEGetSymbol(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, ref System.Collections.ArrayList f_strArraySymbol)
         {
-            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
             switch (nSegmentId)
             {
@@ -425,8 +425,8 @@ namespace BriroDor
         {
             try
             {
-                int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+                int nSegmentId = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
                 switch (nSegmentId)
                 {
@@ -498,7 +498,7 @@ namespace BriroDor
         private void m_objfrmMarketDepth_m_eventCCILGetMaturityDate(TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo,
                                                                     string f_strSymbol, ref System.Collections.ArrayList f_nArraySymbol)
         {
-            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
             switch (nSegmentId)
             {
                 case (int)TickerPlant_Global.EXCHANGE.CCIL:

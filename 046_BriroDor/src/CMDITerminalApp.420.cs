@@ -174,7 +174,7 @@ namespace BriroDor
                                         // A -1 from CreateKey clears f_strKey but the method still
                                         // returns 0. Callers must check for an empty key as well
                                         // as the return code.
-                                        if (-1 == CMCXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, out f_strKey))
+                                        if (-1 == CMCXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -280,7 +280,7 @@ namespace BriroDor
                                                     // [4] and the new expiry. Its unique identifier
                                                     // replaces the ISIN so the key matches the rolled
                                                     // contract.
-                                                    m_objICEXDataInfo.GetICEXScripInfo(strValues[4], nExpiryDate, out objICEXScripInfo);
+                                                    m_objICEXDataInfo.GetICEXScripInfo(strValues[4], nExpiryDate, ref objICEXScripInfo);
                                                     btISIN = objICEXScripInfo.m_objScripDetail.m_btUniqueIdentifier;
                                                 }
                                             }
@@ -314,7 +314,7 @@ namespace BriroDor
 
                                                     // Picks the second live expiry in ascending order.
                                                     nExpiryDate = System.Convert.ToInt32(objSortedList.GetKey(1));
-                                                    m_objICEXDataInfo.GetICEXScripInfo(strValues[4], nExpiryDate, out objICEXScripInfo);
+                                                    m_objICEXDataInfo.GetICEXScripInfo(strValues[4], nExpiryDate, ref objICEXScripInfo);
                                                     btISIN = objICEXScripInfo.m_objScripDetail.m_btUniqueIdentifier;
                                                 }
                                             }
@@ -348,7 +348,7 @@ namespace BriroDor
 
                                                     // Picks the third live expiry in ascending order.
                                                     nExpiryDate = System.Convert.ToInt32(objSortedList.GetKey(2));
-                                                    m_objICEXDataInfo.GetICEXScripInfo(strValues[4], nExpiryDate, out objICEXScripInfo);
+                                                    m_objICEXDataInfo.GetICEXScripInfo(strValues[4], nExpiryDate, ref objICEXScripInfo);
                                                     btISIN = objICEXScripInfo.m_objScripDetail.m_btUniqueIdentifier;
                                                 }
                                             }
@@ -358,7 +358,7 @@ namespace BriroDor
                                         // roll, so only nExpiryDate and the ISIN reflect the new
                                         // contract.
                                         int nExpiryDateICEX = System.Convert.ToInt32(strValues[6]);
-                                        if (-1 == CICEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btISIN, btUnderlyingName, nExpiryDate, nExpiryDateICEX, btSymbol, out f_strKey))
+                                        if (-1 == CICEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btISIN, btUnderlyingName, nExpiryDate, nExpiryDateICEX, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -436,7 +436,7 @@ namespace BriroDor
 
                                         // The constant 'N' is always passed in this argument
                                         // position for this path.
-                                        if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btUnderlyingName, nExpiryDate, nTokenNumber, btAuthorisedMember, (byte)'N', btSymbol, out f_strKey))
+                                        if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btUnderlyingName, nExpiryDate, nTokenNumber, btAuthorisedMember, (byte)'N', btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -502,7 +502,7 @@ namespace BriroDor
 
                                         // Only the expiry is rolled. The token from [5] stays the
                                         // same.
-                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, nExpiryDate, nTokenNumber, btInstrType, out f_strKey))
+                                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, nExpiryDate, nTokenNumber, btInstrType, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -613,7 +613,7 @@ namespace BriroDor
                                         if (-1 == CNSEFAOSpreadTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btBuySymbol, nBuyExpiryDate,
                                                 nBuyTokenNumber, btBuyInstrType,
                                                 nSellInstrumentType, btSellSymbol, nSellExpiryDate, nSellTokenNumber, btSellInstrType,
-                                                out f_strKey))
+                                                ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -677,7 +677,7 @@ namespace BriroDor
 
                                         // The key holds only the instrument type and symbol, so
                                         // the roll changes the key through the symbol alone.
-                                        if (-1 == CCOMEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, out f_strKey))
+                                        if (-1 == CCOMEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -741,7 +741,7 @@ namespace BriroDor
 
                                         // The rolled expiry date is not passed. Only the replaced
                                         // name changes the key.
-                                        if (-1 == CNYMEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btExpName, out f_strKey))
+                                        if (-1 == CNYMEXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btExpName, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -802,7 +802,7 @@ namespace BriroDor
                             // The strike and option type are kept from the descriptor after a
                             // roll, so an option key is built for the same strike on the new
                             // expiry.
-                            if (-1 == CNSECOMFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, btInstrumentName, nExpiryDate, nStrikePrice, btOptionType, out f_strKey))
+                            if (-1 == CNSECOMFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, btInstrumentName, nExpiryDate, nStrikePrice, btOptionType, ref f_strKey))
                             {
                                 f_strKey = "";
                             }
@@ -869,7 +869,7 @@ namespace BriroDor
                             }
 
                             if (-1 == CBSECOMMarketPictureDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nFeedTime,
-                                btLocalCode, btSeriesCode, nExpiryDate, nStrikePrice, btOptionType, out f_strKey))
+                                btLocalCode, btSeriesCode, nExpiryDate, nStrikePrice, btOptionType, ref f_strKey))
                             {
                                 f_strKey = "";
                             }
@@ -922,7 +922,7 @@ namespace BriroDor
                                 }
                             }
 
-                            if (-1 == CNCXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btUnderlyingName, nTokenNumber, nStrikePrice, btSymbol, out f_strKey))
+                            if (-1 == CNCXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btUnderlyingName, nTokenNumber, nStrikePrice, btSymbol, ref f_strKey))
                             {
                                 f_strKey = "";
                             }
@@ -986,7 +986,7 @@ namespace BriroDor
                                         // the key pairs the descriptor's symbol with the rolled
                                         // token and expiry.
                                         btSymbol = System.Text.Encoding.ASCII.GetBytes(strValues[4]);
-                                        if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, btSymbol, nTokenNumber, nStrikePrice, out f_strKey))
+                                        if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, btSymbol, nTokenNumber, nStrikePrice, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1035,7 +1035,7 @@ namespace BriroDor
 
                                         int nStrikePrice = System.Convert.ToInt32(strValues[6]);
                                         btSymbol = System.Text.Encoding.ASCII.GetBytes(strValues[4]);
-                                        if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, btSymbol, nTokenNumber, nStrikePrice, out f_strKey))
+                                        if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, btSymbol, nTokenNumber, nStrikePrice, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1097,7 +1097,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CSGXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, out f_strKey))
+                                        if (-1 == CSGXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1158,7 +1158,7 @@ namespace BriroDor
 
                                         int nStrikePrice = System.Convert.ToInt32(strValues[5]);
                                         btSymbol = System.Text.Encoding.ASCII.GetBytes(strValues[6]);
-                                        if (-1 == CDGCXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, out f_strKey))
+                                        if (-1 == CDGCXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1256,7 +1256,7 @@ namespace BriroDor
                                         // This key uses only the instrument type, symbol and
                                         // underlying. The expiry affects it only through the built
                                         // symbol.
-                                        if (-1 == CDGCXFNOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, btUnderlying, out f_strKey))
+                                        if (-1 == CDGCXFNOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, btUnderlying, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1318,7 +1318,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CICEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CICEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1362,7 +1362,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CICECommodityTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CICECommodityTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1406,7 +1406,7 @@ namespace BriroDor
                                                 }
                                             }
                                         }
-                                        if (-1 == CICEEUROPEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CICEEUROPEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
 
                                         {
                                             f_strKey = "";
@@ -1451,7 +1451,7 @@ namespace BriroDor
                                                 }
                                             }
                                         }
-                                        if (-1 == CICEEUROPECommodityTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CICEEUROPECommodityTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
 
                                         {
                                             f_strKey = "";
@@ -1510,7 +1510,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CCBOTFXIDXTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CCBOTFXIDXTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1555,7 +1555,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CCBOTCommodityTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CCBOTCommodityTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1614,7 +1614,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CCMECURFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CCMECURFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1659,7 +1659,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CCMECURIRDTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CCMECURIRDTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1720,7 +1720,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CBURSAMALAYSIACOMMODITYFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1765,7 +1765,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CBURSAMALAYSIACOMMODITYSPREADTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1810,7 +1810,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CBURSAMALYSIAFINANCIALFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1855,7 +1855,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CBURSAMALYSIAFINANCIALSPREADTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1914,7 +1914,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CLIFFEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, out f_strKey))
+                                        if (-1 == CLIFFEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -1978,7 +1978,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CSMXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, nExpiryDate, nSequenceCode, nProductCode, btSymbol, out f_strKey))
+                                        if (-1 == CSMXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, nExpiryDate, nSequenceCode, nProductCode, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -2053,7 +2053,7 @@ namespace BriroDor
 
                                         // The option-type char is narrowed to a byte, which keeps
                                         // only its low 8 bits.
-                                        if (-1 == CNMCEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, nTokenNumber, nAssetCode, btSymbol, nExpiryDate, nStrikePrice, bcUniqueIdentifierFuture, (byte)cOptionType, out f_strKey))
+                                        if (-1 == CNMCEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrType, nTokenNumber, nAssetCode, btSymbol, nExpiryDate, nStrikePrice, bcUniqueIdentifierFuture, (byte)cOptionType, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -2116,7 +2116,7 @@ namespace BriroDor
 
                                         int nStrikePrice = System.Convert.ToInt32(strValues[5]);
                                         btSymbol = System.Text.Encoding.ASCII.GetBytes(strValues[6]);
-                                        if (-1 == CGBOTFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, out f_strKey))
+                                        if (-1 == CGBOTFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -2178,7 +2178,7 @@ namespace BriroDor
 
                                         int nStrikePrice = System.Convert.ToInt32(strValues[5]);
                                         btSymbol = System.Text.Encoding.ASCII.GetBytes(strValues[6]);
-                                        if (-1 == CBFXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, out f_strKey))
+                                        if (-1 == CBFXFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nExpiryDate, nTokenNumber, nStrikePrice, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -2237,7 +2237,7 @@ namespace BriroDor
                             btSymbol = System.Text.Encoding.ASCII.GetBytes(strValues[8]);
                             btInstrumentName = System.Text.Encoding.ASCII.GetBytes(strValues[4]);
                             btUnderlying = System.Text.Encoding.ASCII.GetBytes(strValues[5]);
-                            if (-1 == CBCXFAOMarketPictureDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nTokenNumber, btSymbol, btInstrumentName, btUnderlying, nExpiryDate, nStrikePrice, out f_strKey))
+                            if (-1 == CBCXFAOMarketPictureDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, nTokenNumber, btSymbol, btInstrumentName, btUnderlying, nExpiryDate, nStrikePrice, ref f_strKey))
                             {
                                 f_strKey = "";
                             }
@@ -2293,7 +2293,7 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (-1 == CDCEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, out f_strKey))
+                                        if (-1 == CDCEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btSymbol, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }
@@ -2363,7 +2363,7 @@ namespace BriroDor
                                             btExpName = System.Text.Encoding.ASCII.GetBytes(strName);
                                         }
 
-                                        if (-1 == CACEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btExpName, btUnderlying, out f_strKey))
+                                        if (-1 == CACEFAOTouchlineDetail.CreateKey(btTokenNumber, btPacketType, nInstrumentType, btExpName, btUnderlying, ref f_strKey))
                                         {
                                             f_strKey = "";
                                         }

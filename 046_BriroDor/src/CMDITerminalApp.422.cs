@@ -83,16 +83,8 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
-        public const string TERMINAL_FILE_NAME_WORK_SPACE_APP = "WorkSpaceApp.cs";
 
-        private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
-        private tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
-        private short m_nLoginStatus;
-        private tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
-        private short m_nAppInitialised;
 
-        private string m_strSessionId;
 
         private string m_strExchange;
         private string m_strSymbol;

@@ -671,10 +671,10 @@ namespace BriroDor
                 short shCount = 0;
                 switch (nSegmentType)
                 {
-                    case TickerPlant_Global.CGlobalVariables.BSE:
+                    case CGlobalVariables.BSE:
                         switch (nScripType)
                         {
-                            case TickerPlant_Global.CGlobalVariables.SCRIP:
+                            case CGlobalVariables.SCRIP:
                                 CTickerPlantBSEEQScripInfo objScripInfo = new CTickerPlantBSEEQScripInfo();
                                 nScripCode = Convert.ToInt32(strKeys[2]);
                                 // The key is rebuilt from segment, type and code before the
@@ -790,10 +790,10 @@ namespace BriroDor
                 short shCount = 0;
                 switch (nSegmentType)
                 {
-                    case TickerPlant_Global.CGlobalVariables.BSE:
+                    case CGlobalVariables.BSE:
                         switch (nScripType)
                         {
-                            case TickerPlant_Global.CGlobalVariables.SCRIP:
+                            case CGlobalVariables.SCRIP:
                                 CTickerPlantBSEEQScripInfo objScripInfo = new CTickerPlantBSEEQScripInfo();
                                 nScripCode = Convert.ToInt32(strKeys[2]);
                                 if (-1 == CBSEEQScripInfo.CreateKey(nSegmentType, nScripType, nScripCode, ref strKey))

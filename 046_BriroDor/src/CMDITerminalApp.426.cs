@@ -12,16 +12,9 @@ namespace BriroDor
 {
 	public partial class CMDITerminalApp : System.Windows.Forms.Form
 	{
-        public const string TERMINAL_EVENTAPP_FILENAME = "EventApp.cs";
-        private TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo;
-        private TickerPlant_GeneralFeed.CGeneralFeedDataInfo m_objGeneralFeedDataInfo;
-        private TickerPlant_ECOIND.CECOINDDataInfo m_objECOINDDataInfo;
-        private CFrmDebtAndMoneyCorporateBondsDetail m_objfrmDebtAndMoneyCorporateBondsDetail = null;
         private m_objDelegateToPumpDataToBondCalculator m_objMasterDelegateToPumpDataToBondCalculator;
         private m_objDelegateToPumpDataToBondCalcView m_objMasterDelegateToPumpDataToBondCalcView;
         private m_objDelegateToPumpDataToPivotPointCalculator m_objMasterDelegateToPumpDataToPivotPointCalculator;
-        private short m_nLoginStatus;
-        private short m_nAppInitialised;
         public Hashtable m_objPivotPointCalculatorHash;
         #region EVENT Handlers
         #region Portfolio Event

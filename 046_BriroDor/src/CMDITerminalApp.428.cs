@@ -240,7 +240,7 @@ namespace BriroDor
                                     // Index underlyings are found through the derivative scrip
                                     // table using the calculator's symbol, instrument, option
                                     // type, strike and expiry seconds.
-                                    if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScripforQuickWatch(l_strSymbol, l_strInstrument, l_strOptionType, l_strStrikePrice, l_nMinDate, out l_ObjDTMCXSEDERScripInfo))
+                                    if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScripforQuickWatch(l_strSymbol, l_strInstrument, l_strOptionType, l_strStrikePrice, l_nMinDate, ref l_ObjDTMCXSEDERScripInfo))
                                     {
                                         return;
                                     }
@@ -251,7 +251,7 @@ namespace BriroDor
                                     // subscription is skipped without a message.
                                     if (l_nIndexFTCodeMCXSEQ != 0)
                                     {
-                                        if (-1 == CMCXSXIndexInfo.CreateKey(l_nSegmentID, l_nContractType, l_nIndexFTCodeMCXSEQ, out l_strTouchLineKey))
+                                        if (-1 == CMCXSXIndexInfo.CreateKey(l_nSegmentID, l_nContractType, l_nIndexFTCodeMCXSEQ, ref l_strTouchLineKey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CMCXSXIndexInfo.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                             return;
@@ -296,7 +296,7 @@ namespace BriroDor
                         // NEXT and FAR select the first, second or third live expiry instead.
                         if (l_strExpiryDate != "NEAR" && l_strExpiryDate != "NEXT" && l_strExpiryDate != "FAR")
                         {
-                            if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScripInfo((int)CCommonConstants.InstrumentType.e_Derivative, l_strSymbol, l_nMinDate, l_strInstrument, l_strOptionType, l_strStrikePrice, out l_objMCXSEDER_Scrip))
+                            if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScripInfo((int)CCommonConstants.InstrumentType.e_Derivative, l_strSymbol, l_nMinDate, l_strInstrument, l_strOptionType, l_strStrikePrice, ref l_objMCXSEDER_Scrip))
                             {
                                 return;
                             }
@@ -328,7 +328,7 @@ namespace BriroDor
                             // On failure this is only logged. The list is then usually empty, the
                             // loop below does not run, and the FT-code check further down stops
                             // the request.
-                            if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScrip(l_objPF, out l_objEQlist))
+                            if (-1 == m_objMCXSEDataInfo.GetMCXSEDERScrip(l_objPF, ref l_objEQlist))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "MCXSE DER GetMCXSEDERScrip() Failed .", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                             }
@@ -358,7 +358,7 @@ namespace BriroDor
                                     // its out parameter, and only a result other than Y drops the
                                     // key.
                                     Int16 l_nDayExpiry = (int)CCommonConstants.StatusYN.Y;
-                                    if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_MCXSE, m_nTimeStamp, l_objSortList.Keys[l_nCounter], out l_nDayExpiry))
+                                    if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_MCXSE, m_nTimeStamp, l_objSortList.Keys[l_nCounter], ref l_nDayExpiry))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CCommonFunctions.CheckForExpiry() for MCXSE  Failed.", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                     }
@@ -421,7 +421,7 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "NCX FAO FT Code is 0 .", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                             return;
                         }
-                        if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(l_nSegmentID, l_objMCXSEDER_Scrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXSEDER_Scrip.m_objScripDetail.m_nFTCode, l_objMCXSEDER_Scrip.m_objScripDetail.m_nUnderlyingUniqueIdentifier, l_objMCXSEDER_Scrip.m_objScripDetail.m_btOptionType, l_objMCXSEDER_Scrip.m_objScripDetail.m_nExpiryDate, l_objMCXSEDER_Scrip.m_objScripDetail.m_nStrikePrice, out l_strTouchLineKey))
+                        if (-1 == CMCXSEDERVTouchlineDetail.CreateKey(l_nSegmentID, l_objMCXSEDER_Scrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXSEDER_Scrip.m_objScripDetail.m_nFTCode, l_objMCXSEDER_Scrip.m_objScripDetail.m_nUnderlyingUniqueIdentifier, l_objMCXSEDER_Scrip.m_objScripDetail.m_btOptionType, l_objMCXSEDER_Scrip.m_objScripDetail.m_nExpiryDate, l_objMCXSEDER_Scrip.m_objScripDetail.m_nStrikePrice, ref l_strTouchLineKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                             return;
@@ -489,7 +489,7 @@ namespace BriroDor
                                         // The explicit-date lookup uses the e_Futureidx instrument
                                         // type with the calculator's symbol, instrument, option
                                         // type and strike.
-                                        if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo((int)CCommonConstants.InstrumentType.e_Futureidx, l_strSymbol, l_nMinDate, l_strInstrument, l_strOptionType, l_strStrikePrice, out l_objMCXSEScrip))
+                                        if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo((int)CCommonConstants.InstrumentType.e_Futureidx, l_strSymbol, l_nMinDate, l_strInstrument, l_strOptionType, l_strStrikePrice, ref l_objMCXSEScrip))
                                         {
                                             return;
                                         }                                       
@@ -514,7 +514,7 @@ namespace BriroDor
                                         l_objPF.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                         l_objPF.m_nContractType = l_nSeqNumber;
                                         l_objPF.m_btInstrument = Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
-                                        if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(l_objPF, out l_objMCXFAOlist))
+                                        if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(l_objPF, ref l_objMCXFAOlist))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "MCXSE FAO GetNCXFAOScrip() Failed .", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                         }
@@ -536,7 +536,7 @@ namespace BriroDor
                                             for (int l_nCounter = 0; l_nCounter < l_objSortList.Count; l_nCounter++)
                                             {
                                                 Int16 l_nDayExpiry = (int)CCommonConstants.StatusYN.Y;
-                                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_MCXSE, m_nTimeStamp, l_objSortList.Keys[l_nCounter], out l_nDayExpiry))
+                                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_MCXSE, m_nTimeStamp, l_objSortList.Keys[l_nCounter], ref l_nDayExpiry))
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CCommonFunctions.CheckForExpiry() for MCXSE  Failed.", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                                 }
@@ -595,7 +595,7 @@ namespace BriroDor
                                     // The key is built from the original expiry date field, and
                                     // the request and the touchline fetch below use the same field
                                     // so all three agree.
-                                    if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(CGlobalVariables.g_nSegmentId_MCXSE, l_objMCXSEScrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nFTCode, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_btOptionType, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nOriginalExpiryDate, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nStrikePrice, out l_strTouchLineKey))
+                                    if (-1 == CMCXSEFAOTouchlineDetail.CreateKey(CGlobalVariables.g_nSegmentId_MCXSE, l_objMCXSEScrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nFTCode, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_btOptionType, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nOriginalExpiryDate, l_objMCXSEScrip.m_objTickerPlantScripDetail.m_nStrikePrice, ref l_strTouchLineKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                         return;
@@ -679,7 +679,7 @@ namespace BriroDor
                                 l_objPF.m_btCodeSymbol = Encoding.ASCII.GetBytes(m_ComboBoxSymbol.Text);
                                 l_objPF.m_nContractType = l_nSeqNumber;
                                 l_objPF.m_btInstrument = Encoding.ASCII.GetBytes(m_ComboBoxInstrument.Text);
-                                if (-1 == m_objNCXDataInfo.GetNCXFAOScrip(l_objPF, out l_objNCXFAOlist))
+                                if (-1 == m_objNCXDataInfo.GetNCXFAOScrip(l_objPF, ref l_objNCXFAOlist))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "NCX FAO GetNCXFAOScrip() Failed .", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                 }
@@ -704,7 +704,7 @@ namespace BriroDor
                                         for (int l_nCounter = 0; l_nCounter < l_objSortList.Count; l_nCounter++)
                                         {
                                             Int16 l_nDayExpiry = (int)CCommonConstants.StatusYN.Y;
-                                            if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NCXFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], out l_nDayExpiry))
+                                            if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NCXFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], ref l_nDayExpiry))
                                             {
                                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CCommonFunctions.CheckForExpiry() for NCX  Failed.", (int)CCommonConstants.LOG_TYPE.ERROR);
                                             }
@@ -747,7 +747,7 @@ namespace BriroDor
                                         for (int l_nCounter = 0; l_nCounter < l_objSortList.Count; l_nCounter++)
                                         {
                                             Int16 l_nDayExpiry = (int)CCommonConstants.StatusYN.Y;
-                                            if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NCXFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], out l_nDayExpiry))
+                                            if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NCXFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], ref l_nDayExpiry))
                                             {
                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CCommonFunctions.CheckForExpiry() for NCX  Failed.", (int)CCommonConstants.LOG_TYPE.ERROR);
                                             }
@@ -790,7 +790,7 @@ namespace BriroDor
                                         for (int l_nCounter = 0; l_nCounter < l_objSortList.Count; l_nCounter++)
                                         {
                                             Int16 l_nDayExpiry = (int)CCommonConstants.StatusYN.Y;
-                                            if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NCXFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], out l_nDayExpiry))
+                                            if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NCXFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], ref l_nDayExpiry))
                                             {
                                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CCommonFunctions.CheckForExpiry() for NCX  Failed.", (int)CCommonConstants.LOG_TYPE.ERROR);
                                             }
@@ -822,7 +822,7 @@ namespace BriroDor
                             }
                             // The NCX key includes the instrument name, so options and futures on
                             // the same FT code get different keys.
-                            if (-1 == CNCXFAOTouchlineDetail.CreateKey((int)CCommonConstants.SegmentID.e_NCXFAO, l_objNHASScrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objNHASScrip.m_objTickerPlantScripDetail.m_nFTCode, l_objNHASScrip.m_objTickerPlantScripDetail.m_btInstrumentName, l_objNHASScrip.m_objTickerPlantScripDetail.m_nExpiryDate, l_objNHASScrip.m_objTickerPlantScripDetail.m_nStrikePrice, l_objNHASScrip.m_objTickerPlantScripDetail.m_btOptionType, out l_strTouchLineKey))
+                            if (-1 == CNCXFAOTouchlineDetail.CreateKey((int)CCommonConstants.SegmentID.e_NCXFAO, l_objNHASScrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objNHASScrip.m_objTickerPlantScripDetail.m_nFTCode, l_objNHASScrip.m_objTickerPlantScripDetail.m_btInstrumentName, l_objNHASScrip.m_objTickerPlantScripDetail.m_nExpiryDate, l_objNHASScrip.m_objTickerPlantScripDetail.m_nStrikePrice, l_objNHASScrip.m_objTickerPlantScripDetail.m_btOptionType, ref l_strTouchLineKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CNCXFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                 return;
@@ -869,7 +869,7 @@ namespace BriroDor
                                 // This reuses l_strTouchLineKey, so the option key built above is
                                 // no longer held in it. The limit check below applies to the
                                 // future's key only, and without the sequence prefix.
-                                if (-1 == CNCXFAOTouchlineDetail.CreateKey((int)CCommonConstants.SegmentID.e_NCXFAO, l_objNHASScrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objNHASScrip.m_objTickerPlantScripDetail.m_nFTCode, Encoding.ASCII.GetBytes("FUTCUR"), l_objNHASScrip.m_objTickerPlantScripDetail.m_nExpiryDate, 0, Encoding.ASCII.GetBytes("XX"), out l_strTouchLineKey))
+                                if (-1 == CNCXFAOTouchlineDetail.CreateKey((int)CCommonConstants.SegmentID.e_NCXFAO, l_objNHASScrip.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objNHASScrip.m_objTickerPlantScripDetail.m_nFTCode, Encoding.ASCII.GetBytes("FUTCUR"), l_objNHASScrip.m_objTickerPlantScripDetail.m_nExpiryDate, 0, Encoding.ASCII.GetBytes("XX"), ref l_strTouchLineKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmOptionCalculator_SendEventBCastRequestEvent()", "CNCXFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                     return;
@@ -932,7 +932,7 @@ namespace BriroDor
                             if (l_objIndices.m_objScripDetail.m_nFTCode == 0)
                                 break;                                
                             l_nFTCode = l_objIndices.m_objScripDetail.m_nFTCode;
-                            if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_nSegmentID, l_nContractType, l_nFTCode, l_btCompositeSymbol, out l_strTouchLineKey))
+                            if (-1 == CTPContributorSpotTouchlineDetail.CreateKey(l_nSegmentID, l_nContractType, l_nFTCode, l_btCompositeSymbol, ref l_strTouchLineKey))
                             {
                                 return;
                             }
@@ -987,7 +987,7 @@ namespace BriroDor
                                     l_btMarket = Convert.ToByte('N');
                                     l_nFTCode = f_nFTCode;
                                     l_btStockSymbol = Encoding.ASCII.GetBytes(f_strSymbol);
-                                    if (-1 == CNSEEQTouchlineDetail.CreateKey(l_nSegmentID, l_nContractType, l_nFTCode, Encoding.ASCII.GetBytes(f_strSeries), l_btMarket, out l_strTouchLineKey))
+                                    if (-1 == CNSEEQTouchlineDetail.CreateKey(l_nSegmentID, l_nContractType, l_nFTCode, Encoding.ASCII.GetBytes(f_strSeries), l_btMarket, ref l_strTouchLineKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "OptionCalculatorAdd()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                         return;
@@ -1044,7 +1044,7 @@ namespace BriroDor
                                     {
                                         break;
                                     }
-                                    if (-1 == CNSEEQMultipleIndicesBcast.CreateKey(l_nSegmentID, l_nContractType, l_nIndexFTCodeNSEEQ, out l_strTouchLineKey))
+                                    if (-1 == CNSEEQMultipleIndicesBcast.CreateKey(l_nSegmentID, l_nContractType, l_nIndexFTCodeNSEEQ, ref l_strTouchLineKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CNSEEQMultipleIndicesBcast.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                         return;
@@ -1099,7 +1099,7 @@ namespace BriroDor
                                 TimeSpan ts = dtend1.Subtract(dtstart1);
                                 l_nMinDate = (int)ts.TotalSeconds;
                             }
-                            if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.MarketSegment.e_FO, f_nFTCode, Encoding.ASCII.GetBytes(l_stValues[3]), l_nMinDate, 0, Encoding.ASCII.GetBytes("XX"), out l_strTouchLineKey))
+                            if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.MarketSegment.e_FO, f_nFTCode, Encoding.ASCII.GetBytes(l_stValues[3]), l_nMinDate, 0, Encoding.ASCII.GetBytes("XX"), ref l_strTouchLineKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CNSEFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                 return;
@@ -1159,7 +1159,7 @@ namespace BriroDor
                             // always runs.
                             if (l_nSeqNumber > 0)
                             {
-                                if (-1 == m_objNSEDataInfo.GetNSEFAOScrip(l_objPF, out l_objNSEFAOlist))
+                                if (-1 == m_objNSEDataInfo.GetNSEFAOScrip(l_objPF, ref l_objNSEFAOlist))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "NSE DERIVATIVE GetNSEFAOScrip() Failed .", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                 }
@@ -1179,7 +1179,7 @@ namespace BriroDor
                                     for (int l_nCounter = 0; l_nCounter < l_objSortList.Count; l_nCounter++)
                                     {
                                         Int16 l_nDayExpiry = (int)CCommonConstants.StatusYN.Y;
-                                        if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NSEFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], out l_nDayExpiry))
+                                        if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.SegmentID.e_NSEFAO, m_nTimeStamp, l_objSortList.Keys[l_nCounter], ref l_nDayExpiry))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                         }
@@ -1252,7 +1252,7 @@ namespace BriroDor
                         // fetch use Convert.ToInt32, which rounds half to even. These match
                         // whenever the strike has at most two decimals.
                         int l_nNSEStrikePrice = (int)f_nStrikePrice;
-                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.MarketSegment.e_FO, f_nFTCode, Encoding.ASCII.GetBytes(f_strInstrument), l_nMinDate, l_nNSEStrikePrice, Encoding.ASCII.GetBytes(f_strOptionType), out l_strTouchLineKey))
+                        if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.MarketSegment.e_FO, f_nFTCode, Encoding.ASCII.GetBytes(f_strInstrument), l_nMinDate, l_nNSEStrikePrice, Encoding.ASCII.GetBytes(f_strOptionType), ref l_strTouchLineKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CNSEFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                             return;
@@ -1323,7 +1323,7 @@ namespace BriroDor
                                     l_btStockSymbol = Encoding.ASCII.GetBytes(f_strSymbol);
                                     // The key uses 1970-based seconds, as the opening conversion
                                     // does for MCXFAO.
-                                    if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_nSegmentID, l_nContractType, l_nFTCode, l_nIdentifierUnderlying, l_nMinDate, l_nStrkprice * 100, l_aBtAppKey, out l_strTouchLineKey))
+                                    if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_nSegmentID, l_nContractType, l_nFTCode, l_nIdentifierUnderlying, l_nMinDate, l_nStrkprice * 100, l_aBtAppKey, ref l_strTouchLineKey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "OptionCalculatorAdd()", "CMCXEQTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                         return;
@@ -1407,7 +1407,7 @@ namespace BriroDor
                             CTickerPlantMCXScripInfo l_ObjDTMCXScripInfo = new CTickerPlantMCXScripInfo();
                             // The return value is not checked. If nothing is found, the underlying
                             // identifier is read from whatever state the returned object holds.
-                            m_objMCXDataInfo.GetMCXScripInfo(f_strSymbol, l_nMinDate, out l_ObjDTMCXScripInfo);
+                            m_objMCXDataInfo.GetMCXScripInfo(f_strSymbol, l_nMinDate, ref l_ObjDTMCXScripInfo);
 
                             l_stInfoFeedMCXFAOReq = new tagInfoFeedMCXFAOProfileReq();
                             l_stInfoFeedMCXFAOReq.FTCode = f_nFTCode;
@@ -1417,7 +1417,7 @@ namespace BriroDor
                             l_stInfoFeedMCXFAOReq.MCXStrikePrice = 0;
                             Buffer.BlockCopy(Encoding.ASCII.GetBytes("XX"), 0, l_stInfoFeedMCXFAOReq.MCXOptionType, 0, Encoding.ASCII.GetBytes("XX").Length);
 
-                            if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Futureidx, f_nFTCode, l_ObjDTMCXScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying, l_nMinDate, 0, Encoding.ASCII.GetBytes("XX"), out l_strTouchLineKey))
+                            if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Futureidx, f_nFTCode, l_ObjDTMCXScripInfo.m_objScripDetail.m_nIdentifieroftheUnderlying, l_nMinDate, 0, Encoding.ASCII.GetBytes("XX"), ref l_strTouchLineKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CNSEFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                 return;
@@ -1472,7 +1472,7 @@ namespace BriroDor
                         l_nFTCode = f_nFTCode;
                         l_btStockSymbol = Encoding.ASCII.GetBytes(f_strSymbol);
 
-                        if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Futureidx, l_nFTCode, l_nIdentifierUnderlying, l_nMinDate, l_nStrkprice * 100, l_aBtAppKey, out l_strTouchLineKey))
+                        if (-1 == CMCXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Futureidx, l_nFTCode, l_nIdentifierUnderlying, l_nMinDate, l_nStrkprice * 100, l_aBtAppKey, ref l_strTouchLineKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CMCXFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                             return;
@@ -1543,7 +1543,7 @@ namespace BriroDor
                             l_stInfoReqNcdexFAO.Instrument = Encoding.ASCII.GetBytes("FUTCOM");
                             Buffer.BlockCopy(Encoding.ASCII.GetBytes("XX"), 0, l_stInfoReqNcdexFAO.OptionType, 0, Encoding.ASCII.GetBytes("XX").Length);
 
-                            if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Egality, f_nFTCode, l_stInfoReqNcdexFAO.Instrument, l_stInfoReqNcdexFAO.ExpiryDate, 0, l_stInfoReqNcdexFAO.OptionType, l_stInfoReqNcdexFAO.MarketType, l_btStockSymbol, out l_strTouchLineKey))
+                            if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Egality, f_nFTCode, l_stInfoReqNcdexFAO.Instrument, l_stInfoReqNcdexFAO.ExpiryDate, 0, l_stInfoReqNcdexFAO.OptionType, l_stInfoReqNcdexFAO.MarketType, l_btStockSymbol, ref l_strTouchLineKey))
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "CNSEFAOTouchlineDetail.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                                 return;
@@ -1595,7 +1595,7 @@ namespace BriroDor
                         l_btInstrument = Encoding.ASCII.GetBytes("OPTFUT");
                         l_btStockSymbol = Encoding.ASCII.GetBytes(f_strSymbol);
                         l_nSeqNumber = 0;
-                        if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Egality, f_nFTCode, l_btInstrument, l_nMinDate, l_nStrkprice * 100, l_aBtAppKey, l_btMarket, l_btStockSymbol, out l_strTouchLineKey))
+                        if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentID, (int)CCommonConstants.InstrumentType.e_Egality, f_nFTCode, l_btInstrument, l_nMinDate, l_nStrkprice * 100, l_aBtAppKey, l_btMarket, l_btStockSymbol, ref l_strTouchLineKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "ProcessNCDEXFAOTouchlineScrip.CreateKey() Failed", (Int16)CCommonConstants.LOG_TYPE.ERROR);
                             return;

@@ -306,8 +306,8 @@ namespace BriroDor
         void f_objFrmMarketDepth_m_eventGetExpiryForCOMEXNYMEX(CTickerPlantPortFolioInfo f_objLorvaDexPortfolioInfo, string f_strSymbol, ref ArrayList f_nArrayExpiryDates)
         {
             ArrayList objarrexpiryexpiredate = new ArrayList();
-            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int nSegmentId = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int nInstrumentType = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             // Only segments 5 and 8 are filtered; for any other segment the list passed in is only
             // sorted.
             switch (nSegmentId)
@@ -426,7 +426,7 @@ namespace BriroDor
                     if (objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode != 0)
                     {
                         string mkey = "";
-                        CNSEEQTouchlineDetail.CreateKey(objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, Convert.ToByte('N'), ref mkey);
+                        CNSEEQTouchlineDetail.CreateKey(objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, Convert.ToByte('N'), ref mkey);
                         if (!securtylist.Contains(mkey))
                         {
                             securtylist.Add(mkey);
@@ -673,7 +673,7 @@ namespace BriroDor
 
                         foreach (int expiry in objExpiryArrayList)
                         {
-                            ExpiryTS = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+                            ExpiryTS = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
                             DateTime dtExpiry = new DateTime(1970, 1, 1);
                             dsTime = new DateTime(1980, 1, 1);
                             // MCX expiry values are seconds since 1 January 1970; for example
@@ -716,7 +716,7 @@ namespace BriroDor
                         string expirydate = "";
                         foreach (int expiry in objExpiryArrayList)
                         {
-                            ExpiryTS = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+                            ExpiryTS = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
                             DateTime dtExpiry = new DateTime(1980, 1, 1);
                             dsTime = new DateTime(1980, 1, 1);
                             // NCDEX expiry values count from 1 January 1980, the same base as the
@@ -857,7 +857,7 @@ namespace BriroDor
             // list stays empty.
             foreach (int expiry in objExpiryArrayList)
             {
-                ExpiryTS = CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP;
+                ExpiryTS = CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
 
                 // MCX-SX expiries count from 1970 and NSE expiries from 1980; the same choice is
                 // made again for the display base, so the two must stay in step.

@@ -506,6 +506,7 @@ namespace BriroDor
 
 
             this.m_MenuItemFTKMCResearchReportToolStrip = new System.Windows.Forms.ToolStripMenuItem();
+            this.m_MenuItemVALROTRAResearchReportToolStrip = new System.Windows.Forms.ToolStripMenuItem();
 
             this.m_ToolStripMenuItemNewsheadlineFilter = new System.Windows.Forms.ToolStripMenuItem();
 

@@ -164,7 +164,6 @@ namespace BriroDor
 
 
 			//Equity--->Menu.cs
-			private System.Windows.Forms.ToolStripMenuItem m_MenuItemEquities;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemTopGainer;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemTopGainerOnline;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemTopGainerReport;
@@ -239,10 +238,6 @@ namespace BriroDor
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemFAOBulkDeals;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemProfileBasedBulkDeals;
 			private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemDeliveryReport;
-			/// <summary>
-			/// Shown as "Bank Report".
-			/// </summary>
-			private System.Windows.Forms.ToolStripMenuItem m_MenuItemLASReportToolStrip;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemEquityPivotPoint;
 			/// <summary>
 			/// Shown as "Quantitative Analysis", with Price, Technicals and Indices children.
@@ -258,7 +253,6 @@ namespace BriroDor
 
 			//Commodity--->Menu.cs
 
-			private System.Windows.Forms.ToolStripMenuItem m_MenuItemCommodities;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemActiveContract;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemCommodityUnderlyings;
 			private System.Windows.Forms.ToolStripMenuItem commodityOverviewToolStripMenuItem;
@@ -344,10 +338,8 @@ namespace BriroDor
 			private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCommodityMarketTurnOver;
 			private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCommodityTrends;
 			private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemBombayMetalExchnage;
-			private System.Windows.Forms.ToolStripMenuItem m_MenuItemBullionReport;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemCommodityPivotPointToolStrip;
 			private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCommodityMandiSpotReport;
-			private System.Windows.Forms.ToolStripMenuItem m_MenuItemCandlestickPatternsCommodityReport;
 			private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCommodityMarketStatistics;
 			private System.Windows.Forms.ToolStripMenuItem m_MenuItemCommodityTrendsToolStrip;
 

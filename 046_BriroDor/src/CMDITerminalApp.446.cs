@@ -128,11 +128,11 @@ namespace BriroDor
                     // The segment id is set to the maximum number of scrip keys, the same value
                     // the price-update path uses. This makes the zeroed row land in the same
                     // spread slot that live updates fill.
-                    objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
-                    objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
-                    objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
+                    objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
+                    objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                    objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
                     // A zero timestamp marks this as a blanked row rather than a calculated one.
-                    objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = 0;
+                    objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = 0;
 
                     // Only the symbol's own bytes are copied into the fixed buffer. Any remaining
                     // bytes in the buffer keep whatever the new object starts with.
@@ -928,9 +928,9 @@ namespace BriroDor
                         {
                             byte[] bufSpreadSymbol = System.Text.Encoding.ASCII.GetBytes(strSpreadSymbol);
 
-                            objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
-                            objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = 1;
-                            objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
+                            objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
+                            objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                            objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
 
                             Buffer.BlockCopy(bufSpreadSymbol, 0, objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, bufSpreadSymbol.Length);
                             objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn1 = dCol1;
@@ -939,7 +939,7 @@ namespace BriroDor
                             objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn4 = dCol4;
                             objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn5 = dCol5;
 
-                            objSpreadSymbolDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = nTimeStamp;
+                            objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = nTimeStamp;
 
                             // A failure here returns from the whole method, so spreads later in
                             // the list miss this update.

@@ -456,17 +456,17 @@ namespace BriroDor
 
                 // The segment and instrument type set here decide both the key text and what the
                 // search looks for. Each exchange uses its own enum values for these.
-                l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)BSESegmentTypeForDetailsInfoFeed.MKT_BSE_EQ_IN;
-                l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)BSEInstrumentType.INDEX;
+                l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)BSESegmentTypeForDetailsInfoFeed.MKT_BSE_EQ_IN;
+                l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)BSEInstrumentType.INDEX;
                 l_objTPMPortFolioInfo.m_nIndexFTCode = l_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
 
                 // The key has the form "segment|instrument|contract type", always with the DAILY
                 // contract type. A segment id of 5 and instrument type 2 with DAILY as 1 give
                 // "5|2|1". The key is added before the search runs, so it stays in the caller's
                 // list even when the search then fails with -1.
-                f_objKeyArrayList.Add(Convert.ToString(l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType) + Convert.ToString('|') + Convert.ToInt32(CQueryModuleConstants.InfoFeedContractType.DAILY));
+                f_objKeyArrayList.Add(Convert.ToString(l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType) + Convert.ToString('|') + Convert.ToInt32(CQueryModuleConstants.InfoFeedContractType.DAILY));
 
-                if (-1 == (PredefinedPortFolioSearch(f_objFrmQueryModuleOutput, l_objTPMPortFolioInfo)))
+                if (-1 == (PredefinedPortFolioSearch(f_objFrmQueryModuleOutput, ref l_objTPMPortFolioInfo)))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessQueryModulePredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", 1);
                     return -1;
@@ -485,13 +485,13 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)NSESegmentType.MKT_NSE_EQ;
-                l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)NSEInstrumentType.INDEX;
+                l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)NSESegmentType.MKT_NSE_EQ;
+                l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)NSEInstrumentType.INDEX;
                 l_objTPMPortFolioInfo.m_nIndexFTCode = l_objLorvaDexNSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
 
-                f_objKeyArrayList.Add(Convert.ToString(l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType) + Convert.ToString('|') + Convert.ToInt32(CQueryModuleConstants.InfoFeedContractType.DAILY));
+                f_objKeyArrayList.Add(Convert.ToString(l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType) + Convert.ToString('|') + Convert.ToInt32(CQueryModuleConstants.InfoFeedContractType.DAILY));
 
-                if (-1 == (PredefinedPortFolioSearch(f_objFrmQueryModuleOutput, l_objTPMPortFolioInfo)))
+                if (-1 == (PredefinedPortFolioSearch(f_objFrmQueryModuleOutput, ref l_objTPMPortFolioInfo)))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessQueryModulePredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", 1);
                     return -1;
@@ -511,13 +511,13 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (int)MCXSESegmentTypeForDetailsInfoFeed.MKT_MCXSE_EQ;
-                l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)MCXSEInstrumentType.INDEX;
+                l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)MCXSESegmentTypeForDetailsInfoFeed.MKT_MCXSE_EQ;
+                l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)MCXSEInstrumentType.INDEX;
                 l_objTPMPortFolioInfo.m_nIndexFTCode = l_objLorvaDexMCXSEEQIndexMasterInfo.m_objIndexMasterRecord.m_nFTCode;
 
-                f_objKeyArrayList.Add(Convert.ToString(l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objTPMPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType) + Convert.ToString('|') + Convert.ToInt32(CQueryModuleConstants.InfoFeedContractType.DAILY));
+                f_objKeyArrayList.Add(Convert.ToString(l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId) + '|' + Convert.ToString(l_objTPMPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType) + Convert.ToString('|') + Convert.ToInt32(CQueryModuleConstants.InfoFeedContractType.DAILY));
 
-                if (-1 == (PredefinedPortFolioSearch(f_objFrmQueryModuleOutput, l_objTPMPortFolioInfo)))
+                if (-1 == (PredefinedPortFolioSearch(f_objFrmQueryModuleOutput, ref l_objTPMPortFolioInfo)))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessQueryModulePredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", 1);
                     return -1;

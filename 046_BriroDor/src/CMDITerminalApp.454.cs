@@ -90,8 +90,8 @@ namespace BriroDor
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
                 // Segment 4 is the same value the NSE equity branches below use. The NSE futures
                 // portfolio differs from them only in its instrument type and contract type.
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INS_TYPE.FUT_STK;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INS_TYPE.FUT_STK;
                 // The three checks are independent, so a later match would overwrite an earlier
                 // one. Each accepted name holds exactly one of NEAR, NEXT or FAR, so exactly one
                 // contract type is set.
@@ -128,8 +128,8 @@ namespace BriroDor
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
                 // Segment 34 identifies the MCX-SX side here and in the MCX equity branches below.
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
                 if (f_strProfileName.Contains("NEAR"))
                 {
                     l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
@@ -192,8 +192,8 @@ namespace BriroDor
                 ArrayList l_objTmpBseKeysArrList = new ArrayList();
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INS_TYPE.FUT_STK;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INS_TYPE.FUT_STK;
                 // Exactly one of these three checks matches for the accepted names; if more than
                 // one matched, the last one would win.
                 if (f_strProfileName.Contains("NEAR"))
@@ -223,8 +223,8 @@ namespace BriroDor
                 ArrayList l_objTmpNSEKeysArrList = new ArrayList();
                 TickerPlant_Common.CTickerPlantPortFolioInfo l_portFolioInfo = new TickerPlant_Common.CTickerPlantPortFolioInfo();
                 l_portFolioInfo.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.FUTSTK;
                 if (f_strProfileName.Contains("NEAR"))
                 {
                     l_portFolioInfo.m_nContractType = (Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR_FUT_CONTRACT));
@@ -306,8 +306,8 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
                 // The index FT code taken from the master record is what limits the search to that
                 // index's members; the segment and instrument type alone would not.
                 l_portFolioInfo.m_nIndexFTCode = l_objGarnoTec.m_objTerminalGarnoTecMaster.m_nFTCode;
@@ -315,8 +315,8 @@ namespace BriroDor
                 // The key is the segment and the instrument type joined by '|'. For example,
                 // segment 4 with instrument type 1 gives "4|1". It is added before the search
                 // runs, so it stays in the caller's list even if the search then fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 // This overload takes no key list. The window is filled directly, and the only key
                 // recorded is the one added just above.
@@ -340,13 +340,13 @@ namespace BriroDor
 
                 // Segment 4 is the same segment the NSE futures portfolios use; here it is paired
                 // with the equity instrument type.
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
                 l_portFolioInfo.m_nIndexFTCode = l_objNSEIndex.m_objIndexMasterRecord.m_nFTCode;
 
                 // Added before the search, so it remains in the list even when the search fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmStockTrend, l_portFolioInfo))
                 {
@@ -370,14 +370,14 @@ namespace BriroDor
 
                 // Segment 34 matches the MCX-SX futures branches, here paired with the MCX-SX
                 // equity instrument type.
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
                 l_portFolioInfo.m_nIndexFTCode = l_objMCXSEIndex.m_objIndexMasterRecord.m_nFTCode;
 
                 // As in the other branches, the key is recorded before the search and is kept even
                 // if the search fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmStockTrend, l_portFolioInfo))
                 {
@@ -424,15 +424,15 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
                 // The FT code from the BSE master record selects which index members the search
                 // returns.
                 l_portFolioInfo.m_nIndexFTCode = l_objGarnoTec.m_objTerminalGarnoTecMaster.m_nFTCode;
 
                 // The key is appended before the search and is kept even if the search fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmBSEAnnouncementOnline, l_portFolioInfo))
                 {
@@ -478,13 +478,13 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
                 l_portFolioInfo.m_nIndexFTCode = l_objGarnoTec.m_objTerminalGarnoTecMaster.m_nFTCode;
 
                 // The key is appended before the search and is kept even if the search fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmBSEAnnouncement, l_portFolioInfo))
                 {
@@ -544,14 +544,14 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (short)BSE_MsgCode_Constants.MSG_SEGMENT_ID.BSECM;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)BSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
                 l_portFolioInfo.m_nIndexFTCode = l_objGarnoTec.m_objTerminalGarnoTecMaster.m_nFTCode;
 
                 // The "segment|instrumentType" key is appended before the search and remains if
                 // the search fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmDailyPriceTrend, l_portFolioInfo))
                 {
@@ -571,13 +571,13 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 4;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)NSE_MsgCode_Constants.INSTRUMENT_TYPE.EQ;
                 l_portFolioInfo.m_nIndexFTCode = l_objNSEIndex.m_objIndexMasterRecord.m_nFTCode;
 
                 // The key is appended before the search and remains if the search fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmDailyPriceTrend, l_portFolioInfo))
                 {
@@ -599,13 +599,13 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId = 34;
-                l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
+                l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (short)TickerPlant_MCX_SE.MCXSX_MsgCode_Constants.INS_TYPE.EQUITY;
                 l_portFolioInfo.m_nIndexFTCode = l_objMCXSEIndex.m_objIndexMasterRecord.m_nFTCode;
 
                 // The key is appended before the search and remains if the search fails.
-                f_objKeyArrayList.Add(l_portFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|'
-                                     + l_portFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString());
+                f_objKeyArrayList.Add(l_portFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|'
+                                     + l_portFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString());
 
                 if (-1 == PredefinedPortFolioSearch(f_objFrmDailyPriceTrend, l_portFolioInfo))
                 {

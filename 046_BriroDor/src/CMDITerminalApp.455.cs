@@ -7,21 +7,17 @@ namespace BriroDor
         // <summary>
         //  Predefined Profile Name constants
         // </summary>
-        public const string TERMINAL_FILE_NAME_PORTFOLIO_APP = "PortfolioApp.cs";
         public const string TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP = "PredefinedMarketWatchApp.cs";
         
         // <summary>
         //  Object for LorvaDex_BSE.CBSEDataInfo class
         // </summary>
-        TickerPlant_BSE.CBSEDataInfo m_objBSEDataInfo;
         // <summary>
         //  Object for LorvaDex_NSE.CNSEDataInfo class
         // </summary>
-        TickerPlant_NSE.CNSEDataInfo m_objNSEDataInfo;
         // <summary>
         //  Object for LorvaDex_MCX_SE.CMCXSE_DataInfo class
         // </summary>
-        TickerPlant_MCX_SE.CMCXSE_DataInfo m_objMCXSEDataInfo;
 
         //************************************************************
         // <summary>
@@ -44,10 +40,10 @@ namespace BriroDor
         {
 
             //reading segment and instrument for which profile is required
-            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
+            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
             // Segment and instrument type together choose the branch. A combination not handled
             // below leaves the profile unchanged and the method returns 0.
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
             //declaring key string and initializing it to blank
             string l_szKey = "";
@@ -56,11 +52,11 @@ namespace BriroDor
             // keys. Every other segment or instrument type falls through to return 0.
             switch ( l_nSegmentId )
             {
-                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_BSE:
+                case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.EN_BSE:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
+                            case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_EQUITY:
                                 {
                                     // index window added - subset of the index will be added in the profile
                                     if ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode != 0 )
@@ -106,8 +102,8 @@ namespace BriroDor
                                             }
 
                                             //create key for dictionary
-                                            if ( TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey ( l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if ( TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey ( l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                 l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey ) == -1 )
                                                 return -1;
 
@@ -126,11 +122,11 @@ namespace BriroDor
                         }//end of switch
                         break;
                     }
-                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
+                case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.EN_NSE:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
+                            case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_EQUITY:
                                 {
                                     // index window added - subset of the index will be added in the profile
                                     if ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode != 0 )
@@ -191,8 +187,8 @@ namespace BriroDor
                                             {
 
                                                 //create key for dictionary
-                                                if ( TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey ( l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                    l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                if ( TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey ( l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                    l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                     l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                     l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, Convert.ToByte ( 'N' ), ref l_szKey ) == -1 )
                                                     return -1;
@@ -210,7 +206,7 @@ namespace BriroDor
                                     break;
                                 }
 
-                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
                                     TickerPlant_Common.CLINKLIST l_objNSEFAOScrip = new TickerPlant_Common.CLINKLIST();
@@ -245,7 +241,7 @@ namespace BriroDor
                                         if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion
-                                            l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' + l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () +
+                                            l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' + l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () +
                                             '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
                                         }
 
@@ -263,11 +259,11 @@ namespace BriroDor
                         break;
                     }
 
-                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
+                case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.EN_MCX_SX:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_EQUITY:
+                            case ( byte )TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_EQUITY:
                                 {
                                     // index window added - subset of the index will be added in the profile
                                     if ( f_objLorvaDexPortFolioInfo.m_nIndexFTCode != 0 )
@@ -321,8 +317,8 @@ namespace BriroDor
                                             {
 
                                                 //create key for dictionary
-                                                if ( TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey ( l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                    l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                if ( TickerPlant_MCX_SE.CMCXSEEQTouchlineDetail.CreateKey ( l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                    l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                     l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                     l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, 0, ref l_szKey ) == -1 )
                                                     return -1;
@@ -340,7 +336,7 @@ namespace BriroDor
                                     break;
                                 }
 
-                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case ( byte )TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
                                     TickerPlant_Common.CLINKLIST l_objMCXSEFAOScrip = new TickerPlant_Common.CLINKLIST();
@@ -369,7 +365,7 @@ namespace BriroDor
                                         {
 
                                             //create key for insertion
-                                            l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' + l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () +
+                                            l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' + l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () +
                                             '|' + l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' + l_objFAOScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objScripDetail.m_btOptionType ) + '|' + l_objFAOScripInfo.m_objScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objScripDetail.m_nStrikePrice;
 
                                         }
@@ -409,8 +405,8 @@ namespace BriroDor
         private short PredefinedPortFolioSearch ( BelbeNor.CFrmDerivativesTrends f_objFrmDerivativeTrend, ref System.Collections.ArrayList f_objKeyCollection, TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo )
         {
             //reading segment and instrument for which profile is required
-            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             // The caller's list is replaced here, not appended to, so it holds only this search's
             // keys. It is replaced before any lookup runs, so on a -1 return the caller still gets
             // the new list, holding whatever was added before the failure.
@@ -421,12 +417,12 @@ namespace BriroDor
             switch ( l_nSegmentId )
             {
 
-                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
+                case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.EN_NSE:
                     {
                         switch ( l_nInstrumentType )
                         {
                                 
-                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
                                     TickerPlant_Common.CLINKLIST l_objNSEFAOScrip = new TickerPlant_Common.CLINKLIST();
@@ -454,8 +450,8 @@ namespace BriroDor
                                         {
                                             //create key for insertion                                    
                                             f_objKeyCollection.Add (
-                                                l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                                 1.ToString () + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
                                                 TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
@@ -470,8 +466,8 @@ namespace BriroDor
                                             // type. Trailing nulls are stripped from the byte
                                             // fields so that padding does not produce different
                                             // keys.
-                                            l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                            l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
@@ -496,11 +492,11 @@ namespace BriroDor
                         break;
                     }
 
-                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
+                case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.EN_MCX_SX:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case ( byte )TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
                                     TickerPlant_Common.CLINKLIST l_objMCXSEFAOScrip = new TickerPlant_Common.CLINKLIST();
@@ -528,8 +524,8 @@ namespace BriroDor
                                             //create key for insertion
                                             f_objKeyCollection.Add (
                                             
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' + 
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' + 
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             1.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' + 
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + 
@@ -544,8 +540,8 @@ namespace BriroDor
                                             // the NSE-style layout with instrument name. Keep both
                                             // formats as they are, because lookups elsewhere
                                             // compare against them.
-                                            l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                            l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(
@@ -583,8 +579,8 @@ namespace BriroDor
         private short PredefinedPortFolioSearch ( TickerPlant_UI.CFrmDerivativeBarReversal f_objFrmDervBarReversal, ref System.Collections.ArrayList f_objKeyCollection, TickerPlant_Common.CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo )
         {
             //reading segment and instrument for which profile is required
-            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             // A new list is created before any lookup, so on a -1 return the caller still sees the
             // list with only the entries added before the failure.
             f_objKeyCollection = new System.Collections.ArrayList ();
@@ -594,12 +590,12 @@ namespace BriroDor
             switch ( l_nSegmentId )
             {
 
-                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_NSE:
+                case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.EN_NSE:
                     {
                         switch ( l_nInstrumentType )
                         {
                                 
-                            case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
                                     TickerPlant_Common.CLINKLIST l_objNSEFAOScrip = new TickerPlant_Common.CLINKLIST();
@@ -627,8 +623,8 @@ namespace BriroDor
                                         {
                                             //create key for insertion                                    
                                             f_objKeyCollection.Add (
-                                                l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                                 1.ToString () + '|' +
                                                 l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
                                                 TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
@@ -640,8 +636,8 @@ namespace BriroDor
 
                                             // NSE profile key order: segment|instrument type|FT
                                             // code|instrument name|expiry|strike|option type.
-                                            l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                            l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
                                             l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
@@ -666,11 +662,11 @@ namespace BriroDor
                         break;
                     }
 
-                case (byte)TickerPlant_Common.EN_COMMON_LORVADEX_SEGMENTS.EN_MCX_SX:
+                case (byte)TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.EN_MCX_SX:
                     {
                         switch ( l_nInstrumentType )
                         {
-                            case ( byte )TickerPlant_Common.EN_COMMON_LORVADEX_INSTRUMENT_TYPES.EN_DERIVATIVE:
+                            case ( byte )TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.EN_DERIVATIVE:
                                 {
                                     //declare object & initialize it
                                     TickerPlant_Common.CLINKLIST l_objMCXSEFAOScrip = new TickerPlant_Common.CLINKLIST();
@@ -698,8 +694,8 @@ namespace BriroDor
                                             //create key for insertion
                                             f_objKeyCollection.Add (
                                             
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' + 
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' + 
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             1.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' + 
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objFAOScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + 
@@ -711,8 +707,8 @@ namespace BriroDor
                                             // code|underlying identifier|option
                                             // type|expiry|strike. This intentionally differs from
                                             // the list entry layout above.
-                                            l_szKey = l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString () + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString () + '|' +
+                                            l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nFTCode.ToString () + '|' +
                                             l_objFAOScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(

@@ -32,8 +32,8 @@ namespace BriroDor
             // Both the segment and the instrument type come from the portfolio's message header.
             // The segment picks the exchange, and the instrument type picks the branch within that
             // exchange.
-            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             // This one string is reused for every member stock. CreateKey overwrites it each time,
             // so it holds only the key of the stock being processed.
             string l_strMarketKey = ""; // "Key to insert in Common Collection"
@@ -89,8 +89,8 @@ namespace BriroDor
                                             // The BSE key is built from the segment, instrument
                                             // type and code of the scrip record that was found,
                                             // not from the portfolio. No series goes into it.
-                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,                                                                                        
+                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,                                                                                        
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,                            
                                                                                         ref l_strMarketKey))
                                             {
@@ -174,8 +174,8 @@ namespace BriroDor
                                                 // The NSE key also contains the record's series and
                                                 // the normal market type. So the same code under a
                                                 // different series gives a different key.
-                                                if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                            l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                            l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                             l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                                                             l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries,
                                                                                             Convert.ToByte(CBriroDor.NSE_EQ_NORMAL),
@@ -254,8 +254,8 @@ namespace BriroDor
                                                 // The MCX key uses the record's instrument series
                                                 // and the normal market type, so stocks with
                                                 // different series get different keys.
-                                                if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                            l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                            l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                             l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                                                             l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries,
                                                                                             System.Convert.ToByte(CBriroDor.MCXSE_EQ_NORMAL),
@@ -287,8 +287,8 @@ namespace BriroDor
         /// </summary>
         private short PredefinedPortFolioSearch(CFrmStockTrend f_objFrmStockTrend, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
-            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             string l_strMarketKey = ""; // "Key to insert in Common Collection"
 
             switch (l_nSegmentID)
@@ -334,8 +334,8 @@ namespace BriroDor
                                                 return -1;
                                             }
 
-                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
                                                                                         ref l_strMarketKey))
                                             {
@@ -403,8 +403,8 @@ namespace BriroDor
                                             ret1 = m_objNSEDataInfo.GetNSEEQScrip(m_iFTCode, inst, (Byte)0, ref l_objLorvaDexNSEEQScripInfo);
                                             if (l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode != 0)
                                             {
-                                                if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                            l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                            l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                             l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                                                             l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries,
                                                                                             Convert.ToByte(CBriroDor.NSE_EQ_NORMAL),
@@ -472,8 +472,8 @@ namespace BriroDor
 
                                             if (l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode != 0)
                                             {
-                                                if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                            l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                            l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                             l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                                                             l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries,
                                                                                             System.Convert.ToByte(CBriroDor.MCXSE_EQ_NORMAL),
@@ -506,8 +506,8 @@ namespace BriroDor
         /// </summary>
         private short PredefinedPortFolioSearch(CFrmBSEAnnouncementOnline f_objFrmBSEAnnouncementOnline, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
-            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             string l_strMarketKey = ""; // "Key to insert in Common Collection"
 
             switch (l_nSegmentID)
@@ -547,8 +547,8 @@ namespace BriroDor
                                                 return -1;
                                             }
 
-                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
                                                                                         ref l_strMarketKey))
                                             {
@@ -579,8 +579,8 @@ namespace BriroDor
         /// </summary>
         private short PredefinedPortFolioSearch(CFrmBSEAnnouncements f_objFrmBSEAnnouncement, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
-            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentID = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nMsgInstrumentType = (int)f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             string l_strMarketKey = ""; // "Key to insert in Common Collection"
 
             switch (l_nSegmentID)
@@ -620,8 +620,8 @@ namespace BriroDor
                                                 return -1;
                                             }
 
-                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
                                                                                         ref l_strMarketKey))
                                             {

@@ -78,8 +78,8 @@ namespace BriroDor
         {
             // The portfolio's own header picks the branch, while each key below is built from the
             // scrip's header as returned by the lookup.
-            int l_nSegementId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegementId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             // One key string is reused for every member. CreateKey overwrites it through ref
             // before each use.
             string l_szKey = "";
@@ -131,7 +131,7 @@ namespace BriroDor
                                         }
                                         // The BSE key needs no series, unlike the NSE and MCXSE
                                         // keys below.
-                                        if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey))
+                                        if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey))
                                         {
                                             return -1;
                                         }
@@ -203,7 +203,7 @@ namespace BriroDor
                                             // The NSE key is built from the series stored on the
                                             // scrip, not from the series used in the lookup, plus
                                             // the fixed byte for 'N'.
-                                            if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objCLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, System.Convert.ToByte('N'), ref l_szKey))
+                                            if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objCLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objCLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, System.Convert.ToByte('N'), ref l_szKey))
                                             {
                                                 return -1;
                                             }
@@ -267,7 +267,7 @@ namespace BriroDor
                                             // The MCXSE key uses the scrip's instrument series
                                             // together with the byte value of the MCXSE equity
                                             // series constant, where NSE uses 'N'.
-                                            if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objCLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, System.Convert.ToByte((Int16)CSeriesInfo.MCXSE.EQ), ref l_szKey))
+                                            if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objCLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objCLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, System.Convert.ToByte((Int16)CSeriesInfo.MCXSE.EQ), ref l_szKey))
                                             {
                                                 return -1;
                                             }
@@ -296,8 +296,8 @@ namespace BriroDor
         /// </summary>
         private Int16 PredefinedPortFolioSearch(CFrmEQDeliveryReport f_objFrmEQDeliveryReport, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
-            int l_nSegementId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegementId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             string l_szKey = "";
 
             switch (l_nSegementId)
@@ -334,7 +334,7 @@ namespace BriroDor
                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "PredefinedPortFolioSearch()", "GetBSEEQScrip() Failed .", 1);
                                             return -1;
                                         }
-                                        if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey))
+                                        if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey))
                                         {
                                             return -1;
                                         }
@@ -393,7 +393,7 @@ namespace BriroDor
                                         {
                                             // The key takes the series from the scrip record, plus
                                             // the fixed 'N' byte.
-                                            if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objCLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, System.Convert.ToByte('N'), ref l_szKey))
+                                            if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objCLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objCLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, System.Convert.ToByte('N'), ref l_szKey))
                                             {
                                                 return -1;
                                             }
@@ -451,7 +451,7 @@ namespace BriroDor
                                         {
                                             // The key is built from the instrument series and the
                                             // MCXSE equity series byte.
-                                            if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objCLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, System.Convert.ToByte((Int16)CSeriesInfo.MCXSE.EQ), ref l_szKey))
+                                            if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objCLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objCLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objCLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, System.Convert.ToByte((Int16)CSeriesInfo.MCXSE.EQ), ref l_szKey))
                                             {
                                                 return -1;
                                             }

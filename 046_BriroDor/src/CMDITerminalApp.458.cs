@@ -89,8 +89,8 @@ namespace BriroDor
         {
             // The segment and instrument type in the portfolio header alone decide which branch
             // runs. Only NSE F&O and MCXSE derivatives produce keys here.
-            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             // This is shared by every branch below and is reassigned per scrip. It starts empty so
             // the membership test has a defined key even before the first assignment.
             String l_szScripKey = "";
@@ -195,18 +195,18 @@ namespace BriroDor
                                                 if (f_objLorvaDexPortFolioInfo.m_nContractType > 0)
                                                 {
                                                     //Add in ArrayList for count
-                                                    f_objKeyCollection.Add(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType));
+                                                    f_objKeyCollection.Add(l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType));
                                                     //add to profile collection.
-                                                    l_szScripKey = l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|'
+                                                    l_szScripKey = l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|'
                                                        + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType);
 
                                                 }
                                                 else
                                                 {
                                                     //Add in ArrayList for count
-                                                    f_objKeyCollection.Add(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType));
+                                                    f_objKeyCollection.Add(l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType));
                                                     //add to profile collection.
-                                                    l_szScripKey = l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|'
+                                                    l_szScripKey = l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|'
                                                        + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType);
                                                 }
                                                 // The Contains test keeps each profile key in the
@@ -254,9 +254,9 @@ namespace BriroDor
                                             if (l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0)
                                             {
                                                 //Add in ArrayList for count
-                                                f_objKeyCollection.Add(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType));
+                                                f_objKeyCollection.Add(l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType));
                                                 //add to profile collection.
-                                                l_szScripKey = l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|'
+                                                l_szScripKey = l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|'
                                                    + l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType);
                                             }
                                             if (!f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains(l_szScripKey))
@@ -305,9 +305,9 @@ namespace BriroDor
                                         if (l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode != 0)
                                         {
                                             //Add in ArrayList for count
-                                            f_objKeyCollection.Add(l_objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nExpiryDate + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType));
+                                            f_objKeyCollection.Add(l_objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + (int)CTPGlobalConstants.TP_SDM_ADD + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nExpiryDate + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType));
                                             //add to profile collection.
-                                            l_szScripKey = l_objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType) + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nExpiryDate + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nStrikePrice;
+                                            l_szScripKey = l_objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode.ToString() + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nUnderlyingUniqueIdentifier + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType) + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nExpiryDate + '|' + l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nStrikePrice;
 
 
                                         }
@@ -336,8 +336,8 @@ namespace BriroDor
         /// </summary>
         private Int16 PredefinedPortFolioSearch(CFrmTechnical f_objFrmTechnical, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
-            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             String l_szScripKey = "";
             switch (l_nSegmentId)
             {
@@ -393,8 +393,8 @@ namespace BriroDor
                                         }
                                         //Create and insert the new scrip key
                                         if (-1 == CBSEEQMarketPictureInfo.CreateKey(
-                                            l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                            l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                            l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                            l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                             l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
                                             ref l_szScripKey))
                                         {
@@ -475,8 +475,8 @@ namespace BriroDor
                                         {
                                             //Create and insert the new scrip key
                                             if (-1 == CNSEEQTouchlineDetail.CreateKey(
-                                                l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                 l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                 l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries,
                                                 Convert.ToByte('N'),
@@ -555,8 +555,8 @@ namespace BriroDor
                                         {
                                             //Create and insert the new scrip key
                                             if (-1 == CMCXSEEQTouchlineInfo.CreateKey(
-                                                l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
-                                                l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType,
+                                                l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
+                                                l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                 l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode,
                                                 l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries,
                                                 (Int16)Convert.ToByte((short)CTPGlobalConstants.TP_IR_NEW),

@@ -20,8 +20,8 @@ namespace BriroDor
         /// </summary>
         private short PredefinedPortFolioSearch(CFrmEQPivotPointReport f_objFrmPivotPointReport, CTickerPlantPortFolioInfo f_objLorvaDexPortFolioInfo)
         {
-            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentId = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
             // Shared across all members; each CreateKey call overwrites it before it is checked
             // and added.
             string l_szKey = "";
@@ -62,7 +62,7 @@ namespace BriroDor
                             }
                             // Unlike the lookup failures above, a key creation failure returns -1
                             // without writing to the error log.
-                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey))
+                            if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey))
                             {
                                 return (-1);
                             }
@@ -121,7 +121,7 @@ namespace BriroDor
                             // member is skipped silently rather than ending the search.
                             if (l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode != 0)
                             {
-                                if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexNSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, Convert.ToByte('N'), ref l_szKey))
+                                if (-1 == CNSEEQTouchlineDetail.CreateKey(l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries, Convert.ToByte('N'), ref l_szKey))
                                 {
                                     return (-1);
                                 }
@@ -171,7 +171,7 @@ namespace BriroDor
                             // found, so the member is skipped without logging or returning -1.
                             if (l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode != 0)
                             {
-                                if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId, l_objLorvaDexMCXSEEQScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, Convert.ToByte(2), ref l_szKey))
+                                if (-1 == CMCXSEEQTouchlineInfo.CreateKey(l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexMCXSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_nFTCode, l_objLorvaDexMCXSEEQScripInfo.m_objScripDetail.m_btInstrumentSeries, Convert.ToByte(2), ref l_szKey))
                                 {
                                     return (-1);
                                 }

@@ -2205,8 +2205,8 @@ namespace BriroDor
 							}
 							// Segment 3 with instrument type 1 is used for the BSE index lookup;
 							// the NSE branch uses segment 4.
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId		= 3;
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId		= 3;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType	= 1;
 							l_objLorvaDexPortFolioInfo.m_nIndexFTCode								= l_objGarnoTecMaster.m_objTerminalGarnoTecMaster.m_nFTCode;
 							// Each failure in this chain is logged and the chain goes on. If the
 							// master-record lookup fails, the FT code is read from a freshly
@@ -2243,8 +2243,8 @@ namespace BriroDor
 							}
 							// The NSE branch sends segment 4 with the FT code from the NSE index
 							// master record.
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId		= 4;
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId		= 4;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType	= 1;
 							l_objLorvaDexPortFolioInfo.m_nIndexFTCode								= l_objNSEIndexMaster.m_objIndexMasterRecord.m_nFTCode;
 							if(-1 == PredefinedPortFolioSearch(l_objLorvaDexPortFolioInfo,ref l_objPortFolioInfo))
 							{
@@ -2308,8 +2308,8 @@ namespace BriroDor
 							{
 								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetBSEEQIndexMasterRecord() Failed .",1);
 							}
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId		= 3;
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId		= 3;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType	= 1;
 							l_objLorvaDexPortFolioInfo.m_nIndexFTCode								= l_objGarnoTecMaster.m_objTerminalGarnoTecMaster.m_nFTCode;
 							if(-1 == PredefinedPortFolioSearch(l_objLorvaDexPortFolioInfo,ref l_objPortFolioInfo))
 							{
@@ -2340,8 +2340,8 @@ namespace BriroDor
 							{
 								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objFrmFilteredMarketWatch_m_eventFilteredProfileProcess()", "GetNSEIndexMasterRecord() Failed .",1);
 							}
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId		= 4;
-							l_objLorvaDexPortFolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType	= 1;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId		= 4;
+							l_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType	= 1;
 							l_objLorvaDexPortFolioInfo.m_nIndexFTCode								= l_objNSEIndexMaster.m_objIndexMasterRecord.m_nFTCode;
 							if(-1 == PredefinedPortFolioSearch(l_objLorvaDexPortFolioInfo,ref l_objPortFolioInfo))
 							{

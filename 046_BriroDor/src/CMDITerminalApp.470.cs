@@ -73,7 +73,6 @@ namespace BriroDor
     public partial class CMDITerminalApp
     {
 
-        public const string TERMINAL_FILE_NAME_WORK_SPACE_APP = "WorkSpaceApp.cs";
         public const string WORKSPACE_XML_ATTRIBUTE_MARKET_MOVEMENT_CONTINUOUS_CONTRACT_TYPE = "ContinuousContractType";
         public const string WORKSPACE_XML_ATTRIBUTE_MARKET_PROFILE_CURRENTDAY_IS_CHECKED = "CurrentDay";
         public const string WORKSPACE_XML_ATTRIBUTE_MARKET_PROFILE_PREVIOUSDAY_IS_CHECKED = "PreviousDay";
@@ -90,10 +89,7 @@ namespace BriroDor
         private ToolStripSeparator m_MenuItemSepratorWorkSpace1;
         private ContextMenuStrip m_ContextMenuStripWorkSheet;
         private CTickerPlantTextBoxWorkSpace m_MenuItemTextBoxWrkSheetName;
-        private CLorvaDexTabControl m_TabControlWorkSheet;
         private ToolStripSeparator m_MenuItemSeparatorWorkSpace2;
-        private CTickerPlantTextBoxWorkSpace m_MenuItemTextBoxWrkSpaceName;
-        string m_strWorkSpaceFolderPath;
         int m_nWindowsCount;
         public bool m_bApplyWorkSpace;
         bool m_bApplyByMenuItem;

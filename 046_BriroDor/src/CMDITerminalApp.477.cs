@@ -346,9 +346,9 @@ namespace BriroDor
                                     {
                                         CTickerPlantTickerCustomIndexInfo TptickerCustomIndexInfo = new CTickerPlantTickerCustomIndexInfo();
 
-                                        TptickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nSegmentId = CUSTOM_INDEX_MSG_SEGMENT_ID;
-                                        TptickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = CUSTOM_INDEX_MSG_INSTRUMENT_TYPE;
-                                        TptickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgCode = CUSTOM_INDEX_MSG_CODE;
+                                        TptickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = CUSTOM_INDEX_MSG_SEGMENT_ID;
+                                        TptickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = CUSTOM_INDEX_MSG_INSTRUMENT_TYPE;
+                                        TptickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = CUSTOM_INDEX_MSG_CODE;
 
 
                                         // The name is copied into the fixed buffer; a name longer
@@ -360,7 +360,7 @@ namespace BriroDor
                                         TptickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nLowIndexValue = 0;
                                         TptickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nHighIndexValue = 0;
 
-                                        TptickerCustomIndexInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = (int)l_objSpreadCalcScripTouchlineData.m_nMsgTimeStamp;
+                                        TptickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = (int)l_objSpreadCalcScripTouchlineData.m_nMsgTimeStamp;
 
                                         if (-1 == m_objCustomIndexDataInfo.AddorUpdateCustomIndexDetail(TptickerCustomIndexInfo))
                                         {
@@ -424,7 +424,7 @@ namespace BriroDor
                                                     // segment makes the cast throw, and the method then
                                                     // returns -1.
                                                     CTickerPlantBSEEQMarketPictureInfo objTptickerEqInfo = (CTickerPlantBSEEQMarketPictureInfo)f_objGeneralMessage;
-                                                    if (-1 == CBSEEQMarketPictureInfo.CreateKey(objTptickerEqInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objTptickerEqInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objTptickerEqInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, ref l_strKey))
+                                                    if (-1 == CBSEEQMarketPictureInfo.CreateKey(objTptickerEqInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objTptickerEqInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objTptickerEqInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, ref l_strKey))
                                                     {
                                                         return -1;
                                                     }
@@ -480,7 +480,7 @@ namespace BriroDor
                                                     l_objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                                     CTickerPlantMCXSEEQTouchline objLorvaDexMcxSxEqTouchline = (CTickerPlantMCXSEEQTouchline)f_objGeneralMessage;
                                                     string l_strKey = "";
-                                                    if (-1 == CMCXSEEQTouchlineDetail.CreateKey(objLorvaDexMcxSxEqTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexMcxSxEqTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexMcxSxEqTouchline.m_nFTCode, objLorvaDexMcxSxEqTouchline.m_btSeries, objLorvaDexMcxSxEqTouchline.m_nMarketType, ref l_strKey))
+                                                    if (-1 == CMCXSEEQTouchlineDetail.CreateKey(objLorvaDexMcxSxEqTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objLorvaDexMcxSxEqTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexMcxSxEqTouchline.m_nFTCode, objLorvaDexMcxSxEqTouchline.m_btSeries, objLorvaDexMcxSxEqTouchline.m_nMarketType, ref l_strKey))
                                                     {
                                                         return -1;
                                                     }
@@ -544,13 +544,13 @@ namespace BriroDor
 
                     CTickerPlantTickerCustomIndexInfo TptickerSpreadInfo = new CTickerPlantTickerCustomIndexInfo();
 
-                    TptickerSpreadInfo.m_objLorvaDexMsgHeader.m_nSegmentId = CUSTOM_INDEX_MSG_SEGMENT_ID;
-                    TptickerSpreadInfo.m_objLorvaDexMsgHeader.m_nInstrumentType = CUSTOM_INDEX_MSG_INSTRUMENT_TYPE;
-                    TptickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgCode = CUSTOM_INDEX_MSG_CODE;
+                    TptickerSpreadInfo.m_objTickerPlantMsgHeader.m_nSegmentId = CUSTOM_INDEX_MSG_SEGMENT_ID;
+                    TptickerSpreadInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = CUSTOM_INDEX_MSG_INSTRUMENT_TYPE;
+                    TptickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgCode = CUSTOM_INDEX_MSG_CODE;
 
                     // A zeroed record with a zero timestamp is stored and pushed so the open
                     // windows clear the index before it is reapplied.
-                    TptickerSpreadInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp = 0;
+                    TptickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = 0;
 
                     Buffer.BlockCopy(byCustomIndxArr, 0, TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, byCustomIndxArr.Length);
                     TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_nIndexValue

@@ -27,22 +27,6 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp
     {
-        public const string TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP = "DownloadMastersApp.cs";
-        /// <summary>
-        /// Times and record counts the server reports for each master file, per day. These are
-        /// compared with what the downloaded files actually contain.
-        /// </summary>
-        tagTerminalMastersTimeInfo m_stTerminalMastersTimeInfo;
-        /// <summary>
-        /// Time info from the previous run. FindIncrementalOrFull weighs it against the current
-        /// info to choose the download type.
-        /// </summary>
-        tagTerminalMastersTimeInfo m_stPrevTerminalMastersTimeInfo;
-        /// <summary>
-        /// Set by reference in FindIncrementalOrFull and CheckIncrementalRecords, so it always
-        /// holds the latest decision for the master being processed.
-        /// </summary>
-        DownloadType m_enumDownloadType;
         CICEDataInfo m_objICEDataInfo;
 
         /// <summary>

@@ -67,18 +67,7 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP = "DownloadMastersApp.cs";
 
-        /// <summary>
-        /// Time info for the current refresh. Its per-day min and max times and record counts are
-        /// what the downloaded files are checked against.
-        /// </summary>
-        tagTerminalMastersTimeInfo m_stTerminalMastersTimeInfo;
-        /// <summary>
-        /// Time info from the previous refresh, passed with the current one to decide between
-        /// incremental and full download.
-        /// </summary>
-        tagTerminalMastersTimeInfo m_stPrevTerminalMastersTimeInfo;
 
         /// <summary>
         /// Shared download type that helper calls update through ref. Each Process method reads it
@@ -86,9 +75,7 @@ namespace BriroDor
         /// </summary>
         private DownloadType m_enumDownloadType;
      
-        private CBURSAMALAYSIADataInfo m_objBURSAMALAYSIADataInfo;
         
-        private CACEDataInfo m_objACEDataInfo;
 
 
         /// <summary>

@@ -69,8 +69,6 @@ namespace BriroDor
     public partial class CMDITerminalApp : Form
     {
         #region File Name to be used in Exception msg
-        public const string TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP = "DownloadMastersApp.cs";
-        public const string TERMINAL_FILE_NAME_LORVADEX_INITIALIZE = "LorvaDexInitialize.cs";
         #endregion
 
         #region Data Members
@@ -95,7 +93,6 @@ namespace BriroDor
         private FtpWebResponse m_ObjwebResponse = null;
         #endregion
 
-        private DownloadType m_enumDownloadType;
         private CBSEDataInfo m_objBSEDataInfo = new CBSEDataInfo();
         /// <summary>
         /// When false, every master download is skipped. File info is still reinitialised from what

@@ -20,46 +20,28 @@ namespace BriroDor
 	public partial class CMDITerminalApp : System.Windows.Forms.Form
 	{
 		/* Terminal File Name Constant Part - Start*/
-		public const string TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";
 		public const string TERMINAL_FILE_NAME_TICKERPLANT_INITIALIZE = "TickerPlantInitialize.cs";
 		/* Terminal File Name Constant Part - End*/
         
         /* Member Variable Declaration Part - Start*/
 
 		private CLorvaDexSegmentAllowed m_objTickerPlantSegmentAllowed;
-		private CUserPrivilegesInfo m_objUserPrivilegesInfo;
-		private CFrmIntialize m_objFrmIntilailize;
 		private CFrmLogin m_objFrmLogin;
 
-		private bool m_bIsDownloadInProgress;
 		public bool m_bIsDefaultPreferenceDatedColumn;
 		private DraroNia.CMigrator m_objMigrator;
 		private ExtendedBackgrondWorker m_objBackGrounWorkerForPostLogin;
-		private tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
-		private tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
-		private int m_nMaxBCastLimitFoMarketwatch;
-        private int m_nTimeStamp;
 		private BackgroundWorker m_objBackGroundWorkerDownloadMasterAsync;
 
-		private System.Windows.Forms.ToolStripMenuItem m_MenuItemEquities;
-		private System.Windows.Forms.ToolStripMenuItem m_MenuItemCommodities;
 		private System.Windows.Forms.ToolStripMenuItem m_MenuItemForex;
-		private System.Windows.Forms.ToolStripMenuItem m_MenuItemDebtMoney;
-		private System.Windows.Forms.ToolStripMenuItem m_MenuItemDerivatives;
 		private System.Windows.Forms.ToolStripMenuItem m_MenuItemTickerwireAndProfiled;
-		private System.Windows.Forms.ToolStripMenuItem m_MenuItemDowJonesNews;
 		private System.Windows.Forms.ToolStripMenuItem m_MenuItemPTINews;
 		private System.Windows.Forms.ToolStripMenuItem m_MenuItemMutualFund;
 		private System.Windows.Forms.ToolStripMenuItem m_MenuItemAgriWatchNews;
 		private System.Windows.Forms.ToolStripMenuItem m_MenuItemCMOTSNews;
-		private System.Windows.Forms.ToolStripMenuItem m_MenuItemForexQuote;
 		private System.Windows.Forms.ToolStripMenuItem m_MenuItemCustomIndex;
-		public bool m_bChangeInDLL;
 		public bool m_bFull;
-        private string m_strPortFolioFilePath;
-        public bool m_bHostReachable;
         public bool m_bWebServiceReachable;
-        public static bool m_bDomainLoginEnabled;
         /* Member Variable Declaration Part - End*/
         
         /* User Defined Functions - Start*/ 

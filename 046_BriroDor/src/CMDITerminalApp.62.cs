@@ -33,74 +33,44 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";
-        public const string TERMINAL_FILE_NAME_LORVADEX_INITIALIZE = "LorvaDexInitialize.cs";
-        private CControlBCastMonitor m_objControlBCastMonitor;
-        private CCommCliInterfaceInfo m_objCommCliInterfaceInfo;
-        private CGlobalDataInfo m_objGlobalDataInfo;
-        private CFrmIntialize m_objFrmIntilailize;
-        private CFrmLogin m_objFrmLogin;
-        private Hashtable m_objHashTableAlertData;
-        private bool m_bIsDownloadInProgress;
         private CFrmWorkSpaceManager m_objfrmWorkSpaceManager;
-        private Hashtable m_objHashTableWorkSheetInfo;
 
         public int m_nEQPriceAnalysisCount = 0;
         private bool m_bChatPriviledgeAllow;
 
         private short m_nNewsPredefinedFileModified;
         #region Threaded Events
-        ExtendedBackgrondWorker m_objBackGrounWorkerForPostLogin;
         ExtendedBackgrondWorker m_objBackGroundWorkerForExcelInitialisation;
         #endregion
 
         #region Pump Events To Window
-        delegate int m_objDelegateToPumpData(CGeneralMessage f_objData, short f_nDestination);
-        m_objDelegateToPumpData m_objMasterDelegateToPumpData;
 
-        delegate int m_objDelegateToPumpNewsData(CGeneralMessage f_objData, short f_nDestination);
         m_objDelegateToPumpNewsData m_objMasterDelegateToPumpNewsData;
 
-        delegate int m_objDelegateToPumpDataToBulkDeal(CGeneralMessage f_objData);
-        m_objDelegateToPumpDataToBulkDeal m_objMasterDelegateToPumpDataToBulkDeal;
 
-        delegate int m_objDelegateToPumpDataToEventTracker(CGeneralMessage f_objData);
         m_objDelegateToPumpDataToEventTracker m_objMasterDelegateToPumpDataToEventTracker;
 
-        delegate int m_objDelegateToPumpDataToEQPriceAnalysisTopGainers(CGeneralMessage f_objData);
-        m_objDelegateToPumpDataToEQPriceAnalysisTopGainers m_objMasterDelegateToPumpDataToEQPriceAnalysisTopGainerEvnt;
 
-        delegate int m_objDelegateToPumpDataToAdvanceDeclines(CGeneralMessage f_objData);
         m_objDelegateToPumpDataToAdvanceDeclines m_objMasterDelegateToPumpDataToAdvanceDeclinesEvnt;
 
-        delegate int m_objDelegateToPumpDataToEQPriceAnalysisTopLosers(CGeneralMessage f_objData);
         m_objDelegateToPumpDataToEQPriceAnalysisTopLosers m_objMasterDelegateToPumpDataToEQPriceAnalysisTopLosersEvnt;
 
-        delegate int m_objDelegateToPumpDataToEQPriceAnalysisVolumeToppers(CGeneralMessage f_objData);
         m_objDelegateToPumpDataToEQPriceAnalysisVolumeToppers m_objMasterDelegateToPumpDataToEQPriceAnalysisVolumeToppersEvnt;
 
-        delegate int m_objDelegateToPumpQueryModuleDataToActiveWindow(CGeneralMessage f_objData);
         m_objDelegateToPumpQueryModuleDataToActiveWindow m_EventPumpQueryModuleDataToActiveWindow;
         #endregion   
         #region Form Global Constants & Varibables
         private CLorvaDexToolStrip m_ToolStripChartTools;
         private TerminalToolBar m_objLorvaDexToolBar;
         #region Login Variables ??
-        private short m_nLoginStatus;
-        private short m_nUIInitializationStatus;
-        private tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
-        private short m_nAppInitialised = 0;
 
         #endregion
         private bool m_bDownloadByThreadCompleted = false;
         #region MDI Control Objects
         private MenuStrip m_MainMenu;
-        private ToolStripMenuItem m_MenuItemFile;
         private ToolStripStatusLabel m_StatBarPanelTime;
         private ToolStripStatusLabel m_StatBarPanelLogin;
-        private ToolStripMenuItem m_MenuItemIndexWatch;
         private ToolStripProgressBar m_ProgressBarStatus;
-        private CTickerPlantTextBoxWorkSpace m_MenuItemTextBoxWrkSpaceName;
         private ToolStripStatusLabel m_statWorkSpaceName;
         private ToolStripStatusLabel m_StatusLabelBroadcast;
         private System.Windows.Forms.Timer m_objBroadcastTimer;
@@ -110,7 +80,6 @@ namespace BriroDor
         private ToolStripStatusLabel m_statusBlankLabel;
         private ToolStripMenuItem m_ToolStripMenuItemNewsTicker;
         private ToolStripStatusLabel m_ToolStripLabelLiveSupport;
-        private ToolStripMenuItem m_MenuItemdownloadMasters;
         private ToolStripMenuItem m_MenuItemChartDataWindow;
         private ToolStripMenuItem statisticAnalysisToolStripMenuItem;
         private ToolStripMenuItem optionIVAndGreekToolStripMenuItem;
@@ -123,7 +92,6 @@ namespace BriroDor
 
         #endregion
 
-        public string m_strUserId;
         public bool m_IsPlugInActivated;
         public int m_nEQPriceAnalysisNoOfRecords = 0;
 
@@ -132,10 +100,8 @@ namespace BriroDor
 
         private Hashtable m_objAlertInfoHashTable;
 
-        private short m_nShowLoginErrorResponse;
 
 
-        private Hashtable m_objHashAlertBCastKeys;
         #endregion
         #region Add Delegate For BackgroundWorker
 

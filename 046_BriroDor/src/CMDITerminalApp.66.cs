@@ -404,7 +404,7 @@ namespace BriroDor
             {
                 CCommonConstants.LORVADEX_TIME_ZONE_OFFSET = 0;
                 CCommonConstants.LORVADEX_TIMEZONE_OFFSET_IN_HHMM_FORMAT = "";
-                CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP = 0;
+                CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = 0;
                 CCommonConstants.m_nTimeZone = 0;
                 CCommonConstants.m_strSeletedTimeZone = "";
                 return;
@@ -573,7 +573,7 @@ namespace BriroDor
             // static values identical.
             CCommonConstants.LORVADEX_TIME_ZONE_OFFSET = 0;
             CCommonConstants.LORVADEX_TIMEZONE_OFFSET_IN_HHMM_FORMAT = "";
-            CCommonConstants.LORVADEX_ACTUAL_SERVER_TIME_STAMP = 0;
+            CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = 0;
             CCommonConstants.m_nTimeZone = 0;
             CCommonConstants.m_strSeletedTimeZone = "";
             // The spread and custom index applications are shut down last, after the windows that

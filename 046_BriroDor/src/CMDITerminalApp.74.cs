@@ -943,7 +943,7 @@ namespace BriroDor
                                                     // The quick-watch maximum height must match the
                                                     // strip height, or the strip keeps the other icon
                                                     // size's height limit.
-                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(TickerPlant_UI.CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 29);
+                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(TickerPlant_UI.CUIConstants.TICKERPLANT_QUICK_WATCH_PANEL_WIDTH, 29);
 
                                                 }
                                                 else
@@ -981,7 +981,7 @@ namespace BriroDor
                                                     m_ToolStripIndexWatch.Padding = new Padding(0);
                                                     m_ToolStripChartTools.Padding = new Padding(2);
 
-                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(TickerPlant_UI.CUIConstants.LORVADEX_QUICK_WATCH_PANEL_WIDTH, 25);
+                                                    m_ToolStripQuickWatch.MaximumSize = new System.Drawing.Size(TickerPlant_UI.CUIConstants.TICKERPLANT_QUICK_WATCH_PANEL_WIDTH, 25);
                                                 }
                                             }
                                             else if (attr.Name == "ShowToolTips")

@@ -16,39 +16,23 @@ namespace BriroDor
 	/// </summary>
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";
-        public const string TERMINAL_FILE_NAME_WORK_SPACE_APP = "WorkSpaceApp.cs";
 
         bool m_bIsFAOEventTrackerPrivilegeAllowed;
 
         private CFrmFilteredMarketWatch m_objFrmFilteredMarketWatch;
-        private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
         private m_objDelegateToPumpDataToBulkDeal m_objMasterDelegateToPumpDataToBulkDeal;
         private m_objDelegateToPumpDataToFWDCalculator m_objMasterDelegateToPumpDataToFWDCalculator;
         private m_objDelegateToPumpDataToEQPriceAnalysisTopGainers m_objMasterDelegateToPumpDataToEQPriceAnalysisTopGainerEvnt;
-        private tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
 
 
         //stores the status for the user log in(to avoid the users accessing other m_MenuItems without loggin in).
-        private short m_nLoginStatus;		
         //To store the propeties sent by the server after successful login.
-        private tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
         //To check whether the 'Proxy Settings' and 'Reset Password' are called first.
-        private short m_nAppInitialised;
         //To check whether the MarketWatch profile is called first.
         private short m_nMarketWatch;
 
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemMarket;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemEquities;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemTopGainer;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemForex;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemGetQuote;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemFilteredPredefinedMarketWatch;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemTopGainerOnline;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemPerfChart;
 
-        public System.Collections.Hashtable m_objGetQuoteHash;
-        public string m_strUserId;
 
 
         private void m_MenuItemGetQuote_Click(object sender, System.EventArgs e)

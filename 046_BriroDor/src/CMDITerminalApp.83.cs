@@ -61,27 +61,16 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const string TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";
 
-        private System.Data.DataSet m_objDataSetPredefinedFilter;   
 
-        private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
 
-        private short m_nLoginStatus;
 
-        private TickerPlant_Global.tagInfoFeedUserLogOnResponse
-            m_stInfoFeedUserLogOnResponse;
 
-        private short m_nAppInitialised;
 
-        private short m_nBulkDeal;
 
         private m_objNewsDelegateToPumpDataSet m_objNewsDelegateToPumpDataSetEvent;
         #region Derivatives
 
-        private ToolStripMenuItem m_MenuItemMarket;
-        private ToolStripMenuItem m_MenuItemCommodities;
-        private ToolStripMenuItem m_MenuItemDerivatives;
 
         private void m_ToolStripMenuItemPasteObject_Click(object sender, EventArgs e)
         {
@@ -204,8 +193,6 @@ namespace BriroDor
 
         private ToolStripMenuItem m_MenuItemMarketAnalysisOIGainers;
         private ToolStripMenuItem m_MenuItemMarketAnalysisOILosers;
-        private ToolStripMenuItem m_MenuItemMktAnalysisOIGainers;
-        private ToolStripMenuItem m_MenuItemMktAnalysisOILosers;
 
         private void m_MenuItemMktAnalysisOIGainers_Click(object sender, EventArgs e)
         {
@@ -428,14 +415,11 @@ namespace BriroDor
         }
 
 
-        private ToolStripMenuItem m_MenuItemCommodityTrendsToolStrip;
 
         #endregion Derivatives
 
         #region News
 
-        private ToolStripMenuItem m_MenuItemNews;
-        private ToolStripMenuItem m_MenuItemTickerwireAndProfiled;
 
         private void newsGridViewToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -655,7 +639,6 @@ namespace BriroDor
         #endregion news
 
         #region Corporate Information
-        private ToolStripMenuItem m_MenuItemCorporateInfo;
         private ToolStripMenuItem m_MenuItemCreditRatingToolStrip;
 
         private void m_MenuItemCreditRatingToolStrip_Click(object sender, EventArgs e)

@@ -108,7 +108,6 @@ namespace BriroDor
         #endregion
 
         #region Public Members
-        public const string TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP = "DownloadMastersApp.cs";
         #endregion
 
         /// <summary>

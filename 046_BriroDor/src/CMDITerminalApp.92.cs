@@ -72,29 +72,15 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
-        public const String TERMINAL_FILE_NAME_MDI_TERMINAL_APP = "MDITerminalApp.cs";
         private CfrmArbitrageWatch m_objfrmArbitrageWatch;
         private CFrmNewsConfig m_objFrmNewsConfig;
         private CFrmNewsHeadlinesFilterList m_objFrmNewsHeadlinesFilterList;
-        private m_objDelegateToPumpData m_objMasterDelegateToPumpData;
         private m_objDelegateToPumpDataToTickWatch m_objMasterDelegateToPumpDataToTickWatch;
-        private tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
-        private Int16 m_nLoginStatus;
-        private tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse;
-        private Int16 m_nAppInitialised;
-        public MarketWatchProperties m_stMarketWatchProperties;
         private Int16 m_nArbitrageWatch;
         #region Menu Items
-        private System.Windows.Forms.ToolStripMenuItem  m_MenuItemMarket; 
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemEquities;
         private FennoRel.CLorvaDexTabControl m_TabControlWorkSheet;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemCompareCurve;
         private System.Windows.Forms.ToolStripMenuItem m_MenuItemFIMMResearchReportToolStrip;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemTickWatchToolStrip;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemMarketMovementToolStrip;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemQuantitativeAnalysisToolStrip;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemTechnicalToolStrip;
-        private System.Windows.Forms.ToolStripMenuItem m_MenuItemIndexTrendToolStrip;
         #endregion
 
         #region handler Functions for ToolStrip

@@ -314,7 +314,7 @@ namespace BriroDor
                                 // Send the response of process
                                 l_btUserKey = System.Text.Encoding.ASCII.GetBytes("");
                                 l_btResponseMessage = System.Text.Encoding.ASCII.GetBytes(l_strResponseMessage);
-                                SendLogOnResponseOfTickerPlantApp(l_btUserKey, l_btResponseMessage, l_nLoginStatus); // Send the response to remote server.
+                                SendLogOnResponseOfLorvaDexApp(l_btUserKey, l_btResponseMessage, l_nLoginStatus); // Send the response to remote server.
                                 return;
                             }
                         }
@@ -366,7 +366,7 @@ namespace BriroDor
                     l_btUserKey = System.Text.Encoding.ASCII.GetBytes(m_strUserKey);
                 }
                 l_btResponseMessage = System.Text.Encoding.ASCII.GetBytes(l_strResponseMessage);
-                SendLogOnResponseOfTickerPlantApp(l_btUserKey, l_btResponseMessage, l_nLoginStatus); // Send the response to remote server.
+                SendLogOnResponseOfLorvaDexApp(l_btUserKey, l_btResponseMessage, l_nLoginStatus); // Send the response to remote server.
             }
         }
         #endregion

@@ -20,7 +20,6 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         #region Constant Declarations
-        public const string TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP = "TPFeedPlugInInterface.cs";
 
         private const string TERMINAL_PLUGIN_RESPONSEMESSAGE_INVALID_INPUT = "Invalid Input parameters";
         private const string TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED = "Method failed";
@@ -34,9 +33,7 @@ namespace BriroDor
 
         tagInfoFeedUserLogOnResponse m_stInfoFeedUserLogOnResponse = new tagInfoFeedUserLogOnResponse();
 
-        private System.Collections.Hashtable m_objISINMappedWithFTPlugInInterfaceHashTable;
 
-        private System.Collections.Hashtable m_objMainKeyDataPlugInInterfaceHashTable; //This hashtable is used to store all data
 
         /*----------------------------------------------------------------------------
         * ISIN stored in this ArrayList is used to delete hashed data. 
@@ -46,7 +43,6 @@ namespace BriroDor
         *---------------------------------------------------------------------------*/
         private System.Collections.ArrayList m_objScripKeyArrayListDelBcastPlugInInterface;
 
-        private System.Collections.Hashtable m_objFTMappedWithISINPlugInInterfaceHashTable;
 
         private object m_objForSynch = new object();
 
@@ -578,7 +574,7 @@ namespace BriroDor
                         **Set value at this key as LastRequestSendDateTime 
                         **Add this request in m_objRequestKeyStackPlugInInterface stack in order to check response for this request is arrived
                         *-----------------------------------------------------------------------*/
-                        if (-1 == UpdateResponseStatusOfRequest(strKey, m_objLastRequestSendKeepAlivePlugInInterfaceDateTime))
+                        if (-1 == UpdateResponseStatusOfRequest(strKey, m_objLastRequestSendKeepAlivePlugInInterfaceDateTime, DateTime.MinValue, 0))
                         {
                             f_strErrorMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
                             f_nResponseCode = (int)EnPlugInResponseCode.PROBLEM_SERVER;

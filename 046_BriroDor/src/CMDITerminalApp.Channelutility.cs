@@ -806,7 +806,7 @@ namespace BriroDor
 
             m_ToolStripButtonTimeNSales.Enabled = true;
 
-            m_TSButtonMWDepth.Enabled = true;
+            m_ToolStripButtonMarketDepth.Enabled = true;
 
             // The most recently opened watch becomes the current one. The maximise box is enabled
             // only after Show.

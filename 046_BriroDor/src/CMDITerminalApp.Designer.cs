@@ -745,6 +745,13 @@ namespace BriroDor
             this.m_MenuItemFTKMCResearchReportToolStrip.Text = "Premium Content";
             this.m_MenuItemFTKMCResearchReportToolStrip.Click += new System.EventHandler(this.m_MenuItemFTKMCResearchReportToolStrip_Click);
             // 
+            // m_MenuItemVALROTRAResearchReportToolStrip
+            // 
+            this.m_MenuItemVALROTRAResearchReportToolStrip.Name = "m_MenuItemVALROTRAResearchReportToolStrip";
+            this.m_MenuItemVALROTRAResearchReportToolStrip.Size = new System.Drawing.Size(237, 22);
+            this.m_MenuItemVALROTRAResearchReportToolStrip.Text = "VALROTRA Research Report";
+            this.m_MenuItemVALROTRAResearchReportToolStrip.Click += new System.EventHandler(this.m_MenuItemVALROTRAResearchReportToolStrip_Click);
+            // 
             // m_ToolStripMenuItemNewsheadlineFilter
             // 
             this.m_ToolStripMenuItemNewsheadlineFilter.Name = "m_ToolStripMenuItemNewsheadlineFilter";

@@ -336,8 +336,8 @@ namespace BriroDor
                                         // MIFOR keys take their second field from the message
                                         // header's instrument type in the lookup result, not from
                                         // l_nInstrumentSubType.
-                                        TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strKey);
-                                        TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
+                                        TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strKey);
+                                        TickerPlant_TPContributors.CTPContributorFOREXMIFORTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_objLorvaDexTPConributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
 
                                         if (!l_strKeyList.Contains(l_strBroadCastKey + "~" + l_strKey))
                                         {
@@ -965,9 +965,10 @@ namespace BriroDor
             if (l_strColumn1 == "Select" && l_strColumn2 == "Select" && l_strColumn3 == "Select" && l_strColumn4 == "Select" && l_strColumn5 == "Select")
                 l_strDataStatus = "Please select any option";
 
-            // The event is raised only if a handler is attached.
-            if (DataStatus != null)
-                DataStatus(l_strDataStatus);
+            // The event (m_eventSetDataStatus_DatedColumn, backing field h) is raised only if a
+            // handler is attached.
+            if (h != null)
+                h(l_strDataStatus);
         }
     }
 }

@@ -97,8 +97,8 @@ namespace BriroDor
 
             // The segment picks which exchange store is queried and which code CheckForExpiry
             // gets. The instrument type picks the lookup inside some segments.
-            int l_nSegmentId = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-            int l_nInstrument = f_objLorvaDexPortfolioInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
+            int l_nSegmentId = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrument = f_objLorvaDexPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
             // A segment id with no case here skips every lookup. The caller's list is then only
             // sorted at the end.

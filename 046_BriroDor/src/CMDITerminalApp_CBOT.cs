@@ -56,10 +56,10 @@ namespace BriroDor
             // so windows still get a well-formed message with empty prices.
             if (-1 == m_objCBOTDataInfo.GetCBOTCommodityTouchlineRecord(f_nFTCode, f_btExchangeSymbol, objInfoFeedCBOTTouchline))
             {
-                objInfoFeedCBOTTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexCBOTScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objInfoFeedCBOTTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexCBOTScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objInfoFeedCBOTTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objInfoFeedCBOTTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexCBOTScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objInfoFeedCBOTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexCBOTScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objInfoFeedCBOTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexCBOTScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objInfoFeedCBOTTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objInfoFeedCBOTTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexCBOTScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objInfoFeedCBOTTouchline.m_nFTCode = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nFTCode;
                 objInfoFeedCBOTTouchline.m_nSessionIndicator = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nSessionIndicator;
                 // The 21- and 3-byte lengths must match the fixed symbol and option-type buffers
@@ -472,10 +472,10 @@ namespace BriroDor
             // with message code 1.
             if (-1 == m_objCMEDataInfo.GetCMECURFAOTouchlineRecord(f_nFTCode, f_btExchangeSymbol, objInfoFeedCMETouchline))
             {
-                objInfoFeedCMETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexCMEScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-                objInfoFeedCMETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexCMEScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-                objInfoFeedCMETouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-                objInfoFeedCMETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexCMEScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+                objInfoFeedCMETouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objInfoFeedCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objInfoFeedCMETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+                objInfoFeedCMETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objInfoFeedCMETouchline.m_nFTCode = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nFTCode;
                 objInfoFeedCMETouchline.m_nSessionIndicator = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nSessionIndicator;
                 Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol, 0, objInfoFeedCMETouchline.m_btExchangeSymbol, 0, 21);

@@ -13,21 +13,16 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         #region Public declarations
-        public const string TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP = "TPFeedPlugInInterface.cs";
         #endregion Public declarations
         #region Private declarations
         private const string TERMINAL_PLUGIN_RESPONSEMESSAGE_USER_NOT_LOGGED_IN = "User Not logged in";
-        private const string TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED = "Method failed";
 
         TickerPlant_Common.tagProxyRegistryValuesStructure m_stProxyRegistryValuesStructure;
-        private short m_nLoginStatus;
 
         private SingleTonPlugInInterfaceThread m_objSingleTonPlugInInterfaceThread;
         private PlugInInterfaceThreadCallback m_objPlugInInterfaceThreadCallback;
 
-        private Stack m_objRequestKeyStackPlugInInterface;
         private WELNORIXDataWebServiceAPI m_objDataWebServiceForPlugInInterface;
-        System.Threading.ManualResetEvent CancelEvent;
         #endregion Private declarations
 
         #region Application functions

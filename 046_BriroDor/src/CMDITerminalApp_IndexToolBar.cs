@@ -18,7 +18,7 @@ namespace BriroDor
             // two charts per click.
             this.m_eventCallSelectChartIndex += new m_objCallSelectChart(f_objfrmMarketWatch_m_eventCallSelectChart);
                 //Initilize the ToolBarStrip
-                m_ToolStripIndexWatch = new TickerPlant_UI.CLorvaDexToolStrip();
+                m_ToolStripIndexWatch = new CLorvaDexToolStrip();
                 //Initilize the context menu property
                 m_ContextMenuIndexToolBar = new ContextMenu();
                 //Set the context menu for toolbar1

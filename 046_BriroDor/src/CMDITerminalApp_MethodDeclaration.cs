@@ -70,8 +70,8 @@ namespace BriroDor
                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "f_objfrmMarketWatch_m_eventAddMktWatchUniqueSymbol()", "GetNSEIndexMasterRecord() Failed .", CErrorLog.enumERROR_TYPE.MISC_ERROR);
                         return;
                     }
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.NSEEQ;
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.INDEX;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.NSEEQ;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.INDEX;
                     //FT-Compatibility: Need to send Index FTCode    
                     objPortFolioValues.m_nIndexFTCode = objNSEEQIndexMasterRecord.m_objIndexMasterRecord.m_nFTCode;
                     if (-1 == PredefinedPortFolioSearch(objPortFolioValues, ref alPredefinedPortfolios))
@@ -113,8 +113,8 @@ namespace BriroDor
                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "f_objfrmMarketWatch_m_eventAddMktWatchUniqueSymbol()", "GetBSEEQIndexMasterRecord() Failed .", CErrorLog.enumERROR_TYPE.MISC_ERROR);
                         return;
                     }
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.BSEEQ;
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.INDEX;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.BSEEQ;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.INDEX;
                     //FT-Compatibility: Need to send Index FTCode    
                     objPortFolioValues.m_nIndexFTCode = objBSEEQIndexMasterRecord.m_objTerminalGarnoTecMaster.m_nFTCode;
                     if (-1 == PredefinedPortFolioSearch(objPortFolioValues, ref alPredefinedPortfolios))
@@ -149,10 +149,10 @@ namespace BriroDor
                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "f_objfrmMarketWatch_m_eventAddMktWatchUniqueSymbol()", "GetMCXSEIndexMasterRecord() Failed .", CErrorLog.enumERROR_TYPE.MISC_ERROR);
                         return;
                     }
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.MCXSECUR;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.MCXSECUR;
                     // Unlike the NSE and BSE branches, the MCXSE index portfolio is searched with
                     // the OPTIONS instrument type.
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.OPTIONS;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.OPTIONS;
                     //FT-Compatibility: Need to send Index FTCode    
                     objPortFolioValues.m_nIndexFTCode = objMCXSEEQIndexMasterRecord.m_objIndexMasterRecord.m_nFTCode;
                     if (-1 == PredefinedPortFolioSearch(objPortFolioValues, ref alPredefinedPortfolios))
@@ -184,8 +184,8 @@ namespace BriroDor
                     // The instrument text "FUTSTK" is sent for both the NSE and MCX futures
                     // searches. Only the segment and instrument type differ between the two.
                     objPortFolioValues.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.NSEEQ;
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.FUTURES;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.NSEEQ;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.FUTURES;
                     if (strIndexName.Contains("NEAR"))
                         objPortFolioValues.m_nContractType = (int)(CCommonConstants.ContractType.NEARMONTH);
                     else if (strIndexName.Contains("NEXT"))
@@ -224,8 +224,8 @@ namespace BriroDor
                     ArrayList alPredefinedPortfolios = new ArrayList();
                     CTickerPlantPortFolioInfo objPortFolioValues = new CTickerPlantPortFolioInfo();
                     objPortFolioValues.m_btInstrument = Encoding.ASCII.GetBytes("FUTSTK");
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.MCXSECUR;
-                    objPortFolioValues.m_objLorvaDexMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.FUTURES_SPECIAL;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CCommonConstants.SegmentIdentifier.MCXSECUR;
+                    objPortFolioValues.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CCommonConstants.InstrumentType.FUTURES_SPECIAL;
                     if (strIndexName.Contains("NEAR"))
                         objPortFolioValues.m_nContractType = (int)(CCommonConstants.ContractType.NEARMONTH);
                     else if (strIndexName.Contains("NEXT"))

@@ -135,8 +135,8 @@ namespace BriroDor
             // with at least one element, or this line throws.
             f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].BuyQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.BuyQty);
             f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].BuyRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.BuyRate);
-            f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].NoOfAskAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.NoOfBuyAtPrice);
-            f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].NoOfBuyAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.NoOfAskAtPrice);
+            f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].NoOfBuyAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.NoOfBuyAtPrice);
+            f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].NoOfAskAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.NoOfAskAtPrice);
             f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].SellQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.SellQty);
             f_stInfoFeedBCXFAOMarketPictureInfo.MarketPictureDetail.BestBuySell[0].SellRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBCXFAONOMDMarketPictureInfo.BestBuySell.SellRate);
             return 0;

@@ -13,7 +13,6 @@ namespace BriroDor
     {
         
 
-        private WebBrowser m_WebBrowserTicker;
 
         #region "Other Commodity Futures/Options Functions"
         /// <summary>

@@ -17,7 +17,11 @@ namespace BriroDor
         BROWN = 4,
         MAROON = 5,
         CYAN = 6,
-        BLACK = 7
+        BLACK = 7,
+        /// <summary>
+        /// The system colours (CustomProfessionalColors); a value of its own, as no stored setting names it.
+        /// </summary>
+        DEFAULT = 8
     };
 
     /// <summary>

@@ -8,35 +8,6 @@ using TickerPlant_UI;
 
 namespace BriroDor
 {
-    #region Enumerations
-    public enum PanelType
-    {
-        NONE = 0,
-        TOP = 0x1,
-        RIGHT = 0x2,
-        LEFT = 0x4,
-        BOTTOM = 0x8,
-    }
-
-    public enum PanelPostion
-    {
-        NEXT,
-        PRIOR,
-        TOP,
-        BOTTOM
-    }
-    public enum Skin
-    {
-        SYSTEM,
-        PROFESSIONAL,
-        MANGERRENDERMODE,
-        OLIVE,
-        BROWN,
-        MAROON,
-        CYAN,
-        BLACK
-    }
-    #endregion
     /// <summary>
     /// This is used for creating Dkocking functionality in the Terminal.
     /// </summary>

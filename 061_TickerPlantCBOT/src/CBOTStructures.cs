@@ -91,6 +91,12 @@ namespace TickerPlant_CBOT
         public Int32 WeekClosePrice;
         public Int32 WeekHighPrice;
         public Int32 WeekLowPrice;
+        public Int32 MonthHighPrice;
+        public Int32 MonthLowPrice;
+        public Int32 Week52HighPrice;
+        public Int32 Week52LowPrice;
+        public Int32 LifeTimeHighPrice;
+        public Int32 LifeTimeLowPrice;
         public Int16 SessionIndicator;
     }
 

@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Tests.SolveLia;
 using Xunit;
@@ -12,7 +13,7 @@ namespace Tests.TickerPlant_QueryModule
     /// The strategy builder, opened as the tracker's Builder button opens it (user id, no strategy, tracker rights), builds
     /// a strategy of two conditions as the user does (study list, condition list, inputs, Save Condition, strategy name,
     /// Save Strategy) and writes it to the user's strategy file, one table a condition (C1, C2) with the study, the
-    /// condition and the inputs typed; the file is read back. A strategy without a name is refused.
+    /// condition and the inputs typed; the file is read back, and a new builder lists it and reopens it. A strategy without a name is refused.
     /// </summary>
     public class StrategyBuilderTests
     {
@@ -61,6 +62,19 @@ namespace Tests.TickerPlant_QueryModule
                 FormFields.Get<TextBox>(l_objBuilder, "m_TextBoxStrategy").Text = "RSI and MA";
                 WindowDriver.Click(l_objBuilder, "m_ButtonAddStrategy");
                 l_objBuilder.Close();
+
+                // reopened as the user does: a new builder lists the saved strategy; picking it lists its conditions
+                CFrmStrategyBuilder l_objReopened = new CFrmStrategyBuilder(USER, "", true, false, false);
+                l_objReopened.Show();
+                ShowTab(l_objReopened, "m_TabPageStrategyBuilder");
+                ListBox l_objStrategies = FormFields.Get<ListBox>(l_objReopened, "m_ListBoxStrategyList");
+                Assert.Contains("RSI and MA", l_objStrategies.Items.Cast<object>().Select(o => o.ToString()));
+                l_objStrategies.SelectedItem = "RSI and MA";
+                Assert.Equal("RSI and MA", FormFields.Get<TextBox>(l_objReopened, "m_TextBoxStrategy").Text);
+                ListBox l_objReopenedConditions = FormFields.Get<ListBox>(l_objReopened, "m_ListBoxConditons");
+                Assert.Equal(2, l_objReopenedConditions.Items.Count);
+                Assert.StartsWith("RSI Above Value (RSI, ", l_objReopenedConditions.Items[0].ToString());
+                l_objReopened.Close();
 
                 DataSet l_objStrategy = new DataSet();
                 using (FileStream l_objStream = File.OpenRead(l_strFile))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using Tests.SolveLia;
@@ -69,6 +70,62 @@ namespace Tests.VelviNor
             {
                 objWindow.Dispose();
             }
+        }
+
+        // Live prices (046's Process*TouchlineScrip and m_objMasterDelegateToPumpData hand every open chart the
+        // touchlines through ProcessMessage): a touchline of the chart's scrip becomes the point handed to the page's
+        // UpdateChartdata (m_objArg: key, date, time, LTP, open, high, low, close, volume, OI, ATP), read there;
+        // another scrip's is left.
+        [Fact]
+        public void SelectChartMakesThePointOfEachTouchlineOfItsScrip()
+        {
+            string strKey = "";
+            global::TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(4, 1, 2885, Encoding.ASCII.GetBytes("EQ"), (byte)'N', ref strKey);
+            global::VelviNor.CFrmSelectChart objWindow = new global::VelviNor.CFrmSelectChart(ChartTestData.LogOn(), "S1", strKey, 0, "", 4, "NSE RELIANCE-EQ", "NormalChart", 1000, 800, "", ChartTestData.NoProxy(), 0, false, true, "");
+            try
+            {
+                // Not shown: its Load reads the page's Document (InitializeChartComponent), the host.
+                object[] arrPoint = FormFields.Get<object[]>(objWindow, "m_objArg");
+                Assert.Equal(0, objWindow.ProcessMessage(Touchline(2885, "RELIANCE", 251050, 1000, new DateTime(2026, 12, 11, 10, 15, 30)), 0));
+                Assert.Equal(new object[] { "4|1|0|2885||RELIANCE|0|0||N", "20261211", "101530", "2510.50", "2480.00", "2520.00", "2470.00", "2500.00", "1000", "0", "2505.25" }, Point(arrPoint));
+
+                Assert.Equal(0, objWindow.ProcessMessage(Touchline(2885, "RELIANCE", 251500, 1500, new DateTime(2026, 12, 11, 10, 16, 5)), 0));
+                Assert.Equal(0, objWindow.ProcessMessage(Touchline(1594, "INFY", 150000, 700, new DateTime(2026, 12, 11, 10, 16, 9)), 0));
+                Assert.Equal(new object[] { "4|1|0|2885||RELIANCE|0|0||N", "20261211", "101605", "2515.00", "2480.00", "2520.00", "2470.00", "2500.00", "1500", "0", "2505.25" }, Point(arrPoint));
+            }
+            finally
+            {
+                objWindow.Dispose();
+            }
+        }
+
+        private static object[] Point(object[] f_arrArg)
+        {
+            object[] arrPoint = new object[11];
+            Array.Copy(f_arrArg, arrPoint, 11);
+            return arrPoint;
+        }
+
+        // An NSE equity touchline (EQ, normal market) at a time of the feed (seconds from 1980); prices in paise.
+        private static global::TickerPlant_NSE.CTickerPlantNSEEQTouchline Touchline(int f_nFTCode, string f_strSymbol, int f_nLtp, int f_nVolume, DateTime f_dtTime)
+        {
+            global::TickerPlant_NSE.CTickerPlantNSEEQTouchline objTouchline = new global::TickerPlant_NSE.CTickerPlantNSEEQTouchline();
+            objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+            objTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            objTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+            objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = (int)(f_dtTime - new DateTime(1980, 1, 1)).TotalSeconds;
+            objTouchline.m_nFTCode = f_nFTCode;
+            Encoding.ASCII.GetBytes(f_strSymbol).CopyTo(objTouchline.m_btSymbol, 0);
+            Encoding.ASCII.GetBytes("EQ").CopyTo(objTouchline.m_btSeries, 0);
+            objTouchline.m_btMarketType = (byte)'N';
+            objTouchline.m_objTickerPlantNSEEQOHLC.m_nOpeningPrice = 248000;
+            objTouchline.m_objTickerPlantNSEEQOHLC.m_nHighPrice = 252000;
+            objTouchline.m_objTickerPlantNSEEQOHLC.m_nLowPrice = 247000;
+            objTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice = f_nLtp;
+            objTouchline.m_nPreviousClosePrice = 250000;
+            objTouchline.m_nTotalTradedQty = f_nVolume;
+            objTouchline.m_nAverageTradedPrice = 250525;
+            return objTouchline;
         }
 
         // Markets/Charts/Custom Chart: the scrips of a custom index (title -> key, the key's first field the kind

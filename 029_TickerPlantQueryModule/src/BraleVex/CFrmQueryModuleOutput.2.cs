@@ -62,7 +62,7 @@ namespace TickerPlant_QueryModule
                     if (m_ComboProfile.CheckedIndices.Count < 0)
                         return;
 
-                    if (GetSubscribedInstrumentsDelegate != null)
+                    if (m_eventApplyPorfolioProfile != null)
                     {
                         m_objProfileKeyCollection.Clear();
                         ArrayList arrSubInstruments = new ArrayList();
@@ -72,7 +72,7 @@ namespace TickerPlant_QueryModule
                             // instruments from all portfolios accumulate in one list. The delegate
                             // may also replace the list, which is why it is null-checked
                             // afterwards.
-                            GetSubscribedInstrumentsDelegate(this, item, ref arrSubInstruments);
+                            m_eventApplyPorfolioProfile(this, item, ref arrSubInstruments);
                         }
                         if (arrSubInstruments != null)
                         {
@@ -131,21 +131,21 @@ namespace TickerPlant_QueryModule
                                                 switch (Convert.ToInt32(strField))
                                                 {
                                                     case LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_FUTURE_CONTRACT:
-                                                        m_objNSEFAOConditions.Add(LORVADEX_EXCHANGE_NSE_FUTURE_CONTRACT);
+                                                        m_objNSEFAOConditions.Add(TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTRACT);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_FUTURE_CONTINUOUS:
-                                                        m_objNSEFAOConditions.Add(LORVADEX_EXCHANGE_NSE_FUTURE_CONTINUOUS);
+                                                        m_objNSEFAOConditions.Add(TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTINUOUS);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_OPTION:
-                                                        m_objNSEFAOConditions.Add(LORVADEX_EXCHANGE_NSE_OPTION);
+                                                        m_objNSEFAOConditions.Add(TICKERPLANT_EXCHANGE_NSE_OPTION);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
@@ -173,21 +173,21 @@ namespace TickerPlant_QueryModule
                                                 switch (Convert.ToInt32(strArrStr[2]))
                                                 {
                                                     case LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTRACT:
-                                                        m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTRACT);
+                                                        m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTRACT);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTINUOUS:
-                                                        m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTINUOUS);
+                                                        m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTINUOUS);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_OPTION:
-                                                        m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_OPTION);
+                                                        m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_OPTION);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
@@ -202,14 +202,14 @@ namespace TickerPlant_QueryModule
                                                 switch (Convert.ToInt32(strArrStr[2]))
                                                 {
                                                     case LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTRACT:
-                                                        m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT);
+                                                        m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTINUOUS:
-                                                        m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS);
+                                                        m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
@@ -234,21 +234,21 @@ namespace TickerPlant_QueryModule
                                                 switch (Convert.ToInt32(strField))
                                                 {
                                                     case LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_FUTURE_CONTRACT:
-                                                        m_objNCXFAOConditions.Add(LORVADEX_EXCHANGE_NCX_FUTURE_CONTRACT);
+                                                        m_objNCXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTRACT);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_FUTURE_CONTINUOUS:
-                                                        m_objNCXFAOConditions.Add(LORVADEX_EXCHANGE_NCX_FUTURE_CONTINUOUS);
+                                                        m_objNCXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTINUOUS);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_OPTION:
-                                                        m_objNCXFAOConditions.Add(LORVADEX_EXCHANGE_NCX_OPTION);
+                                                        m_objNCXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCX_OPTION);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
@@ -275,21 +275,21 @@ namespace TickerPlant_QueryModule
                                                 switch (Convert.ToInt32(strField))
                                                 {
                                                     case LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_FUTURE_CONTRACT:
-                                                        m_objNCDEXFAOConditions.Add(LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTRACT);
+                                                        m_objNCDEXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTRACT);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_FUTURE_CONTINUOUS:
-                                                        m_objNCDEXFAOConditions.Add(LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTINUOUS);
+                                                        m_objNCDEXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTINUOUS);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
                                                         } break;
 
                                                     case LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_OPTION:
-                                                        m_objNCDEXFAOConditions.Add(LORVADEX_EXCHANGE_NCDEX_OPTION);
+                                                        m_objNCDEXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCDEX_OPTION);
                                                         if (!m_objSegmentInstKeyArrayList.Contains(strSegMentInstCond))
                                                         {
                                                             m_objSegmentInstKeyArrayList.Add(strSegMentInstCond);
@@ -329,7 +329,7 @@ namespace TickerPlant_QueryModule
                     {
                         switch (Convert.ToString(obj))
                         {
-                            case LORVADEX_EXCHANGE_BSE_EQUITY:
+                            case TICKERPLANT_EXCHANGE_BSE_EQUITY:
                                 // This builds a three-field key (indicator, cash indicator, BSE
                                 // cash param). The segment name is the first two fields only.
                                 // Cash-style segments leave the instrument field out of their
@@ -337,92 +337,92 @@ namespace TickerPlant_QueryModule
                                 strSegMentInstCond = TP_FEILD_INDICATOR_SPOT_BSE + TP_FIELDSEPERATOR_STR + CASH_INDICATOR + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_BSE_CASH_PARAM;
                                 strSegmentName = TP_FEILD_INDICATOR_SPOT_BSE + TP_FIELDSEPERATOR_STR + CASH_INDICATOR;
                                 break;
-                            case LORVADEX_EXCHANGE_NSE_EQUITY:
+                            case TICKERPLANT_EXCHANGE_NSE_EQUITY:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_SPOT_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_CASH + TP_FIELDSEPERATOR_STR + NSE_CASH_PARAM_EQUITY_INSTRC;
                                 strSegmentName = TP_FEILD_INDICATOR_SPOT_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_CASH;
                                 break;
-                            case LORVADEX_EXCHANGE_NSE_FUTURE_CONTINUOUS:
+                            case TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTINUOUS:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_FAO_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_FAO + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_FUTURE_CONTINUOUS;
-                                m_objNSEFAOConditions.Add(LORVADEX_EXCHANGE_NSE_FUTURE_CONTINUOUS);
+                                m_objNSEFAOConditions.Add(TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTINUOUS);
                                 // For F&O segments the segment name equals the full key,
                                 // instrument field included.
                                 strSegmentName = TP_FEILD_INDICATOR_FAO_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_FAO + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_FUTURE_CONTINUOUS;
                                 break;
-                            case LORVADEX_EXCHANGE_NSE_FUTURE_CONTRACT:
+                            case TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTRACT:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_FAO_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_FAO + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_FUTURE_CONTRACT;
-                                m_objNSEFAOConditions.Add(LORVADEX_EXCHANGE_NSE_FUTURE_CONTRACT);
+                                m_objNSEFAOConditions.Add(TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTRACT);
                                 strSegmentName = TP_FEILD_INDICATOR_FAO_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_FAO + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_FUTURE_CONTRACT;
                                 break;
-                            case LORVADEX_EXCHANGE_NSE_OPTION:
+                            case TICKERPLANT_EXCHANGE_NSE_OPTION:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_FAO_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_FAO + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_OPTION;
-                                m_objNSEFAOConditions.Add(LORVADEX_EXCHANGE_NSE_OPTION);
+                                m_objNSEFAOConditions.Add(TICKERPLANT_EXCHANGE_NSE_OPTION);
                                 strSegmentName = TP_FEILD_INDICATOR_FAO_NSE + TP_FIELDSEPERATOR_STR + NSE_SEG_PARAM_FAO + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NSE_INSTRINDICATOR_OPTION;
                                 break;
-                            case LORVADEX_EXCHANGE_MCX:
+                            case TICKERPLANT_EXCHANGE_MCX:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_MCX + TP_FIELDSEPERATOR_STR + MCX_SEG_PARAM_FAO + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCX_COMM_INSTRINDICATOR;
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_MCX + TP_FIELDSEPERATOR_STR + MCX_SEG_PARAM_FAO;
                                 break;
-                            case LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTINUOUS:
+                            case TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTINUOUS:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTINUOUS;
-                                m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTINUOUS);
+                                m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTINUOUS);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTINUOUS;
                                 break;
-                            case LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTRACT:
+                            case TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTRACT:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTRACT;
-                                m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTRACT);
+                                m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTRACT);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTRACT;
                                 break;
-                            case LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS:
+                            case TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_EQCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTINUOUS;
-                                m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS);
+                                m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_EQCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTINUOUS;
                                 break;
-                            case LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT:
+                            case TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_EQCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTRACT;
-                                m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT);
+                                m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_EQCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_FUTURE_CONTRACT;
                                 break;
-                            case LORVADEX_EXCHANGE_MCXSE_EQUITY:
+                            case TICKERPLANT_EXCHANGE_MCXSE_EQUITY:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_CASH + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_EQUITY;
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_CASH;
                                 break;
-                            case LORVADEX_EXCHANGE_MCXSE_OPTION:
+                            case TICKERPLANT_EXCHANGE_MCXSE_OPTION:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_OPTION;
-                                m_objMCXSEFAOConditions.Add(LORVADEX_EXCHANGE_MCXSE_OPTION);
+                                m_objMCXSEFAOConditions.Add(TICKERPLANT_EXCHANGE_MCXSE_OPTION);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_MCXSX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_MCXSE_INSTRINDICATOR_OPTION;
                                 break;
-                            case LORVADEX_EXCHANGE_NCX_FUTURE_CONTINUOUS:
+                            case TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTINUOUS:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_NCX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_FUTURE_CONTINUOUS;
-                                m_objNCXFAOConditions.Add(LORVADEX_EXCHANGE_NCX_FUTURE_CONTINUOUS);
+                                m_objNCXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTINUOUS);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_NCX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_FUTURE_CONTINUOUS;
                                 break;
-                            case LORVADEX_EXCHANGE_NCX_FUTURE_CONTRACT:
+                            case TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTRACT:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_NCX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_FUTURE_CONTRACT;
-                                m_objNCXFAOConditions.Add(LORVADEX_EXCHANGE_NCX_FUTURE_CONTRACT);
+                                m_objNCXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTRACT);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_NCX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_FUTURE_CONTRACT;
                                 break;
-                            case LORVADEX_EXCHANGE_NCX_OPTION:
+                            case TICKERPLANT_EXCHANGE_NCX_OPTION:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_NCX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_OPTION;
-                                m_objNCXFAOConditions.Add(LORVADEX_EXCHANGE_NCX_OPTION);
+                                m_objNCXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCX_OPTION);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_NCX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCX_INSTRINDICATOR_OPTION;
                                 break;
-                            case LORVADEX_EXCHANGE_TPCONTRIBUTORS_SPOT:
+                            case TICKERPLANT_EXCHANGE_TPCONTRIBUTORS_SPOT:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_CONTRIBUTORS_SPOT + TP_FIELDSEPERATOR_STR + CASH_INDICATOR + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_TPCONTRIBUTORS_CASH_PARAM;
                                 strSegmentName = TP_FEILD_INDICATOR_CONTRIBUTORS_SPOT + TP_FIELDSEPERATOR_STR + CASH_INDICATOR;
                                 break;
-                            case LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTINUOUS:
+                            case TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTINUOUS:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_NCDEX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_FUTURE_CONTINUOUS;
-                                m_objNCDEXFAOConditions.Add(LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTINUOUS);
+                                m_objNCDEXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTINUOUS);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_NCDEX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_FUTURE_CONTINUOUS;
                                 break;
-                            case LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTRACT:
+                            case TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTRACT:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_NCDEX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_FUTURE_CONTRACT;
-                                m_objNCDEXFAOConditions.Add(LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTRACT);
+                                m_objNCDEXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTRACT);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_NCDEX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_FUTURE_CONTRACT;
                                 break;
-                            case LORVADEX_EXCHANGE_NCDEX_OPTION:
+                            case TICKERPLANT_EXCHANGE_NCDEX_OPTION:
                                 strSegMentInstCond = TP_FEILD_INDICATOR_COMM_NCDEX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_OPTION;
-                                m_objNCDEXFAOConditions.Add(LORVADEX_EXCHANGE_NCDEX_OPTION);
+                                m_objNCDEXFAOConditions.Add(TICKERPLANT_EXCHANGE_NCDEX_OPTION);
                                 strSegmentName = TP_FEILD_INDICATOR_COMM_NCDEX + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_SEG_PARAM_FUTCOM + TP_FIELDSEPERATOR_STR + LORVADEX_EXCHANGE_NCDEX_INSTRINDICATOR_OPTION;
                                 break;
                         }

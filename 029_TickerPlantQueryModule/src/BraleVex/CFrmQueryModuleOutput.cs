@@ -95,16 +95,16 @@ namespace TickerPlant_QueryModule
 
                 Int16[] l_nConditionMeetArray = null;
 
-                CLorvaDexQMMCXFAOInfo l_objLorvaDexQMMCXFAOInfo = null;
-                CLorvaDexQMBSEEQInfo l_objLorvaDexQMBSEEQInfo = null;
-                CLorvaDexQMNSEEQInfo l_objLorvaDexQMNSEEQInfo = null;
-                CLorvaDexQMNSEFAOInfo l_objLorvaDexQMNSEFAOInfo = null;
-                CLorvaDexQMMCXSEFAOInfo l_objLorvaDexQMMCXSEFAOInfo = null;
-                CLorvaDexQMMCXSEDERInfo l_objLorvaDexQMMCXSEDERInfo = null;
-                CLorvaDexQMMCXSEEQInfo l_objLorvaDexQMMCXSEEQInfo = null;
-                CLorvaDexQMNCXFAOInfo l_objLorvaDexQMNCXFAOInfo = null;
-                CLorvaDexQMTPContributorsFOREXSpotInfo l_objLorvaDexQMFOREXSpotInfo = null;
-                CLorvaDexQMNCDEXFAOInfo l_objLorvaDexQMNCDEXFAOInfo = null;
+                CTickerPlantQMMCXFAOInfo l_objLorvaDexQMMCXFAOInfo = null;
+                CTickerPlantQMBSEEQInfo l_objLorvaDexQMBSEEQInfo = null;
+                CTickerPlantQMNSEEQInfo l_objLorvaDexQMNSEEQInfo = null;
+                CTickerPlantQMNSEFAOInfo l_objLorvaDexQMNSEFAOInfo = null;
+                CTickerPlantQMMCXSEFAOInfo l_objLorvaDexQMMCXSEFAOInfo = null;
+                CTickerPlantQMMCXSEDERInfo l_objLorvaDexQMMCXSEDERInfo = null;
+                CTickerPlantQMMCXSEEQInfo l_objLorvaDexQMMCXSEEQInfo = null;
+                CTickerPlantQMNCXFAOInfo l_objLorvaDexQMNCXFAOInfo = null;
+                CTickerPlantQMTPContributorsFOREXSpotInfo l_objLorvaDexQMFOREXSpotInfo = null;
+                CTickerPlantQMNCDEXFAOInfo l_objLorvaDexQMNCDEXFAOInfo = null;
 
                 String l_strKeyToBeVerify = "";
 
@@ -129,29 +129,29 @@ namespace TickerPlant_QueryModule
                 // branch must stay in step with those cases.
                 if ((m_nSegmentID == 4) && (l_nInstrumentType == 2))
                 {
-                    l_objLorvaDexQMNSEFAOInfo = (CLorvaDexQMNSEFAOInfo)f_objGeneralMessage;
+                    l_objLorvaDexQMNSEFAOInfo = (CTickerPlantQMNSEFAOInfo)f_objGeneralMessage;
                     // The key has the form "segment|instrument|contractType". For example, NSE F&O
                     // with contract type 3 gives "4|2|3".
                     l_strKeyToBeVerify = m_nSegmentID + System.Convert.ToString('|') + l_nInstrumentType + System.Convert.ToString('|') + l_objLorvaDexQMNSEFAOInfo.InfoFeedQMNSEFAORecordInfo.m_nContractType;
                 }
                 else if ((m_nSegmentID == 34) && (l_nInstrumentType == 1))
                 {
-                    l_objLorvaDexQMMCXSEFAOInfo = (CLorvaDexQMMCXSEFAOInfo)f_objGeneralMessage;
+                    l_objLorvaDexQMMCXSEFAOInfo = (CTickerPlantQMMCXSEFAOInfo)f_objGeneralMessage;
                     l_strKeyToBeVerify = m_nSegmentID + System.Convert.ToString('|') + l_nInstrumentType + System.Convert.ToString('|') + l_objLorvaDexQMMCXSEFAOInfo.InfoFeedQMMCXSEFAORecordInfo.m_nContractType;
                 }
                 else if ((m_nSegmentID == 34) && (l_nInstrumentType == 4))
                 {
-                    l_objLorvaDexQMMCXSEDERInfo = (CLorvaDexQMMCXSEDERInfo)f_objGeneralMessage;
+                    l_objLorvaDexQMMCXSEDERInfo = (CTickerPlantQMMCXSEDERInfo)f_objGeneralMessage;
                     l_strKeyToBeVerify = m_nSegmentID + System.Convert.ToString('|') + l_nInstrumentType + System.Convert.ToString('|') + l_objLorvaDexQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_nContractType;
                 }
                 else if ((m_nSegmentID == 35) && (l_nInstrumentType == 1))
                 {
-                    l_objLorvaDexQMNCXFAOInfo = (CLorvaDexQMNCXFAOInfo)f_objGeneralMessage;
+                    l_objLorvaDexQMNCXFAOInfo = (CTickerPlantQMNCXFAOInfo)f_objGeneralMessage;
                     l_strKeyToBeVerify = m_nSegmentID + System.Convert.ToString('|') + l_nInstrumentType + System.Convert.ToString('|') + l_objLorvaDexQMNCXFAOInfo.InfoFeedQMNCXFAORecordInfo.m_nContractType;
                 }
                 else if ((m_nSegmentID == 9) && (l_nInstrumentType == 1))
                 {
-                    l_objLorvaDexQMNCDEXFAOInfo = (CLorvaDexQMNCDEXFAOInfo)f_objGeneralMessage;
+                    l_objLorvaDexQMNCDEXFAOInfo = (CTickerPlantQMNCDEXFAOInfo)f_objGeneralMessage;
                     l_strKeyToBeVerify = m_nSegmentID + System.Convert.ToString('|') + l_nInstrumentType + System.Convert.ToString('|') + l_objLorvaDexQMNCDEXFAOInfo.InfoFeedQMNCDEXFAORecordInfo.m_nContractType;
                 }
                 else
@@ -178,15 +178,15 @@ namespace TickerPlant_QueryModule
                     case 2:
                         #region "MCX"
 
-                        l_strExchangeName = LORVADEX_EXCHANGE_MCX;
+                        l_strExchangeName = TICKERPLANT_EXCHANGE_MCX;
 
                         switch (l_nInstrumentType)
                         {
                             case 1:
 
-                                l_objLorvaDexQMMCXFAOInfo = (CLorvaDexQMMCXFAOInfo)f_objGeneralMessage;
+                                l_objLorvaDexQMMCXFAOInfo = (CTickerPlantQMMCXFAOInfo)f_objGeneralMessage;
 
-                                l_nTimeStamp = l_objLorvaDexQMMCXFAOInfo.InfoFeedQMMCXFAORecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMMCXFAOInfo.InfoFeedQMMCXFAORecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMMCXFAOInfo.InfoFeedQMMCXFAORecordInfo.m_nFTCode;
                                 l_btSymbol = l_objLorvaDexQMMCXFAOInfo.InfoFeedQMMCXFAORecordInfo.m_btSymbol;
@@ -204,11 +204,11 @@ namespace TickerPlant_QueryModule
                                 l_nRecordCnt = l_objLorvaDexQMMCXFAOInfo.m_nNoOfRecords;
                                 l_nConditionMeetArray = l_objLorvaDexQMMCXFAOInfo.m_nConditionMeetArray;
 
-                                // This fills l_objLorvaDexMCXScripInfo by ref. The instrument name
+                                // This fills l_objTickerPlantMCXScripInfo by ref. The instrument name
                                 // below is read from that object, not from the message.
-                                l_objMCXFAOScrip.GetMCXFAOScripInfoForStrategyTracker(l_nMessageFTCode, l_nIdentifierOfTheUnderlying, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_objLorvaDexMCXScripInfo);
+                                l_objMCXFAOScrip.GetMCXFAOScripInfoForStrategyTracker(l_nMessageFTCode, l_nIdentifierOfTheUnderlying, l_btOptionType, l_nExpiryDate, l_nStrikePrice, ref l_objTickerPlantMCXScripInfo);
 
-                                l_strInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexMCXScripInfo.m_objScripDetail.m_btInstrumentName);
+                                l_strInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_objTickerPlantMCXScripInfo.m_objScripDetail.m_btInstrumentName);
                                 l_strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btOptionType);
                                 l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btSymbol);
 
@@ -243,7 +243,7 @@ namespace TickerPlant_QueryModule
                     case 3:
                         #region "BSE"
 
-                        l_strExchangeName = LORVADEX_EXCHANGE_BSE_EQUITY;
+                        l_strExchangeName = TICKERPLANT_EXCHANGE_BSE_EQUITY;
 
                         switch (l_nInstrumentType)
                         {
@@ -255,9 +255,9 @@ namespace TickerPlant_QueryModule
                                 if (m_bDelayForBSE == true)
                                     return 0;
 
-                                l_objLorvaDexQMBSEEQInfo = (CLorvaDexQMBSEEQInfo)f_objGeneralMessage;
+                                l_objLorvaDexQMBSEEQInfo = (CTickerPlantQMBSEEQInfo)f_objGeneralMessage;
 
-                                l_nTimeStamp = l_objLorvaDexQMBSEEQInfo.InfoFeedQMBSEEQRecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMBSEEQInfo.InfoFeedQMBSEEQRecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMBSEEQInfo.InfoFeedQMBSEEQRecordInfo.m_nFTCode;
 
@@ -302,9 +302,9 @@ namespace TickerPlant_QueryModule
                                 if (m_bDelayForNSEEq == true)
                                     return 0;
 
-                                l_objLorvaDexQMNSEEQInfo = (CLorvaDexQMNSEEQInfo)f_objGeneralMessage;
+                                l_objLorvaDexQMNSEEQInfo = (CTickerPlantQMNSEEQInfo)f_objGeneralMessage;
 
-                                l_nTimeStamp = l_objLorvaDexQMNSEEQInfo.InfoFeedQMNSEEQRecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMNSEEQInfo.InfoFeedQMNSEEQRecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMNSEEQInfo.InfoFeedQMNSEEQRecordInfo.m_nFTCode;
 
@@ -337,7 +337,7 @@ namespace TickerPlant_QueryModule
                                 // This uses the object cast during the key check above. That only
                                 // happens for segment 4 with instrument type 2, which is exactly
                                 // when this case runs.
-                                l_nTimeStamp = l_objLorvaDexQMNSEFAOInfo.InfoFeedQMNSEFAORecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMNSEFAOInfo.InfoFeedQMNSEFAORecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMNSEFAOInfo.InfoFeedQMNSEFAORecordInfo.m_nFTCode;
 
@@ -383,10 +383,10 @@ namespace TickerPlant_QueryModule
                                 // contract type passes with no contract-type label.
                                 if (l_nContractType == 1)
                                 {
-                                    if (!m_objNSEFAOConditions.Contains(LORVADEX_EXCHANGE_NSE_FUTURE_CONTINUOUS))
+                                    if (!m_objNSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTINUOUS))
                                         return 0;
 
-                                    l_strNSEFAOContractType = LORVADEX_EXCHANGE_NSE_FUTURE_CONTINUOUS;
+                                    l_strNSEFAOContractType = TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTINUOUS;
                                     // Continuous contracts are marked in the description, which
                                     // therefore ends with a space.
                                     l_strDescription = l_strDescription.Trim() + " Continuous ";
@@ -395,18 +395,18 @@ namespace TickerPlant_QueryModule
 
                                 if (l_nContractType == 2)
                                 {
-                                    if (!m_objNSEFAOConditions.Contains(LORVADEX_EXCHANGE_NSE_FUTURE_CONTRACT))
+                                    if (!m_objNSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTRACT))
                                         return 0;
 
-                                    l_strNSEFAOContractType = LORVADEX_EXCHANGE_NSE_FUTURE_CONTRACT;
+                                    l_strNSEFAOContractType = TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTRACT;
                                 }
 
                                 if (l_nContractType == 3)
                                 {
-                                    if (!m_objNSEFAOConditions.Contains(LORVADEX_EXCHANGE_NSE_OPTION))
+                                    if (!m_objNSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_NSE_OPTION))
                                         return 0;
 
-                                    l_strNSEFAOContractType = LORVADEX_EXCHANGE_NSE_OPTION;
+                                    l_strNSEFAOContractType = TICKERPLANT_EXCHANGE_NSE_OPTION;
                                 }
 
                                 break;
@@ -428,7 +428,7 @@ namespace TickerPlant_QueryModule
                         {
                             case 1:
 
-                                l_nTimeStamp = l_objLorvaDexQMMCXSEFAOInfo.InfoFeedQMMCXSEFAORecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMMCXSEFAOInfo.InfoFeedQMMCXSEFAORecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMMCXSEFAOInfo.InfoFeedQMMCXSEFAORecordInfo.m_nFTCode;
                                 l_btSymbol = l_objLorvaDexQMMCXSEFAOInfo.InfoFeedQMMCXSEFAORecordInfo.m_btSymbol;
@@ -459,34 +459,34 @@ namespace TickerPlant_QueryModule
 
                                 if (l_nContractType == 1)
                                 {
-                                    if (!m_objMCXSEFAOConditions.Contains(LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTINUOUS))
+                                    if (!m_objMCXSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTINUOUS))
                                         return 0;
 
-                                    l_strMCXSEFAOContractType = LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTINUOUS;
+                                    l_strMCXSEFAOContractType = TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTINUOUS;
                                     l_strDescription = l_strDescription.Trim() + " Continuous ";
                                 }
 
                                 if (l_nContractType == 2)
                                 {
-                                    if (!m_objMCXSEFAOConditions.Contains(LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTRACT))
+                                    if (!m_objMCXSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTRACT))
                                         return 0;
 
-                                    l_strMCXSEFAOContractType = LORVADEX_EXCHANGE_MCXSE_FUTURE_CONTRACT;
+                                    l_strMCXSEFAOContractType = TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTRACT;
                                 }
 
                                 if (l_nContractType == 3)
                                 {
-                                    if (!m_objMCXSEFAOConditions.Contains(LORVADEX_EXCHANGE_MCXSE_OPTION))
+                                    if (!m_objMCXSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_MCXSE_OPTION))
                                         return 0;
 
-                                    l_strMCXSEFAOContractType = LORVADEX_EXCHANGE_MCXSE_OPTION;
+                                    l_strMCXSEFAOContractType = TICKERPLANT_EXCHANGE_MCXSE_OPTION;
                                 }
 
                                 break;
 
                             case 4:
 
-                                l_nTimeStamp = l_objLorvaDexQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_nFTCode;
 
@@ -519,28 +519,28 @@ namespace TickerPlant_QueryModule
                                 // constants. Contract type 3 has no check here.
                                 if (l_nContractType == 1)
                                 {
-                                    if (!m_objMCXSEFAOConditions.Contains(LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS))
+                                    if (!m_objMCXSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS))
                                         return 0;
 
-                                    l_strMSXSEDERContractType = LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS;
+                                    l_strMSXSEDERContractType = TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS;
                                     l_strDescription = l_strDescription.Trim() + " Continuous ";
                                 }
 
                                 if (l_nContractType == 2)
                                 {
-                                    if (!m_objMCXSEFAOConditions.Contains(LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT))
+                                    if (!m_objMCXSEFAOConditions.Contains(TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT))
                                         return 0;
 
-                                    l_strMSXSEDERContractType = LORVADEX_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT;
+                                    l_strMSXSEDERContractType = TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT;
                                 }
 
                                 break;
 
                             case 3:
 
-                                l_objLorvaDexQMMCXSEEQInfo = (CLorvaDexQMMCXSEEQInfo)f_objGeneralMessage;
+                                l_objLorvaDexQMMCXSEEQInfo = (CTickerPlantQMMCXSEEQInfo)f_objGeneralMessage;
 
-                                l_nTimeStamp = l_objLorvaDexQMMCXSEEQInfo.InfoFeedQMMCXSEEQRecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMMCXSEEQInfo.InfoFeedQMMCXSEEQRecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMMCXSEEQInfo.InfoFeedQMMCXSEEQRecordInfo.m_nFTCode;
                                 l_btSymbol = l_objLorvaDexQMMCXSEEQInfo.InfoFeedQMMCXSEEQRecordInfo.m_btSymbol;
@@ -581,7 +581,7 @@ namespace TickerPlant_QueryModule
                         {
                             case 1:
 
-                                l_nTimeStamp = l_objLorvaDexQMNCXFAOInfo.InfoFeedQMNCXFAORecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMNCXFAOInfo.InfoFeedQMNCXFAORecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                                 l_nMessageFTCode = l_objLorvaDexQMNCXFAOInfo.InfoFeedQMNCXFAORecordInfo.m_nFTCode;
                                 l_btSymbol = l_objLorvaDexQMNCXFAOInfo.InfoFeedQMNCXFAORecordInfo.m_btSymbol;
                                 l_btInstrument = l_objLorvaDexQMNCXFAOInfo.InfoFeedQMNCXFAORecordInfo.m_btInstrument;
@@ -606,28 +606,28 @@ namespace TickerPlant_QueryModule
                                 CNCXFAOTouchlineDetail.CreateKey(m_nSegmentID, l_nInstrumentType, l_nMessageFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, ref l_strReferenceNo);
                                 if (l_nContractType == 1)
                                 {
-                                    if (!m_objNCXFAOConditions.Contains(LORVADEX_EXCHANGE_NCX_FUTURE_CONTINUOUS))
+                                    if (!m_objNCXFAOConditions.Contains(TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTINUOUS))
                                         return 0;
 
-                                    l_strNCXFAOContractType = LORVADEX_EXCHANGE_NCX_FUTURE_CONTINUOUS;
+                                    l_strNCXFAOContractType = TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTINUOUS;
                                     l_strDescription = l_strDescription.Trim() + " Continuous ";
                                 }
 
 
                                 if (l_nContractType == 2)
                                 {
-                                    if (!m_objNCXFAOConditions.Contains(LORVADEX_EXCHANGE_NCX_FUTURE_CONTRACT))
+                                    if (!m_objNCXFAOConditions.Contains(TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTRACT))
                                         return 0;
 
-                                    l_strNCXFAOContractType = LORVADEX_EXCHANGE_NCX_FUTURE_CONTRACT;
+                                    l_strNCXFAOContractType = TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTRACT;
                                 }
 
                                 if (l_nContractType == 3)
                                 {
-                                    if (!m_objNCXFAOConditions.Contains(LORVADEX_EXCHANGE_NCX_OPTION))
+                                    if (!m_objNCXFAOConditions.Contains(TICKERPLANT_EXCHANGE_NCX_OPTION))
                                         return 0;
 
-                                    l_strNCXFAOContractType = LORVADEX_EXCHANGE_NCX_OPTION;
+                                    l_strNCXFAOContractType = TICKERPLANT_EXCHANGE_NCX_OPTION;
                                 }
                                 break;
 
@@ -647,9 +647,9 @@ namespace TickerPlant_QueryModule
                         {
                             case 1:
 
-                                l_objLorvaDexQMFOREXSpotInfo = (CLorvaDexQMTPContributorsFOREXSpotInfo)f_objGeneralMessage;
+                                l_objLorvaDexQMFOREXSpotInfo = (CTickerPlantQMTPContributorsFOREXSpotInfo)f_objGeneralMessage;
 
-                                l_nTimeStamp = l_objLorvaDexQMFOREXSpotInfo.InfoFeedQMTPContributorsFOREXSpotRecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMFOREXSpotInfo.InfoFeedQMTPContributorsFOREXSpotRecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMFOREXSpotInfo.InfoFeedQMTPContributorsFOREXSpotRecordInfo.m_nFTCode;
 
@@ -694,7 +694,7 @@ namespace TickerPlant_QueryModule
                         {
                             case 1:
 
-                                l_nTimeStamp = l_objLorvaDexQMNCDEXFAOInfo.InfoFeedQMNCDEXFAORecordInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
+                                l_nTimeStamp = l_objLorvaDexQMNCDEXFAOInfo.InfoFeedQMNCDEXFAORecordInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 
                                 l_nMessageFTCode = l_objLorvaDexQMNCDEXFAOInfo.InfoFeedQMNCDEXFAORecordInfo.m_nFTCode;
                                 l_btSymbol = l_objLorvaDexQMNCDEXFAOInfo.InfoFeedQMNCDEXFAORecordInfo.m_btSymbol;
@@ -727,28 +727,28 @@ namespace TickerPlant_QueryModule
 
                                 if (l_nContractType == 1)
                                 {
-                                    if (!m_objNCDEXFAOConditions.Contains(LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTINUOUS))
+                                    if (!m_objNCDEXFAOConditions.Contains(TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTINUOUS))
                                         return 0;
 
-                                    l_strNCDEXFAOContractType = LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTINUOUS;
+                                    l_strNCDEXFAOContractType = TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTINUOUS;
                                     l_strDescription = l_strDescription.Trim() + " Continuous ";
                                 }
 
 
                                 if (l_nContractType == 2)
                                 {
-                                    if (!m_objNCDEXFAOConditions.Contains(LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTRACT))
+                                    if (!m_objNCDEXFAOConditions.Contains(TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTRACT))
                                         return 0;
 
-                                    l_strNCDEXFAOContractType = LORVADEX_EXCHANGE_NCDEX_FUTURE_CONTRACT;
+                                    l_strNCDEXFAOContractType = TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTRACT;
                                 }
 
                                 if (l_nContractType == 3)
                                 {
-                                    if (!m_objNCDEXFAOConditions.Contains(LORVADEX_EXCHANGE_NCDEX_OPTION))
+                                    if (!m_objNCDEXFAOConditions.Contains(TICKERPLANT_EXCHANGE_NCDEX_OPTION))
                                         return 0;
 
-                                    l_strNCDEXFAOContractType = LORVADEX_EXCHANGE_NCDEX_OPTION;
+                                    l_strNCDEXFAOContractType = TICKERPLANT_EXCHANGE_NCDEX_OPTION;
                                 }
 
                                 break;
@@ -1352,7 +1352,7 @@ namespace TickerPlant_QueryModule
 
                             // The message colour is only set on the top grid row, and only while
                             // the first page is shown.
-                            if (base.CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
+                            if (CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
                             {
                                 if (m_dgvGridView.Columns.Contains("sMessage") == true)
                                 {
@@ -1449,7 +1449,7 @@ namespace TickerPlant_QueryModule
                                 {
                                     if (m_bAlwaysOnTopFlag)
                                     {
-                                        if (base.CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
+                                        if (CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
                                         {
                                             if (-1 != m_nColumnCount)
                                             {
@@ -1473,7 +1473,7 @@ namespace TickerPlant_QueryModule
                             {
                                 if (m_bAlwaysOnTopFlag)
                                 {
-                                    if (base.CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
+                                    if (CurrentPage == (int)TickerPlant_Common.CCommonConstants.TERMINAL_PAGING.FIRST)
                                     {
                                         if (-1 != m_nColumnCount)
                                         {

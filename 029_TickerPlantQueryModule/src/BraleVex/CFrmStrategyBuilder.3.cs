@@ -293,7 +293,9 @@ namespace TickerPlant_QueryModule
                 string[] dirs;
                 string strFileName = "";
                 m_ListBoxStrategyList.Items.Clear();
-                dirs = Directory.GetFiles(m_strFolderPath);
+                // the strategy files are written as m_strFolderPath + "\\" + name; listed the same way, as the writer
+                // named them (where "\\" is no separator they stand beside the folder, not in it)
+                dirs = Directory.GetFiles(Path.GetDirectoryName(m_strFolderPath), Path.GetFileName(m_strFolderPath) + "\\*");
                 foreach (string str in dirs)
                 {
                     strFileName = str.Replace(m_strFolderPath + "\\", "");
@@ -375,12 +377,20 @@ namespace TickerPlant_QueryModule
 
                 if (File.Exists(m_strFolderPath + "\\Strategy_Report.dat"))
                 {
-                    dsTemp.ReadXml(m_strFolderPath + "\\Strategy_Report.dat");
+                    // through a stream, as WriteXml wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (FileStream l_objStream = File.OpenRead(m_strFolderPath + "\\Strategy_Report.dat"))
+                    {
+                        dsTemp.ReadXml(l_objStream);
+                    }
                 }
                 else
                 {
                     dsTemp.WriteXml(m_strFolderPath + "\\Strategy_Report.dat");
-                    dsTemp.ReadXml(m_strFolderPath + "\\Strategy_Report.dat");
+                    // through a stream, as WriteXml wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (FileStream l_objStream = File.OpenRead(m_strFolderPath + "\\Strategy_Report.dat"))
+                    {
+                        dsTemp.ReadXml(l_objStream);
+                    }
                 }
                 foreach (DataTable dt in dsTemp.Tables)
                 {

@@ -332,14 +332,22 @@ namespace TickerPlant_QueryModule
                 CheckDirectoryExists();
                 if (File.Exists(m_strFolderPath + "\\Strategy_Report.dat"))
                 {
-                    ReportDataSet.ReadXml(m_strFolderPath + "\\Strategy_Report.dat");
+                    // through a stream, as WriteXml wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (FileStream l_objStream = File.OpenRead(m_strFolderPath + "\\Strategy_Report.dat"))
+                    {
+                        ReportDataSet.ReadXml(l_objStream);
+                    }
                 }
                 else
                 {
                     // If the file is missing, an empty dataset is written out and then read back,
                     // so the file exists afterwards and no tables are processed.
                     ReportDataSet.WriteXml(m_strFolderPath + "\\Strategy_Report.dat");
-                    ReportDataSet.ReadXml(m_strFolderPath + "\\Strategy_Report.dat");
+                    // through a stream, as WriteXml wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (FileStream l_objStream = File.OpenRead(m_strFolderPath + "\\Strategy_Report.dat"))
+                    {
+                        ReportDataSet.ReadXml(l_objStream);
+                    }
                 }
                 foreach (DataTable dt in ReportDataSet.Tables)
                 {

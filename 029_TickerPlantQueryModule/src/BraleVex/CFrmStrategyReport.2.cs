@@ -50,8 +50,8 @@ namespace TickerPlant_QueryModule
                     if ((CUIFunctions.IsUserPrivilegesAllowed(4, 1) == 1) ||
                     (CUIFunctions.IsUserPrivilegesAllowed(4, 2) == 1))
                     {
-                        m_TPComboBoxExchange.Items.Add(LORVADEX_EXCHANGE_NSE_EQUITY);
-                        if (0 == LORVADEX_EXCHANGE_NSE_EQUITY.CompareTo(m_strPreferredExchange))
+                        m_TPComboBoxExchange.Items.Add(TICKERPLANT_EXCHANGE_NSE_EQUITY);
+                        if (0 == TICKERPLANT_EXCHANGE_NSE_EQUITY.CompareTo(m_strPreferredExchange))
                         {
                             lSelectedIndex = 4;
                         }
@@ -61,8 +61,8 @@ namespace TickerPlant_QueryModule
                 {
                     if (CUIFunctions.IsUserPrivilegesAllowed(4, 1) == 1)
                     {
-                        m_TPComboBoxExchange.Items.Add(LORVADEX_EXCHANGE_NSE_EQUITY);
-                        if (0 == LORVADEX_EXCHANGE_NSE_EQUITY.CompareTo(m_strPreferredExchange))
+                        m_TPComboBoxExchange.Items.Add(TICKERPLANT_EXCHANGE_NSE_EQUITY);
+                        if (0 == TICKERPLANT_EXCHANGE_NSE_EQUITY.CompareTo(m_strPreferredExchange))
                         {
                             lSelectedIndex = 4;
                         }
@@ -70,8 +70,8 @@ namespace TickerPlant_QueryModule
                 }
                 if (CUIFunctions.IsUserPrivilegesAllowed(3, 1) == 1)
                 {
-                    m_TPComboBoxExchange.Items.Add(LORVADEX_EXCHANGE_BSE_EQUITY);
-                    if (0 == LORVADEX_EXCHANGE_BSE_EQUITY.CompareTo(m_strPreferredExchange))
+                    m_TPComboBoxExchange.Items.Add(TICKERPLANT_EXCHANGE_BSE_EQUITY);
+                    if (0 == TICKERPLANT_EXCHANGE_BSE_EQUITY.CompareTo(m_strPreferredExchange))
                     {
                         lSelectedIndex = 3;
                     }
@@ -83,8 +83,8 @@ namespace TickerPlant_QueryModule
                     if ((CUIFunctions.IsUserPrivilegesAllowed(34, 3) == 1) ||
                     (CUIFunctions.IsUserPrivilegesAllowed(34, 4) == 1))
                     {
-                        m_TPComboBoxExchange.Items.Add(LORVADEX_EXCHANGE_MCXSX_EQUITY);
-                        if (0 == LORVADEX_EXCHANGE_MCXSX_EQUITY.CompareTo(m_strPreferredExchange))
+                        m_TPComboBoxExchange.Items.Add(TICKERPLANT_EXCHANGE_MCXSX_EQUITY);
+                        if (0 == TICKERPLANT_EXCHANGE_MCXSX_EQUITY.CompareTo(m_strPreferredExchange))
                         {
                             lSelectedIndex = 34;
                         }
@@ -94,8 +94,8 @@ namespace TickerPlant_QueryModule
                 {
                     if (CUIFunctions.IsUserPrivilegesAllowed(34, 3) == 1)
                     {
-                        m_TPComboBoxExchange.Items.Add(LORVADEX_EXCHANGE_MCXSX_EQUITY);
-                        if (0 == LORVADEX_EXCHANGE_MCXSX_EQUITY.CompareTo(m_strPreferredExchange))
+                        m_TPComboBoxExchange.Items.Add(TICKERPLANT_EXCHANGE_MCXSX_EQUITY);
+                        if (0 == TICKERPLANT_EXCHANGE_MCXSX_EQUITY.CompareTo(m_strPreferredExchange))
                         {
                             lSelectedIndex = 34;
                         }
@@ -106,8 +106,8 @@ namespace TickerPlant_QueryModule
                 {
                     if (CUIFunctions.IsUserPrivilegesAllowed(2, 1) == 1)
                     {
-                        m_TPComboBoxExchange.Items.Add(LORVADEX_EXCHANGE_MCX_FUTURE);
-                        if (0 == LORVADEX_EXCHANGE_MCX_FUTURE.CompareTo(m_strPreferredExchange))
+                        m_TPComboBoxExchange.Items.Add(TICKERPLANT_EXCHANGE_MCX_FUTURE);
+                        if (0 == TICKERPLANT_EXCHANGE_MCX_FUTURE.CompareTo(m_strPreferredExchange))
                         {
                             lSelectedIndex = 2;
                         }
@@ -158,25 +158,25 @@ namespace TickerPlant_QueryModule
                 }
                 string strSelectedExchange = m_TPComboBoxExchange.Text;
                 // Rebuilds the instrument list for the chosen exchange from the user's privileges.
-                if (strSelectedExchange == LORVADEX_EXCHANGE_BSE_EQUITY)
+                if (strSelectedExchange == TICKERPLANT_EXCHANGE_BSE_EQUITY)
                 {
                     // For this exchange the list is cleared only when privileged. Without the
                     // privilege the previous instrument list stays as it was.
                     if (CUIFunctions.IsUserPrivilegesAllowed(3, 1) == 1)
                     {
                         m_TPComboBoxInstrument.Items.Clear();
-                        m_TPComboBoxInstrument.Items.Add(LORVADEX_INSTRUMENT_EQUITY);
+                        m_TPComboBoxInstrument.Items.Add(TICKERPLANT_INSTRUMENT_EQUITY);
                         m_TPComboBoxInstrument.SelectedIndex = 0;
                     }
                 }
-                else if (strSelectedExchange == LORVADEX_EXCHANGE_NSE_EQUITY)
+                else if (strSelectedExchange == TICKERPLANT_EXCHANGE_NSE_EQUITY)
                 {
                     // Cleared before the privilege checks, so a user with neither privilege gets
                     // an empty instrument list.
                     m_TPComboBoxInstrument.Items.Clear();
                     if (CUIFunctions.IsUserPrivilegesAllowed(4, 1) == 1)
                     {
-                        m_TPComboBoxInstrument.Items.Add(LORVADEX_INSTRUMENT_EQUITY);
+                        m_TPComboBoxInstrument.Items.Add(TICKERPLANT_INSTRUMENT_EQUITY);
                         m_TPComboBoxInstrument.SelectedIndex = 0;
                     }
                     if (CUIFunctions.IsUserPrivilegesAllowed(4, 2) == 1)
@@ -188,12 +188,12 @@ namespace TickerPlant_QueryModule
                         m_TPComboBoxInstrument.SelectedIndex = 0;
                     }
                 }
-                else if (strSelectedExchange == LORVADEX_EXCHANGE_MCXSX_EQUITY)
+                else if (strSelectedExchange == TICKERPLANT_EXCHANGE_MCXSX_EQUITY)
                 {
                     m_TPComboBoxInstrument.Items.Clear();
                     if (CUIFunctions.IsUserPrivilegesAllowed(34, 3) == 1)
                     {
-                        m_TPComboBoxInstrument.Items.Add(LORVADEX_INSTRUMENT_EQUITY);
+                        m_TPComboBoxInstrument.Items.Add(TICKERPLANT_INSTRUMENT_EQUITY);
                         m_TPComboBoxInstrument.SelectedIndex = 0;
                     }
                     if (CUIFunctions.IsUserPrivilegesAllowed(34, 4) == 1)
@@ -203,7 +203,7 @@ namespace TickerPlant_QueryModule
                         m_TPComboBoxInstrument.SelectedIndex = 0;
                     }
                 } 
-                else if (strSelectedExchange == LORVADEX_EXCHANGE_MCX_FUTURE)
+                else if (strSelectedExchange == TICKERPLANT_EXCHANGE_MCX_FUTURE)
                 {
                     // As with the first exchange, the list is left unchanged when the privilege is
                     // missing.

@@ -333,9 +333,9 @@ namespace TickerPlant_QueryModule
                     m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(this.m_ButtonLinkUnlink, "Unlink");
-                    // Only a linked window notifies through ao, and only when a handler is
+                    // Only a linked window notifies through m_eventLinked, and only when a handler is
                     // attached.
-                    if (ao != null) ao(this);
+                    if (m_eventLinked != null) m_eventLinked(this);
                 }
                 else
                 {

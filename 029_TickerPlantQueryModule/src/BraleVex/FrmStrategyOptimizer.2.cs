@@ -622,8 +622,8 @@ namespace TickerPlant_QueryModule
                 }
                 // Listeners receive the raw key string and the token. Nothing is raised when no
                 // handler is attached.
-                if (r != null)
-                    r(this, strActualKeyInfo, nToken);
+                if (m_EvntProcessStrategyOptimizerOnDragDrop != null)
+                    m_EvntProcessStrategyOptimizerOnDragDrop(this, strActualKeyInfo, nToken);
                 this.BringToFront();
 
             }

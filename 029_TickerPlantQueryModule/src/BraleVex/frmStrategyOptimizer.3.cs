@@ -151,14 +151,14 @@ namespace TickerPlant_QueryModule
                 // The filter is a flat list of tag=value pairs, each opened and closed by the tag
                 // separator; the server reads each value by its numeric tag, so the order of pairs
                 // here is not what carries meaning.
-                string l_strFilterCriteria = _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.Segment + _L_EQUALS +
-                    m_nSegmentId + _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.InstrumentType + _L_EQUALS +
-                    m_nInstrumentType + _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.RequestType + _L_EQUALS +
-                    m_nPeriods + _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.KeyInfoValue + _L_EQUALS +
-                    l_strActualKeyInfo + _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.TimeZoneOffset + _L_EQUALS +
-                    CCommonConstants.LORVADEX_TIME_ZONE_OFFSET + _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.DelayValue + _L_EQUALS +
-                    l_nDelay + _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.FromDate + _L_EQUALS +
-                    m_nFromDate + _L_TAG_SEPARATOR + (short)QueryModuleConstants.QueryModuleTags.ToDate + _L_EQUALS + m_nToDate + _L_TAG_SEPARATOR;
+                string l_strFilterCriteria = _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.Segment + _L_EQUALS +
+                    m_nSegmentId + _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.InstrumentType + _L_EQUALS +
+                    m_nInstrumentType + _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.RequestType + _L_EQUALS +
+                    m_nPeriods + _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.KeyInfoValue + _L_EQUALS +
+                    l_strActualKeyInfo + _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.TimeZoneOffset + _L_EQUALS +
+                    CCommonConstants.LORVADEX_TIME_ZONE_OFFSET + _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.DelayValue + _L_EQUALS +
+                    l_nDelay + _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.FromDate + _L_EQUALS +
+                    m_nFromDate + _L_TAG_SEPARATOR + (short)CQueryModuleConstants.QueryModuleTags.ToDate + _L_EQUALS + m_nToDate + _L_TAG_SEPARATOR;
 
 
 
@@ -359,11 +359,11 @@ namespace TickerPlant_QueryModule
 
             if (m_DataSetConditionNames.Tables[m_ParameterEnterComboBox.SelectedItem.ToString()].Rows[0]["PERIODX"].ToString().Equals(f_strIndicatorName.Split('-')[1].ToString()))
             {
-                if ((l_nCondPeriod == (int)QueryModuleConstants.InfofeedBands.BollingerLower || l_nCondPeriod == (int)QueryModuleConstants.InfofeedBands.BollingerLowerBreakout) && l_strIndicatorTypeX.Equals("LOWER"))
+                if ((l_nCondPeriod == (int)CQueryModuleConstants.InfofeedBands.BollingerLower || l_nCondPeriod == (int)CQueryModuleConstants.InfofeedBands.BollingerLowerBreakout) && l_strIndicatorTypeX.Equals("LOWER"))
                     l_strPeriod = m_ParameterEnterComboBox.SelectedItem.ToString();
-                else if ((l_nCondPeriod == (int)QueryModuleConstants.InfofeedBands.BollingerMiddle || l_nCondPeriod == (int)QueryModuleConstants.InfofeedBands.BollingerMiddleBreakout) && l_strIndicatorTypeX.Equals("MIDDLE"))
+                else if ((l_nCondPeriod == (int)CQueryModuleConstants.InfofeedBands.BollingerMiddle || l_nCondPeriod == (int)CQueryModuleConstants.InfofeedBands.BollingerMiddleBreakout) && l_strIndicatorTypeX.Equals("MIDDLE"))
                     l_strPeriod = m_ParameterEnterComboBox.SelectedItem.ToString();
-                else if ((l_nCondPeriod == (int)QueryModuleConstants.InfofeedBands.BollingerUpper || l_nCondPeriod == (int)QueryModuleConstants.InfofeedBands.BollingerUpperBreakout) && l_strIndicatorTypeX.Equals("UPPER"))
+                else if ((l_nCondPeriod == (int)CQueryModuleConstants.InfofeedBands.BollingerUpper || l_nCondPeriod == (int)CQueryModuleConstants.InfofeedBands.BollingerUpperBreakout) && l_strIndicatorTypeX.Equals("UPPER"))
                     l_strPeriod = m_ParameterEnterComboBox.SelectedItem.ToString();
                 else
                     l_strPeriod = m_ParameterExitComboBox.SelectedItem.ToString();
@@ -491,24 +491,24 @@ namespace TickerPlant_QueryModule
             // The condition type is compared as text with the enum's integer value, so for example
             // a stored "3" matches the member whose value is 3. A type outside these groups leaves
             // IndicatorSubType unset.
-            if (l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.LowerLower).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.LowerLowerBreakout).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.LowerMiddle).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.LowerMiddleBreakOut).ToString()))
+            if (l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.LowerLower).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.LowerLowerBreakout).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.LowerMiddle).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.LowerMiddleBreakOut).ToString()))
             {
                 f_objParameter.IndicatorSubType = CQueryModuleConstants.InfofeedBollingerBandType.Lower.ToString();
             }
-            else if (l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.MiddleLower).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.MiddleLowerBreakOut).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.MiddleMiddle).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.MiddleMiddleBreakOut).ToString()))
+            else if (l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.MiddleLower).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.MiddleLowerBreakOut).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.MiddleMiddle).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.MiddleMiddleBreakOut).ToString()))
             {
                 f_objParameter.IndicatorSubType = CQueryModuleConstants.InfofeedBollingerBandType.Middle.ToString();
             }
-            else if (l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.UpperLower).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.UpperLowerBreakOut).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.UpperMiddle).ToString()) ||
-                l_strConditionTypeString.Equals(((int)QueryModuleConstants.InfolfeedBollingerBandX.UpperMiddleBreakOut).ToString()))
+            else if (l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.UpperLower).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.UpperLowerBreakOut).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.UpperMiddle).ToString()) ||
+                l_strConditionTypeString.Equals(((int)CQueryModuleConstants.InfolfeedBollingerBandX.UpperMiddleBreakOut).ToString()))
             {
                 f_objParameter.IndicatorSubType = CQueryModuleConstants.InfofeedBollingerBandType.Upper.ToString();
             }

@@ -177,7 +177,7 @@ namespace TickerPlant_QueryModule
         #region Form Events
         /// <summary>
         /// Sets the flag first so that SendDeleteBCastRequest cancels every broadcast, not just
-        /// some of them, and only then tells the owner through dv that this window is closing.
+        /// some of them, and only then tells the owner through m_eventUnlinked that this window is closing.
         /// </summary>
         public void CFrmQueryModuleOutput_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -185,8 +185,8 @@ namespace TickerPlant_QueryModule
             {
                 m_bSendDelBCastReqForAll = true;
                 SendDeleteBCastRequest();
-                if (dv != null)
-                    dv.Invoke(this);
+                if (m_eventUnlinked != null)
+                    m_eventUnlinked.Invoke(this);
             }
             catch (Exception ex) { CErrorLog.WriteLog("CFrmQueryModuleOutput", "CFrmQueryModuleOutput_FormClosing()", ex.Message, 47); }
         }
@@ -362,12 +362,12 @@ namespace TickerPlant_QueryModule
                     #region Predefined
                     // Each index source is asked for names only when its delay flag is off;
                     // otherwise the empty list adds nothing for that exchange.
-                    if ((object)dg != null)
+                    if ((object)m_eventGetGarnoTecNames != null)
                     {
                         ArrayList alPreDefNames = new ArrayList();
                         if (!m_bDelayForBSE)
                         {
-                            dg.Invoke(alPreDefNames);
+                            m_eventGetGarnoTecNames.Invoke(alPreDefNames);
                         }
                         alPreDefNames.Sort();
 
@@ -384,12 +384,12 @@ namespace TickerPlant_QueryModule
                                 this.m_ComboProfile.Items.Add(cboxItem, false);
                         }
                     }
-                    if ((object)di != null)
+                    if ((object)m_eventGetNSEIndexNames != null)
                     {
                         ArrayList alPreDefNames = new ArrayList();
                         if (!m_bDelayForNSEEq)
                         {
-                            di.Invoke(alPreDefNames);
+                            m_eventGetNSEIndexNames.Invoke(alPreDefNames);
                         }
                         alPreDefNames.Sort();
                         // The near, next and far future lists are removed from the NSE names, so
@@ -416,12 +416,12 @@ namespace TickerPlant_QueryModule
                                 this.m_ComboProfile.Items.Add(cboxItem, false);
                         }
                     }
-                    if ((object)dp != null)
+                    if ((object)m_eventGetMCXSEEQIndexSymbols != null)
                     {
                         ArrayList alPreDefNames = new ArrayList();
                         if (!m_bDelayForMCXSXEq)
                         {
-                            dp.Invoke(alPreDefNames);
+                            m_eventGetMCXSEEQIndexSymbols.Invoke(alPreDefNames);
                         }
                         alPreDefNames.Sort();
                         // The same three future lists are removed for MCX.

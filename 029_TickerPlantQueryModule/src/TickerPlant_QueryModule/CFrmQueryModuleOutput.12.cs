@@ -669,13 +669,13 @@ namespace TickerPlant_QueryModule
         {
             try
             {
-                // Toggles the link state. du is notified on linking and dv on unlinking, each only
+                // Toggles the link state. m_eventLinked is notified on linking and m_eventUnlinked on unlinking, each only
                 // if set, and the button then shows the image and tooltip for the opposite action.
                 if (!IsLinkQueryModuleOutput)
                 {
                     IsLinkQueryModuleOutput = true;
-                    if (du != null)
-                        du(this);
+                    if (m_eventLinked != null)
+                        m_eventLinked(this);
                     m_ButtonLinkUnlink.BackgroundImage = TickerPlant_QueryModule.Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
@@ -683,8 +683,8 @@ namespace TickerPlant_QueryModule
                 else if (IsLinkQueryModuleOutput)
                 {
                     IsLinkQueryModuleOutput = false;
-                    if (dv != null)
-                        dv(this);
+                    if (m_eventUnlinked != null)
+                        m_eventUnlinked(this);
                     m_ButtonLinkUnlink.BackgroundImage = TickerPlant_QueryModule.Properties.Resources.Link;
                     m_ButtonLinkUnlink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");

@@ -231,11 +231,11 @@ namespace TickerPlant_QueryModule
                 {
                     case TICKERPLANT_EXCHANGE_BSE_EQUITY:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetBSEEQSymbols != null)
+                        if (m_eventGetBSEEQSymbols != null)
                         {
                             // The handler fills both collections that are passed in. The hashtable
                             // receives scrip entries, and the list receives index names.
-                            m_DelGetBSEEQSymbols(m_objNSEEQSymbols, m_ArrExchSymbols);
+                            m_eventGetBSEEQSymbols(m_objNSEEQSymbols, m_ArrExchSymbols);
 
                             // The hashtable was created just above and the handler receives only a
                             // reference to it, so this check can only be true here.
@@ -282,16 +282,16 @@ namespace TickerPlant_QueryModule
 
                     case TICKERPLANT_EXCHANGE_NSE_EQUITY:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNSEEQSymbols != null)
+                        if (m_eventGetNSEEQSymbols != null)
                         {
                             string m_strSeries = "EQ";
                             // Only the "EQ" series is requested for NSE equity symbols.
-                            m_DelGetNSEEQSymbols(m_strSeries, m_ArrExchSymbols);
+                            m_eventGetNSEEQSymbols(m_strSeries, m_ArrExchSymbols);
 
                             ArrayList m_strINDICES = new ArrayList();
                             //Fill NSE INDICES
-                            if (m_DelGetNSEIndexNames != null)
-                                m_DelGetNSEIndexNames(m_strINDICES);
+                            if (m_eventGetNSEIndexNames != null)
+                                m_eventGetNSEIndexNames(m_strINDICES);
                             // Index names are appended before sorting, so the combo shows equities
                             // and indices interleaved alphabetically.
                             m_ArrExchSymbols.AddRange(m_strINDICES.ToArray());
@@ -306,21 +306,21 @@ namespace TickerPlant_QueryModule
 
                     case TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTINUOUS:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNSEFAOSymbols != null)
+                        if (m_eventGetNSEFAOSymbols != null)
                         {
                             // The continuous and contract NSE futures segments, and the NSE
                             // options segment, all load the same F&O symbol list. They differ only
                             // in which combos are enabled.
-                            m_DelGetNSEFAOSymbols(m_ArrExchSymbols);
+                            m_eventGetNSEFAOSymbols(m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
 
                     case TICKERPLANT_EXCHANGE_NSE_FUTURE_CONTRACT:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNSEFAOSymbols != null)
+                        if (m_eventGetNSEFAOSymbols != null)
                         {
-                            m_DelGetNSEFAOSymbols(m_ArrExchSymbols);
+                            m_eventGetNSEFAOSymbols(m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
@@ -329,9 +329,9 @@ namespace TickerPlant_QueryModule
                         m_CmbInstrument.Enabled = true;
                         m_CmbOptType.Enabled = true;
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNSEFAOSymbols != null)
+                        if (m_eventGetNSEFAOSymbols != null)
                         {
-                            m_DelGetNSEFAOSymbols(m_ArrExchSymbols);
+                            m_eventGetNSEFAOSymbols(m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         // The symbol list is filled before FillInstrumentName runs, so both combos
@@ -342,9 +342,9 @@ namespace TickerPlant_QueryModule
                         m_CmbInstrument.Enabled = true;
                         m_CmbOptType.Enabled = true;
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetMCXSymbols != null)
+                        if (m_eventGetMCXSymbols != null)
                         {
-                            m_DelGetMCXSymbols(m_ArrExchSymbols);
+                            m_eventGetMCXSymbols(m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         // MCX enables instrument and option type like NSE options. Option type is
@@ -354,28 +354,28 @@ namespace TickerPlant_QueryModule
 
                     case TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTINUOUS:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetMCXSEFuturesSymbols != null)
+                        if (m_eventGetMCXSEFuturesSymbols != null)
                         {
                             // The instrument string passed here decides which MCX-SX contracts
                             // come back. Futures segments use "FUTCUR" and the option segment uses
                             // "OPTCUR".
-                            m_DelGetMCXSEFuturesSymbols("FUTCUR", m_ArrExchSymbols);
+                            m_eventGetMCXSEFuturesSymbols("FUTCUR", m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
 
                     case TICKERPLANT_EXCHANGE_MCXSE_EQUITY:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetMCXSEEQSymbols != null)
+                        if (m_eventGetMCXSEEQSymbols != null)
                         {
                             // As for NSE, only the "EQ" series is requested.
                             string m_strSeries = "EQ";
-                            m_DelGetMCXSEEQSymbols(m_strSeries, m_ArrExchSymbols);
+                            m_eventGetMCXSEEQSymbols(m_strSeries, m_ArrExchSymbols);
 
                             ArrayList m_strINDICES = new ArrayList();
                             //Fill MCX INDICES
-                            if (m_DelGetMCXSEEQIndexSymbols != null)
-                                m_DelGetMCXSEEQIndexSymbols(m_strINDICES);
+                            if (m_eventGetMCXSEEQIndexSymbols != null)
+                                m_eventGetMCXSEEQIndexSymbols(m_strINDICES);
                             m_ArrExchSymbols.AddRange(m_strINDICES.ToArray());
                             m_ArrExchSymbols.Sort();
                             // Mirrors the NSE case. These three names are removed after the merge
@@ -387,82 +387,82 @@ namespace TickerPlant_QueryModule
 
                     case TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTINUOUS:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetMCXSEDERSymbols != null)
+                        if (m_eventGetMCXSEDERSymbols != null)
                         {
                             // Both MCX-SX derivative segments ask for the "FUTIDX" instrument, so
                             // continuous and contract show the same symbols.
-                            m_DelGetMCXSEDERSymbols("FUTIDX", m_ArrExchSymbols);
+                            m_eventGetMCXSEDERSymbols("FUTIDX", m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
 
                     case TICKERPLANT_EXCHANGE_MCXSE_DERIVATIVE_CONTRACT:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetMCXSEDERSymbols != null)
+                        if (m_eventGetMCXSEDERSymbols != null)
                         {
-                            m_DelGetMCXSEDERSymbols("FUTIDX", m_ArrExchSymbols);
+                            m_eventGetMCXSEDERSymbols("FUTIDX", m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
 
                     case TICKERPLANT_EXCHANGE_MCXSE_FUTURE_CONTRACT:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetMCXSEFuturesSymbols != null)
+                        if (m_eventGetMCXSEFuturesSymbols != null)
                         {
-                            m_DelGetMCXSEFuturesSymbols("FUTCUR", m_ArrExchSymbols);
+                            m_eventGetMCXSEFuturesSymbols("FUTCUR", m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
 
                     case TICKERPLANT_EXCHANGE_MCXSE_OPTION:
                         m_CmbSymbol.Enabled = true;
-                        m_DelGetMCXSEFuturesSymbols("OPTCUR", m_ArrExchSymbols);
+                        m_eventGetMCXSEFuturesSymbols("OPTCUR", m_ArrExchSymbols);
                         m_ArrExchSymbols.Sort();
                         break;
 
                     case TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTINUOUS:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNCXFuturesSymbols != null)
+                        if (m_eventGetNCXFuturesSymbols != null)
                         {
                             // Both NCX futures segments request "FUTCUR". The NCX option segment
                             // below requests "OPTCUR".
-                            m_DelGetNCXFuturesSymbols("FUTCUR", m_ArrExchSymbols);
+                            m_eventGetNCXFuturesSymbols("FUTCUR", m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
 
                     case TICKERPLANT_EXCHANGE_NCX_FUTURE_CONTRACT:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNCXFuturesSymbols != null)
+                        if (m_eventGetNCXFuturesSymbols != null)
                         {
-                            m_DelGetNCXFuturesSymbols("FUTCUR", m_ArrExchSymbols);
+                            m_eventGetNCXFuturesSymbols("FUTCUR", m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
 
                     case TICKERPLANT_EXCHANGE_NCX_OPTION:
                         m_CmbSymbol.Enabled = true;
-                        m_DelGetNCXFuturesSymbols("OPTCUR", m_ArrExchSymbols);
+                        m_eventGetNCXFuturesSymbols("OPTCUR", m_ArrExchSymbols);
                         m_ArrExchSymbols.Sort();
                         break;
                     case TICKERPLANT_EXCHANGE_TPCONTRIBUTORS_SPOT:
                         m_CmbSymbol.Enabled = true;
-                        m_DelGetTPContributorsFOREXSpotSymbols(m_ArrExchSymbols);
+                        m_eventGetTPContributorsFOREXSpotSymbols(m_ArrExchSymbols);
                         m_ArrExchSymbols.Sort();
                         break;
                     case TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTINUOUS:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNCDEXFuturesSymbols != null)
+                        if (m_eventGetNCDEXFuturesSymbols != null)
                         {
-                            m_DelGetNCDEXFuturesSymbols(m_ArrExchSymbols);
+                            m_eventGetNCDEXFuturesSymbols(m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
                     case TICKERPLANT_EXCHANGE_NCDEX_FUTURE_CONTRACT:
                         m_CmbSymbol.Enabled = true;
-                        if (m_DelGetNCDEXFuturesSymbols != null)
+                        if (m_eventGetNCDEXFuturesSymbols != null)
                         {
-                            m_DelGetNCDEXFuturesSymbols(m_ArrExchSymbols);
+                            m_eventGetNCDEXFuturesSymbols(m_ArrExchSymbols);
                             m_ArrExchSymbols.Sort();
                         }
                         break;
@@ -502,7 +502,7 @@ namespace TickerPlant_QueryModule
             {
                 // A new configuration dialog is created on every click, and the apply handler is
                 // attached to that new instance only.
-                m_objFrmStrategyConfiguration = new TickerPlant_UI.CFrmStrategyTrackerConfiguration(m_objStrategyTrackerConfig);
+                m_objFrmStrategyConfiguration = new CFrmStrategyTrackerConfiguration(m_objStrategyTrackerConfig);
                 m_objFrmStrategyConfiguration.m_EventConfApply += new CFrmStrategyTrackerConfiguration.m_objConfigurationApply(m_objFrmStrategyConfiguration_m_EventConfApply);
                 m_objFrmStrategyConfiguration.TopMost = true;
                 // The dialog is modal, so this method does not return until the dialog closes.

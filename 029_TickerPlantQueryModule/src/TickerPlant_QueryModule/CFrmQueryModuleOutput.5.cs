@@ -80,22 +80,22 @@ namespace TickerPlant_QueryModule
                         {
                             // For NSE, only the equities segment carries a seconds count in field
                             // 4. Other NSE segments leave lCount at 0.
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NSE:
-                                if (iExchTranType == TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_EQUITIES)
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NSE:
+                                if (iExchTranType == CQueryModuleConstants.QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_EQUITIES)
                                     lCount = Convert.ToInt32(strScriptParts[4]);
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_BSE:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_BSE:
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCX:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCX:
                                 lCount = Convert.ToInt32(strScriptParts[4]);
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NCDEX:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NCDEX:
                                 lCount = Convert.ToInt32(strScriptParts[4]);
                                 break;
                             // For MCX-SX, the count sits in field 5, not field 4, and the currency
                             // segment has none. A key with fewer than six fields throws here.
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCXSX:
-                                if (iExchTranType != TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_CURRENCIES)
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCXSX:
+                                if (iExchTranType != CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_CURRENCIES)
                                     lCount = Convert.ToInt32(strScriptParts[5]);
                                 break;
                             // Exchange code 35 has no named constant in this file. The title
@@ -120,15 +120,15 @@ namespace TickerPlant_QueryModule
                         strSeries = Convert.ToString(m_dgvGridView.Rows[sInt].Cells["SeriesForChart"].Value);
                         switch (iExch)
                         {
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_BSE:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_BSE:
                                 // The BSE title uses the sDescription cell instead of the symbol
                                 // and series columns.
                                 strTitle = "BSE " + Convert.ToString(m_dgvGridView.Rows[sInt].Cells["sDescription"].Value);
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NSE:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NSE:
                                 switch (iExchTranType)
                                 {
-                                    case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_EQUITIES:
+                                    case CQueryModuleConstants.QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_EQUITIES:
                                         // In the NSE equities branch strEdate is recomputed, but
                                         // the title uses only the symbol and series.
                                         strEdate = oDate.Date.ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper();
@@ -138,7 +138,7 @@ namespace TickerPlant_QueryModule
                                         // + "ABC" + "EQ" gives "NSE ABC EQ".
                                         strTitle = strExchange + " " + strSymbol.Trim() + " " + strSeries;
                                         break;
-                                    case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_COMMODITIES:
+                                    case CQueryModuleConstants.QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_COMMODITIES:
                                         // This reads the same SeriesForChart cell again, so
                                         // strSeries does not change.
                                         strSeries = Convert.ToString(m_dgvGridView.Rows[sInt].Cells["SeriesForChart"].Value);
@@ -153,12 +153,12 @@ namespace TickerPlant_QueryModule
                                 strEdate = oDate.Date.ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper();
                                 strTitle = strExchange + " " + strSymbol.Trim() + " " + strEdate;
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NCDEX:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NCDEX:
                                 strExchange = "NCDEX";
                                 strEdate = oDate.Date.ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper();
                                 strTitle = strExchange + " " + strSymbol.Trim() + " " + strEdate;
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCX:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCX:
                                 // MCX alone sets the exchange from a shared constant rather than a
                                 // literal. Its title is the series cell by itself.
                                 strExchange = TICKERPLANT_EXCHANGE_MCX;
@@ -171,11 +171,11 @@ namespace TickerPlant_QueryModule
                                 strEdate = oDate.Date.ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper();
                                 strTitle = strSeries;
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCXSX:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_MCXSX:
                                 switch (iExchTranType)
                                 {
-                                    case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_METALS:
-                                    case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_ENERGY:
+                                    case CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_METALS:
+                                    case CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_ENERGY:
                                         strExchange = "MCX-SX";
                                         // The MCX-SX metals and energy segments also count from
                                         // 1970. Their lCount came from key field 5.
@@ -184,7 +184,7 @@ namespace TickerPlant_QueryModule
                                         strEdate = oDate.Date.ToString(TERMINAL_QUERY_MODULE_DATE_TIME_FORMAT_2).ToUpper();
                                         strTitle = strExchange + " " + strSymbol.Trim() + " " + strEdate;
                                         break;
-                                    case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_CURRENCIES:
+                                    case CQueryModuleConstants.QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_CURRENCIES:
                                         // For MCX-SX currencies, lCount was never set. The title
                                         // is only the series, so the epoch date has no effect
                                         // there.
@@ -194,7 +194,7 @@ namespace TickerPlant_QueryModule
 
                                 }
                                 break;
-                            case TickerPlant_Common.CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NCX:
+                            case CQueryModuleConstants.QUERY_MODULE_EXCHANGE_CODE_NCX:
                                 // NCX titles carry no date and no series, only "FOREX" and the
                                 // trimmed symbol.
                                 strExchange = "FOREX";
@@ -205,7 +205,7 @@ namespace TickerPlant_QueryModule
                         // This is rebuilt for each condition table in the loop below. Each
                         // instance is stored in exp_map under that condition's name.
                         Dictionary<string, string> expressionMapping = null;
-                        // An empty exp_map is still sent to SendChangeCondition when the row's
+                        // An empty exp_map is still sent to m_eventChartParameter when the row's
                         // strategy is not found.
                         Dictionary<string, Dictionary<string, string>> exp_map = new Dictionary<string, Dictionary<string, string>>();
 
@@ -884,20 +884,20 @@ namespace TickerPlant_QueryModule
                         // Order matters here. The condition map is published first, then the
                         // show-chart handler, then the chart is applied, then the show-chart
                         // handler runs again once m_isStrategy is false.
-                        if (SendChangeCondition != null)
+                        if (m_eventChartParameter != null)
                         {
-                            SendChangeCondition(this, exp_map);
+                            m_eventChartParameter(this, exp_map);
                         }
-                        if (NowChartShowchartButton != null)
+                        if (m_eventisStrategy != null)
                         {
-                            NowChartShowchartButton(this);
+                            m_eventisStrategy(this);
                         }
 
                         fireApplychartevent(m_nMsgType, m_strViewType, strScript, strTitle);
                         m_isStrategy = false;
-                        if (NowChartShowchartButton != null)
+                        if (m_eventisStrategy != null)
                         {
-                            NowChartShowchartButton(this);
+                            m_eventisStrategy(this);
                         }
 
                         // Reset so that a later chart request does not inherit this click's

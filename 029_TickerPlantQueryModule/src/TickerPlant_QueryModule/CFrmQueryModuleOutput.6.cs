@@ -453,7 +453,12 @@ namespace TickerPlant_QueryModule
                         }
                         else
                         {
-                            m_objDataSetStrategy[nDataSetIndex].ReadXml(m_strStrategyFolderPath + @"\" + Convert.ToString(kvp.Key) + ".dat");
+                            // through a stream: ReadXml(path) takes the path as a URI, where the backslashes of the
+                            // name the builder wrote would be separators
+                            using (FileStream objStrategyStream = File.OpenRead(m_strStrategyFolderPath + @"\" + Convert.ToString(kvp.Key) + ".dat"))
+                            {
+                                m_objDataSetStrategy[nDataSetIndex].ReadXml(objStrategyStream);
+                            }
                             strConcatenatedString = Convert.ToString(kvp.Value);
                             string[] strConditions = strConcatenatedString.Split('|');
                             // Kept in step with strConditions. A missing condition is blanked

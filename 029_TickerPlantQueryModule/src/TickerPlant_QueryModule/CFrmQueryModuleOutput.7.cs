@@ -84,21 +84,21 @@ namespace TickerPlant_QueryModule
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SIMPLE_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.EXPONENTIAL_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.WEIGHTED_MOVING_AVG):
-                                if (bk != null)
+                                if (m_eventSendBCastRequestMovAvg != null)
                                 {
-                                    bk(strTemp);
+                                    m_eventSendBCastRequestMovAvg(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.DEMA):
-                                if (bl != null)
+                                if (m_eventSendBCastRequestDEMA != null)
                                 {
-                                    bl(strTemp);
+                                    m_eventSendBCastRequestDEMA(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.TEMA):
-                                if (bn != null)
+                                if (m_eventSendBCastRequestTEMA != null)
                                 {
-                                    bn(strTemp);
+                                    m_eventSendBCastRequestTEMA(strTemp);
                                 }
                                 break;
                             // These variants use the same handler as the simple, exponential and
@@ -106,9 +106,9 @@ namespace TickerPlant_QueryModule
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.VARIABLY_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.TIME_SERIES_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SHIFTED_MOVING_AVG):
-                                if (bk != null)
+                                if (m_eventSendBCastRequestMovAvg != null)
                                 {
-                                    bk(strTemp);
+                                    m_eventSendBCastRequestMovAvg(strTemp);
                                 }
                                 break;
                             // All the Ichimoku components use a single handler.
@@ -117,179 +117,179 @@ namespace TickerPlant_QueryModule
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.CHIKOU_SPAN):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.KUMO):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.KUMO_COLOR):
-                                if (bp != null)
+                                if (m_eventSendBCastRequestIchimoku != null)
                                 {
-                                    bp(strTemp);
+                                    m_eventSendBCastRequestIchimoku(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.VOLUME):
-                                if (bf != null)
+                                if (m_eventSendBCastRequestQMVolume != null)
                                 {
-                                    bf(strTemp);
+                                    m_eventSendBCastRequestQMVolume(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.OI):
-                                if (bh != null)
+                                if (m_eventSendBCastRequestQMOI != null)
                                 {
-                                    bh(strTemp);
+                                    m_eventSendBCastRequestQMOI(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.MACD):
-                                if (bd != null)
+                                if (m_eventSendBCastRequestMACD != null)
                                 {
-                                    bd(strTemp);
+                                    m_eventSendBCastRequestMACD(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.BOLLINGER):
-                                if (at != null)
+                                if (m_eventSendBCastRequestBollinger != null)
                                 {
-                                    at(strTemp);
+                                    m_eventSendBCastRequestBollinger(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.DONCHIAN):
-                                if (av != null)
+                                if (m_eventSendBCastRequestDonchian != null)
                                 {
-                                    av(strTemp);
+                                    m_eventSendBCastRequestDonchian(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SUPER_TREND):
-                                if (bs != null)
+                                if (m_eventSendBCastRequestSuperTrend != null)
                                 {
-                                    bs(strTemp);
+                                    m_eventSendBCastRequestSuperTrend(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PARABOLIC_SAR):
-                                if (bu != null)
+                                if (m_eventSendBCastRequestParabolicSAR != null)
                                 {
-                                    bu(strTemp);
+                                    m_eventSendBCastRequestParabolicSAR(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.RSI):
-                                if (bw != null)
+                                if (m_eventSendBCastRequestRSI != null)
                                 {
-                                    bw(strTemp);
+                                    m_eventSendBCastRequestRSI(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.CHANDE_MOMENTUM_OSCILLATOR):
-                                if (bx != null)
+                                if (m_eventSendBCastRequestCMO != null)
                                 {
-                                    bx(strTemp);
+                                    m_eventSendBCastRequestCMO(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.ATR):
-                                if (cb != null)
+                                if (m_eventSendBCastRequestATR != null)
                                 {
-                                    cb(strTemp);
+                                    m_eventSendBCastRequestATR(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.ROC):
-                                if (cd != null)
+                                if (m_eventSendBCastRequestROC != null)
                                 {
-                                    cd(strTemp);
+                                    m_eventSendBCastRequestROC(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.CCI):
-                                if (cf != null)
+                                if (m_eventSendBCastRequestCCI != null)
                                 {
-                                    cf(strTemp);
+                                    m_eventSendBCastRequestCCI(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.TRIX):
-                                if (ch != null)
+                                if (m_eventSendBCastRequestTRIX != null)
                                 {
-                                    ch(strTemp);
+                                    m_eventSendBCastRequestTRIX(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.STOCHASTIC):
-                                if (cj != null)
+                                if (m_eventSendBCastRequestStochastic != null)
                                 {
-                                    cj(strTemp);
+                                    m_eventSendBCastRequestStochastic(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.KELTNER):
-                                if (cl != null)
+                                if (m_eventSendBCastRequestKeltner != null)
                                 {
-                                    cl(strTemp);
+                                    m_eventSendBCastRequestKeltner(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PRICE_QUERY):
-                                if (cn != null)
+                                if (m_eventSendBCastRequestPriceQuery != null)
                                 {
-                                    cn(strTemp);
+                                    m_eventSendBCastRequestPriceQuery(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.ADX):
-                                if (cp != null)
+                                if (m_eventSendBCastRequestADX != null)
                                 {
-                                    cp(strTemp);
+                                    m_eventSendBCastRequestADX(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.WILLIAMS):
-                                if (cr != null)
+                                if (m_eventSendBCastRequestWilliams != null)
                                 {
-                                    cr(strTemp);
+                                    m_eventSendBCastRequestWilliams(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PIVOT_POINT):
-                                if (ct != null)
+                                if (m_eventSendBCastRequestPivotPoint != null)
                                 {
-                                    ct(strTemp);
+                                    m_eventSendBCastRequestPivotPoint(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SWING):
-                                if (cv != null)
+                                if (m_eventSendBCastRequestSwing != null)
                                 {
-                                    cv(strTemp);
+                                    m_eventSendBCastRequestSwing(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.POWER_TRADE):
-                                if (bb != null)
+                                if (m_eventSendBCastRequestPowerTrade != null)
                                 {
-                                    bb(strTemp);
+                                    m_eventSendBCastRequestPowerTrade(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PVT):
-                                if (cx != null)
+                                if (m_eventSendBCastRequestPVT != null)
                                 {
-                                    cx(strTemp);
+                                    m_eventSendBCastRequestPVT(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.OPM):
-                                if (cz != null)
+                                if (m_eventSendBCastRequestOPM != null)
                                 {
-                                    cz(strTemp);
+                                    m_eventSendBCastRequestOPM(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.POWER_BLASTER):
-                                if (db != null)
+                                if (m_eventSendBCastRequestPowerBlaster != null)
                                 {
-                                    db(strTemp);
+                                    m_eventSendBCastRequestPowerBlaster(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.AROON):
-                                if (dd != null)
+                                if (m_eventSendBCastRequestAROON != null)
                                 {
-                                    dd(strTemp);
+                                    m_eventSendBCastRequestAROON(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.CHAIKIN_MONEY_FLOW):
-                                if (ax != null)
+                                if (m_eventSendBCastRequestCMF != null)
                                 {
-                                    ax(strTemp);
+                                    m_eventSendBCastRequestCMF(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.HISTORICAL_VOLATILITY):
-                                if (az != null)
+                                if (m_eventSendBCastRequestHV != null)
                                 {
-                                    az(strTemp);
+                                    m_eventSendBCastRequestHV(strTemp);
                                 }
                                 break;
                         }
-                        // m_nIndexCode is a field. It is only assigned when bj is set, so the
+                        // m_nIndexCode is a field. It is only assigned when m_eventGetQMIndexCode is set, so the
                         // check below reads whatever value it holds at that point.
-                        if (bj != null)
+                        if (m_eventGetQMIndexCode != null)
                         {
-                            m_nIndexCode = bj(strTemp);
+                            m_nIndexCode = m_eventGetQMIndexCode(strTemp);
                         }
                         // Only a positive index code is recorded. Zero or a negative value leaves
                         // the reference table unchanged.
@@ -380,12 +380,12 @@ namespace TickerPlant_QueryModule
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SIMPLE_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.EXPONENTIAL_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.WEIGHTED_MOVING_AVG):
-                                if (bq != null)
+                                if (m_eventDeleteBCastRequestMovAvg != null)
                                 {
                                     // Grouped cases log under the first name of their group, so
                                     // the log does not show which exact average was in use.
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.SIMPLE_MOVING_AVG);
-                                    bq(strTemp);
+                                    m_eventDeleteBCastRequestMovAvg(strTemp);
                                 }
                                 break;
                             // These variants log as SIMPLE_MOVING_AVG too, because they share a
@@ -393,199 +393,199 @@ namespace TickerPlant_QueryModule
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.VARIABLY_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.TIME_SERIES_MOVING_AVG):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SHIFTED_MOVING_AVG):
-                                if (bq != null)
+                                if (m_eventDeleteBCastRequestMovAvg != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.SIMPLE_MOVING_AVG);
-                                    bq(strTemp);
+                                    m_eventDeleteBCastRequestMovAvg(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.DEMA):
-                                if (bm != null)
+                                if (m_eventDeleteBCastRequestDEMA != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.DEMA);
-                                    bm(strTemp);
+                                    m_eventDeleteBCastRequestDEMA(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.TEMA):
-                                if (bo != null)
+                                if (m_eventDeleteBCastRequestTEMA != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.TEMA);
-                                    bo(strTemp);
+                                    m_eventDeleteBCastRequestTEMA(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.VOLUME):
-                                if (bg != null)
+                                if (m_eventDeleteBCastRequestQMVolume != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.VOLUME);
-                                    bg(strTemp);
+                                    m_eventDeleteBCastRequestQMVolume(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.OI):
-                                if (bi != null)
+                                if (m_eventDeleteBCastRequestQMOI != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.OI);
-                                    bi(strTemp);
+                                    m_eventDeleteBCastRequestQMOI(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.MACD):
-                                if (be != null)
+                                if (m_eventDeleteBCastRequestMACD != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.MACD);
-                                    be(strTemp);
+                                    m_eventDeleteBCastRequestMACD(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.BOLLINGER):
-                                if (au != null)
+                                if (m_eventDeleteBCastRequestBollinger != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.BOLLINGER);
-                                    au(strTemp);
+                                    m_eventDeleteBCastRequestBollinger(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.DONCHIAN):
-                                if (aw != null)
+                                if (m_eventDeleteBCastRequestDonchian != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.DONCHIAN);
-                                    aw(strTemp);
+                                    m_eventDeleteBCastRequestDonchian(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SUPER_TREND):
-                                if (bt != null)
+                                if (m_eventDeleteBCastRequestSuperTrend != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.SUPER_TREND);
-                                    bt(strTemp);
+                                    m_eventDeleteBCastRequestSuperTrend(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PARABOLIC_SAR):
-                                if (bv != null)
+                                if (m_eventDeleteBCastRequestParabolicSAR != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.PARABOLIC_SAR);
-                                    bv(strTemp);
+                                    m_eventDeleteBCastRequestParabolicSAR(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.RSI):
-                                if (bz != null)
+                                if (m_eventDeleteBCastRequestRSI != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.RSI);
-                                    bz(strTemp);
+                                    m_eventDeleteBCastRequestRSI(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.CHANDE_MOMENTUM_OSCILLATOR):
-                                if (ca != null)
+                                if (m_eventDeleteBCastRequestCMO != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.CHANDE_MOMENTUM_OSCILLATOR);
-                                    ca(strTemp);
+                                    m_eventDeleteBCastRequestCMO(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.AROON):
-                                if (de != null)
+                                if (m_eventDeleteBCastRequestAROON != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.AROON);
-                                    de(strTemp);
+                                    m_eventDeleteBCastRequestAROON(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.ATR):
-                                if (cc != null)
+                                if (m_eventDeleteBCastRequestATR != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.ATR);
-                                    cc(strTemp);
+                                    m_eventDeleteBCastRequestATR(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.ROC):
-                                if (ce != null)
+                                if (m_eventDeleteBCastRequestROC != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.ROC);
-                                    ce(strTemp);
+                                    m_eventDeleteBCastRequestROC(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.CCI):
-                                if (cg != null)
+                                if (m_eventDeleteBCastRequestCCI != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.CCI);
-                                    cg(strTemp);
+                                    m_eventDeleteBCastRequestCCI(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.TRIX):
-                                if (ci != null)
+                                if (m_eventDeleteBCastRequestTRIX != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.TRIX);
-                                    ci(strTemp);
+                                    m_eventDeleteBCastRequestTRIX(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.STOCHASTIC):
-                                if (ck != null)
+                                if (m_eventDeleteBCastRequestStochastic != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.STOCHASTIC);
-                                    ck(strTemp);
+                                    m_eventDeleteBCastRequestStochastic(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.KELTNER):
-                                if (cm != null)
+                                if (m_eventDeleteBCastRequestKeltner != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.KELTNER);
-                                    cm(strTemp);
+                                    m_eventDeleteBCastRequestKeltner(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PRICE_QUERY):
-                                if (co != null)
+                                if (m_eventDeleteBCastRequestPriceQuery != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.PRICE_QUERY);
-                                    co(strTemp);
+                                    m_eventDeleteBCastRequestPriceQuery(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.ADX):
-                                if (cq != null)
+                                if (m_eventDeleteBCastRequestADX != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.ADX);
-                                    cq(strTemp);
+                                    m_eventDeleteBCastRequestADX(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.WILLIAMS):
-                                if (cs != null)
+                                if (m_eventDeleteBCastRequestWilliams != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.WILLIAMS);
-                                    cs(strTemp);
+                                    m_eventDeleteBCastRequestWilliams(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PIVOT_POINT):
-                                if (cu != null)
+                                if (m_eventDeleteBCastRequestPivotPoint != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.PIVOT_POINT);
-                                    cu(strTemp);
+                                    m_eventDeleteBCastRequestPivotPoint(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.SWING):
-                                if (cw != null)
+                                if (m_eventDeleteBCastRequestSwing != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.SWING);
-                                    cw(strTemp);
+                                    m_eventDeleteBCastRequestSwing(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.POWER_TRADE):
-                                if (bc != null)
+                                if (m_eventDeleteBCastRequestPowerTrade != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.POWER_TRADE);
-                                    bc(strTemp);
+                                    m_eventDeleteBCastRequestPowerTrade(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.PVT):
-                                if (cy != null)
+                                if (m_eventDeleteBCastRequestPVT != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.PVT);
-                                    cy(strTemp);
+                                    m_eventDeleteBCastRequestPVT(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.OPM):
-                                if (da != null)
+                                if (m_eventDeleteBCastRequestOPM != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.OPM);
-                                    da(strTemp);
+                                    m_eventDeleteBCastRequestOPM(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.POWER_BLASTER):
-                                if (dc != null)
+                                if (m_eventDeleteBCastRequestPowerBlaster != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.POWER_BLASTER);
-                                    dc(strTemp);
+                                    m_eventDeleteBCastRequestPowerBlaster(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.TENKAN_SEN):
@@ -594,24 +594,24 @@ namespace TickerPlant_QueryModule
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.KUMO):
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.KUMO_COLOR):
                                 // Every Ichimoku component is logged as TENKAN_SEN.
-                                if (br != null)
+                                if (m_eventDeleteBCastRequestIchimoku != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.TENKAN_SEN);
-                                    br(strTemp);
+                                    m_eventDeleteBCastRequestIchimoku(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.CHAIKIN_MONEY_FLOW):
-                                if (ay != null)
+                                if (m_eventDeleteBCastRequestCMF != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.CHAIKIN_MONEY_FLOW);
-                                    ay(strTemp);
+                                    m_eventDeleteBCastRequestCMF(strTemp);
                                 }
                                 break;
                             case ((Int16)CQueryModuleConstants.InfoFeedStudyType.HISTORICAL_VOLATILITY):
-                                if (ba != null)
+                                if (m_eventDeleteBCastRequestHV != null)
                                 {
                                     strInfoFeedStudyType = Convert.ToString(CQueryModuleConstants.InfoFeedStudyType.HISTORICAL_VOLATILITY);
-                                    ba(strTemp);
+                                    m_eventDeleteBCastRequestHV(strTemp);
                                 }
                                 break;
                         }

@@ -307,7 +307,11 @@ namespace TickerPlant_QueryModule
                     // The file is read before any list is cleared. If the .dat file is missing or
                     // unreadable, the exception reaches the catch and the lists keep showing the
                     // previous strategy.
-                    m_DataSetStrategyNames.ReadXml(m_strFolderPath + @"\" + strSelectedStretegyName + ".dat");
+                    // through a stream, as the file was written: ReadXml(path) takes the path as a URI, where "\" is a separator
+                    using (System.IO.FileStream l_objStream = System.IO.File.OpenRead(m_strFolderPath + @"\" + strSelectedStretegyName + ".dat"))
+                    {
+                        m_DataSetStrategyNames.ReadXml(l_objStream);
+                    }
                     m_DataTableAddExpression.Rows.Clear();
                     m_DataTableAddCondition.Rows.Clear();
                     m_DataSetConditionNames.Tables.Clear();

@@ -425,7 +425,9 @@ namespace TickerPlant_QueryModule
                 // returned.
                 if (!Directory.Exists(m_strStrategyFolderPath))
                     return CConstants.TERMINAL_NUMERIC_CONSTANT_ZERO;
-                string[] arrStrFileList = Directory.GetFiles(m_strStrategyFolderPath); ;
+                // the builder writes each strategy as m_strStrategyFolderPath + "\\" + name; listed the same way, as the
+                // builder names them (where "\\" is no separator they stand beside the folder, not in it)
+                string[] arrStrFileList = Directory.GetFiles(Path.GetDirectoryName(m_strStrategyFolderPath), Path.GetFileName(m_strStrategyFolderPath) + "\\*");
                 DataSet[] arrDataSet = new DataSet[arrStrFileList.Length];
                 for (int nLoop = 0;
                     nLoop < arrStrFileList.Length; nLoop++)
@@ -443,7 +445,11 @@ namespace TickerPlant_QueryModule
                     arrDataSet[nLoop] = new DataSet();
                     // Each file in the folder is read as a DataSet XML document, whatever its
                     // extension.
-                    arrDataSet[nLoop].ReadXml(arrStrFileList[nLoop]);
+                    // through a stream: ReadXml(path) takes the path as a URI
+                    using (FileStream objStrategyStream = File.OpenRead(arrStrFileList[nLoop]))
+                    {
+                        arrDataSet[nLoop].ReadXml(objStrategyStream);
+                    }
                     foreach (DataTable objTemp in arrDataSet[nLoop].Tables)
                     {
                         // Only tables named "E" followed by a digit, such as "E1" or "E12", are

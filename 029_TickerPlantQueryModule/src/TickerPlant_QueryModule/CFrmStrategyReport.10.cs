@@ -100,7 +100,7 @@ namespace TickerPlant_QueryModule
                     ArrayList arrIndexNames = new ArrayList();
                     // Index names are sorted before the '#' prefix and exchange suffix are added,
                     // so the list is ordered by bare index name.
-                    aj(arrIndexNames);           // Function call for get the BSE Index Names
+                    m_eventGetGarnoTecNames(arrIndexNames);           // Function call for get the BSE Index Names
                     arrIndexNames.Sort();
                     foreach (object sIndexNames in arrIndexNames)
                     {
@@ -119,7 +119,7 @@ namespace TickerPlant_QueryModule
                     {
                         /****** variable declaration started ******/
                         ArrayList arrIndexNames = new ArrayList();
-                        ak(arrIndexNames);               // Function call for get the NSE Index Names
+                        m_eventGetNSEIndexNames(arrIndexNames);               // Function call for get the NSE Index Names
 
                         arrIndexNames.Sort();
                         // Removal happens after sorting and only drops these exact strings; the
@@ -145,7 +145,7 @@ namespace TickerPlant_QueryModule
                     {
                         /****** variable declaration started ******/
                         ArrayList arrIndexNames = new ArrayList();
-                        al(arrIndexNames);               // Function call for get the MCX-SX Index Names
+                        m_eventGetMCXSEIndexNames(arrIndexNames);               // Function call for get the MCX-SX Index Names
 
                         arrIndexNames.Sort();
                         // The same near, next and far future names are dropped for MCX-SX, matched
@@ -184,7 +184,7 @@ namespace TickerPlant_QueryModule
             ArrayList arrlistKeys = new ArrayList();
             // The key list is created fresh on each call and is never read here after the call
             // returns.
-            am(this, m_TPComboBoxPortfolio.Text, m_TPComboBoxInstrument.Text, ref arrlistKeys);
+            m_eventApplyPorfolioProfile(this, m_TPComboBoxPortfolio.Text, m_TPComboBoxInstrument.Text, ref arrlistKeys);
         }
 
         private void m_dgvGridView_KeyPress(object sender, KeyPressEventArgs e)
@@ -256,10 +256,10 @@ namespace TickerPlant_QueryModule
                 if (!IsLinkStrategyReport)
                 {
                     IsLinkStrategyReport = true;
-                    if (ao != null)
-                        ao(this);
+                    if (m_eventLinked != null)
+                        m_eventLinked(this);
 
-                    m_ButtonLinkUnlink.BackgroundImage = Resources.Unlink;
+                    m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
 
@@ -269,9 +269,9 @@ namespace TickerPlant_QueryModule
                 else if (IsLinkStrategyReport)
                 {
                     IsLinkStrategyReport = false;
-                    if (ap != null)
-                        ap(this);
-                    m_ButtonLinkUnlink.BackgroundImage = Resources.Link;
+                    if (m_eventUnlinked != null)
+                        m_eventUnlinked(this);
+                    m_ButtonLinkUnlink.BackgroundImage = Properties.Resources.Link;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
                 }
@@ -313,8 +313,8 @@ namespace TickerPlant_QueryModule
         {
             // Closing always raises the unlink handler if one is attached, whether or not the
             // report is linked.
-            if (ap != null)
-                ap(this);
+            if (m_eventUnlinked != null)
+                m_eventUnlinked(this);
         }
         #endregion
 

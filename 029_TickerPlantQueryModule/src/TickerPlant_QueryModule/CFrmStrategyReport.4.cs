@@ -29,7 +29,7 @@ namespace TickerPlant_QueryModule
             {
                 // The next query result replaces m_objDataSetMain. Only the copy stored below
                 // outlives the next call.
-                RaiseBaseEvent(this, m_stRequestStructure, out m_objDataSetMain);
+                RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSetMain);
                 if (m_bIsRelationApplied)
                 {
                     // Counted for every returned result, even an empty one, so names follow the
@@ -127,7 +127,7 @@ namespace TickerPlant_QueryModule
                                         strMarketType = Convert.ToString(objDataRow["cMarketType"]);
 
                                         CNSEEQTouchlineDetail.CreateKey(nFt, nInstrId, nCode,
-                                                ASCIIEncoding.ASCII.GetBytes(strSerie), Convert.ToByte(strMarketType[0]), out strKey);
+                                                ASCIIEncoding.ASCII.GetBytes(strSerie), Convert.ToByte(strMarketType[0]), ref strKey);
 
 
                                         break;
@@ -141,7 +141,7 @@ namespace TickerPlant_QueryModule
                                         strOptionType = "XX";
                                         nStrikePrice = 0;
                                         CNSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                ASCIIEncoding.ASCII.GetBytes(strInstrumentSymbol), nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), out strKey);
+                                                ASCIIEncoding.ASCII.GetBytes(strInstrumentSymbol), nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), ref strKey);
 
                                         break;
                                 }
@@ -154,7 +154,7 @@ namespace TickerPlant_QueryModule
                                 {
                                     case (int)enumInstrumentType.BSECM_EQ:
                                         nCode = Convert.ToInt32(objDataRow["nFTCode"]);
-                                        CBSEEQMarketPictureInfo.CreateKey(nFt, nInstrId, nCode, out strKey);
+                                        CBSEEQMarketPictureInfo.CreateKey(nFt, nInstrId, nCode, ref strKey);
                                         break;
                                 }
                                 break;
@@ -165,7 +165,7 @@ namespace TickerPlant_QueryModule
                                         nCode = Convert.ToInt32(objDataRow["nFTCode"]);
                                         strSerie = Convert.ToString(objDataRow["sSeries"]);
                                         CMCXSEEQTouchlineInfo.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                            ASCIIEncoding.ASCII.GetBytes(strSerie), enMcxSEEQSeries.EQ, out strKey);
+                                            ASCIIEncoding.ASCII.GetBytes(strSerie), enMcxSEEQSeries.EQ, ref strKey);
                                         break;
                                     case (int)enumInstrumentType.MCXSX_FUTIDX:
                                         nCode = Convert.ToInt32(objDataRow["nFTCode"]);
@@ -176,7 +176,7 @@ namespace TickerPlant_QueryModule
                                         strOptionType = "XX";
                                         nStrikePrice = 0;
                                         CMCXSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                           nIntUnderlyingunique, ASCIIEncoding.ASCII.GetBytes(strOptionType), nExpDate, Convert.ToInt32(nStrikePrice), out strKey);
+                                           nIntUnderlyingunique, ASCIIEncoding.ASCII.GetBytes(strOptionType), nExpDate, Convert.ToInt32(nStrikePrice), ref strKey);
                                         break;
                                 }
                                 break;
@@ -194,7 +194,7 @@ namespace TickerPlant_QueryModule
                                         nStrikePrice = 0;
 
                                         CMCXFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                            nIntUnderlyingunique, nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), out strKey);
+                                            nIntUnderlyingunique, nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), ref strKey);
                                         break;
                                 }
                                 break;
@@ -241,7 +241,7 @@ namespace TickerPlant_QueryModule
                                             strMarketType = Convert.ToString(objDataRow["cMarketType"]);
 
                                             CNSEEQTouchlineDetail.CreateKey(nFt, nInstrId, nCode,
-                                                    ASCIIEncoding.ASCII.GetBytes(strSerie), Convert.ToByte(strMarketType[0]), out strKey);
+                                                    ASCIIEncoding.ASCII.GetBytes(strSerie), Convert.ToByte(strMarketType[0]), ref strKey);
 
 
                                             break;
@@ -252,7 +252,7 @@ namespace TickerPlant_QueryModule
                                             strOptionType = "XX";
                                             nStrikePrice = 0;
                                             CNSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                    ASCIIEncoding.ASCII.GetBytes(strInstrumentSymbol), nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), out strKey);
+                                                    ASCIIEncoding.ASCII.GetBytes(strInstrumentSymbol), nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), ref strKey);
 
                                             break;
                                     }
@@ -262,7 +262,7 @@ namespace TickerPlant_QueryModule
                                     {
                                         case (int)enumInstrumentType.BSECM_EQ:
                                             nCode = Convert.ToInt32(objDataRow["nFTCode"]);
-                                            CBSEEQMarketPictureInfo.CreateKey(nFt, nInstrId, nCode, out strKey);
+                                            CBSEEQMarketPictureInfo.CreateKey(nFt, nInstrId, nCode, ref strKey);
                                             break;
                                     }
                                     break;
@@ -273,7 +273,7 @@ namespace TickerPlant_QueryModule
                                             nCode = Convert.ToInt32(objDataRow["nFTCode"]);
                                             strSerie = Convert.ToString(objDataRow["sSeries"]);
                                             CMCXSEEQTouchlineInfo.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                ASCIIEncoding.ASCII.GetBytes(strSerie), enMcxSEEQSeries.EQ, out strKey);
+                                                ASCIIEncoding.ASCII.GetBytes(strSerie), enMcxSEEQSeries.EQ, ref strKey);
                                             break;
                                         case (int)enumInstrumentType.MCXSX_FUTIDX:
                                             nCode = Convert.ToInt32(objDataRow["nFTCode"]);
@@ -282,7 +282,7 @@ namespace TickerPlant_QueryModule
                                             strOptionType = "XX";
                                             nStrikePrice = 0;
                                             CMCXSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                               nIntUnderlyingunique, ASCIIEncoding.ASCII.GetBytes(strOptionType), nExpDate, Convert.ToInt32(nStrikePrice), out strKey);
+                                               nIntUnderlyingunique, ASCIIEncoding.ASCII.GetBytes(strOptionType), nExpDate, Convert.ToInt32(nStrikePrice), ref strKey);
                                             break;
                                     }
                                     break;
@@ -298,7 +298,7 @@ namespace TickerPlant_QueryModule
                                             nStrikePrice = 0;
 
                                             CMCXFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                nIntUnderlyingunique, nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), out strKey);
+                                                nIntUnderlyingunique, nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), ref strKey);
                                             break;
                                     }
                                     break;
@@ -365,7 +365,7 @@ namespace TickerPlant_QueryModule
                                                 strMarketType = Convert.ToString(objDataRow["cMarketType"]);
 
                                                 CNSEEQTouchlineDetail.CreateKey(nFt, nInstrId, nCode,
-                                                        ASCIIEncoding.ASCII.GetBytes(strSerie), Convert.ToByte(strMarketType[0]), out strKey);
+                                                        ASCIIEncoding.ASCII.GetBytes(strSerie), Convert.ToByte(strMarketType[0]), ref strKey);
 
 
                                                 break;
@@ -376,7 +376,7 @@ namespace TickerPlant_QueryModule
                                                 strOptionType = "XX";
                                                 nStrikePrice = 0;
                                                 CNSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                        ASCIIEncoding.ASCII.GetBytes(strInstrumentSymbol), nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), out strKey);
+                                                        ASCIIEncoding.ASCII.GetBytes(strInstrumentSymbol), nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), ref strKey);
 
                                                 break;
                                         }
@@ -386,7 +386,7 @@ namespace TickerPlant_QueryModule
                                         {
                                             case (int)enumInstrumentType.BSECM_EQ:
                                                 nCode = Convert.ToInt32(objDataRow["nFTCode"]);
-                                                CBSEEQMarketPictureInfo.CreateKey(nFt, nInstrId, nCode, out strKey);
+                                                CBSEEQMarketPictureInfo.CreateKey(nFt, nInstrId, nCode, ref strKey);
                                                 break;
                                         }
                                         break;
@@ -397,7 +397,7 @@ namespace TickerPlant_QueryModule
                                                 nCode = Convert.ToInt32(objDataRow["nFTCode"]);
                                                 strSerie = Convert.ToString(objDataRow["sSeries"]);
                                                 CMCXSEEQTouchlineInfo.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                    ASCIIEncoding.ASCII.GetBytes(strSerie), enMcxSEEQSeries.EQ, out strKey);
+                                                    ASCIIEncoding.ASCII.GetBytes(strSerie), enMcxSEEQSeries.EQ, ref strKey);
                                                 break;
                                             case (int)enumInstrumentType.MCXSX_FUTIDX:
                                                 nCode = Convert.ToInt32(objDataRow["nFTCode"]);
@@ -406,7 +406,7 @@ namespace TickerPlant_QueryModule
                                                 strOptionType = "XX";
                                                 nStrikePrice = 0;
                                                 CMCXSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                   nIntUnderlyingunique, ASCIIEncoding.ASCII.GetBytes(strOptionType), nExpDate, Convert.ToInt32(nStrikePrice), out strKey);
+                                                   nIntUnderlyingunique, ASCIIEncoding.ASCII.GetBytes(strOptionType), nExpDate, Convert.ToInt32(nStrikePrice), ref strKey);
                                                 break;
                                         }
                                         break;
@@ -422,7 +422,7 @@ namespace TickerPlant_QueryModule
                                                 nStrikePrice = 0;
 
                                                 CMCXFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nCode,
-                                                    nIntUnderlyingunique, nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), out strKey);
+                                                    nIntUnderlyingunique, nExpDate, Convert.ToInt32(nStrikePrice), ASCIIEncoding.ASCII.GetBytes(strOptionType), ref strKey);
                                                 break;
                                         }
                                         break;

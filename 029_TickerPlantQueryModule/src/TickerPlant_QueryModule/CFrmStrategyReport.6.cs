@@ -94,7 +94,7 @@ namespace TickerPlant_QueryModule
                 m_objDataTable.Columns.Add(TERMINAL_COLUMN_PERCENT_MOV_AVG_NAME, Type.GetType("System.Double"));
                 // Strategy reports have no nScripCode column, so code reading that column has to
                 // check the report type first.
-                if(  !( (int) frmUIBaseAsync.ScreenerReportEnum.STRATEGY_REPORT == m_nScreenerReportType))
+                if(  !( (int)ScreenerReportEnum.STRATEGY_REPORT == m_nScreenerReportType))
                 {
                     m_objDataTable.Columns.Add("nScripCode");
                 }
@@ -420,7 +420,11 @@ namespace TickerPlant_QueryModule
                 CheckDirectoryExists();
                 if (System.IO.File.Exists(m_strFolderPath + "\\Strategy_Report.dat"))
                 {
-                    dataSetReportCondition.ReadXml(m_strFolderPath + "\\Strategy_Report.dat");
+                    // through a stream, as WriteXml wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (System.IO.FileStream l_objStream = System.IO.File.OpenRead(m_strFolderPath + "\\Strategy_Report.dat"))
+                    {
+                        dataSetReportCondition.ReadXml(l_objStream);
+                    }
                 }
                 else
                 {
@@ -428,7 +432,11 @@ namespace TickerPlant_QueryModule
                     // later reads and writes find a file; reading it back adds no tables, so the
                     // picker holds only the select entry.
                     dataSetReportCondition.WriteXml(m_strFolderPath + "\\Strategy_Report.dat");
-                    dataSetReportCondition.ReadXml(m_strFolderPath + "\\Strategy_Report.dat");
+                    // through a stream, as WriteXml wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (System.IO.FileStream l_objStream = System.IO.File.OpenRead(m_strFolderPath + "\\Strategy_Report.dat"))
+                    {
+                        dataSetReportCondition.ReadXml(l_objStream);
+                    }
                 }
                 foreach (DataTable dataTableReportCondition in dataSetReportCondition.Tables)
                 {

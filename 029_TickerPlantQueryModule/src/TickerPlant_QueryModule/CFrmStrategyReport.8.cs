@@ -837,18 +837,18 @@ namespace TickerPlant_QueryModule
 
                         // create instrumentchart thru eventcall back
 
-                        if (fnClickChartData != null)
-                            fnClickChartData(this, htOtherChartInputs);
+                        if (m_eventChartParameter != null)
+                            m_eventChartParameter(this, htOtherChartInputs);
                         // The calculation-update callback runs once while m_isStrategy is true and
                         // again after it is cleared. Listeners see both states.
-                        if (fn_UpdateCalcClick != null)
-                            fn_UpdateCalcClick(this);
+                        if (m_eventisStrategy != null)
+                            m_eventisStrategy(this);
                         // The chart is requested with the raw key and the label built above. For
                         // unlisted segments the label is empty.
                         base.fireApplychartevent(m_nMsgType, m_strViewType, sKey, sOtherSymbol);
                         m_isStrategy = false;
-                        if (fn_UpdateCalcClick != null)
-                            fn_UpdateCalcClick(this);
+                        if (m_eventisStrategy != null)
+                            m_eventisStrategy(this);
                     }
                 }
             }

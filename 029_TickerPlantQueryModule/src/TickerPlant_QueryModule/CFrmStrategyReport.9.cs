@@ -675,7 +675,7 @@ namespace TickerPlant_QueryModule
                             // trending cases below, they return to the default layout.
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_NEW;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_NEW;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
                             break;
                         case QUERY_MODULE_CROSS_UNDER:
                             m_nScreenerReportType = CCommonConstants.QUERY_MODULE_EQUITYSCREENER_SCREENER_INSTANTAENEOUS_BUY;
@@ -685,7 +685,7 @@ namespace TickerPlant_QueryModule
                             ((TextBox)m_TextBoxPercentMovAvg).Visible = true;
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_NEW;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_NEW;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
                             break;
                         case QUERY_MODULE_TRENDING_UP:
                             m_nScreenerReportType = CCommonConstants.QUERY_MODULE_EQUITYSCREENER_SCREENER_INSTANTAENEOUS_SELL;
@@ -695,7 +695,7 @@ namespace TickerPlant_QueryModule
                             ((TextBox)m_TextBoxPercentMovAvg).Visible = false;
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_DEFAULT;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_DEFAULT;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
                             break;
                         case QUERY_MODULE_TRENDING_DOWN:
                             m_nScreenerReportType = CCommonConstants.QUERY_MODULE_EQUITYSCREENER_SCREENER_INSTANTAENEOUS_SELL;
@@ -705,7 +705,7 @@ namespace TickerPlant_QueryModule
                             ((TextBox)m_TextBoxPercentMovAvg).Visible = false;
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_DEFAULT;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_DEFAULT;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
                             break;
                     }
                     break;
@@ -724,7 +724,7 @@ namespace TickerPlant_QueryModule
                             ((TextBox)m_TextBoxPercentMovAvg).Visible = true;
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_NEW;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_NEW;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
                             break;
                         case QUERY_MODULE_CROSS_UNDER:
                             m_nScreenerReportType = CCommonConstants.QUERY_MODULE_EQUITYSCREENER_SCREENER_VOLATILE_BUY;
@@ -734,7 +734,7 @@ namespace TickerPlant_QueryModule
                             ((TextBox)m_TextBoxPercentMovAvg).Visible = true;
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_NEW;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_NEW;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_NEW;
                             break;
                         case QUERY_MODULE_TRENDING_UP:
                             m_nScreenerReportType = CCommonConstants.QUERY_MODULE_EQUITYSCREENER_SCREENER_VOLATILE_SELL;
@@ -744,7 +744,7 @@ namespace TickerPlant_QueryModule
                             ((TextBox)m_TextBoxPercentMovAvg).Visible = false;
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_DEFAULT;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_DEFAULT;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
                             break;
                         case QUERY_MODULE_TRENDING_DOWN:
                             m_nScreenerReportType = CCommonConstants.QUERY_MODULE_EQUITYSCREENER_SCREENER_VOLATILE_SELL;
@@ -754,7 +754,7 @@ namespace TickerPlant_QueryModule
                             ((TextBox)m_TextBoxPercentMovAvg).Visible = false;
                             m_BtnPortfolio.Location = QUERY_MODULE_BTN_DEFAULT;
                             ((Label)m_LabelPortfolio).Location = QUERY_MODULE_LBL_DEFAULT;
-                            ((TPComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
+                            ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).Location = QUERY_MODULE_CMB_DEFAULT;
                             break;
                     }
                     break;
@@ -842,7 +842,7 @@ namespace TickerPlant_QueryModule
             if (m_MenuItemUserDefined.Checked)
             {
                 m_MenuItemPreDefined.Checked = false;
-                ((TPComboBox)m_TPComboBoxPortfolio).SelectedIndex = 0;
+                ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).SelectedIndex = 0;
             }
         }
 
@@ -851,7 +851,7 @@ namespace TickerPlant_QueryModule
             if (m_MenuItemPreDefined.Checked)
             {
                 m_MenuItemUserDefined.Checked = false;
-                ((TPComboBox)m_TPComboBoxPortfolio).SelectedIndex = 0;
+                ((FennoRel.CTickerPlantComboBox)m_TPComboBoxPortfolio).SelectedIndex = 0;
             }
         }
 

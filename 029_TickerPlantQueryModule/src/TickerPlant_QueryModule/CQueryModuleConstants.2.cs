@@ -380,7 +380,125 @@ namespace TickerPlant_QueryModule
             CHAIKIN_MONEY_FLOW = 44,
             CHANDE_MOMENTUM_OSCILLATOR = 45,
             HISTORICAL_VOLATILITY = 46,
-            POWER_TRADE = 47
+            POWER_TRADE = 47,
+
+            // The optimizer (FrmStrategyOptimizer.4.cs) names the same study codes otherwise; each reads the columns
+            // that the builder saves for that study (the alligator's ALLIGATORX/Y under SUPERTREND_LONG..SHORT, the
+            // Bollinger's STDDEVPERIOD under STANDARD_DEVIATION ...).
+            SIMPLE = SIMPLE_MOVING_AVG,
+            WILDERS = WEIGHTED_MOVING_AVG,
+            EXPONENT = EXP_MOVING_AVG,
+            STANDARD_DEVIATION = BOLLINGER,
+            MOVING_AVERAGE_CONVERGENCE_DIVERGENCE = MACD,
+            OPEN_INTEREST = OI,
+            RELATIVE_STRENGTH_INDEX = RSI,
+            SUPERTREND = SUPER_TREND,
+            RATE_OF_CHANGE = ROC,
+            COMMODITY_CHANNEL_INDEX = CCI,
+            TR_TRIX = TRIX,
+            KELTNER_CHANNEL = KELTNER,
+            AVERAGE_DIRECTIONAL_INDEX = ADX,
+            PRICE = PRICE_QUERY,
+            WILLIAMS_SR = WILLIAMS,
+            POWERBLASTER = POWER_BLASTER,
+            SUPERTREND_LONG = ALLIGATOR_SMA,
+            SUPERTREND_LONG_FLIP = ALLIGATOR_WMA,
+            SUPERTREND_SHORT = ALLIGATOR_EMA,
+
+            // The strategy tracker (CFrmQueryModuleOutput.7.cs) routes a key's study type by these names: the
+            // exponential average is EXP_MOVING_AVG, the Ichimoku cloud (kumo) and its colour are spans A and B (the
+            // builder's ICHIMOKU_SENKOUSPAN_A/B); the three other moving averages it lists have no code of their own
+            // elsewhere and take the next free numbers.
+            EXPONENTIAL_MOVING_AVG = EXP_MOVING_AVG,
+            KUMO = SENKOU_SPAN_A,
+            KUMO_COLOR = SENKOU_SPAN_B,
+            VARIABLY_MOVING_AVG = 48,
+            TIME_SERIES_MOVING_AVG = 49,
+            SHIFTED_MOVING_AVG = 50
+        }
+
+        // The Ichimoku parts' study codes as the tracker reads them from a condition's STUDYTYPEX ("28:29").
+        public const int QUERY_MODULE_ICHIMOKO_INDICATOR_CODE_TENKAN_SEN = (int)InfoFeedStudyType.TENKAN_SEN;
+        public const int QUERY_MODULE_ICHIMOKO_INDICATOR_CODE_KIJUN_SEN = (int)InfoFeedStudyType.KIJUN_SEN;
+        public const int QUERY_MODULE_ICHIMOKO_INDICATOR_CODE_SENKOU_SPAN_A = (int)InfoFeedStudyType.SENKOU_SPAN_A;
+        public const int QUERY_MODULE_ICHIMOKO_INDICATOR_CODE_SENKOU_SPAN_B = (int)InfoFeedStudyType.SENKOU_SPAN_B;
+
+        // The segment ids and instrument types of a touchline key ("segment|instrument|...") as the tracker's chart
+        // request reads them; the "NCX" code is the forex spot segment (17), which the tracker titles FOREX (35, the
+        // NSE currency segment, has a case of its own).
+        public const int QUERY_MODULE_EXCHANGE_CODE_MCX = 2;
+        public const int QUERY_MODULE_EXCHANGE_CODE_BSE = 3;
+        public const int QUERY_MODULE_EXCHANGE_CODE_NSE = 4;
+        public const int QUERY_MODULE_EXCHANGE_CODE_NCDEX = 9;
+        public const int QUERY_MODULE_EXCHANGE_CODE_NCX = 17;
+        public const int QUERY_MODULE_EXCHANGE_CODE_MCXSX = 34;
+        public const int QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_EQUITIES = 1;
+        public const int QUERY_MODULE_NSE_EXCHANGE_TRANSACTION_TYPE_COMMODITIES = 2;
+        public const int QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_CURRENCIES = 1;
+        public const int QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_METALS = 3;
+        public const int QUERY_MODULE_MCXSX_EXCHANGE_TRANSACTION_TYPE_ENERGY = 4;
+
+        /// <summary>
+        /// The optimizer's names of the SuperTrend conditions (InfoFeedSuperTrendConditionType): a flip is the
+        /// price crossing the trend line (over 1, under 2), long and short the price staying above (3) or below (4).
+        /// </summary>
+        public enum InfoFeedSupertrendType
+        {
+            LONG_FLIP = 1,
+            SHORT_FLIP = 2,
+            LONG = 3,
+            SHORT = 4
+        }
+
+        /// <summary>
+        /// Tags of the optimized-values request's "|tag=value|" filter (FrmStrategyOptimizer). No file gives the
+        /// numbers: 1 to 8 in the order the request lists them.
+        /// </summary>
+        public enum QueryModuleTags
+        {
+            Segment = 1,
+            InstrumentType = 2,
+            RequestType = 3,
+            KeyInfoValue = 4,
+            TimeZoneOffset = 5,
+            DelayValue = 6,
+            FromDate = 7,
+            ToDate = 8
+        }
+
+        /// <summary>
+        /// The Bollinger condition a band's period belongs to (the optimizer): the crossover and crossunder
+        /// (breakout) of each band, as InfoFeedBollingerConditionType numbers them (1 to 6).
+        /// </summary>
+        public enum InfofeedBands
+        {
+            BollingerLower = 1,
+            BollingerLowerBreakout = 2,
+            BollingerMiddle = 3,
+            BollingerMiddleBreakout = 4,
+            BollingerUpper = 5,
+            BollingerUpperBreakout = 6
+        }
+
+        /// <summary>
+        /// The band a Bollinger condition's X side is (the optimizer), first word of each name: the band crossed
+        /// over, crossed under (breakout), or stayed above/below, in InfoFeedBollingerConditionType's order (lower,
+        /// middle, upper, crossover 1-6 then above/below 7-12).
+        /// </summary>
+        public enum InfolfeedBollingerBandX
+        {
+            LowerLower = 1,
+            LowerLowerBreakout = 2,
+            MiddleLower = 3,
+            MiddleLowerBreakOut = 4,
+            UpperLower = 5,
+            UpperLowerBreakOut = 6,
+            LowerMiddle = 7,
+            LowerMiddleBreakOut = 8,
+            MiddleMiddle = 9,
+            MiddleMiddleBreakOut = 10,
+            UpperMiddle = 11,
+            UpperMiddleBreakOut = 12
         }
 
         /// <summary>

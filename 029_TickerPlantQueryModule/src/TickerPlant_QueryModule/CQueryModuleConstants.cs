@@ -62,7 +62,15 @@ namespace TickerPlant_QueryModule
             DEFAULT_CONTRACT_TYPE = 0,
             FUTURE_CONTINUOUS = 1,
             FUTURE_CONTRACT = 2,
-            OPTION = 3
+            OPTION = 3,
+            // The contract token of the main program's query-module profile keys (046: "reference|contract type"):
+            // current, next and far month as the feed numbers contracts (1-3), none (a scrip without contracts) and
+            // DAILY (an index, read at the daily frequency) as the default 0.
+            INFOFEED_CT_NONE = 0,
+            INFOFEED_CT_CURRENT = 1,
+            INFOFEED_CT_NEXT = 2,
+            INFOFEED_CT_FAR = 3,
+            DAILY = 0
         }
         /// <summary>
         /// General comparison operators. RISING and FALLING are 4 and 5 here, but 1 and 2 in

@@ -43,7 +43,9 @@ namespace TickerPlant_QueryModule
                 // Lists every file in the strategy folder; each name minus the folder prefix and
                 // ".dat" becomes one entry in all four strategy combo boxes, so the four lists
                 // always hold the same names in the same order.
-                l_FileName = System.IO.Directory.GetFiles(m_strFolderPath);
+                // listed as the builder writes them, m_strFolderPath + @"\" + name (where "\" is no separator the files
+                // stand beside the folder, not in it)
+                l_FileName = System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(m_strFolderPath), System.IO.Path.GetFileName(m_strFolderPath) + @"\*");
                 foreach (string l_strFileName in l_FileName)
                 {
                     l_strStrategyFileName = l_strFileName.Replace(m_strFolderPath + @"\", "");
@@ -353,16 +355,16 @@ namespace TickerPlant_QueryModule
                 if (m_strActualKeyInfo != "")
                 {
                     // The "@@" prefix is dropped from the key, then "@@" and the message type are
-                    // appended before the name lookup through ab.
+                    // appended before the name lookup through m_objEventGetChartTitle.
                     if (m_strActualKeyInfo.Contains("@@".ToString()))
                     {
                         l_strActualKeyInfo = m_strActualKeyInfo.Split(new string[] { "@@" }, StringSplitOptions.None)[1];
                     }
-                    if (ab != null)
+                    if (m_objEventGetChartTitle != null)
                     {
                         string l_strKeyInfo = l_strActualKeyInfo + "@@" + m_nMsgType;
                         string p_strInstrumentName = "";
-                        ab(l_strKeyInfo, ref p_strInstrumentName);
+                        m_objEventGetChartTitle(l_strKeyInfo, ref p_strInstrumentName);
                         string l_strTitle = m_strFormTitle + " : " + p_strInstrumentName;
                         m_strTitle = l_strTitle;
                         // The composed title is always kept in m_strTitle and Tag, but shown in

@@ -664,7 +664,11 @@ namespace TickerPlant_QueryModule
 
                     l_nSelectedStratrgy = m_StrategyEnterComboBox.SelectedItem.ToString();
 
-                    l_dsCondition.ReadXml(m_strFolderPath + "\\" + l_nSelectedStratrgy + ".dat");
+                    // through a stream, as the builder wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (System.IO.FileStream l_objStream = System.IO.File.OpenRead(m_strFolderPath + "\\" + l_nSelectedStratrgy + ".dat"))
+                    {
+                        l_dsCondition.ReadXml(l_objStream);
+                    }
                     // The current condition text is saved before the boxes are cleared, so that it
                     // can be selected again if the strategy is unchanged.
                     m_strCondition = m_ParameterEnterComboBox.Text;
@@ -759,7 +763,11 @@ namespace TickerPlant_QueryModule
 
                     l_nSelectedStratrgy = m_ShortEnterComboBox.SelectedItem.ToString();
 
-                    l_dsCondition.ReadXml(m_strFolderPath + "\\" + l_nSelectedStratrgy + ".dat");
+                    // through a stream, as the builder wrote it: ReadXml(path) takes the path as a URI, where "\\" is a separator
+                    using (System.IO.FileStream l_objStream = System.IO.File.OpenRead(m_strFolderPath + "\\" + l_nSelectedStratrgy + ".dat"))
+                    {
+                        l_dsCondition.ReadXml(l_objStream);
+                    }
                     m_strCondition2 = m_ParameterExitComboBox.Text;
 
                     m_ParameterExitComboBox.Items.Clear();

@@ -31,7 +31,9 @@ namespace TickerPlant_QueryModule
             {
                 Invoke(new MethodInvoker(delegate()
                 {
-                    l_strCondName =m_DataSetConditionNames.Tables[0].Rows[0]["CONDITIONNAMEX"].ToString();
+                    // the first condition's name: its table's name (the optimizer names each condition table by it; no
+                    // saved condition holds a CONDITIONNAMEX column, which was read here)
+                    l_strCondName = m_DataSetConditionNames.Tables[0].TableName;
                 }));
             }
             // The keys are copied into an array so they can be indexed by position and reordered.
@@ -218,17 +220,18 @@ namespace TickerPlant_QueryModule
                     l_nStudyType = Convert.ToInt32(m_DataSetConditionNames.Tables[f_strCondition].Rows[0]["CONDITIONTYPE"]);
                     switch (l_nStudyType)
                     {
-                        case 1://CLOSE>EMA
+                        // the moving averages' conditions as the builder numbers them (CONDITIONTYPE), which saved them
+                        case (int)CQueryModuleConstants.CONDITIONTYPE.XABOVEYBYZPER://CLOSE>EMA
                             l_objConditonType = ConditionType.ABOVE;
                             break;
-                        case 2://CLOSE<EMA
+                        case (int)CQueryModuleConstants.CONDITIONTYPE.XBELOWYBYZPER://CLOSE<EMA
                             l_objConditonType = ConditionType.BELOW;
                             break;
-                        case 5://EMA over EMA
+                        case (int)CQueryModuleConstants.CONDITIONTYPE.XCROSSOVERYBYZPER://EMA over EMA
                             f_objCompare = new ParameterizedThreadStart(Compare);
                             l_objConditonType = ConditionType.CROSSOVER;
                             break;
-                        case 6://EMA under EMA
+                        case (int)CQueryModuleConstants.CONDITIONTYPE.XCROSSUNDERYBYZPER://EMA under EMA
                             f_objCompare = new ParameterizedThreadStart(Compare);
                             l_objConditonType = ConditionType.CROSSUNDER;
                             break;

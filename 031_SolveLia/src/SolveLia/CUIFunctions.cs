@@ -80,6 +80,22 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
+        /// 005's most active window: the segments and instrument types its chart keys carry (NSE cash 4 with equity 1
+        /// and index 7, as CNSEConstants.InfoFeedNSEInstrumentTypes; FIMMDA 26 with its rates 1; CCIL 24 with NDS-OM 1,
+        /// NDS call money 2 (MIBOR), CBLO 3 (T-bills and NCDs), repo 4, call 5 (CP) and NDS-OM OTC 9 (corporate bonds), as
+        /// CCCILConstants.InfoFeedCCILInstrumentTypes; BSE corporate bonds 3, as the window's own BSE request), and its
+        /// privilege checks: the FI&amp;MM export pair (19, 21) that CFrmBankDepositRates checks, bond sensitivity 22
+        /// beside it. No file gives the CCIL names their numbers: each takes the CCIL list nearest its name.
+        /// </summary>
+        public enum eSegmentId { CAPITAL = 4, CCIL = 24, FIMMDA = 26 }
+        public enum eNSEInstrumentType { NORMAL = 1, INDEX = 7 }
+        public enum eFIMMDAInstrumentType { NORMAL = 1 }
+        public enum eCCILInstrumentType { NORMAL = 1, MIBOR = 2, T_BILL_NCD = 3, REPO = 4, CP = 5, CORPORATE_BONDS = 9 }
+        public enum eBSEInstrumentType { CORPORATE_BONDS = 3 }
+        public static class FeatureName { public const int DEBT = 19; }
+        public static class DebtActions { public const int EXPORT_TO_EXCEL = 21; public const int SHOW_BOND_SENSITIVITY = 22; }
+
+        /// <summary>
         /// Export-to-Excel privilege (IsUserPrivilegesAllowed(segment, instrument)) as the alert history and the FEDAI
         /// report ask it: the premium-features segment 19, its export instrument 5 (as WebServiceConstant.Privilege);
         /// the check answers FALSE 0 when the user may not export.

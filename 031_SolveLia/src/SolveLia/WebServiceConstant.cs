@@ -71,6 +71,10 @@ namespace TickerPlant_UI
         // segments" request (segment 0, market 0), the operation code of the portfolio's scheme-code filter (IN, 1) and
         // their Excel export check (the Excel export's module 19 and action 5, as above). No file gives them.
         public enum Segments { ALL = 0 }
+        // The fixed header of 029's strategy optimizer's request (the scrip's own segment and instrument travel in its
+        // filter): cash equity, NSE's cash segment (4) and its equity instrument (1).
+        public enum LorvaDexSegment { CASH = 4 }
+        public enum LorvaDexInstrument { EQUITY = 1 }
         public enum FilterCriteriaOperationType { IN = 1 }
         public enum AdminApplicationModule { CommonAndMore = 19 }
         public enum AdminWindowModule { ExportToExcel = 5 }
@@ -991,6 +995,63 @@ namespace TickerPlant_UI
             INFO_FIMMDA_LIBOR_MATRIX = TERMINAL_DEBTANDMONEY_LIBOR_MATRIX,
             // 005's debt market statistics.
             MSG_CODE_MDS_DEBTDATA_SECCURLIST_REQ = TERMINAL_DEBTMONEY_MARKETSTATICTICS_MSG_CODE,
+            // 005's benchmark rates window: the FIMMDA reports it asks for, each the code of its report above (traded
+            // spreads 159, average traded spreads 160, corporate bond benchmarks 161; the gilt spreads monthly 163-165/181,
+            // daily and fortnightly 185-188; the yield curves monthly 202-205, fortnightly the other yield curve codes
+            // 198-201 (its list offers no daily curve); the zero-coupon curves monthly 206-209, fortnightly 290-293; the CD
+            // and CP dealt levels 194); its snapshot of the IBOR and debt rates the benchmark rates code (64), FBIL's the
+            // FBIL code (309).
+            FIMMDA_CORPORATEBONDS_TRADEDSPREADS = TERMINAL_FIMMDA_CORPORATE_BONDS_SPREADS_INFO,
+            FIMMDA_CORPORATEBONDS_AVGTRADEDSPREADS = TERMINAL_FIMMDA_AVERAGE_TRADED_CORPORATE_BONDS_SPREADS_INFO,
+            FIMMDA_CORP_BONDS_BENCHMARK = TERMINAL_FIMMDA_CORPORATE_BONDS_BENCHMARKS_INFO,
+            FIMMDA_NBFC_SPREAD_FOR_CORPORATES = TERMINAL_FIMMDA_GILT_SPREAD_CORPORATE_INFO,
+            FIMMDA_NBFC_SPREAD_FOR_NBFCS = TERMINAL_FIMMDA_GILT_SPREAD_NBFC_INFO,
+            FIMMDA_NBFC_SPREAD_FOR_PSUS_FIS = TERMINAL_FIMMDA_GILT_SPREAD_PSU_BKS_FI_INFO,
+            FIMMDA_NBFC_SPREAD_FOR_BANKS = TERMINAL_FIMMDA_GILT_SPREAD_BKS_INFO,
+            FIMMDA_NBFC_SPREAD_FOR_CORPORATES_OTHERTYPES = TERMINAL_FIMMDA_GILT_SPREAD_CORPORATE_INFO_DAILY,
+            FIMMDA_NBFC_SPREAD_FOR_NBFCS_OTHERTYPES = TERMINAL_FIMMDA_GILT_SPREAD_NBFC_INFO_DAILY,
+            FIMMDA_NBFC_SPREAD_FOR_PSUS_FIS_OTHERTYPES = TERMINAL_FIMMDA_GILT_SPREAD_PSU_BKS_FI_INFO_DAILY,
+            FIMMDA_NBFC_SPREAD_FOR_BANKS_OTHERTYPES = TERMINAL_FIMMDA_GILT_SPREAD_BKS_INFO_DAILY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_BANK = TERMINAL_FIMMDA_YIELD_CURVE_BANKS_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_CORP = TERMINAL_FIMMDA_YIELD_CURVE_CORP_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_NBFC = TERMINAL_FIMMDA_YIELD_CURVE_NBFC_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_PSUFIS = TERMINAL_FIMMDA_YIELD_CURVE_PSU_FI_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_BANK_FORTNITELY = TERMINAL_FIMMDA_YIELD_CURVE_BANKS_AN_DAILY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_CORP_FORTNITELY = TERMINAL_FIMMDA_YIELD_CURVE_CORP_AN_DAILY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_NBFC_FORTNITELY = TERMINAL_FIMMDA_YIELD_CURVE_NBFC_AN_DAILY,
+            FIMMDAREPORTSREQUEST_YIELD_CURVES_PSUFIS_FORTNITELY = TERMINAL_FIMMDA_YIELD_CURVE_PSU_FI_AN_DAILY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_BANK = TERMINAL_FIMMDA_ZC_YIELD_CURVE_BANKS_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_CORP = TERMINAL_FIMMDA_ZC_YIELD_CURVE_CORP_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_NBFC = TERMINAL_FIMMDA_ZC_YIELD_CURVE_NBFC_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_PSUFIS = TERMINAL_FIMMDA_ZC_YIELD_CURVE_PSU_FI_AN_MONTHLY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_BANK_FORTNITELY = TERMINAL_FIMMDA_ZC_YIELD_CURVE_BANKS_AN_FORTHNIGHTLY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_CORP_FORTNITELY = TERMINAL_FIMMDA_ZC_YIELD_CURVE_CORP_AN_FORTHNIGHTLY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_NBFC_FORTNITELY = TERMINAL_FIMMDA_ZC_YIELD_CURVE_NBFC_AN_FORTHNIGHTLY,
+            FIMMDAREPORTSREQUEST_ZCYC_CURVES_PSUFIS_FORTNITELY = TERMINAL_FIMMDA_ZC_YIELD_CURVE_PSU_FI_AN_FORTHNIGHTLY,
+            FIMMDACBBENCHMARKSREQUEST = TERMINAL_FIMMDA_CP_CD_DEALT_LEVEL,
+            SNAPSHOT_Debt = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_BENCHMARK_RATES,
+            SNAPSHOT_Forex_SPOT = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_BENCHMARK_RATES,
+            SNAPSHOT_FBIL = TERMINAL_FBIL_SEGMENT,
+            // The main program's (046) names: the terms-and-conditions acceptance (the code CFrmTermsAndConditions
+            // reads them with), the forex holiday list, and the end-of-day histories of NSE F&O, NSE currency (NCX) and
+            // MCX that its dated-column request asks per segment.
+            TERMSANDCONDITION_ACCEPTANCE_REQ = TERMINAL_TERMS_AND_CONDITIONS,
+            MESSAGE_CODE_GET_FOREX_HOLIDAYS = TERMINAL_FOREX_HOLIDAY_LIST,
+            NSE_FAO_HISTORICAL_DATA_REQUEST = TERMINAL_NSE_FAO_HISTORICAL_EOD,
+            NCX_FAO_HISTORICAL_DATA_REQUEST = TERMINAL_NCX_FAO_HISTORICAL_EOD,
+            MCX_HISTORICAL_DATA_REQUEST = TERMINAL_MCX_HISTORICAL_EOD,
+            // 005's most active window: its lists (CCIL, NSE WDM, BSE and NSE corporate bonds) the debt and money most
+            // active code (60), the CD and CP dealt levels 194. A BSE corporate bond's detail has no code above: 328,
+            // the next free one.
+            INSTRUMENT_TYPE = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_MOST_ACTIVE,
+            INSTRUMENT_LIST = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_MOST_ACTIVE,
+            FIMMDA_DEBT_SYMBOL_MASTER = TERMINAL_FIMMDA_CP_CD_DEALT_LEVEL,
+            INFOFEEDREQUEST = 328,
+            // 029's strategy optimizer asks for a strategy's optimized values under the fine-tune strategy code (252).
+            LOAD_STRATEGY_OPTIMIZED_VALUES = TERMINAL_FINETUNESTRATEGY,
+            // 029's strategy report and screeners (price/volume performance and trends) ask for the scrips that pass
+            // a condition under the strategy report code (191).
+            QUERY_MODULE_SPOT_LTP_REQUEST = TERMINAL_STRATEGY_REPORT_MSG_CODE,
             /// <summary>
             /// The names the derivatives reports (021) send their requests under: each the code of its report above (all
             /// contracts and the index futures/options lists 19-31, 152-155, 221-222; puts 32-38, 148, 149, 223; calls

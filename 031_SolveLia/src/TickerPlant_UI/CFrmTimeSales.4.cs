@@ -38,8 +38,8 @@ namespace TickerPlant_UI
     public partial class CFrmTimeSales : frmUIBaseAsync,IGeneralUIWindow
     {
         // This function is used to get the key for a received message (the market watch builds its rows' keys
-        // with it too: it reads nothing of the window).
-        internal static string GetKeyInfoForWindowMessages(CGeneralMessage f_objGeneralMessage)
+        // with it too, and the chart windows of 032: it reads nothing of the window).
+        public static string GetKeyInfoForWindowMessages(CGeneralMessage f_objGeneralMessage)
         {
             // The segment, instrument type and message code read here pick the branch below. Each
             // branch then casts the message to a concrete type, so a message whose codes disagree

@@ -242,6 +242,9 @@ namespace TickerPlant_UI
     public static class EnumMessageType
     {
         public const short MSGTYPE_ERROR = 3;
+        // 005's benchmark rates window's names for the same flag.
+        public const short eMTERROR = 3;
+        public const short eMTINFO = 3;
     }
 
     public static class EErrorType

@@ -1380,6 +1380,10 @@ namespace TickerPlant_UI
             /// become aliases of each other, and ToString returns only one of them.
             /// </summary>
             TERMINAL_COLUMNID_OPTION_PRICE_ATM = 2220,
+            // 005's benchmark rates window: its coupon column (rebound to "nCoupon" for the price indices) and its
+            // maturity period column (headed "Maturity(InYrs)" for the curves), the ids its column profile gives them.
+            UI_NUMERIC_9_YIELD_TO_FollOWING_INSTRUMENT = TERMINAL_COLUMNID_NCOUPON,
+            UI_INTEGER_32_NUMBER_OF_DAYS_TO_MATURITY = TERMINAL_COLUMNID_NMATURITYPERIOD,
         }
 
 

@@ -6,7 +6,7 @@ namespace TickerPlant_Global
     /// Summary description for CGlobalConstants.
 	/// </summary>
     ///  
-    public class CGlobalConstants
+    public partial class CGlobalConstants
     {
         #region Global
         

@@ -1,9 +1,8 @@
 using System.Data;
 using System.Collections;
 using TickerPlant_Common;
-using TickerPlant_INTL_FOREX;
 
-namespace NorbeRa
+namespace TickerPlant_INTL_FOREX
 {
     /// <summary>
     /// Front for the forex scrip, spot scrip, touchline and additional-info stores. Every call

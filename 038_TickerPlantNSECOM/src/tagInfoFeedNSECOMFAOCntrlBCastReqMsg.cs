@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.InteropServices;
+using TickerPlant_Common;
+
+namespace TickerPlant_NSECOM
+{
+    /// <summary>
+    /// Control broadcast request: the header, the message tag, the number of profile entries in use and
+    /// 50 profile slots that are always marshalled inline (Pack = 1), as the other requests of the feed.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedNSECOMFAOCntrlBCastReqMsg
+    {
+        public tagInfoFeedMsgHeader InfoFeedMsgHeader;
+        public Int16 MessageTag;
+        public Int32 NoOfRecords;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        public tagInfoFeedNSECOMFAOProfileReq[] NSECOMFAOProfileReq;
+    }
+
+    /// <summary>
+    /// One profile entry of tagInfoFeedNSECOMFAOCntrlBCastReqMsg; fixed-width byte fields, no padding.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct tagInfoFeedNSECOMFAOProfileReq
+    {
+        public Int32 FTCode;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 7, ArraySubType = UnmanagedType.U1)]
+        public byte[] Instrument;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 11, ArraySubType = UnmanagedType.U1)]
+        public byte[] Symbol;
+        public Int32 ExpiryDate;
+        public Int32 StrikePrice;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.U1)]
+        public byte[] OptionType;
+        public byte MarketType;
+    }
+}

@@ -1,0 +1,113 @@
+namespace TickerPlant_Common
+{
+    /// <summary>
+    /// Names the main program (046) reads through CCommonFunctions and no file held (GUIDE: written once, with the
+    /// members its callers use). Segment ids are the feed's (ENUM_TICKERPLANT_SEGMENT_ID), array lengths the SizeConst
+    /// of the fields they fill; values that no file fixes are chosen distinct within their type.
+    /// </summary>
+    public partial class CCommonFunctions
+    {
+        public static bool DownloadByUser = false;
+        public enum BroadCastStructValues
+        {
+            SMX_INSTRUMENT_NAME_LEN = 0,
+            SMX_UNDERLYING_GROUP_LEN = 1,
+            SMX_DISPLAY_SYMBOL_LEN = 2,
+            SMX_RECORD_TYPE_LEN = 3,
+            SMX_CONTRACT_MONTH_LEN = 4,
+            INFOFEED_INSURANCE_CNTRLBCASTREQ_NO_OF_RECORDS = 5,
+            INFOFEED_INSURANCE_MAX_LEN = 6
+        }
+        public static tagLeaseLineValuesStructure m_stLeaseLicenseValuesStructure;
+        public enum SEGMENT_IDENTIFIER
+        {
+            SMX_FAO = 0,
+            INSURANCE = 43
+        }
+        public enum INSTRUMENT_TYPE
+        {
+            FUTURES = 0,
+            NORMAL = 1
+        }
+        public const int NSE = 4;
+        public const int NCDEX_SEGMENT = 2;
+        public enum MESSAGE_TYPE
+        {
+            TOUCH_LINE = 0,
+            INSURANCE_CONTROL_BCAST_REQ = 1,
+            INSURANCE_CONTROL_BCAST_DEL = 2
+        }
+        public const int MCX_SX = 34;
+        public const int REALTIME_DATA = 3;
+        public enum EXPIRY_STATUS
+        {
+            ACTIVE = 0
+        }
+        public static class eExpiredFlag
+        {
+            public const int NOT_EXPIRED = 1;
+        }
+        public static int IsDefaultExcelServerRTD = 0;
+        public const int SEND_MSG_TO_COMM_CLI_INTERFACE = 6;
+        public const int TERMINAL_CONNECTION_OPENED = 71;
+        public enum EContractState
+        {
+            ENUM_SYMBOL_NOT_EXPIRED = 0
+        }
+        public enum BROADCAST_CONTROL_TYPE
+        {
+            FIXED = 0
+        }
+        public enum INSURANCE_KEY
+        {
+            FTCODE = 0,
+            POLICYCODE = 1
+        }
+        public enum VALIDITY_STATUS
+        {
+            PENDING = 0,
+            ALLOWED = 1
+        }
+        public const int GeneralFeed = 47;
+        public const int CSE = 59;
+        public enum CONNECTION_TYPES
+        {
+            OPEN = 0
+        }
+        public enum BROADCAST_CONTROL_REQ_TYPE
+        {
+            ADD = 0
+        }
+        public const int NSECOM = 68;
+        public const int BSECOM = 69;
+        public const int SGX = 45;
+        public const int ICE = 46;
+        public const int NMCE = 15;
+        public const int CBOT = 48;
+        public const int BSE = 3;
+        public const int CME = 49;
+        public const int BURSAMALAYSIA = 50;
+        public const int SMX = 52;
+        public const int Insurance = 43;
+        public const int LIFFE = 54;
+        public const int MF = 28;
+        public const int GBOT = 55;
+        public const int BFX = 56;
+        public const int USE = 36;
+        public const int MCX = 2;
+        public const int INTL_FOREX = 12;
+        public const int TP_CONTRIBUTORS = 17;
+        public const int GlobalIndices = 42;
+        public const int ECONOMICINDICATOR = 70;
+        public const int DCE = 57;
+        public const int ACE = 60;
+        public const int NSEL = 40;
+        public const int LME = 7;
+        public const int DGCX = 10;
+        public const int NCDEX = 9;
+        public const int COMEX = 5;
+        public const int NYMEX = 8;
+        public const int ICEX = 66;
+        public const int NCX = 35;
+    }
+}

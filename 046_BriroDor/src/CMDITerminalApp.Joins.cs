@@ -1,0 +1,1808 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Net;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using TickerPlant_Common;
+using TickerPlant_Global;
+using TickerPlant_BSE;
+using TickerPlant_MCX_SE;
+using TickerPlant_NSE;
+using TickerPlant_UI;
+using VelviNor;
+
+namespace BriroDor
+{
+    /// <summary>
+    /// The methods that the pieces of CMDITerminalApp call and that no piece holds: the joins
+    /// between the main window, its child windows and the feed.
+    /// </summary>
+    public partial class CMDITerminalApp : System.Windows.Forms.Form
+    {
+        #region Window events
+
+        /// <summary>
+        /// Attaches every event that a window raises for the main program (frmUIBase's events) to
+        /// the main window's handler for it: web-service requests, maximise, z-order on activate and
+        /// close, float and unfloat, save workspace, copy and cut, scrip-code lookups, linking and
+        /// the "apply to" requests (market watch, bond view, chart, performance chart, get quote,
+        /// time and sales, forex report detail, filtered profiles). Each handler is removed before
+        /// it is added, so a window that a caller already wired by hand gets each handler once.
+        /// Events that only one kind of window raises are wired by the caller.
+        /// </summary>
+        private void AttachUIFormEvents(frmUIBase f_objWindow)
+        {
+            if (null == f_objWindow)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "AttachUIFormEvents()", "Window is null.", 1);
+                return;
+            }
+
+            f_objWindow.GetWebServiceDataEvent -= GetMessageFromWebServiceInterface;
+            f_objWindow.GetWebServiceDataEvent += GetMessageFromWebServiceInterface;
+
+            f_objWindow.MaximizeWindowEvent -= ControlWindowSize;
+            f_objWindow.MaximizeWindowEvent += ControlWindowSize;
+
+            f_objWindow.m_eventOnZOrderChangeOnActivate -= AddOrUpdateMdiChildrenZOrderHash;
+            f_objWindow.m_eventOnZOrderChangeOnActivate += AddOrUpdateMdiChildrenZOrderHash;
+            f_objWindow.m_eventOnZOrderChangeOnClose -= GeneralWindow_MDIChildrenZOrderChangeEvent;
+            f_objWindow.m_eventOnZOrderChangeOnClose += GeneralWindow_MDIChildrenZOrderChangeEvent;
+
+            f_objWindow.m_eventFloatWindow -= GeneralWindow_MDIChildrenFloatedEvent;
+            f_objWindow.m_eventFloatWindow += GeneralWindow_MDIChildrenFloatedEvent;
+            f_objWindow.m_eventUnFloatWindow -= GeneralWindow_MDIChildrenUnFloatedEvent;
+            f_objWindow.m_eventUnFloatWindow += GeneralWindow_MDIChildrenUnFloatedEvent;
+
+            f_objWindow.m_eventProcessMenuItemSaveWorkSpace -= ProcessMenuItemSaveWorkSpace;
+            f_objWindow.m_eventProcessMenuItemSaveWorkSpace += ProcessMenuItemSaveWorkSpace;
+
+            f_objWindow.m_eventCopyObject -= CopyObject;
+            f_objWindow.m_eventCopyObject += CopyObject;
+            f_objWindow.m_eventCutObject -= CutObject;
+            f_objWindow.m_eventCutObject += CutObject;
+
+            f_objWindow.m_eventGetScripCode -= GetScripCode;
+            f_objWindow.m_eventGetScripCode += GetScripCode;
+            f_objWindow.m_eventCheckScripExistance -= l_objWindow_m_eventCheckScripExistance;
+            f_objWindow.m_eventCheckScripExistance += l_objWindow_m_eventCheckScripExistance;
+            f_objWindow.m_eventRowDoubleClick -= f_objfrmMarketWatch_m_eventRowDoubleClick;
+            f_objWindow.m_eventRowDoubleClick += f_objfrmMarketWatch_m_eventRowDoubleClick;
+
+            f_objWindow.m_eventLinked -= f_objfrm_m_eventBtnClickLinked;
+            f_objWindow.m_eventLinked += f_objfrm_m_eventBtnClickLinked;
+            f_objWindow.m_eventUnlinked -= f_objfrm_m_eventBtnClickUnlinked;
+            f_objWindow.m_eventUnlinked += f_objfrm_m_eventBtnClickUnlinked;
+
+            f_objWindow.m_eventApplyToMarketWatch -= ApplyToMarketWatch;
+            f_objWindow.m_eventApplyToMarketWatch += ApplyToMarketWatch;
+            f_objWindow.m_eventApplyToBondView -= ApplyToBondView;
+            f_objWindow.m_eventApplyToBondView += ApplyToBondView;
+            f_objWindow.m_eventApplyChart -= ApplyChart;
+            f_objWindow.m_eventApplyChart += ApplyChart;
+            f_objWindow.m_eventApplyPerformanceChart -= ApplyPerformanceChart;
+            f_objWindow.m_eventApplyPerformanceChart += ApplyPerformanceChart;
+            f_objWindow.m_eventApplygetQuote -= GetGetQuote;
+            f_objWindow.m_eventApplygetQuote += GetGetQuote;
+            f_objWindow.m_eventApplyTimeAndSales -= GetTimeAndSales;
+            f_objWindow.m_eventApplyTimeAndSales += GetTimeAndSales;
+            f_objWindow.m_eventOpenForexReportDetail -= GetForexReportDetail;
+            f_objWindow.m_eventOpenForexReportDetail += GetForexReportDetail;
+            f_objWindow.m_eventApplyFilteredProfileToMarketWatch -= ApplyFilteredProfileToMarketWatch;
+            f_objWindow.m_eventApplyFilteredProfileToMarketWatch += ApplyFilteredProfileToMarketWatch;
+            f_objWindow.m_eventApplyIndexWatchFilteredProfileToMarketWatch -= ApplyIndexWatchFilteredProfileToMarketWatch;
+            f_objWindow.m_eventApplyIndexWatchFilteredProfileToMarketWatch += ApplyIndexWatchFilteredProfileToMarketWatch;
+        }
+
+        /// <summary>
+        /// Handles a window's maximise request (MaximizeWindowEvent): the window keeps the Normal
+        /// state and is stretched over the MDI client area, or over the screen's working area when
+        /// it floats outside the main window.
+        /// </summary>
+        private void ControlWindowSize(object f_objWindow)
+        {
+            Form l_objForm = f_objWindow as Form;
+            if (null == l_objForm)
+            {
+                return;
+            }
+            if (l_objForm.MdiParent == this)
+            {
+                foreach (Control l_objControl in this.Controls)
+                {
+                    if (l_objControl is MdiClient)
+                    {
+                        l_objForm.Location = new System.Drawing.Point(0, 0);
+                        l_objForm.Size = l_objControl.ClientSize;
+                        return;
+                    }
+                }
+            }
+            else
+            {
+                Rectangle l_objWorkingArea = Screen.FromControl(l_objForm).WorkingArea;
+                l_objForm.Location = l_objWorkingArea.Location;
+                l_objForm.Size = l_objWorkingArea.Size;
+            }
+        }
+
+        /// <summary>
+        /// Brings a window to the top of the z-order map. m_objMDIChildrenInZOrder is keyed by
+        /// position from 1 to Count with no gaps, the highest key being the window activated last
+        /// (the Window menu, the workspace file and its restore read it in that order). A window
+        /// already in the map is taken out of its place, the later ones move down one key, and it is
+        /// stored under the highest key; a new window is added after the others.
+        /// </summary>
+        private void AddOrUpdateMdiChildrenZOrderHash(object f_objWindow)
+        {
+            if (null == f_objWindow || null == m_objMDIChildrenInZOrder)
+            {
+                return;
+            }
+            int l_nIndex = 0;
+            for (int l_nKey = 1; l_nKey <= m_objMDIChildrenInZOrder.Count; l_nKey++)
+            {
+                if (m_objMDIChildrenInZOrder[l_nKey] == f_objWindow)
+                {
+                    l_nIndex = l_nKey;
+                    break;
+                }
+            }
+            if (0 == l_nIndex)
+            {
+                m_objMDIChildrenInZOrder[m_objMDIChildrenInZOrder.Count + 1] = f_objWindow;
+                return;
+            }
+            for (int l_nKey = l_nIndex; l_nKey < m_objMDIChildrenInZOrder.Count; l_nKey++)
+            {
+                m_objMDIChildrenInZOrder[l_nKey] = m_objMDIChildrenInZOrder[l_nKey + 1];
+            }
+            m_objMDIChildrenInZOrder[m_objMDIChildrenInZOrder.Count] = f_objWindow;
+        }
+
+        #endregion Window events
+
+        #region Messages to the open windows
+
+        /// <summary>
+        /// Hands a message on to the open windows that are not on the market-watch pump
+        /// (m_objMasterDelegateToPumpData, which SendMarketWatchDataToAllActiveWindows raises): the
+        /// calculators, option chain and greeks windows, tick watch, bond windows, the forex matrix
+        /// and the LME and warehouse reports, each through the pump delegate its windows joined when
+        /// they opened. Each window's ProcessMessage decides whether the message concerns it. A
+        /// failing window is logged and the others still get the message.
+        /// </summary>
+        /// <returns>0 on success, -1 when the application is not initialised</returns>
+        private short ProcessOtherWindowMessages(CGeneralMessage f_objGeneralMessage, int f_nOnlineFlag = 0)
+        {
+            if (0 == m_nAppInitialised)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Application is not initialised.", 1);
+                return (-1);
+            }
+            if (null == f_objGeneralMessage)
+            {
+                return (0);
+            }
+            short l_nOnlineFlag = (short)f_nOnlineFlag;
+
+            if (null != m_objMasterDelegateToPumpDataToTickWatch && -1 == m_objMasterDelegateToPumpDataToTickWatch(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Tick watch ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToOptionCalculator && -1 == m_objMasterDelegateToPumpDataToOptionCalculator(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Option calculator ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToOptionChain && -1 == m_objMasterDelegateToPumpDataToOptionChain(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Option chain ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToOptionGreeksChart && -1 == m_objMasterDelegateToPumpDataToOptionGreeksChart(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Option greeks chart ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToPivotPointCalculator && -1 == m_objMasterDelegateToPumpDataToPivotPointCalculator(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Pivot point calculator ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToBondCalculator && -1 == m_objMasterDelegateToPumpDataToBondCalculator(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Bond calculator ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToBondCalcView && -1 == m_objMasterDelegateToPumpDataToBondCalcView(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Bond calculator view ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToParityCalculator && -1 == m_objMasterDelegateToPumpDataToParityCalculator(f_objGeneralMessage))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Parity calculator ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToFWDCalculator && -1 == m_objMasterDelegateToPumpDataToFWDCalculator(f_objGeneralMessage))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "FWD rate calculator ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToCrossCurrenyMatrix && -1 == m_objMasterDelegateToPumpDataToCrossCurrenyMatrix(f_objGeneralMessage))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Cross currency matrix ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToWareHouseReportEvnt && -1 == m_objMasterDelegateToPumpDataToWareHouseReportEvnt(f_objGeneralMessage))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Warehouse/LME report ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt && -1 == m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt(f_objGeneralMessage))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "LME cash price report ProcessMessage() Failed.", 1);
+            }
+            if (null != m_objMasterDelegateToPumpDataToLMESummaryReportEvnt && -1 == m_objMasterDelegateToPumpDataToLMESummaryReportEvnt(f_objGeneralMessage))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "LME summary report ProcessMessage() Failed.", 1);
+            }
+            return (0);
+        }
+
+        #endregion Messages to the open windows
+
+        #region Messages from the feed
+
+        /// <summary>
+        /// Handles one message that ProcessCommCliMultipleMessages cut from the feed buffer. A
+        /// compressed block (ID_COMPRESS_BLKS in the high nibble of its first byte, the width code of
+        /// its length field in the low nibble) is uncompressed and split again. Any other message is
+        /// checked (CheckMessageIntegrity), its header read in host order, and then handed on by
+        /// segment and code: the global segment carries the LBS and user logon responses and the
+        /// administrator's messages; every other segment is a broadcast, converted into the part's
+        /// message class and handed to CallBackOnMainThread, which stores it and pumps it to the
+        /// open windows.
+        /// </summary>
+        /// <returns>0 on success (a message that no handler takes is logged and skipped), -1 on failure</returns>
+        private short ProcessCommCliInterfaceMessage(byte[] f_btMessage, int f_nMessageLen)
+        {
+            if (null == f_btMessage || f_nMessageLen <= 0 || f_nMessageLen > f_btMessage.Length)
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCommCliInterfaceMessage()", "Invalid message length.", 1);
+                return -1;
+            }
+
+            int l_nHighPart = f_btMessage[0] >> 4;
+            int l_nLowPart = f_btMessage[0] & 0x0F;
+            if (l_nHighPart == (int)CCompressBlockIds.ID_COMPRESS_BLKS)
+            {
+                return ProcessCompressedBlock(f_btMessage, f_nMessageLen, l_nLowPart);
+            }
+
+            if (-1 == CheckMessageIntegrity(f_btMessage, f_nMessageLen))
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCommCliInterfaceMessage()", "CheckMessageIntegrity() Failed.", 1);
+                return -1;
+            }
+
+            tagInfoFeedMsgHeader l_stMsgHeader = new tagInfoFeedMsgHeader();
+            if (f_nMessageLen < Marshal.SizeOf(typeof(tagInfoFeedMsgHeader)))
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCommCliInterfaceMessage()", "Message shorter than its header.", 1);
+                return -1;
+            }
+            IntPtr l_objMessagePtr = Marshal.AllocCoTaskMem(f_nMessageLen);
+            try
+            {
+                Marshal.Copy(f_btMessage, 0, l_objMessagePtr, f_nMessageLen);
+                l_stMsgHeader = (tagInfoFeedMsgHeader)Marshal.PtrToStructure(l_objMessagePtr, typeof(tagInfoFeedMsgHeader));
+            }
+            finally
+            {
+                Marshal.FreeCoTaskMem(l_objMessagePtr);
+            }
+            int l_nSegmentId = IPAddress.NetworkToHostOrder(l_stMsgHeader.SegmentId);
+            short l_nMsgCategory = IPAddress.NetworkToHostOrder(l_stMsgHeader.MsgCategory);
+            int l_nInstrumentType = IPAddress.NetworkToHostOrder(l_stMsgHeader.InstrumentType);
+            int l_nMsgCode = IPAddress.NetworkToHostOrder(l_stMsgHeader.MsgCode);
+
+            if (l_nSegmentId == enumSegmentCode.feedGlobal)
+            {
+                switch (l_nMsgCode)
+                {
+                    case enumGlobal.LBS_USER_LOGONRESPONSE:
+                        return ProcessLBSLogonResponse(f_btMessage, f_nMessageLen);
+                    case enumGlobal.INFOFEED_USER_LOGONRESPONSE:
+                        return ProcessUserLogOnResponse(f_btMessage, f_nMessageLen);
+                    case enumGlobal.ADMINCLIENT_MESSAGE:
+                        return ProcessAdminClientMessage(f_btMessage, f_nMessageLen);
+                    default:
+                        CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCommCliInterfaceMessage()",
+                            "Global message not handled: category " + l_nMsgCategory + " code " + l_nMsgCode + ".", 1);
+                        return 0;
+                }
+            }
+
+            CGeneralMessage l_objGeneralMessage = ConvertBroadcastMessage(f_btMessage, f_nMessageLen, l_nSegmentId, l_nInstrumentType, l_nMsgCode);
+            if (null == l_objGeneralMessage)
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCommCliInterfaceMessage()",
+                    "Broadcast not handled: segment " + l_nSegmentId + " instrument " + l_nInstrumentType + " code " + l_nMsgCode + ".", 1);
+                return 0;
+            }
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<CGeneralMessage>(CallBackOnMainThread), l_objGeneralMessage);
+            }
+            else
+            {
+                CallBackOnMainThread(l_objGeneralMessage);
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// A compressed block: after the first byte comes its length field (1, 2 or 4 bytes for
+        /// width codes 1, 2 and 3, as GetlengthOfMessage reads it), then the compressed messages.
+        /// They are uncompressed with the zlib component and split like any feed buffer.
+        /// </summary>
+        private short ProcessCompressedBlock(byte[] f_btMessage, int f_nMessageLen, int f_nLengthDataType)
+        {
+            int l_nLengthFieldSize;
+            switch (f_nLengthDataType)
+            {
+                case 1: l_nLengthFieldSize = 1; break;
+                case 2: l_nLengthFieldSize = 2; break;
+                case 3: l_nLengthFieldSize = 4; break;
+                default:
+                    CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCompressedBlock()", "Invalid length field width " + f_nLengthDataType + ".", 1);
+                    return -1;
+            }
+            int l_nDataLen = f_nMessageLen - 1 - l_nLengthFieldSize;
+            if (l_nDataLen <= 0)
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCompressedBlock()", "Empty compressed block.", 1);
+                return -1;
+            }
+            byte[] l_btCompressed = new byte[l_nDataLen];
+            Buffer.BlockCopy(f_btMessage, 1 + l_nLengthFieldSize, l_btCompressed, 0, l_nDataLen);
+            byte[] l_btUnCompressed = new byte[1024000];
+            int l_nUnCompressedLen = l_btUnCompressed.Length;
+            StringBuilder l_strStatus = new StringBuilder(512);
+            if (-1 == m_objjZlib.UnCompressData(l_btCompressed, l_nDataLen, l_btUnCompressed, ref l_nUnCompressedLen, l_strStatus))
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessCompressedBlock()", "UnCompressData() Failed: " + l_strStatus.ToString(), 1);
+                return -1;
+            }
+            return ProcessCommCliMultipleMessages(l_btUnCompressed, l_nUnCompressedLen);
+        }
+
+        /// <summary>
+        /// The load-balancing server's answer to ProcessLBSLogonRequest: on success it names the
+        /// feed server, and the link is opened again to that address (GetRegistryValues with the
+        /// remote address, InitialiseNetworkComponent) and the user logon request sent; on failure
+        /// its reply text is shown and the connection closed.
+        /// </summary>
+        private short ProcessLBSLogonResponse(byte[] f_btMessage, int f_nMessageLen)
+        {
+            tagLBSUserLogonResponse l_stLBSUserLogonResponse = new tagLBSUserLogonResponse();
+            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stLBSUserLogonResponse))
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "ConvertNetworkToHostMsg() Failed.", 1);
+                return -1;
+            }
+            if (0 != l_stLBSUserLogonResponse.ErrorCode)
+            {
+                string l_strReplyText = CCommonFunctions.RemoveTrailingNullChar(l_stLBSUserLogonResponse.ReplyText);
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "LBS logon failed: " + l_strReplyText, 1);
+                AddStatusInListView(l_strReplyText);
+                CTerminalMessageBox.Show(l_strReplyText);
+                DeInitialiseConnection();
+                return -1;
+            }
+            string l_strRemoteAddress = CCommonFunctions.RemoveTrailingNullChar(l_stLBSUserLogonResponse.ServerIPAddress).Trim()
+                + ":" + l_stLBSUserLogonResponse.ServerPortNo.ToString();
+            if (-1 == ResetCommCliInterfaceConnection())
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "ResetCommCliInterfaceConnection() Failed.", 1);
+            }
+            string l_strParameters = "";
+            GetRegistryValues(false, l_strRemoteAddress, ref l_strParameters);
+            if (-1 == InitialiseNetworkComponent(l_strParameters))
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "InitialiseNetworkComponent() Failed for " + l_strRemoteAddress + ".", 1);
+                AddStatusInListView("Communication Link Failure");
+                return -1;
+            }
+            return ProcessLogonRequest();
+        }
+
+        /// <summary>
+        /// The feed server's answer to the user logon request: it is kept in
+        /// m_stInfoFeedUserLogOnResponse (user id, privileges, server time), and a success
+        /// (ErrorCode 0) runs PostLogonProcess; a refusal shows its reply text and closes the
+        /// connection.
+        /// </summary>
+        private short ProcessUserLogOnResponse(byte[] f_btMessage, int f_nMessageLen)
+        {
+            tagInfoFeedUserLogOnResponse l_stUserLogOnResponse = new tagInfoFeedUserLogOnResponse();
+            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stUserLogOnResponse))
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessUserLogOnResponse()", "ConvertNetworkToHostMsg() Failed.", 1);
+                return -1;
+            }
+            if (0 != l_stUserLogOnResponse.ErrorCode)
+            {
+                string l_strReplyText = CCommonFunctions.RemoveTrailingNullChar(l_stUserLogOnResponse.ReplyText);
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessUserLogOnResponse()", "Logon refused: " + l_strReplyText, 1);
+                AddStatusInListView(l_strReplyText);
+                CTerminalMessageBox.Show(l_strReplyText);
+                DeInitialiseConnection();
+                return -1;
+            }
+            m_stInfoFeedUserLogOnResponse = l_stUserLogOnResponse;
+            PostLogonProcess();
+            return 0;
+        }
+
+        /// <summary>
+        /// A message the administrator sends to the user: shown in the status list.
+        /// </summary>
+        private short ProcessAdminClientMessage(byte[] f_btMessage, int f_nMessageLen)
+        {
+            tagAdminClientMessage l_stAdminClientMessage = new tagAdminClientMessage();
+            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stAdminClientMessage))
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessAdminClientMessage()", "ConvertNetworkToHostMsg() Failed.", 1);
+                return -1;
+            }
+            AddStatusInListView(CCommonFunctions.RemoveTrailingNullChar(l_stAdminClientMessage.Message));
+            return 0;
+        }
+
+        /// <summary>
+        /// Converts a broadcast into the message class that CallBackOnMainThread takes for its
+        /// segment, instrument type and code: the network-order structure is read
+        /// (CNetworkToHostConversion) and filled into the class by the part's
+        /// ConvertStructToClassInfo. Where a code has several layouts (the NSE market-depth
+        /// touchlines), the message length picks the layout. Returns null for a message that no case
+        /// takes or that fails to convert.
+        /// </summary>
+        private CGeneralMessage ConvertBroadcastMessage(byte[] f_btMessage, int f_nMessageLen, int f_nSegmentId, int f_nInstrumentType, int f_nMsgCode)
+        {
+            switch (f_nSegmentId)
+            {
+            case 4:
+                switch (f_nInstrumentType)
+                {
+                    case 1:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_NSE.CTickerPlantNSEEQTouchline l_objMessage = new TickerPlant_NSE.CTickerPlantNSEEQTouchline();
+                                if (f_nMessageLen == Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEEQMD5Touchline)))
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEEQMD5Touchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEEQMD5Touchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                                if (f_nMessageLen == Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEEQMD20Touchline)))
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEEQMD20Touchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEEQMD20Touchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEEQTouchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEEQTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                            case 2:
+                            {
+                                TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast l_objMessage = new TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast();
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 2:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_NSE.CTickerPlantNSEFAOTouchline l_objMessage = new TickerPlant_NSE.CTickerPlantNSEFAOTouchline();
+                                if (f_nMessageLen == Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOMD5Touchline)))
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEFAOMD5Touchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEFAOMD5Touchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                                if (f_nMessageLen == Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOMD20Touchline)))
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEFAOMD20Touchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEFAOMD20Touchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEFAOTouchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEFAOTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                            case 3:
+                            {
+                                TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo l_objMessage = new TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo();
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEFAOOpenInterestInfo l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEFAOOpenInterestInfo();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClass(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 4:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_NSE.CTickerPlantNSEWDMTouchline l_objMessage = new TickerPlant_NSE.CTickerPlantNSEWDMTouchline();
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEWDMTouchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEWDMTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 6:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_NSE.CTickerPlantNSEDEBTTouchline l_objMessage = new TickerPlant_NSE.CTickerPlantNSEDEBTTouchline();
+                                {
+                                    TickerPlant_NSE.tagInfoFeedNSEDEBTTouchline l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEDEBTTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                }
+                break;
+            case 3:
+                switch (f_nInstrumentType)
+                {
+                    case 1:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo l_objMessage = new TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo();
+                                {
+                                    TickerPlant_BSE.tagInfoFeedBSEEQMarketPictureInfo l_stInfo = new TickerPlant_BSE.tagInfoFeedBSEEQMarketPictureInfo();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                            case 3:
+                            {
+                                TickerPlant_BSE.CTerminalBSEEQIndicesInfo l_objMessage = new TickerPlant_BSE.CTerminalBSEEQIndicesInfo();
+                                {
+                                    TickerPlant_BSE.tagInfoFeedBSEEQIndicesInfo l_stInfo = new TickerPlant_BSE.tagInfoFeedBSEEQIndicesInfo();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                }
+                break;
+            case 9:
+                switch (f_nInstrumentType)
+                {
+                    case 1:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline l_objMessage = new TickerPlant_NCDEX.CTickerPlantNCDEXFAOTouchline();
+                                {
+                                    TickerPlant_NCDEX.tagInfoFeedNCDEXFAOTouchline l_stInfo = new TickerPlant_NCDEX.tagInfoFeedNCDEXFAOTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNCDEXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                            case 3:
+                            {
+                                TickerPlant_NCDEX.CTickerPlantNCDEXOpenInterest l_objMessage = new TickerPlant_NCDEX.CTickerPlantNCDEXOpenInterest();
+                                {
+                                    TickerPlant_NCDEX.tagInfoFeedNCDEXOpenInterest l_stInfo = new TickerPlant_NCDEX.tagInfoFeedNCDEXOpenInterest();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNCDEXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 2:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline l_objMessage = new TickerPlant_NCDEX.CTickerPlantNCDEXSpotTouchline();
+                                {
+                                    TickerPlant_NCDEX.tagInfoFeedNCDEXSpotPrice l_stInfo = new TickerPlant_NCDEX.tagInfoFeedNCDEXSpotPrice();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNCDEXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                }
+                break;
+            case 2:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_MCX.CTickerPlantMCXTouchline l_objMessage = new TickerPlant_MCX.CTickerPlantMCXTouchline();
+                        {
+                            TickerPlant_MCX.tagInfoFeedMCXTouchline l_stInfo = new TickerPlant_MCX.tagInfoFeedMCXTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 5:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_COMEX.CTickerPlantCOMEXTouchline l_objMessage = new TickerPlant_COMEX.CTickerPlantCOMEXTouchline();
+                        {
+                            TickerPlant_COMEX.tagInfoFeedCOMEXTouchline l_stInfo = new TickerPlant_COMEX.tagInfoFeedCOMEXTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objCOMEXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 8:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_NYMEX.CTickerPlantNYMEXTouchline l_objMessage = new TickerPlant_NYMEX.CTickerPlantNYMEXTouchline();
+                        {
+                            TickerPlant_NYMEX.tagInfoFeedNYMEXTouchline l_stInfo = new TickerPlant_NYMEX.tagInfoFeedNYMEXTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNYMEXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 45:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_SGX.CTickerPlantSGXTouchline l_objMessage = new TickerPlant_SGX.CTickerPlantSGXTouchline();
+                        {
+                            TickerPlant_SGX.tagInfoFeedSGXTouchline l_stInfo = new TickerPlant_SGX.tagInfoFeedSGXTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == new TickerPlant_SGX.CSGXFAOTouchlineInfo().ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 46:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_ICE.CTickerPlantICEFuturesTouchline l_objMessage = new TickerPlant_ICE.CTickerPlantICEFuturesTouchline();
+                        {
+                            TickerPlant_ICE.tagInfoFeedICEFuturesTouchline l_stInfo = new TickerPlant_ICE.tagInfoFeedICEFuturesTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objICEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 48:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_CBOT.CTickerPlantCBOTTouchline l_objMessage = new TickerPlant_CBOT.CTickerPlantCBOTTouchline();
+                        {
+                            TickerPlant_CBOT.tagInfoFeedCBOTTouchline l_stInfo = new TickerPlant_CBOT.tagInfoFeedCBOTTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == new TickerPlant_CBOT.CCBOTTouchlineInfo().ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 49:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_CME.CTickerPlantCMETouchline l_objMessage = new TickerPlant_CME.CTickerPlantCMETouchline();
+                        {
+                            TickerPlant_CME.tagInfoFeedCMETouchline l_stInfo = new TickerPlant_CME.tagInfoFeedCMETouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objCMEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 50:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline l_objMessage = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIATouchline();
+                        {
+                            TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIATouchline l_stInfo = new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIATouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBURSAMALAYSIADataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 54:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_LIFFE.CTickerPlantLIFFETouchline l_objMessage = new TickerPlant_LIFFE.CTickerPlantLIFFETouchline();
+                        {
+                            TickerPlant_LIFFE.tagInfoFeedLIFFETouchline l_stInfo = new TickerPlant_LIFFE.tagInfoFeedLIFFETouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objLIFFEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 10:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_DGCX.CTickerPlantDGCXTouchline l_objMessage = new TickerPlant_DGCX.CTickerPlantDGCXTouchline();
+                        {
+                            TickerPlant_DGCX.tagInfoFeedDGCXFAOTouchline l_stInfo = new TickerPlant_DGCX.tagInfoFeedDGCXFAOTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objDGCXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                    case 7:
+                    {
+                        TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline l_objMessage = new TickerPlant_DGCX.CTickerPlantDGCXFNOTouchline();
+                        {
+                            TickerPlant_DGCX.tagInfoFeedDGCXFNOTouchline l_stInfo = new TickerPlant_DGCX.tagInfoFeedDGCXFNOTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objDGCXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 55:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_GBOT.CTickerPlantGBOTFAOTouchline l_objMessage = new TickerPlant_GBOT.CTickerPlantGBOTFAOTouchline();
+                        {
+                            TickerPlant_GBOT.tagInfoFeedGBOTFAOTouchline l_stInfo = new TickerPlant_GBOT.tagInfoFeedGBOTFAOTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGBOTDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                    case 3:
+                    {
+                        TickerPlant_GBOT.CTickerPlantGBOTIndex l_objMessage = new TickerPlant_GBOT.CTickerPlantGBOTIndex();
+                        {
+                            TickerPlant_GBOT.tagInfoFeedGBOTIndex l_stInfo = new TickerPlant_GBOT.tagInfoFeedGBOTIndex();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGBOTDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 36:
+                switch (f_nMsgCode)
+                {
+                    case 4:
+                    {
+                        TickerPlant_USE.CTickerPlantBCXFAOMarketPictureInfo l_objMessage = new TickerPlant_USE.CTickerPlantBCXFAOMarketPictureInfo();
+                        {
+                            TickerPlant_USE.tagInfoFeedBCXFAOMarketPictureInfo l_stInfo = new TickerPlant_USE.tagInfoFeedBCXFAOMarketPictureInfo();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBCXFAODataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                    case 7:
+                    {
+                        TickerPlant_USE.CTickerPlantBCXFAOOpenInterestInfo l_objMessage = new TickerPlant_USE.CTickerPlantBCXFAOOpenInterestInfo();
+                        {
+                            TickerPlant_USE.tagInfoFeedBCXFAOOpenInterestBroadCastInfo l_stInfo = new TickerPlant_USE.tagInfoFeedBCXFAOOpenInterestBroadCastInfo();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBCXFAODataInfo.ConvertStructToClass(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 34:
+                switch (f_nInstrumentType)
+                {
+                    case 1:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_MCX_SE.CTickerPlantMCXSETouchline l_objMessage = new TickerPlant_MCX_SE.CTickerPlantMCXSETouchline();
+                                {
+                                    TickerPlant_MCX_SE.tagInfoFeedMCXSETouchline l_stInfo = new TickerPlant_MCX_SE.tagInfoFeedMCXSETouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 2:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEIRDTouchline l_objMessage = new TickerPlant_MCX_SE.CTickerPlantMCXSEIRDTouchline();
+                                {
+                                    TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDTouchline l_stInfo = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 3:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline l_objMessage = new TickerPlant_MCX_SE.CTickerPlantMCXSEEQTouchline();
+                                {
+                                    TickerPlant_MCX_SE.tagInfoFeedMCXSEEQTouchline l_stInfo = new TickerPlant_MCX_SE.tagInfoFeedMCXSEEQTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                            case 2:
+                            {
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEIndex l_objMessage = new TickerPlant_MCX_SE.CTickerPlantMCXSEIndex();
+                                {
+                                    TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex l_stInfo = new TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 4:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline l_objMessage = new TickerPlant_MCX_SE.CTickerPlantMCXSEDERVTouchline();
+                                {
+                                    TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVTouchline l_stInfo = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                    case 5:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_MCX_SE.CTickerPlantMCXSEDEBTTouchline l_objMessage = new TickerPlant_MCX_SE.CTickerPlantMCXSEDEBTTouchline();
+                                {
+                                    TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTTouchline l_stInfo = new TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                }
+                break;
+            case 12:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline l_objMessage = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXTouchline();
+                        {
+                            TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXTouchline l_stInfo = new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objIntlFOREXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 38:
+                switch (f_nInstrumentType)
+                {
+                    case 2:
+                        switch (f_nMsgCode)
+                        {
+                            case 1:
+                            {
+                                TickerPlant_ECOIND.CTickerPlantECONDayTouchline l_objMessage = new TickerPlant_ECOIND.CTickerPlantECONDayTouchline();
+                                {
+                                    TickerPlant_ECOIND.tagInfoFeedECONDayTouchline l_stInfo = new TickerPlant_ECOIND.tagInfoFeedECONDayTouchline();
+                                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == new TickerPlant_ECOIND.CECOINDTouchlineInfo().ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                    return l_objMessage;
+                                }
+                            }
+                        }
+                        break;
+                }
+                break;
+            case 60:
+                switch (f_nMsgCode)
+                {
+                    case 100:
+                    {
+                        TickerPlant_ACE.CTickerPlantACETouchline l_objMessage = new TickerPlant_ACE.CTickerPlantACETouchline();
+                        {
+                            TickerPlant_ACE.tagInfoFeedACETouchline l_stInfo = new TickerPlant_ACE.tagInfoFeedACETouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objACEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 40:
+                switch (f_nMsgCode)
+                {
+                    case 1:
+                    {
+                        TickerPlant_NSEL.CTickerPlantNSELTouchline l_objMessage = new TickerPlant_NSEL.CTickerPlantNSELTouchline();
+                        {
+                            TickerPlant_NSEL.tagInfoFeedNSELTouchline l_stInfo = new TickerPlant_NSEL.tagInfoFeedNSELTouchline();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == new TickerPlant_NSEL.CNSELTouchlineInfo().ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            case 64:
+                switch (f_nMsgCode)
+                {
+                    case 5:
+                    {
+                        TickerPlant_BSEINX.CTickerPlantBSEINXMarketPictureInfo l_objMessage = new TickerPlant_BSEINX.CTickerPlantBSEINXMarketPictureInfo();
+                        {
+                            TickerPlant_BSEINX.tagInfoFeedBSEINXMarketPictureInfo l_stInfo = new TickerPlant_BSEINX.tagInfoFeedBSEINXMarketPictureInfo();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBSEINXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                    case 8:
+                    {
+                        TickerPlant_BSEINX.CTickerPlantBSEINXOpenInterestInfo l_objMessage = new TickerPlant_BSEINX.CTickerPlantBSEINXOpenInterestInfo();
+                        {
+                            TickerPlant_BSEINX.tagInfoFeedBSEINXOpenInterestBroadCastInfo l_stInfo = new TickerPlant_BSEINX.tagInfoFeedBSEINXOpenInterestBroadCastInfo();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBSEINXDataInfo.ConvertStructToClass(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                    }
+                }
+                break;
+            }
+            return null;
+        }
+
+        #endregion Messages from the feed
+
+        #region Status list, Excel and portfolio helpers
+
+        /// <summary>Backing field of m_objEventDelegateToPumpDataToMWForMiniMaxi (59.cs): the market watches' maximise handlers.</summary>
+        private m_objDelegateToPumpDataToMWForMiniMaxi i;
+
+        /// <summary>Backing field of m_eventSetDataStatus (59.cs), raised with the masters' data status.</summary>
+        private m_objSetDataStatus g;
+
+        /// <summary>
+        /// Adds a line to the status list at the bottom of the main window (start-up steps, link
+        /// failures, logon replies). The newest line comes first, since the list shows only a few.
+        /// Safe to call from a worker thread: the line is added on the window's thread.
+        /// </summary>
+        private void AddStatusInListView(string f_strStatus)
+        {
+            if (null == m_ListViewShowStatus || m_ListViewShowStatus.IsDisposed)
+            {
+                return;
+            }
+            if (m_ListViewShowStatus.InvokeRequired)
+            {
+                m_ListViewShowStatus.BeginInvoke(new Action<string>(AddStatusInListView), f_strStatus);
+                return;
+            }
+            if (0 == m_ListViewShowStatus.Columns.Count)
+            {
+                m_ListViewShowStatus.Columns.Add("", Math.Max(m_ListViewShowStatus.ClientSize.Width, 200));
+            }
+            m_ListViewShowStatus.Items.Insert(0, new ListViewItem(f_strStatus ?? ""));
+        }
+
+        /// <summary>
+        /// Sends one quote's touchline fields to the Excel sheets that asked for its key (RTD), in
+        /// the form UpdateExcelOpenInterest uses: "flag@" then "key#Field=value|" for each field, the
+        /// key being symbol|instrument|message code|rest with '|' written as '#'. Prices are scaled
+        /// by the price multiplier as for the minute data. The fields sent are kept per key, so that
+        /// the first open-interest update for the key carries them too.
+        /// </summary>
+        private short UpdateExcelData(CMarketWatchDataInfo f_objMarketWatchDataInfo, string f_strKeyInfo, List<IntPtr> f_objWindowHandleArrayList, short f_nOnlineFlag)
+        {
+            if (!CUIFunctions.UseTPExcelRTDUtil || !CUIFunctions.ExportToExcelRTD)
+            {
+                return 0;
+            }
+            if (null == f_objMarketWatchDataInfo || null == f_strKeyInfo || null == m_objMasterPumpForExcel)
+            {
+                return -1;
+            }
+            try
+            {
+                string[] l_strKeyParts = f_strKeyInfo.Split('|');
+                string l_strRest = "";
+                for (int l_nPart = 2; l_nPart < l_strKeyParts.Length; l_nPart++)
+                {
+                    l_strRest = l_strRest + "|" + l_strKeyParts[l_nPart];
+                }
+                int l_nMsgCode = 0;
+                GetMsgCode(f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId,
+                    f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, f_objMarketWatchDataInfo.m_nMsgType, ref l_nMsgCode);
+                string l_strRowId = l_strKeyParts[0] + "|" + (l_strKeyParts.Length > 1 ? l_strKeyParts[1] : "") + "|" + Convert.ToString(l_nMsgCode) + l_strRest;
+                string l_strKey = l_strRowId;
+                if (f_objMarketWatchDataInfo.m_nContractType > 0)
+                {
+                    GenerateExcelRowId(f_objMarketWatchDataInfo.m_nContractType, ref l_strRowId);
+                }
+                string l_strKeyValue = l_strRowId.Replace("|", "#");
+                double l_dMultiplier = f_objMarketWatchDataInfo.m_nPriceMultiplier;
+
+                System.Text.StringBuilder l_objData = new System.Text.StringBuilder();
+                l_objData.Append(f_nOnlineFlag);
+                l_objData.Append("@");
+                l_objData.Append(l_strKeyValue + "#LTP=" + Math.Round(f_objMarketWatchDataInfo.m_nLastTradeRate * l_dMultiplier, 4) + "|");
+                l_objData.Append(l_strKeyValue + "#LTQ=" + Convert.ToString(f_objMarketWatchDataInfo.m_nLastTradedQty) + "|");
+                l_objData.Append(l_strKeyValue + "#Open=" + Math.Round(f_objMarketWatchDataInfo.m_nOpenRate * l_dMultiplier, 4) + "|");
+                l_objData.Append(l_strKeyValue + "#High=" + Math.Round(f_objMarketWatchDataInfo.m_nHighRate * l_dMultiplier, 4) + "|");
+                l_objData.Append(l_strKeyValue + "#Low=" + Math.Round(f_objMarketWatchDataInfo.m_nLowRate * l_dMultiplier, 4) + "|");
+                l_objData.Append(l_strKeyValue + "#Close=" + Math.Round(f_objMarketWatchDataInfo.m_nPreviousCloseRate * l_dMultiplier, 4) + "|");
+                l_objData.Append(l_strKeyValue + "#ATP=" + Math.Round(f_objMarketWatchDataInfo.m_nAverageTradedPrice * l_dMultiplier, 4) + "|");
+                l_objData.Append(l_strKeyValue + "#Volume=" + Convert.ToString(f_objMarketWatchDataInfo.m_nTradedVolume) + "|");
+                l_objData.Append(l_strKeyValue + "#NetChg=" + Math.Round(f_objMarketWatchDataInfo.m_nNetChange * l_dMultiplier, 4) + "|");
+                l_objData.Append(l_strKeyValue + "#%Chg=" + Convert.ToString(f_objMarketWatchDataInfo.m_nPercentNetChange) + "|");
+                if (null != f_objMarketWatchDataInfo.m_objBestBuySell && f_objMarketWatchDataInfo.m_objBestBuySell.Length > 0 && null != f_objMarketWatchDataInfo.m_objBestBuySell[0])
+                {
+                    l_objData.Append(l_strKeyValue + "#Bid=" + Math.Round(f_objMarketWatchDataInfo.m_objBestBuySell[0].m_nBuyRate * l_dMultiplier, 4) + "|");
+                    l_objData.Append(l_strKeyValue + "#Bid Qty=" + Convert.ToString(f_objMarketWatchDataInfo.m_objBestBuySell[0].m_nBuyQty) + "|");
+                    l_objData.Append(l_strKeyValue + "#Ask=" + Math.Round(f_objMarketWatchDataInfo.m_objBestBuySell[0].m_nSellRate * l_dMultiplier, 4) + "|");
+                    l_objData.Append(l_strKeyValue + "#Ask Qty=" + Convert.ToString(f_objMarketWatchDataInfo.m_objBestBuySell[0].m_nSellQty) + "|");
+                }
+                l_objData.Append(l_strKeyValue + "#OI=" + Convert.ToString(f_objMarketWatchDataInfo.m_nOpenInterest) + "|");
+
+                m_objOpenInterestTouchlinekey[l_strKey] = l_objData.ToString();
+                l_objData.Remove(l_objData.Length - 1, 1);
+                m_objMasterPumpForExcel.Channels["MyDataStream"].Send(l_objData.ToString(), f_objWindowHandleArrayList);
+            }
+            catch (Exception l_objException)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "UpdateExcelData()", l_objException.Message, 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Fills f_objScripList with the records a near, next or far month portfolio entry stands
+        /// for (f_objPortFolioInfo.m_nContractType 0 or more), from the data store of its segment:
+        /// MCX-SX and NCX by instrument, the other derivative segments with the contract-type
+        /// records they keep. A segment that keeps none
+        /// is logged and fails.
+        /// </summary>
+        private short GetContractTypeRecords(CTickerPlantPortFolioInfo f_objPortFolioInfo, ref CLINKLIST f_objScripList)
+        {
+            if (null == f_objPortFolioInfo)
+            {
+                return -1;
+            }
+            if (null == f_objScripList)
+            {
+                f_objScripList = new CLINKLIST();
+            }
+            int l_nSegmentId = f_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+            int l_nInstrumentType = f_objPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+            short l_nReturn;
+            switch (l_nSegmentId)
+            {
+                case 2:
+                    l_nReturn = m_objMCXDataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                case 9:
+                    l_nReturn = m_objNCDEXDataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                case 10:
+                    l_nReturn = m_objDGCXDataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                case 34:
+                    l_nReturn = m_objMCXSEDataInfo.GetContractTypeRecords(l_nInstrumentType, ref f_objScripList);
+                    break;
+                case 35:
+                    l_nReturn = m_objNCXDataInfo.GetContractTypeRecords(l_nInstrumentType,
+                        CCommonFunctions.RemoveTrailingNullChar(f_objPortFolioInfo.m_btInstrument), ref f_objScripList);
+                    break;
+                case 36:
+                    l_nReturn = m_objBCXFAODataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                case 55:
+                    l_nReturn = m_objGBOTDataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                case 56:
+                    l_nReturn = m_objBFXDataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                case 60:
+                    l_nReturn = m_objACEDataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                case 64:
+                    l_nReturn = m_objBSEINXDataInfo.GetContractTypeRecords(ref f_objScripList);
+                    break;
+                default:
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "GetContractTypeRecords()", "No contract type records for segment " + l_nSegmentId + ".", 1);
+                    return -1;
+            }
+            if (-1 == l_nReturn)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "GetContractTypeRecords()", "Contract type records of segment " + l_nSegmentId + " Failed.", 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        #endregion Status list, Excel and portfolio helpers
+
+        #region Quote windows and portfolios
+
+        /// <summary>
+        /// Loads the quote of f_strKey into a market depth window and subscribes its live updates
+        /// (ProcessQuoteWindowInfo, 139.cs), with the window's own contract type.
+        /// </summary>
+        public short ProcessMarketDepthInfo(CFrmMarketDepth f_objMarketDepth, string f_strKey)
+        {
+            if (null == f_objMarketDepth)
+            {
+                return -1;
+            }
+            return ProcessQuoteWindowInfo(f_objMarketDepth, f_objMarketDepth.ContractTypeInfo, f_strKey);
+        }
+
+        /// <summary>
+        /// Get Quote's request handler (m_eventProcessGetQuoteInfo, the menu, the workspace and the
+        /// symbol search): loads the quote of f_strKey into the Get Quote window and subscribes its
+        /// live updates, as ProcessMarketDepthInfo does for a depth window, with the Get Quote
+        /// window's contract type. f_objDataInfo is the scrip record the symbol search found; the key
+        /// already carries every field of it that the load needs.
+        /// </summary>
+        public short ProcessGetQuoteInfo(CFrmGetQuotes f_objFrmGetQuote, string f_strKey, object f_objDataInfo)
+        {
+            if (null == f_objFrmGetQuote || string.IsNullOrEmpty(f_strKey))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessGetQuoteInfo()", "No window or key.", 1);
+                return -1;
+            }
+            if (0 == m_nAppInitialised)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessGetQuoteInfo()", "Application not initialised.", 1);
+                return -1;
+            }
+            return ProcessQuoteWindowInfo(f_objFrmGetQuote, f_objFrmGetQuote.ContractTypeInfo, f_strKey);
+        }
+
+        /// <summary>
+        /// Fills a market watch with the scrips of the saved portfolio f_strPortfolioName (the DATA
+        /// entries of Portfolio\Market Watch\&lt;name&gt;.pf), after CheckPortfolioIntegrity has
+        /// checked that the window's subscription limit allows them. An empty name is a new, empty
+        /// market watch.
+        /// </summary>
+        public short ProcessPortfolioInfo(CfrmMarketWatch f_objMarketWatch, string f_strPortfolioName)
+        {
+            if (null == f_objMarketWatch)
+            {
+                return -1;
+            }
+            if (string.IsNullOrEmpty(f_strPortfolioName))
+            {
+                return 0;
+            }
+            if (-1 == CheckPortfolioIntegrity(f_objMarketWatch, f_strPortfolioName))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "CheckPortfolioIntegrity() Failed.", 1);
+                return -1;
+            }
+            string l_strPortfolioPath = m_strPortFolioFilePath + @"\Portfolio\Market Watch\" + f_strPortfolioName + ".pf";
+            ArrayList l_objKeyCollection = new ArrayList();
+            try
+            {
+                if (!System.IO.File.Exists(l_strPortfolioPath))
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "Profile XML Not Exist .", 1);
+                    return 0;
+                }
+                System.Xml.XmlDocument l_objDocument = new System.Xml.XmlDocument();
+                l_objDocument.XmlResolver = null;
+                l_objDocument.Load(l_strPortfolioPath);
+                System.Xml.XmlNodeList l_objProfileNodes = l_objDocument.GetElementsByTagName(f_strPortfolioName);
+                if (l_objProfileNodes.Count > 0)
+                {
+                    foreach (System.Xml.XmlNode l_objScripNode in l_objProfileNodes.Item(0))
+                    {
+                        if (l_objScripNode.Name == "DATA")
+                        {
+                            l_objKeyCollection.Add(l_objScripNode.InnerText);
+                        }
+                    }
+                }
+            }
+            catch (Exception l_objException)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", l_objException.Message, 1);
+                return -1;
+            }
+            return ProcessPortfolioKeys(f_objMarketWatch, l_objKeyCollection);
+        }
+
+        /// <summary>
+        /// Fills a market watch with the scrips of a key collection (a predefined portfolio, the
+        /// keys another window exported), after CheckPortfolioIntegrity has checked the window's
+        /// subscription limit.
+        /// </summary>
+        public short ProcessPortfolioInfo(CfrmMarketWatch f_objMarketWatch, ArrayList f_objKeyCollection)
+        {
+            if (null == f_objMarketWatch || null == f_objKeyCollection)
+            {
+                return -1;
+            }
+            if (-1 == CheckPortfolioIntegrity(f_objMarketWatch, f_objKeyCollection))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "CheckPortfolioIntegrity() Failed.", 1);
+                return -1;
+            }
+            return ProcessPortfolioKeys(f_objMarketWatch, f_objKeyCollection);
+        }
+
+        /// <summary>
+        /// The keys that an Excel sheet (or the plug-in) asked for, with no window (portfolio key
+        /// form): each key's current record is handed on (ProcessPortfolioForAttach without a
+        /// window); f_strExcelKey names the sheet's request and is logged on failure.
+        /// </summary>
+        public short ProcessPortfolioInfo(ArrayList f_objKeyCollection, string f_strExcelKey)
+        {
+            if (null == f_objKeyCollection || 0 == f_objKeyCollection.Count)
+            {
+                return 0;
+            }
+            if (-1 == ProcessPortfolioForAttach(null, f_objKeyCollection))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessPortfolioForAttach() Failed <" + f_strExcelKey + ">.", 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Loads each key of a portfolio (segment|exchange|data type|fields..., "Blank" rows and
+        /// "N@@key" near/next/far keys included) into the market watch: ProcessPortfolioForAttach.
+        /// </summary>
+        private short ProcessPortfolioKeys(CfrmMarketWatch f_objMarketWatch, ArrayList f_objKeyCollection)
+        {
+            if (-1 == ProcessPortfolioForAttach(f_objMarketWatch, f_objKeyCollection))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessPortfolioForAttach() Failed.", 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>A saved key "N@@key" carries the contract type N (near, next, far month) before the key.</summary>
+        private static void SplitContractTypeFromKey(ref string f_strKey, ref int f_nContractType)
+        {
+            if (f_strKey.Contains("@@"))
+            {
+                string[] l_strParts = f_strKey.Split(new string[] { "@@" }, StringSplitOptions.None);
+                f_nContractType = Convert.ToInt32(l_strParts[0]);
+                f_strKey = l_strParts[1];
+            }
+        }
+
+        /// <summary>
+        /// A chart asks for the data of its instrument (opening, workspace, symbol search, add
+        /// request): the current record is loaded into it and its live updates subscribed.
+        /// f_nMessageType is the chart's data type from its chart key; the record and the broadcast
+        /// are the same for every type.
+        /// </summary>
+        private short ProcessSelectChartInfo(CFrmSelectChart f_objFrmSelectChart, string f_strKey, int f_nMessageType)
+        {
+            if (null == f_objFrmSelectChart || string.IsNullOrEmpty(f_strKey))
+            {
+                return -1;
+            }
+            int l_nContractType = 0;
+            SplitContractTypeFromKey(ref f_strKey, ref l_nContractType);
+            return ProcessQuoteWindowInfo(f_objFrmSelectChart, l_nContractType, f_strKey);
+        }
+
+        /// <summary>
+        /// As ProcessSelectChartInfo for a performance chart, whose key joins the keys of its
+        /// instruments with '-' (ApplyPerformanceChart): each one is loaded and subscribed.
+        /// </summary>
+        private short ProcessPerformanceChartInfo(CFrmPerformanceChart f_objFrmPerformanceChart, string f_strKey, int f_nMessageType)
+        {
+            if (null == f_objFrmPerformanceChart || string.IsNullOrEmpty(f_strKey))
+            {
+                return -1;
+            }
+            foreach (string l_strPartKey in f_strKey.Split('-'))
+            {
+                if (l_strPartKey.Trim() == "")
+                {
+                    continue;
+                }
+                if (-1 == ProcessQuoteWindowInfo(f_objFrmPerformanceChart, 0, l_strPartKey))
+                {
+                    return -1;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>As ProcessPerformanceChartInfo for a custom index chart.</summary>
+        private short ProcessCustomIndexChartInfo(CFrmCustomIndexChart f_objFrmCustomIndexChart, string f_strKey, int f_nMessageType)
+        {
+            if (null == f_objFrmCustomIndexChart || string.IsNullOrEmpty(f_strKey))
+            {
+                return -1;
+            }
+            foreach (string l_strPartKey in f_strKey.Split('-'))
+            {
+                if (l_strPartKey.Trim() == "")
+                {
+                    continue;
+                }
+                if (-1 == ProcessQuoteWindowInfo(f_objFrmCustomIndexChart, 0, l_strPartKey))
+                {
+                    return -1;
+                }
+            }
+            return 0;
+        }
+
+        #endregion Quote windows and portfolios
+
+        #region Predefined portfolios of report windows
+
+        /// <summary>
+        /// A predefined equity index profile ("#NIFTY 50.prf") for the delivery report: resolved as
+        /// ProcessPivotPointReportPredefinedPortFolio does (BSE, then NSE, then MCX-SX index lists),
+        /// its segment key appended to f_objKeyArrayList and the window's portfolio search run.
+        /// </summary>
+        private short ProcessEQDeliveryReportPredefinedPortFolio(CFrmEQDeliveryReport f_objFrmEQDeliveryReport, String f_strProfileName, ref ArrayList f_objKeyArrayList)
+        {
+            CTickerPlantPortFolioInfo l_objPortfolioInfo = null;
+            short l_nFound = ResolvePredefinedIndexPortfolio(f_strProfileName, ref f_objKeyArrayList, ref l_objPortfolioInfo);
+            if (1 != l_nFound)
+            {
+                return l_nFound;
+            }
+            if (-1 == PredefinedPortFolioSearch(f_objFrmEQDeliveryReport, l_objPortfolioInfo))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessEQDeliveryReportPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>As ProcessEQDeliveryReportPredefinedPortFolio for the technical window.</summary>
+        private short ProcessTechnicalPredefinedPortFolio(CFrmTechnical f_objFrmTechnical, String f_strProfileName, ref ArrayList f_objKeyArrayList)
+        {
+            CTickerPlantPortFolioInfo l_objPortfolioInfo = null;
+            short l_nFound = ResolvePredefinedIndexPortfolio(f_strProfileName, ref f_objKeyArrayList, ref l_objPortfolioInfo);
+            if (1 != l_nFound)
+            {
+                return l_nFound;
+            }
+            if (-1 == PredefinedPortFolioSearch(f_objFrmTechnical, l_objPortfolioInfo))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessTechnicalPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Turns a predefined index profile name into the portfolio search of that index: the '#'s
+        /// and the extension are dropped and the name looked up in the BSE, NSE and MCX-SX index
+        /// lists in that order (as the pivot-point report does). Returns 1 with the portfolio info
+        /// when found, 0 when the name is in no list, -1 when a lookup fails.
+        /// </summary>
+        private short ResolvePredefinedIndexPortfolio(String f_strProfileName, ref ArrayList f_objKeyArrayList, ref CTickerPlantPortFolioInfo f_objPortfolioInfo)
+        {
+            ArrayList l_objBSEIndexNames = new ArrayList();
+            ArrayList l_objNSEIndexNames = new ArrayList();
+            ArrayList l_objMCXSEIndexNames = new ArrayList();
+            if (-1 == m_objBSEDataInfo.GetBSEEQIndexNames(l_objBSEIndexNames)
+                || -1 == m_objNSEDataInfo.GetNSEEQIndexNames(l_objNSEIndexNames)
+                || -1 == m_objMCXSEDataInfo.GetMCXSEEQIndexNames(l_objMCXSEIndexNames))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ResolvePredefinedIndexPortfolio()", "Index names Failed .", 1);
+                return -1;
+            }
+            string l_strIndexName = f_strProfileName.Replace("#", "");
+            int l_nExtension = l_strIndexName.LastIndexOf('.');
+            if (l_nExtension >= 0)
+            {
+                l_strIndexName = l_strIndexName.Substring(0, l_nExtension);
+            }
+            f_objPortfolioInfo = new CTickerPlantPortFolioInfo();
+            if (l_objBSEIndexNames.Contains(l_strIndexName))
+            {
+                CTerminalGarnoTecMasterInfo l_objBSEIndexRecord = new CTerminalGarnoTecMasterInfo();
+                if (-1 == m_objBSEDataInfo.GetBSEEQIndexMasterRecord(l_strIndexName, ref l_objBSEIndexRecord))
+                {
+                    return -1;
+                }
+                f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CSegmentCodes.BSE;
+                f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CBSEDataInfo.BSEEQUITY_INSTRUMENT_TYPE.BSEEQINDEX;
+                f_objPortfolioInfo.m_nIndexFTCode = l_objBSEIndexRecord.m_objTerminalGarnoTecMaster.m_nFTCode;
+            }
+            else if (l_objNSEIndexNames.Contains(l_strIndexName))
+            {
+                CTickerPlantNSEEQIndexMasterInfo l_objNSEIndexRecord = new CTickerPlantNSEEQIndexMasterInfo();
+                if (-1 == m_objNSEDataInfo.GetNSEIndexMasterRecord(l_strIndexName, ref l_objNSEIndexRecord))
+                {
+                    return -1;
+                }
+                f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CSegmentCodes.NSE;
+                f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CSegmentCodes.NSEEQINDEX;
+                f_objPortfolioInfo.m_nIndexFTCode = l_objNSEIndexRecord.m_objIndexMasterRecord.m_nFTCode;
+            }
+            else if (l_objMCXSEIndexNames.Contains(l_strIndexName))
+            {
+                CTickerPlantMCXSEEQIndexMasterInfo l_objMCXSEIndexRecord = new CTickerPlantMCXSEEQIndexMasterInfo();
+                if (-1 == m_objMCXSEDataInfo.GetMCXSEIndexMasterRecord(l_strIndexName, ref l_objMCXSEIndexRecord))
+                {
+                    return -1;
+                }
+                f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)CSegmentCodes.MCXSX;
+                f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CSegmentCodes.MCXSXEQ;
+                f_objPortfolioInfo.m_nIndexFTCode = Convert.ToInt32(l_objMCXSEIndexRecord.m_objIndexMasterRecord.m_nFTCode);
+            }
+            else
+            {
+                return 0;
+            }
+            f_objKeyArrayList.Add("" + f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId + '|' + f_objPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
+            return 1;
+        }
+
+        #endregion Predefined portfolios of report windows
+
+        #region Start-up and settings
+
+        /// <summary>
+        /// Reads AppSettings.dat (the file WriteAppSettings writes in m_strFolderPath): the skin
+        /// style, the last login time and the auto-login choice. A missing file keeps the defaults.
+        /// </summary>
+        private short LoadAppSettings()
+        {
+            string l_strAppSettingsFileName = m_strFolderPath + "\\AppSettings.dat";
+            try
+            {
+                if (!System.IO.File.Exists(l_strAppSettingsFileName))
+                {
+                    return 0;
+                }
+                System.Xml.XmlDocument l_objDocument = new System.Xml.XmlDocument();
+                l_objDocument.XmlResolver = null;
+                l_objDocument.Load(l_strAppSettingsFileName);
+                System.Xml.XmlNodeList l_objNodes = l_objDocument.GetElementsByTagName("SKINSTYLE");
+                if (l_objNodes.Count > 0 && l_objNodes.Item(0).InnerText.Trim() != "")
+                {
+                    m_strSkinStyle = l_objNodes.Item(0).InnerText.Trim();
+                }
+                l_objNodes = l_objDocument.GetElementsByTagName("LASTUPDATEDUSERLOGINTIME");
+                if (l_objNodes.Count > 0)
+                {
+                    m_strLastUpdatedUserLoginTime = l_objNodes.Item(0).InnerText.Trim();
+                }
+                l_objNodes = l_objDocument.GetElementsByTagName("AUTOLOGIN");
+                if (l_objNodes.Count > 0)
+                {
+                    CUIFunctions.AutoLoginEnabled = (l_objNodes.Item(0).InnerText.Trim() == "1");
+                }
+            }
+            catch (Exception l_objException)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "LoadAppSettings()", l_objException.Message, 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Creates the tool strip panels round the main window (TerminalToolBar), puts the main menu
+        /// on the top panel and applies the skin that LoadAppSettings read.
+        /// </summary>
+        private short IntializeTerminalToolBar()
+        {
+            try
+            {
+                m_objLorvaDexToolBar = new TerminalToolBar(PanelType.TOP | PanelType.BOTTOM | PanelType.LEFT | PanelType.RIGHT, this);
+                m_objLorvaDexToolBar.SkinStyle = m_strSkinStyle;
+                if (null != m_MainMenu)
+                {
+                    m_objLorvaDexToolBar.m_objTopToolStripPanel.Controls.Add(m_MainMenu);
+                }
+                m_objLorvaDexToolBar.SelectSkin();
+            }
+            catch (Exception l_objException)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "IntializeTerminalToolBar()", l_objException.Message, 1);
+                return -1;
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Windows' logon check of a domain user (advapi32), used by IsDomainPasswordValid for the
+        /// proxy's domain password. Outside Windows the library is missing and the call throws.
+        /// </summary>
+        [System.Runtime.InteropServices.DllImport("advapi32.dll", SetLastError = true, CharSet = System.Runtime.InteropServices.CharSet.Unicode)]
+        private static extern bool LogonUser(string lpszUsername, string lpszDomain, string lpszPassword, int dwLogonType, int dwLogonProvider, ref IntPtr phToken);
+
+        /// <summary>
+        /// Hands the TP contributors' source list of one product (1 spot, 2 forward) from the
+        /// masters to the windows' lookups in CUIFunctions.
+        /// </summary>
+        private short InitializeTPContributorSpotOtherInfo(int f_nInstType)
+        {
+            ArrayList l_objSourceList = new ArrayList();
+            if (1 == f_nInstType)
+            {
+                if (-1 == m_objTPContributorsDataInfo.GetTPContributorSpotSourceList(ref l_objSourceList)
+                    || -1 == CUIFunctions.SetTPContributorSpotSourceList(l_objSourceList))
+                {
+                    return -1;
+                }
+            }
+            if (2 == f_nInstType)
+            {
+                if (-1 == m_objTPContributorsDataInfo.GetTPContributorFWDSourceList(ref l_objSourceList)
+                    || -1 == CUIFunctions.SetTPContributorFWDSourceList(l_objSourceList))
+                {
+                    return -1;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// Hands the international forex spot symbols (symbol to FT code, left and right symbol
+        /// descriptions) from the masters to the windows' lookups in CUIFunctions.
+        /// </summary>
+        private short InitializeIntlForexSpotOtherInfo()
+        {
+            Hashtable l_objSymbolFTCode = new Hashtable();
+            DataSet l_objLeftSymbols = new DataSet();
+            DataSet l_objRightSymbols = new DataSet();
+            m_objIntlFOREXDataInfo.GetSpotSymbolAndFTCodeInfo(ref l_objSymbolFTCode);
+            m_objIntlFOREXDataInfo.GetLeftSpotSymbolDescriptionInfo(ref l_objLeftSymbols);
+            m_objIntlFOREXDataInfo.GetRightSpotSymbolDescriptionInfo(ref l_objRightSymbols);
+            CUIFunctions.SetIntlFOREXSpotSymbolAndFTCodeInfo(l_objSymbolFTCode);
+            CUIFunctions.SetIntlFOREXSpotLeftSymbolInfo(l_objLeftSymbols);
+            CUIFunctions.SetIntlFOREXSpotRightSymbolInfo(l_objRightSymbols);
+            return 0;
+        }
+
+
+        /// <summary>
+        /// Downloads the TP contributors' spot scrip masters, moves the downloaded records into the
+        /// store and writes them out: the spot twin of ProcessTPContributorsFWDMasters (24.cs).
+        /// </summary>
+        private short ProcessTPContributorsSpotMasters()
+        {
+            if (-1 == ProcessTPContributersSpotScripMasters())
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsSpotMasters()", "ProcessTPContributersSpotScripMasters() failed", 1);
+                return -1;
+            }
+            if (-1 == m_objTPContributorsDataInfo.AddOrUpdateTempToMainTPContributorsSpotScripFileInfo())
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsSpotMasters()", "AddOrUpdateTempToMainTPContributorsSpotScripFileInfo() failed", 1);
+                return -1;
+            }
+            if (-1 == m_objTPContributorsDataInfo.WriteTPContributorsSpotScrip())
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsSpotMasters()", "WriteTPContributorsSpotScrip() failed", 1);
+                return -1;
+            }
+            CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributorsSpotMasters()", "SUCCESS", 1);
+            return 0;
+        }
+
+        #endregion Start-up and settings
+
+        #region Menu and timer handlers
+
+        /// <summary>
+        /// Turns the news pop-ups on or off (Alerts menu; also called with null arguments when a
+        /// workspace restores its saved choice, after setting the check to the opposite).
+        /// </summary>
+        private void m_MenuItemSetPopupON_Click(object sender, EventArgs e)
+        {
+            m_MenuItemSetPopupON.Checked = !m_MenuItemSetPopupON.Checked;
+            m_bShowNewsPopup = m_MenuItemSetPopupON.Checked;
+        }
+
+        /// <summary>
+        /// Keeps the status bar's broadcast usage current while logged in: subscribed scrips plus
+        /// the price-analysis windows' records, against the limit of the logon response.
+        /// </summary>
+        private void m_objBroadcastTimer_Tick(object sender, EventArgs e)
+        {
+            if (1 != m_nLoginStatus || null == m_objControlBCastMonitor)
+            {
+                return;
+            }
+            int l_nBCastCount = m_objControlBCastMonitor.GetTotalNoOfBcastscrip() + (m_nEQPriceAnalysisCount * m_nEQPriceAnalysisNoOfRecords);
+            m_StatusLabelBroadcast.Text = l_nBCastCount.ToString() + " / "
+                + m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nMaxBroadCastLimit.ToString();
+        }
+
+
+        /// <summary>
+        /// File/toolbar "New Chart": opens a blank chart (an empty key, as the market watch's chart
+        /// request does for one), in which the user then searches a symbol.
+        /// </summary>
+        private void m_MenuitemNewChart_Click(object sender, EventArgs e)
+        {
+            this.Refresh();
+            if (0 == m_nAppInitialised)
+            {
+                return;
+            }
+            if (0 == m_nLoginStatus)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuitemNewChart_Click()", " m_nLoginStatus Failed.", 1);
+                return;
+            }
+            if (!m_MenuitemNewChart.Enabled)
+            {
+                return;
+            }
+            f_objfrmMarketWatch_m_eventCallSelectChart("", 0, 0, "", "NormalChart");
+        }
+
+
+        /// <summary>
+        /// News → All News (or its first sub-item once predefined filters turn the menu into a
+        /// submenu, 89.cs): the unfiltered news window of every source ("ALL", GetNewsSource), built
+        /// and pumped as the DowJones/PTI news windows are (72.cs).
+        /// </summary>
+        private void m_MenuItemAllNews_Click(object sender, EventArgs e)
+        {
+            this.Refresh();
+            if (0 == m_nAppInitialised)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAllNews_Click()", " Application not initialised.", 1);
+                return;
+            }
+            if (0 == m_nLoginStatus)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemAllNews_Click()", " m_nLoginStatus Failed.", 1);
+                return;
+            }
+            if (!m_MenuItemNews.Visible || !m_MenuItemNews.Enabled || !m_MenuItemAllNews.Enabled)
+            {
+                return;
+            }
+            if (-1 == CheckMaxWindowsLimitInWorkSheet())
+            {
+                return;
+            }
+            EnableColumnProfile(false);
+            NorviNor.CFrmFilteredNewsBuzz l_objFrmAllNews = new NorviNor.CFrmFilteredNewsBuzz(m_stInfoFeedUserLogOnResponse, m_objDataSetPredefinedFilter);
+            l_objFrmAllNews.IndexName = "FrmFilterNewsBuzz";
+            if (null == m_objMasterDelegateToPumpData)
+            {
+                m_objMasterDelegateToPumpData = new m_objDelegateToPumpData(l_objFrmAllNews.ProcessMessage);
+            }
+            else
+            {
+                m_objMasterDelegateToPumpData += new m_objDelegateToPumpData(l_objFrmAllNews.ProcessMessage);
+            }
+            l_objFrmAllNews.NewsSource = "ALL";
+            l_objFrmAllNews.MdiParent = this;
+            if (null == m_objNewsDelegateToPumpDataSetEvent)
+            {
+                m_objNewsDelegateToPumpDataSetEvent = new m_objNewsDelegateToPumpDataSet(l_objFrmAllNews.OnlineDataSet);
+            }
+            else
+            {
+                m_objNewsDelegateToPumpDataSetEvent += new m_objNewsDelegateToPumpDataSet(l_objFrmAllNews.OnlineDataSet);
+            }
+            AttachNewsEvents(l_objFrmAllNews);
+            l_objFrmAllNews.Show();
+        }
+
+        /// <summary>
+        /// News → Filter Manager: the same dialog a news window opens for its filters
+        /// (f_objFrmFilteredNewsBuzz_m_eventNewsFilterManager), with no source or filter chosen.
+        /// </summary>
+        private void m_MenuItemFilterManager_Click(object sender, EventArgs e)
+        {
+            if (0 == m_nAppInitialised)
+            {
+                return;
+            }
+            if (!m_MenuItemNews.Enabled || !m_MenuItemFilterManager.Enabled)
+            {
+                return;
+            }
+            f_objFrmFilteredNewsBuzz_m_eventNewsFilterManager("", "");
+        }
+
+        /// <summary>
+        /// Tools → Premium Content: the research report window of the premium content group
+        /// (CFrmResearchReport's GROUP_PREMIUM_CONTENT, 6), opened as the VALROTRA reports are (88.cs).
+        /// </summary>
+        private void m_MenuItemFTKMCResearchReportToolStrip_Click(object sender, EventArgs e)
+        {
+            if (0 == m_nAppInitialised)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemFTKMCResearchReportToolStrip_Click()", " Application not initialised.", 1);
+                return;
+            }
+            if (0 == m_nLoginStatus)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemFTKMCResearchReportToolStrip_Click()", " m_nLoginStatus Failed.", 1);
+                return;
+            }
+            if (!m_MenuItemTools.Visible || !m_MenuItemTools.Enabled || !m_MenuItemFTKMCResearchReportToolStrip.Enabled)
+            {
+                return;
+            }
+            if (-1 == CheckMaxWindowsLimitInWorkSheet())
+            {
+                return;
+            }
+            EnableColumnProfile(false);
+            CFrmResearchReport l_objFrmResearchReport = new CFrmResearchReport(6);
+            l_objFrmResearchReport.m_eventGetTimeStamp += new CFrmResearchReport.m_objGetTimeStamp(m_objform_m_eventGetTimeStamp);
+            l_objFrmResearchReport.m_eventGetProxyRegistryValues += new CFrmResearchReport.m_objGetProxyRegistryValues(GetProxyRegistryValues);
+            l_objFrmResearchReport.StartPosition = FormStartPosition.CenterScreen;
+            AttachUIFormEvents(l_objFrmResearchReport);
+            l_objFrmResearchReport.MdiParent = this;
+            l_objFrmResearchReport.Show();
+        }
+
+        #endregion Menu and timer handlers
+    }
+}

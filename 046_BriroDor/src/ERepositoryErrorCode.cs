@@ -1,0 +1,12 @@
+namespace BriroDor
+{
+    /// <summary>
+    /// ERepositoryErrorCode: names the main program reads as ERepositoryErrorCode.X and no file holds (written from their callers, GUIDE
+    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
+    /// </summary>
+    public static class ERepositoryErrorCode
+    {
+        public const int E_CONTENTS_INCEPTION = 1;
+    }
+}

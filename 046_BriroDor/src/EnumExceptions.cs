@@ -1,0 +1,13 @@
+namespace BriroDor
+{
+    /// <summary>
+    /// EnumExceptions: names the main program reads as EnumExceptions.X and no file holds (written from their callers, GUIDE
+    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
+    /// </summary>
+    public static class EnumExceptions
+    {
+        public const int SEVERE = 1;
+        public const int WARNING = 2;
+    }
+}

@@ -1,0 +1,13 @@
+namespace BriroDor
+{
+    /// <summary>
+    /// Error: names the main program reads as Error.X and no file holds (written from their callers, GUIDE
+    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
+    /// </summary>
+    public static class Error
+    {
+        public const int ERROR = 1;
+        public const int LOG = 1;
+    }
+}

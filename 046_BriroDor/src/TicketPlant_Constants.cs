@@ -1,0 +1,30 @@
+namespace BriroDor
+{
+    /// <summary>
+    /// TicketPlant_Constants: names the main program reads as TicketPlant_Constants.X and no file holds (written from their callers, GUIDE
+    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
+    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
+    /// </summary>
+    public static class TicketPlant_Constants
+    {
+        public const int LOG_EXTREME = 1;
+        public const int MAX_SINGLE_BCAST_SCRIPS = 2;
+        public const int MAX_BCAST_PROFILES = 50;
+        public const int ALL_PARTICIPANTINFO_PRIVILEGE_CODE = 3;
+        public const int GLOBLINDICES_SEGMENT_ID = 4;
+        public const int BCAST_SLEEPTIME = 5;
+        public const int GLOBLINDICES_PRIVILEGE_CODE = 6;
+        public const int FIXED_BCAST_TYPE = 7;
+        public const int COMM_CLI_CNTRLBCAST_MSG_CODE = 8;
+        public const int NEWLY_ADDED_BCAST = 9;
+        public const int NEW_SYMBOL = 10;
+        public const int DELETED_FROM_BCAST = 11;
+        public const int LAST_INSTANCE_FOR_FIXED_BROADCAST = 12;
+        public const char PIPE_CHAR = '|';
+        public const int GLOBLINDICES_CTRL_BCAST_SYMBOLREQ_CODE = 14;
+        public const int MAX_INDEX_NAME = 21;
+        public const int TP_TOUCHLINE = 1;
+        public const int GLOBLINDICES_CTRL_BCAST_REQ_CODE = 15;
+        public const int MAX_INDEX_LNAME = 101;
+    }
+}
