@@ -7,6 +7,9 @@ namespace TickerPlant_Insurance
     /// </summary>
     public class CInsuranceConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string strInsuranceExCode = "INSURANCE";
         /*<summary>
         Constants defining Message Category Codes as per
         Insurance Market Message Specification to be used by

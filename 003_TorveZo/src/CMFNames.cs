@@ -53,6 +53,10 @@ namespace TorveZo
             FILTER_FOR_COMMAND = 2,
             FILTER_ALL_BOXCRITERIA = 3
         }
+
+        // The formats the main program (046) writes a strike price in (its quick watch's keys): four and two decimals.
+        public const string FOUR_DECIMAL_CONVERSION_FORMAT = "0.0000";
+        public const string TWO_DECIMAL_CONVERSION_FORMAT = "0.00";
     }
 
     /// <summary>

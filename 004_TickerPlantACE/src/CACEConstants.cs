@@ -2,6 +2,9 @@ namespace TickerPlant_ACE
 {
 	public class CACEConstants
 	{
+	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+	    // from it; CMDITerminalApp.336.cs switches on that text).
+	    public const string strACEExchangeCode = "ACE";
 		/// <summary>
 		/// Message codes of the incoming feed; 101 is the touchline without market depth.
 		/// </summary>

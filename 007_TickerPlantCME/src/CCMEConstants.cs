@@ -5,6 +5,9 @@ namespace TickerPlant_CME
     /// </summary>
     public class CCMEConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string strCMEExchangeCode = "CME";
         /// <summary>
         /// Message codes for feed records, used in message headers to tell touchline records from
         /// scrip-master records.

@@ -9,6 +9,9 @@ namespace TickerPlant_CME
     /// </summary>
     public class CTickerPlantCMETouchline : CGeneralMessage
     {
+        // The contract type the window asked for, which the main program sets on the touchline it hands the
+        // window (as the COMEX, LIFFE and CBOT touchlines carry it).
+        public int m_nContractType;
         public CTickerPlantMsgHeader m_objTickerPlantMsgHeader;
         public Int32 m_nFTCode;
         public Byte[] m_btSymbol;
@@ -102,6 +105,7 @@ namespace TickerPlant_CME
         /// </summary>
         public void CopyFrom(CTickerPlantCMETouchline f_objTickerPlantCMETouchline)
         {
+            m_nContractType = f_objTickerPlantCMETouchline.m_nContractType;
             this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantCMETouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objTickerPlantCMETouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantCMETouchline.m_btSymbol, 0, this.m_btSymbol, 0, this.m_btSymbol.Length);

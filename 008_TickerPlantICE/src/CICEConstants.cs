@@ -8,6 +8,9 @@ namespace TickerPlant_ICE
     /// </summary>
     public class CICEConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string strICEExchangeCode = "ICE";
         public const int INFOFEED_ICE_FUTURES_SYMBOL_LEN = 20;
         public const int INFOFEED_ICE_FUTURES_OPTION_TYPE_LEN = 2;
         public const int INFOFEED_ICE_FUTURES_MAX_BEST_BID_ASK = 5;

@@ -61,6 +61,12 @@ namespace TickerPlant_ICE
         // scrip, which the main program copies in from the scrip detail (same types) for the UI.
         public int m_nInstrumentId;
         public short m_nTPPrecision;
+        // Display symbol, description and spread month of the contract's scrip (the scrip detail's sizes), and
+        // the contract type the window asked for: the main program copies them in for the UI.
+        public byte[] m_btDisplaySymbol;
+        public byte[] m_btDescription;
+        public byte[] m_btSpreadMonth;
+        public int m_nContractType;
 
         public CTickerPlantICEFuturesTouchline()
         {
@@ -69,6 +75,9 @@ namespace TickerPlant_ICE
             m_btSymbol = new byte[21];
             m_btExchangeSymbol = new byte[21];
             m_btOptionType = new byte[3];
+            m_btDisplaySymbol = new byte[51];
+            m_btDescription = new byte[101];
+            m_btSpreadMonth = new byte[26];
             m_objTickerPlantICEFuturesBestBidAskExtended = new CTickerPlantICEFuturesBestBidAsk[5];
             for (int i = 0; i < 5; i++)
             {
@@ -133,6 +142,10 @@ namespace TickerPlant_ICE
             m_nLifeTimeLowPrice = f_objTickerPlantICEFuturesTouchline.m_nLifeTimeLowPrice;
             m_nInstrumentId = f_objTickerPlantICEFuturesTouchline.m_nInstrumentId;
             m_nTPPrecision = f_objTickerPlantICEFuturesTouchline.m_nTPPrecision;
+            Buffer.BlockCopy(f_objTickerPlantICEFuturesTouchline.m_btDisplaySymbol, 0, m_btDisplaySymbol, 0, 51);
+            Buffer.BlockCopy(f_objTickerPlantICEFuturesTouchline.m_btDescription, 0, m_btDescription, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantICEFuturesTouchline.m_btSpreadMonth, 0, m_btSpreadMonth, 0, 26);
+            m_nContractType = f_objTickerPlantICEFuturesTouchline.m_nContractType;
         }
 
         public override int GetSegmentId()

@@ -9,6 +9,9 @@ namespace TickerPlant_NYMEX
     /// </summary>
     public class CTickerPlantNYMEXTouchline : CGeneralMessage
     {
+        // The contract type the window asked for, which the main program sets on the touchline it hands the
+        // window (as the COMEX, LIFFE and CBOT touchlines carry it).
+        public int m_nContractType;
         public CTickerPlantMsgHeader m_objTickerPlantMsgHeader;
         public Int32 m_nFTCode;
         public Byte[] m_btSymbol;
@@ -92,6 +95,7 @@ namespace TickerPlant_NYMEX
         /// </summary>
         public void CopyFrom(CTickerPlantNYMEXTouchline f_objTickerPlantNYMEXTouchline)
         {
+            m_nContractType = f_objTickerPlantNYMEXTouchline.m_nContractType;
             this.m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantNYMEXTouchline.m_objTickerPlantMsgHeader);
             this.m_nFTCode = f_objTickerPlantNYMEXTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantNYMEXTouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);

@@ -7,6 +7,9 @@ namespace TickerPlant_CCIL
     /// </summary>
     public class CCCILConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string CCCILExchangeCode = "CCIL";
         /// <summary>
         /// Session type is 3 characters, so its buffer in the start-of-day record is 4 bytes.
         /// </summary>

@@ -4,6 +4,9 @@ namespace TickerPlant_NCDEX
 {
 	public class CNCDEXConstants
 	{
+	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+	    // from it; CMDITerminalApp.336.cs switches on that text).
+	    public const string strNCDEXExchCD = "NCDEX";
 		public CNCDEXConstants()
 		{
 		}

@@ -8,6 +8,9 @@ namespace TickerPlant_MutualFund
     /// </summary>
     public class CMutualFundConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string strMutualFundExCode = "Mutual Fund";
         #region Enum Return Values
 
         /// <summary>

@@ -9,6 +9,9 @@ namespace TickerPlant_DGCX
     /// </summary>
     public class CDGCXConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string strDGCXExchangeCode = "DGCX";
 
         // Constants for DGCX
 

@@ -5,6 +5,13 @@ namespace TickerPlant_MCX
 
 	public class CMCXConstants
 	{
+	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+	    // from it; CMDITerminalApp.336.cs switches on that text).\nIts F&O instruments as the quick watch lists them (the feed's instrument names, as CNCDEXConstants' INFOFEED_NCDEX_INSTRUMENT_*).
+	    public const string strMCXExchangeCode = "MCX";
+	    public const string strMCXInstrumentTypeFUTCOM = "FUTCOM";
+	    public const string strMCXInstrumentTypeFUTIDX = "FUTIDX";
+	    public const string strMCXInstrumentTypeOPTFUT = "OPTFUT";
+	    public const string strMCXInstrumentTypeOPTCOM = "OPTCOM";
 		public CMCXConstants()
 		{
 		}

@@ -6,6 +6,9 @@ namespace TickerPlant_SMX
     /// </summary>
     public class CSMXConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string strSMXExchangeCode = "SMX";
         /// <summary>
         /// Terminal and info-feed message codes use the same numbers, so a code can be passed from
         /// one set to the other without a lookup.

@@ -421,10 +421,10 @@ namespace BriroDor
                                 // 0.1085. If m_nPriceMultiplier is 0, the factor is 1 and values
                                 // pass through unscaled.
                                 multiplyFactor                              = (1 / (Math.Pow(10, objIntlFOREXTicker.m_nPriceMultiplier)));
-                                nOpenRate                                   = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nOpenRate;
-                                nHighRate                                   = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nHighRate;
-                                nLowRate                                    = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nLowRate;
-                                nCloseRate                                  = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate;
+                                nOpenRate                                   = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nOpenRate;
+                                nHighRate                                   = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nHighRate;
+                                nLowRate                                    = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nLowRate;
+                                nCloseRate                                  = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate;
 
                                 // The OHLC values are scaled only inside this check, so a
                                 // one-sided quote leaves them at zero and writes nothing.
@@ -508,10 +508,10 @@ namespace BriroDor
                                 dBidRate                                    = objIntlFOREXTicker.m_nBidRate;
                                 dAskRate                                    = objIntlFOREXTicker.m_nAskRate;
                                 multiplyFactor                              = (1 / (Math.Pow(10, objIntlFOREXTicker.m_nPriceMultiplier)));
-                                nOpenRate                                   = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nOpenRate;
-                                nHighRate                                   = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nHighRate;
-                                nLowRate                                    = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nLowRate;
-                                nCloseRate                                  = objIntlFOREXTicker.m_objLorvaDexIntlFOREXOHLC.m_nCloseRate;
+                                nOpenRate                                   = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nOpenRate;
+                                nHighRate                                   = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nHighRate;
+                                nLowRate                                    = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nLowRate;
+                                nCloseRate                                  = objIntlFOREXTicker.m_objTickerPlantIntlFOREXOHLC.m_nCloseRate;
 
                                 dIntlFORBidRate                             = Convert.ToDouble(dBidRate);
                                 dIntlFORBidRate                             = Convert.ToDouble(dIntlFORBidRate * multiplyFactor);
@@ -571,10 +571,10 @@ namespace BriroDor
                     // Here multiplyFactor holds the decimal count itself, and values are divided
                     // by 10 to that power. With 4, a raw 834512 becomes 83.4512.
                     multiplyFactor                                                  = objTullettTicker.m_nPriceMultiplier;
-                    int nTullettOpenRate                                            = objTullettTicker.m_objLorvaDexTullettOHLC.m_nOpenRate;
-                    int nTullettHighRate                                            = objTullettTicker.m_objLorvaDexTullettOHLC.m_nHighRate;
-                    int nTullettLowRate                                             = objTullettTicker.m_objLorvaDexTullettOHLC.m_nLowRate;
-                    int nTullettCloseRate                                           = objTullettTicker.m_objLorvaDexTullettOHLC.m_nCloseRate;
+                    int nTullettOpenRate                                            = objTullettTicker.m_objTickerPlantTullettOHLC.m_nOpenRate;
+                    int nTullettHighRate                                            = objTullettTicker.m_objTickerPlantTullettOHLC.m_nHighRate;
+                    int nTullettLowRate                                             = objTullettTicker.m_objTickerPlantTullettOHLC.m_nLowRate;
+                    int nTullettCloseRate                                           = objTullettTicker.m_objTickerPlantTullettOHLC.m_nCloseRate;
 
                     if (!(nTullettBidRate == 0 || nTullettAskRate == 0))
                     {                        

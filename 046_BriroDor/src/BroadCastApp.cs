@@ -536,12 +536,12 @@ namespace BriroDor
                                                         Convert.ToByte('N'),
                                                             objNSEEQTouchline))
             {
-                objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-                objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objNSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objNSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 // The master touchline message code marks the record as built from master data and
                 // not from a live touchline.
-                objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (int)eTouchlineMsgCode.NSE_NSX_EQ_MASTER_TOUCHLINE_DETAIL_REP;
-                objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+                objNSEEQTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)eTouchlineMsgCode.NSE_NSX_EQ_MASTER_TOUCHLINE_DETAIL_REP;
+                objNSEEQTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objNSEEQScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objNSEEQTouchline.m_nFTCode = objNSEEQScripInfo.m_objScripDetail.m_nFTCode;
                 objNSEEQTouchline.m_btMarketType = Convert.ToByte('N');
                 // This assigns the series array by reference, not by copy, so the touchline and

@@ -94,11 +94,11 @@ namespace BriroDor
 									// on top of the group match.
 									if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries) != "")
 									{
-										if (CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName) == CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries))
+										if (CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName) == CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries))
 										{
 											if (l_btScripId != "")
 											{
-												String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+												String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
 
 												if (l_stCompareValue.StartsWith(l_btScripId))
 												{
@@ -115,7 +115,7 @@ namespace BriroDor
 									{
 										if (l_btScripId != "")
 										{
-											String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+											String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
 
 											if (l_stCompareValue.StartsWith(l_btScripId))
 											{
@@ -167,11 +167,11 @@ namespace BriroDor
 									}
 									if (CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries) != "")
 									{
-										if (CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName) == CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries))
+										if (CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName) == CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries))
 										{
 											if (l_btScripId != "")
 											{
-												String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+												String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
 												if (l_stCompareValue.StartsWith(l_btScripId))
 												{
 													l_objBSEEQScripTempLinkList.AddNode(l_objLorvaDexBSEEQScripInfo);
@@ -187,7 +187,7 @@ namespace BriroDor
 									{
 										if (l_btScripId != "")
 										{
-											String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+											String l_stCompareValue = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
 											if (l_stCompareValue.StartsWith(l_btScripId))
 											{
 												l_objBSEEQScripTempLinkList.AddNode(l_objLorvaDexBSEEQScripInfo);

@@ -211,12 +211,12 @@ namespace BriroDor
 				{
 					// A zero FT code in the returned detail is treated as an empty record and
 					// skipped.
-					if ( objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode !=0 )
+					if ( objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode !=0 )
 					{
 						// An empty group string disables filtering, so every found scrip is added.
 						if ( "" != f_strGroupSeries )
 						{
-							if ( f_strGroupSeries == CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName) )
+							if ( f_strGroupSeries == CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName) )
 							{
 								f_objLinkListBSEScripDetail.AddNode(objLorvaDexBSEEQScripInfo);
 							}

@@ -178,14 +178,14 @@ namespace BriroDor
                             case 3:
                             {
                                 TickerPlant_BSE.CTickerPlantBSEEQScripInfo objBSE = (TickerPlant_BSE.CTickerPlantBSEEQScripInfo)objNode;
-                                if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objBSE.m_objTickerPlantMsgHeader.m_nSegmentId, objBSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objBSE.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref strKey))
+                                if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objBSE.m_objTickerPlantMsgHeader.m_nSegmentId, objBSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objBSE.m_objTickerPlantBSEEQScripDetail.m_nFTCode, ref strKey))
                                     strFailure = " CBSEEQMarketPictureInfo.CreateKey() Failed .";
                                 break;
                             }
                             case 5:
                             {
                                 TickerPlant_COMEX.CTickerPlantCOMEXScripInfo objCOMEX = (TickerPlant_COMEX.CTickerPlantCOMEXScripInfo)objNode;
-                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEX.m_objTickerPlantMsgHeader.m_nSegmentId, objCOMEX.m_objTickerPlantMsgHeader.m_nInstrumentType, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_nFTCode, objCOMEX.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, ref strKey))
+                                if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(objCOMEX.m_objTickerPlantMsgHeader.m_nSegmentId, objCOMEX.m_objTickerPlantMsgHeader.m_nInstrumentType, objCOMEX.m_objTickerPlantCOMEXScripDetail.m_nFTCode, objCOMEX.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CCOMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -217,7 +217,7 @@ namespace BriroDor
                             case 8:
                             {
                                 TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo objNYMEX = (TickerPlant_NYMEX.CTickerPlantNYMEXScripInfo)objNode;
-                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEX.m_objTickerPlantMsgHeader.m_nSegmentId, objNYMEX.m_objTickerPlantMsgHeader.m_nInstrumentType, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_nFTCode, objNYMEX.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, ref strKey))
+                                if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(objNYMEX.m_objTickerPlantMsgHeader.m_nSegmentId, objNYMEX.m_objTickerPlantMsgHeader.m_nInstrumentType, objNYMEX.m_objTickerPlantNYMEXScripDetail.m_nFTCode, objNYMEX.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol, ref strKey))
                                     strFailure = " CNYMEXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -234,7 +234,7 @@ namespace BriroDor
                                     case 1:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo objSOM = (TickerPlant_CCIL.CTickerPlantCCILRBINDSOMScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objSOM.m_objTickerPlantMsgHeader.m_nSegmentId, objSOM.m_objTickerPlantMsgHeader.m_nInstrumentType, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator, objSOM.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objSOM.m_objTickerPlantMsgHeader.m_nSegmentId, objSOM.m_objTickerPlantMsgHeader.m_nInstrumentType, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_nFTCode, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_btISIN, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSettlementIndicator, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_btTypeOfMarket, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_btBookIndicator, objSOM.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSymbolType, ref strKey))
                                             strFailure = "  CCCILRBINDSOMTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
@@ -269,14 +269,14 @@ namespace BriroDor
                                     case 7:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo objForexSpot = (TickerPlant_CCIL.CTickerPlantCCILFOREXSpotScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objForexSpot.m_objTickerPlantMsgHeader.m_nSegmentId, objForexSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, objForexSpot.m_objLorvaDexScripDetail.m_nFTCode, objForexSpot.m_objLorvaDexScripDetail.m_btCompositeSymbol, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILFOREXSpotTouchlineInfo.CreateKey(objForexSpot.m_objTickerPlantMsgHeader.m_nSegmentId, objForexSpot.m_objTickerPlantMsgHeader.m_nInstrumentType, objForexSpot.m_objTickerPlantScripDetail.m_nFTCode, objForexSpot.m_objTickerPlantScripDetail.m_btCompositeSymbol, ref strKey))
                                             strFailure = "  CCCILFOREXSpotTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
                                     case 8:
                                     {
                                         TickerPlant_CCIL.CTickerPlantCCILCROMSScripInfo objCROMS = (TickerPlant_CCIL.CTickerPlantCCILCROMSScripInfo)objNode;
-                                        if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCROMS.m_objTickerPlantMsgHeader.m_nSegmentId, objCROMS.m_objTickerPlantMsgHeader.m_nInstrumentType, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_nFTCode, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator, objCROMS.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator, ref strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCROMS.m_objTickerPlantMsgHeader.m_nSegmentId, objCROMS.m_objTickerPlantMsgHeader.m_nInstrumentType, objCROMS.m_objTickerPlantCCILCROMSScripDetail.m_nFTCode, objCROMS.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIdentifier, objCROMS.m_objTickerPlantCCILCROMSScripDetail.m_btREPOIndicator, objCROMS.m_objTickerPlantCCILCROMSScripDetail.m_btSettlementIndicator, objCROMS.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIndicator, ref strKey))
                                             strFailure = "  CCCILCROMSTouchlineInfo.CreateKey() Failed .";
                                         break;
                                     }
@@ -294,11 +294,11 @@ namespace BriroDor
                                         // node's own original expiry date. Note that the option
                                         // type comes before the expiry date in this argument
                                         // order.
-                                        if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSE.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
+                                        if (-1 == TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSE.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSE.m_objTickerPlantScripDetail.m_nFTCode, objMCXSE.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objTickerPlantScripDetail.m_btOptionType, objMCXSE.m_objTickerPlantScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objTickerPlantScripDetail.m_nStrikePrice, ref strKey))
                                             strFailure = " CMCXSEFAOTouchlineDetail.CreateKey() Failed .";
                                         break;
                                     case 2:
-                                        if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSE.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSE.m_objLorvaDexScripDetail.m_nFTCode, objMCXSE.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objLorvaDexScripDetail.m_btOptionType, objMCXSE.m_objLorvaDexScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objLorvaDexScripDetail.m_nStrikePrice, ref strKey))
+                                        if (-1 == TickerPlant_MCX_SE.CMCXSEIRDTouchlineDetail.CreateKey(objMCXSE.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSE.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSE.m_objTickerPlantScripDetail.m_nFTCode, objMCXSE.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying, objMCXSE.m_objTickerPlantScripDetail.m_btOptionType, objMCXSE.m_objTickerPlantScripDetail.m_nOriginalExpiryDate, objMCXSE.m_objTickerPlantScripDetail.m_nStrikePrice, ref strKey))
                                             strFailure = " CMCXSEIRDTouchlineDetail.CreateKey() Failed .";
                                         break;
                                 }
@@ -307,7 +307,7 @@ namespace BriroDor
                             case 36:
                             {
                                 TickerPlant_USE.CTickerPlantBCXFAOScripInfo objBCX = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)objNode;
-                                if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCX.m_objTickerPlantMsgHeader.m_nSegmentId, objBCX.m_objTickerPlantMsgHeader.m_nInstrumentType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nFTCode, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objBCX.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objBCX.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, ref strKey))
+                                if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCX.m_objTickerPlantMsgHeader.m_nSegmentId, objBCX.m_objTickerPlantMsgHeader.m_nInstrumentType, objBCX.m_objTickerPlantBCXFAOScripDetail.m_nFTCode, objBCX.m_objTickerPlantBCXFAOScripDetail.m_nAssetToken, objBCX.m_objTickerPlantBCXFAOScripDetail.m_btOptionType, objBCX.m_objTickerPlantBCXFAOScripDetail.m_btInstrumentTypeName, objBCX.m_objTickerPlantBCXFAOScripDetail.m_btSymbol, objBCX.m_objTickerPlantBCXFAOScripDetail.m_nExpiryDate, objBCX.m_objTickerPlantBCXFAOScripDetail.m_nStrikePrice, ref strKey))
                                     strFailure = " CBCXFAOMarketPictureDetail.CreateKey() Failed .";
                                 break;
                             }
@@ -328,14 +328,14 @@ namespace BriroDor
                             case 55:
                             {
                                 TickerPlant_GBOT.CTickerPlantGBOTScripInfo objGBOT = (TickerPlant_GBOT.CTickerPlantGBOTScripInfo)objNode;
-                                if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOT.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOT.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOT.m_objGBOTFAOScripDetail.m_nFTCode, objGBOT.m_objGBOTFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objGBOT.m_objGBOTFAOScripDetail.m_nStrikePrice, objGBOT.m_objGBOTFAOScripDetail.m_btOptionType, ref strKey))
+                                if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOT.m_objTickerPlantMsgHeader.m_nSegmentId, objGBOT.m_objTickerPlantMsgHeader.m_nInstrumentType, objGBOT.m_objGBOTFAOScripDetail.m_nFTCode, objGBOT.m_objGBOTFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objGBOT.m_objGBOTFAOScripDetail.m_nStrikePrice, objGBOT.m_objGBOTFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }
                             case 56:
                             {
                                 TickerPlant_BFX.CTickerPlantBFXScripInfo objBFX = (TickerPlant_BFX.CTickerPlantBFXScripInfo)objNode;
-                                if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFX.m_objLorvaDexMsgHeader.m_nSegmentId, objBFX.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFX.m_objBFXFAOScripDetail.m_nFTCode, objBFX.m_objBFXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objBFX.m_objBFXFAOScripDetail.m_nStrikePrice, objBFX.m_objBFXFAOScripDetail.m_btOptionType, ref strKey))
+                                if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFX.m_objTickerPlantMsgHeader.m_nSegmentId, objBFX.m_objTickerPlantMsgHeader.m_nInstrumentType, objBFX.m_objBFXFAOScripDetail.m_nFTCode, objBFX.m_objBFXFAOScripDetail.m_nUnderlyingUniqueIdentifier, f_objLorvaDexMarketDepthInfo.m_nExpiryDate, objBFX.m_objBFXFAOScripDetail.m_nStrikePrice, objBFX.m_objBFXFAOScripDetail.m_btOptionType, ref strKey))
                                     strFailure = " CMCXFAOTouchlineDetail.CreateKey() Failed .";
                                 break;
                             }

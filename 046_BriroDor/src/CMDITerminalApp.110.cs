@@ -113,7 +113,7 @@ namespace BriroDor
 						TickerPlant_BSE.CTickerPlantBSEEQScripInfo objBSEEQScripInfo = new TickerPlant_BSE.CTickerPlantBSEEQScripInfo();
 						objBSEEQScripInfo = (TickerPlant_BSE.CTickerPlantBSEEQScripInfo)pobjScripInfo;
 						//Get Company Info
-						if (-1 == m_objGlobalDataInfo.GetFTDescription(objBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, pobjFTMasterListOfReqSegment))
+						if (-1 == m_objGlobalDataInfo.GetFTDescription(objBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode, pobjFTMasterListOfReqSegment))
 						{
 							return -1;
 						}

@@ -163,9 +163,9 @@ namespace BriroDor
                                         // above. Any message whose FT code differs gives a
                                         // different key and is not shown while the table is
                                         // populated.
-                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(l_objCCILTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, l_objCCILTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, l_objCCILTouchline.m_nFTCode,
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(l_objCCILTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, l_objCCILTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objCCILTouchline.m_nFTCode,
                                                                            ASCIIEncoding.ASCII.GetBytes(""), l_btExchangeCode, l_btProductCode, l_btInstrumentDesc, l_btSettlementType, l_btSegment, l_btExchangeSegment,
-                                                                           out l_szkey))
+                                                                           ref l_szkey))
                                         {
                                             CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CBSEEQIndicesInfo.CreateKey() failed.", 1);
                                             return -1;

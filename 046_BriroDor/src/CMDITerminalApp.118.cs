@@ -1891,7 +1891,7 @@ namespace BriroDor
                                                                     // whole portfolio.
                                                                     return -1;
                                                                 }
-                                                                nExpiryDate = objScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate;
+                                                                nExpiryDate = objScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate;
 
                                                                 if (l_nContractType > 0)
                                                                 {

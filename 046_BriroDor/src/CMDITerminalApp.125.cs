@@ -494,7 +494,7 @@ namespace BriroDor
                                                     }
                                                 }
                                             }
-                                            UInt16 nCheckExpiry = 1;
+                                            Int16 nCheckExpiry = 1;
                                             if ((-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(nContractType, m_nTimeStamp, nExpiry, ref nCheckExpiry))
                                                 || (nCheckExpiry == 0)
                                                 || (-1 == CMCXSEDERVTouchlineDetail.CreateKey(nContractType, nQuery, nToken, nInstType, byteInstType, nExpiry, nStrikeprice, ref strHashKey)))
@@ -524,7 +524,7 @@ namespace BriroDor
                                             // This block starts the result at 0 rather than 1. Any
                                             // CheckForExpiry call that does not set it therefore
                                             // counts as expired.
-                                            UInt16 nCheckExpiry = 0;
+                                            Int16 nCheckExpiry = 0;
                                             if (nContractTypeFromDB > 0)
                                             {
                                                 SortedList ExpiryList1 = new SortedList();

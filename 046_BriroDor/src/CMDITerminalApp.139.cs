@@ -1218,7 +1218,7 @@ namespace BriroDor
                                         " GetDGCXFNOScripInfo() Failed.", LOG_LEVEL_MAJOR);
                                     return -1;
                                 }
-                                if (l_objDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nInstrumentId == 4)
+                                if (l_objDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nInstrumentId == 4)
                                     break;
 
                                 if (-1 == ProcessDGCXFNOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_UniqueIdentifier, l_Symbol, f_nContractTypeInfo))
@@ -1271,7 +1271,7 @@ namespace BriroDor
                                         " GetBCXFAOScripInfo() Failed.", LOG_LEVEL_MAJOR);
                                     return -1;
                                 }
-                                if (l_objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nInstrumentId == 4)
+                                if (l_objBCXScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nInstrumentId == 4)
                                     break;
 
                                 if (-1 == ProcessBCXFAOTouchlineScrip(f_objMarketDepth, l_nFTCode, l_nAssetToken, l_btOptionType, l_InstrumentTypeName, l_Symbol, l_nExpiryDate, l_nStrikePrice, f_nContractTypeInfo, i_PacketSubType))

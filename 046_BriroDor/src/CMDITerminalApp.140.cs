@@ -1238,7 +1238,7 @@ namespace BriroDor
 
                                             // The expiry taken from the lookup is checked only
                                             // when it is non-zero.
-                                            int iExpiryDate = objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate;
+                                            int iExpiryDate = objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate;
                                             if (0 != iExpiryDate)
                                             {
                                                 if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.LIFFE, m_nTimeStamp, iExpiryDate, ref nExpired))
@@ -1253,7 +1253,7 @@ namespace BriroDor
                                                 }
                                             }
 
-                                            if (-1 == this.ProcessLIFFEFAOTouchlineScrip(f_objFrmPivotPointCalculator, FTCode, objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol, 0))
+                                            if (-1 == this.ProcessLIFFEFAOTouchlineScrip(f_objFrmPivotPointCalculator, FTCode, objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btExchangeSymbol, 0))
                                             {
                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPivotPointCalculatorInfo()", " ProcessLIFFEFAOTouchlineScrip() Failed.", 1);
                                                 return -1;
@@ -1263,7 +1263,7 @@ namespace BriroDor
                                             objTagLIFFFProfileReq.FTCode = FTCode;
                                             // The profile uses the exchange symbol from the lookup
                                             // result, not the symbol bytes from the key.
-                                            objTagLIFFFProfileReq.ExchangeSymbol = objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol;
+                                            objTagLIFFFProfileReq.ExchangeSymbol = objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btExchangeSymbol;
                                             LIFFEInstruments1.Add(objTagLIFFFProfileReq);
 
 
@@ -1358,7 +1358,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    int nExpiryDate = objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate;
+                                    int nExpiryDate = objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate;
                                     if (0 != nExpiryDate)
                                     {
                                         if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_DGCX_COMM, m_nTimeStamp, nExpiryDate, ref nExpired))
@@ -1375,7 +1375,7 @@ namespace BriroDor
 
                                     // The subscription and the profile use the identifier and
                                     // symbol from the lookup result, not from the key bytes.
-                                    if (-1 == this.ProcessDGCXFNOTouchlineScrip(f_objFrmPivotPointCalculator, nFTCode, objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btUniqueIdentifier, objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btSymbol, 0))
+                                    if (-1 == this.ProcessDGCXFNOTouchlineScrip(f_objFrmPivotPointCalculator, nFTCode, objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btUniqueIdentifier, objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btSymbol, 0))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPivotPointCalculatorInfo()", " ProcessDGCXFAOTouchlineScrip() Failed.", 1);
                                         return -1;
@@ -1383,8 +1383,8 @@ namespace BriroDor
 
                                     objTagDGCXFNOProfileReq = new tagInfoFeedDGCXFNOProfileReq();
                                     objTagDGCXFNOProfileReq.FTCode = nFTCode;
-                                    objTagDGCXFNOProfileReq.UniqueIdentifier = objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btUniqueIdentifier;
-                                    objTagDGCXFNOProfileReq.Symbol = objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btSymbol;
+                                    objTagDGCXFNOProfileReq.UniqueIdentifier = objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btUniqueIdentifier;
+                                    objTagDGCXFNOProfileReq.Symbol = objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btSymbol;
                                     DGCXFNOInstruments.Add(objTagDGCXFNOProfileReq);
                                     break;
 
@@ -1597,7 +1597,7 @@ namespace BriroDor
 
                                     // The instrument type passed on is the one in the looked-up
                                     // message header, not nInstrumentType from the key.
-                                    if (-1 == this.ProcessBCXFAOTouchlineScrip(f_objFrmPivotPointCalculator, FTCode, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate, objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice, 0, objLorvaDexBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType))
+                                    if (-1 == this.ProcessBCXFAOTouchlineScrip(f_objFrmPivotPointCalculator, FTCode, objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nAssetToken, objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btOptionType, objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btInstrumentTypeName, objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol, objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nExpiryDate, objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nStrikePrice, 0, objLorvaDexBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPivotPointCalculatorInfo()", " ProcessBFXFAOTouchlineScrip() Failed.", 1);
                                         return -1;
@@ -1605,12 +1605,12 @@ namespace BriroDor
 
                                     objTagBCXFAOProfileReq = new tagInfoFeedBCXFAOProfileReq();
                                     objTagBCXFAOProfileReq.FTCode = FTCode;
-                                    objTagBCXFAOProfileReq.AssetToken = objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken;
-                                    objTagBCXFAOProfileReq.ExpiryDate = objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate;
-                                    objTagBCXFAOProfileReq.OptionType = objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btOptionType;
-                                    objTagBCXFAOProfileReq.InstrumentTypeName = objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName;
-                                    objTagBCXFAOProfileReq.StrikePrice = objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice;
-                                    objTagBCXFAOProfileReq.Symbol = objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol;
+                                    objTagBCXFAOProfileReq.AssetToken = objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nAssetToken;
+                                    objTagBCXFAOProfileReq.ExpiryDate = objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nExpiryDate;
+                                    objTagBCXFAOProfileReq.OptionType = objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btOptionType;
+                                    objTagBCXFAOProfileReq.InstrumentTypeName = objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btInstrumentTypeName;
+                                    objTagBCXFAOProfileReq.StrikePrice = objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nStrikePrice;
+                                    objTagBCXFAOProfileReq.Symbol = objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol;
                                     BCXFAOInstruments.Add(objTagBCXFAOProfileReq);
                                     break;
                             }
@@ -1649,7 +1649,7 @@ namespace BriroDor
                                     // The expiry comes from the lookup. It is checked even when 0,
                                     // unlike the DGCX FNO, LIFFE and CBOT branches, which skip a
                                     // zero expiry.
-                                    int ExpiryDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                    int ExpiryDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
                                     
                                     if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_NMCE_COMM, m_nTimeStamp, ExpiryDate, ref nExpired))
                                     {
@@ -1697,7 +1697,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    int ExpiryDate1 = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                    int ExpiryDate1 = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
                                     
                                     if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_NMCE_COMM, m_nTimeStamp, ExpiryDate1, ref nExpired))
                                     {
@@ -1743,7 +1743,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    int ExpiryDate1 = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                    int ExpiryDate1 = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
                                     if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_NMCE_COMM, m_nTimeStamp, ExpiryDate1, ref nExpired))
                                     {
@@ -1789,7 +1789,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    int ExpiryDate1 = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                    int ExpiryDate1 = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
                                     if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_NMCE_COMM, m_nTimeStamp, ExpiryDate1, ref nExpired))
                                     {
@@ -1843,7 +1843,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    int nExpiryDate = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate;
+                                    int nExpiryDate = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nExpiryDate;
                                     if (0 != nExpiryDate)
                                     {
                                         if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_CBOT_COMM, m_nTimeStamp, nExpiryDate, ref nExpired))
@@ -1860,7 +1860,7 @@ namespace BriroDor
 
                                     // The subscription uses the exchange symbol from the lookup,
                                     // but the profile below uses the series bytes from the key.
-                                    if (-1 == this.ProcessCBOTFXIDXTouchlineScrip(f_objFrmPivotPointCalculator, nFTCode, objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_btExchangeSymbol, 0))
+                                    if (-1 == this.ProcessCBOTFXIDXTouchlineScrip(f_objFrmPivotPointCalculator, nFTCode, objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol, 0))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPivotPointCalculatorInfo()", " ProcessGBOTFAOTouchlineScrip() Failed.", 1);
                                         return -1;
@@ -1895,7 +1895,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    int nExpiryDate = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate;
+                                    int nExpiryDate = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nExpiryDate;
                                     if (0 != nExpiryDate)
                                     {
                                         if (-1 == CCommonFunctions.CheckForExpiry((int)enmSegmentInstrumentTypeCode.PIVOTPOINT_COMM_CBOT_COMM, m_nTimeStamp, nExpiryDate, ref nExpired))
@@ -1910,7 +1910,7 @@ namespace BriroDor
                                         }
                                     }
 
-                                    if (-1 == this.ProcessCBOTCommodityTouchlineScrip(f_objFrmPivotPointCalculator, nFTCode, objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_btExchangeSymbol, 0))
+                                    if (-1 == this.ProcessCBOTCommodityTouchlineScrip(f_objFrmPivotPointCalculator, nFTCode, objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol, 0))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPivotPointCalculatorInfo()", " ProcessGBOTFAOTouchlineScrip() Failed.", 1);
                                         return -1;

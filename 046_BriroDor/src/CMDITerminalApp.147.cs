@@ -95,32 +95,32 @@ namespace BriroDor
 				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType	= objScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode			= CNCDEXDataInfo.NCDEX_MESSAGE_CODE_CONTRACT;
 				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength			= objScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-				objNCDEXFAOTouchline.m_nFTCode										= objScripInfo.m_objLorvaDexSCripDetail.m_nFTCode;
-				objNCDEXFAOTouchline.m_nExpiryDate									= objScripInfo.m_objLorvaDexSCripDetail.m_nExpiryDate;
-				objNCDEXFAOTouchline.m_nStrikePrice									= objScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice;
+				objNCDEXFAOTouchline.m_nFTCode										= objScripInfo.m_objTickerPlantSCripDetail.m_nFTCode;
+				objNCDEXFAOTouchline.m_nExpiryDate									= objScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate;
+				objNCDEXFAOTouchline.m_nStrikePrice									= objScripInfo.m_objTickerPlantSCripDetail.m_nStrikePrice;
 				objNCDEXFAOTouchline.m_btMarketType									= Convert.ToByte( 'N' );
-				Buffer.BlockCopy( objScripInfo.m_objLorvaDexSCripDetail.m_btOptionType,		0, objNCDEXFAOTouchline.m_btOptionType,		0, CRowDef.CONST_OPTION_TYPE_SIZE);
-				Buffer.BlockCopy( objScripInfo.m_objLorvaDexSCripDetail.m_btSymbol,			0, objNCDEXFAOTouchline.m_btSymbol,			0, CRowDef.CONST_SYMBOL_SIZE);
-				Buffer.BlockCopy( objScripInfo.m_objLorvaDexSCripDetail.m_btSymbol,			0, objNCDEXFAOTouchline.m_btFTDescription,	0, CRowDef.CONST_SYMBOL_SIZE);
-				Buffer.BlockCopy( objScripInfo.m_objLorvaDexSCripDetail.m_btInstrumentName,	0, objNCDEXFAOTouchline.m_btInstrument,		0, CRowDef.CONST_INSTRUMENT_SIZE);
+				Buffer.BlockCopy( objScripInfo.m_objTickerPlantSCripDetail.m_btOptionType,		0, objNCDEXFAOTouchline.m_btOptionType,		0, CRowDef.CONST_OPTION_TYPE_SIZE);
+				Buffer.BlockCopy( objScripInfo.m_objTickerPlantSCripDetail.m_btSymbol,			0, objNCDEXFAOTouchline.m_btSymbol,			0, CRowDef.CONST_SYMBOL_SIZE);
+				Buffer.BlockCopy( objScripInfo.m_objTickerPlantSCripDetail.m_btSymbol,			0, objNCDEXFAOTouchline.m_btFTDescription,	0, CRowDef.CONST_SYMBOL_SIZE);
+				Buffer.BlockCopy( objScripInfo.m_objTickerPlantSCripDetail.m_btInstrumentName,	0, objNCDEXFAOTouchline.m_btInstrument,		0, CRowDef.CONST_INSTRUMENT_SIZE);
 			}
 
 			// The contract details below are copied from scrip info whether or not a touchline
 			// record was found. This keeps units, lot, tick size and dates current on every
 			// update.
-			Buffer.BlockCopy( objScripInfo.m_objLorvaDexSCripDetail.m_btPriceUnit,			0, objNCDEXFAOTouchline.m_btPriceUnit, 0, CRowDef.CONST_PRICE_UNIT_SIZE);
-			Buffer.BlockCopy( objScripInfo.m_objLorvaDexSCripDetail.m_btQtyUnit, 			0, objNCDEXFAOTouchline.m_btQtyUnit,   0, CRowDef.CONST_QUANTITY_UNIT_SIZE);
-			objNCDEXFAOTouchline.m_nIdentifierOfUnderlying		= objScripInfo.m_objLorvaDexSCripDetail.m_nAssetToken;
-			objNCDEXFAOTouchline.m_nInstrumentIdentifier		= objScripInfo.m_objLorvaDexSCripDetail.m_nToken;
-			objNCDEXFAOTouchline.m_nIssueStartDate				= objScripInfo.m_objLorvaDexSCripDetail.m_nIssueStartDate;
-			objNCDEXFAOTouchline.m_nIssueMaturityDate			= objScripInfo.m_objLorvaDexSCripDetail.m_nIssueMaturityDate;
-			objNCDEXFAOTouchline.m_nMarketLot					= objScripInfo.m_objLorvaDexSCripDetail.m_nMinimumLotQuantity;
-			objNCDEXFAOTouchline.m_nLastDeliveryDate			= objScripInfo.m_objLorvaDexSCripDetail.m_nNoDeliveryEndDate;
-			objNCDEXFAOTouchline.m_nFirstDeliveryDate			= objScripInfo.m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate;
-			objNCDEXFAOTouchline.m_nTickSize					= objScripInfo.m_objLorvaDexSCripDetail.m_nTickSize;
-			objNCDEXFAOTouchline.m_btPriceUnit					= objScripInfo.m_objLorvaDexSCripDetail.m_btPriceUnit;
-			objNCDEXFAOTouchline.m_btQtyUnit					= objScripInfo.m_objLorvaDexSCripDetail.m_btQtyUnit;
-			Buffer.BlockCopy( objScripInfo.m_objLorvaDexSCripDetail.m_btPriceUnit, 0, objNCDEXFAOTouchline.m_btPriceUnit, 0, CRowDef.CONST_PRICE_UNIT_SIZE );
+			Buffer.BlockCopy( objScripInfo.m_objTickerPlantSCripDetail.m_btPriceUnit,			0, objNCDEXFAOTouchline.m_btPriceUnit, 0, CRowDef.CONST_PRICE_UNIT_SIZE);
+			Buffer.BlockCopy( objScripInfo.m_objTickerPlantSCripDetail.m_btQtyUnit, 			0, objNCDEXFAOTouchline.m_btQtyUnit,   0, CRowDef.CONST_QUANTITY_UNIT_SIZE);
+			objNCDEXFAOTouchline.m_nIdentifierOfUnderlying		= objScripInfo.m_objTickerPlantSCripDetail.m_nAssetToken;
+			objNCDEXFAOTouchline.m_nInstrumentIdentifier		= objScripInfo.m_objTickerPlantSCripDetail.m_nToken;
+			objNCDEXFAOTouchline.m_nIssueStartDate				= objScripInfo.m_objTickerPlantSCripDetail.m_nIssueStartDate;
+			objNCDEXFAOTouchline.m_nIssueMaturityDate			= objScripInfo.m_objTickerPlantSCripDetail.m_nIssueMaturityDate;
+			objNCDEXFAOTouchline.m_nMarketLot					= objScripInfo.m_objTickerPlantSCripDetail.m_nMinimumLotQuantity;
+			objNCDEXFAOTouchline.m_nLastDeliveryDate			= objScripInfo.m_objTickerPlantSCripDetail.m_nNoDeliveryEndDate;
+			objNCDEXFAOTouchline.m_nFirstDeliveryDate			= objScripInfo.m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate;
+			objNCDEXFAOTouchline.m_nTickSize					= objScripInfo.m_objTickerPlantSCripDetail.m_nTickSize;
+			objNCDEXFAOTouchline.m_btPriceUnit					= objScripInfo.m_objTickerPlantSCripDetail.m_btPriceUnit;
+			objNCDEXFAOTouchline.m_btQtyUnit					= objScripInfo.m_objTickerPlantSCripDetail.m_btQtyUnit;
+			Buffer.BlockCopy( objScripInfo.m_objTickerPlantSCripDetail.m_btPriceUnit, 0, objNCDEXFAOTouchline.m_btPriceUnit, 0, CRowDef.CONST_PRICE_UNIT_SIZE );
 
 			objNCDEXFAOTouchline.m_nContractType								= f_nContractType;
 			// This is a fallback to the caller's symbol when no description came from scrip info

@@ -331,7 +331,7 @@ namespace BriroDor
                 return (-1);
             }
 
-            nExpiryDate = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate;
+            nExpiryDate = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate;
 
             // An expiry date of 0 skips the expiry check, and the contract is treated as not
             // expired.
@@ -361,23 +361,23 @@ namespace BriroDor
                 objLorvaDexTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexNYMEXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objLorvaDexTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (Int16)TickerPlantInfo.LORVADEX_MESSAGE_CODES.CONTRACT_TOUCHLINE_UPDATE_PROFILE;
                 objLorvaDexTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexNYMEXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objLorvaDexTouchline.m_nFTCode = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
-                objLorvaDexTouchline.m_nSessionIndicator = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator;
-                objLorvaDexTouchline.m_nContractExpiry = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate;
+                objLorvaDexTouchline.m_nFTCode = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nFTCode;
+                objLorvaDexTouchline.m_nSessionIndicator = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator;
+                objLorvaDexTouchline.m_nContractExpiry = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate;
 
-                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, 0, objLorvaDexTouchline.m_btExchangeSymbol, 0, CGlobalVariables.SCRIP_ID_LEN);
+                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol, 0, objLorvaDexTouchline.m_btExchangeSymbol, 0, CGlobalVariables.SCRIP_ID_LEN);
                 // The option type copy is a fixed 3 bytes, so both buffers must be at least 3
                 // bytes long.
-                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btOptionType, 0, objLorvaDexTouchline.m_btOptionType, 0, 3);
+                Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btOptionType, 0, objLorvaDexTouchline.m_btOptionType, 0, 3);
 
             }
             // These fields are always overwritten from the scrip master and the caller's contract
             // type, even when a cached touchline was found.
-            Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol, 0, objLorvaDexTouchline.m_btSymbol, 0, CGlobalVariables.SCRIP_ID_LEN);
-            objLorvaDexTouchline.m_nContarctType = f_nContractType;
-            objLorvaDexTouchline.m_nTPPrecision = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nTPPrecision;
-            objLorvaDexTouchline.m_nStrikePrice = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nStrikePrice;
-            objLorvaDexTouchline.m_nStrikePriceMultiplier = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nStrikePriceMultiplier;
+            Buffer.BlockCopy(objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btSymbol, 0, objLorvaDexTouchline.m_btSymbol, 0, CGlobalVariables.SCRIP_ID_LEN);
+            objLorvaDexTouchline.m_nContractType = f_nContractType;
+            objLorvaDexTouchline.m_nTPPrecision = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nTPPrecision;
+            objLorvaDexTouchline.m_nStrikePrice = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nStrikePrice;
+            objLorvaDexTouchline.m_nStrikePriceMultiplier = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nStrikePriceMultiplier;
 
             TickerPlant_Common.CGeneralMessage objGeneralMessage = objLorvaDexTouchline;
 

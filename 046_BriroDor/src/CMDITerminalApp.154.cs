@@ -98,12 +98,12 @@ namespace BriroDor
                 objNSEFAOTouchlineRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = objNSEFAOScripRecord.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objNSEFAOTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
                 objNSEFAOTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgLength = objNSEFAOScripRecord.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objNSEFAOTouchlineRecord.m_nFTCode = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nFTCode;
-                objNSEFAOTouchlineRecord.m_nExpiryDate = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nExpiryDate;
-                objNSEFAOTouchlineRecord.m_nStrikePrice = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nStrikePrice;
-                objNSEFAOTouchlineRecord.m_nTickSize = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nTickSize;
+                objNSEFAOTouchlineRecord.m_nFTCode = objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_nFTCode;
+                objNSEFAOTouchlineRecord.m_nExpiryDate = objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_nExpiryDate;
+                objNSEFAOTouchlineRecord.m_nStrikePrice = objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_nStrikePrice;
+                objNSEFAOTouchlineRecord.m_nTickSize = objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_nTickSize;
                 objNSEFAOTouchlineRecord.m_btMarketType = Convert.ToByte('N');
-                Buffer.BlockCopy(objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_btOptionType, 0, objNSEFAOTouchlineRecord.m_btOptionType, 0, 3);
+                Buffer.BlockCopy(objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_btOptionType, 0, objNSEFAOTouchlineRecord.m_btOptionType, 0, 3);
             }
 
             //Get key and check if record is available in the historical market watch hash for LTP and OI
@@ -121,13 +121,13 @@ namespace BriroDor
 
 
             Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(strCompName), 0, objNSEFAOTouchlineRecord.m_btFTDescription,0, System.Text.Encoding.ASCII.GetBytes(strCompName).Length);
-            objNSEFAOTouchlineRecord.m_nIssueMaturityDate = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nIssueMaturityDate;
-            objNSEFAOTouchlineRecord.m_nIssueStartDate = objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nIssueStartDate;
-            Buffer.BlockCopy(objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_btSymbol, 0, objNSEFAOTouchlineRecord.m_btSymbol, 0, 11);
+            objNSEFAOTouchlineRecord.m_nIssueMaturityDate = objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_nIssueMaturityDate;
+            objNSEFAOTouchlineRecord.m_nIssueStartDate = objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_nIssueStartDate;
+            Buffer.BlockCopy(objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_btSymbol, 0, objNSEFAOTouchlineRecord.m_btSymbol, 0, 11);
             // The caller's instrument bytes are copied after this, so they overwrite the
             // instrument name taken from the scrip record.
-            Buffer.BlockCopy(objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_btInstrumentName, 0,objNSEFAOTouchlineRecord.m_btInstrument, 0, 7);
-            objNSEFAOTouchlineRecord.m_nMarketLot =objNSEFAOScripRecord.m_objLorvaDexScripDetail.m_nMinimumLotQuantity;
+            Buffer.BlockCopy(objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_btInstrumentName, 0,objNSEFAOTouchlineRecord.m_btInstrument, 0, 7);
+            objNSEFAOTouchlineRecord.m_nMarketLot =objNSEFAOScripRecord.m_objTickerPlantScripDetail.m_nMinimumLotQuantity;
             Buffer.BlockCopy(l_btInstrument, 0, objNSEFAOTouchlineRecord.m_btInstrument, 0, l_btInstrument.Length);
             objNSEFAOTouchlineRecord.m_nContractType = f_nContractType;
 

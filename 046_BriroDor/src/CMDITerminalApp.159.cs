@@ -62,25 +62,25 @@ namespace BriroDor
                                 objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nInstrumentType = objBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                 objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nMsgCode = (int)CBSECOMEquityMsg.BSECOM_EQ_MARKETPICTURE;
                                 objBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader.m_nMsgLength = objBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                                objBSECOMMarketPictureDetail.m_nFTCode = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-                                objBSECOMMarketPictureDetail.m_nExpiryDate = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
-                                objBSECOMMarketPictureDetail.m_nScripCode = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nScripCode;
-                                objBSECOMMarketPictureDetail.m_nStrikePrice = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
-                                objBSECOMMarketPictureDetail.m_btSymbol = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_btSymbol;
+                                objBSECOMMarketPictureDetail.m_nFTCode = objBSECOMScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+                                objBSECOMMarketPictureDetail.m_nExpiryDate = objBSECOMScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+                                objBSECOMMarketPictureDetail.m_nScripCode = objBSECOMScripInfo.m_objTickerPlantScripDetail.m_nScripCode;
+                                objBSECOMMarketPictureDetail.m_nStrikePrice = objBSECOMScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
+                                objBSECOMMarketPictureDetail.m_btSymbol = objBSECOMScripInfo.m_objTickerPlantScripDetail.m_btSymbol;
                                 // The fixed copy lengths are 3, 13 and 7 bytes, and they must
                                 // match the field sizes of the scrip and market picture byte
                                 // arrays.
-                                Buffer.BlockCopy(objBSECOMScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, objBSECOMMarketPictureDetail.m_btOptionType, 0, 3);
-                                Buffer.BlockCopy(objBSECOMScripInfo.m_objLorvaDexScripDetail.m_btSymbol, 0, objBSECOMMarketPictureDetail.m_btSymbol, 0, 13);
-                                Buffer.BlockCopy(objBSECOMScripInfo.m_objLorvaDexScripDetail.m_btInstrumentTypeName, 0, objBSECOMMarketPictureDetail.m_btInstrumentType, 0, 7);
+                                Buffer.BlockCopy(objBSECOMScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, objBSECOMMarketPictureDetail.m_btOptionType, 0, 3);
+                                Buffer.BlockCopy(objBSECOMScripInfo.m_objTickerPlantScripDetail.m_btSymbol, 0, objBSECOMMarketPictureDetail.m_btSymbol, 0, 13);
+                                Buffer.BlockCopy(objBSECOMScripInfo.m_objTickerPlantScripDetail.m_btInstrumentTypeName, 0, objBSECOMMarketPictureDetail.m_btInstrumentType, 0, 7);
                             }
                             // Lot size and price quotation come from the scrip master every time,
                             // even when a stored market picture was found.
-                            objBSECOMMarketPictureDetail.m_nMarketLot = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nLotSize;
-                            objBSECOMMarketPictureDetail.m_nPriceQuotationQty = objBSECOMScripInfo.m_objLorvaDexScripDetail.m_nPriceQuotationQty;
+                            objBSECOMMarketPictureDetail.m_nMarketLot = objBSECOMScripInfo.m_objTickerPlantScripDetail.m_nLotSize;
+                            objBSECOMMarketPictureDetail.m_nPriceQuotationQty = objBSECOMScripInfo.m_objTickerPlantScripDetail.m_nPriceQuotationQty;
                             // This copies 26 bytes into the quotation unit field, so both arrays
                             // must be at least that long.
-                            Buffer.BlockCopy(objBSECOMScripInfo.m_objLorvaDexScripDetail.m_btPriceQuotationUnit, 0, objBSECOMMarketPictureDetail.m_btPriceQuotationUnit, 0, 26);
+                            Buffer.BlockCopy(objBSECOMScripInfo.m_objTickerPlantScripDetail.m_btPriceQuotationUnit, 0, objBSECOMMarketPictureDetail.m_btPriceQuotationUnit, 0, 26);
                             break;
                         }
                 }

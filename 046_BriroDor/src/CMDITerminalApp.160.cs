@@ -572,18 +572,18 @@ namespace BriroDor
 							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nInstrumentType=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgCode		=	constMSG_CODE_TOUCHLINE_BROADCAST;
 							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgLength		=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-							l_objNSECOMFAOTouchlineScrip.m_nFTCode									=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-							l_objNSECOMFAOTouchlineScrip.m_nExpiryDate								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate; 
-							l_objNSECOMFAOTouchlineScrip.m_nStrikePrice								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice; 
+							l_objNSECOMFAOTouchlineScrip.m_nFTCode									=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+							l_objNSECOMFAOTouchlineScrip.m_nExpiryDate								=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate; 
+							l_objNSECOMFAOTouchlineScrip.m_nStrikePrice								=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice; 
 							l_objNSECOMFAOTouchlineScrip.m_btMarketType								=	constNSE_MARKET_TYPE;
-							l_objNSECOMFAOTouchlineScrip.m_btSymbol									=   l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btSymbol;
-							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btOptionType,    0,l_objNSECOMFAOTouchlineScrip.m_btOptionType,		0,constMAXLENGTH_OPTIONTYPE_MESSAGE);
-							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btSymbol,			0,l_objNSECOMFAOTouchlineScrip.m_btSymbol,			0,constMAXLENGTH_SYMBOL_MESSAGE);
-							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName,  0,l_objNSECOMFAOTouchlineScrip.m_btInstrument,		0,constMAXLENGTH_INSTRUMENT_MESSAGE);
+							l_objNSECOMFAOTouchlineScrip.m_btSymbol									=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btSymbol;
+							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btOptionType,    0,l_objNSECOMFAOTouchlineScrip.m_btOptionType,		0,constMAXLENGTH_OPTIONTYPE_MESSAGE);
+							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btSymbol,			0,l_objNSECOMFAOTouchlineScrip.m_btSymbol,			0,constMAXLENGTH_SYMBOL_MESSAGE);
+							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName,  0,l_objNSECOMFAOTouchlineScrip.m_btInstrument,		0,constMAXLENGTH_INSTRUMENT_MESSAGE);
 						}
-						l_objNSECOMFAOTouchlineScrip.m_nMinimumLotQuantity  =   l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nMinimumLotQuantity;
-						l_objNSECOMFAOTouchlineScrip.m_nIssueStartDate		=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nIssueStartDate;
-						Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btCommoditySpecs,0,l_objNSECOMFAOTouchlineScrip.m_btCommoditySpecs,0,constMAXLENGTH_COMMODITY_SPECS);
+						l_objNSECOMFAOTouchlineScrip.m_nMinimumLotQuantity  =   l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nMinimumLotQuantity;
+						l_objNSECOMFAOTouchlineScrip.m_nIssueStartDate		=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nIssueStartDate;
+						Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btCommoditySpecs,0,l_objNSECOMFAOTouchlineScrip.m_btCommoditySpecs,0,constMAXLENGTH_COMMODITY_SPECS);
 						break;
 
 					case (int)(ENUM_INSTRUMENT_TYPE.OPTIDX):	
@@ -618,18 +618,18 @@ namespace BriroDor
 							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nInstrumentType=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgCode		=	constMSG_CODE_TOUCHLINE_BROADCAST;
 							l_objNSECOMFAOTouchlineScrip.m_objTickerPlantMsgHeader.m_nMsgLength		=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-							l_objNSECOMFAOTouchlineScrip.m_nFTCode									=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-							l_objNSECOMFAOTouchlineScrip.m_nExpiryDate								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate; 
-							l_objNSECOMFAOTouchlineScrip.m_nStrikePrice								=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice; 
+							l_objNSECOMFAOTouchlineScrip.m_nFTCode									=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+							l_objNSECOMFAOTouchlineScrip.m_nExpiryDate								=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate; 
+							l_objNSECOMFAOTouchlineScrip.m_nStrikePrice								=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice; 
 							l_objNSECOMFAOTouchlineScrip.m_btMarketType								=	constNSE_MARKET_TYPE;
-							l_objNSECOMFAOTouchlineScrip.m_btSymbol									=   l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btSymbol;
-							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btOptionType,    0,l_objNSECOMFAOTouchlineScrip.m_btOptionType,		0,constMAXLENGTH_OPTIONTYPE_MESSAGE);
-							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btSymbol,			0,l_objNSECOMFAOTouchlineScrip.m_btSymbol,			0,constMAXLENGTH_SYMBOL_MESSAGE);
-							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName,  0,l_objNSECOMFAOTouchlineScrip.m_btInstrument,		0,constMAXLENGTH_INSTRUMENT_MESSAGE);
+							l_objNSECOMFAOTouchlineScrip.m_btSymbol									=   l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btSymbol;
+							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btOptionType,    0,l_objNSECOMFAOTouchlineScrip.m_btOptionType,		0,constMAXLENGTH_OPTIONTYPE_MESSAGE);
+							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btSymbol,			0,l_objNSECOMFAOTouchlineScrip.m_btSymbol,			0,constMAXLENGTH_SYMBOL_MESSAGE);
+							Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName,  0,l_objNSECOMFAOTouchlineScrip.m_btInstrument,		0,constMAXLENGTH_INSTRUMENT_MESSAGE);
 						}
-						l_objNSECOMFAOTouchlineScrip.m_nMinimumLotQuantity  =   l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nMinimumLotQuantity;
-						l_objNSECOMFAOTouchlineScrip.m_nIssueStartDate		=	l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_nIssueStartDate;
-						Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objLorvaDexScripDetail.m_btCommoditySpecs,0,l_objNSECOMFAOTouchlineScrip.m_btCommoditySpecs,0,constMAXLENGTH_COMMODITY_SPECS);
+						l_objNSECOMFAOTouchlineScrip.m_nMinimumLotQuantity  =   l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nMinimumLotQuantity;
+						l_objNSECOMFAOTouchlineScrip.m_nIssueStartDate		=	l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_nIssueStartDate;
+						Buffer.BlockCopy(l_objNSECOMTouchlineScripInfo.m_objTickerPlantScripDetail.m_btCommoditySpecs,0,l_objNSECOMFAOTouchlineScrip.m_btCommoditySpecs,0,constMAXLENGTH_COMMODITY_SPECS);
 						
 						l_objNSECOMFAOTouchlineScrip.m_nContractType = f_nContractType;
 						break;

@@ -138,19 +138,19 @@ namespace BriroDor
         f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
         f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
         f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-        f_objLorvaDexNCXFAOTouchline.m_nFTCode = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-        f_objLorvaDexNCXFAOTouchline.m_nExpiryDate = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
-        f_objLorvaDexNCXFAOTouchline.m_nStrikePrice = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
+        f_objLorvaDexNCXFAOTouchline.m_nFTCode = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+        f_objLorvaDexNCXFAOTouchline.m_nExpiryDate = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+        f_objLorvaDexNCXFAOTouchline.m_nStrikePrice = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
         f_objLorvaDexNCXFAOTouchline.m_btMarketType = Convert.ToByte('N');
-         f_objLorvaDexNCXFAOTouchline.m_nTickSize = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nTickSize;
-        Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType , 0, f_objLorvaDexNCXFAOTouchline.m_btOptionType , 0, 3);
-        Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol , 0, f_objLorvaDexNCXFAOTouchline.m_btSymbol , 0, 11);
-        Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName , 0, f_objLorvaDexNCXFAOTouchline.m_btInstrument , 0, 7);
+         f_objLorvaDexNCXFAOTouchline.m_nTickSize = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nTickSize;
+        Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType , 0, f_objLorvaDexNCXFAOTouchline.m_btOptionType , 0, 3);
+        Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol , 0, f_objLorvaDexNCXFAOTouchline.m_btSymbol , 0, 11);
+        Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName , 0, f_objLorvaDexNCXFAOTouchline.m_btInstrument , 0, 7);
       }
       // The price unit and market lot are always taken from the scrip master, even when a stored
       // touchline was found.
-      f_objLorvaDexNCXFAOTouchline.m_btPriceQuotationUnit = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btRateUnit;
-      f_objLorvaDexNCXFAOTouchline.m_nMarketLot = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nQuotationSize;
+      f_objLorvaDexNCXFAOTouchline.m_btPriceQuotationUnit = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btRateUnit;
+      f_objLorvaDexNCXFAOTouchline.m_nMarketLot = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nQuotationSize;
 
       break;
         }
@@ -169,16 +169,16 @@ namespace BriroDor
         f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
         f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
         f_objLorvaDexNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                f_objLorvaDexNCXFAOTouchline.m_nFTCode = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-                f_objLorvaDexNCXFAOTouchline.m_nExpiryDate = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
-                f_objLorvaDexNCXFAOTouchline.m_nStrikePrice = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
+                f_objLorvaDexNCXFAOTouchline.m_nFTCode = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+                f_objLorvaDexNCXFAOTouchline.m_nExpiryDate = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+                f_objLorvaDexNCXFAOTouchline.m_nStrikePrice = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
                 f_objLorvaDexNCXFAOTouchline.m_btMarketType = Convert.ToByte('N');
-                Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, f_objLorvaDexNCXFAOTouchline.m_btOptionType, 0, 3);
-                Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol, 0, f_objLorvaDexNCXFAOTouchline.m_btSymbol, 0, 11);
-                Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, 0, f_objLorvaDexNCXFAOTouchline.m_btInstrument, 0, 7);
+                Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, f_objLorvaDexNCXFAOTouchline.m_btOptionType, 0, 3);
+                Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol, 0, f_objLorvaDexNCXFAOTouchline.m_btSymbol, 0, 11);
+                Buffer.BlockCopy(m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName, 0, f_objLorvaDexNCXFAOTouchline.m_btInstrument, 0, 7);
       }
       // The IRD branch sets the market lot but not the price quotation unit or the tick size.
-      f_objLorvaDexNCXFAOTouchline.m_nMarketLot = m_objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nQuotationSize;
+      f_objLorvaDexNCXFAOTouchline.m_nMarketLot = m_objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nQuotationSize;
 
       break;
       }

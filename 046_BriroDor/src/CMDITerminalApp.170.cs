@@ -86,10 +86,10 @@ namespace BriroDor
             {
                 // No touchline record has been received yet. A placeholder record is built from
                 // the scrip info, so windows can still show the symbol with message code 1.
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nSegmentId = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;            
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgLength = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nSegmentId = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nInstrumentType = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;            
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgLength = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 tpContributorsFOREXTouchlineRecord.m_nFTCode = objTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
                 tpContributorsFOREXTouchlineRecord.m_nLastUpdateTime = objTPContributorsFOREXScripInfo.m_objScripDetail.m_nLastUpdateTime;
@@ -485,10 +485,10 @@ namespace BriroDor
             //Get Last Touchline Record
             if(-1 == this.m_objTPContributorsDataInfo.GetTPContributorFOREXMIOISTouchlineRecord(f_nFTCode,f_btCompositeSymbol,tpContributorsFOREXTouchlineRecord))
             {
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nSegmentId = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;            
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
-                tpContributorsFOREXTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgLength = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nSegmentId = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nInstrumentType = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;            
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
+                tpContributorsFOREXTouchlineRecord.m_objLorvaDexMsgHeader.m_nMsgLength = objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 tpContributorsFOREXTouchlineRecord.m_nFTCode = objTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
                 tpContributorsFOREXTouchlineRecord.m_nLastUpdateTime = objTPContributorsFOREXScripInfo.m_objScripDetail.m_nLastUpdateTime;

@@ -343,26 +343,26 @@ namespace BriroDor
                         objMCXSETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         objMCXSETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = ConstMCXSE.MCXSE_TOUCHLINE;
                         objMCXSETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nMsgLength;
-                        objMCXSETouchline.m_nFTCode = objMCXSEDetail.m_objLorvaDexScripDetail.m_nFTCode;
-                        objMCXSETouchline.m_nIdentifierOfTheUnderlying = objMCXSEDetail.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
-                        objMCXSETouchline.m_nMCXSEStrikePrice = objMCXSEDetail.m_objLorvaDexScripDetail.m_nStrikePrice;
-                        objMCXSETouchline.m_nMCXSEContractExpiry = objMCXSEDetail.m_objLorvaDexScripDetail.m_nOriginalExpiryDate;
-                        objMCXSETouchline.m_nMCXSETickSize = objMCXSEDetail.m_objLorvaDexScripDetail.m_nTickSize;
+                        objMCXSETouchline.m_nFTCode = objMCXSEDetail.m_objTickerPlantScripDetail.m_nFTCode;
+                        objMCXSETouchline.m_nIdentifierOfTheUnderlying = objMCXSEDetail.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
+                        objMCXSETouchline.m_nMCXSEStrikePrice = objMCXSEDetail.m_objTickerPlantScripDetail.m_nStrikePrice;
+                        objMCXSETouchline.m_nMCXSEContractExpiry = objMCXSEDetail.m_objTickerPlantScripDetail.m_nOriginalExpiryDate;
+                        objMCXSETouchline.m_nMCXSETickSize = objMCXSEDetail.m_objTickerPlantScripDetail.m_nTickSize;
 
                         // Fixed byte counts: 3 for the option type and 11 for the symbol. The
                         // source and target arrays must each be at least that long, or BlockCopy
                         // throws.
-                        Buffer.BlockCopy(objMCXSEDetail.m_objLorvaDexScripDetail.m_btOptionType, 0, objMCXSETouchline.m_btMCXSEOptionType, 0, 3);
-                        Buffer.BlockCopy(objMCXSEDetail.m_objLorvaDexScripDetail.m_btInstrumentCode, 0, objMCXSETouchline.m_btMCXSESymbol, 0, 11);
+                        Buffer.BlockCopy(objMCXSEDetail.m_objTickerPlantScripDetail.m_btOptionType, 0, objMCXSETouchline.m_btMCXSEOptionType, 0, 3);
+                        Buffer.BlockCopy(objMCXSEDetail.m_objTickerPlantScripDetail.m_btInstrumentCode, 0, objMCXSETouchline.m_btMCXSESymbol, 0, 11);
 
 
                     }
-                    objMCXSETouchline.m_nMCXSEQuotationSize = objMCXSEDetail.m_objLorvaDexScripDetail.m_nLotSize;
+                    objMCXSETouchline.m_nMCXSEQuotationSize = objMCXSEDetail.m_objTickerPlantScripDetail.m_nLotSize;
                     // The EQD display symbol copies 21 bytes, while the IRD path copies 11. Each
                     // length must fit its own touchline field.
-                    Buffer.BlockCopy(objMCXSEDetail.m_objLorvaDexScripDetail.m_btMCXSEDisplaySymbol, 0, objMCXSETouchline.m_btMCXSEDisplaySymbol, 0, 21);
-                    Buffer.BlockCopy(objMCXSEDetail.m_objLorvaDexScripDetail.m_btInstrumentName, 0, objMCXSETouchline.m_btInstrumentName, 0, 7);
-                    objMCXSETouchline.m_nMCXSEMarketLot = objMCXSEDetail.m_objLorvaDexScripDetail.m_nLotSize;
+                    Buffer.BlockCopy(objMCXSEDetail.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol, 0, objMCXSETouchline.m_btMCXSEDisplaySymbol, 0, 21);
+                    Buffer.BlockCopy(objMCXSEDetail.m_objTickerPlantScripDetail.m_btInstrumentName, 0, objMCXSETouchline.m_btInstrumentName, 0, 7);
+                    objMCXSETouchline.m_nMCXSEMarketLot = objMCXSEDetail.m_objTickerPlantScripDetail.m_nLotSize;
                     objMCXSETouchline.m_nContractType = f_nContractType;
                     objGeneralInfo = objMCXSETouchline;
                     break;
@@ -380,15 +380,15 @@ namespace BriroDor
                         objMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         objMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = ConstMCXSE.MCXSE_TOUCHLINE;
                         objMCXSEIRDTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objMCXSEDetail.m_objTickerPlantMsgHeader.m_nMsgLength;
-                        objMCXSEIRDTouchline.m_nFTCode = objMCXSEDetail.m_objLorvaDexScripDetail.m_nFTCode;
-                        objMCXSEIRDTouchline.m_nIdentifierOfTheUnderlying = objMCXSEDetail.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
-                        objMCXSEIRDTouchline.m_nMCXSEStrikePrice = objMCXSEDetail.m_objLorvaDexScripDetail.m_nStrikePrice;
-                        objMCXSEIRDTouchline.m_nMCXSEContractExpiry = objMCXSEDetail.m_objLorvaDexScripDetail.m_nOriginalExpiryDate;
-                        Buffer.BlockCopy(objMCXSEDetail.m_objLorvaDexScripDetail.m_btOptionType, 0, objMCXSEIRDTouchline.m_btMCXSEOptionType, 0, 3);
-                        Buffer.BlockCopy(objMCXSEDetail.m_objLorvaDexScripDetail.m_btInstrumentCode, 0, objMCXSEIRDTouchline.m_btMCXSESymbol, 0, 11);
+                        objMCXSEIRDTouchline.m_nFTCode = objMCXSEDetail.m_objTickerPlantScripDetail.m_nFTCode;
+                        objMCXSEIRDTouchline.m_nIdentifierOfTheUnderlying = objMCXSEDetail.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
+                        objMCXSEIRDTouchline.m_nMCXSEStrikePrice = objMCXSEDetail.m_objTickerPlantScripDetail.m_nStrikePrice;
+                        objMCXSEIRDTouchline.m_nMCXSEContractExpiry = objMCXSEDetail.m_objTickerPlantScripDetail.m_nOriginalExpiryDate;
+                        Buffer.BlockCopy(objMCXSEDetail.m_objTickerPlantScripDetail.m_btOptionType, 0, objMCXSEIRDTouchline.m_btMCXSEOptionType, 0, 3);
+                        Buffer.BlockCopy(objMCXSEDetail.m_objTickerPlantScripDetail.m_btInstrumentCode, 0, objMCXSEIRDTouchline.m_btMCXSESymbol, 0, 11);
                     }
-                    Buffer.BlockCopy(objMCXSEDetail.m_objLorvaDexScripDetail.m_btMCXSEDisplaySymbol, 0, objMCXSEIRDTouchline.m_btMCXSEDisplaySymbol, 0, 11);
-                    objMCXSEIRDTouchline.m_nMCXSEQuotationSize = objMCXSEDetail.m_objLorvaDexScripDetail.m_nLotSize;
+                    Buffer.BlockCopy(objMCXSEDetail.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol, 0, objMCXSEIRDTouchline.m_btMCXSEDisplaySymbol, 0, 11);
+                    objMCXSEIRDTouchline.m_nMCXSEQuotationSize = objMCXSEDetail.m_objTickerPlantScripDetail.m_nLotSize;
                     objMCXSEIRDTouchline.m_nContractType = f_nContractType;
                     objGeneralInfo = objMCXSEIRDTouchline;
                     break;

@@ -1528,7 +1528,7 @@ namespace BriroDor
 							}
 							// Strip-futures instruments are skipped the same way: no touchline, no
 							// expiry check and no subscription, and the method still returns 0.
-							if(objDGCXScripDetail.m_objTickerPlantDGCXScripDetail.m_nInstrumentID != (int)DGCX_INST_ID.IIT_ID_STRIP_FUTURES_BZ)
+							if(objDGCXScripDetail.m_objLorvaDexDGCXScripDetail.m_nInstrumentID != (int)DGCX_INST_ID.IIT_ID_STRIP_FUTURES_BZ)
 							{							
 								if(-1 == ProcessDGCXFAOTouchlineScrip(f_objTimeAndSales,  FTCode, IdentifierOfTheUnderlying, ExpiryDate, StrikePrice, OptionType, f_objTimeAndSales.ContractInfo))
 								{

@@ -77,20 +77,20 @@ namespace BriroDor
 				m_objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 m_objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = Convert.ToInt16("1");
 				m_objNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-				m_objNCXFAOTouchline.m_nFTCode = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-				m_objNCXFAOTouchline.m_nExpiryDate= m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
-				m_objNCXFAOTouchline.m_nStrikePrice = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
+				m_objNCXFAOTouchline.m_nFTCode = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+				m_objNCXFAOTouchline.m_nExpiryDate= m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+				m_objNCXFAOTouchline.m_nStrikePrice = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
 				m_objNCXFAOTouchline.m_btMarketType  = Convert.ToByte('N');
-				m_objNCXFAOTouchline.m_nTickSize	= m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nTickSize;
-				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, m_objNCXFAOTouchline.m_btOptionType,0,3);
-				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol, 0, m_objNCXFAOTouchline.m_btSymbol,0,11);
-				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, 0, m_objNCXFAOTouchline.m_btInstrument, 0, 7);
+				m_objNCXFAOTouchline.m_nTickSize	= m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nTickSize;
+				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, m_objNCXFAOTouchline.m_btOptionType,0,3);
+				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol, 0, m_objNCXFAOTouchline.m_btSymbol,0,11);
+				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName, 0, m_objNCXFAOTouchline.m_btInstrument, 0, 7);
 			}
 
 			// Quotation unit and market lot are always taken from the master data, whether or not
 			// a live touchline was found.
-			m_objNCXFAOTouchline.m_btPriceQuotationUnit = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btRateUnit; 
-			m_objNCXFAOTouchline.m_nMarketLot = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nQuotationSize;
+			m_objNCXFAOTouchline.m_btPriceQuotationUnit = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btRateUnit; 
+			m_objNCXFAOTouchline.m_nMarketLot = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nQuotationSize;
 
 			// History is only looked up when a key was built and is non-null. Otherwise LTP and OI
 			// stay at the defaults of a freshly created info object.
@@ -181,12 +181,12 @@ namespace BriroDor
 					m_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 					m_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
 					m_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-					m_objNSEFAOTouchline.m_nFTCode = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-					m_objNSEFAOTouchline.m_nExpiryDate = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
-					m_objNSEFAOTouchline.m_nStrikePrice = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
-					m_objNSEFAOTouchline.m_nTickSize = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nTickSize;
+					m_objNSEFAOTouchline.m_nFTCode = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+					m_objNSEFAOTouchline.m_nExpiryDate = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+					m_objNSEFAOTouchline.m_nStrikePrice = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
+					m_objNSEFAOTouchline.m_nTickSize = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nTickSize;
 					m_objNSEFAOTouchline.m_btMarketType = Convert.ToByte('N');
-					Buffer.BlockCopy(m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, m_objNSEFAOTouchline.m_btOptionType,0,3);
+					Buffer.BlockCopy(m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, m_objNSEFAOTouchline.m_btOptionType,0,3);
 				}
 				CreateKeyNSEFAO(m_objNSEFAOTouchline, m_objLorvaDexNSEFAOScripInfo, ref l_strKey);
 				m_objNSEFAOTouchline.m_nHistoricalLTP = objHistoricalInfo.LTP;
@@ -196,13 +196,13 @@ namespace BriroDor
 				// long or BlockCopy throws. An empty sector name copies nothing.
 				Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(l_strSectorName), 0, m_objNSEFAOTouchline.m_btSectorName, 0, System.Text.Encoding.ASCII.GetBytes(l_strSectorName).Length);
 				Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(l_strCompName), 0, m_objNSEFAOTouchline.m_btFTDescription ,0, System.Text.Encoding.ASCII.GetBytes(l_strCompName).Length);
-				m_objNSEFAOTouchline.m_nIssueMaturityDate = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nIssueMaturityDate;
-				m_objNSEFAOTouchline.m_nIssueStartDate = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nIssueStartDate;
+				m_objNSEFAOTouchline.m_nIssueMaturityDate = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nIssueMaturityDate;
+				m_objNSEFAOTouchline.m_nIssueStartDate = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nIssueStartDate;
 				// Symbol and instrument are always overwritten from master data, and then the
 				// instrument is overwritten again by the caller's bytes below.
-				Buffer.BlockCopy(m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol, 0, m_objNSEFAOTouchline.m_btSymbol,0,11);
-				Buffer.BlockCopy(m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, 0, m_objNSEFAOTouchline.m_btInstrument, 0, 7);
-				m_objNSEFAOTouchline.m_nMarketLot = m_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nMinimumLotQuantity;
+				Buffer.BlockCopy(m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol, 0, m_objNSEFAOTouchline.m_btSymbol,0,11);
+				Buffer.BlockCopy(m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName, 0, m_objNSEFAOTouchline.m_btInstrument, 0, 7);
+				m_objNSEFAOTouchline.m_nMarketLot = m_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nMinimumLotQuantity;
 
 				// Copies the whole caller array, so m_btInstrument must be at least as long as
 				// l_btInstrument.
@@ -419,13 +419,13 @@ namespace BriroDor
 				m_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 				m_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = Convert.ToInt16("1");
 				m_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-				m_objNCXFAOOpenInterest.m_nFTCode = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-				m_objNCXFAOOpenInterest.m_nExpiryDate= m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
-				m_objNCXFAOOpenInterest.m_nStrikePrice = m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
+				m_objNCXFAOOpenInterest.m_nFTCode = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+				m_objNCXFAOOpenInterest.m_nExpiryDate= m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+				m_objNCXFAOOpenInterest.m_nStrikePrice = m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
 				m_objNCXFAOOpenInterest.m_btMarketType  = Convert.ToByte('N');
-				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, m_objNCXFAOOpenInterest.m_btOptionType,0,3);
-				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol, 0, m_objNCXFAOOpenInterest.m_btSymbol,0,11);
-				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, 0, m_objNCXFAOOpenInterest.m_btInstrument, 0, 7);
+				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, m_objNCXFAOOpenInterest.m_btOptionType,0,3);
+				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol, 0, m_objNCXFAOOpenInterest.m_btSymbol,0,11);
+				Buffer.BlockCopy(m_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName, 0, m_objNCXFAOOpenInterest.m_btInstrument, 0, 7);
 				Mode = 0;
 			}
 
@@ -461,15 +461,15 @@ namespace BriroDor
 						m_objBSECOMOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objLorvaDexBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 						m_objBSECOMOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = (Int16)1;
 						m_objBSECOMOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = m_objLorvaDexBSECOMScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-						m_objBSECOMOpenInterest.m_nFTCode = m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-						m_objBSECOMOpenInterest.m_nScripCode = (Int32)m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_nScripCode;
-						m_objBSECOMOpenInterest.m_nExpiryDate = (Int32)m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate;
-						m_objBSECOMOpenInterest.m_nStrikePrice = (int)m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
-						Buffer.BlockCopy(m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, m_objBSECOMOpenInterest.m_btOptionType,0,3);
+						m_objBSECOMOpenInterest.m_nFTCode = m_objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+						m_objBSECOMOpenInterest.m_nScripCode = (Int32)m_objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_nScripCode;
+						m_objBSECOMOpenInterest.m_nExpiryDate = (Int32)m_objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate;
+						m_objBSECOMOpenInterest.m_nStrikePrice = (int)m_objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
+						Buffer.BlockCopy(m_objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, m_objBSECOMOpenInterest.m_btOptionType,0,3);
 						// The BSE commodity symbol is copied as 13 bytes, unlike the 11 used for
 						// the NSE and NCX symbols.
-						Buffer.BlockCopy(m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_btSymbol, 0, m_objBSECOMOpenInterest.m_btSymbol,0,13);
-						Buffer.BlockCopy(m_objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_btInstrumentTypeName, 0, m_objBSECOMOpenInterest.m_btInstrumentType, 0, 7);
+						Buffer.BlockCopy(m_objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_btSymbol, 0, m_objBSECOMOpenInterest.m_btSymbol,0,13);
+						Buffer.BlockCopy(m_objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_btInstrumentTypeName, 0, m_objBSECOMOpenInterest.m_btInstrumentType, 0, 7);
 						Mode = 0;
 					}
 					break;

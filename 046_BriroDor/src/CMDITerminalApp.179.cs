@@ -106,15 +106,15 @@ namespace BriroDor
                         l_objNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objNSECOMFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_objNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
                         l_objNSECOMFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = l_objNSECOMFAOScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
-                        l_objNSECOMFAOOpenInterest.m_nFTCode = l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_nFTCode;
-                        l_objNSECOMFAOOpenInterest.m_nExpiryDate = l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate;
-                        l_objNSECOMFAOOpenInterest.m_nStrikePrice = l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
+                        l_objNSECOMFAOOpenInterest.m_nFTCode = l_objNSECOMFAOScrip.m_objTickerPlantScripDetail.m_nFTCode;
+                        l_objNSECOMFAOOpenInterest.m_nExpiryDate = l_objNSECOMFAOScrip.m_objTickerPlantScripDetail.m_nExpiryDate;
+                        l_objNSECOMFAOOpenInterest.m_nStrikePrice = l_objNSECOMFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice;
                         l_objNSECOMFAOOpenInterest.m_btMarketType = Convert.ToByte(CGeneralConstants.NORMAL_MKT);
                         // The copy lengths are 3, 11 and 7 bytes. Both scrip and open-interest
                         // arrays must be at least this long, or BlockCopy throws.
-                        Buffer.BlockCopy(l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_btOptionType, 0, l_objNSECOMFAOOpenInterest.m_btOptionType, 0, 3);
-                        Buffer.BlockCopy(l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_btSymbol, 0, l_objNSECOMFAOOpenInterest.m_btSymbol, 0, 11);
-                        Buffer.BlockCopy(l_objNSECOMFAOScrip.m_objLorvaDexScripDetail.m_btInstrumentName, 0, l_objNSECOMFAOOpenInterest.m_btInstrument, 0, 7);
+                        Buffer.BlockCopy(l_objNSECOMFAOScrip.m_objTickerPlantScripDetail.m_btOptionType, 0, l_objNSECOMFAOOpenInterest.m_btOptionType, 0, 3);
+                        Buffer.BlockCopy(l_objNSECOMFAOScrip.m_objTickerPlantScripDetail.m_btSymbol, 0, l_objNSECOMFAOOpenInterest.m_btSymbol, 0, 11);
+                        Buffer.BlockCopy(l_objNSECOMFAOScrip.m_objTickerPlantScripDetail.m_btInstrumentName, 0, l_objNSECOMFAOOpenInterest.m_btInstrument, 0, 7);
                         l_nExchangeCode = 0;
                     }
                     break;
@@ -206,13 +206,13 @@ namespace BriroDor
                         l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
                         l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
-                        l_objNCXFAOOpenInterest.m_nFTCode = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nFTCode;
-                        l_objNCXFAOOpenInterest.m_nExpiryDate = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate;
-                        l_objNCXFAOOpenInterest.m_nStrikePrice = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
+                        l_objNCXFAOOpenInterest.m_nFTCode = l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nFTCode;
+                        l_objNCXFAOOpenInterest.m_nExpiryDate = l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nExpiryDate;
+                        l_objNCXFAOOpenInterest.m_nStrikePrice = l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice;
                         l_objNCXFAOOpenInterest.m_btMarketType = Convert.ToByte(CGeneralConstants.NORMAL_MKT);
-                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btOptionType, 0, l_objNCXFAOOpenInterest.m_btOptionType, 0, 3);
-                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btSymbol, 0, l_objNCXFAOOpenInterest.m_btSymbol, 0, 11);
-                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btInstrumentName, 0, l_objNCXFAOOpenInterest.m_btInstrument, 0, 7);
+                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btOptionType, 0, l_objNCXFAOOpenInterest.m_btOptionType, 0, 3);
+                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btSymbol, 0, l_objNCXFAOOpenInterest.m_btSymbol, 0, 11);
+                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btInstrumentName, 0, l_objNCXFAOOpenInterest.m_btInstrument, 0, 7);
                         l_nExchangeCode = 0;
                     }
                     break;
@@ -229,13 +229,13 @@ namespace BriroDor
                         l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType;
                         l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_OPEN_INTEREST_INFO;
                         l_objNCXFAOOpenInterest.m_objTickerPlantMsgHeader.m_nMsgLength = l_objNCXFAOScrip.m_objTickerPlantMsgHeader.m_nMsgLength;
-                        l_objNCXFAOOpenInterest.m_nFTCode = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nFTCode;
-                        l_objNCXFAOOpenInterest.m_nExpiryDate = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate;
-                        l_objNCXFAOOpenInterest.m_nStrikePrice = l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
+                        l_objNCXFAOOpenInterest.m_nFTCode = l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nFTCode;
+                        l_objNCXFAOOpenInterest.m_nExpiryDate = l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nExpiryDate;
+                        l_objNCXFAOOpenInterest.m_nStrikePrice = l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice;
                         l_objNCXFAOOpenInterest.m_btMarketType = Convert.ToByte(CGeneralConstants.NORMAL_MKT);
-                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btOptionType, 0, l_objNCXFAOOpenInterest.m_btOptionType, 0, 3);
-                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btSymbol, 0, l_objNCXFAOOpenInterest.m_btSymbol, 0, 11);
-                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btInstrumentName, 0, l_objNCXFAOOpenInterest.m_btInstrument, 0, 7);
+                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btOptionType, 0, l_objNCXFAOOpenInterest.m_btOptionType, 0, 3);
+                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btSymbol, 0, l_objNCXFAOOpenInterest.m_btSymbol, 0, 11);
+                        Buffer.BlockCopy(l_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btInstrumentName, 0, l_objNCXFAOOpenInterest.m_btInstrument, 0, 7);
                         l_nExchangeCode = 0;
                     }
                     break;
@@ -343,13 +343,13 @@ namespace BriroDor
                 l_objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objMoneyMarketScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 l_objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCodes.DD_REG_TOUCHLINE;
                 l_objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objMoneyMarketScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                l_objMoneyMarketTouchline.m_nFTCode = l_objMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_nFTCode;
-                Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_btSymbol, 0, l_objMoneyMarketTouchline.m_btSymbol, 0, 21);
-                Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_btExchangeSymbol, 0, l_objMoneyMarketTouchline.m_btExchangeSymbol, 0, 21);
+                l_objMoneyMarketTouchline.m_nFTCode = l_objMoneyMarketScripInfo.m_objTickerPlantMoneyMarketScripDetail.m_nFTCode;
+                Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objTickerPlantMoneyMarketScripDetail.m_btSymbol, 0, l_objMoneyMarketTouchline.m_btSymbol, 0, 21);
+                Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objTickerPlantMoneyMarketScripDetail.m_btExchangeSymbol, 0, l_objMoneyMarketTouchline.m_btExchangeSymbol, 0, 21);
             }
             // The 65-byte symbol info is always taken from the scrip info, even when a stored
             // touchline was found.
-            Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_btSymbolInfo, 0, l_objMoneyMarketTouchline.m_btSymbolInfo, 0, 65);
+            Buffer.BlockCopy(l_objMoneyMarketScripInfo.m_objTickerPlantMoneyMarketScripDetail.m_btSymbolInfo, 0, l_objMoneyMarketTouchline.m_btSymbolInfo, 0, 65);
             CGeneralMessage l_objMessage = l_objMoneyMarketTouchline;
             if (null != f_objGeneralUIWindow)
             {

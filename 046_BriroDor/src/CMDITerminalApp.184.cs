@@ -481,7 +481,7 @@ namespace BriroDor
                 string strKeyValue = "";
                 if (-1 == CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(TickerPlant_Common.CExchangeTable.EXCHANGE_ID_RBI_NDS_CALL_MONEY,
                     TickerPlant_Common.eMessageType.MARKET_INFO_REQUEST,
-                    objCCILRBINDSCALLMONEYProfileReq.FTCode, objCCILRBINDSCALLMONEYProfileReq.InstrumentIdentity, objCCILRBINDSCALLMONEYProfileReq.InstrumentIndicator, objCCILRBINDSCALLMONEYProfileReq.SettlementIndicator, out strKeyValue))
+                    objCCILRBINDSCALLMONEYProfileReq.FTCode, objCCILRBINDSCALLMONEYProfileReq.InstrumentIdentity, objCCILRBINDSCALLMONEYProfileReq.InstrumentIndicator, objCCILRBINDSCALLMONEYProfileReq.SettlementIndicator, ref strKeyValue))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILRBINDSCALLMONEYCntrlBCast()", "CreateKey() Failed.", CErrorLog.LOG_ERROR);
                     return -1;

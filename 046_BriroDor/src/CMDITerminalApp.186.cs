@@ -58,42 +58,42 @@ namespace BriroDor
 			// instrument.
 			if(-1 == m_objCCILDataInfo.GetCCILRBINDSOMTouchlineInfo(f_nFTCode, f_btISIN, f_btInstrument, f_btSettlementIndicator, f_btInstrumentShortDescription, f_btMarketType, f_btBookIndicator, f_btSymbolType, objLorvaDexCCILRBINDSOMTouchline))
 			{
-				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId						= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType					= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader.m_nSegmentId						= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType					= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 				// The message code is fixed at 2 for this segment's touchline; the other header
 				// fields are taken from the scrip record.
-				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nMsgCode						= 2;
-				objLorvaDexCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nMsgLength						= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+				objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader.m_nMsgCode						= 2;
+				objLorvaDexCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader.m_nMsgLength						= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 					
 				// Destination sizes are fixed, but BlockCopy uses the source length. A source
 				// array longer than the destination throws ArgumentException.
 				objLorvaDexCCILRBINDSOMTouchline.m_btBookIndicator											= new byte[5];
-				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator, 0, objLorvaDexCCILRBINDSOMTouchline.m_btBookIndicator, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator.Length );
+				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btBookIndicator, 0, objLorvaDexCCILRBINDSOMTouchline.m_btBookIndicator, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btBookIndicator.Length );
 		
 				objLorvaDexCCILRBINDSOMTouchline.m_btInstrument												= new byte[5];
-				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument, 0, objLorvaDexCCILRBINDSOMTouchline.m_btInstrument, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument.Length );
+				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument, 0, objLorvaDexCCILRBINDSOMTouchline.m_btInstrument, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument.Length );
 			
 				objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentIssueFlag										= new byte[5];
-				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentIssueFlag, 0, objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentIssueFlag, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentIssueFlag.Length );
+				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentIssueFlag, 0, objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentIssueFlag, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentIssueFlag.Length );
 				objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription								= new byte[21];
-				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, 0, objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription.Length );
+				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription, 0, objLorvaDexCCILRBINDSOMTouchline.m_btInstrumentShortDescription, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription.Length );
 			
 				objLorvaDexCCILRBINDSOMTouchline.m_btISIN													= new byte[101];
-				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN, 0, objLorvaDexCCILRBINDSOMTouchline.m_btISIN, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btISIN.Length );
+				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btISIN, 0, objLorvaDexCCILRBINDSOMTouchline.m_btISIN, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btISIN.Length );
 			
 				objLorvaDexCCILRBINDSOMTouchline.m_btMarketType												= new byte[5];
-				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket, 0, objLorvaDexCCILRBINDSOMTouchline.m_btMarketType, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket.Length );
+				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btTypeOfMarket, 0, objLorvaDexCCILRBINDSOMTouchline.m_btMarketType, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btTypeOfMarket.Length );
 			
 				objLorvaDexCCILRBINDSOMTouchline.m_btSettlementIndicator										= new byte[5];
-				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator, 0, objLorvaDexCCILRBINDSOMTouchline.m_btSettlementIndicator, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator.Length );
+				System.Buffer.BlockCopy(objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSettlementIndicator, 0, objLorvaDexCCILRBINDSOMTouchline.m_btSettlementIndicator, 0, objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSettlementIndicator.Length );
 
-				objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType												= objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType;
-				objLorvaDexCCILRBINDSOMTouchline.m_nFTCode													= objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_nFTCode;
-				objLorvaDexCCILRBINDSOMTouchline.m_nPriceMultiplier											= objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_nPriceMultiplier;
+				objLorvaDexCCILRBINDSOMTouchline.m_btSymbolType												= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSymbolType;
+				objLorvaDexCCILRBINDSOMTouchline.m_nFTCode													= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_nFTCode;
+				objLorvaDexCCILRBINDSOMTouchline.m_nPriceMultiplier											= objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_nPriceMultiplier;
 			}
 
 			// Maturity date is copied whether or not a stored touchline was found.
-			objLorvaDexCCILRBINDSOMTouchline.m_nMaturityDate = objLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_nMaturityDate;
+			objLorvaDexCCILRBINDSOMTouchline.m_nMaturityDate = objLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_nMaturityDate;
 			//Populating DatedColumn 1 and DatedColumn 2 and DatedColumn 3 and DatedColumn4 and Dated Column 5
 
 			string strKey = "";

@@ -672,21 +672,21 @@ namespace BriroDor
 				// The source, trade type, exchange symbol and composite symbol are fixed 11-byte
 				// fields. A longer master value throws in BlockCopy.
 				l_objReceivedCCILTouchline.m_btSource=new byte[11];
-				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btSource, 0, l_objReceivedCCILTouchline.m_btSource, 0, l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btSource.Length);
+				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btSource, 0, l_objReceivedCCILTouchline.m_btSource, 0, l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btSource.Length);
 
 				l_objReceivedCCILTouchline.m_btTradeType=new byte[11];
-				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btTradeType, 0, l_objReceivedCCILTouchline.m_btTradeType, 0, l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btTradeType.Length);
+				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btTradeType, 0, l_objReceivedCCILTouchline.m_btTradeType, 0, l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btTradeType.Length);
 
 				l_objReceivedCCILTouchline.m_btExchangeSymbol=new byte[11];
-				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btExchangeSymbol, 0, l_objReceivedCCILTouchline.m_btExchangeSymbol, 0, l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btExchangeSymbol.Length);
+				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btExchangeSymbol, 0, l_objReceivedCCILTouchline.m_btExchangeSymbol, 0, l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btExchangeSymbol.Length);
 
 				l_objReceivedCCILTouchline.m_btCompositeSymbol=new byte[11];
-				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btCompositeSymbol, 0, l_objReceivedCCILTouchline.m_btCompositeSymbol, 0, l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_btCompositeSymbol.Length);
+				Buffer.BlockCopy(l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btCompositeSymbol, 0, l_objReceivedCCILTouchline.m_btCompositeSymbol, 0, l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_btCompositeSymbol.Length);
 
-				l_objReceivedCCILTouchline.m_nFTCode=l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-				l_objReceivedCCILTouchline.m_nLastTradedTime=l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_nLastUpdateTime;
-				l_objReceivedCCILTouchline.m_nPriceMultiplier=l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_nPriceMultiplier;
-				l_objReceivedCCILTouchline.m_nConversionMultiplier=l_objReceivedCCILScripInfo.m_objLorvaDexScripDetail.m_nConversionMultiplier;
+				l_objReceivedCCILTouchline.m_nFTCode=l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+				l_objReceivedCCILTouchline.m_nLastTradedTime=l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_nLastUpdateTime;
+				l_objReceivedCCILTouchline.m_nPriceMultiplier=l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_nPriceMultiplier;
+				l_objReceivedCCILTouchline.m_nConversionMultiplier=l_objReceivedCCILScripInfo.m_objTickerPlantScripDetail.m_nConversionMultiplier;
 			}
 			
 			CGeneralMessage l_objGeneralMessage=l_objReceivedCCILTouchline;

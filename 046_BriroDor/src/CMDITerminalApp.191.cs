@@ -143,7 +143,7 @@ namespace BriroDor
                                     }
                                     // The symbol passed here comes from the looked-up detail, so
                                     // it matches what goes into the request below.
-                                    if (-1 == ProcessCOMEXFAOTouchlineScrip(f_objParityCalculator, nFTCode, objCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol, 0))
+                                    if (-1 == ProcessCOMEXFAOTouchlineScrip(f_objParityCalculator, nFTCode, objCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol, 0))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", " ProcessCOMEXFAOTouchlineScrip() Failed.", (short)1);
                                         return -1;
@@ -151,8 +151,8 @@ namespace BriroDor
                                     tagCOMEXFAOProfileReq = new TickerPlant_COMEX.tagInfoFeedCOMEXFAOProfileReq();
                                     // This assigns the detail's own array to the request rather
                                     // than copying it into a new buffer.
-                                    tagCOMEXFAOProfileReq.ExchangeSymbol = objCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol;
-                                    tagCOMEXFAOProfileReq.FTCode = objCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nFTCode;
+                                    tagCOMEXFAOProfileReq.ExchangeSymbol = objCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol;
+                                    tagCOMEXFAOProfileReq.FTCode = objCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nFTCode;
                                     if (f_objParityCalculator.IsKeyExist(f_strKeys))
                                     {
                                         objCOMEXFOList.Add(tagCOMEXFAOProfileReq);
@@ -184,14 +184,14 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", "GetNYMEXFAOScripInfo()", (short)1);
                                         return -1;
                                     }
-                                    if (-1 == ProcessNYMEXFAOTouchlineScrip(f_objParityCalculator, nFTCode, objNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol, 0))
+                                    if (-1 == ProcessNYMEXFAOTouchlineScrip(f_objParityCalculator, nFTCode, objNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol, 0))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessParityCalculatorInfo()", " ProcessNYMEXFAOTouchlineScrip() Failed.", (short)1);
                                         return -1;
                                     }
                                     tagNYMEXFAOProfileReq = new TickerPlant_NYMEX.tagInfoFeedNYMEXFAOProfileReq();
-                                    tagNYMEXFAOProfileReq.ExchangeSymbol = objNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
-                                    tagNYMEXFAOProfileReq.FTCode = objNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
+                                    tagNYMEXFAOProfileReq.ExchangeSymbol = objNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol;
+                                    tagNYMEXFAOProfileReq.FTCode = objNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nFTCode;
 
                                     if (f_objParityCalculator.IsKeyExist(f_strKeys))
                                     {
@@ -588,7 +588,7 @@ namespace BriroDor
 
                                     // Contracts whose instrument id is 4 are neither subscribed
                                     // nor queued. The method still returns 0 for them.
-                                    if (objDGCXScripDetail.m_objLorvaDexDGCXFNOScripDetail.m_nInstrumentId != 4)
+                                    if (objDGCXScripDetail.m_objTickerPlantDGCXFNOScripDetail.m_nInstrumentId != 4)
                                     {
                                         if (-1 == ProcessDGCXFNOTouchlineScrip(f_objParityCalculator, nFTCode, btBytes1, btBytes2, 0))
                                         {

@@ -368,34 +368,34 @@ namespace BriroDor
             if (-1 == m_objCCILDataInfo.GetCCILCROMSTouchlineInfo(f_nFTCode, f_btInstrumentIdentifier, f_btREPOIndicator, f_btSettlementIndicator, f_btInstrumentIndicator,
                 objLorvaDexCCILCROMSTouchline))
             {
-                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = (short)CommonEnums.TP_CCIL_CROMS_TOUCHLINE;
-                objLorvaDexCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+                objLorvaDexCCILCROMSTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                objLorvaDexCCILCROMSTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                objLorvaDexCCILCROMSTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (short)CommonEnums.TP_CCIL_CROMS_TOUCHLINE;
+                objLorvaDexCCILCROMSTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexNSEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexCCILCROMSTouchline.m_btBookIndicator = new byte[(int)CommonEnums.MAX_INDICATOR_LENGTH];
-                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btBookIndicator, 0, objLorvaDexCCILCROMSTouchline.m_btBookIndicator, 0,
-                    objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btBookIndicator.Length);
+                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btBookIndicator, 0, objLorvaDexCCILCROMSTouchline.m_btBookIndicator, 0,
+                    objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btBookIndicator.Length);
                 objLorvaDexCCILCROMSTouchline.m_btInstrumentIdentifier = new byte[(int)CommonEnums.MAX_INSTRUMENT_IDENTIFIER_LENGTH];
-                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier, 0,
-                    objLorvaDexCCILCROMSTouchline.m_btInstrumentIdentifier, 0, objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier.Length);
+                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIdentifier, 0,
+                    objLorvaDexCCILCROMSTouchline.m_btInstrumentIdentifier, 0, objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIdentifier.Length);
                 objLorvaDexCCILCROMSTouchline.m_btInstrumentIndicator = new byte[(int)CommonEnums.MAX_INDICATOR_LENGTH];
-                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator, 0,
-                    objLorvaDexCCILCROMSTouchline.m_btInstrumentIndicator, 0, objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator.Length);
+                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIndicator, 0,
+                    objLorvaDexCCILCROMSTouchline.m_btInstrumentIndicator, 0, objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIndicator.Length);
                 objLorvaDexCCILCROMSTouchline.m_btMarketIndicator = new byte[(int)CommonEnums.MAX_INDICATOR_LENGTH];
-                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btMarketIndicator, 0,
-                    objLorvaDexCCILCROMSTouchline.m_btMarketIndicator, 0, objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btMarketIndicator.Length);
+                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btMarketIndicator, 0,
+                    objLorvaDexCCILCROMSTouchline.m_btMarketIndicator, 0, objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btMarketIndicator.Length);
                 objLorvaDexCCILCROMSTouchline.m_btREPOIndicator = new byte[(int)CommonEnums.MAX_INDICATOR_LENGTH];
-                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator, 0,
-                    objLorvaDexCCILCROMSTouchline.m_btREPOIndicator, 0, objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator.Length);
+                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btREPOIndicator, 0,
+                    objLorvaDexCCILCROMSTouchline.m_btREPOIndicator, 0, objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btREPOIndicator.Length);
                 objLorvaDexCCILCROMSTouchline.m_btSettlementIndicator = new byte[(int)CommonEnums.MAX_INDICATOR_LENGTH];
-                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator, 0,
-                    objLorvaDexCCILCROMSTouchline.m_btSettlementIndicator, 0, objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator.Length);
+                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btSettlementIndicator, 0,
+                    objLorvaDexCCILCROMSTouchline.m_btSettlementIndicator, 0, objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btSettlementIndicator.Length);
                 objLorvaDexCCILCROMSTouchline.m_btTenorIdentifier = new byte[(int)CommonEnums.MAX_TENOR_IDENTIFIER_LENGTH];
-                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btTenorIdentifier, 0,
-                    objLorvaDexCCILCROMSTouchline.m_btTenorIdentifier, 0, objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btTenorIdentifier.Length);
-                objLorvaDexCCILCROMSTouchline.m_btSymbolType = objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btSymbolType;
-                objLorvaDexCCILCROMSTouchline.m_nFTCode = objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_nFTCode;
-                objLorvaDexCCILCROMSTouchline.m_nPriceMultiplier = objLorvaDexNSEScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_nPriceMultiplier;
+                System.Buffer.BlockCopy(objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btTenorIdentifier, 0,
+                    objLorvaDexCCILCROMSTouchline.m_btTenorIdentifier, 0, objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btTenorIdentifier.Length);
+                objLorvaDexCCILCROMSTouchline.m_btSymbolType = objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btSymbolType;
+                objLorvaDexCCILCROMSTouchline.m_nFTCode = objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_nFTCode;
+                objLorvaDexCCILCROMSTouchline.m_nPriceMultiplier = objLorvaDexNSEScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_nPriceMultiplier;
             }
 
             CGeneralMessage objGeneralMessage = objLorvaDexCCILCROMSTouchline;
@@ -526,23 +526,23 @@ namespace BriroDor
                 objLorvaDexTullettTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexTullettScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objLorvaDexTullettTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (short)CommonEnums.TP_TULLETT_BOND_TOUCHLINE;
                 objLorvaDexTullettTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexTullettScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objLorvaDexTullettTouchline.m_nFTCode = objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nFTCode;
-                Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btSymbol, 0,
+                objLorvaDexTullettTouchline.m_nFTCode = objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nFTCode;
+                Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btSymbol, 0,
                     objLorvaDexTullettTouchline.m_btSymbol, 0, (int)CommonEnums.MAX_SYMBOL_LENGTH);
-                Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btExchangeSymbol, 0,
+                Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btExchangeSymbol, 0,
                     objLorvaDexTullettTouchline.m_btExchangeSymbol, 0, (int)CommonEnums.MAX_SYMBOL_LENGTH);
             }
 
             // Description, ISIN, coupon, dates and tenor are copied from the scrip on every call,
             // so a stored touchline gets them too.
-            Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription, 0,
+            Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription, 0,
                 objLorvaDexTullettTouchline.m_btDescription, 0, (int)CommonEnums.MAX_COMPANY_NAME_LENGTH);
-            Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btISIN, 0,
+            Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btISIN, 0,
                 objLorvaDexTullettTouchline.m_btISIN, 0, (int)CommonEnums.MAX_SYMBOL_LENGTH);
-            objLorvaDexTullettTouchline.m_nCouponRate = objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nCouponRate;
-            objLorvaDexTullettTouchline.m_nListingDate = objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nListingDate;
-            objLorvaDexTullettTouchline.m_nMaturityDate = objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nMaturityDate;
-            Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btTenor, 0,
+            objLorvaDexTullettTouchline.m_nCouponRate = objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nCouponRate;
+            objLorvaDexTullettTouchline.m_nListingDate = objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nListingDate;
+            objLorvaDexTullettTouchline.m_nMaturityDate = objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nMaturityDate;
+            Buffer.BlockCopy(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btTenor, 0,
                 objLorvaDexTullettTouchline.m_btTenor, 0, (int)CommonEnums.MAX_SYMBOL_LENGTH);
 
             CGeneralMessage objGeneralMessage = objLorvaDexTullettTouchline;

@@ -393,34 +393,34 @@ namespace BriroDor
                 objLorvaDexTullettForexTl.m_objTickerPlantMsgHeader.m_nMsgLength =
                     objLorvaDexTullettFeedForexScripInf.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexTullettForexTl.m_nFTCode =
-                    objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_nFTCode;
+                    objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_nFTCode;
                 // Fixed 21-byte copies: the source and target arrays must each be at least 21
                 // bytes, or BlockCopy throws.
                 Buffer.BlockCopy(
-                    objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_btSymbol, 0,
+                    objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_btSymbol, 0,
                     objLorvaDexTullettForexTl.m_btSymbol, 0, 21);
                 Buffer.BlockCopy(
-                    objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_btExchangeSymbol, 0,
+                    objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_btExchangeSymbol, 0,
                     objLorvaDexTullettForexTl.m_btExchangeSymbol, 0, 21);
             }
 
             // The description and the fields below are always taken from the scrip info, even when
             // a stored touchline was found, so static details stay current.
             Buffer.BlockCopy(
-                objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_btLongDescription, 0,
+                objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_btLongDescription, 0,
                 objLorvaDexTullettForexTl.m_btDescription, 0, 101);
 
             // Fill the other table information
-            Buffer.BlockCopy(objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_btISIN,
+            Buffer.BlockCopy(objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_btISIN,
                       0, objLorvaDexTullettForexTl.m_btISIN, 0,
                       21);
             objLorvaDexTullettForexTl.m_nCouponRate =
-                objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_nCouponRate;
+                objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_nCouponRate;
             objLorvaDexTullettForexTl.m_nListingDate =
-                objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_nListingDate;
+                objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_nListingDate;
             objLorvaDexTullettForexTl.m_nMaturityDate =
-                objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_nMaturityDate;
-            Buffer.BlockCopy(objLorvaDexTullettFeedForexScripInf.m_objLorvaDexTullettScripDetail.m_btTenor,
+                objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_nMaturityDate;
+            Buffer.BlockCopy(objLorvaDexTullettFeedForexScripInf.m_objTickerPlantTullettScripDetail.m_btTenor,
                 0, objLorvaDexTullettForexTl.m_btTenor, 0, 21);
 
 
@@ -757,42 +757,42 @@ namespace BriroDor
                 objLorvaDexTullettMMTl.m_objTickerPlantMsgHeader.m_nMsgLength =
                     objLorvaDexTullettMMScripInf.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLorvaDexTullettMMTl.m_nFTCode =
-                    objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_nFTCode;
-                Buffer.BlockCopy(objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btSymbol, 0,
+                    objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_nFTCode;
+                Buffer.BlockCopy(objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_btSymbol, 0,
                                  objLorvaDexTullettMMTl.m_btSymbol, 0,
                                  21);
                 Buffer.BlockCopy(
-                    objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btExchangeSymbol, 0,
+                    objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_btExchangeSymbol, 0,
                     objLorvaDexTullettMMTl.m_btExchangeSymbol, 0,
                     21);
                 Buffer.BlockCopy(
-                    objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btLongDescription, 0,
+                    objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_btLongDescription, 0,
                     objLorvaDexTullettMMTl.m_btDescription, 0,
                     101);
             }
 
             // Trailing nulls are stripped from the scrip info's description before it is copied,
             // so the source buffer itself is changed.
-            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_btLongDescription);
             // The description is copied again after trimming, so it overwrites the copy made above
             // whether or not a touchline was stored.
             Buffer.BlockCopy(
-                objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btLongDescription, 0,
+                objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_btLongDescription, 0,
                 objLorvaDexTullettMMTl.m_btDescription, 0, 101);
 
             // Fill the other table information
-            Buffer.BlockCopy(objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btISIN, 0,
+            Buffer.BlockCopy(objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_btISIN, 0,
                              objLorvaDexTullettMMTl.m_btISIN, 0,
                              21);
             // The static fields are always refreshed from the scrip info, even over a stored
             // touchline.
             objLorvaDexTullettMMTl.m_nCouponRate =
-                objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_nCouponRate;
+                objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_nCouponRate;
             objLorvaDexTullettMMTl.m_nListingDate =
-                objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_nListingDate;
+                objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_nListingDate;
             objLorvaDexTullettMMTl.m_nMaturityDate =
-                objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_nMaturityDate;
-            Buffer.BlockCopy(objLorvaDexTullettMMScripInf.m_objLorvaDexTullettScripDetail.m_btTenor,
+                objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_nMaturityDate;
+            Buffer.BlockCopy(objLorvaDexTullettMMScripInf.m_objTickerPlantTullettScripDetail.m_btTenor,
                 0, objLorvaDexTullettMMTl.m_btTenor, 0, 21);
 
             // Passed as the common message base type that each window's ProcessMessage takes.

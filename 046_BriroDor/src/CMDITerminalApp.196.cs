@@ -64,40 +64,40 @@ namespace BriroDor
 
                 objFIMMDATouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objFIMMDAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-				objFIMMDATouchline.m_nFTCode = objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nFTCode;
+				objFIMMDATouchline.m_nFTCode = objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nFTCode;
 
-                Buffer.BlockCopy (objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btSymbol, 0,
+                Buffer.BlockCopy (objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSymbol, 0,
 							 objFIMMDATouchline.m_btSymbol, 0, 26);
 
-                Buffer.BlockCopy (objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btSymbolDescription,
+                Buffer.BlockCopy (objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSymbolDescription,
 							  0, objFIMMDATouchline.m_btSymbolDescription, 0, 101);
 
-                Buffer.BlockCopy (objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btIndexName ,
+                Buffer.BlockCopy (objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btIndexName ,
 							 0, objFIMMDATouchline.m_btIndexName, 0, 11);
 
 
-                Buffer.BlockCopy (objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btTenor,
+                Buffer.BlockCopy (objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btTenor,
 							  0, objFIMMDATouchline.m_btTenor, 0, 11);
 
-				objFIMMDATouchline.m_nMaturityDate = objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nMaturityDate;
-				objFIMMDATouchline.m_nCouponRate = objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nCouponRate;
-				objFIMMDATouchline.m_nPriceMultiplier = objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nPriceMultiplier;
-				objFIMMDATouchline.m_nLastUpdateTime = objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nLastUpdateTime;
+				objFIMMDATouchline.m_nMaturityDate = objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nMaturityDate;
+				objFIMMDATouchline.m_nCouponRate = objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nCouponRate;
+				objFIMMDATouchline.m_nPriceMultiplier = objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nPriceMultiplier;
+				objFIMMDATouchline.m_nLastUpdateTime = objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nLastUpdateTime;
 			}
 
 			// The short description and ISIN come from the master in every case, including when a
 			// cached touchline was found.
-			Buffer.BlockCopy(objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btSymbolShortDescription,
+			Buffer.BlockCopy(objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSymbolShortDescription,
 							  0, objFIMMDATouchline.m_btSymbolShortDescription, 0, 26);
 
 
-			Buffer.BlockCopy(objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btISIN,
+			Buffer.BlockCopy(objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btISIN,
 							  0, objFIMMDATouchline.m_btISIN, 0, 51);
 
 			// A cached touchline with a maturity date of zero takes the date from the master, so
 			// windows never show an empty maturity when the master has one.
 			if(objFIMMDATouchline.m_nMaturityDate == 0)
-				objFIMMDATouchline.m_nMaturityDate = objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nMaturityDate;
+				objFIMMDATouchline.m_nMaturityDate = objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nMaturityDate;
 
 			CGeneralMessage objGeneralMessage = objFIMMDATouchline;
 
@@ -560,36 +560,36 @@ namespace BriroDor
 
                 objTullettMMTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objTullettScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-                objTullettMMTouchline.m_nFTCode = objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nFTCode;
+                objTullettMMTouchline.m_nFTCode = objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nFTCode;
 
-                Buffer.BlockCopy(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btSymbol, 0,
+                Buffer.BlockCopy(objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btSymbol, 0,
                              objTullettMMTouchline.m_btSymbol, 0, 21);
 
-                Buffer.BlockCopy(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btExchangeSymbol, 0,
+                Buffer.BlockCopy(objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btExchangeSymbol, 0,
                              objTullettMMTouchline.m_btExchangeSymbol, 0, 21);
 
-                Buffer.BlockCopy(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription,
+                Buffer.BlockCopy(objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription,
                               0, objTullettMMTouchline.m_btDescription, 0, 101);
             }
 
             // Trailing nulls are stripped from the master description before the copy. The copy
             // length stays fixed at 101, so the source buffer must still hold at least 101 bytes.
-            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+            TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription);
 
             // The description, ISIN, coupon, dates and tenor are always taken from the scrip
             // master, even when a cached touchline exists, so static details follow the current
             // master.
-            Buffer.BlockCopy(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription, 0,
+            Buffer.BlockCopy(objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription, 0,
                               objTullettMMTouchline.m_btDescription, 0, 101);
 
-            Buffer.BlockCopy(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btISIN, 0,
+            Buffer.BlockCopy(objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btISIN, 0,
                               objTullettMMTouchline.m_btISIN, 0, 21);
 
-            objTullettMMTouchline.m_nCouponRate = objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nCouponRate;
-            objTullettMMTouchline.m_nListingDate = objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nListingDate;
-            objTullettMMTouchline.m_nMaturityDate = objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_nMaturityDate;
+            objTullettMMTouchline.m_nCouponRate = objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nCouponRate;
+            objTullettMMTouchline.m_nListingDate = objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nListingDate;
+            objTullettMMTouchline.m_nMaturityDate = objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_nMaturityDate;
 
-            Buffer.BlockCopy(objTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btTenor, 0,
+            Buffer.BlockCopy(objTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btTenor, 0,
                               objTullettMMTouchline.m_btTenor, 0, 21);
 
             CGeneralMessage objGeneralMessage = objTullettMMTouchline;

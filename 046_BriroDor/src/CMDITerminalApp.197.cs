@@ -300,26 +300,26 @@ namespace BriroDor
 				objTPFBILTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)EMessageBroadCastCode.TP_MESSAGEBROADCAST_SCRIPNOTTRADING;
 				objTPFBILTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objTPFBILScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-				objTPFBILTouchline.m_nFTCode = objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_nFTCode;
-				Buffer.BlockCopy(objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_btSymbol, 0, objTPFBILTouchline.m_btSymbol, 0, (int)ETokenLimitSize.TKN_SYMBOL);
-				Buffer.BlockCopy(objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_btSymbolDescription, 0, objTPFBILTouchline.m_btSymbolDescription, 0, (int)ETokenLimitSize.TKN_SYMBOL_DESCRIPTION);
-				Buffer.BlockCopy(objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_btIndexName, 0, objTPFBILTouchline.m_btIndexName, 0, (int)ETokenLimitSize.TKN_FBIL_INDEXNAME);
-				Buffer.BlockCopy(objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_btTenor, 0, objTPFBILTouchline.m_btTenor, 0, (int)ETokenLimitSize.TKN_FBIL_TENOR);
-				objTPFBILTouchline.m_nMaturityDate 		= objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_nMaturityDate;
-				objTPFBILTouchline.m_nCouponRate		= objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_nCouponRate;
-				objTPFBILTouchline.m_nPriceMultiplier	= objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_nPriceMultiplier;
-				objTPFBILTouchline.m_nLastUpdateTime	= objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_nLastUpdateTime;
+				objTPFBILTouchline.m_nFTCode = objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_nFTCode;
+				Buffer.BlockCopy(objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_btSymbol, 0, objTPFBILTouchline.m_btSymbol, 0, (int)ETokenLimitSize.TKN_SYMBOL);
+				Buffer.BlockCopy(objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_btSymbolDescription, 0, objTPFBILTouchline.m_btSymbolDescription, 0, (int)ETokenLimitSize.TKN_SYMBOL_DESCRIPTION);
+				Buffer.BlockCopy(objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_btIndexName, 0, objTPFBILTouchline.m_btIndexName, 0, (int)ETokenLimitSize.TKN_FBIL_INDEXNAME);
+				Buffer.BlockCopy(objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_btTenor, 0, objTPFBILTouchline.m_btTenor, 0, (int)ETokenLimitSize.TKN_FBIL_TENOR);
+				objTPFBILTouchline.m_nMaturityDate 		= objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_nMaturityDate;
+				objTPFBILTouchline.m_nCouponRate		= objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_nCouponRate;
+				objTPFBILTouchline.m_nPriceMultiplier	= objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_nPriceMultiplier;
+				objTPFBILTouchline.m_nLastUpdateTime	= objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_nLastUpdateTime;
 			}
 			// Short description and ISIN are always taken from the master, whether or not a
 			// touchline record exists.
-			Buffer.BlockCopy(objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_btSymbolShortDescription, 0, objTPFBILTouchline.m_btSymbolShortDescription, 0, (int)ETokenLimitSize.TKN_SYMBOL);
-			Buffer.BlockCopy(objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_btISIN, 0, objTPFBILTouchline.m_btISIN, 0, (int)ETokenLimitSize.TKN_FBIL_ISIN);
+			Buffer.BlockCopy(objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_btSymbolShortDescription, 0, objTPFBILTouchline.m_btSymbolShortDescription, 0, (int)ETokenLimitSize.TKN_SYMBOL);
+			Buffer.BlockCopy(objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_btISIN, 0, objTPFBILTouchline.m_btISIN, 0, (int)ETokenLimitSize.TKN_FBIL_ISIN);
 			
 			// A touchline record may carry no maturity date. Zero is treated as missing and filled
 			// from the master.
 			if(objTPFBILTouchline.m_nMaturityDate == 0)
 			{
-				objTPFBILTouchline.m_nMaturityDate = objTPFBILScripInfo.m_objLorvaDexFBILScripDetail.m_nMaturityDate;
+				objTPFBILTouchline.m_nMaturityDate = objTPFBILScripInfo.m_objTickerPlantFBILScripDetail.m_nMaturityDate;
 			}
 
 			CGeneralMessage objGeneralInterMsg = (CGeneralMessage) objTPFBILTouchline;

@@ -445,7 +445,7 @@ namespace BriroDor
 			}			
 			// An expiry date of 0 skips the expiry check entirely, so such contracts are always
 			// passed on.
-			lnExpiryDate = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate;
+			lnExpiryDate = lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nExpiryDate;
 			short nExpiryStatus;
 			if(lnExpiryDate != 0)
 			{
@@ -473,21 +473,21 @@ namespace BriroDor
 				lObjLorvaDexSGXTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = lObjLorvaDexSGXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 				lObjLorvaDexSGXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)ENUM_LORVADEXMESSAGE_CODE.BROADCAST_TOUCHLINE;
 				lObjLorvaDexSGXTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = lObjLorvaDexSGXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-				lObjLorvaDexSGXTouchline.m_nFTCode = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nFTCode;
-				lObjLorvaDexSGXTouchline.m_nContractExpiry = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate;				
-				lObjLorvaDexSGXTouchline.m_nSessionIndicator = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nSessionIndicator;
+				lObjLorvaDexSGXTouchline.m_nFTCode = lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nFTCode;
+				lObjLorvaDexSGXTouchline.m_nContractExpiry = lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nExpiryDate;				
+				lObjLorvaDexSGXTouchline.m_nSessionIndicator = lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nSessionIndicator;
 				// Copies exactly 21 bytes of exchange symbol and, below, 3 bytes of option type;
 				// both source and destination arrays must be at least that long or BlockCopy
 				// throws.
-				Buffer.BlockCopy(lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btExchangeSymbol,0,lObjLorvaDexSGXTouchline.m_btExchangeSymbol,0,21);
-				Buffer.BlockCopy(lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btOptionType,0,lObjLorvaDexSGXTouchline.m_btOptionType,0,3);
-				lObjLorvaDexSGXTouchline.m_nStrikePrice = lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePrice;
+				Buffer.BlockCopy(lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btExchangeSymbol,0,lObjLorvaDexSGXTouchline.m_btExchangeSymbol,0,21);
+				Buffer.BlockCopy(lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btOptionType,0,lObjLorvaDexSGXTouchline.m_btOptionType,0,3);
+				lObjLorvaDexSGXTouchline.m_nStrikePrice = lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice;
 				// The multiplier is narrowed to short, so a value above 32767 would wrap.
-				lObjLorvaDexSGXTouchline.m_nStrikePriceMultiplier = (short)lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePriceMultiplier;				
+				lObjLorvaDexSGXTouchline.m_nStrikePriceMultiplier = (short)lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePriceMultiplier;				
 			}
 			// The display symbol and contract type are set on both paths, whether or not a stored
 			// touchline was found.
-			Buffer.BlockCopy(lObjLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btSymbol,0,lObjLorvaDexSGXTouchline.m_btSymbol,0,21);
+			Buffer.BlockCopy(lObjLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btSymbol,0,lObjLorvaDexSGXTouchline.m_btSymbol,0,21);
 			lObjLorvaDexSGXTouchline.m_nContractType = f_nContractType;
 			
 			CGeneralMessage lObjGeneralMessage = lObjLorvaDexSGXTouchline;

@@ -313,7 +313,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICEFAOTouchlineScrip()", " GetICEFAOScripInfo() Failed.", CConstants.LOG_ERROR);
                 return -1;
             }
-            nExpiry = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+            nExpiry = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
 
             // An expiry of zero means the expiry check is skipped entirely.
             if (0 != nExpiry)
@@ -345,23 +345,23 @@ namespace BriroDor
                 objICEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objICEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
                 objICEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objICEFAOTouchline.m_nFTCode = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
-                objICEFAOTouchline.m_nSessionIndicator = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
-                Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol, 0, objICEFAOTouchline.m_btExchangeSymbol, 0, CConstants.SCRIP_SYMBOL_SIZE);
-                Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType, 0, objICEFAOTouchline.m_btOptionType, 0, CConstants.SCRIP_SERIES_SIZE);
-                objICEFAOTouchline.m_nContractExpiry = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+                objICEFAOTouchline.m_nFTCode = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode;
+                objICEFAOTouchline.m_nSessionIndicator = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
+                Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol, 0, objICEFAOTouchline.m_btExchangeSymbol, 0, CConstants.SCRIP_SYMBOL_SIZE);
+                Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType, 0, objICEFAOTouchline.m_btOptionType, 0, CConstants.SCRIP_SERIES_SIZE);
+                objICEFAOTouchline.m_nContractExpiry = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
 
             }
 
             // These fields are always taken from the contract info, even when a cached quote
             // exists, so the names and the strike reflect the current contract master.
-            Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol, 0, objICEFAOTouchline.m_btSymbol, 0, CConstants.SCRIP_SYMBOL_SIZE);
-            Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDisplaySymbol, 0, objICEFAOTouchline.m_btDisplaySymbol, 0, CConstants.SCRIP_DISPLAY_SYMBOL_SIZE);
-            Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDescription, 0, objICEFAOTouchline.m_btDescription, 0, CConstants.SCRIP_DESCRIPTION_SIZE);
-            objICEFAOTouchline.m_nStrikePrice = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice;
+            Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol, 0, objICEFAOTouchline.m_btSymbol, 0, CConstants.SCRIP_SYMBOL_SIZE);
+            Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol, 0, objICEFAOTouchline.m_btDisplaySymbol, 0, CConstants.SCRIP_DISPLAY_SYMBOL_SIZE);
+            Buffer.BlockCopy(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDescription, 0, objICEFAOTouchline.m_btDescription, 0, CConstants.SCRIP_DESCRIPTION_SIZE);
+            objICEFAOTouchline.m_nStrikePrice = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
             // The multiplier is narrowed to short, so a value outside the short range would wrap
             // around.
-            objICEFAOTouchline.m_nStrikePriceMultiplier = (short)objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier;
+            objICEFAOTouchline.m_nStrikePriceMultiplier = (short)objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;
             objICEFAOTouchline.m_nContractType = f_nContractType;
 
 

@@ -94,7 +94,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessICECommodityTouchlineScrip()", " GetICECommodityScripInfo() Failed.", CErrorLog.LOG);
                 return -1;
             }
-            l_nExpiryDate = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+            l_nExpiryDate = l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
             // An expiry date of 0 skips the expiry check entirely, so such contracts are always
             // delivered.
             if (l_nExpiryDate != 0)
@@ -123,25 +123,25 @@ namespace BriroDor
                 l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
                 l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexICEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-                l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
-                l_objTPLorvaDexMessage.m_nSessionIndicator = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode;
+                l_objTPLorvaDexMessage.m_nSessionIndicator = l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
 
-                System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol, 0, l_objTPLorvaDexMessage.m_btExchangeSymbol, 0, l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol.Length);
-                System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType, 0, l_objTPLorvaDexMessage.m_btOptionType, 0, l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType.Length);
+                System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol, 0, l_objTPLorvaDexMessage.m_btExchangeSymbol, 0, l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol.Length);
+                System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType, 0, l_objTPLorvaDexMessage.m_btOptionType, 0, l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType.Length);
 
-                l_objTPLorvaDexMessage.m_nContractExpiry = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+                l_objTPLorvaDexMessage.m_nContractExpiry = l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
             }
 
             // These fields are copied whether or not a touchline record was found, so scrip info
             // always overrides them. Each destination buffer must be at least as long as its
             // source.
-            System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol, 0, l_objTPLorvaDexMessage.m_btSymbol, 0, l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol.Length);
+            System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol, 0, l_objTPLorvaDexMessage.m_btSymbol, 0, l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol.Length);
 
-            System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDisplaySymbol, 0, l_objTPLorvaDexMessage.m_btDisplaySymbol, 0, l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDisplaySymbol.Length);
-            System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDescription, 0, l_objTPLorvaDexMessage.m_btDescription, 0, l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDescription.Length);
+            System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol, 0, l_objTPLorvaDexMessage.m_btDisplaySymbol, 0, l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol.Length);
+            System.Buffer.BlockCopy(l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDescription, 0, l_objTPLorvaDexMessage.m_btDescription, 0, l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDescription.Length);
 
-            l_objTPLorvaDexMessage.m_nStrikePrice = l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice;
-            l_objTPLorvaDexMessage.m_nStrikePriceMultiplier = (short)l_objLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier;
+            l_objTPLorvaDexMessage.m_nStrikePrice = l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
+            l_objTPLorvaDexMessage.m_nStrikePriceMultiplier = (short)l_objLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;
             // The contract type comes from the caller, not from the scrip info.
             l_objTPLorvaDexMessage.m_nContractType = f_nContractType;
 
@@ -485,7 +485,7 @@ namespace BriroDor
                 return -1;
             }
 
-            l_nExpiryDate = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+            l_nExpiryDate = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
             // An expiry of 0 bypasses the expiry check.
             if (l_nExpiryDate != 0)
             {
@@ -511,25 +511,25 @@ namespace BriroDor
                 l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgCode = TickerPlant_Common.MsgCodes.CONTRACT_TOUCHLINE;
                 l_objTPLorvaDexMessage.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-                l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nFTCode;
-                l_objTPLorvaDexMessage.m_nSessionIndicator = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                l_objTPLorvaDexMessage.m_nFTCode = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode;
+                l_objTPLorvaDexMessage.m_nSessionIndicator = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
 
-                System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol, 0, l_objTPLorvaDexMessage.m_btExchangeSymbol, 0, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol.Length);
-                System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType, 0, l_objTPLorvaDexMessage.m_btOptionType, 0, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType.Length);
-                l_objTPLorvaDexMessage.m_nContractExpiry = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+                System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol, 0, l_objTPLorvaDexMessage.m_btExchangeSymbol, 0, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol.Length);
+                System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType, 0, l_objTPLorvaDexMessage.m_btOptionType, 0, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType.Length);
+                l_objTPLorvaDexMessage.m_nContractExpiry = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
             }
 
-            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol, 0, l_objTPLorvaDexMessage.m_btSymbol, 0, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol.Length);
+            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol, 0, l_objTPLorvaDexMessage.m_btSymbol, 0, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol.Length);
 
-            l_objTPLorvaDexMessage.m_nStrikePrice = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice;
-            l_objTPLorvaDexMessage.m_nStrikePriceMultiplier = (short)l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier;
-            l_objTPLorvaDexMessage.m_nInstrumentId = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nInstrumentId;
-            l_objTPLorvaDexMessage.m_nTPPrecision = l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nTPPrecision;
+            l_objTPLorvaDexMessage.m_nStrikePrice = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
+            l_objTPLorvaDexMessage.m_nStrikePriceMultiplier = (short)l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;
+            l_objTPLorvaDexMessage.m_nInstrumentId = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nInstrumentId;
+            l_objTPLorvaDexMessage.m_nTPPrecision = l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nTPPrecision;
 
-            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDisplaySymbol, 0, l_objTPLorvaDexMessage.m_btDisplaySymbol, 0, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDisplaySymbol.Length);
+            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol, 0, l_objTPLorvaDexMessage.m_btDisplaySymbol, 0, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol.Length);
 
-            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDescription, 0, l_objTPLorvaDexMessage.m_btDescription, 0, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDescription.Length);
-            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSpreadMonth, 0, l_objTPLorvaDexMessage.m_btSpreadMonth, 0, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSpreadMonth.Length);
+            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDescription, 0, l_objTPLorvaDexMessage.m_btDescription, 0, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDescription.Length);
+            System.Buffer.BlockCopy(l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSpreadMonth, 0, l_objTPLorvaDexMessage.m_btSpreadMonth, 0, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSpreadMonth.Length);
             l_objTPLorvaDexMessage.m_nContractType = f_nContractType;
 
             CGeneralMessage l_objGeneralMessage = (CGeneralMessage)l_objTPLorvaDexMessage;

@@ -250,16 +250,16 @@ namespace BriroDor
                 l_objGeneralFeedTouchlineRecord.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 l_objGeneralFeedTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgCode = CGlobalVariables.BCAST_MW_SCRIP_MESSAGE;
                 l_objGeneralFeedTouchlineRecord.m_objTickerPlantMsgHeader.m_nMsgLength = l_objGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                l_objGeneralFeedTouchlineRecord.m_nFTCode = l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+                l_objGeneralFeedTouchlineRecord.m_nFTCode = l_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
             }
             // The descriptive fields are always refreshed from the scrip info, whether or not a
             // cached touchline exists.
-            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_btSymbol, 0, l_objGeneralFeedTouchlineRecord.m_btSymbol, 0, CGlobalVariables.FTCODE_SYMBOL_LENGTH);
-            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_btLongDescription, 0, l_objGeneralFeedTouchlineRecord.m_btLongDescription, 0, CGlobalVariables.GENERALFEED_LONGNAME_LENGTH);
-            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_btDisplaySymbol, 0, l_objGeneralFeedTouchlineRecord.m_btDisplaySymbol, 0, CGlobalVariables.DISPLAY_SYMBOL_LENGTH);
-            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_btShortSymbol, 0, l_objGeneralFeedTouchlineRecord.m_btShortSymbol, 0, CGlobalVariables.SHORT_SYMBOL_LENGTH);
-            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_btRatings, 0, l_objGeneralFeedTouchlineRecord.m_btRatings, 0, CGlobalVariables.RATINGS_LENGTH);
-            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_btCompanyName, 0, l_objGeneralFeedTouchlineRecord.m_btCompanyName, 0, CGlobalVariables.COMPANYNAME_LENGTH);
+            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btSymbol, 0, l_objGeneralFeedTouchlineRecord.m_btSymbol, 0, CGlobalVariables.FTCODE_SYMBOL_LENGTH);
+            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btLongDescription, 0, l_objGeneralFeedTouchlineRecord.m_btLongDescription, 0, CGlobalVariables.GENERALFEED_LONGNAME_LENGTH);
+            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btDisplaySymbol, 0, l_objGeneralFeedTouchlineRecord.m_btDisplaySymbol, 0, CGlobalVariables.DISPLAY_SYMBOL_LENGTH);
+            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btShortSymbol, 0, l_objGeneralFeedTouchlineRecord.m_btShortSymbol, 0, CGlobalVariables.SHORT_SYMBOL_LENGTH);
+            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btRatings, 0, l_objGeneralFeedTouchlineRecord.m_btRatings, 0, CGlobalVariables.RATINGS_LENGTH);
+            System.Buffer.BlockCopy(l_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btCompanyName, 0, l_objGeneralFeedTouchlineRecord.m_btCompanyName, 0, CGlobalVariables.COMPANYNAME_LENGTH);
 
 
             // The window name decides the cast. Each branch relies on that window's name matching

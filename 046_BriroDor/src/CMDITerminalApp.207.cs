@@ -312,7 +312,7 @@ namespace BriroDor
                 return -1;
             }
             
-            l_nExpiryDate = (int)l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+            l_nExpiryDate = (int)l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
 
             // An expiry of 0 skips the check. l_nReturn then stays NO, which also keeps tick watch
             // from being updated below.
@@ -343,20 +343,20 @@ namespace BriroDor
                 l_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 l_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)LorvaDexResponseCode.CONTRACT_ALERT;
                 l_objLorvaDexCMETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                l_objLorvaDexCMETouchline.m_nFTCode = l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nFTCode;
-                l_objLorvaDexCMETouchline.m_nSessionIndicator = l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nSessionIndicator;
+                l_objLorvaDexCMETouchline.m_nFTCode = l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nFTCode;
+                l_objLorvaDexCMETouchline.m_nSessionIndicator = l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nSessionIndicator;
                 // Symbol copies take the field size plus one byte for the terminator.
-                Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol, 0, l_objLorvaDexCMETouchline.m_btExchangeSymbol, 0, (Int32)RecordSize.EXCHANGE_SYMBOL_SIZE + 1);
-                Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btOptionType, 0, l_objLorvaDexCMETouchline.m_btOptionType, 0, (Int32)RecordSize.OPTION_TYPE_SIZE);
-                l_objLorvaDexCMETouchline.m_nContractExpiry = l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+                Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol, 0, l_objLorvaDexCMETouchline.m_btExchangeSymbol, 0, (Int32)RecordSize.EXCHANGE_SYMBOL_SIZE + 1);
+                Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btOptionType, 0, l_objLorvaDexCMETouchline.m_btOptionType, 0, (Int32)RecordSize.OPTION_TYPE_SIZE);
+                l_objLorvaDexCMETouchline.m_nContractExpiry = l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
             }
 
             // Description, display symbol, strike and contract type are refreshed from scrip info
             // whether or not a cached record was found.
-            Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btDescription, 0, l_objLorvaDexCMETouchline.m_btSymbolDescription, 0, (Int32)RecordSize.SYMBOL_DESCRIPTION_SIZE);
-            Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btDisplaySymbol, 0, l_objLorvaDexCMETouchline.m_btSymbol, 0, (Int32)RecordSize.SYMBOL_SIZE + 1);
-            l_objLorvaDexCMETouchline.m_nStrikePrice = l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePrice;
-            l_objLorvaDexCMETouchline.m_nStrikePriceMultiplier = l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePriceMultiplier;
+            Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDescription, 0, l_objLorvaDexCMETouchline.m_btSymbolDescription, 0, (Int32)RecordSize.SYMBOL_DESCRIPTION_SIZE);
+            Buffer.BlockCopy(l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDisplaySymbol, 0, l_objLorvaDexCMETouchline.m_btSymbol, 0, (Int32)RecordSize.SYMBOL_SIZE + 1);
+            l_objLorvaDexCMETouchline.m_nStrikePrice = l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
+            l_objLorvaDexCMETouchline.m_nStrikePriceMultiplier = l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier;
             l_objLorvaDexCMETouchline.m_nContractType = f_nContractType;
 			
             IGeneralMessage l_objGeneralMesage = (IGeneralMessage)l_objLorvaDexCMETouchline;			
@@ -398,7 +398,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmSelectChart.GetSelectChartString())
                 {
                     CFrmSelectChart l_objfrmSelectChart = (CFrmSelectChart)f_objGeneralUIWindow;
-                    if (-1 == l_objfrmSelectChart.ProcessMessage(l_objGeneralMesage))
+                    if (-1 == l_objfrmSelectChart.ProcessMessage(l_objGeneralMesage, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURIRDTouchlineScrip()",
                                                     " ProcessMessage() for Normal Chart Failed.", (Int16)ErrorMessageType.BUG);
@@ -409,7 +409,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmPerformanceChart.GetPerformanceChartString())
                 {
                     CFrmPerformanceChart l_objfrmPerformanceChart = (CFrmPerformanceChart)f_objGeneralUIWindow;
-                    if (-1 == l_objfrmPerformanceChart.ProcessMessage(l_objGeneralMesage))
+                    if (-1 == l_objfrmPerformanceChart.ProcessMessage(l_objGeneralMesage, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURIRDTouchlineScrip()",
                                                     " ProcessMessage() for Performance Chart Failed.", (Int16)ErrorMessageType.BUG);
@@ -431,7 +431,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmTimeSales.GetTimeSalesString())
                 {
                     CFrmTimeSales l_objfrmTimeSales = (CFrmTimeSales)f_objGeneralUIWindow;
-                    if (-1 == l_objfrmTimeSales.ProcessMessage((IGeneralMessage)l_objGeneralMesage))
+                    if (-1 == l_objfrmTimeSales.ProcessMessage((IGeneralMessage)l_objGeneralMesage, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURIRDTouchlineScrip()",
                                                     " ProcessMessage() for TimeNSales Failed.", (Int16)ErrorMessageType.BUG);

@@ -99,7 +99,7 @@ namespace BriroDor
                 return -1;
             }
 
-            nExpiryDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+            nExpiryDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
             // An expiry of 0 skips the expiry check entirely. A non-zero expiry must be valid at
             // the current timestamp, or the scrip is rejected.
@@ -146,40 +146,40 @@ namespace BriroDor
                     objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 objLorvaDexBURSAMALAYSIATouchline.m_nFTCode =
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode;
                 objLorvaDexBURSAMALAYSIATouchline.m_nSessionIndicator =
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
 
-                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol, 0,
+                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol, 0,
                     objLorvaDexBURSAMALAYSIATouchline.m_btExchangeSymbol, 0,
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol.Length);
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol.Length);
 
-                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType, 0,
+                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType, 0,
                     objLorvaDexBURSAMALAYSIATouchline.m_btOptionType, 0,
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType.Length);
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType.Length);
 
                 objLorvaDexBURSAMALAYSIATouchline.m_nContractExpiry =
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
             }
 
             // The description, display symbol, ISIN and strike come from scrip info in both cases,
             // overriding whatever the stored touchline held.
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription, 0,
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription, 0,
                     objLorvaDexBURSAMALAYSIATouchline.m_btSymbolDescription, 0,
-                    objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription.Length);
+                    objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription.Length);
 
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDisplaySymbol, 0,
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol, 0,
                 objLorvaDexBURSAMALAYSIATouchline.m_btSymbol, 0,
-                objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDisplaySymbol.Length);
+                objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol.Length);
 
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btISIN, 0,
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btISIN, 0,
                 objLorvaDexBURSAMALAYSIATouchline.m_btISIN, 0,
-                objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btISIN.Length);
+                objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btISIN.Length);
 
             objLorvaDexBURSAMALAYSIATouchline.m_nStrikePrice =
-                objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
             objLorvaDexBURSAMALAYSIATouchline.m_nStrikePriceMultiplier =
-                objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+                objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
 
             // The contract type is always the caller's value, not the stored one.
             objLorvaDexBURSAMALAYSIATouchline.m_nContractType = f_nContractType;

@@ -92,7 +92,7 @@ namespace BriroDor
                 return -1;
             }
 
-            nExpiryDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+            nExpiryDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
             // An expiry date of 0 skips the expiry check entirely.
             if (0 != nExpiryDate)
@@ -130,22 +130,22 @@ namespace BriroDor
                 objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CTPConstants.BURSAMALAYSIA_MKTPICTURE;
                 objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-                objLorvaDexBURSAMALAYSIATouchline.m_nFTCode = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;
-                objLorvaDexBURSAMALAYSIATouchline.m_nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
-                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol, 0, objLorvaDexBURSAMALAYSIATouchline.m_btExchangeSymbol, 0, CTPConstants.BURSAMALAYSIA_EXCHANGE_SYMBOL_SIZE);
-                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType, 0, objLorvaDexBURSAMALAYSIATouchline.m_btOptionType, 0, CTPConstants.BURSAMALAYSIA_OPTION_TYPE_SIZE);
-                objLorvaDexBURSAMALAYSIATouchline.m_nContractExpiry = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                objLorvaDexBURSAMALAYSIATouchline.m_nFTCode = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode;
+                objLorvaDexBURSAMALAYSIATouchline.m_nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol, 0, objLorvaDexBURSAMALAYSIATouchline.m_btExchangeSymbol, 0, CTPConstants.BURSAMALAYSIA_EXCHANGE_SYMBOL_SIZE);
+                Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType, 0, objLorvaDexBURSAMALAYSIATouchline.m_btOptionType, 0, CTPConstants.BURSAMALAYSIA_OPTION_TYPE_SIZE);
+                objLorvaDexBURSAMALAYSIATouchline.m_nContractExpiry = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
             }
 
             // Description, display symbol, ISIN, strike and contract type are always taken from
             // the scrip info, whether or not a stored touchline existed, so that these fields
             // override any stored values.
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription, 0, objLorvaDexBURSAMALAYSIATouchline.m_btSymbolDescription, 0, CTPConstants.BURSAMALAYSIA_SYMBOL_DESCRIPTION_SIZE);
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDisplaySymbol, 0, objLorvaDexBURSAMALAYSIATouchline.m_btSymbol, 0, CTPConstants.BURSAMALAYSIA_EXCHANGE_SYMBOL_SIZE);
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btISIN, 0, objLorvaDexBURSAMALAYSIATouchline.m_btISIN, 0, CTPConstants.BURSAMALAYSIA_ISIN_SIZE);
-            objLorvaDexBURSAMALAYSIATouchline.m_nStrikePrice = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
-            objLorvaDexBURSAMALAYSIATouchline.m_nStrikePriceMultiplier = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription, 0, objLorvaDexBURSAMALAYSIATouchline.m_btSymbolDescription, 0, CTPConstants.BURSAMALAYSIA_SYMBOL_DESCRIPTION_SIZE);
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol, 0, objLorvaDexBURSAMALAYSIATouchline.m_btSymbol, 0, CTPConstants.BURSAMALAYSIA_EXCHANGE_SYMBOL_SIZE);
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btISIN, 0, objLorvaDexBURSAMALAYSIATouchline.m_btISIN, 0, CTPConstants.BURSAMALAYSIA_ISIN_SIZE);
+            objLorvaDexBURSAMALAYSIATouchline.m_nStrikePrice = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
+            objLorvaDexBURSAMALAYSIATouchline.m_nStrikePriceMultiplier = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
             objLorvaDexBURSAMALAYSIATouchline.m_nContractType = f_nContractType;
 
             // The touchline object is passed as its base message type, which is the type every

@@ -87,7 +87,7 @@ namespace BriroDor
                 return -1;
             }
             
-            nExpiryDate = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+            nExpiryDate = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
             // An expiry date of 0 means no expiry is known, and the contract is then shown without
             // an expiry check.
             if ( 0 != nExpiryDate )
@@ -116,20 +116,20 @@ namespace BriroDor
                 objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int) ETickerPlantMessagesFromVendor.LORVADEXHEADERMESSAGE_TOUCHLINE;
                 objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nFTCode = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;
-                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nSessionIndicator = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
-                Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btExchangeSymbol, 0, 21);
-                Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btOptionType, 0, 3);
-                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nContractExpiry = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nFTCode = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode;
+                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nSessionIndicator = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btExchangeSymbol, 0, 21);
+                Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btOptionType, 0, 3);
+                objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nContractExpiry = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
             }
             
             // Description, display symbol, ISIN, strike and contract type are always taken from
             // scrip info, even when a live record was found.
-            Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btSymbolDescription, 0, 101);
-            Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDisplaySymbol, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btSymbol, 0, 21);
-            Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btISIN, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btISIN, 0, 21);
-            objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nStrikePrice = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
-            objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nStrikePriceMultiplier = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+            Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btSymbolDescription, 0, 101);
+            Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btSymbol, 0, 21);
+            Buffer.BlockCopy(objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btISIN, 0, objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_btISIN, 0, 21);
+            objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nStrikePrice = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
+            objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nStrikePriceMultiplier = objBURSAMALAYSIAFINANCIALFAOScripinfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
             objLorvaDexBURSAMALAYSIAFINANCIALFAOTouchline.m_nContractType = f_nContractType;
 
 			// Passed as the base message type, which every window's ProcessMessage accepts.

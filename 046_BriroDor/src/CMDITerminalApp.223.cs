@@ -128,7 +128,7 @@ namespace BriroDor
 
          #region Check For Expiry
 
-         nExpirtyDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+         nExpirtyDate = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
          
          // An expiry date of 0 skips the expiry check altogether.
          if (0 != nExpirtyDate)
@@ -185,53 +185,53 @@ namespace BriroDor
                                               objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
             objLorvaDexBURSAMALAYSIATouchline.m_nFTCode = 
-                                        objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nFTCode;
+                                        objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode;
 
             objLorvaDexBURSAMALAYSIATouchline.m_nSessionIndicator = 
-                        objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                        objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
 
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol,
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol,
                              0,
                              objLorvaDexBURSAMALAYSIATouchline.m_btExchangeSymbol,
                              0,
                              CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_SYMBOL_LENGTH
                              + CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_RESERVED_FIELD_LENGTH);
 
-            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType,
+            Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType,
                              0,
                              objLorvaDexBURSAMALAYSIATouchline.m_btOptionType,
                              0,
                              CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_OPTION_TYPE_LENGTH);
          
             objLorvaDexBURSAMALAYSIATouchline.m_nContractExpiry = 
-                                  objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                  objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
             #endregion
          }
 
-         Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription,
+         Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription,
                           0,
                           objLorvaDexBURSAMALAYSIATouchline.m_btSymbolDescription,
                           0,
                           CGlobalVariables.SYMBOL_DESCRIPTION_ARRAY_LENGTH);
 
-         Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDisplaySymbol,
+         Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDisplaySymbol,
                           0,
                           objLorvaDexBURSAMALAYSIATouchline.m_btSymbol,
                           0,
                           CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_SYMBOL_LENGTH
                           + CTickerPlantBURSAMALAYSIAScripDetail.BURSAMALAYSIA_RESERVED_FIELD_LENGTH);
 
-         Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btISIN,
+         Buffer.BlockCopy(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btISIN,
                           0,
                           objLorvaDexBURSAMALAYSIATouchline.m_btISIN,
                           0,
                           CGlobalVariables.ISIN_ARRAY_LENGTH);
 
          objLorvaDexBURSAMALAYSIATouchline.m_nStrikePrice =
-                                objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                                objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
 
          objLorvaDexBURSAMALAYSIATouchline.m_nStrikePriceMultiplier =
-                        objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+                        objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
          
          // The contract type comes from the caller and is not looked up, so the same scrip can be
          // shown under different contract types.

@@ -109,7 +109,7 @@ namespace BriroDor
 
             // An expiry of 0 skips the expiry check entirely, so contracts with no expiry date are
             // always treated as live.
-            l_nExpiryDate = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate;
+            l_nExpiryDate = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate;
 
             if (l_nExpiryDate != 0)
             {
@@ -142,19 +142,19 @@ namespace BriroDor
 
                 l_objLorvaDexLIFFETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-                l_objLorvaDexLIFFETouchline.m_nFTCode = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nFTCode;
-                Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol, 0, l_objLorvaDexLIFFETouchline.m_btExchangeSymbol, 0, 21);
-                Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btOptionType, 0, l_objLorvaDexLIFFETouchline.m_btOptionType, 0, 3);
-                l_objLorvaDexLIFFETouchline.m_nContractExpiry = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate;
+                l_objLorvaDexLIFFETouchline.m_nFTCode = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nFTCode;
+                Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btExchangeSymbol, 0, l_objLorvaDexLIFFETouchline.m_btExchangeSymbol, 0, 21);
+                Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btOptionType, 0, l_objLorvaDexLIFFETouchline.m_btOptionType, 0, 3);
+                l_objLorvaDexLIFFETouchline.m_nContractExpiry = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate;
             }
 
             // These fields are always overwritten from the scrip info, whether or not a cached
             // touchline was found, so the display names and description always come from the scrip
             // master.
-            l_objLorvaDexLIFFETouchline.m_nInstrumentId = l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nInstrumentID;
-            Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btSymbol, 0, l_objLorvaDexLIFFETouchline.m_btSymbol, 0, 21);
-            Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDisplaySymbol, 0, l_objLorvaDexLIFFETouchline.m_btDisplaySymbol, 0, 21);
-            Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDescription, 0, l_objLorvaDexLIFFETouchline.m_btDescription, 0, 101);
+            l_objLorvaDexLIFFETouchline.m_nInstrumentId = l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nInstrumentID;
+            Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btSymbol, 0, l_objLorvaDexLIFFETouchline.m_btSymbol, 0, 21);
+            Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDisplaySymbol, 0, l_objLorvaDexLIFFETouchline.m_btDisplaySymbol, 0, 21);
+            Buffer.BlockCopy(l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDescription, 0, l_objLorvaDexLIFFETouchline.m_btDescription, 0, 101);
             // The contract type comes from the caller, not from the feed, so the screen sees the
             // type it asked for.
             l_objLorvaDexLIFFETouchline.m_nContractType = f_nContractType;

@@ -356,29 +356,29 @@ namespace BriroDor
                 objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexMFScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CMessageCode.LORVADEX_MF_TOUCHLINE;
                 objLorvaDexMFTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexMFScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objLorvaDexMFTouchline.m_nFTCode = objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_nFTCode;
+                objLorvaDexMFTouchline.m_nFTCode = objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_nFTCode;
 
                 // The copy length is the source length. The destination field must be at least as
                 // long.
-                Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btTPSchemeCode, 0,
+                Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btTPSchemeCode, 0,
                                  objLorvaDexMFTouchline.m_btTPSchemeCode, 0,
-                                 objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btTPSchemeCode.Length);
+                                 objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btTPSchemeCode.Length);
             }
 
 
             // The name, ISIN and fund name are always taken from the scrip info, whether the
             // touchline was cached or newly built.
-            Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btSchemeName, 0,
+            Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btSchemeName, 0,
                                  objLorvaDexMFTouchline.m_btSchemeName, 0,
-                                 objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btSchemeName.Length);
+                                 objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btSchemeName.Length);
 
-            Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btISINCode, 0,
+            Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btISINCode, 0,
                                  objLorvaDexMFTouchline.m_btISINCode, 0,
-                                 objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btISINCode.Length);
+                                 objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btISINCode.Length);
 
-            Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btMutualFundName, 0,
+            Buffer.BlockCopy(objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btMutualFundName, 0,
                                  objLorvaDexMFTouchline.m_btMutualFundName, 0,
-                                 objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btMutualFundName.Length);
+                                 objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btMutualFundName.Length);
 
             CGeneralMessage objGeneralMessage = (CGeneralMessage)objLorvaDexMFTouchline;
 

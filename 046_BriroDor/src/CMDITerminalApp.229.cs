@@ -298,10 +298,10 @@ namespace BriroDor
 			// descriptive fields below are copied in either case.
 			if (-1 == this.m_objGBOTDataInfo.GetGBOTFAOTouchlineRecord(f_nFTCode, f_nIdentifierOfTheUnderLying, f_nExpiryDate, f_nStrikePrice, f_btOptionType, cLorvaDexGBOTFAOTouchline))
 			{
-				cLorvaDexGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId = cLorvaDexGBOTScripInfo.m_objLorvaDexMsgHeader.m_nSegmentId;
-				cLorvaDexGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = cLorvaDexGBOTScripInfo.m_objLorvaDexMsgHeader.m_nInstrumentType;
-				cLorvaDexGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgCode = 1;
-				cLorvaDexGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nMsgLength = cLorvaDexGBOTScripInfo.m_objLorvaDexMsgHeader.m_nMsgLength;
+				cLorvaDexGBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = cLorvaDexGBOTScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+				cLorvaDexGBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = cLorvaDexGBOTScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+				cLorvaDexGBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+				cLorvaDexGBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = cLorvaDexGBOTScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 				cLorvaDexGBOTFAOTouchline.m_nFTCode = cLorvaDexGBOTScripInfo.m_objGBOTFAOScripDetail.m_nFTCode;
 				// The fixed byte counts must match the array sizes in the scrip and touchline
 				// types. A larger count would throw during BlockCopy.

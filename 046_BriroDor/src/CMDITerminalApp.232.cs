@@ -67,6 +67,8 @@ namespace BriroDor
 	using NorviNor;
 	using SelveLor;
 	using DalvaRix;
+	// CConstants is Common's here too (DalvaRix also declares one; see CGlobalVariables.Alias.cs).
+	using CConstants = TickerPlant_Common.CConstants;
 	using System.Diagnostics;
 	using System.Resources;
 	using System.Security.Cryptography;
@@ -107,13 +109,13 @@ namespace BriroDor
 				l_objTPBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
 				l_objTPBCXFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTPBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 			
-				l_objTPBCXFAOOpenInterestInfo.m_nFTCode = l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nFTCode;
-				l_objTPBCXFAOOpenInterestInfo.m_nAssetToken = l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nAssetToken;
-				l_objTPBCXFAOOpenInterestInfo.m_nExpiryDate = l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate;
-				l_objTPBCXFAOOpenInterestInfo.m_nStrikePrice = l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice;
-				Buffer.BlockCopy(l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btOptionType, 0, l_objTPBCXFAOOpenInterestInfo.m_btOptionType, 0, 3);
-				Buffer.BlockCopy(l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol, 0, l_objTPBCXFAOOpenInterestInfo.m_btSymbol, 0, 11);
-				Buffer.BlockCopy(l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btInstrumentTypeName, 0, l_objTPBCXFAOOpenInterestInfo.m_btInstrumentTypeName, 0, 7);
+				l_objTPBCXFAOOpenInterestInfo.m_nFTCode = l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nFTCode;
+				l_objTPBCXFAOOpenInterestInfo.m_nAssetToken = l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nAssetToken;
+				l_objTPBCXFAOOpenInterestInfo.m_nExpiryDate = l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nExpiryDate;
+				l_objTPBCXFAOOpenInterestInfo.m_nStrikePrice = l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nStrikePrice;
+				Buffer.BlockCopy(l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btOptionType, 0, l_objTPBCXFAOOpenInterestInfo.m_btOptionType, 0, 3);
+				Buffer.BlockCopy(l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol, 0, l_objTPBCXFAOOpenInterestInfo.m_btSymbol, 0, 11);
+				Buffer.BlockCopy(l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btInstrumentTypeName, 0, l_objTPBCXFAOOpenInterestInfo.m_btInstrumentTypeName, 0, 7);
 				l_nFlag = 0;
 			}
 			CGeneralMessage l_objGeneralMessage = (CGeneralMessage)l_objTPBCXFAOOpenInterestInfo;
@@ -204,18 +206,18 @@ namespace BriroDor
 				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)BCASTMSG.BCAST_SCRIP_MARKET_PICTURE;
 				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nFTCode;
-				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nContractTokenNo = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nContractTokenNo;
-				l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nAssetCode = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nAssetCode;
+				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nFTCode = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nFTCode;
+				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nContractTokenNo = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nContractTokenNo;
+				l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nAssetCode = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nAssetCode;
 			}
 
-			Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btInstrumentName, 0, l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btInstrumentName, 0, 7);
-			l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nStrikePrice = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nStrikePrice;
-			l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nExpiaryDate = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nExpiryDate;
-			l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nMarketLot = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nTradableLot;
-			Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btOptionType, 0, l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btOptionType, 0, 3);
-			Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btAssetSymbol, 0, l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol, 0, 13);
-			l_objLorvaDexBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nContractType = f_nContractType;
+			Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btInstrumentName, 0, l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btInstrumentName, 0, 7);
+			l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nStrikePrice = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nStrikePrice;
+			l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nExpiaryDate = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nExpiryDate;
+			l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nMarketLot = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nTradableLot;
+			Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btOptionType, 0, l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btOptionType, 0, 3);
+			Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol, 0, l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol, 0, 13);
+			l_objLorvaDexBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nContractType = f_nContractType;
 			l_objGeneralMessage = (CGeneralMessage)l_objLorvaDexBSEINXMarketPictureInfo;
 			if (null != f_objGeneralUIWindow)
 			{
@@ -297,14 +299,14 @@ namespace BriroDor
 				l_objLorvaDexBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)BCASTMSG.BCAST_SCRIP_OPEN_INTEREST_SNAP;
 				l_objLorvaDexBSEINXOpenInterestInfo.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 			
-				l_objLorvaDexBSEINXOpenInterestInfo.m_nFTCode = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nFTCode;
-				l_objLorvaDexBSEINXOpenInterestInfo.m_nAssetCode = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nAssetCode;
-				l_objLorvaDexBSEINXOpenInterestInfo.m_nContractTokenNo = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nContractTokenNo;
-				l_objLorvaDexBSEINXOpenInterestInfo.m_nExpiryDate = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nExpiryDate;
-				l_objLorvaDexBSEINXOpenInterestInfo.m_nStrikePrice = l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_nStrikePrice;
-				Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btOptionType, 0, l_objLorvaDexBSEINXOpenInterestInfo.m_btOptionType, 0, 3);
-				Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btAssetSymbol, 0, l_objLorvaDexBSEINXOpenInterestInfo.m_btAssetSymbol, 0, 13);
-				Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btInstrumentName, 0, l_objLorvaDexBSEINXOpenInterestInfo.m_btInstrumentName, 0, 7);
+				l_objLorvaDexBSEINXOpenInterestInfo.m_nFTCode = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nFTCode;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_nAssetCode = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nAssetCode;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_nContractTokenNo = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nContractTokenNo;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_nExpiryDate = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nExpiryDate;
+				l_objLorvaDexBSEINXOpenInterestInfo.m_nStrikePrice = l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nStrikePrice;
+				Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btOptionType, 0, l_objLorvaDexBSEINXOpenInterestInfo.m_btOptionType, 0, 3);
+				Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol, 0, l_objLorvaDexBSEINXOpenInterestInfo.m_btAssetSymbol, 0, 13);
+				Buffer.BlockCopy(l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btInstrumentName, 0, l_objLorvaDexBSEINXOpenInterestInfo.m_btInstrumentName, 0, 7);
 				l_nFlag = 0;
 			}
 			CGeneralMessage l_objGeneralMessage = (CGeneralMessage)l_objLorvaDexBSEINXOpenInterestInfo;

@@ -366,11 +366,11 @@ namespace BriroDor
                         Tickerplant_SpreadSymbol.SpreadSymbolDetails objSpreadSymbolDetails = new Tickerplant_SpreadSymbol.SpreadSymbolDetails();
                         objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
                         objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
-                        objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_nFTCode = 0;
+                        objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_nFTCode = 0;
                         objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                         // The symbol bytes must fit the destination field, or BlockCopy throws and
                         // the catch below returns 0.
-                        Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
+                        Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
                         objSpreadSymbolDetails = (Tickerplant_SpreadSymbol.SpreadSymbolDetails)m_objSpreadSymbolHashtable[strTemp];
                     }
                 }
@@ -379,7 +379,7 @@ namespace BriroDor
                     objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nSegmentId = INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS;
                     objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
                     objLorvaDexTickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
-                    Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
+                    Buffer.BlockCopy(f_btSpreadSymbol, 0, objLorvaDexTickerSpreadInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol, 0, f_btSpreadSymbol.Length);
                 }
                 TickerPlant_Common.CGeneralMessage objGeneralMessage = null;
                 objGeneralMessage = objLorvaDexTickerSpreadInfo;
@@ -442,11 +442,11 @@ namespace BriroDor
                         //Data not yet initialized. Send Default.
                         objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 10001;
                         objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
-                        objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nFTCode = 0;
+                        objCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_nFTCode = 0;
                         objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                         // The index name bytes must fit m_btIndexName, or BlockCopy throws and the
                         // exception is logged with 0 returned.
-                        Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
+                        Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
                     }
                 }
                 else
@@ -455,7 +455,7 @@ namespace BriroDor
                     objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 10001;
                     objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)TickerPlant_Common.eInfoFeedInstrumentType.INSTRUMENT_TYPE_FUTIDC;
                     objCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
-                    Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
+                    Buffer.BlockCopy(f_btCustomIndex, 0, objCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_btIndexName, 0, f_btCustomIndex.Length);
                 }
 
                 TickerPlant_Common.CGeneralMessage objGeneralMessage = null;
@@ -526,19 +526,19 @@ namespace BriroDor
                 objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_Global.eTouchlineChange.eTOUCHLINE_CHANGE;
                 objLorvaDexECONDayTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexECONDayScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 //Update m_nFTCode...
-                objLorvaDexECONDayTouchline.m_nFTCode = objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_nFTCode;
+                objLorvaDexECONDayTouchline.m_nFTCode = objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nFTCode;
             }
 
             // Identity fields are always copied from the scrip info, whether the touchline was
             // found or defaulted.
-            objLorvaDexECONDayTouchline.m_nEventHeaderId = objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_nEventHeaderId;
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventCountryName, 0, objLorvaDexECONDayTouchline.m_btEventCountryName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            objLorvaDexECONDayTouchline.m_nEventHeaderId = objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nEventHeaderId;
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventCountryName, 0, objLorvaDexECONDayTouchline.m_btEventCountryName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
             // The frequency name and unique symbol are copied with the country-name size constant.
             // The destination arrays must be at least that long, or BlockCopy throws. No catch
             // surrounds this method.
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName, 0, objLorvaDexECONDayTouchline.m_btEventFrequencyName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventName, 0, objLorvaDexECONDayTouchline.m_btEventName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_EVENT_NAME_SIZE);
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btUniqueSymbol, 0, objLorvaDexECONDayTouchline.m_btUniqueSymbol, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventFrequencyName, 0, objLorvaDexECONDayTouchline.m_btEventFrequencyName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventName, 0, objLorvaDexECONDayTouchline.m_btEventName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_EVENT_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btUniqueSymbol, 0, objLorvaDexECONDayTouchline.m_btUniqueSymbol, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
 
             objGeneralMessage = objLorvaDexECONDayTouchline;
             if (null != f_objGeneralUIWindow)

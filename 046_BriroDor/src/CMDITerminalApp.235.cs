@@ -254,26 +254,26 @@ namespace BriroDor
                     l_objLorvaDexECOINDTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CGlobalVariables.LORVADEX_NEW_SCRIP;
                     l_objLorvaDexECOINDTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objECOINDIndiaScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-                    l_objLorvaDexECOINDTouchline.m_nFTCode = l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode;
-                    System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btIndicatorPeriodName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorPeriodName, 0, 31);
-                    System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btIndicatorFrequencyName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorFrequencyName, 0, 51);
+                    l_objLorvaDexECOINDTouchline.m_nFTCode = l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_nFTCode;
+                    System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btIndicatorPeriodName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorPeriodName, 0, 31);
+                    System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btIndicatorFrequencyName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorFrequencyName, 0, 51);
                 }
                 // The fields from here down are refreshed from scrip info every time, including
                 // for a touchline that already existed. The byte counts 33, 65, 129 and so on must
                 // match the buffer sizes on both sides, or BlockCopy throws.
-                l_objLorvaDexECOINDTouchline.m_nIndicatorCode = l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_nIndicatorCode;
-                l_objLorvaDexECOINDTouchline.m_nWeight = l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_nWeight;
-                l_objLorvaDexECOINDTouchline.m_nIndicatorDate = l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_nIndicatorDate;
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btSymbol, 0, l_objLorvaDexECOINDTouchline.m_btSymbol, 0, 33);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btSymbolDescription, 0, l_objLorvaDexECOINDTouchline.m_btSymbolDescription, 0, 65);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btParentSymbol, 0, l_objLorvaDexECOINDTouchline.m_btParentSymbol, 0, 65);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btParentSymbolDescription, 0, l_objLorvaDexECOINDTouchline.m_btParentSymbolDescription, 0, 129);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btIndicatorShortName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorShortName, 0, 21);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btIndicatorLongName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorLongName, 0, 101);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btIndicatorLocation, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorLocation, 0, 26);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btIndicatorCurrencySymbol, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorCurrencySymbol, 0, 6);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btFootNotes, 0, l_objLorvaDexECOINDTouchline.m_btFootNotes, 0, 201);
-                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btSource, 0, l_objLorvaDexECOINDTouchline.m_btSource, 0, 51);
+                l_objLorvaDexECOINDTouchline.m_nIndicatorCode = l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_nIndicatorCode;
+                l_objLorvaDexECOINDTouchline.m_nWeight = l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_nWeight;
+                l_objLorvaDexECOINDTouchline.m_nIndicatorDate = l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_nIndicatorDate;
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btSymbol, 0, l_objLorvaDexECOINDTouchline.m_btSymbol, 0, 33);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btSymbolDescription, 0, l_objLorvaDexECOINDTouchline.m_btSymbolDescription, 0, 65);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btParentSymbol, 0, l_objLorvaDexECOINDTouchline.m_btParentSymbol, 0, 65);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btParentSymbolDescription, 0, l_objLorvaDexECOINDTouchline.m_btParentSymbolDescription, 0, 129);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btIndicatorShortName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorShortName, 0, 21);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btIndicatorLongName, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorLongName, 0, 101);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btIndicatorLocation, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorLocation, 0, 26);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btIndicatorCurrencySymbol, 0, l_objLorvaDexECOINDTouchline.m_btIndicatorCurrencySymbol, 0, 6);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btFootNotes, 0, l_objLorvaDexECOINDTouchline.m_btFootNotes, 0, 201);
+                System.Buffer.BlockCopy(l_objECOINDIndiaScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btSource, 0, l_objLorvaDexECOINDTouchline.m_btSource, 0, 51);
                 l_objGeneralMessage = l_objLorvaDexECOINDTouchline;
 
                 // With a window given, only that window is updated, chosen by its window name. A
@@ -397,7 +397,7 @@ namespace BriroDor
                     return -1;
                 }
 
-                l_nContractExpiry = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate;
+                l_nContractExpiry = l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nExpiryDate;
                 // An expiry of 0 skips the expiry check entirely.
                 if (l_nContractExpiry != 0)
                 {
@@ -420,32 +420,32 @@ namespace BriroDor
                 {
                     //will be filled with some default tick details
                     //and added to the touchline collection object
-                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nSegmentId = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nMsgCode = CGlobalVariables.LORVADEX_NEW_SCRIP;
-                    l_objLorvaDexDCETouchline.m_objLorvaDexMsgHeader.m_nMsgLength = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+                    l_objLorvaDexDCETouchline.m_objTickerPlantMsgHeader.m_nSegmentId = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                    l_objLorvaDexDCETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                    l_objLorvaDexDCETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = CGlobalVariables.LORVADEX_NEW_SCRIP;
+                    l_objLorvaDexDCETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = l_objLorvaDexDCEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
-                    l_objLorvaDexDCETouchline.m_nFTCode = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nFTCode;
-                    l_objLorvaDexDCETouchline.m_nSessionIndicator = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nSessionIndicator;
-                    l_objLorvaDexDCETouchline.m_nContractExpiry = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate;
+                    l_objLorvaDexDCETouchline.m_nFTCode = l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nFTCode;
+                    l_objLorvaDexDCETouchline.m_nSessionIndicator = l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nSessionIndicator;
+                    l_objLorvaDexDCETouchline.m_nContractExpiry = l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nExpiryDate;
                     // This copy is sized by the touchline's own exchange-symbol buffer, so the
                     // scrip-info buffer must be at least that long.
-                    System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btExchangeSymbol, 0, l_objLorvaDexDCETouchline.m_btExchangeSymbol, 0, l_objLorvaDexDCETouchline.m_btExchangeSymbol.Length);
-                    System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btOptionType, 0, l_objLorvaDexDCETouchline.m_btOptionType, 0, 3);
+                    System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btExchangeSymbol, 0, l_objLorvaDexDCETouchline.m_btExchangeSymbol, 0, l_objLorvaDexDCETouchline.m_btExchangeSymbol.Length);
+                    System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btOptionType, 0, l_objLorvaDexDCETouchline.m_btOptionType, 0, 3);
                 }
                 // The contract type always comes from the caller, never from the scrip info.
                 l_objLorvaDexDCETouchline.m_nContractType = f_nContractType;
                 // These fixed lengths must not exceed either side's buffer.
-                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btSymbol, 0, l_objLorvaDexDCETouchline.m_btSymbol, 0, 21);
-                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btDescription, 0, l_objLorvaDexDCETouchline.m_btDescription, 0, 101);
-                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btTradingUnit, 0, l_objLorvaDexDCETouchline.m_btTradingUnit, 0, 21);
-                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btPriceQuote, 0, l_objLorvaDexDCETouchline.m_btPriceQuote, 0, 11);
-                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btTickSize, 0, l_objLorvaDexDCETouchline.m_btTickSize, 0, 11);
+                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btSymbol, 0, l_objLorvaDexDCETouchline.m_btSymbol, 0, 21);
+                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btDescription, 0, l_objLorvaDexDCETouchline.m_btDescription, 0, 101);
+                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btTradingUnit, 0, l_objLorvaDexDCETouchline.m_btTradingUnit, 0, 21);
+                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btPriceQuote, 0, l_objLorvaDexDCETouchline.m_btPriceQuote, 0, 11);
+                System.Buffer.BlockCopy(l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btTickSize, 0, l_objLorvaDexDCETouchline.m_btTickSize, 0, 11);
                 // Precision, strike price and multiplier are refreshed on every call, even for a
                 // touchline that already existed.
-                l_objLorvaDexDCETouchline.m_nTPPrecision = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nTPPrecision;
-                l_objLorvaDexDCETouchline.m_nStrikePrice = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nStrikePrice;
-                l_objLorvaDexDCETouchline.m_nStrikePriceMultiplier = l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nStrikePriceMultiplier;
+                l_objLorvaDexDCETouchline.m_nTPPrecision = l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nTPPrecision;
+                l_objLorvaDexDCETouchline.m_nStrikePrice = l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePrice;
+                l_objLorvaDexDCETouchline.m_nStrikePriceMultiplier = l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePriceMultiplier;
 
                 CGeneralMessage l_objGeneralMessage = l_objLorvaDexDCETouchline;
 

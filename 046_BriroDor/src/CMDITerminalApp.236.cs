@@ -493,15 +493,15 @@ namespace BriroDor
 					l_objCSETouchlineInfo.m_objTickerPlantMsgHeader.m_nInstrumentType		= l_objCSEEQScripDetail.m_objTickerPlantMsgHeader.m_nInstrumentType; 
 					l_objCSETouchlineInfo.m_objTickerPlantMsgHeader.m_nMsgCode		= CGlobalVariables.TOUCHLINE; 
 					l_objCSETouchlineInfo.m_objTickerPlantMsgHeader.m_nMsgLength	= l_objCSEEQScripDetail.m_objTickerPlantMsgHeader.m_nMsgLength; 
-					l_objCSETouchlineInfo.m_nFTCode		= l_objCSEEQScripDetail.m_objLorvaDexCSEScripDetail.m_nFTCode; 
+					l_objCSETouchlineInfo.m_nFTCode		= l_objCSEEQScripDetail.m_objTickerPlantCSEScripDetail.m_nFTCode; 
 				}
 				// The copy lengths come from global constants and must not exceed the sizes of the
 				// scrip or touchline arrays.
-				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objLorvaDexCSEScripDetail.m_btSymbol,0,l_objCSETouchlineInfo.m_btSymbol,0,CGlobalVariables.CSE_SYMBOL_LENGTH);
-				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objLorvaDexCSEScripDetail.m_btISIN,0,l_objCSETouchlineInfo.m_btISIN,0,CGlobalVariables.CSE_ISIN_LENGTH);
-				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objLorvaDexCSEScripDetail.m_btShortSymbol,0,l_objCSETouchlineInfo.m_btShortSymbol,0,CGlobalVariables.CSE_SYMBOL_LENGTH);
-				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objLorvaDexCSEScripDetail.m_btIssueTypeDescription,0,l_objCSETouchlineInfo.m_btIssueTypeDescription,0,CGlobalVariables.CSE_SYMBOL_LENGTH);
-				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objLorvaDexCSEScripDetail.m_btSymbolDescription,0,l_objCSETouchlineInfo.m_btSymbolDescription,0,CGlobalVariables.CSE_SYMBOL_DESC_LEN);
+				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objTickerPlantCSEScripDetail.m_btSymbol,0,l_objCSETouchlineInfo.m_btSymbol,0,CGlobalVariables.CSE_SYMBOL_LENGTH);
+				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objTickerPlantCSEScripDetail.m_btISIN,0,l_objCSETouchlineInfo.m_btISIN,0,CGlobalVariables.CSE_ISIN_LENGTH);
+				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objTickerPlantCSEScripDetail.m_btShortSymbol,0,l_objCSETouchlineInfo.m_btShortSymbol,0,CGlobalVariables.CSE_SYMBOL_LENGTH);
+				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objTickerPlantCSEScripDetail.m_btIssueTypeDescription,0,l_objCSETouchlineInfo.m_btIssueTypeDescription,0,CGlobalVariables.CSE_SYMBOL_LENGTH);
+				Buffer.BlockCopy(l_objCSEEQScripDetail.m_objTickerPlantCSEScripDetail.m_btSymbolDescription,0,l_objCSETouchlineInfo.m_btSymbolDescription,0,CGlobalVariables.CSE_SYMBOL_DESC_LEN);
 				
 				CGeneralMessage	l_objMessage = l_objCSETouchlineInfo;
 				// The window name picks the handler. A name that matches none of these windows is

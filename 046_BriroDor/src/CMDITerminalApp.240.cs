@@ -281,7 +281,7 @@ namespace BriroDor
 				{
                     // The FT code is taken from the master record that GetBFXIndexMasterRecord
                     // filled in, so that lookup must succeed first.
-                    objBFXFAOIndexCntrlBCastReqMsg.BFXFAOIndicesProfileReq[nRecordcount].FTCode = objLorvaDexBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode;
+                    objBFXFAOIndexCntrlBCastReqMsg.BFXFAOIndicesProfileReq[nRecordcount].FTCode = objLorvaDexBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nFTCode;
 					nRecordcount+=1;
 				}
 				nRecordsSent+=1;
@@ -382,7 +382,7 @@ namespace BriroDor
 				if(nAlreadyAdded == 0)
 				{
                     // The FT code comes from the master record filled by the lookup above.
-                    objGBOTFAOIndexCntrlBCastReqMsg.GBOTFAOIndicesProfileReq[nRecordcount].FTCode = objLorvaDexGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode;
+                    objGBOTFAOIndexCntrlBCastReqMsg.GBOTFAOIndicesProfileReq[nRecordcount].FTCode = objLorvaDexGBOTIndexMasterInfo.m_objTickerPlantIndexMaster.m_nFTCode;
 					nRecordcount+=1;
 				}
 				nRecordsSent+=1;

@@ -66,18 +66,18 @@ namespace BriroDor
             // When no info record exists yet, the header and FT code are seeded from the master
             // record as a just-tick message. This gives the window a message that still identifies
             // the index.
-            if (-1 == m_objBFXDataInfo.GetBFXIndexInfoRecord(objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objKeyBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode, objSelectedBFXIndexMasterInfo))
+            if (-1 == m_objBFXDataInfo.GetBFXIndexInfoRecord(objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objKeyBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nFTCode, objSelectedBFXIndexMasterInfo))
             {
                 objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
                 objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
                 objSelectedBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength = objKeyBFXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objSelectedBFXIndexMasterInfo.m_nFTCode = objKeyBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode;
+                objSelectedBFXIndexMasterInfo.m_nFTCode = objKeyBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nFTCode;
             }
             // The name is copied from the master record whether or not the info lookup succeeded.
             // The 51-byte length must fit both name arrays, or BlockCopy throws.
-            Buffer.BlockCopy(objKeyBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_btIndexName, CConstants.ZERO, objSelectedBFXIndexMasterInfo.m_btIndexName, CConstants.ZERO, 51);
-            objSelectedBFXIndexMasterInfo.m_nInstrumentID = objKeyBFXIndexMasterInfo.m_objLorvaDexIndexMaster.m_nInstrumentId;
+            Buffer.BlockCopy(objKeyBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_btIndexName, CConstants.ZERO, objSelectedBFXIndexMasterInfo.m_btIndexName, CConstants.ZERO, 51);
+            objSelectedBFXIndexMasterInfo.m_nInstrumentID = objKeyBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nInstrumentId;
             f_objGeneralMessage = objSelectedBFXIndexMasterInfo;
 
             if (null != f_objGeneralUIWindow)
@@ -160,15 +160,15 @@ namespace BriroDor
                 return CConstants.ERROR;
             }
 
-            if (-1 == m_objGBOTDataInfo.GetGBOTIndexInfoRecord(objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nSegmentId, objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nInstrumentType, objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode, objSelectedGBOTIndexMasterInfo))
+            if (-1 == m_objGBOTDataInfo.GetGBOTIndexInfoRecord(objKeyGBOTIndexMasterInfo.m_objTickerPlantIndexMaster.m_nSegmentId, objKeyGBOTIndexMasterInfo.m_objTickerPlantIndexMaster.m_nInstrumentType, objKeyGBOTIndexMasterInfo.m_objTickerPlantIndexMaster.m_nFTCode, objSelectedGBOTIndexMasterInfo))
             {
                 objSelectedGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = objKeyGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
                 objSelectedGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = objKeyGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objSelectedGBOTIndexMasterInfo.m_objTickerPlantMsgHeader.m_nMsgCode = (short)enumMessageCode.MESSAGE_CODE_JUST_TICK;
-                objSelectedGBOTIndexMasterInfo.m_nFTCode = objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nFTCode;
+                objSelectedGBOTIndexMasterInfo.m_nFTCode = objKeyGBOTIndexMasterInfo.m_objTickerPlantIndexMaster.m_nFTCode;
             }
-            Buffer.BlockCopy(objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_btIndexName, CConstants.ZERO, objSelectedGBOTIndexMasterInfo.m_btIndexName, CConstants.ZERO, 51);
-            objSelectedGBOTIndexMasterInfo.m_nInstrumentID = objKeyGBOTIndexMasterInfo.m_objLorvaDexIndexMaster.m_nInstrumentId;
+            Buffer.BlockCopy(objKeyGBOTIndexMasterInfo.m_objTickerPlantIndexMaster.m_btIndexName, CConstants.ZERO, objSelectedGBOTIndexMasterInfo.m_btIndexName, CConstants.ZERO, 51);
+            objSelectedGBOTIndexMasterInfo.m_nInstrumentID = objKeyGBOTIndexMasterInfo.m_objTickerPlantIndexMaster.m_nInstrumentId;
             f_objGeneralMessage = objSelectedGBOTIndexMasterInfo;
 
             if (null != f_objGeneralUIWindow)

@@ -2106,7 +2106,7 @@ namespace BriroDor
 													// Starts from the value looked up for the saved
 													// symbol. It is replaced only when the expiry list
 													// holds the requested position.
-													nTokenNo1 = objInstrumentInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate;
+													nTokenNo1 = objInstrumentInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate;
 													if(nContractType > 0)
 													{
 														SortedList objScripList = new SortedList();

@@ -222,9 +222,9 @@ namespace BriroDor
 
                                                         // Equity label: scrip id, scrip code and group name,
                                                         // separated by spaces.
-                                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId) + " "
-                                                            + objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nScripCode + " "
-                                                            + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
+                                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId) + " "
+                                                            + objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nScripCode + " "
+                                                            + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
                                                     }
                                                     break;
                                                 }
@@ -416,7 +416,7 @@ namespace BriroDor
                                                         return -1;
                                                     }
                                                     int nFOExpiryDate = 0;
-                                                    nFOExpiryDate = objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate;
+                                                    nFOExpiryDate = objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate;
 
                                                     // The snapshot case checks expiry against the date
                                                     // read from the master record, not a key field, so
@@ -437,24 +437,24 @@ namespace BriroDor
                                                     string strStrikePrice = "";
                                                     DateTime dtStartTime = new DateTime(1980, 01, 01);
 
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType) != "XX")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType) != "XX")
                                                     {
-                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType);
+                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType);
                                                     }
-                                                    if (objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice != 0)
+                                                    if (objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice != 0)
                                                     {
                                                         // The stored strike is scaled by 100. For example,
                                                         // 250000 becomes 2500 after Round(...,4) and then
                                                         // "2500.00".
-                                                        strStrikePrice = (Math.Round((objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice / (1.00)), 4) * 0.01).ToString("0.00");
+                                                        strStrikePrice = (Math.Round((objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice / (1.00)), 4) * 0.01).ToString("0.00");
                                                     }
                                                     // An empty display symbol leaves the label empty,
                                                     // and an empty label is neither remembered nor
                                                     // prefixed at the end.
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol) != "")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol) != "")
                                                     {
-                                                        strExpiryDate = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol)) + " " +
-                                                            (dtStartTime.AddSeconds(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper() + " " + strStrikePrice + " " + strOptionType;
+                                                        strExpiryDate = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol)) + " " +
+                                                            (dtStartTime.AddSeconds(objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper() + " " + strStrikePrice + " " + strOptionType;
                                                     }
                                                     f_strSymbolInfo = strExpiryDate;
                                                     break;
@@ -520,21 +520,21 @@ namespace BriroDor
 
                                                         // The expiry date is shown only when both the symbol
                                                         // and a non-zero expiry are present.
-                                                        if ((CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btSymbol) != "") && 
-                                                            (objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nExpiryDate != 0))
+                                                        if ((CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btSymbol) != "") && 
+                                                            (objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate != 0))
                                                         {
-                                                            strSecurityDescriptor = (objStartTime.AddSeconds(objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper();
+                                                            strSecurityDescriptor = (objStartTime.AddSeconds(objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper();
                                                         }
-                                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btOptionType) != "XX")
+                                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btOptionType) != "XX")
                                                         {
-                                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btOptionType);
+                                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btOptionType);
                                                         }
-                                                        if (objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice != 0)
+                                                        if (objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nStrikePrice != 0)
                                                         {
-                                                            strStrikePrice = (Math.Round((objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice / (100.00)), 2)).ToString("0.00");
+                                                            strStrikePrice = (Math.Round((objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nStrikePrice / (100.00)), 2)).ToString("0.00");
                                                         }
 
-                                                        f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btSymbol)) + " " +
+                                                        f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btSymbol)) + " " +
                                                             (strSecurityDescriptor.ToUpper()) + " " + strStrikePrice + " " + strOptionType;
                                                     }
                                                     break;
@@ -586,9 +586,9 @@ namespace BriroDor
                                         }
                                         // For COMEX the expiry comes from the master record, so
                                         // the lookup runs before the session check.
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btSymbol);
 
-                                        int nExpiry = objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -602,7 +602,7 @@ namespace BriroDor
                                             return -1;
                                         }
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator;
                                         // A session indicator of 2 is labelled ETH, and any other
                                         // value RTH.
                                         if (nSessionIndicator == 2)
@@ -614,7 +614,7 @@ namespace BriroDor
                                             strSession = "RTH";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol);
                                         // The exchange symbol must contain ':' or indexing
                                         // arrstr[1] throws. Symbols starting with "F" have '\\'
                                         // turned into spaces. Any other symbol needs at least two
@@ -635,13 +635,13 @@ namespace BriroDor
                                             // A multiplier of zero would wipe out the strike, so
                                             // the raw strike is used instead. For example, strike
                                             // 25 with multiplier 0.5 shows as "12.5".
-                                            if (objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nStrikePriceMultiplier != 0.00)
+                                            if (objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nStrikePriceMultiplier != 0.00)
                                             {
-                                                dbStrikePrice = objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nStrikePrice * objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nStrikePriceMultiplier;
+                                                dbStrikePrice = objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nStrikePrice * objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nStrikePriceMultiplier;
                                             }
                                             else
                                             {
-                                                dbStrikePrice = objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nStrikePrice;
+                                                dbStrikePrice = objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nStrikePrice;
                                             }
                                             string strStrikePrice = "";
                                             strStrikePrice = dbStrikePrice.ToString();
@@ -669,9 +669,9 @@ namespace BriroDor
                                                 "GetNYMEXFAOScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btSymbol);
 
-                                        int nExpiry = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -685,7 +685,7 @@ namespace BriroDor
                                             return -1;
                                         }
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 2)
                                         {
                                             strSession = "ETH";
@@ -695,7 +695,7 @@ namespace BriroDor
                                             strSession = "RTH";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol);
                                         string[] arrstrExchSymb = null;
 
                                         if (strExchSymbol.StartsWith(("F").ToString()))
@@ -756,20 +756,20 @@ namespace BriroDor
                                                     switch (strSeries)
                                                     {
                                                         //Cash Segment
-                                                        case (CNSEConstants.NSE_SERIES_EQ):
-                                                        case (CNSEConstants.NSE_SERIES_BE):
-                                                        case (CNSEConstants.NSE_SERIES_DR):
-                                                        case (CNSEConstants.NSE_SERIES_BZ):
+                                                        case (CNSEConstants.TERMINAL_SERIES_EQ):
+                                                        case (CNSEConstants.TERMINAL_SERIES_BE):
+                                                        case (CNSEConstants.TERMINAL_SERIES_DR):
+                                                        case (CNSEConstants.TERMINAL_SERIES_BZ):
                                                             {
                                                                 f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSymbol)) + " " + (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEEQScripInfo.m_objScripDetail.m_btSeries));
                                                             }
                                                             break;
-                                                        case (CNSEConstants.NSE_SERIES_MB):
+                                                        case (CNSEConstants.TERMINAL_SERIES_MB):
                                                             {
                                                                 f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexScripInfo.m_btSymbol)) + " " + (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexScripInfo.m_btSeries));
                                                             }
                                                             break;
-                                                        case (CNSEConstants.NSE_SERIES_IV):
+                                                        case (CNSEConstants.TERMINAL_SERIES_IV):
                                                             {
                                                                 f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexScripInfo.m_btSymbol)) + " " + (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexScripInfo.m_btSeries));
                                                             }
@@ -912,15 +912,15 @@ namespace BriroDor
                                         // 100.
                                         if (nStrikePrice != 0)
                                         {
-                                            strStrikePrice = (Math.Round((objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice / (100.00)), 2)).ToString("0.00");
+                                            strStrikePrice = (Math.Round((objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice / (100.00)), 2)).ToString("0.00");
                                         }
                                         string strOptionType = "";
-                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType) != "XX")
+                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType) != "XX")
                                         {
-                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType);
+                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType);
                                         }
-                                        f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol)) + " " +
-                                            (objStartTime.AddSeconds(objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper() + " " + strStrikePrice + " " + strOptionType;
+                                        f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol)) + " " +
+                                            (objStartTime.AddSeconds(objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper() + " " + strStrikePrice + " " + strOptionType;
 
                                         break;
                                     }
@@ -1023,8 +1023,8 @@ namespace BriroDor
                                                             "GetNCXFAOScrip() Failed . ", (Int16)TPErrorType.Inform);
                                                         return -1;
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
-                                                    strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
+                                                    strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                                                     DateTime dteStartDate = new DateTime(1980, 01, 01);
                                                     // Futures labels carry only the expiry date. Other
                                                     // instruments also get the strike and product code.
@@ -1067,7 +1067,7 @@ namespace BriroDor
                                                         return -1;
                                                     }
 
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                                                     DateTime dteStartDate = new DateTime(1980, 01, 01);
                                                     strSymbol = dteStartDate.AddSeconds(nExpiry).ToString("ddMMMyyyy").ToUpper();
                                                     f_strSymbolInfo = (f_strSymbolInfo) + " " + (strSymbol);
@@ -1121,8 +1121,8 @@ namespace BriroDor
                                                             "GetNSECOMFAOScrip() Failed . ", (Int16)TPErrorType.Inform);
                                                         return -1;
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSECOMFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
-                                                    strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSECOMFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
+                                                    strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                                                     DateTime dteStartDate = new DateTime(1980, 01, 01);
                                                     if (strInstrumentName == "FUTCOM")
                                                     {
@@ -1185,8 +1185,8 @@ namespace BriroDor
                                                             "GetBSECOMScrip() Failed . ", (Int16)TPErrorType.Inform);
                                                         return -1;
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
-                                                    strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
+                                                    strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                                                     DateTime dteStartDate = new DateTime(1980, 01, 01);
                                                     if (strInstrumentName == "FUTCOM")
                                                     {
@@ -1245,7 +1245,7 @@ namespace BriroDor
                                                             "GetMCXSEScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                                         return -1;
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScripInfo.m_objLorvaDexScripDetail.m_btInstrumentCode);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScripInfo.m_objTickerPlantScripDetail.m_btInstrumentCode);
                                                     DateTime dteStartDate = new DateTime(1970, 01, 01);
                                                     strSymbol = dteStartDate.AddSeconds(nExpiry).ToString("ddMMMyyyy").ToUpper();
 
@@ -1288,7 +1288,7 @@ namespace BriroDor
                                                             "GetMCXSEScripInfo() Failed  for IRD. ", (Int16)TPErrorType.Inform);
                                                         return -1;
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScripInfo.m_objLorvaDexScripDetail.m_btInstrumentCode);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScripInfo.m_objTickerPlantScripDetail.m_btInstrumentCode);
                                                     DateTime dteStartDate = new DateTime(1970, 01, 01);
                                                     strSymbol = dteStartDate.AddSeconds(nExpiry).ToString("ddMMMyyyy").ToUpper();
                                                     f_strSymbolInfo = (f_strSymbolInfo) + " " + (strSymbol);
@@ -1473,9 +1473,9 @@ namespace BriroDor
                                                 "GetSGXFAOScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btSymbol);
 
-                                        nExpiry = objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate;
+                                        nExpiry = objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1492,7 +1492,7 @@ namespace BriroDor
 
 
                                         int nSession = 0;
-                                        nSession = objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nSessionIndicator;
+                                        nSession = objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nSessionIndicator;
                                         // SGX session codes: 2 is ETH, 1 is RTH, 3 is COMP. Any
                                         // other value leaves the session text empty.
                                         if (nSession == 2)
@@ -1508,7 +1508,7 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
                                             arrstr = strExchSymbol.Split(':');
@@ -1520,7 +1520,7 @@ namespace BriroDor
                                             arrstr = strExchSymbol.Split(':');
                                             string[] arrstr1 = arrstr[1].Split(('\\'));
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + arrstr1[0] + " " + arrstr1[1] + " " + strSession;
-                                            double dbStrikePrice = objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice = objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice;
                                             string strStrikePrice = "";
                                             strStrikePrice = dbStrikePrice.ToString();
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + (strStrikePrice);
@@ -1547,9 +1547,9 @@ namespace BriroDor
                                                 "GetICEFAOScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
 
-                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1562,9 +1562,9 @@ namespace BriroDor
                                                 "CCommonFunctions.CheckForExpiry() <ICE FAO> Failed . ", (Int16)TPErrorType.Inform);
                                         }
 
-                                        string strDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btDescription);
+                                        string strDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btDescription);
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 2)
                                         {
                                             strSession = "ETH";
@@ -1574,7 +1574,7 @@ namespace BriroDor
                                             strSession = "RTH";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
                                             arrstr = strExchSymbol.Split(':');
@@ -1589,7 +1589,7 @@ namespace BriroDor
                                             arrstr = strExchSymbol.Split(':');
                                             string[] arrstr1 = arrstr[1].Split(('\\'));
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + arrstr1[0] + " " + arrstr1[1] + " " + strSession;
-                                            double dbStrikePrice = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
                                             string strStrikePrice = "";
                                             strStrikePrice = dbStrikePrice.ToString();
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + (strStrikePrice);
@@ -1606,9 +1606,9 @@ namespace BriroDor
                                                 "GetICECommodityScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
 
-                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1622,9 +1622,9 @@ namespace BriroDor
                                         }
 
                                         string strDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.
-                                            m_objLorvaDexICEFutureScripDetail.m_btDescription);
+                                            m_objTickerPlantICEFutureScripDetail.m_btDescription);
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 2)
                                         {
                                             strSession = "ETH";
@@ -1635,7 +1635,7 @@ namespace BriroDor
                                         }
 
                                         strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.
-                                            m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                            m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
                                             arrstr = strExchSymbol.Split(':');
@@ -1647,7 +1647,7 @@ namespace BriroDor
                                             arrstr = strExchSymbol.Split(':');
                                             string[] arrstr1 = arrstr[1].Split(('\\'));
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + arrstr1[0] + " " + arrstr1[1] + " " + strSession;
-                                            double dbStrikePrice = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
                                             string strStrikePrice = "";
                                             strStrikePrice = dbStrikePrice.ToString();
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + (strStrikePrice);
@@ -1665,9 +1665,9 @@ namespace BriroDor
                                             return -1;
                                         }
                                         f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.
-                                            m_objLorvaDexICEFutureScripDetail.m_btDescription);
+                                            m_objTickerPlantICEFutureScripDetail.m_btDescription);
 
-                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1682,7 +1682,7 @@ namespace BriroDor
 
                                         // The Europe cases leave the description as the label. The
                                         // exchange symbol is read but not split.
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                         break;
                                     }
                                 case (int)TickerPlant_Common.Constants.Snapshot_Commodity_Europe:
@@ -1696,9 +1696,9 @@ namespace BriroDor
                                             return -1;
                                         }
                                         f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.
-                                            m_objLorvaDexICEFutureScripDetail.m_btDescription);
+                                            m_objTickerPlantICEFutureScripDetail.m_btDescription);
 
-                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1712,7 +1712,7 @@ namespace BriroDor
                                         }
 
                                         strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexICEFutureScripInfo.
-                                            m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                            m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                         break;
                                     }
                             }
@@ -1758,7 +1758,7 @@ namespace BriroDor
                                                             "GetNMCEFAOScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                                         return -1;
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNMCEScripInfo.m_objLorvaDexNMCEScripDetail.m_btSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNMCEScripInfo.m_objTickerPlantNMCEScripDetail.m_btSymbol);
                                                     DateTime dteStartDate = new DateTime(1980, 01, 01);
                                                     strSymbol = dteStartDate.AddSeconds(nExpiry).ToString("ddMMMyyyy").ToUpper();
                                                     f_strSymbolInfo = (f_strSymbolInfo) + " " + (strSymbol);
@@ -1787,9 +1787,9 @@ namespace BriroDor
                                                 "GetCBOTFXIDXScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_btSymbol);
 
-                                        int nExpiry = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1803,7 +1803,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nSessionIndicator;
                                         // CBOT, CME and Bursa session codes: 1 is RTH, 2 is ETH, 0
                                         // is COMP.
                                         if (nSessionIndicator == 1)
@@ -1819,7 +1819,7 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
                                             arrstr = strExchSymbol.Split(':');
@@ -1832,7 +1832,7 @@ namespace BriroDor
                                             string[] arrstr1 = arrstr[1].Split(('\\'));
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + arrstr1[0] + " " + arrstr1[1] + " " + strSession;
 
-                                            double dbStrikePrice = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice;
                                             string strStrikePrice = "";
                                             strStrikePrice = dbStrikePrice.ToString();
                                             f_strSymbolInfo = (f_strSymbolInfo) + " " + (strStrikePrice);
@@ -1851,9 +1851,9 @@ namespace BriroDor
                                                 "GetCBOTCommodityScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo1.m_objLorvaDexCBOTScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo1.m_objTickerPlantCBOTScripDetail.m_btSymbol);
 
-                                        int nExpiry = objLorvaDexCBOTScripInfo1.m_objLorvaDexCBOTScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexCBOTScripInfo1.m_objTickerPlantCBOTScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1867,7 +1867,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexCBOTScripInfo1.m_objLorvaDexCBOTScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexCBOTScripInfo1.m_objTickerPlantCBOTScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -1881,7 +1881,7 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo1.m_objLorvaDexCBOTScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCBOTScripInfo1.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
                                             arrstr = strExchSymbol.Split(':');
@@ -1920,7 +1920,7 @@ namespace BriroDor
                                             return -1;
                                         }
 
-                                        int nExpiry = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1935,7 +1935,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -1949,21 +1949,21 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
                                             // For CME both branches end up with the description as
                                             // the label. The end of the method then skips the
                                             // segment prefix for labels containing "CME".
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDescription);
                                         }
                                         else
                                         {
                                             arrstr = strExchSymbol.Split(':');
-                                            double dbStrikePrice_CMEBROAD = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice_CMEBROAD = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
                                             string strStrikePrice_CMEBROAD = "";
                                             strStrikePrice_CMEBROAD = dbStrikePrice_CMEBROAD.ToString();
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDescription);
                                         }
 
                                         break;
@@ -1981,7 +1981,7 @@ namespace BriroDor
                                         }
 
 
-                                        int nExpiry = objLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -1996,7 +1996,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -2010,18 +2010,18 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_btDescription);
                                         }
                                         else
                                         {
                                             arrstr = strExchSymbol.Split(':');
-                                            double dbStrikePrice_CMEBROAD = objLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice_CMEBROAD = objLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
                                             string strStrikePrice_CMEBROAD = "";
                                             strStrikePrice_CMEBROAD = dbStrikePrice_CMEBROAD.ToString();
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_btDescription);
                                         }
 
                                         break;
@@ -2050,7 +2050,7 @@ namespace BriroDor
                                         }
 
 
-                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -2065,7 +2065,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -2079,10 +2079,10 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
                                         else
                                         {
@@ -2090,10 +2090,10 @@ namespace BriroDor
                                             // This reads the strike from a different record than
                                             // the one that was just looked up. It does not change
                                             // the label, which is still the description.
-                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
                                             string strStrikePrice_BURMAALAYSIABROAD = "";
                                             strStrikePrice_BURMAALAYSIABROAD = dbStrikePrice_BURMAALAYSIABROAD.ToString();
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
 
                                         break;
@@ -2110,7 +2110,7 @@ namespace BriroDor
                                         }
 
 
-                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo1.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -2125,7 +2125,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo1.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -2139,18 +2139,18 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo1.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo1.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
                                         else
                                         {
                                             arrstr = strExchSymbol.Split(':');
-                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo1.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
                                             string strStrikePrice_BURMAALAYSIABROAD = "";
                                             strStrikePrice_BURMAALAYSIABROAD = dbStrikePrice_BURMAALAYSIABROAD.ToString();
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo1.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
 
                                         break;
@@ -2167,7 +2167,7 @@ namespace BriroDor
                                         }
 
 
-                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -2182,7 +2182,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -2196,18 +2196,18 @@ namespace BriroDor
                                             strSession = "COMP";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
                                         else
                                         {
                                             arrstr = strExchSymbol.Split(':');
-                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
                                             string strStrikePrice_BURMAALAYSIABROAD = "";
                                             strStrikePrice_BURMAALAYSIABROAD = dbStrikePrice_BURMAALAYSIABROAD.ToString();
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
 
                                         break;
@@ -2225,7 +2225,7 @@ namespace BriroDor
                                         }
 
 
-                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo3.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexBURSAMALAYSIAScripInfo3.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -2240,7 +2240,7 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo3.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexBURSAMALAYSIAScripInfo3.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -2253,18 +2253,18 @@ namespace BriroDor
                                         {
                                             strSession = "COMP";
                                         }
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo3.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo3.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
                                         if (strExchSymbol.StartsWith(("F").ToString()))
                                         {
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo3.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo3.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
                                         else
                                         {
                                             arrstr = strExchSymbol.Split(':');
-                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo2.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice_BURMAALAYSIABROAD = objLorvaDexBURSAMALAYSIAScripInfo2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
                                             string strStrikePrice_BURMAALAYSIABROAD = "";
                                             strStrikePrice_BURMAALAYSIABROAD = dbStrikePrice_BURMAALAYSIABROAD.ToString();
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo3.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBURSAMALAYSIAScripInfo3.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                         }
 
                                         break;
@@ -2350,7 +2350,7 @@ namespace BriroDor
                                                 "GetLIFFEFAOScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        int nExpiry = objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -2365,10 +2365,10 @@ namespace BriroDor
                                         }
 
                                         string strSession = "";
-                                        int nSessionIndicator = objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nSessionIndicator;
+                                        int nSessionIndicator = objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nSessionIndicator;
                                         // An instrument id of 1 or 2 takes the description. Any
                                         // other id leaves the label as the caller passed it.
-                                        int nInstrumentId = objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nInstrumentID;
+                                        int nInstrumentId = objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nInstrumentID;
                                         if (nSessionIndicator == 1)
                                         {
                                             strSession = "RTH";
@@ -2378,17 +2378,17 @@ namespace BriroDor
                                             strSession = "ETH";
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btExchangeSymbol);
                                         if (nInstrumentId == 1)
                                         {
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDescription);
                                         }
                                         else if (nInstrumentId == 2)
                                         { 
-                                            double dbStrikePrice_LIFFEBROAD = objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nStrikePrice;
+                                            double dbStrikePrice_LIFFEBROAD = objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nStrikePrice;
                                             string strStrikePrice_LIFFEBROAD = "";
                                             strStrikePrice_LIFFEBROAD = dbStrikePrice_LIFFEBROAD.ToString();
-                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDescription);
+                                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDescription);
                                         }
 
                                         break;
@@ -2411,7 +2411,7 @@ namespace BriroDor
                                                 "GetMFScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMFScripInfo.m_objLorvaDexMFScripDetail.m_btSchemeName);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMFScripInfo.m_objTickerPlantMFScripDetail.m_btSchemeName);
                                         break;
                                     }
                             }
@@ -2529,10 +2529,10 @@ namespace BriroDor
                                                 "GetBCXFAOScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexUSEScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexUSEScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol);
                                         DateTime dteStartDate = new DateTime(1980, 01, 01);
                                         strSymbol = dteStartDate.AddSeconds(nExpiry).ToString("ddMMMyyyy").ToUpper();
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexUSEScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol) + " " + strSymbol;
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexUSEScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol) + " " + strSymbol;
 
                                         break;
                                     }
@@ -2552,7 +2552,7 @@ namespace BriroDor
                                         {
                                             return (-1);
                                         }
-                                        string strInst = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexIntlFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_btExchangeSymbol).ToString();
+                                        string strInst = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_btExchangeSymbol).ToString();
                                         // Forward symbols split on '\\' give the leading part
                                         // without 'F' plus the tenor. A single part has a leading
                                         // 'S' trimmed.
@@ -2573,7 +2573,7 @@ namespace BriroDor
                                         {
                                             return (-1);
                                         }
-                                        string strInst = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexIntlFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_btExchangeSymbol).ToString();
+                                        string strInst = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_btExchangeSymbol).ToString();
                                         arrstr = strInst.Split('\\');
                                         if (arrstr.Length > 1)
                                         {
@@ -2659,7 +2659,7 @@ namespace BriroDor
                                         }
 
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGlobalIndicesScripInfo.
-                                            m_objLorvaDexGlobalIndicesScripDetail.m_btIndexLName);
+                                            m_objTickerPlantGlobalIndicesScripDetail.m_btIndexLName);
                                         break;
                                     }
                             }
@@ -2682,7 +2682,7 @@ namespace BriroDor
                                         // The label carries the literal "FOREX" prefix, and
                                         // GeneralFeed is left out of the segment prefix at the
                                         // end.
-                                        f_strSymbolInfo = "FOREX" + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_btLongDescription);//for forex        
+                                        f_strSymbolInfo = "FOREX" + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btLongDescription);//for forex        
                                         break;
                                     }
                             }
@@ -2707,9 +2707,9 @@ namespace BriroDor
                                                 "GetECOINDWorldScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventName) + " " +
-                                                            CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventCountryName) + " " +
-                                                                CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayScripInfo.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventName) + " " +
+                                                            CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventCountryName) + " " +
+                                                                CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventFrequencyName);
                                         break;
                                     }
                                 case (int)TickerPlant_Common.Constants.EventIndicator_DayIndian:
@@ -2722,7 +2722,7 @@ namespace BriroDor
                                                 "GetECOINDIndiaScripInfo() Failed . ", (Int16)TPErrorType.Inform);
                                             return -1;
                                         }
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayIndianScripInfo.m_objLorvaDexECONDayIndianScripDetail.m_btSymbolDescription);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECONDayIndianScripInfo.m_objTickerPlantECONDayIndianScripDetail.m_btSymbolDescription);
                                         break;
                                     }
                             }
@@ -2744,9 +2744,9 @@ namespace BriroDor
                                             return -1;
                                         }
                                         f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(
-                                            objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btDescription);
+                                            objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btDescription);
 
-                                        int nExpiry = objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate;
+                                        int nExpiry = objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nExpiryDate;
 
                                         if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
                                         {
@@ -2759,7 +2759,7 @@ namespace BriroDor
                                                 "CCommonFunctions.CheckForExpiry() <DCE FAO> Failed . ", (Int16)TPErrorType.Inform);
                                         }
 
-                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btExchangeSymbol);
+                                        strExchSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btExchangeSymbol);
 
 
                                         break;
@@ -2786,7 +2786,7 @@ namespace BriroDor
                                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " GetSymbolInfoforChart()", " GetCSEEQScrip() Failed.", (Int16)TPErrorType.Inform);
                                             return (-1);
                                         }
-                                        f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCSEEQScripInfo.m_objLorvaDexCSEScripDetail.m_btSymbol));
+                                        f_strSymbolInfo = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCSEEQScripInfo.m_objTickerPlantCSEScripDetail.m_btSymbol));
                                         break;
                                     }
                                 case (int)TickerPlant_Common.Constants.Corp_BOND:

@@ -206,10 +206,10 @@ namespace BriroDor
 					m_objFIMMDADataInfo.GetFIMMDABenchmarkIndexScripInfo(fl_nIndexType, System.Text.Encoding.ASCII.GetBytes(fl_strIndexName1), ref fl_objFIMMDAScripInfo);
 					// A zero FT code means the lookup found nothing. The identifier and name then
 					// stay empty, and no pattern below matches.
-					if (fl_objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_nFTCode != 0)
+					if (fl_objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nFTCode != 0)
 					{
-						fl_strIndexIdentifier = CCommonFunctions.RemoveTrailingNullChar(fl_objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btIndexIdentifier);
-						fl_strIndexName = CCommonFunctions.RemoveTrailingNullChar(fl_objFIMMDAScripInfo.m_objLorvaDexFIMMDAScripDetail.m_btIndexName);
+						fl_strIndexIdentifier = CCommonFunctions.RemoveTrailingNullChar(fl_objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btIndexIdentifier);
+						fl_strIndexName = CCommonFunctions.RemoveTrailingNullChar(fl_objFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btIndexName);
 					}
 					if ((fl_strIndexName == "GOI" && fl_strIndexIdentifier=="P") ||
 						(fl_strIndexName == "GOI" && fl_strIndexIdentifier == "P_FRB") ||

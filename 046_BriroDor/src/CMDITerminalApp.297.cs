@@ -312,7 +312,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() COMEX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -347,7 +347,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for NYMEX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -739,9 +739,9 @@
 
         // The expiry check runs only when the looked-up record sets m_nCheckExpiryFlag to 1. Any
         // other flag value returns SUCCESS whatever the expiry date.
-        if (l_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nCheckExpiryFlag == 1)
+        if (l_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nCheckExpiryFlag == 1)
         {
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, l_objLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(45, m_nTimeStamp, l_objLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for SGX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -783,7 +783,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -817,7 +817,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -851,7 +851,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -885,7 +885,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(46, m_nTimeStamp, l_objLorvaDexICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for ICEFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -927,7 +927,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -961,7 +961,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(48, m_nTimeStamp, l_objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CBOT FXIDX Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1001,7 +1001,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1034,7 +1034,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(49, m_nTimeStamp, l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for CME CURFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1075,7 +1075,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1108,7 +1108,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA COMMODITYSPREAD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1141,7 +1141,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALFAO Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1174,7 +1174,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(50, m_nTimeStamp, l_objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for BURSAMALAYSIA FINANCIALSPREAD Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1327,7 +1327,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(54, m_nTimeStamp, l_objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(54, m_nTimeStamp, l_objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() for LIFFE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;
@@ -1519,7 +1519,7 @@
         return TickerPlant_Common.Constants.FAILURE;
         }
 
-        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, l_objLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate, ref l_nResult))
+        if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(57, m_nTimeStamp, l_objLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nExpiryDate, ref l_nResult))
         {
         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "CheckForExpiredKey()", "CCommonFunctions.CheckForExpiry() DCE Failed.", TickerPlant_Common.Constants.LOG_LEVEL_1);
         return TickerPlant_Common.Constants.FAILURE;

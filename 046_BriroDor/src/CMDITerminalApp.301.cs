@@ -116,8 +116,8 @@ namespace BriroDor
                                                 // run; the result is then scrip id plus group name.
                                                 if (objLorvaDexBSEEQScrip != null)
                                                 {
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScrip.m_objLorvaDexBSEEQScripDetail.m_btScripId) + " " +
-                                                                      CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScrip.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScrip.m_objTickerPlantBSEEQScripDetail.m_btScripId) + " " +
+                                                                      CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEEQScrip.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
                                                 }
 
                                             }
@@ -326,33 +326,33 @@ namespace BriroDor
                                                     return -1;
                                                 }
                                                 DateTime baseTime = new DateTime(1980, 1, 1);
-                                                DateTime timestamp = baseTime.AddSeconds(objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate);
+                                                DateTime timestamp = baseTime.AddSeconds(objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate);
                                                 String strDate = timestamp.ToString("ddMMMyyyy").ToUpper();
 
                                                 // Same rule as the segment 1 branch: instrument id 4
                                                 // shows only the display symbol.
-                                                if (objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_nInstrumentId == 4)
+                                                if (objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_nInstrumentId == 4)
                                                 {
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol);
                                                 }
                                                 else
                                                 {
                                                     String strOptionType = "";
                                                     String strStrikePrice = "";
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType) != "XX")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType) != "XX")
                                                     {
-                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType);
+                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType);
                                                     }
 
-                                                    if (objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice != 0)
+                                                    if (objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice != 0)
                                                     {
                                                         // Raw strike times 0.01, shown with two decimals;
                                                         // 152500 gives 1525.00.
-                                                        decimal dstrikeprice = Math.Round((decimal)objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice / 1, 4) * (decimal)0.01;
+                                                        decimal dstrikeprice = Math.Round((decimal)objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice / 1, 4) * (decimal)0.01;
                                                         strStrikePrice = dstrikeprice.ToString("0.00");
 
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol)
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScrip.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol)
                                                     + " " +
                                                     strDate
                                                     + " " +
@@ -413,12 +413,12 @@ namespace BriroDor
                                                 {
                                                     // Uses the record's symbol and expiry only when both
                                                     // are present.
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btSymbol) != ""
-                                                        && objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_nExpiryDate != 0)
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btSymbol) != ""
+                                                        && objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_nExpiryDate != 0)
                                                     {
-                                                        DateTime timestamp = baseTime.AddSeconds(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_nExpiryDate);
+                                                        DateTime timestamp = baseTime.AddSeconds(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_nExpiryDate);
                                                         strExpiryDate = timestamp.ToString("ddMMMyyyy").ToUpper();
-                                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btSymbol) + " " +
+                                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btSymbol) + " " +
                                                         strExpiryDate;
                                                     }
                                                     else
@@ -437,27 +437,27 @@ namespace BriroDor
                                                     // Expiry is left empty when the record has no symbol
                                                     // or a zero expiry, which leaves a double space
                                                     // inside the result.
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btSymbol) != ""
-                                                        && objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_nExpiryDate != 0)
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btSymbol) != ""
+                                                        && objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_nExpiryDate != 0)
                                                     {
-                                                        DateTime timestamp = baseTime.AddSeconds(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_nExpiryDate);
+                                                        DateTime timestamp = baseTime.AddSeconds(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_nExpiryDate);
                                                         strExpiryDate = timestamp.ToString("ddMMMyyyy").ToUpper();
                                                     }
 
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btOptionType) != "XX")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btOptionType) != "XX")
                                                     {
-                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btOptionType);
+                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btOptionType);
                                                     }
 
-                                                    if (objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_nStrikePrice != 0)
+                                                    if (objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_nStrikePrice != 0)
                                                     {
                                                         // Strike in hundredths: 245050 gives 2450.50.
-                                                        decimal nNcdexscriptlocator = Convert.ToDecimal(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_nStrikePrice) / 100;
+                                                        decimal nNcdexscriptlocator = Convert.ToDecimal(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_nStrikePrice) / 100;
                                                         decimal dstrikeprice = Math.Round(nNcdexscriptlocator, 2);
                                                         strStrikePrice = dstrikeprice.ToString("0.00");
 
                                                     }
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btSymbol)
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btSymbol)
                                                     + " " +
                                                     strExpiryDate.ToUpper()
                                                     + " " +
@@ -497,9 +497,9 @@ namespace BriroDor
                                                 }
                                                 // A spot record with an empty symbol falls back to
                                                 // the name sent in the key.
-                                                if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btSymbol) != "")
+                                                if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btSymbol) != "")
                                                 {
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objLorvaDexSCripDetail.m_btSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNcdexScrip.m_objTickerPlantSCripDetail.m_btSymbol);
                                                 }
                                                 else
                                                 {
@@ -548,15 +548,15 @@ namespace BriroDor
                                     // removes the trailing space.
                                     if (objLorvaDexCOMEXScripInfo != null)
                                     {
-                                        if (objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator == 1)
+                                        if (objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator == 1)
                                         {
                                             strSymbol = "RTH";
                                         }
-                                        else if (objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator == 2)
+                                        else if (objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator == 2)
                                         {
                                             strSymbol = "ETH";
                                         }
-                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol);
+                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol);
                                         // Keeps the text after the last ':'. LastIndexOf returns
                                         // -1 when there is no colon, so the whole symbol is kept.
                                         // For example, "X:GC\Z4" becomes "GC\Z4".
@@ -564,7 +564,7 @@ namespace BriroDor
                                         // Backslashes inside the exchange symbol become spaces, so
                                         // "GC\Z4" is shown as "GC Z4".
                                         strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btSymbol) + " " +
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btSymbol) + " " +
                                         strExchangeSymbol + " " +
                                         strSymbol;
                                     }
@@ -595,7 +595,7 @@ namespace BriroDor
                                     {
                                         // Same session mapping as COMEX: 2 is ETH, 1 is RTH, and
                                         // any other value shows no session.
-                                        switch (objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator)
+                                        switch (objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator)
                                         {
                                             case 2:
                                                 strSymbol = "ETH";
@@ -604,12 +604,12 @@ namespace BriroDor
                                                 strSymbol = "RTH";
                                                 break;
                                         }
-                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol);
+                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol);
                                         // Keeps the part after the last ':', or the whole symbol
                                         // when there is none, then turns backslashes into spaces.
                                         strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                         strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol) + " " +
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btSymbol) + " " +
                                         strExchangeSymbol + " " +
                                         strSymbol;
                                     }
@@ -705,22 +705,22 @@ namespace BriroDor
 
                                         // An option type of "XX" marks a non-option contract and
                                         // is left out.
-                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScrip.m_objLorvaDexScripDetail.m_btOptionType) != "XX")
+                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScrip.m_objTickerPlantScripDetail.m_btOptionType) != "XX")
                                         {
-                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScrip.m_objLorvaDexScripDetail.m_btOptionType);
+                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScrip.m_objTickerPlantScripDetail.m_btOptionType);
                                         }
 
-                                        if (objLorvaDexNSEFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice != 0)
+                                        if (objLorvaDexNSEFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice != 0)
                                         {
                                             // Strike in hundredths with two decimals: 1752550
                                             // gives 17525.50.
-                                            decimal dstrikeprice = Math.Round((decimal)objLorvaDexNSEFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice / 100, 2);
+                                            decimal dstrikeprice = Math.Round((decimal)objLorvaDexNSEFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice / 100, 2);
                                             strStrikePrice = dstrikeprice.ToString("0.00");
                                         }
 
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScrip.m_objLorvaDexScripDetail.m_btSymbol)
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNSEFAOScrip.m_objTickerPlantScripDetail.m_btSymbol)
                                         + " " +
-                                        baseTime.AddSeconds(objLorvaDexNSEFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate).Date.ToString("ddMMMyyyy").ToUpper()
+                                        baseTime.AddSeconds(objLorvaDexNSEFAOScrip.m_objTickerPlantScripDetail.m_nExpiryDate).Date.ToString("ddMMMyyyy").ToUpper()
                                         + " " +
                                         strStrikePrice
                                         + " " +
@@ -797,22 +797,22 @@ namespace BriroDor
                                         String strOptionType = "";
                                         String strStrikePrice = "";
 
-                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_btOptionType) != "XX")
+                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_btOptionType) != "XX")
                                         {
-                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_btOptionType);
+                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_btOptionType);
                                         }
 
-                                        if (objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice != 0)
+                                        if (objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice != 0)
                                         {
                                             // Segment 1 strikes are in ten-thousandths and shown
                                             // with four decimals: 825000 gives 82.5000.
-                                            decimal dstrikeprice = Math.Round((decimal)objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice / 10000, 4);
+                                            decimal dstrikeprice = Math.Round((decimal)objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice / 10000, 4);
                                             strStrikePrice = dstrikeprice.ToString("0.0000");
                                         }
 
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_btSymbol)
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_btSymbol)
                                         + " " +
-                                        baseTime.AddSeconds(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate).Date.ToString("ddMMMyyyy").ToUpper()
+                                        baseTime.AddSeconds(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_nExpiryDate).Date.ToString("ddMMMyyyy").ToUpper()
                                         + " " +
                                         strStrikePrice
                                         + " " +
@@ -844,22 +844,22 @@ namespace BriroDor
                                         String strOptionType = "";
                                         String strStrikePrice = "";
 
-                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_btOptionType) != "XX")
+                                        if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_btOptionType) != "XX")
                                         {
-                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_btOptionType);
+                                            strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_btOptionType);
                                         }
 
-                                        if (objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice != 0)
+                                        if (objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice != 0)
                                         {
                                             // Segment 2 uses hundredths instead: 825000 gives
                                             // 8250.00.
-                                            decimal dstrikeprice = Math.Round((decimal)objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice / 100, 2);
+                                            decimal dstrikeprice = Math.Round((decimal)objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice / 100, 2);
                                             strStrikePrice = dstrikeprice.ToString("0.00");
                                         }
 
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_btSymbol)
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_btSymbol)
                                         + " " +
-                                        baseTime.AddSeconds(objLorvaDexNCXFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate).Date.ToString("ddMMMyyyy").ToUpper()
+                                        baseTime.AddSeconds(objLorvaDexNCXFAOScrip.m_objTickerPlantScripDetail.m_nExpiryDate).Date.ToString("ddMMMyyyy").ToUpper()
                                         + " " +
                                         strStrikePrice
                                         + " " +
@@ -883,7 +883,7 @@ namespace BriroDor
                             return -1;
                         }
 
-                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexPreciousMetalScrip.m_objLorvaDexPreciousMetalScripDetail.m_btSymbolDescription);
+                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexPreciousMetalScrip.m_objTickerPlantPreciousMetalScripDetail.m_btSymbolDescription);
                     }
                     break;
 
@@ -925,7 +925,7 @@ namespace BriroDor
                                     }
                                     if (objLorvaDexIntlFOREXScrip != null)
                                     {
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexIntlFOREXScrip.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexIntlFOREXScrip.m_objTickerPlantIntlFOREXScripDetail.m_btSymbol);
                                     }
                                 }
                                 break;
@@ -1156,16 +1156,16 @@ namespace BriroDor
                                                     DateTime baseTime = new DateTime(1970, 1, 1);
                                                     String strOptionType = "";
                                                     String strStrikePrice = "";
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objLorvaDexScripDetail.m_btOptionType) != "XX")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objTickerPlantScripDetail.m_btOptionType) != "XX")
                                                     {
-                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objLorvaDexScripDetail.m_btOptionType);
+                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objTickerPlantScripDetail.m_btOptionType);
                                                     }
 
-                                                    if (objLorvaDexMCXSEScrip.m_objLorvaDexScripDetail.m_nStrikePrice != 0)
+                                                    if (objLorvaDexMCXSEScrip.m_objTickerPlantScripDetail.m_nStrikePrice != 0)
                                                     {
                                                         // Strike in ten-thousandths with four decimals:
                                                         // 1250000 gives 125.0000.
-                                                        decimal dstrikeprice = Math.Round((decimal)objLorvaDexMCXSEScrip.m_objLorvaDexScripDetail.m_nStrikePrice / 10000, 4);
+                                                        decimal dstrikeprice = Math.Round((decimal)objLorvaDexMCXSEScrip.m_objTickerPlantScripDetail.m_nStrikePrice / 10000, 4);
                                                         strStrikePrice = dstrikeprice.ToString("0.0000");
                                                     }
 
@@ -1174,7 +1174,7 @@ namespace BriroDor
                                                     DateTime timestamp = baseTime.AddSeconds(nExpiry);
                                                     String strDate = timestamp.ToString("ddMMMyyyy").ToUpper();
 
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objLorvaDexScripDetail.m_btMCXSEDisplaySymbol) + " " +
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol) + " " +
                                                     strDate + " " +
                                                     strStrikePrice + " " +
                                                     strOptionType;
@@ -1216,7 +1216,7 @@ namespace BriroDor
                                                 DateTime timestamp = baseTime.AddSeconds(nExpiry);
                                                 String strDate = timestamp.ToString("ddMMMyyyy").ToUpper();
 
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objLorvaDexScripDetail.m_btMCXSEDisplaySymbol)
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMCXSEScrip.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol)
                                                             + " " +
                                                             strDate;
                                             }
@@ -1380,23 +1380,23 @@ namespace BriroDor
                                         // Day and month are both 01, so this parses to 1 January
                                         // 1980 whichever order the current culture uses.
                                         DateTime baseTime = Convert.ToDateTime("01/01/1980");
-                                        baseTime = baseTime.AddSeconds(objLorvaDexCCILRBINDSOMScrip.m_objLorvaDexCCILRBINDSOMScripDetail.m_nMaturityDate);
+                                        baseTime = baseTime.AddSeconds(objLorvaDexCCILRBINDSOMScrip.m_objTickerPlantCCILRBINDSOMScripDetail.m_nMaturityDate);
                                         String strDate = baseTime.Date.ToString("ddMMMyyyy").ToUpper();
 
-                                        String InstrumentShortDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription);
+                                        String InstrumentShortDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription);
                                         // Only the first two characters are kept. A shorter value
                                         // makes Substring throw ArgumentOutOfRangeException.
-                                        String InstrumentIdentifierCode = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument)).Substring(0,2);
-                                        String Market = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket);
-                                        String Book = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator);
+                                        String InstrumentIdentifierCode = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument)).Substring(0,2);
+                                        String Market = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objTickerPlantCCILRBINDSOMScripDetail.m_btTypeOfMarket);
+                                        String Book = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objTickerPlantCCILRBINDSOMScripDetail.m_btBookIndicator);
                                         // Also needs at least two characters. A "T1" settlement
                                         // code is shown as "T+1".
-                                        String SettlementBasis = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator)).Substring(0,2);
+                                        String SettlementBasis = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSettlementIndicator)).Substring(0,2);
                                         if (SettlementBasis == "T1")
                                         {
                                             SettlementBasis = "T+1";
                                         }
-                                        String InstrumentSymbolType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType);
+                                        String InstrumentSymbolType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILRBINDSOMScrip.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSymbolType);
                                         String InstrumentName = "";
                                         // Symbol type "Y" adds a "Y" straight after the short
                                         // description, except for the exact description "10Y GSEC
@@ -1518,7 +1518,7 @@ namespace BriroDor
                                     }
                                     if (objLorvaDexCCILFORESpotScrip != null)
                                     {
-                                        String InstrumentShortDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILFORESpotScrip.m_objLorvaDexScripDetail.m_btCompositeSymbol);
+                                        String InstrumentShortDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILFORESpotScrip.m_objTickerPlantScripDetail.m_btCompositeSymbol);
                                         DateTime baseTime = Convert.ToDateTime("01/01/1980");
                                         String strDate = baseTime.Date.ToString("ddMMMyyyy").ToUpper();
                                         String InstrumentName = "";
@@ -1572,17 +1572,17 @@ namespace BriroDor
                                     {
                                         string SegmentName = "CROMS";
                                         DateTime baseTime = Convert.ToDateTime("01/01/1980");
-                                        baseTime = baseTime.AddSeconds(objLorvaDexCCILCROMSScrip.m_objLorvaDexCCILCROMSScripDetail.m_nMaturityDate);
+                                        baseTime = baseTime.AddSeconds(objLorvaDexCCILCROMSScrip.m_objTickerPlantCCILCROMSScripDetail.m_nMaturityDate);
                                         String strDate = baseTime.Date.ToString("ddMMMyyyy").ToUpper();
 
-                                        String InstrumentShortDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier);
+                                        String InstrumentShortDescription = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIdentifier);
                                         // Needs at least two characters, as in the NDSOM branch;
                                         // "T1" settlement also becomes "T+1".
-                                        String InstrumentIdentifierCode = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator)).Substring(0,2);
-                                        String Market = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objLorvaDexCCILCROMSScripDetail.m_btMarketIndicator);
-                                        String Book = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objLorvaDexCCILCROMSScripDetail.m_btBookIndicator);
-                                        String REPO = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator);
-                                        String SettlementBasis = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator)).Substring(0,2);
+                                        String InstrumentIdentifierCode = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIndicator)).Substring(0,2);
+                                        String Market = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objTickerPlantCCILCROMSScripDetail.m_btMarketIndicator);
+                                        String Book = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objTickerPlantCCILCROMSScripDetail.m_btBookIndicator);
+                                        String REPO = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objTickerPlantCCILCROMSScripDetail.m_btREPOIndicator);
+                                        String SettlementBasis = (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexCCILCROMSScrip.m_objTickerPlantCCILCROMSScripDetail.m_btSettlementIndicator)).Substring(0,2);
                                         if (SettlementBasis == "T1")
                                         {
                                             SettlementBasis = "T+1";
@@ -1624,8 +1624,8 @@ namespace BriroDor
 
                                             if (objLorvaDexMoneyMarketScripInfo != null)
                                             {
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_btSymbol) + " " +
-                                                                  CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMoneyMarketScripInfo.m_objLorvaDexMoneyMarketScripDetail.m_btSymbolInfo);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMoneyMarketScripInfo.m_objTickerPlantMoneyMarketScripDetail.m_btSymbol) + " " +
+                                                                  CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMoneyMarketScripInfo.m_objTickerPlantMoneyMarketScripDetail.m_btSymbolInfo);
                                             }
                                         }
                                         break;
@@ -1661,8 +1661,8 @@ namespace BriroDor
                                                 // Forward and spot show symbol plus long
                                                 // description; the money market, bond and FX option
                                                 // segments show only the long description.
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btSymbol) + " " +
-                                                                  CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btSymbol) + " " +
+                                                                  CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription);
                                             }
                                         }
                                         break;
@@ -1687,8 +1687,8 @@ namespace BriroDor
 
                                             if (objLorvaDexTullettScripInfo != null)
                                             {
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btSymbol) + " " +
-                                                                  CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btSymbol) + " " +
+                                                                  CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription);
                                             }
                                         }
                                         break;
@@ -1713,7 +1713,7 @@ namespace BriroDor
 
                                             if (objLorvaDexTullettScripInfo != null)
                                             {
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription);
                                             }
                                         }
                                         break;
@@ -1738,7 +1738,7 @@ namespace BriroDor
 
                                             if (objLorvaDexTullettScripInfo != null)
                                             {
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription);
                                             }
                                         }
                                         break;
@@ -1763,7 +1763,7 @@ namespace BriroDor
 
                                             if (objLorvaDexTullettScripInfo != null)
                                             {
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objLorvaDexTullettScripDetail.m_btLongDescription);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTullettScripInfo.m_objTickerPlantTullettScripDetail.m_btLongDescription);
                                             }
                                         }
                                         break;
@@ -1793,7 +1793,7 @@ namespace BriroDor
                                                     return -1;
                                                 }
 
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexFIMMDAScrip.m_objLorvaDexFIMMDAScripDetail.m_btSymbolShortDescription);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexFIMMDAScrip.m_objTickerPlantFIMMDAScripDetail.m_btSymbolShortDescription);
                                             }
                                             break;
                                     }
@@ -1822,7 +1822,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGlobalIndicesScrip.m_objLorvaDexGlobalIndicesScripDetail.m_btIndexName);
+                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGlobalIndicesScrip.m_objTickerPlantGlobalIndicesScripDetail.m_btIndexName);
                                 }
                                 break;
                         }
@@ -1850,7 +1850,7 @@ namespace BriroDor
                                     {
                                         // Same session mapping: 2 is ETH, 1 is RTH, and any other
                                         // value shows nothing.
-                                        switch (objLorvaDexSGXScrip.m_objLorvaDexSGXScripDetail.m_nSessionIndicator)
+                                        switch (objLorvaDexSGXScrip.m_objTickerPlantSGXScripDetail.m_nSessionIndicator)
                                         {
                                             case 2:
                                                 strSymbol = "ETH";
@@ -1859,10 +1859,10 @@ namespace BriroDor
                                                 strSymbol = "RTH";
                                                 break;
                                         }
-                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScrip.m_objLorvaDexSGXScripDetail.m_btExchangeSymbol);
+                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScrip.m_objTickerPlantSGXScripDetail.m_btExchangeSymbol);
                                         strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                         strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScrip.m_objLorvaDexSGXScripDetail.m_btSymbol) + " " +
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexSGXScrip.m_objTickerPlantSGXScripDetail.m_btSymbol) + " " +
                                        strExchangeSymbol + " " +
                                         strSymbol;
                                     }
@@ -1895,7 +1895,7 @@ namespace BriroDor
 
                                                 if (objLorvaDexGeneralFeedScrip != null)
                                                 {
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScrip.m_objLorvaDexScripDetail.m_btLongDescription);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScrip.m_objTickerPlantScripDetail.m_btLongDescription);
                                                 }
                                             }
                                             break;
@@ -1920,7 +1920,7 @@ namespace BriroDor
 
                                                 if (objLorvaDexGeneralFeedScrip != null)
                                                 {
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScrip.m_objLorvaDexScripDetail.m_btLongDescription);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScrip.m_objTickerPlantScripDetail.m_btLongDescription);
                                                 }
                                             }
                                             break;
@@ -1945,7 +1945,7 @@ namespace BriroDor
 
                                                 if (objLorvaDexGeneralFeedScrip != null)
                                                 {
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScrip.m_objLorvaDexScripDetail.m_btLongDescription);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGeneralFeedScrip.m_objTickerPlantScripDetail.m_btLongDescription);
                                                 }
                                             }
                                             break;
@@ -1985,7 +1985,7 @@ namespace BriroDor
                                                     // ICE futures and commodities in every segment use
                                                     // the same format: symbol, exchange symbol after the
                                                     // last ':' with backslashes as spaces, then session.
-                                                    switch (objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator)
+                                                    switch (objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator)
                                                     {
                                                         case 2:
                                                             strSymbol = "ETH";
@@ -1994,10 +1994,10 @@ namespace BriroDor
                                                             strSymbol = "RTH";
                                                             break;
                                                     }
-                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                                     strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                                     strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
                                                     f_strSymbolInfo = strInstrumentName + " " + strExchangeSymbol + " " + strSymbol;
                                                 }
                                             }
@@ -2025,7 +2025,7 @@ namespace BriroDor
                                                 if (objICEFutureScrip != null)
                                                 {
 
-                                                    switch (objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator)
+                                                    switch (objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator)
                                                     {
                                                         case 2:
                                                             strSymbol = "ETH";
@@ -2034,10 +2034,10 @@ namespace BriroDor
                                                             strSymbol = "RTH";
                                                             break;
                                                     }
-                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                                     strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                                     strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
                                                     f_strSymbolInfo = strInstrumentName + " " + strExchangeSymbol + " " + strSymbol;
                                                 }
                                             }
@@ -2065,7 +2065,7 @@ namespace BriroDor
                                                 if (objICEFutureScrip != null)
                                                 {
 
-                                                    switch (objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator)
+                                                    switch (objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator)
                                                     {
                                                         case 2:
                                                             strSymbol = "ETH";
@@ -2074,10 +2074,10 @@ namespace BriroDor
                                                             strSymbol = "RTH";
                                                             break;
                                                     }
-                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                                     strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                                     strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
                                                     f_strSymbolInfo = strInstrumentName + " " + strExchangeSymbol + " " + strSymbol;
                                                 }
                                             }
@@ -2106,7 +2106,7 @@ namespace BriroDor
                                                 if (objICEFutureScrip != null)
                                                 {
 
-                                                    switch (objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_nSessionIndicator)
+                                                    switch (objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_nSessionIndicator)
                                                     {
                                                         case 2:
                                                             strSymbol = "ETH";
@@ -2115,10 +2115,10 @@ namespace BriroDor
                                                             strSymbol = "RTH";
                                                             break;
                                                     }
-                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btExchangeSymbol);
+                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
                                                     strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                                     strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objICEFutureScrip.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
                                                     f_strSymbolInfo = strInstrumentName + " " + strExchangeSymbol + " " + strSymbol;
                                                 }
                                             }
@@ -2167,13 +2167,13 @@ namespace BriroDor
                                                 }
                                                 if (objNMCEFAOScrip != null)
                                                 {
-                                                    strScripInstrumentname = CCommonFunctions.RemoveTrailingNullChar(objNMCEFAOScrip.m_objLorvaDexNMCEScripDetail.m_btSymbol);
+                                                    strScripInstrumentname = CCommonFunctions.RemoveTrailingNullChar(objNMCEFAOScrip.m_objTickerPlantNMCEScripDetail.m_btSymbol);
                                                     // The date text comes from the shared converter,
                                                     // which is given the file type as a string.
                                                     // DateTime.ToString() with no format uses the
                                                     // current culture's full date and time pattern,
                                                     // unlike the ddMMMyyyy text elsewhere.
-                                                    strExpiryDate = (CCommonFunctions.ConvertToDateTime(objNMCEFAOScrip.m_objLorvaDexNMCEScripDetail.m_nSeriesExpiryDate, nTDBFileType.ToString())).ToString();
+                                                    strExpiryDate = (CCommonFunctions.ConvertToDateTime(objNMCEFAOScrip.m_objTickerPlantNMCEScripDetail.m_nSeriesExpiryDate, nTDBFileType.ToString())).ToString();
 
                                                     f_strSymbolInfo = strScripInstrumentname + " " + strExpiryDate;
                                                 }
@@ -2211,7 +2211,7 @@ namespace BriroDor
                                                 {
                                                     // CBOT also maps session 0 to "COMP", in addition to
                                                     // RTH and ETH.
-                                                    switch (objCBOTFXIDXScrip.m_objLorvaDexCBOTScripDetail.m_nSessionIndicator)
+                                                    switch (objCBOTFXIDXScrip.m_objTickerPlantCBOTScripDetail.m_nSessionIndicator)
                                                     {
                                                         case 2:
                                                             strSymbol = "ETH";
@@ -2223,10 +2223,10 @@ namespace BriroDor
                                                             strSymbol = "COMP";
                                                             break;
                                                     }
-                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objCBOTFXIDXScrip.m_objLorvaDexCBOTScripDetail.m_btExchangeSymbol);
+                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objCBOTFXIDXScrip.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol);
                                                     strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                                     strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objCBOTFXIDXScrip.m_objLorvaDexCBOTScripDetail.m_btSymbol);
+                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objCBOTFXIDXScrip.m_objTickerPlantCBOTScripDetail.m_btSymbol);
                                                     f_strSymbolInfo = strInstrumentName + " " + strExchangeSymbol + " " + strSymbol;
                                                 }
                                             }
@@ -2252,7 +2252,7 @@ namespace BriroDor
                                                 }
                                                 if (objCBOTCommodityScrip != null)
                                                 {
-                                                    switch (objCBOTCommodityScrip.m_objLorvaDexCBOTScripDetail.m_nSessionIndicator)
+                                                    switch (objCBOTCommodityScrip.m_objTickerPlantCBOTScripDetail.m_nSessionIndicator)
                                                     {
                                                         case 2:
                                                             strSymbol = "ETH";
@@ -2264,10 +2264,10 @@ namespace BriroDor
                                                             strSymbol = "COMP";
                                                             break;
                                                     }
-                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objCBOTCommodityScrip.m_objLorvaDexCBOTScripDetail.m_btExchangeSymbol);
+                                                    strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objCBOTCommodityScrip.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol);
                                                     strExchangeSymbol = strExchangeSymbol.Substring(strExchangeSymbol.LastIndexOf(':') + 1);
                                                     strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
-                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objCBOTCommodityScrip.m_objLorvaDexCBOTScripDetail.m_btSymbol);
+                                                    strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(objCBOTCommodityScrip.m_objTickerPlantCBOTScripDetail.m_btSymbol);
                                                     f_strSymbolInfo = strInstrumentName + " " + strExchangeSymbol + " " + strSymbol;
                                                 }
                                             }
@@ -2303,8 +2303,8 @@ namespace BriroDor
                                                 {
                                                     // The return value of this call is not used; the
                                                     // result is the description only.
-                                                    CCommonFunctions.RemoveTrailingNullChar(objCMECURFAOScrip.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol);
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objCMECURFAOScrip.m_objLorvaDexCMEScripDetail.m_btDescription);
+                                                    CCommonFunctions.RemoveTrailingNullChar(objCMECURFAOScrip.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objCMECURFAOScrip.m_objTickerPlantCMEScripDetail.m_btDescription);
                                                 }
                                             }
                                             break;
@@ -2328,8 +2328,8 @@ namespace BriroDor
                                                 }
                                                 if (objCMECURIRDScrip != null)
                                                 {
-                                                    CCommonFunctions.RemoveTrailingNullChar(objCMECURIRDScrip.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol);
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objCMECURIRDScrip.m_objLorvaDexCMEScripDetail.m_btDescription);
+                                                    CCommonFunctions.RemoveTrailingNullChar(objCMECURIRDScrip.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objCMECURIRDScrip.m_objTickerPlantCMEScripDetail.m_btDescription);
                                                 }
                                             }
                                             break;
@@ -2362,8 +2362,8 @@ namespace BriroDor
                                                 }
                                                 if (objBURSAMALAYSIA_CSM_FAOScrip != null)
                                                 {
-                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                                 }
                                             }
                                             break;
@@ -2387,8 +2387,8 @@ namespace BriroDor
                                                 }
                                                 if (objBURSAMALAYSIA_CSM_SpreadScrip != null)
                                                 {
-                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                                 }
                                             }
                                             break;
@@ -2411,8 +2411,8 @@ namespace BriroDor
                                                 }
                                                 if (objBURSAMALAYSIA_CSM_FAOScrip != null)
                                                 {
-                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_FAOScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                                 }
                                             }
                                             break;
@@ -2435,8 +2435,8 @@ namespace BriroDor
                                                 }
                                                 if (objBURSAMALAYSIA_CSM_SpreadScrip != null)
                                                 {
-                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+                                                    CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objBURSAMALAYSIA_CSM_SpreadScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
                                                 }
                                             }
                                             break;
@@ -2502,8 +2502,8 @@ namespace BriroDor
                                     }
                                     if (objLorvaDexLIFFEScripInfo != null)
                                     {
-                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btExchangeSymbol);
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDescription);
+                                        strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btExchangeSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDescription);
                                     }
                                 }
                                 break;
@@ -2547,7 +2547,7 @@ namespace BriroDor
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetGBOTIndexMasterRecord() Failed.", 1);
                                                     return -1;
                                                 }
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGBOTMasterInfo.m_objLorvaDexIndexMaster.m_btIndexName);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexGBOTMasterInfo.m_objTickerPlantIndexMaster.m_btIndexName);
                                             }
                                             break;
                                     }
@@ -2593,7 +2593,7 @@ namespace BriroDor
                                                     CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetBFXIndexMasterRecord() Failed.", 1);
                                                     return -1;
                                                 }
-                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBFXMasterInfo.m_objLorvaDexIndexMaster.m_btIndexName);
+                                                f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBFXMasterInfo.m_objTickerPlantIndexMaster.m_btIndexName);
                                             }
                                             break;
                                     }
@@ -2643,18 +2643,18 @@ namespace BriroDor
                                                     String strOptionType = "";
                                                     String strStrikePrice = "";
 
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objTickerPlantBCXFAOScripDetail.m_btSymbol);
 
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objLorvaDexBCXFAOScripDetail.m_btOptionType) != "XX")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objTickerPlantBCXFAOScripDetail.m_btOptionType) != "XX")
                                                     {
-                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objLorvaDexBCXFAOScripDetail.m_btOptionType);
+                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objTickerPlantBCXFAOScripDetail.m_btOptionType);
                                                     }
 
-                                                    if (objLorvaDexBCXFAOScrip.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice != 0)
+                                                    if (objLorvaDexBCXFAOScrip.m_objTickerPlantBCXFAOScripDetail.m_nStrikePrice != 0)
                                                     {
                                                         // Strike in ten-thousandths with four decimals:
                                                         // 1250000 gives 125.0000.
-                                                        decimal dstrikeprice = Math.Round((decimal)objLorvaDexBCXFAOScrip.m_objLorvaDexBCXFAOScripDetail.m_nStrikePrice / 10000, 4);
+                                                        decimal dstrikeprice = Math.Round((decimal)objLorvaDexBCXFAOScrip.m_objTickerPlantBCXFAOScripDetail.m_nStrikePrice / 10000, 4);
                                                         strStrikePrice = dstrikeprice.ToString("0.0000");
                                                     }
 
@@ -2663,7 +2663,7 @@ namespace BriroDor
                                                     DateTime timestamp = baseTime.AddSeconds(nExpriy);
                                                     String strDate = timestamp.ToString("ddMMMyyyy").ToUpper();
 
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objLorvaDexBCXFAOScripDetail.m_btSymbol) + " " +
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXFAOScrip.m_objTickerPlantBCXFAOScripDetail.m_btSymbol) + " " +
                                                     strDate;
 
                                                     if (strOptionType != "" || strOptionType != "XX")
@@ -2729,18 +2729,18 @@ namespace BriroDor
                                                     String strOptionType = "";
                                                     String strStrikePrice = "";
 
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_btAssetSymbol);
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol);
 
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_btOptionType) != "XX")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_btOptionType) != "XX")
                                                     {
-                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_btOptionType);
+                                                        strOptionType = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_btOptionType);
                                                     }
 
-                                                    if (objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_nStrikePrice != 0)
+                                                    if (objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_nStrikePrice != 0)
                                                     {
                                                         // Integer division drops the fraction, so 45500
                                                         // gives 45.
-                                                        int dstrikeprice = objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_nStrikePrice / 1000;
+                                                        int dstrikeprice = objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_nStrikePrice / 1000;
                                                         strStrikePrice = dstrikeprice.ToString();
                                                     }
 
@@ -2752,14 +2752,14 @@ namespace BriroDor
                                                         strDate = "";
                                                     }
 
-                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_btAssetSymbol) + " " +
+                                                    f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol) + " " +
                                                      strDate;
 
                                                     // Equity instruments replace the whole text with the
                                                     // asset symbol followed by " EQ".
-                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_btInstrumentName) == "EQUITY")
+                                                    if (CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_btInstrumentName) == "EQUITY")
                                                     {
-                                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objLorvaDexBSEINXScripDetail.m_btAssetSymbol) + " EQ";
+                                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol) + " EQ";
                                                     }
 
                                                     if (strOptionType != "" || strOptionType != "XX")
@@ -2801,12 +2801,12 @@ namespace BriroDor
                                     }
                                     if (objLorvaDexECODayScrip != null)
                                     {
-                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objLorvaDexECONDayScripDetail.m_btEventName);
+                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objTickerPlantECONDayScripDetail.m_btEventName);
                                         // World economic events are shown as event name, country
                                         // and frequency.
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objLorvaDexECONDayScripDetail.m_btEventName) + " " +
-                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objLorvaDexECONDayScripDetail.m_btEventCountryName) + " " +
-                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objTickerPlantECONDayScripDetail.m_btEventName) + " " +
+                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objTickerPlantECONDayScripDetail.m_btEventCountryName) + " " +
+                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayScrip.m_objTickerPlantECONDayScripDetail.m_btEventFrequencyName);
                                     }
                                 }
                                 break;
@@ -2823,7 +2823,7 @@ namespace BriroDor
                                     }
                                     if (objLorvaDexECODayIndianScrip != null)
                                     {
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayIndianScrip.m_objLorvaDexECONDayIndianScripDetail.m_btSymbolDescription);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexECODayIndianScrip.m_objTickerPlantECONDayIndianScripDetail.m_btSymbolDescription);
 
                                     }
                                 }
@@ -2849,8 +2849,8 @@ namespace BriroDor
                                     }
                                     if (objLorvaDexDCEScrip != null)
                                     {
-                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDCEScrip.m_objLorvaDexDCEScripDetail.m_btExchangeSymbol);
-                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDCEScrip.m_objLorvaDexDCEScripDetail.m_btDescription);
+                                        CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDCEScrip.m_objTickerPlantDCEScripDetail.m_btExchangeSymbol);
+                                        f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDCEScrip.m_objTickerPlantDCEScripDetail.m_btDescription);
                                     }
                                 }
                                 break;

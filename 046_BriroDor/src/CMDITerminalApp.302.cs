@@ -1185,7 +1185,7 @@ namespace BriroDor
                         {
                             return -1;
                         }
-                        strScripCode = CCommonFunctions.RemoveTrailingNullChar(objTPGlobalIndicesScripInfo.m_objLorvaDexGlobalIndicesScripDetail.m_btIndexName);
+                        strScripCode = CCommonFunctions.RemoveTrailingNullChar(objTPGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_btIndexName);
                         string sInstType = Convert.ToString(objTPGlobalIndicesScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
                         strAlertKey = strAlertKey + "|" + sInstType;
 

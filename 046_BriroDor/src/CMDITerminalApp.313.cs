@@ -1687,7 +1687,7 @@ namespace BriroDor
                                     // The option scripts carry their display symbol in the FNO
                                     // detail structure, not the futures one. The cast above must
                                     // match that type.
-                                    string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
+                                    string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
                                         l_objArrSymbolList.Add(l_strSymbol);
@@ -1724,7 +1724,7 @@ namespace BriroDor
                             // BSEINX takes the asset symbol, not a display symbol. Many scripts
                             // share one asset, so the Contains check below collapses them to one
                             // entry each.
-                            string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btAssetSymbol);
+                            string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol);
                             if (!l_objArrSymbolList.Contains(l_strSymbol))
                             {
                                 l_objArrSymbolList.Add(l_strSymbol);
@@ -1881,7 +1881,7 @@ namespace BriroDor
                                     l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)lParam;
                                     // The plain symbol field is used here, with trailing nulls
                                     // removed and duplicates dropped as in the other exchanges.
-                                    string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                                    string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
                                         l_objArrSymbolList.Add(l_strSymbol);
@@ -1895,7 +1895,7 @@ namespace BriroDor
                                     object lParam = l_objLLUSEWatchList.GetNode(i);
                                     TickerPlant_USE.CTickerPlantBCXFAOScripInfo l_objLorvaDexBCXFAOScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
                                     l_objLorvaDexBCXFAOScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)lParam;
-                                    string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                                    string l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol);
                                     if (!l_objArrSymbolList.Contains(l_strSymbol))
                                     {
                                         l_objArrSymbolList.Add(l_strSymbol);

@@ -267,7 +267,7 @@ namespace BriroDor
                 {
                     return;
                 }
-                nInstrumentToken = objBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode;
+                nInstrumentToken = objBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode;
             }
 
             //if NSE equity get scrip info from nse databank
@@ -352,7 +352,7 @@ namespace BriroDor
 
                     }
                 }
-                nInstrumentToken = objNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+                nInstrumentToken = objNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
 
             }
 
@@ -501,7 +501,7 @@ namespace BriroDor
                             {
 
                                 short nExp = 1;
-                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.MARKET_TYPE.MCXSX_MARKET_TYPE, m_nTimeStamp, objMCXSEScripInfoList.Keys[j], objMCXSEScripInfoList.Values[j].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref nExp))
+                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.MARKET_TYPE.MCXSX_MARKET_TYPE, m_nTimeStamp, objMCXSEScripInfoList.Keys[j], objMCXSEScripInfoList.Values[j].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref nExp))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)BL_ERROR_CODES.BL_API_FUNCTION_FAILURE);
                                 }
@@ -546,7 +546,7 @@ namespace BriroDor
                             {
 
                                 short nExp = 1;
-                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.MARKET_TYPE.MCXSX_MARKET_TYPE, m_nTimeStamp, objMCXSEScripInfoList.Keys[j], objMCXSEScripInfoList.Values[j].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref nExp))
+                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.MARKET_TYPE.MCXSX_MARKET_TYPE, m_nTimeStamp, objMCXSEScripInfoList.Keys[j], objMCXSEScripInfoList.Values[j].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref nExp))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)BL_ERROR_CODES.BL_API_FUNCTION_FAILURE);
                                 }
@@ -592,7 +592,7 @@ namespace BriroDor
                             {
 
                                 short nExp = 1;
-                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.MARKET_TYPE.MCXSX_MARKET_TYPE, m_nTimeStamp, objMCXSEScripInfoList.Keys[j], objMCXSEScripInfoList.Values[j].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref nExp))
+                                if (-1 == CCommonFunctions.CheckForExpiry((int)CCommonConstants.MARKET_TYPE.MCXSX_MARKET_TYPE, m_nTimeStamp, objMCXSEScripInfoList.Keys[j], objMCXSEScripInfoList.Values[j].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref nExp))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)BL_ERROR_CODES.BL_API_FUNCTION_FAILURE);
                                 }
@@ -618,8 +618,8 @@ namespace BriroDor
                         }
                     }
                 }
-                nInstrumentToken = objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
-                nIdentifierOfTheUnderlying = objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
+                nInstrumentToken = objMCXSEScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
+                nIdentifierOfTheUnderlying = objMCXSEScripInfo.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
 
                 string strKey = "";
                 // The MCX-SX feed key is built from the segment, instrument type, token,
@@ -857,11 +857,11 @@ namespace BriroDor
                     }
                 }
                 nContractType = nSelectedContractType;
-                nInstrumentToken = objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+                nInstrumentToken = objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
 
                 // The contract's own symbol, with trailing nulls removed, is used to look up the
                 // underlying, and it is also passed to the listing check.
-                strOptionType = CCommonFunctions.RemoveTrailingNullChar(objNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                strOptionType = CCommonFunctions.RemoveTrailingNullChar(objNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                 m_objMCXSEDataInfo.GetMCXSEFAOIdentifierOfTheUnderlying(nInstrumentToken, ref nIdentifierOfTheUnderlying, strOptionType);
 
                 if (-1 == CNCXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nInstrumentToken, System.Text.Encoding.ASCII.GetBytes("FUTCUR"), nExpiryDate, 0, System.Text.Encoding.ASCII.GetBytes("XX"), ref strTokenNumber1))
@@ -936,11 +936,11 @@ namespace BriroDor
 
                     }
                 }
-                nInstrumentToken = objNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nFTCode;
+                nInstrumentToken = objNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nFTCode;
 
                 // strSymbol is replaced by the contract symbol from NCDEX, and this is the name
                 // passed on to ProcessArbitrageWatchKey.
-                strSymbol = CCommonFunctions.RemoveTrailingNullChar(objNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btSymbol);
+                strSymbol = CCommonFunctions.RemoveTrailingNullChar(objNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btSymbol);
                 if (-1 == m_objMCXDataInfo.GetMCXFAOIdentifierOfTheUnderlying(nInstrumentToken, ref nIdentifierOfTheUnderlying, strSymbol))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "GetMCXFAOIdentifierOfTheUnderlying()", "ArbitrageWatchAdd() Failed.", (short)BL_ERROR_CODES.BL_API_FUNCTION_FAILURE);

@@ -116,7 +116,7 @@ namespace BriroDor
 
                 // A successful lookup is not enough: an FT code of zero or below in the returned
                 // detail also means the scrip is not listed on BSE.
-                if (l_objBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode <= 0)
+                if (l_objBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode <= 0)
                 {
                     return -1;
                 }
@@ -305,7 +305,7 @@ namespace BriroDor
                     return -1;
                 }
 
-                if (l_objBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode <= 0)
+                if (l_objBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode <= 0)
                 {
                     return -1;
                 }

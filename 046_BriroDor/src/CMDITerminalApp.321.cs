@@ -142,9 +142,9 @@ namespace BriroDor
                                                         {
                                                             return -1;
                                                         }
-                                                        if (l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode.ToString() != "0")
+                                                        if (l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode.ToString() != "0")
                                                         {
-                                                            int l_nFtCode = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode;
+                                                            int l_nFtCode = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode;
                                                             if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFtCode, ref l_strKey))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "CBSEEQMarketPictureInfo.CreateKey() Failed", (short)1);
@@ -546,14 +546,14 @@ namespace BriroDor
                                                 // An FT code of 0 means no live contract was
                                                 // selected for this month, so that month is skipped
                                                 // without error.
-                                                if (l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nFTCode != 0)
+                                                if (l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nFTCode != 0)
                                                 {
                                                     if (-1 == CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objNSEFAOScripFile.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                                                                 l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nFTCode,
-                                                                                                                 l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btInstrumentName,
-                                                                                                                 l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nExpiryDate,
-                                                                                                                 l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nStrikePrice,
-                                                                                                                 l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btOptionType, ref l_strKey))
+                                                                                                                 l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nFTCode,
+                                                                                                                 l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btInstrumentName,
+                                                                                                                 l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nExpiryDate,
+                                                                                                                 l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nStrikePrice,
+                                                                                                                 l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btOptionType, ref l_strKey))
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "CNSEFAOTouchlineDetail.CreateKey() Failed", (short)1);
                                                         return -1;
@@ -580,11 +580,11 @@ namespace BriroDor
                                                     l_stLorvaDexNSEFAOProfileReq.Instrument = new byte[7];
                                                     l_stLorvaDexNSEFAOProfileReq.MarketType = Convert.ToByte('N');
                                                     l_stLorvaDexNSEFAOProfileReq.OptionType = new byte[3];
-                                                    l_stLorvaDexNSEFAOProfileReq.FTCode = l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nFTCode;
-                                                    l_stLorvaDexNSEFAOProfileReq.ExpiryDate = l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nExpiryDate;
-                                                    l_stLorvaDexNSEFAOProfileReq.StrikePrice = l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nStrikePrice;
-                                                    System.Buffer.BlockCopy(l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btInstrumentName, 0, l_stLorvaDexNSEFAOProfileReq.Instrument, 0, l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btInstrumentName.Length);
-                                                    System.Buffer.BlockCopy(l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btOptionType, 0, l_stLorvaDexNSEFAOProfileReq.OptionType, 0, l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btOptionType.Length);
+                                                    l_stLorvaDexNSEFAOProfileReq.FTCode = l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nFTCode;
+                                                    l_stLorvaDexNSEFAOProfileReq.ExpiryDate = l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nExpiryDate;
+                                                    l_stLorvaDexNSEFAOProfileReq.StrikePrice = l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nStrikePrice;
+                                                    System.Buffer.BlockCopy(l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btInstrumentName, 0, l_stLorvaDexNSEFAOProfileReq.Instrument, 0, l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btInstrumentName.Length);
+                                                    System.Buffer.BlockCopy(l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btOptionType, 0, l_stLorvaDexNSEFAOProfileReq.OptionType, 0, l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btOptionType.Length);
                                                     if ((m_objControlBCastMonitor.IsBCastKeyExist(l_strKey) == 0) && (m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                                                     {
                                                         CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -594,7 +594,7 @@ namespace BriroDor
                                                     // sends only its own request.
                                                     l_ObjarrLorvaDexNSEFAOProfileReq.Clear();
                                                     l_ObjarrLorvaDexNSEFAOProfileReq.Add(l_stLorvaDexNSEFAOProfileReq);
-                                                    if (-1 == ProcessNSEFAOTouchlineScrip(m_objfrmArbitrageWatch, l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nFTCode, l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btInstrumentName, l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nExpiryDate, l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_nStrikePrice, l_objNSEFAOScripFile.m_objLorvaDexScripDetail.m_btOptionType, l_nContrctTpe))
+                                                    if (-1 == ProcessNSEFAOTouchlineScrip(m_objfrmArbitrageWatch, l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nFTCode, l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btInstrumentName, l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nExpiryDate, l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_nStrikePrice, l_objNSEFAOScripFile.m_objTickerPlantScripDetail.m_btOptionType, l_nContrctTpe))
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "ProcessNSEFAOTouchlineScrip() Failed", (short)1);
                                                         return -1;
@@ -978,7 +978,7 @@ namespace BriroDor
                                                                         short l_nExpiryDate = 1;
                                                                         // NCDEX expiry checks use the no-delivery start
                                                                         // date.
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "CCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for NCDEX Failed.", (short)1);
                                                                         }
@@ -1018,7 +1018,7 @@ namespace BriroDor
                                                                     for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                     {
                                                                         short l_nExpiryDate = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "mCCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for NCDEX Failed.", (short)1);
                                                                         }
@@ -1059,7 +1059,7 @@ namespace BriroDor
                                                                     for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                     {
                                                                         short l_nExpiryDate = 1;
-                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
+                                                                        if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.NCXFUT, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_nExpiryDate))
                                                                         {
                                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "mCCommonFunctions.CheckForExpiry()", "ProcessArbitrageWatchKey() for NCDEX Failed.", (short)1);
                                                                         }
@@ -1084,14 +1084,14 @@ namespace BriroDor
                                                             }
                                                             if (l_objNCDEXScripFile != null)
                                                             {
-                                                                l_nFtCodeFutures = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_nFTCode;
-                                                                l_nStrikePrice = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_nStrikePrice;
-                                                                l_btOptionType = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btOptionType;
+                                                                l_nFtCodeFutures = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_nFTCode;
+                                                                l_nStrikePrice = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_nStrikePrice;
+                                                                l_btOptionType = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btOptionType;
                                                                 // The instrument, option type and symbol from the
                                                                 // scrip replace the defaults, and they all feed the
                                                                 // key.
-                                                                l_btInstrument = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btInstrumentName;
-                                                                l_btSymbol = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btSymbol;
+                                                                l_btInstrument = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btInstrumentName;
+                                                                l_btSymbol = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btSymbol;
                                                                 if (l_nKeyName != 0)
                                                                 {
                                                                     if (-1 == CNCDEXFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nFtCodeFutures, l_btInstrument,
@@ -1110,17 +1110,17 @@ namespace BriroDor
                                                                     }
                                                                     l_stLorvaDexNCDEXFAOProfileReq = new tagInfoFeedNCDEXFAOProfileReq();
 
-                                                                    l_stLorvaDexNCDEXFAOProfileReq.FTCode = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_nFTCode;
-                                                                    l_stLorvaDexNCDEXFAOProfileReq.ExpiryDate = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_nExpiryDate;
-                                                                    l_stLorvaDexNCDEXFAOProfileReq.StrikePrice = l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_nStrikePrice;
+                                                                    l_stLorvaDexNCDEXFAOProfileReq.FTCode = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_nFTCode;
+                                                                    l_stLorvaDexNCDEXFAOProfileReq.ExpiryDate = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_nExpiryDate;
+                                                                    l_stLorvaDexNCDEXFAOProfileReq.StrikePrice = l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_nStrikePrice;
                                                                     l_stLorvaDexNCDEXFAOProfileReq.OptionType = new byte[3];
-                                                                    System.Buffer.BlockCopy(l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btOptionType, 0, l_stLorvaDexNCDEXFAOProfileReq.OptionType, 0, l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btOptionType.Length);
+                                                                    System.Buffer.BlockCopy(l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btOptionType, 0, l_stLorvaDexNCDEXFAOProfileReq.OptionType, 0, l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btOptionType.Length);
                                                                     // The symbol is copied into an 11-byte buffer, which
                                                                     // caps the symbol length the request accepts.
                                                                     l_stLorvaDexNCDEXFAOProfileReq.Symbol = new byte[11];
-                                                                    System.Buffer.BlockCopy(l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btSymbol, 0, l_stLorvaDexNCDEXFAOProfileReq.Symbol, 0, l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btSymbol.Length);
+                                                                    System.Buffer.BlockCopy(l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btSymbol, 0, l_stLorvaDexNCDEXFAOProfileReq.Symbol, 0, l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btSymbol.Length);
                                                                     l_stLorvaDexNCDEXFAOProfileReq.Instrument = new byte[7];
-                                                                    System.Buffer.BlockCopy(l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btInstrumentName, 0, l_stLorvaDexNCDEXFAOProfileReq.Instrument, 0, l_objNCDEXScripFile.m_objLorvaDexSCripDetail.m_btInstrumentName.Length);
+                                                                    System.Buffer.BlockCopy(l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btInstrumentName, 0, l_stLorvaDexNCDEXFAOProfileReq.Instrument, 0, l_objNCDEXScripFile.m_objTickerPlantSCripDetail.m_btInstrumentName.Length);
                                                                     l_stLorvaDexNCDEXFAOProfileReq.MarketType = Convert.ToByte('N');
                                                                     if ((m_objControlBCastMonitor.IsBCastKeyExist(l_strKey) == 0) && (m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                                                                     {
@@ -1238,7 +1238,7 @@ namespace BriroDor
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                                 }
@@ -1285,7 +1285,7 @@ namespace BriroDor
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                                 }
@@ -1330,7 +1330,7 @@ namespace BriroDor
                                                                             for (int l_nPos1 = 0; l_nPos1 < l_unSortedlist.Count; l_nPos1++)
                                                                             {
                                                                                 short l_nExpiryDate = 1;
-                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
+                                                                                if (-1 == CCommonFunctions.CheckForExpiry((int)TickerPlant_Common.CCommonConstants.Segment.MCXSECD, m_nTimeStamp, l_unSortedlist.Keys[l_nPos1], l_unSortedlist.Values[l_nPos1].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nExpiryDate))
                                                                                 {
                                                                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)1);
                                                                                 }
@@ -1653,10 +1653,10 @@ namespace BriroDor
 
                                                                 if (l_objMCXSEScripFile != null)
                                                                 {
-                                                                    l_nFtCodeFutures = l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_nFTCode;
-                                                                    l_nStrikePrice = l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_nStrikePrice;
-                                                                    l_nIdentifierOfUnderlying = l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
-                                                                    l_btOptionType = l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_btOptionType;
+                                                                    l_nFtCodeFutures = l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_nFTCode;
+                                                                    l_nStrikePrice = l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_nStrikePrice;
+                                                                    l_nIdentifierOfUnderlying = l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
+                                                                    l_btOptionType = l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_btOptionType;
                                                                 }
                                                                 else
                                                                 {
@@ -1694,16 +1694,16 @@ namespace BriroDor
                                                                 }
 
                                                                 tagInfoFeedMCXSEFAOProfileReq l_stLorvaDexMCXSEFAOProfileReq = new tagInfoFeedMCXSEFAOProfileReq();
-                                                                l_stLorvaDexMCXSEFAOProfileReq.FTCode = l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_nFTCode;
-                                                                l_stLorvaDexMCXSEFAOProfileReq.IdentifierOfTheUnderlying = l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
+                                                                l_stLorvaDexMCXSEFAOProfileReq.FTCode = l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_nFTCode;
+                                                                l_stLorvaDexMCXSEFAOProfileReq.IdentifierOfTheUnderlying = l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
 
                                                                 // The request carries the resolved expiry, not the
                                                                 // scrip's own expiry field.
                                                                 l_stLorvaDexMCXSEFAOProfileReq.MCXSEContractExpiry = l_nKeyName;
 
-                                                                l_stLorvaDexMCXSEFAOProfileReq.MCXSEStrikePrice = l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_nStrikePrice;
+                                                                l_stLorvaDexMCXSEFAOProfileReq.MCXSEStrikePrice = l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_nStrikePrice;
                                                                 l_stLorvaDexMCXSEFAOProfileReq.MCXSEOptionType = new byte[3];
-                                                                System.Buffer.BlockCopy(l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_btOptionType, 0, l_stLorvaDexMCXSEFAOProfileReq.MCXSEOptionType, 0, l_objMCXSEScripFile.m_objLorvaDexScripDetail.m_btOptionType.Length);
+                                                                System.Buffer.BlockCopy(l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_btOptionType, 0, l_stLorvaDexMCXSEFAOProfileReq.MCXSEOptionType, 0, l_objMCXSEScripFile.m_objTickerPlantScripDetail.m_btOptionType.Length);
                                                                 if ((m_objControlBCastMonitor.IsBCastKeyExist(l_strKey) == 0) && (m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                                                                 {
                                                                     CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -2555,10 +2555,10 @@ namespace BriroDor
                                                             }
                                                             byte[] l_btInstrument = new byte[7];
                                                             byte[] l_btOptionType = new byte[3];
-                                                            l_btInstrument = l_objNCXScripFile.m_objLorvaDexScripDetail.m_btInstrumentName;
-                                                            l_btOptionType = l_objNCXScripFile.m_objLorvaDexScripDetail.m_btOptionType;
-                                                            l_nStrikePrice = l_objNCXScripFile.m_objLorvaDexScripDetail.m_nStrikePrice;
-                                                            int l_nFtCode = l_objNCXScripFile.m_objLorvaDexScripDetail.m_nFTCode;
+                                                            l_btInstrument = l_objNCXScripFile.m_objTickerPlantScripDetail.m_btInstrumentName;
+                                                            l_btOptionType = l_objNCXScripFile.m_objTickerPlantScripDetail.m_btOptionType;
+                                                            l_nStrikePrice = l_objNCXScripFile.m_objTickerPlantScripDetail.m_nStrikePrice;
+                                                            int l_nFtCode = l_objNCXScripFile.m_objTickerPlantScripDetail.m_nFTCode;
                                                             // The key takes its segment and instrument type from
                                                             // the scrip header, not from the constants of this
                                                             // branch.
@@ -2580,7 +2580,7 @@ namespace BriroDor
                                                                 l_strKey = f_nContract + "@@" + l_strKey;
                                                             }
                                                             tagInfoFeedNCXFAOProfileReq l_stLorvaDexNCXFAOProfileReq = new tagInfoFeedNCXFAOProfileReq();
-                                                            l_stLorvaDexNCXFAOProfileReq.FTCode = l_objNCXScripFile.m_objLorvaDexScripDetail.m_nFTCode;
+                                                            l_stLorvaDexNCXFAOProfileReq.FTCode = l_objNCXScripFile.m_objTickerPlantScripDetail.m_nFTCode;
                                                             // The FT code passed in overwrites the scrip's FT
                                                             // code in the request.
                                                             l_stLorvaDexNCXFAOProfileReq.FTCode = f_nFTCode;

@@ -61,11 +61,11 @@ namespace BriroDor
                             }
                             // An FT code of zero means no spot scrip was found. The key stays
                             // empty unless the reference-rate lookup below sets it.
-                            if (0 != l_objLorvaDexFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode)
+                            if (0 != l_objLorvaDexFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode)
                             {
-                                if (0 != l_objLorvaDexFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode)
+                                if (0 != l_objLorvaDexFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode)
                                 {
-                                    l_nFTCode = l_objLorvaDexFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode;
+                                    l_nFTCode = l_objLorvaDexFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode;
                                 }
                                 else
                                 {
@@ -85,14 +85,14 @@ namespace BriroDor
                             byte[] tmpCrossKeyInfo = new Byte[26];
                             tmpCrossKeyInfo = System.Text.Encoding.ASCII.GetBytes(f_strSymbol);
 							m_objGeneralFeedDataInfo.GetGeneralFeedRBIRefRateScripInfo(tmpCrossKeyInfo, ref l_objLorvaDexGeneralFeedScripInfo);
-                            if(l_objLorvaDexGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_nFTCode !=0)
+                            if(l_objLorvaDexGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nFTCode !=0)
                             {
                                 // Stream 4 is used here, and the segment comes from the feed's
                                 // message header instead of the fixed 12.
                                 l_nStreamNo = 4;
-                                if (0 != l_objLorvaDexGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_nFTCode)
+                                if (0 != l_objLorvaDexGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nFTCode)
                                 {
-                                    l_nFTCode = l_objLorvaDexGeneralFeedScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+                                    l_nFTCode = l_objLorvaDexGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
                                 }
                                 else
                                 {

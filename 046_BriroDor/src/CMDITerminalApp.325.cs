@@ -64,9 +64,9 @@ namespace BriroDor
                                     {
                                         return -1;
                                     }
-                                    else if (l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode != 0)
+                                    else if (l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode != 0)
                                     {
-                                        int l_nReqdInstrumentIdentifier = l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode;
+                                        int l_nReqdInstrumentIdentifier = l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode;
 
                                         //-----------------creating key and assigning to the variable for search------
                                         if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
@@ -516,7 +516,7 @@ namespace BriroDor
                                                             // date rather than a delivery start date.
                                                             if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
                                                                 , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                                , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
+                                                                , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
                                                             {
                                                                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CCommonFunctions.CheckForExpiry() for NCDEX  Failed.", 1);
@@ -563,7 +563,7 @@ namespace BriroDor
                                                             short l_btVisibility = 1;
                                                             if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
                                                                  , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                                 , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
+                                                                 , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
                                                             {
                                                                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
@@ -610,7 +610,7 @@ namespace BriroDor
                                                             short l_btVisibility = 1;
                                                             if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NCDEX, m_nTimeStamp
                                                                  , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                                 , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
+                                                                 , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_btVisibility))
                                                             {
                                                                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                                     , "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
@@ -638,13 +638,13 @@ namespace BriroDor
                                             }
                                             // An NCDEX scrip with an FT code of 0 ends the call
                                             // with 0, not -1, so the caller sees no error.
-                                            if (l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nFTCode != 0)
+                                            if (l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nFTCode != 0)
                                             {
-                                                l_nReqdInstrumentIdentifier = l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nFTCode;
-                                                l_nReqDStrikePrice = l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nStrikePrice;
-                                                l_btInstrumentName = l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btInstrumentName;
-                                                l_btOptionType = l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btOptionType;
-                                                l_btExchangeSymbol = l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btSymbol;
+                                                l_nReqdInstrumentIdentifier = l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nFTCode;
+                                                l_nReqDStrikePrice = l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nStrikePrice;
+                                                l_btInstrumentName = l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btInstrumentName;
+                                                l_btOptionType = l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btOptionType;
+                                                l_btExchangeSymbol = l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btSymbol;
                                                 // The product type is fixed to the ASCII code of 'N'
                                                 // for every NCDEX F&O key.
                                                 l_btProductType = Convert.ToByte('N');
@@ -682,10 +682,10 @@ namespace BriroDor
                                             }
                                             int l_nReqdInstrumentIdentifier = 0;
                                             byte[] l_btExchangeSymbol = new byte[11];
-                                            if (l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nFTCode != 0)
+                                            if (l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nFTCode != 0)
                                             {
-                                                l_nReqdInstrumentIdentifier = l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_nFTCode;
-                                                l_btExchangeSymbol = l_objLorvaDexNCDEXScripInfo.m_objLorvaDexSCripDetail.m_btSymbol;
+                                                l_nReqdInstrumentIdentifier = l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nFTCode;
+                                                l_btExchangeSymbol = l_objLorvaDexNCDEXScripInfo.m_objTickerPlantSCripDetail.m_btSymbol;
                                             }
                                             else
                                             {
@@ -839,7 +839,7 @@ namespace BriroDor
                                                     // delivery date.
                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
+                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
                                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
@@ -886,7 +886,7 @@ namespace BriroDor
                                                     short l_btVisibility = 1;
                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
+                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
                                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
@@ -933,7 +933,7 @@ namespace BriroDor
                                                     short l_btVisibility = 1;
                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.COMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
+                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
                                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
@@ -962,10 +962,10 @@ namespace BriroDor
                                     }
                                     // The COMEX key uses only the FT code and the exchange symbol.
                                     // Expiry, strike and option type do not enter it.
-                                    if ((l_objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nFTCode != 0))
+                                    if ((l_objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nFTCode != 0))
                                     {
-                                        l_btNextstrikePrice = l_objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nFTCode;
-                                        l_btExchangeSymbol = l_objLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol;
+                                        l_btNextstrikePrice = l_objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nFTCode;
+                                        l_btExchangeSymbol = l_objLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol;
 
 
                                     }
@@ -1100,7 +1100,7 @@ namespace BriroDor
                                                     short l_btVisibility = 1;
                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
+                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
                                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
@@ -1147,7 +1147,7 @@ namespace BriroDor
                                                     short l_btVisibility = 1;
                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
+                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
                                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
@@ -1194,7 +1194,7 @@ namespace BriroDor
                                                     short l_btVisibility = 1;
                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry((int)Segment_Ids.NYMEX, m_nTimeStamp
                                                         , l_objContractTypeFilterSortedList.Keys[l_nInternalCounter]
-                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
+                                                        , l_objContractTypeFilterSortedList.Values[l_nInternalCounter].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref l_btVisibility))
                                                     {
                                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
@@ -1221,10 +1221,10 @@ namespace BriroDor
                                         }
                                         #endregion
                                     }
-                                    if ((l_objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode != 0))
+                                    if ((l_objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nFTCode != 0))
                                     {
-                                        l_btNextstrikePrice = l_objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
-                                        l_btExchangeSymbol = l_objLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
+                                        l_btNextstrikePrice = l_objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nFTCode;
+                                        l_btExchangeSymbol = l_objLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol;
 
                                     }
                                     else
@@ -1465,7 +1465,7 @@ namespace BriroDor
                                 }
                                 // An FT code of 0 here also covers the case where the NEAR, NEXT
                                 // or FAR loop found no list nodes, and the method returns -1.
-                                if (l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode == 0)
+                                if (l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode == 0)
                                 {
                                     TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "NSE FAO FT Code is 0 .", 1);
@@ -1473,11 +1473,11 @@ namespace BriroDor
                                 }
 
                                 else if (-1 == TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType
-                                    , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode
-                                    , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName
-                                    , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate
-                                    , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice
-                                    , l_objLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType, ref l_strKeyToSearch))
+                                    , l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode
+                                    , l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName
+                                    , l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate
+                                    , l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice
+                                    , l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType, ref l_strKeyToSearch))
                                 {
                                     TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                            , "CNSEFAOTouchlineDetail.CreateKey() Failed", 1);
@@ -1569,19 +1569,19 @@ namespace BriroDor
                                     }
                                     // An event header id of 0 means there is no event to show. The
                                     // call leaves this case and returns 0.
-                                    if (l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_nEventHeaderId == 0)
+                                    if (l_objDayWatch.m_objTickerPlantECONDayScripDetail.m_nEventHeaderId == 0)
                                     {
                                         break;
                                     }
-                                    int l_nReqdInstrumentIdentifier = l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_nFTCode;
+                                    int l_nReqdInstrumentIdentifier = l_objDayWatch.m_objTickerPlantECONDayScripDetail.m_nFTCode;
                                     // The World key combines the FT code, the event header, the
                                     // country name and the frequency name. The segment and
                                     // instrument type come from the record's own header.
                                     if (-1 == TickerPlant_ECOIND.CECOINDWorldTouchlineDetail.CreateKey(l_objDayWatch.m_objTickerPlantMsgHeader.m_nSegmentId
                                                         , l_objDayWatch.m_objTickerPlantMsgHeader.m_nInstrumentType
-                                                        , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_nEventHeaderId
-                                                        , l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_btEventCountryName
-                                                        , l_objDayWatch.m_objLorvaDexECONDayScripDetail.m_btEventFrequencyName, ref l_strKeyToSearch))
+                                                        , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objTickerPlantECONDayScripDetail.m_nEventHeaderId
+                                                        , l_objDayWatch.m_objTickerPlantECONDayScripDetail.m_btEventCountryName
+                                                        , l_objDayWatch.m_objTickerPlantECONDayScripDetail.m_btEventFrequencyName, ref l_strKeyToSearch))
                                     {
                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                           , "CECOINDWorldTouchlineInfo.CreateKey() Failed", 1);
@@ -1610,12 +1610,12 @@ namespace BriroDor
                                     }
                                     // India indicators are keyed by FT code and symbol. A zero FT
                                     // code skips the display and returns 0.
-                                    if (l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode != 0)
+                                    if (l_objDayWatch.m_objTickerPlantECONDayIndianScripDetail.m_nFTCode != 0)
                                     {
-                                        int l_nReqdInstrumentIdentifier = l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_nFTCode;
+                                        int l_nReqdInstrumentIdentifier = l_objDayWatch.m_objTickerPlantECONDayIndianScripDetail.m_nFTCode;
                                         if (-1 == TickerPlant_ECOIND.CECOINDIndianTouchlineDetail.CreateKey(l_objDayWatch.m_objTickerPlantMsgHeader.m_nSegmentId
                                                             , l_objDayWatch.m_objTickerPlantMsgHeader.m_nInstrumentType
-                                                            , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objLorvaDexECONDayIndianScripDetail.m_btSymbol, ref l_strKeyToSearch))
+                                                            , l_nReqdInstrumentIdentifier, l_objDayWatch.m_objTickerPlantECONDayIndianScripDetail.m_btSymbol, ref l_strKeyToSearch))
                                         {
                                             TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessNewsHeadlineFilterFromQuickWatch()"
                                                               , "CECOINDIndianTouchlineDetail.CreateKey() Failed", 1);

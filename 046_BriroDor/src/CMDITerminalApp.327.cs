@@ -174,10 +174,10 @@ namespace BriroDor
                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "GetBSEEQQuickWatchData() Failed", (short)LOG_OPTIONS.ERROR_LOG);
                                                     return -1;
                                                 }
-                                                string l_strFTCode = l_objBSEEQScripData.m_objLorvaDexBSEEQScripDetail.m_nFTCode.ToString();
+                                                string l_strFTCode = l_objBSEEQScripData.m_objTickerPlantBSEEQScripDetail.m_nFTCode.ToString();
                                                 // An FT code of 0 means the record has no feed code,
                                                 // and no key can be built from it.
-                                                if (l_objBSEEQScripData.m_objLorvaDexBSEEQScripDetail.m_nFTCode == 0)
+                                                if (l_objBSEEQScripData.m_objTickerPlantBSEEQScripDetail.m_nFTCode == 0)
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "Error FtCode do not Exists.", (short)LOG_OPTIONS.ERROR_LOG);
                                                     return -1;
@@ -187,7 +187,7 @@ namespace BriroDor
                                                 // code. The dashboard looks up streaming quotes
                                                 // under this string, so its format must match the
                                                 // one used on the feed side.
-                                                l_iErrCode = CBSEEQScripInfo.CreateKey(l_nExchangeSegment, l_nInstrumentType, l_objBSEEQScripData.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_strKeyGenerated);
+                                                l_iErrCode = CBSEEQScripInfo.CreateKey(l_nExchangeSegment, l_nInstrumentType, l_objBSEEQScripData.m_objTickerPlantBSEEQScripDetail.m_nFTCode, ref l_strKeyGenerated);
                                                 if (l_iErrCode == -1)
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CBSEEQScripInfo.CreateKey() Failed", (short)LOG_OPTIONS.ERROR_LOG);
@@ -196,8 +196,8 @@ namespace BriroDor
                                                
                                                 // The scrip code and group name are read here but
                                                 // are not passed to the dashboard.
-                                                string l_strInstName = Convert.ToString(l_objBSEEQScripData.m_objLorvaDexBSEEQScripDetail.m_nScripCode);
-                                                string l_strGroupName = CCommonFunctions.RemoveTrailingNullChar(l_objBSEEQScripData.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
+                                                string l_strInstName = Convert.ToString(l_objBSEEQScripData.m_objTickerPlantBSEEQScripDetail.m_nScripCode);
+                                                string l_strGroupName = CCommonFunctions.RemoveTrailingNullChar(l_objBSEEQScripData.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
                                                 
                                                 // to send the info to open t-watch
                                                 objFrmDashBoard.ShowInfoFromQuickWatch(l_nExchangeSegment, l_nInstrumentType, l_hIndexFlag, l_strKeyGenerated);
@@ -577,7 +577,7 @@ namespace BriroDor
                                     }
                                     // Covers both paths: a contract found without a feed code
                                     // cannot be keyed.
-                                    if (l_objNSEScripData.m_objLorvaDexScripDetail.m_nFTCode == 0)
+                                    if (l_objNSEScripData.m_objTickerPlantScripDetail.m_nFTCode == 0)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "DashBoardAdd()", "NSE FAO FT Code is 0 .", (short)LOG_OPTIONS.ERROR_LOG);
                                         return -1;
@@ -586,9 +586,9 @@ namespace BriroDor
                                     // instrument name, expiry, strike and option type, not from
                                     // the combo text.
                                     if (CNSEFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_objNSEScripData.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                        l_objNSEScripData.m_objLorvaDexScripDetail.m_nFTCode, l_objNSEScripData.m_objLorvaDexScripDetail.m_btInstrumentName,
-                                        l_objNSEScripData.m_objLorvaDexScripDetail.m_nExpiryDate, l_objNSEScripData.m_objLorvaDexScripDetail.m_nStrikePrice,
-                                        l_objNSEScripData.m_objLorvaDexScripDetail.m_btOptionType, ref l_strKeyGenerated) == -1)
+                                        l_objNSEScripData.m_objTickerPlantScripDetail.m_nFTCode, l_objNSEScripData.m_objTickerPlantScripDetail.m_btInstrumentName,
+                                        l_objNSEScripData.m_objTickerPlantScripDetail.m_nExpiryDate, l_objNSEScripData.m_objTickerPlantScripDetail.m_nStrikePrice,
+                                        l_objNSEScripData.m_objTickerPlantScripDetail.m_btOptionType, ref l_strKeyGenerated) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNSEFAOTouchlineDetail.CreateKey() Failed", (short)LOG_OPTIONS.ERROR_LOG);
                                         return -1;
@@ -692,7 +692,7 @@ namespace BriroDor
                                                 {
                                                     Int16 l_nExpiry = Convert.ToInt16(true);
                                                     if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                        _objTreeMap.Values[_nHashSize].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiry) == -1)
+                                                        _objTreeMap.Values[_nHashSize].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nExpiry) == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromforQuickWatch()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                     }
@@ -739,7 +739,7 @@ namespace BriroDor
                                                 {
                                                     Int16 l_nExpiry = Convert.ToInt16(true);
                                                     if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                        _objTreeMap.Values[_nHashSize].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiry) == -1)
+                                                        _objTreeMap.Values[_nHashSize].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nExpiry) == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                     }
@@ -786,7 +786,7 @@ namespace BriroDor
                                                 {
                                                     Int16 l_nExpiry = Convert.ToInt16(true);
                                                     if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                        _objTreeMap.Values[_nHashSize].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nExpiry) == -1)
+                                                        _objTreeMap.Values[_nHashSize].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nExpiry) == -1)
                                                     {
                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                     }
@@ -815,22 +815,22 @@ namespace BriroDor
                                     // The key uses the underlying id and the record's original
                                     // expiry. The expiry is overwritten here, so the key does not
                                     // depend on the list key chosen above.
-                                    int l_nProductKey = l_objMCXSECurScripData.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
-                                    l_eExpiryDate = l_objMCXSECurScripData.m_objLorvaDexScripDetail.m_nOriginalExpiryDate;
-                                    Int32 l_l_nStrikePrice = l_objMCXSECurScripData.m_objLorvaDexScripDetail.m_nStrikePrice;
+                                    int l_nProductKey = l_objMCXSECurScripData.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
+                                    l_eExpiryDate = l_objMCXSECurScripData.m_objTickerPlantScripDetail.m_nOriginalExpiryDate;
+                                    Int32 l_l_nStrikePrice = l_objMCXSECurScripData.m_objTickerPlantScripDetail.m_nStrikePrice;
                                     byte[] l_strOptionType1 = new byte[3];
                                     // Copies exactly three bytes of option type. BlockCopy throws
                                     // ArgumentException if the record holds fewer than three.
-                                    Buffer.BlockCopy(l_objMCXSECurScripData.m_objLorvaDexScripDetail.m_btOptionType, 0, l_strOptionType1, 0, l_strOptionType1.Length);
+                                    Buffer.BlockCopy(l_objMCXSECurScripData.m_objTickerPlantScripDetail.m_btOptionType, 0, l_strOptionType1, 0, l_strOptionType1.Length);
 
                                     // This branch has no FT-code-0 check before building the key.
-                                    l_nFTCode = l_objMCXSECurScripData.m_objLorvaDexScripDetail.m_nFTCode;
+                                    l_nFTCode = l_objMCXSECurScripData.m_objTickerPlantScripDetail.m_nFTCode;
 
                                     // Segment and instrument type come from the record's header,
                                     // not from the 34 and 1 set above.
                                     if (CMCXSEFAOTouchlineDetail.CreateKey(l_objMCXSECurScripData.m_objTickerPlantMsgHeader.m_nSegmentId,
                                         l_objMCXSECurScripData.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_nProductKey,
-                                        l_strOptionType1, l_eExpiryDate, l_objMCXSECurScripData.m_objLorvaDexScripDetail.m_nStrikePrice, ref l_strKeyGenerated) == -1)
+                                        l_strOptionType1, l_eExpiryDate, l_objMCXSECurScripData.m_objTickerPlantScripDetail.m_nStrikePrice, ref l_strKeyGenerated) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                         return -1;
@@ -1459,7 +1459,7 @@ namespace BriroDor
                                                             {
                                                                 Int16 _bExpiry = Convert.ToInt16(true);
                                                                 if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                                    _objTreeMap.Values[_nHashSize].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref _bExpiry) == -1)
+                                                                    _objTreeMap.Values[_nHashSize].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref _bExpiry) == -1)
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NCDEX  Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                                 }
@@ -1509,7 +1509,7 @@ namespace BriroDor
                                                             {
                                                                 Int16 _bExpiry = Convert.ToInt16(true);
                                                                 if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                                    _objTreeMap.Values[_nHashSize].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref _bExpiry) == -1)
+                                                                    _objTreeMap.Values[_nHashSize].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref _bExpiry) == -1)
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                                 }
@@ -1558,7 +1558,7 @@ namespace BriroDor
                                                             {
                                                                 Int16 _bExpiry = Convert.ToInt16(true);
                                                                 if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                                    _objTreeMap.Values[_nHashSize].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref _bExpiry) == -1)
+                                                                    _objTreeMap.Values[_nHashSize].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref _bExpiry) == -1)
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                                 }
@@ -1596,13 +1596,13 @@ namespace BriroDor
 
                                                 // Unlike most branches, FT code 0 here returns 0, so
                                                 // the caller sees no failure.
-                                                if (l_objNCDEXScripData.m_objLorvaDexSCripDetail.m_nFTCode != 0)
+                                                if (l_objNCDEXScripData.m_objTickerPlantSCripDetail.m_nFTCode != 0)
                                                 {
-                                                    l_nFTCode = l_objNCDEXScripData.m_objLorvaDexSCripDetail.m_nFTCode;
-                                                    int l_l_nStrikePrice = l_objNCDEXScripData.m_objLorvaDexSCripDetail.m_nStrikePrice;
-                                                    l_strInstName = l_objNCDEXScripData.m_objLorvaDexSCripDetail.m_btInstrumentName;
-                                                    l_btOptionType = l_objNCDEXScripData.m_objLorvaDexSCripDetail.m_btOptionType;
-                                                    l_btSymbol = l_objNCDEXScripData.m_objLorvaDexSCripDetail.m_btSymbol;
+                                                    l_nFTCode = l_objNCDEXScripData.m_objTickerPlantSCripDetail.m_nFTCode;
+                                                    int l_l_nStrikePrice = l_objNCDEXScripData.m_objTickerPlantSCripDetail.m_nStrikePrice;
+                                                    l_strInstName = l_objNCDEXScripData.m_objTickerPlantSCripDetail.m_btInstrumentName;
+                                                    l_btOptionType = l_objNCDEXScripData.m_objTickerPlantSCripDetail.m_btOptionType;
+                                                    l_btSymbol = l_objNCDEXScripData.m_objTickerPlantSCripDetail.m_btSymbol;
                                                     // The exchange indicator 'N' is set only on this
                                                     // path. It goes into the key together with the
                                                     // symbol bytes.
@@ -1615,7 +1615,7 @@ namespace BriroDor
                                                 // list key chosen above; for a dated pick it is the
                                                 // converted date.
                                                 if (CNCDEXFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_nInstrumentType, l_nFTCode,
-                                                    l_strInstName, l_eExpiryDate, l_objNCDEXScripData.m_objLorvaDexSCripDetail.m_nStrikePrice, l_btOptionType, l_exchgInd,
+                                                    l_strInstName, l_eExpiryDate, l_objNCDEXScripData.m_objTickerPlantSCripDetail.m_nStrikePrice, l_btOptionType, l_exchgInd,
                                                     l_btSymbol, ref l_strKeyGenerated) == -1)
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed", (short)LOG_OPTIONS.ERROR_LOG);
@@ -1751,7 +1751,7 @@ namespace BriroDor
                                                     {
                                                         Int16 _bExpiry = Convert.ToInt16(true);
                                                         if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                            _objTreeMap.Values[_nHashSize].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
+                                                            _objTreeMap.Values[_nHashSize].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
                                                         {
                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                         }
@@ -1796,7 +1796,7 @@ namespace BriroDor
                                                     {
                                                         Int16 _bExpiry = Convert.ToInt16(true);
                                                         if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                            _objTreeMap.Values[_nHashSize].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
+                                                            _objTreeMap.Values[_nHashSize].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
                                                         {
                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                         }
@@ -1841,7 +1841,7 @@ namespace BriroDor
                                                     {
                                                         Int16 _bExpiry = Convert.ToInt16(true);
                                                         if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                            _objTreeMap.Values[_nHashSize].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
+                                                            _objTreeMap.Values[_nHashSize].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
                                                         {
                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                         }
@@ -1869,11 +1869,11 @@ namespace BriroDor
                                         }
                                         // The exchange symbol of the chosen record becomes part of
                                         // the key.
-                                        if (l_objCOMEXScripData.m_objLorvaDexCOMEXScripDetail.m_nFTCode != 0)
+                                        if (l_objCOMEXScripData.m_objTickerPlantCOMEXScripDetail.m_nFTCode != 0)
                                         {
-                                            l_nFTCode = l_objCOMEXScripData.m_objLorvaDexCOMEXScripDetail.m_nFTCode;
-                                            l_btExchangeSymbol = l_objCOMEXScripData.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol;
-                                            var l_btSymbol1 = l_objCOMEXScripData.m_objLorvaDexCOMEXScripDetail.m_btSymbol;
+                                            l_nFTCode = l_objCOMEXScripData.m_objTickerPlantCOMEXScripDetail.m_nFTCode;
+                                            l_btExchangeSymbol = l_objCOMEXScripData.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol;
+                                            var l_btSymbol1 = l_objCOMEXScripData.m_objTickerPlantCOMEXScripDetail.m_btSymbol;
                                             string l_btCommodity = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
                                             l_btCommodity = l_btCommodity.Substring(l_btCommodity.LastIndexOf(':') + 1).Replace("\\", " ");
                                         }
@@ -2016,7 +2016,7 @@ namespace BriroDor
                                                     {
                                                         Int16 _bExpiry = Convert.ToInt16(true);
                                                         if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                            _objTreeMap.Values[_nHashSize].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
+                                                            _objTreeMap.Values[_nHashSize].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
                                                         {
                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                         }
@@ -2066,7 +2066,7 @@ namespace BriroDor
                                                     {
                                                         Int16 _bExpiry = Convert.ToInt16(true);
                                                         if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                            _objTreeMap.Values[_nHashSize].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
+                                                            _objTreeMap.Values[_nHashSize].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
                                                         {
                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                         }
@@ -2115,7 +2115,7 @@ namespace BriroDor
                                                     {
                                                         Int16 _bExpiry = Convert.ToInt16(true);
                                                         if (CCommonFunctions.CheckForExpiry(l_nExchangeSegment, m_nTimeStamp, _objTreeMap.Keys[_nHashSize],
-                                                            _objTreeMap.Values[_nHashSize].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
+                                                            _objTreeMap.Values[_nHashSize].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref _bExpiry) == -1)
                                                         {
                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", (short)LOG_OPTIONS.ERROR_LOG);
                                                         }
@@ -2142,11 +2142,11 @@ namespace BriroDor
                                             }
                                         }
 
-                                        if (l_objNYMEXScripData.m_objLorvaDexNYMEXScripDetail.m_nFTCode != 0)
+                                        if (l_objNYMEXScripData.m_objTickerPlantNYMEXScripDetail.m_nFTCode != 0)
                                         {
-                                            l_nFTCode = l_objNYMEXScripData.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
-                                            l_btExchangeSymbol = l_objNYMEXScripData.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
-                                            var l_btSymbol1 = l_objNYMEXScripData.m_objLorvaDexNYMEXScripDetail.m_btSymbol;
+                                            l_nFTCode = l_objNYMEXScripData.m_objTickerPlantNYMEXScripDetail.m_nFTCode;
+                                            l_btExchangeSymbol = l_objNYMEXScripData.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol;
+                                            var l_btSymbol1 = l_objNYMEXScripData.m_objTickerPlantNYMEXScripDetail.m_btSymbol;
                                             string l_btCommodity = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(l_btExchangeSymbol);
                                             l_btCommodity = l_btCommodity.Substring(l_btCommodity.LastIndexOf(':') + 1).Replace("\\", " ");
                                         }
@@ -2358,22 +2358,22 @@ namespace BriroDor
                                         }
                                     }
                                     // A record without a feed code cannot be keyed.
-                                    if (l_objNCXScripData.m_objLorvaDexScripDetail.m_nFTCode == 0)
+                                    if (l_objNCXScripData.m_objTickerPlantScripDetail.m_nFTCode == 0)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "MCX FAO FT Code is 0 .", (short)LOG_OPTIONS.ERROR_LOG);
                                         return -1;
                                     }
                                     byte[] l_strInstName = new byte[7];
                                     byte[] l_btOptionType = new byte[3];
-                                    l_strInstName = l_objNCXScripData.m_objLorvaDexScripDetail.m_btInstrumentName;
-                                    l_btOptionType = l_objNCXScripData.m_objLorvaDexScripDetail.m_btOptionType;
-                                    int l_l_nStrikePrice = l_objNCXScripData.m_objLorvaDexScripDetail.m_nStrikePrice;
-                                    l_nFTCode = l_objNCXScripData.m_objLorvaDexScripDetail.m_nFTCode;
+                                    l_strInstName = l_objNCXScripData.m_objTickerPlantScripDetail.m_btInstrumentName;
+                                    l_btOptionType = l_objNCXScripData.m_objTickerPlantScripDetail.m_btOptionType;
+                                    int l_l_nStrikePrice = l_objNCXScripData.m_objTickerPlantScripDetail.m_nStrikePrice;
+                                    l_nFTCode = l_objNCXScripData.m_objTickerPlantScripDetail.m_nFTCode;
                                     // The key holds instrument name, expiry, strike and option
                                     // type. For a rolling choice the expiry is the list key chosen
                                     // above.
                                     if (CNCXFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_nInstrumentType, l_nFTCode,
-                                        l_strInstName, l_eExpiryDate, l_objNCXScripData.m_objLorvaDexScripDetail.m_nStrikePrice,
+                                        l_strInstName, l_eExpiryDate, l_objNCXScripData.m_objTickerPlantScripDetail.m_nStrikePrice,
                                         l_btOptionType, ref l_strKeyGenerated) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", (short)LOG_OPTIONS.ERROR_LOG);
@@ -2563,19 +2563,19 @@ namespace BriroDor
                                     }
 
                                     // A record without a feed code cannot be keyed.
-                                    if (l_objNCXScripData.m_objLorvaDexScripDetail.m_nFTCode == 0)
+                                    if (l_objNCXScripData.m_objTickerPlantScripDetail.m_nFTCode == 0)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "MCX FAO FT Code is 0 .", (short)LOG_OPTIONS.ERROR_LOG);
                                         return -1;
                                     }
                                     byte[] l_strInstName = new byte[7];
                                     byte[] l_btOptionType = new byte[3];
-                                    l_strInstName = l_objNCXScripData.m_objLorvaDexScripDetail.m_btInstrumentName;
-                                    l_btOptionType = l_objNCXScripData.m_objLorvaDexScripDetail.m_btOptionType;
-                                    int l_l_nStrikePrice = l_objNCXScripData.m_objLorvaDexScripDetail.m_nStrikePrice;
-                                    l_nFTCode = l_objNCXScripData.m_objLorvaDexScripDetail.m_nFTCode;
+                                    l_strInstName = l_objNCXScripData.m_objTickerPlantScripDetail.m_btInstrumentName;
+                                    l_btOptionType = l_objNCXScripData.m_objTickerPlantScripDetail.m_btOptionType;
+                                    int l_l_nStrikePrice = l_objNCXScripData.m_objTickerPlantScripDetail.m_nStrikePrice;
+                                    l_nFTCode = l_objNCXScripData.m_objTickerPlantScripDetail.m_nFTCode;
                                     if (CNCXFAOTouchlineDetail.CreateKey(l_nExchangeSegment, l_nInstrumentType, l_nFTCode,
-                                        l_strInstName, l_eExpiryDate, l_objNCXScripData.m_objLorvaDexScripDetail.m_nStrikePrice,
+                                        l_strInstName, l_eExpiryDate, l_objNCXScripData.m_objTickerPlantScripDetail.m_nStrikePrice,
                                         l_btOptionType, ref l_strKeyGenerated) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", (short)LOG_OPTIONS.ERROR_LOG);
@@ -2622,12 +2622,12 @@ namespace BriroDor
                                     {
                                         return -1;
                                     }
-                                    if (l_objINTLFOREXFWDScripData.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode == 0)
+                                    if (l_objINTLFOREXFWDScripData.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode == 0)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "INTL FOREX Fwd FT Code is 0 .", (short)LOG_OPTIONS.ERROR_LOG);
                                         return -1;
                                     }
-                                    l_nFTCode = l_objINTLFOREXFWDScripData.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode;
+                                    l_nFTCode = l_objINTLFOREXFWDScripData.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode;
                                     if (CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nExchangeSegment, l_nInstrumentType, l_nFTCode,
                                         l_strInstName, ref l_strKeyGenerated) == -1)
                                     {
@@ -2653,12 +2653,12 @@ namespace BriroDor
                                     {
                                         return -1;
                                     }
-                                    if (l_objINTLFOREXSpotScripData.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode == 0)
+                                    if (l_objINTLFOREXSpotScripData.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode == 0)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "INTL FOREX Fwd FT Code is 0 .", (short)LOG_OPTIONS.ERROR_LOG);
                                         return -1;
                                     }
-                                    l_nFTCode = l_objINTLFOREXSpotScripData.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode;
+                                    l_nFTCode = l_objINTLFOREXSpotScripData.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode;
                                     // Spot keys are built with the forward key class, which takes
                                     // the prefixed spot name.
                                     if (CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nExchangeSegment, l_nInstrumentType, l_nFTCode,

@@ -145,11 +145,11 @@ namespace BriroDor
                                             {
                                                 // This ToString result is discarded, so the line has
                                                 // no effect.
-                                                s_objBSEEQScrip.m_objLorvaDexBSEEQScripDetail.m_nFTCode.ToString();
+                                                s_objBSEEQScrip.m_objTickerPlantBSEEQScripDetail.m_nFTCode.ToString();
                                                 // An FTCode of 0 is taken to mean the scrip has no
                                                 // feed code. The key cannot be built from it, so the
                                                 // method fails with -1.
-                                                if (s_objBSEEQScrip.m_objLorvaDexBSEEQScripDetail.m_nFTCode == 0)
+                                                if (s_objBSEEQScrip.m_objTickerPlantBSEEQScripDetail.m_nFTCode == 0)
                                                 {
                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
                                                                         "Error FtCode do not Exists.",
@@ -157,16 +157,16 @@ namespace BriroDor
                                                     return -1;
                                                 }
 
-                                                int s_nScripCode = s_objBSEEQScrip.m_objLorvaDexBSEEQScripDetail.m_nScripCode;
+                                                int s_nScripCode = s_objBSEEQScrip.m_objTickerPlantBSEEQScripDetail.m_nScripCode;
                                                 string s_stStrscripCode = s_nScripCode.ToString();
                                                 // The group name is read and trimmed here but is not
                                                 // used to build the key.
-                                                string s_stStrGroupSeries = CCommonFunctions.RemoveTrailingNullChar(s_objBSEEQScrip.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
+                                                string s_stStrGroupSeries = CCommonFunctions.RemoveTrailingNullChar(s_objBSEEQScrip.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
 
                                                 //Creating Key for sorted Queue in WatchList
                                                 s_nRetVal = CBSEEQScripInfo.CreateKey(s_nSegmentID,
                                                                                       s_nInstrumentType,
-                                                                                      s_objBSEEQScrip.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
+                                                                                      s_objBSEEQScrip.m_objTickerPlantBSEEQScripDetail.m_nFTCode,
                                                                                       ref s_stStrKey);
 
                                                 if (s_nRetVal == -1)
@@ -561,7 +561,7 @@ namespace BriroDor
 
 								// Checked after either path, so a direct lookup that returned a
 								// zero FTCode also fails here with -1.
-								if(s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_nFTCode == 0)
+								if(s_objNSEFAOScrip.m_objTickerPlantScripDetail.m_nFTCode == 0)
 								{
 									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
 													   "NSE FAO FT Code is 0 .",
@@ -572,11 +572,11 @@ namespace BriroDor
 								//Creating Key for sorted Queue in WatchList
 								if(-1 == CNSEFAOTouchlineDetail.CreateKey(s_nSegmentID,
 																			s_objNSEFAOScrip.m_objTickerPlantMsgHeader.m_nInstrumentType,
-																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_nFTCode,
-																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_btInstrumentName,
-																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_nExpiryDate,
-																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice,
-																			s_objNSEFAOScrip.m_objLorvaDexScripDetail.m_btOptionType,
+																			s_objNSEFAOScrip.m_objTickerPlantScripDetail.m_nFTCode,
+																			s_objNSEFAOScrip.m_objTickerPlantScripDetail.m_btInstrumentName,
+																			s_objNSEFAOScrip.m_objTickerPlantScripDetail.m_nExpiryDate,
+																			s_objNSEFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice,
+																			s_objNSEFAOScrip.m_objTickerPlantScripDetail.m_btOptionType,
 																			ref s_stStrKey))
 								{
 									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -755,7 +755,7 @@ namespace BriroDor
 												if(-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34,
 																						m_nTimeStamp,
 																						s_objSortedListScripInfo.Keys[s_nCtr],
-																						s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexScripDetail.m_nDeliveryStartDate,
+																						s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantScripDetail.m_nDeliveryStartDate,
 																						ref s_nExpiryFlag))
 												{
 													// This log names a different method than the others,
@@ -811,7 +811,7 @@ namespace BriroDor
 												if(-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34,
 																						m_nTimeStamp,
 																						s_objSortedListScripInfo.Keys[s_nCtr],
-																						s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexScripDetail.m_nDeliveryStartDate,
+																						s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantScripDetail.m_nDeliveryStartDate,
 																						ref s_nExpiryFlag))
 												{
 													CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -865,7 +865,7 @@ namespace BriroDor
 												if(-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(34,
 																						m_nTimeStamp,
 																						s_objSortedListScripInfo.Keys[s_nCtr],
-																						s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexScripDetail.m_nDeliveryStartDate,
+																						s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantScripDetail.m_nDeliveryStartDate,
 																						ref s_nExpiryFlag))
 												{
 													CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -897,22 +897,22 @@ namespace BriroDor
 									}
 								}
 
-								int s_nUnderlyingID					= s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
+								int s_nUnderlyingID					= s_objMCXSECurScrip.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
 								// The key uses the scrip's original expiry date and replaces the
 								// timestamp picked above. The NEAR/NEXT/FAR position is used only
 								// for choosing the contract.
-								s_nExpiryTimeStamp					= s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_nOriginalExpiryDate;
-								int s_nStrikePrice					= s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
+								s_nExpiryTimeStamp					= s_objMCXSECurScrip.m_objTickerPlantScripDetail.m_nOriginalExpiryDate;
+								int s_nStrikePrice					= s_objMCXSECurScrip.m_objTickerPlantScripDetail.m_nStrikePrice;
 								// Only the first 3 bytes of the option type are copied. BlockCopy
 								// throws if the source is shorter.
 								byte[] s_btOptionType				= new byte[3];
-								Buffer.BlockCopy(s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_btOptionType,0,s_btOptionType,0,s_btOptionType.Length);
-								s_nFTCode							= s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_nFTCode;
+								Buffer.BlockCopy(s_objMCXSECurScrip.m_objTickerPlantScripDetail.m_btOptionType,0,s_btOptionType,0,s_btOptionType.Length);
+								s_nFTCode							= s_objMCXSECurScrip.m_objTickerPlantScripDetail.m_nFTCode;
 								//Creating Key for sorted Queue in WatchList
 								if(-1 == CMCXSEFAOTouchlineDetail.CreateKey(s_objMCXSECurScrip.m_objTickerPlantMsgHeader.m_nSegmentId,
 																			s_objMCXSECurScrip.m_objTickerPlantMsgHeader.m_nInstrumentType,
 																			s_nFTCode,s_nUnderlyingID,s_btOptionType,s_nExpiryTimeStamp,
-																			s_objMCXSECurScrip.m_objLorvaDexScripDetail.m_nStrikePrice,ref s_stStrKey))
+																			s_objMCXSECurScrip.m_objTickerPlantScripDetail.m_nStrikePrice,ref s_stStrKey))
 								{
 									CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
 														"CMCXSEFAOTouchlineDetail.CreateKey() Failed.",
@@ -1498,7 +1498,7 @@ namespace BriroDor
                                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9,
                                                                                                             m_nTimeStamp,
                                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                            s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate,
+                                                                                                            s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate,
                                                                                                             ref s_nExpiryFlag))
                                                                     {
                                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -1553,7 +1553,7 @@ namespace BriroDor
                                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9,
                                                                                                             m_nTimeStamp,
                                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                            s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate,
+                                                                                                            s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate,
                                                                                                             ref s_nExpiryFlag))
                                                                     {
                                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -1607,7 +1607,7 @@ namespace BriroDor
                                                                     if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(9,
                                                                                                             m_nTimeStamp,
                                                                                                             s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                            s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate,
+                                                                                                            s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate,
                                                                                                             ref s_nExpiryFlag))
                                                                     {
                                                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -1653,12 +1653,12 @@ namespace BriroDor
 											// A zero FTCode returns 0 here rather than -1, so this
 											// failure reaches the caller as success with nothing
 											// shown.
-											if(s_objNCDEXScrip.m_objLorvaDexSCripDetail.m_nFTCode != 0)
+											if(s_objNCDEXScrip.m_objTickerPlantSCripDetail.m_nFTCode != 0)
 											{
-												s_nFTCode							= s_objNCDEXScrip.m_objLorvaDexSCripDetail.m_nFTCode;
-												s_btInstrumentName					= s_objNCDEXScrip.m_objLorvaDexSCripDetail.m_btInstrumentName;
-												s_btOptionType						= s_objNCDEXScrip.m_objLorvaDexSCripDetail.m_btOptionType;
-												s_btSymbol							= s_objNCDEXScrip.m_objLorvaDexSCripDetail.m_btSymbol;
+												s_nFTCode							= s_objNCDEXScrip.m_objTickerPlantSCripDetail.m_nFTCode;
+												s_btInstrumentName					= s_objNCDEXScrip.m_objTickerPlantSCripDetail.m_btInstrumentName;
+												s_btOptionType						= s_objNCDEXScrip.m_objTickerPlantSCripDetail.m_btOptionType;
+												s_btSymbol							= s_objNCDEXScrip.m_objTickerPlantSCripDetail.m_btSymbol;
 												s_btReportingSegment				= (byte)'N';
 											}
 											else
@@ -1672,7 +1672,7 @@ namespace BriroDor
 											if(-1 == CNCDEXFAOTouchlineDetail.CreateKey(s_nSegmentID,s_nInstrumentType,
 																						s_nFTCode,s_btInstrumentName,
 																						s_nExpiryTimeStamp,
-																						s_objNCDEXScrip.m_objLorvaDexSCripDetail.m_nStrikePrice,
+																						s_objNCDEXScrip.m_objTickerPlantSCripDetail.m_nStrikePrice,
 																						s_btOptionType,s_btReportingSegment,
 																						s_btSymbol,ref s_stStrKey))
 											{
@@ -1829,7 +1829,7 @@ namespace BriroDor
                                                                 if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5,
                                                                                                         m_nTimeStamp,
                                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                        s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate,
+                                                                                                        s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate,
                                                                                                         ref s_nExpiryFlag))
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -1884,7 +1884,7 @@ namespace BriroDor
                                                                 if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5,
                                                                                                         m_nTimeStamp,
                                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                        s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate,
+                                                                                                        s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate,
                                                                                                         ref s_nExpiryFlag))
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -1939,7 +1939,7 @@ namespace BriroDor
                                                                 if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(5,
                                                                                                         m_nTimeStamp,
                                                                                                         s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                        s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate,
+                                                                                                        s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate,
                                                                                                         ref s_nExpiryFlag))
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -1974,13 +1974,13 @@ namespace BriroDor
 												break;
 											}
 										}
-											if(s_objCOMEXScrip.m_objLorvaDexCOMEXScripDetail.m_nFTCode != 0)
+											if(s_objCOMEXScrip.m_objTickerPlantCOMEXScripDetail.m_nFTCode != 0)
 											{
-												s_nFTCode							= s_objCOMEXScrip.m_objLorvaDexCOMEXScripDetail.m_nFTCode;
-												s_btExchangeSymbol					= s_objCOMEXScrip.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol;
+												s_nFTCode							= s_objCOMEXScrip.m_objTickerPlantCOMEXScripDetail.m_nFTCode;
+												s_btExchangeSymbol					= s_objCOMEXScrip.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol;
 												// The symbol bytes and the token string below are
 												// computed but not used by the key.
-												byte[] s_stSymbol					= s_objCOMEXScrip.m_objLorvaDexCOMEXScripDetail.m_btSymbol;
+												byte[] s_stSymbol					= s_objCOMEXScrip.m_objTickerPlantCOMEXScripDetail.m_btSymbol;
 												string s_stTokenNumber				= TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(s_btExchangeSymbol);
 												// The token is the part after the last ':' with
 												// backslashes turned into spaces. For example,
@@ -2152,7 +2152,7 @@ namespace BriroDor
                                                             if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8,
                                                                                                     m_nTimeStamp,
                                                                                                     s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                    s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate,
+                                                                                                    s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate,
                                                                                                     ref s_nExpiryFlag))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()",
@@ -2207,7 +2207,7 @@ namespace BriroDor
                                                             if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8,
                                                                                                     m_nTimeStamp,
                                                                                                     s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                    s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate,
+                                                                                                    s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate,
                                                                                                     ref s_nExpiryFlag))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()",
@@ -2263,7 +2263,7 @@ namespace BriroDor
                                                             if (-1 == TickerPlant_Common.CCommonFunctions.CheckForExpiry(8,
                                                                                                     m_nTimeStamp,
                                                                                                     s_objSortedListScripInfo.Keys[s_nCtr],
-                                                                                                    s_objSortedListScripInfo.Values[s_nCtr].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate,
+                                                                                                    s_objSortedListScripInfo.Values[s_nCtr].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate,
                                                                                                     ref s_nExpiryFlag))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()",
@@ -2295,11 +2295,11 @@ namespace BriroDor
 													}
 												}
 											}
-											if(s_objNYMEXScrip.m_objLorvaDexNYMEXScripDetail.m_nFTCode != 0)
+											if(s_objNYMEXScrip.m_objTickerPlantNYMEXScripDetail.m_nFTCode != 0)
 											{
-												s_nFTCode							= s_objNYMEXScrip.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
-												s_btExchangeSymbol					= s_objNYMEXScrip.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
-												byte[] s_stSymbol					= s_objNYMEXScrip.m_objLorvaDexNYMEXScripDetail.m_btSymbol;												
+												s_nFTCode							= s_objNYMEXScrip.m_objTickerPlantNYMEXScripDetail.m_nFTCode;
+												s_btExchangeSymbol					= s_objNYMEXScrip.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol;
+												byte[] s_stSymbol					= s_objNYMEXScrip.m_objTickerPlantNYMEXScripDetail.m_btSymbol;												
 												string s_stTokenNumber				= TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(s_btExchangeSymbol);
 												// As with COMEX, the token is derived here but never
 												// used.
@@ -2572,7 +2572,7 @@ namespace BriroDor
 										}
 									}
 
-									if(s_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nFTCode == 0)
+									if(s_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nFTCode == 0)
 									{
 										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
 											"MCX FAO FT Code is 0 .",
@@ -2583,16 +2583,16 @@ namespace BriroDor
 									//Creating Key for sorted Queue in WatchList
 									byte[] s_btInstrumentName							= new byte[7];
 									byte[] s_btOptionType								= new byte[3];
-									s_btInstrumentName									= s_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btInstrumentName;
-									s_btOptionType										= s_objNCXFAOScrip.m_objLorvaDexScripDetail.m_btOptionType;
-									int s_nStrikePrice									= s_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice;
-									s_nFTCode											= s_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nFTCode;
+									s_btInstrumentName									= s_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btInstrumentName;
+									s_btOptionType										= s_objNCXFAOScrip.m_objTickerPlantScripDetail.m_btOptionType;
+									int s_nStrikePrice									= s_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice;
+									s_nFTCode											= s_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nFTCode;
 
 									// The key uses the picked or looked-up timestamp together with
 									// the scrip's strike and option type.
 									if(-1 == CNCXFAOTouchlineDetail.CreateKey(s_nSegmentID,s_nInstrumentType,
 										s_nFTCode,s_btInstrumentName,
-										s_nExpiryTimeStamp,s_objNCXFAOScrip.m_objLorvaDexScripDetail.m_nStrikePrice,
+										s_nExpiryTimeStamp,s_objNCXFAOScrip.m_objTickerPlantScripDetail.m_nStrikePrice,
 										s_btOptionType,ref s_stStrKey))
 									{
 										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
@@ -2837,7 +2837,7 @@ namespace BriroDor
 									}
 
 									// A zero FTCode fails with -1 whichever path chose the scrip.
-									if(s_objIRDScripInfo.m_objLorvaDexScripDetail.m_nFTCode == 0)
+									if(s_objIRDScripInfo.m_objTickerPlantScripDetail.m_nFTCode == 0)
 									{
 										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",
 											"MCX FAO FT Code is 0 .",
@@ -2848,14 +2848,14 @@ namespace BriroDor
 									//Creating Key for sorted Queue in WatchList
 									byte[] s_btInstrumentName							= new byte[7];
 									byte[] s_btOptionType								= new byte[3];
-									s_btInstrumentName									= s_objIRDScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName;
-									s_btOptionType										= s_objIRDScripInfo.m_objLorvaDexScripDetail.m_btOptionType;
-									int s_nStrikePrice									= s_objIRDScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
-									s_nFTCode											= s_objIRDScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+									s_btInstrumentName									= s_objIRDScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName;
+									s_btOptionType										= s_objIRDScripInfo.m_objTickerPlantScripDetail.m_btOptionType;
+									int s_nStrikePrice									= s_objIRDScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
+									s_nFTCode											= s_objIRDScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
 
 									if(-1 == CNCXFAOTouchlineDetail.CreateKey(s_nSegmentID,s_nInstrumentType,
 										s_nFTCode,s_btInstrumentName,
-										s_nExpiryTimeStamp,s_objIRDScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice,
+										s_nExpiryTimeStamp,s_objIRDScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice,
 										s_btOptionType,ref s_stStrKey))
 									{
 										CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()",

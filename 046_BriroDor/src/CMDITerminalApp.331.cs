@@ -138,14 +138,14 @@ namespace BriroDor
 								return -1;
 							}
 							// check the security FTCode existence
-							if (objTickWatchScripinfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode == 0)
+							if (objTickWatchScripinfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode == 0)
 							{
 								// log the error
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "Error FtCode do not Exists.", 1);
 								return -1;
 							}
 							// Create the FT code key
-							if (TickerPlant_BSE.CBSEEQScripInfo.CreateKey(l_sSegmentCode, l_sSeriesStatus, objTickWatchScripinfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_BSE.CBSEEQScripInfo.CreateKey(l_sSegmentCode, l_sSeriesStatus, objTickWatchScripinfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode, ref l_sFTCodeKey) == -1)
 							{
 								// log the error
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CBSEEQScripInfo.CreateKey() Failed", 1);
@@ -455,13 +455,13 @@ namespace BriroDor
 						}
 						// A zero FT code means no contract was resolved, including when a rolling
 						// lookup found nothing, so no key is built.
-						if (objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nFTCode == 0)
+						if (objLorvaDexScripInfo.m_objTickerPlantScripDetail.m_nFTCode == 0)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "NSE FAO FT Code is 0 .", 1);
 							return -1;
 						}
 						// create the touchline Key
-						if (TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_sSegmentCode, objLorvaDexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nFTCode, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, objLorvaDexScripInfo.m_objLorvaDexScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_NSE.CNSEFAOTouchlineDetail.CreateKey(l_sSegmentCode, objLorvaDexScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexScripInfo.m_objTickerPlantScripDetail.m_nFTCode, objLorvaDexScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName, objLorvaDexScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate, objLorvaDexScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice, objLorvaDexScripInfo.m_objTickerPlantScripDetail.m_btOptionType, ref l_sFTCodeKey) == -1)
 						{
 							//display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNSEFAOTouchlineDetail.CreateKey() Failed", 1);
@@ -551,7 +551,7 @@ namespace BriroDor
 										// The MCX-SX currency expiry check also takes the delivery
 										// start date. The equity derivative check further down
 										// does not.
-										if (CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromforQuickWatch()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", 1);
 										}
@@ -595,7 +595,7 @@ namespace BriroDor
 									for (int i = 0; i < l_objsorttableips.Count; i++)
 									{
 										short l_nTemp = 1;
-										if (CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", 1);
 										}
@@ -637,7 +637,7 @@ namespace BriroDor
 									for (int i = 0; i < l_objsorttableips.Count; i++)
 									{
 										short l_nTemp = 1;
-										if (CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexScripDetail.m_nDeliveryStartDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(34, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantScripDetail.m_nDeliveryStartDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCXSE Failed.", 1);
 										}
@@ -662,16 +662,16 @@ namespace BriroDor
 						}
 						// The key uses the original expiry from the scrip record, not the expiry
 						// key chosen above.
-						l_sInstType = objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nIdentifieroftheUnderlying;
-						l_nExpiryDate1 = objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nOriginalExpiryDate;
+						l_sInstType = objMCXSEScripInfo.m_objTickerPlantScripDetail.m_nIdentifieroftheUnderlying;
+						l_nExpiryDate1 = objMCXSEScripInfo.m_objTickerPlantScripDetail.m_nOriginalExpiryDate;
 						byte[] l_chrOptionType;
 						l_chrOptionType = new byte[3];
 						// Only the first 3 option-type bytes go into the key. A source shorter
 						// than 3 bytes throws, and the catch returns 0.
-						Buffer.BlockCopy(objMCXSEScripInfo.m_objLorvaDexScripDetail.m_btOptionType, 0, l_chrOptionType, 0, l_chrOptionType.Length);
-						l_sFTCode = objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+						Buffer.BlockCopy(objMCXSEScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, l_chrOptionType, 0, l_chrOptionType.Length);
+						l_sFTCode = objMCXSEScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
 						// create the touchline key
-						if (TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_MCX_SE.CMCXSEFAOTouchlineDetail.CreateKey(objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_sFTCode, l_sInstType, l_chrOptionType, l_nExpiryDate1, objMCXSEScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice, ref l_sFTCodeKey) == -1)
 						{
 							// display the error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CMCXSEFAOTouchlineDetail.CreateKey() Failed.", 1);
@@ -1281,7 +1281,7 @@ namespace BriroDor
 											short l_nTemp = 1;
 											// The NCDEX expiry check also takes the no-delivery
 											// start date of each contract.
-											if (CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nTemp) == -1)
+											if (CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_nTemp) == -1)
 											{
 												CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NCDEX  Failed.", 1);
 											}
@@ -1322,7 +1322,7 @@ namespace BriroDor
 										for (int i = 0; i < l_objsorttableips.Count; i++)
 										{
 											short l_nTemp = 1;
-											if (CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nTemp) == -1)
+											if (CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_nTemp) == -1)
 											{
 												CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
 											}
@@ -1363,7 +1363,7 @@ namespace BriroDor
 										for (int i = 0; i < l_objsorttableips.Count; i++)
 										{
 											short l_nTemp = 1;
-											if (CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexSCripDetail.m_nNoDeliveryStartDate, ref l_nTemp) == -1)
+											if (CCommonFunctions.CheckForExpiry(9, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantSCripDetail.m_nNoDeliveryStartDate, ref l_nTemp) == -1)
 											{
 												CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for MCX Failed.", 1);
 											}
@@ -1413,16 +1413,16 @@ namespace BriroDor
 									return -1;
 								}
 							}
-							if (objTickerScripinfo.m_objLorvaDexSCripDetail.m_nFTCode != 0)
+							if (objTickerScripinfo.m_objTickerPlantSCripDetail.m_nFTCode != 0)
 							{
-								l_sFTCode = objTickerScripinfo.m_objLorvaDexSCripDetail.m_nFTCode;
-								l_chrInstType = objTickerScripinfo.m_objLorvaDexSCripDetail.m_btInstrumentName;
-								l_chrOption = objTickerScripinfo.m_objLorvaDexSCripDetail.m_btOptionType;
-								l_chrSymbol = objTickerScripinfo.m_objLorvaDexSCripDetail.m_btSymbol;
-								l_nCtrTpq = objTickerScripinfo.m_objLorvaDexSCripDetail.m_nBoardLotQuantity;
+								l_sFTCode = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nFTCode;
+								l_chrInstType = objTickerScripinfo.m_objTickerPlantSCripDetail.m_btInstrumentName;
+								l_chrOption = objTickerScripinfo.m_objTickerPlantSCripDetail.m_btOptionType;
+								l_chrSymbol = objTickerScripinfo.m_objTickerPlantSCripDetail.m_btSymbol;
+								l_nCtrTpq = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nBoardLotQuantity;
 								// The delivery lot quantity overwrites the board lot value just
 								// read, and both are overwritten again before the calculator call.
-								l_nCtrTpq = objTickerScripinfo.m_objLorvaDexSCripDetail.m_nDeliveryLotQty;
+								l_nCtrTpq = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nDeliveryLotQty;
 
 								// The NCDEX F&O key takes delivery type as the ASCII byte of 'N'.
 								l_chrDeliveryType = Convert.ToByte('N');
@@ -1433,7 +1433,7 @@ namespace BriroDor
 								// return -1.
 								return 0;
 							}
-							if (TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexSCripDetail.m_nStrikePrice, l_chrOption, l_chrDeliveryType, l_chrSymbol, ref l_sFTCodeKey) == -1)
+							if (TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objTickerPlantSCripDetail.m_nStrikePrice, l_chrOption, l_chrDeliveryType, l_chrSymbol, ref l_sFTCodeKey) == -1)
 							{
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed", 1);
 								return -1;
@@ -1444,10 +1444,10 @@ namespace BriroDor
 							}
 							// The calculator gets the minimum lot quantity and the price numerator
 							// as its two lot values for NCDEX.
-							l_nCtrTpq = objTickerScripinfo.m_objLorvaDexSCripDetail.m_nMinimumLotQuantity;
+							l_nCtrTpq = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nMinimumLotQuantity;
 							// The price numerator is passed in the minimum-lot slot without any
 							// division.
-							l_nCtyMinLotQty = objTickerScripinfo.m_objLorvaDexSCripDetail.m_nPriceNum;
+							l_nCtyMinLotQty = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nPriceNum;
 							objHedgeRatioCalculator.ShowInfoFromQuickWatch(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_nCtrTpq, l_nCtyMinLotQty, l_sInstType, l_nViewNo, l_sExchange, l_sScripSymbol, l_sInstrumentNameSTR, l_nExpiryDate1, l_sExpiryDateSTR, l_sViewNo, l_sFTCodeKey);
 						}
 					}
@@ -1468,11 +1468,11 @@ namespace BriroDor
 							l_sFTCode = 0;
 							byte[] l_chrSymbol;
 							l_chrSymbol = new byte[11];
-							if (objTickerScripinfo.m_objLorvaDexSCripDetail.m_nFTCode != 0)
+							if (objTickerScripinfo.m_objTickerPlantSCripDetail.m_nFTCode != 0)
 							{
-								l_sFTCode = objTickerScripinfo.m_objLorvaDexSCripDetail.m_nFTCode;
-								l_chrSymbol = objTickerScripinfo.m_objLorvaDexSCripDetail.m_btSymbol;
-								l_nCtrTpq = objTickerScripinfo.m_objLorvaDexSCripDetail.m_nMinimumLotQuantity;
+								l_sFTCode = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nFTCode;
+								l_chrSymbol = objTickerScripinfo.m_objTickerPlantSCripDetail.m_btSymbol;
+								l_nCtrTpq = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nMinimumLotQuantity;
 								// Both operands still hold their initial 0 in this branch, so the
 								// division throws and the catch returns 0 before the key is built.
 								l_nCtyMinLotQty = Convert.ToInt32(l_nCtyTpq / l_nCtrExpDate);
@@ -1600,7 +1600,7 @@ namespace BriroDor
 										short l_nTemp = 1;
 										// The COMEX and NYMEX expiry checks also take the first
 										// delivery date.
-										if (CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
 										}
@@ -1642,7 +1642,7 @@ namespace BriroDor
 									for (int i = 0; i < l_objsorttableips.Count; i++)
 									{
 										short l_nTemp = 1;
-										if (CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
 										}
@@ -1683,7 +1683,7 @@ namespace BriroDor
 									for (int i = 0; i < l_objsorttableips.Count; i++)
 									{
 										short l_nTemp = 1;
-										if (CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexCOMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(5, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantCOMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
 										}
@@ -1706,10 +1706,10 @@ namespace BriroDor
 								}
 							}
 						}
-						if (objTickerScripinfo.m_objLorvaDexCOMEXScripDetail.m_nFTCode != 0)
+						if (objTickerScripinfo.m_objTickerPlantCOMEXScripDetail.m_nFTCode != 0)
 						{
-							l_sFTCode = objTickerScripinfo.m_objLorvaDexCOMEXScripDetail.m_nFTCode;
-							l_chrExchangeSymbol = objTickerScripinfo.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol;
+							l_sFTCode = objTickerScripinfo.m_objTickerPlantCOMEXScripDetail.m_nFTCode;
+							l_chrExchangeSymbol = objTickerScripinfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol;
 						}
 						else
 						{
@@ -1837,7 +1837,7 @@ namespace BriroDor
 									for (int i = 0; i < l_objsorttableips.Count; i++)
 									{
 										short l_nTemp = 1;
-										if (CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()", "CCommonFunctions.CheckForExpiry() for NSE  Failed.", 1);
 										}
@@ -1879,7 +1879,7 @@ namespace BriroDor
 									for (int i = 0; i < l_objsorttableips.Count; i++)
 									{
 										short l_nTemp = 1;
-										if (CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
 										}
@@ -1921,7 +1921,7 @@ namespace BriroDor
 									for (int i = 0; i < l_objsorttableips.Count; i++)
 									{
 										short l_nTemp = 1;
-										if (CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objLorvaDexNYMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
+										if (CCommonFunctions.CheckForExpiry(8, m_nTimeStamp, l_objsorttableips.Keys[i], l_objsorttableips.Values[i].m_objTickerPlantNYMEXScripDetail.m_nFirstDeliveryDate, ref l_nTemp) == -1)
 										{
 											CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessTimeNSalesFromfroQuickWatch()", "CCommonFunctions.CheckForExpiry() for NSE Failed.", 1);
 										}
@@ -1944,10 +1944,10 @@ namespace BriroDor
 								}
 							}
 						}
-						if (objTickerScripinfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode != 0)
+						if (objTickerScripinfo.m_objTickerPlantNYMEXScripDetail.m_nFTCode != 0)
 						{
-							l_sFTCode = objTickerScripinfo.m_objLorvaDexNYMEXScripDetail.m_nFTCode;
-							l_chrExchangeSymbol = objTickerScripinfo.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol;
+							l_sFTCode = objTickerScripinfo.m_objTickerPlantNYMEXScripDetail.m_nFTCode;
+							l_chrExchangeSymbol = objTickerScripinfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol;
 						}
 						else
 						{
@@ -2144,7 +2144,7 @@ namespace BriroDor
 								}
 							}
 						}
-						if (objTickerScripinfo.m_objLorvaDexScripDetail.m_nFTCode == 0)
+						if (objTickerScripinfo.m_objTickerPlantScripDetail.m_nFTCode == 0)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "MCX FAO FT Code is 0 .", 1);
 							return -1;
@@ -2155,12 +2155,12 @@ namespace BriroDor
 						l_chrInstType = new byte[7];
 						byte[] l_chrOption;
 						l_chrOption = new byte[3];
-						l_chrInstType = objTickerScripinfo.m_objLorvaDexScripDetail.m_btInstrumentName;
-						l_chrOption = objTickerScripinfo.m_objLorvaDexScripDetail.m_btOptionType;
-						l_sFTCode = objTickerScripinfo.m_objLorvaDexScripDetail.m_nFTCode;
+						l_chrInstType = objTickerScripinfo.m_objTickerPlantScripDetail.m_btInstrumentName;
+						l_chrOption = objTickerScripinfo.m_objTickerPlantScripDetail.m_btOptionType;
+						l_sFTCode = objTickerScripinfo.m_objTickerPlantScripDetail.m_nFTCode;
 						// The key carries the instrument name, expiry, strike and option type. The
 						// expiry comes from the lookup or the rolling pick, not from the record.
-						if (TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
+						if (TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objTickerPlantScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
 						{
 							// Display the Error
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
@@ -2348,7 +2348,7 @@ namespace BriroDor
 								}
 							}
 						}
-						if (objTickerScripinfo.m_objLorvaDexScripDetail.m_nFTCode == 0)
+						if (objTickerScripinfo.m_objTickerPlantScripDetail.m_nFTCode == 0)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "MCX FAO FT Code is 0 .", 1);
 							return -1;
@@ -2358,10 +2358,10 @@ namespace BriroDor
 						l_chrInstType = new byte[7];
 						byte[] l_chrOption;
 						l_chrOption = new byte[3];
-						l_chrInstType = objTickerScripinfo.m_objLorvaDexScripDetail.m_btInstrumentName;
-						l_chrOption = objTickerScripinfo.m_objLorvaDexScripDetail.m_btOptionType;
-						l_sFTCode = objTickerScripinfo.m_objLorvaDexScripDetail.m_nFTCode;
-						if (TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objLorvaDexScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
+						l_chrInstType = objTickerScripinfo.m_objTickerPlantScripDetail.m_btInstrumentName;
+						l_chrOption = objTickerScripinfo.m_objTickerPlantScripDetail.m_btOptionType;
+						l_sFTCode = objTickerScripinfo.m_objTickerPlantScripDetail.m_nFTCode;
+						if (TickerPlant_NCX.CNCXFAOTouchlineDetail.CreateKey(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_chrInstType, l_nExpiryDate1, objTickerScripinfo.m_objTickerPlantScripDetail.m_nStrikePrice, l_chrOption, ref l_sFTCodeKey) == -1)
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", 1);
 							return -1;

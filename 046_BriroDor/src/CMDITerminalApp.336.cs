@@ -2115,7 +2115,7 @@ namespace BriroDor
                                         object objScripInfo = clistScripInfo.GetNode(nScripCount);
                                         TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo objLorvaDexDGCXFNOScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
                                         objLorvaDexDGCXFNOScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo)objScripInfo;
-                                        string strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
+                                        string strScripSymbol = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol);
 
                                         if (!alFNOScripInfo.Contains(strScripSymbol))
                                             alFNOScripInfo.Add(strScripSymbol);
@@ -2557,7 +2557,7 @@ namespace BriroDor
                                         // BSEINX groups options by asset symbol rather than
                                         // display symbol, so each underlying appears once.
                                         string strScripSymbol = CCommonFunctions.RemoveTrailingNullChar
-                                            (objLorvaDexBSEINXScripInfo.m_objLorvaDexBSEINXScripDetail.m_btAssetSymbol);
+                                            (objLorvaDexBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol);
 
                                         if (!alScripInfo.Contains(strScripSymbol))
                                             alScripInfo.Add(strScripSymbol);

@@ -748,7 +748,7 @@ namespace BriroDor
                                     TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo objLorvaDexDGCXScripInfo = new TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo();
                                     objLorvaDexDGCXScripInfo = (TickerPlant_DGCX.CTickerPlantDGCXFNOScripInfo)Node;
 
-                                    string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol);
+                                    string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol);
                                     if (!objSymbol.Contains(Symbol))
                                     {
                                         objSymbol.Add(Symbol);
@@ -937,7 +937,7 @@ namespace BriroDor
 
                                         // The symbol is read from m_btSymbol here, not from
                                         // m_btDisplaySymbol as for the other exchanges.
-                                        string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                                        string Symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBCXScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol);
                                         if (!objSymbol.Contains(Symbol))
                                         {
                                             objSymbol.Add(Symbol);

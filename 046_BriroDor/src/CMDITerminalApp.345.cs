@@ -504,7 +504,7 @@ namespace BriroDor
                                 // and FT code. A failure aborts the whole search with -1.
                                 if (-1 == CBSEEQMarketPictureInfo.CreateKey((int)l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                 (int)l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                (int)l_objTemp.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
+                                                                (int)l_objTemp.m_objTickerPlantBSEEQScripDetail.m_nFTCode,
                                                                 ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_GETQUOTE_APP_FILENAME, "GetQuoteSymbolSearch()", "CBSEEQMarketPictureInfo.CreateKey() Failed.", (short)1);
@@ -632,13 +632,13 @@ namespace BriroDor
                                 // and symbol to the FT code.
                                 if (-1 == TickerPlant_NCDEX.CNCDEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                 l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                l_objTemp.m_objLorvaDexSCripDetail.m_nFTCode,
-                                                                l_objTemp.m_objLorvaDexSCripDetail.m_btInstrumentName,
-                                                                l_objTemp.m_objLorvaDexSCripDetail.m_nExpiryDate,
-                                                                l_objTemp.m_objLorvaDexSCripDetail.m_nStrikePrice,
-                                                                l_objTemp.m_objLorvaDexSCripDetail.m_btOptionType,
+                                                                l_objTemp.m_objTickerPlantSCripDetail.m_nFTCode,
+                                                                l_objTemp.m_objTickerPlantSCripDetail.m_btInstrumentName,
+                                                                l_objTemp.m_objTickerPlantSCripDetail.m_nExpiryDate,
+                                                                l_objTemp.m_objTickerPlantSCripDetail.m_nStrikePrice,
+                                                                l_objTemp.m_objTickerPlantSCripDetail.m_btOptionType,
                                                                 (byte)78,
-                                                                l_objTemp.m_objLorvaDexSCripDetail.m_btSymbol,
+                                                                l_objTemp.m_objTickerPlantSCripDetail.m_btSymbol,
                                                                 ref l_strKey))
                                 {
 
@@ -676,8 +676,8 @@ namespace BriroDor
                                 // and exchange symbol.
                                 if (-1 == TickerPlant_COMEX.CCOMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                             l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                                            l_objTemp.m_objLorvaDexCOMEXScripDetail.m_nFTCode,
-                                                                                            l_objTemp.m_objLorvaDexCOMEXScripDetail.m_btExchangeSymbol,
+                                                                                            l_objTemp.m_objTickerPlantCOMEXScripDetail.m_nFTCode,
+                                                                                            l_objTemp.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol,
                                                                                             ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_GETQUOTE_APP_FILENAME, "GetQuoteSymbolSearch()", "CCOMEXFAOTouchlineDetail.CreateKey() Failed.", (short)1);
@@ -714,8 +714,8 @@ namespace BriroDor
                                 // key.
                                 if (-1 == TickerPlant_NYMEX.CNYMEXFAOTouchlineDetail.CreateKey(l_objTemp.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                             l_objTemp.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                                            l_objTemp.m_objLorvaDexNYMEXScripDetail.m_nFTCode,
-                                                                                            l_objTemp.m_objLorvaDexNYMEXScripDetail.m_btExchangeSymbol,
+                                                                                            l_objTemp.m_objTickerPlantNYMEXScripDetail.m_nFTCode,
+                                                                                            l_objTemp.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol,
                                                                                             ref l_strKey))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_GETQUOTE_APP_FILENAME, "GetQuoteSymbolSearch()", "CNYMEXFAOTouchlineDetail.CreateKey() Failed.", (short)1);

@@ -124,7 +124,7 @@ namespace BriroDor
                 // that type.
                 objLorvaDexBSEEQScripInfo = (CTickerPlantBSEEQScripInfo)obj;
 
-                if (-1 == m_objGlobalDataInfo.GetFTDescription(objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, objLinkList))
+                if (-1 == m_objGlobalDataInfo.GetFTDescription(objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode, objLinkList))
                 {
                     CErrorLog.WriteLog(TERMINAL_GETQUOTE_APP_FILENAME, "SymbolLookupSearchforGetQuote()", "GetFTDescription() Failed.", (Int16)CErrorLog.ErrorLevel.ERROR);
                     return -1;

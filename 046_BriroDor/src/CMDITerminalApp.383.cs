@@ -27,7 +27,7 @@ namespace BriroDor
             // The path is the startup folder, then the user id folder, then the preferences file.
             // m_strUserId must be set before this runs, or the path points at the wrong folder.
             string l_strPreferencesPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\" +
-                                                      TickerPlant_Global.CUserPreferenceConstants.USER_PREFERENCES_FILE;
+                                                      CUserPreferenceConstants.USER_PREFERENCES_FILE;
 
 
 

@@ -166,7 +166,7 @@ namespace BriroDor
                                         var objLorvaDexBSEEQMarketPictureInfo = (TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo)f_objGeneralMessage;
                                         // The BSE market picture key uses only segment, instrument
                                         // and the code nested in the detail record.
-                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexBSEEQMarketPictureInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, out strKey))
+                                        if (-1 == TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey(objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode, ref strKey))
                                             { return (-1); }
 
                                         objMarketWatchDataInfo.CopyFrom(objLorvaDexBSEEQMarketPictureInfo);
@@ -241,7 +241,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // The NSE equity key includes series and market type, so the
                                     // same code in another series is a separate row.
-                                    if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objNSEEQTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objNSEEQTouchline.m_nFTCode, objNSEEQTouchline.m_btSeries, objNSEEQTouchline.m_btMarketType, out strKey))
+                                    if (-1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(objNSEEQTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objNSEEQTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objNSEEQTouchline.m_nFTCode, objNSEEQTouchline.m_btSeries, objNSEEQTouchline.m_btMarketType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objNSEEQTouchline);
                                     if (m_objDailyMinuteHashTable.ContainsKey(strKey) && m_objControlBCastMonitor.IsBCastKeyExist(strKey) == 1)
@@ -2232,7 +2232,7 @@ namespace BriroDor
                                         var strKey = "";
                                         // CCIL NDS-OM keys combine ISIN, instrument, settlement,
                                         // description, market, book and symbol type.
-                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILRBINDSOMTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILRBINDSOMTouchline.m_nFTCode, objCCILRBINDSOMTouchline.m_btISIN, objCCILRBINDSOMTouchline.m_btInstrument, objCCILRBINDSOMTouchline.m_btSettlementIndicator, objCCILRBINDSOMTouchline.m_btInstrumentShortDescription, objCCILRBINDSOMTouchline.m_btMarketType, objCCILRBINDSOMTouchline.m_btBookIndicator, objCCILRBINDSOMTouchline.m_btSymbolType, out strKey))
+                                        if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(objCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCCILRBINDSOMTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCCILRBINDSOMTouchline.m_nFTCode, objCCILRBINDSOMTouchline.m_btISIN, objCCILRBINDSOMTouchline.m_btInstrument, objCCILRBINDSOMTouchline.m_btSettlementIndicator, objCCILRBINDSOMTouchline.m_btInstrumentShortDescription, objCCILRBINDSOMTouchline.m_btMarketType, objCCILRBINDSOMTouchline.m_btBookIndicator, objCCILRBINDSOMTouchline.m_btSymbolType, ref strKey))
                                         { return (-1); }
                                         objMarketWatchDataInfo.CopyFrom(objCCILRBINDSOMTouchline);
                                         if (m_objDailyMinuteHashTable.ContainsKey(strKey) && m_objControlBCastMonitor.IsBCastKeyExist(strKey) == 1)
@@ -2262,7 +2262,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCCILRBINDSCOLLMONEYTouchline = (TickerPlant_CCIL.CTickerPlantCCILRBINDSCALLMONEYTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCCILRBINDSCOLLMONEYTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILRBINDSCOLLMONEYTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILRBINDSCOLLMONEYTouchline.m_nFTCode, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIdentity, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIndicator, objCCILRBINDSCOLLMONEYTouchline.m_btSettlementIndicator, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(objCCILRBINDSCOLLMONEYTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCCILRBINDSCOLLMONEYTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCCILRBINDSCOLLMONEYTouchline.m_nFTCode, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIdentity, objCCILRBINDSCOLLMONEYTouchline.m_btInstrumentIndicator, objCCILRBINDSCOLLMONEYTouchline.m_btSettlementIndicator, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILRBINDSCOLLMONEYTouchline);
 
@@ -2376,7 +2376,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objCCILCROMSTouchline = (TickerPlant_CCIL.CTickerPlantCCILCROMSTouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objCCILCROMSTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objCCILCROMSTouchline.m_nFTCode, objCCILCROMSTouchline.m_btInstrumentIdentifier, objCCILCROMSTouchline.m_btREPOIndicator, objCCILCROMSTouchline.m_btSettlementIndicator, objCCILCROMSTouchline.m_btInstrumentIndicator, out strKey))
+                                    if (-1 == TickerPlant_CCIL.CCCILCROMSTouchlineInfo.CreateKey(objCCILCROMSTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objCCILCROMSTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objCCILCROMSTouchline.m_nFTCode, objCCILCROMSTouchline.m_btInstrumentIdentifier, objCCILCROMSTouchline.m_btREPOIndicator, objCCILCROMSTouchline.m_btSettlementIndicator, objCCILCROMSTouchline.m_btInstrumentIndicator, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objCCILCROMSTouchline);
 
@@ -3442,7 +3442,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objInsuranceTouchline = (TickerPlant_Insurance.CTickerPlantINSURANCETouchline)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_Insurance.CInsuranceTouchlineDetail.CreateKey(objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objInsuranceTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objInsuranceTouchline.m_nFTCode, objInsuranceTouchline.m_btPolicyCode, out strKey))
+                                    if (-1 == TickerPlant_Insurance.CInsuranceTouchlineDetail.CreateKey(objInsuranceTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objInsuranceTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objInsuranceTouchline.m_nFTCode, objInsuranceTouchline.m_btPolicyCode, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objInsuranceTouchline);
                                     // Insurance NAV rows are keyed by policy code and pushed for
@@ -3513,7 +3513,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objGBOTFAOTouchline = (TickerPlant_GBOT.CTickerPlantGBOTFAOTouchline)f_objGeneralMessage;
                                     string strKey = "";
-                                    if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objGBOTFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objGBOTFAOTouchline.m_nFTCode, objGBOTFAOTouchline.m_nIdentifierOfTheUnderlying, objGBOTFAOTouchline.m_nExpiryDate, objGBOTFAOTouchline.m_nStrikePrice, objGBOTFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_GBOT.CGBOTFAOTouchlineDetail.CreateKey(objGBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objGBOTFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objGBOTFAOTouchline.m_nFTCode, objGBOTFAOTouchline.m_nIdentifierOfTheUnderlying, objGBOTFAOTouchline.m_nExpiryDate, objGBOTFAOTouchline.m_nStrikePrice, objGBOTFAOTouchline.m_btOptionType, ref strKey))
                                         {
                                         return (-1);
                                         }
@@ -3568,7 +3568,7 @@ namespace BriroDor
                                     string strKey = "";
                                     // BFX FAO keys take the underlying, expiry, strike and option
                                     // type.
-                                    if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFXFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objBFXFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objBFXFAOTouchline.m_nFTCode, objBFXFAOTouchline.m_nIdentifierOfTheUnderlying, objBFXFAOTouchline.m_nExpiryDate, objBFXFAOTouchline.m_nStrikePrice, objBFXFAOTouchline.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BFX.CBFXFAOTouchlineDetail.CreateKey(objBFXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objBFXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objBFXFAOTouchline.m_nFTCode, objBFXFAOTouchline.m_nIdentifierOfTheUnderlying, objBFXFAOTouchline.m_nExpiryDate, objBFXFAOTouchline.m_nStrikePrice, objBFXFAOTouchline.m_btOptionType, ref strKey))
                                         {
                                         return (-1);
                                         }
@@ -3623,7 +3623,7 @@ namespace BriroDor
                                     string strKey = "";
                                     // The USE key builder takes option type before instrument
                                     // name, symbol, expiry and strike.
-                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nFTCode, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nAssetToken, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btOptionType , objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btInstrumentTypeName, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_btSymbol, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nExpiryDate, objBCXFAOMarketPictureInfo.m_objLorvaDexBCXFAOMarketPictureDetail.m_nStrikePrice, out strKey))
+                                    if (-1 == TickerPlant_USE.CBCXFAOMarketPictureDetail.CreateKey(objBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objBCXFAOMarketPictureInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nFTCode, objBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nAssetToken, objBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btOptionType , objBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btInstrumentTypeName, objBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_btSymbol, objBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nExpiryDate, objBCXFAOMarketPictureInfo.m_objTickerPlantBCXFAOMarketPictureDetail.m_nStrikePrice, ref strKey))
                                         {
                                         return (-1);
                                         }
@@ -3735,7 +3735,7 @@ namespace BriroDor
                                     string strKey = "";
                                     // DCE rows are pushed under the real key with the contract
                                     // type attached.
-                                    if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(objDCEFAOTouchline.m_objLorvaDexMsgHeader.m_nSegmentId, objDCEFAOTouchline.m_objLorvaDexMsgHeader.m_nInstrumentType, objDCEFAOTouchline.m_nFTCode, objDCEFAOTouchline.m_btExchangeSymbol, out strKey))
+                                    if (-1 == TickerPlant_DCE.CDCEFAOTouchlineDetail.CreateKey(objDCEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objDCEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objDCEFAOTouchline.m_nFTCode, objDCEFAOTouchline.m_btExchangeSymbol, ref strKey))
                                         { return (-1); }
 
                                     objMarketWatchDataInfo.CopyFrom(objDCEFAOTouchline);
@@ -3770,7 +3770,7 @@ namespace BriroDor
                                 var objSpreadSymbolTouchline = (Tickerplant_SpreadSymbol.CTickerPlantTickerSpreadInfo)f_objGeneralMessage;
                                 // Spread symbol keys come from the spread symbol text alone, with
                                 // no segment or code.
-                                if (-1 == Tickerplant_SpreadSymbol.CSpreadSymbolTouchlineInfo.SpreadSymbolCreateKey(objSpreadSymbolTouchline.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, out strKey))
+                                if (-1 == Tickerplant_SpreadSymbol.CSpreadSymbolTouchlineInfo.SpreadSymbolCreateKey(objSpreadSymbolTouchline.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol, ref strKey))
                                 {
                                     return -1;
                                 }
@@ -3806,7 +3806,7 @@ namespace BriroDor
                                 string strKey = "";
                                 var objCustomIndexTouchline = (Tickerplant_CustomIndex.CTickerPlantTickerCustomIndexInfo)f_objGeneralMessage;
                                 // Custom index keys come from the index name alone.
-                                if (-1 == Tickerplant_CustomIndex.CCustomIndexTouchlineInfo.CustomIndexCreateKey(objCustomIndexTouchline.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, out strKey))
+                                if (-1 == Tickerplant_CustomIndex.CCustomIndexTouchlineInfo.CustomIndexCreateKey(objCustomIndexTouchline.m_objTickerPlantTickerCustomIndexDetail.m_btIndexName, ref strKey))
                                 {
                                     return -1;
                                 }
@@ -3958,7 +3958,7 @@ namespace BriroDor
                                     var strKey = "";
                                     // BSEINX keys take segment and instrument from the message
                                     // accessors, not from the header fields.
-                                    if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nContractTokenNo, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nAssetCode, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btAssetSymbol, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nFTCode, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btInstrumentName, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nExpiaryDate, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_nStrikePrice, objBSEINXMarketPictureInfo.m_objLorvaDexBSEINXMarketPictureDetail.m_btOptionType, out strKey))
+                                    if (-1 == TickerPlant_BSEINX.CBSEINXMarketPictureDetail.CreateKey(f_objGeneralMessage.GetSegmentId(), f_objGeneralMessage.GetInstrumentType(), objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nContractTokenNo, objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nAssetCode, objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btAssetSymbol, objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nFTCode, objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btInstrumentName, objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nExpiaryDate, objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_nStrikePrice, objBSEINXMarketPictureInfo.m_objTickerPlantBSEINXMarketPictureDetail.m_btOptionType, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objBSEINXMarketPictureInfo);
                                     objMarketWatchDataInfo.m_nContractType = nContType;

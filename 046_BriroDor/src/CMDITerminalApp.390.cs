@@ -382,10 +382,10 @@ namespace BriroDor
 
 				m_stRegistryValuesStructure.LBSRegistryValue		=	l_objDataSetClientConfigInfo.Tables[ 0 ].Rows[ 0 ][ "LBS" ].ToString();
 
-				// The LBS and Remote-Addr values read from the file are passed through
-				// CCommonFunctions.ConfigurationSettings before being stored; the other addresses
-				// are stored exactly as read.
-				m_stRegistryValuesStructure.LBSRegistryValue		=	CCommonFunctions.ConfigurationSettings(m_stRegistryValuesStructure.LBSRegistryValue,"LBS");
+				// The LBS and Remote-Addr values read from the file give way to an appSettings entry of
+				// the same key (CCommonFunctions.ConfigurationSettings) when there is one; the other
+				// addresses are stored exactly as read.
+				m_stRegistryValuesStructure.LBSRegistryValue		=	CCommonFunctions.ConfigurationSettings("LBS") ?? m_stRegistryValuesStructure.LBSRegistryValue;
 
 				m_stRegistryValuesStructure.LocalAddressRegistryValue	=	l_objDataSetClientConfigInfo.Tables[ 0 ].Rows[ 0 ][ "Local-Addr" ].ToString();
 
@@ -393,7 +393,7 @@ namespace BriroDor
 
 				m_stRegistryValuesStructure.RemoteAddressRegistryValue	=	l_objDataSetClientConfigInfo.Tables[ 0 ].Rows[ 0 ][ "Remote-Addr" ].ToString();
 
-				m_stRegistryValuesStructure.RemoteAddressRegistryValue		=	CCommonFunctions.ConfigurationSettings(m_stRegistryValuesStructure.RemoteAddressRegistryValue,"Remote-Addr");
+				m_stRegistryValuesStructure.RemoteAddressRegistryValue		=	CCommonFunctions.ConfigurationSettings("Remote-Addr") ?? m_stRegistryValuesStructure.RemoteAddressRegistryValue;
 
 				m_stRegistryValuesStructure.UDPLocalAddressRegistryValue	=	l_objDataSetClientConfigInfo.Tables[ 0 ].Rows[ 0 ][ "UDP-Local-Addr" ].ToString();
 

@@ -83,9 +83,9 @@ namespace BriroDor
 
                             // Trailing nulls are removed because the id and group fields are
                             // fixed-length byte buffers.
-                            l_strScripId = CCommonFunctions.RemoveTrailingNullChar(l_objTPBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
-                            l_strSeries = CCommonFunctions.RemoveTrailingNullChar(l_objTPBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
-                            string l_strScripCode = (l_objTPBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nScripCode).ToString();
+                            l_strScripId = CCommonFunctions.RemoveTrailingNullChar(l_objTPBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
+                            l_strSeries = CCommonFunctions.RemoveTrailingNullChar(l_objTPBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
+                            string l_strScripCode = (l_objTPBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nScripCode).ToString();
                             // The header holds the parsed code from the key and, separately, the
                             // code from the looked-up record, so a failed lookup shows the
                             // record's default code next to the requested one.
@@ -237,7 +237,7 @@ namespace BriroDor
                                 if (-1 == m_objNSEDataInfo.GetNSEFAOScrip(l_nFTCode, l_pL_szUnderlying, l_nLExpiryDate, l_nLStrikePrice, l_pL_szOptionType, ref l_objQScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetNSEFAOScrip() Failed.", 1);
 
-                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objQScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objQScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                                 // Field 3 is also the underlying passed to the lookup; it is
                                 // placed in the header's next position after the symbol.
                                 l_strDerivExpMonth = l_strParams[3].ToString();
@@ -276,10 +276,10 @@ namespace BriroDor
 
                                 // Nulls are trimmed before whitespace so padded fixed buffers
                                 // reduce to the bare symbol.
-                                l_strSymbol = System.Text.Encoding.ASCII.GetString(l_objQScripInfo.m_objLorvaDexScripDetail.m_btSymbol).Trim('\0').Trim();
+                                l_strSymbol = System.Text.Encoding.ASCII.GetString(l_objQScripInfo.m_objTickerPlantScripDetail.m_btSymbol).Trim('\0').Trim();
                                 // The FT code comes from the looked-up record, not from the key,
                                 // so a failed lookup shows the record's default value.
-                                l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nSegment.ToString() + '|' + l_objQScripInfo.m_objLorvaDexScripDetail.m_nFTCode + '|' + l_strSymbol + '|' + l_strDerivExpMonth.Trim() + '|' + l_nExpiryDate.ToString() + '|' + l_nStrikePrice.ToString() + '|' + l_strMaturityMonth);
+                                l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nSegment.ToString() + '|' + l_objQScripInfo.m_objTickerPlantScripDetail.m_nFTCode + '|' + l_strSymbol + '|' + l_strDerivExpMonth.Trim() + '|' + l_nExpiryDate.ToString() + '|' + l_nStrikePrice.ToString() + '|' + l_strMaturityMonth);
                                 break;
                         }
                         break;
@@ -301,9 +301,9 @@ namespace BriroDor
                                 if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(1, l_nFTCode, l_nCpFlag, l_pbyScripKey, l_nExpiry, l_nStrike, ref l_objLorvaDexMCXSEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ApplyTimeAndSalesForWebPages()", " GetMCXSEScripInfo() Failed.", 1);
 
-                                l_strSymbol = System.Text.ASCIIEncoding.ASCII.GetString(l_objLorvaDexMCXSEScripInfo.m_objLorvaDexScripDetail.m_btMCXSEDisplaySymbol).Trim('\0').Trim();
+                                l_strSymbol = System.Text.ASCIIEncoding.ASCII.GetString(l_objLorvaDexMCXSEScripInfo.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol).Trim('\0').Trim();
                                 string l_strUnderlyingCommodity =
-                                    System.Text.Encoding.ASCII.GetString(l_objLorvaDexMCXSEScripInfo.m_objLorvaDexScripDetail.m_btNameofUnderlyingCommodity).Trim('\0').Trim();
+                                    System.Text.Encoding.ASCII.GetString(l_objLorvaDexMCXSEScripInfo.m_objTickerPlantScripDetail.m_btNameofUnderlyingCommodity).Trim('\0').Trim();
 
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nFTCode.ToString() + '|' + l_strUnderlyingCommodity + '|' + l_strSymbol + '|' + l_nCpFlag.ToString() + '|' + l_nExpiry.ToString() + '|' + l_nStrike.ToString() + '|' + l_strMaturityMonth);
                                 break;
@@ -492,23 +492,23 @@ namespace BriroDor
                                 DateTime dt = new DateTime(1980, 01, 01);
 
                                 // "XX" stands for no option type and is left out of the header.
-                                if (CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType) != "XX")
-                                    l_strOptiontype = CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType);
+                                if (CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType) != "XX")
+                                    l_strOptiontype = CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType);
 
-                                if (l_objTPDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice != 0)
+                                if (l_objTPDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice != 0)
                                 {
                                     double l_dStrikePrice;
                                     // Rounding an integer to 4 places changes nothing; the value
                                     // is then divided by 100, e.g. 123450 becomes "1234.5000".
-                                    l_dStrikePrice = Math.Round(Convert.ToDouble(l_objTPDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice), 4) * 0.01;
+                                    l_dStrikePrice = Math.Round(Convert.ToDouble(l_objTPDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice), 4) * 0.01;
                                     l_strStrikeprice = l_dStrikePrice.ToString("0.0000");
                                 }
 
                                 // Without a display symbol the description stays empty and the
                                 // header ends in "|".
-                                if (CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol) != "")
-                                    l_strSriptDesc = CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol) + " "
-                                                   + dt.AddSeconds(Convert.ToDouble(l_objTPDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper() + " "
+                                if (CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol) != "")
+                                    l_strSriptDesc = CCommonFunctions.RemoveTrailingNullChar(l_objTPDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol) + " "
+                                                   + dt.AddSeconds(Convert.ToDouble(l_objTPDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper() + " "
                                                    + l_strStrikeprice + " " + l_strOptiontype;
 
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nFTCodeDGCXFNO.ToString() + '|' + l_strSriptDesc);
@@ -531,8 +531,8 @@ namespace BriroDor
 
                                 // The expiry comes from the looked-up record, so a failed lookup
                                 // leaves its default value.
-                                int l_nExpDt = Convert.ToInt32(l_objTPLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate);
-                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDescription);
+                                int l_nExpDt = Convert.ToInt32(l_objTPLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate);
+                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDescription);
 
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nFTCode.ToString() + '|' + l_nExpDt + '|' + l_strSymbol);
                                 break;
@@ -586,12 +586,12 @@ namespace BriroDor
 
                                 DateTime l_dtBase = new DateTime(1980, 1, 1);
                                 // Seconds from 1980-01-01, formatted as ddMMMyyyy in capitals.
-                                string l_strExpiry = l_dtBase.AddSeconds(Convert.ToDouble(l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper();
+                                string l_strExpiry = l_dtBase.AddSeconds(Convert.ToDouble(l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nExpiryDate)).ToString("ddMMMyyyy").ToUpper();
                                 // An empty option type, "XX" or a zero strike means no option, so
                                 // only symbol and expiry are shown and l_dStrike stays 0.
                                 if (l_strOptionType == "" || l_strOptionType == "XX" || l_nStrike == 0)
                                 {
-                                    l_strScripDesc = CCommonFunctions.RemoveTrailingNullChar(l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol) + " " + l_strExpiry;
+                                    l_strScripDesc = CCommonFunctions.RemoveTrailingNullChar(l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol) + " " + l_strExpiry;
                                 }
                                 else
                                 {
@@ -599,7 +599,7 @@ namespace BriroDor
                                     // The strike in the key is scaled by 10000, e.g. 1234500
                                     // becomes "123.4500".
                                     l_dStrike /= 10000d;
-                                    l_strScripDesc = CCommonFunctions.RemoveTrailingNullChar(l_objTPBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol) + " " + l_strExpiry + " " + l_strOptionType + " " + l_dStrike.ToString("0.0000");
+                                    l_strScripDesc = CCommonFunctions.RemoveTrailingNullChar(l_objTPBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol) + " " + l_strExpiry + " " + l_strOptionType + " " + l_dStrike.ToString("0.0000");
                                 }
 
                                 l_strbldrKeyInfo.Append(l_nExchange.ToString() + '|' + l_nSegment.ToString() + '|' + l_nFTCode + '|' + l_strScripDesc + '|' + l_nInstrumentType.ToString() + '|' + l_nExpiry.ToString() + '|' + l_strOptionType + '|' + l_dStrike.ToString("0.0000") + '|' + l_strScripCode);
@@ -664,9 +664,9 @@ namespace BriroDor
                                 if (-1 == m_objDCEDataInfo.GetDCEFAOScripInfo(l_nFTCode, l_pbyScripKey, l_objTPDCEScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetDCEFAOScripInfo() Failed.", 1);
 
-                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btDescription);
+                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btDescription);
 
-                                int l_nExpDt = l_objTPDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate;
+                                int l_nExpDt = l_objTPDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nExpiryDate;
                                 // GetExpiryDate may replace the record's expiry; it starts from
                                 // the record value.
                                 m_objDCEDataInfo.GetExpiryDate(l_nFTCode, l_pbyScripKey, ref l_nExpDt);
@@ -695,10 +695,10 @@ namespace BriroDor
                                 if (-1 == m_objCOMEXDataInfo.GetCOMEXFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPCOMEXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetCOMEXFAOScripInfo() Failed.", 1);
 
-                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPCOMEXFAOScripInfo.m_objLorvaDexCOMEXScripDetail.m_btSymbol);
+                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPCOMEXFAOScripInfo.m_objTickerPlantCOMEXScripDetail.m_btSymbol);
                                 // Session 1 is shown as RTH and 2 as ETH; any other value leaves
                                 // the label empty.
-                                l_nSessionIndicator = Convert.ToInt32(l_objTPCOMEXFAOScripInfo.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator);
+                                l_nSessionIndicator = Convert.ToInt32(l_objTPCOMEXFAOScripInfo.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator);
                                 if (l_nSessionIndicator == 2)
                                 {
                                     l_strSessionValue = "ETH";
@@ -711,7 +711,7 @@ namespace BriroDor
 
                                 byte[] l_pISIN = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
-                                int l_nExpDt = l_objTPCOMEXFAOScripInfo.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate;
+                                int l_nExpDt = l_objTPCOMEXFAOScripInfo.m_objTickerPlantCOMEXScripDetail.m_nExpiryDate;
                                 m_objCOMEXDataInfo.GetExpiryDate(l_nFTCode, l_pISIN, ref l_nExpDt);
 
                                 l_strDesc = l_strParams[3].ToString();
@@ -738,13 +738,13 @@ namespace BriroDor
                                 if (-1 == m_objNYMEXDataInfo.GetNYMEXFAOScripInfo(l_nFTCode, l_pbyScripKey, ref l_objTPNYMEXFAOScripInfo))
                                     CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " ApplyTimeAndSalesForWebPages()", " GetCOMEXFAOScripInfo() Failed.", 1);
 
-                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPNYMEXFAOScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol);
-                                int l_nExpDt = l_objTPNYMEXFAOScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate;
+                                l_strSymbol = CCommonFunctions.RemoveTrailingNullChar(l_objTPNYMEXFAOScripInfo.m_objTickerPlantNYMEXScripDetail.m_btSymbol);
+                                int l_nExpDt = l_objTPNYMEXFAOScripInfo.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate;
 
                                 byte[] l_pISIN = System.Text.Encoding.ASCII.GetBytes(l_strParams[3]);
 
                                 m_objNYMEXDataInfo.GetExpiryDate(l_nFTCode, l_pISIN, ref l_nExpDt);
-                                l_nSessionIndicator = Convert.ToInt32(l_objTPNYMEXFAOScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator);
+                                l_nSessionIndicator = Convert.ToInt32(l_objTPNYMEXFAOScripInfo.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator);
                                 if (l_nSessionIndicator == 1)
                                 {
                                     l_strSessionValue = "RTH";

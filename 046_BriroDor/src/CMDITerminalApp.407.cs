@@ -204,10 +204,10 @@ namespace BriroDor
                 {
                     byte[] l_btInstrumentName = new byte[7];
                     byte[] l_btOptionType = new byte[3];
-                    l_btInstrumentName = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName;
-                    l_btOptionType = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType;
-                    int l_nStrikePrice = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
-                    int l_nFTCode = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+                    l_btInstrumentName = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName;
+                    l_btOptionType = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType;
+                    int l_nStrikePrice = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
+                    int l_nFTCode = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
                     // The key built here is used for the chart, the chart-info table and the
                     // broadcast-limit check. If CreateKey fails it is only logged and the key
                     // stays empty for the steps below.
@@ -248,12 +248,12 @@ namespace BriroDor
                     // from the incoming key, and that value is what the chart opens with. Its
                     // return value is not checked here.
                     ProcessChartKey(l_strKey, 1,ref l_strMarquee,ref l_nSegmentId);
-                    string l_strInstrumentnNew = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                    string l_strInstrumentnNew = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                     // The chart title takes its date from the scrip's own expiry field, counted in
                     // seconds from 1 January 1980, not from the selected sorted-list key. For
                     // example, 86400 seconds gives "02JAN1980", so a title reads like "NSE-CUR
                     // <symbol> 02JAN1980".
-                    l_strChartTitle = l_strExchangeName + " " + l_strInstrumentnNew + " " + l_dtFinalDate.AddSeconds(l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
+                    l_strChartTitle = l_strExchangeName + " " + l_strInstrumentnNew + " " + l_dtFinalDate.AddSeconds(l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
                     l_objfrmSelectChart.OpenChartFromQuickWatch(l_strKey, l_strMarquee, l_strChartTitle, l_nSegmentId, l_nContractType);
                     // The chart-info table keeps the first title stored for a key. Opening the
                     // same contract again leaves the existing title in place.
@@ -412,10 +412,10 @@ namespace BriroDor
                 {
                     byte[] l_btInstrumentName = new byte[7];
                     byte[] l_btOptionType = new byte[3];
-                    l_btInstrumentName = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName;
-                    l_btOptionType = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType;
-                    int l_nStrikePrice = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice;
-                    int l_nFTCode = l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode;
+                    l_btInstrumentName = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName;
+                    l_btOptionType = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType;
+                    int l_nStrikePrice = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice;
+                    int l_nFTCode = l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
                     if (-1 == CNCXIRDTouchlineDetail.CreateKey(l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_nFTCode, l_btInstrumentName, l_nExpDate, l_nStrikePrice, l_btOptionType, ref l_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCXIRDTouchlineDetail.CreateKey() Failed.", (short)1);
@@ -442,9 +442,9 @@ namespace BriroDor
 
                     l_arrNCXIRDData.Add(l_stInfoFeedNCXIRDProfileReq);
                     ProcessChartKey(l_strKey, 1, ref l_strMarquee, ref l_nSegmentId);
-                    string l_strInstrumentnNew = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+                    string l_strInstrumentnNew = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
 
-                    l_strChartTitle = l_strExchangeName + " " + l_strInstrumentnNew + " " + l_dtFinalDate.AddSeconds(l_objLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
+                    l_strChartTitle = l_strExchangeName + " " + l_strInstrumentnNew + " " + l_dtFinalDate.AddSeconds(l_objLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
                     l_objfrmSelectChart.OpenChartFromQuickWatch(l_strKey, l_strMarquee, l_strChartTitle, l_nSegmentId, l_nContractType);
                     if (!(m_objChartInfoHashTable.Contains(l_strKey)))
                     {

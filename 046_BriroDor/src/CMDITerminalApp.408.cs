@@ -319,7 +319,7 @@ namespace BriroDor
                     }
                     // An instrument id of 1 in the looked-up scrip detail is what marks the
                     // contract as a future on this exchange.
-                    if (objICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nInstrumentId == 1)
+                    if (objICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nInstrumentId == 1)
                     {
                         IsnearMonthContract = true;
                         return;
@@ -342,7 +342,7 @@ namespace BriroDor
                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "IsNearMonthContract()", " GetICEEUROPEFAOScripInfo() Failed.", (short)GLOBALS.ARGUMENT_EXCEPTION);
                         return;
                     }
-                    if (objICEFutureScripInfo.m_objLorvaDexICEFutureScripDetail.m_nInstrumentId == 1)
+                    if (objICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nInstrumentId == 1)
                     {
                         IsnearMonthContract = true;
                         return;
@@ -469,7 +469,7 @@ namespace BriroDor
                         CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_BROADCAST_APP, "IsNearMonthContract()", " GetDGCXFNOScripInfo() Failed.", (short)GLOBALS.ARGUMENT_EXCEPTION);
                         return;
                     }
-                    if (objICEFutureScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nInstrumentId == 1)
+                    if (objICEFutureScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nInstrumentId == 1)
                     {
                         IsnearMonthContract = true;
                         return;

@@ -724,7 +724,7 @@ namespace BriroDor
 						}
 						// An OPTFUT instrument returns without opening a window. Only other
 						// instrument types get a detail string.
-						if(f_objTickerPlantDGCXScripInfo.m_objTickerPlantDGCXScripDetail.m_nInstrumentID != (int)TickerPlant_Common.CInstrumnetType.OPTFUT)
+						if(f_objTickerPlantDGCXScripInfo.m_objLorvaDexDGCXScripDetail.m_nInstrumentID != (int)TickerPlant_Common.CInstrumnetType.OPTFUT)
 						{
 							strUnderlyingAssetName =TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantMarketWatchData.m_btSymbolInfo);
 							strScripInfo.Append(((int)nExchangeCode).ToString()).Append('|').Append((nScripIdentifier).ToString()).Append('|').Append(strUnderlyingAssetName);

@@ -295,7 +295,7 @@ namespace BriroDor
 
                             // The USE branch reads m_btSymbol, whereas the other segments read the
                             // display symbol.
-                            string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                            string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol);
 
                             if (!f_objArrayListSymbol.Contains(strSymbolName))
                             {
@@ -311,7 +311,7 @@ namespace BriroDor
                             TickerPlant_USE.CTickerPlantBCXFAOScripInfo objBCXScripInfo = new TickerPlant_USE.CTickerPlantBCXFAOScripInfo();
                             objBCXScripInfo = (TickerPlant_USE.CTickerPlantBCXFAOScripInfo)objNode;
 
-                            string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol);
+                            string strSymbolName = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objBCXScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol);
 
                             if (!f_objArrayListSymbol.Contains(strSymbolName))
                             {

@@ -99,7 +99,7 @@ namespace BriroDor
 
 								// In this branch strExpiryDay holds the master record's symbol
 								// text, not an expiry.
-								strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSECOMScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+								strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSECOMScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
 								
 								strSymbolDetails.Append(nMarketType);
 								strSymbolDetails.Append("|");
@@ -190,12 +190,12 @@ namespace BriroDor
 								{
 									// strExpiryDay holds the group name here. It is appended both
 									// inside the symbol text and as separate fields.
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSEScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
-									nInstrumentCode = oLorvaDexBSEScripInfo.m_objLorvaDexBSEEQScripDetail.m_nScripCode;
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSEScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
+									nInstrumentCode = oLorvaDexBSEScripInfo.m_objTickerPlantBSEEQScripDetail.m_nScripCode;
 
 									// The name is scrip id, scrip code and group name, separated
 									// by spaces.
-									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSEScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId) + " " +  nInstrumentCode + " " + strExpiryDay;
+									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSEScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId) + " " +  nInstrumentCode + " " + strExpiryDay;
 								
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -216,7 +216,7 @@ namespace BriroDor
 								// An empty scrip id means the code is treated as an index. The
 								// builder is reset so the scrip fields appended above are
 								// discarded, and the output is rebuilt from the index master.
-								if( CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSEScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId) == "")
+								if( CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBSEScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId) == "")
 								{
 									strSymbolDetails = new StringBuilder();
 									
@@ -403,18 +403,18 @@ namespace BriroDor
 								string strCOMEXSession = "";
 								// Session indicator 2 is shown as ETH and 1 as RTH. Any other
 								// value leaves the session text empty.
-								if( oLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator == 2)
+								if( oLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator == 2)
 									strCOMEXSession = "ETH";
-								if( oLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nSessionIndicator == 1)
+								if( oLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nSessionIndicator == 1)
 									strCOMEXSession = "RTH";
 
 								strSymbolDetails.Append(nMarketType);
 								strSymbolDetails.Append("|");
 								strSymbolDetails.Append(nInstrumentCode);
 								strSymbolDetails.Append("|");
-								strSymbolDetails.Append(oLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate);
+								strSymbolDetails.Append(oLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nExpiryDate);
 								strSymbolDetails.Append("|");
-								strSymbolDetails.Append(CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btSymbol));
+								strSymbolDetails.Append(CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btSymbol));
 								strSymbolDetails.Append(" ");
 								// Drops the first three characters of the key symbol and shows
 								// backslashes as spaces. A symbol shorter than three characters
@@ -447,18 +447,18 @@ namespace BriroDor
 								string strNYMEXSession = "";
 								// Same session mapping as COMEX: 2 is ETH, 1 is RTH, anything else
 								// is empty.
-								if( oLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator == 2)
+								if( oLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator == 2)
 									strNYMEXSession = "ETH";
-								if( oLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nSessionIndicator == 1)
+								if( oLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator == 1)
 									strNYMEXSession = "RTH";
 
 								strSymbolDetails.Append(nMarketType);
 								strSymbolDetails.Append("|");
 								strSymbolDetails.Append(nInstrumentCode);
 								strSymbolDetails.Append("|");
-								strSymbolDetails.Append(oLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate);
+								strSymbolDetails.Append(oLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate);
 								strSymbolDetails.Append("|");
-								strSymbolDetails.Append(CCommonFunctions.RemoveTrailingNullChar(oLorvaDexNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol));
+								strSymbolDetails.Append(CCommonFunctions.RemoveTrailingNullChar(oLorvaDexNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btSymbol));
 								strSymbolDetails.Append(" ");
 								// Same trimming as the COMEX case: skip three characters, then
 								// replace backslashes with spaces.
@@ -489,19 +489,19 @@ namespace BriroDor
 
 								if(null != oLorvaDexICEScripInfo)
 								{
-									nExpiryDate = oLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+									nExpiryDate = oLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
 
 									// Strips trailing NULs from the key symbol after an ASCII
 									// round trip. Non-ASCII characters become '?'.
 									strSymbol = CCommonFunctions.RemoveTrailingNullChar(System.Text.Encoding.ASCII.GetBytes(strSymbol));					
 						
-									double dStrikePriceMultiplier = oLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier;													
+									double dStrikePriceMultiplier = oLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;													
 									// The stored strike is scaled down by 10 to the power of the
 									// multiplier. For example, strike 12345 with multiplier 2
 									// gives 123.45.
-									double dStrikePrice = System.Convert.ToDouble( oLorvaDexICEScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice/ System.Math.Pow(10,dStrikePriceMultiplier));
+									double dStrikePrice = System.Convert.ToDouble( oLorvaDexICEScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice/ System.Math.Pow(10,dStrikePriceMultiplier));
 									
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -535,16 +535,16 @@ namespace BriroDor
 
 								if(null != oLorvaDexICECONTRACTScripInfo)
 								{
-									nExpiryDate = oLorvaDexICECONTRACTScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECONTRACTScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECONTRACTScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+									nExpiryDate = oLorvaDexICECONTRACTScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECONTRACTScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECONTRACTScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
 
 									strSymbol = CCommonFunctions.RemoveTrailingNullChar(System.Text.Encoding.ASCII.GetBytes(strSymbol));					
 						
-									double dStrikePriceMultiplier = oLorvaDexICECONTRACTScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier;													
+									double dStrikePriceMultiplier = oLorvaDexICECONTRACTScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;													
 									// Same scaling as the ICE futures case: value / 10^multiplier,
 									// so 500 with multiplier 1 gives 50.
-									double dStrikePrice = System.Convert.ToDouble( oLorvaDexICECONTRACTScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice/ System.Math.Pow(10,dStrikePriceMultiplier));
+									double dStrikePrice = System.Convert.ToDouble( oLorvaDexICECONTRACTScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice/ System.Math.Pow(10,dStrikePriceMultiplier));
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -578,15 +578,15 @@ namespace BriroDor
 
 								if(null != oLorvaDexICECOMMODITYScripInfo)
 								{
-									nExpiryDate = oLorvaDexICECOMMODITYScripInfo.m_objLorvaDexICEFutureScripDetail.m_nExpiryDate;
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECOMMODITYScripInfo.m_objLorvaDexICEFutureScripDetail.m_btOptionType);
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECOMMODITYScripInfo.m_objLorvaDexICEFutureScripDetail.m_btSymbol);
+									nExpiryDate = oLorvaDexICECOMMODITYScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate;
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECOMMODITYScripInfo.m_objTickerPlantICEFutureScripDetail.m_btOptionType);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexICECOMMODITYScripInfo.m_objTickerPlantICEFutureScripDetail.m_btSymbol);
 
 									strSymbol = CCommonFunctions.RemoveTrailingNullChar(System.Text.Encoding.ASCII.GetBytes(strSymbol));					
 						
-									double dStrikePriceMultiplier = oLorvaDexICECOMMODITYScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePriceMultiplier;													
+									double dStrikePriceMultiplier = oLorvaDexICECOMMODITYScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;													
 									// Same scaling: value / 10^multiplier.
-									double dStrikePrice = System.Convert.ToDouble( oLorvaDexICECOMMODITYScripInfo.m_objLorvaDexICEFutureScripDetail.m_nStrikePrice/ System.Math.Pow(10,dStrikePriceMultiplier));
+									double dStrikePrice = System.Convert.ToDouble( oLorvaDexICECOMMODITYScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice/ System.Math.Pow(10,dStrikePriceMultiplier));
 									
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -628,17 +628,17 @@ namespace BriroDor
 
 								if( null != oLorvaDexCMEScripInfo)
 								{
-									int	nExpiryDate1 = oLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+									int	nExpiryDate1 = oLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
 									// The strike field from the master is what fills the fifth
 									// output field. The variable name does not match what it
 									// holds.
-									int nOptionType1 = oLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePrice;
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btOptionType);
+									int nOptionType1 = oLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btOptionType);
 
 									// Re-encoding to ASCII and trimming removes trailing NULs from
 									// the key symbol. Non-ASCII characters become '?'.
 									strSymbol = CCommonFunctions.RemoveTrailingNullChar(System.Text.Encoding.ASCII.GetBytes(strSymbol));					
-									string strDescription = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btDescription);
+									string strDescription = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDescription);
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -672,17 +672,17 @@ namespace BriroDor
 
 								if( null != oLorvaDexCMEScripInfo1)
 								{
-									int nExpiryDate1 = oLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+									int nExpiryDate1 = oLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
 									// As in the currency case, the master strike fills the fifth
 									// output field.
-									int nOptionType1 = oLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_nStrikePrice;
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_btOptionType);
+									int nOptionType1 = oLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_btOptionType);
 
 									// For this segment the symbol is replaced by the master's
 									// exchange symbol. It is not appended, so the description
 									// carries the name.
-									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol);
-									string strDescription = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo1.m_objLorvaDexCMEScripDetail.m_btDescription);
+									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol);
+									string strDescription = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCMEScripInfo1.m_objTickerPlantCMEScripDetail.m_btDescription);
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -758,25 +758,25 @@ namespace BriroDor
 									// whatever the culture's day/month order. For example, 172800
 									// becomes 03JAN1980.
 									DateTime date = Convert.ToDateTime("01/01/1980");
-									date = date.AddSeconds(oLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_nMaturityDate);
+									date = date.AddSeconds(oLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_nMaturityDate);
 									// The ddMMMyyyy month abbreviation follows the current
 									// culture. It is upper-cased for display.
 									strExpiryDay = date.Date.ToString("ddMMMyyyy").ToUpper();
-									string strDesc = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrumentShortDescription);
+									string strDesc = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription);
 									// Substring(0,2) throws if the instrument text has fewer than
 									// two characters.
-									string strMsreDate =CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btInstrument).Substring(0,2);
-									string strMktType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btTypeOfMarket);
-									string strBook = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btBookIndicator);
+									string strMsreDate =CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument).Substring(0,2);
+									string strMktType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btTypeOfMarket);
+									string strBook = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btBookIndicator);
 									// Only the first two characters of the settlement indicator
 									// are kept. A shorter value throws, and the catch logs it. T1
 									// and T2 are shown as T+1 and T+2.
-									string strSetlType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSettlementIndicator).Substring(0,2);
+									string strSetlType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSettlementIndicator).Substring(0,2);
 									if( strSetlType == "T1")
 										strSetlType = "T+1";
 									if( strSetlType == "T2")
 										strSetlType = "T+2";
-									string strSymType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objLorvaDexCCILRBINDSOMScripDetail.m_btSymbolType);
+									string strSymType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btSymbolType);
 									// Symbol type "Y" selects the yield naming.
 									if (strSymType == "Y")
 									{
@@ -952,16 +952,16 @@ namespace BriroDor
 									strBroadCastStatus = "CROMS";
 									// Same 1980-based seconds as the other CCIL maturity dates.
 									DateTime date = Convert.ToDateTime("01/01/1980");
-									date = date.AddSeconds(oLorvaDexCCILCROMSScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_nMaturityDate);
+									date = date.AddSeconds(oLorvaDexCCILCROMSScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_nMaturityDate);
 									strExpiryDay = date.Date.ToString("ddMMMyyyy").ToUpper();
-									string strInsId = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIdentifier);
+									string strInsId = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIdentifier);
 									// Substring(0,2) throws if the indicator has fewer than two
 									// characters.
-									string strMsreDate = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btInstrumentIndicator).Substring(0,2);
-									string strPaymentMode = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btREPOIndicator);
+									string strMsreDate = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btInstrumentIndicator).Substring(0,2);
+									string strPaymentMode = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btREPOIndicator);
 									// Only the first two characters are kept, and only T1 is
 									// rewritten, to T+1.
-									string strSetType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objLorvaDexCCILCROMSScripDetail.m_btSettlementIndicator).Substring(0,2);
+									string strSetType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCCILCROMSScripInfo.m_objTickerPlantCCILCROMSScripDetail.m_btSettlementIndicator).Substring(0,2);
 									if( strSetType == "T1")
 										strSetType = "T+1";
 
@@ -1014,7 +1014,7 @@ namespace BriroDor
 
 								if( null != oLorvaDexSGXScripInfo)
 								{
-									int nSessionIndicator = (int) oLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_nSessionIndicator;
+									int nSessionIndicator = (int) oLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nSessionIndicator;
 									
 									// 1 is RTH, 2 is ETH, 3 is COMP. Any other value leaves the
 									// suffix empty, so the name ends with a space.
@@ -1033,7 +1033,7 @@ namespace BriroDor
 											break;
 									}
 
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btExchangeSymbol);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btExchangeSymbol);
 									// Keeps the text after the last ':'. If there is no ':',
 									// LastIndexOf returns -1 and the whole string is kept.
 									// Backslashes are then shown as spaces.
@@ -1041,7 +1041,7 @@ namespace BriroDor
 									strExpiryDay = strExpiryDay.Replace("\\"," ");
 									// The name is master symbol, contract text from the exchange
 									// symbol, and session, separated by spaces.
-									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexSGXScripInfo.m_objLorvaDexSGXScripDetail.m_btSymbol) + " " + strExpiryDay + " " + strOptionType;
+									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexSGXScripInfo.m_objTickerPlantSGXScripDetail.m_btSymbol) + " " + strExpiryDay + " " + strOptionType;
 									
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -1142,7 +1142,7 @@ namespace BriroDor
 
 								// The display symbol comes from the master record. The other
 								// fields echo the key values used for the lookup.
-								strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexNSEFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+								strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
 			
 								strSymbolDetails.Append(nMarketType);
 								strSymbolDetails.Append("|");
@@ -1224,7 +1224,7 @@ namespace BriroDor
 			
 								// The display symbol comes from the master. The instrument code is
 								// trimmed of spaces before output.
-								strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexNCXFAOScripInfo.m_objLorvaDexScripDetail.m_btSymbol);
+								strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexNCXFAOScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
 								
 								strSymbolDetails.Append(nMarketType);
 								strSymbolDetails.Append("|");
@@ -1280,7 +1280,7 @@ namespace BriroDor
 								strSymbolDetails.Append("|");
 								// Trailing NULs and then spaces are trimmed from the fixed-width
 								// display symbol.
-								strSymbolDetails.Append(System.Text.Encoding.ASCII.GetString(oLorvaDexMCXSEScripInfo.m_objLorvaDexScripDetail.m_btMCXSEDisplaySymbol).Trim((char)'\0').Trim());	
+								strSymbolDetails.Append(System.Text.Encoding.ASCII.GetString(oLorvaDexMCXSEScripInfo.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol).Trim((char)'\0').Trim());	
 								strSymbolDetails.Append("|");
 								strSymbolDetails.Append(nScripId);	
 								strSymbolDetails.Append("|");
@@ -1466,23 +1466,23 @@ namespace BriroDor
 								
 								// An option type of "XX" is treated as none and left out of the
 								// name.
-								if(	CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType) != "XX" )
+								if(	CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType) != "XX" )
 								{
-									strInstCode1 = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btOptionType);
+									strInstCode1 = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btOptionType);
 								}
-								if( 	oLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice != 0)
+								if( 	oLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice != 0)
 								{
 									// The strike is shown with two decimals as stored value ×
 									// 0.01. For example, 12345 becomes "123.45". A strike of 0
 									// leaves the text empty.
-									strStrkPrice = (Math.Round(oLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nStrikePrice/1.00,4) * .01).ToString("0.00");
+									strStrkPrice = (Math.Round(oLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nStrikePrice/1.00,4) * .01).ToString("0.00");
 								}
-								if( CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btSymbol) != "" )
+								if( CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btSymbol) != "" )
 								{
 									// The name is built only when the master record has a symbol.
 									// Otherwise the third field stays "". The expiry is shown as
 									// ddMMMyyyy in upper case, so 86400 seconds becomes 02JAN1980.
-									strSymbol1 = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_btDisplaySymbol) + " " + date.AddSeconds(oLorvaDexDGCXScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper() + " " + strStrkPrice + " "+ strInstCode1;
+									strSymbol1 = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_btDisplaySymbol) + " " + date.AddSeconds(oLorvaDexDGCXScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper() + " " + strStrkPrice + " "+ strInstCode1;
 								}
 								
 								strSymbolDetails.Append(nMarketType);
@@ -1512,8 +1512,8 @@ namespace BriroDor
 								}		
 								
 								// Expiry and description come from the master record, not the key.
-								nExpiryDate = oLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_nExpiryDate;
-								strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexLIFFEScripInfo.m_objLorvaDexLIFFEScripDetail.m_btDescription);
+								nExpiryDate = oLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_nExpiryDate;
+								strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexLIFFEScripInfo.m_objTickerPlantLIFFEScripDetail.m_btDescription);
 
 								strSymbolDetails.Append(nMarketType);
 								strSymbolDetails.Append("|");
@@ -1619,9 +1619,9 @@ namespace BriroDor
 
 								if( null != oLorvaDexBURSAMALAYSIAScripInfo)
 								{
-									nExpiryDate = oLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
-									nStrikePrice = oLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice;
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+									nExpiryDate = oLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+									nStrikePrice = oLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 							
 									// Strips trailing NULs from the key symbol. The value is not
 									// appended to the output.
@@ -1629,7 +1629,7 @@ namespace BriroDor
 						
 									// strExpiryDay holds the description here and is shown as the
 									// name field.
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -1659,15 +1659,15 @@ namespace BriroDor
 
 								if( null != oLorvaDexBURSAMALAYSIASYScripInfo)
 								{
-									nExpiryDate = oLorvaDexBURSAMALAYSIASYScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
-									nStrikePrice = Convert.ToInt32(oLorvaDexBURSAMALAYSIASYScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice);
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+									nExpiryDate = oLorvaDexBURSAMALAYSIASYScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+									nStrikePrice = Convert.ToInt32(oLorvaDexBURSAMALAYSIASYScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice);
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 							
 									// For spreads the exchange symbol comes from the master
 									// record. Only the description is shown as the name.
-									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);					
+									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);					
 						
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -1699,13 +1699,13 @@ namespace BriroDor
 
 								if( null != oLorvaDexBURSAMALAYSIAFINScripInfo)
 								{
-									nExpiryDate = oLorvaDexBURSAMALAYSIAFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
-									nStrikePrice = Convert.ToInt32(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice);
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+									nExpiryDate = oLorvaDexBURSAMALAYSIAFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+									nStrikePrice = Convert.ToInt32(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice);
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 							
-									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);					
+									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);					
 						
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIAFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -1735,13 +1735,13 @@ namespace BriroDor
 
 								if( null != oLorvaDexBURSAMALAYSIASYFINScripInfo)
 								{
-									nExpiryDate = oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nExpiryDate;
-									nStrikePrice = Convert.ToInt32(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_nStrikePrice);
-									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btOptionType);
+									nExpiryDate = oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate;
+									nStrikePrice = Convert.ToInt32(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice);
+									strOptionType = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 							
-									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btExchangeSymbol);					
+									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btExchangeSymbol);					
 						
-									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objLorvaDexBURSAMALAYSIAScripDetail.m_btDescription);
+									strExpiryDay = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBURSAMALAYSIASYFINScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription);
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");
@@ -1829,14 +1829,14 @@ namespace BriroDor
 								// Expiry seconds are counted from 1 Jan 1980. For example, 86400
 								// becomes 02JAN1980.
 								DateTime dtBaseDate = new DateTime(1980,1,1);
-								string strExpiry = dtBaseDate.AddSeconds(oLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
+								string strExpiry = dtBaseDate.AddSeconds(oLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
 
 								// An empty option type, "XX", or a zero strike is shown in futures
 								// form: symbol and expiry only. In that case dStrikePrice stays 0
 								// and the strike field reads "0.0000".
 								if( strOptionType == "" || strOptionType == "XX" || nStrikePrice == 0)
 								{
-									strBCXSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol) + " " + strExpiry;
+									strBCXSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol) + " " + strExpiry;
 								}
 								else
 								{
@@ -1846,7 +1846,7 @@ namespace BriroDor
 									dStrikePrice = dStrikePrice / 10000;
 									// The option form appends the option type and the strike to
 									// four decimals.
-									strBCXSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBCXFAOScripInfo.m_objLorvaDexBCXFAOScripDetail.m_btSymbol) + " " + strExpiry + " " + strOptionType + " " + dStrikePrice.ToString("0.0000");
+									strBCXSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_btSymbol) + " " + strExpiry + " " + strOptionType + " " + dStrikePrice.ToString("0.0000");
 								}
 
 								strSymbolDetails.Append(nMarketType);
@@ -1893,9 +1893,9 @@ namespace BriroDor
 								strSymbolDetails.Append(nInstrumentCode);
 								strSymbolDetails.Append("|");
 								// Both expiry and description are taken from the master record.
-								strSymbolDetails.Append(oLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_nExpiryDate);
+								strSymbolDetails.Append(oLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nExpiryDate);
 								strSymbolDetails.Append("|");
-								strSymbolDetails.Append(CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDCEScripInfo.m_objLorvaDexDCEScripDetail.m_btDescription));
+								strSymbolDetails.Append(CCommonFunctions.RemoveTrailingNullChar(oLorvaDexDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btDescription));
 								break;
 						}
 						break;
@@ -1925,7 +1925,7 @@ namespace BriroDor
 								if( null != oLorvaDexCSEScripInfo)
 								{
 									// Only the master symbol is added to the key fields.
-									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCSEScripInfo.m_objLorvaDexCSEScripDetail.m_btSymbol);
+									strSymbol = CCommonFunctions.RemoveTrailingNullChar(oLorvaDexCSEScripInfo.m_objTickerPlantCSEScripDetail.m_btSymbol);
 
 									strSymbolDetails.Append(nMarketType);
 									strSymbolDetails.Append("|");

@@ -260,8 +260,8 @@ namespace BriroDor
                                 return -1;
                             }
 
-                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_btSymbol);
-                            int nCOMEXExpiry = objCOMEXScripInfo.m_objLorvaDexCOMEXScripDetail.m_nExpiryDate;
+                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btSymbol);
+                            int nCOMEXExpiry = objCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nExpiryDate;
                             // Expiry values are seconds counted from 1980-01-01 here. The parse of
                             // "01/01/1980" does not depend on the day/month order, because day and
                             // month are both 01.
@@ -300,8 +300,8 @@ namespace BriroDor
                                 return -1;
                             }
 
-                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_btSymbol);
-                            int nNYMEXExpiry = objNYMEXScripInfo.m_objLorvaDexNYMEXScripDetail.m_nExpiryDate;
+                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btSymbol);
+                            int nNYMEXExpiry = objNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nExpiryDate;
                             DateTime tObjNYMEXExpiry = DateTime.Parse("01/01/1980");
                             tObjNYMEXExpiry = tObjNYMEXExpiry.AddSeconds(nNYMEXExpiry);
                             string strNYMEXExpiryDate = tObjNYMEXExpiry.ToString("ddMMMyyy").ToUpper();
@@ -332,7 +332,7 @@ namespace BriroDor
                                     (short)enumErrorLevel.CALLERS_LOG_LEVEL0);
                                 return -1;
                             }
-                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objPreciousMetalScripInfo.m_objLorvaDexPreciousMetalScripDetail.m_btSymbol);
+                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objPreciousMetalScripInfo.m_objTickerPlantPreciousMetalScripDetail.m_btSymbol);
                             if (nSegmentType != 0)
                             {
                                 f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegmentType) + " " + f_strSymbolInfo;
@@ -390,7 +390,7 @@ namespace BriroDor
                                 return -1;
                             }
 
-                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objIntlFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_btSymbol);
+                            f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_btSymbol);
                             break;
                         default: break;
                     }
@@ -518,7 +518,7 @@ namespace BriroDor
                             string futVal = "";
                             DateTime StartDate = new DateTime(1980, 1, 1);
 
-                            futVal = CCommonFunctions.GetStringForSegment(nSegmentType) + " " + StartDate.AddSeconds(objDGCXFNOScripInfo.m_objLorvaDexDGCXFNOScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
+                            futVal = CCommonFunctions.GetStringForSegment(nSegmentType) + " " + StartDate.AddSeconds(objDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper();
 
                             f_strSymbolInfo = futVal;
 
@@ -693,9 +693,9 @@ namespace BriroDor
                                 }
                                 if (objScripInfo != null)
                                 {
-                                    strSeries = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
-                                    nScripCode = objScripInfo.m_objLorvaDexBSEEQScripDetail.m_nScripCode;
-                                    strScripId = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+                                    strSeries = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
+                                    nScripCode = objScripInfo.m_objTickerPlantBSEEQScripDetail.m_nScripCode;
+                                    strScripId = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
                                     // Text is set only when the title bar is shown, but Tag is
                                     // always set, so the title stays available either way.
                                     if (f_objScripWatch.IsTitleVisible)
@@ -810,9 +810,9 @@ namespace BriroDor
                                 }
                                 if (objScripInfo != null)
                                 {
-                                    strSeries = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objLorvaDexBSEEQScripDetail.m_btGroupName);
-                                    nScripCode = objScripInfo.m_objLorvaDexBSEEQScripDetail.m_nScripCode;
-                                    strScripId = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objLorvaDexBSEEQScripDetail.m_btScripId);
+                                    strSeries = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objTickerPlantBSEEQScripDetail.m_btGroupName);
+                                    nScripCode = objScripInfo.m_objTickerPlantBSEEQScripDetail.m_nScripCode;
+                                    strScripId = CCommonFunctions.RemoveTrailingNullChar(objScripInfo.m_objTickerPlantBSEEQScripDetail.m_btScripId);
                                     if (f_objMarketProfile.IsTitleVisible)
                                     {
                                         f_objMarketProfile.Text = "Tick Watch : BSE - " + strScripId + " -" + nScripCode + " -" + strSeries;

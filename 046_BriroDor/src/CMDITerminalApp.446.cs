@@ -136,14 +136,14 @@ namespace BriroDor
 
                     // Only the symbol's own bytes are copied into the fixed buffer. Any remaining
                     // bytes in the buffer keep whatever the new object starts with.
-                    Buffer.BlockCopy(bufSpreadSymbol, 0, objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, bufSpreadSymbol.Length);
+                    Buffer.BlockCopy(bufSpreadSymbol, 0, objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol, 0, bufSpreadSymbol.Length);
                     // All five columns are zeroed, so open windows show the spread with empty
                     // values until the next recalculation.
-                    objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn1 = 0;
-                    objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn2 = 0;
-                    objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn3 = 0;
-                    objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn4 = 0;
-                    objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn5 = 0;
+                    objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn1 = 0;
+                    objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn2 = 0;
+                    objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn3 = 0;
+                    objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn4 = 0;
+                    objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn5 = 0;
 
                     if (-1 == m_objSpreadSymbolDataInfo.AddorUpdateSpreadSymbolDetail(objSpreadSymbolDataInfo))
                     {
@@ -932,12 +932,12 @@ namespace BriroDor
                             objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                             objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
 
-                            Buffer.BlockCopy(bufSpreadSymbol, 0, objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_btSpreadSymbol, 0, bufSpreadSymbol.Length);
-                            objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn1 = dCol1;
-                            objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn2 = dCol2;
-                            objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn3 = dCol3;
-                            objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn4 = dCol4;
-                            objSpreadSymbolDataInfo.m_objLorvaDexTickerSpreadDetail.m_nColumn5 = dCol5;
+                            Buffer.BlockCopy(bufSpreadSymbol, 0, objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_btSpreadSymbol, 0, bufSpreadSymbol.Length);
+                            objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn1 = dCol1;
+                            objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn2 = dCol2;
+                            objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn3 = dCol3;
+                            objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn4 = dCol4;
+                            objSpreadSymbolDataInfo.m_objTickerPlantTickerSpreadDetail.m_nColumn5 = dCol5;
 
                             objSpreadSymbolDataInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = nTimeStamp;
 

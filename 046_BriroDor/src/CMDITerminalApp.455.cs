@@ -104,7 +104,7 @@ namespace BriroDor
                                             //create key for dictionary
                                             if ( TickerPlant_BSE.CBSEEQMarketPictureInfo.CreateKey ( l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                 l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode, ref l_szKey ) == -1 )
+                                                l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode, ref l_szKey ) == -1 )
                                                 return -1;
 
                                             //store the recodrs in the hash table
@@ -238,11 +238,11 @@ namespace BriroDor
                                         // filter above.
                                         TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CTickerPlantNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
-                                        if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
+                                        if ( l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion
                                             l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' + l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () +
-                                            '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
+                                            '|' + l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString () + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName ) + '|' + l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate + '|' + l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice + '|' + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar ( l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType );
                                         }
 
                                         //store the recodrs in the hash table
@@ -446,20 +446,20 @@ namespace BriroDor
                                     {
                                         TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CTickerPlantNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
-                                        if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
+                                        if ( l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion                                    
                                             f_objKeyCollection.Add (
                                                 l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
                                                 l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                                 1.ToString () + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString () + '|' +
                                                 TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName ) + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice + '|' +
                                                 TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType ) );
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType ) );
 
                                             // NSE derivative profile key order: segment|instrument
                                             // type|FT code|instrument name|expiry|strike|option
@@ -468,13 +468,13 @@ namespace BriroDor
                                             // keys.
                                             l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
                                             l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString () + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName ) + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType );
                                         }
 
                                         //store the recodrs in the hash table
@@ -619,32 +619,32 @@ namespace BriroDor
                                     {
                                         TickerPlant_NSE.CTickerPlantNSEFAOScripInfo l_objFAOScripInfo = ( (TickerPlant_NSE.CTickerPlantNSEFAOScripInfo)l_objNSEFAOScrip.GetNode ( l_nScripCounter ) );
 
-                                        if ( l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode != 0 )
+                                        if ( l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode != 0 )
                                         {
                                             //create key for insertion                                    
                                             f_objKeyCollection.Add (
                                                 l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
                                                 l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
                                                 1.ToString () + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString () + '|' +
                                                 TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName ) + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate + '|' +
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice + '|' +
                                                 TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                                l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType ) );
+                                                l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType ) );
 
                                             // NSE profile key order: segment|instrument type|FT
                                             // code|instrument name|expiry|strike|option type.
                                             l_szKey = l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString () + '|' +
                                             l_objFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString () + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nFTCode.ToString () + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString () + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btInstrumentName ) + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nExpiryDate + '|' +
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_nStrikePrice + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName ) + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate + '|' +
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice + '|' +
                                             TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar (
-                                            l_objFAOScripInfo.m_objLorvaDexScripDetail.m_btOptionType );
+                                            l_objFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType );
                                         }
 
                                         //store the recodrs in the hash table

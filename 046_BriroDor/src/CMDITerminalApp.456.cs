@@ -91,7 +91,7 @@ namespace BriroDor
                                             // not from the portfolio. No series goes into it.
                                             if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,                                                                                        
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,                            
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode,                            
                                                                                         ref l_strMarketKey))
                                             {
                                                 // A key-building failure returns -1 without writing
@@ -336,7 +336,7 @@ namespace BriroDor
 
                                             if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode,
                                                                                         ref l_strMarketKey))
                                             {
                                                 return -1;
@@ -549,7 +549,7 @@ namespace BriroDor
 
                                             if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode,
                                                                                         ref l_strMarketKey))
                                             {
                                                 return -1;
@@ -622,7 +622,7 @@ namespace BriroDor
 
                                             if (-1 == CBSEEQMarketPictureInfo.CreateKey(l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                         l_objLorvaDexBSEEQScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
-                                                                                        l_objLorvaDexBSEEQScripInfo.m_objLorvaDexBSEEQScripDetail.m_nFTCode,
+                                                                                        l_objLorvaDexBSEEQScripInfo.m_objTickerPlantBSEEQScripDetail.m_nFTCode,
                                                                                         ref l_strMarketKey))
                                             {
                                                 return -1;

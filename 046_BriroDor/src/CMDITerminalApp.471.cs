@@ -420,7 +420,7 @@ namespace BriroDor
                     // Unlike the other forms, this class name has no Frm prefix. The case string
                     // must stay equal to the exact runtime type name.
                     case "LorvaDex_CorpPlus_DIITrading":
-                        ((TickerPlant_CorpPlus_DIITrading)f_objForm).LorvaDex_CorpPlus_DIITrading_FormClosed(null, null);
+                        ((TickerPlant_CorpPlus_DIITrading)f_objForm).TickerPlant_CorpPlus_DIITrading_FormClosed(null, null);
                         break;
                     case "CFrmDerivativesTrends":
                         ((CFrmDerivativesTrends)f_objForm).CFrmDerivativesTrends_FormClosed(null, null);

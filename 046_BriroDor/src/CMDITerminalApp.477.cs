@@ -353,12 +353,12 @@ namespace BriroDor
 
                                         // The name is copied into the fixed buffer; a name longer
                                         // than that buffer makes BlockCopy throw.
-                                        Buffer.BlockCopy(byCustomIndexSymbol, 0, TptickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, byCustomIndexSymbol.Length);
-                                        TptickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nIndexValue
+                                        Buffer.BlockCopy(byCustomIndexSymbol, 0, TptickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_btIndexName, 0, byCustomIndexSymbol.Length);
+                                        TptickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_nIndexValue
                                             = Convert.ToInt32(Math.Round(curIndex, 2) * 100);
-                                        TptickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nOpenIndexValue = 0;
-                                        TptickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nLowIndexValue = 0;
-                                        TptickerCustomIndexInfo.m_objLorvaDexTickerCustomIndexDetail.m_nHighIndexValue = 0;
+                                        TptickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_nOpenIndexValue = 0;
+                                        TptickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_nLowIndexValue = 0;
+                                        TptickerCustomIndexInfo.m_objTickerPlantTickerCustomIndexDetail.m_nHighIndexValue = 0;
 
                                         TptickerCustomIndexInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = (int)l_objSpreadCalcScripTouchlineData.m_nMsgTimeStamp;
 
@@ -424,7 +424,7 @@ namespace BriroDor
                                                     // segment makes the cast throw, and the method then
                                                     // returns -1.
                                                     CTickerPlantBSEEQMarketPictureInfo objTptickerEqInfo = (CTickerPlantBSEEQMarketPictureInfo)f_objGeneralMessage;
-                                                    if (-1 == CBSEEQMarketPictureInfo.CreateKey(objTptickerEqInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objTptickerEqInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objTptickerEqInfo.m_objLorvaDexBSEEQMarketPictureDetail.m_nFTCode, ref l_strKey))
+                                                    if (-1 == CBSEEQMarketPictureInfo.CreateKey(objTptickerEqInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objTptickerEqInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objTptickerEqInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nFTCode, ref l_strKey))
                                                     {
                                                         return -1;
                                                     }
@@ -455,7 +455,7 @@ namespace BriroDor
                                         l_objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                         CTickerPlantNSEEQTouchline objLorvaDexNSEEQMPInfo = (CTickerPlantNSEEQTouchline)f_objGeneralMessage;
                                         l_strKey = "";
-                                        if (-1 == CNSEEQTouchlineDetail.CreateKey(objLorvaDexNSEEQMPInfo.m_objLorvaDexMsgHeader.m_nSegmentId, objLorvaDexNSEEQMPInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, objLorvaDexNSEEQMPInfo.m_nFTCode, objLorvaDexNSEEQMPInfo.m_btSeries, objLorvaDexNSEEQMPInfo.m_btMarketType, ref l_strKey))
+                                        if (-1 == CNSEEQTouchlineDetail.CreateKey(objLorvaDexNSEEQMPInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objLorvaDexNSEEQMPInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objLorvaDexNSEEQMPInfo.m_nFTCode, objLorvaDexNSEEQMPInfo.m_btSeries, objLorvaDexNSEEQMPInfo.m_btMarketType, ref l_strKey))
                                         {
                                             return -1;
                                         }
@@ -552,13 +552,13 @@ namespace BriroDor
                     // windows clear the index before it is reapplied.
                     TptickerSpreadInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = 0;
 
-                    Buffer.BlockCopy(byCustomIndxArr, 0, TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_btIndexName, 0, byCustomIndxArr.Length);
-                    TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_nIndexValue
+                    Buffer.BlockCopy(byCustomIndxArr, 0, TptickerSpreadInfo.m_objTickerPlantTickerCustomIndexDetail.m_btIndexName, 0, byCustomIndxArr.Length);
+                    TptickerSpreadInfo.m_objTickerPlantTickerCustomIndexDetail.m_nIndexValue
                         = 0;
-                    TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_nOpenIndexValue = 0;
-                    TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_nHighIndexValue = 0;
-                    TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_nLowIndexValue = 0;
-                    TptickerSpreadInfo.m_objLorvaDexTickerCustomIndexDetail.m_nPrevCloseIndexValue = 0;
+                    TptickerSpreadInfo.m_objTickerPlantTickerCustomIndexDetail.m_nOpenIndexValue = 0;
+                    TptickerSpreadInfo.m_objTickerPlantTickerCustomIndexDetail.m_nHighIndexValue = 0;
+                    TptickerSpreadInfo.m_objTickerPlantTickerCustomIndexDetail.m_nLowIndexValue = 0;
+                    TptickerSpreadInfo.m_objTickerPlantTickerCustomIndexDetail.m_nPrevCloseIndexValue = 0;
 
                     if (-1 == m_objCustomIndexDataInfo.AddorUpdateCustomIndexDetail(TptickerSpreadInfo))
                     {

@@ -351,7 +351,7 @@ namespace BriroDor
             // The feed type comes from the derivatives segment constant, so the initial value of 1
             // is always replaced. Convert.ToInt16 throws if the constant is outside the Int16
             // range.
-            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT);
+            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT.NSE);
             CFrmMostActiveUnderlyings frmMostActiveUnderlyings = new CFrmMostActiveUnderlyings(nfeedType);
             //Set the startPosition and location fields
             frmMostActiveUnderlyings.StartPosition = FormStartPosition.CenterScreen;
@@ -411,7 +411,7 @@ namespace BriroDor
 
             //Window Open
             Int16 nfeedType = 1;
-            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT);
+            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT.NSE);
             // The same all-contracts form class serves every index. Only the IndexName set below
             // tells the windows apart.
             CFrmDerivativeAllContracts frmDerivativesAllContracts = new CFrmDerivativeAllContracts(nfeedType);
@@ -474,7 +474,7 @@ namespace BriroDor
 
             //Window Open
             Int16 nfeedType = 1;
-            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT);
+            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT.NSE);
             CFrmMostActivePutsAllContracts frmMostActivePutsAllContracts = new CFrmMostActivePutsAllContracts(nfeedType);
             //Set the startPosition and location fields
             frmMostActivePutsAllContracts.StartPosition = FormStartPosition.CenterScreen;
@@ -535,7 +535,7 @@ namespace BriroDor
 
             //Window Open
             Int16 nfeedType = 1;
-            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT);
+            nfeedType = Convert.ToInt16(CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT.NSE);
             CFrmMostActiveCallsAllContracts frmMostActiveCallsAllContracts = new CFrmMostActiveCallsAllContracts(nfeedType);
             //Set the startPosition and location fields
             frmMostActiveCallsAllContracts.StartPosition = FormStartPosition.CenterScreen;

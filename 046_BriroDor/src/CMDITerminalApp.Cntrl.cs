@@ -272,10 +272,10 @@ namespace BriroDor
             {
                 /* Fill Header Part */
                 
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nSegmentId = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nMsgCode = (int)(tagTickerPlantMsgType.MSG_CODE_SCRIP_TOUCHLINE);
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nSegmentId = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nMsgCode = (int)(tagTickerPlantMsgType.MSG_CODE_SCRIP_TOUCHLINE);
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nMsgLength = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 /* Fill Request Part */
                 l_objTPContributorsFOREXTouchlineData.m_nFTCode = l_objTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;
@@ -697,10 +697,10 @@ namespace BriroDor
             if (-1 == m_objTPContributorsDataInfo.GetTPContributorFOREXTDRTouchlineRecord(f_nFTCode, f_btCompositeSymbol, l_objTPContributorsFOREXTouchlineData))
             {
                 /* Fill Header Part */
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nSegmentId = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nInstrumentType = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nMsgCode = (int)(tagTickerPlantMsgType.MSG_CODE_SCRIP_TOUCHLINE);
-                l_objTPContributorsFOREXTouchlineData.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nSegmentId = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nInstrumentType = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nMsgCode = (int)(tagTickerPlantMsgType.MSG_CODE_SCRIP_TOUCHLINE);
+                l_objTPContributorsFOREXTouchlineData.m_objLorvaDexMsgHeader.m_nMsgLength = l_objTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 /* Fill Request Part */
                 l_objTPContributorsFOREXTouchlineData.m_nFTCode = l_objTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode;

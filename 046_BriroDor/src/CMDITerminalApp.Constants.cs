@@ -365,7 +365,7 @@ namespace BriroDor
         {
             public const int CAPMARKET = 1;
             public const int CURRENCYDERIVATIVES = 2;
-            public const int NORMALMARKET = 3;
+            public const int NORMALMARKET = 918;
             public const int WDM = 4;
         }
         public static class INFOFEEDCLIENT_ENUM_SEGMENTID
@@ -493,7 +493,7 @@ namespace BriroDor
         public static class ESEGMENT_ID
         {
             public const int CAPITAL_MARKET_FEEDS = 1;
-            public const int DERIVATIVES_FEEDS = 2;
+            public const int DERIVATIVES_FEEDS = 920;
             public const int MCX_SX_INDICES = 3;
         }
         private const short ERROR_USER = 1;
@@ -857,7 +857,7 @@ namespace BriroDor
         }
         public static class MCXSX_UI
         {
-            public const int m_enumEq = 1;
+            public const int m_enumEq = 919;
             public const int m_enumFnO = 901;
         }
         public static class MARKET_TYPES
@@ -1262,7 +1262,7 @@ namespace BriroDor
         }
         public static class CNMCE
         {
-            public const int ExchSegment = 1;
+            public const int ExchSegment = 917;
             public static class MsgCode
             {
                 public const int TOUCHLINE = 1;
@@ -2737,7 +2737,6 @@ namespace BriroDor
         }
         public static class eDELIMITERS
         {
-            // The ICEX scrip keys are pipe-separated: 144.cs splits the same list with '|'.
             public const char PIPE_DELIMITER = '|';
         }
         public static class eConnectApiEqOption
@@ -3290,6 +3289,14 @@ namespace BriroDor
         private const int c_TERMINAL_TO_BCAST_SERVER_MSGS = 100;
         public const string TERMINAL_NEWSTICKER_NAME = "NewsTickerApp.cs";
         public const string WORKSPACE_XML_ATTRIBUTE_ALLOW_SIZE_COLUMN = "AllowSizeColumn";
+        // The news sources the news-service reply names (CMDITerminalApp.m_nSource.EN_...), as Common's
+        // CCommonConstants.ENM_NEWS_SOURCE_ID numbers them.
+        public static class m_nSource
+        {
+            public const int EN_DOW_JONES = (int)CCommonConstants.ENM_NEWS_SOURCE_ID.NEWS_SOURCE_DOW_JONES;
+            public const int EN_TP_CONTENTS = TickerPlant_Common.Constants.TP_CONTENTS;
+            public const int EN_CMOTS_NEWS = (int)CCommonConstants.ENM_NEWS_SOURCE_ID.NEWS_SOURCE_CMOTS;
+        }
         // The pieces' return codes (CMDITerminalApp.EnumErrorCodes): SUCCESS 0 as their other returns, and the
         // error code its name carries.
         public static class EnumErrorCodes

@@ -8,10 +8,32 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using TickerPlant_UI;
 using VelviNor;
+using NorviNor;
+using SelveLor;
+using TickerPlant_CME;
+using TickerPlant_CMOTSNews;
+using TickerPlant_DCE;
+using TickerPlant_DowJonesNews;
+using TickerPlant_Insurance;
+using TickerPlant_LIFFE;
+using TickerPlant_MoneyMarket;
+using TickerPlant_MutualFund;
+using TickerPlant_NMCE;
+using TickerPlant_AgriWatch;
+using TickerPlant_GlobalIndices;
+using TickerPlant_NSEL;
+using TickerPlant_NorviNor;
+using TickerPlant_PRECIOUSMETAL;
+using TickerPlant_QueryModule;
+using TickerPlant_TPContentsNews;
+using Tickerplant_CustomIndex;
+using Tickerplant_SpreadSymbol;
+using TorveZo;
 
 namespace BriroDor
 {
@@ -30,7 +52,7 @@ namespace BriroDor
         private m_objGetECOINDIndicatorName z;
         private m_objSetDataStatusDatedColumn h;
         // the chart data window's loader (437.cs invokes it, 445.cs adds the window's UpdateData)
-        private DataChartWindowLoad aa;
+        private static DataChartWindowLoad aa;
         #endregion
 
         // the remote channel the feed plug-in logs on through (96.cs creates it once)
@@ -45,7 +67,7 @@ namespace BriroDor
         private m_objDelegateToPumpDataToCrossCurrenyMatrix m_objMasterDelegateToPumpDataToCrossCurrenyMatrix;
         private m_objDelegateToPumpDataToMWForMiniMaxi m_objMasterDelegateToPumpDataToMWForMiniMaxi;
         private m_objDelegateToPumpDataToLMESummaryReport m_objMasterDelegateToPumpDataToLMESummaryReportEvnt;
-        public m_objDelegateToPumpDataToLMECashPriceeReport m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt;
+        public m_objDelegateToPumpDataToLMECashPriceReport m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt;
         private event m_objDelegateToPumpDataToMWForMiniMaxi m_objDelThreadMWForMiniMaxi;
         public m_objDelegateToPumpDataToWareHouseReport m_objDelegateToPumpDataToWareHouseReportEvnt;
         public event m_objDelegateToPumpDataToMWForMiniMaxi m_evntWindowsMiniMaxi;
@@ -84,10 +106,8 @@ namespace BriroDor
         private System.Collections.Hashtable m_objOPRCEQHashTable = new System.Collections.Hashtable();
         private ArrayList m_objArrayListWorkSpaceFiles = new ArrayList();
         private ArrayList m_ArrayListAllNewsPopUp = new ArrayList();
-        public Hashtable m_objCustomIndexCountHashtable = new Hashtable();
         public Hashtable m_objHashTableFormsDetailInfo = new Hashtable();
         public DataSet m_objDataSetTPContentsNews;
-        public Hashtable m_objCustomIndexInfoHashtable = new Hashtable();
         public System.Collections.ArrayList m_objArrayListKeyCollection = new System.Collections.ArrayList();
         private Hashtable m_objhashtableLinkedFormsObj = new Hashtable();
         public Hashtable m_objSpreadsymbolKeysHash = new Hashtable();
@@ -104,7 +124,7 @@ namespace BriroDor
         private System.Collections.Hashtable m_objHashForExpiryDatesExcel = new System.Collections.Hashtable();
         private DataSet m_DataSetAllNewsMappedCategory;
         private DataSet m_objDataSetNews;
-        private Hashtable m_objScripKeyToCustomIndexMappingHashtable = new Hashtable();
+        private Point[] m_objLocationArray;
         private ArrayList m_ArrayListFlareNews = new ArrayList();
         private Hashtable m_objRequestResponsePlugInInterfaceHashTable = new Hashtable();
         private System.Collections.Hashtable m_objOpenInterestkey = new System.Collections.Hashtable();
@@ -113,6 +133,7 @@ namespace BriroDor
         private DataSet m_objCurrentLoginVersionInfoDataSet;
         public ArrayList m_objArrayListAlertDeleteKeys = new ArrayList();
         public ArrayList m_ArrayListPopUp = new ArrayList();
+        public object[] m_objSymbolInfo;
         public ArrayList m_objMBSeriesHash = new ArrayList();
         private Hashtable m_objHashTableAlertHistory = new Hashtable();
         private System.Collections.Hashtable m_objDailyMinuteColumnHashTable = new System.Collections.Hashtable();
@@ -128,8 +149,8 @@ namespace BriroDor
         private ArrayList m_ArrayListTPNPopUp = new ArrayList();
         private ArrayList m_ArrayListTPContentsPopUp = new ArrayList();
         private ArrayList m_ArrayListDJPopUp = new ArrayList();
-        private Hashtable m_objHashCustomIndexCalcDetailsTemp = new Hashtable();
         private DataSet m_objFlareNewsData;
+        private Queue<string[]> m_QueueElements;
         private DataSet m_objPrevVersionInfoDataSet;
         private Hashtable m_objPUTPreOIKeyValueNSECUREXCEL = new Hashtable();
         public Hashtable m_objPUTPreOIKeyValueEXCEL = new Hashtable();
@@ -142,6 +163,7 @@ namespace BriroDor
         private Hashtable m_objFrmBondCalcViewKeyInfoHashTable = new Hashtable();
         private DataSet l_DataSetAllNewsCommonCategoryMaster;
         public string[] m_objSymbolScripInfo;
+        private object[] m_objScripCodeInfo;
         public Hashtable m_objHashTableNewsStatus = new Hashtable();
         private Hashtable m_objHashPrivilegeExchangeList = new Hashtable();
         private byte[] m_btUserId;
@@ -243,7 +265,7 @@ namespace BriroDor
         public string m_strCopiedObjectWorkSheetName;
         private string m_strBSENSEKey;
         private string m_strAuthenticatedPassword;
-        public int m_nPreviousKeyPressTime;
+        public DateTime m_nPreviousKeyPressTime;
         private int m_nLastUpdateTimeTW;
         private int m_nLastUpdateTimePTI;
         private int m_nLastUpdateTimeDJ;
@@ -274,7 +296,6 @@ namespace BriroDor
         public bool m_bIsMandiSpotPrivilegeAllowed;
         private bool m_bIsHedgeRatioPrivilegeAllowed;
         private bool m_bFullScrrenStatus;
-        public int m_nSource;
         #endregion
 
         #region Windows, data stores, timers and workers
@@ -304,6 +325,8 @@ namespace BriroDor
         public BackgroundWorker m_objBackGroundWorkerExcelDumpAsync;
         public CMoneyMarketDataInfo m_objMoneyMarketDataInfo;
         public CFrmCorpSearchWindow m_objFrmCorpSearchWindow;
+        public Dictionary<string, int> m_objCustomIndexCountHashtable = new Dictionary<string, int>();
+        public Dictionary<string, Dictionary<string, Tickerplant_CustomIndex.CustomIndexCalcScripKeys>> m_objCustomIndexInfoHashtable = new Dictionary<string, Dictionary<string, Tickerplant_CustomIndex.CustomIndexCalcScripKeys>>();
         public DataView m_dwQuickWatchScripInfo;
         private TickerPlant_UI.TPDataWebService.WELNORIXDataWebServiceAPI l_objDataWebServiceAPI;
         public CFrmOnlineBulkDeal m_objFrmOnlineBulkDeal;
@@ -315,11 +338,10 @@ namespace BriroDor
         public CFrmProfileBasedMarketEye m_objFrmProfileBasedMarketEye;
         public CFrmClientConfiguration m_objFrmClientConfigurations;
         public FrmSelectAudio m_objFrmAudio;
-        private Point m_objLocationArray;
+        private Dictionary<string, List<string>> m_objScripKeyToCustomIndexMappingHashtable = new Dictionary<string, List<string>>();
         public FrmSelectChat m_objFrmChat;
         public NorviNor.CFrmFilterManager m_objFrmFilterManager;
         private CCustomIndexDataInfo m_objCustomIndexDataInfo;
-        public object m_objSymbolInfo;
         private SortedList<CLorvaDexToolStrip,string> m_objSortedToolBars;
         public System.Windows.Forms.Timer m_objReConnectingTimer;
         private CFrmAboutUs m_objFrmAboutUs;
@@ -340,8 +362,8 @@ namespace BriroDor
         public CFrmMutualFundSchemeDetails m_objFrmMutualFundSchemeDetails;
         private CFrmAUMReportDetails m_objFrmAUMReportDetails;
         public System.Windows.Forms.Timer m_objNewsTickerTimer;
+        private Dictionary<string, Tickerplant_CustomIndex.CustomIndexCalcDetails> m_objHashCustomIndexCalcDetailsTemp = new Dictionary<string, Tickerplant_CustomIndex.CustomIndexCalcDetails>();
         public DelegateProcessCompleted m_objDelProcessStatus;
-        private Queue<string> m_QueueElements;
         public CFrmWorkSpaceSave m_objWorkSpace;
         public System.Windows.Forms.Timer m_objWatchTimer;
         public TickerPlant_Common.tagTerminalHistoricalColInfo m_objTerminalHistoricalColInfo;
@@ -349,7 +371,7 @@ namespace BriroDor
         private System.Windows.Forms.Timer m_objRefreshTimer;
         public CFrmWorkSpaceLoadingScreen m_objFrmWorkSpaceLoadingScreen;
         private TorveZo.CFrmProfileBasedMutualFund m_objFrmProfileBasedMutualFund;
-        public TorveZo.CFrmProfileBasedInsurance m_objFrmProfileBasedInsurance;
+        public TordaVia.CFrmProfileBasedInsurance m_objFrmProfileBasedInsurance;
         public Consumer m_objConsumer;
         private SyncEvents m_syncEventsMainExcel;
         private Queue<COPYDATASTRUCT> m_queueMainExcelDepository;
@@ -361,7 +383,6 @@ namespace BriroDor
         private CAgriWatchDataInfo m_objAgriWatchDataInfo;
         private MailSenderApp l_objMailSenderApp;
         public System.Threading.Thread consumerThread;
-        private object m_objScripCodeInfo;
         private Form m_objFrmNewsFilterTab;
         private Form m_objFrmNews;
         private Form m_objFrmDomesticIndicesIndexChart;

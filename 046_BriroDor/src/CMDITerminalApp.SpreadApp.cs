@@ -240,9 +240,9 @@ namespace BriroDor
 							{
 								// CCIL quotes the bid as a yield when one is present. The plain
 								// buy rate is used only when the yield is zero.
-								if( lmarketWatchDataInfo.m_objBestBuySell[0].m_nBuyYieldRate != 0 )
+								if( lmarketWatchDataInfo.m_objBestBuySell[0].m_nBuyYield != 0 )
 								{
-									lBidRate = ( lmarketWatchDataInfo.m_objBestBuySell[0].m_nBuyYieldRate * lmarketWatchDataInfo.m_nPriceMultiplier );
+									lBidRate = ( lmarketWatchDataInfo.m_objBestBuySell[0].m_nBuyYield * lmarketWatchDataInfo.m_nPriceMultiplier );
 								}
 								else
 								{
@@ -322,9 +322,9 @@ namespace BriroDor
 							else
 							{
 								// CCIL ask follows the same yield-first rule as the bid.
-								if( lmarketWatchDataInfo.m_objBestBuySell[0].m_nSellYieldRate != 0 )
+								if( lmarketWatchDataInfo.m_objBestBuySell[0].m_nSellYield != 0 )
 								{
-									lAskRate = ( lmarketWatchDataInfo.m_objBestBuySell[0].m_nSellYieldRate * lmarketWatchDataInfo.m_nPriceMultiplier );
+									lAskRate = ( lmarketWatchDataInfo.m_objBestBuySell[0].m_nSellYield * lmarketWatchDataInfo.m_nPriceMultiplier );
 								}
 								else
 								{

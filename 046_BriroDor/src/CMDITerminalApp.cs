@@ -170,9 +170,9 @@ namespace BriroDor
 
                                         // A non-zero FTCode is taken to mean the lookup found the
                                         // symbol. Symbols that come back with zero produce no key.
-                                        if (l_objLorvaDexINTLFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                                        if (l_objLorvaDexINTLFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                                         {
-                                            l_nFTCode = l_objLorvaDexINTLFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode;
+                                            l_nFTCode = l_objLorvaDexINTLFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode;
 
                                             TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
                                             TickerPlant_INTL_FOREX.CINTL_FOREXFwdTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);
@@ -225,11 +225,11 @@ namespace BriroDor
                                     // The international spot entry wins. The contributor
                                     // cross-currency entry is used only when the international
                                     // FTCode is zero.
-                                    if (l_objLorvaDexINTLFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                                    if (l_objLorvaDexINTLFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                                     {
-                                        if (l_objLorvaDexINTLFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode != 0)
+                                        if (l_objLorvaDexINTLFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode != 0)
                                         {
-                                            l_nFTCode = l_objLorvaDexINTLFOREXScripInfo.m_objLorvaDexIntlFOREXScripDetail.m_nFTCode;
+                                            l_nFTCode = l_objLorvaDexINTLFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode;
 
                                             TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strKey);
                                             TickerPlant_INTL_FOREX.CINTL_FOREXSpotTouchlineDetail.CreateBroadcastKey(l_nInstrumentType, l_nInstrumentSubType, l_nFTCode, l_btFTCode, ref l_strBroadCastKey);

@@ -34,7 +34,7 @@ namespace BriroDor
                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCBOTCommodityTouchlineScrip()", " GetCBOTCommodityScripInfo() Failed.", 1);
                 return -1;
             }
-            nExpiryDate = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate;
+            nExpiryDate = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nExpiryDate;
             // An expiry date of 0 skips the expiry check, so such scrips are always routed.
             if (0 != nExpiryDate)
             {
@@ -60,21 +60,21 @@ namespace BriroDor
                 objInfoFeedCBOTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexCBOTScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objInfoFeedCBOTTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
                 objInfoFeedCBOTTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexCBOTScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objInfoFeedCBOTTouchline.m_nFTCode = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nFTCode;
-                objInfoFeedCBOTTouchline.m_nSessionIndicator = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nSessionIndicator;
+                objInfoFeedCBOTTouchline.m_nFTCode = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nFTCode;
+                objInfoFeedCBOTTouchline.m_nSessionIndicator = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nSessionIndicator;
                 // The 21- and 3-byte lengths must match the fixed symbol and option-type buffers
                 // on both objects, or BlockCopy throws.
-                Buffer.BlockCopy(objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_btExchangeSymbol, 0, objInfoFeedCBOTTouchline.m_btExchangeSymbol, 0, 21);
-                Buffer.BlockCopy(objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_btOptionType, 0, objInfoFeedCBOTTouchline.m_btOptionType, 0, 3);
-                objInfoFeedCBOTTouchline.m_nContractExpiry = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nExpiryDate;
+                Buffer.BlockCopy(objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol, 0, objInfoFeedCBOTTouchline.m_btExchangeSymbol, 0, 21);
+                Buffer.BlockCopy(objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_btOptionType, 0, objInfoFeedCBOTTouchline.m_btOptionType, 0, 3);
+                objInfoFeedCBOTTouchline.m_nContractExpiry = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nExpiryDate;
 
             }
             // Display fields are copied from the scrip every time, whether or not a touchline
             // record was found. This keeps symbol and strike current even when the stored record
             // carries stale values.
-            Buffer.BlockCopy(objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_btSymbol, 0, objInfoFeedCBOTTouchline.m_btSymbol, 0, 21);
-            objInfoFeedCBOTTouchline.m_nStrikePrice = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nStrikePrice;
-            objInfoFeedCBOTTouchline.m_nStrikePriceMultiplier = objLorvaDexCBOTScripInfo.m_objLorvaDexCBOTScripDetail.m_nStrikePriceMultiplier;
+            Buffer.BlockCopy(objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_btSymbol, 0, objInfoFeedCBOTTouchline.m_btSymbol, 0, 21);
+            objInfoFeedCBOTTouchline.m_nStrikePrice = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice;
+            objInfoFeedCBOTTouchline.m_nStrikePriceMultiplier = objLorvaDexCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier;
             // The contract type comes from the caller, not the feed. The same scrip can therefore
             // reach different windows with different contract types.
             objInfoFeedCBOTTouchline.m_nContractType = f_nContractType;
@@ -452,7 +452,7 @@ namespace BriroDor
                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURFAOTouchlineScrip()", " GetCMECURFAOScripInfo() Failed.", 1);
                 return -1;
             }
-            nExpiryDate = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+            nExpiryDate = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
             // An expiry date of 0 bypasses the expiry check, as on the CBOT path.
             if (0 != nExpiryDate)
             {
@@ -476,20 +476,20 @@ namespace BriroDor
                 objInfoFeedCMETouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
                 objInfoFeedCMETouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
                 objInfoFeedCMETouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-                objInfoFeedCMETouchline.m_nFTCode = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nFTCode;
-                objInfoFeedCMETouchline.m_nSessionIndicator = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nSessionIndicator;
-                Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btExchangeSymbol, 0, objInfoFeedCMETouchline.m_btExchangeSymbol, 0, 21);
-                Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btOptionType, 0, objInfoFeedCMETouchline.m_btOptionType, 0, 3);
-                objInfoFeedCMETouchline.m_nContractExpiry = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nExpiryDate;
+                objInfoFeedCMETouchline.m_nFTCode = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nFTCode;
+                objInfoFeedCMETouchline.m_nSessionIndicator = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nSessionIndicator;
+                Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol, 0, objInfoFeedCMETouchline.m_btExchangeSymbol, 0, 21);
+                Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btOptionType, 0, objInfoFeedCMETouchline.m_btOptionType, 0, 3);
+                objInfoFeedCMETouchline.m_nContractExpiry = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nExpiryDate;
             }
 
             // The 101-byte description and the 21-byte display symbol must fit the destination
             // buffers. The display symbol, not the exchange symbol, goes into the shown symbol
             // field.
-            Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btDescription, 0, objInfoFeedCMETouchline.m_btSymbolDescription, 0, 101);
-            Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_btDisplaySymbol, 0, objInfoFeedCMETouchline.m_btSymbol, 0, 21);
-            objInfoFeedCMETouchline.m_nStrikePrice = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePrice;
-            objInfoFeedCMETouchline.m_nStrikePriceMultiplier = objLorvaDexCMEScripInfo.m_objLorvaDexCMEScripDetail.m_nStrikePriceMultiplier;
+            Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDescription, 0, objInfoFeedCMETouchline.m_btSymbolDescription, 0, 101);
+            Buffer.BlockCopy(objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btDisplaySymbol, 0, objInfoFeedCMETouchline.m_btSymbol, 0, 21);
+            objInfoFeedCMETouchline.m_nStrikePrice = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
+            objInfoFeedCMETouchline.m_nStrikePriceMultiplier = objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier;
             objInfoFeedCMETouchline.m_nContractType = f_nContractType;
             TickerPlant_Common.CGeneralMessage objGeneralMessage = objInfoFeedCMETouchline;
 

@@ -7,6 +7,8 @@ namespace BriroDor
     /// </summary>
     public static class CUserPreferenceConstants
     {
+        // the user's preferences file in the user's folder (383.cs; no file names it: chosen)
+        public const string USER_PREFERENCES_FILE = "UserPreferences.xml";
         public const int EXCEL_COL_NETPROFIT_CRS_Q3 = 1;
         public const int EXCEL_COL_LASTUPDATETIME = 2;
         public const int EXCEL_COL_PREV_LOW = 3;

@@ -9,7 +9,7 @@ namespace TickerPlant_Common
         public const int SEPERATOR_CHARACTER = 1;
         public const int TP_SEGMENT_MCXDER = 2;
         public const int TP_SEGMENT_NCDEXCM = 3;
-        public const string TP_SEGMENT_BURSAMALAYSIAFUT = "TP_SEGMENT_BURSAMALAYSIAFUT";
+        public const int TP_SEGMENT_BURSAMALAYSIAFUT = 102;
         public const int CM = 4;
         public const int INSTRUMENT_TYPE_COMSPREAD = 5;
         public const int BURSAMALAYSIA_TOUCHLINE_SMBL_NAME_LEN = 21;
@@ -36,31 +36,31 @@ namespace TickerPlant_Common
     /// </summary>
     public static class CDefines
     {
-        public const int SETDATE_AS_FAR_CONTRACT = 1;
-        public const int SETDATE_AS_NEAR_CONTRACT = 2;
-        public const int SETDATE_AS_NEXT_CONTRACT = 3;
-        public const int NAME_FUTURE_OPT = 4;
+        public const string SETDATE_AS_FAR_CONTRACT = "SETDATE_AS_FAR_CONTRACT";
+        public const string SETDATE_AS_NEAR_CONTRACT = "SETDATE_AS_NEAR_CONTRACT";
+        public const string SETDATE_AS_NEXT_CONTRACT = "SETDATE_AS_NEXT_CONTRACT";
+        public const string NAME_FUTURE_OPT = "NAME_FUTURE_OPT";
         public const int NOT_AN_INDEX = 5;
         public const int SPECIAL_INDEX = 6;
-        public const int NAME_EQUITY = 7;
-        public const int NAME_FOREX_FWD = 8;
-        public const int NAME_FOREX_SPOT = 9;
-        public const int NAME_IRD = 10;
-        public const int EIDMC_NCDEX = 11;
-        public const int NAME_DEBENTURES = 12;
-        public const int EIDMC_MCX = 13;
+        public const string NAME_EQUITY = "NAME_EQUITY";
+        public const string NAME_FOREX_FWD = "NAME_FOREX_FWD";
+        public const string NAME_FOREX_SPOT = "NAME_FOREX_SPOT";
+        public const string NAME_IRD = "NAME_IRD";
+        public const string EIDMC_NCDEX = "EIDMC_NCDEX";
+        public const string NAME_DEBENTURES = "NAME_DEBENTURES";
+        public const string EIDMC_MCX = "EIDMC_MCX";
         public const int FOREX_SPOT = 14;
-        public const int NAME_WARRANTS = 15;
-        public const int EIDMC_COMEX = 16;
-        public const int EIDMC_MCXSE = 17;
-        public const int EIDMC_NCX = 18;
-        public const int NAME_PREFERENCE = 19;
-        public const int EIDMC_NSE = 20;
-        public const int EIDMC_BSE = 21;
-        public const int NAME_SPOT = 22;
-        public const int EIDMC_INTL_FOREX = 23;
-        public const int EIDMC_TP_CONTRIBUTOR = 24;
-        public const int EIDMC_NYMEX = 25;
+        public const string NAME_WARRANTS = "NAME_WARRANTS";
+        public const string EIDMC_COMEX = "EIDMC_COMEX";
+        public const string EIDMC_MCXSE = "EIDMC_MCXSE";
+        public const string EIDMC_NCX = "EIDMC_NCX";
+        public const string NAME_PREFERENCE = "NAME_PREFERENCE";
+        public const string EIDMC_NSE = "EIDMC_NSE";
+        public const string EIDMC_BSE = "EIDMC_BSE";
+        public const string NAME_SPOT = "NAME_SPOT";
+        public const string EIDMC_INTL_FOREX = "EIDMC_INTL_FOREX";
+        public const string EIDMC_TP_CONTRIBUTOR = "EIDMC_TP_CONTRIBUTOR";
+        public const string EIDMC_NYMEX = "EIDMC_NYMEX";
         public const int FOREX_FWD = 1;
     }
 
@@ -225,9 +225,9 @@ namespace TickerPlant_Common
     /// </summary>
     public static class enumExchange
     {
-        public const string NSE = " NSE ";
-        public const string MCX_SX = "MCX_SX";
-        public const string BSE = "BSE";
+        public const int NSE = 4;
+        public const int MCX_SX = 34;
+        public const int BSE = 3;
         public const int NCX = 35;
         public const int MCX = 2;
         public const int NCDEX = 9;
@@ -239,16 +239,16 @@ namespace TickerPlant_Common
     /// </summary>
     public static class enumExchSeg
     {
-        public const string BSECM = "BSE";
-        public const string NSECM = "NSECM";
-        public const string MCX_SXCM = "MCX_SXCM";
-        public const string MCX_SXEQFO = "MCX_SXEQFO";
-        public const string NSEFO = "NSEFO";
+        public const int BSECM = 10;
+        public const int NSECM = 12;
+        public const int MCX_SXCM = 15;
+        public const int MCX_SXEQFO = 16;
+        public const int NSEFO = 14;
         public const int MCX_SXFO = 1;
-        public const string GARNOTEC = "GARNOTEC";
+        public const int GARNOTEC = 11;
         public const int NCXFO = 2;
         public const int MCXFO = 2;
-        public const string NSEINDEX = "NSEINDEX";
+        public const int NSEINDEX = 13;
         public const int NCDEXFO = 9;
     }
 
@@ -392,19 +392,19 @@ namespace TickerPlant_Common
     /// </summary>
     public static class ENUM_TICKER_REPORT_DETAIL_FIELDS
     {
-        public const string E_LAST = "E_LAST";
-        public const string E_CLOSE = "E_CLOSE";
-        public const string E_HIGH = "E_HIGH";
-        public const string E_MONTH_LOW = "E_MONTH_LOW";
-        public const string E_OPEN = "E_OPEN";
-        public const string E_WEEK_CLOSE = "E_WEEK_CLOSE";
-        public const string E_MONTH_HIGH = "E_MONTH_HIGH";
-        public const string E_52WEEK_HIGH_DATE = "E_52WEEK_HIGH_DATE";
-        public const string E_LOW = "E_LOW";
-        public const string E_WEEK_HIGH = "E_WEEK_HIGH";
-        public const string E_52WEEK_LOW_DATE = "E_52WEEK_LOW_DATE";
-        public const string E_GLOBAL_IND_INDEX = "E_GLOBAL_IND_INDEX";
-        public const string E_WEEK_LOW = "E_WEEK_LOW";
+        public const int E_LAST = 9;
+        public const int E_CLOSE = 13;
+        public const int E_HIGH = 11;
+        public const int E_MONTH_LOW = 5;
+        public const int E_OPEN = 10;
+        public const int E_WEEK_CLOSE = 1;
+        public const int E_MONTH_HIGH = 4;
+        public const int E_52WEEK_HIGH_DATE = 6;
+        public const int E_LOW = 12;
+        public const int E_WEEK_HIGH = 2;
+        public const int E_52WEEK_LOW_DATE = 7;
+        public const int E_GLOBAL_IND_INDEX = 8;
+        public const int E_WEEK_LOW = 3;
     }
 
     /// <summary>
@@ -414,18 +414,18 @@ namespace TickerPlant_Common
     public static class ENUM_TICKER_REPORT_QUOTE_FIELDS
     {
         public const string E_VOLUME = "E_VOLUME";
-        public const string E_LIFE_LOW = "E_LIFE_LOW";
-        public const string E_FI_CODE = "E_FI_CODE";
+        public const int E_LIFE_LOW = 4;
+        public const int E_FI_CODE = 5;
         public const string E_BUY_PRICE = "E_BUY_PRICE";
-        public const string E_52WEEK_LOW = "E_52WEEK_LOW";
+        public const int E_52WEEK_LOW = 2;
         public const string E_SELL_PRICE = "E_SELL_PRICE";
-        public const string E_ASK_QTY = "E_ASK_QTY";
-        public const string E_Option_Type = "E_Option_Type";
-        public const string E_LIFE_HIGH = "E_LIFE_HIGH";
-        public const string E_52WEEK_HIGH = "E_52WEEK_HIGH";
-        public const string E_EXPIRY_DATE1 = "E_EXPIRY_DATE1";
-        public const string E_STRIKE_PRICE = "E_STRIKE_PRICE";
-        public const string E_BID_QTY = "E_BID_QTY";
+        public const int E_ASK_QTY = 9;
+        public const int E_Option_Type = 8;
+        public const int E_LIFE_HIGH = 3;
+        public const int E_52WEEK_HIGH = 1;
+        public const int E_EXPIRY_DATE1 = 6;
+        public const int E_STRIKE_PRICE = 7;
+        public const int E_BID_QTY = 10;
     }
 
     /// <summary>
@@ -566,16 +566,16 @@ namespace TickerPlant_Common
     /// </summary>
     public static class ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS
     {
-        public const string E_MSG_TIME_STAMP = "E_MSG_TIME_STAMP";
-        public const string E_STATUS = "E_STATUS";
-        public const string E_DAY_OPEN = "E_DAY_OPEN";
-        public const string E_DAY_LOW = "E_DAY_LOW";
-        public const string E_EXPIRY = "E_EXPIRY";
-        public const string E_DAY_HIGH = "E_DAY_HIGH";
-        public const string E_MSG_LENGTH = "E_MSG_LENGTH";
-        public const string E_NEWS_STATUS = "E_NEWS_STATUS";
-        public const string E_SYMBOL_STR_NOT_DELETE = "E_SYMBOL_STR_NOT_DELETE";
-        public const string E_INSTRUMENT_TYPE = "E_INSTRUMENT_TYPE";
+        public const int E_MSG_TIME_STAMP = 9;
+        public const int E_STATUS = 5;
+        public const int E_DAY_OPEN = 1;
+        public const int E_DAY_LOW = 3;
+        public const int E_EXPIRY = 8;
+        public const int E_DAY_HIGH = 2;
+        public const int E_MSG_LENGTH = 10;
+        public const int E_NEWS_STATUS = 4;
+        public const int E_SYMBOL_STR_NOT_DELETE = 7;
+        public const int E_INSTRUMENT_TYPE = 6;
     }
 
     /// <summary>
@@ -606,10 +606,10 @@ namespace TickerPlant_Common
     public static class RMDTCPConstants
     {
         public const int FO_INST_TYPE = 1;
-        public const string LIFFE_SEGMENT_ID = "LIFFE_SEGMENT_ID";
+        public const int LIFFE_SEGMENT_ID = 51;
         public const int CONTROL_BCAST_TYPE_3 = 2;
-        public const string CONTROL_BCAST_TYPE_1 = "CONTROL_BCAST_TYPE_1";
-        public const string CONTROL_BCAST_TYPE_2 = "CONTROL_BCAST_TYPE_2";
+        public const int CONTROL_BCAST_TYPE_1 = 52;
+        public const int CONTROL_BCAST_TYPE_2 = 53;
         public const int MAX_CONTROL_BCAST_LEN = 50;
         public const int ADD_MODE = 3;
         public const int UT_COMMCLI = 4;
@@ -626,7 +626,7 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
-    /// EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES (EN_COMMON_LORVADEX_INSTRUMENT_TYPES in the callers\' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.X and no file holds; written from
+    /// EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES (EN_COMMON_LORVADEX_INSTRUMENT_TYPES in the callers' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES.X and no file holds; written from
     /// the callers like the other small names (segment ids the feed's, log flags the application log, other values distinct).
     /// </summary>
     public static class EN_COMMON_TICKERPLANT_INSTRUMENT_TYPES
@@ -745,8 +745,8 @@ namespace TickerPlant_Common
     /// </summary>
     public static class enumInstrumentTypeIndex
     {
-        public const string CBOT_COMMODITY = "CBOT_COMMODITY";
-        public const string BURSAMALAYSIA_COMMODITY = "BURSAMALAYSIA_COMMODITY";
+        public const int CBOT_COMMODITY = 19;
+        public const int BURSAMALAYSIA_COMMODITY = 18;
         public const int INTL_FOREX = 12;
         public const int DOMESTIC_FOREX = 17;
     }
@@ -778,7 +778,7 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
-    /// EN_COMMON_TICKERPLANT_SEGMENTS (EN_COMMON_LORVADEX_SEGMENTS in the callers\' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.X and no file holds; written from
+    /// EN_COMMON_TICKERPLANT_SEGMENTS (EN_COMMON_LORVADEX_SEGMENTS in the callers' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.EN_COMMON_TICKERPLANT_SEGMENTS.X and no file holds; written from
     /// the callers like the other small names (segment ids the feed's, log flags the application log, other values distinct).
     /// </summary>
     public static class EN_COMMON_TICKERPLANT_SEGMENTS
@@ -826,7 +826,7 @@ namespace TickerPlant_Common
     /// </summary>
     public static class eInfoFeedInstrumentType
     {
-        public const string INSTRUMENT_TYPE_FUTIDC = "INSTRUMENT_TYPE_FUTIDC";
+        public const int INSTRUMENT_TYPE_FUTIDC = 1;
     }
 
     /// <summary>
@@ -842,7 +842,7 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
-    /// TICKERPLANT_INSTRUMENT_TYPE (LORVADEX_INSTRUMENT_TYPE in the callers\' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.X and no file holds; written from
+    /// TICKERPLANT_INSTRUMENT_TYPE (LORVADEX_INSTRUMENT_TYPE in the callers' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.X and no file holds; written from
     /// the callers like the other small names (segment ids the feed's, log flags the application log, other values distinct).
     /// </summary>
     public static class TICKERPLANT_INSTRUMENT_TYPE
@@ -881,7 +881,7 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
-    /// TICKERPLANT_SEGMENT (LORVADEX_SEGMENT in the callers\' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TICKERPLANT_SEGMENT.X and no file holds; written from
+    /// TICKERPLANT_SEGMENT (LORVADEX_SEGMENT in the callers' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TICKERPLANT_SEGMENT.X and no file holds; written from
     /// the callers like the other small names (segment ids the feed's, log flags the application log, other values distinct).
     /// </summary>
     public static class TICKERPLANT_SEGMENT
@@ -917,7 +917,7 @@ namespace TickerPlant_Common
     /// </summary>
     public static class eInfoFeedExchanges
     {
-        public const string MKT_INFEED_BSEINX = "MKT_INFEED_BSEINX";
+        public const int MKT_INFEED_BSEINX = 2;
         public const int MKT_INFEED_WECOIND = 1;
     }
 
@@ -991,7 +991,7 @@ namespace TickerPlant_Common
     {
         public static class EInstruments
         {
-            public const string ENUM_BURSAMALAYSIA = "ENUM_BURSAMALAYSIA";
+            public const int ENUM_BURSAMALAYSIA = 1;
         }
     }
 
@@ -1074,7 +1074,7 @@ namespace TickerPlant_Common
     public static class CICESegments
     {
         public const int ICEFAO = 1;
-        public const int ICECOM = 1;
+        public const int ICECOM = 901;
         public const int ICEEUROPE = 2;
     }
 
@@ -1091,19 +1091,19 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
-    /// TickerPlantInfo (LorvaDexInfo in the callers\' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TickerPlantInfo.X and no file holds; written from
+    /// TickerPlantInfo (LorvaDexInfo in the callers' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TickerPlantInfo.X and no file holds; written from
     /// the callers like the other small names (segment ids the feed's, log flags the application log, other values distinct).
     /// </summary>
     public static class TickerPlantInfo
     {
         public static class LORVADEX_SEGMENT_TYPES
         {
-            public const string COMEX_FAO = "COMEX_FAO";
+            public const int COMEX_FAO = 2;
             public const int NYMEX_FAO = 1;
         }
         public static class LORVADEX_INSTRUMENT_TYPES
         {
-            public const string STOCKS = "STOCKS";
+            public const int STOCKS = 1;
         }
         public enum LORVADEX_MESSAGE_CODES
         {
@@ -1116,7 +1116,7 @@ namespace TickerPlant_Common
     }
 
     /// <summary>
-    /// TickerPlantMacros (LorvaDexMacros in the callers\' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TickerPlantMacros.X and no file holds; written from
+    /// TickerPlantMacros (LorvaDexMacros in the callers' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Common.TickerPlantMacros.X and no file holds; written from
     /// the callers like the other small names (segment ids the feed's, log flags the application log, other values distinct).
     /// </summary>
     public static class TickerPlantMacros
@@ -1509,7 +1509,7 @@ namespace TickerPlant_Common
     {
         public const int CAPMARKET = 1;
         public const int NORMALMARKET = 2;
-        public const int WDM = 3;
+        public const int WDM = 902;
         public const int CURRENCYDERIVATIVES = 1;
     }
 }

@@ -20,7 +20,7 @@ namespace TickerPlant_Global
     }
 
     /// <summary>
-    /// TICKERPLANT_EXCHANGE (LORVADEX_EXCHANGE in the callers\' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Global.TICKERPLANT_EXCHANGE.X and no file holds; written from
+    /// TICKERPLANT_EXCHANGE (LORVADEX_EXCHANGE in the callers' first form; written under its TickerPlant form): names the main program reads as TickerPlant_Global.TICKERPLANT_EXCHANGE.X and no file holds; written from
     /// the callers like the other small names (segment ids the feed's, log flags the application log, other values distinct).
     /// </summary>
     public static class TICKERPLANT_EXCHANGE
@@ -117,7 +117,7 @@ namespace TickerPlant_Global
     public static class Global
     {
         public const int MAX_EXCH_SYMBOL_SIZE = 1;
-        public const string CONNECTION = "CONNECTION";
+        public const int CONNECTION = 2;
         public const int FALSE = 0;
         public const int TRUE = 1;
     }

@@ -606,7 +606,7 @@ namespace BriroDor
     public static class CGeneralFeedStructure
     {
         public const int MAX_SYMBOL_NAME_SIZE = 11;
-        public const string REFERENCE_RATE_MSG_REC_TYPE = "REFERENCE_RATE_MSG_REC_TYPE";
+        public const int REFERENCE_RATE_MSG_REC_TYPE = 12;
         public const int MAX_SYMBOL_LONG_DESC_SIZE = 1;
         public const int MAX_SHORT_SYMBOL_NAME_SIZE = 2;
         public const int MAX_CMP_NAME_SIZE = 3;
@@ -638,19 +638,6 @@ namespace BriroDor
         public const int CASH_INSTRUMENT_TYPE = 1;
         public const int MUTUALFUND_SEGMENT_ID = 2;
         public const int GBOTFAO_SEGMENT_ID = 3;
-    }
-
-    /// <summary>
-    /// TPDefines: names the main program reads as TPDefines.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class TPDefines
-    {
-        public const int INFO_FEED_TP_CONTRIBUTOR_SEGMENT_ID = 1;
-        public const int INFO_FEED_TP_CONTRIBUTOR_INSTRUMENT_TYPE_3 = 2;
-        public const int INFO_FEED_TP_CONTRIBUTOR_MIOIS_INSTRUMENT_TYPE = 3;
-        public const int INFO_FEED_TP_CONTRIBUTOR_COMPOSITE_SYMBOL_LANGTH = 41;
     }
 
     /// <summary>
@@ -1670,7 +1657,7 @@ namespace BriroDor
     {
         public const string STRING_INSTRUMENT_FUTIRT = "STRING_INSTRUMENT_FUTIRT";
         public const string STRING_INSTRUMENT_FUTCUR = "STRING_INSTRUMENT_FUTCUR";
-        public const string strNSE_CURExchangeCode = "strNSE_CURExchangeCode";
+        public const string strNSE_CURExchangeCode = "NSE-CUR"; // the segment list's name (CMDITerminalApp.310.cs)
         public const string STRING_INSTRUMENT_OPTCUR = "STRING_INSTRUMENT_OPTCUR";
         public const string STRING_INSTRUMENT_FUTIRD = "STRING_INSTRUMENT_FUTIRD";
     }
@@ -2049,7 +2036,7 @@ namespace BriroDor
     {
         public const string strMoneyMktInsTypeLIBOR = "strMoneyMktInsTypeLIBOR";
         public const string strMoneyMktInsType = "strMoneyMktInsType";
-        public const string strMoneyMktExCode = "strMoneyMktExCode";
+        public const string strMoneyMktExCode = "MoneyMkt"; // the segment list's name (CMDITerminalApp.310.cs)
         public const string strMoneyMktInsTypeOIS = "strMoneyMktInsTypeOIS";
     }
 
@@ -2398,7 +2385,7 @@ namespace BriroDor
     /// </summary>
     public static class CEconomicIndicatorConstants
     {
-        public const string strEcoIndExCode = "strEcoIndExCode";
+        public const string strEcoIndExCode = "ECOIND"; // the segment list's name (CMDITerminalApp.310.cs)
         public const string strEcoIndInsTypeWorld = "strEcoIndInsTypeWorld";
         public const string strEcoIndInsTypeIndia = "strEcoIndInsTypeIndia";
     }
@@ -3028,17 +3015,6 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNSEControlBroadcastTypes: names the main program reads as CNSEControlBroadcastTypes.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class CNSEControlBroadcastTypes
-    {
-        public const int TERMINAL_BCAST_FIXED_INSTANCE_ADD = 1;
-        public const int TERMINAL_BCAST_NONFIXED_INSTANCE_ADD = 2;
-    }
-
-    /// <summary>
     /// CNSECOMMainBoard: names the main program reads as CNSECOMMainBoard.X and no file holds (written from their callers, GUIDE
     /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
@@ -3248,7 +3224,7 @@ namespace BriroDor
     /// </summary>
     public static class CCSEConstants
     {
-        public const string strCSEExchangeCode = "strCSEExchangeCode";
+        public const string strCSEExchangeCode = "CSE"; // the segment list's name (CMDITerminalApp.310.cs)
         public const string strCSEInsTypeEQ = "strCSEInsTypeEQ";
     }
 
@@ -3297,7 +3273,7 @@ namespace BriroDor
     /// </summary>
     public static class CBSECOMConstants
     {
-        public const string strBSECOMExchangeCode = "strBSECOMExchangeCode";
+        public const string strBSECOMExchangeCode = "BSECOM"; // the segment list's name (CMDITerminalApp.310.cs)
     }
 
     /// <summary>
@@ -3956,7 +3932,7 @@ namespace BriroDor
     /// </summary>
     public static class CTulletConstants
     {
-        public const string strTulletExCode = "strTulletExCode";
+        public const string strTulletExCode = "TULLETT"; // the segment list's name (CMDITerminalApp.310.cs)
     }
 
     /// <summary>
@@ -4079,7 +4055,7 @@ namespace BriroDor
     /// </summary>
     public static class CMCX_SXConstants
     {
-        public const string strMCX_SXExchangeCode = "strMCX_SXExchangeCode";
+        public const string strMCX_SXExchangeCode = "MCX-SX"; // the segment list's name (CMDITerminalApp.310.cs)
     }
 
     /// <summary>
@@ -4112,7 +4088,7 @@ namespace BriroDor
     /// </summary>
     public static class CICEXConstants
     {
-        public const string strICEXExchangeCode = "strICEXExchangeCode";
+        public const string strICEXExchangeCode = "ICEX"; // the segment list's name (CMDITerminalApp.310.cs)
     }
 
     /// <summary>
@@ -4135,7 +4111,7 @@ namespace BriroDor
     /// </summary>
     public static class CGlobalIndicesConstants
     {
-        public const string strGlobalIndicesExCode = "strGlobalIndicesExCode";
+        public const string strGlobalIndicesExCode = "Global IDX"; // the segment list's name (CMDITerminalApp.310.cs)
     }
 
     /// <summary>
@@ -4268,5 +4244,13 @@ namespace BriroDor
         {
             SEGMENT_BSE_BOLT = 0
         }
+    }
+    /// <summary>
+    /// EnumLogLevel: the log flag 113.cs and others hand as EnumLogLevel.LEVEL_CRITICAL (TickerPlant_CBOT and TickerPlant_UI each
+    /// declare an EnumLogLevel without it, both imported there): the application log (1).
+    /// </summary>
+    public static class EnumLogLevel
+    {
+        public const short LEVEL_CRITICAL = 1;
     }
 }

@@ -14,6 +14,9 @@ namespace TickerPlant_NMCE
 	/// </summary>
 	public class CNMCEConstants
 	{
+	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+	    // from it; CMDITerminalApp.336.cs switches on that text).
+	    public const string strNMCEExchangeCode = "NMCE";
 		#region	Enumerations
 		/// <summary>
 		/// Message codes of the feed. TerminalNMCEMsgTypes repeats the same numbers for the

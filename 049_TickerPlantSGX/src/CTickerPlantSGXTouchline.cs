@@ -9,6 +9,9 @@ namespace TickerPlant_SGX
     /// </summary>
     public class CTickerPlantSGXTouchline : CGeneralMessage
     {
+        // The contract type the window asked for, which the main program sets on the touchline it hands the
+        // window (as the COMEX, LIFFE and CBOT touchlines carry it).
+        public int m_nContractType;
         public CTickerPlantMsgHeader m_objTickerPlantMsgHeader;
         public int m_nFTCode;
         public byte[] m_btSymbol;
@@ -47,6 +50,7 @@ namespace TickerPlant_SGX
 
         public void CopyFrom(CTickerPlantSGXTouchline f_objTickerPlantSGXTouchline)
         {
+            m_nContractType = f_objTickerPlantSGXTouchline.m_nContractType;
             m_objTickerPlantMsgHeader.CopyFrom(f_objTickerPlantSGXTouchline.m_objTickerPlantMsgHeader);
             m_nFTCode = f_objTickerPlantSGXTouchline.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantSGXTouchline.m_btSymbol, 0, m_btSymbol, 0, 21);

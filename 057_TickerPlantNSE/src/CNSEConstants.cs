@@ -7,6 +7,13 @@ namespace TickerPlant_NSE
     ////////////////////////////////////////////////////////////
     public class CNSEConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).\nIts F&O instruments as the quick watch lists them: the feed's names (INFOFEED_INSTRUMENT_*).
+        public const string strNSEEXCHANGE = "NSE";
+        public const string strINSTRUMENTTYPEFUTIDX = INFOFEED_INSTRUMENT_FUTIDX;
+        public const string strINSTRUMENTTYPEFUTSTK = INFOFEED_INSTRUMENT_FUTSDX;
+        public const string strINSTRUMENTTYPEOPTIDX = INFOFEED_INSTRUMENT_OPTIDX;
+        public const string strINSTRUMENTTYPEOPTSTK = INFOFEED_INSTRUMENT_OPTSDX;
         #region NSE Common Constants
         // NSE token size constants
         public const int INFOFEED_NSE_EQ_SYMBOL_LEN = 10;
@@ -598,6 +605,8 @@ namespace TickerPlant_NSE
         public const string TERMINAL_SERIES_IV = "IV";
         public const string TERMINAL_SERIES_BZ = "BZ";
         public const string TERMINAL_SERIES_E1 = "E1";
+        // The MB series, which the main program's symbol lookup lists beside IV.
+        public const string TERMINAL_SERIES_MB = "MB";
 
         /// <summary>
         /// Has the same text as INFOFEED_INSTRUMENT_FUTIDX but is a separate constant, so changing

@@ -6,6 +6,9 @@ namespace TickerPlant_CBOT
     /// </summary>
     public class CCBOTConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string CBOTExchangeCode = "CBOT";
         public enum TerminalCBOTMsgTypes
         {
             /* Terminal touchline msg code */

@@ -6,6 +6,9 @@ namespace TickerPlant_BFX
     /// </summary>
     public class CBFXConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string BFXExchangeCode = "BFX";
         public enum InfoFeedBFXInstrumentTypes
         {
             INFOFEED_BFX_FAO_INST = 1,

@@ -2,6 +2,9 @@ namespace TickerPlant_FBIL
 {
 	public class CFBILConstants
 	{
+	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+	    // from it; CMDITerminalApp.336.cs switches on that text).
+	    public const string strFBILExCode = "FBIL";
 		/// <summary>
 		/// Terminal and info-feed codes share the same values: touchline is 1 and scrip master is
 		/// 2.

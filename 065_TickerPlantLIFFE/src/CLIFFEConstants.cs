@@ -8,6 +8,9 @@ namespace TickerPlant_LIFFE
 	/// </summary>
 	public class CLIFFEConstants
 	{
+	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+	    // from it; CMDITerminalApp.336.cs switches on that text).
+	    public const string strLIFFEExchangeCode = "LIFFE";
         /// <summary>
         /// Codes for the kind of message in an info-feed record. The byte cast on the first member
         /// does not change the enum's underlying type, which stays int.

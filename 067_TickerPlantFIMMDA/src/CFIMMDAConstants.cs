@@ -8,6 +8,9 @@ namespace TickerPlant_FIMMDA
     /// </summary>
     public class CFIMMDAConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string strFIMMDAExCode = "FIMMDA";
         #region Constants Declaration
 
         //Size of some data arrays

@@ -10,6 +10,9 @@ namespace TickerPlant_GBOT
     /// </summary>
     public class CGBOTConstants
     {
+        // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
+        // from it; CMDITerminalApp.336.cs switches on that text).
+        public const string GBOTExchangeCode = "GBOT";
 
         
          /// List of GBOT field length

@@ -105,6 +105,14 @@ namespace TickerPlant_UI
         {
             enInstrumentTypeMCX = 2
         }
+
+        // The host message codes of the MCX touchline and index classes (CMCXConstants.TerminalMCXMsgTypes), which
+        // the main program (046) switches a message's GetMsgCode() on.
+        public static class MCXMsgCode
+        {
+            public const int TOUCHLINE = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXMsgTypes.TERMINAL_MCX_TOUCHLINE_MSG_CODE;
+            public const int INDICES = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXMsgTypes.TERMINAL_MCX_INDEX_MSG_CODE;
+        }
     }
 
     public static class CNCX
@@ -112,6 +120,23 @@ namespace TickerPlant_UI
         public enum en_NCX
         {
             enExchange_Type_NCX = 35
+        }
+
+        // What the main program (046) switches an NCX (NSE currency) message on: its segment id, the instrument types
+        // of the FAO and IRD scrips (CNCXConstants' INFOFEED_NCX_FAO_INST / _IRD_INST) and the host message codes of the
+        // touchline and open interest classes (CNCXConstants.TerminalNCXMsgTypes).
+        public const int ExchSegment = (int)ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency;
+
+        public static class InstrumentType
+        {
+            public const int FUTCUR = 1;
+            public const int IRD = 2;
+        }
+
+        public static class MsgCode
+        {
+            public const int TOUCHLINE = (int)TickerPlant_NCX.CNCXConstants.TerminalNCXMsgTypes.TERMINAL_NCX_TOUCHLINE_MSG_CODE;
+            public const int OI = (int)TickerPlant_NCX.CNCXConstants.TerminalNCXMsgTypes.TERMINAL_NCXFAO_OPEN_INTEREST_INFO_MSG_CODE;
         }
     }
 

@@ -61,7 +61,7 @@ namespace TickerPlant_UI
         /// Links the window to the others (or unlinks it), through the base's link events, and shows which the
         /// button will do next.
         /// </summary>
-        private void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
+        public void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
         {
             try
             {

@@ -226,7 +226,7 @@ namespace TickerPlant_UI
         /// Links the window to the others (or unlinks it) through the base's link events, and shows what the button
         /// will do next (as Load does).
         /// </summary>
-        private void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
+        public void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
         {
             try
             {

@@ -71,7 +71,12 @@ namespace TickerPlant_UI
         BSEINX = (int)ExchangeCode.BSEINX,
         BSECUR = (int)ExchangeCode.BSECUR,
         NSECOM = (int)ExchangeCode.NSECOM,
-        BSECOM = (int)ExchangeCode.BSECOM
+        BSECOM = (int)ExchangeCode.BSECOM,
+        // The main program's (046) names for the forex segments its subscriptions split keys by.
+        SEGMENT_IND_CCIL = (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL,
+        SEGMENT_IND_INTL = (int)ENUM_TICKERPLANT_SEGMENT_ID.INTLForex,
+        SEGMENT_TP_CONTRIBUTORS = (int)ENUM_TICKERPLANT_SEGMENT_ID.DOMESTICFOREX,
+        SEGMENT_TULLETT = (int)ENUM_TICKERPLANT_SEGMENT_ID.Tullett
     }
 
     /// <summary>

@@ -122,7 +122,7 @@ namespace TickerPlant_UI
         /// For a scrip dropped on the window: f_bNotSupported is set when its exchange (the key's first field)
         /// is none of those whose touchlines the window keys (CGlobal.INDIAN_EXCHANGES), so the drop is ignored.
         /// </summary>
-        private void CheckSegmentIDForTimeSales(int f_nExchange, int f_nSegment, int f_nInstrumentType, ref bool f_bNotSupported)
+        public void CheckSegmentIDForTimeSales(int f_nExchange, int f_nSegment, int f_nInstrumentType, ref bool f_bNotSupported)
         {
             f_bNotSupported = true;
             foreach (System.Reflection.FieldInfo l_objField in typeof(CGlobal.INDIAN_EXCHANGES).GetFields())

@@ -29,7 +29,7 @@ namespace TickerPlant_UI
         private ToolStripMenuItem m_ToolStripMenuItemTools;
         private ToolStripMenuItem m_MenuItemCut;
         private ToolStripMenuItem m_MenuItemCopy;
-        private ToolStripMenuItem m_MenuItemPaste;
+        public ToolStripMenuItem m_MenuItemPaste;
         private ToolStripMenuItem m_MenuItemDelete;
         private ToolStripMenuItem m_ToolStripMenuItemBlankRow;
         private ToolStripMenuItem m_ToolStripMenuItemZoomRow;

@@ -66,7 +66,7 @@ namespace TickerPlant_UI
             }
         }
 
-        private void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
+        public void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
         {
             try
             {

@@ -55,10 +55,10 @@ namespace TickerPlant_UI
         private bool m_bIsAscending;
         private bool m_bIsLinkMktWatch;
         private bool m_bIsExcelWatch;
-        private bool m_bIsComingFromSymbolSearch;
+        public bool m_bIsComingFromSymbolSearch;
         private bool m_bEnableTPPrecision;
-        private int m_nCopiedItemIndex;
-        private bool m_bIsItemCut;
+        public int m_nCopiedItemIndex;
+        public bool m_bIsItemCut;
         private int m_nBlankCounter;
         private System.Collections.Hashtable m_objFormulaHash;
 

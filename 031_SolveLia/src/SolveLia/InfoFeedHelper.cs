@@ -91,6 +91,15 @@ namespace TickerPlant_UI
         /// </summary>
         /// <returns>FormWindowState</returns>
         FormWindowState GetWindowState();
+
+        /// <summary>
+        /// The flag the main program (046) hands a window's ProcessMessage with a touchline it sends to that window
+        /// alone (a scrip being added): 0, the flag under which the windows take a key they do not show yet.
+        /// </summary>
+        enum eMessageProcessIndicator
+        {
+            EXTERNAL_PROCESS = 0
+        }
     }
 
 

@@ -51,6 +51,23 @@ namespace TickerPlant_UI
         // feature 19 and its Excel action 5, as Privilege). No file gives them.
         // 005's savings rates window asks on BSE's cash segment (3) for its securities (1).
         public enum SegmentId { LME = 7, MF_SEGMENT = 28, BSECAPITAL = 3 }
+        // The segments and instrument types of the main program's (046) end-of-day history requests: NSE F&O (NSE, its
+        // derivatives instrument type 2), NSE currency (NCX 35, FAO 1), MCX-SX futures (34, FAO 1) and MCX bullion (MCX 2,
+        // FAO 1), the feed's ids (ENUM_TICKERPLANT_SEGMENT_ID, CGlobal.*_IN_INSTRUMENT_TYPE).
+        public enum TPSegments
+        {
+            NSE_DERIVATIVES_SEGMENT = ENUM_TICKERPLANT_SEGMENT_ID.NSE,
+            NSE_CURRENCY_SEGMENT = ENUM_TICKERPLANT_SEGMENT_ID.NSECurrency,
+            MCX_SX_FUTURES_SEGMENT = ENUM_TICKERPLANT_SEGMENT_ID.MCXSX,
+            MCX_BULLION = ENUM_TICKERPLANT_SEGMENT_ID.MCX
+        }
+        public enum InstrumentTypes
+        {
+            NSE_FUTURE_INSTRUMENT = 2,
+            NSE_CUR_INSTRUMENT = TickerPlant_Global.CGlobal.NCX_IN_INSTRUMENT_TYPE.FAO,
+            MCX_SX_FUTURE_INSTRUMENT = TickerPlant_Global.CGlobal.MCXSX_IN_INSTRUMENT_TYPE.FAO,
+            MCX_BULLION_INSTRUMENT = TickerPlant_Global.CGlobal.MCX_IN_INSTRUMENT_TYPE.FAO
+        }
         public enum SegmentID { LME = 7 }
         public enum InstrumentType { METAL = 1, INSTRUMENT_TYPE_EQ = 1, SECURITY = 1 }
         /// <summary>

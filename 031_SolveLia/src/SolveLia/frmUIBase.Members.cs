@@ -59,13 +59,13 @@ namespace TickerPlant_UI
         public CUIColumnInfo m_objColumnInfo;
         public CUIColumnInfo m_objColumnInfoSelected;
         protected CVisualSettingStructure m_objVisualSetting;
-        protected bool m_bMaximize;
+        public bool m_bMaximize;
         protected bool m_bMinimize;
         protected Point m_objLocation;
         protected Size m_objRestoreSize;
         protected Size m_objDefaultSize;
         protected Point m_objDefaultLocation;
-        protected string m_strLabel;
+        public string m_strLabel;
         protected bool m_bIsSortingAllowed;
         protected int m_nGridViewStartYLocation;
         protected int m_nHeight;
@@ -414,7 +414,7 @@ namespace TickerPlant_UI
         /// Name and display name (byte arrays, in that order) of the column f_nColumnId of the window
         /// f_strFormName, from its built-in profile; an empty list when the window has no such column.
         /// </summary>
-        protected ArrayList GetColumnInfo(string f_strFormName, int f_nColumnId)
+        public ArrayList GetColumnInfo(string f_strFormName, int f_nColumnId)
         {
             ArrayList l_objColumnInfo = new ArrayList();
             CUIColumnInfo l_objDefault = new CUIColumnInfo();
