@@ -5,6 +5,10 @@ namespace TickerPlant_ACE
 	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
 	    // from it; CMDITerminalApp.336.cs switches on that text).
 	    public const string strACEExchangeCode = "ACE";
+	    // The quick watch's ACE instrument types: the instrument names below.
+	    public const string strACEInsTypeFAO = TICKERPLANT_INSTRUMENT_ACE_FAO;
+	    public const string strACEInsTypeSpot = TICKERPLANT_INSTRUMENT_ACE_SPOT;
+	    public const string strACEInsTypeSpread = TICKERPLANT_INSTRUMENT_ACE_SPREAD;
 		/// <summary>
 		/// Message codes of the incoming feed; 101 is the touchline without market depth.
 		/// </summary>

@@ -8,6 +8,9 @@ namespace TickerPlant_CME
         // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
         // from it; CMDITerminalApp.336.cs switches on that text).
         public const string strCMEExchangeCode = "CME";
+        // The quick watch's CME instrument types (the texts its expiry lookup switches on).
+        public const string strCMEExchangeCode_FAO = "CUR-FAO";
+        public const string strCMEExchangeCode_IRD = "CUR-IRD";
         /// <summary>
         /// Message codes for feed records, used in message headers to tell touchline records from
         /// scrip-master records.

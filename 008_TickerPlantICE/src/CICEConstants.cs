@@ -11,6 +11,11 @@ namespace TickerPlant_ICE
         // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
         // from it; CMDITerminalApp.336.cs switches on that text).
         public const string strICEExchangeCode = "ICE";
+        // The quick watch's ICE instruments: the instrument names the ICE scrip stores key and look up by
+        // (CICECommodityScripInfo: FUTURE, OPTION, SPREAD).
+        public const string NSEFAOFUTInstrumentType = "FUTURE";
+        public const string NSEFAOOPTInstrumentType = "OPTION";
+        public const string FAOSprInsTyp = "SPREAD";
         public const int INFOFEED_ICE_FUTURES_SYMBOL_LEN = 20;
         public const int INFOFEED_ICE_FUTURES_OPTION_TYPE_LEN = 2;
         public const int INFOFEED_ICE_FUTURES_MAX_BEST_BID_ASK = 5;

@@ -13,7 +13,7 @@ namespace TickerPlant_MCX_SE
     /// breadth masters. Its records are keyed 34|3|FTCode. Every method returns 0 on success and
     /// -1 on failure.
     /// </summary>
-    internal class CMCXSE_EQIndexMasterInfo
+    public class CMCXSE_EQIndexMasterInfo
     {
         private string m_strQueryString = "";
         private OleDbDataReader m_objDataReader;

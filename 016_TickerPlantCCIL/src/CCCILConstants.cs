@@ -10,6 +10,22 @@ namespace TickerPlant_CCIL
         // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
         // from it; CMDITerminalApp.336.cs switches on that text).
         public const string CCCILExchangeCode = "CCIL";
+        // The quick watch's CCIL instrument types (the texts its symbol search and expiry lookups switch on),
+        // the call-money instrument indicators and the CROMS repo indicators (SPECIAL/BASKET as the CROMS
+        // scrip store reads them; SG the default instrument of its list).
+        public const string NDSOM = "NDSOM";
+        public const string NDSCALLMONEY = "NDS CALL MONEY";
+        public const string NDSTREPS = "TREPS";
+        public const string NDSREPO = "REPO";
+        public const string NDSFOREX = "FOREX";
+        public const string NDSCALL = "CALL";
+        public const string NDSCROMS = "CROMS";
+        public const string NDSCALLMONEYInstrumentIndicatorTerm = INFOFFED_CCIL_NDS_CALL_MONEY_INSTRUMENT_TERM;
+        public const string NDSCALLMONEYInstrumentIndicatorCall = INOFEED_CCIL_NDS_CALL_MONEY_INSTRUMENT_CALL;
+        public const string NDSCALLMONEYInstrumentIndicatorNotice = INFOFEED_CCIL_NDS_CALL_MONEY_INSTRUMENT_NTCE;
+        public const string NDSCROMSInstrumentIndicatorSpecial = "SPECIAL";
+        public const string NDSCROMSInstrumentIndicatorBasket = "BASKET";
+        public const string NDSCROMSRepoIndicatorSG = INFOFFED_CCIL_NDS_OM_INSTRUMENT_SG;
         /// <summary>
         /// Session type is 3 characters, so its buffer in the start-of-day record is 4 bytes.
         /// </summary>

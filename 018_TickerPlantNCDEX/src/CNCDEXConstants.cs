@@ -7,6 +7,15 @@ namespace TickerPlant_NCDEX
 	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
 	    // from it; CMDITerminalApp.336.cs switches on that text).
 	    public const string strNCDEXExchCD = "NCDEX";
+	    // The quick watch's NCDEX F&O instruments: the feed's instrument names below.
+	    public const string strNCDEXInstrumentTypeFUTCOM = INFOFEED_NCDEX_INSTRUMENT_FUTCOM;
+	    public const string strNCDEXInstrumentTypeFUTIDX = INFOFEED_NCDEX_INSTRUMENT_FUTIDX;
+	    public const string strNCDEXInstrumentTypeOPTFUT = INFOFEED_NCDEX_INSTRUMENT_OPTCOM;
+	    // Market type of a normal-market portfolio row (1, as BSE's and MCX-SX's).
+	    public const int NCDEX_MARKET_TYPE_NORMAL = 1;
+	    // The market-type byte the broadcast path hands to the open-interest lookup (the store's key does not use
+	    // it); chosen.
+	    public const byte NCDEX_OPEN_INTEREST_UPDATE = 1;
 		public CNCDEXConstants()
 		{
 		}

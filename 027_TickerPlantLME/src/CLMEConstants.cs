@@ -67,6 +67,20 @@ namespace TickerPlant_LME
 
         public const String INFOFEED_INSTRUMENT_INDEX = "INDEX";
 
+        /// <summary>
+        /// The quick watch's names: the exchange as the segment list names it, and its LME instrument types
+        /// (the instrument names above, as its expiry lookup switches on them).
+        /// </summary>
+        public const String strLMEExchangeCode = "LME";
+        public const String strLMETypeFwdOutright = INFOFEED_INSTRUMENT_FWD_OUTRIGHT;
+        public const String strLMETypeFwdOfficial = INFOFEED_INSTRUMENT_FWD_OFFICIAL;
+        public const String strLMETypeFwdUnofficial = INFOFEED_INSTRUMENT_FWD_UNOFFICIAL;
+        public const String strLMETypeOption = INFOFEED_INSTRUMENT_OPTION;
+        public const String strLMETypeWAREHOUSE = INFOFEED_INSTRUMENT_WAREHOUSE;
+        public const String strLMETypeSpread3M = INFOFEED_INSTRUMENT_SPREAD3M;
+        public const String strLMETypeSpread = INFOFEED_INSTRUMENT_SPREADS;
+        public const String strLMETypeINDEX = INFOFEED_INSTRUMENT_INDEX;
+
         public const String INFOFEED_TRADING_TYPE_RING = "RING";
         public const String INFOFEED_TRADING_TYPE_SELECT = "SELECT";
         public const String INFOFEED_TRADING_TYPE_INTEROFFICE = "INTER OFFICE";

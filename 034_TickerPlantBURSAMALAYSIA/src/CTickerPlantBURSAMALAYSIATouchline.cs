@@ -22,6 +22,11 @@ namespace TickerPlant_BURSAMALAYSIA
     /// </summary>
     public class CTickerPlantBURSAMALAYSIATouchline : CGeneralMessage
     {
+        /// <summary>
+        /// The touchline's message code (the feed's touchline code, 1, which GetMsgCode returns), for a touchline the
+        /// main program builds from the scrip master.
+        /// </summary>
+        public const int TICKERPLANT_BURSAMALAYSIA_MSG_CODE = (int)CBURSAMALAYSIAConstants.InfoFeedBURSAMALAYSIAMsgCode.INFOFEED_BURSA_MALAYSIA_TOUCHLINE_MSG_CODE;
         public CTickerPlantMsgHeader m_objTickerPlantMsgHeader;
         public int m_nFTCode;
         public byte[] m_btSymbol;
@@ -208,6 +213,13 @@ namespace TickerPlant_BURSAMALAYSIA
     /// </summary>
     public class CTickerPlantBURSAMALAYSIAScripDetail
     {
+        /// <summary>
+        /// Copy lengths the main program uses: a symbol's width plus the one byte each buffer reserves past it
+        /// (20 + 1), and an option type's width.
+        /// </summary>
+        public const int BURSAMALAYSIA_SYMBOL_LENGTH = CBURSAMALAYSIAConstants.TERMINAL_BURSAMALAYSIA_SYMBOL_LEN;
+        public const int BURSAMALAYSIA_RESERVED_FIELD_LENGTH = 1;
+        public const int BURSAMALAYSIA_OPTION_TYPE_LENGTH = CBURSAMALAYSIAConstants.TERMINAL_BURSAMALAYSIA_OPTION_TYPE_LEN;
         public int m_nFTCode;
         public byte[] m_btSymbol;
         public byte[] m_btExchangeSymbol;

@@ -8,6 +8,8 @@ namespace TickerPlant_MCX
 	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
 	    // from it; CMDITerminalApp.336.cs switches on that text).\nIts F&O instruments as the quick watch lists them (the feed's instrument names, as CNCDEXConstants' INFOFEED_NCDEX_INSTRUMENT_*).
 	    public const string strMCXExchangeCode = "MCX";
+	    // Market type of a normal-market portfolio row (1, as BSE's and MCX-SX's).
+	    public const int MCX_MARKET_TYPE_NORMAL = 1;
 	    public const string strMCXInstrumentTypeFUTCOM = "FUTCOM";
 	    public const string strMCXInstrumentTypeFUTIDX = "FUTIDX";
 	    public const string strMCXInstrumentTypeOPTFUT = "OPTFUT";

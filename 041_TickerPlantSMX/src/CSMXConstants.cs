@@ -9,6 +9,11 @@ namespace TickerPlant_SMX
         // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
         // from it; CMDITerminalApp.336.cs switches on that text).
         public const string strSMXExchangeCode = "SMX";
+        // The quick watch's SMX instrument types (the texts its expiry lookup switches on).
+        public const string strSMXInsTypeFuture = "FUTURE";
+        public const string strSMXInsTypeOption = "OPTION";
+        public const string strSMXInsTypeSpread = "SPREAD";
+        public const string strSMXInsTypeSpot = "SPOT";
         /// <summary>
         /// Terminal and info-feed message codes use the same numbers, so a code can be passed from
         /// one set to the other without a lookup.

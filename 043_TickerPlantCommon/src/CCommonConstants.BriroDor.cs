@@ -710,8 +710,8 @@ namespace TickerPlant_Common
         public const int NEWS_SORCE_INDEX_ALL = 60;
         public const char DELIMITER_OR = '|';
         public const char DELIMITER_COMMA = '|';
-        public static int LORVADEX_TIMEZONE_OFFSET_IN_HHMM_FORMAT = 0;
-        public static int m_strSeletedTimeZone = 0;
+        public static string LORVADEX_TIMEZONE_OFFSET_IN_HHMM_FORMAT = "";
+        public static string m_strSeletedTimeZone = "";
         public const int MCX_EXCHANGE_INDEX = 64;
         public const int NCDEX_EXCHANGE_INDEX = 65;
         public const int COMMON_SNAPQUOTE_AND_TOUCHLINE_PRIVILEGES_INDEX = 66;

@@ -17,7 +17,7 @@ namespace TickerPlant_Common
         }
         public const int DD_REG_OPEN_INTEREST_INFO = 13;
         public const int NSE_SEGMENT_ID = 4;
-        public const int BSE_SEGMENT_ID = 12;
+        public const int BSE_SEGMENT_ID = 3; // the feed's BSE (ENUM_TICKERPLANT_SEGMENT_ID.BSE); 12 is INTLForex, a literal case beside it in 046's 97.cs
         public const int BSEFO_SEGMENT_ID = 11;
         public const int COMMON_FEED_CONTROL_BCAST_PROFILE_DEL = 3;
         public const int COMMON_FEED_CONTROL_BCAST_FORCE_DEL_REQ = 4;

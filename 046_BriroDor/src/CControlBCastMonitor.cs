@@ -9,7 +9,7 @@ namespace BriroDor
     /// non-fixed and market depth. The Update methods overwrite rather than add, so callers read a
     /// count, change it and write it back.
     /// </summary>
-    internal class CControlBCastDetail
+    internal partial class CControlBCastDetail
     {
         private int m_nFixedInstancesCount;
         private int m_nNonFixedInstancesCount;
@@ -77,7 +77,7 @@ namespace BriroDor
     /// Scrip feeds use caller-supplied keys in one table. Event and price-analysis feeds use keys
     /// built from their fields in a second table.
     /// </summary>
-    internal class CControlBCastMonitor
+    internal partial class CControlBCastMonitor
     {
         public const string TERMINAL_FILE_NAME_CONTROL_BCAST_MONITOR = "ControlBCastMonitor.cs";
 

@@ -42,22 +42,22 @@ namespace BriroDor
                     // The loop bound reads NoOfRecords while it is still in host order. The count
                     // itself is swapped only after the loop. Each (Int32) cast selects the 4-byte
                     // overload, so every field is swapped as 32 bits.
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].QueryIndicator = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].QueryIndicator);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ConditionType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ConditionType);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DataDurationPeriod = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DataDurationPeriod);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType1);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType2);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType1);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType2);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period1);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period2);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod1);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod2);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedInstrumentType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedInstrumentType);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedSegmentId = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedSegmentId);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].UniqueRequestNo = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].UniqueRequestNo);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ContractType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ContractType);
-                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].NoOfBars = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].NoOfBars);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].QueryIndicator = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].QueryIndicator);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ConditionType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ConditionType);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DataDurationPeriod = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DataDurationPeriod);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType1);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].FieldType2);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType1);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].DEMAType2);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period1);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].Period2);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod1);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].xOfPeriod2);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedInstrumentType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedInstrumentType);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedSegmentId = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].RequestedSegmentId);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].UniqueRequestNo = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].UniqueRequestNo);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ContractType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].ContractType);
+                    f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].NoOfBars = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[l].NoOfBars);
                 }
                 // Swapped after the loop on purpose: swapping first would make the loop bound a
                 // byte-swapped value.
@@ -158,22 +158,22 @@ namespace BriroDor
                 {
                     // The bound uses the host-order NoOfRecords, which is swapped only after this
                     // loop.
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].QueryIndicator = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].QueryIndicator);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ConditionType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ConditionType);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].DataDurationPeriod = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].DataDurationPeriod);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType1);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType2);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType1);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType2);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period1);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period2);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod1);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod2);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedInstrumentType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedInstrumentType);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedSegmentId = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedSegmentId);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].UniqueRequestNo = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].UniqueRequestNo);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ContractType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ContractType);
-                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].NoOfBars = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].NoOfBars);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].QueryIndicator = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].QueryIndicator);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ConditionType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ConditionType);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].DataDurationPeriod = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].DataDurationPeriod);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType1);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].FieldType2);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType1);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].TEMAType2);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period1);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].Period2);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod1);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].xOfPeriod2);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedInstrumentType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedInstrumentType);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedSegmentId = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].RequestedSegmentId);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].UniqueRequestNo = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].UniqueRequestNo);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ContractType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].ContractType);
+                    f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].NoOfBars = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[l].NoOfBars);
                 }
                 // Swapping here rather than before the loop keeps the loop bound a real record
                 // count.
@@ -262,25 +262,25 @@ namespace BriroDor
                 {
                     // The bound is the host-order NoOfRecords. Every field is cast to Int32 so it
                     // swaps as 4 bytes.
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedSegmentId = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedSegmentId);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedInstrumentType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedInstrumentType);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ContractType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ContractType);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType1);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType2);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].DataDuarationPeriod = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].DataDuarationPeriod);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period1);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period2);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SATSPeriod = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SATSPeriod);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SAKSPeriod = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SAKSPeriod);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod1);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod2);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType1 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType1);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType2 = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType2);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ZpercentOfPeriod = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ZpercentOfPeriod);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ConditionType = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ConditionType);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].QueryIndicator = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].QueryIndicator);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].NoOfBars = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].NoOfBars);
-                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].UniqueRequestNo = IPAddress.HostToNetworkOrder((Int32)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].UniqueRequestNo);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedSegmentId = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedSegmentId);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedInstrumentType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].RequestedInstrumentType);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ContractType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ContractType);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType1);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].IchimokuType2);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].DataDuarationPeriod = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].DataDuarationPeriod);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period1);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].Period2);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SATSPeriod = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SATSPeriod);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SAKSPeriod = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].SAKSPeriod);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod1);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].xofPeriod2);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType1 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType1);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType2 = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].FieldType2);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ZpercentOfPeriod = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ZpercentOfPeriod);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ConditionType = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].ConditionType);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].QueryIndicator = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].QueryIndicator);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].NoOfBars = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].NoOfBars);
+                    f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].UniqueRequestNo = IPAddress.HostToNetworkOrder((Int16)f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[l].UniqueRequestNo);
                 }
                 // The count is swapped last, after the loop no longer needs it as a bound.
                 f_stInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords = IPAddress.HostToNetworkOrder(f_stInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords);

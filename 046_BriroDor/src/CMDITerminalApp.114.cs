@@ -278,7 +278,7 @@ namespace BriroDor
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
                                     TickerPlant_MCX_SE.CTickerPlantMCXSEIndex l_objMCXIndex = (TickerPlant_MCX_SE.CTickerPlantMCXSEIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, ref l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXSE_EQIndexMasterInfo.CreateKey() failed.", 1);
                                         return -1;

@@ -411,7 +411,7 @@ namespace BriroDor
 				l_strKey = "";
 				// The key is built from segment, FTCode, series and market type. This same key is
 				// used by the delete path, which splits it on '|'.
-				if( -1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey( TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, CNSEConstants.SEGMENT_ID_NSECM,l_tagInfoFeedNSEEQProfileReq.FTCode, l_tagInfoFeedNSEEQProfileReq.Series, l_tagInfoFeedNSEEQProfileReq.MarketType,out l_strKey ) )
+				if( -1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey( TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, CNSEConstants.SEGMENT_ID_NSECM,l_tagInfoFeedNSEEQProfileReq.FTCode, l_tagInfoFeedNSEEQProfileReq.Series, l_tagInfoFeedNSEEQProfileReq.MarketType,ref l_strKey ) )
 				{
 					CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQCntrlBCast()", "CNSEEQTouchlineDetail.CreateKey() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 					return -1;

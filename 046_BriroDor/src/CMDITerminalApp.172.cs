@@ -158,9 +158,9 @@ namespace BriroDor
             // The company-name field carries the FT description, not strCompanyName.
             Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(strFtDescr), 0, objLorvaDexMCXSEDERVTouchline.m_btCompanyName, 0, System.Text.Encoding.ASCII.GetBytes(strFtDescr).Length);
             
-            // Integer division: face value 10000 with decimal locator 100 gives 100. A decimal
-            // locator of 0 throws.
-            objLorvaDexMCXSEDERVTouchline.m_nFaceValue = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue / objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator;
+            // Face value 10000 with decimal locator 100 gives 100 (the locator is a double, the
+            // touchline's face value an int: the quotient is truncated).
+            objLorvaDexMCXSEDERVTouchline.m_nFaceValue = (int)(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue / objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator);
             objLorvaDexMCXSEDERVTouchline.m_nDecimalLocator = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator;
             Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentCode, 0, objLorvaDexMCXSEDERVTouchline.m_btSymbol, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_CODE_SIZE);
             Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLorvaDexMCXSEDERVTouchline.m_btInstrumentName, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_NAME_SIZE);

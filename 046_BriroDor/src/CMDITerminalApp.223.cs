@@ -179,7 +179,7 @@ namespace BriroDor
                                               objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
 
             objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 
-                                              CTickerPlantBURSAMALAYSIATouchline.LORVADEX_BURSAMALAYSIA_MSG_CODE;
+                                              CTickerPlantBURSAMALAYSIATouchline.TICKERPLANT_BURSAMALAYSIA_MSG_CODE;
 
             objLorvaDexBURSAMALAYSIATouchline.m_objTickerPlantMsgHeader.m_nMsgLength = 
                                               objLorvaDexBURSAMALAYSIAScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;

@@ -446,7 +446,7 @@ namespace BriroDor
                 CTickerPlantMCXSEIndex objTPMCXSEIndex = new CTickerPlantMCXSEIndex();
 
                 // Create The Key For The IndicesData.
-                if (-1 == CMCXSE_EQIndexMasterInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, out strKey))
+                if (-1 == CMCXSE_EQIndexMasterInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXSEEQIndicesBCastRequest()", "CMCXSEEQIndexInfo.CreateKey Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;

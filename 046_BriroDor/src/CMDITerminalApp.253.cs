@@ -56,7 +56,7 @@ namespace BriroDor
                 AnylzyData.Append('|' + "2541" + "=" + f_objTickerDataInfo.m_nStrikePrice * 100);//9
                 AnylzyData.Append('|' + "2542" + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btOptionType));//10
                 AnylzyData.Append('|' + "2540" + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btMarketType));//11
-                AnylzyData.Append('|' + "2520" + "=" + (Math.Round((f_objTickerDataInfo.m_nLastTradeRate / 100), 2)));
+                AnylzyData.Append('|' + "2520" + "=" + (Math.Round((f_objTickerDataInfo.m_nLastTradeRate / 100.0), 2)));
                 AnylzyData.Append('|' + "2517" + "=" + f_objTickerDataInfo.m_nTradedVolume);//23
                 AnylzyData.Append('|' + "2546" + "=");//24
                 
@@ -66,10 +66,10 @@ namespace BriroDor
                 AnylzyData.Append('|' + "2515" + "=" + f_objTickerDataInfo.m_nCloseRate);//17
                 // This needs at least one best buy/sell entry; an empty array throws
                 // IndexOutOfRangeException.
-                AnylzyData.Append('|' + "2508" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100), 2)));//18
-                AnylzyData.Append('|' + "2509" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty / 100), 2)));//19
-                AnylzyData.Append('|' + "2510" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100), 2)));//20
-                AnylzyData.Append('|' + "2511" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty / 100), 2)));//21
+                AnylzyData.Append('|' + "2508" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100.0), 2)));//18
+                AnylzyData.Append('|' + "2509" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty / 100.0), 2)));//19
+                AnylzyData.Append('|' + "2510" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100.0), 2)));//20
+                AnylzyData.Append('|' + "2511" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty / 100.0), 2)));//21
                 AnylzyData.Append('|' + "2565" + "=" + f_objTickerDataInfo.m_nPreviousCloseRate);//26
                 // The record is stored in the hidden field and also passed straight to the page's
                 // AddOrUpdateHashTable script function.
@@ -175,11 +175,11 @@ namespace BriroDor
                 AnylzyData.Append('|' + "2539" + "=" + f_objTickerDataInfo.m_nPercentageChange);//31
                 // This needs at least one best buy/sell entry. Only buy and sell rates are sent,
                 // not quantities.
-                AnylzyData.Append('|' + "2508" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100), 2)));//18
-                AnylzyData.Append('|' + "2510" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100), 2)));//20
+                AnylzyData.Append('|' + "2508" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100.0), 2)));//18
+                AnylzyData.Append('|' + "2510" + "=" + (Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100.0), 2)));//20
                 AnylzyData.Append('|' + "2564" + "=" + f_objTickerDataInfo.m_nNetChange);//30
                 
-                AnylzyData.Append('|' + "2520" + "=" + Math.Round((f_objTickerDataInfo.m_nLastTradeRate / 100), 2));//16
+                AnylzyData.Append('|' + "2520" + "=" + Math.Round((f_objTickerDataInfo.m_nLastTradeRate / 100.0), 2));//16
                 // Tag 1004 carries the raw header timestamp in seconds, next to the formatted time
                 // in 1011.
                 AnylzyData.Append('|' + "1004" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);//32

@@ -133,9 +133,9 @@ namespace BriroDor
                 // Bid and ask are divided by 100 and rounded to two places before sending. The
                 // cross-currency method sends the raw rates, so the page gets different scales for
                 // key 2508 and 2510 depending on which method sent them.
-                l_strTemp.Append('|' + (2508).ToString() + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100, 2));
+                l_strTemp.Append('|' + (2508).ToString() + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100.0, 2));
                 l_strTemp.Append('|' + (2509).ToString() + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty);
-                l_strTemp.Append('|' + (2510).ToString() + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100, 2));
+                l_strTemp.Append('|' + (2510).ToString() + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100.0, 2));
                 l_strTemp.Append('|' + (2511).ToString() + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty);
 
                 l_strTemp.Append('|' + (2512).ToString() + "=" + f_objTickerDataInfo.m_nOpenRate);

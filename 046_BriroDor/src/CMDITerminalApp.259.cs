@@ -129,14 +129,13 @@ namespace BriroDor
                 // Open interest is always sent as 0 and block deal always as N for these feeds.
                 l_sbProfileString.Append("|" + FieldId.f_OPEN_INTEREST + "=" + 0);
                 l_sbProfileString.Append("|" + FieldId.f_PREVIOUS_CLOSE + "=" + f_objTickerDataInfo.m_nPreviousCloseRate);
-                // The rate is divided by 100 before rounding to two places. If m_nBuyRate is an
-                // integer type the division truncates first, so 12345 gives 123 rather than
+                // The rate is divided by 100.0 before rounding to two places, so 12345 gives
                 // 123.45. Only the first depth level is read, so m_objBestBuySell must hold at
                 // least one entry.
-                l_sbProfileString.Append("|" + FieldId.f_BEST_BUY_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100, 2));
+                l_sbProfileString.Append("|" + FieldId.f_BEST_BUY_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100.0, 2));
                 l_sbProfileString.Append("|" + FieldId.f_BEST_BUY_QTY + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty);
                 l_sbProfileString.Append("|" + FieldId.f_BEST_SELL_QTY + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty);
-                l_sbProfileString.Append("|" + FieldId.f_BEST_SELL_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100, 2));
+                l_sbProfileString.Append("|" + FieldId.f_BEST_SELL_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100.0, 2));
 
                 // The page reads the profile string from the hidden field only when the init
                 // button's onclick fires, so the value must be set before the event is raised.
@@ -195,10 +194,10 @@ namespace BriroDor
                 l_sbProfileString.Append("|" + FieldId.f_PREVIOUS_CLOSE + "=" + f_objTickerDataInfo.m_nPreviousCloseRate);
                 // The same integer-division caveat as the futures path applies to both best rates
                 // here.
-                l_sbProfileString.Append("|" + FieldId.f_BEST_BUY_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100, 2));
+                l_sbProfileString.Append("|" + FieldId.f_BEST_BUY_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyRate / 100.0, 2));
                 l_sbProfileString.Append("|" + FieldId.f_BEST_BUY_QTY + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nBuyQty);
                 l_sbProfileString.Append("|" + FieldId.f_BEST_SELL_QTY + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty);
-                l_sbProfileString.Append("|" + FieldId.f_BEST_SELL_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100, 2));
+                l_sbProfileString.Append("|" + FieldId.f_BEST_SELL_RATE + "=" + Math.Round(f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate / 100.0, 2));
 
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", l_sbProfileString.ToString());
                 m_WebBrowserTicker.Document.GetElementById("m_BtnAppletInit").RaiseEvent("onclick");

@@ -183,7 +183,7 @@ namespace BriroDor
         /// 1980-01-02 00:00:00, and negative values give earlier times. DateTime is immutable, so
         /// the AddSeconds result must be assigned back.
         /// </summary>
-        private DateTime ConvertDate(int f_strTimeStamp)
+        private static DateTime ConvertDate(int f_strTimeStamp)
         {
             DateTime date = new DateTime(1980, 1, 1);
             date = date.AddSeconds(f_strTimeStamp);

@@ -102,15 +102,15 @@ namespace BriroDor
                                 // The division paths show two decimals: each raw rate is divided
                                 // by 100 and rounded to 2 places. The last price shown is taken
                                 // from the close rate, not a last-trade field.
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -125,28 +125,28 @@ namespace BriroDor
                         {
                             case 1://MSGTYPE_REGULAR
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                             case 2://MSGTYPE_INDEX
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 1 + "|" + nFTCode;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -171,28 +171,28 @@ namespace BriroDor
                                 // option type, in that order.
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                         nIdentifierOfTheUnderlying + '|' + nContractExpiry + '|' + nStrikePrice + '|' + strOptionType;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                             case 2://MSGTYPE_INDEX
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 1 + "|" + nFTCode;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -205,28 +205,28 @@ namespace BriroDor
                                 nInstrumentIdentifier = f_objTickerDataInfo.m_nInstrumentIdentifier;
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                         nInstrumentIdentifier;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                             case 2://MSGTYPE_INDEX
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 1 + "|" + nFTCode;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -303,15 +303,15 @@ namespace BriroDor
                                 // symbol. Swapping them changes the lookup text.
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                         nInstrumentIdentifier + '|' + CCommonFunctions.RemoveTrailingNullChar(btSymbol);
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -357,15 +357,15 @@ namespace BriroDor
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                         strUniqueIdentifier + '|' + CCommonFunctions.RemoveTrailingNullChar(btSymbol) + '|' +
                                         nContractExpiry + '|' + nStrikePrice + '|' + strOptionType;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -384,15 +384,15 @@ namespace BriroDor
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                         strUniqueIdentifier + '|' + CCommonFunctions.RemoveTrailingNullChar(btSymbol) + '|' +
                                         nContractExpiry + '|' + nStrikePrice + '|' + strOptionType;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -412,15 +412,15 @@ namespace BriroDor
                                 // for the segment number.
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                          nIdentifierOfTheUnderlying + '|' + nContractExpiry + '|' + nStrikePrice + '|' + strOptionType;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -449,28 +449,28 @@ namespace BriroDor
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                          strInstrument + '|' +
                                         nContractExpiry + '|' + nStrikePrice + '|' + strOptionType + '|' + strExpDate + '|' + strExchangeSymbol;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                             case 2://MSGTYPE_INDEX
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 1 + "|" + nFTCode;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -484,28 +484,28 @@ namespace BriroDor
                                 // Type 2 regular quotes in this segment are keyed by the trimmed
                                 // symbol alone.
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' + strExchangeSymbol;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                             case 2://MSGTYPE_INDEX
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 1 + "|" + nFTCode;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                         }
@@ -523,15 +523,15 @@ namespace BriroDor
                                 strOptionType = CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btOptionType);
                                 strTemp = nSegmentId + "|" + nInstrumentType + "|" + 0 + "|" + nFTCode + '|' +
                                          nIdentifierOfTheUnderlying + '|' + nContractExpiry + '|' + nStrikePrice + '|' + strOptionType;
-                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100, 2);
+                                dTemp = Math.Round(f_objTickerDataInfo.m_nCloseRate / 100.0, 2);
                                 strLastRate = dTemp.ToString("0.00").Trim();
-                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100, 2);
+                                dTemp1 = Math.Round(f_objTickerDataInfo.m_nOpenRate / 100.0, 2);
                                 strOpenRate = dTemp1.ToString("0.00");
-                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100, 2);
+                                dTemp2 = Math.Round(f_objTickerDataInfo.m_nHighRate / 100.0, 2);
                                 strHighRate = dTemp2.ToString("0.00");
-                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100, 2);
+                                dTemp3 = Math.Round(f_objTickerDataInfo.m_nLowRate / 100.0, 2);
                                 strLowRate = dTemp3.ToString("0.00");
-                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100, 2);
+                                dTemp4 = Math.Round(f_objTickerDataInfo.m_nPreviousCloseRate / 100.0, 2);
                                 strPrevCloseRate = dTemp4.ToString("0.00");
                                 break;
                             // An explicit default clears the key for unhandled message types.

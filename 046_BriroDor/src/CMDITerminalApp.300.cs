@@ -22,7 +22,7 @@ namespace BriroDor
 			if (f_bProcessAlert)
 				m_objHashTableAlertData.Clear();
 			m_strUserLoginId = "";
-			l_strPreferencesFilePath = l_strPreferencesFilePath + @"\" + m_strUserId + @"\Preferences.dat";
+			string l_strPreferencesFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + m_strUserId + @"\Preferences.dat";
 			string l_strPortfolioFilePath = "";
 			string filePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + m_strUserId + @"\Portfolio\Alerts";
 			if (!filePath.EndsWith(@"\"))

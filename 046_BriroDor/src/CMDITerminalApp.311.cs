@@ -39,7 +39,7 @@ namespace BriroDor
 							// here.
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for BSECOMFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for BSECOMFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -52,7 +52,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NSECOM))).ToString() + '|' + ((int)SERIES.EOP).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSECOMFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSECOMFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -60,7 +60,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NSECOM))).ToString() + '|' + ((int)SERIES.SPOT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSECOMFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSECOMFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -73,7 +73,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.ICEX))).ToString() + '|' + ((int)SERIES.EOP).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for ICEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for ICEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							// Setting SelectedIndex to 0 throws ArgumentOutOfRangeException when
@@ -86,7 +86,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.ICEX))).ToString() + '|' + ((int)SERIES.SPOT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX SPOT Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX SPOT Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -100,7 +100,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.BSE))).ToString() + '|' + ((int)SERIES.EQ).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for BSE Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for BSE Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -113,7 +113,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.MCX))).ToString() + '|' + ((int)SERIES.EOP).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -121,7 +121,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.MCX))).ToString() + '|' + ((int)SERIES.SPOT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX SPOT Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX SPOT Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -135,7 +135,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NCDEX))).ToString() + '|' + ((int)SERIES.EOP).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCDEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCDEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -144,7 +144,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NCDEX))).ToString() + '|' + ((int)SERIES.SPOT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCDEX SPOT Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCDEX SPOT Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -158,7 +158,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NYMEX))).ToString() + '|' + ((int)SERIES.EOP).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NYMEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NYMEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -172,7 +172,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.COMEX))).ToString() + '|' + ((int)SERIES.EOP).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for COMEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for COMEX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -186,7 +186,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NSE))).ToString() + '|' + ((int)SERIES.EQ).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -197,7 +197,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NSE))).ToString() + '|' + ((int)SERIES.EQ).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -209,7 +209,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NSE))).ToString() + '|' + ((int)SERIES.EQ).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -218,7 +218,7 @@ namespace BriroDor
 							strKey = ((int)(Convert.ToChar(TPSegments.NSE))).ToString() + '|' + ((int)SERIES.EQ).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -227,7 +227,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.NSE)).ToString() + '|' + ((int)SERIES.EOP).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0;
@@ -239,7 +239,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.NSE)).ToString() + '|' + ((int)SERIES.SPEQ).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -248,7 +248,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.NSE)).ToString() + '|' + ((int)SERIES.WDM).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE WDM Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE WDM Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -256,7 +256,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.NSE)).ToString() + '|' + ((int)SERIES.DEBT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE DEBT Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE DEBT Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -266,7 +266,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.NSE)).ToString() + '|' + ((int)SERIES.CBLO).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE DEBT Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NSE DEBT Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0;
@@ -296,7 +296,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.FOREX)).ToString() + '|' + ((int)SERIES.FORWARD).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for INTL FOREX FWD Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for INTL FOREX FWD Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -305,7 +305,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.FOREX)).ToString() + '|' + ((int)SERIES.SPOT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for INTL FOREX Spot Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for INTL FOREX Spot Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -314,7 +314,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.FOREX)).ToString() + '|' + ((int)SERIES.CROSSCUR).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for INTL FOREX Spot Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for INTL FOREX Spot Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -323,7 +323,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.FOREX)).ToString() + '|' + ((int)SERIES.MIFOR).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FOREX MIFOR Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FOREX MIFOR Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -332,7 +332,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.FOREX)).ToString() + '|' + ((int)SERIES.TDR).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FOREX TDR Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FOREX TDR Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -343,7 +343,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.FOREX)).ToString() + '|' + ((int)SERIES.MIFOR).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FOREX MIFOR Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FOREX MIFOR Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -357,7 +357,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.LME)).ToString() + '|' + ((int)SERIES.METAL).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Metal Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Metal Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -365,7 +365,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.LME)).ToString() + '|' + ((int)SERIES.PLASTIC).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Plastic Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Plastic Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -373,7 +373,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.LME)).ToString() + '|' + ((int)SERIES.STEEL).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Steel Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Steel Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -382,7 +382,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.LME)).ToString() + '|' + ((int)SERIES.INDEX).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Steel Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for LME Steel Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -398,7 +398,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MCXSE_R)).ToString() + '|' + ((int)SERIES.CURR).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -407,7 +407,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MCXSE_R)).ToString() + '|' + ((int)SERIES.INT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -416,7 +416,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MCXSE_R)).ToString() + '|' + ((int)SERIES.EQT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE EQ Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -424,7 +424,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MCXSE_R)).ToString() + '|' + ((int)SERIES.DER).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE DER Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE DER Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -433,7 +433,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MCXSE_R)).ToString() + '|' + ((int)SERIES.DEBTY).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE DEBTY Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCXSE DEBTY Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -450,7 +450,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.NSECUR)).ToString() + '|' + ((int)SERIES.FUTIDX).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCXFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCXFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -458,7 +458,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.NSECUR)).ToString() + '|' + ((int)SERIES.FUTIRT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCXFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for NCXFAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -471,7 +471,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.TP_CCIL)).ToString() + '|' + ((int)SERIES.CCIL_HFT_NDS_OM).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL NDSOM Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL NDSOM Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -480,7 +480,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.TP_CCIL)).ToString() + '|' + ((int)SERIES.CCIL_NDS_CALL_MONEY).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL NDS Call Money Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL NDS Call Money Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -489,7 +489,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.TP_CCIL)).ToString() + '|' + ((int)SERIES.CCIL_TREPS).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL CBLO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL CBLO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -498,7 +498,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.TP_CCIL)).ToString() + '|' + ((int)SERIES.CCIL_REPO).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL REPO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL REPO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0;	
@@ -507,7 +507,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.TP_CCIL)).ToString() + '|' + ((int)SERIES.CCIL_CALL).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL CALL Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL CALL Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -516,7 +516,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.TP_CCIL)).ToString() + '|' + ((int)SERIES.CCIL_FOREX).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL FOREX Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL FOREX Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -527,7 +527,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.TP_CCIL)).ToString() + '|' + ((int)SERIES.CCIL_TREPS_INT).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL NDSOM Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for CCIL NDSOM Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -541,7 +541,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MONEYMARKET)).ToString() + '|' + ((int)SERIES.CD).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Money Market Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Money Market Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -549,7 +549,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MONEYMARKET)).ToString() + '|' + ((int)SERIES.OIS).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Money Market Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Money Market Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -559,7 +559,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.MONEYMARKET)).ToString() + '|' + ((int)SERIES.OIS).ToString();
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Money Market Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Money Market Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							break;
@@ -577,7 +577,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.Tullett)).ToString() + '|' + ((int)SERIES.TULLETT_FOREX_FWD) + '|' + '1';
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett ForexFWD Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett ForexFWD Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -588,7 +588,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.Tullett)).ToString() + '|' + ((int)SERIES.TULLETT_FOREX_FWD) + '|' + '2';
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett ForexSpot Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett ForexSpot Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							this.m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -597,7 +597,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.Tullett)).ToString() + '|' + ((int)SERIES.TULLETT_FOREX_FWD) + '|' + '3';
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett MM Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett MM Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -606,7 +606,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.Tullett)).ToString() + '|' + ((int)SERIES.TULLETT_FOREX_FWD) + '|' + '4';
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett Bond Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett Bond Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -615,7 +615,7 @@ namespace BriroDor
 							strKey = ((int)Convert.ToChar(TPSegments.Tullett)).ToString() + '|' + ((int)SERIES.TULLETT_FOREX_FWD) + '|' + '5';
 							if(-1 == SearchKey(strKey))
 							{
-								CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett FX Option Failed",(short)(Error.ERROR));/* is Error And Exit*/
+								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for Tullett FX Option Failed",(short)(Error.ERROR));/* is Error And Exit*/
 								return -1;
 							}
 							m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -630,7 +630,7 @@ namespace BriroDor
 						strKey = ((int)Convert.ToChar(TPSegments.FIMMDA)).ToString() + '|' + ((int)SERIES.BENCHINDX_FIMMDA).ToString();
 						if(-1 == SearchKey(strKey))
 						{
-							CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FIMMDA Benchmark Index Failed",(short)(Error.ERROR));/* is Error And Exit*/
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FIMMDA Benchmark Index Failed",(short)(Error.ERROR));/* is Error And Exit*/
 							return -1;
 						}
 						m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -642,7 +642,7 @@ namespace BriroDor
 						strKey = ((int)Convert.ToChar(TPSegments.FBIL)).ToString() + '|' + ((int)SERIES.BENCHINDX_FBIL).ToString();
 						if(-1 == SearchKey(strKey))
 						{
-							CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FBIL Benchmark Index Failed",(short)(Error.ERROR));/* is Error And Exit*/
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FBIL Benchmark Index Failed",(short)(Error.ERROR));/* is Error And Exit*/
 							return -1;
 						}
 						m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -655,7 +655,7 @@ namespace BriroDor
 					if(-1 == SearchKey(strKey))
 					{
 
-						CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FIMMDA Benchmark Index Failed",(short)(Error.ERROR));/* is Error And Exit*/
+						CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for FIMMDA Benchmark Index Failed",(short)(Error.ERROR));/* is Error And Exit*/
 						return -1;
 					}
 					m_ComboBoxSymbol.SelectedIndex = 0; 
@@ -839,7 +839,7 @@ namespace BriroDor
 						strKey = ((int)Convert.ToChar(TPSegments.LIFFE_SEGMENT)).ToString() + '|' + ((int)SERIES.LIFFE_FO).ToString();
 						if(-1 == SearchKey(strKey))
 						{
-							CErrorLog.WriteLog(this.TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH,"SymbolSearch()","SearchKey() for MCX FAO Failed",(short)(Error.ERROR));/* is Error And Exit*/
 							return -1;
 						}
 						m_ComboBoxSymbol.SelectedIndex = 0; 

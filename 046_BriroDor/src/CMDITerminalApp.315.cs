@@ -687,7 +687,7 @@ namespace BriroDor
                 else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_BSE_EQUITY || f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCDEX)
                 {
                     if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
-                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
+                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
@@ -697,7 +697,7 @@ namespace BriroDor
                 else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NCEX)
                 {
                     if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
-                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
+                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
@@ -707,7 +707,7 @@ namespace BriroDor
                 else if (f_nSegmentId == TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NMCE)
                 {
                     if (m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM ||
-                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX)
+                        m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
                         m_ComboBoxExpiryDate.Items.Insert(2, "NEXT");
@@ -718,8 +718,8 @@ namespace BriroDor
                 {
                     if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
                         || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_OPT_CURR
-                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX
-                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTSTK
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_STOCK
                         || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_FUTURE_IRD)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");
@@ -731,8 +731,8 @@ namespace BriroDor
                 {
                     if (m_ComboBoxInstrumentType.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_COMMODITY_FUT
                         || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_OPT_CURR
-                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTIDX
-                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.LORVADEX_INSTRUMENT_FIELD_ID_FUTSTK
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_INDEX
+                        || m_ComboBoxInstrument.Text == TickerPlant_UI.CUIConstants.TICKERPLANT_INSTRUMENT_FIELD_ID_FUTURE_STOCK
                         || m_ComboBoxInstrument.Text == TickerPlant_Common.CMCXSECommon.INSTRUMENT_FIELD_ID_FUTURE_IRD)
                     {
                         m_ComboBoxExpiryDate.Items.Insert(1, "NEAR");

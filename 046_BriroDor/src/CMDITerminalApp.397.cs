@@ -93,7 +93,7 @@ public partial class CMDITerminalApp : System.Windows.Forms.Form
             // market watch.
             f_strSelectedKey = f_strSelectedKey + "@@@STATICCHART";
         }
-        m_objfrmMarketWatch.m_eventCallSelectChart(f_strSelectedKey, 0, f_nMsgType, f_strChartTitle, f_strViewType);
+        f_objfrmMarketWatch_m_eventCallSelectChart(f_strSelectedKey, 0, f_nMsgType, f_strChartTitle, f_strViewType); // the handler the market watch's event is wired to (an event cannot be raised from outside its window)
     }
     /*
      * Applying Performance Chart inside Terminal

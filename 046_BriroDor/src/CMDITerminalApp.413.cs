@@ -147,6 +147,9 @@ namespace BriroDor
 				strUnderlyingAssetName ="";
 				StringBuilder strScripInfo=new StringBuilder();
                 short shReqType = 0;
+                // Exist status filled by the CCIL scrip lookups (ref short); the BSEINX branch stamps its time.
+                short segmentType = 0;
+                System.DateTime dtCommentDate;
 				// Each exchange and segment builds its own '|'-separated detail string, and the
 				// field order differs between branches. CFrmTimeSales and the key table see these
 				// strings as they are, so keep each branch's order as it is. An exchange or
@@ -545,7 +548,7 @@ namespace BriroDor
 						strMaturityDate =dtManBaseDate.Date.ToString("ddMMMyyyy").ToUpper();
 
 						nScripIdentifier=f_objTickerPlantMarketWatchData.m_nFTCode ;
-						strScripInfo.Append(((int)nExchangeCode).ToString()).Append('|').Append(nSegment.ToString()).Append('|').Append(f_objTickerPlantMarketWatchData.m_nFTCode.ToString()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btISIN).Trim('\0').Trim()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentID).Trim('\0').Trim()).Append('|').Append(strUnderlyingAssetName).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btShortDescription).Trim('\0').Trim()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentDescription).Trim('\0').Trim()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btMaturity).Trim('\0').Trim()).Append('|').Append(System.Convert.ToChar(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_chISINFlag).ToString().Trim('\0').Trim());
+						strScripInfo.Append(((int)nExchangeCode).ToString()).Append('|').Append(nSegment.ToString()).Append('|').Append(f_objTickerPlantMarketWatchData.m_nFTCode.ToString()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btISIN).Trim('\0').Trim()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrument).Trim('\0').Trim()).Append('|').Append(strUnderlyingAssetName).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentShortDescription).Trim('\0').Trim()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btInstrumentDescription).Trim('\0').Trim()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_btMaturity).Trim('\0').Trim()).Append('|').Append(System.Convert.ToChar(f_objTickerPlantCCILRBINDSOMScripInfo.m_objTickerPlantCCILRBINDSOMScripDetail.m_chISINFlag).ToString().Trim('\0').Trim());
 						break;
 					case (int)TickerPlant_Common.CCCILSegments.CCILBOND:
 						str = f_strKey;

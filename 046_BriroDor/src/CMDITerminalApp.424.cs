@@ -1404,7 +1404,7 @@ namespace BriroDor
 						strSymbolDetails.Append(CCommonFunctions.RemoveTrailingNullChar(btNMCEInstrumentType));
 						break;
 
-					case (int)DGCX:
+					case (int)TickerPlant_UI.ENUM_TICKERPLANT_SEGMENT_ID.DGCX: // not a DGCX member: DGCX names a namespace in this class's pieces
 						switch(nSegmentId)
 						{
 							case (int)DGCXFAO:

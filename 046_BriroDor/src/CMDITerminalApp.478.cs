@@ -219,7 +219,10 @@ namespace BriroDor
             FULL = 0,
             INCREMENTAL = 1,
             FULLMAX = 2,
-            DEFAULT = 3
+            DEFAULT = 3,
+            FULLMIN = 4,
+            CURRENTDAYANDINCREMENTAL = 5,
+            FTP = 6
         }
 
         private enum EventTrackerConfigSettings

@@ -334,46 +334,46 @@ namespace BriroDor
                 // Each lookup handler is added only while its event is still null, so switching
                 // the toolbar off and on again does not stack duplicate handlers that would answer
                 // the same request several times.
-                if (null == m_eventIssuerList)
+                if (null == l)
                 {
                     m_eventIssuerList += new m_objIssuerList(CMDITerminalApp_m_eventIssuerList);
                 }
-                if (null == m_eventIssuerTypeList)
+                if (null == n)
                 {
                     m_eventIssuerTypeList += new m_objIssuerTypeList(CMDITerminalApp_m_eventIssuerTypeList);
                 }
-                if (null == m_eventGetIssuerTypeList)
+                if (null == p)
                 {
                     m_eventGetIssuerTypeList += new m_objGetIssuerTypeList(CMDITerminalApp_m_eventGetIssuerTypeList);                                            
                 }
-                if (null == m_eventNSEDEBTInstrumentList)
+                if (null == r)
                 {
                     m_eventNSEDEBTInstrumentList += new m_objNSEDEBTInstrumentList(CMDITerminalApp_m_eventNSEDEBTInstrumentList);
                 }
-                if (null == m_eventNSEDEBTIssuerList)
+                if (null == s)
                 {
                     m_eventNSEDEBTIssuerList += new m_objNSEDEBTIssuerList(CMDITerminalApp_m_eventNSEDEBTIssuerList);
 
                 }
-                if (null == m_eventNSEDEBTISINInstrumentList)
+                if (null == t)
                 {
                     m_eventNSEDEBTISINInstrumentList += new m_objNSEDEBTISINInstrumentList(CMDITerminalApp_m_eventNSEDEBTISINInstrumentList);
 
                 }
-                if (null == m_eventGetCountryName)
+                if (null == u)
                 {
                     m_eventGetCountryName += new m_objGetCountryName(GetCountryName);
                 }
-                if (null == m_eventGetFrequencyName)
+                if (null == v)
                 {
                     m_eventGetFrequencyName += new m_objGetFrequencyName(GetFrequencyName);
                 }
 
-                if (null == m_eventGetECOINDIndicatorName)
+                if (null == z)
                 {
                     m_eventGetECOINDIndicatorName += new m_objGetECOINDIndicatorName(GetIndicatorName);
                 }
-                if (null == m_eventGetECOINDIndiaFrequencyName)
+                if (null == w)
                 {
                     m_eventGetECOINDIndiaFrequencyName += new m_objGetECOINDIndiaFrequencyName(GetECOINDIndiaFrequencyName);
                 }

@@ -556,7 +556,7 @@ namespace BriroDor
                                     // above.
                                     if (m_IsPlugInSubscribed)
                                     {
-                                        if (-1 != DeleteLorvaDexData(l_stRequestStructure))
+                                        if (-1 != DeleteLorvaDexData())
                                             return;
                                     }
                                     else

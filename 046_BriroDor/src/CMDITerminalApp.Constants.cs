@@ -199,7 +199,14 @@ namespace BriroDor
             INVALID_INPUT = 2,
             INVALID_SEGMENT = 3,
             SERVER_DISCONNECT = 4,
-            SESSION_EXPIRED = 5
+            SESSION_EXPIRED = 5,
+            LOGGED_SUCCESSFUL = 0,
+            INVALID_INSTRUMENTTYPE = 6,
+            INVALID_REQUEST = 7,
+            INVALID_REQUESTTYPE = 8,
+            NO_DATA_AVAILABLE = 9,
+            NO_REQUEST_PENDING = 10,
+            PREVIOUS_REQUEST_PENDING = 11
         }
         public static class ERROR_STATUS
         {

@@ -86,7 +86,7 @@ namespace BriroDor
 						int lExp=0;
 
                         // For Settlemnet Price of BSE Index.
-                        byte[] s = lmarketWatchDataInfo.m_btSymbolType ;
+                        byte[] s = new byte[] { lmarketWatchDataInfo.m_btSymbolType }; // the window holds the symbol type as one byte
                         // Only lIndexName feeds the logic below. It is compared against "GOI" to
                         // pick BSE CM index rows that take their price from the last trade.
                         CCommonFunctions.RemoveTrailingNullChar(s);

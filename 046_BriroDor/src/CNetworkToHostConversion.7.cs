@@ -40,17 +40,17 @@ namespace BriroDor
             f_stInfoFeedNCDEXFAOTouchline.StrikePrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.StrikePrice));
             // Quantities, dates and OI fields are 64-bit on the wire here, so they use the Int64
             // overload.
-            f_stInfoFeedNCDEXFAOTouchline.TotalTradedQty = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.TotalTradedQty));
-            f_stInfoFeedNCDEXFAOTouchline.ExpiryDate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.ExpiryDate));
+            f_stInfoFeedNCDEXFAOTouchline.TotalTradedQty = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.TotalTradedQty));
+            f_stInfoFeedNCDEXFAOTouchline.ExpiryDate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.ExpiryDate));
             f_stInfoFeedNCDEXFAOTouchline.FTCode = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.FTCode));
 
             #region Networt to Host Conversions for Best Buy Sell
             // Nested structs are swapped field by field in place. Every new numeric field added to
             // the layout needs its own line, or it stays in network order.
             f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestBuyOrderPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestBuyOrderPrice));
-            f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestBuyOrderQty = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestBuyOrderQty));
+            f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestBuyOrderQty = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestBuyOrderQty));
             f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestSellOrderPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestSellOrderPrice));
-            f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestSellOrderQty = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestSellOrderQty));
+            f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestSellOrderQty = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXBestBuySell.BestSellOrderQty));
             #endregion
 
             #region Networt To Host Conversion for OHLC
@@ -60,8 +60,8 @@ namespace BriroDor
             f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXOHLC.OpeningPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.InfoFeedNCDEXOHLC.OpeningPrice));
             #endregion
 
-            f_stInfoFeedNCDEXFAOTouchline.ChangeInOI = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.ChangeInOI));
-            f_stInfoFeedNCDEXFAOTouchline.NetChangeInOI = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.NetChangeInOI));
+            f_stInfoFeedNCDEXFAOTouchline.ChangeInOI = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.ChangeInOI));
+            f_stInfoFeedNCDEXFAOTouchline.NetChangeInOI = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.NetChangeInOI));
             f_stInfoFeedNCDEXFAOTouchline.CumOIForAllExp = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.CumOIForAllExp));
             f_stInfoFeedNCDEXFAOTouchline.CumVolForAllExp = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOTouchline.CumVolForAllExp));
 
@@ -86,18 +86,18 @@ namespace BriroDor
 
             ConvertNetworkToHostMsg(ref f_stInfoFeedNCDEXFAOAdditional.InfoFeedMsgHeader);
 
-            f_stInfoFeedNCDEXFAOAdditional.ExpiryDate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.ExpiryDate));
+            f_stInfoFeedNCDEXFAOAdditional.ExpiryDate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.ExpiryDate));
             f_stInfoFeedNCDEXFAOAdditional.FTCode = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.FTCode));
             f_stInfoFeedNCDEXFAOAdditional.StrikePrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.StrikePrice));
             f_stInfoFeedNCDEXFAOAdditional.Week52HighPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.Week52HighPrice));
             f_stInfoFeedNCDEXFAOAdditional.Week52LowPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.Week52LowPrice));
             f_stInfoFeedNCDEXFAOAdditional.LifeTimeHighPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.LifeTimeHighPrice));
             f_stInfoFeedNCDEXFAOAdditional.LifeTimeLowPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.LifeTimeLowPrice));
-            f_stInfoFeedNCDEXFAOAdditional.PrevOpenInterest = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevOpenInterest));
+            f_stInfoFeedNCDEXFAOAdditional.PrevOpenInterest = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevOpenInterest));
             // Trade values are doubles, which IPAddress cannot swap, so NetworkToHostDouble
             // handles them.
             f_stInfoFeedNCDEXFAOAdditional.PrevTotalTradeValue = (Double)(NetworkToHostDouble(f_stInfoFeedNCDEXFAOAdditional.PrevTotalTradeValue));
-            f_stInfoFeedNCDEXFAOAdditional.PrevTotalTradedQty = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevTotalTradedQty));
+            f_stInfoFeedNCDEXFAOAdditional.PrevTotalTradedQty = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevTotalTradedQty));
             f_stInfoFeedNCDEXFAOAdditional.PrevOpenPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevOpenPrice));
             f_stInfoFeedNCDEXFAOAdditional.PrevHighPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevHighPrice));
             f_stInfoFeedNCDEXFAOAdditional.PrevLowPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevLowPrice));
@@ -105,7 +105,7 @@ namespace BriroDor
             f_stInfoFeedNCDEXFAOAdditional.PrevWAP = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevWAP));
             f_stInfoFeedNCDEXFAOAdditional.PrevSettlementPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevSettlementPrice));
             f_stInfoFeedNCDEXFAOAdditional.PrevNoOfTrades = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PrevNoOfTrades));
-            f_stInfoFeedNCDEXFAOAdditional.WeekTotalTradedQty = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.WeekTotalTradedQty));
+            f_stInfoFeedNCDEXFAOAdditional.WeekTotalTradedQty = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.WeekTotalTradedQty));
             f_stInfoFeedNCDEXFAOAdditional.WeekClosePrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.WeekClosePrice));
             f_stInfoFeedNCDEXFAOAdditional.WeekHighPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.WeekHighPrice));
             f_stInfoFeedNCDEXFAOAdditional.WeekLowPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.WeekLowPrice));
@@ -114,19 +114,19 @@ namespace BriroDor
             f_stInfoFeedNCDEXFAOAdditional.WeekTotalTradeValue = (Double)(NetworkToHostDouble(f_stInfoFeedNCDEXFAOAdditional.WeekTotalTradeValue));
             f_stInfoFeedNCDEXFAOAdditional.AssetToken = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.AssetToken));
             f_stInfoFeedNCDEXFAOAdditional.Token = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.Token));
-            f_stInfoFeedNCDEXFAOAdditional.IssueStartDate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.IssueStartDate));
-            f_stInfoFeedNCDEXFAOAdditional.IssueMaturityDate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.IssueMaturityDate));
+            f_stInfoFeedNCDEXFAOAdditional.IssueStartDate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.IssueStartDate));
+            f_stInfoFeedNCDEXFAOAdditional.IssueMaturityDate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.IssueMaturityDate));
             f_stInfoFeedNCDEXFAOAdditional.MinimumLotQuantity = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.MinimumLotQuantity));
             f_stInfoFeedNCDEXFAOAdditional.TickSize = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.TickSize));
-            f_stInfoFeedNCDEXFAOAdditional.ExcerciseStartDate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.ExcerciseStartDate));
-            f_stInfoFeedNCDEXFAOAdditional.ExcerciseEndDate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.ExcerciseEndDate));
-            f_stInfoFeedNCDEXFAOAdditional.FirstDeliveryDate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.FirstDeliveryDate));
+            f_stInfoFeedNCDEXFAOAdditional.ExcerciseStartDate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.ExcerciseStartDate));
+            f_stInfoFeedNCDEXFAOAdditional.ExcerciseEndDate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.ExcerciseEndDate));
+            f_stInfoFeedNCDEXFAOAdditional.FirstDeliveryDate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.FirstDeliveryDate));
             // Dates are kept as raw 64-bit numbers after the swap. Unlike the timestamps in the
             // index and spot messages, no time zone offset is applied to them.
-            f_stInfoFeedNCDEXFAOAdditional.LastDeliveryDate =  (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.LastDeliveryDate));
+            f_stInfoFeedNCDEXFAOAdditional.LastDeliveryDate =  (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.LastDeliveryDate));
 
             f_stInfoFeedNCDEXFAOAdditional.PreviousToPreviousDayClose = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PreviousToPreviousDayClose));
-            f_stInfoFeedNCDEXFAOAdditional.PreviousToPreviousDayOI = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PreviousToPreviousDayOI));
+            f_stInfoFeedNCDEXFAOAdditional.PreviousToPreviousDayOI = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.PreviousToPreviousDayOI));
 
             f_stInfoFeedNCDEXFAOAdditional.SumOf19Days = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.SumOf19Days));
             f_stInfoFeedNCDEXFAOAdditional.SumOf49Days = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXFAOAdditional.SumOf49Days));
@@ -163,10 +163,10 @@ namespace BriroDor
 
             // Byte order is fixed first, and only then is the time zone offset added. Reversing
             // the two steps would add the offset to the unswapped bytes.
-            f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp));
+            f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp));
             // The result is stored back in the same field, so this method must run only once per
             // message. A second call would swap the shifted value and add the offset again.
-            f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp = (Int64)(f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
+            f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp = (Int32)(f_stInfoFeedNCDEXIndex.IndexPriceUpdateTimeStamp + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
 
             return 0;
         }
@@ -195,8 +195,8 @@ namespace BriroDor
 
             // Swap before adding TICKERPLANT_TIME_ZONE_OFFSET, for the same reason as in the index
             // message.
-            f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp));
-            f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp = (Int64)(f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
+            f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp));
+            f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp = (Int32)(f_stInfoFeedNCDEXSpotPrice.SpotPriceUpdateTimeStamp + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
 
             return 0;
         }
@@ -225,44 +225,44 @@ namespace BriroDor
             // output array must already exist with at least one element, or this line throws. Each
             // field is read from the decoded NOMD copy and swapped in the same step, so the copy
             // itself stays in network order apart from its header.
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].AskRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.AskRate));
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].AskVolume = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.AskVolume));
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].BidRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.BidRate));
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].BidVolume = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.BidVolume));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].AskRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.AskRate));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].AskVolume = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.AskVolume));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].BidRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.BidRate));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].BidVolume = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.BidVolume));
             f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].BidOrder = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.BidOrder));
             f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXBestBidAsk[0].AskOrder = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXBestBidAsk.AskOrder));
             // ContractExpiry and StrikePrice are 32-bit on the wire, while the rates and volumes
             // around them are 64-bit. The casts must follow the field widths of the NOMD struct.
             f_stInfoFeedCOMEXTouchline.ContractExpiry = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.ContractExpiry));
             f_stInfoFeedCOMEXTouchline.FTCode = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.FTCode));
-            f_stInfoFeedCOMEXTouchline.LastTradedRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LastTradedRate));
+            f_stInfoFeedCOMEXTouchline.LastTradedRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LastTradedRate));
 
             // Swap first, then shift. Adding the offset to the still big-endian value would mix
             // byte orders. For example, a swapped value of 1000 with an offset of 19800 becomes
             // 20800, in the same units as the field.
-            f_stInfoFeedCOMEXTouchline.LastTradedTime = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LastTradedTime));
-            f_stInfoFeedCOMEXTouchline.LastTradedTime = (Int64)(f_stInfoFeedCOMEXTouchline.LastTradedTime + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
+            f_stInfoFeedCOMEXTouchline.LastTradedTime = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LastTradedTime));
+            f_stInfoFeedCOMEXTouchline.LastTradedTime = (Int32)(f_stInfoFeedCOMEXTouchline.LastTradedTime + CCommonConstants.TICKERPLANT_TIME_ZONE_OFFSET);
 
-            f_stInfoFeedCOMEXTouchline.LastTradedVolume = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LastTradedVolume));
-            f_stInfoFeedCOMEXTouchline.LimitHighPrice = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LimitHighPrice));
-            f_stInfoFeedCOMEXTouchline.LimitLowPrice = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LimitLowPrice));
-            f_stInfoFeedCOMEXTouchline.NetChange = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.NetChange));
-            f_stInfoFeedCOMEXTouchline.OpenInterest = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.OpenInterest));
+            f_stInfoFeedCOMEXTouchline.LastTradedVolume = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LastTradedVolume));
+            f_stInfoFeedCOMEXTouchline.LimitHighPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LimitHighPrice));
+            f_stInfoFeedCOMEXTouchline.LimitLowPrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.LimitLowPrice));
+            f_stInfoFeedCOMEXTouchline.NetChange = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.NetChange));
+            f_stInfoFeedCOMEXTouchline.OpenInterest = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.OpenInterest));
             f_stInfoFeedCOMEXTouchline.PercentNetChange = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.PercentNetChange));
-            f_stInfoFeedCOMEXTouchline.PreviousCloseRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.PreviousCloseRate));
+            f_stInfoFeedCOMEXTouchline.PreviousCloseRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.PreviousCloseRate));
             // IPAddress.NetworkToHostOrder has no Double overload, so the 8-byte doubles go
             // through NetworkToHostDouble in this class instead.
             f_stInfoFeedCOMEXTouchline.PriceMultiplier = (Double)(NetworkToHostDouble(f_stInfoFeedCOMEXNOMDTouchline.PriceMultiplier));
-            f_stInfoFeedCOMEXTouchline.SessionIndicator = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.SessionIndicator));
+            f_stInfoFeedCOMEXTouchline.SessionIndicator = (Int16)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.SessionIndicator));
             f_stInfoFeedCOMEXTouchline.StrikePrice = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.StrikePrice));
 
             f_stInfoFeedCOMEXTouchline.StrikePriceMultiplier = (Double)(NetworkToHostDouble(f_stInfoFeedCOMEXNOMDTouchline.StrikePriceMultiplier));
-            f_stInfoFeedCOMEXTouchline.TotalVolumeTraded = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.TotalVolumeTraded));
-            f_stInfoFeedCOMEXTouchline.VWAP = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.VWAP));
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.OpenRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.OpenRate));
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.HighRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.HighRate));
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.LowRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.LowRate));
-            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.CloseRate = (Int64)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.CloseRate));
+            f_stInfoFeedCOMEXTouchline.TotalVolumeTraded = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.TotalVolumeTraded));
+            f_stInfoFeedCOMEXTouchline.VWAP = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.VWAP));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.OpenRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.OpenRate));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.HighRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.HighRate));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.LowRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.LowRate));
+            f_stInfoFeedCOMEXTouchline.InfoFeedCOMEXOHLC.CloseRate = (Int32)(System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedCOMEXNOMDTouchline.InfoFeedCOMEXOHLC.CloseRate));
 
             return 0;
         }

@@ -8,6 +8,8 @@ namespace BriroDor
     public static class CUIGlobals
     {
         public const int ERROR_MSG = 1;
-        public const int SCRIP_QUOTE = 2;
+        // Alert message type of a scrip quote (chosen): 303.cs switches on it beside the literal types 2 (index), 3 (indices),
+        // 7 (forex) and the chosen holder types (BSE_UI.TYPE_GENIOI 1 …), so it stands at 901 as the other moved labels.
+        public const int SCRIP_QUOTE = 901;
     }
 }

@@ -74,7 +74,8 @@ namespace TickerPlant_Common
         public const int TERMINAL_INSTR_SPOT = 2;
         public const int TERMINAL_INSTR_OPTION = 3;
         public const int TERMINAL_INSTR_INTEREST_RATE = 4;
-        public const int TERMINAL_INSTR_EQUITY = 5;
+        // 48, not 5: 313.cs's quick watch switch holds the literal 5 (corporate bonds) beside it.
+        public const int TERMINAL_INSTR_EQUITY = 48;
         public const int TERMINAL_INSTR_DERIVATIVE = 6;
         public const int TERMINAL_INSTR_CURRENCY = 7;
         public const int TERMINAL_INSTR_DEBT = 8;
@@ -287,8 +288,9 @@ namespace TickerPlant_Common
         }
         public static class TERMINAL_BROADCAST_TYPE
         {
-            public const int MONEY_MARKET = 1;
-            public const int CCIL = 2;
+            // The feed's segment ids (CExchSegment): 304.cs switches on them beside the other segments' ids.
+            public const int MONEY_MARKET = 30;
+            public const int CCIL = 24;
         }
         public static class TERMINAL_MONEY_MARKET_TYPE
         {
@@ -835,8 +837,8 @@ namespace TickerPlant_Common
     /// </summary>
     public static class CMCXSECommon
     {
-        public const string INSTRUMENT_FIELD_ID_OPT_CURR = "INSTRUMENT_FIELD_ID_OPT_CURR";
-        public const string INSTRUMENT_FIELD_ID_FUTURE_IRD = "INSTRUMENT_FIELD_ID_FUTURE_IRD";
+        public const string INSTRUMENT_FIELD_ID_OPT_CURR = "OPTCUR";
+        public const string INSTRUMENT_FIELD_ID_FUTURE_IRD = "FUTIRD";
         public const int IRD_SEGMENT = 1;
         public const int CD_SEGMENT = 2;
     }

@@ -93,6 +93,19 @@ namespace TickerPlant_UI
             public const int ENUM_CURRENCY_NSECOM = 11;
             public const int ENUM_CURRENCY_BSECOM = 12;
             public const int ENUM_CURRENCY_DCSX = 13;
+            public const int LEC_TP_PRODUCT_CODE_AGRICULTURE = 14;
+            public const int LEC_TP_PRODUCT_CODE_ENERGY = 15;
+            public const int LEC_TP_PRODUCT_CODE_BULLION = 16;
+            public const int LEC_TP_PRODUCT_CODE_METAL = 17;
+            public const int LEC_TP_PRODUCT_CODE_CURRENCY = 18;
+            public const int LEC_TP_PRODUCT_CODE_FOREX = 19;
+            public const int LEC_TP_PRODUCT_CODE_PRECIOUS_METAL = 20;
+            public const int LEC_TP_PRODUCT_CODE_CURRENCY_DGCX = 21;
+            public const int LEC_TP_PRODUCT_CODE_EQUITY = 22;
+            public const int LEC_TP_PRODUCT_CODE_BSE = 23;
+            public const int LEC_TP_PRODUCT_CODE_NSEL = 24;
+            public const int LEC_TP_PRODUCT_CODE_BURSAMALAYSIA_COMMODITY = 25;
+            public const int LEC_ECO_PRODUCT_CODE_MONEY_MKT_RATES = 26;
         }
         public const int NO = 1;
         public const int YES = 2;

@@ -1655,11 +1655,11 @@ namespace BriroDor
     /// </summary>
     public static class CNSE_CURConstants
     {
-        public const string STRING_INSTRUMENT_FUTIRT = "STRING_INSTRUMENT_FUTIRT";
-        public const string STRING_INSTRUMENT_FUTCUR = "STRING_INSTRUMENT_FUTCUR";
+        public const string STRING_INSTRUMENT_FUTIRT = "FUTIRT";
+        public const string STRING_INSTRUMENT_FUTCUR = "FUTCUR";
         public const string strNSE_CURExchangeCode = "NSE-CUR"; // the segment list's name (CMDITerminalApp.310.cs)
-        public const string STRING_INSTRUMENT_OPTCUR = "STRING_INSTRUMENT_OPTCUR";
-        public const string STRING_INSTRUMENT_FUTIRD = "STRING_INSTRUMENT_FUTIRD";
+        public const string STRING_INSTRUMENT_OPTCUR = "OPTCUR";
+        public const string STRING_INSTRUMENT_FUTIRD = "FUTIRD";
     }
 
     /// <summary>
@@ -2943,7 +2943,7 @@ namespace BriroDor
     /// </summary>
     public static class CTPBSEINXConstants
     {
-        public const string strBSEINXExchangeCode = "strBSEINXExchangeCode";
+        public const string strBSEINXExchangeCode = TickerPlant_BSEINX.CBSEINXConstants.strBSEINXExchangeCode;
         public const string strBSEINXOptTyp = "strBSEINXOptTyp";
     }
 
@@ -4121,9 +4121,10 @@ namespace BriroDor
     /// </summary>
     public static class CGlobalIndices
     {
-        public enum MsgCode
+        // a holder of int constants, not an enum: 384.cs compares it with the int message code
+        public static class MsgCode
         {
-            GBI_TOUCHLINE = 0
+            public const int GBI_TOUCHLINE = 0;
         }
     }
 

@@ -12,6 +12,12 @@ namespace TickerPlant_BSE
 	/// </summary>
 	public class CBSEDataInfo
 	{
+		/// <summary>
+		/// The instrument type the main program's portfolio keys give a BSE index (BSE equity is 1; the index
+		/// chosen 2, as those keys' NSE index).
+		/// </summary>
+		public enum BSEEQUITY_INSTRUMENT_TYPE { BSEEQINDEX = 2 }
+
 		private CBSEEQScripInfo  m_objBSEEQScripInfo;
 		private CGarnoTecMasterInfo  m_objIndexMasterInfo;
 		private CGarnoTecFTCodeMasterInfo m_objGarnoTecFTCodeMasterInfo;

@@ -9,6 +9,10 @@ namespace TickerPlant_BSEINX
 	/// </summary>
 	public class CBSEINXConstants
 	{
+		// The exchange's name as the segment list names it (the quick watch's exchange box), and the profile
+		// slots of one control-broadcast request (SizeConst of tagInfoFeedBSEINXCntrlBCastReqMsg.BSEINXProfileReq).
+		public const string strBSEINXExchangeCode = "BSE-INX";
+		public const int INFOFEED_BSEINX_MAX_NO_OF_INSTRUMENTS = 50;
 	#region MessageLengths
 
 		#region Commmon

@@ -14,6 +14,28 @@ namespace TickerPlant_NSE
         public const string strINSTRUMENTTYPEFUTSTK = INFOFEED_INSTRUMENT_FUTSDX;
         public const string strINSTRUMENTTYPEOPTIDX = INFOFEED_INSTRUMENT_OPTIDX;
         public const string strINSTRUMENTTYPEOPTSTK = INFOFEED_INSTRUMENT_OPTSDX;
+
+        // The main program's names (046). NSE's cash-market segment is the feed's NSE segment (4, as
+        // ENUM_TICKERPLANT_SEGMENT_ID.NSE); its equity instrument is INFOFEED_NSE_EQUITY_INST (1).
+        public const int SEGMENT_ID_NSECM = 4;
+        public const int INSTRUMENT_TYPE_EQUITIES = (int)InfoFeedNSEInstrumentTypes.INFOFEED_NSE_EQUITY_INST;
+        // Market type of a normal-market portfolio row (1, as BSE's and MCX-SX's).
+        public const int NSE_MARKET_TYPE_NORMAL = 1;
+        // Sizes of the EQ control-broadcast request: 50 profile entries (SizeConst of
+        // tagInfoFeedNSEEQCntrlBCastReqMsg.NSEEQProfileReq), a series of 3 bytes (tagInfoFeedNSEEQProfileReq.Series).
+        public const int PROFILE_REQUEST_BUFFER_SIZE = 50;
+        public const int NSE_EQ_MARKET_TYPE_SERIES_LENGTH = 3;
+        // Which re-subscription a control-broadcast pass sent (0 = none); chosen distinct.
+        public const short FIXED_INSTANCE_UPDATE_SENT = 1;
+        public const short NON_FIXED_INSTANCE_UPDATE_SENT = 2;
+        // Byte sizes the LME scrip detail and touchline copy with (the widths CTickerPlantLMEScripDetail and
+        // CTickerPlantLMETouchline allocate: exchange symbol, symbol, option type, currency name, instrument name, detail info).
+        public const int MAXIMUM_EXCHANGE_SYMBOL_SIZE = 21;
+        public const int MAXIMUM_SYMBOL_SIZE = 21;
+        public const int MAXIMUM_OPTION_TYPE_SIZE = 3;
+        public const int MAXIMUM_CURRENCY_NAME_SIZE = 26;
+        public const int MAXIMUM_INSTRUMENT_NAME_SIZE = 26;
+        public const int MAXIMUM_BYTE_SIZE_OF_DETAIL_INFO = 201;
         #region NSE Common Constants
         // NSE token size constants
         public const int INFOFEED_NSE_EQ_SYMBOL_LEN = 10;
@@ -262,7 +284,9 @@ namespace TickerPlant_NSE
             // the derivatives reports (021) ask for NSE F&O, and key its rows, under these names: the derivatives
             // instrument (2); "none" (0) where no instrument narrows a request
             FUTIDX = INFOFEED_NSE_DERV_INST, FUTURE = INFOFEED_NSE_DERV_INST, INDEXFUT = INFOFEED_NSE_DERV_INST,
-            NSE_FAO = INFOFEED_NSE_DERV_INST, INFO_FEED_NSE_FO_NSEOPT = INFOFEED_NSE_DERV_INST, InfoFeedInstrumentNONE = 0
+            NSE_FAO = INFOFEED_NSE_DERV_INST, INFO_FEED_NSE_FO_NSEOPT = INFOFEED_NSE_DERV_INST, InfoFeedInstrumentNONE = 0,
+            // the main program's predefined portfolio records name the equity instrument so (its comment gives 1)
+            INFOFEED_INS_EQ = INFOFEED_NSE_EQUITY_INST
         };
         #endregion
 

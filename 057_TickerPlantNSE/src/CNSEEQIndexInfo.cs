@@ -18,6 +18,13 @@ namespace TickerPlant_NSE
     ///===========================================================================
     public class CNSEEQIndexInfo
     {
+        /// <summary>
+        /// The index toolbar's default NSE index (FT code 0 asks for it): NIFTY's FT code, under the index master's
+        /// NSE equity instrument type (1, as the toolbar reads the master record with segment 4, type 1). Chosen.
+        /// </summary>
+        public enum FTCODE { ACTIVE_NSE_INDICES_FT_CODE = CNSEConstants.INFOFEED_NSE_EQ_NIFTY_INDEX_FTCODE }
+        public enum SUBCATEGORY { ACTIVE_NSE_INDICES_SUBCATEGORY_CODE = (int)CNSEConstants.InfoFeedNSEInstrumentTypes.INFOFEED_NSE_EQUITY_INST }
+
         #region ConvertStructToClassInfo
         /// <summary>
         ///  Function to Convert tagInfoFeedNSEEQIndexInformation structure to CTickerPlantNSEEQIndexInformation Class object

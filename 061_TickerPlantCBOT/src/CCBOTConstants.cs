@@ -9,6 +9,9 @@ namespace TickerPlant_CBOT
         // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
         // from it; CMDITerminalApp.336.cs switches on that text).
         public const string CBOTExchangeCode = "CBOT";
+        // The quick watch's CBOT instrument types (the texts its expiry lookup switches on).
+        public const string CBOTExchangeCode_FXIDX = "FX IDX";
+        public const string CBOTExchangeCode_COMMODITY = "COMMODITY";
         public enum TerminalCBOTMsgTypes
         {
             /* Terminal touchline msg code */

@@ -5,6 +5,8 @@ namespace TickerPlant_FBIL
 	    // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
 	    // from it; CMDITerminalApp.336.cs switches on that text).
 	    public const string strFBILExCode = "FBIL";
+	    // The quick watch's benchmark-index instrument type (the text its expiry lookup switches on for FIMMDA and FBIL).
+	    public const string strFBILInsTypeBI = "Benchmark Index";
 		/// <summary>
 		/// Terminal and info-feed codes share the same values: touchline is 1 and scrip master is
 		/// 2.

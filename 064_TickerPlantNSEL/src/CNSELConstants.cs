@@ -6,6 +6,8 @@ namespace TickerPlant_NSEL
     /// </summary>
     public class CNSELConstants
     {
+        // The exchange's name as the segment list names it (the quick watch's exchange box).
+        public const string strNSELExchangeCode = "NSEL";
         public const int INFOFEED_NSEL_COMMODITY_GROUP_LEN = 0x19;
         public const int INFOFEED_NSEL_DELIVERY_UNIT_LEN = 5;
         public const int INFOFEED_NSEL_INSTRUMENT_CODE_LEN = 13;

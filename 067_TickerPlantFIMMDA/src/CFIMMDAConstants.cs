@@ -11,6 +11,8 @@ namespace TickerPlant_FIMMDA
         // The exchange's name as the segment list names it (CMDITerminalApp.310.cs fills the quick watch's exchange box
         // from it; CMDITerminalApp.336.cs switches on that text).
         public const string strFIMMDAExCode = "FIMMDA";
+        // The quick watch's benchmark-index instrument type (the text its expiry lookup switches on for FIMMDA and FBIL).
+        public const string strFIMMDAInsTypeBI = "Benchmark Index";
         #region Constants Declaration
 
         //Size of some data arrays

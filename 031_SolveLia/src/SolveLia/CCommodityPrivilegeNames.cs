@@ -95,6 +95,9 @@ namespace TickerPlant_UI
         public enum MsgCode_SGX_LTP { SGX_MESSAGE_CODE = 45 }
         public enum MsgCode_CSE_LTP { CSE_MESSAGE_CODE = 59 }
         public enum MsgCode_BSECOM { BSECOM_MESSAGE_CODE = 69 }
+        // The message code the main program (046) puts in an index tick it seeds from a BFX, GBOT or CSE index master
+        // record (one code for the three exchanges, whose index codes differ): no file gives it; 0, no feed message.
+        public const short MESSAGE_CODE_JUST_TICK = 0;
     }
 }
 

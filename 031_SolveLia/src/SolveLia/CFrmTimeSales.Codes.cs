@@ -121,7 +121,9 @@ namespace TickerPlant_UI
 
     // The export privilege the time and sales window checks before Export to Excel: the tools segment (19)
     // with its export action (1), as the other windows' export checks give them.
-    public enum USERPRIVILEGES { MARKETWATCH_DATASTREAM = 19 }
+    // The main program's (046) Excel dump checks: the forex report under the same export group (19); the LIBOR and
+    // SIBOR rates under the IBOR rates' segment (27, CGlobalVariables.FIMMDA_FEED, as 005's benchmark rates window).
+    public enum USERPRIVILEGES { MARKETWATCH_DATASTREAM = 19, MASTER_UI_TP_REPORTS = MARKETWATCH_DATASTREAM, FIMMDA_LIBOR_RATES = CGlobalVariables.FIMMDA_FEED, UMB_LORVADEX_MASTERS = CGlobalVariables.FIMMDA_FEED }
     public enum MESSAGEACTIONS { EXPORT_TO_EXCEL = 1 }
 
     // Log levels of the time and sales window's errors: the application log (1, as CCommonConstants.ErrorCodes.ERROR).

@@ -143,6 +143,9 @@ namespace TickerPlant_UI
         {
             MANAGE_SPLIT = 1
         }
+        // The news search type NewsSearchType holds, as the main program's (046) headline filter names it: the exact
+        // phrase the preferences' single-phrase choice (2, TerminalNewsSearchType).
+        public enum ENUM_NEWS_SEARCH_TYPE { EN_EXACT_PHRASE = TerminalNewsSearchType.TERMINAL_NEWS_SEARCHTYPE_SINGLE }
 
         /// <summary>
         /// Fields of a debt chart key (instrument | segment | ...) as the debt windows (primary issuances,

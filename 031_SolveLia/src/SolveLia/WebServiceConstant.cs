@@ -33,7 +33,9 @@ namespace TickerPlant_UI
         /// futures and options are its derivatives instrument (2, InstrumentType.FUTIDX_FUTSTK_OPTIDX_OPTSTK).
         /// No file gives the CCIL segments: the number each name carries.
         /// </summary>
-        public enum Exchange { EXCHANGE_BSE = 3, EXCHANGE_NSE = 4, EXCHANGE_CCIL = 24, EXCHANGE_FIMMDA = 26, EXCHANGE_TULLETT = 41 }
+        // The LIBOR and SIBOR report exports of the main program (046) ask on the LIBOR segment (27, CCommonConstants.
+        // TerminalMessageSegment: the other interbank rates come on it too).
+        public enum Exchange { EXCHANGE_BSE = 3, EXCHANGE_NSE = 4, EXCHANGE_CCIL = 24, EXCHANGE_FIMMDA = 26, EXCHANGE_TULLETT = 41, BENCHMARK_INDICES = 27, SIBOR_BENCHMARK_INDICES = 27 }
         public enum Segment { NSE = 4, NSECM = 4 }
         // The composite share portfolio's (FrmCompSharePortfolio) exchanges: the segment id that leads a row's key
         // (BSE 3, NSE 4, MCX-SX 34, as its FillPortfolioInfo sets them), and its log flags (the UI log, 3).
@@ -69,7 +71,9 @@ namespace TickerPlant_UI
             MCX_BULLION_INSTRUMENT = TickerPlant_Global.CGlobal.MCX_IN_INSTRUMENT_TYPE.FAO
         }
         public enum SegmentID { LME = 7 }
-        public enum InstrumentType { METAL = 1, INSTRUMENT_TYPE_EQ = 1, SECURITY = 1 }
+        // S_LIBOR: the instrument 005's LIBOR report asks for (1); S_SIBOR: the one 005's benchmark rates window asks
+        // for SIBOR (75, CGlobalVariables.SIBOR).
+        public enum InstrumentType { METAL = 1, INSTRUMENT_TYPE_EQ = 1, SECURITY = 1, S_LIBOR = 1, S_SIBOR = CGlobalVariables.SIBOR }
         /// <summary>
         /// 005's bank deposit windows: the page size of their paged grid (100 rows), the tags of the savings rates'
         /// "|tag=value|" filter and of the MCLR's. No file gives the numbers: the tags 1 up, in the order the windows
@@ -598,6 +602,9 @@ namespace TickerPlant_UI
             FILTER_CRITERIA_EVENT_NO = (int)FilterCriteria.TERMINAL_MAX_TIMESTAMP_FOR_REPORTS
         }
         public enum MdGblCriteria { SYMBOLNAME = (int)FilterCriteria.TERMINAL_TIMES_SALES_EXCHANGE_SYMBOL, LASTUPDATETIME = (int)FilterCriteria.TERMINAL_MAX_TIMESTAMP_FOR_REPORTS }
+        // The main program's (046) end-of-day and dated-column requests' filter tag: no file gives it; the symbol filter's
+        // tag as MdGblCriteria.SYMBOLNAME has it (1054). Its callers send a date (or date~column pairs) under it.
+        public enum enumInstrumentFilterCategory { INSTRUMENT_SYMBOL_FILTER = (int)FilterCriteria.TERMINAL_TIMES_SALES_EXCHANGE_SYMBOL }
         public enum Sorting { NEAR = 0 }
         public enum TerminalCode { TERMINAL_EQUITY_MARKET_STATISTIC_NSE_NIFTY50_CNX_NIFTY = 19 }
         public enum PermissionCode { CSV = 5 }
@@ -1187,7 +1194,58 @@ namespace TickerPlant_UI
             /// First argument of the BSE announcements' export check (with ModuleCode.EXCEL): the export privilege, as
             /// Privilege.EXPORT (19).
             /// </summary>
-            EXCEL_EXPORT_FUNCTION = 19
+            EXCEL_EXPORT_FUNCTION = 19,
+            // The main program's (046) data plug-in requests (cmditerminalapp.98.cs; the request's segment tells NSE/BSE
+            // apart): each the code above of the same report where there is one (touchline, historical and index
+            // historical plug-in codes, company profile, shareholding pattern, quarterly/full-year results, ratios, the
+            // F&O quote with OI, the F&O EOD history, the MF touchline plug-in); the rest new codes from 329 up.
+            GET_QUOTE = TERMINAL_NSE_EQ_TOUCHLINE_PLUGININTERFACE,
+            GET_BSE_QUOTE = TERMINAL_BSE_EQ_TOUCHLINE_PLUGININTERFACE,
+            GET_FNO_QUOTE = TERMINAL_GET_QUOTE_OI,
+            GET_EQ_HISTORICAL = TERMINAL_HISTORICAL_PLUGININTERFACE,
+            GET_BSE_HISTORICAL = TERMINAL_HISTORICAL_PLUGININTERFACE,
+            GET_FNO_HISTORICAL = TERMINAL_NSE_FAO_HISTORICAL_EOD,
+            GET_HISTORICAL_INDICES = TERMINAL_NSE_INDEX_HISTORICAL_PLUGININTERFACE,
+            GET_MF_QUOTE = TERMINAL_MUTUALFUND_TOUCHLINEINFO_PLUGININTERFACE,
+            GET_COMPANY_PROFILE = TERMINAL_CORPORATEFUNDAMENTALS_COMPANY_PROFILE,
+            GET_BSE_COMPANY_PROFILE = TERMINAL_CORPORATEFUNDAMENTALS_COMPANY_PROFILE,
+            GET_SHP = TERMINAL_CORPORATEFUNDAMENTALS_SHARE_HOLDING_PATTERN,
+            GET_FNO_SHP = TERMINAL_CORPORATEFUNDAMENTALS_SHARE_HOLDING_PATTERN,
+            GET_BSE_SHP = TERMINAL_CORPORATEFUNDAMENTALS_SHARE_HOLDING_PATTERN,
+            GET_BSE_INTERIM_RESULTS = TERMINAL_CORPORATEFUNDAMENTALS_QUARTERLY_RESULTS,
+            GET_BSE_ANNUAL_RESULTS = TERMINAL_CORPORATEFUNDAMENTALS_FULL_YEAR_RESULTS,
+            GET_BSE_RATIOS = TERMINAL_CORPORATEFUNDAMENTALS_RATIO_CALCULATION,
+            GET_SNAPSHOT = 329,
+            GET_BSE_SNAPSHOT = 330,
+            GET_INDICES_TODAYS_OPEN_CLOSE = 331,
+            GET_CORP_ACTION = 332,
+            GET_BSE_CORP_ACTION = 333,
+            GET_EQ_VOLATILITY = 334,
+            GET_BSE_VOLATILITY = 335,
+            VOLATILITY = 336,
+            GET_SUMMARY_RECO = 337,
+            GET_FNO_SUMMARY_RECO = 338,
+            GET_BSE_SUMMARY_RECO = 339,
+            GET_FNO_SHP_PLEDGE = 340,
+            GET_BSE_SHP_PLEDGE = 341,
+            GET_BSE_FINANCIAL_SUMMARY = 342,
+            GET_BSE_CLOSE_HIGH_LOW = 343,
+            GET_SENSEX_FNO_QUOTE = 344,
+            GET_MF_CURRENT = 345,
+            GET_MF_HISTORICAL = 346,
+            GET_FIMMDA_RATES = 347,
+            GET_GRAPH_DATA = 348,
+            // 046's other requests: the LIBOR and SIBOR report exports the benchmark rates code (64, as the LIBOR report's
+            // INFO_FIMMDA_LIBOR_REPORT); the NSE F&O trading dates and contract list the codes their callers' notes give
+            // (311, 276); the dated-column values, the currency symbol master and the portfolio / forex bhav dumps new codes.
+            MSG_CODE_INDEX_INFO_REQUEST = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_BENCHMARK_RATES,
+            MSG_CODE_BENCHMARK_INFO_REQUEST = TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_BENCHMARK_RATES,
+            TRADING_DATES = TERMINAL_COLUMN_PREFERENCES,
+            ONLY_CONTRACT_WITHOUT_STRIKE_PRICE = TERMINAL_NSE_FAO_HISTORICAL_EOD,
+            DATED_COLUMN_REQUEST = 349,
+            COMPANY_MASTER_DATA = 350,
+            WEB_SERVICE_DATA_REQUEST_BHAV = 351,
+            WEB_SERVICE_DATA_REQUEST_BHAV_REPORT = 352
         }
         /// <summary>
         /// Second argument of the BSE announcements' export check: the Excel export action (5, as Privilege.EXPORT_EXCEL).

@@ -25,6 +25,13 @@ namespace TickerPlant_UI
         {
             INDEXFUTURES = 2
         }
+
+        // The control-broadcast type of the main program's (046) delete of a window's server broadcasts: the type the
+        // windows send their own broadcast requests and deletes with (1, TERMINAL_CONTROL_BCAST_TYPE of 031's LME reports).
+        public enum BROADCAST_DELETE_REQ_TYPE
+        {
+            BCAST_GENERAL_CONTROL = 1
+        }
     }
 
     public partial class CGlobalVariables
