@@ -14,6 +14,15 @@ namespace TickerPlant_PRECIOUSMETAL
         {
             PRECIOUSMETAL_MC = 1
         }
+
+        /// <summary>
+        /// Instrument type of the precious metal spot prices (1, the type the stores key on: CreateKey(13, 1, ...)), as
+        /// the main program's (046) quick watch lists it.
+        /// </summary>
+        public enum InfoFeedPreciousMetalInstrumentTypes
+        {
+            SPOT = 1
+        }
     }
 
     /// <summary>

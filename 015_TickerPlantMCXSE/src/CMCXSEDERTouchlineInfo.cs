@@ -14,6 +14,13 @@ namespace TickerPlant_MCX_SE
     /// </summary>
     public class CMCXSEDERTouchlineInfo
     {
+        // Message code of a touchline (1) and the widths of the derivatives touchline's symbol (the scrip's instrument
+        // code), instrument name and option type fields (CTickerPlantMCXSEDERVTouchline), by which the main program
+        // (046) builds a touchline from the scrip master when none is cached.
+        public const int TP_MSG_TYPE_TOUCHLINE = 1;
+        public const int MCXSE_INSTRUMENT_CODE_SIZE = 13;
+        public const int MCXSE_INSTRUMENT_NAME_SIZE = 11;
+        public const int MCXSE_OPTION_TYPE_SIZE = 3;
         /// <summary>
         /// Keys are the strings built by CreateKey and values are CMCXDERVTouchline objects. The
         /// casts in the add and lookup paths rely on nothing else ever being stored here.

@@ -11,6 +11,9 @@ namespace TickerPlant_MCX_SE
     /// </summary>
     public class CMCXSEEQTouchlineInfo
     {
+        // The message code an MCX-SX equity row of a saved portfolio carries (the equity tick code CUIFunctions.GetMsgCode
+        // writes into the keys), which the main program's (046) delivery and technical reports pick these rows by.
+        public const int MESSAGE_CODE = (int)CMCX_SE_Constants.TerminalMCXSEMsgCodes.TER_MCXSEMC_TICK_EQTY;
         /// <summary>
         /// This maps a key string from CreateKey to a CMCXSEEQTouchline. It is the only store for
         /// live snapshots in this class.

@@ -15,6 +15,10 @@ namespace TickerPlant_MCX_SE
     /// </summary>
     public class CMCXSE_EQIndexMasterInfo
     {
+        // The index toolbar's default MCX-SX index (the main program, 046): the primary equity index's FT code, under
+        // the instrument type (3) this master keys its rows with.
+        public enum FTCODE { ACTIVE_MCXSE_INDICES_FT_CODE = CMCX_SE_Constants.TERMINAL_MCXSE_EQ_PRIMARY_INDEX_FTCODE }
+        public enum SUBCATEGORY { ACTIVE_MCXSE_INDICES_SUBCATEGORY_CODE = 3 }
         private string m_strQueryString = "";
         private OleDbDataReader m_objDataReader;
         private CDataLayer m_objDataLayer = CDataLayer.DataLayer;

@@ -13,6 +13,9 @@ namespace TickerPlant_MutualFund
 	/// </summary>
 	public class CMutualFundDataInfo
 	{
+		// Width of a scheme's TP scheme code (the profile entry's TPSchemeCode field, 8 bytes), as the main program
+		// (046) sizes its mutual fund control broadcast requests.
+		public const int c_TP_SCHEME_CODE = 8;
 			/// <summary>
 			/// Source name written with every error log entry from this class.
 			/// </summary>

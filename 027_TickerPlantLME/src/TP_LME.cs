@@ -226,6 +226,13 @@ namespace TickerPlant_LME
     /// </summary>
     public class CTickerPlantLMEScripDetail
     {
+        // The widths of the byte fields below (the constructor's sizes), which the main program (046) copies into
+        // a touchline of the same widths.
+        public const int MAX_EXCH_SYMBOL_SIZE = 21;
+        public const int MAX_OPTION_TYPE_SIZE = 3;
+        public const int MAX_INSTRUMENT_NAME_SIZE = 26;
+        public const int MAX_CURRENCY_NAME_SIZE = 26;
+        public const int MAX_SYMBOL_DETAIL_INFO_SIZE = 201;
         public Int32 m_nFTCode;
         public byte[] m_btSymbol;
         public byte[] m_btExchangeSymbol;

@@ -12,6 +12,13 @@ namespace TickerPlant_TPContributors
     /// </summary>
     public class CTPContributorsDataInfo
     {
+        // The forex money products the main program's (046) portfolio lists contributor symbols by, as the segment's
+        // instrument types (ENUM_TP_INSTRUMENT_TYPE) number them.
+        public enum m_nForexMoneyProductType
+        {
+            MIOIS = ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_MIOIS
+        }
+
         /// <summary>
         /// Holds the latest touchline records for every segment; the get, delete and add-or-update
         /// touchline calls all go here.

@@ -792,6 +792,9 @@ namespace TickerPlant_TPContributors
     /// </summary>
     public class CTPContributorFOREXMIFORTouchlineDetail
     {
+        // Length of the composite symbol without its terminator (the profile entry's field is 41 bytes), as the main
+        // program (046) sizes its MIFOR control broadcast requests.
+        public const int COMPOSITE_SYMBOL = 40;
         // The instrument type this class keys its lines under, as FrmForexQuote (TickerPlant_UI) matches it.
         public const int m_nTPCONTRIBUTOR_INSTRUMENT_TYPE = (int)CTPConstant.TP_INSTRUMENT_TYPE_INDEX.TP_INSTRUMENT_TYPE_INDEX_MIFOR;
         Hashtable m_objTPContributorFOREXMIFORTouchlineDetailHashTable = new Hashtable();

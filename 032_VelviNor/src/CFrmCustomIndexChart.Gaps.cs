@@ -143,7 +143,7 @@ namespace VelviNor
         }
 
         // On closing, the chart's keys are handed back so that the main program drops their broadcasts.
-        private void CFrmCustomIndexChart_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        public void CFrmCustomIndexChart_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             if (m_objChartHashTable.Count > 0)
             {
@@ -175,7 +175,7 @@ namespace VelviNor
         }
 
         // Link/unlink, as CFrmSelectChart.6.cs: the main program is told through m_eventLinked / m_eventUnlinked.
-        private void m_ToolStripButtonLinkUnlink_CheckedChanged(object sender, System.EventArgs e)
+        public void m_ToolStripButtonLinkUnlink_CheckedChanged(object sender, System.EventArgs e)
         {
             if (IsLinkCustomChart == false)
             {

@@ -105,7 +105,7 @@ namespace VelviNor
         /// On closing, the chart's keys are handed back so that the main program drops their broadcasts
         /// (BcastDeleteRequestevent, as the page's delete does in DocumentTitleChanged), and the window stops counting.
         /// </summary>
-        private void CFrmPerformanceChart_FormClosing(object sender, FormClosingEventArgs e)
+        public void CFrmPerformanceChart_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (m_objChartHashTable.Count > 0)
             {

@@ -200,7 +200,7 @@ namespace VelviNor
         }
 
         // On closing, the chart's key is handed back (DeinitializeSelectChart) so the main program drops its broadcast.
-        private void CFrmSelectChart_FormClosing(object sender, FormClosingEventArgs e)
+        public void CFrmSelectChart_FormClosing(object sender, FormClosingEventArgs e)
         {
             string l_strTemplate = null;
             DeinitializeSelectChart(ref l_strTemplate);

@@ -14,7 +14,9 @@ namespace TickerPlant_BSECOM
 			INFOFEED_BSECOM_FAO_INST 		=		1,
 			INFOFEED_BSECOM_SPOT_INST		=		2,
 			// The futures and options type under the name the portfolio search (031) gives it.
-			InfoFeedBSECOMInstrumentTypes_FUT = INFOFEED_BSECOM_FAO_INST
+			InfoFeedBSECOMInstrumentTypes_FUT = INFOFEED_BSECOM_FAO_INST,
+			// ... and under the name the main program's (046) quick watch gives it.
+			FAO = INFOFEED_BSECOM_FAO_INST
 		}
 		/// <summary>
 		/// Message codes 1 to 12 as carried in the feed. Changing a value breaks matching against

@@ -47,6 +47,8 @@ namespace TickerPlant_NSECOM
             INFOFEED_NSECOM_SPOT_INST = 2,
             // The futures and options type under the name the portfolio search (031) gives it.
             InfoFeedNSECOMFAOInstrumentTypes_FUT = INFOFEED_NSECOMFAO_FAO_INST,
+            // ... and under the name the main program's (046) quick watch gives it (its futures, FUTCOM).
+            FUTCOM = INFOFEED_NSECOMFAO_FAO_INST,
         }
         public const string TERMINAL_FILE_NAME_NSECOM_DATA_INFO = "NSECOMDataInfo.cs";
         public const string TERMINAL_FILENAME_AdditionalINFO = "NSECOMAdditional.cs";

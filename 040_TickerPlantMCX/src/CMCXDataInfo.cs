@@ -11,6 +11,12 @@ namespace TickerPlant_MCX
 	/// </summary>
 	public class CMCXDataInfo
 	{
+		// The instrument the main program's (046) portfolio lists MCX futures symbols by: the futures instrument (1).
+		public enum m_enumInstrument
+		{
+			FUTIDX = CMCXConstants.InfoFeedMCXInstrumentTypes.INFOFEED_MCX_FUTURE_INST
+		}
+
 
 
 		private CMCXScripInfo m_objMCXScripInfo;

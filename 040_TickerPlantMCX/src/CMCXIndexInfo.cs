@@ -6,9 +6,10 @@ namespace TickerPlant_MCX
 {
     /// <summary>
     /// Store of the MCX index broadcasts: one CMCXIndex per segment, instrument type and FT code.
-    /// Every method returns 0 on success and -1 on failure.
+    /// Every method returns 0 on success and -1 on failure. Public: the main program (046) keys its MCX index
+    /// broadcasts, alerts and toolbar entries with CreateKey.
     /// </summary>
-    internal class CMCXIndexInfo
+    public class CMCXIndexInfo
     {
         // Log level passed to CErrorLog.WriteLog()
         private const short LOG_BOTH = 6;
@@ -131,6 +132,16 @@ namespace TickerPlant_MCX
         private static string CreateKey(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode)
         {
             return f_nSegmentId.ToString() + '|' + f_nInstrumentType.ToString() + '|' + f_nFTCode.ToString();
+        }
+
+        /// <summary>
+        /// The same key, in the form the main program (046) asks for it (the key through ref, 0 for success), so its
+        /// broadcast, alert and toolbar keys match this store's.
+        /// </summary>
+        public static short CreateKey(int f_nSegmentId, int f_nInstrumentType, int f_nFTCode, ref string f_strMCXIndexKey)
+        {
+            f_strMCXIndexKey = CreateKey(f_nSegmentId, f_nInstrumentType, f_nFTCode);
+            return 0;
         }
 
         private static void SetAdditionalValues(CTickerPlantMCXIndexAdditional f_objTickerPlantMCXIndexAdditional, CTickerPlantMCXIndex f_objTickerPlantMCXIndex)

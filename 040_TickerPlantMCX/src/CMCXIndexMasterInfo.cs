@@ -14,6 +14,10 @@ namespace TickerPlant_MCX
 	/// </summary>
 	public class CMCXIndexMasterInfo
 	{
+		// The index toolbar's default MCX index (the main program, 046): the primary index's FT code, under the futures
+		// instrument type (InstrumentType.MCXFUTINST, 1) the index master lists the futures indices with.
+		public enum FTCODE { ACTIVE_MCX_INDICES_FT_CODE = CMCXConstants.TERMINAL_MCX_PRIMARY_INDEX_FTCODE }
+		public enum SUBCATEGORY { ACTIVE_MCX_INDICES_SUBCATEGORY_CODE = (int)InstrumentType.MCXFUTINST }
 
 		private string m_strQueryString="";
 		private CDataLayer m_objDataLayer=CDataLayer.DataLayer;

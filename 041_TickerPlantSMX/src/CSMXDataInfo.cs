@@ -6,11 +6,9 @@ namespace TickerPlant_SMX
     /// <summary>
     /// The main program's front for the SMX FAO stores that this part holds: the contracts (CSMXFAOScripDetail)
     /// and the touchlines (CSMXFAOTouchlineDetail). Methods return 0 on success and -1 on failure, as the
-    /// stores do. (The scrip-master file, expiry, strike and quick-watch queries that the main program also
-    /// asks of it need an SMX scrip-master store, which this part does not hold yet; GBOT's CGBOTFAOScripInfo
-    /// is its model.)
+    /// stores do. The scrip-master file, expiry, strike and quick-watch queries are in CSMXDataInfo.Masters.cs.
     /// </summary>
-    public class CSMXDataInfo
+    public partial class CSMXDataInfo
     {
         private const string SMX_DATAINFO_FILE_NAME = "SMXDataInfo.cs";
 

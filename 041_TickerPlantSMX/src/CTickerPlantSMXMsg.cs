@@ -303,6 +303,18 @@ namespace TickerPlant_SMX
         public int m_nInstrumentId;
         public byte[] m_btUnderlyingGroup = new byte[26];
         public byte[] m_btDisplaySymbol = new byte[31];
+        // The master record's other fields the main program (046) reads: the contract's own identifier, its
+        // description, record type and contract month (sized as the touchline's description, instrument name and
+        // contract month it fills), price precision, lot, expiry processing date, and the record's update time
+        // (the master's incremental downloads are compared by it).
+        public int m_nUniqueIdentifier;
+        public byte[] m_btDescription = new byte[101];
+        public byte[] m_btRecordType = new byte[7];
+        public byte[] m_btContractMonth = new byte[11];
+        public short m_nTPPrecision;
+        public int m_nTradableLot;
+        public int m_nExpiryProcessDate;
+        public int m_nLastUpdateTime;
     }
 
     /// <summary>
@@ -328,6 +340,14 @@ namespace TickerPlant_SMX
             Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btUnderlyingGroup, 0, m_objSMXFAOScripDetail.m_btUnderlyingGroup, 0, 26);
             Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btDisplaySymbol, 0, m_objSMXFAOScripDetail.m_btDisplaySymbol, 0, 31);
             Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btOptionType, 0, m_objSMXFAOScripDetail.m_btOptionType, 0, 3);
+            m_objSMXFAOScripDetail.m_nUniqueIdentifier = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nUniqueIdentifier;
+            Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btDescription, 0, m_objSMXFAOScripDetail.m_btDescription, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btRecordType, 0, m_objSMXFAOScripDetail.m_btRecordType, 0, 7);
+            Buffer.BlockCopy(f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_btContractMonth, 0, m_objSMXFAOScripDetail.m_btContractMonth, 0, 11);
+            m_objSMXFAOScripDetail.m_nTPPrecision = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nTPPrecision;
+            m_objSMXFAOScripDetail.m_nTradableLot = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nTradableLot;
+            m_objSMXFAOScripDetail.m_nExpiryProcessDate = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nExpiryProcessDate;
+            m_objSMXFAOScripDetail.m_nLastUpdateTime = f_objTickerPlantSMXScripInfo.m_objSMXFAOScripDetail.m_nLastUpdateTime;
         }
     }
 

@@ -757,7 +757,8 @@ namespace TickerPlant_Common
         }
         public static class WindowsMessageTypes
         {
-            public const int WM_CLOSE = 1;
+            // Windows' WM_CLOSE (0x0010), which the main window's WndProc answers (102.cs)
+            public const int WM_CLOSE = 16;
         }
         public enum LME_Segments
         {

@@ -8,32 +8,38 @@ namespace TickerPlant_Common
     public partial class CCommonFunctions
     {
         public static bool DownloadByUser = false;
+        // Widths the main program (046) copies and sizes fields by: the SMX touchline's description (101), underlying
+        // group (26), display symbol (31), instrument name (7, which takes the scrip's record type) and contract month
+        // (11) (CTickerPlantSMXFAOTouchline); the insurance control broadcast request's 50 profile slots and its
+        // profile entry's policy code (25) (tagInfoFeedINSURANCECntrlBCastReqMsg).
         public enum BroadCastStructValues
         {
-            SMX_INSTRUMENT_NAME_LEN = 0,
-            SMX_UNDERLYING_GROUP_LEN = 1,
-            SMX_DISPLAY_SYMBOL_LEN = 2,
-            SMX_RECORD_TYPE_LEN = 3,
-            SMX_CONTRACT_MONTH_LEN = 4,
-            INFOFEED_INSURANCE_CNTRLBCASTREQ_NO_OF_RECORDS = 5,
-            INFOFEED_INSURANCE_MAX_LEN = 6
+            SMX_INSTRUMENT_NAME_LEN = 101,
+            SMX_UNDERLYING_GROUP_LEN = 26,
+            SMX_DISPLAY_SYMBOL_LEN = 31,
+            SMX_RECORD_TYPE_LEN = 7,
+            SMX_CONTRACT_MONTH_LEN = 11,
+            INFOFEED_INSURANCE_CNTRLBCASTREQ_NO_OF_RECORDS = 50,
+            INFOFEED_INSURANCE_MAX_LEN = 25
         }
         public static tagLeaseLineValuesStructure m_stLeaseLicenseValuesStructure;
+        // The feed's SMX (52) and insurance (43) segments and the instrument types their stores key with (1, as
+        // CSMXFAOScripDetail's and CInsuranceScripInfo's keys); the touchline message code (1).
         public enum SEGMENT_IDENTIFIER
         {
-            SMX_FAO = 0,
+            SMX_FAO = 52,
             INSURANCE = 43
         }
         public enum INSTRUMENT_TYPE
         {
-            FUTURES = 0,
+            FUTURES = 1,
             NORMAL = 1
         }
         public const int NSE = 4;
         public const int NCDEX_SEGMENT = 2;
         public enum MESSAGE_TYPE
         {
-            TOUCH_LINE = 0,
+            TOUCH_LINE = 1,
             INSURANCE_CONTROL_BCAST_REQ = 1,
             INSURANCE_CONTROL_BCAST_DEL = 2
         }

@@ -34,6 +34,8 @@ namespace BriroDor
             public const short FIXED_TYPE = 1;
             public const short UPDATE_TYPE = 2;
         }
+        /// <summary>Message type stored with a market-depth key (237.cs): the one IsKeyExistForMarketDepthBCast looks for.</summary>
+        public const int CONTROL_BCAST_M_DEPTH = CConstants.MSGTYPE_MARKETDEPTH_DETAILS;
     }
 
     internal partial class CControlBCastMonitor
@@ -63,6 +65,14 @@ namespace BriroDor
         public static class EControlScripFunction
         {
             public const int ENUM_SCRIP_FUNC_ADDITION = 1;
+        }
+        /// <summary>Which instances a control-broadcast request covers (166.cs, LME): only the fixed ones (the monitor's
+        /// fixed type), only the non-fixed ones, or all (the literal 3 the callers pair with "fixed").</summary>
+        public enum BCAST_TYPE : short
+        {
+            BCAST_ONLY_FIXED_INSTANCES = CConstants.CONTROL_BCAST_ADD,
+            BCAST_ONLY_NON_FIXED_INSTANCES = 2,
+            BCAST_ALL_INSTANCES = 3
         }
     }
 }

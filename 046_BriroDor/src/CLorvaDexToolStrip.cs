@@ -56,6 +56,8 @@ namespace BriroDor
 
         public CLorvaDexToolStrip()
         {
+            MouseLeave += new EventHandler(CLorvaDexToolStrip_MouseLeave);
+            MouseHover += new EventHandler(CLorvaDexToolStrip_MouseHover);
         }
 
         private void CLorvaDexToolStrip_MouseLeave(object sender, EventArgs e)

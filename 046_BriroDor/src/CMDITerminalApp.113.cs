@@ -273,7 +273,7 @@ namespace BriroDor
 
                 // create key
                 if (-1 == CTPContributorsSpotScripDetail.CreateKey(f_nSegmentId,
-                                                        (Int16)CTPContributorsSpotScripDetail.SubCategory.ALLINDIAFWD,
+                                                        (Int16)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD, // the forward instrument type (the request is a FWD profile)
                                                         l_objInfoFeedTPCFWDProfileReq.FTCode,
                                                         l_objInfoFeedTPCFWDProfileReq.CompositeSymbol,
                                                         ref l_strKey))

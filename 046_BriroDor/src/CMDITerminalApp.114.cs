@@ -206,7 +206,7 @@ namespace BriroDor
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
                                     TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, ref l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXIndexInfo.CreateKey() failed.", 1);
                                         return -1;
@@ -239,7 +239,7 @@ namespace BriroDor
                                     CIndexWatchData l_objIndexWatchData = new CIndexWatchData();
                                     TickerPlant_MCX.CTickerPlantMCXIndex l_objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     String l_szkey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, out l_szkey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(l_objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, l_objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objMCXIndex.m_nFTCode, ref l_szkey))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_INDEX_WATCH_TOOLBAR_FILENAME, "IndexWatchToolBarProcessMessage()", "CMCXIndexInfo.CreateKey() failed.", 1);
                                         return -1;

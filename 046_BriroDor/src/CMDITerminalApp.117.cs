@@ -69,6 +69,12 @@ namespace BriroDor
 {
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
+        // The arbitrage watch's forward market leg ("FWD ME", the USDINRCOMP composite): the TP contributors segment
+        // (17) and its forward instrument type (2), whose touchline keys (CTPContributorSpotTouchlineDetail) this file
+        // builds for it; NSE currency, the other currency leg, is 35 (NSE_CURRENCY below).
+        private const int FORWARD_MARKET_EXCHANGE = (int)CTickerPlantExchangeConstants.TP_CONTRIBUTORS;
+        private const int FORWARD_MARKET_SEGMENT = (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD;
+
         /// <summary>
         /// Counts the broadcast subscriptions a portfolio's instruments would need in the arbitrage
         /// watch and checks them against the market-watch broadcast limit. Returns 0 when the add
@@ -103,8 +109,8 @@ namespace BriroDor
             }
             else if (f_strSelectedConfiguration == "FWD ME/MCX-SX")
             {
-                nLegOneExchange = CCommonConstants.NCX;
-                nLegOneSegment = CCommonConstants.NCX_FAO;
+                nLegOneExchange = FORWARD_MARKET_EXCHANGE;
+                nLegOneSegment = FORWARD_MARKET_SEGMENT;
                 // Every configuration with a forward-market leg sets nForwardSegment to 2,
                 // whichever side that leg is on.
                 nForwardSegment = 2;
@@ -115,8 +121,8 @@ namespace BriroDor
             {
                 nLegOneExchange = CCommonConstants.MCX_SX;
                 nLegOneSegment = CCommonConstants.MCX_SX_FAO;
-                nLegTwoExchange = CCommonConstants.NCX;
-                nLegTwoSegment = CCommonConstants.NCX_FAO;
+                nLegTwoExchange = FORWARD_MARKET_EXCHANGE;
+                nLegTwoSegment = FORWARD_MARKET_SEGMENT;
                 nForwardSegment = 2;
             }
             else if (f_strSelectedConfiguration == "NSE-CUR/MCX-SX")
@@ -130,14 +136,14 @@ namespace BriroDor
             {
                 nLegOneExchange = NSE_CURRENCY;
                 nLegOneSegment = NSE_CURRENCY_FUTURES;
-                nLegTwoExchange = CCommonConstants.NCX;
-                nLegTwoSegment = CCommonConstants.NCX_FAO;
+                nLegTwoExchange = FORWARD_MARKET_EXCHANGE;
+                nLegTwoSegment = FORWARD_MARKET_SEGMENT;
                 nForwardSegment = 2;
             }
             else if (f_strSelectedConfiguration == "FWD ME/NSE-CUR")
             {
-                nLegOneExchange = CCommonConstants.NCX;
-                nLegOneSegment = CCommonConstants.NCX_FAO;
+                nLegOneExchange = FORWARD_MARKET_EXCHANGE;
+                nLegOneSegment = FORWARD_MARKET_SEGMENT;
                 nForwardSegment = 2;
                 nLegTwoExchange = NSE_CURRENCY;
                 nLegTwoSegment = NSE_CURRENCY_FUTURES;
@@ -446,7 +452,7 @@ namespace BriroDor
 
                     // The && binds before the ||, so this block runs for any forward-market pair.
                     // The inner leg-two test then narrows it to forward/MCX-SX.
-                    if (nLegOneExchange == CCommonConstants.NCX && nLegOneSegment == CCommonConstants.NCX_FAO || nForwardSegment == 2)
+                    if (nLegOneExchange == FORWARD_MARKET_EXCHANGE && nLegOneSegment == FORWARD_MARKET_SEGMENT || nForwardSegment == 2)
                     {
                         if (nLegTwoExchange == CCommonConstants.MCX_SX && nLegTwoSegment == CCommonConstants.MCX_SX_FAO)
                         {
@@ -455,13 +461,13 @@ namespace BriroDor
                                 string strTokenAsString = Convert.ToString(strTokenArray[1]);
                                 nToken = Convert.ToInt32(strTokenArray[0]);
 
-                                if (nLegOneExchange == CCommonConstants.MCX_SX || nLegTwoExchange == CCommonConstants.NCX)
+                                if (nLegOneExchange == CCommonConstants.MCX_SX || nLegTwoExchange == FORWARD_MARKET_EXCHANGE)
                                 {
                                     m_objMCXSEDataInfo.GetMCXSEFAOIdentifierOfTheUnderlying(nToken, ref nToken1, strTokenAsString);
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + nToken + "|" + nToken1;
                                     strTokenArray = strFtCodeKey.Split('|');
                                 }
-                                if (nLegOneExchange == CCommonConstants.NCX || nLegTwoExchange == CCommonConstants.MCX_SX)
+                                if (nLegOneExchange == FORWARD_MARKET_EXCHANGE || nLegTwoExchange == CCommonConstants.MCX_SX)
                                 {
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + f_objArrListFTCodeKey[nIndex].ToString();
                                     strTokenArray = strFtCodeKey.Split('|');
@@ -472,7 +478,7 @@ namespace BriroDor
 
                             switch (nExchange)
                             {
-                                case CCommonConstants.NCX:
+                                case FORWARD_MARKET_EXCHANGE:
                                     nToken = Convert.ToInt32(strTokenArray[2]);
                                     strTokenFromMCX = Convert.ToString(strTokenArray[3]);
                                     break;
@@ -485,7 +491,7 @@ namespace BriroDor
                     }
                     if (nLegOneExchange == CCommonConstants.MCX_SX && nLegOneSegment == CCommonConstants.MCX_SX_FAO)
                     {
-                        if (nLegTwoExchange == CCommonConstants.NCX && nLegTwoSegment == CCommonConstants.NCX_FAO || nForwardSegment == 2)
+                        if (nLegTwoExchange == FORWARD_MARKET_EXCHANGE && nLegTwoSegment == FORWARD_MARKET_SEGMENT || nForwardSegment == 2)
                         {
                             if (strTokenArray.Length < 3)
                             {
@@ -508,13 +514,13 @@ namespace BriroDor
                                     // characters, Substring throws.
                                     strBaseToken = strTokenAsString.Substring(0, 6);
                                 }
-                                if (nLegOneExchange == CCommonConstants.MCX_SX || nLegTwoExchange == CCommonConstants.NCX)
+                                if (nLegOneExchange == CCommonConstants.MCX_SX || nLegTwoExchange == FORWARD_MARKET_EXCHANGE)
                                 {
                                     m_objMCXSEDataInfo.GetMCXSEFAOIdentifierOfTheUnderlying(nToken, ref nToken1, strBaseToken);
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + nToken + "|" + nToken1;
                                     strTokenArray = strFtCodeKey.Split('|');
                                 }
-                                if (nLegOneExchange == CCommonConstants.NCX || nLegTwoExchange == CCommonConstants.MCX_SX)
+                                if (nLegOneExchange == FORWARD_MARKET_EXCHANGE || nLegTwoExchange == CCommonConstants.MCX_SX)
                                 {
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + f_objArrListFTCodeKey[nIndex].ToString();
                                     strTokenArray = strFtCodeKey.Split('|');
@@ -525,7 +531,7 @@ namespace BriroDor
 
                             switch (nExchange)
                             {
-                                case CCommonConstants.NCX:
+                                case FORWARD_MARKET_EXCHANGE:
                                     nToken = Convert.ToInt32(strTokenArray[2]);
                                     strTokenFromMCX = Convert.ToString(strTokenArray[3]);
                                     // The forward-market symbol is cut to six characters here. On
@@ -542,7 +548,7 @@ namespace BriroDor
                     }
                     // The && binds before the ||, so any forward-market pair enters this block.
                     // Only forward/NSE-currency passes the inner test.
-                    if (nLegOneExchange == CCommonConstants.NCX && nLegOneSegment == CCommonConstants.NCX_FAO || nForwardSegment == 2)
+                    if (nLegOneExchange == FORWARD_MARKET_EXCHANGE && nLegOneSegment == FORWARD_MARKET_SEGMENT || nForwardSegment == 2)
                     {
                         if (nLegTwoExchange == NSE_CURRENCY && nLegTwoSegment == NSE_CURRENCY_FUTURES)
                         {
@@ -553,12 +559,12 @@ namespace BriroDor
                                 // Both tests are true for forward/NSE-currency, so the entry is
                                 // prefixed twice from the same raw text and the two results are
                                 // identical.
-                                if (nLegOneExchange == NSE_CURRENCY || nLegTwoExchange == CCommonConstants.NCX)
+                                if (nLegOneExchange == NSE_CURRENCY || nLegTwoExchange == FORWARD_MARKET_EXCHANGE)
                                 {
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + f_objArrListFTCodeKey[nIndex].ToString();
                                     strTokenArray = strFtCodeKey.Split('|');
                                 }
-                                if (nLegOneExchange == CCommonConstants.NCX || nLegTwoExchange == NSE_CURRENCY)
+                                if (nLegOneExchange == FORWARD_MARKET_EXCHANGE || nLegTwoExchange == NSE_CURRENCY)
                                 {
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + f_objArrListFTCodeKey[nIndex].ToString();
                                     strTokenArray = strFtCodeKey.Split('|');
@@ -569,7 +575,7 @@ namespace BriroDor
 
                             switch (nExchange)
                             {
-                                case CCommonConstants.NCX:
+                                case FORWARD_MARKET_EXCHANGE:
                                     nToken = Convert.ToInt32(strTokenArray[2]);
                                     strTokenFromMCX = Convert.ToString(strTokenArray[3]);
                                     break;
@@ -585,7 +591,7 @@ namespace BriroDor
                     // used, because the entry is then rebuilt from the raw text.
                     if (nLegOneExchange == NSE_CURRENCY && nLegOneSegment == NSE_CURRENCY_FUTURES)
                     {
-                        if (nLegTwoExchange == CCommonConstants.NCX && nLegTwoSegment == CCommonConstants.NCX_FAO || nForwardSegment == 2)
+                        if (nLegTwoExchange == FORWARD_MARKET_EXCHANGE && nLegTwoSegment == FORWARD_MARKET_SEGMENT || nForwardSegment == 2)
                         {
                             if (strTokenArray.Length < 3)
                             {
@@ -605,13 +611,13 @@ namespace BriroDor
                                     strTokenAsString = Convert.ToString(strTokenArray[1]);
                                     strBaseToken = strTokenAsString.Substring(0, 6);
                                 }
-                                if (nLegOneExchange == NSE_CURRENCY || nLegTwoExchange == CCommonConstants.NCX)
+                                if (nLegOneExchange == NSE_CURRENCY || nLegTwoExchange == FORWARD_MARKET_EXCHANGE)
                                 {
                                     m_objMCXSEDataInfo.GetMCXSEFAOIdentifierOfTheUnderlying(nToken, ref nToken1, strBaseToken);
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + f_objArrListFTCodeKey[nIndex].ToString();
                                     strTokenArray = strFtCodeKey.Split('|');
                                 }
-                                if (nLegOneExchange == CCommonConstants.NCX || nLegTwoExchange == NSE_CURRENCY)
+                                if (nLegOneExchange == FORWARD_MARKET_EXCHANGE || nLegTwoExchange == NSE_CURRENCY)
                                 {
                                     strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + f_objArrListFTCodeKey[nIndex].ToString();
                                     strTokenArray = strFtCodeKey.Split('|');
@@ -622,7 +628,7 @@ namespace BriroDor
 
                             switch (nExchange)
                             {
-                                case CCommonConstants.NCX:
+                                case FORWARD_MARKET_EXCHANGE:
                                     nToken = Convert.ToInt32(strTokenArray[2]);
                                     strTokenFromMCX = Convert.ToString(strTokenArray[3]);
                                     strTokenFromMCX = strTokenFromMCX.Substring(0, 6);
@@ -1239,11 +1245,11 @@ namespace BriroDor
                             }
                             break;
 
-                        case CCommonConstants.NCX:
+                        case FORWARD_MARKET_EXCHANGE:
                             // check & create keys for the forward market
-                            if (nSegment == CCommonConstants.NCX_FAO || nSegment == 2)
+                            if (nSegment == FORWARD_MARKET_SEGMENT || nSegment == 2)
                             {
-                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonConstants.NCX, CCommonConstants.NCX_FAO) == 0)
+                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(FORWARD_MARKET_EXCHANGE, FORWARD_MARKET_SEGMENT) == 0)
                                 {
                                     continue;
                                 }

@@ -907,7 +907,7 @@ namespace BriroDor
                                                         int nCommAsset = Convert.ToInt32(keyArray[3]);
                                                         byte[] nCommName = Encoding.ASCII.GetBytes(keyArray[4]);
 
-                                                        if (-1 == CPPRECIOUSMETALTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nCommAsset, nCommName, ref l_scripInstrument))
+                                                        if (-1 == CTickerPlantPreciousMetalDetail.CreateKey(nSegmentType, nExchangeType, nCommAsset, nCommName, ref l_scripInstrument))
                                                         {
                                                             break;
                                                         }
@@ -1184,7 +1184,7 @@ namespace BriroDor
                                                             {
                                                                 int nSecurityType = Convert.ToInt32(keyArray[3]);
                                                                 int nScripCode = Convert.ToInt32(keyArray[4]);
-                                                                if (-1 == CMCXSEDEBTTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nSecurityType, nScripCode, ref l_strKey))
+                                                                if (-1 == CMCXSEDEBTTouchlineInfo.CreateKey(nSegmentType, nExchangeType, nSecurityType, nScripCode, ref l_strKey))
                                                                 {
                                                                     break;
                                                                 }
@@ -1201,7 +1201,7 @@ namespace BriroDor
                                                     {
                                                         int nContributCode = Convert.ToInt32(keyArray[3]);
                                                         byte[] nContributName = Encoding.ASCII.GetBytes(keyArray[4]);
-                                                        if (-1 == CMoneyMarketTouchlineDetail.CreateKey(nSegmentType, nExchangeType, nContributCode, nContributName, ref l_strKey))
+                                                        if (-1 == CMoneyMarketScripInfo.CreateKey(nSegmentType, nExchangeType, nContributCode, nContributName, ref l_strKey))
                                                         {
                                                             // For this feed a failed key build rejects the whole
                                                             // portfolio rather than skipping the row.

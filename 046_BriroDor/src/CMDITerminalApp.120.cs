@@ -934,7 +934,7 @@ namespace BriroDor
                                         int intInstrumentType = System.Convert.ToInt32(arrNodeDetails[3]);
                                         byte[] objInstrumentName = System.Text.Encoding.ASCII.GetBytes(arrNodeDetails[4]);
 
-                                        if (-1 == CPPRECIOUSMETALTouchlineDetail.CreateKey(intCompanyCode, intMarketCode, intInstrumentType, objInstrumentName, ref strKey))
+                                        if (-1 == CTickerPlantPreciousMetalDetail.CreateKey(intCompanyCode, intMarketCode, intInstrumentType, objInstrumentName, ref strKey))
                                         {
                                             break;
                                         }
@@ -1237,7 +1237,7 @@ namespace BriroDor
                                                     int intInstType = System.Convert.ToInt32(arrNodeDetails[3]);
                                                     // Both values are read from field 3.
                                                     int intScripCode = System.Convert.ToInt32(arrNodeDetails[3]);
-                                                    if (-1 == CMCXSEDEBTTouchlineDetail.CreateKey(intCompanyCode, intMarketCode, intInstType, intScripCode, ref strKey))
+                                                    if (-1 == CMCXSEDEBTTouchlineInfo.CreateKey(intCompanyCode, intMarketCode, intInstType, intScripCode, ref strKey))
                                                     {
                                                         break;
                                                     }
@@ -1256,7 +1256,7 @@ namespace BriroDor
                                         }
                                         int intInstType = System.Convert.ToInt32(arrNodeDetails[3]);
                                         byte[] objInstName = System.Text.Encoding.ASCII.GetBytes(arrNodeDetails[4]);
-                                        if (-1 == CMoneyMarketTouchlineDetail.CreateKey(intCompanyCode, intMarketCode, intInstType, objInstName, ref strKey))
+                                        if (-1 == CMoneyMarketScripInfo.CreateKey(intCompanyCode, intMarketCode, intInstType, objInstName, ref strKey))
                                         {
                                             return -1;
                                         }

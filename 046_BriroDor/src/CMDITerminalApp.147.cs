@@ -93,7 +93,7 @@ namespace BriroDor
 				// live prices.
 				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId			= objScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType	= objScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode			= CNCDEXDataInfo.NCDEX_MESSAGE_CODE_CONTRACT;
+				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgCode			= (int)TickerPlant_NCDEX.CNCDEXConstants.TerminalNCDEXMsgTypes.TERMINAL_NCDEX_TOUCHLINE_MSG_CODE; // the touchline code (1), as the other exchanges' contract-only rows
 				objNCDEXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgLength			= objScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 				objNCDEXFAOTouchline.m_nFTCode										= objScripInfo.m_objTickerPlantSCripDetail.m_nFTCode;
 				objNCDEXFAOTouchline.m_nExpiryDate									= objScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate;

@@ -414,9 +414,9 @@ namespace BriroDor
 
                 string l_strKey = "";
 
-                if (-1 == CPPRECIOUSMETALTouchlineDetail.CreateKey((int)(CPreferences.SEGMENT_ID_OF_PRECIOUSMETAL), CPreferences.PM_DEPTH, l_objPRECIOUSMETALTouchlineProfileReq.FTCode, l_objPRECIOUSMETALTouchlineProfileReq.ExchangeSymbol, ref l_strKey))
+                if (-1 == CTickerPlantPreciousMetalDetail.CreateKey((int)(CPreferences.SEGMENT_ID_OF_PRECIOUSMETAL), CPreferences.PM_DEPTH, l_objPRECIOUSMETALTouchlineProfileReq.FTCode, l_objPRECIOUSMETALTouchlineProfileReq.ExchangeSymbol, ref l_strKey))
                 {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPRECIOUSMETALCntrlBCast()", "CPPRECIOUSMETALTouchlineDetail.CreateKey() Failed.", CGlobalErrorCode.ERROR_WARNING);
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPRECIOUSMETALCntrlBCast()", "CTickerPlantPreciousMetalDetail.CreateKey() Failed.", CGlobalErrorCode.ERROR_WARNING);
                     return -1;
                 }
 

@@ -81,8 +81,6 @@ namespace BriroDor
                 Int16 l_nRecordsFound = 1;
                 string l_strCompanyName = "";
                 string l_strFTDescr = "";
-                string l_strFeedSymbolName = "";
-                int l_nFeedSymbolToken = 0;
 
                 // Builds one touchline snapshot for an instrument and passes it to the given
                 // window, or to the other open windows when none is given. Returns -1 on failure,
@@ -112,14 +110,8 @@ namespace BriroDor
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEEQTouchlineScrip()", "  GetFTDescr() Failed.", 1);
                 }
-                if (-1 == m_objGlobalDataInfo.GetFeedSymbolNameFromFTCode(34, f_nFTCode, ref l_strFeedSymbolName))
-                {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEEQTouchlineScrip()", "  GetFeedSymbolNameFromFTCode() Failed.", 1);
-                }
-                if (-1 == m_objGlobalDataInfo.GetFeedSymbolTokenFromFTCode(34, f_nFTCode, ref l_nFeedSymbolToken))
-                {
-                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMCXSEEQTouchlineScrip()", "  GetFeedSymbolTokenFromFTCode() Failed.", 1);
-                }
+                // The scrip's MCX-SX feed symbol and token are the scrip master's own (its instrument code and unique
+                // identifier, read just below): the touchline takes them from there.
 
                 // When no scrip master record exists, the market breadth master record fills in
                 // header, FT code, 13 symbol bytes and 3 series bytes, so a snapshot can still be
@@ -149,8 +141,8 @@ namespace BriroDor
                     l_objTickerPlantTLMsg.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
                     l_objTickerPlantTLMsg.m_objTickerPlantMsgHeader.m_nMsgLength = l_objTickerPlantEQScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                     l_objTickerPlantTLMsg.m_nFTCode = l_objTickerPlantEQScripInfo.m_objScripDetail.m_nFTCode;
-                    l_objTickerPlantTLMsg.m_strFeedSymbolName = l_strFeedSymbolName;
-                    l_objTickerPlantTLMsg.m_nFeedSymbolToken = l_nFeedSymbolToken;
+                    // the feed's token of the scrip (its symbol, the instrument code, is copied below)
+                    l_objTickerPlantTLMsg.m_nUniqueIdentifier = l_objTickerPlantEQScripInfo.m_objScripDetail.m_nUniqueIdentifier;
                     l_objTickerPlantTLMsg.m_nMarketType = 2;
                     l_objTickerPlantTLMsg.m_btSeries = l_objTickerPlantEQScripInfo.m_objScripDetail.m_btInstrumentSeries;
                     l_objTickerPlantTLMsg.m_nDecimalLocator = l_objTickerPlantEQScripInfo.m_objScripDetail.m_nDecimalLocator;

@@ -627,7 +627,7 @@ namespace BriroDor
 
                 // The key is built from segment 34, instrument type 5, the FT code and the
                 // identifier. The same key is used for every lookup against the monitor.
-                if (-1 == CMCXSEDEBTTouchlineDetail.CreateKey(34, 5, //MCXSE, public debt
+                if (-1 == CMCXSEDEBTTouchlineInfo.CreateKey(34, 5, //MCXSE, public debt
                     objMCXSEDEBTProfileReq.FTCode,
                     objMCXSEDEBTProfileReq.UniqueInstrumentIdentifier,
                     ref pstrUnProcessedKey))

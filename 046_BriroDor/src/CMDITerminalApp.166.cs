@@ -68,7 +68,7 @@ namespace BriroDor
                 }
                 // Counts keys newly added to the fixed (market watch) set, for both plain fixed
                 // requests and type 3.
-                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
+                if (f_nControlBCastType == (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
                 {
                     if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(strKey.Trim()) == 0)
                     {
@@ -107,7 +107,7 @@ namespace BriroDor
                                     // skips CheckAndDeleteScripInstances and only builds and sends
                                     // the delete record for this key, so the monitor's counts are
                                     // left alone.
-                                    ProcessLMEMetalDelBCastRequest(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
+                                    ProcessLMEMetalDelBCastRequest(objArraList, (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
                                     // The market watch counter is raised only when exactly one
                                     // fixed instance existed before this delete-and-re-add.
                                     if (nTempSize == 1)
@@ -125,7 +125,7 @@ namespace BriroDor
                                         objArraList.Add(strKey);
 
                                         m_objControlBCastMonitor.m_bIsMDAddSent = true;
-                                        ProcessLMEMetalDelBCastRequest(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
+                                        ProcessLMEMetalDelBCastRequest(objArraList, (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
                                         m_objControlBCastMonitor.m_bIsMDAddSent = false;
                                     }
                                 }
@@ -141,7 +141,7 @@ namespace BriroDor
                         return -1;
                     }
                 }
-                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES || f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES)
+                if (f_nControlBCastType == (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES || f_nControlBCastType == (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES)
                 {
                     if (-1 == m_objControlBCastMonitor.CheckAndAddScripInstances(strKey.Trim(), f_nControlBCastType, (short)LORVADEX_WINDOWS.MARKET_DEPTH, ref nBCastNotSent))
                     {
@@ -268,7 +268,7 @@ namespace BriroDor
 
                     // Only BCAST_ALL_INSTANCES gets the delete message code; every other type
                     // sends the control code.
-                    if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ALL_INSTANCES)
+                    if (f_nControlBCastType == (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ALL_INSTANCES)
                     {
                         objLMEMetalCntrlBCastReqMsg.InfoFeedMsgHeader.MsgCode = (short)TickerPlant_NSE.MBPMSG_TYPE.ALL_DEL_BCAST_ON_DEM_LME_METAL_MSG;
                     }
@@ -278,7 +278,7 @@ namespace BriroDor
                     }
                     objLMEMetalCntrlBCastReqMsg.LMEMetalProfileReq = new TickerPlant_LME.tagInfoFeedLMEMetalProfileReq[50];
                 }
-                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
+                if (f_nControlBCastType == (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 3)
                 {
                     // The market watch counter drops only when this is the last fixed instance of
                     // the key.
@@ -290,7 +290,7 @@ namespace BriroDor
                 #region "BCast_ONLY_FIXED_INSTANCES"
                 Int16 nIsCmpltScripBCasted = 0;
                 // Type 2 is handled together with BCAST_ONLY_FIXED_INSTANCES in this branch.
-                if (f_nControlBCastType == (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 2)
+                if (f_nControlBCastType == (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES || f_nControlBCastType == 2)
                 {
                     if (m_objControlBCastMonitor.m_bIsMDAddSent != true)
                     {
@@ -350,7 +350,7 @@ namespace BriroDor
                                 // restored after it, because that call registers the key again and
                                 // would otherwise double-count.
                                 m_objControlBCastMonitor.GetInstanceCount(strKey, ref nTempSize1, ref nTempSize2);
-                                ProcessLMEMetalCntrlBCast(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
+                                ProcessLMEMetalCntrlBCast(objArraList, (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_FIXED_INSTANCES);
                                 // Undoes the increment made for the re-add of a fixed instance
                                 // inside the nested subscribe.
                                 m_nBCastSentForMarketWatch--;
@@ -375,7 +375,7 @@ namespace BriroDor
                                     Buffer.BlockCopy(btExgSymbol, 0, objLMEMetalProfileReq.ExchangeSymbol, 0, btExgSymbol.Length);
                                     objArraList.Add(objLMEMetalProfileReq);
                                     m_objControlBCastMonitor.GetInstanceCount(strKey, ref nTempSize1, ref nTempSize2);
-                                    ProcessLMEMetalCntrlBCast(objArraList, (short)TickerPlant_Global.CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
+                                    ProcessLMEMetalCntrlBCast(objArraList, (short)CControlBCastMonitor.BCAST_TYPE.BCAST_ONLY_NON_FIXED_INSTANCES);
                                     m_objControlBCastMonitor.UpdateInstanceCount(strKey, nTempSize1, nTempSize2);
                                     if (!m_objHashAppliedBCastKeys.ContainsKey(strKey))
                                     {
@@ -476,18 +476,18 @@ namespace BriroDor
             {
                 objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLMEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
                 objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLMEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-                objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_LME.CTPMsg.MSG_TYPE.TOUCHLINE_MSG_TYPE;//1
+                objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEMsgCode.INFOFEED_LME_TOUCHLINE_MSG_CODE;//1
                 objLMEPlasticTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
                 objLMEPlasticTouchline.m_nFTCode = objLMEScripInfo.m_objScripDetail.m_nFTCode;
                 objLMEPlasticTouchline.m_nLastTradedTime = objLMEScripInfo.m_objScripDetail.m_nLastUpdateTime;
                 objLMEPlasticTouchline.m_nStrikePrice = objLMEScripInfo.m_objScripDetail.m_nStrikePrice;
                 objLMEPlasticTouchline.m_nSessionIndicator = objLMEScripInfo.m_objScripDetail.m_nSessionIndicator;
                 objLMEPlasticTouchline.m_nContractExpiry = objLMEScripInfo.m_objScripDetail.m_nExpiryDate;
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, objLMEPlasticTouchline.m_btExchangeSymbol, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_EXCH_SYMBOL_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbol, 0, objLMEPlasticTouchline.m_btSymbol, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_EXCH_SYMBOL_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btOptionType, 0, objLMEPlasticTouchline.m_btOptionType, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_OPTION_TYPE_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLMEPlasticTouchline.m_btInstrumentName, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_INSTRUMENT_NAME_SIZE);
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btCurrencyName, 0, objLMEPlasticTouchline.m_btCurrencyName, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_CURRENCY_NAME_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btExchangeSymbol, 0, objLMEPlasticTouchline.m_btExchangeSymbol, 0, TickerPlant_LME.CTickerPlantLMEScripDetail.MAX_EXCH_SYMBOL_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbol, 0, objLMEPlasticTouchline.m_btSymbol, 0, TickerPlant_LME.CTickerPlantLMEScripDetail.MAX_EXCH_SYMBOL_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btOptionType, 0, objLMEPlasticTouchline.m_btOptionType, 0, TickerPlant_LME.CTickerPlantLMEScripDetail.MAX_OPTION_TYPE_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLMEPlasticTouchline.m_btInstrumentName, 0, TickerPlant_LME.CTickerPlantLMEScripDetail.MAX_INSTRUMENT_NAME_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btCurrencyName, 0, objLMEPlasticTouchline.m_btCurrencyName, 0, TickerPlant_LME.CTickerPlantLMEScripDetail.MAX_CURRENCY_NAME_SIZE);
             }
             // The strike price multiplier and symbol detail are always taken from the scrip info,
             // even when a cached touchline exists.
@@ -496,7 +496,7 @@ namespace BriroDor
             // so an existing value is not blanked.
             if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo) != "")
             {
-                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo, 0, objLMEPlasticTouchline.m_btSymbolDetailInfo, 0, TickerPlant_LME.CLMEScripInfoDetail.MAX_SYMBOL_DETAIL_INFO_SIZE);
+                Buffer.BlockCopy(objLMEScripInfo.m_objScripDetail.m_btSymbolDetailInfo, 0, objLMEPlasticTouchline.m_btSymbolDetailInfo, 0, TickerPlant_LME.CTickerPlantLMEScripDetail.MAX_SYMBOL_DETAIL_INFO_SIZE);
             }
             TickerPlant_Common.CGeneralMessage objGeneralMessage = objLMEPlasticTouchline;
             // Exactly one window type matches the name; each match casts the window and forwards

@@ -371,7 +371,7 @@ namespace BriroDor
             for(nCount = 0; nCount < nSize; nCount++)
             {
                 String f_strListData = f_objTPContributorCrossCurrencyArrayList[nOuterCount].ToString();
-                string[] key = f_strListData.Split(TickerPlant_UI.CUISendRequestCommon.DELIMETER) ;
+                string[] key = f_strListData.Split(TickerPlant_Common.CConstants.DELIMITER_PIPE_CHAR) ;
 
                 this.m_nBCastProcessedItems++;
                 if(nInnerCount == 0)

@@ -141,7 +141,7 @@ namespace BriroDor
             {
                 objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
                 objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-                objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_MCX_SE.CMCXSETouchlineDetail.TP_MSG_TYPE_TOUCHLINE;
+                objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = (int)TickerPlant_MCX_SE.CMCXSEDERTouchlineInfo.TP_MSG_TYPE_TOUCHLINE;
                 objLorvaDexMCXSEDERVTouchline.m_objTickerPlantMsgHeader.m_nMsgLength = objLorvaDexMCXSEDERScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
 
                 objLorvaDexMCXSEDERVTouchline.m_nFTCode = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode;
@@ -149,7 +149,7 @@ namespace BriroDor
                 objLorvaDexMCXSEDERVTouchline.m_nStrikePrice = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nStrikePrice;
                 objLorvaDexMCXSEDERVTouchline.m_nExpiryDate = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nExpiryDate;
                 objLorvaDexMCXSEDERVTouchline.m_nTickSize = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nTickSize;
-                Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType, 0, objLorvaDexMCXSEDERVTouchline.m_btOptionType, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_OPTION_TYPE_SIZE);
+                Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btOptionType, 0, objLorvaDexMCXSEDERVTouchline.m_btOptionType, 0, TickerPlant_MCX_SE.CMCXSEDERTouchlineInfo.MCXSE_OPTION_TYPE_SIZE);
 
             }
             //now copy all items that are not provided in be message
@@ -162,8 +162,8 @@ namespace BriroDor
             // touchline's face value an int: the quotient is truncated).
             objLorvaDexMCXSEDERVTouchline.m_nFaceValue = (int)(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue / objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator);
             objLorvaDexMCXSEDERVTouchline.m_nDecimalLocator = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator;
-            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentCode, 0, objLorvaDexMCXSEDERVTouchline.m_btSymbol, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_CODE_SIZE);
-            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLorvaDexMCXSEDERVTouchline.m_btInstrumentName, 0, TickerPlant_MCX_SE.CMCXSETouchlineDetail.MCXSE_INSTRUMENT_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentCode, 0, objLorvaDexMCXSEDERVTouchline.m_btSymbol, 0, TickerPlant_MCX_SE.CMCXSEDERTouchlineInfo.MCXSE_INSTRUMENT_CODE_SIZE);
+            Buffer.BlockCopy(objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_btInstrumentName, 0, objLorvaDexMCXSEDERVTouchline.m_btInstrumentName, 0, TickerPlant_MCX_SE.CMCXSEDERTouchlineInfo.MCXSE_INSTRUMENT_NAME_SIZE);
             // The lot size is carried in m_nQL.
             objLorvaDexMCXSEDERVTouchline.m_nQL = objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nLotSize;
             objLorvaDexMCXSEDERVTouchline.m_nContractType = f_nContractType;

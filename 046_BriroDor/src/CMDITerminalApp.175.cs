@@ -875,11 +875,11 @@ namespace BriroDor
                         l_nFTCode = Convert.ToInt32(l_strArrayOfString[2]);
                         l_bExchangeSymbol = Encoding.ASCII.GetBytes(l_strArrayOfString[3]);
 
-                        if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(l_nMarketType,
+                        if (-1 == TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalDetail.CreateKey(l_nMarketType,
                                                             l_nSegmentType,
                                                             l_nFTCode,
                                                             l_bExchangeSymbol,
-                                                            out l_strFixedKey))
+                                                            ref l_strFixedKey))
                         {
                             continue;
                         }

@@ -473,7 +473,7 @@ namespace BriroDor
                 // The key is built from segment, instrument, FT code and exchange symbol. It is
                 // trimmed before every monitor lookup, so lookups and registrations use the same
                 // form.
-                if (-1 == CMoneyMarketTouchlineDetail.CreateKey((int)CMarketSegments.MONEY_MARKET, (int)CMarketInstruments.CASH, l_sMoneyMarketScrip.FTCode, l_sMoneyMarketScrip.ExchangeSymbol, ref l_strKey))
+                if (-1 == CMoneyMarketScripInfo.CreateKey((int)CMarketSegments.MONEY_MARKET, (int)CMarketInstruments.CASH, l_sMoneyMarketScrip.FTCode, l_sMoneyMarketScrip.ExchangeSymbol, ref l_strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessMoneyMarketFAOCntrlBCast()", "CMoneyMarketFAOTouchlineDetail.CreateKey() Failed.", 1);
                     return (-1);

@@ -158,7 +158,7 @@ namespace BriroDor
 	       {
 		 case 1: // Metal Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-		       nSegmentID, TickerPlant_LME.CLMEData.METALTOUCHLINE_WHR ) == 0 )
+		       nSegmentID, (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_METAL_INST ) == 0 )
 		   {
 		      continue ;
 		   }
@@ -187,7 +187,7 @@ namespace BriroDor
 
                  case 2: // Plastic Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, TickerPlant_LME.CLMEData.TOUCHLINE ) == 0 )
+                       nSegmentID, (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_PLASTIC_INST ) == 0 )
 		   {
 		      continue ;
 		   }
@@ -213,7 +213,7 @@ namespace BriroDor
 
                  case 3: // Steel Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, TickerPlant_LME.CLMEData.STEELTOUCHLINE_WHR ) == 0 )
+                       nSegmentID, (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_STEEL_INST ) == 0 )
 		   {
 		      continue ;
 		   }
@@ -314,7 +314,7 @@ namespace BriroDor
 	       {
 		 case 1: // Metal Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-		       nSegmentID, TickerPlant_LME.CLMEData.CASHPRICE_METAL ) == 0 )
+		       nSegmentID, (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_METAL_INST ) == 0 )
 		   {
 		      continue ;
 		   }
@@ -341,7 +341,7 @@ namespace BriroDor
 
                  case 2: // Plastic Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, TickerPlant_LME.CLMEData.CASHPRICE_NONMETAL ) == 0 )
+                       nSegmentID, (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_PLASTIC_INST ) == 0 )
 		   {
 		      continue ;
 		   }
@@ -367,7 +367,7 @@ namespace BriroDor
 
                  case 3: // Steel Touchline
                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
-                       nSegmentID, TickerPlant_LME.CLMEData.CASHPRICE_NONMETAL ) == 0 )
+                       nSegmentID, (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_STEEL_INST ) == 0 )
 		   {
 		      continue ;
 		   }

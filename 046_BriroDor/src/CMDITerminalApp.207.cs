@@ -359,7 +359,7 @@ namespace BriroDor
             l_objLorvaDexCMETouchline.m_nStrikePriceMultiplier = l_objLorvaDexCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier;
             l_objLorvaDexCMETouchline.m_nContractType = f_nContractType;
 			
-            IGeneralMessage l_objGeneralMesage = (IGeneralMessage)l_objLorvaDexCMETouchline;			
+            CGeneralMessage l_objGeneralMesage = (CGeneralMessage)l_objLorvaDexCMETouchline;			
 			// Several window-name checks run one after another. A window matches at most one name,
 			// so at most one handler runs.
 			if (null != f_objGeneralUIWindow)
@@ -367,7 +367,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmMarketDepth.GetMarketDepthString())
                 {
 					CFrmMarketDepth l_objMarketDepth = (CFrmMarketDepth)f_objGeneralUIWindow;
-                    if (-1 == l_objMarketDepth.ProcessMessage((IGeneralMessage)l_objGeneralMesage, (Int16)UpdateType.ALL_CELLS_OF_GRID))
+                    if (-1 == l_objMarketDepth.ProcessMessage((CGeneralMessage)l_objGeneralMesage, (Int16)UpdateType.ALL_CELLS_OF_GRID))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURIRDTouchlineScrip()",
                                                     " ProcessMessage() for Market Depth Failed.", (Int16)ErrorMessageType.BUG);
@@ -431,7 +431,7 @@ namespace BriroDor
                 if (f_objGeneralUIWindow.GetWindowName() == CFrmTimeSales.GetTimeSalesString())
                 {
                     CFrmTimeSales l_objfrmTimeSales = (CFrmTimeSales)f_objGeneralUIWindow;
-                    if (-1 == l_objfrmTimeSales.ProcessMessage((IGeneralMessage)l_objGeneralMesage, 0))
+                    if (-1 == l_objfrmTimeSales.ProcessMessage((CGeneralMessage)l_objGeneralMesage, 0))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCMECURIRDTouchlineScrip()",
                                                     " ProcessMessage() for TimeNSales Failed.", (Int16)ErrorMessageType.BUG);

@@ -111,20 +111,20 @@ namespace BriroDor
 						objBSEINXDel.BSEINXProfileReq[nIndex].ContractTokenNo = Convert.ToInt32(arrstrTemp[2]);
 						objBSEINXDel.BSEINXProfileReq[nIndex].ExpiryDate = Convert.ToInt32(arrstrTemp[7]);
 						objBSEINXDel.BSEINXProfileReq[nIndex].StrikePrice = Convert.ToInt32(arrstrTemp[8]);
-						byte[] btTempOpTypeArr = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+						byte[] btTempOpTypeArr = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
 						// GetBytes replaces the preallocated array, so BlockCopy below copies the
 						// string's length. Text longer than the fixed field width makes BlockCopy
 						// throw.
 						btTempOpTypeArr = System.Text.Encoding.ASCII.GetBytes(arrstrTemp[9]);
-						byte[] btTempAssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+						byte[] btTempAssetSymbol = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 						btTempAssetSymbol = System.Text.Encoding.ASCII.GetBytes(arrstrTemp[5]);
-						byte[] btInstName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+						byte[] btInstName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
 						btInstName = System.Text.Encoding.ASCII.GetBytes(arrstrTemp[6]);
-						objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+						objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
 						Buffer.BlockCopy(btTempOpTypeArr, 0, objBSEINXDel.BSEINXProfileReq[nIndex].OptionType, 0, btTempOpTypeArr.Length);
-						objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+						objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
 						Buffer.BlockCopy(btInstName, 0, objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName, 0, btInstName.Length);
-						objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+						objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 						Buffer.BlockCopy(btTempAssetSymbol, 0, objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol, 0, btTempAssetSymbol.Length);
 						m_objBSEINXDataInfo.DeleteBSEINXMarketPictureInfo(Convert.ToInt32(arrstrTemp[2]), Convert.ToInt32(arrstrTemp[3]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[5]), Convert.ToInt32(arrstrTemp[4]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[6]), Convert.ToInt32(arrstrTemp[7]), Convert.ToInt32(arrstrTemp[8]), System.Text.Encoding.ASCII.GetBytes(arrstrTemp[9]));
 						// Here the exchange and instrument type come from key fields 0 and 1. The
@@ -175,9 +175,9 @@ namespace BriroDor
 									int nAssetCode = Convert.ToInt32(arrstrTemp[3]);
 									int nContractTokenNo = Convert.ToInt32(arrstrTemp[2]);
 									int nExpiryDate = Convert.ToInt32(strArrMktVal[7]);
-									byte[] _btTempOpTypeArr = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-									byte[] btTempMinorName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-									byte[] btTempCategoryName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+									byte[] _btTempOpTypeArr = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+									byte[] btTempMinorName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+									byte[] btTempCategoryName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 									btTempCategoryName = System.Text.Encoding.ASCII.GetBytes(strArrMktVal[5]);
 									btTempMinorName = System.Text.Encoding.ASCII.GetBytes(strArrMktVal[6]);
 									_btTempOpTypeArr = System.Text.Encoding.ASCII.GetBytes(strArrMktVal[9]);
@@ -186,9 +186,9 @@ namespace BriroDor
 									objBSEINXCatchDel.ExpiryDate = nExpiryDate;
 									objBSEINXCatchDel.StrikePrice = Convert.ToInt32(arrstrTemp[8]);
 									objBSEINXCatchDel.ContractTokenNo = nContractTokenNo;
-									objBSEINXCatchDel.OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-									objBSEINXCatchDel.InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-									objBSEINXCatchDel.AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+									objBSEINXCatchDel.OptionType = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+									objBSEINXCatchDel.InstrumentName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+									objBSEINXCatchDel.AssetSymbol = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 									Buffer.BlockCopy(_btTempOpTypeArr, 0, objBSEINXCatchDel.OptionType, 0, _btTempOpTypeArr.Length);
 									Buffer.BlockCopy(btTempMinorName, 0, objBSEINXCatchDel.InstrumentName, 0, btTempMinorName.Length);
 									Buffer.BlockCopy(btTempCategoryName, 0, objBSEINXCatchDel.AssetSymbol, 0, btTempCategoryName.Length);
@@ -206,12 +206,12 @@ namespace BriroDor
 										int nLvlAssetCode = Convert.ToInt32(arrStrTempFNSL[3]);
 										int nLvlStrikePrice = Convert.ToInt32(arrStrTempFNSL[8]);
 										int nLvlExpiryDate = Convert.ToInt32(arrStrTempFNSL[7]);
-										objBSEINXCatchNonFxd.OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-										objBSEINXCatchNonFxd.InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-										objBSEINXCatchNonFxd.AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
-										byte[] btLvlTempMinorName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-										byte[] btLvlTempCategoryName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
-										byte[] btLvlTempOpTypeArr = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+										objBSEINXCatchNonFxd.OptionType = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+										objBSEINXCatchNonFxd.InstrumentName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+										objBSEINXCatchNonFxd.AssetSymbol = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+										byte[] btLvlTempMinorName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+										byte[] btLvlTempCategoryName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+										byte[] btLvlTempOpTypeArr = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
 										btLvlTempCategoryName = System.Text.Encoding.ASCII.GetBytes(arrStrTempFNSL[5]);
 										btLvlTempMinorName = System.Text.Encoding.ASCII.GetBytes(arrStrTempFNSL[6]);
 										btLvlTempOpTypeArr = System.Text.Encoding.ASCII.GetBytes(arrStrTempFNSL[9]);
@@ -253,9 +253,9 @@ namespace BriroDor
 					objBSEINXDel.BSEINXProfileReq[nIndex].ContractTokenNo = Convert.ToInt32(arrstrTemp[2]);
 					objBSEINXDel.BSEINXProfileReq[nIndex].ExpiryDate = Convert.ToInt32(arrstrTemp[7]);
 					objBSEINXDel.BSEINXProfileReq[nIndex].StrikePrice = Convert.ToInt32(arrstrTemp[8]);
-					objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
-					objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
-					objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[TickerPlant_BSEINX.CScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
+					objBSEINXDel.BSEINXProfileReq[nIndex].OptionType = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_OPTION_TYPE];
+					objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_INST_NAME];
+					objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol = new byte[TickerPlant_BSEINX.CTickerPlantBSEINXScripDetail.INFOFEED_BSEINX_MAX_ASSET_SYMBOL];
 					Buffer.BlockCopy(btTempOpType, 0, objBSEINXDel.BSEINXProfileReq[nIndex].OptionType, 0, btTempOpType.Length);
 					Buffer.BlockCopy(btTempInstName, 0, objBSEINXDel.BSEINXProfileReq[nIndex].InstrumentName, 0, btTempInstName.Length);
 					Buffer.BlockCopy(btTempAssetSymbol, 0, objBSEINXDel.BSEINXProfileReq[nIndex].AssetSymbol, 0, btTempAssetSymbol.Length);
@@ -532,13 +532,13 @@ namespace BriroDor
             // Identity fields are always copied from the scrip info, whether the touchline was
             // found or defaulted.
             objLorvaDexECONDayTouchline.m_nEventHeaderId = objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nEventHeaderId;
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventCountryName, 0, objLorvaDexECONDayTouchline.m_btEventCountryName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventCountryName, 0, objLorvaDexECONDayTouchline.m_btEventCountryName, 0, (int)TickerPlant_ECOIND.CTickerPlantECONDayScripDetail.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
             // The frequency name and unique symbol are copied with the country-name size constant.
             // The destination arrays must be at least that long, or BlockCopy throws. No catch
             // surrounds this method.
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventFrequencyName, 0, objLorvaDexECONDayTouchline.m_btEventFrequencyName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventName, 0, objLorvaDexECONDayTouchline.m_btEventName, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_EVENT_NAME_SIZE);
-            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btUniqueSymbol, 0, objLorvaDexECONDayTouchline.m_btUniqueSymbol, 0, (int)TickerPlant_ECOIND.CScripDetail_InfoFeed_Fields.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventFrequencyName, 0, objLorvaDexECONDayTouchline.m_btEventFrequencyName, 0, (int)TickerPlant_ECOIND.CTickerPlantECONDayScripDetail.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventName, 0, objLorvaDexECONDayTouchline.m_btEventName, 0, (int)TickerPlant_ECOIND.CTickerPlantECONDayScripDetail.INFOFEED_ECOIND_MAX_EVENT_NAME_SIZE);
+            Buffer.BlockCopy(objLorvaDexECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btUniqueSymbol, 0, objLorvaDexECONDayTouchline.m_btUniqueSymbol, 0, (int)TickerPlant_ECOIND.CTickerPlantECONDayScripDetail.INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE);
 
             objGeneralMessage = objLorvaDexECONDayTouchline;
             if (null != f_objGeneralUIWindow)

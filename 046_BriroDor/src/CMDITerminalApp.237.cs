@@ -638,7 +638,7 @@ namespace BriroDor
 					
 					// Instance registration happens after the withdrawal above. Registering first
 					// would make the market-depth count non-zero and skip the withdrawal.
-					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , TickerPlant_UI.CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
+					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessACEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",1);
 						return -1;
@@ -648,7 +648,7 @@ namespace BriroDor
 				if(f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL || 
 					f_nControlBCastType == TickerPlant_Common.CInfoFeedCodes.INFOFEED_CONTROL_BCAST_ADD)
 				{
-					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , TickerPlant_UI.CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
+					if(-1 == m_objControlBCastMonitor.CheckAndAddScripInstances( strKey.Trim() , f_nControlBCastType , CControlBCastDetail.CONTROL_BCAST_M_DEPTH , ref nLastInstance))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessACEFAOCntrlBCast()","CheckAndAddScripInstances() Failed.",1);
 						return -1;

@@ -199,7 +199,7 @@ namespace BriroDor
 
                         // Read after CheckAndDeleteScripInstances, so the counts reflect this
                         // deletion.
-                        TickerPlant_UI.CControlBCastDetail objControlBCast = (TickerPlant_UI.CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey];
+                        CControlBCastDetail objControlBCast = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey];
                         int nBCastCount = 0;
                         // When the server delete is needed but other fixed or non-fixed instances
                         // remain, the key is queued for re-subscription as a market-watch control

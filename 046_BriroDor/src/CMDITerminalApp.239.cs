@@ -536,7 +536,7 @@ namespace BriroDor
                 CTickerPlantMCXIndex objTPMCXIndex = new CTickerPlantMCXIndex();
 
                 // Create The Key For The IndicesData.
-                if (-1 == CMCXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, out strKey))
+                if (-1 == CMCXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXFAOIndexBCastRequest()", "CMCXIndexInfo.CreateKey() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;
@@ -632,7 +632,7 @@ namespace BriroDor
                 CTickerPlantMCXIndex objTPMCXIndex = new CTickerPlantMCXIndex();
 
                 // Create The Key For The IndicesData.
-                if (-1 == CMCXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, out strKey))
+                if (-1 == CMCXIndexInfo.CreateKey(f_objIndicesSegment.m_nSegmentId, f_objIndicesSegment.m_nInstrumentType, f_objIndicesSegment.m_nFTCode, ref strKey))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_INDICES_BCAST_APP, "ProcessMCXSpotIndexBCastRequest()", "CMCXIndexInfo.CreateKey() Failed .", (short)Enum_ErrorLevel.HIGH);
                     return -1;

@@ -426,7 +426,7 @@ namespace BriroDor
                 // found. 25 bytes are copied, so both name buffers must hold at least that.
                 System.Buffer.BlockCopy(objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_btIndexName, 0, objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_btIndexName, 0, 25);
 
-                CGeneralMessage objGeneralMessage = new CGeneralMessage();
+                CGeneralMessage objGeneralMessage = new CTerminalBSEEQIndicesInfo();
                 objGeneralMessage = objTerminalBSEEQIndicesInfo;
 
                 // The window is matched by its name string, and only the matching cast runs. A
@@ -549,6 +549,7 @@ namespace BriroDor
                 if (-1 == CCCILRBINDSOMTouchlineInfo.CreateKey(objControlBCastReq.InfoFeedMsgHeader.SegmentId,
                                                         objControlBCastReq.InfoFeedMsgHeader.InstrumentType,
                                                         f_objCCIL10YGSECArrayList.m_nFTCode,
+                                                        new byte[0], // the ISIN: the yield benchmark has none; the fields below are, in the key's order, the instrument, settlement indicator, short description, market type and book indicator
                                                         System.Text.Encoding.ASCII.GetBytes(szInstrIDCodeField),
                                                         System.Text.Encoding.ASCII.GetBytes(szSymbolSRField),
                                                         System.Text.Encoding.ASCII.GetBytes(szDescriptionField),
@@ -665,7 +666,7 @@ namespace BriroDor
                 System.Buffer.BlockCopy(objTerminalMCXIndexMasterInfo.m_objTerminalMCXIndexMaster.m_btMCXIndexName, 0, objLorvaDexMCXIndex.m_btMCXIndexName, 0, 21);
             }
 
-            CGeneralMessage objGeneralMessage = new CGeneralMessage();
+            CGeneralMessage objGeneralMessage = new CTickerPlantMCXIndex();
             objGeneralMessage = objLorvaDexMCXIndex;
 
             // Dispatch works by window name, as in the BSE path, but there is no scrip-watch

@@ -559,7 +559,7 @@ namespace BriroDor
                                     //Get Informtion from Query String 
                                     nToken = Convert.ToInt32(strArray[2]);
                                     ByteArr = Encoding.ASCII.GetBytes(strArray[3]);
-                                    if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strXChgCode))
+                                    if (-1 == TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalDetail.CreateKey(nMsgType, nExchange, nToken, ByteArr, ref strXChgCode))
                                     {
                                         TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHART_APP, "ProcessChartDeleteBCastKey()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed . ", 1);
                                         return;

@@ -615,9 +615,9 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + strSecurityId;
 
-                                    if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
+                                    if (-1 == TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, f_objCommonFeedDataInfo.m_btExchangeSymbol, ref strScripKey))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CPPRECIOUSMETALTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
+                                        CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CTickerPlantPreciousMetalDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
                                     }
                                     break;
@@ -1052,9 +1052,9 @@ namespace BriroDor
 
                                     strAlertKey = strAlertKey + "|" + CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btExchangeSymbol);
 
-                                    if (-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
+                                    if (-1 == TickerPlant_MoneyMarket.CMoneyMarketScripInfo.CreateKey(ExchangeCode, nInstrumentType, FTCode, btSecurityId, ref strScripKey))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMoneyMarketTouchlineDetail.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
+                                        CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertMessage()", "CMoneyMarketScripInfo.CreateKey() Failed.", (short)CErrorLog.LogType.APP_ERROR_LOG);
                                         return -1;
                                     }
                                     break;

@@ -1090,7 +1090,7 @@ namespace BriroDor
 								strAlertKey = "";
 								nInstrument = Convert.ToInt32(strArrData[3]);
 								szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
-								if( -1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
+								if( -1 == TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalDetail.CreateKey(i1Interval,i1AlertType,nInstrument,
 									szMktInd,ref strAlertKey) )
 								{
 									continue; 
@@ -1902,7 +1902,7 @@ namespace BriroDor
 								szMktInd = System.Text.Encoding.ASCII.GetBytes(strArrData[4]);
 								// The money market key is built from the fixed broadcast and alert
 								// type values, not from parts 0 and 1 of the stored key.
-								if(-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET,TickerPlant_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE,nInstrument,szMktInd,ref strAlertKey))
+								if(-1 == TickerPlant_MoneyMarket.CMoneyMarketScripInfo.CreateKey(TickerPlant_Common.CTPVariables.TERMINAL_BROADCAST_TYPE.MONEY_MARKET,TickerPlant_Common.CTPVariables.TERMINAL_MONEY_MARKET_TYPE.TOUCHLINE,nInstrument,szMktInd,ref strAlertKey))
 								{
 									nError=(short)-1;
 									return nError;

@@ -564,9 +564,9 @@ namespace BriroDor
                         {
                             case 1:
                                 byte[] strInstrumentName_PM = Encoding.ASCII.GetBytes(tokens[4]);
-                                if (-1 == CPPRECIOUSMETALTouchlineDetail.CreateKey(sExchangeCode, nHolderType, nToken_Identifier, strInstrumentName_PM, ref strTempKey))
+                                if (-1 == CTickerPlantPreciousMetalDetail.CreateKey(sExchangeCode, nHolderType, nToken_Identifier, strInstrumentName_PM, ref strTempKey))
                                 {
-                                    CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertInfo()", "CPPRECIOUSMETALTouchlineDetail.CreateKey() Failed.", 1);
+                                    CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertInfo()", "CTickerPlantPreciousMetalDetail.CreateKey() Failed.", 1);
                                     return -1;
                                 }
                                 int iCount_6 = 0;
@@ -1168,9 +1168,9 @@ namespace BriroDor
                             {
                                 case 1:
                                     byte[] strSymbol_MM = Encoding.ASCII.GetBytes(tokens[4]);
-                                    if (-1 == CMoneyMarketTouchlineDetail.CreateKey(sExchangeCode, nHolderType, nToken_Identifier, strSymbol_MM, ref strTempKey))
+                                    if (-1 == CMoneyMarketScripInfo.CreateKey(sExchangeCode, nHolderType, nToken_Identifier, strSymbol_MM, ref strTempKey))
                                     {
-                                        CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertInfo()", "CMoneyMarketTouchlineDetail.CreateKey() Failed.", 1);
+                                        CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertInfo()", "CMoneyMarketScripInfo.CreateKey() Failed.", 1);
                                         return -1;
                                     }
                                     int iCount_11 = 0;

@@ -81,7 +81,7 @@ namespace BriroDor
         private ToolStripComboBox m_ComboBoxScripCode;
         private ToolStripComboBox m_ComboBoxCurrencyName;
         private ToolStripComboBox m_ComboBoxISINNo;        
-        private DataTable m_dtQuickWatchScripInfo;
+        private DataTable m_dtQuickWatchScripInfo = new DataTable();
 
         /// <summary>
         /// Creates the quick watch toolstrip and its items

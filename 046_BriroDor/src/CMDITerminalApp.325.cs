@@ -76,7 +76,7 @@ namespace BriroDor
                                                                 , "CBSEEQMarketPictureInfo.CreateKey() Failed", 1);
                                             return -1;
                                         }
-                                        m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                        QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
                                     }
                                 }
                                 break;
@@ -357,7 +357,7 @@ namespace BriroDor
                                             return -1;
                                         }
                                         #endregion
-                                        m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                        QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
                                     }
                                 }
                                 break;
@@ -400,7 +400,7 @@ namespace BriroDor
                                             }
 
                                             #endregion
-                                            m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                            QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
                                         }
                                     }
                                     else
@@ -662,7 +662,7 @@ namespace BriroDor
                                             }
 
                                             #endregion
-                                            m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                            QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
 
                                         }
                                     }
@@ -701,7 +701,7 @@ namespace BriroDor
                                                 return -1;
                                             }
                                             #endregion
-                                            m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                            QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
 
                                         }
                                     }
@@ -983,7 +983,7 @@ namespace BriroDor
                                     }
                                     #endregion
 
-                                    m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                    QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
 
                                 }
                                 break;
@@ -1242,7 +1242,7 @@ namespace BriroDor
                                         return -1;
                                     }
                                     #endregion
-                                    m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                    QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
 
                                 }
                                 break;
@@ -1485,7 +1485,7 @@ namespace BriroDor
                                 }
 
 
-                                m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
                                 #endregion
                                 break;
                             case "EQUITY":
@@ -1532,7 +1532,7 @@ namespace BriroDor
                                             }
 
                                             #endregion
-                                            m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                            QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
 
                                         }
                                     }
@@ -1588,7 +1588,7 @@ namespace BriroDor
                                         return -1;
                                     }
 
-                                    m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                    QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
 
                                 }
                                 #endregion
@@ -1622,7 +1622,7 @@ namespace BriroDor
                                             return -1;
                                         }
 
-                                        m_objfrmMarketWatch.MarketPictureWatchField(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
+                                        QuickWatchKeyFound(l_strKeyToSearch, 1);//--fetch news Headline in Quick watch
 
                                     }
                                 }

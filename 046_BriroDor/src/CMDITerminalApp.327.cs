@@ -143,9 +143,11 @@ namespace BriroDor
             bool l_nflag = true;
             int l_iSessionIndicator = 0;
 
-            // Throws InvalidCastException when the argument is not a FrmDashBoard. A null argument
-            // passes the cast and only fails at the first ShowInfoFromQuickWatch call.
-            FrmDashBoard objFrmDashBoard = (FrmDashBoard)f_objDashBoard;
+            // The same selection goes to a dashboard, a tick watch, a market profile or the market depth
+            // (TickWatchAdd, MarketProfileAdd and ProcessMarketDepthForQuickWatch come here): CQuickWatchTarget
+            // hands the key to the window (QuickWatch.cs). Another window, or null, fails at the first
+            // ShowInfoFromQuickWatch call.
+            CQuickWatchTarget objFrmDashBoard = new CQuickWatchTarget(f_objDashBoard, this);
             switch (l_strExchange)
             {
                 case TickerPlant_Common.CDefines.EIDMC_BSE:

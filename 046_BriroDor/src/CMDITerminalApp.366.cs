@@ -1017,7 +1017,7 @@ namespace BriroDor
             {
                 // Any exception, such as an unparsable date or rate or a missing quote row, is
                 // logged and swallowed. In that case nothing is stored or sent for this call.
-                TickerPlant_Common.CErrorLog.WriteLog("ExcelRTD.cs", "CalculateFwdFwdRateInForex()", ex.Message, Convert.ToInt16(TickerPlant_Common.Enum.LOGTYPE.ERROR));
+                TickerPlant_Common.CErrorLog.WriteLog("ExcelRTD.cs", "CalculateFwdFwdRateInForex()", ex.Message, Convert.ToInt16(TickerPlant_Common.CErrorLog.LOGTYPE.ERROR)); // Common's LOGTYPE (a class named Enum in Common would hide System.Enum)
             }
         }
     }

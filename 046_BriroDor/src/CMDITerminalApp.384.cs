@@ -739,7 +739,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXIndex);
                                     // MCX index rows are pushed for every message, with no
@@ -784,7 +784,7 @@ namespace BriroDor
                                     objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                     var objMCXIndex = (TickerPlant_MCX.CTickerPlantMCXIndex)f_objGeneralMessage;
                                     var strKey = "";
-                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, out strKey))
+                                    if (-1 == TickerPlant_MCX.CMCXIndexInfo.CreateKey(objMCXIndex.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXIndex.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXIndex.m_nFTCode, ref strKey))
                                         { return (-1); }
                                     objMarketWatchDataInfo.CopyFrom(objMCXIndex);
                                     UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);
@@ -1408,7 +1408,7 @@ namespace BriroDor
                                 var strKey = "";
                                 // MCXSX debt keys use the unique instrument identifier and have no
                                 // alias.
-                                if (-1 == TickerPlant_MCX_SE.CMCXSEDEBTTouchlineDetail.CreateKey(objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSEDEBTTouchline.m_nFTCode, objMCXSEDEBTTouchline.m_nUniqueInstrumentIdentifier, out strKey))
+                                if (-1 == TickerPlant_MCX_SE.CMCXSEDEBTTouchlineInfo.CreateKey(objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMCXSEDEBTTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMCXSEDEBTTouchline.m_nFTCode, objMCXSEDEBTTouchline.m_nUniqueInstrumentIdentifier, ref strKey))
                                     { return (-1); }
 
                                 objMarketWatchDataInfo.CopyFrom(objMCXSEDEBTTouchline);
@@ -2409,7 +2409,7 @@ namespace BriroDor
                             objMarketWatchDataInfo = new CMarketWatchDataInfo();
                             TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline objPRECIOUSMETALTouchline = (TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline)f_objGeneralMessage;
                             string strKey = "";
-                            if (-1 == TickerPlant_PRECIOUSMETAL.CPPRECIOUSMETALTouchlineDetail.CreateKey(objPRECIOUSMETALTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objPRECIOUSMETALTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objPRECIOUSMETALTouchline.m_nFTCode, objPRECIOUSMETALTouchline.m_btExchangeSymbol, out strKey))
+                            if (-1 == TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalDetail.CreateKey(objPRECIOUSMETALTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objPRECIOUSMETALTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objPRECIOUSMETALTouchline.m_nFTCode, objPRECIOUSMETALTouchline.m_btExchangeSymbol, ref strKey))
                                 {
                                     return (-1);
                                 }
@@ -2619,7 +2619,7 @@ namespace BriroDor
                                 objMarketWatchDataInfo = new CMarketWatchDataInfo();
                                 TickerPlant_MoneyMarket.CTickerPlantMoneyMarketTouchline objMoneyMarketTouchline = (TickerPlant_MoneyMarket.CTickerPlantMoneyMarketTouchline)f_objGeneralMessage;
                                 string strKey = "";
-                                if (-1 == TickerPlant_MoneyMarket.CMoneyMarketTouchlineDetail.CreateKey(objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMoneyMarketTouchline.m_nFTCode, objMoneyMarketTouchline.m_btExchangeSymbol, out strKey))
+                                if (-1 == TickerPlant_MoneyMarket.CMoneyMarketScripInfo.CreateKey(objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nSegmentId, objMoneyMarketTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, objMoneyMarketTouchline.m_nFTCode, objMoneyMarketTouchline.m_btExchangeSymbol, ref strKey))
                                     { return (-1); }
                                 objMarketWatchDataInfo.CopyFrom(objMoneyMarketTouchline);
                                 UpdateExcelData(objMarketWatchDataInfo, strKey, f_objArrayList, f_nOnlineFlag);

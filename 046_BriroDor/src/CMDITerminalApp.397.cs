@@ -72,7 +72,7 @@ public partial class CMDITerminalApp : System.Windows.Forms.Form
 
         // The flag starts at 1 and stays so unless the existence check clears it; 0 means the
         // instrument is missing and no chart opens.
-        m_objWindow.m_eventCheckScripExistance(f_strSelectedKey, ref l_nFlag, f_nMsgType);
+        l_objWindow_m_eventCheckScripExistance(f_strSelectedKey, ref l_nFlag, f_nMsgType); // the handler the windows' m_eventCheckScripExistance is wired to (an event cannot be raised from outside its window)
         if (l_nFlag == 0)
             return;
 
@@ -111,7 +111,7 @@ public partial class CMDITerminalApp : System.Windows.Forms.Form
             // For segments 3 and 4 the message type becomes 2, and that value also carries into
             // later checks and the final chart call.
             if (l_nSegCode == 3 || l_nSegCode == 4) f_nMsgType = 2;
-            m_objWindow.m_eventCheckScripExistance(l_strArraySelectedKeys[l_nCount], ref l_nFlag, f_nMsgType);
+            l_objWindow_m_eventCheckScripExistance(l_strArraySelectedKeys[l_nCount], ref l_nFlag, f_nMsgType);
             // One missing instrument cancels the whole performance chart.
             if (l_nFlag == 0) return;
             if (l_nSegCode == 3 || l_nSegCode == 4 || l_nSegCode == 2 || l_nSegCode == 9 ||
@@ -122,13 +122,13 @@ public partial class CMDITerminalApp : System.Windows.Forms.Form
                     return;
             }
         }
-        m_objfrmMarketWatch.m_eventCallPerformanceChart(f_strSelectedKey, f_nMsgType, f_strChartTitle, f_nScripCode);
+        f_objfrmMarketWatch_m_eventCallPerformanceChart(f_strSelectedKey, f_nMsgType, f_strChartTitle, f_nScripCode); // the handler the market watch's event is wired to (an event cannot be raised from outside its window)
     }
     private void GetGetQuote(object f_objMarketWatch, string f_strKey, int f_nContractType)
     {
         if (-1 == CheckKeyIntegrity(f_strKey))
             return;
-        m_objfrmMarketWatch.m_eventCallGetQuote(f_objMarketWatch, f_strKey, f_nContractType);
+        f_objfrmMarketWatch_m_eventCallGetQuote(f_objMarketWatch, f_strKey, f_nContractType); // the handler m_eventCallGetQuoteFromMDI is wired to (75.cs)
     }
     private void GetTimeAndSales(string f_strKey, int f_nContractType)
     {
@@ -140,7 +140,7 @@ public partial class CMDITerminalApp : System.Windows.Forms.Form
         int l_nFlag = 1;
         int l_nMsgType = 0;
         l_nMsgType = 1;
-        m_objWindow.m_eventCheckScripExistance(f_strKey, ref l_nFlag, l_nMsgType);
+        l_objWindow_m_eventCheckScripExistance(f_strKey, ref l_nFlag, l_nMsgType);
 
         // Time and sales opens only if the existence check left the flag at 1.
         if (l_nFlag == 1)

@@ -295,7 +295,8 @@ namespace BriroDor
                     switch (f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType)
                     {
                         case (short)CMCXSXDataInfo.m_enumInstrument.FUTIDX:
-                            if (m_objMCXSXDataInfo.GetMCXCDSScripInfo(ref f_strSymbolList) == -1)
+                            // MCX-SX is the MCX-SE store; its CDS (currency futures) symbols as 435.cs asks them.
+                            if (m_objMCXSEDataInfo.GetMCXSESymbol((byte)enMCXSEMarketType.Currency_Futures, "", ref f_strSymbolList) == -1)
                                 return;
                             break;
                     }

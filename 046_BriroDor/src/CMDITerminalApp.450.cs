@@ -1084,7 +1084,7 @@ namespace BriroDor
                             string l_strTouchLineKey = "";
                             int l_nViewType = Convert.ToInt32(l_CompleteKeyArray[3]);
                             byte[] l_arrSymbol = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[4]);
-                            if (-1 == CPPRECIOUSMETALTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_arrSymbol, ref l_strTouchLineKey))
+                            if (-1 == CTickerPlantPreciousMetalDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nViewType, l_arrSymbol, ref l_strTouchLineKey))
                                 continue;
                             if (m_objControlBCastMonitor.IsKeyExistForFixedBCast(l_strTouchLineKey.Trim()) == 0)
                             {
@@ -1553,7 +1553,7 @@ namespace BriroDor
                             byte[] l_arrLongName = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[4]);
                             // The feed and exchange are passed as literals 30 and 1, which equal
                             // the values already checked above.
-                            if (-1 == CMoneyMarketTouchlineDetail.CreateKey(30, 1, l_nExpiryDate, l_arrLongName, ref key))
+                            if (-1 == CMoneyMarketScripInfo.CreateKey(30, 1, l_nExpiryDate, l_arrLongName, ref key))
                             {
                                 // This returns -1 without logging, unlike the other CreateKey
                                 // failures that abort.

@@ -578,7 +578,7 @@ namespace BriroDor
                 // caller's list while -1 is returned.
                 f_objKeyArrayList.Add("" + l_objCTPPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId + '|' + l_objCTPPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
 
-                if (-1 == PredefinedPortFolioSearch(f_objBarReversalReport, ref l_objCTPPortfolioInfo))
+                if (-1 == PredefinedPortFolioSearch(f_objBarReversalReport, l_objCTPPortfolioInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBarReversalEQPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", CErrorLog.ERROR_TYPE.ERROR);
                     return -1;
@@ -605,7 +605,7 @@ namespace BriroDor
                 l_objCTPPortfolioInfo.m_nIndexFTCode = l_objCTerminalNSEIndexMasterRecord.m_objIndexMasterRecord.m_nFTCode;
                 f_objKeyArrayList.Add("" + l_objCTPPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId + '|' + l_objCTPPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
 
-                if (-1 == PredefinedPortFolioSearch(f_objBarReversalReport, ref l_objCTPPortfolioInfo))
+                if (-1 == PredefinedPortFolioSearch(f_objBarReversalReport, l_objCTPPortfolioInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBarReversalEQPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", CErrorLog.ERROR_TYPE.ERROR);
                     return -1;
@@ -631,7 +631,7 @@ namespace BriroDor
                 l_objCTPMCXSPortfolioInfo.m_nIndexFTCode = Convert.ToInt32(l_objCTerminalMCXSEIndexMasterRecord.m_objIndexMasterRecord.m_nFTCode);
                 f_objKeyArrayList.Add("" + l_objCTPMCXSPortfolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId + '|' + l_objCTPMCXSPortfolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType);
 
-                if (-1 == PredefinedPortFolioSearch(f_objBarReversalReport, ref l_objCTPMCXSPortfolioInfo))
+                if (-1 == PredefinedPortFolioSearch(f_objBarReversalReport, l_objCTPMCXSPortfolioInfo))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREDEFINED_MARKETWATCH_APP, "ProcessBarReversalEQPredefinedPortFolio()", "PredefinedPortFolioSearch() Failed.", CErrorLog.ERROR_TYPE.ERROR);
                     return -1;

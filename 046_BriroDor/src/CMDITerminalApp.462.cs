@@ -1395,7 +1395,11 @@ namespace BriroDor
 						{
 							// A new table is created for each node, so only the last strategy
 							// config node survives.
-							l_objWindow.m_objStrategyHashForWorkspace = new System.Collections.Hashtable();
+							// The strategy tracker's saved strategies and filter are the strategy tracker window's
+							// (TickerPlant_QueryModule.CFrmQueryModuleOutput), the event tracker's filter the event
+							// tracker's (CFrmEventTrackerEquityIndex): frmUIBase holds none of them.
+							TickerPlant_QueryModule.CFrmQueryModuleOutput l_objStrategyWindow = (TickerPlant_QueryModule.CFrmQueryModuleOutput)f_objWindow;
+							l_objStrategyWindow.m_objStrategyHashForWorkspace = new System.Collections.Hashtable();
 							string m_strStrategyInfo = l_objChildNode.InnerText;
 							// Entries are separated by '@' and each one is a key, '^', then a
 							// value. For example, "A^1@B^2" gives keys A and B. An entry without
@@ -1407,7 +1411,7 @@ namespace BriroDor
 								string[] arrStrategyDesc=arrStrategies.Split('^');
 								if(arrStrategyDesc.Length > 1)
 								{
-									l_objWindow.m_objStrategyHashForWorkspace.Add(arrStrategyDesc[0],arrStrategyDesc[1]);
+									l_objStrategyWindow.m_objStrategyHashForWorkspace.Add(arrStrategyDesc[0],arrStrategyDesc[1]);
 								}
 							}
 
@@ -1440,7 +1444,7 @@ namespace BriroDor
 							// The same config object is reused for every strategy filter node.
 							// Fields that a later, shorter string does not reach keep the earlier
 							// values.
-							l_objWindow.m_objStrategyTrackerConfig = l_objStrategyTrackerConfig;
+							((TickerPlant_QueryModule.CFrmQueryModuleOutput)f_objWindow).m_objStrategyTrackerConfig = l_objStrategyTrackerConfig;
 						}
 						if(l_objChildNode.Name == WORKSPACE_XMLNODE_EVENT_TRACKER_CONFIG_INFO)
 						{
@@ -1566,7 +1570,7 @@ namespace BriroDor
 							{
 								l_objEventTrackerConfigChecked.m_strPercentChangeLessThan = System.Convert.ToString(arrFilterInfo[4]);
 							}
-							l_objWindow.m_objEventTrackerConfiguration = l_objEventTrackerConfigChecked;
+							((TickerPlant_UI.CFrmEventTrackerEquityIndex)f_objWindow).m_objEventTrackerConfiguration = l_objEventTrackerConfigChecked;
 						}
 						if(l_objChildNode.Name == WORKSPACE_XMLNODE_EVENT_TRACKER_CONFIG_INFO_EQ)
 						{

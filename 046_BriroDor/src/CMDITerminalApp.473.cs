@@ -596,7 +596,7 @@ namespace BriroDor
 						m_objRefreshTimer.Tick += new System.EventHandler(m_objRefreshTimer_Tick);
 						m_objRefreshTimer.Interval = Convert.ToInt32(TICKERPLANT_REFRESH_TIMER_FREQUENCY);
 						CheckAndCreateDowJonesDataSet();
-						CheckAndCreateTickerPlantDataSet();
+						CheckAndCreateLorvaDexDataSet(); // the TickerPlant news table is built by CheckAndCreateLorvaDexDataSet (476.cs)
 						CheckAndCreateTPContentsDataSet();
 						m_objRefreshTimer.Start();
 				}

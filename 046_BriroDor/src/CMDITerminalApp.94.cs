@@ -344,8 +344,9 @@ namespace BriroDor
 		}
 
         /// <summary>
-        /// Recreates GeneralConfig.xml in the user folder. The result has a GeneralConfig root
-        /// holding CommonData_Window/Status = 0 and EXCEL_CONFIGURATION/RTDServerConfiguration = 1.
+        /// Recreates GeneralConfig.xml in the start folder (m_strFolderPath), where the start reads
+        /// it. The result has a GeneralConfig root holding CommonData_Window/Status = 0 and
+        /// EXCEL_CONFIGURATION/RTDServerConfiguration = 1.
         /// </summary>
         private short WriteGeneralConfigSettings()
         {
@@ -445,7 +446,7 @@ namespace BriroDor
 				l_objIntializationRequest.l_nInstrumentType = -1;
 				// The startup data is encrypted before it is sent. The terms check below sends its
 				// filter as plain ASCII.
-				l_objIntializationRequest.l_btFilterCriteria = Crypt.LorvaDexCrypt.Encrypt(System.Text.Encoding.ASCII.GetBytes(l_strCondition));
+				l_objIntializationRequest.l_btFilterCriteria = Crypt.TickerPlantCrypt.Encrypt(System.Text.Encoding.ASCII.GetBytes(l_strCondition));
 
 				GetMessageFromWebServiceInterface(null, l_objIntializationRequest, ref l_objRcvdData); ;
 			}

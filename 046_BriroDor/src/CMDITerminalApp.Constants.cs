@@ -951,10 +951,10 @@ namespace BriroDor
         }
         public static class CINSURANCEENUM
         {
-            public const int INSURANCE_FUNDOPTIONMASTER_FILE_NAME = 1;
-            public const int INSURANCE_INSURANCEPLANMASTER_FILE_NAME = 2;
-            public const int INSURANCE_INSURERMASTER_FILE_NAME = 3;
-            public const int INSURANCE_SCRIPMASTER_FILE_NAME_SILVER = 4;
+            public const string INSURANCE_FUNDOPTIONMASTER_FILE_NAME = TickerPlant_Insurance.CInsuranceConstants.TERMINAL_INSURANCE_FUNDOPTION_MASTER_FILE_NAME;
+            public const string INSURANCE_INSURANCEPLANMASTER_FILE_NAME = TickerPlant_Insurance.CInsuranceConstants.TERMINAL_INSURANCE_PLAN_MASTER_FILE_NAME;
+            public const string INSURANCE_INSURERMASTER_FILE_NAME = TickerPlant_Insurance.CInsuranceConstants.TERMINAL_INSURER_MASTER_FILE_NAME;
+            public const string INSURANCE_SCRIPMASTER_FILE_NAME_SILVER = "InsuranceScripMaster"; // the name the download path loads it by (CMDITerminalApp.4.cs)
         }
         public static class CICE
         {
@@ -1630,7 +1630,7 @@ namespace BriroDor
         }
         public static class CGLOBALINDICESENUM
         {
-            public const int GLOBALINDICES_SCRIPMASTER_FILE_NAME = 1;
+            public const string GLOBALINDICES_SCRIPMASTER_FILE_NAME = "GlobalIndicesScripMaster.dat"; // as CMDITerminalApp.33.cs reads it
         }
         public static class CFIMMDA
         {
@@ -1667,7 +1667,7 @@ namespace BriroDor
         private const int CCIL = (int)ENUM_TICKERPLANT_SEGMENT_ID.CCIL;
         public static class CAGRIWATCHENUM
         {
-            public const int AGRIWATCH_SCRIPMASTER_FILE_NAME = 1;
+            public const string AGRIWATCH_SCRIPMASTER_FILE_NAME = "AgriWatchScripMaster.dat"; // the master CAgriWatchScripInfo reads
         }
         private const int BURSAMALAYSIASPREAD = (int)ENUM_BURSAMALAYSIA_INSTRUMENTTYPE.COMMODITYSPREAD;
         private const int BURSAMALAYSIAFINANCIALSPREAD = (int)ENUM_BURSAMALAYSIA_INSTRUMENTTYPE.FINANCIALSPREAD;
@@ -3247,13 +3247,14 @@ namespace BriroDor
         {
             public const int FUTURE_OPTION = 1;
         }
+        // Tullett's instrument types, as its part numbers them (CTullettConstants.InfoFeedTullettInstrumentTypes).
         public static class m_enumTulletInstrument
         {
             public const int FORWARD = 1;
-            public const int FXOPTIONS = 2;
-            public const int GOVTSEC = 3;
-            public const int MM = 4;
-            public const int SPOT = 5;
+            public const int SPOT = 2;
+            public const int MM = 3;
+            public const int GOVTSEC = 4;
+            public const int FXOPTIONS = 5;
         }
         public static class m_enumMMInstrument
         {
@@ -3263,18 +3264,21 @@ namespace BriroDor
         {
             public const int SPOT = 1;
         }
+        // The segments the portfolio's symbol list (412.cs) switches on, as the portfolio's message header carries them:
+        // the feed's segment ids (CCommonConstants.TerminalMessageSegment; money market 30 as TICKERPLANT_SEGMENT_MONEYMARKETS,
+        // Tullett 41 as its stores key, ACE 60 as its part's segment).
         public static class m_nSegmentType
         {
-            public const int FIMMDADATA_MFIELDS = 1;
-            public const int GENERALFEED_MFIELDS = 2;
-            public const int GIDATA_MFIELDS = 3;
-            public const int INDUS_MFIELDS = 4;
-            public const int MCX_SX_MFIELDS = 5;
-            public const int MONEYMARKET_MFIELDS = 6;
-            public const int RAESEGACE_MFIELDS = 7;
-            public const int RAESEGNSEL_MFIELDS = 8;
-            public const int TPCONTRIBUTORS_MFIELDS = 9;
-            public const int TULLETTMARKETSFEED_MFIELDS = 10;
+            public const int FIMMDADATA_MFIELDS = 26;
+            public const int GENERALFEED_MFIELDS = 47;
+            public const int GIDATA_MFIELDS = 42;
+            public const int INDUS_MFIELDS = 2;
+            public const int MCX_SX_MFIELDS = 34;
+            public const int MONEYMARKET_MFIELDS = 30;
+            public const int RAESEGACE_MFIELDS = 60;
+            public const int RAESEGNSEL_MFIELDS = 40;
+            public const int TPCONTRIBUTORS_MFIELDS = 17;
+            public const int TULLETTMARKETSFEED_MFIELDS = 41;
         }
         // ICE and CME instrument types, as 031's CTickerPlantSegmentIds.cs numbers them
         private const int ICEFutures = (int)ENUM_ICE_INSTRUMENTTYPE.FAO;

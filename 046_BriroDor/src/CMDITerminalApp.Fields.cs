@@ -2,7 +2,8 @@
 // designer). Each has the type its uses fit: what the pieces create it as (new X), assign or cast to it, the members
 // they call on it (a Hashtable's ContainsKey/Add/Remove, an ArrayList's Add/Insert, a timer's Start/Stop/Interval),
 // else its Hungarian prefix (m_b bool, m_n int, m_str string). Collections that the pieces read or fill before any
-// piece creates them start empty, as the pieces that own such fields declare them (= new Hashtable()).
+// piece creates them start empty, as the pieces that own such fields declare them (= new Hashtable()); so do the
+// timers that the pieces start, stop and time (the designer's components, which no piece creates).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -239,7 +240,9 @@ namespace BriroDor
         public bool m_bIsAPressed;
         private bool m_bFOREXAllowed;
         private string m_strForm;
-        private string m_strFolderPath;
+        // The folder of AppSettings.dat and of the GeneralConfig.xml that WriteGeneralConfigSettings recreates: the
+        // start folder, where InitializeLorvaDexApp and LoadAppSettings read them at start.
+        private string m_strFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH;
         private string m_strExcelDumpDateTimeValue4;
         private string m_strExcelDumpDateTimeValue3;
         private string m_strExcelDumpDateTimeValue2;
@@ -361,14 +364,14 @@ namespace BriroDor
         private CFrmNewFundOfferDetails m_objFrmNewFundOfferDetails;
         public CFrmMutualFundSchemeDetails m_objFrmMutualFundSchemeDetails;
         private CFrmAUMReportDetails m_objFrmAUMReportDetails;
-        public System.Windows.Forms.Timer m_objNewsTickerTimer;
+        public System.Windows.Forms.Timer m_objNewsTickerTimer = new System.Windows.Forms.Timer();
         private Dictionary<string, Tickerplant_CustomIndex.CustomIndexCalcDetails> m_objHashCustomIndexCalcDetailsTemp = new Dictionary<string, Tickerplant_CustomIndex.CustomIndexCalcDetails>();
         public DelegateProcessCompleted m_objDelProcessStatus;
         public CFrmWorkSpaceSave m_objWorkSpace;
-        public System.Windows.Forms.Timer m_objWatchTimer;
+        public System.Windows.Forms.Timer m_objWatchTimer = new System.Windows.Forms.Timer();
         public TickerPlant_Common.tagTerminalHistoricalColInfo m_objTerminalHistoricalColInfo;
         private SingleTonThread m_objSingleTonThread;
-        private System.Windows.Forms.Timer m_objRefreshTimer;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         public CFrmWorkSpaceLoadingScreen m_objFrmWorkSpaceLoadingScreen;
         private TorveZo.CFrmProfileBasedMutualFund m_objFrmProfileBasedMutualFund;
         public TordaVia.CFrmProfileBasedInsurance m_objFrmProfileBasedInsurance;
@@ -379,7 +382,7 @@ namespace BriroDor
         private CFrmPerformanceChart m_objfrmPerformanceChart;
         private CFrmCustomIndexChart m_objfrmCustomIndexChart;
         public TickerPlant_UI.CFrmConfigureColumn m_objConfigureColumn;
-        public System.Windows.Forms.Timer m_objAlertTimer;
+        public System.Windows.Forms.Timer m_objAlertTimer = new System.Windows.Forms.Timer();
         private CAgriWatchDataInfo m_objAgriWatchDataInfo;
         private MailSenderApp l_objMailSenderApp;
         public System.Threading.Thread consumerThread;
@@ -387,10 +390,10 @@ namespace BriroDor
         private Form m_objFrmNews;
         private Form m_objFrmDomesticIndicesIndexChart;
         public TickerPlant_UI.CFrmStatScreen m_objStartScreen;
-        public System.Windows.Forms.Timer m_objKeepAliveTimer;
+        public System.Windows.Forms.Timer m_objKeepAliveTimer = new System.Windows.Forms.Timer();
         private Form m_objFrmLoadworkSpace;
         public ExecuteFunctionAsyncTicker m_objExecuteFunctionAsyncTicker;
-        private System.Windows.Forms.Timer m_objExcelDumpTimer;
+        private System.Windows.Forms.Timer m_objExcelDumpTimer = new System.Windows.Forms.Timer();
         public CColumnInfo m_objColumnInfo;
         public CChartAppletComm m_objChartAppletComm;
         public object m_objTemp;
@@ -400,7 +403,7 @@ namespace BriroDor
         private CLorvaDexSegmentAllowed m_objLorvaDexSegmentAllowed;
         private CFrmMarketWatchBulkDeal m_objFrmMarketWatchBulkDeal;
         private CDJNewsDataInfo m_objDJNewsDataInfo;
-        private System.Windows.Forms.Timer m_objChartTimer;
+        private System.Windows.Forms.Timer m_objChartTimer = new System.Windows.Forms.Timer();
         private CCMOTSNewsDataInfo m_objCMOTSNewsDataInfo;
         private CrossThreadDeleGate m_DelegateSetCrossThreadCommunication;
         public CFrmTopNews M_objFrmTopNews;

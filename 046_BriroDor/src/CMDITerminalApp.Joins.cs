@@ -1548,7 +1548,8 @@ namespace BriroDor
 
         /// <summary>
         /// Creates the tool strip panels round the main window (TerminalToolBar), puts the main menu
-        /// on the top panel and applies the skin that LoadAppSettings read.
+        /// on the top panel, creates and docks the tool strips (InitialiseTerminalToolStrips) and
+        /// applies the skin that LoadAppSettings read.
         /// </summary>
         private short IntializeTerminalToolBar()
         {
@@ -1560,6 +1561,7 @@ namespace BriroDor
                 {
                     m_objLorvaDexToolBar.m_objTopToolStripPanel.Controls.Add(m_MainMenu);
                 }
+                InitialiseTerminalToolStrips();
                 m_objLorvaDexToolBar.SelectSkin();
             }
             catch (Exception l_objException)

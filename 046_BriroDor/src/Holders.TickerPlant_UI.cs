@@ -158,8 +158,15 @@ namespace TickerPlant_UI
     /// </summary>
     public static class CUIGlobal
     {
-        public const int SEGMENT_ID_MCXSE44 = 1;
-        public const int INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE = 2;
+        // The MCX-SX options on futures broadcast: its delete request (173.cs) sends segment 34 (MCX-SX, as
+        // EnumExchange.MCXSX) and instrument type 4, so the add request and its keys take the same.
+        public const int SEGMENT_ID_MCXSE44 = 34;
+        public const int INSTRUMENT_TYPE_DERIVATIVES_OPTION_ON_FUTURE = 4;
+        // Its add codes: the delete request sends 10277 (control type 3) and 10279 (the others); the feed numbers each
+        // broadcast's four requests in a row (BFX: add 10210 / 10212, delete 10211 / 10213), so the add request
+        // sends 10276 for type 3 and 10278 for fixed and non-fixed.
+        public const int MSG_CODE_MCXSE_DERIVATIVES_OPTION_ON_FUTURES_CONTROL_BROADCAST_REQUEST = 10278;
+        public const int MSG_CODE_MCXSE_DERIVATIVES_OPTION_ON_FUTURES_MARKET_WATCH_BROADCAST_CANCEL_REQUEST = 10276;
     }
 
     /// <summary>

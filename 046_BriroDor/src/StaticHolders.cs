@@ -1640,15 +1640,6 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CPPRECIOUSMETALTouchlineDetail: names the main program reads as CPPRECIOUSMETALTouchlineDetail.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class CPPRECIOUSMETALTouchlineDetail
-    {
-    }
-
-    /// <summary>
     /// CNSE_CURConstants: names the main program reads as CNSE_CURConstants.X and no file holds (written from their callers, GUIDE
     /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
@@ -1672,15 +1663,6 @@ namespace BriroDor
         public const int TOUCHLINE = 1;
         public const int INDICES = 9;
         public const int OI = 8;
-    }
-
-    /// <summary>
-    /// CMoneyMarketTouchlineDetail: names the main program reads as CMoneyMarketTouchlineDetail.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class CMoneyMarketTouchlineDetail
-    {
     }
 
     /// <summary>
@@ -2370,15 +2352,6 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CMCXSEDEBTTouchlineDetail: names the main program reads as CMCXSEDEBTTouchlineDetail.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class CMCXSEDEBTTouchlineDetail
-    {
-    }
-
-    /// <summary>
     /// CEconomicIndicatorConstants: names the main program reads as CEconomicIndicatorConstants.X and no file holds (written from their callers, GUIDE
     /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
@@ -3035,15 +3008,6 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// CNCXEQTouchlineDetail: names the main program reads as CNCXEQTouchlineDetail.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class CNCXEQTouchlineDetail
-    {
-    }
-
-    /// <summary>
     /// CMessageMapperPRECIOUSMETALSpot: names the main program reads as CMessageMapperPRECIOUSMETALSpot.X and no file holds (written from their callers, GUIDE
     /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
@@ -3394,6 +3358,29 @@ namespace BriroDor
     /// </summary>
     public static class SettingsHelper
     {
+        /// <summary>
+        /// The appSettings value of f_strKey read as a boolean ("true"/"false", or a number: non-zero is true);
+        /// f_bDefault when the key is absent or its value is neither.
+        /// </summary>
+        public static bool AppSetting(string f_strKey, bool f_bDefault)
+        {
+            string l_strValue = TickerPlant_Common.CCommonFunctions.ConfigurationSettings(f_strKey);
+            if (string.IsNullOrEmpty(l_strValue))
+            {
+                return f_bDefault;
+            }
+            bool l_bValue;
+            if (bool.TryParse(l_strValue.Trim(), out l_bValue))
+            {
+                return l_bValue;
+            }
+            int l_nValue;
+            if (int.TryParse(l_strValue.Trim(), out l_nValue))
+            {
+                return l_nValue != 0;
+            }
+            return f_bDefault;
+        }
     }
 
     /// <summary>
@@ -3473,7 +3460,7 @@ namespace BriroDor
     /// </summary>
     public static class NSESegmentType
     {
-        public const int MKT_NSE_EQ = 1;
+        public const int MKT_NSE_EQ = (int)TickerPlant_UI.ENUM_TICKERPLANT_SEGMENT_ID.NSE; // the feed's segment id
     }
 
     /// <summary>
@@ -3573,7 +3560,7 @@ namespace BriroDor
     /// </summary>
     public static class MCXSESegmentTypeForDetailsInfoFeed
     {
-        public const int MKT_MCXSE_EQ = 1;
+        public const int MKT_MCXSE_EQ = (int)TickerPlant_UI.ENUM_TICKERPLANT_SEGMENT_ID.MCXSX; // the feed's segment id
     }
 
     /// <summary>
@@ -4231,7 +4218,7 @@ namespace BriroDor
     /// </summary>
     public static class BSESegmentTypeForDetailsInfoFeed
     {
-        public const int MKT_BSE_EQ_IN = 1;
+        public const int MKT_BSE_EQ_IN = (int)TickerPlant_UI.ENUM_TICKERPLANT_SEGMENT_ID.BSE; // the feed's segment id
     }
 
     /// <summary>

@@ -15,6 +15,12 @@ namespace TickerPlant_ECOIND
     {
         private const string ECOIND_DATAINFO_FILE_NAME = "ECOINDDataInfo.cs";
 
+        /// <summary>
+        /// Taken by the main program while it swaps a downloaded Indian scrip master file into place (ReplaceFile),
+        /// as the other exchanges' DataInfo stores give theirs (m_objMREBSEScrip, m_objMRECOMEXScrip).
+        /// </summary>
+        public static readonly object m_objMREECOINDINDIAScrip = new object();
+
         private readonly CECOINDScripInfo m_objECOINDScripInfo;
         private readonly CECOINDIndianScripInfo m_objECOINDIndianScripInfo;
         private readonly CECOINDTouchlineInfo m_objECOINDTouchlineInfo;

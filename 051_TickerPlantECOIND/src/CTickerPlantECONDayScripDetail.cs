@@ -8,6 +8,10 @@ namespace TickerPlant_ECOIND
     /// </summary>
     public class CTickerPlantECONDayScripDetail
     {
+        // Widths of the country (as of the frequency and unique symbol, 50 + 1) and event name (100 + 1) fields below,
+        // which the main program (046) copies into a touchline of the same widths.
+        public const int INFOFEED_ECOIND_MAX_COUNTRY_NAME_SIZE = CECOINDConstants.INFOFEED_ECON_EVENT_COUNTRY_NAME_LEN + 1;
+        public const int INFOFEED_ECOIND_MAX_EVENT_NAME_SIZE = CECOINDConstants.INFOFEED_ECON_EVENT_NAME_LEN + 1;
         public Int32 m_nFTCode;
         public byte[] m_btEventTypeIdList;
         public byte[] m_btEventCategory;

@@ -9,6 +9,9 @@ namespace TickerPlant_BSE
 	/// </summary>
 	public class CBSEEQMarketPictureInfo  
 	{
+		// The message code a BSE equity row of a saved portfolio carries (the tick code CUIFunctions.GetMsgCode writes
+		// into the keys), which the main program's (046) delivery and technical reports pick these rows by.
+		public const int MESSAGE_CODE = (int)CBSEEQConstants.TerminalBSEMsgCodes.TER_BSEMC_TICK;
 		//Hashtable for holding BSE EQ Market Picture records.
 		private System.Collections.Hashtable m_objBSEEQMarketPictureHashtable = new System.Collections.Hashtable();
 		

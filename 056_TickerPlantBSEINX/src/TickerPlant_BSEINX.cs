@@ -141,6 +141,11 @@ namespace TickerPlant_BSEINX
     /// </summary>
     public class CTickerPlantBSEINXScripDetail
     {
+        // Widths of the text fields below (their lengths in CBSEINXConstants and the terminator), as the main program
+        // (046) sizes the profile entries of its control broadcast requests (tagInfoFeedBSEINXProfileReq) by them.
+        public const int INFOFEED_BSEINX_MAX_ASSET_SYMBOL = CBSEINXConstants.INFOFEED_BSE_INX_ASSET_SYMBOL_LEN + 1;
+        public const int INFOFEED_BSEINX_MAX_INST_NAME = CBSEINXConstants.INFOFEED_BSE_INX_INSTRUMENT_NAME_LEN + 1;
+        public const int INFOFEED_BSEINX_OPTION_TYPE = CBSEINXConstants.INFOFEED_BSE_INX_OPTION_LEN + 1;
         public Int32 m_nContractTokenNo;
         public Int32 m_nAssetCode;
         public byte[] m_btAssetSymbol;

@@ -10,6 +10,9 @@ namespace TickerPlant_NSE
 	/// </summary>
 	public class CNSEEQTouchlineDetail
 	{
+		// The message code an NSE equity row of a saved portfolio carries (the tick code CUIFunctions.GetMsgCode writes
+		// into the keys), which the main program's (046) delivery and technical reports pick these rows by.
+		public const int MESSAGE_CODE = (int)CNSEConstants.TerminalNSEMsgCodes.TER_NSEMC_TICK;
         /// <summary>
         /// Constructor
         /// </summary>

@@ -12,6 +12,12 @@ namespace TickerPlant_NSEL
     /// </summary>
     public class CNSELDataInfo
     {
+        // The instrument the main program's (046) portfolio lists NSEL symbols by: the spot instrument (1).
+        public enum m_enumInstrument
+        {
+            SPOT = CNSELConstants.InfoFeedNSELInstrumentTypes.INFOFEED_NSEL_SPOT_INST
+        }
+
         private const string NSEL_DATAINFO_FILE_NAME = "NSELDataInfo.cs";
 
         private readonly CNSELScripInfo m_objNSELScripInfo;

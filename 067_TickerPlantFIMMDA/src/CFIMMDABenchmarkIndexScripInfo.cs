@@ -265,6 +265,27 @@ namespace TickerPlant_FIMMDA
         }
 
         /// <summary>
+        /// The benchmark bonds' symbols: the symbols of the master rows whose ISIN has a bond schedule (the rows the
+        /// bond search lists), each once.
+        /// </summary>
+        public short GetFIMMDABenchmarkBondSymbol(ref ArrayList f_strArrayList)
+        {
+            m_strQueryString = "select distinct(sSymbol) as sSymbol from FIMMDABenchmarkIndexScripMaster where sisin in (select sIsin from BondScheduleInfo)";
+            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
+            if (m_objDataReader != null)
+            {
+                while (m_objDataReader.Read())
+                {
+                    f_strArrayList.Add(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).
+                        ToString().Trim());
+                }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// Get FIMMDABenchmarkIndexSymbol by index name
         /// </summary>
         public short GetFIMMDABenchmarkIndexSymbol(string f_strIndexName, ref ArrayList f_strArrayList)

@@ -25,6 +25,34 @@ namespace TickerPlant_FIMMDA
         private CFIMMDATouchlineInfo m_objFIMMDATouchlineInfo = null;
 
         /// <summary>
+        /// The instruments the main program's (046) portfolio lists FIMMDA symbols by: the benchmark bonds (the corporate
+        /// bonds' instrument type, 1) and the benchmark indices (2), as InfoFeedFIMMDAInstrumentTypes numbers them.
+        /// </summary>
+        public enum m_enumFIMMDAInstrument
+        {
+            BENCHMARKBOND = CFIMMDAConstants.InfoFeedFIMMDAInstrumentTypes.INFOFEED_FIMMDA_CORPORATE_BONDS_INST,
+            BENCHMARKINDEX = CFIMMDAConstants.InfoFeedFIMMDAInstrumentTypes.INFOFEED_FIMMDA_BENCHMARK_INDEX_INST
+        }
+
+        /// <summary>
+        /// The benchmark bonds' symbols (those with a bond schedule), filled while the scrip lock is held.
+        /// </summary>
+        public Int16 GetFIMMDABenchmarkBondSymbol(ref ArrayList f_strArrayList)
+        {
+            lock (m_objMREFIMMDAScrip)
+            {
+                if (-1 == m_objFIMMDAScripInfo.GetFIMMDABenchmarkBondSymbol(ref f_strArrayList))
+                {
+                    CErrorLog.WriteLog(CFIMMDAConstants.TERMINAL_FILE_NAME_FIMMDA_SCRIPINFO,
+                        " GetFIMMDABenchmarkBondSymbol()", " GetFIMMDABenchmarkBondSymbol() Failed.",
+                        (Int16)CTickerPlantConstants.LOG_PRIORITY.LOW);
+                    return -1;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// Returns 0 on success or -1 on failure, as every wrapper here does. The list is filled by
         /// the scrip master while the lock is held.
         /// </summary>

@@ -40,6 +40,12 @@ namespace TickerPlant_FIMMDA
             else { return 0; }
         }
 
+        public short GetFIMMDABenchmarkBondSymbol(ref ArrayList f_strArrayList)
+        {
+            if (-1 == m_objFIMMDABenchmarkIndexScripInfo.GetFIMMDABenchmarkBondSymbol(ref f_strArrayList)) { return -1; }
+            else { return 0; }
+        }
+
         public short GetFIMMDABenchmarkIndexSymbol(string f_strIndexName, ref ArrayList f_strArrayList)
         {
             if (-1 == m_objFIMMDABenchmarkIndexScripInfo.GetFIMMDABenchmarkIndexSymbol(f_strIndexName, ref f_strArrayList)) {

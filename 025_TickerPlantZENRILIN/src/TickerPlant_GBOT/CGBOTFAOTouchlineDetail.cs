@@ -5,6 +5,9 @@ namespace TickerPlant_GBOT
 {
 	public class CGBOTFAOTouchlineDetail
 	{
+		// Width of the option type (the profile entry's OptionType field, 3 bytes), as the main program (046) sizes its
+		// GBOT F&O control broadcast requests.
+		public const int c_MD_OPTION_TYPE = 3;
 		public CGBOTFAOTouchlineDetail()
 		{
 		}

@@ -138,7 +138,7 @@ namespace TickerPlant_QueryModule
         /// <summary>
         /// The applied strategies (name to its expressions' names) as the workspace saves them.
         /// </summary>
-        private Hashtable m_objStrategyHashForWorkspace = null;
+        public Hashtable m_objStrategyHashForWorkspace = null; // public: the main program restores it from a saved worksheet (046, 462.cs)
 
         /// <summary>
         /// The logged-on user, whose folder under the startup path holds the strategies and portfolios.

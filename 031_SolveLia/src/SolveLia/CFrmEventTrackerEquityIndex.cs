@@ -27,7 +27,7 @@ namespace TickerPlant_UI
     {
         #region Fields the pieces use and none declared (family 04)
         private CEventTrackerConfig m_objEventTrackerConfig = new CEventTrackerConfig();
-        private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
+        public CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration(); // public: the main program restores it from a saved worksheet (046, 462.cs)
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";
         private Size m_objResizeSize;        // the size before a maximise/float, put back after it

@@ -56,6 +56,7 @@ namespace TickerPlant_UI
             m_objBestBuySell[0].m_nSellQty = f_objLorvaDexMarketWatchData.m_objBestBuySell[0].m_nSellQty;
             m_objInfofeedCOMEXNYMEXBestBidAsk[0].AskVolume = f_objLorvaDexMarketWatchData.m_objInfofeedCOMEXNYMEXBestBidAsk[0].AskVolume;
             m_nOpenRate = f_objLorvaDexMarketWatchData.m_nOpenRate;
+            m_nHighRate = f_objLorvaDexMarketWatchData.m_nHighRate;
             m_nLowRate = f_objLorvaDexMarketWatchData.m_nLowRate;
             m_nCloseRate = f_objLorvaDexMarketWatchData.m_nCloseRate;
             m_nNoOfTrades = f_objLorvaDexMarketWatchData.m_nNoOfTrades;
