@@ -92,9 +92,10 @@ namespace TickerPlant_Common
     {
         ERROR = 13
     }
+        // CheckForExpiry's f_nActive for a live contract (1): the quick watch drops the contracts whose flag differs
         public enum ExpiryFlag
         {
-            NOT_APPLICABLE = 0
+            NOT_APPLICABLE = 1
         }
         public const int LOGIN_TIME_FLAG = 1;
         public static class MarketType
@@ -190,7 +191,7 @@ namespace TickerPlant_Common
             EXCHANGE_POS_TP_CONTRIBUTORS = 6
         }
         public const int CONTRACT_TYPE_NEAR = 1;
-        public const int CONTRACT_TYPE_MID = 4;
+        public const int CONTRACT_TYPE_MID = 2; // ContractType.MIDMONTH_CONTRACT (450.cs casts these to ContractType)
         public const int CONTRACT_TYPE_FAR = 3;
         public const int MCX = 2;
         public const int NSE = 4;
@@ -204,12 +205,13 @@ namespace TickerPlant_Common
             NCDEX = 9,
             NSESX = 0
         }
+        // the feed's segments (428.cs's portfolio headers, keys and expiry checks): MCX-SX 34, NCX 35, NSE 4, MCX 2
         public enum SegmentID
         {
-            e_MCXSE = 0,
-            e_NCXFAO = 1,
-            e_NSEFAO = 2,
-            e_MCXFAO = 3
+            e_MCXSE = 34,
+            e_NCXFAO = 35,
+            e_NSEFAO = 4,
+            e_MCXFAO = 2
         }
         public enum SplitKeyStringPosition
         {
@@ -241,9 +243,10 @@ namespace TickerPlant_Common
         {
             REGISTER = 0
         }
+        // CheckForExpiry's f_nActive for a live contract (1): 428.cs drops the keys whose flag differs
         public enum StatusYN
         {
-            Y = 0
+            Y = 1
         }
         public enum TPContributors_Segments
         {
@@ -279,13 +282,15 @@ namespace TickerPlant_Common
             INFOFEED_MCASTPRIVILEGE_EQ_INSTRUMENT_ADDON = 3,
             INFOFEED_MCASTPRIVILEGE_FOREX_PRICER = 4
         }
+        // the segments 317.cs hands to CheckForExpiry (which counts MCX's and MCX-SX's expiries from 1970): the feed's
+        // NSE, MCX, MCX-SX, NSE currency and NCDEX
         public enum MARKET_TYPE
         {
-            NSEFAO_MARKET_TYPE = 0,
-            MCX_MARKET_TYPE = 1,
-            MCXSX_MARKET_TYPE = 2,
-            NSECUR_MARKET_TYPE = 3,
-            NCDEX_MARKET_TYPE = 4
+            NSEFAO_MARKET_TYPE = 4,
+            MCX_MARKET_TYPE = 2,
+            MCXSX_MARKET_TYPE = 34,
+            NSECUR_MARKET_TYPE = 35,
+            NCDEX_MARKET_TYPE = 9
         }
         public enum BURSAMALAYSIA_Segments
         {
@@ -385,9 +390,10 @@ namespace TickerPlant_Common
         /// </summary>
         public const short FALSE							=   0;
         public const int LME_PLASTIC = 2;
+        // CheckForExpiry's f_nActive for a live contract (1); 406.cs drops the contracts that differ
         public enum ContractStatus
         {
-            TICK_ELIGIBILITY = 0
+            TICK_ELIGIBILITY = 1
         }
         public enum enmReturnValues
         {
@@ -395,12 +401,14 @@ namespace TickerPlant_Common
             FAILURE = 1
         }
         public const string STRING_REVERSE_SLASH = "\\";
+        // the feed's segments, as the market watch's keys and the portfolio headers carry them (NSE F&O is NSE,
+        // instrument type 2)
         public enum SegmentIdentifier
         {
-            NSEEQ = 0,
-            BSEEQ = 1,
-            MCXSECUR = 2,
-            NSEFNO = 3
+            NSEEQ = 4,
+            BSEEQ = 3,
+            MCXSECUR = 34,
+            NSEFNO = 4
         }
         public const int C_LOG_LEVEL_1 = 14;
         public static class ControlBCastMessageFlag
@@ -408,9 +416,10 @@ namespace TickerPlant_Common
             public const int ADD = 1;
         }
         public const int TRACE_LEVEL = 15;
+        // IsDelayExists' answer while the feed is delayed (1); 428.cs drops the request then
         public enum ProcessStatus
         {
-            Processing = 0
+            Processing = 1
         }
         public enum enmErrorType
         {
@@ -473,12 +482,13 @@ namespace TickerPlant_Common
         public const int EXCHANGE_CODE_NSE = 20;
         public const int EXCHANGE_CODE_MCX_SX = 21;
         public const int MCXSE_FAO = 22;
+        // the portfolio headers' segments (327.cs): the feed's NSE, MCX, COMEX, NYMEX
         public enum InstrumentTypess
         {
-            NSEFAO = 0,
-            MCXFAO = 1,
-            COMEX = 2,
-            NYMEX = 3
+            NSEFAO = 4,
+            MCXFAO = 2,
+            COMEX = 5,
+            NYMEX = 8
         }
         public enum ICEPacketType
         {
@@ -530,21 +540,23 @@ namespace TickerPlant_Common
         public const int SCRIP_TYPE_STOCKS = 31;
         public const int MCX_SX_CONTRACT_TYPE_FUT = 32;
         public const int INFORMATIONAL = 33;
+        // as ContractType.CONTRACT_TYPE_CURENT_MON / _NEXT_MON / _FAR_MON, which 317.cs compares them with
         public enum MCXSE_CONTRACT_TYPE
         {
-            CURRENT_MONTH = 0,
-            NEXT_MONTH = 1,
-            FAR_MONTH = 2
+            CURRENT_MONTH = 1,
+            NEXT_MONTH = 2,
+            FAR_MONTH = 3
         }
+        // as ContractType.CONTRACT_TYPE_CURENT_MON / _NEXT_MON / _FAR_MON, which 317.cs compares them with
         public enum NCX_CONTRACT_TYPE
         {
-            CURRENT_MONTH = 0,
-            NEXT_MONTH = 1,
-            FAR_MONTH = 2
+            CURRENT_MONTH = 1,
+            NEXT_MONTH = 2,
+            FAR_MONTH = 3
         }
         public enum SEGMENTS_IDS
         {
-            NCDEX_SEGMENT_ID = 0
+            NCDEX_SEGMENT_ID = 9
         }
         public const int TOKEN_NSE = 34;
         public const int NSE_SYMBOLIC_LENGTH_7 = 35;
@@ -676,7 +688,7 @@ namespace TickerPlant_Common
         public const int MAX_NO_OF_SCRIP_IN_1_HOST_PROFILE_REQ = 59;
         public enum MCXSE_SEGMENT
         {
-            FAO = 0
+            FAO = 34 // the feed's MCX-SX (317.cs's portfolio header)
         }
         public enum NSEScripValue
         {
@@ -832,15 +844,15 @@ namespace TickerPlant_Common
         public const int LME_STEEL = 3;
         public enum NSE_CONTRACT_TYPE
         {
-            CURRENT_MONTH = 0
+            CURRENT_MONTH = 1 // ContractType.CONTRACT_TYPE_CURENT_MON (317.cs)
         }
         public enum NSE_SEGMENT
         {
-            FAO = 0
+            FAO = 4 // the feed's NSE (317.cs's portfolio header)
         }
         public enum MCX_CONTRACT_TYPE
         {
-            CURRENT_MONTH = 0
+            CURRENT_MONTH = 1 // ContractType.CONTRACT_TYPE_CURENT_MON (317.cs)
         }
         public enum MCX_SEGMENT
         {
@@ -848,15 +860,15 @@ namespace TickerPlant_Common
         }
         public enum TPCONTRIBUTORS_SEGMENT
         {
-            NSECD = 0
+            NSECD = 17 // TickerPlant_TPContributors' segment (317.cs's FOREX FWD, instrument type 2)
         }
         public enum NSECUR_SEGMENT
         {
-            NSECUR = 0
+            NSECUR = 35 // the feed's NSE currency segment
         }
         public enum NCDEX_CONTRACT_TYPE
         {
-            CURRENT_MONTH = 0
+            CURRENT_MONTH = 1 // ContractType.CONTRACT_TYPE_CURENT_MON (317.cs)
         }
         public enum NCDEX_SEGMENT
         {
@@ -1011,9 +1023,10 @@ namespace TickerPlant_Common
         {
             S_TPI_LANGUAGE_ENGLISH = 0
         }
+        // the logon request's SystemDetails field (SizeConst 129, TickerPlant_Global's Structs.cs)
         public enum InfoFeedConstants
         {
-            S_TPI_SYSTEM_DETAILS_SIZE = 0
+            S_TPI_SYSTEM_DETAILS_SIZE = 129
         }
         public enum InfoFeedMCXInstrumentTypes
         {

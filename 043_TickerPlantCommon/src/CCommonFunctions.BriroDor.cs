@@ -36,7 +36,7 @@ namespace TickerPlant_Common
             NORMAL = 1
         }
         public const int NSE = 4;
-        public const int NCDEX_SEGMENT = 2;
+        public const int NCDEX_SEGMENT = 9; // the feed's NCDEX
         public enum MESSAGE_TYPE
         {
             TOUCH_LINE = 1,
@@ -45,9 +45,10 @@ namespace TickerPlant_Common
         }
         public const int MCX_SX = 34;
         public const int REALTIME_DATA = 3;
+        // CheckForExpiry's f_nActive for a live contract (1)
         public enum EXPIRY_STATUS
         {
-            ACTIVE = 0
+            ACTIVE = 1
         }
         public static class eExpiredFlag
         {
@@ -58,11 +59,11 @@ namespace TickerPlant_Common
         public const int TERMINAL_CONNECTION_OPENED = 71;
         public enum EContractState
         {
-            ENUM_SYMBOL_NOT_EXPIRED = 0
+            ENUM_SYMBOL_NOT_EXPIRED = 1 // CheckForExpiry's f_nActive for a live contract
         }
         public enum BROADCAST_CONTROL_TYPE
         {
-            FIXED = 0
+            FIXED = CConstants.CONTROL_BCAST_ADD // the fixed (market watch) type, as the monitor counts it
         }
         public enum INSURANCE_KEY
         {

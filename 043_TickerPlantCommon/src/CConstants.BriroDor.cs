@@ -16,7 +16,8 @@ namespace TickerPlant_Common
         public const int TERMINAL_RESUBSCRIBE_TRUE = 5;
         public const int BUFFER_INFO = 6;
         public const int FIELD_SEPARATOR = 7;
-        public const int STATUS_SCRIP_BCAST_NONEXIST = 8;
+        // CheckAndAddScripInstances' answer: the callers send the request when it is 0 (not yet subscribed)
+        public const int STATUS_SCRIP_BCAST_NONEXIST = 0;
         public const int MAX_FUTURES_SCRIPS_IN_ICE_MSG = 50;
         public const int ICE_INST_TYPE_FUTURE = 104;
         public const int SCRIP_SYMBOL_SIZE = 21;
@@ -35,10 +36,11 @@ namespace TickerPlant_Common
         public const int FUNCTION_STATUS_SUCCESS = 14;
         public const int BSECOM_EQUITY = 15;
         public const int BCAST_CONTROL_DATA = 16;
-        public const int CONTROL_BCAST_TYPE_FIXED = 17;
+        // fixed (market watch) control broadcasts: the literal 1 the callers pass for the market watch (163.cs)
+        public const int CONTROL_BCAST_TYPE_FIXED = 1;
         public const int MAX_BURSAMALAYSIAFUTURES_STRUCTURES = 50;
-        public const int CONTROL_BCAST_ADD = 18;
-        public const int STATUS_SCRIP_BCAST_EXIST = 19;
+        public const int CONTROL_BCAST_ADD = 1;
+        public const int STATUS_SCRIP_BCAST_EXIST = 1;
         public const int ADD_SCRIP_MKTDPTH_PERFORMANCE = 20;
         public const int SEGMENT_ID_NSECOM = 21;
         public const int NULL = 22;

@@ -13,18 +13,21 @@ namespace TickerPlant_Common
             CONTROL_BROADCAST_TOUCHLINE_REMOVE_WITH_LTP = 1,
             CONTROL_BROADCAST_TOUCHLINE = 2
         }
+        // COMEX's segment (5) and futures instrument type (1), as the feed numbers them
         public enum TP_INSTRUMENT_TYPE
         {
-            INSTRUMENT_TYPE_FUTURES = 0
+            INSTRUMENT_TYPE_FUTURES = 1
         }
         public enum TP_EXCHANGE_SEGMENTID
         {
-            COMEX_SEGMENT_ID = 0
+            COMEX_SEGMENT_ID = 5
         }
+        // the sizes of the COMEX symbol (21, the profile request's SizeConst and the scrip/touchline arrays) and option
+        // type (3) fields that 149.cs copies and sends
         public static class CHARACTER_LENGTH
         {
-            public const int MAX_SYMBOL = 1;
-            public const int OPTION_TYPE = 2;
+            public const int MAX_SYMBOL = 21;
+            public const int OPTION_TYPE = 3;
         }
         public enum TP_MSG_CODE
         {
@@ -38,9 +41,10 @@ namespace TickerPlant_Common
         {
             TERMINAL_APP_TYPE = 0
         }
+        // must differ from the monitor's "not subscribed" answer (0), after which 149.cs sends the request
         public enum TP_MSG_STATUS
         {
-            MKT_DEPTH_INSTANCES_EXIST = 0
+            MKT_DEPTH_INSTANCES_EXIST = 2
         }
         public enum TP_COMMCLIENT_MSG_TYPE
         {

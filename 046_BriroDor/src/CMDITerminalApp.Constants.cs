@@ -377,12 +377,13 @@ namespace BriroDor
         }
         public static class INFOFEEDCLIENT_ENUM_SEGMENTID
         {
-            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_BFXFAOIndicesInfo = 1;
-            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_BSEEQINDEX = 2;
-            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_GBOTFAOIndicesInfo = 3;
-            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_MCXFAOINDEX = 4;
-            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_MCXSXIndicesInfo = 5;
-            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_RBICCILBINDSOMC = 6;
+            // the feed's segments, as the index requests' headers, privilege checks and index stores (242.cs) take them
+            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_BFXFAOIndicesInfo = 56;
+            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_BSEEQINDEX = 3;
+            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_GBOTFAOIndicesInfo = 55;
+            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_MCXFAOINDEX = 2;
+            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_MCXSXIndicesInfo = 34;
+            public const int INFOFEEDCLIENT_TPBCASTSEGMENTID_RBICCILBINDSOMC = 24;
         }
         public static class DATASOURCETYPE
         {
@@ -772,7 +773,7 @@ namespace BriroDor
         }
         public static class CONTRIBUTOR_GROUP_ID_VALUES
         {
-            public const int CONTRIBUTOR_GROUP_ID_LME = 1;
+            public const int CONTRIBUTOR_GROUP_ID_LME = 7; // the feed's LME (166.cs's "// 7")
         }
         // deletes by the kind of subscription they remove (chosen, as the control broadcast kinds: fixed 1, non-fixed 2, control 3)
         private const int BCAST_TYPE_FIXED_DELETE = 1;
@@ -910,7 +911,7 @@ namespace BriroDor
         }
         public static class ENUM_SEGMENT_TYPE
         {
-            public const int BSECOM_SEG = 1;
+            public const int BSECOM_SEG = 69; // the feed's BSE commodity segment
             public const int NSECOM_FO_SEG = 2;
         }
         public static class ENUM_LORVADEX_BOOLEAN
@@ -924,7 +925,7 @@ namespace BriroDor
         }
         public static class ENUM_EXCHNG_SEGMENT_ID
         {
-            public const int EXCHNG_BSE_INDEX_DERIVATIVES = 1;
+            public const int EXCHNG_BSE_INDEX_DERIVATIVES = 64; // the feed's BSE-INX segment
         }
         public static class EMCXSX_INDICES_INSTRUMENTTYPE
         {
@@ -1021,7 +1022,7 @@ namespace BriroDor
         private const int LORVADEX_REQUEST_TOUCHLINE = 1;
         public static class GENERAL_SEGMENT_INDEX
         {
-            public const int CTP_NSE_EQ_SEGMENT = 1;
+            public const int CTP_NSE_EQ_SEGMENT = 4;
         }
         // GetConnectionOpenStatus() gives 1 while the connection is open
         private const int ENABLE = 1;
@@ -1460,7 +1461,8 @@ namespace BriroDor
         private const int MCX = (int)ENUM_TICKERPLANT_SEGMENT_ID.MCX;
         public static class MASTER_USER_PRIVILAGES_BIT_SETS
         {
-            public const int FIMMDA_SIBOR_RATES = 1;
+            // the SIBOR bit (CGlobalVariables.SIBOR, 75) of the FIMMDA feed's privileges, counted from 1 (287.cs passes it less one)
+            public const int FIMMDA_SIBOR_RATES = 76;
         }
         public static class MARKET_TYPE
         {
@@ -1469,7 +1471,7 @@ namespace BriroDor
         private const int LORVADEX_TOUCHLINE_STOCK = 1;
         public static class LORVADEX_SEGMENT
         {
-            public const int CCIL_CBLO = 1;
+            public const int CCIL_CBLO = 24; // the feed's CCIL segment
         }
         public static class LORVADEX_REQUEST_MSGCODE
         {
@@ -2288,11 +2290,12 @@ namespace BriroDor
             public const int ENM_TPCONTRIBUTORS_XCDAX = 5;
             public const int ENM_TULLETT_FOREX_FWD = 6;
         }
+        // the event broadcasts' segments (182.cs): the feed's BSE, MCX-SX and NSE, as the windows' event requests carry them
         public static class eMessageSegmentType
         {
-            public const int BSE_SEGMENT_ID = 1;
-            public const int MCXSX_SEGMENT_ID = 2;
-            public const int NSE_SEGMENT_ID = 3;
+            public const int BSE_SEGMENT_ID = 3;
+            public const int MCXSX_SEGMENT_ID = 34;
+            public const int NSE_SEGMENT_ID = 4;
         }
         public static class eControlBCastMsgInstrumentType
         {
@@ -2411,10 +2414,11 @@ namespace BriroDor
         {
             public const int NCX = 1;
         }
+        // ICEX's segment (66) and its futures instrument type (1), as TickerPlant_ICEX keys them
         public static class eMARKET_SEGMENT
         {
             public const int FAO_SEGMENT = 1;
-            public const int ICEX_SEGMENT = 2;
+            public const int ICEX_SEGMENT = 66;
         }
         public static class eConnectApiType
         {
@@ -3169,7 +3173,7 @@ namespace BriroDor
         }
         public static class tagSegments
         {
-            public const int E_TP_CONTRIBUTOR_FOREX = 1;
+            public const int E_TP_CONTRIBUTOR_FOREX = 17; // TickerPlant_TPContributors' segment
         }
         public static class e_ControlMessageCode
         {
@@ -3187,7 +3191,7 @@ namespace BriroDor
         public static class e_Segment
         {
             public const int NSE = 4;
-            public const int NSEFAO = 1000;
+            public const int NSEFAO = 4; // NSE F&O comes on the NSE segment (155.cs's request and expiry check)
         }
         public static class enuSave
         {

@@ -5,44 +5,48 @@ namespace BriroDor
     /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
+    // The ticker page's "tag=value" profile string (281.cs): the builder writes the same fields in the same order as
+    // 249.cs's first builder does with literal tags ("10=0|11=|12=0|100=...|1004=2008-02-16 10:56:47|..."), so each name
+    // is that tag (Common's CCommonTagConstants numbers; the multiplier 2562 as TagNames; the unique identifier
+    // TERMINAL_UNIQUE_IDENTIFIER_TAGNO 4034, the instrument identifier 2545).
     public static class EMarketTerminalTokens
     {
-        public const string EF_TRAN_CODE = "EF_TRAN_CODE";
-        public const string EF_SELL_QTY = "EF_SELL_QTY";
-        public const string EF_EXCHG_CODE = "EF_EXCHG_CODE";
-        public const string EF_EXPIRY = "EF_EXPIRY";
-        public const string EF_QUOTATION_SIZE = "EF_QUOTATION_SIZE";
-        public const string EF_WAP = "EF_WAP";
-        public const string EF_INSTRUMENT_TYPE = "EF_INSTRUMENT_TYPE";
-        public const string EF_VOLUME_TRADED_TODAY = "EF_VOLUME_TRADED_TODAY";
-        public const string EF_PREVIOUS_CLOSE_PRICE = "EF_PREVIOUS_CLOSE_PRICE";
-        public const string EF_OPEN_PRICE = "EF_OPEN_PRICE";
-        public const string EF_FIELD_TRAN_CODE = "EF_FIELD_TRAN_CODE";
-        public const string EF_SYMBOL = "EF_SYMBOL";
-        public const int EF_SEQUENCE = 1;
-        public const string EF_MSG_LENGTH = "EF_MSG_LENGTH";
-        public const string EF_STRIKE = "EF_STRIKE";
-        public const string EF_OPEN_INTEREST = "EF_OPEN_INTEREST";
-        public const string EF_LAST_TRADE_TIME = "EF_LAST_TRADE_TIME";
-        public const string EF_RECORD_TYPE = "EF_RECORD_TYPE";
-        public const string EF_MSG_CAT = "EF_MSG_CAT";
-        public const string EF_MSG_SEG_ID = "EF_MSG_SEG_ID";
-        public const string EF_DECIMAL_POSITION = "EF_DECIMAL_POSITION";
-        public const string EF_LOW_PRICE = "EF_LOW_PRICE";
-        public const string EF_BUY_PRICE = "EF_BUY_PRICE";
-        public const string EF_CLOSE_PRICE = "EF_CLOSE_PRICE";
-        public const string EF_UPCOUNTER = "EF_UPCOUNTER";
-        public const string EF_SELL_PRICE = "EF_SELL_PRICE";
-        public const string EF_OPTION_TYPE = "EF_OPTION_TYPE";
-        public const string EF_UNDERLYING_IDENTIFIER = "EF_UNDERLYING_IDENTIFIER";
-        public const string EF_LAST_TRADE_PRICE = "EF_LAST_TRADE_PRICE";
-        public const string EF_QUOTATION_UNIT = "EF_QUOTATION_UNIT";
-        public const string EF_HIGH_PRICE = "EF_HIGH_PRICE";
-        public const string EF_TICKER_CHANGED_TIME = "EF_TICKER_CHANGED_TIME";
-        public const string EF_BATCH_NO = "EF_BATCH_NO";
-        public const string EF_BUY_QTY = "EF_BUY_QTY";
-        public const string EF_MULTIPLIER = "EF_MULTIPLIER";
-        public const string EF_UNIQUE_IDENTIFIER = "EF_UNIQUE_IDENTIFIER";
-        public const string EF_INSTRUMENT_IDENTIFIER = "EF_INSTRUMENT_IDENTIFIER";
+        public const string EF_TRAN_CODE = "12";
+        public const string EF_SELL_QTY = "2511";
+        public const string EF_EXCHG_CODE = "102";
+        public const string EF_EXPIRY = "1014";
+        public const string EF_QUOTATION_SIZE = "2537";
+        public const string EF_WAP = "2534";
+        public const string EF_INSTRUMENT_TYPE = "105";
+        public const string EF_VOLUME_TRADED_TODAY = "2517";
+        public const string EF_PREVIOUS_CLOSE_PRICE = "2565";
+        public const string EF_OPEN_PRICE = "2512";
+        public const string EF_FIELD_TRAN_CODE = "700";
+        public const string EF_SYMBOL = "2501";
+        public const int EF_SEQUENCE = 10;
+        public const string EF_MSG_LENGTH = "104";
+        public const string EF_STRIKE = "2541";
+        public const string EF_OPEN_INTEREST = "2535";
+        public const string EF_LAST_TRADE_TIME = "2519";
+        public const string EF_RECORD_TYPE = "11";
+        public const string EF_MSG_CAT = "101";
+        public const string EF_MSG_SEG_ID = "100";
+        public const string EF_DECIMAL_POSITION = "2518";
+        public const string EF_LOW_PRICE = "2514";
+        public const string EF_BUY_PRICE = "2508";
+        public const string EF_CLOSE_PRICE = "2515";
+        public const string EF_UPCOUNTER = "1011";
+        public const string EF_SELL_PRICE = "2510";
+        public const string EF_OPTION_TYPE = "2542";
+        public const string EF_UNDERLYING_IDENTIFIER = "2548";
+        public const string EF_LAST_TRADE_PRICE = "2520";
+        public const string EF_QUOTATION_UNIT = "2549";
+        public const string EF_HIGH_PRICE = "2513";
+        public const string EF_TICKER_CHANGED_TIME = "103";
+        public const string EF_BATCH_NO = "1004";
+        public const string EF_BUY_QTY = "2509";
+        public const string EF_MULTIPLIER = "2562";
+        public const string EF_UNIQUE_IDENTIFIER = "4034";
+        public const string EF_INSTRUMENT_IDENTIFIER = "2545";
     }
 }

@@ -8,14 +8,16 @@ namespace TickerPlant_TPContributors
     /// </summary>
     public static class TPDefines
     {
-        public const int INFO_FEED_TP_CONTRIBUTOR_SEGMENT_ID = 1;
-        public const int INFO_FEED_TP_CONTRIBUTOR_INSTRUMENT_TYPE_3 = 2;
+        // TickerPlant_TPContributors' segment (17) and instrument types (cross currency 3, MIOIS 5: ENUM_TP_INSTRUMENT_TYPE,
+        // as its stores key them); the lengths are the sizes of the scrip detail's and touchline's byte fields (170.cs copies them)
+        public const int INFO_FEED_TP_CONTRIBUTOR_SEGMENT_ID = 17;
+        public const int INFO_FEED_TP_CONTRIBUTOR_INSTRUMENT_TYPE_3 = 3;
         public const int INFO_FEED_TP_CONTRIBUTOR_COMPOSITE_SYMBOL_LANGTH = 41;
-        public const int INFO_FEED_TP_CONTRIBUTOR_MIOIS_INSTRUMENT_TYPE = 3;
-        public const int INFO_FEED_TP_CONTRIBUTOR_TICKERPLANT_EXCHANGE_SYMBOL_LENGTH = 4;
-        public const int INFO_FEED_TP_CONTRIBUTOR_DESCRIPTION_LANGTH = 5;
-        public const int INFO_FEED_TP_CONTRIBUTOR_SHORT_SYMBOL_LENGTH = 6;
-        public const int INFO_FEED_TP_CONTRIBUTOR_UNIQUE_SYMBOL_LENGTH = 7;
+        public const int INFO_FEED_TP_CONTRIBUTOR_MIOIS_INSTRUMENT_TYPE = 5;
+        public const int INFO_FEED_TP_CONTRIBUTOR_TICKERPLANT_EXCHANGE_SYMBOL_LENGTH = 21;
+        public const int INFO_FEED_TP_CONTRIBUTOR_DESCRIPTION_LANGTH = 65;
+        public const int INFO_FEED_TP_CONTRIBUTOR_SHORT_SYMBOL_LENGTH = 11;
+        public const int INFO_FEED_TP_CONTRIBUTOR_UNIQUE_SYMBOL_LENGTH = 26;
     }
 
     /// <summary>
@@ -90,7 +92,7 @@ namespace TickerPlant_MCX_SE
     public static class CMCXSE_Constants
     {
         public const int PROFILE_REQUEST_BUFFER_SIZE = 1;
-        public const int SEGMENT_ID_MCXSX_DEBT = 2;
+        public const int SEGMENT_ID_MCXSX_DEBT = 34; // MCX-SX, as TickerPlant_MCX_SE keys its debt stores
         public const int FIXED_INSTANCE_UPDATE_SENT = 3;
         public const int NON_FIXED_INSTANCE_UPDATE_SENT = 4;
     }
@@ -111,7 +113,7 @@ namespace TickerPlant_MCX_SE
     /// </summary>
     public static class CMCXSE_ErrorCodes
     {
-        public const int MCXSE_FAO_SEGMENT_ID = 1;
+        public const int MCXSE_FAO_SEGMENT_ID = 34; // MCX-SX, as TickerPlant_MCX_SE keys its F&O touchlines
     }
 
     /// <summary>

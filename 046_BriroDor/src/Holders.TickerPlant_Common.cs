@@ -6,28 +6,31 @@ namespace TickerPlant_Common
     /// </summary>
     public static class CTPConstants
     {
+        // The portfolio header's (449.cs) and the control requests' segments and instrument types are the feed's: BSE 3,
+        // NSE 4, MCX 2, NCDEX 9, MCX-SX 34, BURSA MALAYSIA 50; equity 1, NSE derivatives 2, MCX futures 1, BURSA MALAYSIA
+        // financial futures 3 (as TickerPlant_BURSAMALAYSIA keys them).
         public const int SEPERATOR_CHARACTER = 1;
         public const int TP_SEGMENT_MCXDER = 2;
-        public const int TP_SEGMENT_NCDEXCM = 3;
-        public const int TP_SEGMENT_BURSAMALAYSIAFUT = 102;
-        public const int CM = 4;
+        public const int TP_SEGMENT_NCDEXCM = 9;
+        public const int TP_SEGMENT_BURSAMALAYSIAFUT = 50;
+        public const int CM = 1;
         public const int INSTRUMENT_TYPE_COMSPREAD = 5;
         public const int BURSAMALAYSIA_TOUCHLINE_SMBL_NAME_LEN = 21;
-        public const int FUT = 6;
+        public const int FUT = 1;
         public const int BURSAMALAYSIA_EXCHANGE_SYMBOL_SIZE = 11;
-        public const int INSTRUMENT_TYPE_COMDTY = 7;
+        public const int INSTRUMENT_TYPE_COMDTY = 3;
         public const int BURSAMALAYSIA_SYMBOL_DESCRIPTION_SIZE = 101;
         public const int BURSAMALAYSIA_ISIN_SIZE = 21;
         public const int BURSAMALAYSIA_MKTPICTURE = 8;
         public const int BURSAMALAYSIA_OPTION_TYPE_SIZE = 3;
-        public const int FUTIDX = 9;
-        public const int TP_SEGMENT_BSECM = 10;
-        public const int TP_SEGMENT_MCXSXCM = 11;
+        public const int FUTIDX = 2;
+        public const int TP_SEGMENT_BSECM = 3;
+        public const int TP_SEGMENT_MCXSXCM = 34;
         public enum eLogSeverity
         {
             ERROR = 0
         }
-        public const int TP_SEGMENT_NSECM = 12;
+        public const int TP_SEGMENT_NSECM = 4;
     }
 
     /// <summary>
@@ -210,13 +213,15 @@ namespace TickerPlant_Common
     /// </summary>
     public static class MarketSegmentDetail
     {
-        public const int LORVADEX_NSECM_SEGMENT = 1;
-        public const int LORVADEX_BSE_SEGMENT = 2;
-        public const int LORVADEX_TPCONTRIBUTORS_SEGMENT = 3;
-        public const int LORVADEX_MCX_SEGMENT = 4;
-        public const int LORVADEX_MCXSX_SEGMENT = 5;
-        public const int LORVADEX_COMEX_SEGMENT = 6;
-        public const int LORVADEX_CCIL_SEGMENT = 7;
+        // the feed's segments: the privilege checks take them, and ProcessBCast (113.cs) matches them against the
+        // EnumExchangeCode.MDEX_ names and puts them in the index request (its MCX branch the literal 2)
+        public const int LORVADEX_NSECM_SEGMENT = 4;
+        public const int LORVADEX_BSE_SEGMENT = 3;
+        public const int LORVADEX_TPCONTRIBUTORS_SEGMENT = 17;
+        public const int LORVADEX_MCX_SEGMENT = 2;
+        public const int LORVADEX_MCXSX_SEGMENT = 34;
+        public const int LORVADEX_COMEX_SEGMENT = 5;
+        public const int LORVADEX_CCIL_SEGMENT = 24;
         public const int LORVADEX_NYMEX_SEGMENT = 8;
     }
 
@@ -304,11 +309,15 @@ namespace TickerPlant_Common
     /// </summary>
     public static class EnumControlBCastType
     {
+        // The control-broadcast types as the monitor and the literal-numbered callers (163.cs, 225.cs) take them:
+        // fixed (market watch) 1, the other windows' 2, the type 3 that also drops the non-fixed instance (234.cs
+        // follows 225.cs's TYPE_3 / TYPE_1 / TYPE_2 pattern with MarketDepthBCast / FixedBCast / MWLocalSubscribe).
+        // NORMAL_BCAST_CONTROL_TYPE is only the windows' ProcessMessage flag (169.cs).
         public const int NORMAL_BCAST_CONTROL_TYPE = 1;
-        public const int FixedBCast = 2;
-        public const int MWLocalSubscribe = 3;
-        public const int MarketDepthBCast = 4;
-        public const int FIXED_BCAST_CONTROL_TYPE = 5;
+        public const int FixedBCast = CConstants.CONTROL_BCAST_ADD;
+        public const int MWLocalSubscribe = 2;
+        public const int MarketDepthBCast = 3;
+        public const int FIXED_BCAST_CONTROL_TYPE = CConstants.CONTROL_BCAST_ADD;
     }
 
     /// <summary>
@@ -336,8 +345,9 @@ namespace TickerPlant_Common
     public static class CGlobals
     {
         public const int STATE_TP_BROADCAST_MESSAGE = 1;
-        public const int NO = 2;
-        public const int YES = 3;
+        // CheckForExpiry's f_nActive: 1 active, 0 expired (201.cs)
+        public const int NO = 0;
+        public const int YES = 1;
         public const int FALSE = 0;
         public const int CONNECTION_OPEN = 4;
         public const int TP_MAX_ICEEUROPE_FUTURE_REQ_PROFILES = 5;
@@ -438,8 +448,9 @@ namespace TickerPlant_Common
     {
         public static class SEGMENTS
         {
-            public const int BSEEQ = 1;
-            public const int NSEEQ = 19;
+            // the portfolio header's segments (105.cs): the feed's BSE, NSE, MCX-SX
+            public const int BSEEQ = 3;
+            public const int NSEEQ = 4;
             public const int MCXSX = 34;
         }
         public static class INSTRUMENT
@@ -484,7 +495,7 @@ namespace TickerPlant_Common
     /// </summary>
     public static class ESegmentId
     {
-        public const int FBIL_SEGEMENT = 1;
+        public const int FBIL_SEGEMENT = 67; // the feed's FBIL segment
         public const int FIMMDA_SEGEMENT = 2;
         public const int EcExSlump = 3;
         public const int EcExCurrency = 4;
@@ -608,14 +619,14 @@ namespace TickerPlant_Common
     public static class RMDTCPConstants
     {
         public const int FO_INST_TYPE = 1;
-        public const int LIFFE_SEGMENT_ID = 51;
-        public const int CONTROL_BCAST_TYPE_3 = 2;
-        public const int CONTROL_BCAST_TYPE_1 = 52;
-        public const int CONTROL_BCAST_TYPE_2 = 53;
+        public const int LIFFE_SEGMENT_ID = 54;
+        public const int CONTROL_BCAST_TYPE_3 = 3;
+        public const int CONTROL_BCAST_TYPE_1 = 1;
+        public const int CONTROL_BCAST_TYPE_2 = 2;
         public const int MAX_CONTROL_BCAST_LEN = 50;
         public const int ADD_MODE = 3;
         public const int UT_COMMCLI = 4;
-        public const int DGCX_SEGMENT_ID = 5;
+        public const int DGCX_SEGMENT_ID = 10;
         public const int CNTRL_DEL_LIFFE_FAO_BCAST_REQ = 6;
         public const int CNTRL_DEL_FIXED_LIFFE_FAO_BCAST_REQ = 7;
         public const int CNTRL_ADD_FIXED_LIFFE_FAO_BCAST_REQ = 8;
@@ -719,22 +730,23 @@ namespace TickerPlant_Common
         public const int FOREX = 12;
         public const int LME = 7;
         public const int ECOIND = 38;
-        public const int MDEX_COMEX = 2;
+        // ProcessBCast's segments (113.cs), as MarketSegmentDetail: COMEX 5, TP contributors 17, CCIL 24, NYMEX 8
+        public const int MDEX_COMEX = 5;
         public const int XMCE = 3;
-        public const int MDEX_TPC = 4;
+        public const int MDEX_TPC = 17;
         public const int ACE = 60;
         public const int DGCX = 10;
         public const int AGRIWATCH = 29;
         public const int BCX = 5;
         public const int GBOT = 55;
         public const int BSEINX = 64;
-        public const int MDEX_CCIL_RBI_1200 = 6;
+        public const int MDEX_CCIL_RBI_1200 = 24;
         public const int CSE = 59;
         public const int NSEL = 40;
         public const int BFX = 56;
         public const int SGX = 45;
         public const int DCE = 57;
-        public const int MDEX_NYMEX = 7;
+        public const int MDEX_NYMEX = 8;
         public const int GENERALFEED = 47;
         public const int SMX = 52;
         public const int ICEX = 66;
@@ -982,7 +994,7 @@ namespace TickerPlant_Common
     /// </summary>
     public static class CExchangeTable
     {
-        public const int EXCHANGE_ID_RBI_NDS_CALL_MONEY = 1;
+        public const int EXCHANGE_ID_RBI_NDS_CALL_MONEY = 24; // the feed's CCIL segment
     }
 
     /// <summary>
@@ -1101,7 +1113,7 @@ namespace TickerPlant_Common
         public static class LORVADEX_SEGMENT_TYPES
         {
             public const int COMEX_FAO = 2;
-            public const int NYMEX_FAO = 1;
+            public const int NYMEX_FAO = 8; // the feed's NYMEX segment
         }
         public static class LORVADEX_INSTRUMENT_TYPES
         {
@@ -1123,9 +1135,10 @@ namespace TickerPlant_Common
     /// </summary>
     public static class TickerPlantMacros
     {
-        public const int SEGMENT_ID_NSE = 1;
-        public const int INSTRUMENT_TYPE_WDM = 2;
-        public const int INSTRUMENT_TYPE_CORPBOND = 3;
+        // NSE (4) and its WDM (4) instrument type, as TickerPlant_NSE keys them; corporate bonds 5 (ENUM_NSE_INSTRUMENTTYPE)
+        public const int SEGMENT_ID_NSE = 4;
+        public const int INSTRUMENT_TYPE_WDM = 4;
+        public const int INSTRUMENT_TYPE_CORPBOND = 5;
         public const int MSG_TOUCHLINE_SCRIP_CHANGE = 4;
         public const int DATA_RECV_SRC_CHNL_MARKET_DATA_SOCKET = 5;
     }

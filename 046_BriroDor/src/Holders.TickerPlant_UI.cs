@@ -55,10 +55,11 @@ namespace TickerPlant_UI
     public static class PLUGIN_REQUEST_TYPE
     {
         public const int VOLATILITY = 1;
-        public const int FROM_TIME_TO_TIME = 2;
+        // 5: the request type the time-to-time filter's note gives ("|1250=5|1184=...|", 98.cs)
+        public const int FROM_TIME_TO_TIME = 5;
         public const int GET_COMPANY_PROFILE = 3;
         public const int GET_CORP_ACTION = 4;
-        public const int GET_SNAPSHOT = 5;
+        public const int GET_SNAPSHOT = 2;
         public const int GET_SUMMARY_RECO = 6;
         public const int GET_SHP = 7;
         public const int REALTIME = 8;
@@ -120,14 +121,17 @@ namespace TickerPlant_UI
     /// </summary>
     public static class PLUGIN_SEGMENT_ID
     {
-        public const int NSE_FNO = 4;
+        // One number each, or FormAndProcessRequest's first matching branch takes the others' requests (98.cs). The
+        // feed's segment ids where one segment is meant (NSE 4, BSE 3, mutual funds 28, FIMMDA 26); no file numbers
+        // the F&O, index and graph requests: numbers of their own.
+        public const int NSE_FNO = 101;
         public const int NSE_EQUITY = 4;
-        public const int WS_MFUND = 1;
-        public const int BSE_FNO = 2;
-        public const int BSE_INDICES = 3;
-        public const int NSE_INDICES = 4;
-        public const int WS_FIMMDA = 3;
-        public const int WS_GRAPH = 4;
+        public const int WS_MFUND = 28;
+        public const int BSE_FNO = 102;
+        public const int BSE_INDICES = 103;
+        public const int NSE_INDICES = 104;
+        public const int WS_FIMMDA = 26;
+        public const int WS_GRAPH = 105;
         public const int BSE_EQUITY = 3;
     }
 

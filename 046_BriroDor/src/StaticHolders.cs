@@ -304,12 +304,13 @@ namespace BriroDor
     {
         public const int GLOBAL_VALUE = 1;
         public const int MARKET_DEPTH_INVOCATION_FROM_MARKET_WATCH = 2;
-        public const int EQUITY_INSTRUMENT_ID = 3;
+        public const int EQUITY_INSTRUMENT_ID = 1; // the MCX-SE F&O touchline's instrument type (172.cs's "//1", TickerPlant_MCX_SE's key)
         public const int FIXED_SCRIP_INVOCATION_REQ_FROM_MARKET_WATCH = 4;
         public const int FIXED_VALUES_INSTANCE = 5;
         public const int NONFIXED_INSTANCES_ALLOWED = 6;
-        public const int SCRIP_ACTIVE = 7;
-        public const int SCRIP_IN_EXPIRED = 8;
+        // CheckForExpiry's f_nActive: 1 active, 0 expired
+        public const int SCRIP_ACTIVE = 1;
+        public const int SCRIP_IN_EXPIRED = 0;
         public const int FIXED_VALUE_INSTANCES_ALLOWED = 9;
         public const int MCXSESPLUS_FIXED_BCAST_REQ = 10;
         public const int MCXSESPLUS_TICKWATCH_BCAST_REQ = 11;
@@ -345,11 +346,11 @@ namespace BriroDor
         public const int BCAST_TERMINALAPP = 1;
         public const int SEGMENT_BSE = 3;
         public const int SEGMENT_MCX = 2;
-        public const int SEGMENT_GBOT = 36;
+        public const int SEGMENT_GBOT = 55;
         public const int SEGMENT_NCDEX = 9;
-        public const int SEGMENT_BFX = 35;
+        public const int SEGMENT_BFX = 56;
         public const int SEGMENT_MCX_SX = 34;
-        public const int SEGMENT_CSE = 37;
+        public const int SEGMENT_CSE = 59;
         public const int SEGMENT_NSE = 4;
         public const int SEGMENT_CCIL = 24;
     }
@@ -391,12 +392,14 @@ namespace BriroDor
     /// </summary>
     public static class CTerminalGlobals
     {
-        public const int SEGMENT_ID_ICEEUROPEFAO = 5;
-        public const int INSTRUMENT_TYPE_INDEX_OR_COMMODITY = 6;
+        // ICE's segment (46) and the ICE Europe futures' instrument type (3), as TickerPlant_ICE keys them
+        public const int SEGMENT_ID_ICEEUROPEFAO = 46;
+        public const int INSTRUMENT_TYPE_INDEX_OR_COMMODITY = 3;
         public const int ICEEUROPE_CONNECTION_NO = 1;
         public const int WINDOW_NAME_GENERAL = 2;
-        public const int SEGMENT_ID_ICE_FUTURES = 3;
-        public const int MARKET_WATCH = 3;
+        public const int SEGMENT_ID_ICE_FUTURES = 46;
+        // the market watch's (fixed) control-broadcast type, as the monitor counts it
+        public const int MARKET_WATCH = TickerPlant_Common.CConstants.CONTROL_BCAST_ADD;
         public const int WINDOW_NAME_CONTROL_BCAST = 4;
     }
 
@@ -452,7 +455,7 @@ namespace BriroDor
     /// </summary>
     public static class Segment_Ids
     {
-        public const int NSEFAO = 1;
+        public const int NSEFAO = 4; // the feed's NSE (325.cs's key segment and expiry checks)
         public const int MCX = 2;
         public const int COMEX = 5;
         public const int NCDEX = 9;
@@ -592,7 +595,7 @@ namespace BriroDor
     {
         public const int FROM_FEED = 1;
         public const int CONNECTION_OPEN = 2;
-        public const int CONTROL_BCAST_FIXED = 3;
+        public const int CONTROL_BCAST_FIXED = 1;
         public const int MAX_ITEM_COUNT_TO_PROCESS_AT_A_TIME_IN_BACKGROUND = 4;
         public const int SLEEP_INTERVAL_FOR_SOME_OPERATIONS_TO_DO_IN_BACKGROUND = 5;
         public const int FXIDXBCAST_NEED_TOUCHLINE = 6;
@@ -624,8 +627,9 @@ namespace BriroDor
     public static class Exchanges
     {
         public const int CBOT = 48;
-        public const int e_SMX_FAO = 1;
-        public const int e_L_IFFE = 2;
+        // the feed's SMX (52) and LIFFE (54) segments (226.cs's requests, privilege and expiry checks)
+        public const int e_SMX_FAO = 52;
+        public const int e_L_IFFE = 54;
     }
 
     /// <summary>
@@ -636,8 +640,8 @@ namespace BriroDor
     public static class CSegmentAndInstrumentInfo
     {
         public const int CASH_INSTRUMENT_TYPE = 1;
-        public const int MUTUALFUND_SEGMENT_ID = 2;
-        public const int GBOTFAO_SEGMENT_ID = 3;
+        public const int MUTUALFUND_SEGMENT_ID = 28;
+        public const int GBOTFAO_SEGMENT_ID = 55;
     }
 
     /// <summary>
@@ -673,7 +677,7 @@ namespace BriroDor
     /// </summary>
     public static class ConstNMCE
     {
-        public const int segment_id_NMCE = 1;
+        public const int segment_id_NMCE = 15;
         public const int SIZEOF_SYMBOL = 11;
         public const int instrument_type_NORMAL_MARKET_FAO = 2;
         public const int MAX_BCAST_CONTROL_RECORDS = 3;
@@ -712,8 +716,10 @@ namespace BriroDor
     public static class CTerminalGlobalInfo
     {
         public const int PREDEFINSTRUMENT_EQUITY = 1;
-        public const int BSE_PREDEFINDEX_SEGMENT = 2;
-        public const int MCX_PREDEFINDEX_SEGMENT = 3;
+        // the portfolio header's segments (456.cs): the feed's BSE (3) and NSE (4); the "MCX" branch reads the MCX-SE
+        // index store, so MCX-SX (34)
+        public const int BSE_PREDEFINDEX_SEGMENT = 3;
+        public const int MCX_PREDEFINDEX_SEGMENT = 34;
         public const int NSE_PREDEFINDEX_SEGMENT = 4;
     }
 
@@ -810,7 +816,8 @@ namespace BriroDor
     public static class Enum_ControlBCastType
     {
         public const int Fixed_Scrip = 1;
-        public const int MARKETWATCH = 19;
+        // the market watch's (fixed) control-broadcast type, as the monitor counts it
+        public const int MARKETWATCH = TickerPlant_Common.CConstants.CONTROL_BCAST_ADD;
     }
 
     /// <summary>
@@ -852,7 +859,7 @@ namespace BriroDor
     /// </summary>
     public static class CTickerPlantSegments
     {
-        public const int GENERAL = 3;
+        public const int GENERAL = 47; // the feed's general feed segment
     }
 
     /// <summary>
@@ -881,9 +888,10 @@ namespace BriroDor
     /// </summary>
     public static class CGlobals
     {
-        public const int NO = 1;
+        // the control-broadcast monitor's answers (IsKeyExistForFixedBCast, IsLastInstancesForFixedBCast: 0 / 1)
+        public const int NO = 0;
         public const int FALSE = 0;
-        public const int YES = 2;
+        public const int YES = 1;
         public const int CONNECTION_OPEN = 3;
         public const int TP_MAX_ICEEUROPE_FUTURE_REQ_PROFILES = 4;
     }
@@ -949,11 +957,13 @@ namespace BriroDor
     /// </summary>
     public static class Enum_TickerPlant_Segments
     {
-        public const int MCXFAO = 1;
+        // the feed's segments, as the index watch (113.cs ProcessBCast) puts them in the index request: MCX 2 (its
+        // literal), MCX-SX 34, BSE 3, NSE 4, NCDEX 9
+        public const int MCXFAO = 2;
         public const int MCXSE = 34;
         public const int BSE = 3;
-        public const int NSEFAO = 2;
-        public const int NCDEXFAO = 60;
+        public const int NSEFAO = 4;
+        public const int NCDEXFAO = 9;
         public const int CSE = 59;
     }
 
@@ -980,7 +990,7 @@ namespace BriroDor
     {
         public const int instrument_type_NORMAL_MARKET_FX = 1;
         public const int MAX_BCAST_CONTROL_RECORDS = 2;
-        public const int segment_id_CBOT_FX_IDX = 3;
+        public const int segment_id_CBOT_FX_IDX = 48;
         public const int SIZEOF_SYMBOL = 11;
     }
 
@@ -1014,8 +1024,8 @@ namespace BriroDor
     /// </summary>
     public static class E_TickerPlantSegmentID
     {
-        public const int SEGMENTID_TULLETT_MM = 1;
-        public const int SEGMENTID_FIMMDA = 2;
+        public const int SEGMENTID_TULLETT_MM = 41;
+        public const int SEGMENTID_FIMMDA = 26;
     }
 
     /// <summary>
@@ -1043,7 +1053,7 @@ namespace BriroDor
     /// </summary>
     public static class TickerPlantSegmentId
     {
-        public const int SEGMENTID_INTL_FOREX = 1;
+        public const int SEGMENTID_INTL_FOREX = 12;
     }
 
     /// <summary>
@@ -1132,7 +1142,7 @@ namespace BriroDor
     /// </summary>
     public static class CTickerPlantInstruments
     {
-        public const int GEN_REFRATE = 1;
+        public const int GEN_REFRATE = 4; // the general feed's RBI reference rates (450.cs keys them (47, 4))
         public const int GEN_MONEY_MARKETS = 2;
     }
 
@@ -1182,7 +1192,7 @@ namespace BriroDor
         }
         public enum MSG_SEGMENT_ID
         {
-            BSECM = 0
+            BSECM = 3 // the feed's BSE (the portfolio header of 454.cs)
         }
     }
 
@@ -1430,10 +1440,11 @@ namespace BriroDor
     /// </summary>
     public static class CTickerPlantMessageHeader
     {
+        // the portfolio header's segments (393.cs): the feed's BSE and NSE
         public enum GENERAL_SEGMENT_INDEX
         {
-            CTP_BSE_EQ_SEGMENT = 0,
-            CTP_NSE_EQ_SEGMENT = 1
+            CTP_BSE_EQ_SEGMENT = 3,
+            CTP_NSE_EQ_SEGMENT = 4
         }
     }
 
@@ -1531,10 +1542,11 @@ namespace BriroDor
     {
         public enum EnumExchangeCode
         {
-            MDEX_BSE = 0,
-            MDEX_NSE = 1,
+            // the feed's segments, as MarketSegmentDetail hands them to ProcessBCast (113.cs)
+            MDEX_BSE = 3,
+            MDEX_NSE = 4,
             MDEX_MCX = 2,
-            MDEX_MCXSX = 3
+            MDEX_MCXSX = 34
         }
     }
 
@@ -1634,7 +1646,7 @@ namespace BriroDor
     /// </summary>
     public static class ConstTP_Contributors
     {
-        public const int TP_CONTRIBUTOR_FOREXMIFOR_SEGMENT = 1;
+        public const int TP_CONTRIBUTOR_FOREXMIFOR_SEGMENT = 17; // TickerPlant_TPContributors' segment
         public const int TP_CONTRIBUTORS_UNSUBSCRIBE_FOREXMIFOR_CONTORL_REQ = 2;
         public const int TP_CONTRIBUTORS_FOREXMIFOR_CONTROL_REQ = 3;
     }
@@ -1728,7 +1740,7 @@ namespace BriroDor
     /// </summary>
     public static class CInfoFeedCommonFunctions
     {
-        public const int NCDEX_SEGMENT = 1;
+        public const int NCDEX_SEGMENT = 9;
         public const int CASH = 2;
     }
 
@@ -1778,8 +1790,9 @@ namespace BriroDor
     {
         public enum CTPConstants
         {
-            INSTRUMENT_TYPE_COMDTY = 0,
-            TP_SEGMENT_BURSAMALAYSIAFUT = 1
+            // as TickerPlant_Common.CTPConstants: BURSA MALAYSIA (50), its financial futures (3)
+            INSTRUMENT_TYPE_COMDTY = 3,
+            TP_SEGMENT_BURSAMALAYSIAFUT = 50
         }
     }
 
@@ -2304,7 +2317,7 @@ namespace BriroDor
     /// </summary>
     public static class CTickerPlantInstInProfile
     {
-        public const int GENERAL = 3;
+        public const int GENERAL = 4; // the general feed's RBI reference rates (MONEYMARKET_RBI, as 450.cs keys them)
     }
 
     /// <summary>
@@ -3091,7 +3104,7 @@ namespace BriroDor
     /// </summary>
     public static class CInfoFeedSegmentCode
     {
-        public const int DGCX_FNO_SEGMENT = 1;
+        public const int DGCX_FNO_SEGMENT = 10;
     }
 
     /// <summary>
@@ -3550,7 +3563,7 @@ namespace BriroDor
     /// </summary>
     public static class MarketSegment
     {
-        public const int NSE_FAO = 1;
+        public const int NSE_FAO = 4; // the feed's NSE
     }
 
     /// <summary>
@@ -4052,9 +4065,10 @@ namespace BriroDor
     /// </summary>
     public static class CMCXSXDataInfo
     {
+        // MCX-SX futures: ENUM_MCXSE_INSTRUMENTTYPE.FAO (1), as CMCXDataInfo's FUTIDX is MCX's futures instrument
         public enum m_enumInstrument
         {
-            FUTIDX = 0
+            FUTIDX = 1
         }
     }
 
