@@ -43,6 +43,14 @@ namespace TickerPlant_UI
         protected tagInfoFeedRequestStructure m_stRequestStructure;
         protected bool m_bIsPortfolioApplied;
         protected bool m_bIsLinked;
+        /// <summary>
+        /// Set in the constructor of a report that asks without Apply: from Load on (m_bIsLoaded) it asks for the exchange a
+        /// workspace saved (ExchangeName) or the first, again at each new exchange or choice (OnChoice), and a portfolio
+        /// picked applies at once to the rows shown.
+        /// </summary>
+        protected bool m_bIsAskOnChoice;
+        protected bool m_bIsLoaded;
+        private string m_strAppliedPortfolio = "";
         protected CUserPrivilegesInfo m_objUserPrivilegesInfo;
         private readonly string m_strWindowName;
 
@@ -88,6 +96,8 @@ namespace TickerPlant_UI
             m_TPComboBoxExchange.Location = new Point(l_nX, 4);
             m_TPComboBoxExchange.Size = new Size(90, 21);
             m_TPComboBoxExchange.SelectedIndexChanged += new EventHandler(m_TPComboBoxExchange_SelectedIndexChanged);
+            m_TPComboBoxExchange.SelectedIndexChanged += new EventHandler(OnChoice);
+            m_TPComboBoxChoice.SelectedIndexChanged += new EventHandler(OnChoice);
             l_nX += 96;
             m_PanelHeader.Controls.Add(m_LabelExchange);
             m_PanelHeader.Controls.Add(m_TPComboBoxExchange);
@@ -118,6 +128,7 @@ namespace TickerPlant_UI
                 m_TPComboBoxPortfolio.Items.Add(TERMINAL_REPORT_SELECT);
                 m_TPComboBoxPortfolio.SelectedIndex = 0;
                 m_TPComboBoxPortfolio.DropDown += new EventHandler(m_TPComboBoxPortfolio_DropDown);
+                m_TPComboBoxPortfolio.SelectedIndexChanged += new EventHandler(m_TPComboBoxPortfolio_SelectedIndexChanged);
                 l_nX += 156;
                 m_PanelHeader.Controls.Add(m_LabelPortfolio);
                 m_PanelHeader.Controls.Add(m_TPComboBoxPortfolio);
@@ -149,6 +160,7 @@ namespace TickerPlant_UI
             Controls.Add(m_PanelHeader);
             ClientSize = new Size(760, 320);
             FormClosed += new FormClosedEventHandler(CFrmWebServiceGridReport_FormClosed);
+            Load += new EventHandler(CFrmWebServiceGridReport_Load);
             m_PanelHeader.ResumeLayout(false);
             m_PanelHeader.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)m_dgvGridView).EndInit();
@@ -285,20 +297,76 @@ namespace TickerPlant_UI
         {
             try
             {
-                m_bIsPortfolioApplied = false;
-                if (m_TPComboBoxPortfolio.SelectedIndex > 0 && m_TPComboBoxPortfolio.Text != "")
-                {
-                    m_objProfileKeyCollection.Clear();
-                    m_bIsPortfolioApplied = true;
-                    m_stFilterCriteria.m_strSource = m_TPComboBoxPortfolio.Text;
-                    ArrayList l_objKeys = new ArrayList();
-                    RaiseApplyPortfolio(m_TPComboBoxPortfolio.Text, ref l_objKeys);
-                }
+                ApplyPortfolio();
                 FormAndProcessRequest();
             }
             catch (Exception ex)
             {
                 CErrorLog.WriteLog(m_strWindowName, "m_BtnApply_Click()", ex.Message, (short)1);
+            }
+        }
+
+        private void ApplyPortfolio()
+        {
+            m_bIsPortfolioApplied = false;
+            m_strAppliedPortfolio = "";
+            if (m_TPComboBoxPortfolio.SelectedIndex > 0 && m_TPComboBoxPortfolio.Text != "")
+            {
+                m_objProfileKeyCollection.Clear();
+                m_bIsPortfolioApplied = true;
+                m_strAppliedPortfolio = m_TPComboBoxPortfolio.Text;
+                m_stFilterCriteria.m_strSource = m_TPComboBoxPortfolio.Text;
+                ArrayList l_objKeys = new ArrayList();
+                RaiseApplyPortfolio(m_TPComboBoxPortfolio.Text, ref l_objKeys);
+            }
+        }
+
+        /// <summary>In a report that asks without Apply, another portfolio picked is applied to the rows shown.</summary>
+        private void m_TPComboBoxPortfolio_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                string l_strPortfolio = m_TPComboBoxPortfolio.SelectedIndex > 0 ? m_TPComboBoxPortfolio.Text : "";
+                if (m_bIsLoaded && m_TPComboBoxPortfolio.SelectedIndex >= 0 && l_strPortfolio != m_strAppliedPortfolio)
+                {
+                    ApplyPortfolio();
+                    ShowData(m_objDataSet);
+                }
+            }
+            catch (Exception ex)
+            {
+                CErrorLog.WriteLog(m_strWindowName, "m_TPComboBoxPortfolio_SelectedIndexChanged()", ex.Message, (short)1);
+            }
+        }
+
+        private void CFrmWebServiceGridReport_Load(object sender, EventArgs e)
+        {
+            if (!m_bIsAskOnChoice)
+            {
+                return;
+            }
+            m_BtnApply.Visible = false;
+            m_bIsLoaded = true;
+            if (!string.IsNullOrEmpty(ExchangeName) && ExchangeName != m_TPComboBoxExchange.Text && m_TPComboBoxExchange.Items.Contains(ExchangeName))
+            {
+                m_TPComboBoxExchange.Text = ExchangeName;
+            }
+            else
+            {
+                OnChoice(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// A new exchange or choice in a report that asks without Apply, once loaded: the exchange is kept for the
+        /// workspace (ExchangeName) and the report asked again.
+        /// </summary>
+        protected virtual void OnChoice(object sender, EventArgs e)
+        {
+            if (m_bIsLoaded && m_TPComboBoxExchange.Text != "")
+            {
+                ExchangeName = m_TPComboBoxExchange.Text;
+                FormAndProcessRequest();
             }
         }
 
@@ -420,7 +488,7 @@ namespace TickerPlant_UI
 
         public string GetWindowName()
         {
-            return m_strWindowName;
+            return Name;
         }
 
         public Rectangle GetWindowRectangle()
