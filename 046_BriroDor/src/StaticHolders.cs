@@ -3437,16 +3437,6 @@ namespace BriroDor
     }
 
     /// <summary>
-    /// PokeResult: names the main program reads as PokeResult.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class PokeResult
-    {
-        public const int Processed = 1;
-    }
-
-    /// <summary>
     /// NotificationStatus: names the main program reads as NotificationStatus.X and no file holds (written from their callers, GUIDE
     /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
@@ -3667,16 +3657,6 @@ namespace BriroDor
         {
             SEGMENT_FIMMDARATE = 901
         }
-    }
-
-    /// <summary>
-    /// ExecuteResult: names the main program reads as ExecuteResult.X and no file holds (written from their callers, GUIDE
-    /// "small names that differ"). Segment ids are the feed's, array lengths the SizeConst of the fields they fill; a
-    /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
-    /// </summary>
-    public static class ExecuteResult
-    {
-        public const int Processed = 1;
     }
 
     /// <summary>
