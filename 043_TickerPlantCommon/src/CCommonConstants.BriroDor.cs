@@ -735,7 +735,10 @@ namespace TickerPlant_Common
         public const string IPC_PROXY_DOMAIN_USER = "IPC_PROXY_DOMAIN_USER";
         public const string IPC_PROXY_DOMAIN_PASSWORD = "IPC_PROXY_DOMAIN_PASSWORD";
         public const string IPC_PROXY_DOMAIN_NAME = "IPC_PROXY_DOMAIN_NAME";
-        public const int ERROR_CONNECTION_OPEN = 148;
+        // AutoReconnect (046 77.cs) reconnects when both the link's stored status (CCommCliInterfaceInfo
+        // .GetConnectionOpenStatus) and the feed library's IsConnectionOpen answer this: 0, a link that is not open, as
+        // 046's other checks of the two read it (101.cs: "if connection closed for any reason, reconnect").
+        public const int ERROR_CONNECTION_OPEN = 0;
         public enum INFOFEED_DERIVATIVE_INST
         {
             INFOFEED_DERIVATIVE_INSTRUMENT_FUT_IDX = 0,
@@ -990,9 +993,13 @@ namespace TickerPlant_Common
         public const int DGCX_EXCHANGE_INDEX = 135;
         public const int INSURANCE_MARKET_EXCHANGE_INDEX = 136;
         public const int MUTUALFUND_INDEX = 137;
-        public const int LOGOFF_REQUEST_SEND = 138;
-        public const int UI_INITIALIZATION_FAILED = 139;
-        public const int TICKERPLANT_RECONNECTING_INTERVAL = 140;
+        // The values 046 compares them with: m_nLogOffRequestStatus is set to 1 by a log-off request (Channelutility.cs,
+        // _Events.cs); m_nUIInitializationStatus is 0 until the post-login work has initialised the windows and again
+        // when it failed (66.cs), 1 after (62.cs). StartReconnection (77.cs) reconnects in neither case.
+        public const int LOGOFF_REQUEST_SEND = 1;
+        public const int UI_INITIALIZATION_FAILED = 0;
+        // milliseconds between a lost link and each attempt to log on again (StartReconnection, 77.cs); no file gives it
+        public const int TICKERPLANT_RECONNECTING_INTERVAL = 5000;
         public const int DUMMY_UID = 141;
         public const int PORTFOLIO_NOT_SELECTED = 142;
         public const int NOT_FROM_MARKET_WATCH = 143;

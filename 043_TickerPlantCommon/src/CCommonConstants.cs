@@ -228,7 +228,7 @@ namespace TickerPlant_Common
             S_TPI_NSE_CD = 2,
             S_TPI_NSE_CURR_DER = 3,
             S_TPI_NSE_INDEX = 4,
-            S_TPI_DEFAULT_SEGMENT = 5,
+            S_TPI_DEFAULT_SEGMENT = 1, // the feed's global segment, of the logon requests and answers (045 InfoFeedSegmentId.INFOFEED_GLOBAL_SEGMENT_ID)
             S_TPI_CCIL = 6,
             S_TPI_NCDEX = 7,
             S_TPI_DEBT_STATUS_REPORT = 8,

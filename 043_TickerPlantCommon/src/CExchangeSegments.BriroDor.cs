@@ -28,7 +28,7 @@ namespace TickerPlant_Common
         public const int MCX_SX = 34;
         public const int MCX_SE = 72;
         public const int CCIL = 24;
-        public const int NCS = 4;
+        public const int NCS = 76;                  // not the feed's: 4 is NSE's segment (time and sales took NSE keys for NCS's)
         public const int ACE = 60;
         public const int NMCE = 15;
         public const int NSECOM = 68;

@@ -25,9 +25,10 @@ namespace TickerPlant_Common
         SEGMENT_ID_MCXFAO = 2,
         COMMODITY = 2,                      // the commodity segment of a get-quote key (MCX)
         E_SEGMENT_LIFFE_FUTCUR = 54,        // LIFFE futures (the segment its scrip master and stores key on)
-        GENERAL_FEED = 47,
-        // the main program's (046) names: the feed's segment ids
-        BC_FAO_DERIVATIVE_SEGMENT = 55                   // general feed (the segment its touchline store keys on)
+        GENERAL_FEED = 47,                  // general feed (the segment its touchline store keys on)
+        // the main program's (046) name: the MCX futures' instrument type in its key and privilege pair (2, 1), as the
+        // other MCX callers build them (031 CFrmOptionChainReq CreateKey(2, 1, ...), CFrmCommodityOverViewReport (2, 1))
+        BC_FAO_DERIVATIVE_SEGMENT = 1
     }
 
     /// <summary>

@@ -216,6 +216,15 @@ namespace BriroDor
 			m_objBackGroundWorkerForExcelInitialisation.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(m_objBackGroundWorkerForExcelInitialisation_ProgressChanged);
 			m_objBackGroundWorkerForExcelInitialisation.RunWorkerAsync();
 
+			// The post-login worker that PostLogonProcess starts on each log-on, joined to its handlers (61.cs, 62.cs)
+			// as the Excel worker is: it reports to the log-on's progress form and ends on the UI thread.
+			m_objBackGrounWorkerForPostLogin = new ExtendedBackgrondWorker();
+			m_objBackGrounWorkerForPostLogin.WorkerReportsProgress = true;
+			m_objBackGrounWorkerForPostLogin.WorkerSupportsCancellation = true;
+			m_objBackGrounWorkerForPostLogin.DoWork += new DoWorkEventHandler(m_objBackGrounWorkerForPostLogin_DoWork);
+			m_objBackGrounWorkerForPostLogin.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(m_objBackGrounWorkerForPostLogin_RunWorkerCompleted);
+			m_objBackGrounWorkerForPostLogin.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(m_objBackGrounWorkerForPostLogin_ProgressChanged);
+
 
 			#region Assign Default visibility
 
@@ -241,6 +250,9 @@ namespace BriroDor
 			m_stInfoFeedUserLogOnResponse = new tagInfoFeedUserLogOnResponse();
 
 			m_objControlBCastMonitor = new CControlBCastMonitor();
+			// the keys whose fixed subscription a market-depth request replaced (the Process*CntrlBCast methods add and
+			// test them; nothing else created the table)
+			m_objHashAppliedBCastKeys = new Hashtable();
 			m_objStrategyBCastMonitor = new CStrategyBCastMonitor();
 			m_objUserPrivilegesInfo = new CUserPrivilegesInfo();
 			m_objICEXDataInfo = new ICEXDataInfo();

@@ -20,7 +20,7 @@ namespace BriroDor
         private int m_nMaxBCastLimitFoMarketwatch;
         private string m_strSessionId;
         private Dictionary<string, Dictionary<string, string>> m_objArrChartBacktestStrategy;
-        private Hashtable m_objChartInfoHashTable;
+        private Hashtable m_objChartInfoHashTable = new Hashtable();
         /// <summary>
         /// Opens a chart picked through the NSE-CUR shortcut on an existing chart form. It handles
         /// only FUTCUR, FUTIRD and FUTIRT instruments and ignores any other instrument name.

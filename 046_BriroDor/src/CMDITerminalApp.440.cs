@@ -700,7 +700,7 @@ namespace BriroDor
             //
             // m_MenuItemDebtMoney
             //
-            this.m_MenuItemDebtMoney.DropDownItems.AddRange(new ToolStripItem[] { m_MenuItemDebtMoneyMostActive, m_MenuItemDebtMoneyTopGainers, m_MenuItemDebtMoneyTopLosers, m_MenuItemDebtMoneyVolumeToppers, m_MenuItemDebtMoneyBenchMarkRates, m_ToolStripMenuItemLIBORReport, m_MenuItemDebtMoneyRBIReport, m_MenuItemBankDepositRatesToolStrip, m_MenuItemDebtMoneyBPLR, m_MenuItemDebtMoneyBASERATE, m_MenuItemMoneyMktReport, m_MenuItemDebtMoneySpreadAnalysis, m_MenuItemPrimaryIssuances, m_MenuItemDebtMoneyMarketStastics });
+            this.m_MenuItemDebtMoney.DropDownItems.AddRange(new ToolStripItem[] { m_MenuItemDebtMoneyMostActive, m_MenuItemDebtMoneyTopGainers, m_MenuItemDebtMoneyTopLosers, m_MenuItemDebtMoneyVolumeToppers, m_MenuItemDebtMoneyBenchMarkRates, m_ToolStripMenuItemLIBORReport, m_MenuItemDebtMoneyRBIReport, m_MenuItemBankDepositRatesToolStrip, m_MenuItemDebtMoneyBPLR, m_MenuItemDebtMoneyBASERATE, m_MenuItemMoneyMktReport, m_MenuItemDebtMoneySpreadAnalysis, m_MenuItemPrimaryIssuances, m_MenuItemFIMMResearchReportToolStrip, m_MenuItemDebtMoneyMarketStastics });
             this.m_MenuItemDebtMoney.Name = "m_MenuItemDebtMoney";
             this.m_MenuItemDebtMoney.Size = new System.Drawing.Size(60, 20);
             this.m_MenuItemDebtMoney.Text = "F&I&&MM";
@@ -881,7 +881,7 @@ namespace BriroDor
             //
             // m_MenuItemMutualFund
             //
-            this.m_MenuItemMutualFund.DropDownItems.AddRange(new ToolStripItem[] { m_MenuItemNAVReport, m_MenuItemNewFundOffer, m_MenuItemAUMReport, m_MenuItemRankings, m_MenuItemMFScreener, m_MenuItemProfileBasedMutualFund, m_MenuItemCompareFunds });
+            this.m_MenuItemMutualFund.DropDownItems.AddRange(new ToolStripItem[] { m_MenuItemNAVReport, m_MenuItemNewFundOffer, m_MenuItemAUMReport, m_MenuItemRankings, m_MenuItemMFScreener, m_MenuItemProfileBasedMutualFund, m_MenuItemCompareFunds, m_ToolStripMenuItemMFResearchReport });
             this.m_MenuItemMutualFund.Name = "m_MenuItemMutualFund";
             this.m_MenuItemMutualFund.Size = new System.Drawing.Size(36, 20);
             this.m_MenuItemMutualFund.Text = "&MF";

@@ -277,7 +277,11 @@ namespace BriroDor
 
             try
             {
-                l_objDocument.Load(l_strCreatePreferencesFilePath);
+                // Through a file stream, as LoadPreferences reads it (XmlDocument.Load(string) takes the name as a URL).
+                using (FileStream l_objStream = new FileStream(l_strCreatePreferencesFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    l_objDocument.Load(l_objStream);
+                }
 
                 XmlElement l_tempPortfolioEl = l_objDocument.DocumentElement;
 

@@ -83,8 +83,9 @@ namespace BriroDor
                 FileStream fileStream = new FileStream(strLocalFilePath, FileMode.Open, FileAccess.Read);
                 BinaryReader reader = new BinaryReader(fileStream);
 
-                //using Marshal class
-                byte[] buff = new byte[Marshal.SizeOf(new tagTerminalMastersTimeInfo())];
+                //using Marshal class (the structure's size and type taken from its type: boxing the 17 KB structure makes
+                // Mono's JIT abort on this platform, "size < MAX_INLINE_COPY_SIZE")
+                byte[] buff = new byte[Marshal.SizeOf(typeof(tagTerminalMastersTimeInfo))];
                 // The file is read in chunks the size of one marshalled structure, and each chunk
                 // overwrites the field. When the file holds several records, the last one read is
                 // the one kept.
@@ -93,13 +94,13 @@ namespace BriroDor
                     // The bytes are copied to unmanaged memory so Marshal.PtrToStructure can lay
                     // them out by the structure's marshalling layout. The buffer length must equal
                     // Marshal.SizeOf of the structure for this to line up.
-                    IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(m_stPrevTerminalMastersTimeInfo));
-                    Marshal.Copy(buff, 0, ptr, Marshal.SizeOf(m_stPrevTerminalMastersTimeInfo));
-                    object o = Marshal.PtrToStructure(ptr, m_stPrevTerminalMastersTimeInfo.GetType());
+                    IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(tagTerminalMastersTimeInfo)));
+                    Marshal.Copy(buff, 0, ptr, Marshal.SizeOf(typeof(tagTerminalMastersTimeInfo)));
+                    object o = Marshal.PtrToStructure(ptr, typeof(tagTerminalMastersTimeInfo));
                     m_stPrevTerminalMastersTimeInfo = (tagTerminalMastersTimeInfo)o;
                     // The structure is destroyed before the memory is freed, so any unmanaged
                     // fields it owns are released along with the block.
-                    Marshal.DestroyStructure(ptr, m_stPrevTerminalMastersTimeInfo.GetType());
+                    Marshal.DestroyStructure(ptr, typeof(tagTerminalMastersTimeInfo));
                     Marshal.FreeCoTaskMem(ptr);
                 }
                 fileStream.Close();
@@ -255,15 +256,15 @@ namespace BriroDor
                     BinaryReader reader = new BinaryReader(fileStream);
 
                     //using Marshal class
-                    byte[] buff = new byte[Marshal.SizeOf(new tagTerminalMastersTimeInfo())];
+                    byte[] buff = new byte[Marshal.SizeOf(typeof(tagTerminalMastersTimeInfo))];
                     // Only the first structure-sized record is read from TimeInfo.dat.
                     fileStream.Read(buff, 0, buff.Length);
                     fileStream.Close();
-                    IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(m_stTerminalMastersTimeInfo));
-                    Marshal.Copy(buff, 0, ptr, Marshal.SizeOf(m_stTerminalMastersTimeInfo));
-                    object o = Marshal.PtrToStructure(ptr, m_stTerminalMastersTimeInfo.GetType());
+                    IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(typeof(tagTerminalMastersTimeInfo)));
+                    Marshal.Copy(buff, 0, ptr, Marshal.SizeOf(typeof(tagTerminalMastersTimeInfo)));
+                    object o = Marshal.PtrToStructure(ptr, typeof(tagTerminalMastersTimeInfo));
                     m_stTerminalMastersTimeInfo = (tagTerminalMastersTimeInfo)o;
-                    Marshal.DestroyStructure(ptr, m_stTerminalMastersTimeInfo.GetType());
+                    Marshal.DestroyStructure(ptr, typeof(tagTerminalMastersTimeInfo));
                     Marshal.FreeCoTaskMem(ptr);
                     // Only this path sets m_bIsDownloadCanBePossible to true. Every failure path
                     // sets it to false.

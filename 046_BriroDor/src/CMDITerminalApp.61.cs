@@ -503,7 +503,10 @@ namespace BriroDor
 				// The terms dialog is shown modally from inside DoWork. If the user does not
 				// agree, auto login is turned off so the next start asks for credentials, and then
 				// the application exits.
+				// The dialog runs on the main window's thread (Invoke): under Mono a modal dialog shown from the
+				// worker's thread disables the main window and never enables it again.
 				if(-1 == TermsAndConditionsInfoCheck())
+				this.Invoke((MethodInvoker)delegate
 				{
 					CFrmTermsAndConditions objCFrmTermsAndConditions = new CFrmTermsAndConditions();
 					objCFrmTermsAndConditions.GetWebServiceDataEvent += new CFrmTermsAndConditions.GetWebServiceData(GetMessageFromWebServiceInterface);
@@ -519,7 +522,7 @@ namespace BriroDor
 						System.Windows.Forms.Application.Exit();
 						this.Dispose();
 					}
-                }
+                });
 
 				#endregion ( Disclaimer and Terms And Conditions Check Part - End )			
 				

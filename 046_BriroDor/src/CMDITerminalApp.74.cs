@@ -206,7 +206,12 @@ namespace BriroDor
                     strTooltipFieldsForMktWatch = "LNP";
                 }
 
-                xmlNew.Load(strWBPath);
+                // Read through a file stream: XmlDocument.Load(string) takes the name as a URL, which under Mono turns the
+                // Windows spelling "<folder>\<user>\Preferences.dat" into another file (as AppSettings.dat, 76.cs).
+                using (FileStream l_objStream = new FileStream(strWBPath, FileMode.Open, FileAccess.Read))
+                {
+                    xmlNew.Load(l_objStream);
+                }
                 XmlElement root = xmlNew.DocumentElement;
 
                 // Everything below runs only when the root has at least one child. A file with an

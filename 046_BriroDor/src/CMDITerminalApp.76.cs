@@ -432,7 +432,12 @@ namespace BriroDor
 
                 xmlWriter.Close();
 
-                document.Load(strAppSettingsFileName);
+                // Read back through a file stream, from the file just written: XmlDocument.Load(string) takes the name
+                // as a URL, which under Mono reaches another file for the Windows spelling "<folder>\AppSettings.dat".
+                using (FileStream l_objStream = new FileStream(strAppSettingsFileName, FileMode.Open, FileAccess.Read))
+                {
+                    document.Load(l_objStream);
+                }
 
                 XmlNode node = document.CreateNode(XmlNodeType.Element, "SKINSTYLE", "");
                 node.InnerText = m_objLorvaDexToolBar.SkinStyle;
@@ -475,7 +480,10 @@ namespace BriroDor
                 document.XmlResolver = null;
                 if (File.Exists(strAppSettingsFileName))
                 {
-                    document.Load(strAppSettingsFileName);
+                    using (FileStream l_objStream = new FileStream(strAppSettingsFileName, FileMode.Open, FileAccess.Read))
+                    {
+                        document.Load(l_objStream);
+                    }
                     XmlNodeList nodeList = document.GetElementsByTagName(f_strNodeName);
                     XmlNode node;
                     if ((document.HasChildNodes) && (nodeList.Count > 0))
@@ -514,7 +522,10 @@ namespace BriroDor
                     xmlWriter.WriteStartElement("APPSETTINGS");
                     xmlWriter.WriteEndElement();
                     xmlWriter.Close();
-                    document.Load(strAppSettingsFileName);
+                    using (FileStream l_objStream = new FileStream(strAppSettingsFileName, FileMode.Open, FileAccess.Read))
+                    {
+                        document.Load(l_objStream);
+                    }
 
                     XmlNode node = document.CreateNode(XmlNodeType.Element, "SKINSTYLE", "");
                     node.InnerText = m_objLorvaDexToolBar.SkinStyle;

@@ -269,6 +269,8 @@ namespace BriroDor
             if (m_nUIInitializationStatus == CCommonConstants.UI_INITIALIZATION_FAILED)
                 return 0;
 
+            // a reconnection: AutoReconnect asks the broadcasts of the open windows again once logged on
+            m_nReconnectionStatus = 1;
             EnableLoginConfiguration(true);
             // The disconnect sound plays only on the first switch into the reconnecting state.
             // Later calls find the text already set and stay silent.
@@ -521,6 +523,11 @@ namespace BriroDor
                 l_objTSales.m_eventLinked += new CFrmTimeSales.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
                 l_objTSales.m_eventUnlinked += new CFrmTimeSales.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
                 l_objTSales.m_objEventGetCSVString += new CFrmTimeSales.m_objGetCSVString(l_objFrmTimeAndSales_m_objEventGetCSVString);
+                // the window's own activate, close and load events (as the market depth's: z-order, the pump on close,
+                // the Window menu)
+                l_objTSales.OnUIPictureChangeEvent += new CFrmTimeSales.UIPictureChange(AddOrUpdateMdiChildrenZOrderHash);
+                l_objTSales.MDIChildrenZOrderChangeEvent += new CFrmTimeSales.MDIChildrenZOrderChange(GeneralWindow_MDIChildrenZOrderChangeEvent);
+                l_objTSales.m_eventProcessMenutItemWindow += new CFrmTimeSales.m_objProcessMenuItemWindow(ProcessMenuItemWindows);
                 // The MDI parent is set before Show so the form opens inside this terminal rather
                 // than as a top-level window.
                 l_objTSales.MdiParent = this;

@@ -142,6 +142,11 @@ namespace BriroDor
 
                 l_objFrmGetQuote.m_eventLinked += new CFrmGetQuotes.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
                 l_objFrmGetQuote.m_eventUnlinked += new CFrmGetQuotes.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
+                // what the window raises for the same requests: its link item (EventLinkGetQuotes/EventUnLinkGetQuotes) and
+                // its scrip details (OnRequestScripDetails; m_eventFillQuoteInfo above is raised by none)
+                l_objFrmGetQuote.EventLinkGetQuotes += new CFrmGetQuotes.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
+                l_objFrmGetQuote.EventUnLinkGetQuotes += new CFrmGetQuotes.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
+                l_objFrmGetQuote.OnRequestScripDetails += new CFrmGetQuotes.m_DelRequestScripDetails(m_objFrmGetQuote_m_eventFillQuoteInfo);
                 l_objFrmGetQuote.m_eventProcessGetQuoteOnSymbolSearch += new CFrmGetQuotes.m_ProcessGetQuoteOnSymbolSearch(l_objFrmGetQuote_m_eventProcessGetQuoteOnSymbolSearch);   
 
                 l_objFrmGetQuote.KeyInfo = l_strWorkSpace;

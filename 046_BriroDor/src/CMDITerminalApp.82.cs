@@ -44,6 +44,23 @@ namespace BriroDor
 					{
 						switch (instrumentType)
 						{
+							case 0:
+							{
+								switch (msgCode)
+								{
+									case 11:
+									{
+										// The equity price analysis broadcast (CTickerPlantEQMultiPriceAnalysisInfo carries no instrument
+										// type and code 11) goes to the live top gainers, losers and volume toppers windows.
+										CTickerPlantEQMultiPriceAnalysisInfo cTickerPlantEQMultiPriceAnalysisInfo = (CTickerPlantEQMultiPriceAnalysisInfo)f_objresultStructure;
+										this.SendEQPriceAnalysisTopGainersDataToAllActiveWindows(cTickerPlantEQMultiPriceAnalysisInfo);
+										this.SendEQPriceAnalysisTopLosersDataToAllActiveWindows(cTickerPlantEQMultiPriceAnalysisInfo);
+										this.SendEQPriceAnalysisVolumeToppersDataToAllActiveWindows(cTickerPlantEQMultiPriceAnalysisInfo);
+										break;
+									}
+								}
+								break;
+							}
 							case 1:
 							{
 								switch (msgCode)
@@ -283,6 +300,23 @@ namespace BriroDor
 					{
 						switch (instrumentType)
 						{
+							case 0:
+							{
+								switch (msgCode)
+								{
+									case 11:
+									{
+										// The equity price analysis broadcast (CTickerPlantEQMultiPriceAnalysisInfo carries no instrument
+										// type and code 11) goes to the live top gainers, losers and volume toppers windows.
+										CTickerPlantEQMultiPriceAnalysisInfo cTickerPlantEQMultiPriceAnalysisInfo = (CTickerPlantEQMultiPriceAnalysisInfo)f_objresultStructure;
+										this.SendEQPriceAnalysisTopGainersDataToAllActiveWindows(cTickerPlantEQMultiPriceAnalysisInfo);
+										this.SendEQPriceAnalysisTopLosersDataToAllActiveWindows(cTickerPlantEQMultiPriceAnalysisInfo);
+										this.SendEQPriceAnalysisVolumeToppersDataToAllActiveWindows(cTickerPlantEQMultiPriceAnalysisInfo);
+										break;
+									}
+								}
+								break;
+							}
 							case 1:
 							{
 								switch (msgCode)

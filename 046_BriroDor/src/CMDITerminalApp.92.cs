@@ -849,6 +849,9 @@ namespace BriroDor
                 objfrm.m_eventGetNSEIndexNames += new CFrmTechnical.m_objGetNSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetNSEIndexNames);
                 objfrm.m_eventGetMCXSEIndexNames += new CFrmTechnical.m_objGetMCXSEIndexNames(m_objFrmFilteredMarketWatch_m_eventGetMCXSEIndexNames);
                 objfrm.m_eventApplyPorfolioProfile += new CFrmTechnical.ApplyPortfolioProfile(l_objFrmTechnical_m_eventApplyPorfolioProfile);
+                // the window's own link events (its link button raises these, not frmUIBase's)
+                objfrm.m_eventLinked += new CFrmTechnical.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
+                objfrm.m_eventUnlinked += new CFrmTechnical.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
                 objfrm.MdiParent = this;
                 objfrm.Show();
             }
@@ -909,6 +912,8 @@ namespace BriroDor
                 CFrmIndexTrend objfrm = new CFrmIndexTrend();
                 objfrm.StartPosition = FormStartPosition.CenterScreen;
                 AttachUIFormEvents(objfrm);
+                objfrm.m_eventLinked += new CFrmIndexTrend.m_DelLinked(f_objfrm_m_eventBtnClickLinked);
+                objfrm.m_eventUnlinked += new CFrmIndexTrend.m_DelUnlinked(f_objfrm_m_eventBtnClickUnlinked);
                 objfrm.MdiParent = this;
                 objfrm.Show();
             }

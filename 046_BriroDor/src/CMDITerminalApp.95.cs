@@ -129,6 +129,8 @@ namespace BriroDor
             l_objFrmCommodityLMECashPriceReport.m_eventGetTimeStamp += new TickerPlant_UI.CFrmLMECashPriceReport.m_objGetTimeStamp(l_objFrmCommodityLMECashPriceReport_m_eventGetTimeStamp);            
 
 			AttachUIFormEvents(l_objFrmCommodityLMECashPriceReport);
+			// the LME symbols of a portfolio, as the other LME reports ask them (79.cs)
+			l_objFrmCommodityLMECashPriceReport.m_eventGetLMESymbol += new TickerPlant_UI.CFrmLMECashPriceReport.m_objGetLMESymbolForMarketDepth(m_objFrmMarketDepth_m_eventLMEGetSymbol);
 			// IndexName is the key used to save and restore this window's position, so changing
 			// the text loses saved layouts for this report.
 			l_objFrmCommodityLMECashPriceReport.IndexName				= "LME Report - Cash Price"; //! For Saving Window Position
@@ -244,6 +246,7 @@ namespace BriroDor
             l_objFrmCommodityLMECashPriceReport.m_eventGetTimeStamp += new TickerPlant_UI.CFrmLMESummaryReport.m_objGetTimeStamp(l_objFrmCommodityLMECashPriceReport_m_eventGetTimeStamp);            
 
 			AttachUIFormEvents(l_objFrmCommodityLMECashPriceReport);
+			l_objFrmCommodityLMECashPriceReport.m_eventGetLMESymbol += new TickerPlant_UI.CFrmLMESummaryReport.m_objGetLMESymbolForMarketDepth(m_objFrmMarketDepth_m_eventLMEGetSymbol);
 			l_objFrmCommodityLMECashPriceReport.IndexName				= "LME Report - Summary"; //! For Saving Window Position
 
 			

@@ -112,6 +112,9 @@ namespace BriroDor
             FrmRSSNews l_objRSSFeeds = new FrmRSSNews(m_stInfoFeedUserLogOnResponse);
             l_objRSSFeeds.MdiParent = this;
             AttachUIFormEvents(l_objRSSFeeds);// This function attaches all the UI events.
+            // the news read-status table the main program keeps, as the filtered news buzz reads and writes it (83.cs)
+            l_objRSSFeeds.m_eventReadFromHashTable += new FrmRSSNews.m_objReadFromHashTable(f_objFrmFilteredNewsBuzz_m_eventReadFromHashTable);
+            l_objRSSFeeds.m_eventWriteFromHashTable += new FrmRSSNews.m_objWriteFromHashTable(f_objFrmFilteredNewsBuzz_m_eventWriteFromHashTable);
             l_objRSSFeeds.Show();
         }
 

@@ -349,7 +349,7 @@ namespace BriroDor
         {
             public const int BSECOM_PROFILE = 1;
             public const int BSEINX_INDEX_PROFILE = 2;
-            public const int BSE_EQ_PROFILE = 3;
+            public const int BSE_EQ_PROFILE = 1; // BSE equity's instrument type (045 INFOFEED_BSE_EQ_INSTRUMENTTYPE)
             public const int CCIL_RBI_NDS_CALL_MONEY_SCRIP = 4;
             public const int CCIL_RBI_NDS_CROMS_TOUCHLINE_SCRIP = 5;
             public const int CCIL_RBI_NDS_OM_LONG_FORWARD_TOUCHLINE_SCRIP = 6;
@@ -361,8 +361,10 @@ namespace BriroDor
             public const int MCXSX_IRD_PROFILE = 12;
             public const int NSEL_SPOT_PROFILE = 13;
             public const int NSE_COM_FAO_PROFILE = 14;
-            public const int NSE_EQ_PROFILE = 15;
-            public const int NSE_FAO_PROFILE = 16;
+            // the instrument types that the quote windows' privilege checks (139.cs) pair with the segment: NSE equity 1 (also
+            // MCX futures' 1), NSE F&O 2, as the feed's segment privileges carry them
+            public const int NSE_EQ_PROFILE = 1;
+            public const int NSE_FAO_PROFILE = 2;
         }
         public static class TERMINAL_LOG_TYPE
         {
@@ -914,10 +916,13 @@ namespace BriroDor
             public const int BSECOM_SEG = 69; // the feed's BSE commodity segment
             public const int NSECOM_FO_SEG = 2;
         }
+        // ProcessMCXFAOCntrlBCast (143.cs) compares these with the answer of the control-broadcast monitor's
+        // CheckAndAddScripInstances: CConstants.STATUS_SCRIP_BCAST_NONEXIST 0 (not yet subscribed: the request is sent),
+        // STATUS_SCRIP_BCAST_EXIST 1.
         public static class ENUM_LORVADEX_BOOLEAN
         {
-            public const int LORVADEX_FALSE = 1;
-            public const int LORVADEX_TRUE = 2;
+            public const int LORVADEX_FALSE = 0;
+            public const int LORVADEX_TRUE = 1;
         }
         public static class ENUM_INSTRUMENT_CLASS
         {
@@ -1816,6 +1821,10 @@ namespace BriroDor
             public const int TP_FLD_UPPER_CIRCUIT_LMT = 34;
             public const int TP_FLD_WGHTD_AVG = 35;
         }
+        // NSE's instrument types (045 InfoFeedNSEInstrumentTypes: equity 1, derivatives 2, WDM 4, corporate bonds 5; debt 6 as
+        // the debt touchlines carry it) and the equity wire codes of 057 CNSEConstants.InfoFeedNSEEQMsgCode (touchline 102,
+        // multiple indices 104, MD5 touchline 123) and InfoFeedNSEEQAdditionalMsgCode (90002, 90003), as CheckMessageIntegrity
+        // compares them; the other codes have no number in any file.
         public static class enumNSE
         {
             public const int CBM_INFOFEED_TL = 1;
@@ -1871,20 +1880,20 @@ namespace BriroDor
             public const int INFOFEED_MARKETEYE_REGULAR_REVISED = 51;
             public const int INFOFEED_MCX_NSE_CIRCUITS = 52;
             public const int INFOFEED_MD20_TL = 53;
-            public const int INFOFEED_MD5_TL = 54;
-            public const int INFOFEED_MULTI_INDICES = 55;
+            public const int INFOFEED_MD5_TL = 123;
+            public const int INFOFEED_MULTI_INDICES = 104;
             public const int INFOFEED_MULTI_PA = 56;
             public const int INFOFEED_MULTI_PA_INDEX = 57;
             public const int INFOFEED_MULTI_PA_REGULAR = 58;
-            public const int INFOFEED_TL = 59;
-            public const int INSTRUMENTTYPE_CBM = 60;
-            public const int INSTRUMENTTYPE_DEBT = 61;
-            public const int INSTRUMENTTYPE_FAO = 62;
-            public const int INSTRUMENTTYPE_MARKETDATA = 63;
-            public const int INSTRUMENTTYPE_WDM = 64;
+            public const int INFOFEED_TL = 102;
+            public const int INSTRUMENTTYPE_CBM = 5;
+            public const int INSTRUMENTTYPE_DEBT = 6;
+            public const int INSTRUMENTTYPE_FAO = 2;
+            public const int INSTRUMENTTYPE_MARKETDATA = 1;
+            public const int INSTRUMENTTYPE_WDM = 4;
             public const int LAYOUT_ADDITIONALINFO_DEBT = 65;
-            public const int LAYOUT_ADDITIONALINFO_INDICES = 66;
-            public const int LAYOUT_ADDITIONAL_INFO = 67;
+            public const int LAYOUT_ADDITIONALINFO_INDICES = 90003;
+            public const int LAYOUT_ADDITIONAL_INFO = 90002;
             public const int WDM_INFOFEED_TL = 68;
             public const int WDM_LAYOUT_ADDITIONAL_INFO = 69;
         }
@@ -1968,49 +1977,53 @@ namespace BriroDor
             public const int LISTENERTOSERVER = 1;
         }
         private const short eDownload_DownloadFileMaster_FUNCTIONALITY = 2;
+        // The segment ids of the feed's header, as CheckMessageIntegrity (60.cs) and ProcessCommCliInterfaceMessage compare
+        // them: 045 CCommonConstants.InfoFeedSegmentId (global 1, MCX 2, BSE 3, NSE 4, COMEX 5 ...) and ENUM_TICKERPLANT_SEGMENT_ID;
+        // feedBSECX is the segment whose touchline 60.cs checks as tagInfoFeedGlobalIndicesTouchline (global indices, 42),
+        // feedNORVINOR the news wire (TICKERWIRE, 11).
         public static class enumSegmentCode
         {
-            public const int feedBFX = 1;
-            public const int feedBSE = 2;
-            public const int feedBSECOM = 3;
-            public const int feedBSECX = 4;
-            public const int feedBSEINX = 5;
-            public const int feedBURSAMALAYSIA = 6;
-            public const int feedCBOT = 7;
-            public const int feedCCIL = 8;
-            public const int feedCME = 9;
-            public const int feedCOMEX = 10;
-            public const int feedCSE = 11;
-            public const int feedDCE = 12;
-            public const int feedDOWJONESNEWS = 13;
-            public const int feedECOIND = 14;
-            public const int feedFBIL = 15;
-            public const int feedFIMMDA = 16;
-            public const int feedGBOT = 17;
-            public const int feedGENERALFEED = 18;
-            public const int feedGlobal = 19;
-            public const int feedICE = 20;
-            public const int feedICEX = 21;
-            public const int feedINTLFOREX = 22;
-            public const int feedLIFFE = 23;
-            public const int feedLME = 24;
-            public const int feedMCX = 25;
-            public const int feedMCXSE = 26;
-            public const int feedMONEYMARKETS = 27;
-            public const int feedNCDEX = 28;
-            public const int feedNCX = 29;
-            public const int feedNMCE = 30;
-            public const int feedNORVINOR = 31;
-            public const int feedNSE = 32;
-            public const int feedNSECOM = 33;
-            public const int feedNSEL = 34;
-            public const int feedNYMEX = 35;
-            public const int feedPRECIOUSMETAL = 36;
-            public const int feedSGX = 37;
-            public const int feedSMX = 38;
-            public const int feedTPCONTRIBUTORS = 39;
-            public const int feedTullett = 40;
-            public const int feedUSE = 41;
+            public const int feedBFX = 56;
+            public const int feedBSE = 3;
+            public const int feedBSECOM = 69;
+            public const int feedBSECX = 42;
+            public const int feedBSEINX = 64;
+            public const int feedBURSAMALAYSIA = 50;
+            public const int feedCBOT = 48;
+            public const int feedCCIL = 24;
+            public const int feedCME = 49;
+            public const int feedCOMEX = 5;
+            public const int feedCSE = 59;
+            public const int feedDCE = 57;
+            public const int feedDOWJONESNEWS = 6;
+            public const int feedECOIND = 38;
+            public const int feedFBIL = 67;
+            public const int feedFIMMDA = 26;
+            public const int feedGBOT = 55;
+            public const int feedGENERALFEED = 47;
+            public const int feedGlobal = 1;
+            public const int feedICE = 46;
+            public const int feedICEX = 66;
+            public const int feedINTLFOREX = 12;
+            public const int feedLIFFE = 54;
+            public const int feedLME = 7;
+            public const int feedMCX = 2;
+            public const int feedMCXSE = 34;
+            public const int feedMONEYMARKETS = 30;
+            public const int feedNCDEX = 9;
+            public const int feedNCX = 35;
+            public const int feedNMCE = 15;
+            public const int feedNORVINOR = 11;
+            public const int feedNSE = 4;
+            public const int feedNSECOM = 68;
+            public const int feedNSEL = 40;
+            public const int feedNYMEX = 8;
+            public const int feedPRECIOUSMETAL = 13;
+            public const int feedSGX = 45;
+            public const int feedSMX = 52;
+            public const int feedTPCONTRIBUTORS = 17;
+            public const int feedTullett = 41;
+            public const int feedUSE = 36;
         }
         public static class enumBSE
         {
@@ -2143,10 +2156,12 @@ namespace BriroDor
         {
             public const short SEVERITY_LEVEL_2 = 1;
         }
+        // MCX's touchline and index wire codes: 040 CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE (209) and
+        // INFOFEED_MCX_INDEX_MSG_CODE (210); the other codes have no number in any file.
         public static class enumMCX
         {
             public const int FAO_INFOFEED_BLOCKDEALINFO = 1;
-            public const int FAO_INFOFEED_IC = 2;
+            public const int FAO_INFOFEED_IC = 210;
             public const int FAO_LAYOUT_ADDITIONAL_INFO = 3;
             public const int INDICATORRESPONSEMSG = 4;
             public const int INFOFEED_FAOEventTracker = 5;
@@ -2168,7 +2183,7 @@ namespace BriroDor
             public const int INFOFEED_FAOEventTracker_REGULAR_INTERIM = 21;
             public const int INFOFEED_MARKETWIDE_LIMIT = 22;
             public const int INFOFEED_NOMD_TL = 23;
-            public const int INFOFEED_TL = 24;
+            public const int INFOFEED_TL = 209;
             public const int LAYOUT_INDEXADDITIONALINFO = 25;
         }
         public static class enmErrorLevel
@@ -2422,7 +2437,7 @@ namespace BriroDor
         }
         public static class eConnectApiType
         {
-            public const int NSE_CM = 1000;
+            public const int NSE_CM = 4; // NSE's segment (cash market), as the privileges take it: with SP_CASH (1) the NSE equity pair 4|1
             public const int NYMEX = 8;
         }
         public static class enumControlBCastType

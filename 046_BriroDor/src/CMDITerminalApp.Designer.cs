@@ -84,6 +84,7 @@ namespace BriroDor
             this.m_MenuItemDowJonesNews,
             this.m_MenuItemPTINews,
             this.m_MenuItemAgriWatchNews,
+            this.m_MenuItemBSENews,
             this.m_MenuItemMoneyLifeNews,
             this.m_MenuItemCMOTSNews,
             this.m_MenuItemAllNews,
@@ -247,7 +248,8 @@ namespace BriroDor
             this.m_ToolStripFIIInvestmentsMenuItem,
             this.m_ToolStripMenuItemDIITrading,
             this.m_ToolStripFIIsDerivativeTradesMenuItem,
-            this.m_MenuItemCreditRatingToolStrip});
+            this.m_MenuItemCreditRatingToolStrip,
+            this.m_MenuItemInitialPublicOffer});
             this.m_MenuItemCorporateInfo.Name = "m_MenuItemCorporateInfo";
             this.m_MenuItemCorporateInfo.Size = new System.Drawing.Size(72, 20);
             this.m_MenuItemCorporateInfo.Text = "Co&rp. Info";
@@ -405,6 +407,8 @@ namespace BriroDor
             this.m_ToolStripMenuItemBondSensitiveAnalysis,
             this.m_ToolStripMenuItemStrategyModule,
 			this.dashBoardToolStripMenuItem,
+            this.m_MenuItemFTKMCResearchReportToolStrip,
+            this.m_MenuItemVALROTRAResearchReportToolStrip,
             this.m_ToolStripMenuItemNewsheadlineFilter,
             this.m_MenuItemAudio,
             this.m_MenuItemChat,
@@ -852,6 +856,7 @@ namespace BriroDor
             // m_MenuItemToolBars
             // 
             this.m_MenuItemToolBars.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_MenuItemWorkSpaceToolBar,
             this.m_MenuItemModuleListToolBar,
             this.m_MenuItemChartToolbar,
             this.m_MenuItemTimeWatch, 

@@ -374,13 +374,16 @@ namespace BriroDor
         }
 
         /// <summary>
-        /// The load-balancing server's answer to ProcessLBSLogonRequest: on success it names the
-        /// feed server, and the link is opened again to that address (GetRegistryValues with the
-        /// remote address, InitialiseNetworkComponent) and the user logon request sent; on failure
-        /// its reply text is shown and the connection closed.
+        /// The load-balancing server's answer to ProcessLBSLogonRequest (it ends that request's wait,
+        /// RequestTimeOut): on success it names the feed server, the LBS link is closed
+        /// (CleanupCommCliInterface: a planned close, not the lost link that ResetCommCliInterfaceConnection
+        /// handles with a reconnect) and opened to that address (GetRegistryValues with the remote address,
+        /// InitialiseNetworkComponent), and the user logon request sent; on failure its reply text is
+        /// shown and the connection closed.
         /// </summary>
         private short ProcessLBSLogonResponse(byte[] f_btMessage, int f_nMessageLen)
         {
+            m_nRequestPending = 0;
             tagLBSUserLogonResponse l_stLBSUserLogonResponse = new tagLBSUserLogonResponse();
             if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stLBSUserLogonResponse))
             {
@@ -393,14 +396,14 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "LBS logon failed: " + l_strReplyText, 1);
                 AddStatusInListView(l_strReplyText);
                 CTerminalMessageBox.Show(l_strReplyText);
-                DeInitialiseConnection();
+                CloseRefusedConnection();
                 return -1;
             }
             string l_strRemoteAddress = CCommonFunctions.RemoveTrailingNullChar(l_stLBSUserLogonResponse.ServerIPAddress).Trim()
                 + ":" + l_stLBSUserLogonResponse.ServerPortNo.ToString();
-            if (-1 == ResetCommCliInterfaceConnection())
+            if (-1 == CleanupCommCliInterface())
             {
-                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "ResetCommCliInterfaceConnection() Failed.", 1);
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "CleanupCommCliInterface() Failed.", 1);
             }
             string l_strParameters = "";
             GetRegistryValues(false, l_strRemoteAddress, ref l_strParameters);
@@ -408,6 +411,7 @@ namespace BriroDor
             {
                 CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessLBSLogonResponse()", "InitialiseNetworkComponent() Failed for " + l_strRemoteAddress + ".", 1);
                 AddStatusInListView("Communication Link Failure");
+                CloseInitialiseForm();
                 return -1;
             }
             return ProcessLogonRequest();
@@ -417,10 +421,11 @@ namespace BriroDor
         /// The feed server's answer to the user logon request: it is kept in
         /// m_stInfoFeedUserLogOnResponse (user id, privileges, server time), and a success
         /// (ErrorCode 0) runs PostLogonProcess; a refusal shows its reply text and closes the
-        /// connection.
+        /// connection. It ends the logon request's wait (RequestTimeOut).
         /// </summary>
         private short ProcessUserLogOnResponse(byte[] f_btMessage, int f_nMessageLen)
         {
+            m_nRequestPending = 0;
             tagInfoFeedUserLogOnResponse l_stUserLogOnResponse = new tagInfoFeedUserLogOnResponse();
             if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stUserLogOnResponse))
             {
@@ -433,12 +438,29 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "ProcessUserLogOnResponse()", "Logon refused: " + l_strReplyText, 1);
                 AddStatusInListView(l_strReplyText);
                 CTerminalMessageBox.Show(l_strReplyText);
-                DeInitialiseConnection();
+                CloseRefusedConnection();
                 return -1;
             }
             m_stInfoFeedUserLogOnResponse = l_stUserLogOnResponse;
             PostLogonProcess();
             return 0;
+        }
+
+        /// <summary>
+        /// A refused log-on: the link is closed as a planned close (CleanupCommCliInterface) and the link state reset,
+        /// so that the next poll does not take it for a lost link (GetMessageFromCommCliInterface's "Communication Link
+        /// Failure", which would replace the reply text in the status list) and no reconnection starts; the log-on
+        /// stays undone (m_nLoginStatus 0) and the progress form of a first log-on is closed.
+        /// </summary>
+        private void CloseRefusedConnection()
+        {
+            if (-1 == CleanupCommCliInterface())
+            {
+                CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "CloseRefusedConnection()", "CleanupCommCliInterface() Failed.", 1);
+            }
+            m_objCommCliInterfaceInfo.ResetClientInterfaceInfo();
+            m_nLoginStatus = 0;
+            CloseInitialiseForm();
         }
 
         /// <summary>
@@ -457,12 +479,27 @@ namespace BriroDor
         }
 
         /// <summary>
+        /// A BSE or NSE equity price analysis broadcast (tagInfoFeedEQMultiPriceAnalysisInfo) as 042's
+        /// CTickerPlantEQMultiPriceAnalysisInfo, which CallBackOnMainThread hands to the live toppers windows.
+        /// </summary>
+        private CGeneralMessage ConvertEQMultiPriceAnalysisInfo(byte[] f_btMessage, int f_nMessageLen)
+        {
+            tagInfoFeedEQMultiPriceAnalysisInfo l_stInfo = new tagInfoFeedEQMultiPriceAnalysisInfo();
+            CTickerPlantEQMultiPriceAnalysisInfo l_objMessage = new CTickerPlantEQMultiPriceAnalysisInfo();
+            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGlobalDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+            return l_objMessage;
+        }
+
+        /// <summary>
         /// Converts a broadcast into the message class that CallBackOnMainThread takes for its
         /// segment, instrument type and code: the network-order structure is read
         /// (CNetworkToHostConversion) and filled into the class by the part's
         /// ConvertStructToClassInfo. Where a code has several layouts (the NSE market-depth
         /// touchlines), the message length picks the layout. Returns null for a message that no case
-        /// takes or that fails to convert.
+        /// takes or that fails to convert. The code is the feed's (the header's): for NSE equity and MCX
+        /// the parts' wire codes (InfoFeedNSEEQMsgCode, CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE);
+        /// the class's own code (1, as CallBackOnMainThread switches on it) is set by ConvertStructToClassInfo.
+        /// The other segments still take the class codes, no file giving their wire codes.
         /// </summary>
         private CGeneralMessage ConvertBroadcastMessage(byte[] f_btMessage, int f_nMessageLen, int f_nSegmentId, int f_nInstrumentType, int f_nMsgCode)
         {
@@ -474,7 +511,8 @@ namespace BriroDor
                     case 1:
                         switch (f_nMsgCode)
                         {
-                            case 1:
+                            case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_TOUCHLINE_MSG_CODE:
+                            case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_TOUCHLINE_MD5_MSG_CODE:
                             {
                                 TickerPlant_NSE.CTickerPlantNSEEQTouchline l_objMessage = new TickerPlant_NSE.CTickerPlantNSEEQTouchline();
                                 if (f_nMessageLen == Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEEQMD5Touchline)))
@@ -495,7 +533,7 @@ namespace BriroDor
                                     return l_objMessage;
                                 }
                             }
-                            case 2:
+                            case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_MULTIPLE_INDICES_BROADCAST_MSG_CODE:
                             {
                                 TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast l_objMessage = new TickerPlant_NSE.CTickerPlantNSEEQMultipleIndicesBcast();
                                 {
@@ -504,6 +542,12 @@ namespace BriroDor
                                     return l_objMessage;
                                 }
                             }
+                            // the equity price analysis broadcast (the live toppers' subscription, ProcessEQPriceAnalysisCntrlBCast):
+                            // its codes as CheckMessageIntegrity takes them, one layout
+                            case enumNSE.INFOFEED_MULTI_PA:
+                            case enumNSE.INFOFEED_MULTI_PA_REGULAR:
+                            case enumNSE.INFOFEED_MULTI_PA_INDEX:
+                                return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
                         }
                         break;
                     case 2:
@@ -577,6 +621,10 @@ namespace BriroDor
                     case 1:
                         switch (f_nMsgCode)
                         {
+                            case enumBSE.INFOFEED_BSEEQ_MULTI_PA:
+                            case enumBSE.INFOFEED_BSEEQ_MULTI_PA_REGULAR:
+                            case enumBSE.INFOFEED_BSEEQ_MULTI_PA_INDEX:
+                                return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
                             case 1:
                             {
                                 TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo l_objMessage = new TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo();
@@ -644,7 +692,7 @@ namespace BriroDor
             case 2:
                 switch (f_nMsgCode)
                 {
-                    case 1:
+                    case TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE:
                     {
                         TickerPlant_MCX.CTickerPlantMCXTouchline l_objMessage = new TickerPlant_MCX.CTickerPlantMCXTouchline();
                         {
@@ -1521,7 +1569,10 @@ namespace BriroDor
                 }
                 System.Xml.XmlDocument l_objDocument = new System.Xml.XmlDocument();
                 l_objDocument.XmlResolver = null;
-                l_objDocument.Load(l_strAppSettingsFileName);
+                using (System.IO.FileStream l_objStream = new System.IO.FileStream(l_strAppSettingsFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
+                {
+                    l_objDocument.Load(l_objStream);
+                }
                 System.Xml.XmlNodeList l_objNodes = l_objDocument.GetElementsByTagName("SKINSTYLE");
                 if (l_objNodes.Count > 0 && l_objNodes.Item(0).InnerText.Trim() != "")
                 {

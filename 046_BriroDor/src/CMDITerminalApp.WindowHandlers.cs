@@ -65,8 +65,11 @@ namespace BriroDor
     {
         /// <summary>
         /// The login dialog's Login (CFrmLogin.m_BtnLogIn_Click, after it checked the user id and password): the user id,
-        /// password and new password it took go to the fields the LBS logon request sends (ProcessLBSLogonRequest), and
-        /// the request is sent; its answer (ProcessLBSLogonResponse) goes on to the feed's logon.
+        /// password, new password and time zone it took go to the fields the logon requests send (ProcessLBSLogonRequest,
+        /// ProcessLogonRequest); the feed library is set up on the LBS address of the network settings (GetRegistryValues,
+        /// InitialiseNetworkComponent, as AutoReconnect does), the progress form that the post-login work reports to and
+        /// closes is shown (first logon only, as the failure paths that close it expect), and the LBS request is sent; its
+        /// answer (ProcessLBSLogonResponse) goes on to the feed's logon, all before ProcessLBSLogonRequest returns.
         /// </summary>
         private void m_objFrmLogin_m_eventLoginProcess(object sender, EventArgs e)
         {
@@ -75,14 +78,50 @@ namespace BriroDor
             {
                 return;
             }
+            // The dialog ended its modal loop by hiding itself (Visible = false); Mono then leaves the window that the
+            // loop disabled disabled (Windows enables it again), so the main window is enabled here.
+            this.Enabled = true;
             m_btUserId = l_objFrmLogin.UserID;
             m_btPassword = l_objFrmLogin.Password;
             m_btNewPassword = l_objFrmLogin.NewPassword;
+            m_nTimeZoneInfo = l_objFrmLogin.TimeZoneInfo;
+            m_nDayLightSavingInfo = l_objFrmLogin.DayLightSavingInfo;
+            m_nLanguageInfo = l_objFrmLogin.LanguageInfo;
             m_nLoginStatus = 0;
             m_nShowLoginErrorResponse = 1;
+
+            string l_strParameters = "";
+            GetRegistryValues(false, "", ref l_strParameters);
+            if (-1 == InitialiseNetworkComponent(l_strParameters))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_objFrmLogin_m_eventLoginProcess()", "InitialiseNetworkComponent() Failed.", 1);
+                CTopMostMessageBox.Show("Please Check the Network Settings Through Tools --> Configuration Option", "Login", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (0 == m_nUIInitializationStatus && null == m_objFrmIntilailize)
+            {
+                m_objFrmIntilailize = new CFrmIntialize();
+                m_objFrmIntilailize.Show();
+            }
             if (-1 == ProcessLBSLogonRequest())
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_objFrmLogin_m_eventLoginProcess()", "ProcessLBSLogonRequest() Failed.", 1);
+                CloseInitialiseForm();
+            }
+        }
+
+        /// <summary>
+        /// Closes the progress form of the first logon when the logon ends without the post-login work (a failure or a
+        /// refusal), as the other failure paths do: filled, m_bClose set (its FormClosing cancels any other close), dropped.
+        /// </summary>
+        private void CloseInitialiseForm()
+        {
+            if (0 == m_nUIInitializationStatus && null != m_objFrmIntilailize)
+            {
+                m_objFrmIntilailize.m_ProgressBar.Increment(100);
+                m_objFrmIntilailize.m_bClose = true;
+                m_objFrmIntilailize.Close();
+                m_objFrmIntilailize = null;
             }
         }
 
@@ -241,33 +280,33 @@ namespace BriroDor
 
         /// <summary>
         /// After a reconnect (AutoReconnect, 77.cs) the broadcasts the open market watches and the alerts had are asked
-        /// again: every market watch's keys with their message codes (as CopyObject takes them) as one request
-        /// (ProcessPortfolioInfo), and the alerts' scrips (ProcessAlertInfo, from a clean count). Returns -1 when a
-        /// request could not be sent.
+        /// again: each market watch row's key as the window asked it when the row was added (its DataNeededEvent:
+        /// ProcessDragAndDropData, which loads the scrip's record and subscribes it), and the alerts' scrips
+        /// (ProcessAlertInfo, from a clean count). The subscriptions died with the lost link, so the control-broadcast
+        /// monitor starts clean too: with the old keys still in it, each scrip would count as subscribed and no request
+        /// would go out. Returns -1 when a request could not be sent.
         /// </summary>
         private short ProcessExistingBroadCasts()
         {
             short l_nReturn = 0;
-            ArrayList l_objKeys = new ArrayList();
+            m_objControlBCastMonitor.Clear();
             foreach (Form l_objForm in this.MdiChildren)
             {
                 CfrmMarketWatch l_objMarketWatch = l_objForm as CfrmMarketWatch;
                 if (null == l_objMarketWatch)
                     continue;
-                ArrayList l_objWindowKeys = new ArrayList();
-                l_objMarketWatch.GetKeyCollection(l_objWindowKeys);
-                l_objMarketWatch.InsertMsgCode(ref l_objWindowKeys);
-                foreach (object l_objKey in l_objWindowKeys)
+                foreach (object l_objKey in new ArrayList(l_objMarketWatch.m_objMarketPictureHashforOwnerDraw.Keys))
                 {
-                    string l_strKey = Convert.ToString(l_objKey);
-                    if (l_strKey != "" && !l_strKey.StartsWith("Blank") && !l_objKeys.Contains(l_strKey))
-                        l_objKeys.Add(l_strKey);
+                    string[] l_strFields = Convert.ToString(l_objKey).Split('|');
+                    int l_nSegmentId, l_nInstrumentType;
+                    if (l_strFields.Length < 3 || !int.TryParse(l_strFields[0], out l_nSegmentId) || !int.TryParse(l_strFields[1], out l_nInstrumentType))
+                        continue;
+                    if (-1 == ProcessDragAndDropData(l_nSegmentId, l_nInstrumentType, Convert.ToString(l_objKey), 0, l_objMarketWatch))
+                    {
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessExistingBroadCasts()", "ProcessDragAndDropData() Failed <" + l_objKey + ">.", 1);
+                        l_nReturn = -1;
+                    }
                 }
-            }
-            if (l_objKeys.Count > 0 && -1 == ProcessPortfolioInfo(l_objKeys, ""))
-            {
-                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessExistingBroadCasts()", "ProcessPortfolioInfo() Failed.", 1);
-                l_nReturn = -1;
             }
             if (null != m_objAlertInfoHashTable)
                 m_objAlertInfoHashTable.Clear();

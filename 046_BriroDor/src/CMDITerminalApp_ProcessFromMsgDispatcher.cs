@@ -176,6 +176,8 @@ namespace BriroDor
                                 this.m_MenuItemCorporateInfo.Enabled = true;
                                 this.m_ToolStripBoardMeetingsMenuItem.Enabled = true;
                                 this.m_ToolStripMenuItemBulkDeals.Enabled = true;
+                                // NSE's announcements: the one entry disabled above that no record enabled.
+                                this.m_ToolStripNSEAnnouncementsMenuItem.Enabled = true;
 
                                 break;
 

@@ -314,6 +314,8 @@ namespace BriroDor
             objFrmCommodityWareHouseReport.StartPosition = FormStartPosition.CenterScreen;
             // The warehouse report gets its time stamp from the main window.
             objFrmCommodityWareHouseReport.m_eventGetTimeStamp += new CFrmCommodityWareHouseReport.m_objGetTimeStamp(l_objFrmCommodityWareHouseReport_m_eventGetTimeStamp);
+            // its LME symbols, as the historical warehouse report asks them (84.cs)
+            objFrmCommodityWareHouseReport.m_eventGetLMESymbol += new CFrmCommodityWareHouseReport.m_objGetLMESymbolForMarketDepth(m_objFrmMarketDepth_m_eventLMEGetSymbol);
             AttachUIFormEvents(objFrmCommodityWareHouseReport);
             // The window receives this fixed name as its IndexName when it is created.
             objFrmCommodityWareHouseReport.IndexName = "Commodity Warehouse Report Daily";

@@ -21,7 +21,7 @@ namespace Tests.BriroDor
 
         // Copies the start folder beside the runner, under the name the program builds (StartupPath + "\\NAME": under
         // Mono one file name beside the folder) and in the folder, as the build does for BriroDor.exe.
-        private static List<string> PutStartFolder(params string[] f_arrLeftOut)
+        internal static List<string> PutStartFolder(params string[] f_arrLeftOut)
         {
             List<string> lstWritten = new List<string>();
             foreach (string strFile in s_arrStartFiles.Where(f => !f_arrLeftOut.Contains(Path.GetFileName(f))))
@@ -35,7 +35,7 @@ namespace Tests.BriroDor
             return lstWritten;
         }
 
-        private static global::BriroDor.CMDITerminalApp StartAsMain(out bool f_bUpdateDue)
+        internal static global::BriroDor.CMDITerminalApp StartAsMain(out bool f_bUpdateDue)
         {
             global::BriroDor.CMDITerminalApp objApp = new global::BriroDor.CMDITerminalApp();
             Assert.False(objApp.m_bAnotherInstances);

@@ -1,0 +1,497 @@
+// Stands in for the terminal's feed server and its log-on balancer (LBS), which are not here: a console program on
+// 127.0.0.1 that speaks the terminal's own messages (the structures of 042 TickerPlant_Global, 043 TickerPlant_Common and
+// the exchange parts, in the byte order of 046's CHostToNetworkConversion / CNetworkToHostConversion), framed as the feed
+// library's stand-in (stubs/WebInfoFeedCommCli) frames them (see CFeedWire.cs). It answers only from the request and two
+// files:
+//   mono FeedServer.exe PORT USERSFILE TOUCHLINESFILE
+// - LBS log-on (tagLBSUserLogonRequest): tagLBSUserLogonResponse naming this server (127.0.0.1 and PORT) with the user's
+//   error code and reply text, or the users file's refusal for an unknown user or a wrong password. The one port serves
+//   both the LBS and the feed, so the terminal's LBS address (ClientConfiguration.xml) is 127.0.0.1:PORT.
+// - User log-on (tagInfoFeedUserLogOnRequest): tagInfoFeedUserLogOnResponse with the user's error code, reply text,
+//   category, status and segment privileges from the users file (or its refusal); the time zone, day-light saving and
+//   language of the request; the server's clock.
+// - Control-broadcast requests of the exchanges in CFeedExchange.All (NSE equity, MCX futures): each scrip added on a
+//   logged-on connection gets the last touchline of the touchlines file for it, and every line for it added to the
+//   file later (the file is polled); a delete request ends the subscription.
+// Users file, one record a line ('#' comments):
+//   user|USERID|PASSWORD|ERRORCODE|REPLYTEXT|CATEGORY|STATUS|CHECKPROFILEBASED|MAXBROADCASTLIMIT|ALLALLOWED|SEGMENTS
+//     SEGMENTS: SEGMENTID:INSTRUMENTTYPE:DELAY:SENDALLTICKS, comma-separated
+//   refuse|unknown|ERRORCODE|REPLYTEXT     refuse|password|ERRORCODE|REPLYTEXT
+// Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
+//   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth) or MCX; FIELD: a field of its touchline structure
+//   (tagInfoFeedNSEEQTouchline, tagInfoFeedNSEEQMD5Touchline, tagInfoFeedMCXTouchline) by name, nested with '.', array
+//   elements with [i]; a scrip is named by the fields of its request record (NSEEQ: FTCode, Series, MarketType; MCX:
+//   FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Threading;
+using TickerPlant_Common;
+using TickerPlant_Global;
+
+namespace FeedServer
+{
+    /// <summary>
+    /// Message numbers that only the terminal declares (BriroDor.exe, 046, which this server does not reference): the
+    /// codes of the two log-on answers, enumGlobal in CMDITerminalApp.Constants.cs, as ProcessCommCliInterfaceMessage
+    /// dispatches them; no part numbers them. They must stay equal to those. The answers go on the requests' global
+    /// segment (043 S_TPI_DEFAULT_SEGMENT); every other number comes from 043 and the parts.
+    /// </summary>
+    internal static class CTerminalCodes
+    {
+        internal const int LBS_USER_LOGONRESPONSE = 3;
+        internal const int INFOFEED_USER_LOGONRESPONSE = 2;
+    }
+
+    /// <summary>
+    /// An exchange whose control-broadcast requests are answered: the request's segment, instrument type, structure,
+    /// record array and add/delete codes (as Process&lt;Exch&gt;CntrlBCast and Process&lt;Exch&gt;DelBCastRequest send them) and
+    /// the touchline's structure and header (as ConvertBroadcastMessage dispatches it to the exchange's DataInfo store).
+    /// </summary>
+    internal sealed class CFeedExchange
+    {
+        internal string m_strName;
+        internal string m_strKeyName;       // the scrips' family: the touchline kinds of one request share their scrips
+        internal int m_nRequestSegmentId;
+        internal int m_nRequestInstrumentType;
+        internal Type m_objRequestType;
+        internal string m_strRecordsField;
+        internal int[] m_nAddCodes;
+        internal int[] m_nDeleteCodes;
+        internal Type m_objTouchlineType;
+        internal int m_nSegmentId;
+        internal int m_nInstrumentType;
+        internal int m_nMsgCode;
+        internal string[] m_strKeepOrder;   // fields the terminal's converter leaves in the order they come
+
+        internal static readonly CFeedExchange[] All = new CFeedExchange[]
+        {
+            // CMDITerminalApp.153.cs ProcessNSEEQCntrlBCast / ProcessNSEEQDelBCastRequest: segment
+            // CNSEConstants.SEGMENT_ID_NSECM, instrument CInstrumentTypeConstants.INSTRUMENT_ID_NSE_EQ (1), codes
+            // CNSEControlBroadcastMsgCodes (046's own, Holders.ExchangeParts.cs): add 1 and 3, delete 2 and 4. The
+            // touchline: the feed's INFOFEED_NSE_EQ_TOUCHLINE_MSG_CODE, tagInfoFeedNSEEQTouchline (057).
+            new CFeedExchange
+            {
+                m_strName = "NSEEQ", m_strKeyName = "NSEEQ",
+                m_nRequestSegmentId = TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEEQCntrlBCastReqMsg), m_strRecordsField = "NSEEQProfileReq",
+                m_nAddCodes = new int[] { 1, 3 }, m_nDeleteCodes = new int[] { 2, 4 },
+                m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEEQTouchline),
+                m_nSegmentId = TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_TOUCHLINE_MSG_CODE,
+                m_strKeepOrder = new string[0]
+            },
+            // The same NSE equity scrips with five-level depth (the market depth window): INFOFEED_NSE_EQ_TOUCHLINE_MD5_MSG_CODE,
+            // tagInfoFeedNSEEQMD5Touchline (057), which ConvertBroadcastMessage tells from the plain one by its length.
+            new CFeedExchange
+            {
+                m_strName = "NSEEQMD5", m_strKeyName = "NSEEQ",
+                m_nRequestSegmentId = TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEEQCntrlBCastReqMsg), m_strRecordsField = "NSEEQProfileReq",
+                m_nAddCodes = new int[] { 1, 3 }, m_nDeleteCodes = new int[] { 2, 4 },
+                m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEEQMD5Touchline),
+                m_nSegmentId = TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_TOUCHLINE_MD5_MSG_CODE,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.143.cs ProcessMCXFAOCntrlBCast / 144.cs ProcessMCXFAODelBCastRequest: segment 2 (the
+            // feed's MCX, ENUM_TICKERPLANT_SEGMENT_ID), instrument 1, add code 1, delete codes 2 and 4 (046's own,
+            // CMDITerminalApp.Constants.cs). The touchline: INFOFEED_MCX_TOUCHLINE_MSG_CODE, tagInfoFeedMCXTouchline
+            // (040); CNetworkToHostConversion.3.cs leaves the depth's OrderCount in the order it comes.
+            new CFeedExchange
+            {
+                m_strName = "MCX", m_strKeyName = "MCX",
+                m_nRequestSegmentId = 2, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_MCX.tagInfoFeedMCXFAOCntrlBCastReqMsg), m_strRecordsField = "MCXFAOProfileReq",
+                m_nAddCodes = new int[] { 1 }, m_nDeleteCodes = new int[] { 2, 4 },
+                m_objTouchlineType = typeof(TickerPlant_MCX.tagInfoFeedMCXTouchline),
+                m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE,
+                m_strKeepOrder = new string[] { "InfoFeedMCXBestBid.OrderCount", "InfoFeedMCXBestAsk.OrderCount" }
+            },
+        };
+
+        internal static CFeedExchange ByName(string f_strName)
+        {
+            foreach (CFeedExchange l_objExchange in All)
+                if (l_objExchange.m_strName == f_strName)
+                    return l_objExchange;
+            return null;
+        }
+
+        internal static CFeedExchange ByRequest(tagInfoFeedMsgHeader f_stHeader)
+        {
+            foreach (CFeedExchange l_objExchange in All)
+                if (l_objExchange.m_nRequestSegmentId == f_stHeader.SegmentId && l_objExchange.m_nRequestInstrumentType == f_stHeader.InstrumentType
+                    && (Array.IndexOf(l_objExchange.m_nAddCodes, f_stHeader.MsgCode) >= 0 || Array.IndexOf(l_objExchange.m_nDeleteCodes, f_stHeader.MsgCode) >= 0))
+                    return l_objExchange;
+            return null;
+        }
+
+        // A scrip's key: its family and the values of the request record's fields, read from a record or a touchline.
+        internal string Key(object f_objBoxed)
+        {
+            string l_strKey = m_strKeyName;
+            Type l_objRecordType = m_objRequestType.GetField(m_strRecordsField).FieldType.GetElementType();
+            foreach (System.Reflection.FieldInfo l_objField in l_objRecordType.GetFields())
+                l_strKey += "|" + CStructFields.KeyText(f_objBoxed, l_objField.Name);
+            return l_strKey;
+        }
+    }
+
+    internal sealed class CFeedSession
+    {
+        internal TcpClient m_objClient;
+        internal NetworkStream m_objStream;
+        internal string m_strPeer;
+        internal string m_strUserId;                    // set by a successful user log-on
+        internal HashSet<string> m_objSubscribed = new HashSet<string>();
+        internal readonly object m_objLock = new object();
+
+        // Sends the messages as one zlib block in one frame.
+        internal void Send(params byte[][] f_btMessages)
+        {
+            MemoryStream l_objBlock = new MemoryStream();
+            foreach (byte[] l_btMessage in f_btMessages)
+                l_objBlock.Write(l_btMessage, 0, l_btMessage.Length);
+            lock (m_objLock)
+            {
+                CFeedWire.WriteFrame(m_objStream, CFeedWire.ZlibCompress(l_objBlock.ToArray()));
+            }
+        }
+    }
+
+    internal static class CFeedServer
+    {
+        private static int s_nPort;
+        private static CUsersFile s_objUsers;
+        private static CTouchlinesFile s_objTouchlines;
+        private static readonly object s_objLock = new object();
+        private static readonly List<CFeedSession> s_objSessions = new List<CFeedSession>();
+        private static readonly Dictionary<string, byte[]> s_objLastTouchline = new Dictionary<string, byte[]>();
+
+        // A line of the server's log on the console, with the time.
+        internal static void Log(string f_strText)
+        {
+            Console.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff ") + f_strText);
+        }
+
+        private static int Main(string[] f_strArgs)
+        {
+            if (f_strArgs.Length != 3 || !int.TryParse(f_strArgs[0], out s_nPort))
+            {
+                Console.Error.WriteLine("usage: mono FeedServer.exe PORT USERSFILE TOUCHLINESFILE");
+                return 2;
+            }
+            if (!File.Exists(f_strArgs[1]))
+            {
+                Console.Error.WriteLine("users file not found: " + f_strArgs[1]);
+                return 2;
+            }
+            s_objUsers = new CUsersFile(f_strArgs[1]);
+            s_objTouchlines = new CTouchlinesFile(f_strArgs[2]);
+            PollTouchlines();
+
+            TcpListener l_objListener = new TcpListener(IPAddress.Loopback, s_nPort);
+            l_objListener.Start();
+            s_nPort = ((IPEndPoint)l_objListener.LocalEndpoint).Port;
+            Log("FeedServer listening on 127.0.0.1:" + s_nPort);
+
+            Thread l_objPoller = new Thread(() => { while (true) { Thread.Sleep(300); PollTouchlines(); } });
+            l_objPoller.IsBackground = true;
+            l_objPoller.Start();
+
+            while (true)
+            {
+                TcpClient l_objClient = l_objListener.AcceptTcpClient();
+                CFeedSession l_objSession = new CFeedSession();
+                l_objSession.m_objClient = l_objClient;
+                l_objSession.m_objStream = l_objClient.GetStream();
+                l_objSession.m_strPeer = l_objClient.Client.RemoteEndPoint.ToString();
+                lock (s_objLock)
+                    s_objSessions.Add(l_objSession);
+                Thread l_objReader = new Thread(() => Serve(l_objSession));
+                l_objReader.IsBackground = true;
+                l_objReader.Start();
+            }
+        }
+
+        private static void Serve(CFeedSession f_objSession)
+        {
+            Log(f_objSession.m_strPeer + " connected");
+            try
+            {
+                byte[] l_btFrame;
+                while (null != (l_btFrame = CFeedWire.ReadFrame(f_objSession.m_objStream)))
+                {
+                    byte[] l_btMessages = CFeedWire.ZlibUncompress(l_btFrame);
+                    int l_nOffset = 0;
+                    while (l_btMessages.Length - l_nOffset >= CFeedWire.HEADER_SIZE)
+                    {
+                        tagInfoFeedMsgHeader l_stHeader = CFeedWire.ReadHeader(l_btMessages, l_nOffset);
+                        int l_nLength = l_stHeader.MsgLength;
+                        if (l_nLength < CFeedWire.HEADER_SIZE || l_nLength > l_btMessages.Length - l_nOffset)
+                        {
+                            Log(f_objSession.m_strPeer + " message length " + l_nLength + " does not fit the "
+                                + (l_btMessages.Length - l_nOffset) + " bytes left: rest dropped");
+                            break;
+                        }
+                        byte[] l_btMessage = new byte[l_nLength];
+                        Buffer.BlockCopy(l_btMessages, l_nOffset, l_btMessage, 0, l_nLength);
+                        Dispatch(f_objSession, l_stHeader, l_btMessage);
+                        l_nOffset += l_nLength;
+                    }
+                }
+            }
+            catch (Exception l_objException)
+            {
+                Log(f_objSession.m_strPeer + " " + l_objException.GetType().Name + ": " + l_objException.Message);
+            }
+            lock (s_objLock)
+                s_objSessions.Remove(f_objSession);
+            f_objSession.m_objClient.Close();
+            Log(f_objSession.m_strPeer + " closed");
+        }
+
+        private static void Dispatch(CFeedSession f_objSession, tagInfoFeedMsgHeader f_stHeader, byte[] f_btMessage)
+        {
+            string l_strWhat = "segment " + f_stHeader.SegmentId + " instrument " + f_stHeader.InstrumentType + " code " + f_stHeader.MsgCode
+                + " length " + f_btMessage.Length;
+            int l_nDefaultSegment = (int)CCommonConstants.InfoFeedGlobalInstrumentTypes.S_TPI_DEFAULT_SEGMENT;
+            if (f_stHeader.SegmentId == l_nDefaultSegment && f_stHeader.MsgCode == CCommonConstants.InfoFeedMessageTypes.S_TPI_LBS_USER_LOGON_REQ
+                && f_btMessage.Length == Marshal.SizeOf(typeof(tagLBSUserLogonRequest)))
+            {
+                AnswerLBSLogon(f_objSession, CFeedWire.FromNetwork<tagLBSUserLogonRequest>(f_btMessage, 0, f_btMessage.Length));
+                return;
+            }
+            if (f_stHeader.SegmentId == l_nDefaultSegment && f_stHeader.MsgCode == CCommonConstants.InfoFeedMessageTypes.S_TPI_USER_LOGON_REQ
+                && f_btMessage.Length == Marshal.SizeOf(typeof(tagInfoFeedUserLogOnRequest)))
+            {
+                AnswerUserLogOn(f_objSession, CFeedWire.FromNetwork<tagInfoFeedUserLogOnRequest>(f_btMessage, 0, f_btMessage.Length));
+                return;
+            }
+            CFeedExchange l_objExchange = CFeedExchange.ByRequest(f_stHeader);
+            if (null != l_objExchange)
+            {
+                AnswerControlBroadcast(f_objSession, l_objExchange, f_stHeader, f_btMessage);
+                return;
+            }
+            Log(f_objSession.m_strPeer + " not answered: " + l_strWhat);
+        }
+
+        // A message's header (its time stamp the server's clock, in seconds since 1970 GMT).
+        private static tagInfoFeedMsgHeader Header(int f_nSegmentId, short f_nCategory, int f_nInstrumentType, int f_nMsgCode, int f_nLength)
+        {
+            tagInfoFeedMsgHeader l_stHeader = new tagInfoFeedMsgHeader();
+            l_stHeader.SegmentId = f_nSegmentId;
+            l_stHeader.MsgCategory = f_nCategory;
+            l_stHeader.InstrumentType = f_nInstrumentType;
+            l_stHeader.MsgCode = f_nMsgCode;
+            l_stHeader.MsgTimeStamp = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            l_stHeader.MsgVersion = new byte[12];
+            l_stHeader.MsgLength = f_nLength;
+            return l_stHeader;
+        }
+
+        private static void AnswerLBSLogon(CFeedSession f_objSession, tagLBSUserLogonRequest f_stRequest)
+        {
+            string l_strUserId = CFeedWire.Text(f_stRequest.UserId);
+            CUserRecord l_objAnswer = s_objUsers.Answer(l_strUserId, CFeedWire.Text(f_stRequest.Password));
+            if (null == l_objAnswer)
+            {
+                Log(f_objSession.m_strPeer + " LBS log-on of '" + l_strUserId + "': the users file has no answer for it; none sent");
+                return;
+            }
+            tagLBSUserLogonResponse l_stResponse = new tagLBSUserLogonResponse();
+            int l_nLength = Marshal.SizeOf(typeof(tagLBSUserLogonResponse));
+            l_stResponse.InfoFeedMsgHeader = Header((int)CCommonConstants.InfoFeedGlobalInstrumentTypes.S_TPI_DEFAULT_SEGMENT, f_stRequest.InfoFeedMsgHeader.MsgCategory,
+                f_stRequest.InfoFeedMsgHeader.InstrumentType, CTerminalCodes.LBS_USER_LOGONRESPONSE, l_nLength);
+            l_stResponse.ErrorCode = l_objAnswer.m_nErrorCode;
+            l_stResponse.ReplyText = CFeedWire.Field(l_objAnswer.m_strReplyText, CFeedWire.SizeConst(typeof(tagLBSUserLogonResponse), "ReplyText"));
+            l_stResponse.UserId = CFeedWire.Field(l_strUserId, CFeedWire.SizeConst(typeof(tagLBSUserLogonResponse), "UserId"));
+            l_stResponse.ServerIPAddress = CFeedWire.Field(IPAddress.Loopback.ToString(), CFeedWire.SizeConst(typeof(tagLBSUserLogonResponse), "ServerIPAddress"));
+            l_stResponse.ServerPortNo = s_nPort;
+            f_objSession.Send(CFeedWire.ToNetwork(l_stResponse, l_nLength, null));
+            Log(f_objSession.m_strPeer + " LBS log-on of '" + l_strUserId + "': error " + l_objAnswer.m_nErrorCode + " '"
+                + l_objAnswer.m_strReplyText + "'" + (0 == l_objAnswer.m_nErrorCode ? ", feed at 127.0.0.1:" + s_nPort : ""));
+        }
+
+        private static void AnswerUserLogOn(CFeedSession f_objSession, tagInfoFeedUserLogOnRequest f_stRequest)
+        {
+            string l_strUserId = CFeedWire.Text(f_stRequest.UserId);
+            CUserRecord l_objAnswer = s_objUsers.Answer(l_strUserId, CFeedWire.Text(f_stRequest.Password));
+            if (null == l_objAnswer)
+            {
+                Log(f_objSession.m_strPeer + " log-on of '" + l_strUserId + "': the users file has no answer for it; none sent");
+                return;
+            }
+            int l_nSegmentSize = Marshal.SizeOf(typeof(tagInfoFeedSegmentAllowed));
+            int l_nMaxSegments = CFeedWire.SizeConst(typeof(tagInfoFeedUserPrivilageResponseInfo), "SegmentAllowed");
+            int l_nSegments = Math.Min(l_objAnswer.m_objSegments.Count, l_nMaxSegments);
+            // Only the segments in use are sent (CheckMessageIntegrity: the structure less its unused SegmentAllowed).
+            int l_nLength = Marshal.SizeOf(typeof(tagInfoFeedUserLogOnResponse)) - (l_nMaxSegments - l_nSegments) * l_nSegmentSize;
+
+            tagInfoFeedUserLogOnResponse l_stResponse = new tagInfoFeedUserLogOnResponse();
+            l_stResponse.InfoFeedMsgHeader = Header((int)CCommonConstants.InfoFeedGlobalInstrumentTypes.S_TPI_DEFAULT_SEGMENT, f_stRequest.InfoFeedMsgHeader.MsgCategory,
+                f_stRequest.InfoFeedMsgHeader.InstrumentType, CTerminalCodes.INFOFEED_USER_LOGONRESPONSE, l_nLength);
+            l_stResponse.ErrorCode = l_objAnswer.m_nErrorCode;
+            l_stResponse.ReplyText = CFeedWire.Field(l_objAnswer.m_strReplyText, CFeedWire.SizeConst(typeof(tagInfoFeedUserLogOnResponse), "ReplyText"));
+            l_stResponse.UserId = CFeedWire.Field(l_strUserId, CFeedWire.SizeConst(typeof(tagInfoFeedUserLogOnResponse), "UserId"));
+            l_stResponse.UserCategory = l_objAnswer.m_nUserCategory;
+            l_stResponse.UserStatus = l_objAnswer.m_nUserStatus;
+            l_stResponse.TimeZone = f_stRequest.TimeZone;
+            l_stResponse.DayLightSaving = f_stRequest.DayLightSaving;
+            DateTime l_objNow = DateTime.UtcNow;
+            l_stResponse.GMTTime = (int)(l_objNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            l_stResponse.GMTTimeOffset = (int)TimeZoneInfo.Local.GetUtcOffset(l_objNow).TotalSeconds;
+            l_stResponse.Language = f_stRequest.Language;
+            tagInfoFeedUserPrivilageResponseInfo l_stPrivileges = new tagInfoFeedUserPrivilageResponseInfo();
+            l_stPrivileges.nCheckProfileBased = l_objAnswer.m_nCheckProfileBased;
+            l_stPrivileges.nMaxBroadCastLimit = l_objAnswer.m_nMaxBroadCastLimit;
+            l_stPrivileges.nAllAllowed = l_objAnswer.m_nAllAllowed;
+            l_stPrivileges.nNoOfRecord = l_nSegments;
+            l_stPrivileges.SegmentAllowed = new tagInfoFeedSegmentAllowed[l_nMaxSegments];
+            for (int l_nIndex = 0; l_nIndex < l_nSegments; l_nIndex++)
+            {
+                int[] l_nSegment = l_objAnswer.m_objSegments[l_nIndex];
+                l_stPrivileges.SegmentAllowed[l_nIndex].SegmentId = l_nSegment[0];
+                l_stPrivileges.SegmentAllowed[l_nIndex].InstrumentType = l_nSegment[1];
+                l_stPrivileges.SegmentAllowed[l_nIndex].TimeDelayInterval = l_nSegment[2];
+                l_stPrivileges.SegmentAllowed[l_nIndex].SendAllTicks = l_nSegment[3];
+            }
+            l_stResponse.UserPrivilegesResponseInfo = l_stPrivileges;
+            f_objSession.Send(CFeedWire.ToNetwork(l_stResponse, l_nLength, null));
+            if (0 == l_objAnswer.m_nErrorCode)
+            {
+                f_objSession.m_strUserId = l_strUserId;
+            }
+            Log(f_objSession.m_strPeer + " log-on of '" + l_strUserId + "': error " + l_objAnswer.m_nErrorCode + " '"
+                + l_objAnswer.m_strReplyText + "', " + l_nSegments + " segment privileges");
+        }
+
+        private static void AnswerControlBroadcast(CFeedSession f_objSession, CFeedExchange f_objExchange, tagInfoFeedMsgHeader f_stHeader, byte[] f_btMessage)
+        {
+            if (null == f_objSession.m_strUserId)
+            {
+                Log(f_objSession.m_strPeer + " " + f_objExchange.m_strName + " control broadcast before a log-on: ignored");
+                return;
+            }
+            object l_objRequest = CFeedWire.FromNetwork(f_objExchange.m_objRequestType, f_btMessage, 0, f_btMessage.Length);
+            int l_nRecords = (int)f_objExchange.m_objRequestType.GetField("NoOfRecords").GetValue(l_objRequest);
+            Array l_objRecords = (Array)f_objExchange.m_objRequestType.GetField(f_objExchange.m_strRecordsField).GetValue(l_objRequest);
+            int l_nRecordSize = Marshal.SizeOf(l_objRecords.GetType().GetElementType());
+            int l_nFixedSize = (int)Marshal.OffsetOf(f_objExchange.m_objRequestType, f_objExchange.m_strRecordsField);
+            if (l_nRecords < 0 || l_nRecords > l_objRecords.Length || l_nFixedSize + l_nRecords * l_nRecordSize > f_btMessage.Length)
+            {
+                Log(f_objSession.m_strPeer + " " + f_objExchange.m_strName + " control broadcast with " + l_nRecords
+                    + " records in " + f_btMessage.Length + " bytes: ignored");
+                return;
+            }
+            bool l_bAdd = Array.IndexOf(f_objExchange.m_nAddCodes, f_stHeader.MsgCode) >= 0;
+            List<byte[]> l_objReplies = new List<byte[]>();
+            for (int l_nIndex = 0; l_nIndex < l_nRecords; l_nIndex++)
+            {
+                string l_strKey = f_objExchange.Key(l_objRecords.GetValue(l_nIndex));
+                lock (s_objLock)
+                {
+                    if (l_bAdd)
+                    {
+                        f_objSession.m_objSubscribed.Add(l_strKey);
+                        byte[] l_btTouchline;
+                        if (s_objLastTouchline.TryGetValue(l_strKey, out l_btTouchline))
+                            l_objReplies.Add(l_btTouchline);
+                    }
+                    else
+                    {
+                        f_objSession.m_objSubscribed.Remove(l_strKey);
+                    }
+                }
+                Log(f_objSession.m_strPeer + " " + (l_bAdd ? "subscribed " : "unsubscribed ") + l_strKey);
+            }
+            if (l_objReplies.Count > 0)
+            {
+                f_objSession.Send(l_objReplies.ToArray());
+                Log(f_objSession.m_strPeer + " sent " + l_objReplies.Count + " touchline(s)");
+            }
+        }
+
+        // Reads the lines added to the touchlines file; each becomes its scrip's last touchline and is sent to the
+        // connections subscribed to the scrip.
+        private static void PollTouchlines()
+        {
+            List<string> l_objLines;
+            try
+            {
+                l_objLines = s_objTouchlines.Poll();
+            }
+            catch (IOException l_objException)
+            {
+                Log("touchlines file: " + l_objException.Message);
+                return;
+            }
+            foreach (string l_strLine in l_objLines)
+            {
+                string l_strKey;
+                byte[] l_btTouchline;
+                try
+                {
+                    l_btTouchline = BuildTouchline(l_strLine, out l_strKey);
+                }
+                catch (Exception l_objException)
+                {
+                    Log("touchlines file line skipped (" + l_objException.Message + "): " + l_strLine);
+                    continue;
+                }
+                List<CFeedSession> l_objSubscribers = new List<CFeedSession>();
+                lock (s_objLock)
+                {
+                    s_objLastTouchline[l_strKey] = l_btTouchline;
+                    foreach (CFeedSession l_objSession in s_objSessions)
+                        if (l_objSession.m_objSubscribed.Contains(l_strKey))
+                            l_objSubscribers.Add(l_objSession);
+                }
+                foreach (CFeedSession l_objSession in l_objSubscribers)
+                {
+                    try
+                    {
+                        l_objSession.Send(l_btTouchline);
+                        Log(l_objSession.m_strPeer + " sent touchline " + l_strKey);
+                    }
+                    catch (Exception l_objException)
+                    {
+                        Log(l_objSession.m_strPeer + " " + l_objException.Message);
+                    }
+                }
+            }
+        }
+
+        // A touchlines file line as the message the terminal receives, and its scrip's key.
+        private static byte[] BuildTouchline(string f_strLine, out string f_strKey)
+        {
+            string[] l_strFields = f_strLine.Split('|');
+            CFeedExchange l_objExchange = CFeedExchange.ByName(l_strFields[0].Trim());
+            if (null == l_objExchange)
+            {
+                throw new FormatException("unknown exchange " + l_strFields[0]);
+            }
+            object l_objTouchline = Activator.CreateInstance(l_objExchange.m_objTouchlineType);
+            CStructFields.Initialise(l_objTouchline);
+            for (int l_nIndex = 1; l_nIndex < l_strFields.Length; l_nIndex++)
+            {
+                int l_nEquals = l_strFields[l_nIndex].IndexOf('=');
+                if (l_nEquals <= 0)
+                {
+                    throw new FormatException("no FIELD=VALUE in '" + l_strFields[l_nIndex] + "'");
+                }
+                CStructFields.Set(l_objTouchline, l_strFields[l_nIndex].Substring(0, l_nEquals).Trim(), l_strFields[l_nIndex].Substring(l_nEquals + 1).Trim());
+            }
+            int l_nLength = Marshal.SizeOf(l_objExchange.m_objTouchlineType);
+            l_objExchange.m_objTouchlineType.GetField("InfoFeedMsgHeader").SetValue(l_objTouchline,
+                Header(l_objExchange.m_nSegmentId, 0, l_objExchange.m_nInstrumentType, l_objExchange.m_nMsgCode, l_nLength));
+            f_strKey = l_objExchange.Key(l_objTouchline);
+            return CFeedWire.ToNetwork(l_objTouchline, l_nLength, l_objExchange.m_strKeepOrder);
+        }
+    }
+}

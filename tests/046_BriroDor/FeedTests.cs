@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using TickerPlant_UI;
+using Tests.OleDb;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The terminal's log-on and live data against the feed's stand-ins: the feed library (stubs/WebInfoFeedCommCli,
+    // mapped by BriroDor.exe.config) and the feed server with its log-on balancer (stubs/FeedServer), started here on a
+    // free 127.0.0.1 port with a users file and a touchlines file written to a temp folder; the network settings
+    // (ClientConfiguration.xml) name that port as the LBS. The main window starts as Main starts it (StartTests), the
+    // log-on goes through File -> Login and the login dialog's Login button, as a user's does.
+    public class FeedTests
+    {
+        private const string USERS =
+            "refuse|unknown|101|Invalid User Id.\n" +
+            "refuse|password|102|Invalid Password.\n" +
+            "user|demo|demo123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1\n";
+
+        private const string INFY_KEY = "4|1|1594|EQ|N";
+
+        private static string Touchline(int f_nLastTradedPrice)
+        {
+            // the market watch shows the NSE touchline's current close (OHLC.ClosingPrice) as the last traded price
+            return "NSEEQ|FTCode=1594|Symbol=INFY|Series=EQ|MarketType=N|LastTradedPrice=" + f_nLastTradedPrice +
+                "|InfoFeedNSEEQOHLC.ClosingPrice=" + f_nLastTradedPrice + "|PreviousClosePrice=148000|InfoFeedNSEEQOHLC.OpeningPrice=148500|InfoFeedNSEEQOHLC.HighPrice=151000" +
+                "|InfoFeedNSEEQOHLC.LowPrice=147900|TotalTradedQty=250000\n";
+        }
+
+        // The stand-in, the start folder with the network settings naming it, and the main window started as Main does.
+        private sealed class Terminal : IDisposable
+        {
+            private readonly string m_strFolder = Path.Combine(Path.GetTempPath(), "FeedTests" + Guid.NewGuid().ToString("N"));
+            private readonly List<string> m_lstWritten;
+            private Process m_objServer;
+            private readonly string m_strServerArguments;
+            private readonly System.Windows.Forms.Timer m_objAnswerTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            private string[] m_arrCredentials;
+            public bool TermsAccepted;
+            public readonly string TouchlinesFile;
+            public readonly global::BriroDor.CMDITerminalApp App;
+
+            public Terminal()
+            {
+                Directory.CreateDirectory(m_strFolder);
+                string strUsers = Path.Combine(m_strFolder, "users.txt");
+                TouchlinesFile = Path.Combine(m_strFolder, "touchlines.txt");
+                File.WriteAllText(strUsers, USERS);
+                File.WriteAllText(TouchlinesFile, Touchline(150025));
+
+                TcpListener objFree = new TcpListener(IPAddress.Loopback, 0);
+                objFree.Start();
+                int nPort = ((IPEndPoint)objFree.LocalEndpoint).Port;
+                objFree.Stop();
+                m_strServerArguments = "\"" + Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../stubs/FeedServer/bin/Debug/FeedServer.exe")) + "\" " +
+                    nPort + " \"" + strUsers + "\" \"" + TouchlinesFile + "\"";
+                StartServer();
+                WaitFor(() => Accepts(nPort), 20000);
+
+                m_lstWritten = StartTests.PutStartFolder();
+                string strConfig = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Configuration>\n  <LBS>127.0.0.1:" + nPort + ":0</LBS>\n" +
+                    "  <Local-Addr>0:0:0</Local-Addr>\n  <Remote-Addr>127.0.0.1:" + nPort + ":0</Remote-Addr>\n</Configuration>\n";
+                foreach (string strTarget in new[] { Path.Combine(Application.StartupPath, "ClientConfiguration.xml"), Application.StartupPath + "\\ClientConfiguration.xml" })
+                {
+                    File.WriteAllText(strTarget, strConfig);
+                }
+                foreach (string strName in new[] { "LoginInfo.dat", "TempLoginInfo.dat" })
+                {
+                    File.Delete(Application.StartupPath + "\\" + strName);
+                }
+                bool bUpdateDue;
+                App = StartTests.StartAsMain(out bUpdateDue);
+                m_objAnswerTimer.Tick += Answer;
+                m_objAnswerTimer.Start();
+            }
+
+            private void StartServer()
+            {
+                m_objServer = Process.Start(new ProcessStartInfo("mono", m_strServerArguments) { UseShellExecute = false, RedirectStandardOutput = true });
+                // its log of each message is read and dropped: a full pipe would stop it
+                m_objServer.OutputDataReceived += (s, e) => { };
+                m_objServer.BeginOutputReadLine();
+            }
+
+            private static bool Accepts(int f_nPort)
+            {
+                try
+                {
+                    using (TcpClient objClient = new TcpClient())
+                    {
+                        objClient.Connect(IPAddress.Loopback, f_nPort);
+                        return true;
+                    }
+                }
+                catch (SocketException)
+                {
+                    return false;
+                }
+            }
+
+            // File -> Login; in its dialog the user id and password are typed and Login pressed (by the answering timer,
+            // as the dialog is modal).
+            public void LogOn(string f_strUserId, string f_strPassword)
+            {
+                m_arrCredentials = new[] { f_strUserId, f_strPassword };
+                FormFields.Get<ToolStripMenuItem>(App, "m_MenuItemLogin").PerformClick();
+                Assert.Null(m_arrCredentials);
+            }
+
+            // What the user does in the dialogs that the log-on opens: the login dialog filled in when a log-on was asked
+            // for, the terms and conditions that the post-login work shows (from its own thread) ticked and accepted.
+            private void Answer(object sender, EventArgs e)
+            {
+                foreach (Form objForm in Application.OpenForms.Cast().Where(f => f.Visible).ToList())
+                {
+                    if (objForm is CFrmLogin && m_arrCredentials != null)
+                    {
+                        string[] arrCredentials = m_arrCredentials;
+                        m_arrCredentials = null;
+                        FormFields.Get<TextBox>(objForm, "m_TxtBoxUserId").Text = arrCredentials[0];
+                        FormFields.Get<TextBox>(objForm, "m_TxtBoxPassword").Text = arrCredentials[1];
+                        FormFields.Get<Button>(objForm, "m_BtnLogIn").PerformClick();
+                    }
+                    else if (objForm is CFrmWorkSpaceManager)
+                    {
+                        // the workspace manager that a log-on without a saved workspace shows: closed, as a user does
+                        objForm.BeginInvoke(new Action(objForm.Close));
+                    }
+                    else if (objForm is CFrmTermsAndConditions && !TermsAccepted)
+                    {
+                        TermsAccepted = true;
+                        objForm.BeginInvoke(new Action(() =>
+                        {
+                            FormFields.Get<CheckBox>(objForm, "m_CheckBoxIAgree").Checked = true;
+                            FormFields.Get<Button>(objForm, "m_btnOk").PerformClick();
+                        }));
+                    }
+                }
+            }
+
+            public short LoginStatus
+            {
+                get { return FormFields.Get<short>(App, "m_nLoginStatus"); }
+            }
+
+            public string[] StatusList()
+            {
+                return FormFields.Get<ListView>(App, "m_ListViewShowStatus").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            }
+
+            public void Dispose()
+            {
+                m_objAnswerTimer.Dispose();
+                App.Dispose();
+                if (!m_objServer.HasExited)
+                {
+                    m_objServer.Kill();
+                }
+                m_objServer.WaitForExit(5000);
+                m_lstWritten.ForEach(File.Delete);
+                // the log-on leaves the remembered login (empty), which the login dialog's own tests must not find
+                File.Delete(Application.StartupPath + "\\LoginInfo.dat");
+                Directory.Delete(m_strFolder, true);
+            }
+        }
+
+        // Pumps the message loop (the library's posts of 1125 and the post-login worker's completion arrive through it)
+        // until the condition holds; fails after the timeout.
+        private static void WaitFor(Func<bool> f_objCondition, int f_nTimeoutMs)
+        {
+            Stopwatch objWatch = Stopwatch.StartNew();
+            while (!f_objCondition())
+            {
+                Assert.True(objWatch.ElapsedMilliseconds < f_nTimeoutMs, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void LogOnThroughTheLoginDialogReachesTheLoggedOnState()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (Terminal objTerminal = new Terminal())
+            {
+                objTerminal.LogOn("demo", "demo123");
+                Assert.Equal(1, objTerminal.LoginStatus);
+                // the post-login work ends with the data menus enabled
+                WaitFor(() => FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarket").Enabled, 60000);
+                Assert.Equal(1, objTerminal.LoginStatus);
+                Assert.Equal("demo", objTerminal.App.m_strUserId);
+            }
+        }
+
+        [Fact]
+        public void ScripAddedToAMarketWatchIsSubscribedAndShowsTheFeedsTouchlines()
+        {
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("NSEEQScripMaster", "nPartnId N 2 0, nFTCode N 10 0, nToken N 10 0, sSymbol C 10 0, sSeries C 2 0, nIssuedCap N 20 0, " +
+                "nNorSecSta N 5 0, nNorMktAlw N 5 0, nRegulrLot N 10 0, nPriceTick N 10 0, nfrezPerc N 10 0, nLstUpdTim N 10 0, sDelFlag C 1 0, " +
+                "nFaceValue N 10 0, sSecDesc C 25 0, sISIN C 12 0",
+                new object[] { 1, 1594, 1594, "INFY", "EQ", 2070000000, 0, 1, 1, 5, 20, 1000, "N", 5, "INFOSYS LIMITED", "INE009A01021" });
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (Terminal objTerminal = new Terminal())
+            {
+                objTerminal.LogOn("demo", "demo123");
+                WaitFor(() => FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarket").Enabled, 60000);
+
+                // Markets -> Market Watch, and INFY chosen in its symbol search
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
+                CfrmMarketWatch objWatch = objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>().Single();
+                // the rows are read from the window's cells, not from the screen: hidden, it is not painted (painting its
+                // arrow images through libgdiplus hangs this Mono)
+                objWatch.Visible = false;
+                FormFields.Call(objWatch, "m_objLorvaDexPanelSymblSearch_m_EventDataProcess", INFY_KEY, "INFY.NSE");
+                int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+                Func<string, string> objLTP = strKey =>
+                {
+                    m_stSubitem[] arrCells = objWatch.m_objMarketPictureHashforOwnerDraw[strKey] as m_stSubitem[];
+                    return arrCells == null ? null : arrCells[nLTP].text;
+                };
+
+                // the stand-in's touchline for the scrip, sent when the subscription came
+                WaitFor(() => objLTP(INFY_KEY) == "1500.25", 20000);
+                // a new line for it in the touchlines file reaches the window too
+                File.AppendAllText(objTerminal.TouchlinesFile, Touchline(151050));
+                WaitFor(() => objLTP(INFY_KEY) == "1510.50", 20000);
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheServersRefusalAndStaysLoggedOff()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (Terminal objTerminal = new Terminal())
+            {
+                objTerminal.LogOn("demo", "wrong99");
+                WaitFor(() => objTerminal.StatusList().Contains("Invalid Password."), 20000);
+                Assert.Equal(0, objTerminal.LoginStatus);
+                Assert.False(FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarket").Enabled);
+                Assert.True(FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemLogin").Enabled);
+            }
+        }
+    }
+}
