@@ -9,12 +9,15 @@ cd tests/bin/Debug
 # The tests run in the runner's own domain, with the tests' configuration as the runner's: under Mono, in a domain of
 # its own, the windows' appSettings (ChartWebPathURL) went missing once a web-service proxy had read its settings.
 cp tests.dll.config xunit.console.exe.config
-# Two runner processes, 031's windows in one and the rest in the other: windows that a test leaves behind keep their
-# timers and waiting requests in the process, and in one process of all the windows they slowed the later windows'
-# replies past their tests' waits.
+# Three runner processes, 031's windows in one, the main program's (046) in another and the rest in the third: windows
+# that a test leaves behind keep their timers and waiting requests in the process, and in one process of all the windows
+# they slowed the later windows' replies past their tests' waits; a started main program (its preferences and settings,
+# kept in statics) changes how the other parts' windows show.
 status=0
-for filter in "-namespace Tests.SolveLia" "-nonamespace Tests.SolveLia"; do
-    results="results${filter%% *}.xml"
+run=0
+for filter in "-namespace Tests.SolveLia" "-namespace Tests.BriroDor" "-nonamespace Tests.SolveLia -nonamespace Tests.BriroDor"; do
+    run=$((run + 1))
+    results="results$run.xml"
     rm -f "$results"
     xvfb-run -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied $filter -xml "$results" "$@" &
     runner=$!
