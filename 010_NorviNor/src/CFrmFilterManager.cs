@@ -1391,7 +1391,7 @@ namespace NorviNor
 
                 if (File.Exists(m_strNewsPreferenceFilePath))
                 {
-                    objXMLDoc.Load(m_strNewsPreferenceFilePath);
+                    objXMLDoc.LoadXml(File.ReadAllText(m_strNewsPreferenceFilePath));
                     XmlElement objXMLelemRoot = objXMLDoc.DocumentElement;
                     string strNodeName = "News";
                     XmlNode objXMLnodeFolder = objXMLelemRoot.SelectSingleNode(strNodeName);
@@ -1484,7 +1484,7 @@ namespace NorviNor
 
                 if (File.Exists(m_strNewsPreferenceFilePath))
                 {
-                    objXMLDoc.Load(m_strNewsPreferenceFilePath);
+                    objXMLDoc.LoadXml(File.ReadAllText(m_strNewsPreferenceFilePath));
                     XmlElement objXMLelemRoot = objXMLDoc.DocumentElement;
                     string strNodeName = "News";
                     XmlNode objXMLnodew = objXMLelemRoot.SelectSingleNode(strNodeName);

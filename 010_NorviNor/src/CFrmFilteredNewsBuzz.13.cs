@@ -906,7 +906,7 @@ namespace NorviNor
                 m_strNewsPreferenceFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Preferences.dat";
                 if (File.Exists(m_strNewsPreferenceFilePath))
                 {
-                    l_xmlDoc.Load(m_strNewsPreferenceFilePath);
+                    l_xmlDoc.LoadXml(File.ReadAllText(m_strNewsPreferenceFilePath));
                     XmlElement ObjXmlDocElement = l_xmlDoc.DocumentElement;
                     // A file without a News node gets Tahoma 9 and the default colours. A News
                     // node without FontSettings leaves the current font and colours as they are.

@@ -628,7 +628,7 @@ namespace NorviNor
 
                 if (File.Exists(this.m_strNewsPreferenceFilePath))
                 {
-                    objNewsPreferenceXMLDocument.Load(this.m_strNewsPreferenceFilePath);
+                    objNewsPreferenceXMLDocument.LoadXml(File.ReadAllText(this.m_strNewsPreferenceFilePath));
                     XmlElement objXmlElements = objNewsPreferenceXMLDocument.DocumentElement;
                     string strXPath = @"News";
                     XmlNode objXmlNodeList = objXmlElements.SelectSingleNode(strXPath);

@@ -574,7 +574,7 @@ namespace NorviNor
 
                 if (File.Exists(m_strNewsPreferenceFilePath))
                 {
-                    l_objXmlDoc.Load(m_strNewsPreferenceFilePath);
+                    l_objXmlDoc.LoadXml(File.ReadAllText(m_strNewsPreferenceFilePath));
                     XmlElement l_objRootElement = l_objXmlDoc.DocumentElement;
 
                     String l_strNewsElementName = "News";

@@ -31,7 +31,7 @@ namespace NorviNor
                 // With no preferences file, the built-in defaults are applied.
                 if (System.IO.File.Exists(m_strNewsPreferenceFilePath))
                 {
-                    l_objXmlDocumentPreferencesDetails.Load(m_strNewsPreferenceFilePath);
+                    l_objXmlDocumentPreferencesDetails.LoadXml(System.IO.File.ReadAllText(m_strNewsPreferenceFilePath));
                     XmlElement rootNode = l_objXmlDocumentPreferencesDetails.DocumentElement;
                     string l_strBSENoticeNodeName = "News";
 

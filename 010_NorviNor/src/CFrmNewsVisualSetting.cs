@@ -1298,7 +1298,7 @@ namespace NorviNor
                 m_strNewsPreferenceFilePath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserID + "\\" + "Preferences.dat";
                 if (System.IO.File.Exists(m_strNewsPreferenceFilePath))
                 {
-                    xmlDocFilter.Load(m_strNewsPreferenceFilePath);
+                    xmlDocFilter.LoadXml(System.IO.File.ReadAllText(m_strNewsPreferenceFilePath));
                     System.Xml.XmlElement xmlElement = xmlDocFilter.DocumentElement;
                     string strPath = "News";
                     System.Xml.XmlNode xmlNode = xmlElement.SelectSingleNode(strPath);

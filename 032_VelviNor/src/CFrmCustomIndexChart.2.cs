@@ -590,7 +590,12 @@ namespace VelviNor
             {
                 return;
             }
-            l_objXmlProfileDoc.Load(m_strPreferencesFilePath);
+            // Read through a stream: Load(string) takes the name as a URL, which under Mono turns the Windows spelling
+            // "<folder>\<user>\Preferences.dat" into another file (as 046 reads it, CMDITerminalApp.74.cs).
+            using (FileStream l_objStream = File.OpenRead(m_strPreferencesFilePath))
+            {
+                l_objXmlProfileDoc.Load(l_objStream);
+            }
             XmlElement l_objXmlRoot = l_objXmlProfileDoc.DocumentElement;
             if (l_objXmlRoot.ChildNodes.Count > 0)
             {

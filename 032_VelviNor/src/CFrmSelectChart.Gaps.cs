@@ -78,7 +78,11 @@ namespace VelviNor
             {
                 return;
             }
-            l_objXmlProfileDoc.Load(m_strPreferencesFilePath);
+            // through a stream, as CFrmCustomIndexChart.2.cs: Load(string) takes the Windows spelling for a URL under Mono
+            using (System.IO.FileStream l_objStream = System.IO.File.OpenRead(m_strPreferencesFilePath))
+            {
+                l_objXmlProfileDoc.Load(l_objStream);
+            }
             foreach (System.Xml.XmlNode l_objXmlSubNode in l_objXmlProfileDoc.DocumentElement.ChildNodes)
             {
                 if (l_objXmlSubNode.Name != "Chart")

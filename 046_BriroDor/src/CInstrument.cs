@@ -30,7 +30,9 @@ namespace BriroDor
         public const int FND = 15;
         public const int CUR = 16;
         public const int COMMODITY = 17;
-        public const int INDEX = 18;
+        // read only in the NSE case of PushDataToExcelRTD ("EQ & Idices Msg", the NSE cash market's touchlines and
+        // indices): NSE's equity instrument type
+        public const int INDEX = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEInstrumentTypes.INFOFEED_NSE_EQUITY_INST;
         public const int FX_OPTION = 1;
         public const int ECONIND = 19;
         public const int FUND = 20;
@@ -53,7 +55,8 @@ namespace BriroDor
         public const int RBI_CBLO = 36;
         public const int FINANCIAL = 37;
         public const int FUTIVX = 38;
-        public const int CORPORATE_BOND = 1;
+        // read only in the NSE case of PushDataToExcelRTD: NSE's corporate bonds instrument type
+        public const int CORPORATE_BOND = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEInstrumentTypes.INFOFEED_NSE_CORPORATE_BONDS_INST;
         public const int COM = 39;
         public const int CURIDX = 40;
         public const int FOREIGN_MIFOR = 41;

@@ -49,7 +49,8 @@ namespace BriroDor
         //Use for Status functionality
         private System.Windows.Forms.ListView m_ListViewShowStatus;
         private string m_strAuthenticatedUserId;
-        private string m_strUserKey;
+        // no plug-in logged on: the plug-in log-on (96.cs) and CheckTerminalStatus test it against ""
+        private string m_strUserKey = "";
        
   
 

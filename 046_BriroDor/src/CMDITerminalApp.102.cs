@@ -470,7 +470,7 @@ namespace BriroDor
    xmlPreferenceDoc.XmlResolver = null;
    try
    {
-    xmlPreferenceDoc.Load(strFileName);
+    xmlPreferenceDoc.LoadXml(File.ReadAllText(strFileName));
     XmlElement root = xmlPreferenceDoc.DocumentElement;
 
     XmlNode objMarketWatch = root.SelectSingleNode("MarketWatchProperties");
@@ -595,7 +595,7 @@ namespace BriroDor
     {
      XmlDocument xmlPreferenceDoc = new XmlDocument();
      xmlPreferenceDoc.XmlResolver = null;
-     xmlPreferenceDoc.Load(strFileName);
+     xmlPreferenceDoc.LoadXml(File.ReadAllText(strFileName));
 
      // This is a plain text search over the whole document, so the node lookup below can still
      // find nothing.

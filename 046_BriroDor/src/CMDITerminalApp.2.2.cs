@@ -60,7 +60,7 @@ namespace BriroDor
         /// <summary>
         /// Cleared each time the spread config window is reopened or brought back to the front.
         /// </summary>
-        private Hashtable m_objSpreadConfigHash;
+        private Hashtable m_objSpreadConfigHash = new Hashtable();
         #endregion
         #endregion
 

@@ -102,7 +102,11 @@ namespace BriroDor
 					CErrorLog.WriteLog(TERMINAL_TICKERAPP_NAME,"CheckTickerProfileIntegrity()","Ticker Profile XML Not Exist.",1);
 					return 0;
 				}
-				objXmlDocument.Load(strFilePath);
+				// Through a stream: given the path, Load takes it for a URL, in which a backslash is a separator (Mono).
+				using (FileStream l_objStream = new FileStream(strFilePath, FileMode.Open, FileAccess.Read))
+				{
+					objXmlDocument.Load(l_objStream);
+				}
 
 				if (objXmlDocument.HasChildNodes == true) 
 				{

@@ -36,7 +36,10 @@ namespace BriroDor
 				l_objPortfolioDoc.XmlResolver = null;
 				if (!File.Exists(l_strPortfolioFilePath))
 					return -1;
-				l_objPortfolioDoc.Load(l_strPortfolioFilePath);
+				// Read through a stream: Load(string) takes the name as a URL, which under Mono turns the Windows spelling
+				// "<folder>\<user>\Portfolio\Alerts\Alerts.pf" into another file (as Preferences.dat, 74.cs).
+				using (FileStream l_objStream = new FileStream(l_strPortfolioFilePath, FileMode.Open, FileAccess.Read))
+					l_objPortfolioDoc.Load(l_objStream);
 				if (l_objPortfolioDoc.HasChildNodes)
 				{
 					XmlNodeList l_objNodeList = l_objPortfolioDoc.GetElementsByTagName("Alerts");
@@ -151,7 +154,9 @@ namespace BriroDor
 				l_objXMLTextWriter.WriteStartElement("Alerts");
 				l_objXMLTextWriter.WriteEndElement();
 				l_objXMLTextWriter.Close();
-				l_objPortfolioDoc.Load(l_strPortfolioPath);
+				// through a stream, as the read above: the file the writer made is not the one Load(string) names under Mono
+				using (FileStream l_objStream = new FileStream(l_strPortfolioPath, FileMode.Open, FileAccess.Read))
+					l_objPortfolioDoc.Load(l_objStream);
 				if (l_objPortfolioDoc.HasChildNodes)
 				{
 					XmlNodeList l_objNodeList = l_objPortfolioDoc.GetElementsByTagName("Alerts");

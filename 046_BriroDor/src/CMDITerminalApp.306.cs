@@ -392,7 +392,11 @@ namespace BriroDor
                 if (File.Exists(l_strPreferencesFilePath))
                 {
 
-                    l_objDoc.Load(l_strPreferencesFilePath);
+                    // Through a file stream, as LoadPreferences reads it (XmlDocument.Load(string) takes the name as a URL).
+                    using (FileStream l_objPreferencesStream = new FileStream(l_strPreferencesFilePath, FileMode.Open, FileAccess.Read))
+                    {
+                        l_objDoc.Load(l_objPreferencesStream);
+                    }
                     XmlElement l_Element = l_objDoc.DocumentElement;
                     if (l_Element.ChildNodes.Count > 0)
                     {

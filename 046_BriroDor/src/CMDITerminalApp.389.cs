@@ -480,7 +480,15 @@ namespace BriroDor
 				RegistryKey objExcelInstallSubKey = null;
 
 				//To Check Excel Version
-				Type ExcelType = Type.GetTypeFromProgID("Excel.Application");
+				Type ExcelType = null;
+				try
+				{
+					ExcelType = Type.GetTypeFromProgID("Excel.Application");
+				}
+				catch (NotImplementedException)
+				{
+					// Mono has no COM class registry: the ProgID is not registered, as on a Windows without Excel
+				}
 				// Used when the CurVer key is absent; a present key whose value lacks a numeric
 				// suffix makes Convert.ToInt32 throw and fails the whole probe.
 				int nExcelVersion = 9; //Default set to excel 2000

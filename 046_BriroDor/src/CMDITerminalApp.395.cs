@@ -98,7 +98,7 @@ namespace BriroDor
                     {
                         try
                         {
-                            l_objXmlDocument1.Load(l_strFilePath1);
+                            l_objXmlDocument1.LoadXml(File.ReadAllText(l_strFilePath1));
                             l_objXmlElement = l_objXmlDocument1.DocumentElement;
 
                             if (l_objXmlElement.ChildNodes.Count > 0)
@@ -270,7 +270,7 @@ namespace BriroDor
                     {
                         try
                         {
-                            l_objXmlDocument1.Load(l_strFilePath1);
+                            l_objXmlDocument1.LoadXml(File.ReadAllText(l_strFilePath1));
                             l_objXmlElement = l_objXmlDocument1.DocumentElement;
 
                             if (l_objXmlElement.ChildNodes.Count > 0)
@@ -540,7 +540,7 @@ namespace BriroDor
                     {
                         try
                         {
-                            l_objXmlDocument1.Load(l_strFilePath1);
+                            l_objXmlDocument1.LoadXml(File.ReadAllText(l_strFilePath1));
                             l_objXmlElement = l_objXmlDocument1.DocumentElement;
 
                             if (l_objXmlElement.ChildNodes.Count > 0)

@@ -107,7 +107,7 @@ namespace BriroDor
             {
                 try
                 {
-                    PortFolioXMLDoc.Load(strAppStartUpPathPreferences);
+                    PortFolioXMLDoc.LoadXml(File.ReadAllText(strAppStartUpPathPreferences));
                     XmlElement root = PortFolioXMLDoc.DocumentElement;
                     if (root.ChildNodes.Count > 0)
                     {

@@ -443,7 +443,7 @@ namespace BriroDor
             {
                 try
                 {
-                    l_objXmlDocument.Load(l_strPreferencesFilePath);
+                    l_objXmlDocument.LoadXml(File.ReadAllText(l_strPreferencesFilePath));
                     XmlElement l_objXmlElement = l_objXmlDocument.DocumentElement;
 
                     if (l_objXmlElement.ChildNodes.Count > 0)

@@ -807,7 +807,7 @@ namespace BriroDor
                 //get the dir entries  take out the file names and check if it is present in the
                 //collection if no then retain/remove the worksheet
                 string strPath =
-                    this.m_strWorkSpaceFolderPath + "//" + m_strSelectedWorkSpace;
+                    this.m_strWorkSpaceFolderPath + "\\" + m_strSelectedWorkSpace;
                 // If the workspace folder is missing, only the worksheet list entry is removed.
                 // m_objHashTableWorkSheetInfo keeps its entry.
                 if (!Directory.Exists(strPath))
@@ -817,7 +817,7 @@ namespace BriroDor
                         m_objArrayListWorkSheetFiles.Remove(strWorkSheetToRemove);
                     return;
                 }
-                string[] strFileList = System.IO.Directory.GetFiles(strPath);
+                string[] strFileList = System.IO.Directory.GetFiles(Path.GetDirectoryName(strPath), Path.GetFileName(strPath) + "\\*");
                 ArrayList objArrayListFiles = new ArrayList();
                 foreach (string strFileName in strFileList)
                 {

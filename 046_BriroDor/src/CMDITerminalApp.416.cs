@@ -213,8 +213,8 @@ namespace BriroDor
                 // With a single tab, the workspace folder is inspected to decide whether the
                 // workspace itself has become empty.
                 string strFullFilePath = m_strWorkSpaceFolderPath + "\\" + f_strWorkSpaceName;
-                int nCountFiles = Directory.GetFiles(strFullFilePath).Length;
-                string[] fileEntries = Directory.GetFiles(strFullFilePath);
+                int nCountFiles = Directory.GetFiles(Path.GetDirectoryName(strFullFilePath), Path.GetFileName(strFullFilePath) + "\\*").Length;
+                string[] fileEntries = Directory.GetFiles(Path.GetDirectoryName(strFullFilePath), Path.GetFileName(strFullFilePath) + "\\*");
                 string l_strChkString = "";
 
 

@@ -628,7 +628,7 @@ namespace BriroDor
                         {
                             try
                             {
-                                XmlDocListMarketWatchProfile.Load(sPreferencefilename);
+                                XmlDocListMarketWatchProfile.LoadXml(File.ReadAllText(sPreferencefilename));
                                 XmlElement elm = XmlDocListMarketWatchProfile.DocumentElement;
                                 if (elm.ChildNodes.Count > 0)
                                 {

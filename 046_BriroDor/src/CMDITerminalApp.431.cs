@@ -93,7 +93,7 @@ namespace BriroDor
 						// and the window falls back to an empty profile name.
 						try
 						{
-							ocfgProfileDOM.Load(configFileName);
+							ocfgProfileDOM.LoadXml(File.ReadAllText(configFileName));
 							XmlElement xmlDocumentElement=ocfgProfileDOM.DocumentElement;
 							if (xmlDocumentElement.ChildNodes.Count>0)
 							{

@@ -498,7 +498,7 @@ namespace BriroDor
 
             try
             {
-                l_objDocument.Load(l_strPreferencesFilePath);
+                l_objDocument.LoadXml(File.ReadAllText(l_strPreferencesFilePath));
                 XmlNodeList l_oXmlNodeList;
                 XmlNode childnode;
                 l_oXmlNodeList = l_objDocument.GetElementsByTagName("ToolBars");

@@ -47,7 +47,7 @@ namespace BriroDor
             {
                 try
                 {
-                    l_objDoc.Load(strPreferancesFilePath);
+                    l_objDoc.LoadXml(File.ReadAllText(strPreferancesFilePath));
                     XmlElement l_objRootNode = l_objDoc.DocumentElement;
                     if (l_objRootNode.ChildNodes.Count > 0)
                     {

@@ -92,7 +92,7 @@ namespace BriroDor
                         myWriter.Write("<" + strwoksheetfilename + "></" + strwoksheetfilename + ">");
                         myWriter.Close();
 
-                        objXmlDocumentWorkSheetInfo.Load(strWorkSheetFullPath);
+                        objXmlDocumentWorkSheetInfo.LoadXml(File.ReadAllText(strWorkSheetFullPath));
                         XmlNodeList objXmlNodeList = objXmlDocumentWorkSheetInfo.GetElementsByTagName(strwoksheetfilename);
                         objXmlDocumentWorkSheetNode = objXmlNodeList.Item(0);
 
@@ -162,7 +162,7 @@ namespace BriroDor
             {
                 return 0;
             }
-            foreach (String strFileName in System.IO.Directory.GetDirectories(m_strWorkSpaceFolderPath))
+            foreach (String strFileName in System.IO.Directory.GetDirectories(Path.GetDirectoryName(m_strWorkSpaceFolderPath), Path.GetFileName(m_strWorkSpaceFolderPath) + "\\*"))
             {
                 string[] strTempArray = strFileName.Split('\\');
                 string strFilenameWithDir = null;

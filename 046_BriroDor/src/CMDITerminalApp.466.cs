@@ -572,7 +572,7 @@ namespace BriroDor
 
 				#region Read Attributes of WorkSpace XML and Modify
 				//Obtain the directories in path
-				foreach(string strDirectories in Directory.GetDirectories(m_strWorkSpaceFolderPath))
+				foreach(string strDirectories in Directory.GetDirectories(Path.GetDirectoryName(m_strWorkSpaceFolderPath), Path.GetFileName(m_strWorkSpaceFolderPath) + "\\*"))
 				{
 					//For reading a files in directory
 					string [] l_strDirectoryArray = null;
@@ -587,9 +587,9 @@ namespace BriroDor
 						ArrayList lcl_strArrayListWorkSheetOrder = new ArrayList();
 						// WorkSpaceInfo.dat holds the saved tab order. Every other file in the
 						// folder is taken to be one worksheet.
-						string [] l_strFilesInActiveDirectory = Directory.GetFiles(strDirectories,"WorkSpaceInfo.dat");
+						string [] l_strFilesInActiveDirectory = Directory.GetFiles(Path.GetDirectoryName(strDirectories), Path.GetFileName(strDirectories) + "\\WorkSpaceInfo.dat");
 
-						string[] l_strFiles = Directory.GetFiles(strDirectories);
+						string[] l_strFiles = Directory.GetFiles(Path.GetDirectoryName(strDirectories), Path.GetFileName(strDirectories) + "\\*");
 						ArrayList objarraylist = new ArrayList();
 						// Read order of the XML 
 						if(l_strFilesInActiveDirectory.Length >0)
@@ -600,7 +600,7 @@ namespace BriroDor
 							xmlWorkSpaceOrderDocument.XmlResolver = null;
 							try
 							{
-								xmlWorkSpaceOrderDocument.Load(l_strFilesInActiveDirectory[0]);
+								xmlWorkSpaceOrderDocument.LoadXml(File.ReadAllText(l_strFilesInActiveDirectory[0]));
 								XmlNode XMLWorkSpacOrderNode = xmlWorkSpaceOrderDocument.GetElementsByTagName("WORKSHEETORDER")[0];
 								// The tab order is '~'-separated. For example, "Alpha~Beta" opens
 								// Alpha first. A missing or unreadable order leaves this list
@@ -681,7 +681,7 @@ namespace BriroDor
 									XmlDocument objXmlWorkSpaceDocument = new XmlDocument();
 									objXmlWorkSpaceDocument.XmlResolver = null;
 									string l_strPath2 = strDirectories + @"\" +  lcl_strArrayListWorkSheetOrder[iCount] + ".wsp";
-									objXmlWorkSpaceDocument.Load(l_strPath2);
+									objXmlWorkSpaceDocument.LoadXml(File.ReadAllText(l_strPath2));
 									
 									// This takes the first entry in the order list. Its name goes
 									// on the existing first tab instead of a new tab being

@@ -17,7 +17,7 @@ namespace BriroDor
     public partial class CMDITerminalApp : System.Windows.Forms.Form
     {
         //Holds the WorkSpace history shown in the File Menu
-        public Hashtable m_objWSPHistoryHash;
+        public Hashtable m_objWSPHistoryHash = new Hashtable();
 
         #region Main Menu Event Handler Method
         /// <summary>
@@ -75,7 +75,7 @@ namespace BriroDor
                 #endregion
                 // If no menu item was checked, strCurnWrkSpace stays empty and no folder name will
                 // match it.
-                string[] strArrDir = Directory.GetDirectories(m_strWorkSpaceFolderPath);
+                string[] strArrDir = Directory.GetDirectories(Path.GetDirectoryName(m_strWorkSpaceFolderPath), Path.GetFileName(m_strWorkSpaceFolderPath) + "\\*");
                     
                 for (int i = 0; i < strArrDir.Length; i++)
                 {

@@ -114,14 +114,14 @@ namespace BriroDor
                         l_objXmlWriter.WriteStartElement(m_strUserId);
                         l_objXmlWriter.Close();
 
-                        l_objXmlDocument.Load(l_xmlFileName);
+                        l_objXmlDocument.LoadXml(File.ReadAllText(l_xmlFileName));
                         l_objXmlElement = l_objXmlDocument.DocumentElement;
                     }
                     else 
                     {
                         try
                         {
-                            l_objXmlDocument.Load(l_xmlFileName);
+                            l_objXmlDocument.LoadXml(File.ReadAllText(l_xmlFileName));
                         }
                         catch (Exception l_eExp)
                         {
@@ -131,7 +131,7 @@ namespace BriroDor
                             l_objXmlWriter.WriteStartElement(m_strUserId);
                             l_objXmlWriter.Close();
 
-                            l_objXmlDocument.Load(l_xmlFileName);
+                            l_objXmlDocument.LoadXml(File.ReadAllText(l_xmlFileName));
                         }
                         l_objXmlElement = l_objXmlDocument.DocumentElement;
 
@@ -191,7 +191,7 @@ namespace BriroDor
                 }
                 try
                 {
-                    l_objXmlDocument.Load(l_strXmlFileName);
+                    l_objXmlDocument.LoadXml(File.ReadAllText(l_strXmlFileName));
 
                     l_WorkSpacesNodeList = l_objXmlDocument.GetElementsByTagName(m_strUserId);
 
@@ -287,7 +287,7 @@ namespace BriroDor
                     // Collects the sheet file names, without folder or extension, joined by '|',
                     // leaving out WorkSpaceInfo. For example, A.xml, B.xml and WorkSpaceInfo.xml
                     // give "A|B".
-                    foreach (string l_FilePath in Directory.GetFiles(l_strWorkSpaceFilePath))
+                    foreach (string l_FilePath in Directory.GetFiles(Path.GetDirectoryName(l_strWorkSpaceFilePath), Path.GetFileName(l_strWorkSpaceFilePath) + "\\*"))
                     {
                         string l_strTxtFilePath = l_FilePath.Substring(l_FilePath.LastIndexOf('\\') + 1);
                         // A file name with no '.' makes LastIndexOf return -1, and Remove then
@@ -335,7 +335,7 @@ namespace BriroDor
                         if (!Directory.Exists(m_strWorkSpaceFolderPath))
                             return 0;
 
-                        foreach (string l_strWorkSpace in Directory.GetDirectories(m_strWorkSpaceFolderPath))
+                        foreach (string l_strWorkSpace in Directory.GetDirectories(Path.GetDirectoryName(m_strWorkSpaceFolderPath), Path.GetFileName(m_strWorkSpaceFolderPath) + "\\*"))
                         {
                             // The last path part is the folder name, which is compared with the
                             // requested workspace.

@@ -95,7 +95,7 @@ namespace BriroDor
         bool m_bApplyByMenuItem;
         string m_strSelectedWorkSpace;
         public bool m_bClosingWorkSpace;
-        private ArrayList m_objArrayListWorkSheetFiles;
+        private ArrayList m_objArrayListWorkSheetFiles = new ArrayList();
 
         /// <summary>
         /// Works on the Key Press event on Any Key Entered By User in the Textbox which conatins Name of the WorkSheet
@@ -201,7 +201,7 @@ namespace BriroDor
                     // unchanged name would be copied onto itself and then deleted.
                     if (l_strActiveWorkSheet != m_MenuItemTextBoxWrkSheetName.Text && Directory.Exists(l_strWorkSheetFolderPath))
                     {
-                        foreach (String l_strTempPath in (Directory.GetFiles(l_strWorkSheetFolderPath)))
+                        foreach (String l_strTempPath in (Directory.GetFiles(Path.GetDirectoryName(l_strWorkSheetFolderPath), Path.GetFileName(l_strWorkSheetFolderPath) + "\\*")))
                         {
                             string[] l_strFile = l_strTempPath.Split('\\');
                             string l_strTempFile;
@@ -220,7 +220,7 @@ namespace BriroDor
                                 XmlDocument l_objxmlDocOld = new XmlDocument();
                                 // The old document is loaded before the copy, because the copy's
                                 // contents are about to be replaced with a new root.
-                                l_objxmlDocOld.Load(l_strTempPath);
+                                l_objxmlDocOld.LoadXml(File.ReadAllText(l_strTempPath));
 
                                 System.IO.File.Copy(l_strTempPath, l_strXMLFilePath, true);
                                 XmlDocument xmlDocNew = new XmlDocument();
@@ -233,7 +233,7 @@ namespace BriroDor
                                 newStreamWriter.Write("<" + m_MenuItemTextBoxWrkSheetName.Text + "></" + m_MenuItemTextBoxWrkSheetName.Text + ">");//Write wp element
                                 newStreamWriter.Close();
 
-                                xmlDocNew.Load(l_strXMLFilePath);
+                                xmlDocNew.LoadXml(File.ReadAllText(l_strXMLFilePath));
                                 XmlElement xmlRootOld = l_objxmlDocOld.DocumentElement;
                                 XmlElement xmlRootNew = xmlDocNew.DocumentElement;
                                 XmlNodeList xmlNodes = xmlRootOld.ChildNodes;
@@ -321,7 +321,7 @@ namespace BriroDor
                 // because it is cleared only on the success path.
                 m_bApplyByMenuItem = true;
 
-                foreach (String l_strWorkSheetFiles in (Directory.GetFiles(l_strWorkSpaceFolderName)))
+                foreach (String l_strWorkSheetFiles in (Directory.GetFiles(Path.GetDirectoryName(l_strWorkSpaceFolderName), Path.GetFileName(l_strWorkSpaceFolderName) + "\\*")))
                 {
 
                     l_strWrkSpaceFileName = l_strWorkSheetFiles.Substring(l_strWorkSheetFiles.LastIndexOf('\\') + 1);
@@ -655,7 +655,7 @@ namespace BriroDor
                 // be a valid XML element name or the Load below throws.
                 l_objStreamWriter.Write("<" + f_strWorkSpaceFileName + "></" + f_strWorkSpaceFileName + ">");//Write wp element
                 l_objStreamWriter.Close();
-                l_objWorkSheetOrderXmlDoc.Load(l_FileNameToSave);
+                l_objWorkSheetOrderXmlDoc.LoadXml(File.ReadAllText(l_FileNameToSave));
                 XmlNodeList l_objWorkSheetOrderXmlNodeList = l_objWorkSheetOrderXmlDoc.GetElementsByTagName(f_strWorkSpaceFileName);
                 XmlNode l_objWorkSheetOrderXmlNode = l_objWorkSheetOrderXmlNodeList.Item(0);
 

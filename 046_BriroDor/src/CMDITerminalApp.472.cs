@@ -55,7 +55,7 @@ namespace BriroDor
 
                 if (File.Exists(path))
                 {
-                    objDoc.Load(path);
+                    objDoc.LoadXml(File.ReadAllText(path));
                     // Read the previous ActiveWorkSheet value before line 64 truncates the file.
                     // Moving this after the truncation would always carry an empty value forward.
                     // If the file does not exist yet, the value stays "".
@@ -77,7 +77,7 @@ namespace BriroDor
 
                 // Reload the skeleton so that objNode belongs to objDoc; nodes appended below must
                 // come from this same document.
-                objDoc.Load(path);
+                objDoc.LoadXml(File.ReadAllText(path));
                 XmlNodeList NodeLst = objDoc.GetElementsByTagName(strInit);
                 objNode = (XmlNode)NodeLst.Item(0);
 
@@ -172,7 +172,7 @@ namespace BriroDor
                         {
                             if (Directory.Exists(m_strWorkSpaceFolderPath + "\\" + m_strSelectedWorkSpace))
                             {
-                                string[] strWorkSheetFiles = Directory.GetFiles(m_strWorkSpaceFolderPath + "\\" + m_strSelectedWorkSpace);
+                                string[] strWorkSheetFiles = Directory.GetFiles(Path.GetDirectoryName(m_strWorkSpaceFolderPath + "\\" + m_strSelectedWorkSpace), Path.GetFileName(m_strWorkSpaceFolderPath + "\\" + m_strSelectedWorkSpace) + "\\*");
                                 foreach (string x in strWorkSheetFiles)
                                 {
                                     if (File.Exists(x))
@@ -258,7 +258,7 @@ namespace BriroDor
 
                         // Several tabs are open. The folder is scanned to see whether any sheet
                         // other than this one would remain on disk.
-                        string[] strWorkSheetFiles = Directory.GetFiles(m_strWorkSpaceFolderPath + "\\" + this.m_MenuItemTextBoxWrkSpaceName.Text.ToString());
+                        string[] strWorkSheetFiles = Directory.GetFiles(Path.GetDirectoryName(m_strWorkSpaceFolderPath + "\\" + this.m_MenuItemTextBoxWrkSpaceName.Text.ToString()), Path.GetFileName(m_strWorkSpaceFolderPath + "\\" + this.m_MenuItemTextBoxWrkSpaceName.Text.ToString()) + "\\*");
 
                         int nCount = 0;
                         foreach (string path in strWorkSheetFiles)
@@ -582,7 +582,7 @@ namespace BriroDor
                     // This builds a '|'-separated list of sheet names from the new folder,
                     // skipping WorkSpaceInfo. For example, A.wsp and B.wsp give "A|B" once the
                     // trailing '|' is removed.
-                    foreach (string x in Directory.GetFiles(strWorkSheetDir))
+                    foreach (string x in Directory.GetFiles(Path.GetDirectoryName(strWorkSheetDir), Path.GetFileName(strWorkSheetDir) + "\\*"))
                     {
                         string strWorkSheetName = x.Substring(x.LastIndexOf('\\') + 1);
                         string strFileName = strWorkSheetName.Remove(strWorkSheetName.LastIndexOf('.'));
@@ -725,7 +725,7 @@ namespace BriroDor
                         objStreamWriter.Write("<" + strInit + "></" + strInit + ">");
                         objStreamWriter.Close();
 
-                        objDoc.Load(path);
+                        objDoc.LoadXml(File.ReadAllText(path));
                         XmlNodeList NodeLst = objDoc.GetElementsByTagName(strInit);
                         XmlNode objNode = (XmlNode)NodeLst.Item(0);
 

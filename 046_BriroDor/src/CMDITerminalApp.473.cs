@@ -416,7 +416,9 @@ namespace BriroDor
 											tempfi.Delete();
 										}
 									}
-									FileStream oFileStreamSendMail = new FileStream(m_strTmpSendMailPath + @"\" + filterCrit, FileMode.CreateNew);
+									// The folder path ends with its separator: the file is the one the checks below and the mail sender
+									// (MailSenderApp, "<user>\Attachments\<name>") name; a second separator made another name under Mono.
+									FileStream oFileStreamSendMail = new FileStream(m_strTmpSendMailPath + filterCrit, FileMode.CreateNew);
 									BinaryWriter oBinaryWriterPreFilteredNews = new BinaryWriter(oFileStreamSendMail, Encoding.UTF8);
 									try
 									{

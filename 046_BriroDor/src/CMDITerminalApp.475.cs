@@ -545,7 +545,11 @@ namespace BriroDor
                 }
                 if (File.Exists(l_strPreferencesFilePath) == true)
                 {
-                    doc_Preferences.Load(l_strPreferencesFilePath);
+                    // Through a file stream, as LoadPreferences reads it (XmlDocument.Load(string) takes the name as a URL).
+                    using (FileStream l_objPreferencesStream = new FileStream(l_strPreferencesFilePath, FileMode.Open, FileAccess.Read))
+                    {
+                        doc_Preferences.Load(l_objPreferencesStream);
+                    }
                     XmlElement l_objpreferences = doc_Preferences.DocumentElement;
                     // The Chart count is computed but does not affect the mail settings.
                     if (l_objpreferences.ChildNodes.Count > 0)

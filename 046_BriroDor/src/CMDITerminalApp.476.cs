@@ -353,7 +353,7 @@ namespace BriroDor
                         
                         // The empty root is loaded back so new DATA nodes can be added through the
                         // DOM before the single Save below.
-                        lobjXmlDoc.Load(lstrLogFileName);
+                        lobjXmlDoc.LoadXml(File.ReadAllText(lstrLogFileName));
                         
                         lelerootElement = lobjXmlDoc.DocumentElement;
                         
@@ -453,7 +453,7 @@ namespace BriroDor
                    
                 try
                 {
-                    lobjXmlDoc.Load(lsFileName);
+                    lobjXmlDoc.LoadXml(File.ReadAllText(lsFileName));
 
                     XmlNodeList lobjXmlNodeList=  lobjXmlDoc.GetElementsByTagName("DATA");
 
@@ -541,7 +541,7 @@ namespace BriroDor
                 }
                 // The file is loaded and its root checked, but the mapping below is built from the
                 // nodes held in m_ArrayListAllNewsPopUp, not from this document's nodes.
-                lobjXmlDoc.Load(m_strNewsFilterFilePath);
+                lobjXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 
                 XmlElement lobjXmlRoot = lobjXmlDoc.DocumentElement;
 
@@ -903,7 +903,7 @@ namespace BriroDor
                 {
                     return 0;
                 }
-                lobjXmlDocument.Load(lsConfigFile);
+                lobjXmlDocument.LoadXml(File.ReadAllText(lsConfigFile));
                 if (lobjXmlDocument.HasChildNodes)
                 {
                     XmlNodeList lobjXmlNodeList = lobjXmlDocument.GetElementsByTagName("NewsConfig");
@@ -1017,7 +1017,7 @@ namespace BriroDor
                 lobjXMLWriter.WriteStartElement("NewsConfig");
                 lobjXMLWriter.WriteEndElement();
                 lobjXMLWriter.Close();
-                lobjXmlDocument.Load(lsConfigFile);
+                lobjXmlDocument.LoadXml(File.ReadAllText(lsConfigFile));
 
                 if (lobjXmlDocument.HasChildNodes)
                 {

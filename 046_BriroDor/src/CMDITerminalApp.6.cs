@@ -110,7 +110,10 @@ namespace BriroDor
         private string m_strFTPUserPassword = "";
         private string m_strFTPFolder = "";
         public bool m_bHostReachable;
-        public bool m_bMastersWebServiceReachable;
+        // The masters' download web service counts as reachable until a call to it fails (GetDownloadMastersFromWebServiceInterface
+        // clears it), as the download web service's m_bWebServiceReachable; only the domain log-on set it, so no other log-on ever
+        // asked for TimeInfo.zip or a master.
+        public bool m_bMastersWebServiceReachable = true;
         #endregion
 
 

@@ -97,6 +97,8 @@ namespace BriroDor
             // those calls decide menu state from the current login response.
             m_objTickerPlantSegmentAllowed = new CLorvaDexSegmentAllowed(m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed,
                                                                             m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
+            // The exchanges the report windows offer (CUIFunctions.IsExchangePrivilegeAllowed) come from the same segments.
+            InitializeExchangeList(m_stInfoFeedUserLogOnResponse);
 
 			// Each market menu is disabled before its EnableDisable call, so the menu stays off
 			// unless the privilege check turns it back on. The first EnableDisable call that fails
@@ -358,7 +360,7 @@ namespace BriroDor
 					// flag, this process id, host reachability, download web service setting, and
 					// domain-login flag. A value that contains a space would shift every later
 					// argument.
-					Process.Start(CCommonConstants.TERMINAL_APP_STARTUP_PATH +  "\\Updater.exe", m_bFull.ToString() + " " + Process.GetCurrentProcess().Id.ToString() + " " + m_bHostReachable.ToString() + " "  + strDownloadWebService + " " + bDomainLoginEnabled);
+					Process.Start(System.IO.Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "Updater.exe"), m_bFull.ToString() + " " + Process.GetCurrentProcess().Id.ToString() + " " + m_bHostReachable.ToString() + " "  + strDownloadWebService + " " + bDomainLoginEnabled);
 				}
 				catch(Exception objExcpt)
 				{
@@ -446,7 +448,7 @@ namespace BriroDor
                             string strDownloadWebService = CCommonFunctions.ConfigurationSettings("DownloadWebService");
                             bool bDomainLoginEnabled = CCommonFunctions.m_bDomainLoginEnabled;
 
-                            Process.Start(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\Updater.exe", m_bFull.ToString() + " " + Process.GetCurrentProcess().Id.ToString() + " " + m_bHostReachable.ToString() + " " + strDownloadWebService + " " + bDomainLoginEnabled);
+                            Process.Start(System.IO.Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "Updater.exe"), m_bFull.ToString() + " " + Process.GetCurrentProcess().Id.ToString() + " " + m_bHostReachable.ToString() + " " + strDownloadWebService + " " + bDomainLoginEnabled);
                         }
                         catch (Exception objExcpt)
                         {

@@ -511,6 +511,9 @@ namespace BriroDor
             // The logon response carries fixed-length, null-padded strings, so trailing nulls are
             // stripped before the id is used in file paths.
             m_strUserId = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.UserId);
+            // the user and password this log-on was granted with, which a plug-in's log-on must give (96.cs, 97.cs)
+            m_strAuthenticatedUserId = m_strUserId;
+            m_strAuthenticatedPassword = null == m_btPassword ? "" : CCommonFunctions.RemoveTrailingNullChar(m_btPassword);
             string strReplyText = CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedUserLogOnResponse.ReplyText);
             strReplyText.Trim();
             m_ProgressBarStatus.Visible = false;
@@ -558,6 +561,9 @@ namespace BriroDor
                 return (-1);
             }
 
+            // a touchline of a scrip of the running ticker goes to the ticker page (TickerFeed.cs)
+            SendTouchlineToTicker(f_objGeneralMessage);
+
             // Enterprise-wide news on the energy segment is sent to the ticker only while the news
             // ticker menu is checked. The same message still goes on to the general and news
             // delegates below.
@@ -592,6 +598,20 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP,
                     " SendMarketWatchDataToAllActiveWindows()   ", "  ProcessOtherWindowMessages() Failed.", 1);
                 return (-1);
+            }
+            // the Excel links (the add-in's RTD sheets and the DDE server's): the sheets that asked for the message's
+            // key (m_objExcelRequestCollection) get its values, as a broadcast (online flag 1)
+            if (null != m_objMasterPumpForExcel && null != m_objExcelRequestCollection && m_objExcelRequestCollection.Count > 0)
+            {
+                try
+                {
+                    PushDataToExcelRTD(f_objGeneralMessage, 0, null, 1);
+                }
+                catch (Exception l_objException)
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP,
+                        " SendMarketWatchDataToAllActiveWindows()   ", "  PushDataToExcelRTD() Failed: " + l_objException.Message, 1);
+                }
             }
             return (0);
         }

@@ -102,7 +102,7 @@ namespace BriroDor
                     // whatever value CUIFunctions already holds stays in force.
                     return 0;
                 }
-                l_XmlOutputForGeneralField.Load(l_FilePath);
+                l_XmlOutputForGeneralField.LoadXml(File.ReadAllText(l_FilePath));
                 l_XmlOutputRootGeneralField = l_XmlOutputForGeneralField.DocumentElement;
                 // Only the first child of each "General" node is examined, so a "Setting" element
                 // that is not first under "General" is ignored.

@@ -336,7 +336,7 @@ namespace BriroDor
                 {
                     m_MenuItemCloseWorkSpace.Enabled = true;
 
-                    string[] strFiles = Directory.GetFiles(m_strWorkSpaceFolderPath + "\\" + m_MenuItemTextBoxWrkSpaceName.Text.ToString());
+                    string[] strFiles = Directory.GetFiles(Path.GetDirectoryName(m_strWorkSpaceFolderPath + "\\" + m_MenuItemTextBoxWrkSpaceName.Text.ToString()), Path.GetFileName(m_strWorkSpaceFolderPath + "\\" + m_MenuItemTextBoxWrkSpaceName.Text.ToString()) + "\\*");
                     ArrayList strlist = new ArrayList();
                     foreach (string strpath in strFiles)
                     {

@@ -626,7 +626,7 @@ namespace BriroDor
             {
                 try
                 {
-                    l_objXMLDoc.Load(l_strPreferenceName);
+                    l_objXMLDoc.LoadXml(File.ReadAllText(l_strPreferenceName));
                     XmlElement l_objXmlElement = l_objXMLDoc.DocumentElement;
                     // Only the first child of each section is read, and only when it is named
                     // "Setting". Any other layout leaves the related values empty.

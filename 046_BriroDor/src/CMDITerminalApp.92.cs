@@ -191,7 +191,7 @@ namespace BriroDor
             {
                 try
                 {
-                    xmlDoc.Load(strPreferencefile);
+                    xmlDoc.LoadXml(File.ReadAllText(strPreferencefile));
                     XmlElement eltDocType = xmlDoc.DocumentElement;
                     // Only the first child of each section is read, and only when it is a
                     // "Setting" element. Later Setting nodes are ignored.
@@ -408,7 +408,7 @@ namespace BriroDor
             {
                 try
                 {
-                    xmlDoc.Load(strPreferencefile);
+                    xmlDoc.LoadXml(File.ReadAllText(strPreferencefile));
                     XmlElement eltDocType = xmlDoc.DocumentElement;
                     if (eltDocType.ChildNodes.Count > 0)
                     {

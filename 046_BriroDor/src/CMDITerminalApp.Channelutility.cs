@@ -639,7 +639,7 @@ namespace BriroDor
                 //Read XML Configuration file
                 try
                 {
-                    doc.Load(sPrefFile);
+                    doc.LoadXml(File.ReadAllText(sPrefFile));
                     XmlElement docRoot = doc.DocumentElement;
                     if (docRoot.ChildNodes.Count > 0)
                     {

@@ -284,8 +284,10 @@ namespace BriroDor
         {
             public const short ERROR = 1;
         }
-        // chosen: 50, the records a request carries
-        private const int INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS = 50;
+        // 10000: the key slots of a plug-in request (SizeConst of tagInfoFeedPlugInInterfaceRequestStr.InfoFeedISINKey, 478.cs),
+        // which ConvertToStructure (97.cs) fills from the 10000 of the 20-byte request; the same number the code uses as the
+        // forward premium factor of the four-decimal currency pairs (299.cs, 365.cs, 370.cs)
+        private const int INFOFEED_LORVADEX_MAX_NO_OF_SCRIP_KEYS = 10000;
         public static class ERROR_LOG_LEVEL
         {
             public const short LOG_ERROR = 1;
@@ -670,7 +672,7 @@ namespace BriroDor
             public const int m_enumFinancialFao = 3;
             public const int m_enumFinancialSpread = 4;
         }
-        private const string WORKSPACE_WORKSHEET_ONE_STRING = "WorkSheet 1";
+        private const string WORKSPACE_WORKSHEET_ONE_STRING = "WorkSheet1";
         public static class TPBCST_ENUM_FUNCTIONCODE
         {
             public const int TPBCST_IF_BFX_INDICES_BCAST_CONTROL_MSG = 1;

@@ -208,13 +208,15 @@ namespace BriroDor
         private string m_strActiveWorkSheet;
         private int m_nValidConnectionId;
         private bool m_bIsactiveWorkSheetApplied;
-        private string m_strToMailAddress;
+        // no address yet: the news mail (475.cs) takes the preferences' addresses while these are "", and the mail
+        // sender splits them (MailSenderApp.SendCustomMail: "" when there are none)
+        private string m_strToMailAddress = "";
         public string m_strPreferencesFile;
         private string m_strNewsFilterFilePath;
         public string m_strLatestNews;
         public string m_strLastUpdatedUserLoginTime;
-        private string m_strCcMailAddress;
-        private string m_strBccMailAddress;
+        private string m_strCcMailAddress = "";
+        private string m_strBccMailAddress = "";
         public int m_nRequestPending;
         public bool m_isSendMail;
         public bool m_bIsWorkSheetSwitchingStart;
@@ -384,7 +386,8 @@ namespace BriroDor
         public TickerPlant_UI.CFrmConfigureColumn m_objConfigureColumn;
         public System.Windows.Forms.Timer m_objAlertTimer = new System.Windows.Forms.Timer();
         private CAgriWatchDataInfo m_objAgriWatchDataInfo;
-        private MailSenderApp l_objMailSenderApp;
+        // the sender of the alert and news mails (306.cs, 475.cs), which also keeps the news attachments to send
+        private MailSenderApp l_objMailSenderApp = new MailSenderApp();
         public System.Threading.Thread consumerThread;
         private Form m_objFrmNewsFilterTab;
         private Form m_objFrmNews;

@@ -1093,8 +1093,10 @@ namespace BriroDor
         /// Sends one quote's touchline fields to the Excel sheets that asked for its key (RTD), in
         /// the form UpdateExcelOpenInterest uses: "flag@" then "key#Field=value|" for each field, the
         /// key being symbol|instrument|message code|rest with '|' written as '#'. Prices are scaled
-        /// by the price multiplier as for the minute data. The fields sent are kept per key, so that
-        /// the first open-interest update for the key carries them too.
+        /// by the price multiplier as for the minute data (hundredths when the message gives none).
+        /// The fields sent are kept per key, so that the first open-interest update for the key
+        /// carries them too. Without a window list (a broadcast) it goes to the windows recorded
+        /// for the key in m_objExcelRequestCollection.
         /// </summary>
         private short UpdateExcelData(CMarketWatchDataInfo f_objMarketWatchDataInfo, string f_strKeyInfo, List<IntPtr> f_objWindowHandleArrayList, short f_nOnlineFlag)
         {
@@ -1124,7 +1126,9 @@ namespace BriroDor
                     GenerateExcelRowId(f_objMarketWatchDataInfo.m_nContractType, ref l_strRowId);
                 }
                 string l_strKeyValue = l_strRowId.Replace("|", "#");
-                double l_dMultiplier = f_objMarketWatchDataInfo.m_nPriceMultiplier;
+                // the message's multiplier when it gives one, else prices in hundredths (as the market watch and the minute
+                // data read them)
+                double l_dMultiplier = 0 != f_objMarketWatchDataInfo.m_nPriceMultiplier ? f_objMarketWatchDataInfo.m_nPriceMultiplier : 0.01;
 
                 System.Text.StringBuilder l_objData = new System.Text.StringBuilder();
                 l_objData.Append(f_nOnlineFlag);
@@ -1150,6 +1154,15 @@ namespace BriroDor
 
                 m_objOpenInterestTouchlinekey[l_strKey] = l_objData.ToString();
                 l_objData.Remove(l_objData.Length - 1, 1);
+                if (null == f_objWindowHandleArrayList)
+                {
+                    // a broadcast (the dispatch names no window): the sheets that asked for the key
+                    f_objWindowHandleArrayList = m_objExcelRequestCollection[f_strKeyInfo] as List<IntPtr>;
+                    if (null == f_objWindowHandleArrayList)
+                    {
+                        return 0;
+                    }
+                }
                 m_objMasterPumpForExcel.Channels["MyDataStream"].Send(l_objData.ToString(), f_objWindowHandleArrayList);
             }
             catch (Exception l_objException)
@@ -1339,13 +1352,28 @@ namespace BriroDor
         /// <summary>
         /// The keys that an Excel sheet (or the plug-in) asked for, with no window (portfolio key
         /// form): each key's current record is handed on (ProcessPortfolioForAttach without a
-        /// window); f_strExcelKey names the sheet's request and is logged on failure.
+        /// window); f_strExcelKey names the sheet's request and is logged on failure. A sheet's
+        /// quote request (the add-in's RTD "Add", the DDE server's advise: f_strExcelKey is the
+        /// system key segment|instrument type|fields under which m_objExcelRequestCollection
+        /// recorded the sheet) also has its scrip loaded and its broadcast subscribed as for a
+        /// quote window (ProcessQuoteWindowInfo), so that its touchlines reach the sheet through
+        /// the dispatch (PushDataToExcelRTD).
         /// </summary>
         public short ProcessPortfolioInfo(ArrayList f_objKeyCollection, string f_strExcelKey)
         {
             if (null == f_objKeyCollection || 0 == f_objKeyCollection.Count)
             {
                 return 0;
+            }
+            string[] l_strFields = (f_strExcelKey ?? "").Split('|');
+            int l_nField;
+            if (null != m_objExcelRequestCollection && !string.IsNullOrEmpty(f_strExcelKey) && m_objExcelRequestCollection.ContainsKey(f_strExcelKey)
+                && l_strFields.Length > 2 && int.TryParse(l_strFields[0], out l_nField) && int.TryParse(l_strFields[1], out l_nField))
+            {
+                if (-1 == ProcessQuoteWindowInfo(null, 0, f_strExcelKey))
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessQuoteWindowInfo() Failed <" + f_strExcelKey + ">.", 1);
+                }
             }
             if (-1 == ProcessPortfolioForAttach(null, f_objKeyCollection))
             {

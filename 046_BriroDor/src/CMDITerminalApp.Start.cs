@@ -29,6 +29,9 @@ namespace BriroDor
         public CMDITerminalApp()
         {
             m_bAnotherInstances = IsAnotherTerminalRunning();
+            // The download web service counts as reachable until a call to it fails (GetDownloadDataFromWebServiceInterface
+            // clears the flag); the version downloads and the migration try it only while the flag is set.
+            m_bWebServiceReachable = true;
             InitializeComponent();
         }
 

@@ -163,7 +163,7 @@ namespace BriroDor
                     return -1;
                 }
                 l_objDocument.XmlResolver = null;
-                l_objDocument.Load(f_strWorkSheetPath);
+                l_objDocument.LoadXml(File.ReadAllText(f_strWorkSheetPath));
             }
             catch (Exception ex)
             {
@@ -325,7 +325,7 @@ namespace BriroDor
         /// (CheckTickerProfileIntegrity: count and expiry), its DATA keys (segment|instrument|message code|fields) are
         /// recorded in m_objHashTableTickerKeyCollection under their scrip key (the key without the message code; 1 for a
         /// scrip, 2 for an index, message code 3, which ClearTicker asks the index broadcast delete for) and their
-        /// broadcasts requested (ProcessPortfolioInfo). Returns -1 when the profile is refused or the request failed.
+        /// broadcasts requested (ProcessQuoteWindowInfo). Returns -1 when the profile is refused or the request failed.
         /// </summary>
         private short ProcessTickerInfo(string f_strPortfolioName)
         {
@@ -344,7 +344,10 @@ namespace BriroDor
                 }
                 XmlDocument l_objDocument = new XmlDocument();
                 l_objDocument.XmlResolver = null;
-                l_objDocument.Load(l_strFilePath);
+                using (FileStream l_objStream = new FileStream(l_strFilePath, FileMode.Open, FileAccess.Read))
+                {
+                    l_objDocument.Load(l_objStream);
+                }
                 XmlNodeList l_objProfiles = l_objDocument.GetElementsByTagName(f_strPortfolioName);
                 if (l_objProfiles.Count > 0)
                 {
@@ -371,12 +374,15 @@ namespace BriroDor
                     continue;
                 string l_strScripKey = l_strFields[0] + "|" + l_strFields[1] + "|" + string.Join("|", l_strFields, 3, l_strFields.Length - 3);
                 m_objHashTableTickerKeyCollection[l_strScripKey] = l_strFields[2] == "3" ? 2 : 1;
+                // the scrip's current record loaded and its broadcast subscribed, as for a quote window with no window
+                if (-1 == ProcessQuoteWindowInfo(null, 0, l_strScripKey))
+                {
+                    CErrorLog.WriteLog(TERMINAL_TICKERAPP_NAME, "ProcessTickerInfo()", "ProcessQuoteWindowInfo() Failed <" + l_strScripKey + ">.", 1);
+                    return -1;
+                }
             }
-            if (l_objKeys.Count > 0 && -1 == ProcessPortfolioInfo(l_objKeys, ""))
-            {
-                CErrorLog.WriteLog(TERMINAL_TICKERAPP_NAME, "ProcessTickerInfo()", "ProcessPortfolioInfo() Failed.", 1);
-                return -1;
-            }
+            // the ticker runs: its scrips' touchlines go to the page (SendTouchlineToTicker) until ClearTicker
+            m_nTickerExist = 1;
             return 0;
         }
     }

@@ -685,7 +685,7 @@ namespace BriroDor
 
             // A malformed file makes Load throw. The exception is not caught in this method, so it
             // ends the worker and reaches RunWorkerCompleted as an error.
-            l_xmlDocument.Load(m_strPreferencesFile);
+            l_xmlDocument.LoadXml(File.ReadAllText(m_strPreferencesFile));
             if (l_xmlDocument.HasChildNodes)
             {
                 XmlElement l_xmlDocumentElement = l_xmlDocument.DocumentElement;
@@ -807,7 +807,7 @@ namespace BriroDor
             }
             else
             {
-                l_xmlDocument.Load(m_strPreferencesFile);
+                l_xmlDocument.LoadXml(File.ReadAllText(m_strPreferencesFile));
             }
 
             if (l_xmlDocument.HasChildNodes)

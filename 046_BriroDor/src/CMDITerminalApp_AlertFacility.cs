@@ -31,7 +31,7 @@ namespace BriroDor
                 // stay.
                 if (!File.Exists(strFilePath)) return (Int16)(-1);
 
-                xmldoc.Load(strFilePath);
+                xmldoc.LoadXml(File.ReadAllText(strFilePath));
 
                 ArrayList objArrTemp = new ArrayList();
 
@@ -105,7 +105,7 @@ namespace BriroDor
             writer.WriteEndElement();
             writer.Close();
 
-            xmldoc.Load(strFilePath);
+            xmldoc.LoadXml(File.ReadAllText(strFilePath));
 
             XmlNodeList xmlNodeLst = xmldoc.GetElementsByTagName("Default");
             XmlNode objRootXmlNode = xmlNodeLst.Item(0);
@@ -164,7 +164,7 @@ namespace BriroDor
                     writer.WriteEndElement();
                     writer.Close();
 
-                    xmldoc.Load(strFilePath);
+                    xmldoc.LoadXml(File.ReadAllText(strFilePath));
 
                     XmlElement root = xmldoc.DocumentElement;
 
@@ -246,7 +246,7 @@ namespace BriroDor
 
             try
             {
-                xmldoc.Load(strFilePath);
+                xmldoc.LoadXml(File.ReadAllText(strFilePath));
 
                 XmlNodeList nodeList = xmldoc.GetElementsByTagName("DATA");
 

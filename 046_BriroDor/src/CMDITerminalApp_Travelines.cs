@@ -46,7 +46,7 @@ namespace BriroDor
                     sw.Close();
                 }
 
-                xmlDoc.Load(m_strProfilePath);
+                xmlDoc.LoadXml(File.ReadAllText(m_strProfilePath));
 
                 #endregion
 
@@ -279,7 +279,7 @@ namespace BriroDor
                     sw.Close();
                 }
 
-                xmlDoc.Load(m_strProfilePath);
+                xmlDoc.LoadXml(File.ReadAllText(m_strProfilePath));
 
                 #endregion
 

@@ -13,7 +13,9 @@ namespace BriroDor
     /// The main window assigns its handle to it, opens the channel "MyDataStream", hears the add-in's requests
     /// through DataReceived and answers through Channels[name].Send. A request arrives as "handle~request": the
     /// handle is the add-in window that asked. Within one process the channel delivers straight to the
-    /// CopyData window that owns the target handle (issue 38 decides the link between processes).
+    /// CopyData window that owns the target handle; what the main window sends to its own handle (the DDE
+    /// links' data) goes to its Excel consumer thread through the shared queue. WM_COPYDATA between
+    /// processes does not exist under Mono.
     /// </summary>
     public class CopyData : NativeWindow, IDisposable
     {
@@ -227,10 +229,39 @@ namespace BriroDor
             int l_nSent = 0;
             foreach (CopyData l_objTarget in l_lstTargets)
             {
-                l_objTarget.OnDataReceived(new DataReceivedEventArgs(m_strChannelName, f_strData ?? "", DateTime.Now));
+                if (l_objTarget == m_objOwner && null != m_objOwner.Depository && null != m_objOwner.SyncEvents)
+                {
+                    // the main window's own handle: the DDE links' requests are recorded under it (OnRequestToExcelAppInterface),
+                    // so their data goes to the Excel consumer thread, which hands it to the DDE server
+                    QueueForConsumer(f_strData ?? "");
+                }
+                else
+                {
+                    l_objTarget.OnDataReceived(new DataReceivedEventArgs(m_strChannelName, f_strData ?? "", DateTime.Now));
+                }
                 l_nSent++;
             }
             return l_nSent;
+        }
+
+        /// <summary>
+        /// Queues the text for the consumer thread (Consumer.ThreadRun) as a COPYDATASTRUCT: ASCII bytes in a block from
+        /// Marshal.AllocHGlobal (the consumer frees it once read), from and to the owner's window; then wakes the thread.
+        /// </summary>
+        private void QueueForConsumer(string f_strData)
+        {
+            byte[] l_btData = Encoding.ASCII.GetBytes(f_strData);
+            COPYDATASTRUCT l_objCopyData = new COPYDATASTRUCT();
+            l_objCopyData.cbData = l_btData.Length;
+            l_objCopyData.lpData = Marshal.AllocHGlobal(Math.Max(l_btData.Length, 1));
+            Marshal.Copy(l_btData, 0, l_objCopyData.lpData, l_btData.Length);
+            l_objCopyData.l_nDestinationWindowHandle = m_objOwner.Handle;
+            l_objCopyData.l_nSourceWindowHandle = unchecked((int)m_objOwner.Handle.ToInt64());
+            lock (((ICollection)m_objOwner.Depository).SyncRoot)
+            {
+                m_objOwner.Depository.Enqueue(l_objCopyData);
+            }
+            m_objOwner.SyncEvents.NewItemEvent.Set();
         }
 
         private static void AddTarget(List<CopyData> f_lstTargets, IntPtr f_ptrHandle)

@@ -47,6 +47,10 @@ namespace BriroDor
                 // The splash screen runs on its own thread so it can show while the blocking
                 // initialisation below proceeds.
                 Thread t1 = new Thread(new ThreadStart(objCMDITerminalApp.InitScreen));
+                // The splash screen's thread ends with the program: on the hand-off to the updater below, Mono's
+                // Application.Exit never finishes closing it, and a foreground thread would keep this process (and,
+                // through IsAnotherTerminalRunning, the terminal that the updater starts) from ending.
+                t1.IsBackground = true;
                 t1.Start();
 
                 CErrorLog.WriteSuccessLog("LorvaDexInitialize.cs", " ", "Market View Terminal Application Start.", 1);
@@ -68,7 +72,9 @@ namespace BriroDor
                         try
                         {
                             strWebServiceURL = CCommonFunctions.ConfigurationSettings("DownloadWebService");
-                            strUpdaterPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\Updater.exe";
+                            // The program file's own path (Path.Combine): under Mono a process started as "startup\Updater.exe" runs
+                            // with its application folder one level up, where neither its files nor the terminal's are.
+                            strUpdaterPath = System.IO.Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "Updater.exe");
                             // The updater receives four space-separated arguments: update flag,
                             // -1, host reachable, and service URL. A URL containing spaces would
                             // be split into separate arguments.

@@ -1557,7 +1557,8 @@ namespace BriroDor
     /// </summary>
     public static class GenApp
     {
-        public const int APP_NOT_INITIALISED = 1;
+        // m_nAppInitialised's value before InitializeLorvaDexApp sets it to 1 (101.cs, 389.cs): the handlers test it against 0
+        public const int APP_NOT_INITIALISED = 0;
     }
 
     /// <summary>

@@ -75,9 +75,10 @@ namespace Updater
                     ReadXml(l_objPrevVersionInfo, s_strStartupPath + CCommonConstants.LORVADEX_PREVIOUS_VERSIONINFO_FILENAME);
                 }
 
+                // the list names its files under sDLLName, as the terminal's CheckForUpdatedDll (461.cs) reads it
                 foreach (DataRow l_objRow in l_objCurrentVersionInfo.Tables[0].Rows)
                 {
-                    string l_strFileName = l_objRow[CCommonConstants.LORVADEX_FILENMAE_COLUMN_STRING].ToString().Trim();
+                    string l_strFileName = l_objRow[CCommonConstants.LORVADEX_DLLNAME_COLUMN_STRING].ToString().Trim();
                     string l_strVersionNo = l_objRow[CCommonConstants.LORVADEX_VERSIONNO_COLUMN_STRING].ToString().Trim();
                     if ((l_bFull || !IsInstalled(l_objPrevVersionInfo, l_strFileName, l_strVersionNo)) && -1 == DownloadFile(l_strFileName, l_lstFiles))
                     {
@@ -209,7 +210,7 @@ namespace Updater
             }
             foreach (DataRow l_objRow in f_objPrevVersionInfo.Tables[0].Rows)
             {
-                if (l_objRow[CCommonConstants.LORVADEX_FILENMAE_COLUMN_STRING].ToString().Trim() == f_strFileName
+                if (l_objRow[CCommonConstants.LORVADEX_DLLNAME_COLUMN_STRING].ToString().Trim() == f_strFileName
                     && l_objRow[CCommonConstants.LORVADEX_VERSIONNO_COLUMN_STRING].ToString().Trim() == f_strVersionNo)
                 {
                     return true;
@@ -289,7 +290,9 @@ namespace Updater
         {
             try
             {
-                Process l_objTerminal = Process.Start(s_strStartupPath + TERMINAL_EXE_FILE_NAME, Process.GetCurrentProcess().Id.ToString());
+                // The program file's own path: under Mono a program started as "startup\BriroDor.exe" runs with its
+                // application folder one level up, where its assemblies are not.
+                Process l_objTerminal = Process.Start(Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, TERMINAL_EXE_FILE_NAME), Process.GetCurrentProcess().Id.ToString());
                 l_objTerminal.WaitForExit();
             }
             catch (Exception ex)

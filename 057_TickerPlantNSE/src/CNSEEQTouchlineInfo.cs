@@ -67,7 +67,7 @@ namespace TickerPlant_NSE
             }
             // Order matters here. When the reference data has a symbol, it overwrites the symbol
             // just taken from the feed message, so the stored symbol wins.
-            if (f_objNSEEQAdditionalInfo.m_btSymbol != null)
+            if (f_objNSEEQAdditionalInfo.m_btSymbol != null && CCommonFunctions.RemoveTrailingNullChar(f_objNSEEQAdditionalInfo.m_btSymbol) != "")
             {
                 System.Buffer.BlockCopy((System.Array)f_objNSEEQAdditionalInfo.m_btSymbol, 0, (System.Array)f_objTickerPlantNSEEQTouchline.m_btSymbol, 0, 11);
             }
@@ -414,7 +414,7 @@ namespace TickerPlant_NSE
             {
                 System.Buffer.BlockCopy((System.Array)f_stInfoFeedNSEEQTouchline.Symbol, 0, (System.Array)f_objTickerPlantNSEEQTouchline.m_btSymbol, 0, 11);
             }
-            if (f_objNSEEQAdditionalInfo.m_btSymbol != null)
+            if (f_objNSEEQAdditionalInfo.m_btSymbol != null && CCommonFunctions.RemoveTrailingNullChar(f_objNSEEQAdditionalInfo.m_btSymbol) != "")
             {
                 System.Buffer.BlockCopy((System.Array)f_objNSEEQAdditionalInfo.m_btSymbol, 0, (System.Array)f_objTickerPlantNSEEQTouchline.m_btSymbol, 0, 11);
             }
@@ -603,7 +603,7 @@ namespace TickerPlant_NSE
             {
                 System.Buffer.BlockCopy((System.Array)f_stInfoFeedNSEEQTouchline.Symbol, 0, (System.Array)f_objTickerPlantNSEEQTouchline.m_btSymbol, 0, 11);
             }
-            if (f_objNSEEQAdditionalInfo.m_btSymbol != null)
+            if (f_objNSEEQAdditionalInfo.m_btSymbol != null && CCommonFunctions.RemoveTrailingNullChar(f_objNSEEQAdditionalInfo.m_btSymbol) != "")
             {
                 System.Buffer.BlockCopy((System.Array)f_objNSEEQAdditionalInfo.m_btSymbol, 0, (System.Array)f_objTickerPlantNSEEQTouchline.m_btSymbol, 0, 11);
             }
@@ -742,7 +742,7 @@ namespace TickerPlant_NSE
                                             f_objTickerPlantNSEEQTouchline))
             {
                 System.Buffer.BlockCopy((System.Array)f_objNSEEQAdditionalInfo.m_btSecurityDescr, 0, (System.Array)f_objTickerPlantNSEEQTouchline.m_btSecurityDescr, 0, 25);
-                if (f_objNSEEQAdditionalInfo.m_btSymbol != null)
+                if (f_objNSEEQAdditionalInfo.m_btSymbol != null && CCommonFunctions.RemoveTrailingNullChar(f_objNSEEQAdditionalInfo.m_btSymbol) != "")
                 {
                     System.Buffer.BlockCopy((System.Array)f_objNSEEQAdditionalInfo.m_btSymbol, 0, (System.Array)f_objTickerPlantNSEEQTouchline.m_btSymbol, 0, 11);
                 }

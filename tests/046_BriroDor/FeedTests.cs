@@ -37,7 +37,7 @@ namespace Tests.BriroDor
         }
 
         // The stand-in, the start folder with the network settings naming it, and the main window started as Main does.
-        private sealed class Terminal : IDisposable
+        internal sealed class Terminal : IDisposable
         {
             private readonly string m_strFolder = Path.Combine(Path.GetTempPath(), "FeedTests" + Guid.NewGuid().ToString("N"));
             private readonly List<string> m_lstWritten;

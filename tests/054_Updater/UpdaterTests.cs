@@ -15,8 +15,8 @@ namespace Tests.Updater
     // Paths are spelled as the updater spells them (startup + "\" + name).
     public class UpdaterTests : IDisposable
     {
-        private const string OLD_VERSION_INFO = "<NewDataSet><Table><sFileName>TickerPlant_NSE.dll</sFileName><sVersionNo>1.0.0.1</sVersionNo></Table>"
-            + "<Table><sFileName>TickerPlant_BSE.dll</sFileName><sVersionNo>1.0.0.1</sVersionNo></Table></NewDataSet>";
+        private const string OLD_VERSION_INFO = "<NewDataSet><Table><sDLLName>TickerPlant_NSE.dll</sDLLName><sVersionNo>1.0.0.1</sVersionNo></Table>"
+            + "<Table><sDLLName>TickerPlant_BSE.dll</sDLLName><sVersionNo>1.0.0.1</sVersionNo></Table></NewDataSet>";
         private readonly string m_strRoot = Path.Combine(Path.GetTempPath(), "Updater" + Guid.NewGuid().ToString("N"));
         private readonly string m_strStartup;
         private readonly string m_strServer;

@@ -720,7 +720,7 @@ namespace TickerPlant_UI
 
                     // Preferences.dat must exist and be valid XML here, or the exception escapes
                     // this handler after the portfolio file is already deleted.
-                    doc.Load(l_strFileName);
+                    doc.LoadXml(File.ReadAllText(l_strFileName));
 
                     if (doc.HasChildNodes)
                     {

@@ -20,7 +20,9 @@ namespace TickerPlant_UI
     public partial class CFrmLASReport : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
-        private bool m_bHeaderVisiable;
+        // The header (criteria, portfolio, Apply) starts shown, as the designer checks it and as the base's m_bIsHeaderVisible
+        // starts for the other report windows; SetAttributes applies this to the Header item.
+        private bool m_bHeaderVisiable = true;
 
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;

@@ -477,16 +477,17 @@ namespace TickerPlant_UI
                 this.m_LabelFilterTo.Visible = false;
                 this.m_lblApplyTo.Visible= false;
                 // Minute bars use dates shifted by LORVADEX_TIME_ZONE_OFFSET seconds. Other
-                // durations use the local clock. Both are written as text in the "dd-MMM-yyyy" and
-                // "dd-MMM-yyyy HH:mm" formats.
+                // durations use the local clock. The from date is the day's start and the to date
+                // the current minute, written as text in the pickers' own "dd-MMM-yyyy HH:mm" form
+                // (a picker reads its text in its format: a bare "dd-MMM-yyyy" was refused).
                 if (m_TPComboBoxDuration.Text == MINUTES_STRING)
                 {
-                    m_TPDateTimePickerFromDate.Text = System.DateTime.Now.AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMM-yyyy");
+                    m_TPDateTimePickerFromDate.Text = System.DateTime.Now.AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMM-yyyy 00:00");
                     m_TPDateTimePickerToDate.Text = System.DateTime.Now.AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET).ToString("dd-MMM-yyyy HH:mm");
                 }
                 else
                 {
-                    m_TPDateTimePickerFromDate.Text = DateTime.Now.ToString("dd-MMM-yyyy");
+                    m_TPDateTimePickerFromDate.Text = DateTime.Now.ToString("dd-MMM-yyyy 00:00");
                     m_TPDateTimePickerToDate.Text = DateTime.Now.ToString("dd-MMM-yyyy HH:mm");
                 }
             }

@@ -2529,7 +2529,7 @@ namespace TickerPlant_UI
 
                 if (File.Exists(FILENAME))
                 {
-                    PreferenceDoc.Load(FILENAME);
+                    PreferenceDoc.LoadXml(File.ReadAllText(FILENAME));
                     root = PreferenceDoc.DocumentElement;
 
                     if (root.ChildNodes.Count > 0)
@@ -2575,7 +2575,7 @@ namespace TickerPlant_UI
 
                 if (File.Exists(FILENAME))
                 {
-                    PreferenceDoc.Load(FILENAME);
+                    PreferenceDoc.LoadXml(File.ReadAllText(FILENAME));
                     root = PreferenceDoc.DocumentElement;
 
                     if (root.ChildNodes.Count > 0)
@@ -4381,7 +4381,7 @@ namespace TickerPlant_UI
 
                 if (File.Exists(FILENAME))
                 {
-                    PreferenceDoc.Load(FILENAME);
+                    PreferenceDoc.LoadXml(File.ReadAllText(FILENAME));
                     root = PreferenceDoc.DocumentElement;
 
                     if (root.ChildNodes.Count > 0)

@@ -696,7 +696,7 @@ namespace TickerPlant_UI
                     CErrorLog.WriteLog(TERMINAL_COLUMN_PROFILE_FILENAME, "DeleteColumnProfile()", "Preference File Not Exists.", 1);
                     return -1;
                 }
-                objXMLDocPreferenceFile.Load(m_strPreferenceFilePath);
+                objXMLDocPreferenceFile.LoadXml(File.ReadAllText(m_strPreferenceFilePath));
                 if (objXMLDocPreferenceFile.HasChildNodes)
                 {
                     XmlNodeList innotelist = objXMLDocPreferenceFile.ChildNodes;

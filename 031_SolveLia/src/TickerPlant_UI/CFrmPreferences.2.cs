@@ -96,7 +96,7 @@ namespace TickerPlant_UI
                 // For workspaces, each subfolder is one workspace. For other combos, each file is
                 // one entry. Directory.GetDirectories and GetFiles throw if the folder is missing,
                 // and only the workspace and column-profile folders are created in this file.
-                foreach (string l_strFile in Directory.GetDirectories(f_strFolderPath))
+                foreach (string l_strFile in Directory.GetDirectories(Path.GetDirectoryName(f_strFolderPath), Path.GetFileName(f_strFolderPath) + "\\*"))
                 {
                     // The path is split on '\\' only, so the last segment is the folder name. A
                     // path with '/' separators would pass through whole.
@@ -112,7 +112,7 @@ namespace TickerPlant_UI
                     // "NONE" added above. Index 0 is then the placeholder rather than "NONE".
                     f_Combo.Items.Clear();
                     f_Combo.Items.Add(" -SELECT- ");
-                    foreach (string l_strFile in Directory.GetFiles(f_strFolderPath))
+                    foreach (string l_strFile in Directory.GetFiles(Path.GetDirectoryName(f_strFolderPath), Path.GetFileName(f_strFolderPath) + "\\*"))
                     {
                         string[] l_strarrlineNames = null;
                         string l_strName = "";
@@ -134,7 +134,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    foreach (string l_strFile in Directory.GetFiles(f_strFolderPath))
+                    foreach (string l_strFile in Directory.GetFiles(Path.GetDirectoryName(f_strFolderPath), Path.GetFileName(f_strFolderPath) + "\\*"))
                     {
                         string[] l_stringLine = null;
                         string l_strname = "";

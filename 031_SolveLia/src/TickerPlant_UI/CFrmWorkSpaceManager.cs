@@ -511,7 +511,7 @@ namespace TickerPlant_UI
                         {
                             // Every file is deleted before Directory.Delete, which refuses a
                             // non-empty folder. A subfolder would still make it throw.
-                            string[] filesInDir = Directory.GetFiles(m_strWorkSpaceFolderPath + "\\" + strDeleteWorkSheet);
+                            string[] filesInDir = Directory.GetFiles(Path.GetDirectoryName(m_strWorkSpaceFolderPath + "\\" + strDeleteWorkSheet), Path.GetFileName(m_strWorkSpaceFolderPath + "\\" + strDeleteWorkSheet) + "\\*");
                             foreach (string strfiles in filesInDir)
                             {
                                 File.Delete(strfiles);
@@ -522,7 +522,7 @@ namespace TickerPlant_UI
                              XmlDocument objXmlDoc = new XmlDocument();
                               objXmlDoc.XmlResolver = null;
                               string strPreferencePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId) + "\\Preferences.dat";
-                              objXmlDoc.Load(strPreferencePath);
+                              objXmlDoc.LoadXml(File.ReadAllText(strPreferencePath));
                               if (objXmlDoc.HasChildNodes)
                               {
                                   XmlNodeList childNodes = objXmlDoc.ChildNodes;
@@ -622,7 +622,7 @@ namespace TickerPlant_UI
                                 XmlDocument objXmlDoc = new XmlDocument();
                                 objXmlDoc.XmlResolver = null;
                                 string strPreferencePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId) + "\\Preferences.dat";
-                                objXmlDoc.Load(strPreferencePath);
+                                objXmlDoc.LoadXml(File.ReadAllText(strPreferencePath));
                                 if (objXmlDoc.HasChildNodes)
                                 {
                                     XmlNodeList childNodes = objXmlDoc.ChildNodes;
@@ -739,13 +739,13 @@ namespace TickerPlant_UI
                 {
                     return 0;
                 }
-                string[] arrDirectoryPath = Directory.GetDirectories(m_strWorkSpaceFolderPath);
+                string[] arrDirectoryPath = Directory.GetDirectories(Path.GetDirectoryName(m_strWorkSpaceFolderPath), Path.GetFileName(m_strWorkSpaceFolderPath) + "\\*");
                 for (int i = 0; i < arrDirectoryPath.Length; i++)
                 {
                     ArrayList objAryLstWorkSheetNames = new ArrayList();
                     ArrayList objAryLstWorkSheetFiles = new ArrayList();
                     String strWorkSpacePath = arrDirectoryPath[i];
-                    string[] filesInDir = Directory.GetFiles(strWorkSpacePath);
+                    string[] filesInDir = Directory.GetFiles(Path.GetDirectoryName(strWorkSpacePath), Path.GetFileName(strWorkSpacePath) + "\\*");
                     // The last part of the path, whichever separator the system gives it with.
                     string[] arrPathSplit = strWorkSpacePath.Split('\\', '/');
                     bool bDefaultWSP = false;
@@ -765,7 +765,7 @@ namespace TickerPlant_UI
                     }
                     // WorkSpaceInfo.dat, when present, fixes the display order of sheets. It is
                     // skipped in the file list below so it never shows up as a sheet.
-                    string[] singleFile = Directory.GetFiles(arrDirectoryPath[i], "WorkSpaceInfo.dat");
+                    string[] singleFile = Directory.GetFiles(Path.GetDirectoryName(arrDirectoryPath[i]), Path.GetFileName(arrDirectoryPath[i]) + "\\WorkSpaceInfo.dat");
                     ArrayList objAryLstWorkSheetOrder = new ArrayList();
                     if (singleFile.Length > 0)
                     {
@@ -773,7 +773,7 @@ namespace TickerPlant_UI
                         objWorkSheetXMlDoc.XmlResolver = null;
                         try
                         {
-                            objWorkSheetXMlDoc.Load(singleFile[0]);
+                            objWorkSheetXMlDoc.LoadXml(File.ReadAllText(singleFile[0]));
                             // If the file has no WORKSHEETORDER element, indexing it throws. The
                             // inner catch logs the error and leaves the order list empty, so the
                             // remaining files are still added further down in directory order.
@@ -1009,7 +1009,7 @@ namespace TickerPlant_UI
                 // spaces or a leading digit makes Load throw, and the method then returns -1.
                 xmlWriter.Write("<" + strDestWorkSpace + "></" + strDestWorkSpace + ">");
                 xmlWriter.Close();
-                objXmlDoc.Load(strUserInfoFilePath);
+                objXmlDoc.LoadXml(System.IO.File.ReadAllText(strUserInfoFilePath));
                 XmlNodeList workSheetInfo = objXmlDoc.GetElementsByTagName(strDestWorkSpace);
                 XmlNode nodeUserInfo = workSheetInfo.Item(0);
 

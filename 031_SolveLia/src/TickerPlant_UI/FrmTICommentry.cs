@@ -386,7 +386,7 @@ namespace TickerPlant_UI
 
                 if (File.Exists(m_strNewsPreferenceFilePath))
                 {
-                    objFilter.Load(m_strNewsPreferenceFilePath);
+                    objFilter.LoadXml(File.ReadAllText(m_strNewsPreferenceFilePath));
 
                     XmlElement root = objFilter.DocumentElement;
 

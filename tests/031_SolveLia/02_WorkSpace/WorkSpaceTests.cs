@@ -37,20 +37,21 @@ namespace Tests.SolveLia
         public void ManagerListsTheSavedWorkSpacesAndAppliesTheCheckedOne()
         {
             string strUserId = "wsp" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            // The folder the main program saves workspaces in (the same string it makes), a folder a workspace.
+            // The folder the main program saves workspaces in, a folder a workspace, with the names it writes (folder + "\\" +
+            // name: under Mono each one name beside the start folder, README "Notes, Paths").
             string strFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + strUserId + "\\WorkSpace";
             Directory.CreateDirectory(strFolder);
             try
             {
-                Directory.CreateDirectory(Path.Combine(strFolder, "Intraday"));
-                File.WriteAllText(Path.Combine(strFolder, "Intraday", "Banks.wsp"), "");
-                File.WriteAllText(Path.Combine(strFolder, "Intraday", "Metals.wsp"), "");
+                Directory.CreateDirectory(strFolder + "\\Intraday");
+                File.WriteAllText(strFolder + "\\Intraday\\Banks.wsp", "");
+                File.WriteAllText(strFolder + "\\Intraday\\Metals.wsp", "");
                 // The order the user gave the sheets.
-                File.WriteAllText(Path.Combine(strFolder, "Intraday", "WorkSpaceInfo.dat"), "<WORKSPACE><WORKSHEETORDER>Metals~Banks</WORKSHEETORDER></WORKSPACE>");
-                Directory.CreateDirectory(Path.Combine(strFolder, "Equity"));
-                File.WriteAllText(Path.Combine(strFolder, "Equity", "Sheet1.wsp"), "");
-                Directory.CreateDirectory(Path.Combine(strFolder, "TPDefault1"));
-                File.WriteAllText(Path.Combine(strFolder, "TPDefault1", "Markets.wsp"), "");
+                File.WriteAllText(strFolder + "\\Intraday\\WorkSpaceInfo.dat", "<WORKSPACE><WORKSHEETORDER>Metals~Banks</WORKSHEETORDER></WORKSPACE>");
+                Directory.CreateDirectory(strFolder + "\\Equity");
+                File.WriteAllText(strFolder + "\\Equity\\Sheet1.wsp", "");
+                Directory.CreateDirectory(strFolder + "\\TPDefault1");
+                File.WriteAllText(strFolder + "\\TPDefault1\\Markets.wsp", "");
 
                 tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
                 stLogOn.UserId = Encoding.ASCII.GetBytes(strUserId);
@@ -93,7 +94,10 @@ namespace Tests.SolveLia
             }
             finally
             {
-                Directory.Delete(strFolder, true);
+                foreach (FileSystemInfo objEntry in new DirectoryInfo(Path.GetDirectoryName(strFolder)).GetFileSystemInfos(Path.GetFileName(strFolder) + "*"))
+                {
+                    objEntry.Delete();
+                }
             }
         }
 

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+using MsgCode = TickerPlant_UI.WebServiceConstant.MsgCode;
+
+namespace Tests.BriroDor
+{
+    // Two EQ/Markets windows opened as a user opens them (the main window started as Main starts it, the menu item clicked,
+    // the window found among the MDI children): what they need before they can ask for their data.
+    public class ReportData3Tests : IClassFixture<WrittenWindowsTests.MainProgram>
+    {
+        private readonly WrittenWindowsTests.MainProgram m_objMain;
+
+        public ReportData3Tests(WrittenWindowsTests.MainProgram f_objMain)
+        {
+            m_objMain = f_objMain;
+            m_objMain.Start();
+        }
+
+        private T Open<T>(string f_strMenuItem) where T : Form
+        {
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+            }
+            List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+            objItem.PerformClick();
+            Application.DoEvents();
+            return m_objMain.App.MdiChildren.Except(lstBefore).OfType<T>().Single();
+        }
+
+        // EQ > Bank Report: it opens with its header (criterion, portfolio, Apply) shown; the exchange-wide portfolio picked
+        // and Apply pressed, it asks for the LAS rates (TERMINAL_LAS_RATE_INFO, NSE) and lists the rows served.
+        [Fact]
+        public void BankReportListsTheRatesServedForThePortfolioPickedAndApply()
+        {
+            DataTable objServed = new DataTable("Table");
+            objServed.Columns.Add("sCompanyName");
+            objServed.Columns.Add("LASPrice", typeof(double));
+            objServed.Rows.Add("Reliance Industries Ltd", 1206.07);
+            objServed.Rows.Add("Infosys Ltd", 729.98);
+            DataSet objData = new DataSet();
+            objData.Tables.Add(objServed);
+            string strFile = Path.Combine(m_objMain.Folder, "Data_" + (int)MsgCode.TERMINAL_LAS_RATE_INFO + "_4.xml");
+            objData.WriteXml(strFile, XmlWriteMode.WriteSchema);
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<TickerPlant_UI.CFrmLASReport>("m_MenuItemLASReportToolStrip"))
+            {
+                FormFields.Get<ComboBox>(objWindow, "m_TPPortfolioComboBox").SelectedItem = "NSEEQ";
+                FormFields.Get<Button>(objWindow, "m_btnApply").PerformClick();
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                while (objGrid.Rows.Count != 2 && DateTime.Now < dtUntil)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(new[] { "Reliance Industries Ltd 1206.07", "Infosys Ltd 729.98" },
+                    objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sCompanyName"].Value + " " + r.Cells["LASPrice"].Value));
+            }
+            File.Delete(strFile);
+        }
+
+        // Markets > Market Movement: its range starts at today's start and the window is set up to the end (its title,
+        // which SetAttributes sets after the range); the range was written in a form its pickers refused.
+        [Fact]
+        public void MarketMovementOpensWithTodaysRange()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<TickerPlant_UI.CFrmScripWatch>("m_MenuItemMarketMovementToolStrip"))
+            {
+                Assert.Equal(DateTime.Today, FormFields.Get<DateTimePicker>(objWindow, "m_TPDateTimePickerFromDate").Value);
+                Assert.Equal("Market Movement", objWindow.Tag);
+            }
+        }
+    }
+}

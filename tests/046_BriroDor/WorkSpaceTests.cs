@@ -1,0 +1,155 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The user's folder, "<startup>\<user>" as the program spells it (under Mono one name beside the start folder, README
+    // "Notes, Paths"): what the main program writes there through its menus after a log-on (FeedTests.Terminal: the feed's
+    // stand-in, File > Login as demo) is read back from there. Menus are clicked as a user clicks them.
+    public class WorkSpaceTests
+    {
+        private static void PumpUntil(Func<bool> f_objCondition, int f_nTimeoutMs)
+        {
+            Stopwatch objWatch = Stopwatch.StartNew();
+            while (!f_objCondition())
+            {
+                Assert.True(objWatch.ElapsedMilliseconds < f_nTimeoutMs, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // Logs on and waits until the post-login work has enabled the data menus; the terminal's own answers (the
+        // workspace manager shown at the log-on closed) stop there, so that the test answers the dialogs it opens.
+        private static FeedTests.Terminal LogOn()
+        {
+            FeedTests.Terminal objTerminal = new FeedTests.Terminal();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                {
+                    objTerminal.LogOn("demo", "demo123");
+                    PumpUntil(() => FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarket").Enabled, 150000);
+                    PumpUntil(() => !Application.OpenForms.OfType<CFrmWorkSpaceManager>().Any(), 10000);
+                }
+                FormFields.Get<System.Windows.Forms.Timer>(objTerminal, "m_objAnswerTimer").Stop();
+                return objTerminal;
+            }
+            catch
+            {
+                objTerminal.Dispose();
+                throw;
+            }
+        }
+
+        // Clicks the menu item; a modal dialog that it opens is answered by f_objAnswer, from a timer.
+        private static void Click(Form f_objApp, string f_strMenuItem, Action<Form> f_objAnswer = null)
+        {
+            using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                objTimer.Tick += (s, e) =>
+                {
+                    Form objDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.GetType().Name != "MessageBoxForm");
+                    if (objDialog != null && f_objAnswer != null)
+                    {
+                        objTimer.Stop();
+                        f_objAnswer(objDialog);
+                    }
+                };
+                objTimer.Start();
+                FormFields.Get<ToolStripMenuItem>(f_objApp, f_strMenuItem).PerformClick();
+            }
+            Application.DoEvents();
+        }
+
+        // What the user folder's entries spelled "<startup>\demo\<f_strName>..." are, beside the start folder.
+        private static void DeleteUserEntries(string f_strName)
+        {
+            DirectoryInfo objParent = new DirectoryInfo(Path.GetDirectoryName(Application.StartupPath));
+            foreach (FileSystemInfo objEntry in objParent.GetFileSystemInfos(Path.GetFileName(Application.StartupPath) + "\\demo\\" + f_strName + "*").OrderByDescending(f => f.Name.Length))
+            {
+                objEntry.Delete();
+            }
+        }
+
+        // File > New WorkSpace, Markets > Market Watch, File > Save WorkSpace; a new workspace then closes the watch, and the
+        // saved one, ticked in File > WorkSpace Manager and applied, opens it again from the saved sheet.
+        [Fact]
+        public void SavedWorkSpaceOpensAgainFromTheWorkSpaceManager()
+        {
+            DeleteUserEntries("WorkSpace");
+            try
+            {
+                using (FeedTests.Terminal objTerminal = LogOn())
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                {
+                    Form objApp = objTerminal.App;
+                    Click(objApp, "m_MenuItemNewWorkSpace");
+                    Click(objApp, "m_MenuItemMarketwatch");
+                    Assert.Single(objApp.MdiChildren.OfType<CfrmMarketWatch>());
+                    string strWorkSpace = FormFields.Get<ToolStripItem>(objApp, "m_MenuItemTextBoxWrkSpaceName").Text;
+                    Click(objApp, "m_MenuItemSaveWorkSpace");
+                    Assert.Contains("WorkSpace {" + strWorkSpace + "} Saved Successfully !", objBoxes.Texts);
+
+                    Click(objApp, "m_MenuItemNewWorkSpace");
+                    Assert.Empty(objApp.MdiChildren.OfType<CfrmMarketWatch>());
+
+                    string[] arrListed = null;
+                    Click(objApp, "m_MenuItemWrkSpaceMngr", objManager =>
+                    {
+                        TreeNode objNode = FormFields.Get<TreeView>(objManager, "m_TreeViewUserWorkSpaceList").Nodes.Cast<TreeNode>().Single(n => n.Text == strWorkSpace);
+                        arrListed = objNode.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                        objNode.Checked = true;
+                        FormFields.Get<Button>(objManager, "m_BtnApply").PerformClick();
+                        objManager.Close();
+                    });
+                    Assert.Equal(new[] { "WorkSheet1" }, arrListed);
+                    Assert.Single(objApp.MdiChildren.OfType<CfrmMarketWatch>());
+                }
+            }
+            finally
+            {
+                DeleteUserEntries("WorkSpace");
+            }
+        }
+
+        // Tools > Preferences: the preferred exchange picked and saved (OK) is what the user's Preferences.dat gives back,
+        // to the program (CUIFunctions.GetPreferredExchange) and to the dialog opened again.
+        [Fact]
+        public void PreferenceSavedInTheDialogIsReadBack()
+        {
+            string strBefore = null, strShownAgain = null;
+            using (FeedTests.Terminal objTerminal = LogOn())
+            using (new MessageBoxCatcher())
+            {
+                Click(objTerminal.App, "m_MenuItemPreferences", objDialog =>
+                {
+                    ComboBox objCombo = FormFields.Get<ComboBox>(objDialog, "m_ComboPreferredExchange");
+                    strBefore = objCombo.Text;
+                    objCombo.SelectedItem = strBefore == "MCX" ? "BSE" : "MCX";
+                    FormFields.Get<Button>(objDialog, "m_BtnOK").PerformClick();
+                });
+                string strSaved = strBefore == "MCX" ? "BSE" : "MCX";
+                Assert.Equal(strSaved, CUIFunctions.GetPreferredExchange("demo"));
+
+                // opened again it shows the saved choice; the user sets the earlier one back
+                Click(objTerminal.App, "m_MenuItemPreferences", objDialog =>
+                {
+                    ComboBox objCombo = FormFields.Get<ComboBox>(objDialog, "m_ComboPreferredExchange");
+                    strShownAgain = objCombo.Text;
+                    objCombo.SelectedIndex = objCombo.FindStringExact(strBefore);
+                    FormFields.Get<Button>(objDialog, "m_BtnOK").PerformClick();
+                });
+                Assert.Equal(strSaved, strShownAgain);
+            }
+        }
+    }
+}
