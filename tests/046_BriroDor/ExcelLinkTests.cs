@@ -149,6 +149,9 @@ namespace Tests.BriroDor
                 {
                     App.consumerThread.Abort();
                 }
+                // the news refresh timer stopped, as the program's log-off stops it (66.cs): a disposed window's timer
+                // would still tick into the next test and ask the news service
+                App.CloseRefreshTimer();
                 App.Dispose();
                 // under Mono a NativeWindow given a window's handle hears nothing of the window's end: the terminal's channel
                 // window is closed here, or the next test's add-in would reach this terminal too

@@ -160,6 +160,9 @@ namespace Tests.BriroDor
             public void Dispose()
             {
                 m_objAnswerTimer.Dispose();
+                // the news refresh timer stopped, as the program's log-off stops it (66.cs): a disposed window's timer
+                // would still tick into the next test and ask the news service
+                App.CloseRefreshTimer();
                 App.Dispose();
                 if (!m_objServer.HasExited)
                 {

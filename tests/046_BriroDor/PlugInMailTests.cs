@@ -174,6 +174,9 @@ namespace Tests.BriroDor
                 m_objAnswerTimer.Dispose();
                 if (App != null)
                 {
+                    // the news refresh timer stopped, as the program's log-off stops it (66.cs): a disposed window's timer
+                    // would still tick into the next test and ask the news service
+                    App.CloseRefreshTimer();
                     App.Dispose();
                 }
                 // the news windows' worker (a foreground thread, started by a story read), ended as the program's exit
