@@ -9,16 +9,20 @@ cd tests/bin/Debug
 # The tests run in the runner's own domain, with the tests' configuration as the runner's: under Mono, in a domain of
 # its own, the windows' appSettings (ChartWebPathURL) went missing once a web-service proxy had read its settings.
 cp tests.dll.config xunit.console.exe.config
-# Five runner processes, 031's windows in one, the main program's (046) in another, its Excel links' in a third and the
-# rest in the fourth: windows
+# Runner processes: 031's windows in one, the rest but 046 in another, and one for each class of the main program's
+# (046): windows
 # that a test leaves behind keep their timers and waiting requests in the process, and in one process of all the windows
 # they slowed the later windows' replies past their tests' waits; a started main program (its preferences and settings,
 # kept in statics) changes how the other parts' windows show; after other main windows of the same process, the DDE
-# items of the Excel links' test were not advised. The workspace tests run last, in a fifth: the workspace they save
-# for the user is opened by every later start in the folder, and a window's close then threw (DeleteEntryFromWorkSheet).
+# items of the Excel links' test were not advised, and a window's close threw (DeleteEntryFromWorkSheet): each class of
+# 046's tests runs in a process of its own, in a fixed order.
 status=0
 run=0
-for filter in "-namespace Tests.SolveLia" "-namespace Tests.BriroDor -noclass Tests.BriroDor.ExcelLinkTests -noclass Tests.BriroDor.WorkSpaceTests" "-class Tests.BriroDor.ExcelLinkTests" "-nonamespace Tests.SolveLia -nonamespace Tests.BriroDor" "-class Tests.BriroDor.WorkSpaceTests"; do
+filters=("-namespace Tests.SolveLia" "-nonamespace Tests.SolveLia -nonamespace Tests.BriroDor")
+for class in StartTests WrittenWindowsTests MenuTests MenuFaultTests ReportData2Tests ReportData3Tests FeedTests ExcelLinkTests PlugInMailTests TickerUpdateTests WorkSpaceTests; do
+    filters+=("-class Tests.BriroDor.$class")
+done
+for filter in "${filters[@]}"; do
     run=$((run + 1))
     results="results$run.xml"
     rm -f "$results"
