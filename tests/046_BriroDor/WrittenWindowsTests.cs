@@ -73,6 +73,9 @@ namespace Tests.BriroDor
                 Set("m_strUserId", CCommonFunctions.RemoveTrailingNullChar(stResponse.UserId));
                 m_lstStartFiles.Add(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + Get<string>("m_strUserId") + "\\Preferences.dat");
                 FormFields.Call(App, "CreatePreferencesFile");
+                // The worksheets' table, as the post-log-on step makes it before LoadPreferences: the new workspace's
+                // windows are entered in it, and a window's close looks its entry up there.
+                Set("m_objHashTableWorkSheetInfo", new System.Collections.Hashtable());
                 // A first log-on has no workspace: LoadPreferences ends in the workspace manager (a modal dialog), closed
                 // unanswered here, after which the program makes a new workspace.
                 using (new MessageBoxCatcher())
