@@ -158,6 +158,9 @@ namespace BriroDor
             while (true)
             {
                 m_objMRE.WaitOne();
+                // Reset before the count is taken, so that an item enqueued while the batch is sent
+                // signals the next wake-up.
+                m_objMRE.Reset();
                 // The count is taken once as a snapshot. Items enqueued during the loop are left
                 // for the next wake-up.
                 int cnt = PendingData.Count;
@@ -168,9 +171,6 @@ namespace BriroDor
                 }
 
                 Console.WriteLine("Send Pendind Data " + cnt.ToString());
-                // Reset only after draining, so a signal raised while the batch was being sent is
-                // not acted on until the next Set.
-                m_objMRE.Reset();
             }
         }
         private void PendingData_enqueueEvent()
@@ -614,7 +614,6 @@ namespace BriroDor
                                         m_objArrayListUpdatedID.Add(m_objAppKeyCollection[strKey]);
                                         stPendingData stp = new stPendingData();
                                         stp.item = strKey;
-                                        PendingData.Enqueue(stp);
                                         // Values for "#S#" keys, and empty values, stay strings.
                                         // Everything else must parse as a double, or the exception
                                         // aborts the rest of this payload.
@@ -626,6 +625,8 @@ namespace BriroDor
                                         {
                                             m_objDataDepository[strKey] = Convert.ToDouble(MyArray3[1]);
                                         }
+                                        // queued once the value is stored, so that the advise sends it
+                                        PendingData.Enqueue(stp);
                                         // A missing unique key converts to 0 here, so only keys
                                         // with exactly one subscriber get buffered.
                                         if (Convert.ToInt32(m_objUniqueKeyhash[lUniqueKey]) == 1)
@@ -658,7 +659,6 @@ namespace BriroDor
                                         {
                                             stPendingData stp = new stPendingData();
                                             stp.item = strKey;
-                                            PendingData.Enqueue(stp);
                                             if (strKey.Contains("#S#") || Convert.ToString(MyArray3[1]) == "")
                                             {
                                                 m_objDataDepository[strKey] = Convert.ToString(MyArray3[1]);
@@ -667,6 +667,7 @@ namespace BriroDor
                                             {
                                                 m_objDataDepository[strKey] = Convert.ToDouble(MyArray3[1]);
                                             }
+                                            PendingData.Enqueue(stp);
                                             if (m_objHashOfflineTicks.Contains(strKey))
                                                 m_objHashOfflineTicks.Remove(strKey);
                                         }
