@@ -13,9 +13,8 @@ cp tests.dll.config xunit.console.exe.config
 # (046): windows
 # that a test leaves behind keep their timers and waiting requests in the process, and in one process of all the windows
 # they slowed the later windows' replies past their tests' waits; a started main program (its preferences and settings,
-# kept in statics) changes how the other parts' windows show; after other main windows of the same process, the DDE
-# items of the Excel links' test were not advised: each class of 046's tests runs in a process of its own, in a fixed
-# order.
+# kept in statics) changes how the other parts' windows show, and its timers and workspace stay in its process: each
+# class of 046's tests runs in a process of its own, in a fixed order.
 status=0
 run=0
 filters=("-namespace Tests.SolveLia" "-nonamespace Tests.SolveLia -nonamespace Tests.BriroDor")
