@@ -84,8 +84,8 @@ namespace Tests.SolveLia.RateCalculators
                 Panel pnlProgress = FormFields.Get<Panel>(objForm, "m_PanelFront");
                 PumpUntil(() => objRequests.Count >= 1 && !pnlProgress.Visible);
 
-                // The user picks month-wise rates and the pair.
-                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxMonthRates").Text = "Month Wise Rates";
+                // The user picks the pair; a pair other than the four rupee pairs opens on month-wise rates, and that
+                // choice asks for the pair.
                 FormFields.Get<ComboBox>(objForm, "m_TPComboBoxCurrencyName").Text = "EURUSD";
 
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
