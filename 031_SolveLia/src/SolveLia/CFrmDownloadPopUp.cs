@@ -31,6 +31,13 @@ namespace TickerPlant_UI
 
         public void PerformStepForProgressBar()
         {
+            // The download's worker thread calls this: under Mono a control's drawing state is not safe across threads
+            // (a step taken there while the window painted crashed in GDI+), so the step is taken on the window's thread.
+            if (InvokeRequired && IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(PerformStepForProgressBar));
+                return;
+            }
             // Default Step 10 and Maximum 100: ten calls fill the bar, later calls stay full.
             m_ProgressBarDownloadStatus.PerformStep();
         }
