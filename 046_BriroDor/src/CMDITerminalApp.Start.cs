@@ -91,5 +91,19 @@ namespace BriroDor
             SetScreenLastPoint();
             CUIFunctions.ScreenLastPoint = ScreenLastPoint;
         }
+
+        /// <summary>
+        /// The window is AutoSize (441.cs). Mono's Form.OnLayout returns before laying out the children of an AutoSize
+        /// form whose size already fits them, so the menu's panel, the tool strip panels and the MDI client kept the
+        /// designer's sizes (1x1): they are laid out here as Windows lays them out.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            if (AutoSize)
+            {
+                LayoutEngine.Layout(this, levent);
+            }
+        }
     }
 }

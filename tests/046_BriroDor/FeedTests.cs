@@ -178,7 +178,7 @@ namespace Tests.BriroDor
 
         // Pumps the message loop (the library's posts of 1125 and the post-login worker's completion arrive through it)
         // until the condition holds; fails after the timeout.
-        private static void WaitFor(Func<bool> f_objCondition, int f_nTimeoutMs)
+        internal static void WaitFor(Func<bool> f_objCondition, int f_nTimeoutMs)
         {
             Stopwatch objWatch = Stopwatch.StartNew();
             while (!f_objCondition())

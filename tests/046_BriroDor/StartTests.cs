@@ -98,6 +98,33 @@ namespace Tests.BriroDor
             }
         }
 
+        // The main window laid out as Windows lays it out (Mono's Form.OnLayout skipped the children of the AutoSize window:
+        // the menu bar and the MDI client stayed 1 pixel wide, and every window opened from a menu was inside it).
+        [Fact]
+        public void MenuBarAndTheWindowsOpenedFromTheMenusFillTheClientArea()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                global::BriroDor.CMDITerminalApp objApp = objTerminal.App;
+                Assert.Equal(objApp.ClientSize.Width, FormFields.Get<MenuStrip>(objApp, "m_MainMenu").Width);
+                objTerminal.LogOn("demo", "demo123");
+                FeedTests.WaitFor(() => FormFields.Get<ToolStripMenuItem>(objApp, "m_MenuItemMarket").Enabled, 60000);
+
+                FormFields.Get<ToolStripMenuItem>(objApp, "m_MenuItemMarketwatch").PerformClick();
+                Form objWatch = objApp.MdiChildren.OfType<TickerPlant_UI.CfrmMarketWatch>().Single();
+                // not painted (painting its arrow images through libgdiplus hangs this Mono, as in FeedTests): its place is read
+                objWatch.Visible = false;
+                // the watch's MDI client fills the client area between the docked bars
+                Assert.IsType<MdiClient>(objWatch.Parent);
+                List<Control> lstDocked = objApp.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+                int nTop = lstDocked.Where(c => c.Dock == DockStyle.Top).Select(c => c.Bottom).DefaultIfEmpty(0).Max();
+                int nBottom = lstDocked.Where(c => c.Dock == DockStyle.Bottom).Select(c => c.Top).DefaultIfEmpty(objApp.ClientSize.Height).Min();
+                Assert.Equal(new System.Drawing.Rectangle(0, nTop, objApp.ClientSize.Width, nBottom - nTop), objWatch.Parent.Bounds);
+                Assert.Equal(objApp.ClientSize.Width, FormFields.Get<MenuStrip>(objApp, "m_MainMenu").Width);
+            }
+        }
+
         [Fact]
         public void StartOpensTheMainWindowLoggedOutWithItsMenus()
         {

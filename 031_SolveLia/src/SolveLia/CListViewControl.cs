@@ -278,7 +278,9 @@ namespace TickerPlant_UI
         {
             IntPtr Hwnd = SendMessage(this.Handle, LVM_GETHEADER, IntPtr.Zero, IntPtr.Zero);
             RECT m_ObjectRect = new RECT();
-            GetWindowRect(Hwnd, ref m_ObjectRect);
+            // no header window (Mono answers 0, and has no GetWindowRect): the height reads 0
+            if (Hwnd != IntPtr.Zero)
+                GetWindowRect(Hwnd, ref m_ObjectRect);
 
             int headerHeight = m_ObjectRect.bottom - m_ObjectRect.top;
 

@@ -322,10 +322,12 @@ namespace TickerPlant_UI
         public void GetColumnHeader(out RECT f_objRect)
         {
             // The returned handle is the header window, and GetWindowRect fills the rectangle in
-            // screen coordinates.
+            // screen coordinates. With no header window (Mono answers 0, and has no GetWindowRect)
+            // the rectangle stays empty, as GetWindowRect leaves it for a null handle.
             IntPtr hHandle = SendMessage(this.Handle, (uint)0x101F, IntPtr.Zero, IntPtr.Zero);
             f_objRect = new RECT();
-            GetWindowRect(hHandle, ref f_objRect);
+            if (hHandle != IntPtr.Zero)
+                GetWindowRect(hHandle, ref f_objRect);
         }
         #endregion list view + embedded control
     }
