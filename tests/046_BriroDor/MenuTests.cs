@@ -75,6 +75,9 @@ namespace Tests.BriroDor
             using (new MessageBoxCatcher())
             using (Form objWindow = Open<global::BelbeNor.CFrmMostActiveUnderlyings>("m_MenuItemMostActiveUnderlyings"))
             {
+                // it opens at the base form's size (frmUIBase's 860x305, scaled to the font), as its constructor asks, not as a
+                // bare title bar
+                Assert.True(objWindow.ClientSize.Width >= 860 && objWindow.ClientSize.Height >= 305, objWindow.ClientSize.ToString());
                 DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
                 PumpUntil(() => objGrid.Rows.Count == 2);
                 Assert.Equal(new[] { "NIFTY 125400", "RELIANCE 45120" },

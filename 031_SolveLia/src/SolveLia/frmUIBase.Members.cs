@@ -36,6 +36,9 @@ namespace TickerPlant_UI
         public frmUIBase()
         {
             InitializeComponent();
+            // the base form's size: the windows that take "the base-class defaults" (Size = m_nWidth x m_nHeight) open at it
+            m_nWidth = Width;
+            m_nHeight = Height;
         }
 
         #endregion
