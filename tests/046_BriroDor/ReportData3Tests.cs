@@ -68,6 +68,36 @@ namespace Tests.BriroDor
             File.Delete(strFile);
         }
 
+        // FX > FEDAI - Forex Revaluation Report: it opens (the menu's click returns) and lists the month's rates served
+        // for its request (TERMINAL_FEDAI_NEW_REPORT, segment 47); the program hung on opening it.
+        [Fact]
+        public void FedaiRevaluationReportOpensAndListsTheRatesServed()
+        {
+            DataSet objData = new DataSet();
+            DataTable objRates = objData.Tables.Add("Table");
+            foreach (string strColumn in new[] { "Code", "SPOT", "1M", "2M", "3M", "4M", "5M", "6M", "7M", "8M", "9M", "12M", "nFTCode" })
+                objRates.Columns.Add(strColumn);
+            objRates.Rows.Add("USD", "84.6225", "84.78", "", "", "", "", "", "", "", "", "86.48", "30001");
+            objRates.Rows.Add("EUR", "91.8150", "92.03", "", "", "", "", "", "", "", "", "94.40", "30002");
+            objData.Tables.Add("Notes").Columns.Add("sNote");
+            string strFile = Path.Combine(m_objMain.Folder, "Data_" + (int)MsgCode.TERMINAL_FEDAI_NEW_REPORT + "_47.xml");
+            objData.WriteXml(strFile, XmlWriteMode.WriteSchema);
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<TickerPlant_UI.CfrmFedaiReport_New>("m_ToolStripMenuItemFedai_Report"))
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                while (objGrid.Rows.Count != 2 && DateTime.Now < dtUntil)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal(new[] { "USD 84.6225 86.48", "EUR 91.8150 94.40" },
+                    objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Code"].Value + " " + r.Cells["SPOT"].Value + " " + r.Cells["12M"].Value));
+            }
+            File.Delete(strFile);
+        }
+
         // Markets > Market Movement: its range starts at today's start and the window is set up to the end (its title,
         // which SetAttributes sets after the range); the range was written in a form its pickers refused.
         [Fact]

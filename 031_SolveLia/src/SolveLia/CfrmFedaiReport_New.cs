@@ -794,7 +794,9 @@ namespace TickerPlant_UI
             // place, because FillFilterCriteria reads them.
             FormAndProcessRequest(ref m_stRequestStructure);
 
-            m_dgvGridView.AutoSize = true;
+            // The grid is not made AutoSize: it is docked to fill the window, which sizes it (Windows lays a docked
+            // grid out so); under Mono an AutoSize grid sets its own size at each paint, the dock takes it back, and
+            // the window repaints without end.
             // The Apply button is hidden. Requests are sent by month changes and "ALL" ticks
             // instead.
             m_BtnApply.Visible = false;

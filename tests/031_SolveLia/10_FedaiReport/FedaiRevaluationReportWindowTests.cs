@@ -55,8 +55,6 @@ namespace Tests.SolveLia.FedaiReport
                 };
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
-                // Load makes the grid AutoSize; Mono's grid then resizes itself in every paint, without end.
-                dgvGrid.AutoSize = false;
 
                 PumpUntil(() => dgvGrid.Rows.Count == 2);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_FEDAI_NEW_REPORT + "/47/4|", objRequests[0]);
