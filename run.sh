@@ -3,19 +3,24 @@
 # beside BriroDor.exe), starts the web services' stand-in on 127.0.0.1:18046 (the port BriroDor.exe.config names; it
 # serves the files of 046_BriroDor/bin/WebServices, where the report data sets of 046_BriroDor/ReportData are copied) and
 # the feed's stand-in on 127.0.0.1:7000 (the log-on balancer's address in ClientConfiguration.xml; its users and
-# touchlines are copied from 046_BriroDor/FeedData to 046_BriroDor/bin/FeedData, where lines can be added), then runs
-# BriroDor.exe in its own folder under Mono, with the stand-ins of regsvr32 (stubs/regsvr32) on the PATH and of a
-# browser engine (stubs/MonoWebKit) chosen, in a virtual display where there is none. Arguments are handed to BriroDor.exe.
+# touchlines are copied from 046_BriroDor/FeedData to 046_BriroDor/bin/FeedData, where lines can be added) and the option
+# pricing service's stand-in on 127.0.0.1:18048 (market data in bin/FeedData/optionpricing.txt), then runs BriroDor.exe
+# in its own folder under Mono, with that stand-in as its web proxy (http_proxy; the option pricer calls a fixed outside
+# host, and no_proxy keeps the terminal's own services on 127.0.0.1 direct), the stand-ins of regsvr32 (stubs/regsvr32)
+# on the PATH and of a browser engine (stubs/MonoWebKit) chosen, in a virtual display where there is none. Arguments are
+# handed to BriroDor.exe.
 set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build Program.sln -c Debug -nologo -v q
 mkdir -p 046_BriroDor/bin/WebServices 046_BriroDor/bin/FeedData
 cp -n 046_BriroDor/ReportData/* 046_BriroDor/bin/WebServices/
 cp -n 046_BriroDor/FeedData/* 046_BriroDor/bin/FeedData/
+mono stubs/OptionPricing/bin/Debug/OptionPricingStandIn.exe 18048 046_BriroDor/bin/FeedData/optionpricing.txt &
+OPTIONPRICING=$!
 mono stubs/WebServices/bin/Debug/WebServicesStandIn.exe 18046 046_BriroDor/bin/WebServices &
 WEBSERVICES=$!
 mono stubs/FeedServer/bin/Debug/FeedServer.exe 7000 046_BriroDor/bin/FeedData/users.txt 046_BriroDor/bin/FeedData/touchlines.txt &
-trap 'kill $WEBSERVICES $! 2>/dev/null || true' EXIT
+trap 'kill $OPTIONPRICING $WEBSERVICES $! 2>/dev/null || true' EXIT
 cd 046_BriroDor/bin/Debug
-export PATH="$PWD/../../../stubs/regsvr32:$PATH" MONO_BROWSER_ENGINE=webkit
+export PATH="$PWD/../../../stubs/regsvr32:$PATH" MONO_BROWSER_ENGINE=webkit http_proxy=http://127.0.0.1:18048 no_proxy=127.0.0.1,localhost
 if [ -n "$DISPLAY" ]; then mono BriroDor.exe "$@"; else xvfb-run -a mono BriroDor.exe "$@"; fi
