@@ -124,7 +124,8 @@ namespace TickerPlant_Insurance
                     {
                         objDataTable = new DataTable();
                         objDataTable.TableName = "InsurerMasterDetail";
-                        objDataTable.Columns .Add("FTCode");
+                        // typed as the code it holds: the insurer windows pick their default insurer by its int FT code
+                        objDataTable.Columns .Add("FTCode", typeof(int));
                         objDataTable.Columns .Add("CompanyName");        
                         m_objDataSetInsurerMasterDetails.Tables.Add(objDataTable);
                     }

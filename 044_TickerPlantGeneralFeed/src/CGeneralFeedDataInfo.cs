@@ -27,6 +27,14 @@ namespace TickerPlant_GeneralFeed
         }
 
         /// <summary>
+        /// The mandi sources (niscomp, ssource) of one category, commodity, variety, state and mandi.
+        /// </summary>
+        public DataTable GetMandiSourceScripInfo(string f_Category, string f_Commodity, string f_Variety, string f_State, string f_Mandi)
+        {
+            return m_objGeneralFeedScripInfo.GetMandiSourceScripInfo(f_Category, f_Commodity, f_Variety, f_State, f_Mandi);
+        }
+
+        /// <summary>
         /// The mandi source scrips of one category, commodity, variety, state, mandi and source.
         /// </summary>
         public DataTable GetMandiSourceScripInfo(string f_Category, string f_Commodity, string f_Variety, string f_State, string f_Mandi, string f_strMandiSource)

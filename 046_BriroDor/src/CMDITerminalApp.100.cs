@@ -134,13 +134,14 @@ namespace BriroDor
                                         nMsgCode = GetMsgCodeForPlugInInterface(nSegmentId, nInstrumentType, Convert.ToInt32(strScripInfo), ref strSeries);
 
                                         // New feed requests add the series and a trailing "N" to
-                                        // the key. For example, segment 1, instrument 2, code
-                                        // 26000 and series "EQ" give "1|2|26000|EQ|N". Type 2
-                                        // requests use the three-part form.
+                                        // the key. The key and the request carry the feed's NSE
+                                        // equity instrument type (1), as its touchlines do, not
+                                        // the plug-in's 2: code 2885 and series "EQ" give
+                                        // "4|1|2885|EQ|N". Type 2 requests use the three-part form.
                                         if (nRequestType == CommonConstants.TERMINAL_REQUEST_FEED_TYPE_NEW )
                                         {
                                             strScripKey = nSegmentId.ToString() + "|" +
-                                                              nInstrumentType.ToString() + "|" +
+                                                              TickerPlant_NSE.TPSEGMENT_NSE.EQ.ToString() + "|" +
                                                               strScripInfo.Trim() + "|" +
                                                               strSeries + "|" +
                                                               "N";                                         
@@ -148,7 +149,7 @@ namespace BriroDor
                                         else if (nRequestType == 2)
                                         {
                                             strScripKey = nSegmentId.ToString() + "|" +
-                                                              nInstrumentType.ToString() + "|" +
+                                                              TickerPlant_NSE.TPSEGMENT_NSE.EQ.ToString() + "|" +
                                                               strScripInfo.Trim();
                                         }                                        
 
@@ -162,7 +163,7 @@ namespace BriroDor
                                                 // remaining fields follow the same layout as the
                                                 // scrip key.
                                                 strPortfolioRequestInfo = nSegmentId.ToString() + "|" +
-                                                    nInstrumentType.ToString() + "|" +
+                                                    TickerPlant_NSE.TPSEGMENT_NSE.EQ.ToString() + "|" +
                                                     nMsgCode.ToString() + "|" +
                                                     strScripInfo.Trim() + "|" +
                                                     strSeries + "|" +
@@ -172,7 +173,7 @@ namespace BriroDor
                                         else if (nRequestType == 2)
                                         {
                                             strPortfolioRequestInfo = nSegmentId.ToString() + "|" +
-                                                                              nInstrumentType.ToString() + "|" +
+                                                                              TickerPlant_NSE.TPSEGMENT_NSE.EQ.ToString() + "|" +
                                                                               nMsgCode.ToString() + "|" +
                                                                               strScripInfo.Trim();
                                         }

@@ -388,6 +388,10 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitializePRECIOUSMETALInfo()", "InitialisePreciousMetalMasterFileInfo() Failed.", 11);
                     return -1;
                 }
+                // The metals' symbols, the list the international spot market report offers (CUIFunctions.GetSymbolMasterInfo).
+                ArrayList l_objPreciousMetalSymbols = new ArrayList();
+                m_objPRECIOUSMETALDataInfo.GetPreciousMetalSymbol(ref l_objPreciousMetalSymbols);
+                CUIFunctions.SetSymbolMasterInfo(l_objPreciousMetalSymbols);
             }
             return 0;
         }

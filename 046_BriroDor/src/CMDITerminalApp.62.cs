@@ -563,6 +563,8 @@ namespace BriroDor
 
             // a touchline of a scrip of the running ticker goes to the ticker page (TickerFeed.cs)
             SendTouchlineToTicker(f_objGeneralMessage);
+            // and one of a scrip that alerts watch, or that a plug-in asked for, to them (AlertsAndPlugInFeed.cs)
+            SendTouchlineToAlertsAndPlugIn(f_objGeneralMessage);
 
             // Enterprise-wide news on the energy segment is sent to the ticker only while the news
             // ticker menu is checked. The same message still goes on to the general and news

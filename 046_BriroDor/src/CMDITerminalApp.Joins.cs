@@ -1375,6 +1375,22 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessQuoteWindowInfo() Failed <" + f_strExcelKey + ">.", 1);
                 }
             }
+            // the alerts' and the plug-in's keys (no sheet: ProcessAlertInfo, GetLorvaDexData): each scrip loaded and subscribed
+            // as for a quote window, under its scrip key (the key without its message code), so that its touchlines reach
+            // them through the dispatch (SendTouchlineToAlertsAndPlugIn)
+            for (int l_nKey = 0; string.IsNullOrEmpty(f_strExcelKey) && l_nKey < f_objKeyCollection.Count; l_nKey++)
+            {
+                string[] l_strParts = Convert.ToString(f_objKeyCollection[l_nKey]).Split('|');
+                try
+                {
+                    if (l_strParts.Length > 3 && -1 == ProcessQuoteWindowInfo(null, 0, l_strParts[0] + "|" + l_strParts[1] + "|" + string.Join("|", l_strParts, 3, l_strParts.Length - 3)))
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessQuoteWindowInfo() Failed <" + f_objKeyCollection[l_nKey] + ">.", 1);
+                }
+                catch (Exception l_objException)
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", l_objException.Message + " <" + f_objKeyCollection[l_nKey] + ">.", 1);
+                }
+            }
             if (-1 == ProcessPortfolioForAttach(null, f_objKeyCollection))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessPortfolioForAttach() Failed <" + f_strExcelKey + ">.", 1);

@@ -11,7 +11,8 @@ namespace BriroDor
         public const int TERMINAL_TRACE_INFO = 2;
         public const int TP_CONTRIBUTERS = 85;
         public const int INSTRUMENT_TYPE_FUT = 4;
-        public const int TERMINAL_REQUEST_FEED_TYPE_NEW = 5;
+        // the plug-in's data request by ISIN: request type 1, beside each segment's FT-code request (BSE 3, NSE 2) that 97.cs lets through
+        public const int TERMINAL_REQUEST_FEED_TYPE_NEW = 1;
         public const int INTL_FOREX = 12;
         public const int INSTRUMENT_TYPE_SPOT = 2;
         public const int GENERAL_FEED = 47;
@@ -19,7 +20,9 @@ namespace BriroDor
         public const int GENERAL_FEED_RBI_REF_RATE = 7;
         public const int TPC_CROSS_CURRENCY_INSTRUMENT_TYPE = 8;
         public const int INSTRUMENT_TYPE_EQ = 1;
-        public const int INSTRUMENTTYPE_INDEX = 9;
+        // the plug-in's NSE instrument type (97.cs takes NSE requests of type 2 only): GetMsgCodeForPlugInInterface looks its
+        // FT code up as an index, else reads the equity scrip's series
+        public const int INSTRUMENTTYPE_INDEX = 2;
         public const char FEED_REQUEST_KEY_DELIMITER = '|';
         public const int LME_Plastic = 10;
         public const int NCX = 35;
@@ -84,7 +87,7 @@ namespace BriroDor
         public const int MSGCODE_TERMINAL_BSE_INDEX = 52;
         public const int BURSAMALAYSIA = 50;
         public const int MCX = 2;
-        public const int TERMINAL_SEGMENT_NSE_CASH = 53;
+        public const int TERMINAL_SEGMENT_NSE_CASH = 4;
         public const int TULLETT_FOREX_OPTION = 54;
         public const int BURSAMALAYSIAFAO = 55;
         public const int ECOIND_WORLD = 56;
@@ -106,7 +109,7 @@ namespace BriroDor
         public const int LME_Metal = 67;
         public const int FBIL_BENCHMARK_INSTRUMENT_TYPE = 68;
         public const int ICE_EUROPE_COMMODITY_INSTRUMENT_TYPE = 69;
-        public const int TERMINAL_SEGMENT_BSE_CASH = 70;
+        public const int TERMINAL_SEGMENT_BSE_CASH = 3;
         public const int NYMEX = 8;
         public const int GLOBALINDICES = 42;
         public const int CNTRL_BCAST_PROFILE_REQ = 71;

@@ -654,7 +654,8 @@ namespace TickerPlant_Common
     /// </summary>
     public static class TP_MARKET_CODES
     {
-        public const int NSE_SEGIND = 1;
+        // the privilege check's segment of NSE: the feed's segment id (4, as the users' segment privileges name it)
+        public const int NSE_SEGIND = 4;
     }
 
     /// <summary>
@@ -663,11 +664,13 @@ namespace TickerPlant_Common
     /// </summary>
     public static class NSECM_SECTORCODES
     {
-        public const int FUTOPTSTKPLUS = 1;
-        public const int EQALL = 2;
-        public const int WDM = 3;
+        // NSE's instrument types within its segment, as the feed's InfoFeedNSEInstrumentTypes (057): equity 1,
+        // derivatives 2, WDM 4, corporate bonds 5, debt 6
+        public const int FUTOPTSTKPLUS = 2;
+        public const int EQALL = 1;
+        public const int WDM = 4;
         public const int CORPBOND = 5;
-        public const int DEBT = 4;
+        public const int DEBT = 6;
         public const int COMMODITY = 5;
     }
 

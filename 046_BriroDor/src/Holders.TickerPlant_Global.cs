@@ -49,9 +49,10 @@ namespace TickerPlant_Global
     /// </summary>
     public static class e_LMEInstrumentType
     {
-        public const int e_INSTRUMENT_PLATICS = 1;
-        public const int e_INSTRUMENT_STEEL = 2;
-        public const int e_INSTRUMENT_METALS = 3;
+        // the feed's instrument types, as the LME windows send them (TickerPlant_LME.enLMEInstrumentType)
+        public const int e_INSTRUMENT_METALS = 1;
+        public const int e_INSTRUMENT_PLATICS = 2;
+        public const int e_INSTRUMENT_STEEL = 3;
     }
 
     /// <summary>

@@ -1834,10 +1834,12 @@ namespace BriroDor
     /// </summary>
     public static class NSESegmentInformation
     {
+        // the segments whose plug-in replies list quotes by ISIN, or by FT code for their FT-code requests (types 2 and 3,
+        // 101.cs): the feed's NSE and BSE, whose requests GetLorvaDexData (100.cs) takes
         public enum ESegment
         {
-            SEGMENT_INDEX = 0,
-            SEGMENT_ETFIX = 1
+            SEGMENT_INDEX = 4,
+            SEGMENT_ETFIX = 3
         }
     }
 
@@ -2908,8 +2910,9 @@ namespace BriroDor
     /// </summary>
     public static class CTPCMCXConstants
     {
-        public const string strMCXInsTypeFAO = "strMCXInsTypeFAO";
-        public const string strMCXInsTypeSPOT = "strMCXInsTypeSPOT";
+        // the instrument types as the quick watch bar lists them for MCX (CLorvaDexSegmentAllowed.GetInstrumentTypes)
+        public const string strMCXInsTypeFAO = "F&O";
+        public const string strMCXInsTypeSPOT = "SPOT";
     }
 
     /// <summary>

@@ -75,7 +75,8 @@ namespace BriroDor
         public const int NSE_CORPBOND = 5;
         public const int NSE_EQ = 1;
         public const int NSE_FAO = 2;
-        public const int NSE_NORMAL = 1;
+        // The market type of NSE's normal market, as every NSE request and touchline carries it ('N'; 137.cs, 430.cs).
+        public const int NSE_NORMAL = 'N';
         public const int NSE_WDM = 4;
         public const int NYMEX = 8;
         public const int NYMEX_FAO = 1;

@@ -22,6 +22,9 @@
 //   (tagInfoFeedNSEEQTouchline, tagInfoFeedNSEEQMD5Touchline, tagInfoFeedMCXTouchline) by name, nested with '.', array
 //   elements with [i]; a scrip is named by the fields of its request record (NSEEQ: FTCode, Series, MarketType; MCX:
 //   FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice).
+//   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
+//   InfoFeedNSEEQBestBuySellExtended[0..3] (levels 2-5), MCX's InfoFeedMCXBestBid[0..4] and InfoFeedMCXBestAsk[0..4];
+//   NSEEQ's structure has level 1 only.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -10,8 +10,11 @@
 //  - GetDownloadData: the filter criteria are ASCII "0=KIND|1=FILE|2=OFFSET" (KIND 1 masters, 2 version/updater/
 //    release-note files); the answer is FILE's bytes from OFFSET, at most one chunk, with f_nFileSize the whole file's
 //    length and f_nDownloadCompleted 1 on the last chunk. A missing FILE answers -1, the code the callers fail on.
-//  - GetWELNORIXData: the DataSet of Data_<l_nMsgCode>_<l_nSegmentId>.xml (DataSet XML with its schema), serialized
-//    binary and deflated, as the callers' DecompressDataSet reads it; none answers -1 with no bytes (an empty DataSet).
+//  - GetWELNORIXData: the DataSet of Data_<l_nMsgCode>_<l_nSegmentId>_<criteria>.xml, the criteria being the request's
+//    l_btFilterCriteria (ASCII) with each run of characters other than letters, digits, '=', '.' and '-' as one '_' and
+//    none at either end (one code asks for other things by its criteria), else of Data_<l_nMsgCode>_<l_nSegmentId>.xml
+//    (DataSet XML with its schema), serialized binary and deflated, as the callers' DecompressDataSet reads it; none
+//    answers -1 with no bytes (an empty DataSet).
 //  - GetExcelData: the bytes of the file that the filter criteria name (the whole criteria, or the value of their
 //    second "key=value" field, after the last '\'), deflated, as the callers' DecompressData reads them.
 //  - GetLoginVersionInfoMaxTime: the times of LoginVersionInfo.zip and VersionInfo.zip (the files the login downloads),
@@ -26,6 +29,7 @@ using System.IO.Compression;
 using System.Net;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
 
@@ -130,8 +134,9 @@ namespace WebServicesStandIn
             if (f_strNamespace == TEMPURI_NAMESPACE && f_strMethod == "GetWELNORIXData")
             {
                 XmlElement l_objStructure = Child(f_objCall, "l_stInfoFeedRequestStructure");
-                string l_strFile = "Data_" + Text(l_objStructure, "l_nMsgCode") + "_" + Text(l_objStructure, "l_nSegmentId") + ".xml";
-                byte[] l_btData = CompressedDataSet(l_strFile);
+                string l_strFile = "Data_" + Text(l_objStructure, "l_nMsgCode") + "_" + Text(l_objStructure, "l_nSegmentId");
+                string l_strCriteria = Regex.Replace(Encoding.ASCII.GetString(Bytes(l_objStructure, "l_btFilterCriteria") ?? new byte[0]), "[^A-Za-z0-9=.-]+", "_").Trim('_');
+                byte[] l_btData = (l_strCriteria == "" ? null : CompressedDataSet(l_strFile + "_" + l_strCriteria + ".xml")) ?? CompressedDataSet(l_strFile + ".xml");
                 return new object[] { (short)(l_btData == null ? -1 : 0), "f_btDataSetWELNORIXData", l_btData };
             }
             if (f_strNamespace == TEMPURI_NAMESPACE && f_strMethod == "GetExcelData")

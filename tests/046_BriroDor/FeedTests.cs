@@ -48,6 +48,8 @@ namespace Tests.BriroDor
             public bool TermsAccepted;
             public readonly string TouchlinesFile;
             public readonly global::BriroDor.CMDITerminalApp App;
+            // the stand-in's log, a line a message it took or sent ("... subscribed NSEEQ|2885|EQ|78")
+            public readonly List<string> ServerLog = new List<string>();
 
             public Terminal()
             {
@@ -86,8 +88,8 @@ namespace Tests.BriroDor
             private void StartServer()
             {
                 m_objServer = Process.Start(new ProcessStartInfo("mono", m_strServerArguments) { UseShellExecute = false, RedirectStandardOutput = true });
-                // its log of each message is read and dropped: a full pipe would stop it
-                m_objServer.OutputDataReceived += (s, e) => { };
+                // its log of each message is read and kept: a full pipe would stop it
+                m_objServer.OutputDataReceived += (s, e) => { if (e.Data != null) lock (ServerLog) ServerLog.Add(e.Data); };
                 m_objServer.BeginOutputReadLine();
             }
 
@@ -251,6 +253,106 @@ namespace Tests.BriroDor
                 Assert.Equal(0, objTerminal.LoginStatus);
                 Assert.False(FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarket").Enabled);
                 Assert.True(FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemLogin").Enabled);
+            }
+        }
+
+        private const string RELIANCE_KEY = "4|1|2885|EQ|N";
+
+        // The example feed (046_BriroDor/FeedData/touchlines.txt) added to the stand-in's file and the start folder's
+        // masters put where the build puts them (ShippedMastersTests.Masters), the log-on and its masters' loading done.
+        private static void LogOnWithTheExampleFeed(Terminal f_objTerminal)
+        {
+            File.AppendAllText(f_objTerminal.TouchlinesFile, File.ReadAllText(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/touchlines.txt"))));
+            f_objTerminal.LogOn("demo", "demo123");
+            WaitFor(() => FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, "m_MenuItemMarket").Enabled, 60000);
+            WaitFor(() => FormFields.Get<bool>(f_objTerminal.App, "m_bDownloadByThreadCompleted"), 60000);
+        }
+
+        // Markets -> Market Watch, hidden (not painted, as above)
+        private static CfrmMarketWatch OpenWatch(Terminal f_objTerminal)
+        {
+            FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
+            CfrmMarketWatch objWatch = f_objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>().Single();
+            objWatch.Visible = false;
+            return objWatch;
+        }
+
+        // A watch holding RELIANCE, its row selected once the feed's touchline has reached it.
+        private static CfrmMarketWatch WatchWithReliance(Terminal f_objTerminal)
+        {
+            CfrmMarketWatch objWatch = OpenWatch(f_objTerminal);
+            FormFields.Call(objWatch, "m_objLorvaDexPanelSymblSearch_m_EventDataProcess", RELIANCE_KEY, "RELIANCE.NSE");
+            int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+            WaitFor(() => objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "2450.50", 20000);
+            ListView objRows = FormFields.Get<ListView>(objWatch, "m_ListViewControl");
+            objRows.Items[objRows.Items.IndexOfKey(RELIANCE_KEY)].Selected = true;
+            return objWatch;
+        }
+
+        // The symbol search (the watch's first tool button) lists RELIANCE from the shipped NSE masters, and choosing it
+        // adds its row.
+        [Fact]
+        public void SymbolSearchFindsAScripOfTheShippedMastersAndAddsItToTheWatch()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (Terminal objTerminal = new Terminal())
+            {
+                LogOnWithTheExampleFeed(objTerminal);
+                CfrmMarketWatch objWatch = OpenWatch(objTerminal);
+                FormFields.Get<Button>(objWatch, "m_ButtonDisplaySymbolBox").PerformClick();
+                global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objWatch, "m_objTickerPlantPanelSymblSearch");
+                objSearch.SymbolSearchTextBox.Text = "RELIANCE";
+                Assert.Equal(new[] { "RELIANCE.NSE" }, objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                // the item chosen, as a double-click (or Enter) on it chooses it
+                objSearch.SymbolSearchListView.Items[0].Selected = true;
+                FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
+                int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+                WaitFor(() => objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "2450.50", 20000);
+            }
+        }
+
+        // Time & Sales opened from a watch's row subscribes its scrip as the feed names it (market type 'N'): the feed
+        // answers that subscription too, and a trade of the scrip goes into the window's ticks.
+        [Fact]
+        public void TimeAndSalesSubscribesItsScripAsTheFeedNamesItAndListsItsTrades()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (Terminal objTerminal = new Terminal())
+            {
+                LogOnWithTheExampleFeed(objTerminal);
+                CfrmMarketWatch objWatch = WatchWithReliance(objTerminal);
+                objWatch.ShowTimeNSales();
+                CFrmTimeSales objSales = objTerminal.App.MdiChildren.OfType<CFrmTimeSales>().Single();
+                Func<int> objAnswered = () => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Count(l => l.EndsWith(" subscribed NSEEQ|2885|EQ|78")); };
+                // the watch's subscription and the window's own
+                WaitFor(() => objAnswered() == 2, 20000);
+
+                File.AppendAllText(objTerminal.TouchlinesFile, "NSEEQ|FTCode=2885|Symbol=RELIANCE|Series=EQ|MarketType=N|LastTradedQty=7|TotalTradedQty=1520347|PreviousClosePrice=243000|InfoFeedNSEEQOHLC.ClosingPrice=246000\n");
+                WaitFor(() => FormFields.Get<DataGridView>(objSales, "m_dgvGridView").DataSource is System.Data.DataTable objTicks && objTicks.Rows.Count == 1, 20000);
+                System.Data.DataRow objTick = ((System.Data.DataTable)FormFields.Get<DataGridView>(objSales, "m_dgvGridView").DataSource).Rows[0];
+                Assert.Equal(new object[] { 2460.0, 7.0, 1520347.0, "BUY" }, new[] { objTick["nLastTradedPrice"], objTick["nLastTradedQty"], objTick["nTradedVolume"], objTick["BUY_SELL_INDICATOR"] });
+            }
+        }
+
+        // The market depth of a watch's row shows the five levels of the feed's depth touchline.
+        [Fact]
+        public void MarketDepthShowsTheFiveLevelsOfTheFeedsDepthTouchline()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (Terminal objTerminal = new Terminal())
+            {
+                LogOnWithTheExampleFeed(objTerminal);
+                CfrmMarketWatch objWatch = WatchWithReliance(objTerminal);
+                // the row's menu: Market Depth (F5)
+                FormFields.Call(objWatch, "m_ToolStripMenuItemMarketDepth_Click", null, null);
+                CFrmMarketDepth objDepth = objTerminal.App.MdiChildren.OfType<CFrmMarketDepth>().Single();
+                Func<System.Collections.Hashtable, string> objLevels = objRows => string.Join(" ", Enumerable.Range(0, 5).Select(n =>
+                    objRows[n] is ListViewItem objRow ? string.Join("/", objRow.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text)) : "-"));
+                WaitFor(() => objLevels(objDepth.m_objMarketDepthBidHashforVirtualMode) == "120/2450.00 300/2449.50 540/2449.00 620/2448.50 910/2448.00", 20000);
+                Assert.Equal("75/2451.00 210/2451.50 480/2452.00 390/2452.50 700/2453.00", objLevels(objDepth.m_objMarketDepthAskHashforVirtualMode));
             }
         }
     }

@@ -52,7 +52,7 @@ namespace Tests.BriroDor
             }
         }
 
-        private static void WaitFor(Func<bool> f_objCondition, int f_nTimeoutMs)
+        internal static void WaitFor(Func<bool> f_objCondition, int f_nTimeoutMs)
         {
             Stopwatch objWatch = Stopwatch.StartNew();
             while (!f_objCondition())
@@ -81,7 +81,7 @@ namespace Tests.BriroDor
 
         // The feed's stand-in, the web services' stand-in, the start folder (the network settings naming the feed, the
         // remote channel's settings on a free port) and the main window, logged on through File -> Login.
-        private sealed class Terminal : IDisposable
+        internal sealed class Terminal : IDisposable
         {
             public readonly string Folder = Path.Combine(Path.GetTempPath(), "PlugInMailTests" + Guid.NewGuid().ToString("N"));
             private readonly List<string> m_lstWritten = StartTests.PutStartFolder();
@@ -225,7 +225,7 @@ namespace Tests.BriroDor
         }
 
         // The channel deflates the answer's structure and data.
-        private static byte[] Inflate(byte[] f_btData)
+        internal static byte[] Inflate(byte[] f_btData)
         {
             if (f_btData == null)
             {
@@ -237,6 +237,24 @@ namespace Tests.BriroDor
                 objStream.CopyTo(objOut);
                 return objOut.ToArray();
             }
+        }
+
+        // A plug-in request (segment, instrument type, request type) for one ISIN, in the request's 20-byte key form.
+        internal static byte[] Request(global::BriroDor.CMDITerminalApp f_objApp, int f_nSegmentId, int f_nInstrumentType, int f_nRequestType, string f_strISIN)
+        {
+            global::BriroDor.CMDITerminalApp.tagInfoFeedPlugInInterfaceRequestStr20 stRequest = new global::BriroDor.CMDITerminalApp.tagInfoFeedPlugInInterfaceRequestStr20();
+            stRequest.InfoFeedMessageHeader.SegmentId = f_nSegmentId;
+            stRequest.InfoFeedMessageHeader.InstrumentType = f_nInstrumentType;
+            stRequest.InfoFeedMessageHeader.RequestType = f_nRequestType;
+            stRequest.InfoFeedMessageHeader.VersionNo = new byte[20];
+            stRequest.NoOfRecords = 1;
+            stRequest.InfoFeedISINKey = new global::BriroDor.CMDITerminalApp.tagInfoFeedISINKey20[10000];
+            for (int i = 0; i < stRequest.InfoFeedISINKey.Length; i++)
+            {
+                stRequest.InfoFeedISINKey[i].ISINCode = new byte[20];
+            }
+            Encoding.ASCII.GetBytes(f_strISIN).CopyTo(stRequest.InfoFeedISINKey[0].ISINCode, 0);
+            return f_objApp.StructToByteBuffer(stRequest);
         }
 
         [Fact]
@@ -267,20 +285,8 @@ namespace Tests.BriroDor
                 // of one ISIN, in the request's 20-byte key form
                 objChannel.OnTickerRemoteChannelResponseEvent += objPlugIn.OnResponse;
                 Assert.Equal(1, objChannel.SubscribeTickerRemoteChannelResponseEventToConncetionId(objPlugIn.ConnectionId));
-                global::BriroDor.CMDITerminalApp.tagInfoFeedPlugInInterfaceRequestStr20 stRequest = new global::BriroDor.CMDITerminalApp.tagInfoFeedPlugInInterfaceRequestStr20();
-                stRequest.InfoFeedMessageHeader.SegmentId = 3;
-                stRequest.InfoFeedMessageHeader.InstrumentType = 1;
-                stRequest.InfoFeedMessageHeader.RequestType = 8;
-                stRequest.InfoFeedMessageHeader.VersionNo = new byte[20];
-                stRequest.NoOfRecords = 1;
-                stRequest.InfoFeedISINKey = new global::BriroDor.CMDITerminalApp.tagInfoFeedISINKey20[10000];
-                for (int i = 0; i < stRequest.InfoFeedISINKey.Length; i++)
-                {
-                    stRequest.InfoFeedISINKey[i].ISINCode = new byte[20];
-                }
-                Encoding.ASCII.GetBytes("INE002A01018").CopyTo(stRequest.InfoFeedISINKey[0].ISINCode, 0);
                 Assert.Equal(1, objChannel.GetDataFromTickerRemoteChannel(Encoding.ASCII.GetBytes("demo"), Encoding.ASCII.GetBytes(objPlugIn.SessionId),
-                    objPlugIn.ConnectionId, objTerminal.App.StructToByteBuffer(stRequest), out btError));
+                    objPlugIn.ConnectionId, Request(objTerminal.App, 3, 1, 8, "INE002A01018"), out btError));
 
                 // the answer: the request's header with the session and "Success", and the web service's quote
                 WaitFor(() => objPlugIn.Data != null, 20000);
@@ -395,6 +401,27 @@ namespace Tests.BriroDor
                     : Decode(m.Groups[3].Value.Replace('_', ' '), "quoted-printable"));
         }
 
+        // The user's mail settings (Tools -> Preferences, Mail), in the order the mails read them: the SMTP server is the
+        // listener; news mails go to the news address, alerts' mails (sent when SendMail is on) to the To address.
+        private static void SetMail(int f_nSmtpPort, bool f_bSendMail)
+        {
+            string strPreferences = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\demo\\Preferences.dat";
+            System.Xml.XmlDocument objPreferences = new System.Xml.XmlDocument();
+            using (FileStream objStream = File.OpenRead(strPreferences))
+                objPreferences.Load(objStream);
+            System.Xml.XmlElement objMail = objPreferences.CreateElement("Mail");
+            foreach (string[] arrSetting in new[] { new[] { "SMTPIP", "127.0.0.1" }, new[] { "SMTPPort", f_nSmtpPort.ToString() }, new[] { "FromMailAddress", "terminal@example.com" },
+                new[] { "ToMailAddress", "desk@example.com" }, new[] { "Signature", "Research desk" }, new[] { "Password", "" }, new[] { "EnableSSL", "False" },
+                new[] { "CCMailAddress", "" }, new[] { "BCCMailAddress", "" }, new[] { "ToNewsMailAddress", "news@example.com" }, new[] { "CCNewsMailAddress", "" },
+                new[] { "BCCNewsMailAddress", "" }, new[] { "SendMail", f_bSendMail.ToString() }, new[] { "NewsSendMail", "False" } })
+            {
+                objMail.AppendChild(objPreferences.CreateElement(arrSetting[0])).InnerText = arrSetting[1];
+            }
+            objPreferences.DocumentElement.AppendChild(objMail);
+            using (FileStream objStream = new FileStream(strPreferences, FileMode.Create))
+                objPreferences.Save(objStream);
+        }
+
         // The news mail as the program raises it: a story read in the news window that News -> News GridView opens (the
         // window's list fills from the feed's news, which the feed's stand-in does not serve: the story is read through the
         // window's own reading of a headline, ProcessNewsDetail, from the news service's stand-in), then the window's Send
@@ -408,23 +435,7 @@ namespace Tests.BriroDor
             {
                 objTerminal.LogOn("demo", "demo123");
 
-                // the user's mail settings (Tools -> Preferences, Mail), in the order the news mail reads them: the SMTP
-                // server is the listener; news mails go to the news address
-                string strPreferences = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\demo\\Preferences.dat";
-                System.Xml.XmlDocument objPreferences = new System.Xml.XmlDocument();
-                using (FileStream objStream = File.OpenRead(strPreferences))
-                    objPreferences.Load(objStream);
-                System.Xml.XmlElement objMail = objPreferences.CreateElement("Mail");
-                foreach (string[] arrSetting in new[] { new[] { "SMTPIP", "127.0.0.1" }, new[] { "SMTPPort", objSmtp.Port.ToString() }, new[] { "FromMailAddress", "terminal@example.com" },
-                    new[] { "ToMailAddress", "desk@example.com" }, new[] { "Signature", "Research desk" }, new[] { "Password", "" }, new[] { "EnableSSL", "False" },
-                    new[] { "CCMailAddress", "" }, new[] { "BCCMailAddress", "" }, new[] { "ToNewsMailAddress", "news@example.com" }, new[] { "CCNewsMailAddress", "" },
-                    new[] { "BCCNewsMailAddress", "" }, new[] { "SendMail", "False" }, new[] { "NewsSendMail", "False" } })
-                {
-                    objMail.AppendChild(objPreferences.CreateElement(arrSetting[0])).InnerText = arrSetting[1];
-                }
-                objPreferences.DocumentElement.AppendChild(objMail);
-                using (FileStream objStream = new FileStream(strPreferences, FileMode.Create))
-                    objPreferences.Save(objStream);
+                SetMail(objSmtp.Port, false);
 
                 // the news service's story 7001 with one attachment, and the attachment's file
                 DataSet objStory = new DataSet();
@@ -469,6 +480,120 @@ namespace Tests.BriroDor
                 Assert.Equal("Buyback of 10 lakh shares at 2500.", Decode(strAttachment.Trim(), objFile["Content-Transfer-Encoding"]));
                 // and the user is told (a message box from a thread of its own, answered here)
                 WaitFor(() => objBoxes.Texts.Contains("Mail has sent successfully"), 20000);
+            }
+        }
+
+        // RELIANCE in the NSE equity scrip master, as the masters service ships it.
+        internal static void PutRelianceMaster()
+        {
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            Tests.OleDb.MasterTable.Write("NSEEQScripMaster", "nPartnId N 2 0, nFTCode N 10 0, nToken N 10 0, sSymbol C 10 0, sSeries C 2 0, nIssuedCap N 20 0, " +
+                "nNorSecSta N 5 0, nNorMktAlw N 5 0, nRegulrLot N 10 0, nPriceTick N 10 0, nfrezPerc N 10 0, nLstUpdTim N 10 0, sDelFlag C 1 0, " +
+                "nFaceValue N 10 0, sSecDesc C 25 0, sISIN C 12 0",
+                new object[] { 1, 2885, 2885, "RELIANCE", "EQ", 13530000000, 0, 1, 1, 5, 20, 1000, "N", 10, "RELIANCE INDUSTRIES LTD", "INE002A01018" });
+        }
+
+        // RELIANCE's touchline as the feed's stand-in reads it (touchlines.txt): NSE, FT code 2885, series EQ; prices in paise.
+        internal static string Reliance(int f_nLastTradedPrice)
+        {
+            return "NSEEQ|FTCode=2885|Symbol=RELIANCE|Series=EQ|MarketType=N|LastTradedPrice=" + f_nLastTradedPrice + "|InfoFeedNSEEQOHLC.ClosingPrice=" +
+                f_nLastTradedPrice + "|PreviousClosePrice=243000|TotalTradedQty=1520340\n";
+        }
+
+        // An alert that fires is mailed: the user's alert on RELIANCE (its alerts file, as WriteAlertData writes it: last
+        // traded price above 2455, continuous) is loaded at the log-on, which turns alerts on (the preferences' default) and
+        // subscribes the scrip; its touchline (2450.50) arms the alert, the next one (2460) fires it: mailed with the user's
+        // mail settings (alerts' mails on).
+        [Fact]
+        public void AnAlertThatFiresIsMailedThroughTheSettingsSmtpServer()
+        {
+            string strAlerts = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\demo\\Portfolio\\Alerts\\Alerts.pf";
+            File.WriteAllText(strAlerts, "<Alerts><DATA Keys=\"4|1|1|2885|EQ|N\" SymbolInfo=\"RELIANCE EQ\" Entity=\"LAST TRADED PRICE\" Operator=\"&gt;\" " +
+                "Value=\"2455\" Message=\"Reliance above 2455\" Active=\"Yes\" Continuous=\"Yes\">RELIANCE-1</DATA></Alerts>");
+            PutRelianceMaster();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (SmtpListener objSmtp = new SmtpListener())
+                using (Terminal objTerminal = new Terminal(null, "4:1:0:1"))
+                {
+                    string strTouchlines = Path.Combine(objTerminal.Folder, "touchlines.txt");
+                    File.WriteAllText(strTouchlines, Reliance(245050));
+                    objTerminal.LogOn("demo", "demo123");
+                    SetMail(objSmtp.Port, true);
+
+                    // armed: the first touchline came
+                    System.Collections.Hashtable objArmed = FormFields.Get<System.Collections.Hashtable>(objTerminal.App, "m_objHashAlertBCastKeys");
+                    WaitFor(() => true.Equals(objArmed["RELIANCE-1"]), 20000);
+                    File.AppendAllText(strTouchlines, Reliance(246000));
+
+                    WaitFor(() => objSmtp.Message != null, 20000);
+                    Assert.Equal(new[] { "desk@example.com" }, objSmtp.Recipients);
+                    string strBody;
+                    Dictionary<string, string> objHeaders = Headers(objSmtp.Message, out strBody);
+                    Assert.Equal("Ticker MVT\u2122 Alert : RELIANCE (LAST TRADED PRICE > 2455 ,LTP 2460)", Decode(objHeaders["Subject"], null));
+                    strBody = Decode(strBody, objHeaders.ContainsKey("Content-Transfer-Encoding") ? objHeaders["Content-Transfer-Encoding"] : null);
+                    Assert.Contains("<td>NSE</td>", strBody);
+                    Assert.Contains("<td>Reliance above 2455<td>", strBody);
+                }
+            }
+            finally
+            {
+                File.Delete(strAlerts);
+            }
+        }
+    }
+
+    // The plug-in's feed data, in a runner process of its own (test.sh): the remote channel is configured once a process.
+    public class PlugInFeedTests
+    {
+        // A plug-in that asks for its scrips' feed data (NSE, the plug-in's instrument type 2, request type 1: ISINs) gets
+        // each scrip's touchline: the scrip subscribed, its touchline handed to the plug-in's reply. The ISINs are mapped by
+        // the company master (MarketViewTerminalMasters\NorviNorCompany.xml, test data: RELIANCE's ISIN and FT code).
+        [Fact]
+        public void APlugInGetsTheTouchlineOfTheScripItAsksFor()
+        {
+            // under both of its names, as the build links the masters (README): the one name that the program tests for, the
+            // file in the folder that the data set's reading opens
+            string[] arrCompanies = { TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\NorviNorCompany.xml",
+                Path.Combine(Application.StartupPath, "MarketViewTerminalMasters", "NorviNorCompany.xml") };
+            foreach (string strCompanies in arrCompanies)
+                File.WriteAllText(strCompanies, "<NewDataSet><Table><nFTCode>2885</nFTCode><sISINCode>INE002A01018</sISINCode></Table></NewDataSet>");
+            PlugInMailTests.PutRelianceMaster();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (PlugInMailTests.Terminal objTerminal = new PlugInMailTests.Terminal(null, "4:1:0:1,19:15:0:1"))
+                {
+                    File.WriteAllText(Path.Combine(objTerminal.Folder, "touchlines.txt"), PlugInMailTests.Reliance(245050));
+                    objTerminal.LogOn("demo", "demo123");
+
+                    RemoteChannelClass objChannel = (RemoteChannelClass)Activator.GetObject(typeof(RemoteChannelClass), objTerminal.RemoteChannelUrl);
+                    PlugInMailTests.PlugIn objPlugIn = new PlugInMailTests.PlugIn();
+                    objChannel.OnTickerRemoteChannelLogOnResponseEvent += objPlugIn.OnLogOnResponse;
+                    byte[] btError;
+                    Assert.Equal(1, objChannel.LogOnToTickerRemoteChannel(Encoding.ASCII.GetBytes("demo"), Encoding.ASCII.GetBytes("demo123"), out btError));
+                    PlugInMailTests.WaitFor(() => objPlugIn.SessionId != null, 20000);
+                    objChannel.OnTickerRemoteChannelResponseEvent += objPlugIn.OnResponse;
+                    Assert.Equal(1, objChannel.SubscribeTickerRemoteChannelResponseEventToConncetionId(objPlugIn.ConnectionId));
+
+                    Assert.Equal(1, objChannel.GetDataFromTickerRemoteChannel(Encoding.ASCII.GetBytes("demo"), Encoding.ASCII.GetBytes(objPlugIn.SessionId),
+                        objPlugIn.ConnectionId, PlugInMailTests.Request(objTerminal.App, 4, 2, 1, "INE002A01018"), out btError));
+
+                    // the reply: the request's header, and the scrip's touchline under its ISIN
+                    PlugInMailTests.WaitFor(() => objPlugIn.Data != null, 20000);
+                    Assert.Equal(1, objPlugIn.Code);
+                    global::BriroDor.CMDITerminalApp.tagInfoFeedOutputResponseStr stAnswer =
+                        objTerminal.App.ByteBufferToStruct<global::BriroDor.CMDITerminalApp.tagInfoFeedOutputResponseStr>(objPlugIn.Structure);
+                    Assert.Equal(new[] { 4, 2, 1 }, new[] { stAnswer.InfoFeedMessageHeader.SegmentId, stAnswer.InfoFeedMessageHeader.InstrumentType, stAnswer.InfoFeedMessageHeader.RequestType });
+                    DataSet objAnswer = (DataSet)new BinaryFormatter().Deserialize(new MemoryStream(objPlugIn.Data));
+                    DataRow objRow = objAnswer.Tables[0].Rows.Cast<DataRow>().Single();
+                    Assert.Equal("INE002A01018|245050|243000|1520340", objRow["ISINCode"] + "|" + objRow["ClosePrice"] + "|" + objRow["PreviousClose"] + "|" + objRow["Volume"]);
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrCompanies, File.Delete);
             }
         }
     }

@@ -290,10 +290,20 @@ namespace TickerPlant_UI
             m_nLastTradeRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nClosingPrice;   //Last Traded Details  
             m_nPreviousCloseRate = f_objLorvaDexNSEEQTouchline.m_nPreviousClosePrice;         //Previous Close Price
             m_nTradedVolume = f_objLorvaDexNSEEQTouchline.m_nTotalTradedQty;               /** Traded Volume of the Token    */
+            m_nLastTradedQty = f_objLorvaDexNSEEQTouchline.m_nLastTradedQty;               /** Last Traded Qty (Time & Sales' ticks) */
             m_objBestBuySell[0].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderQty;       /** Best Buy Order Qty   **/
             m_objBestBuySell[0].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestBuyOrderPrice;     /** Best Buy Order Price	**/
             m_objBestBuySell[0].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderQty;      /** Best Sell Order Qty **/
             m_objBestBuySell[0].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySell.m_nBestSellOrderPrice;    /** Best Sell Order Price**/
+            // The further levels (a depth touchline's, kept in the extended entries) fill the rest, as the MCX
+            // overload fills its five: level i is extended entry i-1.
+            for (int nLevel = 1; nLevel < m_objBestBuySell.Length; nLevel++)
+            {
+                m_objBestBuySell[nLevel].m_nBuyQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[nLevel - 1].m_nBestBuyOrderQty;
+                m_objBestBuySell[nLevel].m_nBuyRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[nLevel - 1].m_nBestBuyOrderPrice;
+                m_objBestBuySell[nLevel].m_nSellQty = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[nLevel - 1].m_nBestSellOrderQty;
+                m_objBestBuySell[nLevel].m_nSellRate = f_objLorvaDexNSEEQTouchline.m_objTickerPlantNSEEQBestBuySellExtended[nLevel - 1].m_nBestSellOrderPrice;
+            }
 
             string sAppendedSymbolInfo = "";
             // Series and description are read from this object's own buffers after the block

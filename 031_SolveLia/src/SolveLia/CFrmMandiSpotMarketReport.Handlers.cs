@@ -121,12 +121,12 @@ namespace TickerPlant_UI
             {
                 Choose(m_ArrayListCheckMandi, m_ComboBoxMandi);
                 m_ComboBoxMandiSource.Items.Clear();
-                DataTable l_objSources = m_objGeneralFeedDataInfo.GetMandiSourceScripInfo(m_ComboBoxCategory.Text, m_ComboBoxCommodity.Text, m_ComboBoxVariety.Text, m_ComboBoxState.Text, m_ComboBoxMandi.Text, TERMINAL_MANDI_ALL);
-                if (l_objSources != null && l_objSources.Columns.Count > 0)
+                DataTable l_objSources = m_objGeneralFeedDataInfo.GetMandiSourceScripInfo(m_ComboBoxCategory.Text, m_ComboBoxCommodity.Text, m_ComboBoxVariety.Text, m_ComboBoxState.Text, m_ComboBoxMandi.Text);
+                if (l_objSources != null && l_objSources.Columns.Contains("ssource"))
                 {
                     foreach (DataRow l_objRow in l_objSources.Rows)
                     {
-                        string l_strSource = Convert.ToString(l_objRow[0]).Trim();
+                        string l_strSource = Convert.ToString(l_objRow["ssource"]).Trim();
                         if (!m_ComboBoxMandiSource.Items.Contains(l_strSource))
                         {
                             m_ComboBoxMandiSource.Items.Add(l_strSource);

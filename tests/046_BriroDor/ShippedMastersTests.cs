@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using TickerPlant_Global;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The windows whose pick lists come from the masters of the start folder (046_BriroDor/start/MarketViewTerminalMasters),
+    // put where the build puts them (the masters folder's files under the one name "MarketViewTerminalMasters\NAME" in the
+    // working folder, and StartupPath + "\MarketViewTerminalMasters\NAME" for the readers that spell it so), the main
+    // program started as WrittenWindowsTests starts it. The log-on's answer grants the pairs that the loading steps check;
+    // the post-log-on steps that read the masters (InitialiseFileInfo, DownloadMastersAsync) run once, as the post-log-on
+    // worker runs them, and each window is opened from its menu item.
+    public class ShippedMastersTests : IClassFixture<WrittenWindowsTests.MainProgram>, IClassFixture<ShippedMastersTests.Masters>
+    {
+        public sealed class Masters : IDisposable
+        {
+            private readonly List<string> m_lstCopied = new List<string>();
+
+            public Masters()
+            {
+                Directory.CreateDirectory("MarketViewTerminalMasters");
+                foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/start/MarketViewTerminalMasters"))))
+                {
+                    foreach (string strTarget in new[] { "MarketViewTerminalMasters\\", Application.StartupPath + "\\MarketViewTerminalMasters\\" })
+                    {
+                        File.Copy(strFile, strTarget + Path.GetFileName(strFile), true);
+                        m_lstCopied.Add(strTarget + Path.GetFileName(strFile));
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                m_lstCopied.ForEach(File.Delete);
+            }
+        }
+
+        // MF (28, 1) and insurance (43, 1) of the masters download, LME metals (7, 1), and the pairs InitialiseFileInfo checks
+        // for the AgriWatch (2, 3) and precious metal (19, 3) masters (CTERMINALENUM).
+        private static readonly int[,] s_arrPrivileges = { { 28, 1 }, { 43, 1 }, { 7, 1 }, { 2, 3 }, { 19, 3 } };
+        private static bool s_bLoaded;
+        private readonly WrittenWindowsTests.MainProgram m_objMain;
+
+        public ShippedMastersTests(WrittenWindowsTests.MainProgram f_objMain, Masters f_objMasters)
+        {
+            m_objMain = f_objMain;
+            m_objMain.Start();
+            if (!s_bLoaded)
+            {
+                s_bLoaded = true;
+                tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
+                int nRecords = stResponse.UserPrivilegesResponseInfo.nNoOfRecord;
+                for (int i = 0; i < s_arrPrivileges.GetLength(0); i++)
+                {
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[nRecords + i].SegmentId = s_arrPrivileges[i, 0];
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[nRecords + i].InstrumentType = s_arrPrivileges[i, 1];
+                }
+                stResponse.UserPrivilegesResponseInfo.nNoOfRecord = nRecords + s_arrPrivileges.GetLength(0);
+                m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "InitialiseFileInfo"));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "DownloadMastersAsync"));
+            }
+        }
+
+        private Form Open(string f_strMenuItem)
+        {
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+            }
+            List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+            objItem.PerformClick();
+            Application.DoEvents();
+            return m_objMain.App.MdiChildren.Except(lstBefore).Single();
+        }
+
+        private static string[] Items(ComboBox f_objCombo)
+        {
+            return f_objCombo.Items.Cast<object>().Select(f_objCombo.GetItemText).ToArray();
+        }
+
+        private static void Pump(Func<bool> f_objUntil)
+        {
+            DateTime dtUntil = DateTime.Now.AddSeconds(20);
+            while (!f_objUntil() && DateTime.Now < dtUntil)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // COMDTY > LME Report > Ring: the metals of LMEMetalScripMaster, through the main program's LME symbol handler.
+        [Fact]
+        public void LmeRingListsTheShippedMetals()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open("m_MenuItemLMEReportRing"))
+            {
+                Assert.Equal(new[] { "AL", "CU", "ZN" }, Items(FormFields.Get<ComboBox>(objWindow, "m_TPSymbolComboBox")));
+            }
+        }
+
+        // COMDTY > Mandi Spot: MandiScripMaster narrowed down combo by combo, down to the mandi's sources.
+        [Fact]
+        public void MandiSpotNarrowsTheShippedMandisDownToTheirSources()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open("sToolStripMenuItemMandiSpot"))
+            {
+                Dictionary<string, string[]> dictShown = new Dictionary<string, string[]>();
+                foreach (string strCombo in new[] { "m_ComboBoxCategory", "m_ComboBoxCommodity", "m_ComboBoxVariety", "m_ComboBoxState", "m_ComboBoxMandi", "m_ComboBoxMandiSource" })
+                {
+                    ComboBox objCombo = FormFields.Get<ComboBox>(objWindow, strCombo);
+                    dictShown[strCombo] = Items(objCombo);
+                    objCombo.SelectedIndex = 0;
+                    Application.DoEvents();
+                }
+                Assert.Equal(new[] { "PULSES", "SPICES" }, dictShown["m_ComboBoxCategory"]);
+                Assert.Equal(new[] { "RAJASTHAN", "MADHYA PRADESH" }, dictShown["m_ComboBoxState"]);
+                Assert.Equal(new[] { "BIKANER" }, dictShown["m_ComboBoxMandi"]);
+                Assert.Equal(new[] { "AGMARKNET" }, dictShown["m_ComboBoxMandiSource"]);
+            }
+        }
+
+        // MF > Rankings > Gainers and Insurance > NAV Report: the masters download hands the scheme types and categories
+        // and the insurers, their plans and fund options to the windows; the NAV report opens on its default insurer (LIC).
+        [Fact]
+        public void MutualFundAndInsuranceWindowsListTheShippedMasters()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objRankings = Open("m_MenuItemRankingsTopGainers"))
+            using (Form objNavReport = Open("m_ToolStripMenuItemNAVReport"))
+            {
+                Assert.Equal(new[] { "ALL", "Open Ended", "Close Ended" }, Items(FormFields.Get<ComboBox>(objRankings, "m_TPComboBoxSchemeType")));
+                Assert.Equal(new[] { "ALL", "Equity - Diversified", "Debt - Gilt", "Liquid" }, Items(FormFields.Get<ComboBox>(objRankings, "m_TPComboBoxSchemeCategory")));
+                Assert.Equal(new[] { "HDFC Life", "LIC" }, Items(FormFields.Get<ComboBox>(objNavReport, "m_TPComboBoxCompany")));
+                Assert.Equal("LIC", FormFields.Get<ComboBox>(objNavReport, "m_TPComboBoxCompany").Text);
+                Assert.Equal(new[] { "ALL", "Bima Gold", "Jeevan Plus" }, Items(FormFields.Get<ComboBox>(objNavReport, "m_TPComboBoxPlan")));
+            }
+        }
+
+        // COMDTY > Spot Prices and > International Spot > Market Report: the AgriWatch and precious metal masters (.dat)
+        // that InitialiseFileInfo reads, handed to the UI (the metals' symbols as the market report asks them).
+        [Fact]
+        public void SpotPricesAndInternationalSpotListTheShippedScrips()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objSpotPrices = Open("m_MenuItemCommoditySpotPricesReport"))
+            using (Form objIntlSpot = Open("m_MenuItemIntlSpotMarketReport"))
+            {
+                Assert.Equal(new[] { "ALL", "CHANA", "GUAR" }, Items(FormFields.Get<ComboBox>(objSpotPrices, "m_TPComboBoxSymbol")));
+                Assert.Equal(new[] { "ALL", "FAQ", "PREMIUM" }, Items(FormFields.Get<ComboBox>(objSpotPrices, "m_TPComboBoxGrade")));
+                Assert.Equal(new[] { "GOLD", "SILVER" }, Items(FormFields.Get<ComboBox>(objIntlSpot, "m_TPComboBoxSymbol")));
+            }
+        }
+
+        // A row of the international spot market report double-clicked: its source list offers the contributors of
+        // IntlContributorMaster.dat, which the main program hands over.
+        [Fact]
+        public void InternationalSpotSourceListOffersTheShippedContributors()
+        {
+            DataSet objData = new DataSet();
+            DataTable objRows = objData.Tables.Add("Rows");
+            foreach (string strColumn in new[] { "Symbol", "sDescription", "sSource", "CommodityName", "nBid" })
+            {
+                objRows.Columns.Add(strColumn);
+            }
+            objRows.Rows.Add("GOLD", "Gold London AM Fix", "LBMA", "GOLD LONDON", "2401.50");
+            string strFile = Path.Combine(m_objMain.Folder, "Data_" + (int)TickerPlant_UI.WebServiceConstant.MsgCode.TERMINAL_INTLSPOT_MARKET_REPORT + "_13.xml");
+            objData.WriteXml(strFile, XmlWriteMode.WriteSchema);
+            string[] arrSources = null;
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (Form objWindow = Open("m_MenuItemIntlSpotMarketReport"))
+                using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    Pump(() => objGrid.Rows.Count > 0);
+                    objTimer.Tick += (s, e) =>
+                    {
+                        Form objList = Application.OpenForms.Cast().FirstOrDefault(f => f is TickerPlant_UI.CFrmIntlSpotSourceList && f.Visible);
+                        if (objList != null)
+                        {
+                            arrSources = Items(FormFields.Get<ComboBox>(objList, "m_TPComboBoxSource"));
+                            objList.Close();
+                        }
+                    };
+                    objTimer.Start();
+                    FormFields.Call(objWindow, "m_dgvGridView_CellContentDoubleClick", objGrid, new DataGridViewCellEventArgs(objGrid.Columns["sDescription"].Index, 0));
+                }
+            }
+            finally
+            {
+                File.Delete(strFile);
+            }
+            Assert.Equal(new[] { "ALL", "LBMA", "Zurich" }, arrSources);
+        }
+
+        // The quick watch bar with MCX chosen: its F&O instruments.
+        [Fact]
+        public void QuickWatchBarOffersMcxFuturesAndOptions()
+        {
+            ToolStripComboBox objExchange = m_objMain.Get<ToolStripComboBox>("m_ComboBoxExchange");
+            objExchange.SelectedItem = "MCX";
+            Application.DoEvents();
+            Assert.Equal("F&O", m_objMain.Get<ToolStripComboBox>("m_ComboBoxInstrumentType").Text);
+            Assert.Equal(new object[] { "FUTCOM", "FUTIDX", "OPTFUT", "OPTCOM" }, m_objMain.Get<ToolStripComboBox>("m_ComboBoxInstrument").Items.Cast<object>().ToArray());
+        }
+    }
+}
