@@ -223,8 +223,7 @@ namespace Tests.BriroDor
                 // Markets -> Market Watch, and INFY chosen in its symbol search
                 FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
                 CfrmMarketWatch objWatch = objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>().Single();
-                // the rows are read from the window's cells, not from the screen: hidden, it is not painted (painting its
-                // arrow images through libgdiplus hangs this Mono)
+                // the rows are read from the window's cells, not from the screen: hidden, it is not painted
                 objWatch.Visible = false;
                 FormFields.Call(objWatch, "m_objLorvaDexPanelSymblSearch_m_EventDataProcess", INFY_KEY, "INFY.NSE");
                 int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;

@@ -78,6 +78,9 @@ namespace Tests.BriroDor
                 // it opens at the base form's size (frmUIBase's 860x305, scaled to the font), as its constructor asks, not as a
                 // bare title bar
                 Assert.True(objWindow.ClientSize.Width >= 860 && objWindow.ClientSize.Height >= 305, objWindow.ClientSize.ToString());
+                // and with its title and control box, as its designer checks the Title menu item (a new window's title was
+                // hidden, and a window that takes its titled size back then shrank to nothing)
+                Assert.True(objWindow.ControlBox && FormFields.Get<ToolStripMenuItem>(objWindow, "m_ToolStripMenuItemTitle").Checked);
                 DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
                 PumpUntil(() => objGrid.Rows.Count == 2);
                 Assert.Equal(new[] { "NIFTY 125400", "RELIANCE 45120" },

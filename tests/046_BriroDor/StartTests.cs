@@ -113,7 +113,7 @@ namespace Tests.BriroDor
 
                 FormFields.Get<ToolStripMenuItem>(objApp, "m_MenuItemMarketwatch").PerformClick();
                 Form objWatch = objApp.MdiChildren.OfType<TickerPlant_UI.CfrmMarketWatch>().Single();
-                // not painted (painting its arrow images through libgdiplus hangs this Mono, as in FeedTests): its place is read
+                // not painted, as in FeedTests: its place is read
                 objWatch.Visible = false;
                 // the watch's MDI client fills the client area between the docked bars
                 Assert.IsType<MdiClient>(objWatch.Parent);

@@ -139,12 +139,16 @@ namespace TickerPlant_UI
                     if (e.Item.Selected)
                     {
                         // Column 0 is left to default drawing. Its font and colours are reset to
-                        // the list view's own first, so it shows none of the tick styling.
+                        // the list view's own first, so it shows none of the tick styling. A colour
+                        // is set only when it differs: under Mono each set repaints the row, and
+                        // this paint would never end.
                         if (e.ColumnIndex == 0)
                         {
                             e.SubItem.Font = e.Item.ListView.Font;
-                            e.SubItem.BackColor = e.Item.ListView.BackColor;
-                            e.SubItem.ForeColor = e.Item.ListView.ForeColor;
+                            if (e.SubItem.BackColor != e.Item.ListView.BackColor)
+                                e.SubItem.BackColor = e.Item.ListView.BackColor;
+                            if (e.SubItem.ForeColor != e.Item.ListView.ForeColor)
+                                e.SubItem.ForeColor = e.Item.ListView.ForeColor;
                             // DrawDefault hands this cell back to the list view, so nothing else
                             // is painted for column 0 in this branch.
                             e.DrawDefault = true;
@@ -378,8 +382,10 @@ namespace TickerPlant_UI
                         if (e.ColumnIndex == 0)
                         {
                             e.SubItem.Font = e.Item.ListView.Font;
-                            e.SubItem.BackColor = e.Item.ListView.BackColor;
-                            e.SubItem.ForeColor = e.Item.ListView.ForeColor;
+                            if (e.SubItem.BackColor != e.Item.ListView.BackColor)
+                                e.SubItem.BackColor = e.Item.ListView.BackColor;
+                            if (e.SubItem.ForeColor != e.Item.ListView.ForeColor)
+                                e.SubItem.ForeColor = e.Item.ListView.ForeColor;
                             e.DrawDefault = true;
                         }
                         else
@@ -616,8 +622,10 @@ namespace TickerPlant_UI
                         if (e.ColumnIndex == 0)
                         {
                             e.SubItem.Font = e.Item.ListView.Font;
-                            e.SubItem.BackColor = e.Item.ListView.BackColor;
-                            e.SubItem.ForeColor = e.Item.ListView.ForeColor;
+                            if (e.SubItem.BackColor != e.Item.ListView.BackColor)
+                                e.SubItem.BackColor = e.Item.ListView.BackColor;
+                            if (e.SubItem.ForeColor != e.Item.ListView.ForeColor)
+                                e.SubItem.ForeColor = e.Item.ListView.ForeColor;
                             e.DrawDefault = true;
                         }
                         else
@@ -816,8 +824,10 @@ namespace TickerPlant_UI
                         if (e.ColumnIndex == 0)
                         {
                             e.SubItem.Font = e.Item.ListView.Font;
-                            e.SubItem.BackColor = e.Item.ListView.BackColor;
-                            e.SubItem.ForeColor = e.Item.ListView.ForeColor;
+                            if (e.SubItem.BackColor != e.Item.ListView.BackColor)
+                                e.SubItem.BackColor = e.Item.ListView.BackColor;
+                            if (e.SubItem.ForeColor != e.Item.ListView.ForeColor)
+                                e.SubItem.ForeColor = e.Item.ListView.ForeColor;
                             e.DrawDefault = true;
                         }
                         else

@@ -177,10 +177,10 @@ namespace TickerPlant_UI
         protected Point m_objDockLocation;
         protected Size m_objDockSize;
         protected bool m_bIsForexDetail;
-        // A window opens with its header shown, as its designer checks the Header menu item; the main program
-        // sets IsHeaderVisible from the workspace when it restores one.
+        // A window opens with its header and title shown, as its designer checks the Header and Title menu items; the
+        // main program sets IsHeaderVisible and IsTitleVisible from the workspace when it restores one.
         protected bool m_bIsHeaderVisible = true;
-        protected bool m_bIsTitileVisible;
+        protected bool m_bIsTitileVisible = true;
         protected bool m_bIsStaticPanelVisible;
         protected bool m_bIsFloatWindow;
         protected bool m_bISRadioButtonChecked;

@@ -18,23 +18,7 @@ namespace Tests.SolveLia.MarketWatch
         [Fact]
         public void ShowsTheTouchlinesOfItsScripsAndTheirUpdates()
         {
-            // As 046's menu handler builds it: the default column profile of the user, the portfolio's attribute and the
-            // visual settings of its preferences.
-            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
-            stLogOn.UserId = Encoding.ASCII.GetBytes("mw03\0\0\0\0");
-            CColumnInfo objColumnInfo = new CColumnInfo();
-            new CColumnProfileReader(stLogOn, "").GetColumnInfo("", ref objColumnInfo);
-            CMarketWatchAttribute objAttribute = new CMarketWatchAttribute();
-            objAttribute.ColumnProfileName = "";
-            objAttribute.PortFolioName = "MW03";
-            MarketWatchProperties stProperties = new MarketWatchProperties();
-            stProperties.m_ObjFont = new Font("Tahoma", 8);
-            stProperties.m_ObjBackColor = Color.Black;
-            stProperties.m_ObjForeColor = Color.White;
-            stProperties.m_ObjUpTickColor = Color.Blue;
-            stProperties.m_ObjDownTickColor = Color.Red;
-
-            using (CfrmMarketWatch objForm = new CfrmMarketWatch(objColumnInfo, objAttribute, 0, stProperties))
+            using (CfrmMarketWatch objForm = NewWatch())
             {
                 objForm.Show();
                 Application.DoEvents();
@@ -61,6 +45,60 @@ namespace Tests.SolveLia.MarketWatch
                 Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(103, "TW", 500000, 490000, 499000, 501000), 1));
                 Assert.Equal(2, objForm.GetNoOfItemsInMarketWatch());
                 Assert.False(objForm.m_objMarketPictureHash.ContainsKey("45|1|103|TW"));
+            }
+        }
+
+        // As 046's menu handler builds it: the default column profile of the user, the portfolio's attribute and the
+        // visual settings of its preferences.
+        private static CfrmMarketWatch NewWatch()
+        {
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("mw03\0\0\0\0");
+            CColumnInfo objColumnInfo = new CColumnInfo();
+            new CColumnProfileReader(stLogOn, "").GetColumnInfo("", ref objColumnInfo);
+            CMarketWatchAttribute objAttribute = new CMarketWatchAttribute();
+            objAttribute.ColumnProfileName = "";
+            objAttribute.PortFolioName = "MW03";
+            MarketWatchProperties stProperties = new MarketWatchProperties();
+            stProperties.m_ObjFont = new Font("Tahoma", 8);
+            stProperties.m_ObjBackColor = Color.Black;
+            stProperties.m_ObjForeColor = Color.White;
+            stProperties.m_ObjUpTickColor = Color.Blue;
+            stProperties.m_ObjDownTickColor = Color.Red;
+
+            return new CfrmMarketWatch(objColumnInfo, objAttribute, 0, stProperties);
+        }
+
+        // The shown watch's rows, one of them selected, are painted and then left: drawing a cell asks for no new paint
+        // (under Mono, a sub-item's colour set as column 0 was drawn repainted its row without end, and selecting a row
+        // hung the program).
+        [Fact]
+        public void PaintingItsRowsEnds()
+        {
+            using (CfrmMarketWatch objForm = NewWatch())
+            {
+                objForm.Show();
+                objForm.ProcessMessage(SgxTouchline(101, "NK", 1850000, 1800000, 1849500, 1850500), 0);
+                objForm.ProcessMessage(SgxTouchline(102, "CN", 1200000, 1250000, 1199000, 1201000), 0);
+                // a paint without end is cut off (no more owner drawing) past far more cells than the window shows
+                int nPainted = 0;
+                objForm.MarketWatchListView.DrawSubItem += (s, e) => { if (++nPainted == 5000) objForm.MarketWatchListView.OwnerDraw = false; };
+                objForm.MarketWatchListView.Items[0].Selected = true;
+                Pump(2000);
+                int nFirstPaints = nPainted;
+                Pump(1000);
+                Assert.Equal(nFirstPaints, nPainted);
+                Assert.InRange(nPainted, 1, 4999);
+            }
+        }
+
+        private static void Pump(int f_nMilliseconds)
+        {
+            DateTime dtEnd = DateTime.Now.AddMilliseconds(f_nMilliseconds);
+            while (DateTime.Now < dtEnd)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
             }
         }
 
