@@ -116,7 +116,7 @@ namespace TickerPlant_UI
                     m_objTxtWrt.WriteEndElement();
                     m_objTxtWrt.Close();
 
-                    l_objDoc.Load(f_strPortfolioFilePath);
+                    l_objDoc.LoadXml(File.ReadAllText(f_strPortfolioFilePath));
                     XmlNodeList l_nodeListProfilesCollection = l_objDoc.GetElementsByTagName(m_strProfileName);
                     XmlNode l_ProfilesCollection = (XmlNode)l_nodeListProfilesCollection.Item(0);
 
@@ -177,7 +177,7 @@ namespace TickerPlant_UI
                             "Portfolio File Not Exist.", (short)LogMode.ERROR);
                         return -1;
                     }
-                    l_objDoc.Load(l_strPortfolioFilePath);						
+                    l_objDoc.LoadXml(File.ReadAllText(l_strPortfolioFilePath));						
                     if (l_objDoc.HasChildNodes)
                     {
                         XmlNodeList l_nodeListProfilesCollection = l_objDoc.GetElementsByTagName(l_strProfileName);

@@ -163,7 +163,7 @@ namespace TickerPlant_UI
 
                     // Load runs with XmlResolver cleared above, so external entities and DTD
                     // references in the profile file are not fetched.
-                    objXmlDocument.Load(strFilePath);
+                    objXmlDocument.LoadXml(File.ReadAllText(strFilePath));
                     ArrayList arlData = new ArrayList();
 
 
@@ -506,7 +506,7 @@ namespace TickerPlant_UI
                         string strPreferencePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\"
                             + CCommonFunctions.RemoveTrailingNullChar(m_stInfoFeedLogOnResponse.UserId)
                             + "\\Preferences.dat";
-                        objXmlDoc.Load(strPreferencePath);
+                        objXmlDoc.LoadXml(File.ReadAllText(strPreferencePath));
                         if (objXmlDoc.HasChildNodes)
                         {
                             XmlNodeList nList = objXmlDoc.ChildNodes;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
@@ -20,35 +21,10 @@ namespace Tests.SolveLia.PortfolioSearch
         [Fact]
         public void SearchesTheExchangeAndListsTheScripsTheMainProgramFinds()
         {
-            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
-            stLogOn.UserId = Encoding.ASCII.GetBytes("ps03\0\0\0\0");
-            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
-            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0].SegmentId = 3;     // BSE equity
-            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0].InstrumentType = 1;
-            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1].SegmentId = 4;     // NSE equity
-            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1].InstrumentType = 1;
-            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 2;
-
             List<string> objRequests = new List<string>();
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
-            using (CfrmPortfolioSearch objForm = new CfrmPortfolioSearch(stLogOn, "", 1, "Market Watch"))
+            using (CfrmPortfolioSearch objForm = NewSearch("", 1, "Market Watch", objRequests))
             {
-                // As 046's PortFolioSearch answers: the NSE equity scrips of its store whose symbol starts with the text.
-                objForm.m_eventProfileSearch += delegate (CTickerPlantPortFolioInfo f_objRequest, EventArgs e)
-                {
-                    string strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objRequest.m_btCodeSymbol);
-                    objRequests.Add(f_objRequest.m_objTickerPlantMsgHeader.m_nSegmentId + "|" + f_objRequest.m_objTickerPlantMsgHeader.m_nInstrumentType + "|" + strSymbol);
-                    CLINKLIST objFound = new CLINKLIST();
-                    foreach (string strScrip in new[] { "RELIANCE|2885", "RELINFRA|553", "TCS|11536" })
-                    {
-                        if (strScrip.StartsWith(strSymbol))
-                            objFound.AddNode(NseScrip(strScrip.Split('|')[0], Convert.ToInt32(strScrip.Split('|')[1])));
-                    }
-                    objForm.ProcessProfileSearchInfo(f_objRequest.m_objTickerPlantMsgHeader.m_nSegmentId, f_objRequest.m_objTickerPlantMsgHeader.m_nInstrumentType, objFound);
-                };
-                // The index and sector filters' lists, from 046's masters.
-                objForm.m_eventGetNSEIndexNames += delegate (System.Collections.ArrayList f_objNames) { f_objNames.Add("NIFTY 50"); };
-                objForm.m_eventGetSectorName += delegate (ref System.Collections.Hashtable f_objSectors) { f_objSectors.Add(1, "BANKS"); };
                 objForm.Show();
                 Application.DoEvents();
 
@@ -84,6 +60,63 @@ namespace Tests.SolveLia.PortfolioSearch
                 Assert.Equal(2, lvwPortfolio.Items.Count);
                 Assert.Equal("4|1|1|553|EQ|N", lvwPortfolio.Items[1].Name);
                 Assert.Equal("RELINFRA", lvwPortfolio.Items[1].SubItems[2].Text);
+            }
+        }
+
+        // The window as 046 opens it for the user ps03 (BSE and NSE equity), answering its search as 046's
+        // PortFolioSearch does: the NSE equity scrips of its store whose symbol starts with the text.
+        private static CfrmPortfolioSearch NewSearch(string f_strProfileName, short f_nCheck, string f_strProfileType, List<string> f_objRequests)
+        {
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("ps03\0\0\0\0");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0].SegmentId = 3;     // BSE equity
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0].InstrumentType = 1;
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1].SegmentId = 4;     // NSE equity
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1].InstrumentType = 1;
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 2;
+            CfrmPortfolioSearch objForm = new CfrmPortfolioSearch(stLogOn, f_strProfileName, f_nCheck, f_strProfileType);
+            objForm.m_eventProfileSearch += delegate (CTickerPlantPortFolioInfo f_objRequest, EventArgs e)
+            {
+                string strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objRequest.m_btCodeSymbol);
+                f_objRequests.Add(f_objRequest.m_objTickerPlantMsgHeader.m_nSegmentId + "|" + f_objRequest.m_objTickerPlantMsgHeader.m_nInstrumentType + "|" + strSymbol);
+                CLINKLIST objFound = new CLINKLIST();
+                foreach (string strScrip in new[] { "RELIANCE|2885", "RELINFRA|553", "TCS|11536" })
+                {
+                    if (strScrip.StartsWith(strSymbol))
+                        objFound.AddNode(NseScrip(strScrip.Split('|')[0], Convert.ToInt32(strScrip.Split('|')[1])));
+                }
+                objForm.ProcessProfileSearchInfo(f_objRequest.m_objTickerPlantMsgHeader.m_nSegmentId, f_objRequest.m_objTickerPlantMsgHeader.m_nInstrumentType, objFound);
+            };
+            // The index and sector filters' lists, from 046's masters.
+            objForm.m_eventGetNSEIndexNames += delegate (System.Collections.ArrayList f_objNames) { f_objNames.Add("NIFTY 50"); };
+            objForm.m_eventGetSectorName += delegate (ref System.Collections.Hashtable f_objSectors) { f_objSectors.Add(1, "BANKS"); };
+            return objForm;
+        }
+
+        // An alerts portfolio (Tools > Alerts > Set Alert: "Default") saved, Yes answered: written to the user's Alerts
+        // folder and read back without a word (the read took the file's path for a URL under Mono, found nothing, told
+        // the user the profile was corrupt and deleted it).
+        [Fact]
+        public void SavedAlertsPortfolioIsWrittenAndReadBack()
+        {
+            // the user's folder, as the log-on makes it
+            Directory.CreateDirectory(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\ps03");
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+            using (CfrmPortfolioSearch objForm = NewSearch("Default", 0, "Alerts", new List<string>()))
+            {
+                objForm.Show();
+                Application.DoEvents();
+                FormFields.Get<ComboBox>(objForm, "m_ComboExchange").SelectedItem = "NSE";
+                Application.DoEvents();
+                FormFields.Get<TextBox>(objForm, "m_TxtBoxSymbol").Text = "RELIANCE";
+                FormFields.Get<Button>(objForm, "m_BtnPortFolioSearch").PerformClick();
+                FormFields.Get<Button>(objForm, "m_BtnAddAll").PerformClick();
+                FormFields.Get<Button>(objForm, "m_BtnSave").PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(new[] { "Do You Want To Save Portfolio ?" }, objBoxes.Texts.ToArray());
+                Assert.Contains(">4|1|1|2885|EQ|N<", File.ReadAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\ps03\\Portfolio\\Alerts\\Default.pf"));
             }
         }
 
