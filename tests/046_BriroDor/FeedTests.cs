@@ -352,6 +352,9 @@ namespace Tests.BriroDor
                     objRows[n] is ListViewItem objRow ? string.Join("/", objRow.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text)) : "-"));
                 WaitFor(() => objLevels(objDepth.m_objMarketDepthBidHashforVirtualMode) == "120/2450.00 300/2449.50 540/2449.00 620/2448.50 910/2448.00", 20000);
                 Assert.Equal("75/2451.00 210/2451.50 480/2452.00 390/2452.50 700/2453.00", objLevels(objDepth.m_objMarketDepthAskHashforVirtualMode));
+                // and it closes (clearing its virtual lists threw under Mono)
+                objDepth.Close();
+                Assert.True(objDepth.IsDisposed);
             }
         }
     }

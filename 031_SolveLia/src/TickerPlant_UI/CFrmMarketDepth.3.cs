@@ -156,8 +156,12 @@ namespace TickerPlant_UI
                 this.Text = "Market Depth";
             }
             this.Tag = "Market Depth";
-            m_ListViewAsk.Items.Clear();
-            m_ListViewBid.Items.Clear();
+            // The bid and ask lists are virtual (their rows come from the depth hashes); Mono refuses to clear a
+            // virtual list's items, and closing the window threw.
+            if (!m_ListViewAsk.VirtualMode)
+                m_ListViewAsk.Items.Clear();
+            if (!m_ListViewBid.VirtualMode)
+                m_ListViewBid.Items.Clear();
             m_SingleListViewAsk.Items.Clear();
             m_SingleListViewBid.Items.Clear();
             m_LabelClosePrice.Text = "";
