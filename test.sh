@@ -28,9 +28,10 @@ for filter in "${filters[@]}"; do
     xvfb-run -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied $filter -xml "$results" "$@" &
     runner=$!
     # The runner writes its results file when the run ends. Threads that the tests leave running (the UI's worker thread,
-    # the remoting channel) keep its process alive after that, as the program's exit would end them: it is stopped then.
+    # the remoting channel) keep its process alive after that, as the program's exit would end them: it is stopped then,
+    # and xvfb-run, seeing it end, stops its display (the pattern is anchored, so that xvfb-run itself is not killed).
     while kill -0 $runner 2>/dev/null && ! grep -q "</assemblies>" "$results" 2>/dev/null; do sleep 1; done
-    pkill -f "mono xunit.console.exe tests.dll .*$results" || true
+    pkill -f "^mono xunit.console.exe tests.dll .*$results" || true
     wait $runner || true
     grep -q "</assemblies>" "$results" && ! grep -q '<assembly [^>]*failed="[1-9]' "$results" && ! grep -q '<error ' "$results" || status=1
 done

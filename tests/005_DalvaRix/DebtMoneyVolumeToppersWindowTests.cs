@@ -35,11 +35,12 @@ namespace Tests.DalvaRix
                 objForm.StartPosition = FormStartPosition.CenterScreen;
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
-                // Its combos each ask as they fill; once they are set, the refresh asks again.
+                // Its combos each ask as they fill; once they are set, the refresh timer's tick asks again. (A combo
+                // changed after the first reply only filters the rows held, so FormAndProcessRequest alone may not ask.)
                 PumpUntil(() => objRequests.Count >= 1);
                 Pump(1000);
                 int nAsked = objRequests.Count;
-                FormFields.Call(objForm, "FormAndProcessRequest");
+                FormFields.Call(objForm, "m_objRefreshTimer_Tick", objForm, EventArgs.Empty);
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count == 3);
 
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_DEBTANDMONEY_PRICE_ANALYSIS_VOLUME_TOPPERS, objRequests[nAsked].l_nMsgCode);
