@@ -92,7 +92,7 @@ namespace TickerPlant_UI
             this.m_ComboBoxPredefinedMsgs.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_ComboBoxPredefinedMsgs.ForeColor = System.Drawing.SystemColors.WindowText;
             this.m_ComboBoxPredefinedMsgs.FormattingEnabled = true;
-            this.m_ComboBoxPredefinedMsgs.ItemHeight = 13;
+            // ItemHeight not set, as for m_ComboBoxEntity
             this.m_ComboBoxPredefinedMsgs.Location = new System.Drawing.Point(161, 113);
             this.m_ComboBoxPredefinedMsgs.Name = "m_ComboBoxPredefinedMsgs";
             this.m_ComboBoxPredefinedMsgs.Size = new System.Drawing.Size(162, 21);
@@ -248,7 +248,7 @@ namespace TickerPlant_UI
             this.m_ComboBoxOperator.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_ComboBoxOperator.ForeColor = System.Drawing.SystemColors.WindowText;
             this.m_ComboBoxOperator.FormattingEnabled = true;
-            this.m_ComboBoxOperator.ItemHeight = 13;
+            // ItemHeight not set, as for m_ComboBoxEntity
             this.m_ComboBoxOperator.Location = new System.Drawing.Point(161, 84);
             this.m_ComboBoxOperator.Name = "m_ComboBoxOperator";
             this.m_ComboBoxOperator.Size = new System.Drawing.Size(62, 21);
@@ -262,7 +262,9 @@ namespace TickerPlant_UI
             this.m_ComboBoxEntity.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_ComboBoxEntity.ForeColor = System.Drawing.SystemColors.WindowText;
             this.m_ComboBoxEntity.FormattingEnabled = true;
-            this.m_ComboBoxEntity.ItemHeight = 13;
+            // ItemHeight (13) not set: Windows uses it only for a list that the program draws itself (owner draw), Mono
+            // draws each row of the drop-down that high, and a line of the font standing in for Tahoma 8.25 needs 14 px:
+            // no name was drawn. Unset, Mono takes the font's height + 2.
             this.m_ComboBoxEntity.Location = new System.Drawing.Point(9, 84);
             this.m_ComboBoxEntity.Name = "m_ComboBoxEntity";
             this.m_ComboBoxEntity.Size = new System.Drawing.Size(139, 21);
@@ -350,7 +352,7 @@ namespace TickerPlant_UI
             this.m_ComboTimePeriod.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_ComboTimePeriod.ForeColor = System.Drawing.SystemColors.WindowText;
             this.m_ComboTimePeriod.FormattingEnabled = true;
-            this.m_ComboTimePeriod.ItemHeight = 13;
+            // ItemHeight not set, as for m_ComboBoxEntity
             this.m_ComboTimePeriod.Location = new System.Drawing.Point(237, 84);
             this.m_ComboTimePeriod.Name = "m_ComboTimePeriod";
             this.m_ComboTimePeriod.Size = new System.Drawing.Size(86, 21);

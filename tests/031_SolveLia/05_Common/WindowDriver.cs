@@ -63,5 +63,20 @@ namespace Tests.SolveLia
                 System.Threading.Thread.Sleep(10);
             }
         }
+
+        // The dark (text) pixels that a control draws in a part of itself, as it paints on the screen.
+        public static int InkIn(Control f_objControl, System.Drawing.Rectangle f_objPart)
+        {
+            int nInk = 0;
+            using (System.Drawing.Bitmap objImage = new System.Drawing.Bitmap(f_objControl.Width, f_objControl.Height))
+            {
+                f_objControl.DrawToBitmap(objImage, new System.Drawing.Rectangle(0, 0, objImage.Width, objImage.Height));
+                for (int y = f_objPart.Top; y < f_objPart.Bottom; y++)
+                    for (int x = f_objPart.Left; x < f_objPart.Right; x++)
+                        if (objImage.GetPixel(x, y).GetBrightness() < 0.35f)
+                            nInk++;
+            }
+            return nInk;
+        }
     }
 }

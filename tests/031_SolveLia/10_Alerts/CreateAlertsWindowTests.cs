@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using TickerPlant_UI;
 using Xunit;
@@ -27,6 +28,13 @@ namespace Tests.SolveLia.Alerts
                 ComboBox cboOperator = FormFields.Get<ComboBox>(objForm, "m_ComboBoxOperator");
                 TextBox txtValue = FormFields.Get<TextBox>(objForm, "m_TxtBoxValue");
                 ListView objList = FormFields.Get<ListView>(objForm, "m_ListViewAlerts");
+
+                // The entities, dropped down, are drawn in their rows (Mono's drop-down list, listbox_ctrl).
+                cboEntity.DroppedDown = true;
+                Control objDropDown = FormFields.Get<Control>(cboEntity, "listbox_ctrl");
+                for (int i = 1; i < cboEntity.MaxDropDownItems; i++)
+                    Assert.True(WindowDriver.InkIn(objDropDown, new Rectangle(2, i * cboEntity.ItemHeight, 100, cboEntity.ItemHeight)) > 20, cboEntity.Items[i] + " not drawn");
+                cboEntity.DroppedDown = false;
 
                 // No value typed: the dialog says so and adds nothing.
                 cboEntity.SelectedItem = "LAST TRADED PRICE";
