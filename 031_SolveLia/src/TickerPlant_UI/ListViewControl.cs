@@ -141,7 +141,12 @@ namespace TickerPlant_UI
             if (res.ToInt32() == 0)  // Something went wrong
             {
                 Marshal.FreeHGlobal(lPtr);
-                return null;
+                // Mono's list view answers no LVM_ message (0), and the embedded controls were never placed: the
+                // order is read from the columns' DisplayIndex, which keeps the same order
+                int[] nDisplayOrder = new int[Columns.Count];
+                foreach (ColumnHeader objColumn in Columns)
+                    nDisplayOrder[objColumn.DisplayIndex] = objColumn.Index;
+                return nDisplayOrder;
             }
             int[] order = new int[Columns.Count];
             Marshal.Copy(lPtr, order, 0, Columns.Count);

@@ -120,6 +120,42 @@ namespace Tests.SolveLia.PortfolioSearch
             }
         }
 
+        // Set Alert's portfolio: a scrip added gets its alert button on its row, in the last column (under Mono it stayed
+        // hidden: the columns' order, read with a Windows message, was not found), and a click on it asks the main program
+        // to open the scrip's alerts.
+        [Fact]
+        public void AlertButtonStandsOnItsRowAndOpensTheScripsAlerts()
+        {
+            List<string> objOpened = new List<string>();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+            using (CfrmPortfolioSearch objForm = NewSearch("Default", 0, "Alerts", new List<string>()))
+            {
+                objForm.m_eventProcessAlerts += delegate (string f_strKey, bool f_bActive) { objOpened.Add(f_strKey); };
+                objForm.Show();
+                Application.DoEvents();
+                FormFields.Get<ComboBox>(objForm, "m_ComboExchange").SelectedItem = "NSE";
+                Application.DoEvents();
+                FormFields.Get<TextBox>(objForm, "m_TxtBoxSymbol").Text = "RELIANCE";
+                FormFields.Get<Button>(objForm, "m_BtnPortFolioSearch").PerformClick();
+                FormFields.Get<Button>(objForm, "m_BtnAddAll").PerformClick();
+
+                ListView lvwPortfolio = FormFields.Get<ListView>(objForm, "m_ListViewCreatePortfolio");
+                Button btnAlert = null;
+                foreach (Control objControl in lvwPortfolio.Controls)
+                    if (objControl is Button)
+                        btnAlert = (Button)objControl;
+                lvwPortfolio.Refresh();
+                int nLastColumnLeft = 0;
+                for (int i = 0; i < lvwPortfolio.Columns.Count - 1; i++)
+                    nLastColumnLeft += lvwPortfolio.Columns[i].Width;
+                Assert.True(btnAlert.Visible);
+                Assert.Equal(new System.Drawing.Point(nLastColumnLeft, lvwPortfolio.Items[0].Bounds.Top), btnAlert.Location);
+
+                btnAlert.PerformClick();
+                Assert.Equal(new[] { "4|1|1|2885|EQ|N" }, objOpened.ToArray());
+            }
+        }
+
         private static CTickerPlantNSEEQScripInfo NseScrip(string f_strSymbol, int f_nFTCode)
         {
             CTickerPlantNSEEQScripInfo objScrip = new CTickerPlantNSEEQScripInfo();
