@@ -56,6 +56,9 @@ namespace TickerPlant_UI
 				// m_MonthCalender
 				// 
 				this.m_MonthCalender.Dock = System.Windows.Forms.DockStyle.Fill;
+				// 8.5 pt, not the default 8.25 (both 11 px on Windows): Mono makes each day's cell as high as the font
+				// (13 px for the font standing in at 8.25), one pixel less than the line it draws there, so it drew no day
+				this.m_MonthCalender.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.FontFamily, 8.5F);
 				this.m_MonthCalender.Location = new System.Drawing.Point(0, 0);
 				this.m_MonthCalender.Name = "m_MonthCalender";
 				this.m_MonthCalender.TabIndex = 0;
