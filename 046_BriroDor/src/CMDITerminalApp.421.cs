@@ -61,10 +61,11 @@ namespace BriroDor
 								// smallest keys.
 								SortedList slSeries = new SortedList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, nInstrumentIdfq.ToString(), ref slSeries);
-								// FAR takes index 0, NEAR index 1 and NEXT index 2 of the sorted
-								// list. Each needs Count to be above that index. For example, with
-								// Count 2, FAR and NEAR resolve but NEXT empties the key.
-								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
+								// NEAR takes index 0, NEXT index 1 and FAR index 2 of the sorted
+								// list, as the symbol search names them (NEAR.MCX 1, NEXT.MCX 2,
+								// FAR.MCX 3). Each needs Count to be above that index. For example,
+								// with Count 2, NEAR and NEXT resolve but FAR empties the key.
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 								{
 									if (slSeries.Count > 0)
 									{
@@ -87,7 +88,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 									{
 										if (slSeries.Count > 1)
 										{
@@ -102,7 +103,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 										{
 											if (slSeries.Count > 2)
 											{

@@ -215,13 +215,14 @@ namespace BriroDor
         public static class ENUM_MARKET_TYPE
         {
             public const int CONTRIBUTERS_ACE_FUTURE = 1;
-            public const int CONTRIBUTERS_BFX_FUTURE = 2;
+            public const int CONTRIBUTERS_BFX_FUTURE = eMarket.BFX;
             public const int CONTRIBUTERS_BSECOM_CASH = 3;
             public const int CONTRIBUTERS_BSEINX_FUTURE = 4;
             public const int CONTRIBUTERS_DGCX_FUTURE = 5;
             public const int CONTRIBUTERS_GBOT_FUTURE = 6;
             public const int CONTRIBUTERS_MCXSE_FUTURE = 7;
-            public const int CONTRIBUTERS_MCX_FUTURE = 8;
+            // the segment the expiry lookup is asked with (421.cs: the key's segment) and CheckForExpiry reads
+            public const int CONTRIBUTERS_MCX_FUTURE = eMarket.MCX;
             public const int CONTRIBUTERS_NCDEX_FUTURE = 9;
             public const int CONTRIBUTERS_NCX_FUTURE = 10;
             public const int CONTRIBUTERS_NSECOM_CASH = 11;

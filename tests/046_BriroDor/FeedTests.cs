@@ -311,6 +311,31 @@ namespace Tests.BriroDor
             }
         }
 
+        // GOLD NEAR.MCX chosen in the symbol search: the near month of the shipped MCX master's GOLD future is subscribed,
+        // and its row shows the feed's touchline and the next one.
+        [Fact]
+        public void SymbolSearchAddsTheNearMonthOfAnMCXFutureWithTheFeedsTouchlines()
+        {
+            const string GOLD_KEY = "2|1|234230|1|1801353600|0|XX";
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (Terminal objTerminal = new Terminal())
+            {
+                LogOnWithTheExampleFeed(objTerminal);
+                CfrmMarketWatch objWatch = OpenWatch(objTerminal);
+                FormFields.Get<Button>(objWatch, "m_ButtonDisplaySymbolBox").PerformClick();
+                global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objWatch, "m_objTickerPlantPanelSymblSearch");
+                objSearch.SymbolSearchTextBox.Text = "GOLD";
+                objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Single(i => i.Text == "GOLD NEAR.MCX").Selected = true;
+                FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
+                int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+                WaitFor(() => objWatch.m_objMarketPictureHashforOwnerDraw[GOLD_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "76123.00", 20000);
+                File.AppendAllText(objTerminal.TouchlinesFile, "MCX|FTCode=234230|IdentifierOfTheUnderlying=1|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1801353600|" +
+                    "MCXStrikePrice=0|MCXPreviousCloseRate=7590000|InfoFeedMCXOHLC.MCXCloseRate=7625000\n");
+                WaitFor(() => ((m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[GOLD_KEY])[nLTP].text == "76250.00", 20000);
+            }
+        }
+
         // Time & Sales opened from a watch's row subscribes its scrip as the feed names it (market type 'N'): the feed
         // answers that subscription too, and a trade of the scrip goes into the window's ticks.
         [Fact]
