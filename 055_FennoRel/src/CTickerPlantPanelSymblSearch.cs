@@ -598,7 +598,11 @@ namespace FennoRel
 
         private void m_TxtBoxUniqueSymbol_Leave(object sender, EventArgs e)
         {
-            if (!this.m_ListViewSymbolDescr.Focused)
+            // Under Mono the list is not yet Focused when this Leave comes, but the active control of its
+            // container is already the list (or its item part): a click or Down into the list keeps it open.
+            IContainerControl objContainer = m_ListViewSymbolDescr.GetContainerControl();
+            Control objActive = objContainer == null ? null : objContainer.ActiveControl;
+            if (!this.m_ListViewSymbolDescr.Focused && objActive != m_ListViewSymbolDescr && !m_ListViewSymbolDescr.Contains(objActive))
             {
                 this.m_ListViewSymbolDescr.Visible = false;
                 if (this.m_TxtBoxUniqueSymbol.Text == "")

@@ -336,6 +336,29 @@ namespace Tests.BriroDor
             }
         }
 
+        // A click into the symbol search's list (the first click of a double-click, or Down) moves the focus from its box
+        // into the list, which stays open for the choice (the list sits on the window, as the market watch places it).
+        [Fact]
+        public void SymbolSearchListStaysOpenWhenTheFocusMovesIntoIt()
+        {
+            using (Form objForm = new Form())
+            {
+                global::FennoRel.CTickerPlantPanelSymblSearch objSearch = new global::FennoRel.CTickerPlantPanelSymblSearch();
+                objForm.Controls.Add(objSearch);
+                frmUIBase.ShiftDropDownToThis(objForm);
+                objForm.Show();
+                ListView objList = objSearch.SymbolSearchListView;
+                objList.Items.Add("RELIANCE.NSE");
+                objList.Visible = true;
+                objSearch.SymbolSearchTextBox.Focus();
+                Application.DoEvents();
+                Assert.True(objSearch.SymbolSearchTextBox.Focused);
+                objList.Focus();
+                Application.DoEvents();
+                Assert.True(objList.Visible);
+            }
+        }
+
         // Time & Sales opened from a watch's row subscribes its scrip as the feed names it (market type 'N'): the feed
         // answers that subscription too, and a trade of the scrip goes into the window's ticks.
         [Fact]
