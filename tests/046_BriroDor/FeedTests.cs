@@ -308,6 +308,10 @@ namespace Tests.BriroDor
                 FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
                 int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
                 WaitFor(() => objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "2450.50", 20000);
+                // the row names its exchange and instrument type (Exch., Inst.)
+                m_stSubitem[] arrRow = (m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY];
+                Assert.Equal(new[] { "NSE", "EQUITY" }, new[] { arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_EXCHANGE_POS].text,
+                    arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_INSTRUMENT_TYPE_POS].text });
             }
         }
 

@@ -82,6 +82,11 @@ namespace TickerPlant_UI
             double l_dLTP = GetPrice(f_objDataInfo, f_objDataInfo.m_nCloseRate);
             double l_dClose = GetPrice(f_objDataInfo, f_objDataInfo.m_nPreviousCloseRate);
             CColumnPos l_objPos = m_objColumnInfo.m_objColumnPos;
+            // Exch. and Inst.: the names of the touchline's segment and instrument type
+            string l_strInstrument = "";
+            CCommonFunctions.GetStringForInstrument(f_objDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId, f_objDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType, ref l_strInstrument);
+            SetCell(f_arrCells, l_objPos.MARKETWATCH_EXCHANGE_POS, CCommonFunctions.GetStringForSegment(f_objDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId), 0);
+            SetCell(f_arrCells, l_objPos.MARKETWATCH_INSTRUMENT_TYPE_POS, l_strInstrument, 0);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_SYMBOL_POS, CCommonFunctions.RemoveTrailingNullChar(f_objDataInfo.m_btSymbol), 0);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_SYMBOL_INFO_POS, CCommonFunctions.RemoveTrailingNullChar(f_objDataInfo.m_btSymbolInfo), 0);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_TIME_POS, CCommonFunctions.RemoveTrailingNullChar(f_objDataInfo.m_btLastTradedTime), 0);
