@@ -151,5 +151,37 @@ namespace Tests.BriroDor
                 Assert.Equal(strSaved, strShownAgain);
             }
         }
+
+        // Tools > Preferences opens on its General page: the time format picked there and saved (OK) is shown again when
+        // the dialog is opened again.
+        [Fact]
+        public void GeneralPageSettingSavedInTheDialogIsShownAgain()
+        {
+            string strBefore = null, strShownAgain = null;
+            bool bShown = false;
+            using (FeedTests.Terminal objTerminal = LogOn())
+            using (new MessageBoxCatcher())
+            {
+                string strSaved = null;
+                Click(objTerminal.App, "m_MenuItemPreferences", objDialog =>
+                {
+                    ComboBox objCombo = FormFields.Get<ComboBox>(objDialog, "m_ComboTimeFormat");
+                    bShown = objCombo.FindForm() == objDialog && objCombo.Visible;
+                    strBefore = objCombo.Text;
+                    strSaved = strBefore == "Time in 12 - Hour Format" ? "Time in 24 - Hour Format" : "Time in 12 - Hour Format";
+                    objCombo.SelectedItem = strSaved;
+                    FormFields.Get<Button>(objDialog, "m_BtnOK").PerformClick();
+                });
+                Click(objTerminal.App, "m_MenuItemPreferences", objDialog =>
+                {
+                    ComboBox objCombo = FormFields.Get<ComboBox>(objDialog, "m_ComboTimeFormat");
+                    strShownAgain = objCombo.Text;
+                    objCombo.SelectedIndex = objCombo.FindStringExact(strBefore);
+                    FormFields.Get<Button>(objDialog, "m_BtnOK").PerformClick();
+                });
+                Assert.True(bShown);
+                Assert.Equal(strSaved, strShownAgain);
+            }
+        }
     }
 }

@@ -9,11 +9,12 @@ namespace TickerPlant_UI
         /// The designer's code of this form stands in six pieces, InitializeComponentPart2 to
         /// InitializeComponentPart7, each going on where the one before stops (Part7 ends with
         /// ResumeLayout); the constructor calls InitializeComponent. None of them makes the controls,
-        /// so Part1 does first.
+        /// so Part1 does first; none places the General and Market Watch pages, so PartGeneral does.
         /// </summary>
         private void InitializeComponent()
         {
             InitializeComponentPart1();
+            InitializeComponentPartGeneral();
             InitializeComponentPart2();
             InitializeComponentPart3();
             InitializeComponentPart4();
@@ -482,6 +483,293 @@ namespace TickerPlant_UI
             this.groupBox7.SuspendLayout();
             this.groupBox6.SuspendLayout();
             this.SuspendLayout();
+        }
+
+        /// <summary>
+        /// Places the General page's settings (the General section of Preferences.dat that
+        /// LoadPreferencesSettings and SavePreferences read and write) and the Market Watch page's
+        /// group (laid out in Part2), with their texts, the time formats that CUIFunctions.SetTimeFormat
+        /// reads, the asset classes of the symbol search in the order SavePreferences numbers them,
+        /// and the form's handlers for them.
+        /// </summary>
+        private void InitializeComponentPartGeneral()
+        {
+            // 
+            // m_TabPageGeneral
+            // 
+            this.m_TabPageGeneral.BackColor = System.Drawing.SystemColors.Control;
+            this.m_TabPageGeneral.Controls.Add(this.m_GroupBoxGeneral);
+            this.m_TabPageGeneral.Location = new System.Drawing.Point(4, 22);
+            this.m_TabPageGeneral.Name = "m_TabPageGeneral";
+            this.m_TabPageGeneral.Padding = new System.Windows.Forms.Padding(3);
+            this.m_TabPageGeneral.Size = new System.Drawing.Size(417, 365);
+            this.m_TabPageGeneral.TabIndex = 2;
+            // Mono takes the tab row's height from the first tab's text: without it the row is 6 pixels high.
+            this.m_TabPageGeneral.Text = "General";
+            // 
+            // m_GroupBoxGeneral
+            // 
+            this.m_GroupBoxGeneral.Controls.Add(this.m_LabelTimeFormat);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ComboTimeFormat);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_LabelPreferedExchange);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ComboPreferredExchange);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_LabelPreferedExchangeForCorpInfo);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ComboPreferredExchangeForCorpInfo);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_LabelExceFormat);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_RadioBtnVertical);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_RadioBtnHorizontal);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ChkShowTicker);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ChkShowNewsTicker);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ChkShowMaxSymbolInTicker);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ChkShowChat);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ChkAlertNotification);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_ChkBoxAlertON);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_GroupBoxSymbolSearch);
+            this.m_GroupBoxGeneral.Controls.Add(this.m_BtnRestroreGeneral);
+            this.m_GroupBoxGeneral.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_GroupBoxGeneral.Location = new System.Drawing.Point(3, 5);
+            this.m_GroupBoxGeneral.Name = "m_GroupBoxGeneral";
+            this.m_GroupBoxGeneral.Size = new System.Drawing.Size(405, 285);
+            this.m_GroupBoxGeneral.TabIndex = 0;
+            this.m_GroupBoxGeneral.TabStop = false;
+            this.m_GroupBoxGeneral.Text = "General";
+            // 
+            // m_LabelTimeFormat
+            // 
+            this.m_LabelTimeFormat.AutoSize = true;
+            this.m_LabelTimeFormat.BackColor = System.Drawing.Color.Transparent;
+            this.m_LabelTimeFormat.Location = new System.Drawing.Point(12, 20);
+            this.m_LabelTimeFormat.Name = "m_LabelTimeFormat";
+            this.m_LabelTimeFormat.Size = new System.Drawing.Size(73, 13);
+            this.m_LabelTimeFormat.TabIndex = 0;
+            this.m_LabelTimeFormat.Text = "Time Format :";
+            // 
+            // m_ComboTimeFormat
+            // 
+            this.m_ComboTimeFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboTimeFormat.FormattingEnabled = true;
+            this.m_ComboTimeFormat.Items.AddRange(new object[] {
+            "Time in 24 - Hour Format",
+            "Time in 12 - Hour Format"});
+            this.m_ComboTimeFormat.Location = new System.Drawing.Point(200, 16);
+            this.m_ComboTimeFormat.Name = "m_ComboTimeFormat";
+            this.m_ComboTimeFormat.Size = new System.Drawing.Size(192, 21);
+            this.m_ComboTimeFormat.TabIndex = 1;
+            this.m_PreferencestoolTip.SetToolTip(this.m_ComboTimeFormat, "Time Format");
+            // 
+            // m_LabelPreferedExchange
+            // 
+            this.m_LabelPreferedExchange.AutoSize = true;
+            this.m_LabelPreferedExchange.BackColor = System.Drawing.Color.Transparent;
+            this.m_LabelPreferedExchange.Location = new System.Drawing.Point(12, 49);
+            this.m_LabelPreferedExchange.Name = "m_LabelPreferedExchange";
+            this.m_LabelPreferedExchange.Size = new System.Drawing.Size(109, 13);
+            this.m_LabelPreferedExchange.TabIndex = 2;
+            this.m_LabelPreferedExchange.Text = "Preferred Exchange :";
+            this.m_LabelPreferedExchange.Click += new System.EventHandler(this.m_LabelPreferedExchange_Click);
+            // 
+            // m_ComboPreferredExchange
+            // 
+            this.m_ComboPreferredExchange.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboPreferredExchange.FormattingEnabled = true;
+            this.m_ComboPreferredExchange.Location = new System.Drawing.Point(200, 45);
+            this.m_ComboPreferredExchange.Name = "m_ComboPreferredExchange";
+            this.m_ComboPreferredExchange.Size = new System.Drawing.Size(192, 21);
+            this.m_ComboPreferredExchange.TabIndex = 3;
+            this.m_PreferencestoolTip.SetToolTip(this.m_ComboPreferredExchange, "Preferred Exchange");
+            // 
+            // m_LabelPreferedExchangeForCorpInfo
+            // 
+            this.m_LabelPreferedExchangeForCorpInfo.AutoSize = true;
+            this.m_LabelPreferedExchangeForCorpInfo.BackColor = System.Drawing.Color.Transparent;
+            this.m_LabelPreferedExchangeForCorpInfo.Location = new System.Drawing.Point(12, 78);
+            this.m_LabelPreferedExchangeForCorpInfo.Name = "m_LabelPreferedExchangeForCorpInfo";
+            this.m_LabelPreferedExchangeForCorpInfo.Size = new System.Drawing.Size(181, 13);
+            this.m_LabelPreferedExchangeForCorpInfo.TabIndex = 4;
+            this.m_LabelPreferedExchangeForCorpInfo.Text = "Preferred Exchange for Corp. Info :";
+            // 
+            // m_ComboPreferredExchangeForCorpInfo
+            // 
+            this.m_ComboPreferredExchangeForCorpInfo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.m_ComboPreferredExchangeForCorpInfo.FormattingEnabled = true;
+            this.m_ComboPreferredExchangeForCorpInfo.Location = new System.Drawing.Point(200, 74);
+            this.m_ComboPreferredExchangeForCorpInfo.Name = "m_ComboPreferredExchangeForCorpInfo";
+            this.m_ComboPreferredExchangeForCorpInfo.Size = new System.Drawing.Size(90, 21);
+            this.m_ComboPreferredExchangeForCorpInfo.TabIndex = 5;
+            this.m_ComboPreferredExchangeForCorpInfo.SelectedIndexChanged += new System.EventHandler(this.m_ComboPreferredExchangeForCorpInfo_SelectedIndexChanged);
+            // 
+            // m_LabelExceFormat
+            // 
+            this.m_LabelExceFormat.AutoSize = true;
+            this.m_LabelExceFormat.BackColor = System.Drawing.Color.Transparent;
+            this.m_LabelExceFormat.Location = new System.Drawing.Point(12, 105);
+            this.m_LabelExceFormat.Name = "m_LabelExceFormat";
+            this.m_LabelExceFormat.Size = new System.Drawing.Size(121, 13);
+            this.m_LabelExceFormat.TabIndex = 6;
+            this.m_LabelExceFormat.Text = "Chart Export To Excel :";
+            // 
+            // m_RadioBtnVertical
+            // 
+            this.m_RadioBtnVertical.AutoSize = true;
+            this.m_RadioBtnVertical.Checked = true;
+            this.m_RadioBtnVertical.Location = new System.Drawing.Point(200, 103);
+            this.m_RadioBtnVertical.Name = "m_RadioBtnVertical";
+            this.m_RadioBtnVertical.Size = new System.Drawing.Size(60, 17);
+            this.m_RadioBtnVertical.TabIndex = 7;
+            this.m_RadioBtnVertical.TabStop = true;
+            this.m_RadioBtnVertical.Text = "Vertical";
+            this.m_RadioBtnVertical.UseVisualStyleBackColor = true;
+            // 
+            // m_RadioBtnHorizontal
+            // 
+            this.m_RadioBtnHorizontal.AutoSize = true;
+            this.m_RadioBtnHorizontal.Location = new System.Drawing.Point(280, 103);
+            this.m_RadioBtnHorizontal.Name = "m_RadioBtnHorizontal";
+            this.m_RadioBtnHorizontal.Size = new System.Drawing.Size(74, 17);
+            this.m_RadioBtnHorizontal.TabIndex = 8;
+            this.m_RadioBtnHorizontal.Text = "Horizontal";
+            this.m_RadioBtnHorizontal.UseVisualStyleBackColor = true;
+            // 
+            // m_ChkShowTicker
+            // 
+            this.m_ChkShowTicker.AutoSize = true;
+            this.m_ChkShowTicker.Location = new System.Drawing.Point(15, 130);
+            this.m_ChkShowTicker.Name = "m_ChkShowTicker";
+            this.m_ChkShowTicker.Size = new System.Drawing.Size(82, 17);
+            this.m_ChkShowTicker.TabIndex = 9;
+            this.m_ChkShowTicker.Text = "Show Ticker";
+            this.m_ChkShowTicker.UseVisualStyleBackColor = true;
+            // 
+            // m_ChkShowNewsTicker
+            // 
+            this.m_ChkShowNewsTicker.AutoSize = true;
+            this.m_ChkShowNewsTicker.Location = new System.Drawing.Point(200, 130);
+            this.m_ChkShowNewsTicker.Name = "m_ChkShowNewsTicker";
+            this.m_ChkShowNewsTicker.Size = new System.Drawing.Size(111, 17);
+            this.m_ChkShowNewsTicker.TabIndex = 10;
+            this.m_ChkShowNewsTicker.Text = "Show News Ticker";
+            this.m_ChkShowNewsTicker.UseVisualStyleBackColor = true;
+            // 
+            // m_ChkShowMaxSymbolInTicker
+            // 
+            this.m_ChkShowMaxSymbolInTicker.AutoSize = true;
+            this.m_ChkShowMaxSymbolInTicker.Location = new System.Drawing.Point(15, 153);
+            this.m_ChkShowMaxSymbolInTicker.Name = "m_ChkShowMaxSymbolInTicker";
+            this.m_ChkShowMaxSymbolInTicker.Size = new System.Drawing.Size(163, 17);
+            this.m_ChkShowMaxSymbolInTicker.TabIndex = 11;
+            this.m_ChkShowMaxSymbolInTicker.Text = "Show Max Symbols In Ticker";
+            this.m_ChkShowMaxSymbolInTicker.UseVisualStyleBackColor = true;
+            // 
+            // m_ChkShowChat
+            // 
+            this.m_ChkShowChat.AutoSize = true;
+            this.m_ChkShowChat.Location = new System.Drawing.Point(200, 153);
+            this.m_ChkShowChat.Name = "m_ChkShowChat";
+            this.m_ChkShowChat.Size = new System.Drawing.Size(74, 17);
+            this.m_ChkShowChat.TabIndex = 12;
+            this.m_ChkShowChat.Text = "Show Chat";
+            this.m_ChkShowChat.UseVisualStyleBackColor = true;
+            // 
+            // m_ChkAlertNotification
+            // 
+            this.m_ChkAlertNotification.AutoSize = true;
+            this.m_ChkAlertNotification.Location = new System.Drawing.Point(15, 176);
+            this.m_ChkAlertNotification.Name = "m_ChkAlertNotification";
+            this.m_ChkAlertNotification.Size = new System.Drawing.Size(113, 17);
+            this.m_ChkAlertNotification.TabIndex = 13;
+            this.m_ChkAlertNotification.Text = "Alert Notifications";
+            this.m_ChkAlertNotification.UseVisualStyleBackColor = true;
+            // 
+            // m_ChkBoxAlertON
+            // 
+            this.m_ChkBoxAlertON.AutoSize = true;
+            this.m_ChkBoxAlertON.Location = new System.Drawing.Point(200, 176);
+            this.m_ChkBoxAlertON.Name = "m_ChkBoxAlertON";
+            this.m_ChkBoxAlertON.Size = new System.Drawing.Size(128, 17);
+            this.m_ChkBoxAlertON.TabIndex = 14;
+            this.m_ChkBoxAlertON.Text = "Set Alerts ON Always";
+            this.m_ChkBoxAlertON.UseVisualStyleBackColor = true;
+            // 
+            // m_GroupBoxSymbolSearch
+            // 
+            this.m_GroupBoxSymbolSearch.Controls.Add(this.m_btnAssetClasses);
+            this.m_GroupBoxSymbolSearch.Location = new System.Drawing.Point(9, 205);
+            this.m_GroupBoxSymbolSearch.Name = "m_GroupBoxSymbolSearch";
+            this.m_GroupBoxSymbolSearch.Size = new System.Drawing.Size(180, 50);
+            this.m_GroupBoxSymbolSearch.TabIndex = 15;
+            this.m_GroupBoxSymbolSearch.TabStop = false;
+            this.m_GroupBoxSymbolSearch.Text = "Symbol Search";
+            // 
+            // m_btnAssetClasses
+            // 
+            this.m_btnAssetClasses.Location = new System.Drawing.Point(12, 18);
+            this.m_btnAssetClasses.Name = "m_btnAssetClasses";
+            this.m_btnAssetClasses.Size = new System.Drawing.Size(110, 23);
+            this.m_btnAssetClasses.TabIndex = 0;
+            this.m_btnAssetClasses.Text = "Asset Classes";
+            this.m_PreferencestoolTip.SetToolTip(this.m_btnAssetClasses, "Asset Classes of the Symbol Search");
+            this.m_btnAssetClasses.UseVisualStyleBackColor = true;
+            this.m_btnAssetClasses.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_btnAssetClasses_MouseClick);
+            // 
+            // m_ContextMenuAssetClasses
+            // 
+            this.m_ContextMenuAssetClasses.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.m_ToolStripMenuItemAll,
+            this.m_ToolStripMenuItemEquity,
+            this.m_ToolStripMenuItemCommodity,
+            this.m_ToolStripMenuItemForex,
+            this.m_ToolStripMenuItemInsurance,
+            this.m_ToolStripMenuItemMutualFund});
+            this.m_ContextMenuAssetClasses.Name = "m_ContextMenuAssetClasses";
+            this.m_ContextMenuAssetClasses.MouseLeave += new System.EventHandler(this.m_ContextMenuAssetClasses_MouseLeave);
+            this.m_ToolStripMenuItemAll.CheckOnClick = true;
+            this.m_ToolStripMenuItemAll.Name = "m_ToolStripMenuItemAll";
+            this.m_ToolStripMenuItemAll.Text = "ALL";
+            this.m_ToolStripMenuItemAll.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemAll_CheckedChanged);
+            this.m_ToolStripMenuItemEquity.CheckOnClick = true;
+            this.m_ToolStripMenuItemEquity.Name = "m_ToolStripMenuItemEquity";
+            this.m_ToolStripMenuItemEquity.Text = "Equity";
+            this.m_ToolStripMenuItemEquity.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemEquity_CheckedChanged);
+            this.m_ToolStripMenuItemCommodity.CheckOnClick = true;
+            this.m_ToolStripMenuItemCommodity.Name = "m_ToolStripMenuItemCommodity";
+            this.m_ToolStripMenuItemCommodity.Text = "Cmdty";
+            this.m_ToolStripMenuItemCommodity.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemCommodity_CheckedChanged);
+            this.m_ToolStripMenuItemForex.CheckOnClick = true;
+            this.m_ToolStripMenuItemForex.Name = "m_ToolStripMenuItemForex";
+            this.m_ToolStripMenuItemForex.Text = "FX";
+            this.m_ToolStripMenuItemForex.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemForex_CheckedChanged);
+            this.m_ToolStripMenuItemInsurance.CheckOnClick = true;
+            this.m_ToolStripMenuItemInsurance.Name = "m_ToolStripMenuItemInsurance";
+            this.m_ToolStripMenuItemInsurance.Text = "Insurance";
+            this.m_ToolStripMenuItemInsurance.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemInsurance_CheckedChanged);
+            this.m_ToolStripMenuItemMutualFund.CheckOnClick = true;
+            this.m_ToolStripMenuItemMutualFund.Name = "m_ToolStripMenuItemMutualFund";
+            this.m_ToolStripMenuItemMutualFund.Text = "MF";
+            this.m_ToolStripMenuItemMutualFund.CheckedChanged += new System.EventHandler(this.m_ToolStripMenuItemMutualFund_CheckedChanged);
+            // 
+            // m_BtnRestroreGeneral
+            // 
+            this.m_BtnRestroreGeneral.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.m_BtnRestroreGeneral.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.m_BtnRestroreGeneral.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.m_BtnRestroreGeneral.Location = new System.Drawing.Point(269, 246);
+            this.m_BtnRestroreGeneral.Name = "m_BtnRestroreGeneral";
+            this.m_BtnRestroreGeneral.Size = new System.Drawing.Size(123, 25);
+            this.m_BtnRestroreGeneral.TabIndex = 16;
+            this.m_BtnRestroreGeneral.Text = "Restore Defaults";
+            this.m_PreferencestoolTip.SetToolTip(this.m_BtnRestroreGeneral, "Restore Defaults");
+            this.m_BtnRestroreGeneral.UseVisualStyleBackColor = true;
+            this.m_BtnRestroreGeneral.Click += new System.EventHandler(this.m_BtnRestroreGeneral_Click);
+            // 
+            // m_TabPageMktWatch
+            // 
+            this.m_TabPageMktWatch.Controls.Add(this.m_GrpBoxMktWatchSettings);
+            this.m_TabPageMktWatch.Location = new System.Drawing.Point(4, 22);
+            this.m_TabPageMktWatch.Name = "m_TabPageMktWatch";
+            this.m_TabPageMktWatch.Padding = new System.Windows.Forms.Padding(3);
+            this.m_TabPageMktWatch.Size = new System.Drawing.Size(417, 365);
+            this.m_TabPageMktWatch.TabIndex = 8;
+            this.m_TabPageMktWatch.Text = "Market Watch";
         }
     }
 }
