@@ -76,7 +76,9 @@ namespace BriroDor
             public const int DEBTY = 21;
             public const int DER = 22;
             public const int EOP = 23;
-            public const int EQ = 24;
+            // the quick watch's key (SymbolSearch, 311.cs) carries equity as the instrument type that GetQuickWatch
+            // (313.cs) switches on
+            public const int EQ = TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY;
             public const int EQT = 25;
             public const int FAO = 26;
             public const int FINANCIAL_FUTURE = 27;

@@ -242,10 +242,10 @@ namespace BriroDor
         }
 
         /// <summary>
-        /// A scrip key (segment|instrument type|FT code|...) into the active window: a market watch takes it as a
-        /// portfolio entry (the message type after the instrument type, ProcessPortfolioKeys), a market depth or a Get
-        /// Quote loads it (ProcessMarketDepthInfo / ProcessGetQuoteInfo), any other quote window through
-        /// ProcessQuoteWindowInfo. Returns -1 when the window could not take it.
+        /// A scrip key (segment|instrument type|FT code|...) into the active window: a market depth or a Get Quote loads
+        /// it (ProcessMarketDepthInfo / ProcessGetQuoteInfo), any other quote window, a market watch too, through
+        /// ProcessQuoteWindowInfo, which adds the watch's row as for a scrip of its own symbol search
+        /// (ProcessDragAndDropData). Returns -1 when the window could not take it.
         /// </summary>
         private short AddQuickWatchKeyToActiveWindow(string f_strKey, int f_nMsgType)
         {
@@ -253,17 +253,6 @@ namespace BriroDor
             if (null == l_objActive || string.IsNullOrEmpty(f_strKey))
             {
                 return -1;
-            }
-            if (l_objActive is CfrmMarketWatch)
-            {
-                string[] l_strFields = f_strKey.Split('|');
-                if (l_strFields.Length < 3)
-                {
-                    return -1;
-                }
-                ArrayList l_objKeys = new ArrayList();
-                l_objKeys.Add(l_strFields[0] + "|" + l_strFields[1] + "|" + f_nMsgType + "|" + string.Join("|", l_strFields, 2, l_strFields.Length - 2));
-                return ProcessPortfolioKeys((CfrmMarketWatch)l_objActive, l_objKeys);
             }
             if (l_objActive is CFrmMarketDepth)
             {

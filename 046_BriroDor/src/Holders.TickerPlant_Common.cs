@@ -73,15 +73,17 @@ namespace TickerPlant_Common
     /// </summary>
     public static class ENUM_TERMINAL_INSTRUMENT_TYPE
     {
-        public const int TERMINAL_INSTR_FUTURE = 1;
+        // equity, futures and debt: GetQuickWatch (313.cs) hands its type to FillData (316.cs), which switches on NSE's
+        // (4) as 1 equity (the list with the index and market-breadth names; BSE's 1 too, and the feed's NSE and BSE
+        // equity instrument type), 8 futures, 2 debt (spot is 2 too: no quick watch switch holds both)
+        public const int TERMINAL_INSTR_FUTURE = 8;
         public const int TERMINAL_INSTR_SPOT = 2;
         public const int TERMINAL_INSTR_OPTION = 3;
         public const int TERMINAL_INSTR_INTEREST_RATE = 4;
-        // 48, not 5: 313.cs's quick watch switch holds the literal 5 (corporate bonds) beside it.
-        public const int TERMINAL_INSTR_EQUITY = 48;
+        public const int TERMINAL_INSTR_EQUITY = 1;
         public const int TERMINAL_INSTR_DERIVATIVE = 6;
         public const int TERMINAL_INSTR_CURRENCY = 7;
-        public const int TERMINAL_INSTR_DEBT = 8;
+        public const int TERMINAL_INSTR_DEBT = 2;
         public const int TERMINAL_INSTR_CALENDAR_SPREAD = 9;
         public const int TERMINAL_INSTR_COMMODITY = 10;
         public const int TERMINAL_INSTR_SPREAD = 11;
@@ -166,9 +168,11 @@ namespace TickerPlant_Common
     public static class ENUM_INSTRUMENT_CLASS
     {
         public const int INSTRUMENT_TP_CONTRIBUTORS = 1;
-        public const int INSTRUMENT_NSE = 2;
+        // NSE and BFX: the feed's segment ids (4, 56), as the quick watch's key carries them (TPSegments, 311.cs) and
+        // the NSE privilege checks of GetQuickWatch (313.cs) hand them on
+        public const int INSTRUMENT_NSE = 4;
         public const int INSTRUMENT_CSE = 3;
-        public const int INSTRUMENT_BFX = 4;
+        public const int INSTRUMENT_BFX = 56;
         public const int INSTRUMENT_DCE = 5;
         public const int INSTRUMENT_MONEY_MARKET = 6;
         public const int INSTRUMENT_BSECOM = 7;
@@ -1203,8 +1207,9 @@ namespace TickerPlant_Common
     /// </summary>
     public static class ENUM_TERMINAL_NSE_CAPITALMARKET_ALLOWED_INSTRUMENT_TYPES
     {
-        public const int CM_INDEX_ALLOWED = 1;
-        public const int CM_EQ_ALLOWED = 2;
+        // NSE's index and equity instrument types, as the segment privileges carry them (ENUM_NSE_INSTRUMENTTYPE, 031)
+        public const int CM_INDEX_ALLOWED = 7;
+        public const int CM_EQ_ALLOWED = 1;
     }
 
     /// <summary>

@@ -848,7 +848,9 @@ namespace BriroDor
         public const int NCDEX_FUTCOM = 6;
         public const int NSE_FUTCOM = 7;
         public const int ECOIND_WORLD = 8;
-        public const int NSE_Equity = 9;
+        // the instrument type of the NSE equity key that the quick watch's key builder (325.cs) makes, as the feed's
+        // touchlines carry it (057's InfoFeedNSEInstrumentTypes.INFOFEED_NSE_EQUITY_INST)
+        public const int NSE_Equity = 1;
         public const int ECOIND_INDIAN = 10;
     }
 
@@ -1035,15 +1037,17 @@ namespace BriroDor
     /// </summary>
     public static class CTPCNSEConstants
     {
-        public const string strNSEINSTRUMENTTYPEPREFERENCE = "strNSEINSTRUMENTTYPEPREFERENCE";
-        public const string strNSEINSTRUMENTTYPEFANDO = "strNSEINSTRUMENTTYPEFANDO";
-        public const string strNSEINSTRUMENTTYPEWDM = "strNSEINSTRUMENTTYPEWDM";
-        public const string strNSEINSTRUMENTTYPECORPBOND = "strNSEINSTRUMENTTYPECORPBOND";
-        public const string strNSEINSTRUMENTTYPESPREAD = "strNSEINSTRUMENTTYPESPREAD";
-        public const string strNSEINSTRUMENTTYPEEQUITY = "strNSEINSTRUMENTTYPEEQUITY";
-        public const string strNSEINSTRUMENTTYPEDEBENTURES = "strNSEINSTRUMENTTYPEDEBENTURES";
-        public const string strNSEINSTRUMENTTYPEDEBT = "strNSEINSTRUMENTTYPEDEBT";
-        public const string strNSEINSTRUMENTTYPEWARRANTS = "strNSEINSTRUMENTTYPEWARRANTS";
+        // the instrument types as the quick watch bar lists them for NSE (CLorvaDexSegmentAllowed.GetInstrumentTypes,
+        // Common's CTerminalConstants.LORVADEX_INSTRUMENT_NSE_*)
+        public const string strNSEINSTRUMENTTYPEPREFERENCE = "PREFERENCE";
+        public const string strNSEINSTRUMENTTYPEFANDO = "F&O";
+        public const string strNSEINSTRUMENTTYPEWDM = "WDM";
+        public const string strNSEINSTRUMENTTYPECORPBOND = "CORP BOND";
+        public const string strNSEINSTRUMENTTYPESPREAD = "SPREAD";
+        public const string strNSEINSTRUMENTTYPEEQUITY = "EQUITY";
+        public const string strNSEINSTRUMENTTYPEDEBENTURES = "DEBENTURES";
+        public const string strNSEINSTRUMENTTYPEDEBT = "DEBT";
+        public const string strNSEINSTRUMENTTYPEWARRANTS = "WARRANTS";
     }
 
     /// <summary>

@@ -363,6 +363,30 @@ namespace Tests.BriroDor
             }
         }
 
+        // The quick watch bar (Q) on the top tool strip panel: NSE, EQUITY and its EQ series list the shipped master's
+        // RELIANCE, and Enter on it adds its row, with the feed's touchline, to the active market watch.
+        [Fact]
+        public void QuickWatchBarListsAnNSEScripAndAddsItToTheActiveWatch()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (Terminal objTerminal = new Terminal())
+            {
+                LogOnWithTheExampleFeed(objTerminal);
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
+                CfrmMarketWatch objWatch = objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>().Single();
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+                Assert.Equal("EQUITY", FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrumentType").Text);
+                Assert.Equal("EQ", FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxGroupSeries").Text);
+                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                Assert.Contains("RELIANCE", objSymbols.Items.Cast<object>().Select(o => o.ToString().Trim()));
+                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+                FormFields.Call(objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbols, new KeyEventArgs(Keys.Enter));
+                int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+                WaitFor(() => objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "2450.50", 20000);
+            }
+        }
+
         // Time & Sales opened from a watch's row subscribes its scrip as the feed names it (market type 'N'): the feed
         // answers that subscription too, and a trade of the scrip goes into the window's ticks.
         [Fact]
