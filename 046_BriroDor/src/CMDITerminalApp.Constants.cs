@@ -112,56 +112,63 @@ namespace BriroDor
         // the alert deletes remove fixed subscriptions
         private const int DELETE_BCAST_MSG = BCAST_TYPE_FIXED_DELETE;
         private const short LOG_LEVEL_MAJOR = 1;
+        // The masters loaders' privilege pairs (InitialiseXxxFileInfo, 391.cs): the feed's segment and the instrument type
+        // of the master's data, as the log-on's segment privileges carry them and the windows' own checks name them
+        // (107.cs, 450.cs: ICE 46 futures 1, commodity 2, Europe 3 and 4; CBOT 48 FX index 1, commodity 2; CME 49 currency
+        // F&O 1, IRD 2; BURSA 50 commodity F&O 1, spread 2, financial F&O 3, spread 4; ECOIND 38 world 2; contributors 17
+        // cross currency 3, MIFOR 4, MIOIS 5, TDR 6; NCDEX 9 spot 2; the other masters 1). EGLOBALINDICES (no loader), the
+        // LME backwardation and settlement price modes and FORWARD/SPOT (international forex 12 takes forward 1 and spot
+        // 2, the contributors 17 spot 1 and forward 2) hold no single value and are chosen.
         public static class CTERMINALENUM
         {
             public static class ECONTRIBUTORNAME
             {
-                public const int EACE = 1;
-                public const int EAGRIWATCH = 2;
-                public const int EBFX = 3;
-                public const int EBURSAMALAYSIA = 4;
-                public const int ECBOT = 5;
-                public const int ECME = 6;
-                public const int ECOMEX = 7;
-                public const int EDGCX = 8;
-                public const int EECOIND = 9;
-                public const int EGBOT = 10;
+                public const int EACE = 60;
+                public const int EAGRIWATCH = 29;
+                public const int EBFX = 56;
+                public const int EBURSAMALAYSIA = 50;
+                public const int ECBOT = 48;
+                public const int ECME = 49;
+                public const int ECOMEX = 5;
+                public const int EDGCX = 10;
+                public const int EECOIND = 38;
+                public const int EGBOT = 55;
                 public const int EGLOBALINDICES = 11;
-                public const int EICEX = 12;
-                public const int EINSURANCE = 13;
-                public const int EINTL = 14;
-                public const int ELME = 15;
-                public const int ENCDEX = 16;
-                public const int ENSEL = 17;
-                public const int ENYMEX = 18;
-                public const int EPRECIOUSMETAL = 19;
-                public const int ESGX = 20;
-                public const int ESMX = 21;
-                public const int ETPCONTRIBUTOR = 22;
+                public const int EICEX = 46; // the ICE loader's (InitialiseICEFileInfo)
+                public const int EINSURANCE = 43;
+                public const int EINTL = 12;
+                public const int ELME = 7;
+                public const int ENCDEX = 9;
+                public const int ENSEL = 40;
+                public const int ENYMEX = 8;
+                public const int EPRECIOUSMETAL = 13;
+                public const int ESGX = 45;
+                public const int ESMX = 52;
+                public const int ETPCONTRIBUTOR = 17;
             }
             public static class EMODE
             {
                 public const int ELME_BACKWARDATION = 1;
                 public const int ELME_SETTLEMENTPRICE = 2;
-                public const int EREALTIME = 3;
-                public const int EREALTIME_CASH = 4;
-                public const int EREALTIME_COMMODITY = 5;
-                public const int EREALTIME_COMMODITY_FAO = 6;
-                public const int EREALTIME_COMMODITY_SPREAD = 7;
-                public const int EREALTIME_CROSSCURRENCY = 8;
-                public const int EREALTIME_CURFAO = 9;
-                public const int EREALTIME_CUR_IRD = 10;
-                public const int EREALTIME_FINANCIAL_FAO = 11;
-                public const int EREALTIME_FINANCIAL_SPREAD = 12;
+                public const int EREALTIME = 1;
+                public const int EREALTIME_CASH = 2;
+                public const int EREALTIME_COMMODITY = 2;
+                public const int EREALTIME_COMMODITY_FAO = 1;
+                public const int EREALTIME_COMMODITY_SPREAD = 2;
+                public const int EREALTIME_CROSSCURRENCY = 3;
+                public const int EREALTIME_CURFAO = 1;
+                public const int EREALTIME_CUR_IRD = 2;
+                public const int EREALTIME_FINANCIAL_FAO = 3;
+                public const int EREALTIME_FINANCIAL_SPREAD = 4;
                 public const int EREALTIME_FORWARD = 13;
-                public const int EREALTIME_ICEEUROPE = 14;
-                public const int EREALTIME_ICEEUROPECOMMODITY = 15;
-                public const int EREALTIME_MIFOR = 16;
-                public const int EREALTIME_MIOIS = 17;
-                public const int EREALTIME_REAL_COMMODITY = 18;
+                public const int EREALTIME_ICEEUROPE = 3;
+                public const int EREALTIME_ICEEUROPECOMMODITY = 4;
+                public const int EREALTIME_MIFOR = 4;
+                public const int EREALTIME_MIOIS = 5;
+                public const int EREALTIME_REAL_COMMODITY = 1;
                 public const int EREALTIME_SPOT = 19;
-                public const int EREALTIME_TDRDATA = 20;
-                public const int EREALTIME_WORLD = 21;
+                public const int EREALTIME_TDRDATA = 6;
+                public const int EREALTIME_WORLD = 2;
             }
         }
         public static class LOG_OPTIONS
@@ -1267,15 +1274,17 @@ namespace BriroDor
         {
             public const int m_enumFao = 1;
         }
+        // the NSE WDM master loader's privilege pair (InitialiseNSEWDMFileInfo, 391.cs): NSE 4, its WDM instrument type 4
+        // (057's InfoFeedNSEInstrumentTypes.INFOFEED_NSE_WDM_INST)
         public static class CNSEENUM
         {
             public static class ECONTRIBUTORNAME
             {
-                public const int ENSECUR = 1;
+                public const int ENSECUR = 4;
             }
             public static class EMODE
             {
-                public const int ENSEWDM = 1;
+                public const int ENSEWDM = 4;
             }
         }
         public static class CNMCE

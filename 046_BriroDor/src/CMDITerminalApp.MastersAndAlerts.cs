@@ -216,11 +216,11 @@ namespace BriroDor
 
         /// <summary>
         /// Loads the CSE equity scrip and index masters (CSEEQScripMaster.dat, CSEEQIndexMaster.dat) when the user may see
-        /// CSE (segment ESegmentId.ECSE, real time). Returns -1 when a master could not be loaded.
+        /// CSE (the feed's CSE segment 59, real time). Returns -1 when a master could not be loaded.
         /// </summary>
         private short InitialiseCSEFileInfo()
         {
-            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)ESegmentId.ECSE, (short)(CTERMINALENUM.EMODE.EREALTIME)))
+            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)TPSegments.CSE, (short)(CTERMINALENUM.EMODE.EREALTIME)))
             {
                 if (-1 == m_objCSEDataInfo.InitialiseCSEEQScripMasterFileInfo("CSEEQScripMaster.dat"))
                 {

@@ -157,7 +157,7 @@ namespace TickerPlant_INTL_FOREX
     /// </summary>
     public static class CFOREXConstants
     {
-        public const string strFOREXExCd = "strFOREXExCd";
+        public const string strFOREXExCd = "FOREX"; // the segment list's name (Common's Constants.CONSTFOREX)
     }
 }
 

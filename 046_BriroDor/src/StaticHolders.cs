@@ -839,17 +839,18 @@ namespace BriroDor
     /// </summary>
     public static class Exchange_Segment_Instrument_MarketWatch_Mode
     {
+        // the instrument types of the scrip keys that the quick watch's key builder (325.cs) makes, as the feed's
+        // touchlines carry them (the parts' InfoFeed*InstrumentTypes: NSE equity 1; MCX futures 1, spot 2; NCDEX F&O 1,
+        // spot 2; COMEX F&O 1); NSE F&O and ECOIND keys take the scrip's own, NYMEX's part names none
         public const int BSE_Equity = 1;
-        public const int COMEX_FUTCOM = 2;
+        public const int COMEX_FUTCOM = 1;
         public const int NYMEX_FUTCOM = 3;
-        public const int MCX_FUTCOM = 2;
-        public const int NCDEX_SPOT = 4;
-        public const int MCX_SPOT = 5;
-        public const int NCDEX_FUTCOM = 6;
+        public const int MCX_FUTCOM = 1;
+        public const int NCDEX_SPOT = 2;
+        public const int MCX_SPOT = 2;
+        public const int NCDEX_FUTCOM = 1;
         public const int NSE_FUTCOM = 7;
         public const int ECOIND_WORLD = 8;
-        // the instrument type of the NSE equity key that the quick watch's key builder (325.cs) makes, as the feed's
-        // touchlines carry it (057's InfoFeedNSEInstrumentTypes.INFOFEED_NSE_EQUITY_INST)
         public const int NSE_Equity = 1;
         public const int ECOIND_INDIAN = 10;
     }
@@ -2037,9 +2038,9 @@ namespace BriroDor
     public static class CMoneyMktConstants
     {
         public const string strMoneyMktInsTypeLIBOR = "strMoneyMktInsTypeLIBOR";
-        public const string strMoneyMktInsType = "strMoneyMktInsType";
+        public const string strMoneyMktInsType = "MONEY"; // the segment list's instrument type (CLorvaDexSegmentAllowed.GetInstrumentTypes)
         public const string strMoneyMktExCode = "MoneyMkt"; // the segment list's name (CMDITerminalApp.310.cs)
-        public const string strMoneyMktInsTypeOIS = "strMoneyMktInsTypeOIS";
+        public const string strMoneyMktInsTypeOIS = "OIS"; // the segment list's instrument type (CLorvaDexSegmentAllowed.GetInstrumentTypes)
     }
 
     /// <summary>
@@ -2379,8 +2380,8 @@ namespace BriroDor
     public static class CEconomicIndicatorConstants
     {
         public const string strEcoIndExCode = "ECOIND"; // the segment list's name (CMDITerminalApp.310.cs)
-        public const string strEcoIndInsTypeWorld = "strEcoIndInsTypeWorld";
-        public const string strEcoIndInsTypeIndia = "strEcoIndInsTypeIndia";
+        public const string strEcoIndInsTypeWorld = "WORLD"; // the segment list's instrument type (CLorvaDexSegmentAllowed.GetInstrumentTypes)
+        public const string strEcoIndInsTypeIndia = "INDIA"; // the segment list's instrument type (CLorvaDexSegmentAllowed.GetInstrumentTypes)
     }
 
     /// <summary>
@@ -2892,8 +2893,9 @@ namespace BriroDor
     /// </summary>
     public static class CTPCNSECOMConstants
     {
-        public const string strNSEINSTRUMENTTYPESPOT = "strNSEINSTRUMENTTYPESPOT";
-        public const string strNSEINSTRUMENTTYPEFANDO = "strNSEINSTRUMENTTYPEFANDO";
+        // the instrument types as the quick watch bar lists them for NSECOM (CLorvaDexSegmentAllowed.GetInstrumentTypes)
+        public const string strNSEINSTRUMENTTYPESPOT = "SPOT";
+        public const string strNSEINSTRUMENTTYPEFANDO = "F&O";
     }
 
     /// <summary>
@@ -2903,8 +2905,9 @@ namespace BriroDor
     /// </summary>
     public static class CTPCNCDEXConstants
     {
-        public const string strNCDEXInsTypeSPOT = "strNCDEXInsTypeSPOT";
-        public const string strNCDEXInsTypeFAO = "strNCDEXInsTypeFAO";
+        // the instrument types as the quick watch bar lists them for NCDEX (CLorvaDexSegmentAllowed.GetInstrumentTypes)
+        public const string strNCDEXInsTypeSPOT = "SPOT";
+        public const string strNCDEXInsTypeFAO = "F&O";
     }
 
     /// <summary>
@@ -2926,8 +2929,9 @@ namespace BriroDor
     /// </summary>
     public static class CTPCICEXConstants
     {
-        public const string strICEXInsTypeSPOT = "strICEXInsTypeSPOT";
-        public const string strICEXInsTypeFAO = "strICEXInsTypeFAO";
+        // the instrument types as the quick watch bar lists them for ICEX (CLorvaDexSegmentAllowed.GetInstrumentTypes)
+        public const string strICEXInsTypeSPOT = "SPOT";
+        public const string strICEXInsTypeFAO = "F&O";
     }
 
     /// <summary>
@@ -2938,7 +2942,7 @@ namespace BriroDor
     public static class CTPBSEINXConstants
     {
         public const string strBSEINXExchangeCode = TickerPlant_BSEINX.CBSEINXConstants.strBSEINXExchangeCode;
-        public const string strBSEINXOptTyp = "strBSEINXOptTyp";
+        public const string strBSEINXOptTyp = "OPTION."; // the segment list's instrument type (CLorvaDexSegmentAllowed.GetInstrumentTypes)
     }
 
     /// <summary>
@@ -3210,7 +3214,7 @@ namespace BriroDor
     public static class CCSEConstants
     {
         public const string strCSEExchangeCode = "CSE"; // the segment list's name (CMDITerminalApp.310.cs)
-        public const string strCSEInsTypeEQ = "strCSEInsTypeEQ";
+        public const string strCSEInsTypeEQ = "EQ"; // the segment list's instrument type (CLorvaDexSegmentAllowed.GetInstrumentTypes)
     }
 
     /// <summary>
@@ -3940,7 +3944,7 @@ namespace BriroDor
     /// </summary>
     public static class CTPCBSECOMConstants
     {
-        public const string strBSECOMInstrumnetTypeFandO = "strBSECOMInstrumnetTypeFandO";
+        public const string strBSECOMInstrumnetTypeFandO = "F&O"; // the segment list's instrument type (CLorvaDexSegmentAllowed.GetInstrumentTypes)
     }
 
     /// <summary>

@@ -43,8 +43,8 @@ namespace Tests.BriroDor
         }
 
         // MF (28, 1) and insurance (43, 1) of the masters download, LME metals (7, 1), and the pairs InitialiseFileInfo checks
-        // for the AgriWatch (2, 3) and precious metal (19, 3) masters (CTERMINALENUM).
-        private static readonly int[,] s_arrPrivileges = { { 28, 1 }, { 43, 1 }, { 7, 1 }, { 2, 3 }, { 19, 3 } };
+        // for the AgriWatch (29, 1) and precious metal (13, 1) masters (CTERMINALENUM).
+        private static readonly int[,] s_arrPrivileges = { { 28, 1 }, { 43, 1 }, { 7, 1 }, { 29, 1 }, { 13, 1 } };
         private static bool s_bLoaded;
         private readonly WrittenWindowsTests.MainProgram m_objMain;
 
