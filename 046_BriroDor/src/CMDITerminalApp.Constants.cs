@@ -916,12 +916,14 @@ namespace BriroDor
             public const int FALSE = 0;
             public const int OK = 2;
         }
+        // the contributors' (17) instrument types of the quick watch's forex privilege checks (313.cs), as the windows' own
+        // checks name them (450.cs, 107.cs: spot 1, forward 2, cross currency 3, MIFOR 4)
         public static class ENUM_TERMINAL_TPCONTRIBUTORS_FOREX_ALLOWED_INSTRUMENT_TYPES
         {
-            public const int NODE_INSTRUMENT_FOREX_CROSSCURRENCY = 1;
+            public const int NODE_INSTRUMENT_FOREX_CROSSCURRENCY = 3;
             public const int NODE_INSTRUMENT_FOREX_FWD = 2;
-            public const int NODE_INSTRUMENT_FOREX_MIFOR = 3;
-            public const int NODE_INSTRUMENT_FOREX_SPOT = 4;
+            public const int NODE_INSTRUMENT_FOREX_MIFOR = 4;
+            public const int NODE_INSTRUMENT_FOREX_SPOT = 1;
         }
         public static class ENUM_SEGMENT_TYPE
         {
@@ -938,7 +940,7 @@ namespace BriroDor
         }
         public static class ENUM_INSTRUMENT_CLASS
         {
-            public const int INSTRUMENT_TP_CONTRIBUTORS = 1;
+            public const int INSTRUMENT_TP_CONTRIBUTORS = 17; // the feed's contributors segment (tagSegments.E_TP_CONTRIBUTOR_FOREX)
         }
         public static class ENUM_EXCHNG_SEGMENT_ID
         {
