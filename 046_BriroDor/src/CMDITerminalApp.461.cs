@@ -740,12 +740,13 @@ namespace BriroDor
         {
             try
             {
-                string l_strPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\";
-                DirectoryInfo l_objDirInfo = new DirectoryInfo(l_strPath);
-                FileInfo[] l_objTempFiles = l_objDirInfo.GetFiles("*.TMP");
+                // the files are named "<startup>\NAME.TMP": listed as README's Notes say (under Mono each is one name
+                // beside the startup folder, and the folder "<startup>\" does not exist)
+                string l_strPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH;
+                string[] l_objTempFiles = Directory.GetFiles(Path.GetDirectoryName(l_strPath), Path.GetFileName(l_strPath) + "\\*.TMP");
                 for (short l_shtIndex = 0; l_shtIndex < l_objTempFiles.Length; l_shtIndex++)
                 {
-                    File.Delete(l_objTempFiles[l_shtIndex].FullName);
+                    File.Delete(l_objTempFiles[l_shtIndex]);
                 }
                 return 0;
             }

@@ -68,6 +68,27 @@ namespace Tests.BriroDor
             Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../stubs/regsvr32")) + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
         }
 
+        // The start deletes the temporary files (*.TMP) left in the startup folder, named "<startup>\NAME.TMP" as the
+        // program names its files (under Mono one name each beside the startup folder): nothing is logged as failed.
+        [Fact]
+        public void StartDeletesTheTemporaryFilesOfTheStartupFolder()
+        {
+            string strTemp = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\Left" + Guid.NewGuid().ToString("N") + ".TMP";
+            File.WriteAllText(strTemp, "");
+            try
+            {
+                using (global::BriroDor.CMDITerminalApp objApp = new global::BriroDor.CMDITerminalApp())
+                {
+                    Assert.Equal(0, objApp.DeleteTempFiles());
+                }
+                Assert.False(File.Exists(strTemp));
+            }
+            finally
+            {
+                File.Delete(strTemp);
+            }
+        }
+
         // Without LocalClientConfig.xml the start keeps its defaults (masters downloaded from the web service, no
         // proxy) and still opens the main window; nothing is reported to the user.
         [Fact]
