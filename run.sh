@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the terminal (046 BriroDor) as a user would: builds it (the build puts the start folder, 046_BriroDor/start,
 # beside BriroDor.exe), starts the web services' stand-in on 127.0.0.1:18046 (the port BriroDor.exe.config names; it
-# serves the files of 046_BriroDor/bin/WebServices, where the report data sets of 046_BriroDor/ReportData are copied) and
+# serves the files of 046_BriroDor/bin/WebServices, where the report data sets of 046_BriroDor/ReportData are copied and
+# the build puts the files that the terminal downloads: the version lists, the masters and their time info) and
 # the feed's stand-in on 127.0.0.1:7000 (the log-on balancer's address in ClientConfiguration.xml; its users and
 # touchlines are copied from 046_BriroDor/FeedData to 046_BriroDor/bin/FeedData, where lines can be added) and the option
 # pricing service's stand-in on 127.0.0.1:18048 (market data in bin/FeedData/optionpricing.txt), then runs BriroDor.exe

@@ -62,22 +62,27 @@ namespace TickerPlant_Common
 
         /// <summary>
         /// Puts a downloaded master (f_strDownloadedFile, as unzipped into the masters folder) in place of the main
-        /// one the readers open (the same name with ".dat"). When the download already carried the main name there
-        /// is nothing to move. Returns 0, or -1 when neither file is there or the move failed (the caller then copies).
+        /// table the data layer reads (the same name with ".dbf", as the settings migration (014) puts a downloaded
+        /// scrip master in place). When the download already carried the main name there is nothing to move. Under
+        /// Mono it is done under each of the file's names (MonoNames). Returns 0, or -1 when neither file is there or
+        /// the move failed (the caller then copies).
         /// </summary>
         public static Int16 ReplaceFile(string f_strDownloadedFile)
         {
             try
             {
-                string l_strMainFile = MainMasterFile(f_strDownloadedFile);
-                if (File.Exists(f_strDownloadedFile) && !string.Equals(f_strDownloadedFile, l_strMainFile, StringComparison.OrdinalIgnoreCase))
+                string[] l_arrDownloaded = MonoNames(f_strDownloadedFile);
+                string[] l_arrMain = MonoNames(MainMasterFile(f_strDownloadedFile));
+                for (int l_nName = 0; l_nName < l_arrMain.Length; l_nName++)
                 {
-                    if (File.Exists(l_strMainFile))
-                        File.Delete(l_strMainFile);
-                    File.Move(f_strDownloadedFile, l_strMainFile);
-                    return 0;
+                    if (File.Exists(l_arrDownloaded[l_nName]) && !string.Equals(l_arrDownloaded[l_nName], l_arrMain[l_nName], StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (File.Exists(l_arrMain[l_nName]))
+                            File.Delete(l_arrMain[l_nName]);
+                        File.Move(l_arrDownloaded[l_nName], l_arrMain[l_nName]);
+                    }
                 }
-                return (short)(File.Exists(l_strMainFile) ? 0 : -1);
+                return (short)(File.Exists(l_arrMain[0]) ? 0 : -1);
             }
             catch (Exception ex)
             {
@@ -87,8 +92,9 @@ namespace TickerPlant_Common
         }
 
         /// <summary>
-        /// Copies a downloaded master (its full path) over the main file of that master (f_strFileName in the masters
-        /// folder beside it, with ".dat"), keeping the download. Returns 0, or -1 when the copy failed.
+        /// Copies a downloaded master (its full path) over the main table of that master (f_strFileName in the masters
+        /// folder beside it, with ".dbf"), keeping the download; under Mono under each of their names. Returns 0, or -1
+        /// when the copy failed.
         /// </summary>
         public static Int16 CopyFullDownloadedFileToMain(string f_strDownloadedFile, string f_strFileName)
         {
@@ -97,7 +103,13 @@ namespace TickerPlant_Common
                 string l_strMainFile = MainMasterFile(Path.Combine(Path.GetDirectoryName(f_strDownloadedFile) ?? "", Path.GetFileName(f_strFileName)));
                 if (!File.Exists(f_strDownloadedFile) || string.Equals(f_strDownloadedFile, l_strMainFile, StringComparison.OrdinalIgnoreCase))
                     return (short)(File.Exists(l_strMainFile) ? 0 : -1);
-                File.Copy(f_strDownloadedFile, l_strMainFile, true);
+                string[] l_arrDownloaded = MonoNames(f_strDownloadedFile);
+                string[] l_arrMain = MonoNames(l_strMainFile);
+                for (int l_nName = 0; l_nName < l_arrMain.Length && l_nName < l_arrDownloaded.Length; l_nName++)
+                {
+                    if (File.Exists(l_arrDownloaded[l_nName]))
+                        File.Copy(l_arrDownloaded[l_nName], l_arrMain[l_nName], true);
+                }
                 return 0;
             }
             catch (Exception ex)
@@ -109,7 +121,30 @@ namespace TickerPlant_Common
 
         private static string MainMasterFile(string f_strFile)
         {
-            return f_strFile.EndsWith(".dat", StringComparison.OrdinalIgnoreCase) ? f_strFile : f_strFile + ".dat";
+            return Path.HasExtension(Path.GetFileName(f_strFile)) ? f_strFile : f_strFile + ".dbf";
+        }
+
+        /// <summary>
+        /// The names of one file that the code names in the Windows way ("&lt;startup&gt;\MarketViewTerminalMasters\NAME"):
+        /// the name itself, and under Mono, where it is one file name in the folder above (README, Notes), also the
+        /// names by which the readers reach the same file: "MarketViewTerminalMasters\NAME" in the startup folder (their
+        /// names relative to it) and the nested path (XmlDocument and DataSet loads take the name for a URL). The build
+        /// links the start folder's files under these names; a file that the program writes (a download) is written
+        /// under each. Only the names whose folder exists are given, in that order.
+        /// </summary>
+        internal static string[] MonoNames(string f_strFile)
+        {
+            System.Collections.Generic.List<string> l_lstNames = new System.Collections.Generic.List<string> { f_strFile };
+            if (Path.DirectorySeparatorChar != '\\')
+            {
+                for (int l_nAt = f_strFile.IndexOf('\\', f_strFile.LastIndexOf('/') + 1); l_nAt != -1; l_nAt = f_strFile.IndexOf('\\', l_nAt + 1))
+                {
+                    string l_strFolder = f_strFile.Substring(0, l_nAt).Replace('\\', '/');
+                    if (l_strFolder != "" && Directory.Exists(l_strFolder))
+                        l_lstNames.Add(l_strFolder + "/" + f_strFile.Substring(l_nAt + 1));
+                }
+            }
+            return l_lstNames.ToArray();
         }
 
         private static int LocalSecondsFromBaseLine()

@@ -11,8 +11,8 @@ namespace TickerPlant_Common
     {
         /// <summary>
         /// Writes every file of the zip f_strZipFile into f_strFolder (folder + "\" + the entry's name, the
-        /// way the code spells its paths), replacing files already there. Any failure is thrown as an
-        /// ApplicationException, which the callers catch and log.
+        /// way the code spells its paths; under Mono under each of that file's names), replacing files already
+        /// there. Any failure is thrown as an ApplicationException, which the callers catch and log.
         /// </summary>
         public static void UnZipTo(string f_strZipFile, string f_strFolder)
         {
@@ -40,10 +40,16 @@ namespace TickerPlant_Common
                         {
                             Directory.CreateDirectory(l_strTargetFolder);
                         }
+                        // under Mono the file is written under each of its names (CCommonFunctions.MonoNames), so that
+                        // its readers find it whichever way they spell it
+                        MemoryStream l_objData = new MemoryStream();
                         using (Stream l_objEntryStream = l_objEntry.Open())
-                        using (FileStream l_objOut = new FileStream(l_strTarget, FileMode.Create, FileAccess.Write))
                         {
-                            l_objEntryStream.CopyTo(l_objOut);
+                            l_objEntryStream.CopyTo(l_objData);
+                        }
+                        foreach (string l_strName in CCommonFunctions.MonoNames(l_strTarget))
+                        {
+                            File.WriteAllBytes(l_strName, l_objData.ToArray());
                         }
                     }
                 }

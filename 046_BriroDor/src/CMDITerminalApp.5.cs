@@ -440,18 +440,20 @@ namespace BriroDor
                     f_objEnumDownloadType = DownloadType.FULL;
                     return 0;
                 }
+                // A max time equal to the feed's full max time is reported as FULLMAX, separately
+                // from FULL. It is checked before the zero time below, so that a master that the
+                // time info does not name (full max time 0) and that the terminal holds none of
+                // counts as unchanged too, and is skipped.
+                if (f_nOriginalMaxTime == f_stInfoFeedTimeInfo.FullMaxTime)
+                {
+                    f_objEnumDownloadType = DownloadType.FULLMAX;
+                    return 0;
+                }
                 // A max time of 0 means there is nothing to increment from, so the download is
                 // full.
                 if (f_nOriginalMaxTime == 0)
                 {
                     f_objEnumDownloadType = DownloadType.FULL;
-                    return 0;
-                }
-                // A max time equal to the feed's full max time is reported as FULLMAX, separately
-                // from FULL.
-                if (f_nOriginalMaxTime == f_stInfoFeedTimeInfo.FullMaxTime)
-                {
-                    f_objEnumDownloadType = DownloadType.FULLMAX;
                     return 0;
                 }
 

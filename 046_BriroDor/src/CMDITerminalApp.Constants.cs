@@ -476,7 +476,7 @@ namespace BriroDor
         }
         public static class UPDATION_TYPE
         {
-            public const int ISM_FULL = 1;
+            public const int ISM_FULL = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
             public const int ISM_ROLLBACK = 2;
         }
         private const short LOG_LEVEL_1 = 1;
@@ -1185,7 +1185,7 @@ namespace BriroDor
         private const int SESSION_OPEN = 1;
         public static class REQTYPE
         {
-            public const int MASTER_DOWNLOAD_REQTYPE = 1;
+            public const int MASTER_DOWNLOAD_REQTYPE = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
         }
         public static class NYMEX_UI
         {
@@ -1992,7 +1992,7 @@ namespace BriroDor
         {
             public const int LISTENERTOSERVER = 1;
         }
-        private const short eDownload_DownloadFileMaster_FUNCTIONALITY = 2;
+        private const short eDownload_DownloadFileMaster_FUNCTIONALITY = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
         // The segment ids of the feed's header, as CheckMessageIntegrity (60.cs) and ProcessCommCliInterfaceMessage compare
         // them: 045 CCommonConstants.InfoFeedSegmentId (global 1, MCX 2, BSE 3, NSE 4, COMEX 5 ...) and ENUM_TICKERPLANT_SEGMENT_ID;
         // feedBSECX is the segment whose touchline 60.cs checks as tagInfoFeedGlobalIndicesTouchline (global indices, 42),
@@ -3132,7 +3132,7 @@ namespace BriroDor
         }
         public static class eDownLoadType
         {
-            public const int INCREMENTAL = 1;
+            public const int INCREMENTAL = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
         }
         public static class eControlBCastActionType
         {

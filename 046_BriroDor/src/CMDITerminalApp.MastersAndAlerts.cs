@@ -183,24 +183,24 @@ namespace BriroDor
         #region AgriWatch masters download (3.cs), as ProcessGlobalIndicesMasters (32.cs)
 
         /// <summary>
-        /// Downloads the AgriWatch scrip master in full (it has no incremental files), puts it in place of the one the
-        /// store reads (AGRIWATCH_SCRIPMASTER_FILE_NAME) and reloads the store and the UI's AgriWatch table
-        /// (InitialiseAgriWatchInfo, 391.cs). Returns 0, or -1 when the download or the reload failed.
+        /// Downloads the AgriWatch scrip master in full (it has no incremental files) under the name the store reads
+        /// (AGRIWATCH_SCRIPMASTER_FILE_NAME, in AgriWatchScripMaster.zip) and reloads the store and the UI's AgriWatch
+        /// table (InitialiseAgriWatchInfo, 391.cs). Returns 0, or -1 when the download or the reload failed.
         /// </summary>
         private short ProcessAgriWatchMasters()
         {
-            string l_strFile = Path.GetFileNameWithoutExtension(CAGRIWATCHENUM.AGRIWATCH_SCRIPMASTER_FILE_NAME);
-            string l_strDownLoadPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\";
-            if (-1 == DownloadMastersFile(l_strFile))
+            string l_strFile = CAGRIWATCHENUM.AGRIWATCH_SCRIPMASTER_FILE_NAME;
+            // the store's stream on the master is closed while the download is written over it, and opened again after
+            // (as ProcessPreciousMetalScripMasters does around its File.Replace)
+            CGetAgriWatchScripFromFile.GetObj_CGetAgriWatchScripFromFile().l_ReadFileAgriWatch.Dispose();
+            short l_nResult = DownloadMastersFile(l_strFile);
+            CGetAgriWatchScripFromFile.GetObj_CGetAgriWatchScripFromFile().l_ReadFileAgriWatch = new System.IO.FileStream("MarketViewTerminalMasters\\" + l_strFile, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+            if (-1 == l_nResult)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchMasters()", "DownloadMastersFile() Failed, File :" + l_strFile, (short)CErrorLog.LOGLEVEL.INFO);
                 return -1;
             }
             m_objAgriWatchDataInfo.CleanUpAgriWatch();
-            if (-1 == CCommonFunctions.ReplaceFile(l_strDownLoadPath + l_strFile))
-            {
-                CCommonFunctions.CopyFullDownloadedFileToMain(l_strDownLoadPath + l_strFile, l_strFile);
-            }
             if (-1 == InitialiseAgriWatchInfo())
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchMasters()", "InitialiseAgriWatchInfo() Failed", (short)CErrorLog.LOGLEVEL.INFO);
@@ -215,7 +215,7 @@ namespace BriroDor
         #region CSE masters at start (390.cs), as InitialiseACEFileInfo / InitialiseNSELFileInfo (391.cs)
 
         /// <summary>
-        /// Loads the CSE equity scrip and index masters (CSEEQScripMaster.dat, CSEEQIndexMaster.dat) when the user may see
+        /// Loads the CSE equity scrip and index masters (CSEEQScripMaster.dat, CSEIndexMaster.dat) when the user may see
         /// CSE (the feed's CSE segment 59, real time). Returns -1 when a master could not be loaded.
         /// </summary>
         private short InitialiseCSEFileInfo()
@@ -227,7 +227,7 @@ namespace BriroDor
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseCSEFileInfo()", "Initialize CSE EQ ScripMaster File Info Failed .");
                     return -1;
                 }
-                if (-1 == m_objCSEDataInfo.InitialiseCSEEQIndexMasterFileInfo("CSEEQIndexMaster.dat"))
+                if (-1 == m_objCSEDataInfo.InitialiseCSEEQIndexMasterFileInfo("CSEIndexMaster.dat"))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitialiseCSEFileInfo()", "Initialize CSE EQ IndexMaster File Info Failed .");
                     return -1;

@@ -704,7 +704,7 @@ namespace BriroDor
     /// </summary>
     public static class RetMasterFlag
     {
-        public const int FTP_Download = 1;
+        public const int FTP_Download = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
         public const int No_Download = 2;
     }
 
@@ -2463,7 +2463,7 @@ namespace BriroDor
     /// </summary>
     public static class SocketCommand
     {
-        public const int COMMAND_INIT_CONNECTION_INCREMENTAL = 1;
+        public const int COMMAND_INIT_CONNECTION_INCREMENTAL = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
     }
 
     /// <summary>
@@ -2566,7 +2566,7 @@ namespace BriroDor
     /// </summary>
     public static class MastersDownloadType
     {
-        public const int FULL_INCREMENTAL = 1;
+        public const int FULL_INCREMENTAL = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
     }
 
     /// <summary>
@@ -2803,7 +2803,7 @@ namespace BriroDor
     /// </summary>
     public static class EDownloadType
     {
-        public const int INCREMENTAL = 1;
+        public const int INCREMENTAL = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
     }
 
     /// <summary>
@@ -2833,7 +2833,7 @@ namespace BriroDor
     /// </summary>
     public static class DownloadTypeStatus
     {
-        public const int DOWNLOAD_INC_OR_FULL = 1;
+        public const int DOWNLOAD_INC_OR_FULL = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
     }
 
     /// <summary>
@@ -2843,7 +2843,7 @@ namespace BriroDor
     /// </summary>
     public static class DownloadFlag
     {
-        public const int MARKET_CLOSED = 1;
+        public const int MARKET_CLOSED = 3; // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
     }
 
     /// <summary>
@@ -3226,7 +3226,7 @@ namespace BriroDor
     {
         public enum enumDownLoadType
         {
-            INCREMENTAL_FILE = 0
+            INCREMENTAL_FILE = 3 // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
         }
     }
 

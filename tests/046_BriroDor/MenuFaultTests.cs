@@ -17,7 +17,7 @@ namespace Tests.BriroDor
     // Menu items of the main program that failed after a log-on (issue 37), each clicked as a user clicks it in the main
     // window started as Main starts it with the log-on's privileges (WrittenWindowsTests.MainProgram): the chart windows
     // on their pages, the bond sensitivity calculator, the alerts portfolio dialog that must close, and the masters'
-    // download that must ask the masters' web service.
+    // download that must ask the masters' web service and fetch what it serves.
     public class MenuFaultTests : IClassFixture<WrittenWindowsTests.MainProgram>
     {
         private readonly WrittenWindowsTests.MainProgram m_objMain;
@@ -200,10 +200,62 @@ namespace Tests.BriroDor
                 Directory.Delete(strFolder, true);
                 foreach (string strFile in new[] { "TimeInfo.dat", "PreviousTimeInfo.dat" })
                 {
-                    if (File.Exists(strMasters + strFile))
-                    {
-                        File.Delete(strMasters + strFile);
-                    }
+                    // under each of its names (README, Notes): the download writes it so
+                    File.Delete(strMasters + strFile);
+                    File.Delete(Path.Combine(Application.StartupPath, "MarketViewTerminalMasters\\" + strFile));
+                    File.Delete(Path.Combine(Application.StartupPath, "MarketViewTerminalMasters", strFile));
+                }
+            }
+        }
+
+        // Tools > Download Masters against the masters' web service serving what the build makes for it (run.sh's folder,
+        // 046_BriroDor/bin/WebServices): a master that the terminal does not hold and the time info names, the BSE equity
+        // scrip master, is fetched and put in place as the table the data layer reads, its scrips in the symbol search
+        // (RELIANCE.BSE); the masters that the time info does not name are skipped, so that no download is refused.
+        [Fact]
+        public void DownloadMastersFetchesTheServedMastersAndSkipsTheOthers()
+        {
+            string strServed = Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/bin/WebServices"));
+            // the masters' files under each of their names (README, Notes): removed again after the test
+            string[] arrFolders = { Path.GetDirectoryName(Application.StartupPath), Application.StartupPath, Path.Combine(Application.StartupPath, "MarketViewTerminalMasters") };
+            Directory.CreateDirectory(arrFolders[2]);
+            HashSet<string> setBefore = new HashSet<string>(arrFolders.SelectMany(Directory.GetFiles));
+            string strLog = (string)typeof(CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(new CErrorLog()) + DateTime.Now.ToString("dd-MM-yy") + "-AppErrorLog.log";
+            long nLogAt = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
+            CWebServicesStandIn objStandIn = new CWebServicesStandIn(new Uri(CCommonFunctions.ConfigurationSettings("DownloadMastersWebService")).Port, strServed, 65536);
+            objStandIn.Start();
+            try
+            {
+                using (new MessageBoxCatcher())
+                {
+                    ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemdownloadMasters");
+                    objItem.Enabled = true;
+                    objItem.OwnerItem.Enabled = true;
+                    objItem.PerformClick();
+                    Form objProgress = m_objMain.Get<Form>("m_objFrmDownloadPopUp");
+                    PumpUntil(() => !m_objMain.Get<bool>("m_bIsDownloadInProgress") && !objProgress.Visible, 60);
+                }
+                System.Collections.SortedList objFound = null;
+                CCommonFunctions.m_objSymbolDescrAllEquity.Sort();
+                CCommonFunctions.m_objSymbolDescrAllEquity.GetFilteredList(true, "RELIANCE.BSE", ref objFound);
+                Assert.True(objFound.ContainsKey("RELIANCE.BSE"));
+                // a download the service refuses is logged by the masters' web service interface
+                string strLogged;
+                using (FileStream objLog = new FileStream(strLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader objReader = new StreamReader(objLog))
+                {
+                    objLog.Seek(nLogAt, SeekOrigin.Begin);
+                    strLogged = objReader.ReadToEnd();
+                }
+                Assert.DoesNotContain("GetDownloadMastersFromWebServiceInterface", strLogged);
+            }
+            finally
+            {
+                objStandIn.Stop();
+                foreach (string strFile in arrFolders.SelectMany(Directory.GetFiles).Where(f => !setBefore.Contains(f)).ToList())
+                {
+                    File.Delete(strFile);
                 }
             }
         }

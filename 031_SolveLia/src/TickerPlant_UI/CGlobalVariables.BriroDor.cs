@@ -139,7 +139,7 @@ namespace TickerPlant_UI
         public const int TP_CONTRIBUTORS = 17;
         public enum TerminalDownLoadType
         {
-            FROM_SERVER = 0
+            FROM_SERVER = 3 // 3: the download type that consults the masters' times (FindIncrementalOrFull), as the download methods test it
         }
         public const int UPDATE_MESSAGE = 2;
         public const int WARNING = 1;
