@@ -409,9 +409,9 @@ namespace BriroDor
 					l_tagInfoFeedNSEEQCntrlBCastReqMsg.NSEEQProfileReq	= new TickerPlant_NSE.tagInfoFeedNSEEQProfileReq[TickerPlant_NSE.CNSEConstants.PROFILE_REQUEST_BUFFER_SIZE];
 				}
 				l_strKey = "";
-				// The key is built from segment, FTCode, series and market type. This same key is
+				// The key is built from segment, instrument type, FTCode, series and market type. This same key is
 				// used by the delete path, which splits it on '|'.
-				if( -1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey( TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, CNSEConstants.SEGMENT_ID_NSECM,l_tagInfoFeedNSEEQProfileReq.FTCode, l_tagInfoFeedNSEEQProfileReq.Series, l_tagInfoFeedNSEEQProfileReq.MarketType,ref l_strKey ) )
+				if( -1 == TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey( TickerPlant_NSE.CNSEConstants.SEGMENT_ID_NSECM, TickerPlant_Common.CInstrumentTypeConstants.INSTRUMENT_ID_NSE_EQ,l_tagInfoFeedNSEEQProfileReq.FTCode, l_tagInfoFeedNSEEQProfileReq.Series, l_tagInfoFeedNSEEQProfileReq.MarketType,ref l_strKey ) )
 				{
 					CErrorLog.WriteLog( TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessNSEEQCntrlBCast()", "CNSEEQTouchlineDetail.CreateKey() Failed.", ErrorLog.ERROR_TO_BE_LOGGED );
 					return -1;
