@@ -93,7 +93,7 @@ namespace BriroDor
         int m_nWindowsCount;
         public bool m_bApplyWorkSpace;
         bool m_bApplyByMenuItem;
-        string m_strSelectedWorkSpace;
+        string m_strSelectedWorkSpace = "";
         public bool m_bClosingWorkSpace;
         private ArrayList m_objArrayListWorkSheetFiles = new ArrayList();
 

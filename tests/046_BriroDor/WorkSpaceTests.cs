@@ -121,6 +121,56 @@ namespace Tests.BriroDor
             }
         }
 
+        // A workspace in the user's folder is listed with its sheet in the User WSP tab of the WorkSpace Manager that the
+        // log-on shows (the main window starts with no workspace chosen), and ticked and applied it opens its sheet.
+        [Fact]
+        public void WorkSpaceManagerShownAtTheLogOnListsTheSavedWorkSpace()
+        {
+            DeleteUserEntries("WorkSpace");
+            string strFolder = Application.StartupPath + "\\demo\\WorkSpace";
+            Directory.CreateDirectory(strFolder);
+            Directory.CreateDirectory(strFolder + "\\Saved");
+            File.WriteAllText(strFolder + "\\Saved\\WorkSheet1.wsp", "<WorkSheet1><ActiveWorkSheet>WorkSheet1</ActiveWorkSheet><CfrmMarketWatch Bounds=\"5,0,896,460\" WindowState=\"0\" /></WorkSheet1>");
+            try
+            {
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 20 })
+                {
+                    int nTab = -1;
+                    string[] arrListed = null;
+                    objTimer.Tick += (s, e) =>
+                    {
+                        // the terminal's own answers stop at the terms: the manager is the test's
+                        if (objTerminal.TermsAccepted)
+                            FormFields.Get<System.Windows.Forms.Timer>(objTerminal, "m_objAnswerTimer").Stop();
+                        CFrmWorkSpaceManager objManager = Application.OpenForms.OfType<CFrmWorkSpaceManager>().FirstOrDefault(f => f.Visible);
+                        if (objManager == null || arrListed != null)
+                            return;
+                        nTab = FormFields.Get<TabControl>(objManager, "m_TabControlWorkSpace").SelectedIndex;
+                        TreeNode objNode = FormFields.Get<TreeView>(objManager, "m_TreeViewUserWorkSpaceList").Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == "Saved");
+                        arrListed = objNode == null ? new string[0] : objNode.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+                        if (objNode != null)
+                        {
+                            objNode.Checked = true;
+                            FormFields.Get<Button>(objManager, "m_BtnApply").PerformClick();
+                        }
+                        objManager.Close();
+                    };
+                    objTimer.Start();
+                    objTerminal.LogOn("demo", "demo123");
+                    PumpUntil(() => arrListed != null && !Application.OpenForms.OfType<CFrmWorkSpaceManager>().Any(), 150000);
+                    Assert.Equal(1, nTab);
+                    Assert.Equal(new[] { "WorkSheet1" }, arrListed);
+                    Assert.Single(objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>());
+                }
+            }
+            finally
+            {
+                DeleteUserEntries("WorkSpace");
+            }
+        }
+
         // Tools > Preferences: the preferred exchange picked and saved (OK) is what the user's Preferences.dat gives back,
         // to the program (CUIFunctions.GetPreferredExchange) and to the dialog opened again.
         [Fact]
