@@ -129,7 +129,7 @@ namespace BriroDor
                 {
                     return 0;
                 }
-                objTPDocument.Load(l_strProfitXMLPath);
+                objTPDocument.LoadXml(File.ReadAllText(l_strProfitXMLPath));
 
                 //if the document has any child nodes
                 //this check is for validating the XML file

@@ -586,7 +586,7 @@ namespace BriroDor
                     if (File.Exists(l_strFilePath))
                     {
                        
-                            l_objXmlDocument.Load(l_strFilePath);
+                            l_objXmlDocument.LoadXml(File.ReadAllText(l_strFilePath));
                        
                             if (l_objXmlDocument.DocumentElement.Name == f_strProfileName)
                             {

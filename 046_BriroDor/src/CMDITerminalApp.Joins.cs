@@ -1309,7 +1309,7 @@ namespace BriroDor
                 }
                 System.Xml.XmlDocument l_objDocument = new System.Xml.XmlDocument();
                 l_objDocument.XmlResolver = null;
-                l_objDocument.Load(l_strPortfolioPath);
+                l_objDocument.LoadXml(System.IO.File.ReadAllText(l_strPortfolioPath));
                 System.Xml.XmlNodeList l_objProfileNodes = l_objDocument.GetElementsByTagName(f_strPortfolioName);
                 if (l_objProfileNodes.Count > 0)
                 {
@@ -1327,7 +1327,10 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", l_objException.Message, 1);
                 return -1;
             }
-            return ProcessPortfolioKeys(f_objMarketWatch, l_objKeyCollection);
+            short l_nResult = ProcessPortfolioKeys(f_objMarketWatch, l_objKeyCollection);
+            // the rows are the saved portfolio's: nothing to save until the user changes them
+            f_objMarketWatch.m_bPortfolioChanged = false;
+            return l_nResult;
         }
 
         /// <summary>
@@ -1401,13 +1404,40 @@ namespace BriroDor
 
         /// <summary>
         /// Loads each key of a portfolio (segment|exchange|data type|fields..., "Blank" rows and
-        /// "N@@key" near/next/far keys included) into the market watch: ProcessPortfolioForAttach.
+        /// "N@@key" near/next/far keys included) into the market watch: ProcessPortfolioForAttach;
+        /// then the rows' broadcasts are asked for, as for a window's rows (ProcessAddRequest, which
+        /// takes a row's key without its data type).
         /// </summary>
         private short ProcessPortfolioKeys(CfrmMarketWatch f_objMarketWatch, ArrayList f_objKeyCollection)
         {
             if (-1 == ProcessPortfolioForAttach(f_objMarketWatch, f_objKeyCollection))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessPortfolioForAttach() Failed.", 1);
+                return -1;
+            }
+            List<string> l_lstRowKeys = new List<string>();
+            try
+            {
+                foreach (string l_strEntry in f_objKeyCollection)
+                {
+                    string l_strKey = l_strEntry;
+                    int l_nContractType = 0;
+                    SplitContractTypeFromKey(ref l_strKey, ref l_nContractType);
+                    List<string> l_lstFields = new List<string>(l_strKey.Split('|'));
+                    if (l_strKey.StartsWith("Blank") || l_lstFields.Count < 4)
+                        continue;
+                    l_lstFields.RemoveAt(2);
+                    l_lstRowKeys.Add(string.Join("|", l_lstFields));
+                }
+                if (-1 == ProcessAddRequest(l_lstRowKeys.ToArray(), f_objMarketWatch, 1))
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "ProcessAddRequest() Failed.", 1);
+                    return -1;
+                }
+            }
+            catch (Exception l_objException)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", l_objException.Message, 1);
                 return -1;
             }
             return 0;

@@ -433,5 +433,68 @@ namespace Tests.BriroDor
                 Assert.True(objDepth.IsDisposed);
             }
         }
+
+        // The watch's Portfolio Setting > Save Portfolio, Profile Name MYWATCH, writes its scrip into the user's folder;
+        // Tools > PortFolio > Market Watch and the watch's Scrip Portfolio list it, and so does a new watch's portfolio box
+        // (as when the pointer enters it), which, MYWATCH chosen and applied, opens it: the RELIANCE row, subscribed again,
+        // with the feed's touchline.
+        [Fact]
+        public void SavedWatchPortfolioIsListedAndOpensAgain()
+        {
+            string strFile = Application.StartupPath + "\\demo\\Portfolio\\Market Watch\\MYWATCH.pf";
+            File.Delete(strFile);
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (Terminal objTerminal = new Terminal())
+                using (System.Windows.Forms.Timer objAnswer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    LogOnWithTheExampleFeed(objTerminal);
+                    CfrmMarketWatch objWatch = WatchWithReliance(objTerminal);
+                    // the dialogs: the name typed and saved; a list of portfolios read and closed
+                    Dictionary<string, string[]> objListed = new Dictionary<string, string[]>();
+                    objAnswer.Tick += (s, e) =>
+                    {
+                        Form objDialog = Application.OpenForms.Cast().FirstOrDefault(f => f.Visible && (f is CFrmProfileDetails || f is CfrmPortfolioSearch || f is CFrmFilteredMarketWatch));
+                        if (objDialog is CFrmProfileDetails)
+                        {
+                            FormFields.Get<ComboBox>(objDialog, "m_ComboBoxProfileName").Text = "MYWATCH";
+                            FormFields.Get<Button>(objDialog, "m_ButtonSave").PerformClick();
+                        }
+                        else if (objDialog != null)
+                        {
+                            System.Collections.IEnumerable objItems = objDialog is CfrmPortfolioSearch ? (System.Collections.IEnumerable)FormFields.Get<ComboBox>(objDialog, "m_ComboProfile").Items : FormFields.Get<ListBox>(objDialog, "m_ListBoxProfileName").Items;
+                            objListed[objDialog.GetType().Name] = objItems.Cast<object>().Select(o => o.ToString()).ToArray();
+                            objDialog.Close();
+                        }
+                    };
+                    objAnswer.Start();
+                    FormFields.Call(objWatch, "m_ToolStripMenuItemSavePortfolio_Click", null, null);
+                    Assert.Contains("<DATA>4|1|1|2885|EQ|N</DATA>", File.ReadAllText(strFile));
+                    // Tools > PortFolio > Market Watch and the watch's Portfolio Setting > Scrip Portfolio list it
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemProfile").PerformClick();
+                    FormFields.Call(objWatch, "m_ToolStripMenuItemScripPortfolio_Click", null, null);
+                    Assert.Contains("MYWATCH", objListed["CfrmPortfolioSearch"]);
+                    Assert.Contains("MYWATCH", objListed["CFrmFilteredMarketWatch"]);
+
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
+                    CfrmMarketWatch objOther = objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>().Single(w => w != objWatch);
+                    objOther.Visible = false;
+                    objOther.AddInMktWatchComboBox();
+                    ComboBox objProfiles = FormFields.Get<ComboBox>(objOther, "m_ComboBoxProfiles");
+                    Assert.Contains("MYWATCH", objProfiles.Items.Cast<object>().Select(o => o.ToString()));
+                    objProfiles.Text = "MYWATCH";
+                    FormFields.Call(objOther, "m_buttonApply_Click", null, null);
+                    int nLTP = objOther.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+                    WaitFor(() => objOther.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "2450.50", 20000);
+                    WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Count(l => l.EndsWith(" subscribed NSEEQ|2885|EQ|78")) == 2; }, 20000);
+                }
+            }
+            finally
+            {
+                File.Delete(strFile);
+            }
+        }
     }
 }

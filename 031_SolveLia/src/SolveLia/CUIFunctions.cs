@@ -2639,7 +2639,7 @@ namespace TickerPlant_UI
                 objWriter.WriteStartElement(f_strProfileName);
                 objWriter.WriteEndElement();
                 objWriter.Close();
-                ProfileDoc.Load(f_strPortfolioFilePath);
+                ProfileDoc.LoadXml(File.ReadAllText(f_strPortfolioFilePath));
                 nodeList = ProfileDoc.GetElementsByTagName(f_strProfileName);
                 rootNode = nodeList.Item(0);
 

@@ -100,7 +100,7 @@ namespace TickerPlant_UI
             // whatever state it had on the previous open.
             if (Directory.Exists(m_strPortFolioFolderPath))
             {
-                strarrListFiles = Directory.GetFiles(m_strPortFolioFolderPath);
+                strarrListFiles = Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*");
 
                 for (int nLoop = 0; nLoop < strarrListFiles.Length; nLoop++)
                 {

@@ -319,7 +319,7 @@ namespace TickerPlant_UI
             {
                 return 0;
             }
-            foreach (string FileName1 in Directory.GetFiles(m_strPortFolioFolderPath))
+            foreach (string FileName1 in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
             {
                 // Splitting on '.' keeps only the text before the first dot, so "Top.Gainers.xml"
                 // lists as "Top". Two files that share that prefix show up as the same name.
@@ -330,7 +330,7 @@ namespace TickerPlant_UI
 
                 try
                 {
-                    xmlDocPort.Load(FileName1);
+                    xmlDocPort.LoadXml(File.ReadAllText(FileName1));
                     Valid = true;
                 }
                 catch (Exception e)
@@ -388,7 +388,7 @@ namespace TickerPlant_UI
                 string[] ProfileNAme = null;
                 string ProfileN = "";
                 string FileName = "";
-                foreach (string FileName1 in System.IO.Directory.GetFiles(m_strPortFolioFolderPath))
+                foreach (string FileName1 in System.IO.Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
                 {
                     ProfileName = FileName1.Split('\\');
                     ProfileN = ProfileName[ProfileName.Length - 1];
@@ -402,7 +402,7 @@ namespace TickerPlant_UI
                     {
                         try
                         {
-                            xmlDocPort.Load(FileName1);
+                            xmlDocPort.LoadXml(File.ReadAllText(FileName1));
                             l_blnProfileFound = true;
                         }
                         catch (Exception ex)

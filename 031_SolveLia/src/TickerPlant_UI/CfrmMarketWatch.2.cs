@@ -504,7 +504,7 @@ namespace TickerPlant_UI
             if (!Directory.Exists(m_strPortFolioFolderPath))
                 return;
 
-            foreach (string lFilePath in Directory.GetFiles(m_strPortFolioFolderPath))
+            foreach (string lFilePath in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
             {
                 lSplit = null;
                 string lname = "";
@@ -519,7 +519,7 @@ namespace TickerPlant_UI
                 {
                     // Loading is used only to check the file parses as XML; the loaded document is
                     // not kept or used.
-                    xDoc.Load(lFilePath);
+                    xDoc.LoadXml(File.ReadAllText(lFilePath));
                     lbIsValid = true;
 
                 }

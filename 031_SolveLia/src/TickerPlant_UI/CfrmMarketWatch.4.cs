@@ -80,7 +80,7 @@ namespace TickerPlant_UI
            {
                if (Directory.Exists(m_strPortFolioFolderPath))
                {
-                   foreach (string file in Directory.GetFiles(m_strPortFolioFolderPath))
+                   foreach (string file in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
                    {
                        arrString = null;
                        strPfNameLocal = "";

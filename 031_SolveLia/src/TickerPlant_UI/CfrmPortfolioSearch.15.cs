@@ -27,7 +27,7 @@ namespace TickerPlant_UI
             m_ComboProfile.Items.Add("NEW");
             // GetFiles throws when the folder is missing; callers create the folder before this
             // runs.
-            foreach (string strFileName in Directory.GetFiles(m_strPortFolioFolderPath))
+            foreach (string strFileName in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath.TrimEnd('\\')), Path.GetFileName(m_strPortFolioFolderPath.TrimEnd('\\')) + "\\*"))
             {
                 string[] arrProfileName = null;
                 string strProfileName = "";
