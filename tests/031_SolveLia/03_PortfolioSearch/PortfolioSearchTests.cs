@@ -100,8 +100,10 @@ namespace Tests.SolveLia.PortfolioSearch
         [Fact]
         public void SavedAlertsPortfolioIsWrittenAndReadBack()
         {
-            // the user's folder, as the log-on makes it
+            // the user's folder, as the log-on makes it, with no portfolio saved yet (a saved one is listed, and its save asks to
+            // overwrite it)
             Directory.CreateDirectory(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\ps03");
+            File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\ps03\\Portfolio\\Alerts\\Default.pf");
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.Yes))
             using (CfrmPortfolioSearch objForm = NewSearch("Default", 0, "Alerts", new List<string>()))
             {
