@@ -340,6 +340,42 @@ namespace Tests.BriroDor
             }
         }
 
+        // Two market watches, RELIANCE in the first and GOLD NEAR.MCX in the second: the touchlines, which the main window
+        // hands to every watch, each change only the watch that holds the scrip and add no row to the other.
+        [Fact]
+        public void TwoMarketWatchesShowOnlyTheirOwnScripsWhenTouchlinesArrive()
+        {
+            const string GOLD_KEY = "2|1|234230|1|1801353600|0|XX";
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (Terminal objTerminal = new Terminal())
+            {
+                LogOnWithTheExampleFeed(objTerminal);
+                CfrmMarketWatch objFirst = WatchWithReliance(objTerminal);
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
+                CfrmMarketWatch objSecond = objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>().Single(w => w != objFirst);
+                objSecond.Visible = false;
+                FormFields.Get<Button>(objSecond, "m_ButtonDisplaySymbolBox").PerformClick();
+                global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objSecond, "m_objTickerPlantPanelSymblSearch");
+                objSearch.SymbolSearchTextBox.Text = "GOLD";
+                objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Single(i => i.Text == "GOLD NEAR.MCX").Selected = true;
+                FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
+                int nLTP = objFirst.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+                Func<CfrmMarketWatch, string, string> objLTP = (objWatch, strKey) =>
+                    objWatch.m_objMarketPictureHashforOwnerDraw[strKey] is m_stSubitem[] arrCells ? arrCells[nLTP].text : null;
+                WaitFor(() => objLTP(objSecond, GOLD_KEY) == "76123.00", 20000);
+                File.AppendAllText(objTerminal.TouchlinesFile,
+                    "NSEEQ|FTCode=2885|Symbol=RELIANCE|Series=EQ|MarketType=N|PreviousClosePrice=243000|InfoFeedNSEEQOHLC.ClosingPrice=246000\n" +
+                    "MCX|FTCode=234230|IdentifierOfTheUnderlying=1|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1801353600|" +
+                    "MCXStrikePrice=0|MCXPreviousCloseRate=7590000|InfoFeedMCXOHLC.MCXCloseRate=7625000\n");
+                WaitFor(() => objLTP(objFirst, RELIANCE_KEY) == "2460.00" && objLTP(objSecond, GOLD_KEY) == "76250.00", 20000);
+                ListView objFirstRows = FormFields.Get<ListView>(objFirst, "m_ListViewControl");
+                ListView objSecondRows = FormFields.Get<ListView>(objSecond, "m_ListViewControl");
+                Assert.Equal(new[] { 1, 0, 1, 0 }, new[] { objFirstRows.Items.Count, objFirstRows.Items.IndexOfKey(RELIANCE_KEY),
+                    objSecondRows.Items.Count, objSecondRows.Items.IndexOfKey(GOLD_KEY) });
+            }
+        }
+
         // A click into the symbol search's list (the first click of a double-click, or Down) moves the focus from its box
         // into the list, which stays open for the choice (the list sits on the window, as the market watch places it).
         [Fact]

@@ -14,9 +14,9 @@ namespace TickerPlant_UI
         /// (CFrmTimeSales.GetKeyInfoForWindowMessages, the keys the scrip details' CreateKey give), its fields are
         /// copied into the row's CMarketWatchDataInfo (the CopyFrom overload of the message's type) and the row's
         /// cells are rewritten. A key the list does not show is added as a row when the message was handed to this
-        /// window alone (flag 0, as 046 hands the store's touchline of a scrip being added; at most 600 rows, as the
-        /// symbol search adds them); a broadcast (any other flag) for it is left. Returns 0, or -1 when the message
-        /// could not be taken.
+        /// window alone (046 hands the store's touchline of a scrip being added, a portfolio's or the quick watch's; at
+        /// most 600 rows, as the symbol search adds them); the broadcast to every window (flag ACTIVE_WINDOW) for it is
+        /// left. Returns 0, or -1 when the message could not be taken.
         /// </summary>
         public Int16 ProcessMessage(CGeneralMessage f_objGeneralMessage, Int16 f_nOnlineFlag)
         {
@@ -33,7 +33,7 @@ namespace TickerPlant_UI
                     return 0;
                 }
                 bool l_bRowShown = m_ListViewControl.Items.IndexOfKey(l_strKey) >= 0;
-                if (!l_bRowShown && (f_nOnlineFlag != 0 || GetNoOfItemsInMarketWatch() >= 600))
+                if (!l_bRowShown && (f_nOnlineFlag == (short)CGlobalVariables.enMessageDestination.ACTIVE_WINDOW || GetNoOfItemsInMarketWatch() >= 600))
                 {
                     return 0;
                 }

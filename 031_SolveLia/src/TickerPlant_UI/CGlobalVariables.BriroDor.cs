@@ -149,7 +149,10 @@ namespace TickerPlant_UI
         }
         public enum enMessageDestination
         {
-            ACTIVE_WINDOW = 0
+            // the flag of the main window's broadcast to every open window (SendMarketWatchDataToAllActiveWindows): a value
+            // that no hand to the one window that asked carries (theirs are 0 to 3 and 6), as the market watch adds a row
+            // for those alone
+            ACTIVE_WINDOW = 4
         }
         public const int g_nSegmentId_MCXFAO = 2;
         public const int g_nSegmentId_MCXSE = 34;
