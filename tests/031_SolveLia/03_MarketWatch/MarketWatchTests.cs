@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests.SolveLia.MarketWatch
 {
     // The market watch (046: Markets > Market Watch): opened with the default column profile, it takes the store's
-    // touchline of each scrip being added (ProcessMessage with flag 0) and the broadcasts after it (any other flag),
+    // touchline of each scrip being added (ProcessMessage with flag 0) and the main window's broadcasts (ACTIVE_WINDOW),
     // and shows their values in its cells; a broadcast for a scrip it does not hold adds no row.
     public class MarketWatchTests
     {
@@ -37,16 +37,19 @@ namespace Tests.SolveLia.MarketWatch
                 Assert.Equal("-4.00", Cell(objForm, "45|1|102|CN", objPos.MARKETWATCH_PERCENTAGECHANGE_POS));
 
                 // A broadcast: the row's price moves up, with an up tick.
-                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(101, "NK", 1860000, 1800000, 1859500, 1860500), 1));
+                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(101, "NK", 1860000, 1800000, 1859500, 1860500), BROADCAST));
                 Assert.Equal("18600.00", Cell(objForm, "45|1|101|NK", objPos.MARKETWATCH_LAST_TRADED_PRICE_POS));
                 Assert.Equal(1, Cells(objForm, "45|1|101|NK")[objPos.MARKETWATCH_LAST_TRADED_PRICE_POS].value);
 
                 // A broadcast for a scrip the window does not hold adds no row.
-                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(103, "TW", 500000, 490000, 499000, 501000), 1));
+                Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(103, "TW", 500000, 490000, 499000, 501000), BROADCAST));
                 Assert.Equal(2, objForm.GetNoOfItemsInMarketWatch());
                 Assert.False(objForm.m_objMarketPictureHash.ContainsKey("45|1|103|TW"));
             }
         }
+
+        // The flag of the main window's broadcast to every window.
+        private const short BROADCAST = (short)TickerPlant_UI.CGlobalVariables.enMessageDestination.ACTIVE_WINDOW;
 
         // As 046's menu handler builds it: the default column profile of the user, the portfolio's attribute and the
         // visual settings of its preferences.
