@@ -371,7 +371,8 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbDataReader : IDisposable
+    // An IDataReader, as the provider's reader is: the NSE masters' readers (057) take ExecuteQuery's answer as one.
+    public sealed class OleDbDataReader : IDataReader
     {
         private SqliteCommand m_objCommand;
         private SqliteDataReader m_objReader;
@@ -465,6 +466,31 @@ namespace System.Data.OleDb
                 throw new InvalidCastException("The field is null.");
             return Convert.ToString(objValue, CultureInfo.InvariantCulture);
         }
+
+        // The rest of IDataReader, from the SQLite reader.
+        int IDataReader.Depth { get { return 0; } }
+        bool IDataReader.IsClosed { get { return m_objReader == null; } }
+        int IDataReader.RecordsAffected { get { return m_nRecordsAffected; } }
+        DataTable IDataReader.GetSchemaTable() { return m_objReader.GetSchemaTable(); }
+        bool IDataReader.NextResult() { return false; }
+        int IDataRecord.FieldCount { get { return FieldCount; } }
+        object IDataRecord.this[int f_nOrdinal] { get { return GetValue(f_nOrdinal); } }
+        object IDataRecord.this[string f_strName] { get { return GetValue(GetOrdinal(f_strName)); } }
+        string IDataRecord.GetName(int f_nOrdinal) { return GetName(f_nOrdinal); }
+        string IDataRecord.GetDataTypeName(int f_nOrdinal) { return m_objReader.GetDataTypeName(f_nOrdinal); }
+        Type IDataRecord.GetFieldType(int f_nOrdinal) { return m_objReader.GetFieldType(f_nOrdinal); }
+        int IDataRecord.GetValues(object[] f_arrValues) { return m_objReader.GetValues(f_arrValues); }
+        bool IDataRecord.GetBoolean(int f_nOrdinal) { return Convert.ToBoolean(GetValue(f_nOrdinal), CultureInfo.InvariantCulture); }
+        byte IDataRecord.GetByte(int f_nOrdinal) { return Convert.ToByte(GetValue(f_nOrdinal), CultureInfo.InvariantCulture); }
+        char IDataRecord.GetChar(int f_nOrdinal) { return Convert.ToChar(GetValue(f_nOrdinal), CultureInfo.InvariantCulture); }
+        long IDataRecord.GetInt64(int f_nOrdinal) { return Convert.ToInt64(GetValue(f_nOrdinal), CultureInfo.InvariantCulture); }
+        float IDataRecord.GetFloat(int f_nOrdinal) { return Convert.ToSingle(GetValue(f_nOrdinal), CultureInfo.InvariantCulture); }
+        decimal IDataRecord.GetDecimal(int f_nOrdinal) { return Convert.ToDecimal(GetValue(f_nOrdinal), CultureInfo.InvariantCulture); }
+        DateTime IDataRecord.GetDateTime(int f_nOrdinal) { return Convert.ToDateTime(GetValue(f_nOrdinal), CultureInfo.InvariantCulture); }
+        Guid IDataRecord.GetGuid(int f_nOrdinal) { return m_objReader.GetGuid(f_nOrdinal); }
+        long IDataRecord.GetBytes(int f_nOrdinal, long f_nOffset, byte[] f_arrBuffer, int f_nBufferOffset, int f_nLength) { return m_objReader.GetBytes(f_nOrdinal, f_nOffset, f_arrBuffer, f_nBufferOffset, f_nLength); }
+        long IDataRecord.GetChars(int f_nOrdinal, long f_nOffset, char[] f_arrBuffer, int f_nBufferOffset, int f_nLength) { return m_objReader.GetChars(f_nOrdinal, f_nOffset, f_arrBuffer, f_nBufferOffset, f_nLength); }
+        IDataReader IDataRecord.GetData(int f_nOrdinal) { return m_objReader.GetData(f_nOrdinal); }
     }
 
     public sealed class OleDbDataAdapter

@@ -75,6 +75,20 @@ namespace Tests.OleDb
             Assert.Equal(-1, objDataInfo.GetNSEEQScrip(3045, Bytes("EQ", 3), (byte)'N', ref objScrip));
         }
 
+        // The NSE index link master's reader (057) takes the query's reader as an IDataReader.
+        [Fact]
+        public void IndexLinkMasterIsReadThroughTheQueryReaderAsAnIDataReader()
+        {
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("NSEIndexFTCodeLinkMaster", "nIndxFTCod N 10 0, nFTCode N 10 0, nUpdFlag N 5 0, nCreatTime N 10 0, nLstUpdTim N 10 0",
+                new object[] { 26000, 2885, 1, 100, 700 }, new object[] { 26000, 1594, 1, 100, 800 }, new object[] { 26009, 1333, 1, 100, 900 });
+            CNSEIndexFTCodeMasterInfo objInfo = new CNSEIndexFTCodeMasterInfo();
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objInfo.GetNSEIndexFTCodeLinkMasterList(26000, ref objList));
+            Assert.Equal(2, objList.GetNoOfNodes());
+            Assert.Equal(900, objInfo.GetMaxLastUpdateTime());
+        }
+
         [Fact]
         public void DistinctListsKeepTheSeriesTheirLikeFiltersAndUnionLetThrough()
         {
