@@ -247,7 +247,8 @@ namespace BriroDor
         }
 
         /// <summary>
-        /// Subscribes the broadcasts the active alerts watch (all of them, or only the alert f_strRefKey when given), as
+        /// Subscribes the broadcasts the active alerts watch (all of them, or only those on the instrument key f_strRefKey,
+        /// the Create Alerts dialog's, when given), as
         /// ProcessAlertMessage (302.cs) reads them: an alert's key is exchange|instrument type|message code|FT code|..., its
         /// scrip key (m_objAlertInfoHashTable: the number of active alerts on the scrip) the key without the message code,
         /// and m_objHashAlertBCastKeys gets the alert with no state, so that its first update only arms it. A scrip
@@ -279,7 +280,7 @@ namespace BriroDor
                     {
                         continue;
                     }
-                    if (null != f_strRefKey && Convert.ToString(l_objEntry.Key) != f_strRefKey)
+                    if (null != f_strRefKey && l_objAlertData.m_strKey != f_strRefKey)
                     {
                         continue;
                     }

@@ -284,7 +284,7 @@ namespace FeedServer
             Log(f_objSession.m_strPeer + " not answered: " + l_strWhat);
         }
 
-        // A message's header (its time stamp the server's clock, in seconds since 1970 GMT).
+        // A message's header (its time stamp the server's clock, in seconds since 1980, as the terminal counts it).
         private static tagInfoFeedMsgHeader Header(int f_nSegmentId, short f_nCategory, int f_nInstrumentType, int f_nMsgCode, int f_nLength)
         {
             tagInfoFeedMsgHeader l_stHeader = new tagInfoFeedMsgHeader();
@@ -292,7 +292,7 @@ namespace FeedServer
             l_stHeader.MsgCategory = f_nCategory;
             l_stHeader.InstrumentType = f_nInstrumentType;
             l_stHeader.MsgCode = f_nMsgCode;
-            l_stHeader.MsgTimeStamp = (int)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+            l_stHeader.MsgTimeStamp = (int)(DateTime.Now - new DateTime(1980, 1, 1)).TotalSeconds;
             l_stHeader.MsgVersion = new byte[12];
             l_stHeader.MsgLength = f_nLength;
             return l_stHeader;

@@ -535,6 +535,41 @@ namespace Tests.BriroDor
                     strBody = Decode(strBody, objHeaders.ContainsKey("Content-Transfer-Encoding") ? objHeaders["Content-Transfer-Encoding"] : null);
                     Assert.Contains("<td>NSE</td>", strBody);
                     Assert.Contains("<td>Reliance above 2455<td>", strBody);
+                    // its history entry has the feed's time, today's, as Alert History lists today's alone
+                    CAlertHistoryInfo objHistory = FormFields.Get<System.Collections.Hashtable>(objTerminal.App, "m_objHashTableAlertHistory").Keys.Cast<CAlertHistoryInfo>().Single();
+                    Assert.Equal(DateTime.Today, Convert.ToDateTime(objHistory.m_objMatchedTime).Date);
+                }
+            }
+            finally
+            {
+                File.Delete(strAlerts);
+            }
+        }
+
+        // An alert set while logged on (the Create Alerts dialog's end, 408.cs: the alerts written, read again and their
+        // scrip subscribed by its instrument key) is armed by the scrip's touchline.
+        [Fact]
+        public void AnAlertSetWhileLoggedOnIsArmedByItsScripsTouchline()
+        {
+            string strAlerts = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\demo\\Portfolio\\Alerts\\Alerts.pf";
+            PutRelianceMaster();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (Terminal objTerminal = new Terminal(null, "4:1:0:1"))
+                {
+                    File.WriteAllText(Path.Combine(objTerminal.Folder, "touchlines.txt"), Reliance(245050));
+                    objTerminal.LogOn("demo", "demo123");
+                    File.WriteAllText(strAlerts, "<Alerts><DATA Keys=\"4|1|1|2885|EQ|N\" SymbolInfo=\"RELIANCE EQ\" Entity=\"LAST TRADED PRICE\" Operator=\"&gt;\" " +
+                        "Value=\"2455\" Message=\"Reliance above 2455\" Active=\"Yes\" Continuous=\"Yes\">RELIANCE-1</DATA></Alerts>");
+                    objTerminal.App.Invoke(new Action(() =>
+                    {
+                        objTerminal.App.LoadAlertData(false);
+                        objTerminal.App.GetType().GetMethod("ProcessAlertInfo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic,
+                            null, new[] { typeof(string) }, null).Invoke(objTerminal.App, new object[] { "4|1|1|2885|EQ|N" });
+                    }));
+                    System.Collections.Hashtable objArmed = FormFields.Get<System.Collections.Hashtable>(objTerminal.App, "m_objHashAlertBCastKeys");
+                    WaitFor(() => true.Equals(objArmed["RELIANCE-1"]), 20000);
                 }
             }
             finally
