@@ -71,6 +71,9 @@ namespace FennoRel
             objHost.Margin = Padding.Empty;
             objHost.Padding = Padding.Empty;
             objHost.AutoSize = false;
+            // the list at the host's top (Mono centres a host's control when the control is sized, so the list's last
+            // rows fell below the drop-down)
+            objHost.ControlAlign = ContentAlignment.TopLeft;
             m_objDropDown = new ToolStripDropDown();
             m_objDropDown.Padding = Padding.Empty;
             m_objDropDown.Items.Add(objHost);

@@ -160,6 +160,26 @@ namespace Tests.FennoRel
             Assert.Equal("CRISIL, ICRA", objCombo.Text);
         }
 
+        // The opened list stands at the drop-down's top, all its rows in it (Mono centred it in its host: the last rows cut).
+        [Fact]
+        public void CheckComboListOpensAtTheTopOfItsDropDown()
+        {
+            using (Form objForm = new Form())
+            {
+                CTickerPlantCheckComboBoxMVT objCombo = new CTickerPlantCheckComboBoxMVT();
+                foreach (string strName in new string[] { "Select All", "HDFC Mutual Fund", "SBI Mutual Fund" })
+                    objCombo.Items.Add(new CTPCheckComboBoxItemMVT(strName, objCombo.Items.Count));
+                objForm.Controls.Add(objCombo);
+                objForm.Show();
+                typeof(CTickerPlantCheckComboBoxMVT).GetMethod("CTickerPlantCheckComboBoxMVT_DropDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(objCombo, new object[] { objCombo, EventArgs.Empty });
+                Application.DoEvents();
+                CheckedListBox objList = (CheckedListBox)typeof(CTickerPlantCheckComboBoxMVT)
+                    .GetField("m_objCheckedListBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objCombo);
+                Assert.Equal(0, objList.Top);
+            }
+        }
+
         [Fact]
         public void CloseTabObeysTheVetoAndSelectsTheTabBefore()
         {
