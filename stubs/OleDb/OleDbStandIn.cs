@@ -339,7 +339,8 @@ namespace System.Data.OleDb
 
         /// <summary>
         /// FoxPro SQL in SQLite's words, outside quoted text: a table may be named with its file ("Master.dbf"),
-        /// LEN() is LENGTH(), and "select top n ..." is "select ... limit n".
+        /// LEN() is LENGTH(), a number may run into the keyword after it ("= 3and", ">= 0order by"), and
+        /// "select top n ..." is "select ... limit n".
         /// </summary>
         private static string ToSqlite(string f_strSql)
         {
@@ -348,6 +349,7 @@ namespace System.Data.OleDb
             {
                 arrParts[nPart] = Regex.Replace(arrParts[nPart], @"\b(\w+)\.dbf\b", "$1", RegexOptions.IgnoreCase);
                 arrParts[nPart] = Regex.Replace(arrParts[nPart], @"\blen\s*\(", "length(", RegexOptions.IgnoreCase);
+                arrParts[nPart] = Regex.Replace(arrParts[nPart], @"\b(\d+)(and|or|order|group)\b", "$1 $2", RegexOptions.IgnoreCase);
             }
             string strSql = string.Join("'", arrParts);
 

@@ -89,6 +89,19 @@ namespace Tests.OleDb
             Assert.Equal(900, objInfo.GetMaxLastUpdateTime());
         }
 
+        // The quick watch's NSE commodity instruments: FoxPro's SQL lets a number run into the next keyword ("= 70and
+        // ninsttype = 1order by").
+        [Fact]
+        public void QueryWhoseNumbersRunIntoTheirKeywordsListsTheQuickWatchInstruments()
+        {
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("NSECOMInfoMaster", "nsegmentid N 5 0, ninsttype N 5 0, sinstname C 6 0",
+                new object[] { 70, 1, "FUTCOM" }, new object[] { 70, 1, "OPTFUT" }, new object[] { 70, 1, "FUTCOM" }, new object[] { 70, 2, "FUTIDX" });
+            ArrayList lstInstruments = new ArrayList();
+            Assert.Equal(0, new TickerPlant_NSECOM.NSECOMFAOScripInfo().GetNSECOMInstrumentforQuickWatchData(70, 1, ref lstInstruments));
+            Assert.Equal(new object[] { "OPTFUT", "FUTCOM" }, lstInstruments.ToArray());
+        }
+
         [Fact]
         public void DistinctListsKeepTheSeriesTheirLikeFiltersAndUnionLetThrough()
         {
