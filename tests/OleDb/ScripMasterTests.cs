@@ -97,9 +97,17 @@ namespace Tests.OleDb
             MasterTable.OpenDataLayer();
             MasterTable.Write("NSECOMInfoMaster", "nsegmentid N 5 0, ninsttype N 5 0, sinstname C 6 0",
                 new object[] { 70, 1, "FUTCOM" }, new object[] { 70, 1, "OPTFUT" }, new object[] { 70, 1, "FUTCOM" }, new object[] { 70, 2, "FUTIDX" });
-            ArrayList lstInstruments = new ArrayList();
-            Assert.Equal(0, new TickerPlant_NSECOM.NSECOMFAOScripInfo().GetNSECOMInstrumentforQuickWatchData(70, 1, ref lstInstruments));
-            Assert.Equal(new object[] { "OPTFUT", "FUTCOM" }, lstInstruments.ToArray());
+            try
+            {
+                ArrayList lstInstruments = new ArrayList();
+                Assert.Equal(0, new TickerPlant_NSECOM.NSECOMFAOScripInfo().GetNSECOMInstrumentforQuickWatchData(70, 1, ref lstInstruments));
+                Assert.Equal(new object[] { "OPTFUT", "FUTCOM" }, lstInstruments.ToArray());
+            }
+            finally
+            {
+                // the NSECOM part's tests load with no master
+                File.Delete(MasterTable.FOLDER + "\\NSECOMInfoMaster.dbf");
+            }
         }
 
         [Fact]
