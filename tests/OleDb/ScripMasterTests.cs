@@ -82,11 +82,19 @@ namespace Tests.OleDb
             MasterTable.OpenDataLayer();
             MasterTable.Write("NSEIndexFTCodeLinkMaster", "nIndxFTCod N 10 0, nFTCode N 10 0, nUpdFlag N 5 0, nCreatTime N 10 0, nLstUpdTim N 10 0",
                 new object[] { 26000, 2885, 1, 100, 700 }, new object[] { 26000, 1594, 1, 100, 800 }, new object[] { 26009, 1333, 1, 100, 900 });
-            CNSEIndexFTCodeMasterInfo objInfo = new CNSEIndexFTCodeMasterInfo();
-            CLINKLIST objList = new CLINKLIST();
-            Assert.Equal(0, objInfo.GetNSEIndexFTCodeLinkMasterList(26000, ref objList));
-            Assert.Equal(2, objList.GetNoOfNodes());
-            Assert.Equal(900, objInfo.GetMaxLastUpdateTime());
+            try
+            {
+                CNSEIndexFTCodeMasterInfo objInfo = new CNSEIndexFTCodeMasterInfo();
+                CLINKLIST objList = new CLINKLIST();
+                Assert.Equal(0, objInfo.GetNSEIndexFTCodeLinkMasterList(26000, ref objList));
+                Assert.Equal(2, objList.GetNoOfNodes());
+                Assert.Equal(900, objInfo.GetMaxLastUpdateTime());
+            }
+            finally
+            {
+                // the main program's tests, in the same folder, log on with no such master
+                File.Delete(MasterTable.FOLDER + "\\NSEIndexFTCodeLinkMaster.dbf");
+            }
         }
 
         // The quick watch's NSE commodity instruments: FoxPro's SQL lets a number run into the next keyword ("= 70and
@@ -105,7 +113,7 @@ namespace Tests.OleDb
             }
             finally
             {
-                // the NSECOM part's tests load with no master
+                // the NSE commodity part's tests, and the main program's, load with no such master
                 File.Delete(MasterTable.FOLDER + "\\NSECOMInfoMaster.dbf");
             }
         }
