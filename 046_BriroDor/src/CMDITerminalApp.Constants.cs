@@ -552,18 +552,20 @@ namespace BriroDor
             public const int RBI_NDS_CALL_MONEY = 6;
             public const int REPO = 7;
         }
+        // chosen apart from the feed's segment ids (2 to 69), which a saved portfolio key begins with and
+        // ProcessPortfolioForAttach compares with these labels
         public static class ENM_TP_SEGMENT_ID
         {
             public const int VALBERA_ACE_SEGMENT = 908;
-            public const int VALBERA_CUSTOMINDEX_SEGMENT = 2;
-            public const int VALBERA_ECO_INDICATOR_SEGMENT = 3;
-            public const int VALBERA_ICE_MARKET = 4;
-            public const int VALBERA_LIFFE_MARKET = 5;
-            public const int VALBERA_MF_MARKET = 6;
-            public const int VALBERA_MMI_MARKET = 7;
-            public const int VALBERA_TICKERSPREAD_SEGMENT = 8;
-            public const int VALBERA_TULLET_MARKET = 9;
-            public const int VALBERA_UIINSURANCE_MARKET = 10;
+            public const int VALBERA_CUSTOMINDEX_SEGMENT = 921;
+            public const int VALBERA_ECO_INDICATOR_SEGMENT = 922;
+            public const int VALBERA_ICE_MARKET = 923;
+            public const int VALBERA_LIFFE_MARKET = 924;
+            public const int VALBERA_MF_MARKET = 925;
+            public const int VALBERA_MMI_MARKET = 926;
+            public const int VALBERA_TICKERSPREAD_SEGMENT = 927;
+            public const int VALBERA_TULLET_MARKET = 928;
+            public const int VALBERA_UIINSURANCE_MARKET = 929;
         }
         public static class CCCIL
         {

@@ -473,7 +473,8 @@ namespace Tests.BriroDor
         // The watch's Portfolio Setting > Save Portfolio, Profile Name MYWATCH, writes its scrip into the user's folder;
         // Tools > PortFolio > Market Watch and the watch's Scrip Portfolio list it, and so does a new watch's portfolio box
         // (as when the pointer enters it), which, MYWATCH chosen and applied, opens it: the RELIANCE row, subscribed again,
-        // with the feed's touchline.
+        // with the feed's touchline. A BSE row saved before it (its key begins with the feed's BSE segment, 3, which a
+        // chosen label of the loader's switch held) does not make the portfolio "corrupted" and deleted.
         [Fact]
         public void SavedWatchPortfolioIsListedAndOpensAgain()
         {
@@ -508,6 +509,7 @@ namespace Tests.BriroDor
                     objAnswer.Start();
                     FormFields.Call(objWatch, "m_ToolStripMenuItemSavePortfolio_Click", null, null);
                     Assert.Contains("<DATA>4|1|1|2885|EQ|N</DATA>", File.ReadAllText(strFile));
+                    File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<DATA>4|", "<DATA>3|1|1|500325</DATA><DATA>4|"));
                     // Tools > PortFolio > Market Watch and the watch's Portfolio Setting > Scrip Portfolio list it
                     FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemProfile").PerformClick();
                     FormFields.Call(objWatch, "m_ToolStripMenuItemScripPortfolio_Click", null, null);
@@ -525,6 +527,7 @@ namespace Tests.BriroDor
                     int nLTP = objOther.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
                     WaitFor(() => objOther.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "2450.50", 20000);
                     WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Count(l => l.EndsWith(" subscribed NSEEQ|2885|EQ|78")) == 2; }, 20000);
+                    Assert.True(File.Exists(strFile));
                 }
             }
             finally
