@@ -2174,13 +2174,14 @@ namespace BriroDor
         {
             public const short SEVERITY_LEVEL_2 = 1;
         }
-        // MCX's touchline and index wire codes: 040 CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE (209) and
-        // INFOFEED_MCX_INDEX_MSG_CODE (210); the other codes have no number in any file.
+        // MCX's touchline, index and scrip details wire codes: 040 CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE (209),
+        // INFOFEED_MCX_INDEX_MSG_CODE (210) and INFOFEED_USER_MCX_FAO_ADDITIONAL_INFO_MSG_CODE (90005); the other codes
+        // have no number in any file.
         public static class enumMCX
         {
             public const int FAO_INFOFEED_BLOCKDEALINFO = 1;
             public const int FAO_INFOFEED_IC = 210;
-            public const int FAO_LAYOUT_ADDITIONAL_INFO = 3;
+            public const int FAO_LAYOUT_ADDITIONAL_INFO = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXAdditionalMsgTypes.INFOFEED_USER_MCX_FAO_ADDITIONAL_INFO_MSG_CODE;
             public const int INDICATORRESPONSEMSG = 4;
             public const int INFOFEED_FAOEventTracker = 5;
             public const int INFOFEED_FAOEventTracker_CLOSING = 6;

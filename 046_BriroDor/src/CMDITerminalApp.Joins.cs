@@ -701,6 +701,16 @@ namespace BriroDor
                             return l_objMessage;
                         }
                     }
+                    case (int)TickerPlant_MCX.CMCXConstants.TerminalMCXAdditionalMsgTypes.INFOFEED_USER_MCX_FAO_ADDITIONAL_INFO_MSG_CODE:
+                    {
+                        // a scrip's details: stored, so that the conversion of its touchlines above takes its symbol and
+                        // instrument from them (CallBackOnMainThread has no case for the code)
+                        TickerPlant_MCX.CTickerPlantMCXFAOAdditional l_objMessage = new TickerPlant_MCX.CTickerPlantMCXFAOAdditional();
+                        TickerPlant_MCX.tagInfoFeedMCXFAOAdditionalInfo l_stInfo = new TickerPlant_MCX.tagInfoFeedMCXFAOAdditionalInfo();
+                        if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)
+                            || -1 == m_objMCXDataInfo.AddMCXFAOAdditionalInfo(l_objMessage)) return null;
+                        return l_objMessage;
+                    }
                 }
                 break;
             case 5:

@@ -18,10 +18,12 @@
 //     SEGMENTS: SEGMENTID:INSTRUMENTTYPE:DELAY:SENDALLTICKS, comma-separated
 //   refuse|unknown|ERRORCODE|REPLYTEXT     refuse|password|ERRORCODE|REPLYTEXT
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
-//   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth) or MCX; FIELD: a field of its touchline structure
-//   (tagInfoFeedNSEEQTouchline, tagInfoFeedNSEEQMD5Touchline, tagInfoFeedMCXTouchline) by name, nested with '.', array
-//   elements with [i]; a scrip is named by the fields of its request record (NSEEQ: FTCode, Series, MarketType; MCX:
-//   FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice).
+//   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
+//   before its touchlines); FIELD: a field of its structure (tagInfoFeedNSEEQTouchline, tagInfoFeedNSEEQMD5Touchline,
+//   tagInfoFeedMCXTouchline, tagInfoFeedMCXFAOAdditionalInfo) by name, nested with '.', array elements with [i]; a scrip
+//   is named by the fields of its request record (NSEEQ: FTCode, Series, MarketType; MCX: FTCode,
+//   IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice; MCXDETAILS: FTCode,
+//   IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
 //   InfoFeedNSEEQBestBuySellExtended[0..3] (levels 2-5), MCX's InfoFeedMCXBestBid[0..4] and InfoFeedMCXBestAsk[0..4];
 //   NSEEQ's structure has level 1 only.
@@ -69,6 +71,8 @@ namespace FeedServer
         internal int m_nInstrumentType;
         internal int m_nMsgCode;
         internal string[] m_strKeepOrder;   // fields the terminal's converter leaves in the order they come
+        internal string[] m_strKeyFields;   // the message's names of the request record's fields (null: the same names)
+        internal bool m_bDetails;           // a scrip's details, sent before its touchline to a terminal adding it
 
         internal static readonly CFeedExchange[] All = new CFeedExchange[]
         {
@@ -114,6 +118,22 @@ namespace FeedServer
                 m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE,
                 m_strKeepOrder = new string[] { "InfoFeedMCXBestBid.OrderCount", "InfoFeedMCXBestAsk.OrderCount" }
             },
+            // The same MCX scrips' details, whose instrument code (the first 14 bytes of Symbol) the terminal's MCX store
+            // puts over the symbol of the scrip's touchlines (040 CMCXDataInfo.ConvertStructToClassInfo): the feed's
+            // INFOFEED_USER_MCX_FAO_ADDITIONAL_INFO_MSG_CODE (90005), tagInfoFeedMCXFAOAdditionalInfo (040).
+            new CFeedExchange
+            {
+                m_strName = "MCXDETAILS", m_strKeyName = "MCX",
+                m_nRequestSegmentId = 2, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_MCX.tagInfoFeedMCXFAOCntrlBCastReqMsg), m_strRecordsField = "MCXFAOProfileReq",
+                m_nAddCodes = new int[] { 1 }, m_nDeleteCodes = new int[] { 2, 4 },
+                m_objTouchlineType = typeof(TickerPlant_MCX.tagInfoFeedMCXFAOAdditionalInfo),
+                m_nSegmentId = 2, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXAdditionalMsgTypes.INFOFEED_USER_MCX_FAO_ADDITIONAL_INFO_MSG_CODE,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "FTCode", "IdentifierOfTheUnderlying", "OptionType", "ExpiryDate", "StrikePrice" },
+                m_bDetails = true
+            },
         };
 
         internal static CFeedExchange ByName(string f_strName)
@@ -138,8 +158,9 @@ namespace FeedServer
         {
             string l_strKey = m_strKeyName;
             Type l_objRecordType = m_objRequestType.GetField(m_strRecordsField).FieldType.GetElementType();
-            foreach (System.Reflection.FieldInfo l_objField in l_objRecordType.GetFields())
-                l_strKey += "|" + CStructFields.KeyText(f_objBoxed, l_objField.Name);
+            System.Reflection.FieldInfo[] l_objFields = l_objRecordType.GetFields();
+            for (int l_nField = 0; l_nField < l_objFields.Length; l_nField++)
+                l_strKey += "|" + CStructFields.KeyText(f_objBoxed, null == m_strKeyFields || f_objBoxed.GetType() == l_objRecordType ? l_objFields[l_nField].Name : m_strKeyFields[l_nField]);
             return l_strKey;
         }
     }
@@ -174,6 +195,7 @@ namespace FeedServer
         private static readonly object s_objLock = new object();
         private static readonly List<CFeedSession> s_objSessions = new List<CFeedSession>();
         private static readonly Dictionary<string, byte[]> s_objLastTouchline = new Dictionary<string, byte[]>();
+        private static readonly Dictionary<string, byte[]> s_objLastDetails = new Dictionary<string, byte[]>();
 
         // A line of the server's log on the console, with the time.
         internal static void Log(string f_strText)
@@ -403,6 +425,8 @@ namespace FeedServer
                     {
                         f_objSession.m_objSubscribed.Add(l_strKey);
                         byte[] l_btTouchline;
+                        if (s_objLastDetails.TryGetValue(l_strKey, out l_btTouchline))
+                            l_objReplies.Add(l_btTouchline);
                         if (s_objLastTouchline.TryGetValue(l_strKey, out l_btTouchline))
                             l_objReplies.Add(l_btTouchline);
                     }
@@ -438,9 +462,10 @@ namespace FeedServer
             {
                 string l_strKey;
                 byte[] l_btTouchline;
+                CFeedExchange l_objExchange;
                 try
                 {
-                    l_btTouchline = BuildTouchline(l_strLine, out l_strKey);
+                    l_btTouchline = BuildTouchline(l_strLine, out l_strKey, out l_objExchange);
                 }
                 catch (Exception l_objException)
                 {
@@ -450,7 +475,7 @@ namespace FeedServer
                 List<CFeedSession> l_objSubscribers = new List<CFeedSession>();
                 lock (s_objLock)
                 {
-                    s_objLastTouchline[l_strKey] = l_btTouchline;
+                    (l_objExchange.m_bDetails ? s_objLastDetails : s_objLastTouchline)[l_strKey] = l_btTouchline;
                     foreach (CFeedSession l_objSession in s_objSessions)
                         if (l_objSession.m_objSubscribed.Contains(l_strKey))
                             l_objSubscribers.Add(l_objSession);
@@ -471,10 +496,10 @@ namespace FeedServer
         }
 
         // A touchlines file line as the message the terminal receives, and its scrip's key.
-        private static byte[] BuildTouchline(string f_strLine, out string f_strKey)
+        private static byte[] BuildTouchline(string f_strLine, out string f_strKey, out CFeedExchange f_objExchange)
         {
             string[] l_strFields = f_strLine.Split('|');
-            CFeedExchange l_objExchange = CFeedExchange.ByName(l_strFields[0].Trim());
+            CFeedExchange l_objExchange = f_objExchange = CFeedExchange.ByName(l_strFields[0].Trim());
             if (null == l_objExchange)
             {
                 throw new FormatException("unknown exchange " + l_strFields[0]);

@@ -316,7 +316,8 @@ namespace Tests.BriroDor
         }
 
         // GOLD NEAR.MCX chosen in the symbol search: the near month of the shipped MCX master's GOLD future is subscribed,
-        // and its row shows the feed's touchline and the next one.
+        // and its row shows the feed's touchline and the next one, with the symbol of the scrip's details that the feed
+        // sends before them (the MCX store puts their instrument code over the touchline's symbol).
         [Fact]
         public void SymbolSearchAddsTheNearMonthOfAnMCXFutureWithTheFeedsTouchlines()
         {
@@ -334,6 +335,9 @@ namespace Tests.BriroDor
                 FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
                 int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
                 WaitFor(() => objWatch.m_objMarketPictureHashforOwnerDraw[GOLD_KEY] is m_stSubitem[] arrCells && arrCells[nLTP].text == "76123.00", 20000);
+                m_stSubitem[] arrRow = (m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[GOLD_KEY];
+                Assert.Equal(new[] { "GOLD", "GOLD 31JAN2027" }, new[] { arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_POS].text,
+                    arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_INFO_POS].text.Trim() });
                 File.AppendAllText(objTerminal.TouchlinesFile, "MCX|FTCode=234230|IdentifierOfTheUnderlying=1|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1801353600|" +
                     "MCXStrikePrice=0|MCXPreviousCloseRate=7590000|InfoFeedMCXOHLC.MCXCloseRate=7625000\n");
                 WaitFor(() => ((m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[GOLD_KEY])[nLTP].text == "76250.00", 20000);
