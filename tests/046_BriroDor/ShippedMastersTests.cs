@@ -216,5 +216,42 @@ namespace Tests.BriroDor
             Assert.Equal("F&O", m_objMain.Get<ToolStripComboBox>("m_ComboBoxInstrumentType").Text);
             Assert.Equal(new object[] { "FUTCOM", "FUTIDX", "OPTFUT", "OPTCOM" }, m_objMain.Get<ToolStripComboBox>("m_ComboBoxInstrument").Items.Cast<object>().ToArray());
         }
+
+        // The MCX-SX index, futures and options masters that the log-on's download serves (046_BriroDor/Masters), held as
+        // the download puts them: the MCX-SX masters' step (for a user with MCX-SX futures, 1:3) reads them into the
+        // market watch's symbol search.
+        [Fact]
+        public void McxSxMastersFillTheSymbolSearch()
+        {
+            List<string> lstCopied = new List<string>();
+            try
+            {
+                foreach (string strMaster in new[] { "MCXSXIndexMaster.dbf", "MCXSXDERFuturesScripMaster.dbf", "MCXSXDEROptionsScripMaster.dbf" })
+                {
+                    foreach (string strTarget in new[] { "MarketViewTerminalMasters\\", Application.StartupPath + "\\MarketViewTerminalMasters\\" })
+                    {
+                        File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/Masters", strMaster)), strTarget + strMaster, true);
+                        lstCopied.Add(strTarget + strMaster);
+                    }
+                }
+                tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = 1;
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].InstrumentType = 3;
+                stResponse.UserPrivilegesResponseInfo.nNoOfRecord++;
+                m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "ProcessMCXSEMasters"));
+                System.Collections.SortedList objFound = null;
+                TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.Sort();
+                TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.GetFilteredList(true, "SX40", ref objFound);
+                Assert.Equal(new[] { "SX40 FAR.SX", "SX40 NEAR.SX", "SX40 NEXT.SX", "SX40.SX" }, objFound.Keys.Cast<string>().ToArray());
+                TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.GetFilteredList(true, "C.SX40", ref objFound);
+                Assert.Contains("C.SX40 JAN 18000.SX", objFound.Keys.Cast<string>());
+            }
+            finally
+            {
+                lstCopied.ForEach(File.Delete);
+            }
+        }
     }
 }
