@@ -211,7 +211,8 @@ namespace Tests.BriroDor
         // Tools > Download Masters against the masters' web service serving what the build makes for it (run.sh's folder,
         // 046_BriroDor/bin/WebServices): a master that the terminal does not hold and the time info names, the BSE equity
         // scrip master, is fetched and put in place as the table the data layer reads, its scrips in the symbol search
-        // (RELIANCE.BSE); the masters that the time info does not name are skipped, so that no download is refused.
+        // (RELIANCE.BSE), and so are the NCDEX futures, spot and index masters (SOYBEAN's contract by its place, the spot
+        // scrip, the index); the masters that the time info does not name are skipped, so that no download is refused.
         [Fact]
         public void DownloadMastersFetchesTheServedMastersAndSkipsTheOthers()
         {
@@ -240,6 +241,12 @@ namespace Tests.BriroDor
                 CCommonFunctions.m_objSymbolDescrAllEquity.Sort();
                 CCommonFunctions.m_objSymbolDescrAllEquity.GetFilteredList(true, "RELIANCE.BSE", ref objFound);
                 Assert.True(objFound.ContainsKey("RELIANCE.BSE"));
+                CCommonFunctions.m_objSymbolDescrAllCommodity.Sort();
+                foreach (string strSymbol in new[] { "SOYBEAN NEAR.NCDEX", "SOYBEAN.NCDEX", "DHAANYA.NCDEX" })
+                {
+                    CCommonFunctions.m_objSymbolDescrAllCommodity.GetFilteredList(true, strSymbol, ref objFound);
+                    Assert.True(objFound.ContainsKey(strSymbol), strSymbol);
+                }
                 // a download the service refuses is logged by the masters' web service interface
                 string strLogged;
                 using (FileStream objLog = new FileStream(strLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
