@@ -216,5 +216,32 @@ namespace Tests.BriroDor
             Assert.Equal("F&O", m_objMain.Get<ToolStripComboBox>("m_ComboBoxInstrumentType").Text);
             Assert.Equal(new object[] { "FUTCOM", "FUTIDX", "OPTFUT", "OPTCOM" }, m_objMain.Get<ToolStripComboBox>("m_ComboBoxInstrument").Items.Cast<object>().ToArray());
         }
+
+        // The index watch tool bar's GOLD and CRUDEOIL: the front futures of the COMEX and NYMEX masters that the masters
+        // download serves (046_BriroDor/Masters), which the tool bar asks for its COMEX and NYMEX entries.
+        [Fact]
+        public void IndexWatchToolBarAsksTheServedGoldAndCrudeOilFutures()
+        {
+            List<string> lstCopied = new List<string>();
+            try
+            {
+                foreach (string strName in new[] { "COMEXScripMaster", "NYMEXScripMaster" })
+                {
+                    foreach (string strTarget in new[] { "MarketViewTerminalMasters\\", Application.StartupPath + "\\MarketViewTerminalMasters\\" })
+                    {
+                        File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/Masters/" + strName + ".dbf")), strTarget + strName + ".dbf", true);
+                        lstCopied.Add(strTarget + strName + ".dbf");
+                    }
+                }
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "ProcessBCast", 5, 0));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "ProcessBCast", 8, 0));
+            }
+            finally
+            {
+                lstCopied.ForEach(File.Delete);
+            }
+            Assert.Equal("5|1|5001|F:GC\\G27", m_objMain.Get<string>("l_strComexKey"));
+            Assert.Equal("8|1|8001|F:CL\\G27", m_objMain.Get<string>("l_strNymexKey"));
+        }
     }
 }
