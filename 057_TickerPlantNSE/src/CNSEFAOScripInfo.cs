@@ -330,11 +330,11 @@ namespace TickerPlant_NSE
                                 case "FUTIDX":
                                 case "FUTSTK":
                                     strTWSInstrument = strSymbol + " NEAR.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1) + ":" + Convert.ToChar(Convert.ToInt16(Constants.TWSCSVFileFields.NEAR)));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1 + ":" + Convert.ToInt16(Constants.TWSCSVFileFields.NEAR));
                                     strTWSInstrument = strSymbol + " NEXT.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1) + ":" + Convert.ToChar(Convert.ToInt16(Constants.TWSCSVFileFields.NEXT)));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1 + ":" + Convert.ToInt16(Constants.TWSCSVFileFields.NEXT));
                                     strTWSInstrument = strSymbol + " FAR.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1) + ":" + Convert.ToChar(Convert.ToInt16(Constants.TWSCSVFileFields.FAR)));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1 + ":" + Convert.ToInt16(Constants.TWSCSVFileFields.FAR));
                                     AddUpdateExpiryHashForMktEye(strSymbol, nExpirydate);
                                     break;
 
@@ -345,13 +345,13 @@ namespace TickerPlant_NSE
                                         case "CA":
                                         case "CE":
                                             strTWSInstrument = "C." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + System.Math.Round(((Double)nStrikePrice / 100.0),2).ToString() + ".NSE";
-                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                             break;
 
                                         case "PA":
                                         case "PE":
                                             strTWSInstrument = "P." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + System.Math.Round(((Double)nStrikePrice / 100.0),2).ToString() + ".NSE";
-                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                             break;
                                     }
                                     break;
@@ -362,17 +362,17 @@ namespace TickerPlant_NSE
                                 case "FUTSTK":
                                 case "OPTSTK":
                                     strTWSInstrument = "C." + strSymbol + " " + strContractYear + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                     strTWSInstrument = "P." + strSymbol + " " + strContractYear + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                     break;
 
                                 case "FUTIDX":
                                 case "OPTIDX":
                                     strTWSInstrument = "C." + strSymbol + " " + strContractYear + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(2));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 2);
                                     strTWSInstrument = "P." + strSymbol + " " + strContractYear + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(2));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 2);
                                     break;
                             }
 						}
@@ -491,11 +491,11 @@ namespace TickerPlant_NSE
                                 case "FUTIDX":
                                 case "FUTSTK":
                                     strTWSInstrument = strSymbol + " NEAR.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1) + ":" + Convert.ToChar(Convert.ToInt16(Constants.TWSCSVFileFields.NEAR)));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1 + ":" + Convert.ToInt16(Constants.TWSCSVFileFields.NEAR));
                                     strTWSInstrument = strSymbol + " NEXT.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1) + ":" + Convert.ToChar(Convert.ToInt16(Constants.TWSCSVFileFields.NEXT)));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1 + ":" + Convert.ToInt16(Constants.TWSCSVFileFields.NEXT));
                                     strTWSInstrument = strSymbol + " FAR.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1) + ":" + Convert.ToChar(Convert.ToInt16(Constants.TWSCSVFileFields.FAR)));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1 + ":" + Convert.ToInt16(Constants.TWSCSVFileFields.FAR));
                                     break;
 
                                 case "OPTIDX":
@@ -505,13 +505,13 @@ namespace TickerPlant_NSE
                                         case "CA":
                                         case "CE":
                                             strTWSInstrument = "C." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + System.Math.Round(((Double)nStrikePrice / 100.0),2).ToString() + ".NSE";
-                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                             break;
 
                                         case "PA":
                                         case "PE":
                                             strTWSInstrument = "P." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + System.Math.Round(((Double)nStrikePrice / 100.0),2).ToString() + ".NSE";
-                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                            TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                             break;
                                     }
                                     break;
@@ -522,17 +522,17 @@ namespace TickerPlant_NSE
                                 case "FUTSTK":
                                 case "OPTSTK":
                                     strTWSInstrument = "C." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                     strTWSInstrument = "P." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(1));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 1);
                                     break;
 
                                 case "FUTIDX":
                                 case "OPTIDX":
                                     strTWSInstrument = "C." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(2));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 2);
                                     strTWSInstrument = "P." + strSymbol + " " + strOptionStrkPriceExpryDT + " " + "#.NSE";
-                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + Convert.ToChar(2));
+                                    TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity.AddOrUpdateNode(strTWSInstrument, strKey + "@@" + 2);
                                     break;
                             }
                         }
