@@ -32,7 +32,9 @@ namespace Tests.DalvaRix
         {
             LogOnWith(3, 1);   // BSE equity: BSE and FBIL in the provider list
             WindowDriver.SetVisualDefaults();
-            DateTime dtLast = DateTime.Today.AddDays(-3), dtFrom = DateTime.Today.AddDays(-6), dtBadTo = DateTime.Today.AddDays(-8);
+            // working days (the window refuses a Saturday or Sunday at either end of the range)
+            Func<DateTime, DateTime> objWorkingDay = f_dtDay => f_dtDay.DayOfWeek == DayOfWeek.Saturday ? f_dtDay.AddDays(-1) : f_dtDay.DayOfWeek == DayOfWeek.Sunday ? f_dtDay.AddDays(-2) : f_dtDay;
+            DateTime dtLast = objWorkingDay(DateTime.Today.AddDays(-3)), dtFrom = objWorkingDay(dtLast.AddDays(-3)), dtBadTo = dtFrom.AddDays(-2);
             List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (CalendarPicker objCalendar = new CalendarPicker())
@@ -66,7 +68,7 @@ namespace Tests.DalvaRix
                 Assert.Equal(dtLast.ToString("dd-MMM-yyyy"), Cell(dgvGrid, 0, "sReportDate"));
                 Assert.Equal(dtLast.ToString("ddMMMyyyy"), txtFrom.Text, true);
 
-                // A from date three days before (within the week the window offers): the rates of that range.
+                // A from date a few working days before (within the week the window offers): the rates of that range.
                 PumpUntil(() => FormFields.Get<Panel>(objForm, "m_PanelHeader").Enabled);
                 int nAsked = objRequests.Count;
                 objCalendar.Dates.Enqueue(dtFrom);

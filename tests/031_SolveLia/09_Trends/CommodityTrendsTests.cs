@@ -62,6 +62,7 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal("ZINC", Convert.ToString(dtShown.Rows[1]["Symbol"]));
                 Assert.Equal("ZINC", Convert.ToString(dgvGrid.Rows[1].Cells["Symbol"].Value));
                 // The chart keys are built on the worker thread from each row's symbol.
+                PumpUntil(() => Convert.ToString(dtShown.Rows[0]["SymbolForChart"]) != "");
                 Assert.Equal("COPPER", Convert.ToString(dtShown.Rows[0]["SymbolForChart"]));
             }
         }
