@@ -255,9 +255,11 @@ namespace Tests.BriroDor
         }
 
         // The index watch tool bar's GOLD and CRUDEOIL: the front futures of the COMEX and NYMEX masters that the masters
-        // download serves (046_BriroDor/Masters), which the tool bar asks for its COMEX and NYMEX entries.
+        // download serves (046_BriroDor/Masters), which the tool bar asks for its COMEX and NYMEX entries; and its USDINR:
+        // the contributors' spot scrip USDINRCOMP (FT code 6069) of the shipped spot master, loaded as the log-on loads it
+        // (a user with the contributors' spot, 17:19, and their forex touchlines, 2:3).
         [Fact]
-        public void IndexWatchToolBarAsksTheServedGoldAndCrudeOilFutures()
+        public void IndexWatchToolBarAsksTheServedGoldAndCrudeOilFuturesAndTheShippedUsdInr()
         {
             List<string> lstCopied = new List<string>();
             try
@@ -279,6 +281,19 @@ namespace Tests.BriroDor
             }
             Assert.Equal("5|1|5001|F:GC\\G27", m_objMain.Get<string>("l_strComexKey"));
             Assert.Equal("8|1|8001|F:CL\\G27", m_objMain.Get<string>("l_strNymexKey"));
+
+            tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
+            foreach (int[] arrPair in new[] { new[] { 17, 19 }, new[] { 2, 3 } })
+            {
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = arrPair[0];
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].InstrumentType = arrPair[1];
+                stResponse.UserPrivilegesResponseInfo.nNoOfRecord++;
+            }
+            m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
+            Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
+            Assert.Equal((short)0, FormFields.Call(m_objMain.App, "InitializeTPContributorInfo"));
+            // The tool bar's touchline step for it (its subscription, sent next, needs the feed's connection).
+            Assert.Equal((short)0, FormFields.Call(m_objMain.App, "ProcessTPContributorFOREXSpotTouchlineScrip", null, 6069, System.Text.Encoding.ASCII.GetBytes("USDINRCOMP")));
         }
     }
 }
