@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using TickerPlant_UI;
 using Tests.OleDb;
 using Tests.SolveLia;
-using WebServicesStandIn;
 using Xunit;
 
 namespace Tests.BriroDor
@@ -25,8 +24,7 @@ namespace Tests.BriroDor
         private const string USERS =
             "refuse|unknown|101|Invalid User Id.\n" +
             "refuse|password|102|Invalid Password.\n" +
-            "user|demo|demo123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1\n" +
-            "user|fno|fno123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,4:2:0:1\n";
+            "user|demo|demo123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1\n";
 
         private const string INFY_KEY = "4|1|1594|EQ|N";
 
@@ -314,47 +312,6 @@ namespace Tests.BriroDor
                 m_stSubitem[] arrRow = (m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_KEY];
                 Assert.Equal(new[] { "NSE", "EQUITY" }, new[] { arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_EXCHANGE_POS].text,
                     arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_INSTRUMENT_TYPE_POS].text });
-            }
-        }
-
-        // A user with NSE F&O (4, 2) logged on while the masters' web service serves what the build makes for it (run.sh's
-        // folder, 046_BriroDor/bin/WebServices): the log-on's download fetches the served NSE F&O master, and the symbol
-        // search lists its RELIANCE future (near, next and far) beside the equity.
-        [Fact]
-        public void SymbolSearchListsTheFutureOfTheServedNseFAOMaster()
-        {
-            string[] arrFolders = { Path.GetDirectoryName(Application.StartupPath), Application.StartupPath, Path.Combine(Application.StartupPath, "MarketViewTerminalMasters") };
-            Directory.CreateDirectory(arrFolders[2]);
-            HashSet<string> setBefore = new HashSet<string>(arrFolders.SelectMany(Directory.GetFiles));
-            CWebServicesStandIn objStandIn = new CWebServicesStandIn(new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DownloadMastersWebService")).Port,
-                Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/bin/WebServices")), 65536);
-            objStandIn.Start();
-            try
-            {
-                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
-                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
-                using (Terminal objTerminal = new Terminal())
-                {
-                    objTerminal.LogOn("fno", "fno123");
-                    WaitFor(() => FormFields.Get<bool>(objTerminal.App, "m_bDownloadByThreadCompleted"), 60000);
-                    CfrmMarketWatch objWatch = OpenWatch(objTerminal);
-                    FormFields.Get<Button>(objWatch, "m_ButtonDisplaySymbolBox").PerformClick();
-                    global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objWatch, "m_objTickerPlantPanelSymblSearch");
-                    objSearch.SymbolSearchTextBox.Text = "RELIANCE";
-                    Assert.Equal(new[] { "RELIANCE FAR.NSE", "RELIANCE NEAR.NSE", "RELIANCE NEXT.NSE", "RELIANCE.NSE" },
-                        objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
-                }
-            }
-            finally
-            {
-                objStandIn.Stop();
-                foreach (string strFile in arrFolders.SelectMany(Directory.GetFiles).Where(f => !setBefore.Contains(f)).ToList())
-                {
-                    File.Delete(strFile);
-                }
-                // the search's entries live as long as the process (a static list that each log-on adds to): a new list, as
-                // the program starts with, so that the other tests' searches list only what their log-ons load
-                TickerPlant_Common.CCommonFunctions.m_objSymbolDescrAllEquity = new TickerPlant_Common.CCommonTwoDSortedList(200000);
             }
         }
 

@@ -211,8 +211,9 @@ namespace Tests.BriroDor
         // Tools > Download Masters against the masters' web service serving what the build makes for it (run.sh's folder,
         // 046_BriroDor/bin/WebServices): a master that the terminal does not hold and the time info names, the BSE equity
         // scrip master, is fetched and put in place as the table the data layer reads, its scrips in the symbol search
-        // (RELIANCE.BSE), and so are the NCDEX futures, spot and index masters (SOYBEAN's contract by its place, the spot
-        // scrip, the index); the masters that the time info does not name are skipped, so that no download is refused.
+        // (RELIANCE.BSE), and so are the NSE F&O master (RELIANCE's future) and the NCDEX futures, spot and index masters
+        // (SOYBEAN's contract by its place, the spot scrip, the index); the masters that the time info does not name are
+        // skipped, so that no download is refused.
         [Fact]
         public void DownloadMastersFetchesTheServedMastersAndSkipsTheOthers()
         {
@@ -241,6 +242,9 @@ namespace Tests.BriroDor
                 CCommonFunctions.m_objSymbolDescrAllEquity.Sort();
                 CCommonFunctions.m_objSymbolDescrAllEquity.GetFilteredList(true, "RELIANCE.BSE", ref objFound);
                 Assert.True(objFound.ContainsKey("RELIANCE.BSE"));
+                // the NSE F&O master's RELIANCE future, its contract (near) after the key as the watch reads it: "@@1:<n>"
+                CCommonFunctions.m_objSymbolDescrAllEquity.GetFilteredList(true, "RELIANCE NEAR.NSE", ref objFound);
+                Assert.Matches("@@1:[0-9]+$", Convert.ToString(objFound["RELIANCE NEAR.NSE"]));
                 CCommonFunctions.m_objSymbolDescrAllCommodity.Sort();
                 foreach (string strSymbol in new[] { "SOYBEAN NEAR.NCDEX", "SOYBEAN.NCDEX", "DHAANYA.NCDEX" })
                 {
