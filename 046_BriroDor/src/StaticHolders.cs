@@ -680,7 +680,7 @@ namespace BriroDor
         public const int segment_id_NMCE = 15;
         public const int SIZEOF_SYMBOL = 11;
         public const int instrument_type_NORMAL_MARKET_FAO = 2;
-        public const int MAX_BCAST_CONTROL_RECORDS = 3;
+        public const int MAX_BCAST_CONTROL_RECORDS = 50;
         public const int SIZEOF_OPTION_TYPE = 3;
     }
 
@@ -896,7 +896,7 @@ namespace BriroDor
         public const int FALSE = 0;
         public const int YES = 1;
         public const int CONNECTION_OPEN = 3;
-        public const int TP_MAX_ICEEUROPE_FUTURE_REQ_PROFILES = 4;
+        public const int TP_MAX_ICEEUROPE_FUTURE_REQ_PROFILES = 50;
     }
 
     /// <summary>
@@ -992,7 +992,7 @@ namespace BriroDor
     public static class ConstCBOT
     {
         public const int instrument_type_NORMAL_MARKET_FX = 1;
-        public const int MAX_BCAST_CONTROL_RECORDS = 2;
+        public const int MAX_BCAST_CONTROL_RECORDS = 50;
         public const int segment_id_CBOT_FX_IDX = 48;
         public const int SIZEOF_SYMBOL = 11;
     }
@@ -1475,7 +1475,7 @@ namespace BriroDor
     /// </summary>
     public static class CCommonStructure
     {
-        public const int MAX_GENERALFEED_PROFILE_INREQ = 1;
+        public const int MAX_GENERALFEED_PROFILE_INREQ = 50;
     }
 
     /// <summary>
@@ -1980,7 +1980,7 @@ namespace BriroDor
     /// </summary>
     public static class ConstDowjonesNews
     {
-        public const int MAX_BCAST_CONTROL_RECORDS = 1;
+        public const int MAX_BCAST_CONTROL_RECORDS = 51;
     }
 
     /// <summary>

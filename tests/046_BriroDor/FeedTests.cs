@@ -24,7 +24,9 @@ namespace Tests.BriroDor
         private const string USERS =
             "refuse|unknown|101|Invalid User Id.\n" +
             "refuse|password|102|Invalid Password.\n" +
-            "user|demo|demo123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1\n";
+            "user|demo|demo123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1\n" +
+            // with two of the Dow Jones news instrument types (segment 1) that the news requests list (205.cs)
+            "user|full|full123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1,1:0:0:1,1:1:0:1\n";
 
         private const string INFY_KEY = "4|1|1594|EQ|N";
 

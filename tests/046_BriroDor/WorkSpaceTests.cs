@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -29,14 +30,14 @@ namespace Tests.BriroDor
 
         // Logs on and waits until the post-login work has enabled the data menus; the terminal's own answers (the
         // workspace manager shown at the log-on closed) stop there, so that the test answers the dialogs it opens.
-        private static FeedTests.Terminal LogOn()
+        private static FeedTests.Terminal LogOn(string f_strUserId = "demo", string f_strPassword = "demo123")
         {
             FeedTests.Terminal objTerminal = new FeedTests.Terminal();
             try
             {
                 using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
                 {
-                    objTerminal.LogOn("demo", "demo123");
+                    objTerminal.LogOn(f_strUserId, f_strPassword);
                     PumpUntil(() => FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarket").Enabled, 150000);
                     PumpUntil(() => !Application.OpenForms.OfType<CFrmWorkSpaceManager>().Any(), 10000);
                 }
@@ -70,11 +71,11 @@ namespace Tests.BriroDor
             Application.DoEvents();
         }
 
-        // What the user folder's entries spelled "<startup>\demo\<f_strName>..." are, beside the start folder.
-        private static void DeleteUserEntries(string f_strName)
+        // What the user folder's entries spelled "<startup>\<user>\<f_strName>..." are, beside the start folder.
+        private static void DeleteUserEntries(string f_strName, string f_strUser = "demo")
         {
             DirectoryInfo objParent = new DirectoryInfo(Path.GetDirectoryName(Application.StartupPath));
-            foreach (FileSystemInfo objEntry in objParent.GetFileSystemInfos(Path.GetFileName(Application.StartupPath) + "\\demo\\" + f_strName + "*").OrderByDescending(f => f.Name.Length))
+            foreach (FileSystemInfo objEntry in objParent.GetFileSystemInfos(Path.GetFileName(Application.StartupPath) + "\\" + f_strUser + "\\" + f_strName + "*").OrderByDescending(f => f.Name.Length))
             {
                 objEntry.Delete();
             }
@@ -168,6 +169,36 @@ namespace Tests.BriroDor
             finally
             {
                 DeleteUserEntries("WorkSpace");
+            }
+        }
+
+        // File > LogOff (Yes, the workspace saved) of a user whose privileges name Dow Jones news instrument types, with a
+        // market watch open: the watch's closing asks the feed to stop the news, a record a type (ProcessDJNewsDelCntrlBCast,
+        // DJNewsProfileReq's 51 slots), and the terminal stays open, logged out. Under Mono an exception on the UI thread
+        // ends the program (Application.Exit; the main window's closing then ends every BriroDor process): it is caught here.
+        [Fact]
+        public void LogOffOfAUserWithNewsTypesLeavesTheTerminalOpenAndLoggedOut()
+        {
+            List<Exception> lstThrown = new List<Exception>();
+            ThreadExceptionEventHandler objCatch = (s, e) => lstThrown.Add(e.Exception);
+            Application.ThreadException += objCatch;
+            try
+            {
+                using (FeedTests.Terminal objTerminal = LogOn("full", "full123"))
+                using (new MessageBoxCatcher(DialogResult.Yes))
+                {
+                    Click(objTerminal.App, "m_MenuItemMarketwatch");
+                    Click(objTerminal.App, "m_MenuItemLogOff");
+                    Assert.Empty(lstThrown);
+                    Assert.Equal(0, objTerminal.LoginStatus);
+                    Assert.Contains("Logged off Successfully.", objTerminal.StatusList());
+                    Assert.Empty(objTerminal.App.MdiChildren);
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= objCatch;
+                DeleteUserEntries("", "full");
             }
         }
 
