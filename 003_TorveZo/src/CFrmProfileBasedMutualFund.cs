@@ -726,7 +726,7 @@ namespace TorveZo
                     strPortFolioNameNew = strFileArray[0];
                     try
                     {
-                        objInstrumentListXmlDocument.Load(listFile);
+                        objInstrumentListXmlDocument.LoadXml(File.ReadAllText(listFile));
                         IsLoaded = true;
                     }
                     catch (Exception Ex)

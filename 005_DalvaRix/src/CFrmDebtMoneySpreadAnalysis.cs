@@ -2098,7 +2098,7 @@ namespace DalvaRix
                     strKeyValue = l_strStringPath[0];
                     try
                     {
-                        xmlDoc.Load(files);
+                        xmlDoc.LoadXml(File.ReadAllText(files));
                         m_TPComboBoxPortfolio.Items.Add(strKeyValue);
 
                         // During a workspace load the saved portfolio is selected again if its

@@ -615,7 +615,7 @@ namespace NorviNor
         private short GetFiltersName()
         {
             XmlDocument objXMLDoc = new XmlDocument();
-            objXMLDoc.Load(m_strNewsFilterFilePath);
+            objXMLDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
             DataView dataViewProfile = new DataView();
             if (m_objDataSetPredefinedFilter != null && m_objDataSetPredefinedFilter.Tables.Count != 0)
             {
@@ -1028,7 +1028,7 @@ namespace NorviNor
                 return -1;
             }
             XmlDocument objXMLDoc = new XmlDocument();
-            objXMLDoc.Load(m_strNewsFilterFilePath);
+            objXMLDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
             XmlElement objXMLelemRoot = objXMLDoc.DocumentElement;
             switch (m_strNewsSource)
             {
@@ -1739,7 +1739,7 @@ namespace NorviNor
                             writer.Close();
                         }
 
-                        objXMLDoc.Load(strFilePath);
+                        objXMLDoc.LoadXml(File.ReadAllText(strFilePath));
                         XmlNode objXMLnodeFolder = null;
                         XmlElement objXMLelemRoot = objXMLDoc.DocumentElement;                        
                         XmlNode objXMLelemNode = null;

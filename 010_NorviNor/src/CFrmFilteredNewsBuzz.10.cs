@@ -362,7 +362,7 @@ namespace NorviNor
                     {
                         return CGlobalVariables.SUCCESS;
                     }
-                    docNewsSource.Load(m_strNewsFilterFilePath);
+                    docNewsSource.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                     System.Xml.XmlElement rootFilter = docNewsSource.DocumentElement;
                     string strKeyName = "AllNews";
                     System.Xml.XmlNodeList listFilter = rootFilter.GetElementsByTagName(strKeyName);
@@ -495,7 +495,7 @@ namespace NorviNor
                         {
                             return CGlobalVariables.SUCCESS;
                         }
-                        docNewsSource.Load(m_strNewsFilterFilePath);
+                        docNewsSource.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                         System.Xml.XmlElement rootFilter = docNewsSource.DocumentElement;
                         string strKeyName = "";
 
@@ -712,7 +712,7 @@ namespace NorviNor
                     {
                         return CGlobalVariables.SUCCESS;
                     }
-                    docNewsSource.Load(m_strNewsFilterFilePath);
+                    docNewsSource.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                     System.Xml.XmlElement rootFilter = docNewsSource.DocumentElement;
                     string strKeyName = "AllNews";
                     System.Xml.XmlNodeList listFilter = rootFilter.GetElementsByTagName(strKeyName);
@@ -769,7 +769,7 @@ namespace NorviNor
                         {
                             return CGlobalVariables.SUCCESS;
                         }
-                        docNewsSource.Load(m_strNewsFilterFilePath);
+                        docNewsSource.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                         System.Xml.XmlElement rootFilter = docNewsSource.DocumentElement;
                         string strKeyName = "TPContentsNews";
                         System.Xml.XmlNodeList listFilter = rootFilter.GetElementsByTagName(strKeyName);

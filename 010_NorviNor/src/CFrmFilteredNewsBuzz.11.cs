@@ -351,7 +351,7 @@ namespace NorviNor
                             // flag as the caller set it.
                             return 0;
                         }
-                        doc.Load(m_strNewsFilterFilePath);
+                        doc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                         XmlElement root = doc.DocumentElement;
                         // If the source node is missing, the call below throws on null; this is
                         // logged and returns -1 with the flag unchanged.
@@ -488,7 +488,7 @@ namespace NorviNor
                 {
                     return 0;
                 }
-                doc.Load(m_strNewsFilterFilePath);
+                doc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 XmlElement root = doc.DocumentElement;
                 XmlNode TPNNode = root.SelectSingleNode(f_strNewsSourceNode);
 
@@ -554,7 +554,7 @@ namespace NorviNor
                 {
                     return 0;
                 }
-                doc.Load(m_strNewsFilterFilePath);
+                doc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 XmlElement root = doc.DocumentElement;
                 XmlNode TPIDNSNode = root.SelectSingleNode(f_strNewsSourceNode);
 
@@ -658,7 +658,7 @@ namespace NorviNor
                 {
                     return 0;
                 }
-                doc.Load(m_strNewsFilterFilePath);
+                doc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 XmlElement root = doc.DocumentElement;
 
                 // Same any-filter-wins scan as the all-news check: the flag restarts at 1 for
@@ -747,7 +747,7 @@ namespace NorviNor
                 {
                     return 0;
                 }
-                doc.Load(m_strNewsFilterFilePath);
+                doc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 XmlElement root = doc.DocumentElement;
                 XmlNode TPIDNSAllNode = root.SelectSingleNode(f_strNewsSourceNode);
                 XmlNode predefNode = null;
@@ -858,7 +858,7 @@ namespace NorviNor
                 {
                     return 0;
                 }
-                doc.Load(m_strNewsFilterFilePath);
+                doc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 XmlElement root = doc.DocumentElement;
                 XmlNode BSENode = root.SelectSingleNode(f_strNewsSourceNode);
 

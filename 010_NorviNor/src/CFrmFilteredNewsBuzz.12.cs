@@ -76,7 +76,7 @@ namespace NorviNor
                         // When no filter file exists, DocumentElement stays null. No row is then
                         // coloured and l_strCategory stays empty for GetNewsType.
                         if (File.Exists(m_strNewsFilterFilePath))
-                            l_objXmlDocument.Load(m_strNewsFilterFilePath);
+                            l_objXmlDocument.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
 
                         for (i = 0; i < l_nTotRows; i++)
                         {

@@ -121,7 +121,7 @@ namespace NorviNor
                             // colours.
                             if (File.Exists(m_strNewsFilterFilePath))
                             {
-                                objXMLFilter.Load(m_strNewsFilterFilePath);
+                                objXMLFilter.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             }
                             for (i = 0; i < f_nLoopCount; i++)
                             {

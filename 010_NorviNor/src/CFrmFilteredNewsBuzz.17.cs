@@ -194,7 +194,7 @@ namespace NorviNor
                 }
                 if (File.Exists(m_strNewsFilterFilePath))
                 {
-                    objNewsSettingsXmlDoc.Load(m_strNewsFilterFilePath);
+                    objNewsSettingsXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
 
                     XmlElement root = objNewsSettingsXmlDoc.DocumentElement;
                     string MarketWatchName = "Default";

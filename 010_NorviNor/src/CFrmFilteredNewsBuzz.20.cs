@@ -121,7 +121,7 @@ namespace NorviNor
                     // Clearing the resolver keeps the load from fetching any external DTD or
                     // entity referenced in the settings file.
                     objXmlDoc.XmlResolver = null;
-                    objXmlDoc.Load(m_strNewsFilterFilePath);
+                    objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                     XmlElement objXmlElem = objXmlDoc.DocumentElement;
                     XmlNode objXmlNode = null;
 

@@ -84,7 +84,7 @@ namespace NorviNor
                         // unfiltered list over NumberOfDays.
                         if (System.IO.File.Exists(m_strNewsFilterFilePath) && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_NA)
                         {
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             XmlElement root = objXmlDoc.DocumentElement;
 
                             String strNodeName = CUIConstants.RSS_ALLNEWS_NEWS_SOURCE;
@@ -311,7 +311,7 @@ namespace NorviNor
                         if (System.IO.File.Exists(m_strNewsFilterFilePath) && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_NA && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_COMMODITY && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_EQUITY && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_BANKERS && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_FLASHNEWS)
                         {
 
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             XmlElement root = objXmlDoc.DocumentElement;
                             String strNode = CUIConstants.RSS_DOW_JONE_NEWS_SOURCE;
                             XmlNodeList objXmlNodeList = root.GetElementsByTagName(strNode);
@@ -735,7 +735,7 @@ namespace NorviNor
 
                         if (System.IO.File.Exists(m_strNewsFilterFilePath) && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_NA)
                         {
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             XmlElement root = objXmlDoc.DocumentElement;
 
                             String strNodeName = CUIConstants.RSS_NORVINOR_SOURCE;
@@ -1113,7 +1113,7 @@ namespace NorviNor
 
                         if (System.IO.File.Exists(m_strNewsFilterFilePath) && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_NA)
                         {
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             XmlElement root = objXmlDoc.DocumentElement;
 
                             String strNodeName = CUIConstants.RSS_LORVADEX_COMMUNIQUE_NEWS_SOURCE;
@@ -1228,7 +1228,7 @@ namespace NorviNor
 
                         if (System.IO.File.Exists(m_strNewsFilterFilePath) && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_NA)
                         {
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             XmlElement root = objXmlDoc.DocumentElement;
 
                             String strNodeName = CUIConstants.RSS_PTI_NEWS_SOURCE;
@@ -1342,7 +1342,7 @@ namespace NorviNor
                         if (System.IO.File.Exists(m_strNewsFilterFilePath) && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_NA)
                         {
 
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             XmlElement root = objXmlDoc.DocumentElement;
 
                             String strNodeName = CUIConstants.RSS_AGRIWATCH_NEWS_SOURCE;
@@ -1472,7 +1472,7 @@ namespace NorviNor
                         if (System.IO.File.Exists(m_strNewsFilterFilePath) && f_strFilterName != CUIConstants.TERMINAL_VARIABLE_NA)
                         {
 
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             XmlElement root = objXmlDoc.DocumentElement;
 
                             String strNodeName = CUIConstants.RSS_BSE_NEWS_SOURCE;

@@ -220,7 +220,7 @@ namespace NorviNor
                         //Check the condition for refresh the data grid if any filter is selected else do nothing
                         if (File.Exists(m_strNewsFilterFilePath) && f_strFilterName != "NA")
                         {
-                            objXmlDoc.Load(m_strNewsFilterFilePath);
+                            objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                             objXmlElementRoot = objXmlDoc.DocumentElement;
                             objXmlNodeMain = null;
                             objXmlNodeFilter = null;
@@ -576,7 +576,7 @@ namespace NorviNor
                             {
                                 if (File.Exists(m_strNewsFilterFilePath))
                                 {
-                                    objXmlDoc.Load(m_strNewsFilterFilePath);
+                                    objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                                     objXmlElementRoot = objXmlDoc.DocumentElement;
 
                                     objXmlNodeMain = null;
@@ -937,7 +937,7 @@ namespace NorviNor
                             {
                                 if (File.Exists(m_strNewsFilterFilePath) && f_strFilterName != "NA")
                                 {
-                                    objXmlDoc.Load(m_strNewsFilterFilePath);
+                                    objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                                     objXmlElementRoot = objXmlDoc.DocumentElement;
                                     objXmlNodeMain = null;
                                     objXmlNodeFilter = null;
@@ -1515,7 +1515,7 @@ namespace NorviNor
                         {
                             if (File.Exists(m_strNewsFilterFilePath) && f_strFilterName != "NA")
                             {
-                                objXmlDoc.Load(m_strNewsFilterFilePath);
+                                objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                                 objXmlElementRoot = objXmlDoc.DocumentElement;
                                 objXmlNodeMain = null;
                                 objXmlNodeFilter = null;
@@ -1680,7 +1680,7 @@ namespace NorviNor
                         {
                             if (File.Exists(m_strNewsFilterFilePath) && f_strFilterName != "NA")
                             {
-                                objXmlDoc.Load(m_strNewsFilterFilePath);
+                                objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                                 objXmlElementRoot = objXmlDoc.DocumentElement;
                                 objXmlNodeMain = null;
                                 objXmlNodeFilter = null;
@@ -1868,7 +1868,7 @@ namespace NorviNor
                         {
                             if (File.Exists(m_strNewsFilterFilePath) && f_strFilterName != "NA")
                             {
-                                objXmlDoc.Load(m_strNewsFilterFilePath);
+                                objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                                 objXmlElementRoot = objXmlDoc.DocumentElement;
                                 objXmlNodeMain = null;
                                 objXmlNodeFilter = null;
@@ -2069,7 +2069,7 @@ namespace NorviNor
                         {
                             if (File.Exists(m_strNewsFilterFilePath) && f_strFilterName != "NA")
                             {
-                                objXmlDoc.Load(m_strNewsFilterFilePath);
+                                objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                                 objXmlElementRoot = objXmlDoc.DocumentElement;
                                 objXmlNodeMain = null;
                                 objXmlNodeFilter = null;
@@ -2253,7 +2253,7 @@ namespace NorviNor
                         {
                             if (File.Exists(m_strNewsFilterFilePath) && f_strFilterName != "NA")
                             {
-                                objXmlDoc.Load(m_strNewsFilterFilePath);
+                                objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                                 objXmlElementRoot = objXmlDoc.DocumentElement;
                                 objXmlNodeMain = null;
                                 objXmlNodeFilter = null;

@@ -78,7 +78,7 @@ namespace NorviNor
                     {
                         return 0;
                     }
-                    xmlDocument.Load(m_strNewsFilterFilePath);
+                    xmlDocument.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                     XmlElement objElement = xmlDocument.DocumentElement;// Root Element , Document element which is element of surrounding tag
                     string strXmlNode = "AllNews";
                     foreach(string strFilter in m_ArrayListCheck )
@@ -169,7 +169,7 @@ namespace NorviNor
                     {
                         return 0;
                     }
-                    xmlDocument.Load(m_strNewsFilterFilePath);
+                    xmlDocument.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                     XmlElement objElement = xmlDocument.DocumentElement;// Root Element , Document element which is element of surrounding tag
                     foreach (string strFilter in m_ArrayListCheck)
                     {
@@ -431,7 +431,7 @@ namespace NorviNor
                     {
                         return 0;
                     }
-                    xmlDocument.Load(m_strNewsFilterFilePath);
+                    xmlDocument.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                     XmlElement objElement = xmlDocument.DocumentElement;// Root Element , Document element which is element of surrounding tag
                     string strXmlNode = "AllNews";
                     foreach (string strFilter in m_ArrayListCheck)
@@ -504,7 +504,7 @@ namespace NorviNor
                     {
                         return 0;
                     }
-                    xmlDocument.Load(m_strNewsFilterFilePath);
+                    xmlDocument.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                     XmlElement objElement = xmlDocument.DocumentElement;// Root Element , Document element which is element of surrounding tag
                     foreach (string strFilter in m_ArrayListCheck)
                     {

@@ -133,7 +133,7 @@ namespace NorviNor
                 }
                 // The file is reloaded on every save, so the document always reflects what is on
                 // disk and not an earlier in-memory copy.
-                m_objXmldoc.Load(m_strNewsFilterFilePath);
+                m_objXmldoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
 
                 XmlElement l_xml_DocElement = m_objXmldoc.DocumentElement;
                 

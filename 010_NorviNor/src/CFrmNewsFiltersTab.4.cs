@@ -30,7 +30,7 @@ namespace NorviNor
                 // The whole file is parsed again on every call, so edits made on disk since the
                 // last read are picked up. A missing file or malformed XML throws and returns -1
                 // through the catch.
-                xmldoc.Load(m_strNewsFilterFilePath);
+                xmldoc.LoadXml(System.IO.File.ReadAllText(m_strNewsFilterFilePath));
                 XmlElement objRoot = xmldoc.DocumentElement;
 
                 // Each source name maps to its own section tag: ALL to AllNews, DowJones to

@@ -107,7 +107,9 @@ namespace NorviNor
         /// </summary>
         private short DefaultButtonColors()
         {
-            this.m_ComboFontName.SelectedItem = "Tahoma";
+            // Tahoma, or the family that the system shows in its place where it is not installed (DejaVu Sans under Mono on
+            // Linux): the font list holds installed families only, and WriteInXml saves the selected one.
+            this.m_ComboFontName.SelectedItem = new Font("Tahoma", 9).Name;
             this.m_DomainUpDownFontSize.Text = "9";
             this.m_BtnNewsHeadlineEvenColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_EVEN_COLOR;
             this.m_BtnNewsHeadlineOddColor.BackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_ODD_COLOR;

@@ -342,7 +342,7 @@ namespace NorviNor
                     xmlDocFilter = new System.Xml.XmlDocument();
                     xmlDocFilter.XmlResolver = null;
                     //Loading User News Filter File
-                    xmlDocFilter.Load(m_strNewsFilterFilePath);
+                    xmlDocFilter.LoadXml(System.IO.File.ReadAllText(m_strNewsFilterFilePath));
                     xmlElement = xmlDocFilter.DocumentElement;
                     xmlFilter = null;
                     xmlNodeNewsNode = null;

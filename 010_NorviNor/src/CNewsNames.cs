@@ -170,7 +170,7 @@ namespace NorviNor
                     return;
                 }
                 XmlDocument l_objXmlDoc = new XmlDocument();
-                l_objXmlDoc.Load(m_strNewsFilterFilePath);
+                l_objXmlDoc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 XmlNode l_objSourceNode = l_objXmlDoc.DocumentElement.SelectSingleNode(l_strNodeName);
                 if (l_objSourceNode == null)
                 {

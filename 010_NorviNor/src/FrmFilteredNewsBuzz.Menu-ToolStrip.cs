@@ -155,7 +155,7 @@ namespace NorviNor
                     {
                         // The same XmlDocument is reused for each file; it is loaded only to prove
                         // the file parses.
-                        l_Document.Load(FilPath);
+                        l_Document.LoadXml(File.ReadAllText(FilPath));
                         l_bIsTrue = true;
                     }
                     catch (Exception err)
@@ -221,7 +221,7 @@ namespace NorviNor
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "ProcessPortfolioInfo()", "Profile XML Not Exist .", GlobalDefines.ERROR_WITH_STOP_PROCESS);
                     }
-                    xmlDoc.Load(l_strPortFolioPath);
+                    xmlDoc.LoadXml(File.ReadAllText(l_strPortFolioPath));
                     if (xmlDoc.HasChildNodes == true)
                     {
                         // The document must hold an element whose tag equals the profile name, and

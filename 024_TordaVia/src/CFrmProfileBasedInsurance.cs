@@ -1048,7 +1048,7 @@ namespace TordaVia
                         string directoruName = directory[0];
                         try
                         {
-                            doc.Load(l_strFilebaseName);
+                            doc.LoadXml(File.ReadAllText(l_strFilebaseName));
                             l_bIsLoadrequired = true;
                         }
                         catch (Exception exp)

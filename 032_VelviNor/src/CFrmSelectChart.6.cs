@@ -699,7 +699,7 @@ namespace VelviNor
 
                     writer.Close();
 
-                    doc.Load(strDestPath);
+                    doc.LoadXml(File.ReadAllText(strDestPath));
 
                     XmlElement root = doc.DocumentElement;
 

@@ -646,7 +646,7 @@ namespace VelviNor
                 xmlw.WriteStartElement(f_strSymbolName);
 
                 xmlw.Close();
-                l_xmlDoc.Load(l_strFile);
+                l_xmlDoc.LoadXml(File.ReadAllText(l_strFile));
                 ELEMENT_FETCH = l_xmlDoc.DocumentElement;
 
                 while (l_objIterator.MoveNext())
@@ -810,7 +810,7 @@ namespace VelviNor
                     // Setting the resolver to null stops external entities and DTDs from being
                     // fetched while the file is loaded.
                     xmlDoc.XmlResolver = null;
-                    xmlDoc.Load(l_strKeyDetailsPath);
+                    xmlDoc.LoadXml(File.ReadAllText(l_strKeyDetailsPath));
                 }
                 else
                 {

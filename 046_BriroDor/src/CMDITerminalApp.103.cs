@@ -136,7 +136,7 @@ namespace BriroDor
             XmlDocument xmlDocument = new XmlDocument();
             try
             {
-                xmlDocument.Load(strXMLFile);
+                xmlDocument.LoadXml(File.ReadAllText(strXMLFile));
                 XmlElement xmlRoot = xmlDocument.DocumentElement;
 
                 XmlNode xmlMarketDepthPropertiesNode;

@@ -57,7 +57,7 @@ namespace BriroDor
 			
 			// Load throws on a missing or malformed file. Nothing here catches that, so the
 			// exception goes to the caller.
-			objXmlDocument.Load(strPortfolioFileName);
+			objXmlDocument.LoadXml(File.ReadAllText(strPortfolioFileName));
 			
 			if(objXmlDocument.HasChildNodes == true)
 			{
@@ -789,7 +789,7 @@ namespace BriroDor
 				}
 			}
 			
-			objXmlDocument.Load(strPortfolioFileName);
+			objXmlDocument.LoadXml(File.ReadAllText(strPortfolioFileName));
 			
 			if(objXmlDocument.HasChildNodes == true)
 			{
@@ -926,7 +926,7 @@ namespace BriroDor
 				}
 			}
 
-			objXmlDocument.Load(strPortfolioFileName);
+			objXmlDocument.LoadXml(File.ReadAllText(strPortfolioFileName));
 			
 			if(objXmlDocument.HasChildNodes == true)
 			{

@@ -112,7 +112,7 @@ namespace BriroDor
                     }
                 }
             }
-            xmlDoc.Load(Id);
+            xmlDoc.LoadXml(File.ReadAllText(Id));
             if (xmlDoc.HasChildNodes)
             {
                 // Setting EXCHANGE, SEGMENT, SCRIPCODES

@@ -63,7 +63,7 @@ namespace BriroDor
             // External resolution is turned off before `Load`, so a DTD or external entity named
             // in the file is not fetched.
             l_objXmlDocument.XmlResolver = null;
-            l_objXmlDocument.Load(l_strFilePath);
+            l_objXmlDocument.LoadXml(File.ReadAllText(l_strFilePath));
 
             if(l_objXmlDocument.HasChildNodes == true)
             {

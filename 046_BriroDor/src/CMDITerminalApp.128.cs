@@ -112,7 +112,7 @@ namespace BriroDor
             }
 
             // Load is not wrapped, so a malformed file throws out of this method.
-            xmlDoc.Load(strPortfolioFilePath);
+            xmlDoc.LoadXml(File.ReadAllText(strPortfolioFilePath));
 
             if (xmlDoc.HasChildNodes == true)
             {
@@ -798,7 +798,7 @@ namespace BriroDor
                 }
             }
 
-            xmlDoc.Load(strPortfolioFilePath);
+            xmlDoc.LoadXml(File.ReadAllText(strPortfolioFilePath));
 
             if (xmlDoc.HasChildNodes == true)
             {

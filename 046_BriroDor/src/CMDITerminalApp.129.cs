@@ -53,7 +53,7 @@ namespace BriroDor
                 }
             }
 			// Load throws on malformed XML; nothing here catches it.
-			objXmlDoc.Load(strFileName);
+			objXmlDoc.LoadXml(System.IO.File.ReadAllText(strFileName));
 			if(objXmlDoc.HasChildNodes)
 			{
 				// Only the first element named after the portfolio is read; its DATA children are
@@ -282,7 +282,7 @@ namespace BriroDor
 					}
 				}
 			}
-			objXmlDoc.Load(strFileName);
+			objXmlDoc.LoadXml(System.IO.File.ReadAllText(strFileName));
 			if(objXmlDoc.HasChildNodes)
 			{
 				XmlNodeList objXmlNodeList = objXmlDoc.GetElementsByTagName(f_strPortfolioName) ;
@@ -446,7 +446,7 @@ namespace BriroDor
 					}
 				}
 			}
-			objXmlDoc.Load(strFileName);
+			objXmlDoc.LoadXml(System.IO.File.ReadAllText(strFileName));
 			if(objXmlDoc.HasChildNodes)
 			{
 				XmlNodeList objXmlNodeList = objXmlDoc.GetElementsByTagName(f_strPortfolioName) ;
@@ -548,7 +548,7 @@ namespace BriroDor
 				}
 
 			}
-			objXmlDoc.Load(strFileName);
+			objXmlDoc.LoadXml(System.IO.File.ReadAllText(strFileName));
 			if(objXmlDoc.HasChildNodes)
 			{
 				XmlNodeList objXmlNodeList = objXmlDoc.GetElementsByTagName(f_strPortfolioName) ;
@@ -646,7 +646,7 @@ namespace BriroDor
 					}
 				}
 			}
-			objXmlDoc.Load(strFileName);
+			objXmlDoc.LoadXml(System.IO.File.ReadAllText(strFileName));
 			if(objXmlDoc.HasChildNodes)
 			{
 				XmlNodeList objXmlNodeList = objXmlDoc.GetElementsByTagName(f_strPortfolioName) ;

@@ -93,7 +93,7 @@ namespace BriroDor
             }
             // Load throws if the file is missing or is not well formed XML, and that exception
             // leaves this method.
-            l_objProfileXmlDocument.Load(l_strfilename);
+            l_objProfileXmlDocument.LoadXml(File.ReadAllText(l_strfilename));
 
             if (l_objProfileXmlDocument.HasChildNodes)
             {
@@ -224,7 +224,7 @@ namespace BriroDor
                 }
             }
             // Load throws on a missing or malformed file, and the exception is not caught here.
-            l_objProfileXmlDocument.Load(l_strfilename);
+            l_objProfileXmlDocument.LoadXml(File.ReadAllText(l_strfilename));
 
             if (l_objProfileXmlDocument.HasChildNodes)
             {
@@ -432,7 +432,7 @@ namespace BriroDor
                 }
             }
             // Load throws on a missing or malformed file, and the exception is not caught here.
-            l_objProfileXmlDocument.Load(l_strfilename);
+            l_objProfileXmlDocument.LoadXml(File.ReadAllText(l_strfilename));
 
             if (l_objProfileXmlDocument.HasChildNodes)
             {

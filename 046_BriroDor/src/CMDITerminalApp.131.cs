@@ -92,7 +92,7 @@ namespace BriroDor
             // entity the file refers to, so loading a saved list never reaches out to other files
             // or the network.
             objXmlDocument.XmlResolver = null;
-            objXmlDocument.Load( strPortfolioPath );
+            objXmlDocument.LoadXml(System.IO.File.ReadAllText( strPortfolioPath ));
 
   	        if( objXmlDocument.HasChildNodes == true )
 		        {
@@ -953,7 +953,7 @@ namespace BriroDor
 
             // External DTDs and entities are not resolved while the saved list loads.
             objXmlDocument.XmlResolver = null;
-            objXmlDocument.Load( strPortfolioPath );
+            objXmlDocument.LoadXml(System.IO.File.ReadAllText( strPortfolioPath ));
 
             if( objXmlDocument.HasChildNodes == true )
                 {

@@ -60,7 +60,7 @@ namespace BriroDor
                     }
             }
             
-            objXmlDoc.Load(strPortfolioName);
+            objXmlDoc.LoadXml(File.ReadAllText(strPortfolioName));
 
             if (objXmlDoc.HasChildNodes)
             {

@@ -68,7 +68,7 @@ namespace BriroDor
             }
         }
         // Load throws on a malformed or unreadable file, and nothing here catches it.
-        v_objXMLDoc.Load(v_strPFPath);
+        v_objXMLDoc.LoadXml(File.ReadAllText(v_strPFPath));
         if (v_objXMLDoc.HasChildNodes)
         {
             // The portfolio's root element carries the portfolio name as its tag, so the name must

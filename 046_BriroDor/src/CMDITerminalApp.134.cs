@@ -59,7 +59,7 @@ namespace BriroDor
             }
             // This load runs on every path that did not return early. Any exception from Load goes
             // to the caller, because this method has no try/catch.
-            xmlDocProfile.Load(strFileName);
+            xmlDocProfile.LoadXml(File.ReadAllText(strFileName));
             if (xmlDocProfile.HasChildNodes)
             {
                 // The portfolio file must contain an element named exactly like the portfolio.
@@ -687,7 +687,7 @@ namespace BriroDor
                 // read. A file that fails to load therefore still leaves the watch empty.
                 f_objArbitrageWatch.DeInitializeMarketWatch(true);
                 f_objArbitrageWatch.SetMarketWatchTitle("");
-                xmlDocProfile.Load(strFileName);
+                xmlDocProfile.LoadXml(File.ReadAllText(strFileName));
                 if (xmlDocProfile.HasChildNodes)
                 {
 

@@ -178,7 +178,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessPortfolioInfo()", "Profile XML Not Exist .", CErrorLog.LOG_LEVEL.MINOR);
                 return 0;
             }
-            l_objDocument.Load(l_strProfileXMLPath);
+            l_objDocument.LoadXml(File.ReadAllText(l_strProfileXMLPath));
 
 
             if (l_objDocument.HasChildNodes == true)

@@ -130,7 +130,7 @@ namespace BriroDor
 				{
 					try
 					{
-						l_xmlPortfolioCSVData.Load(l_strPortfolioRecFile);
+						l_xmlPortfolioCSVData.LoadXml(File.ReadAllText(l_strPortfolioRecFile));
 						XmlElement xmlnode = l_xmlPortfolioCSVData.DocumentElement;
 						if(xmlnode.ChildNodes.Count > 0)
 						{

@@ -312,7 +312,7 @@ namespace BriroDor
                 try
                 {
                     System.Xml.XmlDocument l_rssDocXml = new System.Xml.XmlDocument();
-                    l_rssDocXml.Load(l_strPfFilePath);
+                    l_rssDocXml.LoadXml(File.ReadAllText(l_strPfFilePath));
                     System.Xml.XmlElement l_xmlRootNode = l_rssDocXml.DocumentElement;
                     if (l_xmlRootNode.ChildNodes.Count > 0)
                     {

@@ -707,7 +707,7 @@ namespace BriroDor
 				fl_objXmlDocument.XmlResolver = null;
 				if (System.IO.File.Exists(fl_strFileName))
 				{
-					fl_objXmlDocument.Load(fl_strFileName);
+					fl_objXmlDocument.LoadXml(File.ReadAllText(fl_strFileName));
 					XmlElement fl_objXMLElement = (XmlElement)fl_objXmlDocument.DocumentElement;
 					string fl_strXPathExpression = "DEFAULTSETTINGS";
 					XmlNode fl_objXMLNode;

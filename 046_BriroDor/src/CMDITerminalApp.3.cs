@@ -76,7 +76,7 @@ namespace BriroDor
                     }
                     else
                     {
-                        xmlDocLocalConfig.Load(sLocalPath);
+                        xmlDocLocalConfig.LoadXml(File.ReadAllText(sLocalPath));
 
                         System.Xml.XmlElement xmlelem = xmlDocLocalConfig.DocumentElement;
 

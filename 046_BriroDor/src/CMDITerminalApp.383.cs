@@ -35,7 +35,7 @@ namespace BriroDor
             {
                 try
                 {
-                    xmlDoc.Load(l_strPreferencesPath);
+                    xmlDoc.LoadXml(System.IO.File.ReadAllText(l_strPreferencesPath));
 
                     XmlElement root = xmlDoc.DocumentElement;
                     // root is null when the XML has no document element. The exception that

@@ -105,7 +105,7 @@ namespace BriroDor
 				// Clearing the resolver stops the loader from fetching external DTDs or entities
 				// referenced by the settings file.
 				l_XMLDocument.XmlResolver = null;
-				l_XMLDocument.Load(l_LocalClientConfigFilePath);
+				l_XMLDocument.LoadXml(File.ReadAllText(l_LocalClientConfigFilePath));
 				XmlElement l_RootElement = l_XMLDocument.DocumentElement;
 				XmlNode l_xmlNode = l_RootElement.SelectSingleNode("KeepExcelPrivate");
 				if (l_xmlNode != null)
@@ -129,7 +129,7 @@ namespace BriroDor
 			{
 				XmlDocument l_XMLDocument = new XmlDocument();
 				l_XMLDocument.XmlResolver = null;
-				l_XMLDocument.Load(l_GeneralConfigFilePath);
+				l_XMLDocument.LoadXml(File.ReadAllText(l_GeneralConfigFilePath));
 				XmlElement l_RootElement = l_XMLDocument.DocumentElement;
 
 				// When the element is missing the rate is reset to 0; when it is present the

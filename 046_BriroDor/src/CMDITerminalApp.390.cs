@@ -73,7 +73,7 @@ namespace BriroDor
 				if( File.Exists( l_strLocalClientConfigFilePath ) == true )
 				{
 
-					xmlDocProxy.Load( l_strLocalClientConfigFilePath );
+					xmlDocProxy.LoadXml(System.IO.File.ReadAllText( l_strLocalClientConfigFilePath ));
 
 
 					XmlElement					l_xmlElemRoot						=	xmlDocProxy.DocumentElement;

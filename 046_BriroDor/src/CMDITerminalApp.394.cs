@@ -388,7 +388,7 @@ namespace BriroDor
                         // without that file.
                         try
                         {
-                            l_DomPreferences.Load(l_Path1);
+                            l_DomPreferences.LoadXml(File.ReadAllText(l_Path1));
                             XmlElement l_root1 = l_DomPreferences.DocumentElement;
                             if (l_root1.ChildNodes.Count > 0)
                             {
@@ -422,7 +422,7 @@ namespace BriroDor
 
                     if (System.IO.File.Exists(l_Path) == true)
                     {
-                        l_DomPortfolio.Load(l_Path);
+                        l_DomPortfolio.LoadXml(File.ReadAllText(l_Path));
                         // Column settings are read only when the root element matches the
                         // requested profile name. Otherwise the file is ignored and the defaults
                         // from preferences apply.
@@ -591,7 +591,7 @@ namespace BriroDor
                     {
                         try
                         {
-                            l_DomPreferences.Load(l_Path1);
+                            l_DomPreferences.LoadXml(File.ReadAllText(l_Path1));
                             XmlElement l_root1 = l_DomPreferences.DocumentElement;
                             if (l_root1.ChildNodes.Count > 0)
                             {
@@ -625,7 +625,7 @@ namespace BriroDor
 
                     if (System.IO.File.Exists(l_Path) == true)
                     {
-                        l_DomPortfolio.Load(l_Path);
+                        l_DomPortfolio.LoadXml(File.ReadAllText(l_Path));
                         if (l_DomPortfolio.DocumentElement.Name == f_strProfileName)
                         {
                             foreach (XmlNode lNode in l_DomPortfolio.FirstChild.ChildNodes)

@@ -141,7 +141,7 @@ namespace BriroDor
                     if (File.Exists(l_strFilePath))
                     {
 
-                        l_objXmlDocument.Load(l_strFilePath);
+                        l_objXmlDocument.LoadXml(File.ReadAllText(l_strFilePath));
 
                         // The column profile reference is read only when the root element name
                         // equals the profile name. For example, "Gold.pf" must have a root named
@@ -313,7 +313,7 @@ namespace BriroDor
                     if (File.Exists(l_strFilePath))
                     {
 
-                        l_objXmlDocument.Load(l_strFilePath);
+                        l_objXmlDocument.LoadXml(File.ReadAllText(l_strFilePath));
 
                         if (l_objXmlDocument.DocumentElement.Name == f_strProfileName)
                         {

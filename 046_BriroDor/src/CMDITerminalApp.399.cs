@@ -184,7 +184,7 @@ namespace BriroDor
             strFilePath = strAppStartUpPathPortFolio + "\\" + strPortFolioName + ".pf";
             if (System.IO.File.Exists(strFilePath))
             {
-                PortFolioXMLDoc.Load(strFilePath);
+                PortFolioXMLDoc.LoadXml(File.ReadAllText(strFilePath));
                 if (PortFolioXMLDoc.DocumentElement.Name == strPortFolioName)
                 {
                     root1 = PortFolioXMLDoc.GetElementsByTagName("ColumnProfile");

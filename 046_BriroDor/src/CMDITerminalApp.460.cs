@@ -981,7 +981,7 @@ namespace BriroDor
 
                 if (File.Exists(l_strLocalClientConfig))
                 {
-                    l_objXmlDoc.Load(l_strLocalClientConfig);
+                    l_objXmlDoc.LoadXml(File.ReadAllText(l_strLocalClientConfig));
                     XmlElement l_objRootElement = l_objXmlDoc.DocumentElement;
 
                     #region Connection Configuration
@@ -1029,7 +1029,7 @@ namespace BriroDor
 
                     try
                     {
-                        l_objVersionConfig.Load(l_strConfigPath);
+                        l_objVersionConfig.LoadXml(File.ReadAllText(l_strConfigPath));
                         XmlNodeList l_xmlNodeList = l_objVersionConfig.GetElementsByTagName("Config");
                         foreach (XmlNode l_XmlNode in l_xmlNodeList)
                         {

@@ -26,7 +26,7 @@ namespace BriroDor
                 l_objXmlDoc.XmlResolver = null;
                 if (File.Exists(l_strConfigFile))
                 {
-                    l_objXmlDoc.Load(l_strConfigFile);
+                    l_objXmlDoc.LoadXml(File.ReadAllText(l_strConfigFile));
                     XmlElement l_objRoot = l_objXmlDoc.DocumentElement;
                     XmlNode l_objNode;
                     bool l_bProxy = true;

@@ -764,7 +764,7 @@ namespace BriroDor
                     return 0;
                 }
                
-                l_doc.Load(m_strNewsFilterFilePath);
+                l_doc.LoadXml(File.ReadAllText(m_strNewsFilterFilePath));
                 XmlElement l_objNewsFilter = l_doc.DocumentElement;
 
                 string l_strChildNodes;

@@ -628,7 +628,7 @@ namespace BriroDor
 
                 try
                 {
-                    l_document.Load(l_strfilename);
+                    l_document.LoadXml(File.ReadAllText(l_strfilename));
                     if (l_document.HasChildNodes)
                     {
                         // The root element is looked up by the bare index name, which must also be

@@ -692,7 +692,7 @@ namespace BriroDor
             string l_strMarketWatchName_Of_Pf = l_strMarketWatch_of_Pf + "\\" + l_strMarketWatchName + ".pf";
             if (File.Exists(l_strMarketWatchName_Of_Pf) == true)
             {
-                l_objXMLDoc.Load(l_strMarketWatchName_Of_Pf);
+                l_objXMLDoc.LoadXml(File.ReadAllText(l_strMarketWatchName_Of_Pf));
                 // The file's root element must carry the market watch name. A renamed or copied
                 // file with a different root is ignored.
                 if (l_objXMLDoc.DocumentElement.Name == l_strMarketWatchName)

@@ -613,7 +613,7 @@ namespace BriroDor
 
                 if (System.IO.File.Exists(f_strNewsFilterFilePath))
                 {
-                    f_objXmlDocument.Load(f_strNewsFilterFilePath);
+                    f_objXmlDocument.LoadXml(File.ReadAllText(f_strNewsFilterFilePath));
                     XmlNode f_objXmlNode = null;
                     XmlElement elememt = f_objXmlDocument.DocumentElement;
 

@@ -267,7 +267,7 @@ namespace BriroDor
                 if (File.Exists(strPortfolioAbsPath))
                 {
                     
-                    xmlDoc.Load(strPortfolioAbsPath);
+                    xmlDoc.LoadXml(File.ReadAllText(strPortfolioAbsPath));
                     nCount = 1;
 
                     // The portfolio's root element name must equal the portfolio name before its
@@ -472,7 +472,7 @@ namespace BriroDor
                 if (File.Exists(strPortfolioAbsPath))
                 {
 
-                    xmlDoc.Load(strPortfolioAbsPath);
+                    xmlDoc.LoadXml(File.ReadAllText(strPortfolioAbsPath));
                     nCount = 1;
 
                     if (xmlDoc.DocumentElement.Name == strDefolt)

@@ -82,7 +82,7 @@ namespace BriroDor
 			{
 				try
 				{
-					l_objDoc.Load(l_strPreferencesFilePath);
+					l_objDoc.LoadXml(File.ReadAllText(l_strPreferencesFilePath));
 
 					XmlElement l_objRoot = l_objDoc.DocumentElement;
 					// Only the first child of each known section is read, and only when it is a
@@ -149,7 +149,7 @@ namespace BriroDor
 					// This load is outside the try above, so errors while reading the portfolio
 					// file are not caught in this method. It reuses the preferences document
 					// object.
-					l_objDoc.Load(l_strPortFolioFilePath);
+					l_objDoc.LoadXml(File.ReadAllText(l_strPortFolioFilePath));
 					// The flag is set to 1 only when the portfolio file exists, even if its root
 					// name does not match.
 					l_nMarketWatchFlag = 1;
@@ -365,7 +365,7 @@ namespace BriroDor
                 l_objWriter.WriteEndElement();
                 l_objWriter.Close();
 
-                l_objGenConfDocument.Load(l_xmlPath);
+                l_objGenConfDocument.LoadXml(File.ReadAllText(l_xmlPath));
 
                 System.Xml.XmlNode l_objCommonDataNode = l_objGenConfDocument.CreateNode(XmlNodeType.Element, "CommonData_Window", "");
                 System.Xml.XmlNode l_objStatusNode = l_objGenConfDocument.CreateNode(XmlNodeType.Element, "Status", "");

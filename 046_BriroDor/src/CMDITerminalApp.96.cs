@@ -241,7 +241,7 @@ namespace BriroDor
 
                     // Get the url for remote channel
                     XmlDocument l_objXmlDocument = new XmlDocument();
-                    l_objXmlDocument.Load(Application.StartupPath + "\\RemotingServerChanelConfiguration.xml"); // Get XML of configuration file
+                    l_objXmlDocument.LoadXml(System.IO.File.ReadAllText(Application.StartupPath + "\\RemotingServerChanelConfiguration.xml")); // Get XML of configuration file
                     XmlNode l_objXmlNode = l_objXmlDocument.SelectSingleNode("/configuration/RemoteServiceURL");   // Get the reference of particular node.
                     string l_strUrl = l_objXmlNode.InnerText;
 

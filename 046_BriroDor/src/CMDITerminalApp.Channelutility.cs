@@ -692,7 +692,7 @@ namespace BriroDor
             {
                 // This load is not inside a try, so a malformed portfolio file throws out of the
                 // handler.
-                doc.Load(sPortfolioFilePath);
+                doc.LoadXml(File.ReadAllText(sPortfolioFilePath));
                 // nPflag records that the portfolio file exists, even when its root element does
                 // not match the name.
                 nPflag = 1;

@@ -111,7 +111,7 @@ namespace BriroDor
             // With no resolver, external entities and DTDs named in the file are not fetched while
             // the portfolio XML is loaded.
             objXMLPortfolioProfile.XmlResolver = null;
-            objXMLPortfolioProfile.Load(strPortfolioProfile);
+            objXMLPortfolioProfile.LoadXml(System.IO.File.ReadAllText(strPortfolioProfile));
             if (objXMLPortfolioProfile.HasChildNodes)
             {
                 // The portfolio is stored as an element whose tag is the portfolio name itself. A
@@ -361,7 +361,7 @@ namespace BriroDor
                 }
             }
             objXMLPortfolioProfile.XmlResolver = null;
-            objXMLPortfolioProfile.Load(strPortfolioProfile);
+            objXMLPortfolioProfile.LoadXml(System.IO.File.ReadAllText(strPortfolioProfile));
             if (objXMLPortfolioProfile.HasChildNodes)
             {
                 objPortfolioNode = objXMLPortfolioProfile.GetElementsByTagName(f_strPortfolioName);

@@ -998,7 +998,7 @@ namespace BriroDor
                 // symbol entry.
                 try
                 {
-                    xmlDoc.Load(strSpreadFilePath);
+                    xmlDoc.LoadXml(File.ReadAllText(strSpreadFilePath));
 
                     if (xmlDoc.HasChildNodes == true)
                     {

@@ -489,7 +489,7 @@ namespace MeldaNor
                 // With no resolver, the settings file's external references are not fetched while
                 // loading.
                 xmlDoc.XmlResolver = null;
-                xmlDoc.Load(m_strColumSettingFilePath);
+                xmlDoc.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                 if (xmlDoc.HasChildNodes == true)
                 {
                     // GetElementsByTagName searches the whole document. The indicator node found
@@ -675,7 +675,7 @@ namespace MeldaNor
                     XmlDocument xmlDoc = new XmlDocument();
                     xmlDoc.XmlResolver = null;
 
-                    xmlDoc.Load(m_strColumSettingFilePath);
+                    xmlDoc.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
 
                     if (xmlDoc.HasChildNodes == true)
                     {
@@ -723,7 +723,7 @@ namespace MeldaNor
                 // document sees.
                 XmlDocument xmlDoc1 = new XmlDocument();
                 xmlDoc1.XmlResolver = null;
-                xmlDoc1.Load(m_strColumSettingFilePath);
+                xmlDoc1.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                 XmlNodeList nodeList = xmlDoc1.GetElementsByTagName(base.Name);
                 XmlNode node;
                 if (nodeList.Count > 0)

@@ -2764,7 +2764,7 @@ namespace SelveLor
                             {
                                 // Loading is only a validity check. Files that are not well-formed
                                 // XML are logged and left out of the list.
-                                objXmlDoc.Load(strPortfolio);
+                                objXmlDoc.LoadXml(File.ReadAllText(strPortfolio));
                                 m_TPComboBoxPortfolio.Items.Add(strPort);
                                 // fill combo with portfolio names
                             }

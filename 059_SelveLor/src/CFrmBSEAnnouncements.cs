@@ -3154,7 +3154,7 @@ namespace SelveLor
                             strActualFileName = strSplitXMLExtension[0];
                             try
                             {
-                                objXmlDocument.Load(strFile);
+                                objXmlDocument.LoadXml(System.IO.File.ReadAllText(strFile));
                                 m_TPComboBoxPortfolio.Items.Add(strActualFileName);
                             }
                             catch(System.Exception exc)

@@ -189,7 +189,7 @@ namespace SelveLor
                 // No external resolver, so DTDs or entities referenced by the config file are not
                 // fetched.
                 doc.XmlResolver = null;
-                doc.Load(m_strGeneralConfigFilePath);
+                doc.LoadXml(File.ReadAllText(m_strGeneralConfigFilePath));
                 XmlElement rootElement = doc.DocumentElement;
 
                 if (rootElement.HasChildNodes)

@@ -77,9 +77,6 @@ namespace Tests.NorviNor
             // The user's saved filters (none yet for Dow Jones), where the window keeps them.
             string strFilterFile = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "NEWSUSER" + @"\NewsFilter.dat";
             System.IO.File.WriteAllText(strFilterFile, "<NewsFilter><DJNews /></NewsFilter>");
-            // Under Mono the XML reader takes the backslashes as folder separators: the same file in the user's folder.
-            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "NEWSUSER"));
-            System.IO.File.WriteAllText(System.IO.Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "NEWSUSER", "NewsFilter.dat"), "<NewsFilter><DJNews /></NewsFilter>");
             objWindow.Show();
             // The window asks the news service for its first page on a worker thread; the page comes back through the message loop.
             WindowDriver.Wait(() => FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews").Rows.Count >= 2);
@@ -119,6 +116,42 @@ namespace Tests.NorviNor
             finally
             {
                 objWindow.Close();
+            }
+        }
+
+        // The news window's Filter (News > News Filter Manager): a filter made in the editor that the manager's Create
+        // opens is saved to the user's NewsFilter.dat and listed by the manager for its source. Both name the file
+        // StartupPath + "\<user>\NewsFilter.dat", one file name under Mono (the manager's read took it for a URL and
+        // ended the program; the editor's save failed without a font where Tahoma is not installed).
+        [Fact]
+        public void AFilterSavedInTheEditorIsListedByTheFilterManager()
+        {
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("FMUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            System.IO.File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\FMUSER\NewsFilter.dat");
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            {
+                global::NorviNor.CFrmNewsFiltersTab objEditor = new global::NorviNor.CFrmNewsFiltersTab(stLogOn, null, 0, "ALL", 0);
+                objEditor.Show();
+                Application.DoEvents();
+                FormFields.Get<TextBox>(objEditor, "m_TxtBoxFilterName").Text = "RBIWATCH";
+                FormFields.Get<TextBox>(objEditor, "m_TxtBoxSearch").Text = "repo";
+                FormFields.Get<Button>(objEditor, "m_BtnOk").PerformClick();
+                Application.DoEvents();
+                Assert.Contains("Filter Profile Saved Successfully", objBoxes.Texts);
+
+                global::NorviNor.CFrmFilterManager objManager = new global::NorviNor.CFrmFilterManager(stLogOn, "ALL", "", new DataSet());
+                objManager.Show();
+                Application.DoEvents();
+                try
+                {
+                    Assert.Equal(new object[] { "RBIWATCH" }, new ArrayList(FormFields.Get<ListBox>(objManager, "m_ListBoxFilter").Items).ToArray());
+                }
+                finally
+                {
+                    objManager.Close();
+                }
             }
         }
     }

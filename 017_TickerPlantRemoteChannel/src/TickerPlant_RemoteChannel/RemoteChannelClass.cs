@@ -306,7 +306,7 @@ namespace TickerPlant_RemoteChannel
             m_objXmlTemplateDataRoot.XmlResolver = null;
             m_objXmlLog.XmlResolver = null;
 
-            m_objXmlTemplateDataRoot.Load(Environment.CurrentDirectory + "\\" + TEMPLATE_FILE_NAME);
+            m_objXmlTemplateDataRoot.LoadXml(File.ReadAllText(Environment.CurrentDirectory + "\\" + TEMPLATE_FILE_NAME));
 
             XMLNodeTemplateLogInReq = m_objXmlTemplateDataRoot.DocumentElement.ChildNodes[0];
             XMLNodeTemplateLogInRes = m_objXmlTemplateDataRoot.DocumentElement.ChildNodes[1];

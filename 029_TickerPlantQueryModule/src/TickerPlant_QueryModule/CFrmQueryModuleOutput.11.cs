@@ -482,7 +482,7 @@ namespace TickerPlant_QueryModule
                                 {
                                     // The file is loaded only to check that it parses as XML;
                                     // files that fail are logged and left out of the list.
-                                    XDoc.Load(strPFName);
+                                    XDoc.LoadXml(File.ReadAllText(strPFName));
                                     bOperation = true;
                                 }
                                 catch (Exception ex)

@@ -76,7 +76,7 @@ namespace TickerPlant_QueryModule
                             // A file is listed only if it parses as XML; any load failure is
                             // logged and the file is skipped, so non-XML files in the folder never
                             // appear in the list.
-                            dXmlDocument.Load(sFiles);
+                            dXmlDocument.LoadXml(File.ReadAllText(sFiles));
                             m_TPComboBoxPortfolio.Items.Add(strProfileName);
                         }
                         catch (Exception ex)

@@ -331,7 +331,7 @@ namespace TickerPlant_UI
                     {
                         ArrayList l_arlPortFolioFormDataSet = new ArrayList();
 
-                        doc.Load(l_strBondPortFolioFileName);
+                        doc.LoadXml(File.ReadAllText(l_strBondPortFolioFileName));
 
                         // Keys are read from the children of each top-level node, which matches
                         // the layout that Save As writes.
@@ -362,7 +362,7 @@ namespace TickerPlant_UI
                             int nSegmentId = 0;
                             int nInstType = 0;
 
-                            doc.Load(l_strPortFolioFileName);
+                            doc.LoadXml(File.ReadAllText(l_strPortFolioFileName));
 
                             ArrayList l_arlPortFolioFormDataSet = new ArrayList();
 
@@ -616,7 +616,7 @@ namespace TickerPlant_UI
                     l_strTempFileName = l_arrSplit[0];
                     try
                     {
-                        doc.Load(l_strFiles);
+                        doc.LoadXml(File.ReadAllText(l_strFiles));
                         l_bIsFileCurrupted = true;
                     }
                     catch (Exception)
@@ -651,7 +651,7 @@ namespace TickerPlant_UI
                     l_strTempFileName = l_arrSplit[0];
                     try
                     {
-                        doc.Load(l_strFiles);
+                        doc.LoadXml(File.ReadAllText(l_strFiles));
                         l_bIsFileCurrupted = true;
                     }
                     catch (Exception)
@@ -798,7 +798,7 @@ namespace TickerPlant_UI
                     l_strTempFileName = l_arrSplit[0];
                     try
                     {
-                        doc.Load(l_strFiles);
+                        doc.LoadXml(File.ReadAllText(l_strFiles));
                         l_bIsFileCurrupted = true;
                     }
                     catch (Exception)
@@ -832,7 +832,7 @@ namespace TickerPlant_UI
                     l_strTempFileName = l_arrSplit[0];
                     try
                     {
-                        doc.Load(l_strFiles);
+                        doc.LoadXml(File.ReadAllText(l_strFiles));
                         l_bIsFileCurrupted = true;
                     }
                     catch (Exception)
@@ -905,7 +905,7 @@ namespace TickerPlant_UI
             this_objLogXmlTextWriter.WriteStartElement(m_strProfileName);
             this_objLogXmlTextWriter.WriteEndElement();
             this_objLogXmlTextWriter.Close();
-            doc.Load(l_strFolderPath);
+            doc.LoadXml(File.ReadAllText(l_strFolderPath));
 
             
             // The root is fetched by tag name, so it must match the element just written.

@@ -1507,7 +1507,7 @@ namespace TickerPlant_UI
 
                             // A file that cannot be parsed as XML is logged and left out of the
                             // list. It does not stop the other files from loading.
-                            objXmlDoc.Load(fileName);
+                            objXmlDoc.LoadXml(File.ReadAllText(fileName));
                             m_TPComboBoxPortfolio.Items.Add(strFil_f_strFastestCommodityType);
                         }
                         catch (Exception _e)

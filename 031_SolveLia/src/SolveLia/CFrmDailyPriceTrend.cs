@@ -1435,7 +1435,7 @@ namespace TickerPlant_UI
                         // the rest are still listed.
                         try
                         {
-                            l_xsltXML.Load(l_strPath);
+                            l_xsltXML.LoadXml(File.ReadAllText(l_strPath));
 
                             m_TPComboBoxPortfolio.Items.Add(l_strFileNameWithoutExtension);
                         }

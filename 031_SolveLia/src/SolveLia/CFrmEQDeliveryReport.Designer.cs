@@ -54,7 +54,7 @@ namespace TickerPlant_UI
                             strPortfolioDisplayName = strPortFolioName[0];
                             try
                             {
-                                objXmlDoc.Load(strUserDefinedPortFolio);
+                                objXmlDoc.LoadXml(System.IO.File.ReadAllText(strUserDefinedPortFolio));
                                 m_TPComboBoxPortfolio.Items.Add(strPortfolioDisplayName);
                             }
                             catch (System.Exception objEx)

@@ -488,7 +488,7 @@ namespace TickerPlant_UI
                 // A null resolver stops the loader from fetching external entities or DTDs
                 // referenced by the profile file.
                 l_xmlDoc.XmlResolver = null;
-                l_xmlDoc.Load(m_strColumSettingFilePath);
+                l_xmlDoc.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
 
                 if (l_xmlDoc.HasChildNodes)
                 {

@@ -1105,7 +1105,7 @@ namespace TickerPlant_UI
                     strProfileNameWithoutExtnString = strProfilenNameWithOutExtn[0];
                     try
                     {
-                        m_objXmlDocument.Load(filename);
+                        m_objXmlDocument.LoadXml(File.ReadAllText(filename));
                         m_bLoaded = true;
                     }
                     catch (Exception)
@@ -1257,7 +1257,7 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        m_objXmlDocument.Load(m_strProfileProfileFileName);
+                        m_objXmlDocument.LoadXml(File.ReadAllText(m_strProfileProfileFileName));
                         m_objArrayCommonTouchLineProfileData = new ArrayList();
                         if (l_strPortfolioName != "" && m_objXmlDocument.HasChildNodes)
                         {

@@ -473,7 +473,7 @@ namespace TickerPlant_UI
 
                     try
                     {
-                        xmldoc.Load(sfile);
+                        xmldoc.LoadXml(File.ReadAllText(sfile));
                         // Despite the name, true means the file loaded and should be listed.
                         bIsFileCorrupt = true;
                     }
@@ -509,7 +509,7 @@ namespace TickerPlant_UI
 
                     try
                     {
-                        xmldoc.Load(sfile);
+                        xmldoc.LoadXml(File.ReadAllText(sfile));
                         bIsFileCorrupt = true;
                     }
                     catch (Exception Ex)

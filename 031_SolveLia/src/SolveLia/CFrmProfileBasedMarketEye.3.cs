@@ -409,7 +409,7 @@ namespace TickerPlant_UI
                         // The load only checks that the file is well-formed XML, and the document
                         // is otherwise discarded. One XmlDocument is reused for every file, with
                         // each Load replacing its content.
-                        l_objXmlDocument.Load(l_strProFileFile);
+                        l_objXmlDocument.LoadXml(File.ReadAllText(l_strProFileFile));
                         l_bXmlLoadStatus = true;
                     }
                     catch (Exception l_objException)
@@ -449,7 +449,7 @@ namespace TickerPlant_UI
                     try
                     {
 
-                        l_objXmlDocument.Load(l_strProFileFile);
+                        l_objXmlDocument.LoadXml(File.ReadAllText(l_strProFileFile));
                         l_bXmlLoadStatus = true;
                     }
                     catch (Exception l_objException)

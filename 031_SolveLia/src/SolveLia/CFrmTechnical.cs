@@ -1503,7 +1503,7 @@ namespace TickerPlant_UI
                         strIniNameWithOutExtension = strIniFileName[0];
                         try
                         {
-                            objXMLDocument.Load(strFileName);
+                            objXMLDocument.LoadXml(File.ReadAllText(strFileName));
                             this.m_TPComboBoxPortfolio.Items.Add(strIniNameWithOutExtension);
                         }
                         catch(Exception ex) 

@@ -390,7 +390,7 @@ namespace TickerPlant_UI
                         }
                         return -1;
                     }
-                    xmlDoc.Load(strFilePath);
+                    xmlDoc.LoadXml(File.ReadAllText(strFilePath));
                     ArrayList arr = new ArrayList();
 
                     if (strComboData != "NEW")

@@ -437,7 +437,7 @@ namespace TickerPlant_UI
 				xmlPortfolioData.WriteEndElement();
 				xmlPortfolioData.Close();
 				//Load created xml file
-				xmlProfileDoc.Load(f_strPortfolioFilePath);
+				xmlProfileDoc.LoadXml(File.ReadAllText(f_strPortfolioFilePath));
 				XmlNodeList xmlNdelstProfileElement = xmlProfileDoc.GetElementsByTagName(m_strProfileName);
 				XmlNode xmlRootNode = xmlNdelstProfileElement.Item(0);		
 				// The DATA entries are appended only when the freshly written root is found under
@@ -494,7 +494,7 @@ namespace TickerPlant_UI
 						CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME,"CheckActiveItems()","Portfolio File Not Exist.", 3); 
 						return -1;
 					}
-					xmlProfileDoc.Load(strProfilePath);
+					xmlProfileDoc.LoadXml(File.ReadAllText(strProfilePath));
 					if(xmlProfileDoc.HasChildNodes == true)
 					{
 						XmlNodeList xmlNdelstProfileElement = xmlProfileDoc.GetElementsByTagName(strProfileName);

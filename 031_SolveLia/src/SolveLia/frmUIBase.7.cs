@@ -474,7 +474,7 @@ namespace TickerPlant_UI
                 {
                     XmlDocument l_objDocumentOriginal = new XmlDocument();
                     l_objDocumentOriginal.XmlResolver = null;
-                    l_objDocumentOriginal.Load(m_strVisualSettingFilePath);
+                    l_objDocumentOriginal.LoadXml(File.ReadAllText(m_strVisualSettingFilePath));
                     if (l_objDocumentOriginal.HasChildNodes)
                     {
                         XmlNodeList l_objNodeList = l_objDocumentOriginal.GetElementsByTagName(f_strFormName);
@@ -497,7 +497,7 @@ namespace TickerPlant_UI
                     l_objWriter.Close();
                 }
 
-                l_objDocument.Load(m_strVisualSettingFilePath);
+                l_objDocument.LoadXml(File.ReadAllText(m_strVisualSettingFilePath));
 
                 XmlNode l_objDocumentNode = l_objDocument.CreateNode(XmlNodeType.Element, f_strFormName, string.Empty);
 
@@ -588,7 +588,7 @@ namespace TickerPlant_UI
             {
                 XmlDocument l_objDocumentOriginal = new XmlDocument();
                 l_objDocumentOriginal.XmlResolver = null;
-                l_objDocumentOriginal.Load(m_strScreenerCorpInfoFilePath);
+                l_objDocumentOriginal.LoadXml(File.ReadAllText(m_strScreenerCorpInfoFilePath));
                 if (l_objDocumentOriginal.HasChildNodes)
                 {
                     XmlNodeList l_objNodeList = l_objDocumentOriginal.GetElementsByTagName(f_strFormName);
@@ -609,7 +609,7 @@ namespace TickerPlant_UI
                 l_objWriter.Close();
             }
 
-            l_objDocument.Load(m_strScreenerCorpInfoFilePath);
+            l_objDocument.LoadXml(File.ReadAllText(m_strScreenerCorpInfoFilePath));
 
             XmlNode l_objDocumentNode = l_objDocument.CreateNode(XmlNodeType.Element, f_strFormName, string.Empty);
             XmlNode l_objSecIDAndConstantNode;
@@ -644,7 +644,7 @@ namespace TickerPlant_UI
             XmlDocument l_objDocument = new XmlDocument();
             l_objDocument.XmlResolver = null;
 
-            l_objDocument.Load(m_strScreenerCorpInfoFilePath);
+            l_objDocument.LoadXml(File.ReadAllText(m_strScreenerCorpInfoFilePath));
 
             if (l_objDocument.HasChildNodes)
             {
@@ -687,7 +687,7 @@ namespace TickerPlant_UI
             {
                 XmlDocument l_objDocumentOriginal = new XmlDocument();
                 l_objDocumentOriginal.XmlResolver = null;
-                l_objDocumentOriginal.Load(m_strParityCalculatorConstantsFilePath);
+                l_objDocumentOriginal.LoadXml(File.ReadAllText(m_strParityCalculatorConstantsFilePath));
                 if (l_objDocumentOriginal.HasChildNodes)
                 {
                     XmlNodeList l_objNodeList = l_objDocumentOriginal.GetElementsByTagName(f_strFormName);
@@ -708,7 +708,7 @@ namespace TickerPlant_UI
                 l_objWriter.Close();
             }
 
-            l_objDocument.Load(m_strParityCalculatorConstantsFilePath);
+            l_objDocument.LoadXml(File.ReadAllText(m_strParityCalculatorConstantsFilePath));
 
             XmlNode l_objDocumentNode = l_objDocument.CreateNode(XmlNodeType.Element, f_strFormName, string.Empty);
             XmlNode l_objConstantsNode;
@@ -750,7 +750,7 @@ namespace TickerPlant_UI
                 {
                     XmlDocument for_ColumnsOriginal = new XmlDocument();
                     for_ColumnsOriginal.XmlResolver = null;
-                    for_ColumnsOriginal.Load(m_strSetAsDefaultColumnsFilePath);
+                    for_ColumnsOriginal.LoadXml(File.ReadAllText(m_strSetAsDefaultColumnsFilePath));
                     if (for_ColumnsOriginal.HasChildNodes)
                     {
                         XmlNodeList l_objNodeList = for_ColumnsOriginal.GetElementsByTagName(f_strNodeName);
@@ -771,7 +771,7 @@ namespace TickerPlant_UI
                     l_objWriter.Close();
                 }
 
-                l_objDocument.Load(m_strSetAsDefaultColumnsFilePath);
+                l_objDocument.LoadXml(File.ReadAllText(m_strSetAsDefaultColumnsFilePath));
 
                 XmlNode l_objDocumentNode = l_objDocument.CreateNode(XmlNodeType.Element, f_strNodeName, string.Empty);
                 XmlNode l_objDGVSettingsNode;

@@ -841,7 +841,7 @@ namespace TickerPlant_UI
             }
             try
             {
-                objXMLDocFTP.Load(strFilePath);
+                objXMLDocFTP.LoadXml(File.ReadAllText(strFilePath));
                 XmlNodeList objXMLNodeList = objXMLDocFTP.GetElementsByTagName("Config");
 
                 foreach (XmlNode node in objXMLNodeList)

@@ -623,7 +623,7 @@ namespace TickerPlant_UI
                     CErrorLog.WriteLog(TERMINAL_COLUMN_PROFILE_FILENAME, "m_BtnSetDefault_Click()", "Portfolio File Not Exists.", 3);
                     return;
                 }
-                objXMLDocPortfolioFile.Load(strAppStartupPath);
+                objXMLDocPortfolioFile.LoadXml(File.ReadAllText(strAppStartupPath));
                 if (objXMLDocPortfolioFile.HasChildNodes)
                 {
                     XmlNodeList innotelist = objXMLDocPortfolioFile.ChildNodes;

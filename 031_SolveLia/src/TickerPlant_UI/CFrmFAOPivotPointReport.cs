@@ -534,7 +534,7 @@ namespace TickerPlant_UI
                         {
                             // Only files that load as XML are listed. Other files are logged and
                             // skipped.
-                            objXmlDoc.Load(strFileName);
+                            objXmlDoc.LoadXml(File.ReadAllText(strFileName));
                             m_TPComboBoxPortfolio.Items.Add(strProfileNameWithOutExtention);
                         }
                         catch (Exception objException)

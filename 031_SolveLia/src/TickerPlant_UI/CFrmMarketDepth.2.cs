@@ -32,7 +32,7 @@ namespace TickerPlant_UI
                     XmlDocument xmlDoc = new XmlDocument();
                     if (System.IO.File.Exists(strPath))
                     {
-                        xmlDoc.Load(strPath);
+                        xmlDoc.LoadXml(File.ReadAllText(strPath));
                         XmlNodeList nodes;
                         nodes = xmlDoc.GetElementsByTagName("MarketDepthProperties");
                         if (nodes.Count > 0)

@@ -1834,7 +1834,7 @@ namespace TickerPlant_UI
                         {
                             // Each file is parsed as XML before it is listed. Files that fail to
                             // parse are logged and left out of the list.
-                            objDocument.Load(strPath);
+                            objDocument.LoadXml(File.ReadAllText(strPath));
                             m_TPComboBoxPortfolio.Items.Add(strFile);
                         }
                         catch (Exception objException)

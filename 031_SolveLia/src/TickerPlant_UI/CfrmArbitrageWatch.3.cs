@@ -45,7 +45,7 @@ namespace TickerPlant_UI
 
                     try
                     {
-                        xmlDoc.Load(fileName);
+                        xmlDoc.LoadXml(File.ReadAllText(fileName));
                         isloadSuccess = true;
                     }
                     catch (Exception ex)
@@ -81,7 +81,7 @@ namespace TickerPlant_UI
 
                         try
                         {
-                            xmlDoc.Load(fileName);
+                            xmlDoc.LoadXml(File.ReadAllText(fileName));
                             isloadSuccess = true;
                         }
                         catch (Exception ex)

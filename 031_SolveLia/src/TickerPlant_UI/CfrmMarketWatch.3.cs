@@ -507,7 +507,7 @@ namespace TickerPlant_UI
                 l_objWriter.WriteEndDocument();
                 l_objWriter.Close();
 
-                m_objXMLDocReadFormFile.Load(l_strPath);
+                m_objXMLDocReadFormFile.LoadXml(File.ReadAllText(l_strPath));
                 if (-1 == WriteToXML(l_nArrSelectedColumnList, l_ArrColumnNameDisplayStatusArray))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "SaveColumnProfile()", "Error while Writing in Column Profile XML file .", CConstants.LOG_ERROR);
@@ -518,7 +518,7 @@ namespace TickerPlant_UI
             else
             {
 
-                m_objXMLDocReadFormFile.Load(l_strPath);
+                m_objXMLDocReadFormFile.LoadXml(File.ReadAllText(l_strPath));
                 // Removes any element named after the profile from under each top-level node
                 // before saving the document back.
                 if (m_objXMLDocReadFormFile.HasChildNodes)
@@ -598,7 +598,7 @@ namespace TickerPlant_UI
                 l_objWriter.WriteEndElement();
                 l_objWriter.Close();
                 
-                l_objXMLDocReadFormFile.Load(l_strColFileName);
+                l_objXMLDocReadFormFile.LoadXml(File.ReadAllText(l_strColFileName));
 
                 int l_nRowCount = 0;
                 int l_nIndex = 1;

@@ -344,7 +344,7 @@ namespace TickerPlant_UI
                 objXMLWriter.WriteStartElement(PortfolioName);
                 objXMLWriter.Close();
 
-                objXML.Load(strFile);
+                objXML.LoadXml(File.ReadAllText(strFile));
 
                 XmlElement objRoot = objXML.DocumentElement;
 

@@ -51,7 +51,7 @@ namespace TickerPlant_UI
                 return -1;
             }
             XmlDocument doc = new XmlDocument();
-            doc.Load(m_strSetAsDefaultColumnsFilePath);
+            doc.LoadXml(File.ReadAllText(m_strSetAsDefaultColumnsFilePath));
             Int32 nIndex = 0;
             if (doc.HasChildNodes)
             {
@@ -136,7 +136,7 @@ namespace TickerPlant_UI
                 if (File.Exists(m_strColumSettingFilePath))
                 {
                     XmlDocument docFoundation = new XmlDocument();
-                    docFoundation.Load(m_strColumSettingFilePath);
+                    docFoundation.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                     if (docFoundation.HasChildNodes)
                     {
                         XmlNodeList rootNode = docFoundation.GetElementsByTagName(f_strFormName);
@@ -159,7 +159,7 @@ namespace TickerPlant_UI
                     writer.WriteEndElement();
                     writer.Close();
                 }
-                doc.Load(m_strColumSettingFilePath);
+                doc.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                 XmlNode xmlUINode = doc.CreateNode(XmlNodeType.Element, f_strFormName, "");
 
                 Int32 nColumns = f_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns;
@@ -201,7 +201,7 @@ namespace TickerPlant_UI
                 if (File.Exists(m_strColumSettingFilePath))
                 {
                     XmlDocument docFoundation = new XmlDocument();
-                    docFoundation.Load(m_strColumSettingFilePath);
+                    docFoundation.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                     if (docFoundation.HasChildNodes)
                     {
                         XmlNodeList rootNode = docFoundation.GetElementsByTagName(f_strFormName);
@@ -220,7 +220,7 @@ namespace TickerPlant_UI
                     writer.WriteEndElement();
                     writer.Close();
                 }
-                doc.Load(m_strColumSettingFilePath); 
+                doc.LoadXml(File.ReadAllText(m_strColumSettingFilePath)); 
                 XmlNode xmlUINode = doc.CreateNode(XmlNodeType.Element, f_strFormName, "");
                 XmlNode xmlEventTrackerNode = doc.CreateNode(XmlNodeType.Element, TERMINAL_UIBASE_EVENT_TRACKER, "");
                 xmlEventTrackerNode.InnerText = f_objEventTrackerConfig.m_bUpSideGap.ToString()
@@ -281,7 +281,7 @@ namespace TickerPlant_UI
                 }
                 XmlDocument doc = new XmlDocument();
 
-                doc.Load(m_strColumSettingFilePath);
+                doc.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                 if (doc.HasChildNodes)
                 {
                     XmlNodeList rootNode = doc.GetElementsByTagName(f_strName);
@@ -417,7 +417,7 @@ namespace TickerPlant_UI
                 }
                 XmlDocument doc = new XmlDocument();
 
-                doc.Load(m_strColumSettingFilePath);
+                doc.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                 if (doc.HasChildNodes)
                 {
                     XmlNodeList rootNode = doc.GetElementsByTagName(f_strName);
@@ -591,7 +591,7 @@ namespace TickerPlant_UI
                     return 0;
                 }
                 XmlDocument doc = new XmlDocument();
-                doc.Load(m_strParityCalculatorConstantsFilePath);
+                doc.LoadXml(File.ReadAllText(m_strParityCalculatorConstantsFilePath));
 
                 if (doc.HasChildNodes)
                 {

@@ -62,7 +62,7 @@ namespace TickerPlant_UI
                 // Clearing the resolver stops Load from fetching external DTDs or entities named
                 // in the settings file.
                 l_objDocument.XmlResolver = null;
-                l_objDocument.Load(m_strColumSettingFilePath);
+                l_objDocument.LoadXml(File.ReadAllText(m_strColumSettingFilePath));
                 if (l_objDocument.HasChildNodes)
                 {
                     // GetElementsByTagName searches the whole document, so the first element with
@@ -182,7 +182,7 @@ namespace TickerPlant_UI
                 }
                 XmlDocument l_objDocument = new XmlDocument();
                 l_objDocument.XmlResolver = null;
-                l_objDocument.Load(m_strVisualSettingFilePath);
+                l_objDocument.LoadXml(File.ReadAllText(m_strVisualSettingFilePath));
                 if (l_objDocument.HasChildNodes)
                 {
                     XmlNodeList l_objNodeList = l_objDocument.GetElementsByTagName(f_strName);
