@@ -176,8 +176,8 @@ namespace BriroDor
 
         /// <summary>
         /// The filter manager's View of a saved news filter (modify 1, view 1): a news window of that source opens with
-        /// the filter applied. Its Create (0, 0) and Modify (1, 0) need the news filter editor, which is not in the build
-        /// (issue 37's windows): they are logged.
+        /// the filter applied. Its Create (0, 0) and Modify (1, 0) open the news filter editor (010's CFrmNewsFiltersTab),
+        /// which saves the filter into the user's NewsFilter.dat, with its handlers (calendar, pop-up filters, mapped hash).
         /// </summary>
         private void m_objFrmFilterManager_m_eventFilterProcess(string f_strNewsSource, string f_strFilterName, short f_nModifyFlag, short f_nViewFlag)
         {
@@ -186,7 +186,15 @@ namespace BriroDor
                 OpenFilteredNewsBuzz(f_strNewsSource, f_strFilterName, null, null);
                 return;
             }
-            CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objFrmFilterManager_m_eventFilterProcess()", "News filter editor not available for " + f_strNewsSource + " <" + f_strFilterName + ">.", 1);
+            CFrmNewsFiltersTab l_objFrmNewsFilterTab = new CFrmNewsFiltersTab(m_stInfoFeedUserLogOnResponse, f_strFilterName, f_nModifyFlag, f_strNewsSource, f_nViewFlag);
+            l_objFrmNewsFilterTab.FormClosed += new FormClosedEventHandler(m_objFrmNewsFilter_FormClosed);
+            l_objFrmNewsFilterTab.m_eventCalenderProcess += new CFrmNewsFiltersTab.m_objCalenderProcess(m_objFrmNewsFilter_m_eventCalenderProcess);
+            l_objFrmNewsFilterTab.m_eventAddPopupFilter += new CFrmNewsFiltersTab.m_objAddPopupFilter(m_objFrmNewsFilterTab_m_eventAddPopupFilter);
+            l_objFrmNewsFilterTab.m_eventDeleteFilterFromMappedHash += new CFrmNewsFiltersTab.m_objDeleteFilterFromMappedHash(DeleteFilterNameFromMappedHash);
+            l_objFrmNewsFilterTab.GetNewsserviceDataEvent += new CFrmNewsFiltersTab.GetNewsserviceData(GetMessageFromNewsService);
+            m_objFrmNewsFilterTab = l_objFrmNewsFilterTab;
+            l_objFrmNewsFilterTab.TopMost = true;
+            l_objFrmNewsFilterTab.ShowDialog();
         }
 
         /// <summary>A news window's menus follow the window's activation, as for the other windows (ProcessMenuItemWindows).</summary>
