@@ -56,7 +56,7 @@ namespace TickerPlant_Common
         public const int IS_CONTROL_BCAST = 31;
         public const int MARKET_WATCH_BCAST = 32;
         public const int INFOFEED_BSEINX_CNTRL_BCAST_REQ_MAX_CROREPATI_RECS_SIZE = 50;
-        public const int ONE = 33;
+        public const int ONE = 1;
         public const int TWENTY_EIGHT = 34;
         public const int MSGTYPE_MARKETDEPTH_DETAILS = 35;
         public const int BCAST_MAX_ITEMS_TO_BE_SENT = 36;
@@ -82,11 +82,11 @@ namespace TickerPlant_Common
         public const int INFOFEED_BSEINX_PROFILE_DPRO_DEL_FIXED_SCRIP_TOUCHLINE = 53;
         public const int INFOFEED_BSEINX_PROFILE_DPRO_DEL_NON_FIXED_SCRIP_TOUCHLINE = 54;
         public const int INFOFEED_BSEINX_PROFILE_DPRO_DEL_OK = 55;
-        public const int INFOFEED_BSEINX_CNTRL_BCAST_REQ_SEND_MAX_RECS_SIZE = 56;
+        public const int INFOFEED_BSEINX_CNTRL_BCAST_REQ_SEND_MAX_RECS_SIZE = 50; // the BSE index derivatives batch (232.cs): BSEINXProfileReq's 50 slots
         public const int MESSAGE_TYPE_INFO_FEED = 57;
         public const int PACKET_PROCESSING_INTERVAL = 58;
         public const int PACKET_PROCESSING_DELAY = 59;
-        public const int TWO = 60;
+        public const int TWO = 2;
         public const int HUNDRED = 61;
         public const int CMP_DATALAYER_CMP_INCREMENTAL_PROCESS_ERROR = 62;
     }

@@ -1,6 +1,6 @@
 // Constants and small enumerations that the pieces of CMDITerminalApp use by their bare names and that no piece
 // declares. Where the tree holds the value (segment ids, instrument types, news source ids, the sizes of the feed
-// structures' byte fields, Common's TRUE/FALSE) the declaration points at it; log flags are the application log (1),
+// structures' byte fields and record arrays, Common's TRUE/FALSE) the declaration points at it; log flags are the application log (1),
 // where the main program logs (CErrorLog.WriteLog); file names follow the pieces' "XxxApp.cs" form; FAILURE/SUCCESS
 // members are the pieces' -1/0 return codes; other values are chosen (distinct within their holder and from the
 // other labels of the switches they stand in).
@@ -2408,8 +2408,8 @@ namespace BriroDor
         }
         public static class enmMessageCount
         {
-            public const int LIFFE_RECORD_COUNT = 1;
-            public const int SMX_RECORD_COUNT = 2;
+            public const int LIFFE_RECORD_COUNT = 50; // the SMX request's batch (226.cs): at most its array's 50 slots
+            public const int SMX_RECORD_COUNT = 50; // tagInfoFeedSMXFAOCntrlBCastReqMsg.SMXFAOProfileReq (SizeConst 50)
         }
         public static class enmInstrumentType_NMCE
         {
@@ -2468,8 +2468,8 @@ namespace BriroDor
         }
         public static class enumConstants
         {
-            public const int Common_Constants_For_Any_Rows = 1;
-            public const int TPTrlCstServStock_ReqCount = 2;
+            public const int Common_Constants_For_Any_Rows = 50; // tagInfoFeedCSEEQIndicesCntrlBCastReqMsg.CSEEQIndicesProfileReq (SizeConst 50)
+            public const int TPTrlCstServStock_ReqCount = 50; // the CSE indices request's batch (244.cs): at most that array's 50 slots
         }
         public static class enmTouchlineStatus
         {
@@ -2951,7 +2951,7 @@ namespace BriroDor
         }
         public static class eOtherConstants
         {
-            public const int MAX_ADD_DELETE_SCRIP_PER_CNTRL_BCAST_REQ = 1;
+            public const int MAX_ADD_DELETE_SCRIP_PER_CNTRL_BCAST_REQ = 50; // tagInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq (SizeConst 50)
         }
         public static class eMMIDataType
         {

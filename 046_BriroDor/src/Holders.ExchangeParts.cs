@@ -91,7 +91,7 @@ namespace TickerPlant_MCX_SE
     /// </summary>
     public static class CMCXSE_Constants
     {
-        public const int PROFILE_REQUEST_BUFFER_SIZE = 1;
+        public const int PROFILE_REQUEST_BUFFER_SIZE = 50; // tagInfoFeedMCXSEDEBTCntrlBCastReqMsg.MCXSEDEBTProfileReq (SizeConst 50)
         public const int SEGMENT_ID_MCXSX_DEBT = 34; // MCX-SX, as TickerPlant_MCX_SE keys its debt stores
         public const int FIXED_INSTANCE_UPDATE_SENT = 3;
         public const int NON_FIXED_INSTANCE_UPDATE_SENT = 4;
@@ -191,7 +191,7 @@ namespace TickerPlant_NCDEX
     /// </summary>
     public static class CNCDEXIndexConstants
     {
-        public const int NCDEX_MAXNOOFINDEX_PERFEED = 1;
+        public const int NCDEX_MAXNOOFINDEX_PERFEED = 50; // tagInfoFeedNCDEXFAOIndicesCntrlBCastReqMsg.NCDEXFAOIndicesProfileReq (SizeConst 50)
     }
 }
 
@@ -203,7 +203,7 @@ namespace TickerPlant_BFX
     /// </summary>
     public static class CBFXIndexConstants
     {
-        public const int BFX_MAXNOOFINDEX_PERFEED = 1;
+        public const int BFX_MAXNOOFINDEX_PERFEED = 50; // tagInfoFeedBFXFAOIndicesCntrlBCastReqMsg.BFXFAOIndicesProfileReq (SizeConst 50)
     }
 }
 
@@ -215,7 +215,7 @@ namespace TickerPlant_GBOT
     /// </summary>
     public static class CGBOTIndexConstants
     {
-        public const int GBOT_MAXNOOFINDEX_PERFEED = 1;
+        public const int GBOT_MAXNOOFINDEX_PERFEED = 50; // tagInfoFeedGBOTFAOIndicesCntrlBCastReqMsg.GBOTFAOIndicesProfileReq (SizeConst 50)
     }
 }
 
@@ -227,7 +227,7 @@ namespace TickerPlant_BSE
     /// </summary>
     public static class CGarnoTecConstants
     {
-        public const int BSE_MAXNOOFINDEX_PERFEED = 1;
+        public const int BSE_MAXNOOFINDEX_PERFEED = 50; // tagInfoFeedBSEEQIndicesCntrlBCastReqMsg.BSEEQIndicesProfileReq (SizeConst 50)
     }
 }
 

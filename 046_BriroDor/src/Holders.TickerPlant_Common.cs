@@ -684,7 +684,7 @@ namespace TickerPlant_Common
     /// </summary>
     public static class CBroadCastDataSendingConstants
     {
-        public const int NO_OF_RECORDS_IN_ONE_SHOT = 1;
+        public const int NO_OF_RECORDS_IN_ONE_SHOT = 50; // the MCX-SX debt and NSE equity delete batches (153.cs): their arrays' 50 slots
         public const int NO_OF_MILIISECONDS_TO_WAIT = 2;
     }
 

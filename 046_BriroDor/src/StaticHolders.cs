@@ -1949,7 +1949,7 @@ namespace BriroDor
     /// </summary>
     public static class ControlBCastLimit
     {
-        public const int CONTROL_BCAST_LIMIT = 1;
+        public const int CONTROL_BCAST_LIMIT = 50; // the CME request's batch (207.cs): tagInfoFeedCMECntrlBCastReqMsg.CMEProfileReq's 50 slots
     }
 
     /// <summary>

@@ -8,7 +8,7 @@ namespace BriroDor
     public static class TicketPlant_Constants
     {
         public const int LOG_EXTREME = 1;
-        public const int MAX_SINGLE_BCAST_SCRIPS = 2;
+        public const int MAX_SINGLE_BCAST_SCRIPS = 50; // the global indices and SGX batches (198.cs): their arrays' MAX_BCAST_PROFILES slots
         public const int MAX_BCAST_PROFILES = 50;
         public const int ALL_PARTICIPANTINFO_PRIVILEGE_CODE = 3;
         public const int GLOBLINDICES_SEGMENT_ID = 42; // the feed's global indices segment (CCommonConstants TER_MSGSEGMENT_GLOBALINDICES)

@@ -90,7 +90,7 @@ namespace TickerPlant_UI
         public const int MAX_COMPOSITE_SYMBOL = 41;
         public const int MAX_COMPOSITE_SYMBOL_LEN = 41;
         public const int MAX_EXCHANGE_SYMBOL = 21;
-        public const int MAX_MAX_FORWARD_CALCULATOR_SCRIPS = 49;
+        public const int MAX_MAX_FORWARD_CALCULATOR_SCRIPS = 50; // the CCIL forex spot batch (192.cs): CCILFOREXSpotProfileReq's 50 slots
         public const int MAX_PROFILE_COUNT = 50;
         public const int MAX_SCRIP_DESC = 65;
         public const int MAX_SHORTNAME = 11;
