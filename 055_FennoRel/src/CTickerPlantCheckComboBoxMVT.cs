@@ -77,6 +77,8 @@ namespace FennoRel
             m_objDropDown = new ToolStripDropDown();
             m_objDropDown.Padding = Padding.Empty;
             m_objDropDown.Items.Add(objHost);
+            // the box has the keys again once the list is closed
+            m_objDropDown.Closed += delegate { this.Focus(); };
             this.DropDown += new EventHandler(this.CTickerPlantCheckComboBoxMVT_DropDown);
         }
 
@@ -185,6 +187,8 @@ namespace FennoRel
                 m_objCheckedListBox.Size = new Size(this.DropDownWidth, nRows * m_objCheckedListBox.ItemHeight + 4);
                 m_objDropDown.Items[0].Size = m_objCheckedListBox.Size;
                 m_objDropDown.Show(this, 0, this.Height);
+                // the keys (Space checks) go to the list: Mono's drop-down leaves the focus in the box
+                m_objCheckedListBox.Focus();
             }
             catch (Exception objException)
             {

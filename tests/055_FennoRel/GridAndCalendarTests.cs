@@ -160,9 +160,10 @@ namespace Tests.FennoRel
             Assert.Equal("CRISIL, ICRA", objCombo.Text);
         }
 
-        // The opened list stands at the drop-down's top, all its rows in it (Mono centred it in its host: the last rows cut).
+        // The opened list stands at the drop-down's top, all its rows in it (Mono centred it in its host: the last rows cut),
+        // and takes the keys.
         [Fact]
-        public void CheckComboListOpensAtTheTopOfItsDropDown()
+        public void CheckComboListOpensAtTheTopOfItsDropDownAndTakesTheKeys()
         {
             using (Form objForm = new Form())
             {
@@ -177,6 +178,14 @@ namespace Tests.FennoRel
                 CheckedListBox objList = (CheckedListBox)typeof(CTickerPlantCheckComboBoxMVT)
                     .GetField("m_objCheckedListBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objCombo);
                 Assert.Equal(0, objList.Top);
+
+                // Space, handed as Mono's X11 driver hands a key, to the window with the focus: it checks the list's first
+                // item (the focus stayed in the box, which took the key).
+                IntPtr hFocus = (IntPtr)typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")
+                    .GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(Control.FromHandle(hFocus), new object[] { Message.Create(hFocus, 0x0102, (IntPtr)' ', IntPtr.Zero) });
+                Assert.True(objCombo.GetItemChecked(0));
             }
         }
 
