@@ -365,13 +365,15 @@ namespace TickerPlant_UI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(351, 425);
+            // A fixed border, not a MinimumSize and MaximumSize of 359x452: Mono scales the window and its controls to its
+            // font (DejaVu Sans, 7x14 against the 6x13 above) but not those two sizes, as Windows does, so the window stayed
+            // 359x452 and cut off its right column and the Close button.
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Controls.Add(this.m_GrpBoxAlerts);
             this.Icon = TickerPlant_Common.CCommonFunctions.GetIcon();
             this.KeyPreview = true;
             this.MaximizeBox = false;
-            this.MaximumSize = new System.Drawing.Size(359, 452);
             this.MinimizeBox = false;
-            this.MinimumSize = new System.Drawing.Size(359, 452);
             this.Name = "CFrmCreateAlerts";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Create Alerts";
