@@ -77,9 +77,10 @@ namespace TickerPlant_Common
         }
         public const int GeneralFeed = 47;
         public const int CSE = 59;
+        // GetConnectionOpenStatus()'s answer for an open link (1, as the other callers compare it)
         public enum CONNECTION_TYPES
         {
-            OPEN = 0
+            OPEN = 1
         }
         public enum BROADCAST_CONTROL_REQ_TYPE
         {

@@ -659,8 +659,8 @@ namespace BriroDor
 
                         //Get Market Depth Instances Count
                         objControlBCastDetail.GetMarketDepthInstancesCount(ref nMarketDeptCount);
-                        // A contract with market depth watchers is always requested, whatever the
-                        // monitor returned.
+                        // A contract with market depth watchers is left off the request: its depth
+                        // subscription already brings its touchlines (as ProcessCOMEXFAOCntrlBCast does).
                         if (nMarketDeptCount > 0)
                         {
                             nIsFilterScrip = (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.YES;
@@ -668,7 +668,8 @@ namespace BriroDor
                     }
                 }
 
-                if (nIsFilterScrip == (Int16)TickerPlant_UI.CFrmControlBCast.eFilter.YES)
+                // the monitor's answer for a contract not yet subscribed: it goes into the request
+                if (nIsFilterScrip == (Int16)CConstants.STATUS_SCRIP_BCAST_NONEXIST)
                 {
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].ExchangeSymbol = new byte[CGlobalVariables.SCRIP_ID_LEN];
                     objInfoFeedNYMEXFAOCntrlBCastReqMsg.NYMEXFAOProfileReq[nRequestInfoCount].FTCode = objInfoFeedNYMEXFAOProfileReq.FTCode;

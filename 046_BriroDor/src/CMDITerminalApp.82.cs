@@ -680,6 +680,45 @@ namespace BriroDor
 						}
 						break;
 					}
+					// The contributors' spot touchline (the index watch tool bar's USDINR, Forex Quote): stored, so that a
+					// window subscribing the scrip later gets it, and pushed as the other exchanges' touchlines are.
+					case 17:
+					{
+						if (instrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT && msgCode == CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL)
+						{
+							TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline cTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objresultStructure;
+							if (this.m_objTPContributorsDataInfo.AddOrUpdateTPContributorTouchlineInfo(cTPContributorsFOREXTouchline) == -1)
+							{
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " AddOrUpdateTPContributorTouchlineInfo() Failed <TPCONTRIBUTORS_FOREX_SPOT_TOUCHLINE>.", 1);
+							}
+							if (this.SendMarketWatchDataToAllActiveWindows(f_objresultStructure) == -1)
+							{
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " SendMarketWatchDataToAllActiveWindows() Failed <TPCONTRIBUTORS_FOREX_SPOT_TOUCHLINE>.", 1);
+								return;
+							}
+						}
+						break;
+					}
+					// CCIL's RBI NDS-OM touchline (the tool bar's 10Y G-sec yield, which it takes as an index): stored, then
+					// pushed to the index windows and the others, as the BSE indices are.
+					case 24:
+					{
+						if (instrumentType == (int)CCCILConstants.InfoFeedCCILInstrumentTypes.INFOFEED_CCIL_RBI_NDS_OM_INST && msgCode == enumCCIL.INFOFEED_RBINDSOM_TL)
+						{
+							CTickerPlantCCILRBINDSOMTouchline cTickerPlantCCILRBINDSOMTouchline = (CTickerPlantCCILRBINDSOMTouchline)f_objresultStructure;
+							if (this.m_objCCILDataInfo.AddorUpdateCCILRBINDSOMTouchlineInfo(cTickerPlantCCILRBINDSOMTouchline) == -1)
+							{
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " AddorUpdateCCILRBINDSOMTouchlineInfo() Failed <INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE>.", 1);
+								return;
+							}
+							if (this.SendIndicesDataToAllActiveWindows(f_objresultStructure) == -1 || this.SendMarketWatchDataToAllActiveWindows(f_objresultStructure) == -1)
+							{
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " Send...DataToAllActiveWindows() Failed <INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE>.", 1);
+								return;
+							}
+						}
+						break;
+					}
 					case 45:
 					{
 						switch (msgCode)

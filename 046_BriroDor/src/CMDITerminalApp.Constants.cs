@@ -963,8 +963,9 @@ namespace BriroDor
         }
         public static class COMMSERVINF_CMD
         {
-            public const int CCIL_RBINDSOM_DBL_PROFILE_REQ = 1;
-            public const int CCIL_RBINDSOM_PROFILE_REQ = 2;
+            // the feed's codes, as the delete requests of 185.cs note them for these codes + 1 (10089, 10051)
+            public const int CCIL_RBINDSOM_DBL_PROFILE_REQ = 10088;
+            public const int CCIL_RBINDSOM_PROFILE_REQ = 10050;
         }
         public static class CME_UI
         {
@@ -2047,7 +2048,7 @@ namespace BriroDor
         {
             public const int INFOFEED_BC_ANNOUNCEMENTS = 1;
             public const int INFOFEED_BC_ANNOUNCEMENTS_RT = 2;
-            public const int INFOFEED_BC_MARKETPICTURE = 3;
+            public const int INFOFEED_BC_MARKETPICTURE = TickerPlant_Common.CCommonTagConstants.TERMINAL_MSG_CODE_BSE; // the feed's market picture code
             public const int INFOFEED_BC_SENDERO_MARKETPICTURE = 4;
             public const int INFOFEED_BLOCKDEALINFO = 5;
             public const int INFOFEED_BSEEQ_ADDITIONALINDICESINFO = 6;
@@ -2379,13 +2380,13 @@ namespace BriroDor
         public static class enumCCIL
         {
             public const int INFOFEED_CALLSUITE_TL = 1;
-            public const int INFOFEED_CBLO_TL = 2;
+            public const int INFOFEED_CBLO_TL = (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILMsgCode.INFOFEED_CCIL_CBLO_TOUCHLINE_MSG_CODE;
             public const int INFOFEED_CROMS_NOMD_TL = 3;
             public const int INFOFEED_RBINDSCALLMONEY_NOMD_TL = 4;
             public const int INFOFEED_RBINDSCALLMONEY_TL = 5;
             public const int INFOFEED_RBINDSFOREX_TL = 6;
             public const int INFOFEED_RBINDSOM_NDSOM_NOMD_TL = 7;
-            public const int INFOFEED_RBINDSOM_TL = 8;
+            public const int INFOFEED_RBINDSOM_TL = (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILMsgCode.INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE; // the feed's codes (016)
             public const int INFOFEED_RBINDSREPO_TL = 9;
         }
         public static class enmInstrumentType_MCXSE
@@ -2574,13 +2575,14 @@ namespace BriroDor
             public const int INFOFEED_INSTRUMENTMASTERINFO = 4;
             public const int LAYOUT_INDEXADDITIONALINFO = 5;
         }
+        // the contributors' instrument types (030's ENUM_TP_INSTRUMENT_TYPE), as the Forex Quote's keys carry them
         public static class eMIOIS_FOREX_FORWARD_SEGMENTS
         {
-            public const int MIOIS_FOREX_SEGMENT_CROSSCURRENCY_SPOT_QUOTE = 1;
-            public const int MIOIS_FOREX_SEGMENT_FORWARD_QUOTE = 2;
-            public const int MIOIS_FOREX_SEGMENT_MIFOR_QUOTE = 3;
-            public const int MIOIS_FOREX_SEGMENT_MIOIS_QUOTE = 4;
-            public const int MIOIS_FOREX_SEGMENT_SPOT_QUOTE = 5;
+            public const int MIOIS_FOREX_SEGMENT_CROSSCURRENCY_SPOT_QUOTE = (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_CROSS_CURRENCY;
+            public const int MIOIS_FOREX_SEGMENT_FORWARD_QUOTE = (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD;
+            public const int MIOIS_FOREX_SEGMENT_MIFOR_QUOTE = (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_MIFOR;
+            public const int MIOIS_FOREX_SEGMENT_MIOIS_QUOTE = (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_MIOIS;
+            public const int MIOIS_FOREX_SEGMENT_SPOT_QUOTE = (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT;
         }
         public static class eMCXSXDifferentSegment
         {
@@ -2680,7 +2682,7 @@ namespace BriroDor
         {
             public const int FAO_LAYOUT_ADDITIONAL_INFO = 1;
             public const int INFOFEED_NOMD_TL = 2;
-            public const int INFOFEED_TL = 3;
+            public const int INFOFEED_TL = TickerPlant_Common.CCommonTagConstants.TERMINAL_MSG_CODE_NYMEX_FAO; // the feed's touchline code
         }
         public static class enumLME
         {
@@ -2725,7 +2727,7 @@ namespace BriroDor
         {
             public const int FAO_LAYOUT_ADDITIONAL_INFO = 1;
             public const int INFOFEED_NOMD_TL = 2;
-            public const int INFOFEED_TL = 3;
+            public const int INFOFEED_TL = TickerPlant_COMEX.CCOMEXConstants.INFOFEED_COMEX_TOUCHLINE_MSG_CODE; // the feed's touchline code
         }
         public static class enumBool
         {
@@ -2976,10 +2978,11 @@ namespace BriroDor
             public const int INTL_FOREX_SEGMENT_FORWARD_QUOTE = 1;
             public const int INTL_FOREX_SEGMENT_SPOT_QUOTE = 2;
         }
+        // the feed's international forex (12) and contributors' (17) segments, as the Forex Quote's keys carry them
         public static class eFOREX_SEGMENTS
         {
-            public const int INTL_FOREX_SEGMENT = 1;
-            public const int MIOIS_FOREX_SEGMENT = 2;
+            public const int INTL_FOREX_SEGMENT = 12;
+            public const int MIOIS_FOREX_SEGMENT = 17;
         }
         public static class eExchangeSegmentID
         {

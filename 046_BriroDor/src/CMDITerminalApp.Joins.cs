@@ -173,7 +173,7 @@ namespace BriroDor
         /// (m_objMasterDelegateToPumpData, which SendMarketWatchDataToAllActiveWindows raises): the
         /// calculators, option chain and greeks windows, tick watch, bond windows, the forex matrix
         /// and the LME and warehouse reports, each through the pump delegate its windows joined when
-        /// they opened. Each window's ProcessMessage decides whether the message concerns it. A
+        /// they opened, and the index watch tool bar's forex and commodity futures entries. Each window's ProcessMessage decides whether the message concerns it. A
         /// failing window is logged and the others still get the message.
         /// </summary>
         /// <returns>0 on success, -1 when the application is not initialised</returns>
@@ -241,6 +241,14 @@ namespace BriroDor
             if (null != m_objMasterDelegateToPumpDataToLMESummaryReportEvnt && -1 == m_objMasterDelegateToPumpDataToLMESummaryReportEvnt(f_objGeneralMessage))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "LME summary report ProcessMessage() Failed.", 1);
+            }
+            // the index watch tool bar's touchline entries (USDINR, GOLD, CRUDEOIL), whose snapshots its ProcessBCast hands
+            // here with no window, while it shows (as SendIndicesDataToAllActiveWindows hands it the indices)
+            int l_nSegmentId = f_objGeneralMessage.GetSegmentId();
+            if (m_MenuItemIndexWatch.Checked && (EnumExchangeCode.MDEX_TPC == l_nSegmentId || EnumExchangeCode.MDEX_COMEX == l_nSegmentId || EnumExchangeCode.MDEX_NYMEX == l_nSegmentId)
+                && -1 == IndexWatchToolBarProcessMessage(f_objGeneralMessage, l_nOnlineFlag))
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "IndexWatchToolBarProcessMessage() Failed.", 1);
             }
             return (0);
         }
@@ -496,10 +504,13 @@ namespace BriroDor
         /// (CNetworkToHostConversion) and filled into the class by the part's
         /// ConvertStructToClassInfo. Where a code has several layouts (the NSE market-depth
         /// touchlines), the message length picks the layout. Returns null for a message that no case
-        /// takes or that fails to convert. The code is the feed's (the header's): for NSE equity and MCX
-        /// the parts' wire codes (InfoFeedNSEEQMsgCode, CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE);
-        /// the class's own code (1, as CallBackOnMainThread switches on it) is set by ConvertStructToClassInfo.
-        /// The other segments still take the class codes, no file giving their wire codes.
+        /// takes or that fails to convert. The code is the feed's (the header's): for NSE equity and F&O and
+        /// MCX the parts' wire codes (InfoFeedNSEEQMsgCode, InfoFeedNSEFAOMsgCode, CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE),
+        /// for BSE, COMEX and NYMEX the feed's codes that CheckMessageIntegrity checks (CCommonTagConstants'
+        /// TERMINAL_MSG_CODE_BSE and _NYMEX_FAO, CCOMEXConstants.INFOFEED_COMEX_TOUCHLINE_MSG_CODE), for CCIL and the
+        /// contributors (their class codes are the feed's) 016's and 043's; the class's own code (as CallBackOnMainThread
+        /// switches on it) is set by ConvertStructToClassInfo. The other segments still take the class codes, no file giving
+        /// their wire codes.
         /// </summary>
         private CGeneralMessage ConvertBroadcastMessage(byte[] f_btMessage, int f_nMessageLen, int f_nSegmentId, int f_nInstrumentType, int f_nMsgCode)
         {
@@ -553,7 +564,8 @@ namespace BriroDor
                     case 2:
                         switch (f_nMsgCode)
                         {
-                            case 1:
+                            case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_TOUCHLINE_MSG_CODE:
+                            case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_TOUCHLINE_MD5_MSG_CODE:
                             {
                                 TickerPlant_NSE.CTickerPlantNSEFAOTouchline l_objMessage = new TickerPlant_NSE.CTickerPlantNSEFAOTouchline();
                                 if (f_nMessageLen == Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOMD5Touchline)))
@@ -574,7 +586,7 @@ namespace BriroDor
                                     return l_objMessage;
                                 }
                             }
-                            case 3:
+                            case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE:
                             {
                                 TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo l_objMessage = new TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo();
                                 {
@@ -625,7 +637,7 @@ namespace BriroDor
                             case enumBSE.INFOFEED_BSEEQ_MULTI_PA_REGULAR:
                             case enumBSE.INFOFEED_BSEEQ_MULTI_PA_INDEX:
                                 return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
-                            case 1:
+                            case enumBSE.INFOFEED_BC_MARKETPICTURE:
                             {
                                 TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo l_objMessage = new TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo();
                                 {
@@ -716,7 +728,7 @@ namespace BriroDor
             case 5:
                 switch (f_nMsgCode)
                 {
-                    case 1:
+                    case enumCOMEX.INFOFEED_TL:
                     {
                         TickerPlant_COMEX.CTickerPlantCOMEXTouchline l_objMessage = new TickerPlant_COMEX.CTickerPlantCOMEXTouchline();
                         {
@@ -730,7 +742,7 @@ namespace BriroDor
             case 8:
                 switch (f_nMsgCode)
                 {
-                    case 1:
+                    case enumNYMEX.INFOFEED_TL:
                     {
                         TickerPlant_NYMEX.CTickerPlantNYMEXTouchline l_objMessage = new TickerPlant_NYMEX.CTickerPlantNYMEXTouchline();
                         {
@@ -739,6 +751,27 @@ namespace BriroDor
                             return l_objMessage;
                         }
                     }
+                }
+                break;
+            case 17:
+                // the contributors' spot touchline (the index watch tool bar's USDINR, Forex Quote); its class code is
+                // the feed's (1, MSG_CODE_TOUCHLINE_DETAIL)
+                if (f_nInstrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT && f_nMsgCode == TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL)
+                {
+                    TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline l_objMessage = new TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline();
+                    TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline l_stInfo = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objTPContributorsDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                break;
+            case 24:
+                // CCIL's RBI NDS-OM touchline (the tool bar's 10Y G-sec yield)
+                if (f_nInstrumentType == (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILInstrumentTypes.INFOFEED_CCIL_RBI_NDS_OM_INST && f_nMsgCode == enumCCIL.INFOFEED_RBINDSOM_TL)
+                {
+                    TickerPlant_CCIL.CTickerPlantCCILRBINDSOMTouchline l_objMessage = new TickerPlant_CCIL.CTickerPlantCCILRBINDSOMTouchline();
+                    TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMTouchline l_stInfo = new TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMTouchline();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objCCILDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
                 }
                 break;
             case 45:

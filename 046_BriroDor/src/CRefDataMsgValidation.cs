@@ -9,12 +9,12 @@ namespace BriroDor
     {
         public enum ENUM_TERMINAL_CONFIGURATION
         {
-            INSTRUMENT_TYPE_ORDINARY_SHARE = 0,
+            INSTRUMENT_TYPE_ORDINARY_SHARE = 1, // BSE equity's instrument type (053's BSEInstrumentType.BSE_NORMAL)
             INSTRUMENT_TYPE_ETF = 1,
             MASTER_DATA_SUBSCRIPTION_OPTION_FULL_BROADCAST = 2,
             BSEEQ_CONTROL_ADD_FIXED_DATA = 3,
             BSEEQ_CONTROL_BROADCAST_SCRIP_REQUEST = 4,
-            RT_MSG_COUNT_AT_ONE_TIME = 5,
+            RT_MSG_COUNT_AT_ONE_TIME = 50, // the SizeConst of tagInfoFeedBSEEQCntrlBCastReqMsg.BSEEQProfileReq
             MASTER_DATA_SUBSCRIPTION_OPTION_FIXED_ONLY = 6,
             DO_PRIVILEGE_BROADCAST = 7,
             MASTER_DATA_SUBSCRIPTION_OPTION_ADDITIONAL_DEMAND = 8,
@@ -34,7 +34,7 @@ namespace BriroDor
         }
         public enum ENUM_SEGMENT
         {
-            CASH_MARKET = 0
+            CASH_MARKET = 3 // the feed's BSE segment
         }
     }
 }

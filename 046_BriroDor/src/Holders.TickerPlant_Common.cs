@@ -316,8 +316,9 @@ namespace TickerPlant_Common
         // The control-broadcast types as the monitor and the literal-numbered callers (163.cs, 225.cs) take them:
         // fixed (market watch) 1, the other windows' 2, the type 3 that also drops the non-fixed instance (234.cs
         // follows 225.cs's TYPE_3 / TYPE_1 / TYPE_2 pattern with MarketDepthBCast / FixedBCast / MWLocalSubscribe).
-        // NORMAL_BCAST_CONTROL_TYPE is only the windows' ProcessMessage flag (169.cs).
-        public const int NORMAL_BCAST_CONTROL_TYPE = 1;
+        // NORMAL_BCAST_CONTROL_TYPE is only the windows' ProcessMessage flag (169.cs): the snapshot's, 0, as the other
+        // exchanges' touchline steps hand it (a window adds a row for it; 1 refreshes only the rows it holds).
+        public const int NORMAL_BCAST_CONTROL_TYPE = 0;
         public const int FixedBCast = CConstants.CONTROL_BCAST_ADD;
         public const int MWLocalSubscribe = 2;
         public const int MarketDepthBCast = 3;
@@ -817,7 +818,7 @@ namespace TickerPlant_Common
     {
         public const int FAO = 1;
         public const int EQ = 2;
-        public const int INSTRUMENT_TYPE_CASH = 3;
+        public const int INSTRUMENT_TYPE_CASH = 1; // the contributors' spot (030's TP_FOREX_SPOT), as their spot scrips are keyed
         public const int LORVADEX_INST_INTL = 4;
         public const int INTL_FX_Spot = 5;
         public const int TP_CONTRIBUTORS_TDR = 6;
@@ -1119,7 +1120,7 @@ namespace TickerPlant_Common
     {
         public static class LORVADEX_SEGMENT_TYPES
         {
-            public const int COMEX_FAO = 2;
+            public const int COMEX_FAO = 5; // the feed's COMEX segment
             public const int NYMEX_FAO = 8; // the feed's NYMEX segment
         }
         public static class LORVADEX_INSTRUMENT_TYPES

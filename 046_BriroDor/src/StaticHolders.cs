@@ -153,7 +153,7 @@ namespace BriroDor
     public static class EnumExchangeType
     {
         public const int FAO = 1;
-        public const int EXCHANGE_TPCONTRIBUTOR_FOREX = 2;
+        public const int EXCHANGE_TPCONTRIBUTOR_FOREX = 17; // the feed's contributors segment, as their scrip masters and touchlines carry it
         public const int CASH = 3;
         public const int COMMODITY = 4;
         public const int FUTURE = 5;
@@ -746,15 +746,15 @@ namespace BriroDor
         }
         public enum EnumInstrumentTypeFX_IN_INTL_FOREX
         {
-            ENUM_IT_FX_IN_INTL_FOREX_SPOT = 0
+            ENUM_IT_FX_IN_INTL_FOREX_SPOT = (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT // the tool bar's segment 17 (contributors) case
         }
         public enum EnumMessageCodesIN_CCIL
         {
-            ENUM_MSGCODE_IN_CCIL_RBI_NDSOM_TOUCHLINE = 0
+            ENUM_MSGCODE_IN_CCIL_RBI_NDSOM_TOUCHLINE = (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILMsgCode.INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE
         }
         public enum EnumInstrumentTypeIN_NYMEX
         {
-            ENUM_IT_IN_NYMEX_FAO_OPEN = 0
+            ENUM_IT_IN_NYMEX_FAO_OPEN = 1 // NYMEX futures, as the tool bar's request (LORVADEX_INSTRUMENT_TYPES.STOCKS) names them
         }
         public enum EnumMessageCodesCommodity_IN_MCX_SX
         {
@@ -766,11 +766,11 @@ namespace BriroDor
         }
         public enum EnumInstrumentTypeIN_CCIL
         {
-            ENUM_IT_IN_CCIL_WI_OPEN = 0
+            ENUM_IT_IN_CCIL_WI_OPEN = (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILInstrumentTypes.INFOFEED_CCIL_RBI_NDS_OM_INST
         }
         public enum EnumInstrumentTypeIN_COMEX
         {
-            ENUM_IT_IN_COMEX_FAO_OPEN = 0
+            ENUM_IT_IN_COMEX_FAO_OPEN = (int)TickerPlant_COMEX.CCOMEXConstants.InfoFeedCOMEXInstrumentTypes.INFOFEED_COMEX_FAO_INST
         }
         public enum EnumInstrumentTypeIN_NSE
         {

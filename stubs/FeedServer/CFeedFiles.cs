@@ -296,10 +296,12 @@ namespace FeedServer
             return Convert.ChangeType(f_strValue, f_objType, CultureInfo.InvariantCulture);
         }
 
-        // The value of a top-level field as the subscription key writes it: text for a byte array, else the number.
+        // The value of a field (nested with '.') as the subscription key writes it: text for a byte array, else the number.
         internal static string KeyText(object f_objBoxed, string f_strField)
         {
-            object l_objValue = f_objBoxed.GetType().GetField(f_strField).GetValue(f_objBoxed);
+            object l_objValue = f_objBoxed;
+            foreach (string l_strName in f_strField.Split('.'))
+                l_objValue = l_objValue.GetType().GetField(l_strName).GetValue(l_objValue);
             byte[] l_btValue = l_objValue as byte[];
             if (null != l_btValue)
             {

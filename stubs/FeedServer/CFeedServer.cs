@@ -10,7 +10,8 @@
 // - User log-on (tagInfoFeedUserLogOnRequest): tagInfoFeedUserLogOnResponse with the user's error code, reply text,
 //   category, status and segment privileges from the users file (or its refusal); the time zone, day-light saving and
 //   language of the request; the server's clock.
-// - Control-broadcast requests of the exchanges in CFeedExchange.All (NSE equity, MCX futures): each scrip added on a
+// - Control-broadcast requests of the exchanges in CFeedExchange.All (NSE equity and F&O, BSE equity, MCX, COMEX and NYMEX
+//   futures, the contributors' forex spot, CCIL's RBI NDS-OM): each scrip added on a
 //   logged-on connection gets the last touchline of the touchlines file for it, and every line for it added to the
 //   file later (the file is polled); a delete request ends the subscription.
 // Users file, one record a line ('#' comments):
@@ -19,11 +20,14 @@
 //   refuse|unknown|ERRORCODE|REPLYTEXT     refuse|password|ERRORCODE|REPLYTEXT
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
-//   before its touchlines); FIELD: a field of its structure (tagInfoFeedNSEEQTouchline, tagInfoFeedNSEEQMD5Touchline,
-//   tagInfoFeedMCXTouchline, tagInfoFeedMCXFAOAdditionalInfo) by name, nested with '.', array elements with [i]; a scrip
-//   is named by the fields of its request record (NSEEQ: FTCode, Series, MarketType; MCX: FTCode,
-//   IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice; MCXDETAILS: FTCode,
-//   IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice).
+//   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
+//   TPCSPOT, COMEX, NYMEX, CCILNDSOM; FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
+//   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
+//   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
+//   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
+//   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
 //   InfoFeedNSEEQBestBuySellExtended[0..3] (levels 2-5), MCX's InfoFeedMCXBestBid[0..4] and InfoFeedMCXBestAsk[0..4];
 //   NSEEQ's structure has level 1 only.
@@ -64,6 +68,7 @@ namespace FeedServer
         internal int m_nRequestInstrumentType;
         internal Type m_objRequestType;
         internal string m_strRecordsField;
+        internal string m_strCountField = "NoOfRecords";    // the request's number of records
         internal int[] m_nAddCodes;
         internal int[] m_nDeleteCodes;
         internal Type m_objTouchlineType;
@@ -71,7 +76,7 @@ namespace FeedServer
         internal int m_nInstrumentType;
         internal int m_nMsgCode;
         internal string[] m_strKeepOrder;   // fields the terminal's converter leaves in the order they come
-        internal string[] m_strKeyFields;   // the message's names of the request record's fields (null: the same names)
+        internal string[] m_strKeyFields;   // the message's names (nested with '.') of the request record's fields (null: the same names)
         internal bool m_bDetails;           // a scrip's details, sent before its touchline to a terminal adding it
 
         internal static readonly CFeedExchange[] All = new CFeedExchange[]
@@ -133,6 +138,105 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "FTCode", "IdentifierOfTheUnderlying", "OptionType", "ExpiryDate", "StrikePrice" },
                 m_bDetails = true
+            },
+            // CMDITerminalApp.154.cs ProcessNSEFAOCntrlBCast: NSE F&O, segment 4, instrument 2, add codes 10012 and 10306
+            // (the option windows' subscriptions). The touchline: INFOFEED_NSEFAO_TOUCHLINE_MSG_CODE, tagInfoFeedNSEFAOTouchline
+            // (057).
+            new CFeedExchange
+            {
+                m_strName = "NSEFAO", m_strKeyName = "NSEFAO",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg), m_strRecordsField = "NSEFAOProfileReq",
+                m_nAddCodes = new int[] { 10012, 10306 }, m_nDeleteCodes = new int[0],
+                m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOTouchline),
+                m_nSegmentId = 4, m_nInstrumentType = 2,
+                m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_TOUCHLINE_MSG_CODE,
+                m_strKeepOrder = new string[0]
+            },
+            // The same NSE F&O contracts' open interest (the option windows' OI columns): INFOFEED_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE,
+            // tagInfoFeedNSEFAOOpenInterestInfo (057), sent with the contract's touchline as its details are.
+            new CFeedExchange
+            {
+                m_strName = "NSEFAOOI", m_strKeyName = "NSEFAO",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg), m_strRecordsField = "NSEFAOProfileReq",
+                m_nAddCodes = new int[] { 10012, 10306 }, m_nDeleteCodes = new int[0],
+                m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOOpenInterestInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 2,
+                m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE,
+                m_strKeepOrder = new string[0],
+                m_bDetails = true
+            },
+            // CMDITerminalApp.142.cs ProcessBSECntrlBCast / ProcessBSEEQDelBCastRequest: BSE equity, segment and instrument
+            // type CRefDataMsgValidation's CASH_MARKET (3) and INSTRUMENT_TYPE_ORDINARY_SHARE (1), add codes 3 and 4, delete
+            // codes 11 and 12 (046's own). The touchline: the feed's market picture (043's TERMINAL_MSG_CODE_BSE),
+            // tagInfoFeedBSEEQMarketPictureInfo (053), the scrip's FTCode in its MarketPictureDetail.
+            new CFeedExchange
+            {
+                m_strName = "BSEEQ", m_strKeyName = "BSEEQ",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQCntrlBCastReqMsg), m_strRecordsField = "BSEEQProfileReq",
+                m_nAddCodes = new int[] { 3, 4 }, m_nDeleteCodes = new int[] { 11, 12 },
+                m_objTouchlineType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQMarketPictureInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = CCommonTagConstants.TERMINAL_MSG_CODE_BSE,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "MarketPictureDetail.FTCode" }
+            },
+            // CMDITerminalApp.169.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot
+            // (USDINRCOMP: the index watch tool bar, Forex Quote), segment 17, instrument 1 (030's TP_FOREX_SPOT), add code 2
+            // and delete code 1 (046's EnumFORWARDTransactionCode), its count NumberOfRecords. The touchline: code 1 (030's
+            // FOREX_MC), tagInfoFeedTPContributorsFOREXTouchline (030).
+            new CFeedExchange
+            {
+                m_strName = "TPCSPOT", m_strKeyName = "TPCSPOT",
+                m_nRequestSegmentId = 17, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXSpotCntrlBCastReqMsg), m_strRecordsField = "TPContributorsFOREXSpotProfileReq",
+                m_strCountField = "NumberOfRecords",
+                m_nAddCodes = new int[] { 2 }, m_nDeleteCodes = new int[] { 1 },
+                m_objTouchlineType = typeof(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline),
+                m_nSegmentId = 17, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_TPContributors.CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.149.cs ProcessCOMEXFAOCntrlBCast (add codes 10242 and 10021) and 150.cs
+            // ProcessCOMEXFAODelBCastRequest (delete codes 0 and 1, 046's LORVADEX_MESSAGE_CODES): COMEX futures (the tool
+            // bar's GOLD), segment 5, instrument 1. The touchline: INFOFEED_COMEX_TOUCHLINE_MSG_CODE, tagInfoFeedCOMEXTouchline (066).
+            new CFeedExchange
+            {
+                m_strName = "COMEX", m_strKeyName = "COMEX",
+                m_nRequestSegmentId = 5, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_COMEX.tagInfoFeedCOMEXFAOCntrlBCastReqMsg), m_strRecordsField = "COMEXFAOProfileReq",
+                m_nAddCodes = new int[] { 10242, 10021 }, m_nDeleteCodes = new int[] { 0, 1 },
+                m_objTouchlineType = typeof(TickerPlant_COMEX.tagInfoFeedCOMEXTouchline),
+                m_nSegmentId = 5, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_COMEX.CCOMEXConstants.INFOFEED_COMEX_TOUCHLINE_MSG_CODE,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.150.cs ProcessNYMEXFAOCntrlBCast (add codes 3 and 4, 046's LORVADEX_MESSAGE_CODES) and
+            // BroadCastApp.cs ProcessNYMEXFAODelBCastRequest (add 1, delete 2): NYMEX futures (the tool bar's CRUDEOIL), segment
+            // 8, instrument 1. The touchline: the feed's code (043's TERMINAL_MSG_CODE_NYMEX_FAO), tagInfoFeedNYMEXTouchline (012).
+            new CFeedExchange
+            {
+                m_strName = "NYMEX", m_strKeyName = "NYMEX",
+                m_nRequestSegmentId = 8, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_NYMEX.tagInfoFeedNYMEXFAOCntrlBCastReqMsg), m_strRecordsField = "NYMEXFAOProfileReq",
+                m_nAddCodes = new int[] { 3, 4, 1 }, m_nDeleteCodes = new int[] { 2 },
+                m_objTouchlineType = typeof(TickerPlant_NYMEX.tagInfoFeedNYMEXTouchline),
+                m_nSegmentId = 8, m_nInstrumentType = 1, m_nMsgCode = CCommonTagConstants.TERMINAL_MSG_CODE_NYMEX_FAO,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.185.cs ProcessCCILRBINDSOMCntrlBCast / ProcessCCILRBINDSOMDelBcast: CCIL's RBI NDS-OM (the tool
+            // bar's 10Y G-sec yield), segment 24, instrument 1, add codes 10088 and 10050 (046's COMMSERVINF_CMD), delete codes
+            // those + 1. The touchline: INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE, tagInfoFeedCCILRBINDSOMTouchline (016).
+            new CFeedExchange
+            {
+                m_strName = "CCILNDSOM", m_strKeyName = "CCILNDSOM",
+                m_nRequestSegmentId = 24, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMCntrlBCastReqMsg), m_strRecordsField = "CCILRBINDSOMProfileReq",
+                m_nAddCodes = new int[] { 10088, 10050 }, m_nDeleteCodes = new int[] { 10089, 10051 },
+                m_objTouchlineType = typeof(TickerPlant_CCIL.tagInfoFeedCCILRBINDSOMTouchline),
+                m_nSegmentId = 24, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILMsgCode.INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE,
+                m_strKeepOrder = new string[0]
             },
         };
 
@@ -404,7 +508,7 @@ namespace FeedServer
                 return;
             }
             object l_objRequest = CFeedWire.FromNetwork(f_objExchange.m_objRequestType, f_btMessage, 0, f_btMessage.Length);
-            int l_nRecords = (int)f_objExchange.m_objRequestType.GetField("NoOfRecords").GetValue(l_objRequest);
+            int l_nRecords = Convert.ToInt32(f_objExchange.m_objRequestType.GetField(f_objExchange.m_strCountField).GetValue(l_objRequest));
             Array l_objRecords = (Array)f_objExchange.m_objRequestType.GetField(f_objExchange.m_strRecordsField).GetValue(l_objRequest);
             int l_nRecordSize = Marshal.SizeOf(l_objRecords.GetType().GetElementType());
             int l_nFixedSize = (int)Marshal.OffsetOf(f_objExchange.m_objRequestType, f_objExchange.m_strRecordsField);

@@ -257,7 +257,7 @@ namespace Tests.BriroDor
         // The index watch tool bar's GOLD and CRUDEOIL: the front futures of the COMEX and NYMEX masters that the masters
         // download serves (046_BriroDor/Masters), which the tool bar asks for its COMEX and NYMEX entries; and its USDINR:
         // the contributors' spot scrip USDINRCOMP (FT code 6069) of the shipped spot master, loaded as the log-on loads it
-        // (a user with the contributors' spot, 17:19, and their forex touchlines, 2:3).
+        // (a user with the contributors' spot, 17:19, and their forex touchlines, 17:1).
         [Fact]
         public void IndexWatchToolBarAsksTheServedGoldAndCrudeOilFuturesAndTheShippedUsdInr()
         {
@@ -283,7 +283,7 @@ namespace Tests.BriroDor
             Assert.Equal("8|1|8001|F:CL\\G27", m_objMain.Get<string>("l_strNymexKey"));
 
             tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
-            foreach (int[] arrPair in new[] { new[] { 17, 19 }, new[] { 2, 3 } })
+            foreach (int[] arrPair in new[] { new[] { 17, 19 }, new[] { 17, 1 } })
             {
                 stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = arrPair[0];
                 stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].InstrumentType = arrPair[1];
