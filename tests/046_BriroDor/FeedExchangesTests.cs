@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using TickerPlant_UI;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The exchanges beside NSE equity and MCX that the feed stand-in answers (NSE options with their open interest, BSE
+    // equity, COMEX, NYMEX, the contributors' forex spot, CCIL NDS-OM), logged on as FeedTests logs on, with user full. A
+    // class of its own (a process of its own in test.sh): the masters that these log-ons load (BSE equity, NSE F&O) stay
+    // in the symbol search's static list, which FeedTests' search of DEMO's masters would list.
+    public class FeedExchangesTests
+    {
+        // Masters that the log-on's download serves (046_BriroDor/Masters), put where it puts them.
+        private sealed class ServedMasters : IDisposable
+        {
+            private readonly List<string> m_lstCopied = new List<string>();
+
+            public ServedMasters(params string[] f_arrNames)
+            {
+                foreach (string strName in f_arrNames)
+                    foreach (string strTarget in new[] { "MarketViewTerminalMasters\\", Application.StartupPath + "\\MarketViewTerminalMasters\\" })
+                    {
+                        File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/Masters/" + strName + ".dbf")), strTarget + strName + ".dbf", true);
+                        m_lstCopied.Add(strTarget + strName + ".dbf");
+                    }
+            }
+
+            public void Dispose()
+            {
+                m_lstCopied.ForEach(File.Delete);
+            }
+        }
+
+        // The index watch tool bar of a user with those segments: USDINR (the contributors' USDINRCOMP), GOLD and CRUDEOIL
+        // (the served masters' front COMEX and NYMEX futures) and the 10Y G-sec yield (CCIL NDS-OM) show the feed's
+        // touchlines, and then the next lines of the file.
+        [Fact]
+        public void IndexWatchToolBarShowsTheFeedsForexGoldCrudeOilAndYield()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (ServedMasters objServed = new ServedMasters("COMEXScripMaster", "NYMEXScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                // the tool bar that FULL's log-on loads (its default list, "3~2~9~4", reads as these four entries), whatever
+                // this user's saved preferences list
+                objTerminal.App.m_ArrayListToolBarItems.Clear();
+                objTerminal.App.m_ArrayListToolBarItems.AddRange(new[] { global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_FOREX_CONTRIBUTORS_INDICES,
+                    global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_COMEX_INDICES, global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_NYMEX_INDICES, global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_CCIL_INDICES });
+                objTerminal.App.LoadIndexWatchToolBar();
+                Func<string> objShown = () => string.Join(" ", new[] { "m_ButtonUSDINRValue", "m_ButtonGOLDValue", "m_ButtonCRUDEValue", "m_ButtonBank10YGSecYield" }
+                    .Select(b => FormFields.Get<ToolStripButton>(objTerminal.App, b).Text));
+                FeedTests.WaitFor(() => objShown() == "83.2450(+0.0550) 2345.6000(+6.5000) 78.4200(+0.4700) 6.8123 (+0.0143)", 30000);
+                File.AppendAllText(objTerminal.TouchlinesFile,
+                    "TPCSPOT|FTCode=6069|CompositeSymbol=USDINRCOMP|PriceMultiplier=0.0001|InfoFeedTPContributorsFOREXOHLC.ClosePrice=831200|PreviousCloseRate=831900\n" +
+                    "COMEX|FTCode=5001|ExchangeSymbol=F:GC\\G27|PriceMultiplier=0.01|InfoFeedCOMEXOHLC.CloseRate=235010|PreviousCloseRate=233910\n" +
+                    "NYMEX|FTCode=8001|ExchangeSymbol=F:CL\\G27|PriceMultiplier=0.01|InfoFeedNYMEXOHLC.CloseRate=7760|PreviousCloseRate=7795\n" +
+                    "CCILNDSOM|FTCode=5601|Instrument=CGXX|SettlementIndicator=T1XX|InstrumentShortDescription=10Y GSEC YLD|MarketType=CONT|BookIndicator=RGLR|" +
+                    "SymbolType=89|LastTradeYieldRate=67890|PreviousCloseYieldRate=67980\n");
+                FeedTests.WaitFor(() => objShown() == "83.1200(-0.0700) 2350.1000(+11.0000) 77.6000(-0.3500) 6.7890 (-0.0090)", 20000);
+            }
+        }
+
+        // Markets -> Forex Quote, USDINRCOMP.FX chosen in its symbol search: the contributors' spot row shows the feed's bid
+        // and ask, and those of the next line.
+        [Fact]
+        public void ForexQuoteShowsTheContributorsUsdInrFromTheFeed()
+        {
+            const string USDINR_KEY = "17|1|6069|USDINRCOMP";
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemForexQuote").PerformClick();
+                FrmForexQuote objQuote = objTerminal.App.MdiChildren.OfType<FrmForexQuote>().Single();
+                FormFields.Call(objQuote, "m_objTickerPlantPanelSymblSearch_m_EventDataProcess", USDINR_KEY, "USDINRCOMP.FX");
+                ListView objRows = FormFields.Get<ListView>(objQuote, "m_ListViewFOREXQuotes");
+                Func<string> objShown = () => objRows.Items.IndexOfKey(USDINR_KEY) < 0 ? null : objRows.Items[USDINR_KEY].SubItems[1].Text + " " + objRows.Items[USDINR_KEY].SubItems[2].Text;
+                FeedTests.WaitFor(() => objShown() == "83.2400 83.2500", 20000);
+                File.AppendAllText(objTerminal.TouchlinesFile, "TPCSPOT|FTCode=6069|CompositeSymbol=USDINRCOMP|PriceMultiplier=0.0001|BestBuyOrderPrice=831150|BestSellOrderPrice=831250|" +
+                    "InfoFeedTPContributorsFOREXOHLC.ClosePrice=831200|PreviousCloseRate=831900\n");
+                FeedTests.WaitFor(() => objShown() == "83.1150 83.1250", 20000);
+            }
+        }
+
+        // RELIANCE.BSE added to a market watch: its row shows the feed's BSE market picture, and the next one.
+        [Fact]
+        public void BSEScripAddedToAMarketWatchShowsTheFeedsMarketPicture()
+        {
+            const string RELIANCE_BSE_KEY = "3|1|500325";
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (ServedMasters objServed = new ServedMasters("BSEEQScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                CfrmMarketWatch objWatch = FeedTests.OpenWatch(objTerminal);
+                FormFields.Call(objWatch, "m_objLorvaDexPanelSymblSearch_m_EventDataProcess", RELIANCE_BSE_KEY, "RELIANCE.BSE");
+                int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
+                Func<string> objLTP = () => objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_BSE_KEY] is m_stSubitem[] arrCells ? arrCells[nLTP].text : null;
+                FeedTests.WaitFor(() => objLTP() == "2451.00", 20000);
+                File.AppendAllText(objTerminal.TouchlinesFile, "BSEEQ|MarketPictureDetail.FTCode=500325|MarketPictureDetail.InfoFeedBSEOHLC.CloseRate=246300|MarketPictureDetail.PreviousCloseRate=243050\n");
+                FeedTests.WaitFor(() => objLTP() == "2463.00", 20000);
+            }
+        }
+
+        // Ticker Intelligence -> Option OI, IV and Greeks, NSE OPTSTK RELIANCE and its expiry (the served NSE options master's)
+        // applied: the chain of the data web service's data set (the report data sets that run.sh serves), each contract's
+        // open interest from the feed and its implied volatility and greeks solved from the feed's touchline and RELIANCE's
+        // spot; a next touchline and open interest of the 2450 call change them.
+        [Fact]
+        public void OptionIVAndGreeksShowsTheOptionsOpenInterestAndGreeksFromTheFeed()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (ServedMasters objServed = new ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "optionIVAndGreekToolStripMenuItem").PerformClick();
+                    CFrmOptionIVandGreek objWindow = objTerminal.App.MdiChildren.OfType<CFrmOptionIVandGreek>().Single();
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxInstrument").SelectedItem = "OPTSTK";
+                    ComboBox objSymbol = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSymbol");
+                    objSymbol.SelectedIndex = 1;
+                    Assert.Equal("RELIANCE", objSymbol.Text);
+                    ComboBox objExpiry = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExpiry");
+                    objExpiry.SelectedIndex = 1;
+                    Assert.Equal("26 DEC 2030", objExpiry.Text);
+                    WindowDriver.Click(objWindow, "m_BtnApply");
+                    // the 2450 call, the middle row
+                    DataGridView objCalls = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Call");
+                    Func<string, string> objCell = c => objCalls.Rows.Count < 2 ? "" : Convert.ToString(objCalls.Rows[1].Cells[c].Value);
+                    FeedTests.WaitFor(() => objCell("nOpenInterest") == "245000" && objCell("nLTP") == "585.00" && objCell("NIMPLIED_VOLATILITY") != "", 30000);
+                    string strVolatility = objCell("NIMPLIED_VOLATILITY"), strDelta = objCell("NDELTA");
+                    Assert.InRange(Convert.ToDouble(strVolatility), 20, 40);
+                    Assert.InRange(Convert.ToDouble(strDelta), 0.5, 0.8);
+                    Assert.NotEqual("", objCell("NGAMMA") + objCell("NTHETA") + objCell("NVEGA"));
+
+                    File.AppendAllText(objTerminal.TouchlinesFile,
+                        "NSEFAOOI|FTCode=2885|Instrument=OPTSTK|ExpiryDate=1924473600|StrikePrice=245000|OptionType=CE|MarketType=N|OpenInterest=251500\n" +
+                        "NSEFAO|FTCode=2885|Instrument=OPTSTK|ExpiryDate=1924473600|StrikePrice=245000|OptionType=CE|MarketType=N|LastTradedPrice=61500|TotalTradedQty=6500|" +
+                        "InfoFeedNSEFAOOHLC.ClosingPrice=61500\n");
+                    FeedTests.WaitFor(() => objCell("nOpenInterest") == "251500" && objCell("nLTP") == "615.00", 20000);
+                    Assert.True(Convert.ToDouble(objCell("NIMPLIED_VOLATILITY")) > Convert.ToDouble(strVolatility));
+                    Assert.NotEqual(strDelta, objCell("NDELTA"));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+    }
+}
