@@ -25,8 +25,10 @@ namespace Tests.BriroDor
             "refuse|unknown|101|Invalid User Id.\n" +
             "refuse|password|102|Invalid Password.\n" +
             "user|demo|demo123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1\n" +
-            // with two of the Dow Jones news instrument types (segment 1) that the news requests list (205.cs)
-            "user|full|full123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,2:1:0:1,1:0:0:1,1:1:0:1\n";
+            // also NSE F&O, BSE equity, the contributors' forex spot (its master, 17:19, which the masters' download keeps
+            // for 17:3, and touchlines, 17:1), COMEX, NYMEX and CCIL NDS-OM, and two of the Dow Jones news instrument types
+            // (segment 1) that the news requests list (205.cs)
+            "user|full|full123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,4:2:0:1,3:1:0:1,2:1:0:1,17:19:0:1,17:3:0:1,17:1:0:1,5:1:0:1,8:1:0:1,24:1:0:1,1:0:0:1,1:1:0:1\n";
 
         private const string INFY_KEY = "4|1|1594|EQ|N";
 
@@ -261,16 +263,16 @@ namespace Tests.BriroDor
 
         // The example feed (046_BriroDor/FeedData/touchlines.txt) added to the stand-in's file and the start folder's
         // masters put where the build puts them (ShippedMastersTests.Masters), the log-on and its masters' loading done.
-        private static void LogOnWithTheExampleFeed(Terminal f_objTerminal)
+        internal static void LogOnWithTheExampleFeed(Terminal f_objTerminal, string f_strUserId = "demo", string f_strPassword = "demo123")
         {
             File.AppendAllText(f_objTerminal.TouchlinesFile, File.ReadAllText(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/touchlines.txt"))));
-            f_objTerminal.LogOn("demo", "demo123");
+            f_objTerminal.LogOn(f_strUserId, f_strPassword);
             WaitFor(() => FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, "m_MenuItemMarket").Enabled, 60000);
             WaitFor(() => FormFields.Get<bool>(f_objTerminal.App, "m_bDownloadByThreadCompleted"), 60000);
         }
 
         // Markets -> Market Watch, hidden (not painted, as above)
-        private static CfrmMarketWatch OpenWatch(Terminal f_objTerminal)
+        internal static CfrmMarketWatch OpenWatch(Terminal f_objTerminal)
         {
             FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
             CfrmMarketWatch objWatch = f_objTerminal.App.MdiChildren.OfType<CfrmMarketWatch>().Single();
