@@ -11,8 +11,7 @@ cd tests/bin/Debug
 cp tests.dll.config xunit.console.exe.config
 # Runner processes: 031's windows in one, the rest but 046 in another, and one for each class of the main program's
 # (046): windows
-# that a test leaves behind keep their timers and waiting requests in the process, and in one process of all the windows
-# they slowed the later windows' replies past their tests' waits; a started main program (its preferences and settings,
+# that a test leaves behind keep their timers in the process; a started main program (its preferences and settings,
 # kept in statics) changes how the other parts' windows show, and its timers and workspace stay in its process: each
 # class of 046's tests runs in a process of its own, in a fixed order.
 status=0

@@ -83,6 +83,12 @@ namespace TickerPlant_UI
         /// </summary>
         public void StartAsyncProcess()
         {
+            // A window that is gone asks nothing: it never gets a handle again, and its request would wait for one on a
+            // pool thread for good (its refresh timer ticks on after it is disposed, or is started again by a late reply).
+            if (IsDisposed)
+            {
+                return;
+            }
             try
             {
                 // Cleared on every attempt; only a failure in BeforeProcessFunctionAsync sets it

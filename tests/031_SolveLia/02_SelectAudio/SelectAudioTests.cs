@@ -76,6 +76,7 @@ namespace Tests.SolveLia
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(20);
                 }
+                Assert.True(objStreaming.Visible && File.Exists(strClipFile), "Waited 15 s for what did not come: the streaming label and " + strClipFile);
 
                 // The list request names the entitled categories (Equity 1, Forex 3) with no time stamp yet; the clip
                 // request names the clip, the time stamp and size the list gave it (tags: name 1, time 2, operation 3, size 4).

@@ -58,7 +58,7 @@ namespace Tests.SolveLia.TickWatch
             return objTouchline;
         }
 
-        private static void PumpUntil(Func<bool> f_objDone)
+        private static void PumpUntil(Func<bool> f_objDone, [System.Runtime.CompilerServices.CallerArgumentExpression("f_objDone")] string f_strAwaited = "")
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(10);
             while (!f_objDone() && DateTime.Now < dtEnd)
@@ -66,6 +66,7 @@ namespace Tests.SolveLia.TickWatch
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+            Xunit.Assert.True(f_objDone(), "Waited 10 s for what did not come: " + f_strAwaited);
         }
 
         [Fact]

@@ -55,13 +55,14 @@ namespace Tests.SolveLia
             TickerPlant_UI.CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
         }
 
-        public static void Wait(Func<bool> f_fnDone)
+        public static void Wait(Func<bool> f_fnDone, [System.Runtime.CompilerServices.CallerArgumentExpression("f_fnDone")] string f_strAwaited = "")
         {
             for (DateTime dtEnd = DateTime.Now.AddSeconds(20); !f_fnDone() && DateTime.Now < dtEnd; )
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
+            Xunit.Assert.True(f_fnDone(), "Waited 20 s for what did not come: " + f_strAwaited);
         }
 
         // The dark (text) pixels that a control draws in a part of itself, as it paints on the screen.

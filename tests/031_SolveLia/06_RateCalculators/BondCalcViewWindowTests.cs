@@ -55,7 +55,7 @@ namespace Tests.SolveLia.RateCalculators
             return (int)(new DateTime(2027, 10, 14) - new DateTime(1980, 1, 1)).TotalSeconds;
         }
 
-        internal static void PumpUntil(Func<bool> f_objDone)
+        internal static void PumpUntil(Func<bool> f_objDone, [System.Runtime.CompilerServices.CallerArgumentExpression("f_objDone")] string f_strAwaited = "")
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(10);
             while (!f_objDone() && DateTime.Now < dtEnd)
@@ -63,6 +63,7 @@ namespace Tests.SolveLia.RateCalculators
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+            Xunit.Assert.True(f_objDone(), "Waited 10 s for what did not come: " + f_strAwaited);
         }
 
         [Fact]

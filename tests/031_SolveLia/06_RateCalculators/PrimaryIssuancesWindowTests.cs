@@ -25,7 +25,7 @@ namespace Tests.SolveLia.RateCalculators
             return objDataSet;
         }
 
-        private static void PumpUntil(Func<bool> f_objDone)
+        private static void PumpUntil(Func<bool> f_objDone, [System.Runtime.CompilerServices.CallerArgumentExpression("f_objDone")] string f_strAwaited = "")
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(10);
             while (!f_objDone() && DateTime.Now < dtEnd)
@@ -33,6 +33,7 @@ namespace Tests.SolveLia.RateCalculators
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+            Xunit.Assert.True(f_objDone(), "Waited 10 s for what did not come: " + f_strAwaited);
         }
 
         [Fact]

@@ -59,7 +59,7 @@ namespace Tests.SolveLia.EquityReports
             return objDataSet;
         }
 
-        public static void PumpUntil(Func<bool> f_objDone)
+        public static void PumpUntil(Func<bool> f_objDone, [System.Runtime.CompilerServices.CallerArgumentExpression("f_objDone")] string f_strAwaited = "")
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(10);
             while (!f_objDone() && DateTime.Now < dtEnd)
@@ -67,6 +67,7 @@ namespace Tests.SolveLia.EquityReports
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+            Xunit.Assert.True(f_objDone(), "Waited 10 s for what did not come: " + f_strAwaited);
         }
 
         public static void Pump(int f_nMilliseconds)

@@ -66,5 +66,30 @@ namespace Tests.SolveLia.Commodity
                 Assert.False(dgvGrid.Columns[frmUIBase.TERMINAL_COLUMN_N_PREVIOUS_VOLUME].Visible);
             }
         }
+
+        [Fact]
+        public void AClosedWindowsRefreshLeavesNoRequestWaiting()
+        {
+            LogOnWith(2, 1);   // MCX futures
+            CUIFunctions.m_objExchangeList.Clear();
+            CUIFunctions.m_objExchangeList["2"] = "MCX";
+            using (CFrmCommodityUnusualCrashers objForm = new CFrmCommodityUnusualCrashers())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply();
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count == 2);
+                objForm.Close();
+
+                // The refresh timer ticks on after the window is gone (a reply that came late starts it again): the
+                // request must not wait for a handle that never comes, holding a pool thread for good.
+                FormFields.Call(objForm, "m_objRefreshTimer_Tick", null, EventArgs.Empty);
+                Assert.True(FormFields.Get<System.Threading.ManualResetEvent>(objForm, "m_MREWndHandleSync").WaitOne(0),
+                    "the closed window's request waits for its handle");
+            }
+        }
     }
 }

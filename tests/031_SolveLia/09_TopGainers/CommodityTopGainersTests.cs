@@ -12,7 +12,7 @@ namespace Tests.SolveLia.Commodity
     // report of the first one and shows the rows it returns.
     public class CommodityTopGainersTests
     {
-        private static void PumpUntil(Func<bool> f_objDone)
+        private static void PumpUntil(Func<bool> f_objDone, [System.Runtime.CompilerServices.CallerArgumentExpression("f_objDone")] string f_strAwaited = "")
         {
             DateTime dtEnd = DateTime.Now.AddSeconds(10);
             while (!f_objDone() && DateTime.Now < dtEnd)
@@ -20,6 +20,7 @@ namespace Tests.SolveLia.Commodity
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
             }
+            Xunit.Assert.True(f_objDone(), "Waited 10 s for what did not come: " + f_strAwaited);
         }
 
         // Opens the window as 046's menu handler does, answering its requests as the data web service would.
