@@ -26,11 +26,13 @@ namespace DalvaRix
                 int nFromDate = ConvertDateTimeToMsgTimeStamp(f_dtFromDate);
                 int nToDate = ConvertDateTimeToMsgTimeStamp(f_dtToDate);
                 int nMaxDataDate = 0;
-                // When m_strLUT is empty, nMaxDataDate stays 0. The final range check then
-                // compares both dates against 0.
-                if (m_strLUT != "")
+                // The last date of the data: m_strLUT, which only the FBIL, LIBOR and FIMMDA replies set
+                // (GetLastMsgTimeStamp); BSE's, NSE's and NSE-CUR's reply gives it as m_strMaxDataDate. With
+                // neither, nMaxDataDate stays 0 and the final range check refuses both dates.
+                string l_strMaxDataDate = m_strLUT != "" ? m_strLUT : m_strMaxDataDate;
+                if (l_strMaxDataDate != "")
                 {
-                    nMaxDataDate = ConvertDateTimeToMsgTimeStamp(Convert.ToDateTime(m_strLUT));
+                    nMaxDataDate = ConvertDateTimeToMsgTimeStamp(Convert.ToDateTime(l_strMaxDataDate));
                 }
                 DateTime dtCurrentDate = Convert.ToDateTime(m_strDate);
                 // A step of -6 days makes a seven-day window that includes the current date. For
@@ -350,7 +352,7 @@ namespace DalvaRix
                 string sExchange = m_TPComboBoxExchange.Text;
                 m_stFilterCriteria.m_strSegmentName = sExchange;
                 // The index list is cleared before any branch runs. Sources without an index combo
-                // (CCIL, RBI and the IBOR group) are therefore left with an empty list.
+                // (CCIL, RBI, the IBOR group, BSE, NSE and NSE-CUR) are therefore left with an empty list.
                 m_ComboBoxCurrency.Items.Clear();
                 if (m_TPComboBoxExchange.SelectedItem.ToString() == "LIBOR")
                 {
@@ -373,8 +375,8 @@ namespace DalvaRix
                         this.m_ComboBoxCurrency.Visible = true;
                     }
                     FillCurrencyComboBox();
-                    // LIBOR, FIMMDA and FBIL do not request data here. Only CCIL, RBI and the IBOR
-                    // group call FormAndProcessRequest directly. m_bLIBORDateFlag stays set until
+                    // LIBOR, FIMMDA and FBIL do not request data here. CCIL, RBI, the IBOR group and
+                    // the exchanges call FormAndProcessRequest directly. m_bLIBORDateFlag stays set until
                     // ValidateDate succeeds.
                     m_bLIBORDateFlag = true;
 
@@ -475,6 +477,21 @@ namespace DalvaRix
                     // Only this group hides the View menu, and no branch here shows it again.
                     // Switching back to another source leaves it hidden.
                     m_ToolStripMenuItemView.Visible = false;
+                    FormAndProcessRequest();
+                }
+                else
+                {
+                    // BSE, NSE and NSE-CUR have no index to pick: their rates are asked for at once, and the date
+                    // boxes (shown as for FBIL, without the FIMMDA date dealt over them or the period) take the last
+                    // date of the reply, as after an index picked.
+                    m_LabelCurrency.Visible = false;
+                    m_ComboBoxCurrency.Visible = false;
+                    m_PanelFIMMDAControls.Visible = true;
+                    m_PanelFIMMDADateDealt.Visible = false;
+                    m_LabelPeriod.Visible = false;
+                    m_TPComboBoxPeriod.Visible = false;
+                    m_bIsTxtBoxUpdated = false;
+                    m_bIsReqByRefreshTimer = false;
                     FormAndProcessRequest();
                 }
             }

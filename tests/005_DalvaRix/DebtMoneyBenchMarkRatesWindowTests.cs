@@ -57,7 +57,8 @@ namespace Tests.DalvaRix
                 Assert.Equal(new[] { "BSE", "FBIL" }, new[] { FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").Items[0], FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").Items[1] });
 
                 FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").SelectedItem = "FBIL";
-                PumpUntil(() => objRequests.Count >= 2 && dgvGrid.Rows.Count == 2);
+                // BSE's rates asked for as the window opens, then FBIL's first index (its list filled twice: two requests)
+                PumpUntil(() => objRequests.Count >= 3 && dgvGrid.Rows.Count == 2);
                 // FBIL's first index, its certificates of deposit (table 1), up to the last day.
                 tagInfoFeedRequestStructure stFirst = objRequests[objRequests.Count - 1];
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_FBIL_SEGMENT, stFirst.l_nMsgCode);

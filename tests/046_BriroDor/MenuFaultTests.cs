@@ -212,8 +212,9 @@ namespace Tests.BriroDor
         // 046_BriroDor/bin/WebServices): a master that the terminal does not hold and the time info names, the BSE equity
         // scrip master, is fetched and put in place as the table the data layer reads, its scrips in the symbol search
         // (RELIANCE.BSE), and so are the NSE F&O master (RELIANCE's future) and the NCDEX futures, spot and index masters
-        // (SOYBEAN's contract by its place, the spot scrip, the index); the masters that the time info does not name are
-        // skipped, so that no download is refused.
+        // (SOYBEAN's contract by its place, the spot scrip, the index) and the company catalog and company master (Corp.
+        // Info's company search, a company's name); the masters that the time info does not name are skipped, so that no
+        // download is refused.
         [Fact]
         public void DownloadMastersFetchesTheServedMastersAndSkipsTheOthers()
         {
@@ -251,6 +252,16 @@ namespace Tests.BriroDor
                     CCommonFunctions.m_objSymbolDescrAllCommodity.GetFilteredList(true, strSymbol, ref objFound);
                     Assert.True(objFound.ContainsKey(strSymbol), strSymbol);
                 }
+                // the company catalog (Corp. Info's company search: RELI starts RELIANCE) and the company master (its name)
+                CGlobalDataInfo objGlobal = m_objMain.Get<CGlobalDataInfo>("m_objGlobalDataInfo");
+                CTickerPlantPortFolioInfo objSearch = new CTickerPlantPortFolioInfo { m_bStartWith = true };
+                System.Text.Encoding.ASCII.GetBytes("RELI").CopyTo(objSearch.m_btCodeSymbol, 0);
+                CLINKLIST objCompanies = new CLINKLIST();
+                objGlobal.GetCompanyCatalogMaster(objSearch, objCompanies, false);
+                string strCompany = "";
+                objGlobal.GetCompanyName(500325, ref strCompany);
+                Assert.Equal(1, objCompanies.GetNoOfNodes());
+                Assert.Equal("500325 RELIANCE INDUSTRIES LTD.", ((CTickerPlantFTMasterRecord)objCompanies.GetNode(0)).m_nFTCode + " " + strCompany);
                 // a download the service refuses is logged by the masters' web service interface
                 string strLogged;
                 using (FileStream objLog = new FileStream(strLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))

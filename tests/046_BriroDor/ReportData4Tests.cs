@@ -91,10 +91,12 @@ namespace Tests.BriroDor
             }
         }
 
-        // MF > NAV Report (|1042=1|: a page of NAVs) and MF > MF Screener (no criteria: every scheme and the category
-        // lists) ask the one NAV report code; the scheme masters and fund houses as the log-on hands them to the windows.
+        // MF > NAV Report: its first request (|1042=1|) brings its filter lists (the parent categories, each one's
+        // sub-categories), and Apply with a fund, type, plan, category and sub-category checked (|1042=2| with their names)
+        // the page of NAVs of that choice; MF > MF Screener (no criteria: every scheme and the category lists) asks the same
+        // code; the scheme masters and fund houses as the log-on hands them to the windows.
         [Fact]
-        public void NAVReportAndMFScreenerEachShowTheirOwnDataSet()
+        public void NAVReportListsItsCategoriesAndAppliesAChoiceAndMFScreenerShowsItsDataSet()
         {
             Tests.SolveLia.MutualFunds.MutualFundTestData.StoreMasters();
             System.Collections.Hashtable objFundHouses = new System.Collections.Hashtable { { "28|7|HDFC Mutual Fund", "7" }, { "28|9|SBI Mutual Fund", "9" } };
@@ -103,8 +105,29 @@ namespace Tests.BriroDor
             {
                 using (Form objWindow = Open("m_MenuItemNAVReport"))
                 {
-                    Assert.Equal(new[] { "HDFC Top 100 Fund - Growth 1085.4321 11-Dec-2026", "SBI Bluechip Fund - Growth 88.125 11-Dec-2026", "SBI Magnum Gilt Fund - Growth 64.3012 11-Dec-2026" },
-                        Shown(objWindow, 3, "sSchemeName", "nNAV", "sDTTime"));
+                    ComboBox objCategory = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxMainSchemeCategory");
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objCategory.Items.Count < 2 && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(new[] { "Select All", "Equity", "Hybrid", "Debt", "SolutionOriented", "Other" }, objCategory.Items.Cast<object>().Select(Convert.ToString));
+                    // each list checked as a click on its item checks it (the window reads the item selected)
+                    Action<string, string> objCheck = (f_strList, f_strItem) =>
+                    {
+                        CheckedListBox objList = FormFields.Get<CheckedListBox>(FormFields.Get<ComboBox>(objWindow, f_strList), "m_objCheckedListBox");
+                        objList.SelectedIndex = objList.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(f_strItem);
+                        objList.SetItemChecked(objList.SelectedIndex, true);
+                    };
+                    objCheck("m_TPComboBoxMutualFundName", "SBI Mutual Fund");
+                    objCheck("m_TPCheckComboBoxSchemeType", "Open Ended");
+                    objCheck("m_TPCheckComboBoxPlan", "Regular");
+                    objCategory.SelectedItem = "Equity";
+                    objCheck("m_TPCheckComboBoxSchemeCategory", "Large Cap");
+                    FormFields.Get<Button>(objWindow, "m_BtnApply").PerformClick();
+                    Assert.Equal(new[] { "SBI Bluechip Fund - Growth 88.125 11-Dec-2026", "SBI Bluechip Fund - IDCW 52.4137 11-Dec-2026" },
+                        Shown(objWindow, 2, "sSchemeName", "nNAV", "sDTTime"));
                 }
                 using (Form objWindow = Open("m_MenuItemMFScreener"))
                 {
@@ -123,6 +146,94 @@ namespace Tests.BriroDor
             using (Form objWindow = Open("m_MenuItemBankMCLRDepositeRatesToolStrip"))
             {
                 Assert.Equal(new[] { "State Bank of India 9", "Bank of Baroda 9.05", "HDFC Bank 9.15" }, Shown(objWindow, 3, "BankName", "1Y"));
+            }
+        }
+
+        // FI&MM > Bench Mark Rates: BSE, the exchange it opens with, asks for its rates at once (SNAPSHOT_Debt, segment 3),
+        // its date boxes the reply's last day (moved here to the last working day up to today: the window takes a From date
+        // in the week up to today, and no later than the data); a From date before that week is refused. FBIL, picked, asks
+        // for its first index (SNAPSHOT_FBIL, segment 67) and shows its rates.
+        [Fact]
+        public void BenchMarkRatesShowsBSEsAndFBILsRatesAndRefusesAFromDateBeforeTheWeek()
+        {
+            DateTime dtLast = DateTime.Today.AddDays(DateTime.Today.DayOfWeek == DayOfWeek.Sunday ? -2 : DateTime.Today.DayOfWeek == DayOfWeek.Saturday ? -1 : 0);
+            string strFile = Path.Combine(m_objMain.Folder, "Data_64_3.xml");
+            System.Data.DataSet objServed = new System.Data.DataSet();
+            objServed.ReadXml(strFile);
+            objServed.Tables[1].Rows[0]["nMsgTimeStamp"] = dtLast.ToString("yyyy-MM-dd") + " 17:30:00";
+            objServed.WriteXml(strFile, System.Data.XmlWriteMode.WriteSchema);
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CalendarPicker objCalendar = new CalendarPicker())
+            using (Form objWindow = Open("m_MenuItemDebtMoneyBenchMarkRates"))
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Func<int, string[]> objRates = f_nRows =>
+                {
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objGrid.Rows.Count != f_nRows && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    return objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sIndexName"].Value + " " + r.Cells["sCurrencyRate"].Value).ToArray();
+                };
+                Assert.Equal(new[] { "BSE Repo 6.42", "BSE Tri-Party Repo 6.45" }, objRates(2));
+                TextBox objFrom = FormFields.Get<TextBox>(objWindow, "m_TPTextBoxFromDate");
+                Assert.Equal(dtLast.ToString("ddMMMyyyy"), objFrom.Text, true);
+
+                objCalendar.Dates.Enqueue(dtLast);
+                FormFields.Get<Button>(objWindow, "m_TPBtnFromDate").PerformClick();
+                Assert.Equal(2, objRates(2).Length);
+                Assert.Empty(objBoxes.Texts);
+                objCalendar.Dates.Enqueue(DateTime.Today.AddDays(-7));
+                FormFields.Get<Button>(objWindow, "m_TPBtnFromDate").PerformClick();
+                Assert.Equal(new[] { "Incorrect \"From Date\", Data Available From " + DateTime.Today.AddDays(-6).ToString("ddMMMyyyy") }, objBoxes.Texts);
+                Assert.Equal(dtLast.ToString("ddMMMyyyy"), objFrom.Text, true);
+
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = "FBIL";
+                Assert.Equal(new[] { "CD 3M 7.15", "CD 6M 7.40", "CD 12M 7.62" }, objRates(3));
+            }
+        }
+
+        // Corp. Info > Corporate Fundamentals: "RELI" searched (Go) lists the companies of the company catalog master (as the
+        // masters' download puts it in place) whose symbol or name starts so; RELIANCE chosen, the window asks for its
+        // profile (|1019=<FT code>|) and shows it.
+        [Fact]
+        public void CorporateFundamentalsFindsRelianceInTheCatalogAndShowsItsProfile()
+        {
+            string[] arrCatalog = { "MarketViewTerminalMasters\\CompanyCatalogMasterData.dbf", Application.StartupPath + "\\MarketViewTerminalMasters\\CompanyCatalogMasterData.dbf" };
+            foreach (string strTarget in arrCatalog)
+            {
+                File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/Masters/CompanyCatalogMasterData.dbf")), strTarget, true);
+            }
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (Form objWindow = Open("m_MenuItemCorporateFundamental"))
+                {
+                    FormFields.Get<TextBox>(objWindow, "m_TextBoxSrchSymbol").Text = "RELI";
+                    FormFields.Get<Button>(objWindow, "m_BtnGO").PerformClick();
+                    Application.DoEvents();
+                    Form objSearch = m_objMain.Get<Form>("m_objFrmCorpSearchWindow");
+                    ListView objFound = FormFields.Get<ListView>(objSearch, "m_objListViewSearch");
+                    Assert.Equal(new[] { "RELIANCE RELIANCE INDUSTRIES LTD. 500325" },
+                        objFound.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+                    objFound.Items[0].Selected = true;
+                    FormFields.Call(objSearch, "m_objListViewSearch_DoubleClick", objFound, EventArgs.Empty);
+                    Label objChairman = FormFields.Get<Label>(objWindow, "m_LabelChairmanValue");
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objChairman.Text == "" && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(new[] { "RELIANCE INDUSTRIES LTD.", "Mukesh D Ambani", "RELIANCE", "INE002A01018" },
+                        new[] { "m_LabelCompanyName", "m_LabelChairmanValue", "m_LabelNSESymbolValue", "m_LabelISINValue" }.Select(l => FormFields.Get<Label>(objWindow, l).Text));
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrCatalog, File.Delete);
             }
         }
 
