@@ -1809,9 +1809,10 @@ namespace TickerPlant_UI
                         if (Convert.ToString(m_objDataTable.Rows[e.RowIndex][TERMINAL_COLUMN_ATTACHMENT_FLAG]) == "1")
                         {
                             // A null cell gets the generic attachment icon the first time it is
-                            // painted. Later paints take the non-null branch above.
+                            // painted, and the icon is drawn (the event's formatted value is still
+                            // that of the null cell). Later paints take the non-null branch above.
                             m_dgvGridView[TERMINAL_COLUMN_ATTACHMENT, e.RowIndex].Value = global::TickerPlant_UI.Properties.Resources.attach_Y;
-                            e.Graphics.DrawImageUnscaled((Image)e.FormattedValue, e.CellBounds);
+                            e.Graphics.DrawImageUnscaled((Image)m_dgvGridView[TERMINAL_COLUMN_ATTACHMENT, e.RowIndex].Value, e.CellBounds);
                             return;
                         }
                         else

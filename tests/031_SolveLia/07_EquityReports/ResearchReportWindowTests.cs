@@ -63,6 +63,14 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal("Analyst House", FormFields.Get<ComboBox>(objForm, "m_TPSourceComboBox").Text);
                 Assert.Equal(DateTime.Today.AddDays(-14).ToString("ddMMMyyyy").ToUpper(), FormFields.Get<TextBox>(objForm, "m_TPTextBoxFromDate").Text);
 
+                // With the attachments' icon column shown, painting puts the icon in the cell of a report with an attachment.
+                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", Columns(frmUIBase.TERMINAL_COLUMN_STITLE, "Title", frmUIBase.TERMINAL_COLUMN_ATTACHMENT, "Attachment"));
+                using (System.Drawing.Bitmap objImage = new System.Drawing.Bitmap(dgvGrid.Width, dgvGrid.Height))
+                {
+                    dgvGrid.DrawToBitmap(objImage, new System.Drawing.Rectangle(0, 0, objImage.Width, objImage.Height));
+                }
+                Assert.IsType<System.Drawing.Bitmap>(dgvGrid[frmUIBase.TERMINAL_COLUMN_ATTACHMENT, 0].Value);
+
                 // A from date after the to date: the user is told, and nothing is asked.
                 FormFields.Get<TextBox>(objForm, "m_TPTextBoxFromDate").Text = DateTime.Today.ToString("ddMMMyyyy").ToUpper();
                 FormFields.Get<TextBox>(objForm, "m_TPTextBoxToDate").Text = DateTime.Today.AddDays(-1).ToString("ddMMMyyyy").ToUpper();
