@@ -10,7 +10,8 @@ using Xunit;
 namespace Tests.BriroDor
 {
     // The report windows that ask one message code for two things, their requests differing only in their filter
-    // criteria, opened from their menu items as ReportData3Tests opens its windows: the stand-in serves
+    // criteria, and others that take the data sets run.sh serves in the shape they read, opened from their menu items as
+    // ReportData3Tests opens its windows: the stand-in serves
     // Data_<MsgCode>_<SegmentId>_<criteria>.xml for a request (the criteria made file-name safe), else
     // Data_<MsgCode>_<SegmentId>.xml, here the data sets that run.sh serves (046_BriroDor/ReportData); each grid shows
     // the rows of the data set its own request names.
@@ -235,6 +236,65 @@ namespace Tests.BriroDor
             {
                 Array.ForEach(arrCatalog, File.Delete);
             }
+        }
+
+        // Report windows whose served data sets were not in the shape they read (the LIBOR fixings without their key
+        // columns, the FII derivative trades without their dates, the market report without its instrument lists, the
+        // primary issuances under other columns) or not served (MF rankings, FCNR and term deposit rates): opened from
+        // their menus (with the log-on's pairs that their lists check), each shows its rows and logs no error.
+        [Theory]
+        [InlineData("m_ToolStripMenuItemLIBORReport", "Key", "27|1|101|SOFR,27|1|102|SONIA,27|1|103|ESTR,27|1|104|TONA", "")]
+        [InlineData("m_ToolStripFIIsDerivativeTradesMenuItem", "sSymbolDescription", "Index Futures,Index Options,Stock Futures,Stock Options", "")]
+        [InlineData("m_MenuItemMoneyMktReport", "sInstrument", "CALL,TREP,TBILL91,MIBOR", "47|5,16|1,19|1,67|1")]
+        [InlineData("m_MenuItemPrimaryIssuances", "NISSUE_SIZE", "Bajaj Finance Ltd,Shriram Finance Ltd,Muthoot Finance Ltd", "")]
+        [InlineData("m_MenuItemRankingsTopGainers", "SchemeName", "HDFC Top 100 Fund - Growth,SBI Bluechip Fund - Growth", "")]
+        [InlineData("m_MenuItemFCNRBankDepositeRatesToolStrip", "sCompanyName", "State Bank of India,HDFC Bank", "")]
+        [InlineData("m_MenuItemBankTermDepositeRatesToolStrip", "sDescription", "Below Rs 3 Crore,Below Rs 3 Crore", "")]
+        public void ReportShowsTheRowsServedInTheShapeItReads(string f_strMenuItem, string f_strColumn, string f_strRows, string f_strPairs)
+        {
+            string strLog = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(new TickerPlant_Common.CErrorLog()) + DateTime.Now.ToString("dd-MM-yy") + "-UIErrorLog.log";
+            long nLogAt = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
+            string[] arrPairs = f_strPairs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash[p] = p);
+            // the scheme masters as the log-on hands them to the MF windows; the menu's items enabled as after the log-on
+            // (FIIs Derivative Trades checks its neighbour's)
+            Tests.SolveLia.MutualFunds.MutualFundTestData.StoreMasters();
+            foreach (ToolStripItem objItem in m_objMain.Get<ToolStripMenuItem>(f_strMenuItem).Owner.Items)
+            {
+                objItem.Enabled = true;
+            }
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (Form objWindow = Open(f_strMenuItem))
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    int nRows = f_strRows.Split(',').Length;
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objGrid.Rows.Count != nRows && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
+            }
+            string strLogged = "";
+            if (File.Exists(strLog))
+            {
+                using (FileStream objLog = new FileStream(strLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader objReader = new StreamReader(objLog))
+                {
+                    objLog.Seek(nLogAt, SeekOrigin.Begin);
+                    strLogged = objReader.ReadToEnd();
+                }
+            }
+            Assert.Equal("", strLogged);
         }
 
         // EconData > Econ Calendar, for a user with the economic data right (segment 38, which the fixture's log-on
