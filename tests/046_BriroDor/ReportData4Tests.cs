@@ -240,13 +240,14 @@ namespace Tests.BriroDor
 
         // Report windows whose served data sets were not in the shape they read (the LIBOR fixings without their key
         // columns, the FII derivative trades without their dates, the market report without its instrument lists, the
-        // primary issuances under other columns) or not served (MF rankings, FCNR and term deposit rates): opened from
+        // primary issuances under other columns) or not served (MF AUM and rankings, FCNR and term deposit rates): opened from
         // their menus (with the log-on's pairs that their lists check), each shows its rows and logs no error.
         [Theory]
         [InlineData("m_ToolStripMenuItemLIBORReport", "Key", "27|1|101|SOFR,27|1|102|SONIA,27|1|103|ESTR,27|1|104|TONA", "")]
         [InlineData("m_ToolStripFIIsDerivativeTradesMenuItem", "sSymbolDescription", "Index Futures,Index Options,Stock Futures,Stock Options", "")]
         [InlineData("m_MenuItemMoneyMktReport", "sInstrument", "CALL,TREP,TBILL91,MIBOR", "47|5,16|1,19|1,67|1")]
         [InlineData("m_MenuItemPrimaryIssuances", "NISSUE_SIZE", "Bajaj Finance Ltd,Shriram Finance Ltd,Muthoot Finance Ltd", "")]
+        [InlineData("m_MenuItemAUMReport", "sMutualFundName", "HDFC Mutual Fund,SBI Mutual Fund", "")]
         [InlineData("m_MenuItemRankingsTopGainers", "SchemeName", "HDFC Top 100 Fund - Growth,SBI Bluechip Fund - Growth", "")]
         [InlineData("m_MenuItemFCNRBankDepositeRatesToolStrip", "sCompanyName", "State Bank of India,HDFC Bank", "")]
         [InlineData("m_MenuItemBankTermDepositeRatesToolStrip", "sDescription", "Below Rs 3 Crore,Below Rs 3 Crore", "")]
@@ -257,9 +258,10 @@ namespace Tests.BriroDor
             long nLogAt = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
             string[] arrPairs = f_strPairs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash[p] = p);
-            // the scheme masters as the log-on hands them to the MF windows; the menu's items enabled as after the log-on
-            // (FIIs Derivative Trades checks its neighbour's)
+            // the scheme masters and AUM months as the log-on hands them to the MF windows; the menu's items enabled as
+            // after the log-on (FIIs Derivative Trades checks its neighbour's)
             Tests.SolveLia.MutualFunds.MutualFundTestData.StoreMasters();
+            TickerPlant_UI.CUIFunctions.SetMutualFundAUMMonth(new System.Collections.Hashtable { { 1, "01-Mar-2011" } });
             foreach (ToolStripItem objItem in m_objMain.Get<ToolStripMenuItem>(f_strMenuItem).Owner.Items)
             {
                 objItem.Enabled = true;
