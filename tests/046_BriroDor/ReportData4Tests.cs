@@ -58,24 +58,48 @@ namespace Tests.BriroDor
             return objGrid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", f_arrColumns.Select(c => r.Cells[c].Value))).ToArray();
         }
 
-        // Ticker commentary: the experts (|1005=0|), then the stories of the expert picked and submitted (|1005=1|...).
+        // What the UI's log (CErrorLog flag 3) gains while f_objDo runs.
+        private static string UILogged(Action f_objDo)
+        {
+            string strLog = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(new TickerPlant_Common.CErrorLog()) + DateTime.Now.ToString("dd-MM-yy") + "-UIErrorLog.log";
+            long nLogAt = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
+            f_objDo();
+            if (!File.Exists(strLog))
+            {
+                return "";
+            }
+            using (FileStream objLog = new FileStream(strLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (StreamReader objReader = new StreamReader(objLog))
+            {
+                objLog.Seek(nLogAt, SeekOrigin.Begin);
+                return objReader.ReadToEnd();
+            }
+        }
+
+        // Ticker commentary: the experts (|1005=0|), then the stories of the expert picked and submitted (|1005=1|...); its
+        // grid takes its row colours with no error logged.
         [Fact]
         public void TickerCommentaryListsTheStoriesOfTheExpertPicked()
         {
             using (new MessageBoxCatcher())
-            using (Form objWindow = Open("comentryToolStripMenuItem"))
             {
-                ComboBox objExperts = FormFields.Get<ComboBox>(objWindow, "m_TICommentryExpertComboBox");
-                DateTime dtUntil = DateTime.Now.AddSeconds(20);
-                while (objExperts.Items.Count != 4 && DateTime.Now < dtUntil)
+                Form objWindow = null;
+                Assert.Equal("", UILogged(() => objWindow = Open("comentryToolStripMenuItem")));
+                using (objWindow)
                 {
-                    Application.DoEvents();
-                    Thread.Sleep(20);
+                    ComboBox objExperts = FormFields.Get<ComboBox>(objWindow, "m_TICommentryExpertComboBox");
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objExperts.Items.Count != 4 && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    objExperts.SelectedIndex = 2;
+                    FormFields.Get<Button>(objWindow, "cTickerPlantButton1").PerformClick();
+                    Assert.Equal(new[] { "10:05 M. Shah Gold holds its range", "14:30 M. Shah Crude slips on stock build" },
+                        Shown(objWindow, 2, "sTime", "sExpertName", "sTitle"));
                 }
-                objExperts.SelectedIndex = 2;
-                FormFields.Get<Button>(objWindow, "cTickerPlantButton1").PerformClick();
-                Assert.Equal(new[] { "10:05 M. Shah Gold holds its range", "14:30 M. Shah Crude slips on stock build" },
-                    Shown(objWindow, 2, "sTime", "sExpertName", "sTitle"));
             }
         }
 
@@ -253,9 +277,6 @@ namespace Tests.BriroDor
         [InlineData("m_MenuItemBankTermDepositeRatesToolStrip", "sDescription", "Below Rs 3 Crore,Below Rs 3 Crore", "")]
         public void ReportShowsTheRowsServedInTheShapeItReads(string f_strMenuItem, string f_strColumn, string f_strRows, string f_strPairs)
         {
-            string strLog = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .GetValue(new TickerPlant_Common.CErrorLog()) + DateTime.Now.ToString("dd-MM-yy") + "-UIErrorLog.log";
-            long nLogAt = File.Exists(strLog) ? new FileInfo(strLog).Length : 0;
             string[] arrPairs = f_strPairs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash[p] = p);
             // the scheme masters and AUM months as the log-on hands them to the MF windows; the menu's items enabled as
@@ -268,35 +289,27 @@ namespace Tests.BriroDor
             }
             try
             {
-                using (new MessageBoxCatcher())
-                using (Form objWindow = Open(f_strMenuItem))
+                Assert.Equal("", UILogged(() =>
                 {
-                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
-                    int nRows = f_strRows.Split(',').Length;
-                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
-                    while (objGrid.Rows.Count != nRows && DateTime.Now < dtUntil)
+                    using (new MessageBoxCatcher())
+                    using (Form objWindow = Open(f_strMenuItem))
                     {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
+                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                        int nRows = f_strRows.Split(',').Length;
+                        DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                        while (objGrid.Rows.Count != nRows && DateTime.Now < dtUntil)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
                     }
-                    Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
-                }
+                }));
             }
             finally
             {
                 Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
             }
-            string strLogged = "";
-            if (File.Exists(strLog))
-            {
-                using (FileStream objLog = new FileStream(strLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                using (StreamReader objReader = new StreamReader(objLog))
-                {
-                    objLog.Seek(nLogAt, SeekOrigin.Begin);
-                    strLogged = objReader.ReadToEnd();
-                }
-            }
-            Assert.Equal("", strLogged);
         }
 
         // EconData > Econ Calendar, for a user with the economic data right (segment 38, which the fixture's log-on

@@ -216,7 +216,9 @@ namespace TickerPlant_UI
         Brush m_objNochangeTickBrush;
         Brush m_objForeColorBrush;
         Pen m_objPenGridline;
-        private Color m_objEvenRowForeColor, m_objEvenRowBackColor, m_objOddRowForeColor, m_objOddRowBackColor;
+        // The commentary grid's row colours, which nothing else sets: the news grid's defaults (a grid takes no empty colour).
+        private Color m_objEvenRowForeColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_EVEN_COLOR, m_objEvenRowBackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_BACKGROUND_EVEN_COLOR,
+            m_objOddRowForeColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_HEADLINE_ODD_COLOR, m_objOddRowBackColor = CUIConstants.LORVADEX_FILTERED_NEWSBUZZ_DEFAULT_DBACKGROUND_ODD_COLOR;
         private Color m_objSpecialNewsBackColor, m_objSpecialNewsForeColor, m_objFlashNewsForeColor, m_objFlashNewsBackColor, m_objHighlightFlashNewsBackColor, m_objHighlightFlashNewsForeColor;
         int m_nMsgTimeStamp;
 
