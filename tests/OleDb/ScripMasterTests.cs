@@ -225,13 +225,21 @@ namespace Tests.OleDb
                 new object[] { 500325, 9000, 50, 400 },
                 new object[] { "*", 500180, 999, 1, 900 });
 
-            CLINKLIST objList = new CLINKLIST();
-            Assert.Equal(0, new CCompanyShareDetails().GetCompanyShareDetailsScripMasterList(500180, ref objList));
-            Assert.Equal(1, objList.GetNoOfNodes());
-            CTickerPlantCompanyShareDetailsMaster objDetails = (CTickerPlantCompanyShareDetailsMaster)objList.GetFirstNode();
-            Assert.Equal(1200.75, objDetails.m_nIssuedCapital);
-            Assert.Equal(46.5, objDetails.m_nFreeFloat);
-            Assert.Equal(300, objDetails.m_nLastUpdateTime);
+            try
+            {
+                CLINKLIST objList = new CLINKLIST();
+                Assert.Equal(0, new CCompanyShareDetails().GetCompanyShareDetailsScripMasterList(500180, ref objList));
+                Assert.Equal(1, objList.GetNoOfNodes());
+                CTickerPlantCompanyShareDetailsMaster objDetails = (CTickerPlantCompanyShareDetailsMaster)objList.GetFirstNode();
+                Assert.Equal(1200.75, objDetails.m_nIssuedCapital);
+                Assert.Equal(46.5, objDetails.m_nFreeFloat);
+                Assert.Equal(300, objDetails.m_nLastUpdateTime);
+            }
+            finally
+            {
+                // the main program's tests, in the same folder, download the masters with no such master held
+                File.Delete(MasterTable.FOLDER + "\\WELNORIXCompanyShareDetails.dbf");
+            }
         }
 
         [Fact]
