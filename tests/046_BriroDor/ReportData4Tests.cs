@@ -264,8 +264,9 @@ namespace Tests.BriroDor
 
         // Report windows whose served data sets were not in the shape they read (the LIBOR fixings without their key
         // columns, the FII derivative trades without their dates, the market report without its instrument lists, the
-        // primary issuances under other columns) or not served (MF AUM and rankings, FCNR and term deposit rates): opened from
-        // their menus (with the log-on's pairs that their lists check), each shows its rows and logs no error.
+        // primary issuances under other columns) or not served (MF AUM and rankings, FCNR and term deposit rates, NSE WDM market
+        // statistics): opened from their menus (with the log-on's pairs that their lists check, and the sector master that
+        // the market statistics' sector list reads before it asks), each shows its rows and logs no error.
         [Theory]
         [InlineData("m_ToolStripMenuItemLIBORReport", "Key", "27|1|101|SOFR,27|1|102|SONIA,27|1|103|ESTR,27|1|104|TONA", "")]
         [InlineData("m_ToolStripFIIsDerivativeTradesMenuItem", "sSymbolDescription", "Index Futures,Index Options,Stock Futures,Stock Options", "")]
@@ -275,6 +276,7 @@ namespace Tests.BriroDor
         [InlineData("m_MenuItemRankingsTopGainers", "SchemeName", "HDFC Top 100 Fund - Growth,SBI Bluechip Fund - Growth", "")]
         [InlineData("m_MenuItemFCNRBankDepositeRatesToolStrip", "sCompanyName", "State Bank of India,HDFC Bank", "")]
         [InlineData("m_MenuItemBankTermDepositeRatesToolStrip", "sDescription", "Below Rs 3 Crore,Below Rs 3 Crore", "")]
+        [InlineData("m_MenuItemDebtMoneyMarketStastics", "Symbol", "726GS2033,PFC2029", "4|4")]
         public void ReportShowsTheRowsServedInTheShapeItReads(string f_strMenuItem, string f_strColumn, string f_strRows, string f_strPairs)
         {
             string[] arrPairs = f_strPairs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -283,6 +285,15 @@ namespace Tests.BriroDor
             // after the log-on (FIIs Derivative Trades checks its neighbour's)
             Tests.SolveLia.MutualFunds.MutualFundTestData.StoreMasters();
             TickerPlant_UI.CUIFunctions.SetMutualFundAUMMonth(new System.Collections.Hashtable { { 1, "01-Mar-2011" } });
+            bool bSectors = TickerPlant_UI.CUIFunctions.m_objSectorMasterDataSet == null;
+            if (bSectors)
+            {
+                System.Data.DataSet objSectors = new System.Data.DataSet();
+                objSectors.Tables.Add("Sector").Columns.Add("SecCode", typeof(int));
+                objSectors.Tables[0].Columns.Add("SecLName");
+                objSectors.Tables[0].Rows.Add(12, "Finance");
+                TickerPlant_UI.CUIFunctions.m_objSectorMasterDataSet = objSectors;
+            }
             foreach (ToolStripItem objItem in m_objMain.Get<ToolStripMenuItem>(f_strMenuItem).Owner.Items)
             {
                 objItem.Enabled = true;
@@ -294,7 +305,9 @@ namespace Tests.BriroDor
                     using (new MessageBoxCatcher())
                     using (Form objWindow = Open(f_strMenuItem))
                     {
-                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                        // a paging grid (Market Statistics) holds its grid in a field of the same name
+                        object objField = FormFields.Get<object>(objWindow, "m_dgvGridView");
+                        DataGridView objGrid = objField as DataGridView ?? FormFields.Get<DataGridView>(objField, "m_dgvGridView");
                         int nRows = f_strRows.Split(',').Length;
                         DateTime dtUntil = DateTime.Now.AddSeconds(20);
                         while (objGrid.Rows.Count != nRows && DateTime.Now < dtUntil)
@@ -309,6 +322,10 @@ namespace Tests.BriroDor
             finally
             {
                 Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
+                if (bSectors)
+                {
+                    TickerPlant_UI.CUIFunctions.m_objSectorMasterDataSet = null;
+                }
             }
         }
 
