@@ -3261,8 +3261,9 @@ namespace BriroDor
         }
         public static class e_MessageCode
         {
-            public const int CONTROL_DEL_XRBCAST = 1;
-            public const int CONTROL_DEL_XRBCAST_MDTCNCL = 2;
+            // the NSE F&O deletes: the feed's add codes of 154.cs (10012, the depth's 10306) + 1, as its other deletes (145.cs, 185.cs)
+            public const int CONTROL_DEL_XRBCAST = 10013;
+            public const int CONTROL_DEL_XRBCAST_MDTCNCL = 10307;
         }
         public static class tagNorviNorMsgType
         {
@@ -3286,7 +3287,7 @@ namespace BriroDor
         }
         public static class e_InstrumentType
         {
-            public const int FUTURE_OPTION = 1;
+            public const int FUTURE_OPTION = TickerPlant_NSE.GLOBALDEFINES.FUT_OPT_INST_TYPE; // NSE F&O's 2, as its add (154.cs) sends it
         }
         // Tullett's instrument types, as its part numbers them (CTullettConstants.InfoFeedTullettInstrumentTypes).
         public static class m_enumTulletInstrument

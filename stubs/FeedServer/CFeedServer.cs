@@ -139,15 +139,15 @@ namespace FeedServer
                 m_strKeyFields = new string[] { "FTCode", "IdentifierOfTheUnderlying", "OptionType", "ExpiryDate", "StrikePrice" },
                 m_bDetails = true
             },
-            // CMDITerminalApp.154.cs ProcessNSEFAOCntrlBCast: NSE F&O, segment 4, instrument 2, add codes 10012 and 10306
-            // (the option windows' subscriptions). The touchline: INFOFEED_NSEFAO_TOUCHLINE_MSG_CODE, tagInfoFeedNSEFAOTouchline
-            // (057).
+            // CMDITerminalApp.154.cs ProcessNSEFAOCntrlBCast / 155.cs ProcessNSEFAODelBCastRequest: NSE F&O, segment 4,
+            // instrument 2, add codes 10012 and 10306 (the option windows' subscriptions), delete codes 10013 and 10307. The
+            // touchline: INFOFEED_NSEFAO_TOUCHLINE_MSG_CODE, tagInfoFeedNSEFAOTouchline (057).
             new CFeedExchange
             {
                 m_strName = "NSEFAO", m_strKeyName = "NSEFAO",
                 m_nRequestSegmentId = 4, m_nRequestInstrumentType = 2,
                 m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg), m_strRecordsField = "NSEFAOProfileReq",
-                m_nAddCodes = new int[] { 10012, 10306 }, m_nDeleteCodes = new int[0],
+                m_nAddCodes = new int[] { 10012, 10306 }, m_nDeleteCodes = new int[] { 10013, 10307 },
                 m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOTouchline),
                 m_nSegmentId = 4, m_nInstrumentType = 2,
                 m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_TOUCHLINE_MSG_CODE,
@@ -160,7 +160,7 @@ namespace FeedServer
                 m_strName = "NSEFAOOI", m_strKeyName = "NSEFAO",
                 m_nRequestSegmentId = 4, m_nRequestInstrumentType = 2,
                 m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg), m_strRecordsField = "NSEFAOProfileReq",
-                m_nAddCodes = new int[] { 10012, 10306 }, m_nDeleteCodes = new int[0],
+                m_nAddCodes = new int[] { 10012, 10306 }, m_nDeleteCodes = new int[] { 10013, 10307 },
                 m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOOpenInterestInfo),
                 m_nSegmentId = 4, m_nInstrumentType = 2,
                 m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE,

@@ -114,7 +114,7 @@ namespace Tests.BriroDor
         // Ticker Intelligence -> Option OI, IV and Greeks, NSE OPTSTK RELIANCE and its expiry (the served NSE options master's)
         // applied: the chain of the data web service's data set (the report data sets that run.sh serves), each contract's
         // open interest from the feed and its implied volatility and greeks solved from the feed's touchline and RELIANCE's
-        // spot; a next touchline and open interest of the 2450 call change them.
+        // spot; a next touchline and open interest of the 2450 call change them; closed, it unsubscribes them.
         [Fact]
         public void OptionIVAndGreeksShowsTheOptionsOpenInterestAndGreeksFromTheFeed()
         {
@@ -155,6 +155,9 @@ namespace Tests.BriroDor
                     FeedTests.WaitFor(() => objCell("nOpenInterest") == "251500" && objCell("nLTP") == "615.00", 20000);
                     Assert.True(Convert.ToDouble(objCell("NIMPLIED_VOLATILITY")) > Convert.ToDouble(strVolatility));
                     Assert.NotEqual(strDelta, objCell("NDELTA"));
+                    // closed, the window unsubscribes its contracts
+                    objWindow.Close();
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.Contains(" unsubscribed NSEFAO|2885|OPTSTK|1924473600|245000|CE")); }, 20000);
                 }
             }
             finally
