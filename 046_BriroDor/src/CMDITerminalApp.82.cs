@@ -380,6 +380,15 @@ namespace BriroDor
 											return;
 										}
 									}
+									case enumBSE.INFOFEED_BSEEQ_ADDITIONALINFO:
+									{
+										// A scrip's additional info is held by its FT code: its market pictures take their scrip id and group from it.
+										if (this.m_objBSEDataInfo.AddBSEEQAdditionalInfo((TickerPlant_BSE.CTickerPlantBSEEQAdditional)f_objresultStructure) == -1)
+										{
+											TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " AddBSEEQAdditionalInfo() Failed <INFOFEED_BSEEQ_ADDITIONALINFO>.", 1);
+										}
+										break;
+									}
 									case 3:
 									{
 										TickerPlant_BSE.CTerminalBSEEQIndicesInfo cTerminalBSEEQIndicesInfo = (TickerPlant_BSE.CTerminalBSEEQIndicesInfo)f_objresultStructure;

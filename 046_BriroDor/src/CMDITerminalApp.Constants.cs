@@ -2052,7 +2052,7 @@ namespace BriroDor
             public const int INFOFEED_BC_SENDERO_MARKETPICTURE = 4;
             public const int INFOFEED_BLOCKDEALINFO = 5;
             public const int INFOFEED_BSEEQ_ADDITIONALINDICESINFO = 6;
-            public const int INFOFEED_BSEEQ_ADDITIONALINFO = 7;
+            public const int INFOFEED_BSEEQ_ADDITIONALINFO = 90000; // the feed's code of a scrip's additional info (053 CTickerPlantBSEEQAdditional.GetMsgCode)
             public const int INFOFEED_BSEEQ_BASIC_INDICES = 8;
             public const int INFOFEED_BSEEQ_INDICATORRESPONSE = 9;
             public const int INFOFEED_BSEEQ_MARKETEYE = 10;

@@ -646,6 +646,13 @@ namespace BriroDor
                                     return l_objMessage;
                                 }
                             }
+                            case enumBSE.INFOFEED_BSEEQ_ADDITIONALINFO:
+                            {
+                                TickerPlant_BSE.CTickerPlantBSEEQAdditional l_objMessage = new TickerPlant_BSE.CTickerPlantBSEEQAdditional();
+                                TickerPlant_BSE.tagInfoFeedBSEEQAdditionalInfo l_stInfo = new TickerPlant_BSE.tagInfoFeedBSEEQAdditionalInfo();
+                                if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                                return l_objMessage;
+                            }
                             case 3:
                             {
                                 TickerPlant_BSE.CTerminalBSEEQIndicesInfo l_objMessage = new TickerPlant_BSE.CTerminalBSEEQIndicesInfo();

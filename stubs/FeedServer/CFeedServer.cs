@@ -25,7 +25,8 @@
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
-//   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
+//   additional info, sent before its market pictures): FTCode; TPCSPOT: FTCode, CompositeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -181,6 +182,21 @@ namespace FeedServer
                 m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = CCommonTagConstants.TERMINAL_MSG_CODE_BSE,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "MarketPictureDetail.FTCode" }
+            },
+            // The same BSE scrips' additional info, whose scrip id and group the terminal's BSE store puts over those of the
+            // scrip's market pictures (053 CBSEEQMarketPictureInfo.ConvertStructToClassInfo): the feed's code 90000
+            // (053 CTickerPlantBSEEQAdditional), tagInfoFeedBSEEQAdditionalInfo (053).
+            new CFeedExchange
+            {
+                m_strName = "BSEDETAILS", m_strKeyName = "BSEEQ",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQCntrlBCastReqMsg), m_strRecordsField = "BSEEQProfileReq",
+                m_nAddCodes = new int[] { 3, 4 }, m_nDeleteCodes = new int[] { 11, 12 },
+                m_objTouchlineType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQAdditionalInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 90000,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "FTCode" },
+                m_bDetails = true
             },
             // CMDITerminalApp.169.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot
             // (USDINRCOMP: the index watch tool bar, Forex Quote), segment 17, instrument 1 (030's TP_FOREX_SPOT), add code 2

@@ -90,7 +90,8 @@ namespace Tests.BriroDor
             }
         }
 
-        // RELIANCE.BSE added to a market watch: its row shows the feed's BSE market picture, and the next one.
+        // RELIANCE.BSE added to a market watch: its row shows the feed's BSE market picture, with the scrip's details, and the
+        // next one.
         [Fact]
         public void BSEScripAddedToAMarketWatchShowsTheFeedsMarketPicture()
         {
@@ -106,6 +107,12 @@ namespace Tests.BriroDor
                 int nLTP = objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS;
                 Func<string> objLTP = () => objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_BSE_KEY] is m_stSubitem[] arrCells ? arrCells[nLTP].text : null;
                 FeedTests.WaitFor(() => objLTP() == "2451.00", 20000);
+                // its description, symbol, scrip code and group: the scrip id and group of the scrip's additional info, which the
+                // feed sends first (the BSE store puts them over the market picture's)
+                m_stSubitem[] arrRow = (m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[RELIANCE_BSE_KEY];
+                CColumnPos objPos = objWatch.m_objColumnInfo.m_objColumnPos;
+                Assert.Equal(new[] { "RELIANCE 500325 A", "RELIANCE", "500325", "A" }, new[] { objPos.MARKETWATCH_SYMBOL_INFO_POS, objPos.MARKETWATCH_SYMBOL_POS,
+                    objPos.MARKETWATCH_SCRIPCODE_POS, objPos.MARKETWATCH_SER_GROUP_POS }.Select(n => arrRow[n].text.Trim()).ToArray());
                 File.AppendAllText(objTerminal.TouchlinesFile, "BSEEQ|MarketPictureDetail.FTCode=500325|MarketPictureDetail.InfoFeedBSEOHLC.CloseRate=246300|MarketPictureDetail.PreviousCloseRate=243050\n");
                 FeedTests.WaitFor(() => objLTP() == "2463.00", 20000);
             }

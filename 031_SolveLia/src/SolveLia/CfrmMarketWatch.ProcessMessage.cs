@@ -89,6 +89,8 @@ namespace TickerPlant_UI
             SetCell(f_arrCells, l_objPos.MARKETWATCH_INSTRUMENT_TYPE_POS, l_strInstrument, 0);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_SYMBOL_POS, CCommonFunctions.RemoveTrailingNullChar(f_objDataInfo.m_btSymbol), 0);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_SYMBOL_INFO_POS, CCommonFunctions.RemoveTrailingNullChar(f_objDataInfo.m_btSymbolInfo), 0);
+            SetCell(f_arrCells, l_objPos.MARKETWATCH_SCRIPCODE_POS, f_objDataInfo.m_nScripCode != 0 ? f_objDataInfo.m_nScripCode.ToString() : "", 0);
+            SetCell(f_arrCells, l_objPos.MARKETWATCH_SER_GROUP_POS, CCommonFunctions.RemoveTrailingNullChar(f_objDataInfo.m_btGroupName), 0);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_TIME_POS, CCommonFunctions.RemoveTrailingNullChar(f_objDataInfo.m_btLastTradedTime), 0);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_LAST_TRADED_PRICE_POS, l_dLTP.ToString("0.00"), f_nTick);
             SetCell(f_arrCells, l_objPos.MARKETWATCH_OPEN_POS, GetPrice(f_objDataInfo, f_objDataInfo.m_nOpenRate).ToString("0.00"), 0);
