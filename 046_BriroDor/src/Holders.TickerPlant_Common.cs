@@ -8,8 +8,9 @@ namespace TickerPlant_Common
     {
         // The portfolio header's (449.cs) and the control requests' segments and instrument types are the feed's: BSE 3,
         // NSE 4, MCX 2, NCDEX 9, MCX-SX 34, BURSA MALAYSIA 50; equity 1, NSE derivatives 2, MCX futures 1, BURSA MALAYSIA
-        // financial futures 3 (as TickerPlant_BURSAMALAYSIA keys them).
-        public const int SEPERATOR_CHARACTER = 1;
+        // financial futures 3 (as TickerPlant_BURSAMALAYSIA keys them). The predefined portfolio's keys (449.cs) join their
+        // fields with SEPERATOR_CHARACTER, and the market watch's readers (450.cs, 451.cs) split them on '|'.
+        public const char SEPERATOR_CHARACTER = '|';
         public const int TP_SEGMENT_MCXDER = 2;
         public const int TP_SEGMENT_NCDEXCM = 9;
         public const int TP_SEGMENT_BURSAMALAYSIAFUT = 50;
