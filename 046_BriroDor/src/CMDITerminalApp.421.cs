@@ -249,11 +249,12 @@ namespace BriroDor
 							#region if(m_nContractType > 0)
 							if (f_nContractType > 0)
 							{
-								// This market's lookup fills an ArrayList by position, not a
-								// SortedList. Its order is whatever order the lookup supplies.
+								// This market's lookup fills an ArrayList, sorted ascending: NEAR
+								// takes index 0, NEXT index 1 and FAR index 2, as the symbol search
+								// names them (NEAR.NSE 1, NEXT.NSE 2, FAR.NSE 3).
 								ArrayList alSeries = new ArrayList();
 								m_objfrmPortfolio_m_eventGetExpiry(nMarketIdfq, nMessageIdfq, strUniqueSymble, nContractIDfq, ref alSeries);
-								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
+								if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
 								{
 									if (alSeries.Count > 0)
 									{
@@ -269,7 +270,7 @@ namespace BriroDor
 								}
 								else
 								{
-									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEAR))
+									if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
 									{
 										if (alSeries.Count > 1)
 										{
@@ -283,7 +284,7 @@ namespace BriroDor
 									}
 									else
 									{
-										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.NEXT))
+										if (f_nContractType == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.FAR))
 										{
 											if (alSeries.Count > 2)
 											{

@@ -235,7 +235,8 @@ namespace BriroDor
             public const int CONTRIBUTERS_NCDEX_FUTURE = 9;
             public const int CONTRIBUTERS_NCX_FUTURE = 10;
             public const int CONTRIBUTERS_NSECOM_CASH = 11;
-            public const int CONTRIBUTERS_NSE_CASH = 12;
+            // NSE's segment, which 421.cs asks the expiry lookup with for an NSE F&O key (NEAR.NSE of the symbol search)
+            public const int CONTRIBUTERS_NSE_CASH = eMarket.NSE;
             public const int CONTRIBUTERS_SMX_FUTURE = 13;
             public const int CONTRIBUTERS_USE = 14;
         }

@@ -16,7 +16,7 @@ namespace Tests.BriroDor
     public class FeedExchangesTests
     {
         // Masters that the log-on's download serves (046_BriroDor/Masters), put where it puts them.
-        private sealed class ServedMasters : IDisposable
+        internal sealed class ServedMasters : IDisposable
         {
             private readonly List<string> m_lstCopied = new List<string>();
 

@@ -57,5 +57,31 @@ namespace Tests.BriroDor
                 FeedTests.WaitFor(() => LTP(objWatch, GOLD_NEAR_KEY) == "76123.00", 20000);
             }
         }
+
+        // RELIANCE NEAR.NSE, NEXT.NSE and FAR.NSE chosen in a market watch's symbol search: each adds the row of its own month
+        // of the served NSE F&O master's RELIANCE future (29 Dec 2026, 26 Jan and 23 Feb 2027), and the near month's row shows
+        // the feed's touchline.
+        [Fact]
+        public void SymbolSearchAddsTheNearNextAndFarMonthsOfAnNSEFuture()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("NSEFAOScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                CfrmMarketWatch objWatch = FeedTests.OpenWatch(objTerminal);
+                FormFields.Get<Button>(objWatch, "m_ButtonDisplaySymbolBox").PerformClick();
+                global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objWatch, "m_objTickerPlantPanelSymblSearch");
+                foreach (string[] arrItem in new[] { new[] { "NEAR", "1482969600" }, new[] { "NEXT", "1485388800" }, new[] { "FAR", "1487808000" } })
+                {
+                    objSearch.SymbolSearchTextBox.Text = "RELIANCE";
+                    objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Single(i => i.Text == "RELIANCE " + arrItem[0] + ".NSE").Selected = true;
+                    FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
+                    FeedTests.WaitFor(() => LTP(objWatch, "4|2|2885|FUTSTK|" + arrItem[1] + "|0|XX") != null, 20000);
+                }
+                FeedTests.WaitFor(() => LTP(objWatch, "4|2|2885|FUTSTK|1482969600|0|XX") == "2462.40", 20000);
+            }
+        }
     }
 }
