@@ -3555,7 +3555,7 @@ namespace BriroDor
     /// </summary>
     public static class MarketWatchCallType
     {
-        public const int MARKETWATCH = 19;
+        public const int MARKETWATCH = 3; // the FX arbitrage watch's type (CAppGlobals.enumArbitrageWatchType.ARBITRAGE_WATCH_FOREX_FUTURE)
     }
 
     /// <summary>
