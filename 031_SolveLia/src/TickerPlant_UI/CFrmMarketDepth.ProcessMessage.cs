@@ -58,7 +58,14 @@ namespace TickerPlant_UI
                     m_nSegmentId = l_nSegmentId;
                     CFrmMarketDepth_SizeChanged(this, EventArgs.Empty);
                 }
-                this.Tag = "Market Depth - " + CCommonFunctions.RemoveTrailingNullChar(l_objFeedDataInfo.m_btSymbolInfo);
+                // The window's own depth record (m_objMarketDepthDataInfo, which DeInitializeMarketDepth resets) names the
+                // scrip in the title and holds its total and 20-level buy and sell quantities.
+                MethodInfo l_objDepthCopyFrom = typeof(CMarketDepthDataInfo).GetMethod("CopyFrom", new Type[] { f_objGeneralMessage.GetType() });
+                if (l_objDepthCopyFrom != null)
+                {
+                    l_objDepthCopyFrom.Invoke(m_objMarketDepthDataInfo, new object[] { f_objGeneralMessage });
+                }
+                this.Tag = "Market Depth - " + CCommonFunctions.RemoveTrailingNullChar(l_objDepthCopyFrom != null ? m_objMarketDepthDataInfo.m_btSymbolInfo : l_objFeedDataInfo.m_btSymbolInfo);
                 if (m_bIsTitleBarVisible)
                 {
                     this.Text = Convert.ToString(this.Tag);
@@ -66,6 +73,13 @@ namespace TickerPlant_UI
 
                 FillBidAskRows(l_objFeedDataInfo);
                 FillLabels(l_objFeedDataInfo);
+                if (l_objDepthCopyFrom != null)
+                {
+                    m_LabelTBQ.Text = m_objMarketDepthDataInfo.m_nTotalBuyQty.ToString();
+                    m_LabelTAQ.Text = m_objMarketDepthDataInfo.m_nTotalSellQty.ToString();
+                    m_LabelTBQ20.Text = m_objMarketDepthDataInfo.m_nTBQ20.ToString();
+                    m_LabelTAQ20.Text = m_objMarketDepthDataInfo.m_nTAQ20.ToString();
+                }
                 return 0;
             }
             catch (Exception ex)

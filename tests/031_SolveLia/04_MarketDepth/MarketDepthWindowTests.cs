@@ -109,5 +109,62 @@ namespace Tests.SolveLia.MarketDepth
                 Assert.Equal("2490.00", Label(objForm, "m_LabelLTPPrice"));
             }
         }
+
+        // Issue 65: RELIANCE's NSE touchline (with its total and 20-level buy and sell quantities), then GOLD (MCX) chosen in
+        // the window's own search, as 046's f_objFrmMarketDepth_m_eventProcessMktDepthOnSymbolSearch hands it over.
+        [Fact]
+        public void ShowsNSETotalsThenMCXLadderAndTitle()
+        {
+            WindowDriver.SetVisualDefaults();
+            TickerPlant_NSE.CTickerPlantNSEEQTouchline objNSE = new TickerPlant_NSE.CTickerPlantNSEEQTouchline();
+            objNSE.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
+            objNSE.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            objNSE.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+            objNSE.m_nFTCode = 2885;
+            objNSE.m_btSeries = Encoding.ASCII.GetBytes("EQ\0");
+            objNSE.m_btMarketType = (byte)'N';
+            objNSE.m_nTotalBuyQty = 350000;
+            objNSE.m_nTotalSellQty = 410000;
+            objNSE.m_nTBQ20 = 350000;
+            objNSE.m_nTAQ20 = 410000;
+            TickerPlant_MCX.CTickerPlantMCXTouchline objMCX = new TickerPlant_MCX.CTickerPlantMCXTouchline();
+            objMCX.m_objTickerPlantMsgHeader.m_nSegmentId = 2;
+            objMCX.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            objMCX.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+            objMCX.m_nFTCode = 234230;
+            objMCX.m_nIdentifierOfTheUnderlying = 1;
+            objMCX.m_nMCXContractExpiry = 1801353600;
+            Encoding.ASCII.GetBytes("XX").CopyTo(objMCX.m_btMCXOptionType, 0);
+            Encoding.ASCII.GetBytes("GOLD").CopyTo(objMCX.m_btMCXSymbol, 0);
+            objMCX.m_objTickerPlantMCXOHLC.m_nMCXCloseRate = 7612300;
+            for (int nLevel = 0; nLevel < 5; nLevel++)
+            {
+                objMCX.m_objTickerPlantMCXBestBid[nLevel].m_nBestBidRate = 7612000 - nLevel * 50;
+                objMCX.m_objTickerPlantMCXBestBid[nLevel].m_nBestBidVolume = 3 + nLevel;
+            }
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("md65\0\0\0\0");
+            using (CFrmMarketDepth objForm = new CFrmMarketDepth(stLogOn))
+            {
+                objForm.OnUIPictureChangeEvent += delegate(object f_objWindow) { };
+                objForm.MDIChildrenZOrderChangeEvent += delegate(object f_objWindow) { };
+                objForm.TempKeyInfo = CFrmTimeSales.GetKeyInfoForWindowMessages(objNSE);
+                objForm.AddColumnsInListView(4);
+                Assert.Equal(0, objForm.ProcessMessage(objNSE, 0));
+                objForm.Show();
+                Application.DoEvents();
+                Assert.Equal(new[] { "350000", "410000", "350000", "410000" }, new[] { Label(objForm, "m_LabelTBQ"), Label(objForm, "m_LabelTAQ"), Label(objForm, "m_LabelTBQ20"), Label(objForm, "m_LabelTAQ20") });
+
+                objForm.DeInitializeMarketDepth();
+                objForm.KeyInfo = objForm.TempKeyInfo = CFrmTimeSales.GetKeyInfoForWindowMessages(objMCX);
+                objForm.AddColumnsInListView(2);
+                Assert.Equal(0, objForm.ProcessMessage(objMCX, 0));
+                Application.DoEvents();
+                Assert.Equal(2, FormFields.Get<ListView>(objForm, "m_ListViewBid").Columns.Count);
+                Assert.Equal("7", Cell(objForm, "m_ListViewBid", 4, 0));
+                Assert.Equal("76118.00", Cell(objForm, "m_ListViewBid", 4, 1));
+                Assert.StartsWith("Market Depth - GOLD 31JAN2027", objForm.Text);
+            }
+        }
     }
 }
