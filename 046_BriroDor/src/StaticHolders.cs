@@ -248,7 +248,10 @@ namespace BriroDor
     /// </summary>
     public static class CControlBCastConstants
     {
-        public const int BCAST_TYPE_FIXED_INSTANCE_WITH_PROVIDER_KEY = 1;
+        // The market-watch add that replaces a scrip's other subscriptions, and the delete that re-adds what is left:
+        // the exchanges' own form of it is the literal 3 (ProcessMCXFAOCntrlBCast / ProcessMCXFAODelBCastRequest), which
+        // the market depth window's delete sends (CFrmMarketDepth.DeInitializeMarketDepth); not the fixed add's 1.
+        public const int BCAST_TYPE_FIXED_INSTANCE_WITH_PROVIDER_KEY = 3;
         public const int CNTRL_BCAST_FIXED_EXIST = 2;
         public const int CNTRL_BCAST_FIXED_DEL = 3;
         public const int CNTRL_BCAST_NON_FIXED_EXIST = 51;

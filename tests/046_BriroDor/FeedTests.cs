@@ -281,7 +281,7 @@ namespace Tests.BriroDor
         }
 
         // A watch holding RELIANCE, its row selected once the feed's touchline has reached it.
-        private static CfrmMarketWatch WatchWithReliance(Terminal f_objTerminal)
+        internal static CfrmMarketWatch WatchWithReliance(Terminal f_objTerminal)
         {
             CfrmMarketWatch objWatch = OpenWatch(f_objTerminal);
             FormFields.Call(objWatch, "m_objLorvaDexPanelSymblSearch_m_EventDataProcess", RELIANCE_KEY, "RELIANCE.NSE");

@@ -624,9 +624,9 @@ namespace Tests.BriroDor
                     DataSet objAnswer = (DataSet)new BinaryFormatter().Deserialize(new MemoryStream(objPlugIn.Data));
                     DataRow objRow = objAnswer.Tables[0].Rows.Cast<DataRow>().Single();
                     Assert.Equal("INE002A01018|245050|243000|1520340", objRow["ISINCode"] + "|" + objRow["ClosePrice"] + "|" + objRow["PreviousClose"] + "|" + objRow["Volume"]);
-                    // the subscription is kept under the touchline's key (segment|instrument type|token|series|market type), the key
-                    // that its unsubscription deletes
-                    Assert.Equal((short)1, FormFields.Call(FormFields.Get<object>(objTerminal.App, "m_objControlBCastMonitor"), "IsBCastKeyExist", "4|1|2885|EQ|N"));
+                    // the subscription was kept under the touchline's key (segment|instrument type|token|series|market type), the key
+                    // that its unsubscription, once the reply is built (PushDataToPlugInInterface), deletes: none is left for the scrip
+                    Assert.DoesNotContain(FormFields.Get<System.Collections.Hashtable>(FormFields.Get<object>(objTerminal.App, "m_objControlBCastMonitor"), "m_objHashControlBCastMonitor").Keys.Cast<string>(), k => k.Contains("|2885|"));
                 }
             }
             finally

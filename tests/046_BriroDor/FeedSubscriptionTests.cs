@@ -1,0 +1,42 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using TickerPlant_UI;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The feed subscriptions that the terminal's windows make and end, read in the feed stand-in's log, logged on as
+    // FeedTests logs on with the example feed. A class of its own (a process of its own in test.sh).
+    public class FeedSubscriptionTests
+    {
+        private static int Unsubscribed(FeedTests.Terminal f_objTerminal)
+        {
+            lock (f_objTerminal.ServerLog) return f_objTerminal.ServerLog.Count(l => l.EndsWith(" unsubscribed NSEEQ|2885|EQ|78"));
+        }
+
+        // A market watch with RELIANCE.NSE closed unsubscribes it; a second watch's RELIANCE with its market depth (F5):
+        // the watch closed leaves it to the depth window, and the depth window closed unsubscribes it.
+        [Fact]
+        public void ClosedMarketWatchAndMarketDepthUnsubscribeTheirNSEScrip()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal);
+                FeedTests.WatchWithReliance(objTerminal).Close();
+                FeedTests.WaitFor(() => Unsubscribed(objTerminal) == 1, 20000);
+
+                CfrmMarketWatch objWatch = FeedTests.WatchWithReliance(objTerminal);
+                FormFields.Call(objWatch, "m_ToolStripMenuItemMarketDepth_Click", null, null);
+                CFrmMarketDepth objDepth = objTerminal.App.MdiChildren.OfType<CFrmMarketDepth>().Single();
+                FeedTests.WaitFor(() => objDepth.m_objMarketDepthBidHashforVirtualMode[0] is ListViewItem, 20000);
+                objWatch.Close();
+                objDepth.Close();
+                FeedTests.WaitFor(() => Unsubscribed(objTerminal) == 2, 20000);
+            }
+        }
+    }
+}
