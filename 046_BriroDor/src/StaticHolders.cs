@@ -745,7 +745,7 @@ namespace BriroDor
         }
         public enum EnumInstrumentTypeIN_BSE
         {
-            ENUM_IT_IN_BSE_EQ_OPEN = 0
+            ENUM_IT_IN_BSE_EQ_OPEN = 1 // the feed's BSE instrument type of its index message (ConvertBroadcastMessage, Joins.cs)
         }
         public enum EnumInstrumentTypeFX_IN_INTL_FOREX
         {
@@ -781,7 +781,7 @@ namespace BriroDor
         }
         public enum EnumMessageCodesIN_BSE
         {
-            ENUM_MSGCODE_IN_BSE_EQ_INDICES_INFO = 0
+            ENUM_MSGCODE_IN_BSE_EQ_INDICES_INFO = 3 // the BSE index message's code as ConvertBroadcastMessage takes it (Joins.cs, 82.cs)
         }
     }
 

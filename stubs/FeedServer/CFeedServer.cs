@@ -10,8 +10,8 @@
 // - User log-on (tagInfoFeedUserLogOnRequest): tagInfoFeedUserLogOnResponse with the user's error code, reply text,
 //   category, status and segment privileges from the users file (or its refusal); the time zone, day-light saving and
 //   language of the request; the server's clock.
-// - Control-broadcast requests of the exchanges in CFeedExchange.All (NSE equity and F&O, BSE equity, MCX, COMEX and NYMEX
-//   futures, the contributors' forex spot, CCIL's RBI NDS-OM): each scrip added on a
+// - Control-broadcast requests of the exchanges in CFeedExchange.All (NSE equity and F&O, BSE equity and indices, MCX, COMEX
+//   and NYMEX futures, the contributors' forex spot, CCIL's RBI NDS-OM): each scrip added on a
 //   logged-on connection gets the last touchline of the touchlines file for it, and every line for it added to the
 //   file later (the file is polled); a delete request ends the subscription.
 // Users file, one record a line ('#' comments):
@@ -21,12 +21,12 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   TPCSPOT, COMEX, NYMEX, CCILNDSOM; FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   BSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM; FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
-//   additional info, sent before its market pictures): FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; TPCSPOT: FTCode, CompositeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -197,6 +197,22 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "FTCode" },
                 m_bDetails = true
+            },
+            // CMDITerminalApp.239.cs ProcessBSEIndicesBCastRequest (the index watch tool bar's SENSEX): BSE indices, segment 3,
+            // instrument 1, code 5 (046's Enum_TranCode.REQUEST_INDICES_BSE_BCAST; 240.cs's delete sends the same code,
+            // CControlBCastMessageTypes.CTRLBCAST_BSE_EQ_INDICES, so it is taken as an add), an index by its FTCode (the BSE
+            // index master's, SENSEX 1). The answer: code 3 (ConvertBroadcastMessage's BSE index case, Joins.cs),
+            // tagInfoFeedBSEEQIndicesInfo (053), values in paise.
+            new CFeedExchange
+            {
+                m_strName = "BSEINDEX", m_strKeyName = "BSEINDEX",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg), m_strRecordsField = "BSEEQIndicesProfileReq",
+                m_nAddCodes = new int[] { 5 }, m_nDeleteCodes = new int[0],
+                m_objTouchlineType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQIndicesInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 3,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "IndicesInfoReply.FTCode" }
             },
             // CMDITerminalApp.169.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot
             // (USDINRCOMP: the index watch tool bar, Forex Quote), segment 17, instrument 1 (030's TP_FOREX_SPOT), add code 2

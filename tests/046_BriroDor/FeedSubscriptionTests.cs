@@ -38,5 +38,23 @@ namespace Tests.BriroDor
                 FeedTests.WaitFor(() => Unsubscribed(objTerminal) == 2, 20000);
             }
         }
+
+        // The index watch tool bar's SENSEX, picked in its menu, shows the feed's BSE index (the example line), then the next.
+        [Fact]
+        public void IndexWatchToolBarsSensexShowsTheFeedsBSEIndex()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Call(objTerminal.App, "m_MenuItemSENSEX_Click", null, null);
+                Func<string> objShown = () => FormFields.Get<ToolStripButton>(objTerminal.App, "m_ButtonGarnoTecValue").Text;
+                FeedTests.WaitFor(() => objShown() == "81250.50 (+250.50)", 20000);
+                System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "BSEINDEX|IndicesInfoReply.FTCode=1|IndicesInfoReply.IndexCode=1|IndicesInfoReply.IndexName=SENSEX|" +
+                    "IndicesInfoReply.IndexValue=8090025|IndicesInfoReply.CloseIndexValue=8090025|IndicesInfoReply.PreviousCloseIndexValue=8100000\n");
+                FeedTests.WaitFor(() => objShown() == "80900.25 (-99.75)", 20000);
+            }
+        }
     }
 }
