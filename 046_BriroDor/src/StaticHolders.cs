@@ -248,7 +248,10 @@ namespace BriroDor
     /// </summary>
     public static class CControlBCastConstants
     {
-        public const int BCAST_TYPE_FIXED_INSTANCE_WITH_PROVIDER_KEY = 1;
+        // The market-watch add that replaces a scrip's other subscriptions, and the delete that re-adds what is left:
+        // the exchanges' own form of it is the literal 3 (ProcessMCXFAOCntrlBCast / ProcessMCXFAODelBCastRequest), which
+        // the market depth window's delete sends (CFrmMarketDepth.DeInitializeMarketDepth); not the fixed add's 1.
+        public const int BCAST_TYPE_FIXED_INSTANCE_WITH_PROVIDER_KEY = 3;
         public const int CNTRL_BCAST_FIXED_EXIST = 2;
         public const int CNTRL_BCAST_FIXED_DEL = 3;
         public const int CNTRL_BCAST_NON_FIXED_EXIST = 51;
@@ -742,7 +745,7 @@ namespace BriroDor
         }
         public enum EnumInstrumentTypeIN_BSE
         {
-            ENUM_IT_IN_BSE_EQ_OPEN = 0
+            ENUM_IT_IN_BSE_EQ_OPEN = 1 // the feed's BSE instrument type of its index message (ConvertBroadcastMessage, Joins.cs)
         }
         public enum EnumInstrumentTypeFX_IN_INTL_FOREX
         {
@@ -778,7 +781,7 @@ namespace BriroDor
         }
         public enum EnumMessageCodesIN_BSE
         {
-            ENUM_MSGCODE_IN_BSE_EQ_INDICES_INFO = 0
+            ENUM_MSGCODE_IN_BSE_EQ_INDICES_INFO = 3 // the BSE index message's code as ConvertBroadcastMessage takes it (Joins.cs, 82.cs)
         }
     }
 
