@@ -1888,11 +1888,13 @@ namespace BriroDor
     /// </summary>
     public static class Lorvadex_Common
     {
+        // The research report window's kinds, as it reads them (CFrmResearchReport's GROUP_APPS_SYSTEM: equity 1,
+        // commodity 2, forex 3); VALROTRA has no group of its own there and keeps the forex one it had.
         public enum enumResearchReport
         {
-            eRR_EQUITIES = 0,
-            eRR_COMMODITIES = 1,
-            eRR_FOREX = 2,
+            eRR_EQUITIES = 1,
+            eRR_COMMODITIES = 2,
+            eRR_FOREX = 3,
             eRR_VALROTRA = 3
         }
     }

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // Faults in windows' own code seen by use (issue 68), each window opened from its menu item in the main window
+    // started as Main starts it with the log-on's privileges (WrittenWindowsTests.MainProgram).
+    public class WindowFaultTests : IClassFixture<WrittenWindowsTests.MainProgram>
+    {
+        private readonly WrittenWindowsTests.MainProgram m_objMain;
+
+        public WindowFaultTests(WrittenWindowsTests.MainProgram f_objMain)
+        {
+            m_objMain = f_objMain;
+            m_objMain.Start();
+            // the data sets that run.sh serves
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
+            {
+                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+            }
+        }
+
+        // Clicks the item with the menus above it enabled, and returns the window of type T it opened among the MDI children.
+        private T Open<T>(string f_strMenuItem) where T : Form
+        {
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+            }
+            List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+            objItem.PerformClick();
+            Application.DoEvents();
+            return m_objMain.App.MdiChildren.Except(lstBefore).OfType<T>().Single();
+        }
+
+        private static void PumpUntil(Func<bool> f_objCondition)
+        {
+            DateTime dtUntil = DateTime.Now.AddSeconds(20);
+            while (!f_objCondition() && DateTime.Now < dtUntil)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // COMDTY > Research Report opens the commodity reports (the window's group 2), not the equity ones.
+        [Fact]
+        public void CommodityResearchReportOpensTheCommodityReports()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<TickerPlant_UI.CFrmResearchReport>("m_MenuItemCommodityResearchReportToolStrip"))
+            {
+                Assert.StartsWith("Commodity - Reports", objWindow.Text);
+            }
+        }
+    }
+}
