@@ -60,5 +60,20 @@ namespace Tests.BriroDor
                 Assert.StartsWith("Commodity - Reports", objWindow.Text);
             }
         }
+
+        // EQ > Delivery Positions: the data set's time stamp table (served as the window reads it) puts the LUT in the title
+        // and the Symbol box on its "select" entry, which the window's own fill then reads.
+        [Fact]
+        public void DeliveryPositionsSelectsItsSymbolBoxAndShowsTheLUT()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<TickerPlant_UI.CFrmEQDeliveryReport>("m_ToolStripMenuItemDeliveryReport"))
+            {
+                ComboBox objSymbol = FormFields.Get<ComboBox>(objWindow, "m_TPComboboxSymbol");
+                PumpUntil(() => objSymbol.Items.Count > 1);
+                Assert.Equal(0, objSymbol.SelectedIndex);
+                Assert.Contains("LUT : 11-December-2026", objWindow.Text);
+            }
+        }
     }
 }
