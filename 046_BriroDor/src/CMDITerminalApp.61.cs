@@ -92,6 +92,8 @@ namespace BriroDor
 			m_nTimeStamp = m_stInfoFeedUserLogOnResponse.InfoFeedMsgHeader.MsgTimeStamp;
 
             CCommonFunctions.CurrentTimeStamp = m_nTimeStamp;
+            // the server's time, as the expiry checks, the masters' queries and the report windows read it
+            CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = m_nTimeStamp;
 
             // Segment permissions have to be built before the EnableDisable calls below, because
             // those calls decide menu state from the current login response.

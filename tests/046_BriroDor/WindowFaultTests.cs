@@ -75,5 +75,20 @@ namespace Tests.BriroDor
                 Assert.Contains("LUT : 11-December-2026", objWindow.Text);
             }
         }
+
+        // The log-on's time is held as the server's: COMDTY > LME Report > Evaluation > Daily Official Prices opens at its date.
+        [Fact]
+        public void LMEEvaluationOpensAtTheServersDate()
+        {
+            TickerPlant_Global.tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<TickerPlant_Global.tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
+            stResponse.InfoFeedMsgHeader.MsgTimeStamp = (int)(new DateTime(2026, 12, 11, 10, 0, 0) - new DateTime(1980, 1, 1)).TotalSeconds;
+            m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
+            FormFields.Call(m_objMain.App, "SetPrivilegesSettings");
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<TickerPlant_UI.CFrmLMEReportMorningEvaluation>("m_MenuItemLMEReportMorningEvaluation"))
+            {
+                Assert.Equal(new DateTime(2026, 12, 11), FormFields.Get<DateTimePicker>(objWindow, "m_DTPSelectDate").Value.Date);
+            }
+        }
     }
 }
