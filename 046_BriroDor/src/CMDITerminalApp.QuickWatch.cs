@@ -125,10 +125,11 @@ namespace BriroDor
 
         /// <summary>
         /// The selected MCX or NCDEX contract into the commodity overview (its ShowInfoFromQuickWatch: segment name,
-        /// symbol, option type, strike, message code, FT code, instrument, strike text, segment id), the contract looked
-        /// up as OptionCalculatorAdd (329.cs) looks it up: an option by symbol, expiry (seconds from 1970 for MCX, 1980 for
-        /// NCDEX), strike and option type, a future by symbol and expiry. Another exchange adds nothing. Returns -1 when
-        /// the contract is not in the masters.
+        /// symbol, option type, strike, message code, FT code, instrument, strike text, segment id): an MCX symbol's futures
+        /// by the symbol alone, as 040 keeps them for the overview (GetMCXFAOSymbolCommodityOverView: FT code first); an
+        /// NCDEX contract as OptionCalculatorAdd (329.cs) looks it up: an option by symbol, expiry (seconds from 1980),
+        /// strike and option type, a future by symbol and expiry. Another exchange adds nothing. Returns -1 when the
+        /// contract is not in the masters.
         /// </summary>
         private short CommodityOverviewAdd(object f_objCommodityOverview)
         {
@@ -162,15 +163,13 @@ namespace BriroDor
                 if (l_strExchange == "MCX")
                 {
                     l_nSegmentId = Segment_Ids.MCX;
-                    if (DateTime.TryParse(l_strExpiryDate, out l_dtExpiry))
-                        l_nExpiryDate = (int)l_dtExpiry.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
-                    TickerPlant_MCX.CTickerPlantMCXScripInfo l_objScripInfo = new TickerPlant_MCX.CTickerPlantMCXScripInfo();
-                    short l_nRet = l_bOption
-                        ? m_objMCXDataInfo.GetMCXOptionQuickWatch(l_strSymbol, l_nExpiryDate, l_strStrikePrice, l_strOptionType, ref l_objScripInfo)
-                        : m_objMCXDataInfo.GetMCXFAOQuickWatch(l_strSymbol, l_nExpiryDate, ref l_objScripInfo);
-                    if (-1 == l_nRet)
+                    l_bOption = false;
+                    l_dblStrikePrice = 0;
+                    ArrayList l_objSymbolData = new ArrayList();
+                    if (-1 == m_objMCXDataInfo.GetMCXFAOSymbolCommodityOverView(l_strSymbol, l_objSymbolData))
                         return -1;
-                    l_nFTCode = l_objScripInfo.m_objScripDetail.m_nFTCode;
+                    if (l_objSymbolData.Count > 0)
+                        l_nFTCode = Convert.ToInt32(l_objSymbolData[0]);
                 }
                 else
                 {
