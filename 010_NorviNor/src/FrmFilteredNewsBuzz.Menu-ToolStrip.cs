@@ -142,7 +142,7 @@ namespace NorviNor
                 {
                     return;
                 }
-                foreach (string FilPath in Directory.GetFiles(m_strPortFolioFolderPath))
+                foreach (string FilPath in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
                 {
                     string name = "";
                     string[] sep = FilPath.Split('\\');

@@ -560,7 +560,7 @@ namespace BriroDor
                 string strPortfolio = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Portfolio\\" + "Market Watch";
                 if (Directory.Exists(strPortfolio))
                 {
-                    string[] filesFrmMarketWatch = Directory.GetFiles(strPortfolio);
+                    string[] filesFrmMarketWatch = Directory.GetFiles(Path.GetDirectoryName(strPortfolio), Path.GetFileName(strPortfolio) + "\\*");
                     if (filesFrmMarketWatch.Length > 0)
                     {
                         m_MenuItemMarketWatchProfile.Enabled = true;
@@ -578,7 +578,7 @@ namespace BriroDor
                 strPortfolio = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\Portfolio\\" + "Ticker";
                 if (Directory.Exists(strPortfolio))
                 {
-                    string[] filesFrmMarketWatch = Directory.GetFiles(strPortfolio);
+                    string[] filesFrmMarketWatch = Directory.GetFiles(Path.GetDirectoryName(strPortfolio), Path.GetFileName(strPortfolio) + "\\*");
                     if (filesFrmMarketWatch.Length > 0)
                     {
                         m_MenuItemFilteredTicker.Enabled = true;

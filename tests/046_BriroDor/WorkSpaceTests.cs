@@ -30,7 +30,7 @@ namespace Tests.BriroDor
 
         // Logs on and waits until the post-login work has enabled the data menus; the terminal's own answers (the
         // workspace manager shown at the log-on closed) stop there, so that the test answers the dialogs it opens.
-        private static FeedTests.Terminal LogOn(string f_strUserId = "demo", string f_strPassword = "demo123")
+        internal static FeedTests.Terminal LogOn(string f_strUserId = "demo", string f_strPassword = "demo123")
         {
             FeedTests.Terminal objTerminal = new FeedTests.Terminal();
             try
@@ -52,7 +52,7 @@ namespace Tests.BriroDor
         }
 
         // Clicks the menu item; a modal dialog that it opens is answered by f_objAnswer, from a timer.
-        private static void Click(Form f_objApp, string f_strMenuItem, Action<Form> f_objAnswer = null)
+        internal static void Click(Form f_objApp, string f_strMenuItem, Action<Form> f_objAnswer = null)
         {
             using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 100 })
             {
@@ -72,7 +72,7 @@ namespace Tests.BriroDor
         }
 
         // What the user folder's entries spelled "<startup>\<user>\<f_strName>..." are, beside the start folder.
-        private static void DeleteUserEntries(string f_strName, string f_strUser = "demo")
+        internal static void DeleteUserEntries(string f_strName, string f_strUser = "demo")
         {
             DirectoryInfo objParent = new DirectoryInfo(Path.GetDirectoryName(Application.StartupPath));
             foreach (FileSystemInfo objEntry in objParent.GetFileSystemInfos(Path.GetFileName(Application.StartupPath) + "\\" + f_strUser + "\\" + f_strName + "*").OrderByDescending(f => f.Name.Length))

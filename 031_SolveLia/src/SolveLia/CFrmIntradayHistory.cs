@@ -358,7 +358,7 @@ namespace TickerPlant_UI
                 return;
             }
             // A missing folder leaves only the blank entry.
-            foreach (string strDirFile in Directory.GetFiles(m_strPortFolioFolderPath))
+            foreach (string strDirFile in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
             {
                 string[] strFileSplitName1 = null;
                 string strFileRedirectName = "";

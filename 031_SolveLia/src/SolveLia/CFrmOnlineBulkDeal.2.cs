@@ -458,7 +458,7 @@ namespace TickerPlant_UI
 
             if (Directory.Exists(m_strPortFolioFolderPath))
             {
-                foreach (string sfile in Directory.GetFiles(m_strPortFolioFolderPath))
+                foreach (string sfile in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
                 {
                     string[] strArr = null;
                     string strChildNode = "";
@@ -496,7 +496,7 @@ namespace TickerPlant_UI
             string strPatforlio = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + bu + @"\Portfolio" + @"\Market Watch";
             if (Directory.Exists(strPatforlio))
             {
-                foreach (string sfile in Directory.GetFiles(strPatforlio))
+                foreach (string sfile in Directory.GetFiles(Path.GetDirectoryName(strPatforlio), Path.GetFileName(strPatforlio) + "\\*"))
                 {
                     string[] strArr = null;
                     string strChildNode = "";

@@ -413,7 +413,7 @@ namespace TickerPlant_UI
                 String l_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Bulk Deal";
                 if (System.IO.Directory.Exists(l_strPortFolioFolderPath) == true)
                 {
-                    foreach (string l_FileName in System.IO.Directory.GetFiles(l_strPortFolioFolderPath))
+                    foreach (string l_FileName in System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(l_strPortFolioFolderPath), System.IO.Path.GetFileName(l_strPortFolioFolderPath) + "\\*"))
                     {
                         l_objFileList.Add(l_FileName);
                     }

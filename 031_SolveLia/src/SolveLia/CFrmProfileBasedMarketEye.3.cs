@@ -390,7 +390,7 @@ namespace TickerPlant_UI
             }
             if (Directory.Exists(m_strPortFolioFolderPath) == true)
             {
-                foreach (string l_strProFileFile in Directory.GetFiles(m_strPortFolioFolderPath))
+                foreach (string l_strProFileFile in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
                 {
                     string[] l_strArray = null;
                     string l_strPortfolioName = "";
@@ -436,7 +436,7 @@ namespace TickerPlant_UI
             if (Directory.Exists(l_stProfileDirPath) == true)
             {
 
-                foreach (string l_strProFileFile in Directory.GetFiles(l_stProfileDirPath))
+                foreach (string l_strProFileFile in Directory.GetFiles(Path.GetDirectoryName(l_stProfileDirPath), Path.GetFileName(l_stProfileDirPath) + "\\*"))
                 {
 
                     string[] l_strArray = null;

@@ -89,7 +89,7 @@ namespace TickerPlant_UI
                 // least one file.
                 if (Directory.Exists(m_strPortFolioFolderPath))
                 {
-                    foreach (string file in Directory.GetFiles(m_strPortFolioFolderPath))
+                    foreach (string file in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
                     {
                         recentfiles.Add(file);
                     }

@@ -1,0 +1,42 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using TickerPlant_UI;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The user's files, written by the program as "<startup>\<user>\<folder>\<name>" (under Mono one name beside the
+    // start folder, README "Notes, Paths"), listed by the screens that offer them (WorkSpaceTests' log-on and clicks).
+    public class UserFilesTests
+    {
+        // A market watch portfolio saved (the folder made and the file written as the watch's Save Portfolio does):
+        // Markets > My Portfolio > Market Watch is enabled when the Markets menu opens, and Tools > IntraDay History
+        // offers it.
+        [Fact]
+        public void SavedPortfolioIsOfferedByMyPortfolioAndIntraDayHistory()
+        {
+            WorkSpaceTests.DeleteUserEntries("Portfolio");
+            string strFolder = Application.StartupPath + "\\demo\\Portfolio\\Market Watch";
+            Directory.CreateDirectory(strFolder);
+            File.WriteAllText(strFolder + "\\MYPF.pf", "<MYPF><DATA>4|1|1|2885|EQ|N</DATA></MYPF>");
+            try
+            {
+                using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn())
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                {
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarket").ShowDropDown();
+                    Assert.True(FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketWatchProfile").Enabled);
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemIntraDayHistoryToolStrip");
+                    CFrmIntradayHistory objHistory = objTerminal.App.MdiChildren.OfType<CFrmIntradayHistory>().Single();
+                    Assert.Contains("MYPF", FormFields.Get<ComboBox>(objHistory, "m_TPComboBoxSelectProfile").Items.Cast<object>());
+                }
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("Portfolio");
+            }
+        }
+    }
+}
