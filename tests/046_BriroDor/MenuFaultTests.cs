@@ -281,5 +281,31 @@ namespace Tests.BriroDor
                 }
             }
         }
+
+        // Help > Release Note: the window asks the masters' web service for ReleaseNotes.zip (what the build serves, run.sh's
+        // folder) and unzips the page it shows, ReleaseNotes.htm, into the startup folder.
+        [Fact]
+        public void ReleaseNoteFetchesItsPageFromTheMastersWebService()
+        {
+            string strPage = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\ReleaseNotes.htm";
+            File.Delete(strPage);
+            CWebServicesStandIn objStandIn = new CWebServicesStandIn(new Uri(CCommonFunctions.ConfigurationSettings("DownloadMastersWebService")).Port,
+                Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/bin/WebServices")), 65536);
+            objStandIn.Start();
+            try
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemReleaseNote");
+                objItem.Enabled = objItem.OwnerItem.Enabled = true;
+                objItem.PerformClick();
+                Application.DoEvents();
+                m_objMain.Get<Form>("m_objFrmReleaseNote").Close();
+                Assert.Contains("Release Notes", File.ReadAllText(strPage));
+            }
+            finally
+            {
+                objStandIn.Stop();
+                File.Delete(strPage);
+            }
+        }
     }
 }
