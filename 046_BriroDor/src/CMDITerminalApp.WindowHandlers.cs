@@ -231,7 +231,12 @@ namespace BriroDor
             l_objFrm.IndexName = "FrmFilterNewsBuzz";
             l_objFrm.NewsSource = f_strNewsSource;
             if (null != f_strFilterName)
+            {
+                // as a workspace hands a news window its filter (465.cs): its load keeps the name and checked filter
                 l_objFrm.FilterName = f_strFilterName;
+                l_objFrm.m_ArrayListCheck.Add(f_strFilterName);
+                l_objFrm.IsLoadFromWorkSpace = true;
+            }
             if (null != f_strQuickSearchText)
                 l_objFrm.QuickSearchText = f_strQuickSearchText;
             if (null != f_strNumberOfDays)
@@ -245,6 +250,7 @@ namespace BriroDor
             l_objFrm.MdiParent = this;
             AttachNewsEvents(l_objFrm);
             l_objFrm.Show();
+            l_objFrm.IsLoadFromWorkSpace = false;
         }
 
         /// <summary>

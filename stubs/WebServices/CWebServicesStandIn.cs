@@ -20,7 +20,9 @@
 //  - GetLoginVersionInfoMaxTime: the times of LoginVersionInfo.zip and VersionInfo.zip (the files the login downloads),
 //    in seconds from 1980-01-01 as the server's times are; a missing file gives 0, both missing answer -1.
 //  - GetTPILNewsData: the DataSet of News_<SegmentId>_<KEY>.xml, KEY being the value of the first "field=value" of the
-//    FilterCriteria (the story key of a news body request, "<key field>=<story key>"), compressed as above.
+//    FilterCriteria (the story key of a news body request, "<key field>=<story key>"), compressed as above; a filter's
+//    search text ("32=TEXT", not -1) keeps only the stories whose sHeadline holds TEXT (any case), numbered again
+//    (RowNumber) and counted (TotalRecords).
 //  - GetTPILNewsAttachment: the bytes of the file that the FilterCriteria name (after the last '\'), deflated.
 using System;
 using System.Data;
@@ -40,6 +42,7 @@ namespace WebServicesStandIn
         public const int DEFAULT_CHUNK_SIZE = 65536;
         private const string TEMPURI_NAMESPACE = "http://tempuri.org/";
         private const string NEWS_NAMESPACE = "BriroDorNews";
+        private const string NEWS_SEARCH_FIELD = "32";     // 043's CCommonConstants FIELD_ID_KEY_WORD_SEARCH: a filter's search text
         private const string SOAP_NAMESPACE = "http://schemas.xmlsoap.org/soap/envelope/";
 
         private readonly HttpListener m_objListener = new HttpListener();
@@ -158,16 +161,20 @@ namespace WebServicesStandIn
             {
                 XmlElement l_objRequest = Child(f_objCall, "l_stInfofeedNewsRequest");
                 string l_strCriteria = Encoding.ASCII.GetString(Bytes(l_objRequest, "FilterCriteria") ?? new byte[0]);
-                string l_strKey = "";
+                string l_strKey = null;
+                string l_strSearch = "";
                 foreach (string l_strField in l_strCriteria.Split('|', '~'))
                 {
-                    if (l_strField.IndexOf('=') != -1)
+                    if (l_strField.IndexOf('=') != -1 && l_strKey == null)
                     {
                         l_strKey = l_strField.Substring(l_strField.IndexOf('=') + 1);
-                        break;
+                    }
+                    if (l_strField.StartsWith(NEWS_SEARCH_FIELD + "="))
+                    {
+                        l_strSearch = l_strField.Substring(NEWS_SEARCH_FIELD.Length + 1);
                     }
                 }
-                byte[] l_btData = CompressedDataSet("News_" + Text(l_objRequest, "SegmentId") + "_" + l_strKey + ".xml");
+                byte[] l_btData = CompressedDataSet("News_" + Text(l_objRequest, "SegmentId") + "_" + l_strKey + ".xml", l_strSearch == "-1" ? "" : l_strSearch);
                 return new object[] { (short)(l_btData == null ? -1 : 0), "f_btDataSetTPILNewsData", l_btData };
             }
             if (f_strNamespace == NEWS_NAMESPACE && f_strMethod == "GetTPILNewsAttachment")
@@ -234,13 +241,33 @@ namespace WebServicesStandIn
         }
 
         // The callers' DecompressDataSet inflates and then deserializes a DataSet written binary by BinaryFormatter.
-        private byte[] CompressedDataSet(string f_strName)
+        // A news search (f_strSearch not empty) keeps only the stories whose headline holds it, and counts them.
+        private byte[] CompressedDataSet(string f_strName, string f_strSearch = "")
         {
             string l_strPath = FolderFile(f_strName);
             if (l_strPath == null)
                 return null;
             DataSet l_objDataSet = new DataSet();
             l_objDataSet.ReadXml(l_strPath, XmlReadMode.ReadSchema);
+            foreach (DataTable l_objTable in l_objDataSet.Tables)
+            {
+                if (f_strSearch == "" || !l_objTable.Columns.Contains("sHeadline"))
+                    continue;
+                foreach (DataRow l_objRow in l_objTable.Select())
+                {
+                    if (l_objRow["sHeadline"].ToString().IndexOf(f_strSearch, StringComparison.OrdinalIgnoreCase) == -1)
+                        l_objRow.Delete();
+                }
+                for (int l_nRow = 0; l_objTable.Columns.Contains("RowNumber") && l_nRow < l_objTable.Select().Length; l_nRow++)
+                    l_objTable.Select()[l_nRow]["RowNumber"] = l_nRow + 1;
+                foreach (DataTable l_objPages in l_objDataSet.Tables)
+                {
+                    if (l_objPages.Columns.Contains("TotalRecords"))
+                        foreach (DataRow l_objRow in l_objPages.Rows)
+                            l_objRow["TotalRecords"] = l_objTable.Select().Length;
+                }
+            }
+            l_objDataSet.AcceptChanges();
             l_objDataSet.RemotingFormat = SerializationFormat.Binary;
             MemoryStream l_objStream = new MemoryStream();
             new BinaryFormatter().Serialize(l_objStream, l_objDataSet);

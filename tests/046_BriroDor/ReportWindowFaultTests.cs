@@ -5,38 +5,34 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Tests.SolveLia;
+using TickerPlant_Common;
 using Xunit;
 
 namespace Tests.BriroDor
 {
     // Report windows that showed nothing as a user used them (issue 68), opened from their menu items in the main window
-    // started as Main starts it (WrittenWindowsTests.MainProgram), with the data sets run.sh serves (046_BriroDor/ReportData).
-    public class ReportWindowFaultTests : IClassFixture<WrittenWindowsTests.MainProgram>
+    // logged on as a user with FULL's privileges (PlugInMailTests.Terminal: the feed's and the web services' stand-ins),
+    // with the data sets run.sh serves (046_BriroDor/ReportData) and the shipped masters.
+    public class ReportWindowFaultTests
     {
-        private readonly WrittenWindowsTests.MainProgram m_objMain;
-
-        public ReportWindowFaultTests(WrittenWindowsTests.MainProgram f_objMain)
+        private static PlugInMailTests.Terminal LogOn()
         {
-            m_objMain = f_objMain;
-            m_objMain.Start();
+            string strFull = File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/users.txt"))).Single(l => l.StartsWith("user|FULL|"));
+            PlugInMailTests.Terminal objTerminal = new PlugInMailTests.Terminal(null, strFull.Substring(strFull.LastIndexOf('|') + 1));
             foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
             {
-                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+                File.Copy(strFile, Path.Combine(objTerminal.Folder, Path.GetFileName(strFile)), true);
             }
+            objTerminal.LogOn("demo", "demo123");
+            return objTerminal;
         }
 
-        private Form Open(string f_strMenuItem)
+        private static Form Open(PlugInMailTests.Terminal f_objTerminal, string f_strMenuItem)
         {
-            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
-            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
-            {
-                objMenu.Enabled = true;
-                objMenu.Visible = true;
-            }
-            List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
-            objItem.PerformClick();
+            List<Form> lstBefore = f_objTerminal.App.MdiChildren.ToList();
+            FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, f_strMenuItem).PerformClick();
             Application.DoEvents();
-            return m_objMain.App.MdiChildren.Except(lstBefore).Single();
+            return f_objTerminal.App.MdiChildren.Except(lstBefore).Single();
         }
 
         private static void PumpUntil(Func<bool> f_objCondition)
@@ -54,18 +50,51 @@ namespace Tests.BriroDor
         [Fact]
         public void CommodityOverviewShowsTheQuickWatchBarsSymbol()
         {
-            using (new MessageBoxCatcher())
-            using (new ShippedMastersTests.Masters())
-            using (Form objWindow = Open("commodityOverviewToolStripMenuItem"))
+            // the shipped MCX futures master, where the build puts it
+            string[] arrMaster = { "MarketViewTerminalMasters\\MCXFAOScripMaster.dbf", Application.StartupPath + "\\MarketViewTerminalMasters\\MCXFAOScripMaster.dbf" };
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            Array.ForEach(arrMaster, f => File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/start/MarketViewTerminalMasters/MCXFAOScripMaster.dbf")), f, true));
+            try
             {
-                m_objMain.Get<ToolStripComboBox>("m_ComboBoxExchange").Text = "MCX";
-                ToolStripComboBox objSymbol = m_objMain.Get<ToolStripComboBox>("m_ComboBoxSymbol");
-                objSymbol.Text = "GOLD";
-                FormFields.Call(m_objMain.App, "m_ComboBoxSymbol_KeyDown", objSymbol, new KeyEventArgs(Keys.Enter));
-                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
-                PumpUntil(() => objGrid.Rows.Count == 5);
-                Assert.Equal("11-Dec-2026 Friday 05-Feb-2027 76340.00", string.Join(" ",
-                    new[] { "Date", "Day", "FIRST_CONTRACT_DATE", "FIRST_CONTRACT_CLOSE" }.Select(c => objGrid.Rows[0].Cells[c].FormattedValue)));
+                using (new MessageBoxCatcher())
+                using (PlugInMailTests.Terminal objTerminal = LogOn())
+                using (Form objWindow = Open(objTerminal, "commodityOverviewToolStripMenuItem"))
+                {
+                    FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").Text = "MCX";
+                    ToolStripComboBox objSymbol = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                    objSymbol.Text = "GOLD";
+                    FormFields.Call(objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbol, new KeyEventArgs(Keys.Enter));
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    PumpUntil(() => objGrid.Rows.Count == 5);
+                    Assert.Equal("11-Dec-2026 Friday 05-Feb-2027 76340.00", string.Join(" ",
+                        new[] { "Date", "Day", "FIRST_CONTRACT_DATE", "FIRST_CONTRACT_CLOSE" }.Select(c => objGrid.Rows[0].Cells[c].FormattedValue)));
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrMaster, File.Delete);
+            }
+        }
+
+        // News > News Filter Manager > View of the user's saved filter OILNEWS (search text Reliance): the news window
+        // opens with the filter applied, its title naming it, and lists only the served story the search finds.
+        [Fact]
+        public void NewsFilterManagersViewShowsTheFiltersStories()
+        {
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            {
+                File.WriteAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + FormFields.Get<string>(objTerminal.App, "m_strUserId") + @"\NewsFilter.dat",
+                    "<USER><AllNews><OILNEWS Category=\"\" SelectPeriod=\"Current\" PopUp=\"False\" Search=\"Reliance\"><FontSettings FontName=\"Tahoma\" FontSize=\"9\" Bold=\"False\" " +
+                    "HeadlineEvenRow=\"-16737844\" HeadlineOddRow=\"-16737844\" BackgroundEvenRow=\"-16777216\" BackgroundOddRow=\"-16777216\" FlashNewsForeColor=\"-16711936\" " +
+                    "FlashNewsBackColor=\"-16777216\" SpecialNewsForeColor=\"-65536\" SpecialNewsBackColor=\"-16777216\" /></OILNEWS></AllNews></USER>");
+                List<Form> lstBefore = objTerminal.App.MdiChildren.ToList();
+                FormFields.Call(objTerminal.App, "m_objFrmFilterManager_m_eventFilterProcess", "ALL", "OILNEWS", (short)1, (short)1);
+                Form objWindow = objTerminal.App.MdiChildren.Except(lstBefore).Single();
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews");
+                PumpUntil(() => objGrid.Rows.Count == 1);
+                Assert.EndsWith("OILNEWS", objWindow.Text);
+                Assert.Equal(new[] { "Reliance Industries: board meeting on 19-Jan-2027" }, objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sHeadline"].Value.ToString()));
             }
         }
     }
