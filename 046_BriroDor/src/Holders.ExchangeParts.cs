@@ -78,7 +78,7 @@ namespace TickerPlant_LME
     /// </summary>
     public static class INSTRUMENT_TYPES_UNION_VALUES
     {
-        public const int INSTRUMENT_TYPE_METAL = 3;
+        public const int INSTRUMENT_TYPE_METAL = 1; // the feed's LME metal, as the callers say ("// 1") and the windows' keys (7|1|...) are
         public const int INSTRUMENT_TYPE_PLASTIC = 2;
     }
 }

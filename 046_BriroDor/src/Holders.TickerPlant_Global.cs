@@ -117,7 +117,7 @@ namespace TickerPlant_Global
     /// </summary>
     public static class Global
     {
-        public const int MAX_EXCH_SYMBOL_SIZE = 1;
+        public const int MAX_EXCH_SYMBOL_SIZE = 21; // the LME profile requests' ExchangeSymbol (SizeConst 21) that it sizes
         public const int CONNECTION = 2;
         public const int FALSE = 0;
         public const int TRUE = 1;

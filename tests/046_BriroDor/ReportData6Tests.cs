@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // Report windows of issue 67 (items 7-11) whose requests got no data set, or one in another shape than they read,
+    // opened from their menus as ReportData4Tests opens its windows, over the data sets run.sh serves: each shows the
+    // rows served, and the program's logs gain no line while it opens and subscribes them.
+    public class ReportData6Tests : IClassFixture<WrittenWindowsTests.MainProgram>, IClassFixture<ShippedMastersTests.Masters>
+    {
+        private static bool s_bLoaded;
+        private readonly WrittenWindowsTests.MainProgram m_objMain;
+
+        public ReportData6Tests(WrittenWindowsTests.MainProgram f_objMain, ShippedMastersTests.Masters f_objMasters)
+        {
+            m_objMain = f_objMain;
+            m_objMain.Start();
+            if (!s_bLoaded)
+            {
+                // the LME metal pair (7, 1) of FULL's log-on, and the masters loaded as after it (ShippedMastersTests)
+                s_bLoaded = true;
+                TickerPlant_Global.tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<TickerPlant_Global.tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = 7;
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = 1;
+                m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "InitialiseFileInfo"));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "DownloadMastersAsync"));
+                // the feed's interface, as the log-on makes it (not connected here: the subscriptions are made, not sent)
+                m_objMain.Set("m_objCommCliInterfaceInfo", new TickerPlant_Common.CCommCliInterfaceInfo());
+            }
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
+            {
+                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+            }
+        }
+
+        // What the program's logs (every file of CErrorLog's folder) gain while f_objDo runs.
+        private static string Logged(Action f_objDo)
+        {
+            string strFolder = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(new TickerPlant_Common.CErrorLog());
+            Func<Dictionary<string, long>> objSizes = () => Directory.GetFiles(Path.GetDirectoryName(strFolder + "x"), Path.GetFileName(strFolder + "*.log"))
+                .ToDictionary(f => f, f => new FileInfo(f).Length);
+            Dictionary<string, long> dictBefore = objSizes();
+            f_objDo();
+            string strGained = "";
+            foreach (KeyValuePair<string, long> objFile in objSizes())
+            {
+                using (FileStream objLog = new FileStream(objFile.Key, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader objReader = new StreamReader(objLog))
+                {
+                    objLog.Seek(dictBefore.ContainsKey(objFile.Key) ? dictBefore[objFile.Key] : 0, SeekOrigin.Begin);
+                    strGained += objReader.ReadToEnd();
+                }
+            }
+            return strGained;
+        }
+
+        // Each window opened from its menu item: its grid's column shows the rows served, and (its rows' scrips looked up
+        // in the LME master and subscribed) no log gains a line; the summary's fixed contracts (7|1|4894|F2:AH\3M ...) are
+        // not in the shipped master.
+        [Theory]
+        [InlineData("m_MenuItemLMEReportRing", "sDescription", "ALUMINIUM 3M RING", true)]
+        [InlineData("m_MenuItemLMEReportMorningEvaluation", "sDescription", "ALUMINIUM 3M OFFICIAL", true)]
+        [InlineData("m_MenuItemLMEReportEveningEvaluation", "sDescription", "ALUMINIUM 3M UNOFFICIAL", true)]
+        [InlineData("m_ToolStripMenuItemMonthlyAverage", "SETTLEMENT_RATE", "2552.00,2557.50,2561.00,,2556.8333", true)]
+        [InlineData("promptDatesReportsToolStripMenuItem", "sDescription", "ALUMINIUM 3M 11-Mar-2027", true)]
+        [InlineData("m_ToolStripMenuLMESummary", "LME_SUMMARY5_BID_ASK", "2583.00/2584.00,2391.00/2392.00,24301.00/24302.00,9416.00/9417.00,2041.00/2042.00,15851.00/15852.00,29101.00/29102.00,3051.00/3052.00", false)]
+        public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows, bool f_bLogsNothing)
+        {
+            string strLogged = Logged(() =>
+            {
+                using (new MessageBoxCatcher())
+                {
+                    ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+                    for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    {
+                        objMenu.Enabled = true;
+                        objMenu.Visible = true;
+                    }
+                    List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                    objItem.PerformClick();
+                    Application.DoEvents();
+                    using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                    {
+                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                        int nRows = f_strRows.Split(',').Length;
+                        DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                        while (objGrid.Rows.Count != nRows && DateTime.Now < dtUntil)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
+                    }
+                }
+            });
+            Assert.Equal("", f_bLogsNothing ? strLogged : "");
+        }
+    }
+}
