@@ -23,11 +23,14 @@ namespace Tests.BriroDor
             m_objMain.Start();
             if (!s_bLoaded)
             {
-                // the LME metal pair (7, 1) of FULL's log-on, and the masters loaded as after it (ShippedMastersTests)
+                // the LME metal and international spot pairs (7, 1 and 13, 1) of FULL's log-on, and the masters loaded as after it (ShippedMastersTests)
                 s_bLoaded = true;
                 TickerPlant_Global.tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<TickerPlant_Global.tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
-                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = 7;
-                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = 1;
+                foreach (int nSegment in new[] { 7, 13 })
+                {
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = nSegment;
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = 1;
+                }
                 m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
                 Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
                 Assert.Equal((short)0, FormFields.Call(m_objMain.App, "InitialiseFileInfo"));
@@ -73,6 +76,7 @@ namespace Tests.BriroDor
         [InlineData("m_ToolStripMenuItemMonthlyAverage", "SETTLEMENT_RATE", "2552.00,2557.50,2561.00,,2556.8333", true)]
         [InlineData("promptDatesReportsToolStripMenuItem", "sDescription", "ALUMINIUM 3M 11-Mar-2027", true)]
         [InlineData("m_ToolStripMenuLMESummary", "LME_SUMMARY5_BID_ASK", "2583.00/2584.00,2391.00/2392.00,24301.00/24302.00,9416.00/9417.00,2041.00/2042.00,15851.00/15852.00,29101.00/29102.00,3051.00/3052.00", false)]
+        [InlineData("m_MenuItemIntlSpotMarketReport", "sDescription", "Gold London AM Fix", true)]
         public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows, bool f_bLogsNothing)
         {
             string strLogged = Logged(() =>
