@@ -77,6 +77,8 @@ namespace Tests.BriroDor
         [InlineData("promptDatesReportsToolStripMenuItem", "sDescription", "ALUMINIUM 3M 11-Mar-2027", true)]
         [InlineData("m_ToolStripMenuLMESummary", "LME_SUMMARY5_BID_ASK", "2583.00/2584.00,2391.00/2392.00,24301.00/24302.00,9416.00/9417.00,2041.00/2042.00,15851.00/15852.00,29101.00/29102.00,3051.00/3052.00", false)]
         [InlineData("m_MenuItemIntlSpotMarketReport", "sDescription", "Gold London AM Fix", true)]
+        [InlineData("m_MenuItemWorldIndices", "INDEX_PERCENTCHANGE", "0.32,-0.24,0.20,-0.26,0.24", true)]
+        [InlineData("m_MenuItemKeyIndices", "INDEX_PERCENTCHANGE", "-0.15,0.14,-0.17,0.05", true)]
         public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows, bool f_bLogsNothing)
         {
             string strLogged = Logged(() =>
