@@ -23,13 +23,13 @@ namespace Tests.BriroDor
             m_objMain.Start();
             if (!s_bLoaded)
             {
-                // the LME metal and international spot pairs (7, 1 and 13, 1) of FULL's log-on, and the masters loaded as after it (ShippedMastersTests)
+                // the LME metal, international spot and forex pairs (7, 1; 13, 1; 12, 1 and 2) of FULL's log-on, and the masters loaded as after it (ShippedMastersTests)
                 s_bLoaded = true;
                 TickerPlant_Global.tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<TickerPlant_Global.tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
-                foreach (int nSegment in new[] { 7, 13 })
+                foreach (int[] arrPair in new[] { new[] { 7, 1 }, new[] { 13, 1 }, new[] { 12, 1 }, new[] { 12, 2 } })
                 {
-                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = nSegment;
-                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = 1;
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = arrPair[0];
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = arrPair[1];
                 }
                 m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
                 Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
@@ -79,6 +79,7 @@ namespace Tests.BriroDor
         [InlineData("m_MenuItemIntlSpotMarketReport", "sDescription", "Gold London AM Fix", true)]
         [InlineData("m_MenuItemWorldIndices", "INDEX_PERCENTCHANGE", "0.32,-0.24,0.20,-0.26,0.24", true)]
         [InlineData("m_MenuItemKeyIndices", "INDEX_PERCENTCHANGE", "-0.15,0.14,-0.17,0.05", true)]
+        [InlineData("m_MenuItemForexReport", "BEST_BUY_PRICE", "84.6150,91.8025,107.2225,56.1350", true)]
         public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows, bool f_bLogsNothing)
         {
             string strLogged = Logged(() =>
