@@ -80,6 +80,7 @@ namespace Tests.BriroDor
         [InlineData("m_MenuItemWorldIndices", "INDEX_PERCENTCHANGE", "0.32,-0.24,0.20,-0.26,0.24", true)]
         [InlineData("m_MenuItemKeyIndices", "INDEX_PERCENTCHANGE", "-0.15,0.14,-0.17,0.05", true)]
         [InlineData("m_MenuItemForexReport", "BEST_BUY_PRICE", "84.6150,91.8025,107.2225,56.1350", true)]
+        [InlineData("m_ToolStripMenuItemNAVReport", "sPolicyName", "Jeevan Plus Growth,Jeevan Plus Balanced,Bima Gold Growth", true)]
         public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows, bool f_bLogsNothing)
         {
             string strLogged = Logged(() =>
