@@ -156,15 +156,15 @@ namespace Tests.BriroDor
                     Assert.NotEqual("", objCell("NGAMMA") + objCell("NTHETA") + objCell("NVEGA"));
 
                     File.AppendAllText(objTerminal.TouchlinesFile,
-                        "NSEFAOOI|FTCode=2885|Instrument=OPTSTK|ExpiryDate=1924473600|StrikePrice=245000|OptionType=CE|MarketType=N|OpenInterest=251500\n" +
-                        "NSEFAO|FTCode=2885|Instrument=OPTSTK|ExpiryDate=1924473600|StrikePrice=245000|OptionType=CE|MarketType=N|LastTradedPrice=61500|TotalTradedQty=6500|" +
+                        "NSEFAOOI|FTCode=2885|Instrument=OPTSTK|ExpiryDate=1608940800|StrikePrice=245000|OptionType=CE|MarketType=N|OpenInterest=251500\n" +
+                        "NSEFAO|FTCode=2885|Instrument=OPTSTK|ExpiryDate=1608940800|StrikePrice=245000|OptionType=CE|MarketType=N|LastTradedPrice=61500|TotalTradedQty=6500|" +
                         "InfoFeedNSEFAOOHLC.ClosingPrice=61500\n");
                     FeedTests.WaitFor(() => objCell("nOpenInterest") == "251500" && objCell("nLTP") == "615.00", 20000);
                     Assert.True(Convert.ToDouble(objCell("NIMPLIED_VOLATILITY")) > Convert.ToDouble(strVolatility));
                     Assert.NotEqual(strDelta, objCell("NDELTA"));
                     // closed, the window unsubscribes its contracts
                     objWindow.Close();
-                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.Contains(" unsubscribed NSEFAO|2885|OPTSTK|1924473600|245000|CE")); }, 20000);
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.Contains(" unsubscribed NSEFAO|2885|OPTSTK|1608940800|245000|CE")); }, 20000);
                 }
             }
             finally

@@ -41,10 +41,10 @@ namespace TickerPlant_UI
         private const string INFOFEED_OPTION_CHAIN_SYMBOL_JPYINR_FUTCUR = "JPYINR FUTCUR";
 
         /// <summary>
-        /// Segments of the expiry list: NSE F&amp;O (4, TickerPlant_NSE.GLOBALDEFINES), MCX-SX currency (34) and NCX (35);
-        /// the two first count expiry seconds from 1970 in FillExpiryDate, every other from 1980.
+        /// Segments of the expiry list whose expiry seconds count from 1970 in FillExpiryDate, as CCommonFunctions.CheckForExpiry
+        /// and the option chain count them (2 and 34); every other (NSE F&amp;O, 4; NCX, 35) from 1980.
         /// </summary>
-        private const int TPGLOBAL_NSEFUT_SEGMENT = TickerPlant_NSE.GLOBALDEFINES.NSEFO_SEGMENT;
+        private const int TPGLOBAL_NSEFUT_SEGMENT = 2;
         private const int TPGLOBAL_NSECUR_SEGMENT = 34;
         private const int TPGLOBAL_NCX_SEGMENT = TickerPlant_Common.CCommonInfoGlobalDefines.NCX_FO_SEGMENT;
         private const string TPGLOBAL_LOCAL_DATE1970 = "01/01/1970";

@@ -508,7 +508,7 @@ namespace TickerPlant_UI
                 // The raw timestamps are added here and then removed again by Items.Clear inside
                 // FillExpiryDate, so only the formatted dates remain.
                 m_TPComboBoxExpiry.Items.AddRange(l_nArrayExpiryDates.ToArray());
-                FillExpiryDate(TPGLOBAL_NSEFUT_SEGMENT, l_nArrayExpiryDates);
+                FillExpiryDate(TickerPlant_NSE.GLOBALDEFINES.NSEFO_SEGMENT, l_nArrayExpiryDates);
                 m_TPComboBoxExpiry.SelectedIndex = 0;
             }
             catch (Exception)

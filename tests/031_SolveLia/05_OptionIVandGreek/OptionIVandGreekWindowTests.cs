@@ -86,12 +86,11 @@ namespace Tests.SolveLia
         public void SolvesTheImpliedVolatilityAndDeltaOfEachContractFromTheTypedUnderlyingAndRate()
         {
             SetDefaultVisualSettings();
-            // Expiry 28 Mar 2024. The options scrip master keeps it in the seconds the window reads it in (from 1970, as its
-            // expiry list decodes NSE F&O); the feed and the web service give it from 1980.
+            // Expiry 28 Mar 2024, in seconds from 1980 (NSE F&O's) in the options scrip master, the feed and the web service.
             DateTime dtExpiry = new DateTime(2024, 3, 28);
             MasterTable.Write("NSEOptionsScripMaster", "sSymbol C 10 0, nFTCode N 10 0, sInstName C 6 0, sOptType C 2 0, nStrikePr N 10 0, nExpryDate N 10 0",
-                new object[] { "NIFTY", 26000, "OPTIDX", "CE", STRIKE, Seconds(new DateTime(1970, 1, 1), dtExpiry) },
-                new object[] { "NIFTY", 26000, "OPTIDX", "PE", STRIKE, Seconds(new DateTime(1970, 1, 1), dtExpiry) });
+                new object[] { "NIFTY", 26000, "OPTIDX", "CE", STRIKE, Seconds(new DateTime(1980, 1, 1), dtExpiry) },
+                new object[] { "NIFTY", 26000, "OPTIDX", "PE", STRIKE, Seconds(new DateTime(1980, 1, 1), dtExpiry) });
             MasterTable.OpenDataLayer();
             int nExpiry = Seconds(new DateTime(1980, 1, 1), dtExpiry);
             // Quotes stamped 36.5 days before expiry: T = 0.1 year. Prices are Black-Scholes at 20 % volatility for
