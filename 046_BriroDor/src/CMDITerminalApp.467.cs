@@ -444,7 +444,7 @@ namespace BriroDor
                         // chosen name differs from every entry tested.
                         for (int nCount = 0; nCount < m_objArrayListWorkSpaceFiles.Count; nCount++)
                         {
-                            if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName))
+                            if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName.ToUpper()))
                             {
                                 strFileName = WORKSPACE_XML_NODE_WORKSPACE + (++nCopyNum);
                                 nCount = -1;
@@ -502,7 +502,7 @@ namespace BriroDor
 
                                 for (int nCount = 0; nCount < m_objArrayListWorkSpaceFiles.Count; nCount++)
                                 {
-                                    if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName))
+                                    if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName.ToUpper()))
                                     {
                                         strFileName = WORKSPACE_XML_NODE_WORKSPACE + (++nCopyNum);
                                         nCount = -1;
@@ -538,7 +538,7 @@ namespace BriroDor
 
                             for (int nCount = 0; nCount < m_objArrayListWorkSpaceFiles.Count; nCount++)
                             {
-                                if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName))
+                                if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName.ToUpper()))
                                 {
                                     strFileName = WORKSPACE_XML_NODE_WORKSPACE + (++nCopyNum);
                                     nCount = -1;
@@ -595,7 +595,7 @@ namespace BriroDor
 
                     for (int nCount = 0; nCount < m_objArrayListWorkSpaceFiles.Count; nCount++)
                     {
-                        if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName))
+                        if (m_objArrayListWorkSpaceFiles[nCount].ToString().ToUpper().Equals(strFileName.ToUpper()))
                         {
                             strFileName = WORKSPACE_XML_NODE_WORKSPACE + (++nCopyNum);
                             nCount = -1;

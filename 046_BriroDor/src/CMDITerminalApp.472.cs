@@ -432,7 +432,7 @@ namespace BriroDor
                         if (m_MenuItemFile.DropDownItems[i] != null)
                         {
                             ToolStripMenuItem menuitem = (ToolStripMenuItem)m_MenuItemFile.DropDownItems[i];
-                            if (menuitem.Text.ToUpper() == strWorkSpaceName1.ToUpper())
+                            if (string.Equals(menuitem.Text, strWorkSpaceName1, StringComparison.CurrentCultureIgnoreCase))
                             {
                                 CTopMostMessageBox.Show("Entry Already Exists", "WorkSpace", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 m_ToolStripMenuItemTxtBoxSaveAsWorkSpace.Text = "";

@@ -86,6 +86,20 @@ namespace FennoRel
             }
         }
 
+        /// <summary>
+        /// In a menu that has the keyboard (Mono's drop-downs), Enter reaches the menu's items before the box: the box
+        /// would be clicked and the menu closed. Enter is handed to the box's KeyPress, where the name is taken.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter)
+            {
+                OnKeyPress(new KeyPressEventArgs(Convert.ToChar(Keys.Return)));
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
         private void CTickerPlantWorkSpaceTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             int intKeyCode = e.KeyChar;

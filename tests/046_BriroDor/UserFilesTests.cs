@@ -38,5 +38,33 @@ namespace Tests.BriroDor
                 WorkSpaceTests.DeleteUserEntries("Portfolio");
             }
         }
+
+        // With Workspace1 saved, File > New WorkSpace names the new one Workspace2; Enter in File > Save As (WorkSpace)'s
+        // name box (which Mono's menu hands to the box as a dialog key) saves the workspace under the typed name.
+        [Fact]
+        public void NewWorkSpaceTakesTheNextNameAndSaveAsSavesOnEnter()
+        {
+            WorkSpaceTests.DeleteUserEntries("WorkSpace");
+            Directory.CreateDirectory(Application.StartupPath + "\\demo\\WorkSpace");
+            Directory.CreateDirectory(Application.StartupPath + "\\demo\\WorkSpace\\Workspace1");
+            File.WriteAllText(Application.StartupPath + "\\demo\\WorkSpace\\Workspace1\\WorkSheet1.wsp", "<WorkSheet1><ActiveWorkSheet>WorkSheet1</ActiveWorkSheet></WorkSheet1>");
+            try
+            {
+                using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn())
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                {
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemNewWorkSpace");
+                    Assert.Equal("Workspace2", FormFields.Get<ToolStripItem>(objTerminal.App, "m_MenuItemTextBoxWrkSpaceName").Text);
+                    ToolStripItem objName = FormFields.Get<ToolStripItem>(objTerminal.App, "m_ToolStripMenuItemTxtBoxSaveAsWorkSpace");
+                    objName.Text = "Alpha";
+                    FormFields.Call(objName, "ProcessDialogKey", Keys.Enter);
+                    Assert.True(Directory.Exists(Application.StartupPath + "\\demo\\WorkSpace\\Alpha"));
+                }
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("WorkSpace");
+            }
+        }
     }
 }
