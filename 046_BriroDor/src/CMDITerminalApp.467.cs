@@ -95,7 +95,12 @@ namespace BriroDor
                         {
                             // A failed move is caught by the inner handler, so the loop goes on to
                             // the next folder and the file list is left unchanged.
+                            // its sheets, where "\\" is no separator names of their own beside it (README, Notes), go with it
+                            string[] l_arrSheets = Directory.GetFiles(Path.GetDirectoryName(strArrDir[i]), Path.GetFileName(strArrDir[i]) + "\\*");
                             Directory.Move(m_strWorkSpaceFolderPath + "\\" + strCurnWrkSpace, m_strWorkSpaceFolderPath + "\\" + strWrkSpaceName);
+                            foreach (string l_strSheet in l_arrSheets)
+                                if (File.Exists(l_strSheet))
+                                    File.Move(l_strSheet, m_strWorkSpaceFolderPath + "\\" + strWrkSpaceName + l_strSheet.Substring(strArrDir[i].Length));
                                 
                             //In case of Same path ID exist than rename it to new path id name
                             m_objArrayListWorkSpaceFiles.Remove(strCurnWrkSpace);

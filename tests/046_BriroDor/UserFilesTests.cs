@@ -42,7 +42,7 @@ namespace Tests.BriroDor
         // With Workspace1 saved, File > New WorkSpace names the new one Workspace2; Enter in File > Save As (WorkSpace)'s
         // name box (which Mono's menu hands to the box as a dialog key) saves the workspace under the typed name.
         [Fact]
-        public void NewWorkSpaceTakesTheNextNameAndSaveAsSavesOnEnter()
+        public void NewWorkSpaceTakesTheNextNameAndSaveAsAndRenameWorkOnEnter()
         {
             WorkSpaceTests.DeleteUserEntries("WorkSpace");
             Directory.CreateDirectory(Application.StartupPath + "\\demo\\WorkSpace");
@@ -59,6 +59,11 @@ namespace Tests.BriroDor
                     objName.Text = "Alpha";
                     FormFields.Call(objName, "ProcessDialogKey", Keys.Enter);
                     Assert.True(Directory.Exists(Application.StartupPath + "\\demo\\WorkSpace\\Alpha"));
+                    // File > Rename WorkSpace: Beta + Enter renames it, its sheet with it
+                    ToolStripItem objRename = FormFields.Get<ToolStripItem>(objTerminal.App, "m_MenuItemTextBoxWrkSpaceName");
+                    objRename.Text = "Beta";
+                    FormFields.Call(objRename, "ProcessDialogKey", Keys.Enter);
+                    Assert.True(File.Exists(Application.StartupPath + "\\demo\\WorkSpace\\Beta\\WorkSheet1.wsp"));
                 }
             }
             finally
