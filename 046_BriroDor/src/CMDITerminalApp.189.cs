@@ -176,14 +176,14 @@ namespace BriroDor
 					case (int)EnumExchange.BSEEQ:
 					switch(nInstrumentType)
 					{
-						case (int)TickerPlant_Common.EnumInstrumentType.EQ:
+						case (int)CCommonConstants.ContractType.BSEEQ_INSTRU:
 						switch(nBCastType)
 						{
 							case 1:
 
 								// The privilege check runs first, so an unentitled user gets 0
 								// with no window processing and no request.
-								if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.BSEEQ,(int)EnumInstrumentType.EQ) == 0)
+								if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.BSEEQ,(int)CCommonConstants.ContractType.BSEEQ_INSTRU) == 0)
 									return 0;
 
 								int nBSEEQFTCode = Convert.ToInt32(strArrKey[2]);
@@ -204,7 +204,7 @@ namespace BriroDor
 								break;
 
 							case 2:
-								if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.BSEEQ,(int)EnumInstrumentType.EQ) == 0)
+								if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.BSEEQ,(int)CCommonConstants.ContractType.BSEEQ_INSTRU) == 0)
 									return 0;
 
 								int nBSEEQIndexFTCode = Convert.ToInt32(strArrKey[2]);
@@ -247,11 +247,11 @@ namespace BriroDor
 					case (int)EnumExchange.NSEEQ:
 					switch(nInstrumentType)
 					{
-						case (int)EnumInstrumentType.EQ:
+						case (int)CCommonConstants.ContractType.NSEEQ_INSTRU:
 						switch(nBCastType)
 						{
 							case 1:
-								if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.NSEEQ,(int)EnumInstrumentType.EQ)==0)
+								if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.NSEEQ,(int)CCommonConstants.ContractType.NSEEQ_INSTRU)==0)
 								return 0;
 
 								// The market type 'N' is sent as its ASCII byte and is used both
@@ -336,7 +336,7 @@ namespace BriroDor
 								}
 								break;
 							case 2:
-								if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.NSEEQ,(int)EnumInstrumentType.EQ)==0)
+								if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.NSEEQ,(int)CCommonConstants.ContractType.NSEEQ_INSTRU)==0)
 								return 0;
 
 								nSlabFTCode = 1;
@@ -421,10 +421,10 @@ namespace BriroDor
 						//********************************************************************************
 					
 
-						case (int)EnumInstrumentType.FAO:
+						case (int)CCommonConstants.ContractType.NSEEQ_FUTURE:
 						// Checked against the NSEEQ segment with the FAO instrument type; the
 						// entitlement is per segment and type pair.
-						if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.NSEEQ,(int)EnumInstrumentType.FAO)==0)
+						if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)EnumExchange.NSEEQ,(int)CCommonConstants.ContractType.NSEEQ_FUTURE)==0)
 							return 0;
 						int nNSEFAOFTCode = Convert.ToInt32(strArrKey[2]);
 						byte[] arrArrInstrument = Encoding.ASCII.GetBytes(strArrKey[3]);

@@ -43,24 +43,27 @@ namespace TickerPlant_Common
         public const string SETDATE_AS_FAR_CONTRACT = "SETDATE_AS_FAR_CONTRACT";
         public const string SETDATE_AS_NEAR_CONTRACT = "SETDATE_AS_NEAR_CONTRACT";
         public const string SETDATE_AS_NEXT_CONTRACT = "SETDATE_AS_NEXT_CONTRACT";
-        public const string NAME_FUTURE_OPT = "NAME_FUTURE_OPT";
-        public const int NOT_AN_INDEX = 5;
-        public const int SPECIAL_INDEX = 6;
-        public const string NAME_EQUITY = "NAME_EQUITY";
+        public const string NAME_FUTURE_OPT = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEDERIVATIVES;
+        // DashBoardAdd (327.cs, the quick watch bar's add to a tick watch, market profile, dashboard or depth) switches on
+        // its index flag, 1 for a scrip, 2 for an index name, and on the bar's exchange and instrument type texts
+        // (CTerminalConstants.LORVADEX_SEGMENT_*, LORVADEX_INSTRUMENT_*)
+        public const int NOT_AN_INDEX = 1;
+        public const int SPECIAL_INDEX = 2;
+        public const string NAME_EQUITY = CTerminalConstants.LORVADEX_INSTRUMENT_NSE_NSEEQUITY;
         public const string NAME_FOREX_FWD = "NAME_FOREX_FWD";
         public const string NAME_FOREX_SPOT = "NAME_FOREX_SPOT";
         public const string NAME_IRD = "NAME_IRD";
         public const string EIDMC_NCDEX = "EIDMC_NCDEX";
         public const string NAME_DEBENTURES = "NAME_DEBENTURES";
-        public const string EIDMC_MCX = "EIDMC_MCX";
+        public const string EIDMC_MCX = CTerminalConstants.LORVADEX_SEGMENT_MCX;
         public const int FOREX_SPOT = 14;
         public const string NAME_WARRANTS = "NAME_WARRANTS";
         public const string EIDMC_COMEX = "EIDMC_COMEX";
         public const string EIDMC_MCXSE = "EIDMC_MCXSE";
         public const string EIDMC_NCX = "EIDMC_NCX";
         public const string NAME_PREFERENCE = "NAME_PREFERENCE";
-        public const string EIDMC_NSE = "EIDMC_NSE";
-        public const string EIDMC_BSE = "EIDMC_BSE";
+        public const string EIDMC_NSE = CTerminalConstants.LORVADEX_SEGMENT_NSE;
+        public const string EIDMC_BSE = CTerminalConstants.LORVADEX_SEGMENT_BSE;
         public const string NAME_SPOT = "NAME_SPOT";
         public const string EIDMC_INTL_FOREX = "EIDMC_INTL_FOREX";
         public const string EIDMC_TP_CONTRIBUTOR = "EIDMC_TP_CONTRIBUTOR";

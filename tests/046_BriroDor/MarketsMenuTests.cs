@@ -83,5 +83,26 @@ namespace Tests.BriroDor
                 FeedTests.WaitFor(() => LTP(objWatch, "4|2|2885|FUTSTK|1482969600|0|XX") == "2462.40", 20000);
             }
         }
+
+        // The quick watch bar's NSE, EQUITY, RELIANCE and Enter with Markets > Tick Watch active: the window is named after
+        // the scrip and subscribes it (NSEEQ|2885|EQ|78).
+        [Fact]
+        public void QuickWatchBarAddsAScripToTheTickWatch()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemTickWatchToolStrip").PerformClick();
+                CFrmScripWatch objTickWatch = objTerminal.App.MdiChildren.OfType<CFrmScripWatch>().Single();
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+                FormFields.Call(objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbols, new KeyEventArgs(Keys.Enter));
+                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NSEEQ|2885|EQ|78")); }, 20000);
+                Assert.Equal("Tick Watch : NSE - RELIANCE -EQ", objTickWatch.Text);
+            }
+        }
     }
 }
