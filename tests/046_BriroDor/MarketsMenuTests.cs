@@ -85,23 +85,41 @@ namespace Tests.BriroDor
         }
 
         // The quick watch bar's NSE, EQUITY, RELIANCE and Enter with Markets > Tick Watch active: the window is named after
-        // the scrip and subscribes it (NSEEQ|2885|EQ|78).
+        // the scrip and subscribes it (NSEEQ|2885|EQ|78); its grid shows the ticks of the data web service's data set
+        // (ReportData/Data_214_1.xml), newest first, and a next touchline adds a tick at the top.
         [Fact]
         public void QuickWatchBarAddsAScripToTheTickWatch()
         {
-            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
-            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
-            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
             {
-                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
-                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemTickWatchToolStrip").PerformClick();
-                CFrmScripWatch objTickWatch = objTerminal.App.MdiChildren.OfType<CFrmScripWatch>().Single();
-                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
-                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
-                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
-                FormFields.Call(objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbols, new KeyEventArgs(Keys.Enter));
-                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NSEEQ|2885|EQ|78")); }, 20000);
-                Assert.Equal("Tick Watch : NSE - RELIANCE -EQ", objTickWatch.Text);
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemTickWatchToolStrip").PerformClick();
+                    CFrmScripWatch objTickWatch = objTerminal.App.MdiChildren.OfType<CFrmScripWatch>().Single();
+                    FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+                    ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                    objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+                    FormFields.Call(objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbols, new KeyEventArgs(Keys.Enter));
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NSEEQ|2885|EQ|78")); }, 20000);
+                    Assert.Equal("Tick Watch : NSE - RELIANCE -EQ", objTickWatch.Text);
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objTickWatch, "m_dgvGridView");
+                    Func<string> objTopLTP = () => objGrid.Rows.Count == 0 ? "" : Convert.ToString(objGrid.Rows[0].Cells["nLTP"].Value);
+                    // the data set's three ticks below the feed's touchline
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 4, 20000);
+                    Assert.Equal(new[] { "2450.00", "2449.00", "2448.00" }, objGrid.Rows.Cast<DataGridViewRow>().Skip(1).Select(r => Convert.ToString(r.Cells["nLTP"].Value)));
+                    System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "NSEEQ|FTCode=2885|Series=EQ|MarketType=N|TotalTradedQty=1521000|InfoFeedNSEEQOHLC.ClosingPrice=245300\n");
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 5 && objTopLTP() == "2453.00", 20000);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
             }
         }
     }
