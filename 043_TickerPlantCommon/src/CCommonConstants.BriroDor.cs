@@ -1001,8 +1001,9 @@ namespace TickerPlant_Common
         // milliseconds between a lost link and each attempt to log on again (StartReconnection, 77.cs); no file gives it
         public const int TICKERPLANT_RECONNECTING_INTERVAL = 5000;
         public const int DUMMY_UID = 141;
-        public const int PORTFOLIO_NOT_SELECTED = 142;
-        public const int NOT_FROM_MARKET_WATCH = 143;
+        // the tick volume check and value of a Time & Sales opened from no market watch (77.cs): none, as the watch's (0, 0)
+        public const int PORTFOLIO_NOT_SELECTED = 0;
+        public const int NOT_FROM_MARKET_WATCH = 0;
         public const int MARKET_SEGMENT_CASH = 144;
         public enum INFOFEED_RISK_INST
         {

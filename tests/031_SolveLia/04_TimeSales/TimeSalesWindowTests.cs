@@ -81,5 +81,27 @@ namespace Tests.SolveLia.TimeSales
                 Assert.Equal("BUY", Convert.ToString(dgvGrid.Rows[1].Cells[frmUIBase.TERMINAL_COLUMN_BUY_SELL_INDICATOR].Value));
             }
         }
+
+        // Issue 65: Markets > Time & Sales opened with no market watch active (046's 77.cs passes the constants) and its
+        // history load ended (CallBackOnMainThread): a trade of 7 shows in the grid.
+        [Fact]
+        public void StandaloneWindowShowsItsTrades()
+        {
+            const int nTime = 1449223200;
+            using (CFrmTimeSales objForm = new CFrmTimeSales(" ", CCommonConstants.MARKET_SEGMENT_CASH, " ", CCommonConstants.PORTFOLIO_NOT_SELECTED, CCommonConstants.NOT_FROM_MARKET_WATCH))
+            {
+                objForm.Show();
+                Application.DoEvents();
+                string strKey = "";
+                TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(4, 1, 2885, Encoding.ASCII.GetBytes("EQ"), (byte)'N', ref strKey);
+                objForm.KeyInfo = strKey;
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                Func<string> objTop = () => dgvGrid.Rows.Count == 0 ? "" : Convert.ToString(dgvGrid.Rows[0].Cells["nTradedVolume"].Value);
+                objForm.ProcessMessage(Reliance(2885, nTime, 251000, 1000), 1);
+                objForm.CallBackOnMainThread();
+                objForm.ProcessMessage(Reliance(2885, nTime + 5, 251500, 1007), 1);
+                Assert.Equal("1007", objTop());
+            }
+        }
     }
 }
