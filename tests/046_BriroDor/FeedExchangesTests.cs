@@ -172,5 +172,46 @@ namespace Tests.BriroDor
                 objDataService.Stop();
             }
         }
+
+        // Markets -> Option Chain, NSE OPTSTK RELIANCE, its expiry and gap 50 applied: the chain at the money that the data
+        // web service serves (code 305, segment 4: table 0 the calls, table 1 the puts), each strike's call and put with
+        // the feed's price and volume and the volatility and greeks solved from them and RELIANCE's spot.
+        [Fact]
+        public void OptionChainShowsEachStrikesCallAndPutFromTheFeed()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (ServedMasters objServed = new ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemOptionChainReq").PerformClick();
+                    CFrmOptionChainReq objWindow = objTerminal.App.MdiChildren.OfType<CFrmOptionChainReq>().Single();
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxInstrument").SelectedItem = "OPTSTK";
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSymbol").SelectedIndex = 1;
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExpiry").SelectedIndex = 1;
+                    FormFields.Get<TextBox>(objWindow, "m_txtGap").Text = "50";
+                    WindowDriver.Click(objWindow, "m_BtnApply");
+                    // each strike's row: its price and volume from the feed, the volatility and delta solved from them
+                    Func<string, string[]> objRows = g => FormFields.Get<DataGridView>(objWindow, g).Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join(" ", new[] { "nStrikePrice", "nLTP", "Volume" }.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray();
+                    FeedTests.WaitFor(() => string.Join(",", objRows("m_dgvGridView_Put")) == "240000 560.00 2500,245000 585.00 3500,250000 610.00 2000", 30000);
+                    Assert.Equal(new[] { "240000 610.00 4500", "245000 585.00 6000", "250000 560.00 5000" }, objRows("m_dgvGridView_Call"));
+                    DataGridViewRow objCall = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Call").Rows[1], objPut = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Put").Rows[1];
+                    Assert.InRange(Convert.ToDouble(objCall.Cells["NIMPLIED_VOLATILITY"].Value), 0.1, 0.3);
+                    Assert.InRange(Convert.ToDouble(objCall.Cells["NDELTA"].Value), 0.5, 0.8);
+                    Assert.InRange(Convert.ToDouble(objPut.Cells["NDELTA"].Value), -0.5, -0.2);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
     }
 }

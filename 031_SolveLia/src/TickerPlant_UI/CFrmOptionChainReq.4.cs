@@ -197,7 +197,7 @@ namespace TickerPlant_UI
                                         // row is added for this open-interest message.
                                         if (-1 == CNSEFAOTouchlineDetail.CreateKey((int)L_ObjTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                              (int)L_ObjTickerPlantNSEFAOOpenInterestInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, L_ObjTickerPlantNSEFAOOpenInterestInfo.m_nFTCode,
-                             TickerPlant_NSE.GLOBALDEFINES.CHAR_SPACE, L_ObjTickerPlantNSEFAOOpenInterestInfo.m_nExpiryDate, L_ObjTickerPlantNSEFAOOpenInterestInfo.m_nStrikePrice, L_ObjTickerPlantNSEFAOOpenInterestInfo.m_btOptionType, ref l_sKey))
+                             L_ObjTickerPlantNSEFAOOpenInterestInfo.m_btInstrument, L_ObjTickerPlantNSEFAOOpenInterestInfo.m_nExpiryDate, L_ObjTickerPlantNSEFAOOpenInterestInfo.m_nStrikePrice, L_ObjTickerPlantNSEFAOOpenInterestInfo.m_btOptionType, ref l_sKey))
                                         {
                                             return -1;
                                         }
@@ -212,7 +212,7 @@ namespace TickerPlant_UI
                                         string l_sKeyTL = "";
                                         if (-1 == CNSEFAOTouchlineDetail.CreateKey((int)L_ObjTickerPlantNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nSegmentId,
                             (int)L_ObjTickerPlantNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType, L_ObjTickerPlantNSEFAOTouchline.m_nFTCode,
-                            TickerPlant_NSE.GLOBALDEFINES.CHAR_SPACE, L_ObjTickerPlantNSEFAOTouchline.m_nExpiryDate, L_ObjTickerPlantNSEFAOTouchline.m_nStrikePrice, L_ObjTickerPlantNSEFAOTouchline.m_btOptionType, ref l_sKeyTL))
+                            L_ObjTickerPlantNSEFAOTouchline.m_btInstrument, L_ObjTickerPlantNSEFAOTouchline.m_nExpiryDate, L_ObjTickerPlantNSEFAOTouchline.m_nStrikePrice, L_ObjTickerPlantNSEFAOTouchline.m_btOptionType, ref l_sKeyTL))
                                         {
                                             return -1;
                                         }
