@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // Report windows whose requests got no data set, or one in another shape than the window reads (issue 67), opened from
+    // their menus as ReportData4Tests opens its windows, over the data sets that run.sh serves (046_BriroDor/ReportData):
+    // on the exchange picked, each grid shows the rows served in the shape its bind reads.
+    public class ReportData5Tests : IClassFixture<WrittenWindowsTests.MainProgram>
+    {
+        private readonly WrittenWindowsTests.MainProgram m_objMain;
+
+        public ReportData5Tests(WrittenWindowsTests.MainProgram f_objMain)
+        {
+            m_objMain = f_objMain;
+            m_objMain.Start();
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
+            {
+                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+            }
+        }
+
+        // f_strExchange picked (and Apply, where the window has one) after the window opened with the user's segment pairs
+        // f_strPairs; the rows of the grid, each its cells of f_strColumns joined by spaces, joined by commas.
+        [Theory]
+        [InlineData("m_MenuItemAdvanceDeclinesReport", "NSE", "Blank,EQ,BE,NIFTY 50,TOTAL", "Advances 820 40 31 1100,Declines 610 22 19 900,Unchanged 15   20", "4|1,3|1")]
+        [InlineData("m_MenuItemAdvanceDeclinesReport", "BSE", "Blank,A,B,T,TOTAL", "Advances 820 240 40 1100,Declines 610 270 20 900,Unchanged 15 4 1 20", "4|1,3|1")]
+        public void ReportShowsTheRowsServedForTheExchangePicked(string f_strMenuItem, string f_strExchange, string f_strColumns, string f_strRows, string f_strPairs)
+        {
+            string[] arrPairs = f_strPairs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash[p] = p);
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+            }
+            try
+            {
+                using (new MessageBoxCatcher())
+                {
+                    Form[] arrBefore = m_objMain.App.MdiChildren;
+                    objItem.PerformClick();
+                    Application.DoEvents();
+                    using (Form objWindow = m_objMain.App.MdiChildren.Except(arrBefore).Single())
+                    {
+                        ComboBox objExchange = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange");
+                        objExchange.SelectedItem = f_strExchange;
+                        if (objWindow.Controls.Find("m_BtnApply", true).FirstOrDefault() is Button objApply)
+                        {
+                            objApply.PerformClick();
+                        }
+                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                        Func<string> objShown = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>()
+                            .Select(r => string.Join(" ", f_strColumns.Split(',').Select(c => objGrid.Columns.Contains(c) ? Convert.ToString(r.Cells[c].Value) : "-"))));
+                        DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                        while (objShown() != f_strRows && DateTime.Now < dtUntil)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        Assert.Equal(f_strRows, objShown());
+                    }
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
+            }
+        }
+    }
+}
