@@ -30,6 +30,7 @@ namespace Tests.BriroDor
         [Theory]
         [InlineData("m_MenuItemAdvanceDeclinesReport", "NSE", "Blank,EQ,BE,NIFTY 50,TOTAL", "Advances 820 40 31 1100,Declines 610 22 19 900,Unchanged 15   20", "4|1,3|1")]
         [InlineData("m_MenuItemAdvanceDeclinesReport", "BSE", "Blank,A,B,T,TOTAL", "Advances 820 240 40 1100,Declines 610 270 20 900,Unchanged 15 4 1 20", "4|1,3|1")]
+        [InlineData("m_MenuItemIndexTrendToolStrip", "BSE", "sIndexName,nClose", "SENSEX 81245.6,BSE 100 25840.3,BSE 200 11210.7,BSE MIDCAP 45890.2", "4|1,3|1")]
         public void ReportShowsTheRowsServedForTheExchangePicked(string f_strMenuItem, string f_strExchange, string f_strColumns, string f_strRows, string f_strPairs)
         {
             string[] arrPairs = f_strPairs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
