@@ -34,6 +34,7 @@ namespace Tests.BriroDor
         [InlineData("m_MenuItemIndexTrendToolStrip", "BSE", "sIndexName,nClose", "SENSEX 81245.6,BSE 100 25840.3,BSE 200 11210.7,BSE MIDCAP 45890.2", "4|1,3|1")]
         [InlineData("m_MenuItemActiveContract", "MCX", "sSymbol,sExpiryDateValue,nLastTradedPrice,nTradedValue", "CRUDEOIL 19-Jan-2027 6215.00 2996.25,GOLD 05-Feb-2027 76123.00 1631.32,NATURALGAS 27-Jan-2027 265.40 659.29,SILVER 05-Mar-2027 91230.00 416.23,COPPER 30-Jan-2027 812.35 124.29", "2=MCX,9=NCDEX")]
         [InlineData("m_MenuItemActiveContract", "NCDEX", "sSymbol,sExpiryDateValue,nLastTradedPrice,nTradedValue", "SOYBEAN 20-Jan-2027 4620.00 71.24,CHANA 20-Jan-2027 5870.00 57.70", "2=MCX,9=NCDEX")]
+        [InlineData("m_MenuItemUnusual", "MCX", "sExchangeSymbol,nPrevTradedVolume,nPercentChgOI", "NATURALGAS 8120 25.00,CRUDEOIL 25400 10.03,COPPER 3310 8.57,ZINC 2210 4.61", "2=MCX,9=NCDEX")]
         public void ReportShowsTheRowsServedForTheExchangePicked(string f_strMenuItem, string f_strExchange, string f_strColumns, string f_strRows, string f_strPairs)
         {
             string[] arrPairs = f_strPairs.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Where(p => !p.Contains("=")).ToArray();
