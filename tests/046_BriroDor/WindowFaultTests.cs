@@ -33,6 +33,7 @@ namespace Tests.BriroDor
             for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
             {
                 objMenu.Enabled = true;
+                objMenu.Visible = true;
             }
             List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
             objItem.PerformClick();
@@ -88,6 +89,39 @@ namespace Tests.BriroDor
             using (Form objWindow = Open<TickerPlant_UI.CFrmLMEReportMorningEvaluation>("m_MenuItemLMEReportMorningEvaluation"))
             {
                 Assert.Equal(new DateTime(2026, 12, 11), FormFields.Get<DateTimePicker>(objWindow, "m_DTPSelectDate").Value.Date);
+            }
+        }
+
+        // EconData > India, Report switched to IIP: the window reads the IIP data set (its own request's) and lists the
+        // financial years of its date range.
+        [Fact]
+        public void IndiaIIPListsTheYearsOfItsDataSet()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<global::MeldaNor.CFrmWPIReport>("m_MenuItemWPIReportToolStrip"))
+            {
+                Application.DoEvents();
+                FormFields.Get<ComboBox>(objWindow, "m_TPReportTypeCombo").SelectedItem = "India's Index of Industrial Production(IIP)";
+                ComboBox objYear = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxYearForIIP");
+                PumpUntil(() => objYear.Items.Count > 0);
+                Assert.Equal("2026-27", objYear.Text);
+            }
+        }
+
+        // EQ > Dhaka Stock Exchange > Latest Price Report: its LUT is the data set's time, counted from 1980 as it reads it.
+        [Fact]
+        public void DhakaLatestPriceReportShowsTheDataSetsTime()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<TickerPlant_UI.FrmDhakaStockExchange>("dACAStockExchangeToolStripMenuItem"))
+            {
+                DateTime dtUntil = DateTime.Now.AddSeconds(60);
+                while (!objWindow.Text.Contains("LUT") && DateTime.Now < dtUntil)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Contains("LUT : 11-December-2026 15:30", objWindow.Text);
             }
         }
     }
