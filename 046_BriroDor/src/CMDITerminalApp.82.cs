@@ -29,6 +29,12 @@ namespace BriroDor
 		/// </summary>
 		private void CallBackOnMainThread(CGeneralMessage f_objresultStructure)
 		{
+			// a bulk deal (its class code, 1, is the touchline's too) goes to the bulk deal windows
+			if (f_objresultStructure is CTickerPlantBlockDealInfo)
+			{
+				SendBulkDealDataToAllActiveWindows((CTickerPlantBlockDealInfo)f_objresultStructure);
+				return;
+			}
 			if (f_objresultStructure != null)
 			{
 				// The three routing keys are read once up front, so every nested switch below

@@ -2291,7 +2291,7 @@ namespace BriroDor
             public const int MSG_VAS_EQ_MARKET_STATUS_PRICE_ANALYSIS_INFO_CNTRL_BCAST = 2;
             public const int MSG_VAS_FAO_TIME_INFO_BCAST = 3;
             public const int MSG_VAS_PRICECHART_INFO_CNTRL_BCAST = 4;
-            public const int MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST = 5;
+            public const int MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST = 80000; // the intraday bulk deals' VAS type, as 181.cs's eBSEEQIntradaydBDealCntrlBCastReq
             public const int MSG_VAS_TOP10_GAINERS_LOSERS_CNTRL_BCAST = 6;
         }
         public static class eProcessMsgFlags
@@ -2301,13 +2301,13 @@ namespace BriroDor
         public static class eUserPrivileges
         {
             public const int INTERNATIONAL_FOREX = 1;
-            public const int USER_PRIV_BSE = 2;
-            public const int USER_PRIV_CASH = 3;
-            public const int USER_PRIV_CON = 4;
+            public const int USER_PRIV_BSE = 3; // the segment and instrument pairs of the privileges: BSE equity 3|1, NSE equity 4|1
+            public const int USER_PRIV_CASH = 1;
+            public const int USER_PRIV_CON = 1;
             public const int USER_PRIV_INTL_FOREX = 5;
             public const int USER_PRIV_MCXSX = 6;
             public const int USER_PRIV_MCX_SX = 7;
-            public const int USER_PRIV_NSE = 8;
+            public const int USER_PRIV_NSE = 4;
             public const int USER_PRIV_WRNT = 9;
         }
         public static class eCONTROL_BCAST_TYPE
@@ -2335,7 +2335,7 @@ namespace BriroDor
         public static class eControlBCastMsgInstrumentType
         {
             public const int CNTRL_INSTRUMENT_TYPE_CURRENCY = 1;
-            public const int CNTRL_INSTRUMENT_TYPE_EQ = 2;
+            public const int CNTRL_INSTRUMENT_TYPE_EQ = 1; // the feed's equity instrument, as 181.cs's BSE add sends it
         }
         public static class enumTullett
         {
@@ -2442,8 +2442,8 @@ namespace BriroDor
         }
         public static class eMessageCode
         {
-            public const int MSG_INFOFEED_EQ_EVENT_CNTRL_BCAST_DEL_REQ = 1;
-            public const int MSG_INFOFEED_EQ_EVENT_CNTRL_BCAST_REQ = 2;
+            public const int MSG_INFOFEED_EQ_EVENT_CNTRL_BCAST_DEL_REQ = 10073; // the event requests' codes, as 181.cs's event tracker sends them
+            public const int MSG_INFOFEED_EQ_EVENT_CNTRL_BCAST_REQ = 10072;
         }
         public static class eMarketSegment
         {
@@ -2593,7 +2593,7 @@ namespace BriroDor
         }
         public static class enumVasMessageType
         {
-            public const int eBSEEQIntradaydBDealCntrlBCastReq = 1;
+            public const int eBSEEQIntradaydBDealCntrlBCastReq = 80000; // an event's VAS type as the feed takes it (181.cs: 042's VAS type + 79999; EQ block deal 1)
             public const int eEventCntrlBCastReq = 2;
         }
         public static class enumEventType
@@ -2692,7 +2692,7 @@ namespace BriroDor
         }
         public static class enumInfoFeedVASMessageType
         {
-            public const int eEventCntrlBCastReq = 1;
+            public const int eEventCntrlBCastReq = 10072; // the event request's code (181.cs's event tracker)
             public const int eTullettFOREXSpotDelBCastReq = 2;
         }
         public static class enumICEX

@@ -498,6 +498,15 @@ namespace BriroDor
             return l_objMessage;
         }
 
+        // an equity intraday bulk deal (the event request of 181/182.cs: its VAS type, 80000, is the broadcast's code)
+        private CGeneralMessage ConvertBlockDealInfo(byte[] f_btMessage, int f_nMessageLen)
+        {
+            tagInfoFeedBlockDealInfo l_stInfo = new tagInfoFeedBlockDealInfo();
+            CTickerPlantBlockDealInfo l_objMessage = new CTickerPlantBlockDealInfo();
+            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGlobalDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+            return l_objMessage;
+        }
+
         /// <summary>
         /// Converts a broadcast into the message class that CallBackOnMainThread takes for its
         /// segment, instrument type and code: the network-order structure is read
@@ -559,6 +568,8 @@ namespace BriroDor
                             case enumNSE.INFOFEED_MULTI_PA_REGULAR:
                             case enumNSE.INFOFEED_MULTI_PA_INDEX:
                                 return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
+                            case eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST:
+                                return ConvertBlockDealInfo(f_btMessage, f_nMessageLen);
                         }
                         break;
                     case 2:
@@ -637,6 +648,8 @@ namespace BriroDor
                             case enumBSE.INFOFEED_BSEEQ_MULTI_PA_REGULAR:
                             case enumBSE.INFOFEED_BSEEQ_MULTI_PA_INDEX:
                                 return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
+                            case enumVasMessageType.eBSEEQIntradaydBDealCntrlBCastReq:
+                                return ConvertBlockDealInfo(f_btMessage, f_nMessageLen);
                             case enumBSE.INFOFEED_BC_MARKETPICTURE:
                             {
                                 TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo l_objMessage = new TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo();

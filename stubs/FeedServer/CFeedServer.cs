@@ -21,7 +21,8 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   BSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM; FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   BSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
@@ -269,6 +270,33 @@ namespace FeedServer
                 m_nSegmentId = 24, m_nInstrumentType = 1,
                 m_nMsgCode = (int)TickerPlant_CCIL.CCCILConstants.InfoFeedCCILMsgCode.INFOFEED_CCIL_RBINDSOM_TOUCHLINE_MSG_CODE,
                 m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.181.cs ProcessBSEIntraDayBDealCntrlBCast and 182.cs ProcessNSEIntraDayBDealCntrlBCast /
+            // ...DelCntrlBCast (Markets > Online Bulk Deals > Equity): the event request (042's tagInfoFeedEventCntrlBCastReqMsg,
+            // add 10072, delete 10073, as the event tracker's), instrument 1, a record each (segment, instrument, VAS type 80000,
+            // event id: BSE 1, NSE 2). The answer: an intraday bulk deal, 042's tagInfoFeedBlockDealInfo, whose code is the
+            // VAS type (ConvertBroadcastMessage, Joins.cs), prices in paise.
+            new CFeedExchange
+            {
+                m_strName = "BSEBULKDEAL", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedBlockDealInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 80000,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "NSEBULKDEAL", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedBlockDealInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 1, m_nMsgCode = 80000,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
         };
 

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TickerPlant_UI;
 using Tests.SolveLia;
+using Tests.SolveLia.BulkDeals;
 using Xunit;
 
 namespace Tests.BriroDor
@@ -54,6 +55,32 @@ namespace Tests.BriroDor
                 System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "BSEINDEX|IndicesInfoReply.FTCode=1|IndicesInfoReply.IndexCode=1|IndicesInfoReply.IndexName=SENSEX|" +
                     "IndicesInfoReply.IndexValue=8090025|IndicesInfoReply.CloseIndexValue=8090025|IndicesInfoReply.PreviousCloseIndexValue=8100000\n");
                 FeedTests.WaitFor(() => objShown() == "80900.25 (-99.75)", 20000);
+            }
+        }
+
+        // Markets > Online Bulk Deals > Equity with NSE and BSE ticked shows the example feed's bulk deals of RELIANCE on both.
+        [Fact]
+        public void OnlineBulkDealsEquityShowsTheFeedsNSEAndBSEDeals()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Call(objTerminal.App, "m_MenuItemEQBulkDeals_Click", null, null);
+                CFrmIntradayBlockDeals objForm = objTerminal.App.MdiChildren.OfType<CFrmIntradayBlockDeals>().Single();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
+                for (int nItem = 0; nItem < cboExchange.Items.Count; nItem++)
+                    if (cboExchange.Items[nItem].ToString() == "NSE" || cboExchange.Items[nItem].ToString() == "BSE")
+                    {
+                        FormFields.Get<CheckedListBox>(cboExchange, "m_objCheckedListBox").SelectedIndex = nItem;
+                        cboExchange.SetItemChecked(nItem, true);
+                    }
+                WindowDriver.Click(objForm, "m_BtnApply");
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                FeedTests.WaitFor(() => dgvGrid.Rows.Count == 2, 20000);
+                Assert.Equal(new[] { "BSE RELIANCE S 2451.00", "NSE RELIANCE B 2450.50" }, Enumerable.Range(0, 2).Select(n => BulkDealGrid.Cell(dgvGrid, n, "sExchange") + " "
+                    + BulkDealGrid.Cell(dgvGrid, n, "sSymbol") + " " + BulkDealGrid.Cell(dgvGrid, n, "BUY_SELL_INDICATOR") + " " + BulkDealGrid.Cell(dgvGrid, n, "nLastTradedPrice")).OrderBy(s => s).ToArray());
             }
         }
     }
