@@ -35,6 +35,11 @@ namespace BriroDor
 				SendBulkDealDataToAllActiveWindows((CTickerPlantBlockDealInfo)f_objresultStructure);
 				return;
 			}
+			if (f_objresultStructure is CTickerPlantFAOBlockDealInfo)
+			{
+				SendBulkDealDataToAllActiveWindows((CTickerPlantFAOBlockDealInfo)f_objresultStructure);
+				return;
+			}
 			if (f_objresultStructure != null)
 			{
 				// The three routing keys are read once up front, so every nested switch below

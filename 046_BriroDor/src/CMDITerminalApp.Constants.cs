@@ -2289,7 +2289,7 @@ namespace BriroDor
         {
             public const int MSG_VAS_ADVANCE_DECLINE_INFO_CNTRL_BCAST = 1;
             public const int MSG_VAS_EQ_MARKET_STATUS_PRICE_ANALYSIS_INFO_CNTRL_BCAST = 2;
-            public const int MSG_VAS_FAO_TIME_INFO_BCAST = 3;
+            public const int MSG_VAS_FAO_TIME_INFO_BCAST = 80007; // the F&O bulk deals' VAS type (042's TERMINAL_USER_FAO_BLOCK_DEAL 8 + 79999, as 181.cs maps them)
             public const int MSG_VAS_PRICECHART_INFO_CNTRL_BCAST = 4;
             public const int MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST = 80000; // the intraday bulk deals' VAS type, as 181.cs's eBSEEQIntradaydBDealCntrlBCastReq
             public const int MSG_VAS_TOP10_GAINERS_LOSERS_CNTRL_BCAST = 6;

@@ -507,6 +507,15 @@ namespace BriroDor
             return l_objMessage;
         }
 
+        // an F&O intraday bulk deal (182.cs ProcessFAOIntraDayBDealCntrlBCast: its VAS type, 80007, is the broadcast's code)
+        private CGeneralMessage ConvertFAOBlockDealInfo(byte[] f_btMessage, int f_nMessageLen)
+        {
+            tagInfoFeedFAOBlockDealInfo l_stInfo = new tagInfoFeedFAOBlockDealInfo();
+            CTickerPlantFAOBlockDealInfo l_objMessage = new CTickerPlantFAOBlockDealInfo();
+            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGlobalDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+            return l_objMessage;
+        }
+
         /// <summary>
         /// Converts a broadcast into the message class that CallBackOnMainThread takes for its
         /// segment, instrument type and code: the network-order structure is read
@@ -597,6 +606,8 @@ namespace BriroDor
                                     return l_objMessage;
                                 }
                             }
+                            case eVASCBMessageType.MSG_VAS_FAO_TIME_INFO_BCAST:
+                                return ConvertFAOBlockDealInfo(f_btMessage, f_nMessageLen);
                             case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE:
                             {
                                 TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo l_objMessage = new TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo();
@@ -724,6 +735,8 @@ namespace BriroDor
             case 2:
                 switch (f_nMsgCode)
                 {
+                    case eVASCBMessageType.MSG_VAS_FAO_TIME_INFO_BCAST:
+                        return ConvertFAOBlockDealInfo(f_btMessage, f_nMessageLen);
                     case TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE:
                     {
                         TickerPlant_MCX.CTickerPlantMCXTouchline l_objMessage = new TickerPlant_MCX.CTickerPlantMCXTouchline();

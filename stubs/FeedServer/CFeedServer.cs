@@ -22,7 +22,7 @@
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
 //   BSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
-//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
@@ -295,6 +295,31 @@ namespace FeedServer
                 m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
                 m_objTouchlineType = typeof(tagInfoFeedBlockDealInfo),
                 m_nSegmentId = 4, m_nInstrumentType = 1, m_nMsgCode = 80000,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            // 182.cs ProcessFAOIntraDayBDealCntrlBCast / ...DelCntrlBCast (Markets > Online Bulk Deals > F&O): the same request for
+            // NSE F&O (segment 4, instrument 2) and MCX (segment 2, instrument 1), VAS type 80007, event id 1; the answer 042's
+            // tagInfoFeedFAOBlockDealInfo under code 80007.
+            new CFeedExchange
+            {
+                m_strName = "NSEFAOBULKDEAL", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedFAOBlockDealInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 2, m_nMsgCode = 80007,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "MCXBULKDEAL", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 2, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedFAOBlockDealInfo),
+                m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = 80007,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },

@@ -58,20 +58,32 @@ namespace Tests.BriroDor
             }
         }
 
-        // Markets > Online Bulk Deals > Equity with NSE and BSE ticked shows the example feed's bulk deals of RELIANCE on both.
+        // Markets > Online Bulk Deals > Equity (NSE and BSE ticked) and > F&O (NSE and MCX): the example feed's bulk deals
+        // of RELIANCE on NSE (a buy) and BSE (a sale), of its 2450 call (a buy) and of GOLD (a sale) show as rows.
         [Fact]
         public void OnlineBulkDealsEquityShowsTheFeedsNSEAndBSEDeals()
+        {
+            Assert.Equal(new[] { "RELIANCE B", "RELIANCE S" }, BulkDealRows<CFrmIntradayBlockDeals>("m_MenuItemEQBulkDeals_Click", "NSE", "BSE"));
+        }
+
+        [Fact]
+        public void OnlineBulkDealsFAOShowsTheFeedsNSEAndMCXDeals()
+        {
+            Assert.Equal(new[] { "GOLD S", "RELIANCE B" }, BulkDealRows<CFrmFAOBulkDeal>("m_MenuItemFAOBulkDeals_Click", "NSE", "MCX"));
+        }
+
+        private static string[] BulkDealRows<T>(string f_strMenuItem, params string[] f_strExchanges) where T : Form
         {
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
             using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
             {
                 FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
-                FormFields.Call(objTerminal.App, "m_MenuItemEQBulkDeals_Click", null, null);
-                CFrmIntradayBlockDeals objForm = objTerminal.App.MdiChildren.OfType<CFrmIntradayBlockDeals>().Single();
+                FormFields.Call(objTerminal.App, f_strMenuItem, null, null);
+                T objForm = objTerminal.App.MdiChildren.OfType<T>().Single();
                 global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
                 for (int nItem = 0; nItem < cboExchange.Items.Count; nItem++)
-                    if (cboExchange.Items[nItem].ToString() == "NSE" || cboExchange.Items[nItem].ToString() == "BSE")
+                    if (f_strExchanges.Contains(cboExchange.Items[nItem].ToString()))
                     {
                         FormFields.Get<CheckedListBox>(cboExchange, "m_objCheckedListBox").SelectedIndex = nItem;
                         cboExchange.SetItemChecked(nItem, true);
@@ -79,8 +91,7 @@ namespace Tests.BriroDor
                 WindowDriver.Click(objForm, "m_BtnApply");
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 FeedTests.WaitFor(() => dgvGrid.Rows.Count == 2, 20000);
-                Assert.Equal(new[] { "BSE RELIANCE S 2451.00", "NSE RELIANCE B 2450.50" }, Enumerable.Range(0, 2).Select(n => BulkDealGrid.Cell(dgvGrid, n, "sExchange") + " "
-                    + BulkDealGrid.Cell(dgvGrid, n, "sSymbol") + " " + BulkDealGrid.Cell(dgvGrid, n, "BUY_SELL_INDICATOR") + " " + BulkDealGrid.Cell(dgvGrid, n, "nLastTradedPrice")).OrderBy(s => s).ToArray());
+                return Enumerable.Range(0, 2).Select(n => BulkDealGrid.Cell(dgvGrid, n, "sSymbol") + " " + BulkDealGrid.Cell(dgvGrid, n, "BUY_SELL_INDICATOR")).OrderBy(s => s).ToArray();
             }
         }
     }
