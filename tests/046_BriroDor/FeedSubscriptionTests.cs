@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TickerPlant_UI;
 using Tests.SolveLia;
+using Tests.SolveLia.BulkDeals;
 using Xunit;
 
 namespace Tests.BriroDor
@@ -54,6 +55,43 @@ namespace Tests.BriroDor
                 System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "BSEINDEX|IndicesInfoReply.FTCode=1|IndicesInfoReply.IndexCode=1|IndicesInfoReply.IndexName=SENSEX|" +
                     "IndicesInfoReply.IndexValue=8090025|IndicesInfoReply.CloseIndexValue=8090025|IndicesInfoReply.PreviousCloseIndexValue=8100000\n");
                 FeedTests.WaitFor(() => objShown() == "80900.25 (-99.75)", 20000);
+            }
+        }
+
+        // Markets > Online Bulk Deals > Equity (NSE and BSE ticked) and > F&O (NSE and MCX): the example feed's bulk deals
+        // of RELIANCE on NSE (a buy) and BSE (a sale), of its 2450 call (a buy) and of GOLD (a sale) show as rows.
+        [Fact]
+        public void OnlineBulkDealsEquityShowsTheFeedsNSEAndBSEDeals()
+        {
+            Assert.Equal(new[] { "RELIANCE B", "RELIANCE S" }, BulkDealRows<CFrmIntradayBlockDeals>("m_MenuItemEQBulkDeals_Click", "NSE", "BSE"));
+        }
+
+        [Fact]
+        public void OnlineBulkDealsFAOShowsTheFeedsNSEAndMCXDeals()
+        {
+            Assert.Equal(new[] { "GOLD S", "RELIANCE B" }, BulkDealRows<CFrmFAOBulkDeal>("m_MenuItemFAOBulkDeals_Click", "NSE", "MCX"));
+        }
+
+        private static string[] BulkDealRows<T>(string f_strMenuItem, params string[] f_strExchanges) where T : Form
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Call(objTerminal.App, f_strMenuItem, null, null);
+                T objForm = objTerminal.App.MdiChildren.OfType<T>().Single();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
+                for (int nItem = 0; nItem < cboExchange.Items.Count; nItem++)
+                    if (f_strExchanges.Contains(cboExchange.Items[nItem].ToString()))
+                    {
+                        FormFields.Get<CheckedListBox>(cboExchange, "m_objCheckedListBox").SelectedIndex = nItem;
+                        cboExchange.SetItemChecked(nItem, true);
+                    }
+                WindowDriver.Click(objForm, "m_BtnApply");
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                FeedTests.WaitFor(() => dgvGrid.Rows.Count == 2, 20000);
+                return Enumerable.Range(0, 2).Select(n => BulkDealGrid.Cell(dgvGrid, n, "sSymbol") + " " + BulkDealGrid.Cell(dgvGrid, n, "BUY_SELL_INDICATOR")).OrderBy(s => s).ToArray();
             }
         }
     }
