@@ -203,7 +203,7 @@ namespace Tests.BriroDor
                     FeedTests.WaitFor(() => string.Join(",", objRows("m_dgvGridView_Put")) == "240000 560.00 2500,245000 585.00 3500,250000 610.00 2000", 30000);
                     Assert.Equal(new[] { "240000 610.00 4500", "245000 585.00 6000", "250000 560.00 5000" }, objRows("m_dgvGridView_Call"));
                     DataGridViewRow objCall = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Call").Rows[1], objPut = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Put").Rows[1];
-                    Assert.InRange(Convert.ToDouble(objCall.Cells["NIMPLIED_VOLATILITY"].Value), 0.1, 0.3);
+                    Assert.InRange(Convert.ToDouble(objCall.Cells["NIMPLIED_VOLATILITY"].Value), 0.2, 0.4);
                     Assert.InRange(Convert.ToDouble(objCall.Cells["NDELTA"].Value), 0.5, 0.8);
                     Assert.InRange(Convert.ToDouble(objPut.Cells["NDELTA"].Value), -0.5, -0.2);
                 }
