@@ -1,3 +1,8 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
 using Xunit;
 
 namespace Tests.BriroDor
@@ -6,10 +11,12 @@ namespace Tests.BriroDor
     // read as ReportData5Tests opens and reads its windows (its steps, in this class's own process).
     public class ReportData8Tests : IClassFixture<WrittenWindowsTests.MainProgram>
     {
+        private readonly WrittenWindowsTests.MainProgram m_objMain;
         private readonly ReportData5Tests m_objReports;
 
         public ReportData8Tests(WrittenWindowsTests.MainProgram f_objMain)
         {
+            m_objMain = f_objMain;
             m_objReports = new ReportData5Tests(f_objMain);
         }
 
@@ -18,6 +25,39 @@ namespace Tests.BriroDor
         public void ReportShowsTheRowsServedForTheExchangePicked(string f_strMenuItem, string f_strExchange, string f_strColumns, string f_strRows, string f_strPairs)
         {
             m_objReports.ReportShowsTheRowsServedForTheExchangePicked(f_strMenuItem, f_strExchange, f_strColumns, f_strRows, f_strPairs);
+        }
+
+        // COMDTY > Market Statistics opens on NSE, the first exchange of a user with NSE's and MCX's pairs, and shows the rows
+        // of Data_108_4.xml in its paged grid.
+        [Fact]
+        public void MarketStatisticsShowsNSEsRowsOnItsDefaultExchange()
+        {
+            TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash["4|1"] = "4|1";
+            TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash["2|1"] = "2|1";
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_ToolStripMenuItemCommodityMarketStatistics");
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+            }
+            using (new MessageBoxCatcher())
+            {
+                Form[] arrBefore = m_objMain.App.MdiChildren;
+                objItem.PerformClick();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(arrBefore).Single())
+                {
+                    DataGridView objGrid = FormFields.Get<global::FennoRel.TickerPlantPagingDataGridView>(objWindow, "m_dgvGridView").m_dgvGridView;
+                    Func<string> objShown = () => FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").Text + ": " + string.Join(",", objGrid.Rows.Cast<DataGridViewRow>()
+                        .Select(r => string.Join(" ", new[] { "SSYMBOLCODE", "nLTP" }.Select(c => objGrid.Columns.Contains(c) ? Convert.ToString(r.Cells[c].Value) : "-"))));
+                    string strRows = "NSE: GOLDM 76210.00,SILVERM 91050.00,CRUDEOIL 6208.00,NATURALGAS 264.90,COPPER 811.60";
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objShown() != strRows && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(strRows, objShown());
+                }
+            }
         }
     }
 }

@@ -58,8 +58,9 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// This rebuilds every grid column from the profile, in profile order. Columns are only
-        /// added when the exchange is in one of the two lists below. For any other exchange text
-        /// the grid is left with no columns.
+        /// added when the exchange is in one of the two lists below (NSE, the first exchange the
+        /// window offers and requests, among them). For any other exchange text the grid is left
+        /// with no columns.
         /// </summary>
         private void UpdateColumnProfileInGridView(CUIColumnInfo f_objColumnInfo)
         {
@@ -74,7 +75,7 @@ namespace TickerPlant_UI
 
                     // Columns are looked up by the name decoded as ASCII, so every column name in
                     // the profile has to be unique.
-                    if (m_TPComboBoxExchange.Text == "MCX" || m_TPComboBoxExchange.Text == "NMCE" || m_TPComboBoxExchange.Text == "DGCX" || m_TPComboBoxExchange.Text == "SMX" || m_TPComboBoxExchange.Text == "LIFFE" || m_TPComboBoxExchange.Text == "GBOT" || m_TPComboBoxExchange.Text == "BFX" || m_TPComboBoxExchange.Text == "ACE" || m_TPComboBoxExchange.Text == "COMEX" || m_TPComboBoxExchange.Text == "NYMEX")
+                    if (m_TPComboBoxExchange.Text == "NSE" || m_TPComboBoxExchange.Text == "MCX" || m_TPComboBoxExchange.Text == "NMCE" || m_TPComboBoxExchange.Text == "DGCX" || m_TPComboBoxExchange.Text == "SMX" || m_TPComboBoxExchange.Text == "LIFFE" || m_TPComboBoxExchange.Text == "GBOT" || m_TPComboBoxExchange.Text == "BFX" || m_TPComboBoxExchange.Text == "ACE" || m_TPComboBoxExchange.Text == "COMEX" || m_TPComboBoxExchange.Text == "NYMEX")
                     {
                         // The instrument column keeps its stored name but gets a different header
                         // text here.
