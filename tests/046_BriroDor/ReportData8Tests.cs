@@ -9,14 +9,16 @@ namespace Tests.BriroDor
 {
     // Issue 67's report windows (items 5-7, their rest) over the data sets that run.sh serves, each opened from its menu and
     // read as ReportData5Tests opens and reads its windows (its steps, in this class's own process).
-    public class ReportData8Tests : IClassFixture<WrittenWindowsTests.MainProgram>
+    public class ReportData8Tests : IClassFixture<WrittenWindowsTests.MainProgram>, IClassFixture<ShippedMastersTests.Masters>
     {
         private readonly WrittenWindowsTests.MainProgram m_objMain;
+        private readonly ShippedMastersTests.Masters m_objMasters;
         private readonly ReportData5Tests m_objReports;
 
-        public ReportData8Tests(WrittenWindowsTests.MainProgram f_objMain)
+        public ReportData8Tests(WrittenWindowsTests.MainProgram f_objMain, ShippedMastersTests.Masters f_objMasters)
         {
             m_objMain = f_objMain;
+            m_objMasters = f_objMasters;
             m_objReports = new ReportData5Tests(f_objMain);
         }
 
@@ -25,6 +27,15 @@ namespace Tests.BriroDor
         public void ReportShowsTheRowsServedForTheExchangePicked(string f_strMenuItem, string f_strExchange, string f_strColumns, string f_strRows, string f_strPairs)
         {
             m_objReports.ReportShowsTheRowsServedForTheExchangePicked(f_strMenuItem, f_strExchange, f_strColumns, f_strRows, f_strPairs);
+        }
+
+        // The LME window whose rows are subscribed by their contracts, looked up in the LME master (ReportData6Tests' steps, with
+        // its log-on of the LME pair): the rows served, and no log line.
+        [Theory]
+        [InlineData("m_MenuItemLMEReportSelect", "sDescription", "COPPER,ALUMINIUM,ZINC")]
+        public void LMEReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows)
+        {
+            new ReportData6Tests(m_objMain, m_objMasters).ReportShowsTheRowsServedAndLogsNothing(f_strMenuItem, f_strColumn, f_strRows, true);
         }
 
         // COMDTY > Market Statistics opens on NSE, the first exchange of a user with NSE's and MCX's pairs, and shows the rows
