@@ -52,6 +52,9 @@ namespace NorviNor
                         case "PTI":
                             m_ComboNewsSource.Items.Add("PTI");
                             break;
+                        case "BSE":
+                            m_ComboNewsSource.Items.Add("BSE");
+                            break;
                         case "AGRIWATCH":
                             if (1 == CUIFunctions.IsUserPrivilegesAllowed((short)e_FunctionIds.eAGRIWATCH_NEWS, (short)e_MenuIds.eMENU_LIVE))
                             {

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The News menu's windows as a user uses them (issue 69, item 3), opened from their menu items in the main window
+    // logged on with FULL's privileges (PlugInMailTests.Terminal), with the data sets run.sh serves (046_BriroDor/ReportData).
+    public class NewsMenuTests
+    {
+        private static PlugInMailTests.Terminal LogOn()
+        {
+            string strFull = File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/users.txt"))).Single(l => l.StartsWith("user|FULL|"));
+            PlugInMailTests.Terminal objTerminal = new PlugInMailTests.Terminal(null, strFull.Substring(strFull.LastIndexOf('|') + 1));
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
+            {
+                File.Copy(strFile, Path.Combine(objTerminal.Folder, Path.GetFileName(strFile)), true);
+            }
+            objTerminal.LogOn("demo", "demo123");
+            return objTerminal;
+        }
+
+        private static Form Open(PlugInMailTests.Terminal f_objTerminal, string f_strMenuItem)
+        {
+            List<Form> lstBefore = f_objTerminal.App.MdiChildren.ToList();
+            FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, f_strMenuItem).PerformClick();
+            Application.DoEvents();
+            return f_objTerminal.App.MdiChildren.Except(lstBefore).Single();
+        }
+
+        private static void PumpUntil(Func<bool> f_objCondition)
+        {
+            DateTime dtUntil = DateTime.Now.AddSeconds(20);
+            while (!f_objCondition() && DateTime.Now < dtUntil)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // News > BSE opens on the BSE source (its source list offers it) and lists the served BSE stories.
+        [Fact]
+        public void BSENewsListsTheBSEStories()
+        {
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            {
+                Form objWindow = Open(objTerminal, "m_MenuItemBSENews");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
+                PumpUntil(() => objGrid.Rows.Count == 2);
+                Assert.StartsWith("News Source : BSE.", objWindow.Text);
+                Assert.Equal("Reliance Industries Ltd: outcome of board meeting", objGrid.Rows[0].Cells["sHeadline"].Value);
+            }
+        }
+    }
+}
