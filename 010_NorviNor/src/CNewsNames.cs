@@ -252,7 +252,8 @@ namespace NorviNor
 
         /// <summary>
         /// The context menu's "News Story": opens the story of the selected headline, as a double click on it does, and
-        /// marks it read.
+        /// marks it read. The headline is selected in the list or, when it is one of the top stories pinned above it, in
+        /// the static panel (its right click selects it there and clears the list's selection).
         /// </summary>
         private void m_MenuItemDetailNews_Click(object sender, EventArgs e)
         {
@@ -261,6 +262,12 @@ namespace NorviNor
                 DataGridViewRow l_objRow = m_DataGridViewNews.SelectedRows[0];
                 int l_nColumn = m_DataGridViewNews.Columns.Contains("sHeadline") ? m_DataGridViewNews.Columns["sHeadline"].Index : 0;
                 m_DataGridViewNews_CellContentDoubleClick(m_DataGridViewNews, new DataGridViewCellEventArgs(l_nColumn, l_objRow.Index));
+            }
+            else if (m_DataGridViewStaticNews.SelectedRows.Count > 0)
+            {
+                DataGridViewRow l_objRow = m_DataGridViewStaticNews.SelectedRows[0];
+                int l_nColumn = m_DataGridViewStaticNews.Columns.Contains("sHeadline") ? m_DataGridViewStaticNews.Columns["sHeadline"].Index : 0;
+                m_DataGridViewStaticNews_CellContentDoubleClick(m_DataGridViewStaticNews, new DataGridViewCellEventArgs(l_nColumn, l_objRow.Index));
             }
         }
 

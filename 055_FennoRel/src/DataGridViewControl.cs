@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace FennoRel
@@ -11,6 +12,20 @@ namespace FennoRel
         public DataGridViewControl()
             : base()
         {
+        }
+
+        /// <summary>
+        /// Mono raises CellDoubleClick for a double click on a cell but never CellContentDoubleClick (nothing calls its
+        /// DataGridViewElement.RaiseCellContentDoubleClick), on which the news windows open a story: under Mono a double
+        /// click on a cell raises it too.
+        /// </summary>
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (Type.GetType("Mono.Runtime") != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                OnCellContentDoubleClick(e);
+            }
         }
     }
 }

@@ -57,5 +57,27 @@ namespace Tests.BriroDor
                 Assert.Equal("Reliance Industries Ltd: outcome of board meeting", objGrid.Rows[0].Cells["sHeadline"].Value);
             }
         }
+
+        // News > PTI: a double click on a story (one of the top stories, pinned in the static panel) opens its story
+        // window; another story's News Story (the context menu) shows that one.
+        [Fact]
+        public void PTIStoryOpensOnDoubleClickAndNewsStory()
+        {
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            {
+                Form objWindow = Open(objTerminal, "m_MenuItemPTINews");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
+                PumpUntil(() => objGrid.Rows.Count == 3);
+                List<Form> lstBefore = objTerminal.App.MdiChildren.ToList();
+                FormFields.Call(objGrid, "OnCellDoubleClick", new DataGridViewCellEventArgs(objGrid.Columns["sHeadline"].Index, 0));
+                Application.DoEvents();
+                Form objStory = objTerminal.App.MdiChildren.Except(lstBefore).Single();
+                Assert.Equal("PTI >> RBI keeps repo rate unchanged at 6.25 per cent", objStory.Text);
+                objGrid.Rows[1].Selected = true;
+                FormFields.Call(objWindow, "m_MenuItemDetailNews_Click", null, EventArgs.Empty);
+                Assert.Equal("PTI >> Sensex ends 210 points higher led by banks", objStory.Text);
+            }
+        }
     }
 }
