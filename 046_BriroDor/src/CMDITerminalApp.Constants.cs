@@ -259,7 +259,8 @@ namespace BriroDor
             public const int BSE_INDEX = 1001;
             public const int BURSAUSDX = 1002;
             public const int CCIL = 24;
-            public const int CMOTS_NEWS_FEED = 1003;
+            // the feed's CMOTS news segment and its news instrument (031's CTickerPlantSegmentIds CMOTSNEWS, ENUM_CMOTSNEWS_INSTRUMENTTYPE.NEWS)
+            public const int CMOTS_NEWS_FEED = 62;
             public const int DOWJONES = 1004;
             public const int ECOIND = 38;
             public const int FBIL = 67;
@@ -324,7 +325,7 @@ namespace BriroDor
             public const int CCIL_CP = 13;
             public const int CCIL_GOVT_SECURITIES = 14;
             public const int CCIL_MONEY_MARKET = 15;
-            public const int CMOTS_NEWS = 16;
+            public const int CMOTS_NEWS = 1;
             public const int ECOIND_CPI = 17;
             public const int ECOIND_WPI = 18;
             public const int EVENT_VENDOR_FEED = 19;

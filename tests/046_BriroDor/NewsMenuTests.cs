@@ -58,6 +58,21 @@ namespace Tests.BriroDor
             }
         }
 
+        // News > CMOTS, enabled by the feed's CMOTS news segment (62, news 1), opens on the CMOTS source and lists its stories.
+        [Fact]
+        public void CMOTSNewsListsTheCMOTSStories()
+        {
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            {
+                Form objWindow = Open(objTerminal, "m_MenuItemCMOTSNews");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
+                PumpUntil(() => objGrid.Rows.Count == 2);
+                Assert.StartsWith("News Source : CMOTS.", objWindow.Text);
+                Assert.Equal("Tata Motors Q3 volumes up 9 per cent on year", objGrid.Rows[0].Cells["sHeadline"].Value);
+            }
+        }
+
         // News > PTI: a double click on a story (one of the top stories, pinned in the static panel) opens its story
         // window; another story's News Story (the context menu) shows that one.
         [Fact]
