@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // Report windows of issue 67 (items 8-10) opened from their menus over the data sets run.sh serves, as
+    // ReportData6Tests opens its windows: each shows the rows served, and the program's logs gain no line.
+    public class ReportData7Tests : IClassFixture<WrittenWindowsTests.MainProgram>, IClassFixture<ShippedMastersTests.Masters>
+    {
+        private static bool s_bLoaded;
+        private readonly WrittenWindowsTests.MainProgram m_objMain;
+
+        public ReportData7Tests(WrittenWindowsTests.MainProgram f_objMain, ShippedMastersTests.Masters f_objMasters)
+        {
+            m_objMain = f_objMain;
+            m_objMain.Start();
+            if (!s_bLoaded)
+            {
+                // the currency derivatives segments (MCX-SX 34, NSE-CUR 35) of FULL's log-on, and the masters loaded as after it
+                s_bLoaded = true;
+                TickerPlant_Global.tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<TickerPlant_Global.tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
+                foreach (int nSegment in new[] { 34, 35 })
+                {
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = nSegment;
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = 1;
+                }
+                m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "InitialiseFileInfo"));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "DownloadMastersAsync"));
+                m_objMain.Set("m_objCommCliInterfaceInfo", new TickerPlant_Common.CCommCliInterfaceInfo());
+            }
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
+            {
+                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+            }
+        }
+
+        // Each window opened from its menu item: its grid's column shows the rows served, and no log gains a line.
+        [Theory]
+        [InlineData("m_MenuItemForexFuturesReport", "Symbol", "USDINR 29DEC2026,USDINR 28JAN2027,USDINR 25FEB2027,FUTCUR TOTAL")]
+        public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows)
+        {
+            string strFolder = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(new TickerPlant_Common.CErrorLog());
+            Func<long> objLogged = () => Directory.GetFiles(Path.GetDirectoryName(strFolder + "x"), Path.GetFileName(strFolder + "*.log")).Sum(f => new FileInfo(f).Length);
+            long nBefore = objLogged();
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objGrid.Rows.Count != f_strRows.Split(',').Length && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
+                }
+            }
+            Assert.Equal(nBefore, objLogged());
+        }
+    }
+}
