@@ -45,6 +45,7 @@ namespace Tests.BriroDor
         // Each window opened from its menu item: its grid's column shows the rows served, and no log gains a line.
         [Theory]
         [InlineData("m_MenuItemForexFuturesReport", "Symbol", "USDINR 29DEC2026,USDINR 28JAN2027,USDINR 25FEB2027,FUTCUR TOTAL")]
+        [InlineData("m_ToolStripMenuItemFOREXFAOMarketStatistic", "Symbol", "USDINR,USDINR,USDINR")]
         public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows)
         {
             string strFolder = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
