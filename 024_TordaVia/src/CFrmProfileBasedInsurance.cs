@@ -1035,7 +1035,7 @@ namespace TordaVia
                 string FolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\" + "Market Watch";
                 if (Directory.Exists(FolderPath) == true)
                 {
-                    string[] MyFiles = Directory.GetFiles(FolderPath);
+                    string[] MyFiles = Directory.GetFiles(Path.GetDirectoryName(FolderPath), Path.GetFileName(FolderPath) + "\\*");
                     for (int j = 0; j < MyFiles.Length; j++)
                     {
                         string l_strFilebaseName = MyFiles[j];

@@ -41,7 +41,9 @@ namespace TickerPlant_Common
         INTL_FX = 72,
         DGCXFNO = 10,
         NCDEXFO = 9,
-        NICEX = 66,
+        // the first field of a portfolio's insurance row, the insurance segment (43) that the portfolio search writes
+        // (046's EnumNICEXSegment)
+        NICEX = 43,
         MF = 73,
         MF_NSE = 75
     }

@@ -2755,7 +2755,9 @@ namespace BriroDor
     /// </summary>
     public static class EnumNICEXSegment
     {
-        public const int OI = 8;
+        // the second field of a portfolio's insurance row, which the portfolio search (031's CfrmPortfolioSearch) writes as
+        // "<segment 43>|<instrument type 1>|1|<FT code>|<policy code>" and the insurance portfolio reads (CMDITerminalApp.121.cs)
+        public const int OI = 1;
     }
 
     /// <summary>
@@ -3783,7 +3785,8 @@ namespace BriroDor
     /// </summary>
     public static class EnumInsuranceInstrument
     {
-        public const int INSURANCE = 43;
+        // the third field of that row (EnumNICEXSegment)
+        public const int INSURANCE = 1;
     }
 
     /// <summary>

@@ -77,5 +77,46 @@ namespace Tests.BriroDor
             }
             Assert.Equal(nBefore, objLogged());
         }
+
+        // Insurance > Portfolio lists the market watch portfolios, among them one of LIC policies saved as the portfolio
+        // search writes it ("<segment>|<instrument>|1|<FT code>|<policy>"); chosen and applied, the program reads its
+        // policies and the window asks for them (184, segment 43) and shows their rows.
+        [Fact]
+        public void InsurancePortfolioShowsTheSavedPoliciesRows()
+        {
+            string strFolder = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\\\Portfolio\\Market Watch";
+            Directory.CreateDirectory(strFolder);
+            File.WriteAllText(strFolder + "\\INSPF.pf", "<INSPF><DATA Active=\"Yes\">43|1|1|6598|LIC01</DATA><DATA Active=\"Yes\">43|1|1|6598|LIC02</DATA></INSPF>");
+            m_objMain.Set("m_strPortFolioFilePath", TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\");
+            try
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemProfileBasedInsurance");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    FormFields.Get<ComboBox>(objWindow, "m_ComboBoxProfiles").SelectedItem = "INSPF";
+                    FormFields.Get<Button>(objWindow, "m_BtnApply").PerformClick();
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objGrid.Rows.Count != 2 && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal("Jeevan Plus Growth,Jeevan Plus Balanced", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sPolicyName"].Value)));
+                }
+            }
+            finally
+            {
+                File.Delete(strFolder + "\\INSPF.pf");
+            }
+        }
     }
 }
