@@ -78,6 +78,39 @@ namespace Tests.BriroDor
             Assert.Equal(nBefore, objLogged());
         }
 
+        // COMDTY > Bombay Metal Exchange and Cotton Association of India: the served report's date (11-Dec-2026) is put in
+        // the date picker as its custom format reads it, and shown as the reported date; no log line.
+        [Theory]
+        [InlineData("m_ToolStripMenuItemBombayMetalExchnage")]
+        [InlineData("m_ToolStripMenuItemCottonAssociationIndia")]
+        public void ReportedDateIsShown(string f_strMenuItem)
+        {
+            string strFolder = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(new TickerPlant_Common.CErrorLog());
+            Func<long> objLogged = () => Directory.GetFiles(Path.GetDirectoryName(strFolder + "x"), Path.GetFileName(strFolder + "*.log")).Sum(f => new FileInfo(f).Length);
+            long nBefore = objLogged();
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+                objMenu.Visible = true;
+            }
+            List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+            objItem.PerformClick();
+            using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+            {
+                Label objDate = FormFields.Get<Label>(objWindow, "m_LableReportedDateValue");
+                DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                while (objDate.Text != "11-DEC-2026" && DateTime.Now < dtUntil)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.Equal("11-DEC-2026", objDate.Text);
+            }
+            Assert.Equal(nBefore, objLogged());
+        }
+
         // Insurance > Portfolio lists the market watch portfolios, among them one of LIC policies saved as the portfolio
         // search writes it ("<segment>|<instrument>|1|<FT code>|<policy>"); chosen and applied, the program reads its
         // policies and the window asks for them (184, segment 43) and shows their rows.

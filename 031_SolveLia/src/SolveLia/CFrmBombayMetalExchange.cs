@@ -1738,7 +1738,7 @@ namespace TickerPlant_UI
                             m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nIndicatorDate"]).ToString(LUT_DATE_FORMAT);
 
                             m_DTPSelectDate.Value = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nIndicatorDate"]);
-                            m_DTPSelectDate.Text = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nIndicatorDate"]).ToString("dd-MMM-yyyy");
+                            m_DTPSelectDate.Text = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nIndicatorDate"]).ToString("ddMMMyyyy");
 
                             m_LableReportedDateValue.Text = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nIndicatorDate"]).ToString("dd-MMM-yyyy").ToUpper();
                             if (IsTitleVisible)

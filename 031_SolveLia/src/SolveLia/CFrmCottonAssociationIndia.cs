@@ -1478,9 +1478,7 @@ namespace TickerPlant_UI
                         this.m_objLabelFormDetails.Text = "Cotton Association of India: Prices in rupees per candy (1 candy = 355.6 kg)";
                         m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nIndicatorDate"]).ToString(LUT_DATE_FORMAT);
                         m_DTPSelectDate.Value = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nIndicatorDate"]);
-                        // The picker's custom format is "ddMMMyyyy", so this dashed text is parsed
-                        // back by the control rather than shown as written.
-                        m_DTPSelectDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nIndicatorDate"]).ToString("dd-MMM-yyyy");
+                        m_DTPSelectDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nIndicatorDate"]).ToString("ddMMMyyyy");
                         m_LableReportedDateValue.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nIndicatorDate"]).ToString("dd-MMM-yyyy").ToUpper();
 
                         if (IsTitleVisible == true)
