@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using TickerPlant_UI;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // More of the Markets menu's windows as a user uses them (see MarketsMenuTests), logged on as full with the example
+    // feed, the shipped masters and the served report data sets.
+    public class MarketsMenu2Tests
+    {
+        private static void WithTerminal(Action<FeedTests.Terminal> f_objSteps)
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    f_objSteps(objTerminal);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+
+        // The quick watch bar's NSE, EQUITY, RELIANCE and Enter with Markets > Volume Profile active: the window shows the
+        // scrip's volume by price range, its quote in the header (ReportData/Data_265_1.xml) and the update time in its title.
+        [Fact]
+        public void QuickWatchBarShowsAScripsVolumeProfile()
+        {
+            WithTerminal(objTerminal =>
+            {
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketProfileToolStrip").PerformClick();
+                CFrmMarketProfile objProfile = objTerminal.App.MdiChildren.OfType<CFrmMarketProfile>().Single();
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+                FormFields.Call(objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbols, new KeyEventArgs(Keys.Enter));
+                DataGridView objGrid = FormFields.Get<DataGridView>(objProfile, "m_dgvGridView");
+                FeedTests.WaitFor(() => objGrid.Rows.Count == 3 && FormFields.Get<Label>(objProfile, "m_labelLTPValue").Text == "2450.50", 20000);
+                Assert.Equal("2445.00-2450.00", Convert.ToString(objGrid.Rows[1].Cells["Range"].Value));
+                Assert.Contains("11-December-2026 15:30", objProfile.Text);
+            });
+        }
+    }
+}
