@@ -371,6 +371,7 @@ namespace BriroDor
                             switch (f_nInstrumentType)
                             {
                                 case 1: //Security
+                                case (int)TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE: // MCX F&O, as GetQuickWatch hands it
                                     {
                                         ArrayList arraySymbolInfo = f_objSymbolInfo as ArrayList;
 

@@ -75,7 +75,8 @@ namespace BriroDor
             public const int DEBT = 20;
             public const int DEBTY = 21;
             public const int DER = 22;
-            public const int EOP = 23;
+            // futures and options: the instrument type that GetQuickWatch's (313.cs) F&O cases switch on, as EQ below
+            public const int EOP = TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_FUTURE;
             // the quick watch's key (SymbolSearch, 311.cs) carries equity as the instrument type that GetQuickWatch
             // (313.cs) switches on
             public const int EQ = TickerPlant_Common.ENUM_TERMINAL_INSTRUMENT_TYPE.TERMINAL_INSTR_EQUITY;

@@ -185,7 +185,9 @@ namespace TickerPlant_Common
         public const int INSTRUMENT_GLOBAL_INDICES = 10;
         public const int INSTRUMENT_COMEX = 11;
         public const int INSTRUMENT_BSE = 12;
-        public const int INSTRUMENT_MCX = 13;
+        // MCX: the feed's segment 2, as the quick watch's key carries it (TPSegments.MCX, 311.cs) and FillData (316.cs)
+        // switches on it
+        public const int INSTRUMENT_MCX = 2;
         public const int INSTRUMENT_MCX_SX = 14;
         public const int INSTRUMENT_GEN_FEED = 15;
         public const int INSTRUMENT_NCX = 16;

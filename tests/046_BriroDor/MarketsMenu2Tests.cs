@@ -51,5 +51,18 @@ namespace Tests.BriroDor
                 Assert.Contains("11-December-2026 15:30", objProfile.Text);
             });
         }
+
+        // The quick watch bar's MCX, F&O, FUTCOM: the symbol list holds the MCX futures master's GOLD.
+        [Fact]
+        public void QuickWatchBarListsMCXFutures()
+        {
+            WithTerminal(objTerminal =>
+            {
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "MCX";
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrument").SelectedItem = "FUTCOM";
+                Application.DoEvents();
+                Assert.Contains("GOLD", FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol").Items.Cast<object>().Select(o => o.ToString().Trim()));
+            });
+        }
     }
 }
