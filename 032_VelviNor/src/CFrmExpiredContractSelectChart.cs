@@ -32,7 +32,7 @@ namespace VelviNor
         public bool m_bPrepublishCheck;
 
         private ToolStrip m_ToolStripChart;
-        private ToolStripTextBox m_toolStripTextBoxSymbolSearch;
+        private FennoRel.CTickerPlantPanelSymblSearch m_objTickerPlantPanelSymblSearch;
         private CUserPrivilegesInfo m_objUserPrivilegesInfo;
         private string m_strChartKey;
         private string m_strChartTitle;
@@ -62,20 +62,24 @@ namespace VelviNor
             }
 
             m_ToolStripChart = new ToolStrip();
-            m_toolStripTextBoxSymbolSearch = new ToolStripTextBox();
+            // The contract is picked in the symbol search the select chart uses (its list's key and symbol).
+            m_objTickerPlantPanelSymblSearch = new FennoRel.CTickerPlantPanelSymblSearch();
+            m_objTickerPlantPanelSymblSearch.Dock = DockStyle.Left;
+            m_objTickerPlantPanelSymblSearch.SymbolSearchTextBox.Text = f_strSymbol ?? "";
+            m_objTickerPlantPanelSymblSearch.m_EventDataProcess += new FennoRel.CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
             m_toolStripButtonContinuousData = new ToolStripButton();
-            m_toolStripTextBoxSymbolSearch.ToolTipText = "Contract key (Enter to open)";
-            m_toolStripTextBoxSymbolSearch.Size = new Size(220, 25);
-            m_toolStripTextBoxSymbolSearch.Text = f_strSymbol ?? "";
-            m_toolStripTextBoxSymbolSearch.KeyDown += new KeyEventHandler(m_toolStripTextBoxSymbolSearch_KeyDown);
             m_toolStripButtonContinuousData.Text = "Continuous";
             m_toolStripButtonContinuousData.DisplayStyle = ToolStripItemDisplayStyle.Text;
             m_toolStripButtonContinuousData.Visible = false;
             m_toolStripButtonContinuousData.Click += new EventHandler(m_toolStripButtonContinuousData_Click);
-            m_ToolStripChart.Items.Add(m_toolStripTextBoxSymbolSearch);
             m_ToolStripChart.Items.Add(m_toolStripButtonContinuousData);
             m_ToolStripChart.Dock = DockStyle.Fill;
+            m_PanelHeader.Height = m_objTickerPlantPanelSymblSearch.Height;
             m_PanelHeader.Controls.Add(m_ToolStripChart);
+            m_PanelHeader.Controls.Add(m_objTickerPlantPanelSymblSearch);
+            // The search's list is drawn over the page, as the select chart's (ShiftDropDownToThis).
+            Controls.Add(m_objTickerPlantPanelSymblSearch.SymbolSearchListView);
+            m_objTickerPlantPanelSymblSearch.SymbolSearchListView.BringToFront();
 
             m_objWebBrowserChart.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(m_objWebBrowserChart_DocumentCompleted);
             Text = m_strChartTitle != "" ? m_strChartTitle : "Expired Contract Chart";
@@ -103,17 +107,12 @@ namespace VelviNor
             m_bWindowLoadCheck = true;
         }
 
-        /// <summary>The searched key goes to the main program, which makes the contract's chart key and title and opens it here.</summary>
-        private void m_toolStripTextBoxSymbolSearch_KeyDown(object sender, KeyEventArgs e)
+        /// <summary>The contract picked in the search goes to the main program, which makes its chart key and title and opens it here.</summary>
+        private void m_objTickerPlantPanelSymblSearch_m_EventDataProcess(string f_strKey, string f_strSymbol)
         {
-            if (e.KeyCode != Keys.Enter)
+            if (f_strKey != "" && m_eventProcessChartOnSymbolSearch != null)
             {
-                return;
-            }
-            string l_strKey = m_toolStripTextBoxSymbolSearch.Text.Trim();
-            if (l_strKey != "" && m_eventProcessChartOnSymbolSearch != null)
-            {
-                m_eventProcessChartOnSymbolSearch(this, l_strKey, l_strKey);
+                m_eventProcessChartOnSymbolSearch(this, f_strKey, f_strSymbol);
             }
         }
 

@@ -64,5 +64,24 @@ namespace Tests.BriroDor
                 Assert.Contains("GOLD", FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol").Items.Cast<object>().Select(o => o.ToString().Trim()));
             });
         }
+
+        // Markets > Charts > Expired Contract Chart: GOLD picked in its symbol search opens the contract's chart, titled with
+        // the contract, with the data its request asks (ReportData/Data_264_2.xml).
+        [Fact]
+        public void ExpiredContractChartOpensTheContractPickedInItsSearch()
+        {
+            WithTerminal(objTerminal =>
+            {
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuitemExpiredContractSelectChart").PerformClick();
+                global::VelviNor.CFrmExpiredContractSelectChart objChart = objTerminal.App.MdiChildren.OfType<global::VelviNor.CFrmExpiredContractSelectChart>().Single();
+                global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objChart, "m_objTickerPlantPanelSymblSearch");
+                objSearch.SymbolSearchTextBox.Text = "GOLD";
+                objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Single(i => i.Text == "GOLD NEAR.MCX").Selected = true;
+                FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
+                Assert.Equal("MCX GOLD NEAR.MCX 31JAN2027", objChart.Text);
+                DataGridView objGrid = FormFields.Get<DataGridView>(objChart, "m_dgvGridView");
+                Assert.Equal("75991.35", Convert.ToString(objGrid.Rows[0].Cells["dClose"].Value));
+            });
+        }
     }
 }
