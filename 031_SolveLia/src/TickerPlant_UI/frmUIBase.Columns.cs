@@ -429,7 +429,8 @@ namespace TickerPlant_UI
         public const string TERMINAL_COLUMN_NDELIVERABLE_QTY = "nDeliverableQty";
         public const string TERMINAL_COLUMN_NDELIVERABLE_RATIO_VS_PREV = "nDeliverableRatioVsPrevious";
         public const string TERMINAL_COLUMN_NDELIVERABLE_TO_TRADED_QTY = "nDeliverableToTradedQty";
-        public const string TERMINAL_COLUMN_NDIFF_IN_VOLUME = "NDIFF_IN_VOLUME";
+        // Time & Sales' tick volume: its filter (CFrmTimeSales.3.cs) and 046's export of the ticks (282.cs) name it nDiffInVolume
+        public const string TERMINAL_COLUMN_NDIFF_IN_VOLUME = "nDiffInVolume";
         public const string TERMINAL_COLUMN_NDIFF_VOLUME = "NDIFF_VOLUME";
         public const string TERMINAL_COLUMN_NEXPIRY_DATE_VALUE = "NEXPIRY_DATE_VALUE";
         public const string TERMINAL_COLUMN_NGROUP_SCHEME_SECTOR = "NGROUP_SCHEME_SECTOR";

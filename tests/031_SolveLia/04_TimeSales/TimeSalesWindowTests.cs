@@ -15,7 +15,7 @@ namespace Tests.SolveLia.TimeSales
     public class TimeSalesWindowTests
     {
         // An NSE equity touchline of RELIANCE (2885, EQ, normal market); prices in paise.
-        private static TickerPlant_NSE.CTickerPlantNSEEQTouchline Reliance(int f_nFTCode, int f_nTime, int f_nLtp, int f_nVolume)
+        internal static TickerPlant_NSE.CTickerPlantNSEEQTouchline Reliance(int f_nFTCode, int f_nTime, int f_nLtp, int f_nVolume)
         {
             TickerPlant_NSE.CTickerPlantNSEEQTouchline objTouchline = new TickerPlant_NSE.CTickerPlantNSEEQTouchline();
             objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
@@ -70,10 +70,10 @@ namespace Tests.SolveLia.TimeSales
                 Assert.Equal(3, objTicks.Rows.Count);
                 Assert.Equal("SELL", objTicks.Rows[0]["BUY_SELL_INDICATOR"].ToString());
                 Assert.Equal(2505.0, (double)objTicks.Rows[0]["nLastTradedPrice"]);
-                Assert.Equal(300.0, (double)objTicks.Rows[0]["NDIFF_IN_VOLUME"]);
+                Assert.Equal(300.0, (double)objTicks.Rows[0][frmUIBase.TERMINAL_COLUMN_NDIFF_IN_VOLUME]);
                 Assert.Equal("BUY", objTicks.Rows[1]["BUY_SELL_INDICATOR"].ToString());
-                Assert.Equal(500.0, (double)objTicks.Rows[1]["NDIFF_IN_VOLUME"]);
-                Assert.Equal(1000.0, (double)objTicks.Rows[2]["NDIFF_IN_VOLUME"]);
+                Assert.Equal(500.0, (double)objTicks.Rows[1][frmUIBase.TERMINAL_COLUMN_NDIFF_IN_VOLUME]);
+                Assert.Equal(1000.0, (double)objTicks.Rows[2][frmUIBase.TERMINAL_COLUMN_NDIFF_IN_VOLUME]);
                 // The grid shows them under the window's built-in columns.
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 Assert.Equal(3, dgvGrid.Rows.Count);
