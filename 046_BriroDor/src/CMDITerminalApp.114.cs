@@ -325,11 +325,9 @@ namespace BriroDor
                                 if (m_IndexToolBarHashInfo.Contains(l_szkeysNSE))
                                 {
                                     l_objNIndex2ToolBarNIFTYIndexWatchData.CopyFrom(l_objIndex2NIFTYToolBarNSEMultipleIndices);
-                                    // In the closed-market path, FT code 3556 goes to the
-                                    // one-argument overload, and every other code goes to the
-                                    // two-argument overload that writes the second NSE toolbar
-                                    // controls. The online path below always uses the one-argument
-                                    // overload.
+                                    // FT code 3556 goes to the one-argument overload, and every
+                                    // other code goes to the two-argument overload that writes the
+                                    // second NSE toolbar controls (the online path below too).
                                     if (l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode != 3556)//for BANK NIFTY
                                     {
                                         ShowIndexInfo(l_objNIndex2ToolBarNIFTYIndexWatchData, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode);
@@ -346,7 +344,10 @@ namespace BriroDor
                                 if (!m_IndexToolBarHashInfo.ContainsKey(l_szkeysNSE))
                                     m_IndexToolBarHashInfo.Add(l_szkeysNSE, 2);
 
-                                ShowIndexInfo(l_objNIndex2ToolBarNIFTYIndexWatchData);
+                                if (l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode != 3556)//for BANK NIFTY
+                                    ShowIndexInfo(l_objNIndex2ToolBarNIFTYIndexWatchData, l_objIndex2NIFTYToolBarNSEMultipleIndices.m_nFTCode);
+                                else//for NIFTY
+                                    ShowIndexInfo(l_objNIndex2ToolBarNIFTYIndexWatchData);
                             }
                             break;
                     }

@@ -584,17 +584,19 @@ namespace BriroDor
                 public const int TODAYONLY = 10;
             }
         }
+        // the ids the tool bar's menu (ShowHideIndexToolBarItems) and the default preferences ("3~2~9~4") write into
+        // IndexToolBarData: an item's segment, NIFTY BANK and the 10Y G-sec yield the second value they pass to ProcessBCast
         public static class FEED_CONSTANT_INDICES
         {
-            public const int ID_BSE_INDICES = 1;
-            public const int ID_CCIL_INDICES = 2;
-            public const int ID_COMEX_INDICES = 3;
-            public const int ID_FOREX_CONTRIBUTORS_INDICES = 4;
-            public const int ID_MCXSX_INDICES = 5;
-            public const int ID_MCX_INDICES = 6;
-            public const int ID_NSE_BANKNIFTY_INDICES = 7;
-            public const int ID_NSE_NIFTY_INDICES = 8;
-            public const int ID_NYMEX_INDICES = 9;
+            public const int ID_BSE_INDICES = 3;
+            public const int ID_CCIL_INDICES = 459;
+            public const int ID_COMEX_INDICES = 5;
+            public const int ID_FOREX_CONTRIBUTORS_INDICES = 17;
+            public const int ID_MCXSX_INDICES = 34;
+            public const int ID_MCX_INDICES = 2;
+            public const int ID_NSE_BANKNIFTY_INDICES = 458;
+            public const int ID_NSE_NIFTY_INDICES = 4;
+            public const int ID_NYMEX_INDICES = 8;
         }
         private const short ERROR_1 = 1;
         public static class EDERIVATIVES_INSTRUMENTTYPE

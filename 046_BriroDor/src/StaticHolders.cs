@@ -777,7 +777,7 @@ namespace BriroDor
         }
         public enum EnumInstrumentTypeIN_NSE
         {
-            ENUM_IT_IN_NSE_EQ_OPEN = 0
+            ENUM_IT_IN_NSE_EQ_OPEN = 1 // the feed's NSE equity instrument type of its index message (ConvertBroadcastMessage, Joins.cs, 82.cs)
         }
         public enum EnumMessageCodesIN_BSE
         {

@@ -21,13 +21,13 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   BSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
-//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -214,6 +214,21 @@ namespace FeedServer
                 m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 3,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "IndicesInfoReply.FTCode" }
+            },
+            // CMDITerminalApp.241.cs ProcessNSEEQIndicesBCastRequest (the tool bar's NIFTY 50 and NIFTY BANK): NSE indices,
+            // segment 4, instrument 1, add code 40002, delete code 40003 (ProcessNSEEQIndicesDeleteBCastRequest), an index by
+            // its FTCode (the NSE index master's: NIFTY 50 3556, NIFTY BANK 458). The answer: the feed's
+            // INFOFEED_NSE_EQ_MULTIPLE_INDICES_BROADCAST_MSG_CODE, tagInfoFeedNSEEQMultipleIndicesBcast (057), values in paise.
+            new CFeedExchange
+            {
+                m_strName = "NSEINDEX", m_strKeyName = "NSEINDEX",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEEQIndicesCntrlBCastReqMsg), m_strRecordsField = "NSEEQIndicesProfileReq",
+                m_nAddCodes = new int[] { 40002 }, m_nDeleteCodes = new int[] { 40003 },
+                m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast),
+                m_nSegmentId = 4, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_MULTIPLE_INDICES_BROADCAST_MSG_CODE,
+                m_strKeepOrder = new string[0]
             },
             // CMDITerminalApp.169.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot
             // (USDINRCOMP: the index watch tool bar, Forex Quote), segment 17, instrument 1 (030's TP_FOREX_SPOT), add code 2

@@ -48,8 +48,7 @@ namespace Tests.BriroDor
             using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
             {
                 FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
-                // the tool bar that FULL's log-on loads (its default list, "3~2~9~4", reads as these four entries), whatever
-                // this user's saved preferences list
+                // the tool bar with these four entries, whatever this user's saved preferences list
                 objTerminal.App.m_ArrayListToolBarItems.Clear();
                 objTerminal.App.m_ArrayListToolBarItems.AddRange(new[] { global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_FOREX_CONTRIBUTORS_INDICES,
                     global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_COMEX_INDICES, global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_NYMEX_INDICES, global::BriroDor.CMDITerminalApp.FEED_CONSTANT_INDICES.ID_CCIL_INDICES });

@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The index watch tool bar's index items, logged on as FeedTests logs on with the example feed. A class of its own (a
+    // process of its own in test.sh).
+    public class FeedIndexTests
+    {
+        private static string Shown(FeedTests.Terminal f_objTerminal, string f_strButton)
+        {
+            return FormFields.Get<ToolStripButton>(f_objTerminal.App, f_strButton).Text;
+        }
+
+        // A new user's tool bar (the default preferences' list, "3~2~9~4", as LoadIndexWatchToolBar reads it) shows NIFTY 50
+        // from the feed; NIFTY BANK picked in its menu shows its own value; an appended line changes each.
+        [Fact]
+        public void DefaultToolBarShowsNifty50AndNiftyBankPickedShowsItsOwn()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                objTerminal.App.m_ArrayListToolBarItems.Clear();
+                objTerminal.App.m_ArrayListToolBarItems.AddRange(new[] { 3, 2, 9, 4 });
+                objTerminal.App.LoadIndexWatchToolBar();
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonNSEIndexValue") == "24350.75 (+70.75)", 20000);
+                FormFields.Call(objTerminal.App, "m_MenuItemBANKNIFTY_Click", null, null);
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonBankNIFTYValue") == "52140.30 (-69.70)", 20000);
+                Assert.Equal("24350.75 (+70.75)", Shown(objTerminal, "m_ButtonNSEIndexValue"));
+                File.AppendAllText(objTerminal.TouchlinesFile, "NSEINDEX|FTCode=3556|IndexName=NIFTY 50|CurrentIndexValue=2420010|CloseIndexValue=2420010|PreviousClosingIndex=2428000\n");
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonNSEIndexValue") == "24200.10 (-79.90)", 20000);
+                File.AppendAllText(objTerminal.TouchlinesFile, "NSEINDEX|FTCode=458|IndexName=NIFTY BANK|CurrentIndexValue=5230050|CloseIndexValue=5230050|PreviousClosingIndex=5221000\n");
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonBankNIFTYValue") == "52300.50 (+90.50)", 20000);
+            }
+        }
+    }
+}
