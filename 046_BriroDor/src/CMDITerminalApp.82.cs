@@ -617,7 +617,7 @@ namespace BriroDor
 									return;
 								}
 							}
-							case 210:
+							case (int)TickerPlant_MCX.CMCXConstants.TerminalMCXMsgTypes.TERMINAL_MCX_INDEX_MSG_CODE: // the code CTickerPlantMCXIndex reports (2)
 							{
 								// A fresh index object is stored here, but the push calls below
 								// forward the received message, not that object.

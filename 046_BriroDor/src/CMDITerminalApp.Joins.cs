@@ -737,6 +737,14 @@ namespace BriroDor
                 {
                     case eVASCBMessageType.MSG_VAS_FAO_TIME_INFO_BCAST:
                         return ConvertFAOBlockDealInfo(f_btMessage, f_nMessageLen);
+                    case TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_INDEX_MSG_CODE:
+                    {
+                        // an MCX index (the index watch tool bar's MCXCOMDEX), which CallBackOnMainThread hands on (its class code 2)
+                        TickerPlant_MCX.CTickerPlantMCXIndex l_objMessage = new TickerPlant_MCX.CTickerPlantMCXIndex();
+                        TickerPlant_MCX.tagInfoFeedMCXIndex l_stInfo = new TickerPlant_MCX.tagInfoFeedMCXIndex();
+                        if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objMCXDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                        return l_objMessage;
+                    }
                     case TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE:
                     {
                         TickerPlant_MCX.CTickerPlantMCXTouchline l_objMessage = new TickerPlant_MCX.CTickerPlantMCXTouchline();

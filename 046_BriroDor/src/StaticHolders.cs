@@ -735,12 +735,13 @@ namespace BriroDor
     {
         public enum EnumInstrumentTypeCommodity_IN_MCX
         {
-            ENUM_IT_COMMODITY_IN_DEL_MCX_OPEN = 0,
-            ENUM_IT_COMMODITY_IN_OPT_MCX_OPEN = 1
+            // the MCX index instrument types (the tool bar's MCXCOMDEX request: MCXFUTINST 1; the spot index 2)
+            ENUM_IT_COMMODITY_IN_DEL_MCX_OPEN = (int)TickerPlant_Common.InstrumentType.MCXFUTINST,
+            ENUM_IT_COMMODITY_IN_OPT_MCX_OPEN = (int)TickerPlant_Common.InstrumentType.MCXSPOTINST
         }
         public enum EnumMessageCodesCommodity_IN_MCX
         {
-            ENUM_MSGCODE_COMMODITY_IN_DEL_MCX_INDEX_BCAST = 0,
+            ENUM_MSGCODE_COMMODITY_IN_DEL_MCX_INDEX_BCAST = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXMsgTypes.TERMINAL_MCX_INDEX_MSG_CODE, // the code CTickerPlantMCXIndex reports
             ENUM_MSGCODE_COMMODITY_IN_OPT_MCX_INDEX_BCAST = 1
         }
         public enum EnumInstrumentTypeIN_BSE

@@ -21,13 +21,13 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   BSEINDEX, NSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, MCXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
-//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -228,6 +228,20 @@ namespace FeedServer
                 m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast),
                 m_nSegmentId = 4, m_nInstrumentType = 1,
                 m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEEQMsgCode.INFOFEED_NSE_EQ_MULTIPLE_INDICES_BROADCAST_MSG_CODE,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.239.cs ProcessMCXFAOIndexBCastRequest (the tool bar's MCXCOMDEX): MCX indices, segment 2,
+            // instrument 1 (Enum_MCXInstrumentTypes.IT_IDXFUT), code 3 (046's Enum_TranCode.REQUEST_INDICES_MCXFAO_BCAST), an
+            // index by its FTCode (the MCX index master's, MCXCOMDEX 4944). The answer: the feed's INFOFEED_MCX_INDEX_MSG_CODE
+            // (040), tagInfoFeedMCXIndex, values in paise.
+            new CFeedExchange
+            {
+                m_strName = "MCXINDEX", m_strKeyName = "MCXINDEX",
+                m_nRequestSegmentId = 2, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_MCX.tagInfoFeedMCXFAOIndicesCntrlBCastReqMsg), m_strRecordsField = "MCXFAOIndicesProfileReq",
+                m_nAddCodes = new int[] { 3 }, m_nDeleteCodes = new int[0],
+                m_objTouchlineType = typeof(TickerPlant_MCX.tagInfoFeedMCXIndex),
+                m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_INDEX_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
             // CMDITerminalApp.169.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot

@@ -39,5 +39,24 @@ namespace Tests.BriroDor
                 FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonBankNIFTYValue") == "52300.50 (+90.50)", 20000);
             }
         }
+
+        // MCXCOMDEX (the default list's MCX item, the served MCX index master's 4944) shows the feed's MCX index, then the next.
+        [Fact]
+        public void DefaultToolBarShowsMcxComdex()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("MCXIndexMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                objTerminal.App.m_ArrayListToolBarItems.Clear();
+                objTerminal.App.m_ArrayListToolBarItems.AddRange(new[] { 3, 2, 9, 4 });
+                objTerminal.App.LoadIndexWatchToolBar();
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonMCXIndexValue") == "18525.40 (+125.40)", 20000);
+                File.AppendAllText(objTerminal.TouchlinesFile, "MCXINDEX|FTCode=4944|MCXIndexName=MCXCOMDEX|MCXLastTradedPrice=1831020|MCXPreviousClosingIndex=1840000\n");
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonMCXIndexValue") == "18310.20 (-89.80)", 20000);
+            }
+        }
     }
 }
