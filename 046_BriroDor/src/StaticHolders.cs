@@ -762,11 +762,11 @@ namespace BriroDor
         }
         public enum EnumMessageCodesCommodity_IN_MCX_SX
         {
-            ENUM_MSGCODE_COMMODITY_IN_MCX_SX_INDEX_BCAST = 0
+            ENUM_MSGCODE_COMMODITY_IN_MCX_SX_INDEX_BCAST = 2 // the code CTickerPlantMCXSEIndex reports (015), as 82.cs hands it on
         }
         public enum EnumInstrumentTypeCommodity_IN_MCX_SX
         {
-            ENUM_IT_COMMODITY_IN_MCX_SX_FUT_OPEN = 0
+            ENUM_IT_COMMODITY_IN_MCX_SX_FUT_OPEN = 3 // the instrument type CTickerPlantMCXSEIndex reports (015)
         }
         public enum EnumInstrumentTypeIN_CCIL
         {
@@ -2715,7 +2715,8 @@ namespace BriroDor
     /// </summary>
     public static class Enum_MCXSEInstrumentTypes
     {
-        public const int IT_EQIDX = 1;
+        // the MCX-SX equity index instrument type: 015's CMCXSE_EQIndexMasterInfo.SUBCATEGORY (3), which ProcessBCast passes
+        public const int IT_EQIDX = (int)TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.SUBCATEGORY.ACTIVE_MCXSE_INDICES_SUBCATEGORY_CODE;
     }
 
     /// <summary>

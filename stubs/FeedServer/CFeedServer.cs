@@ -21,13 +21,13 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   BSEINDEX, NSEINDEX, MCXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
-//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -242,6 +242,20 @@ namespace FeedServer
                 m_nAddCodes = new int[] { 3 }, m_nDeleteCodes = new int[0],
                 m_objTouchlineType = typeof(TickerPlant_MCX.tagInfoFeedMCXIndex),
                 m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_INDEX_MSG_CODE,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.239.cs ProcessMCXSEIndicesBCastRequest (the tool bar's SX40): MCX-SX indices, segment 34,
+            // instrument 3 (015's index instrument), code 1 (046's Enum_TranCode.REQUEST_INDICES_MCXSE_BCAST), an index by its
+            // FTCode (the MCX-SX index master's, SX40 12674). The answer: code 2, tagInfoFeedMCXSEIndex (015), its value the
+            // current close (InfoFeedMCXSEEQOHLC.ClosePrice) in paise.
+            new CFeedExchange
+            {
+                m_strName = "MCXSXINDEX", m_strKeyName = "MCXSXINDEX",
+                m_nRequestSegmentId = 34, m_nRequestInstrumentType = 3,
+                m_objRequestType = typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEEQIndicesCntrlBCastReqMsg), m_strRecordsField = "MCXSEEQIndicesProfileReq",
+                m_nAddCodes = new int[] { 1 }, m_nDeleteCodes = new int[0],
+                m_objTouchlineType = typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex),
+                m_nSegmentId = 34, m_nInstrumentType = 3, m_nMsgCode = 2,
                 m_strKeepOrder = new string[0]
             },
             // CMDITerminalApp.169.cs ProcessTPContributorFOREXSpotCntrlBCast / ...DelBCastRequest: the contributors' forex spot

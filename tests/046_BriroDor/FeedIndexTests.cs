@@ -58,5 +58,22 @@ namespace Tests.BriroDor
                 FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonMCXIndexValue") == "18310.20 (-89.80)", 20000);
             }
         }
+
+        // SX40 picked in the tool bar's menu (the served MCX-SX index master's 12674) shows the feed's MCX-SX index, then the next.
+        [Fact]
+        public void PickedSx40ShowsTheFeedsMcxSxIndex()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("MCXSXIndexMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Call(objTerminal.App, "m_MenuItemMCXSX40_Click", null, null);
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonMCXSXIndexValue") == "15630.20 (+30.20)", 20000);
+                File.AppendAllText(objTerminal.TouchlinesFile, "MCXSXINDEX|FTCode=12674|IndexName=SX40|InfoFeedMCXSEEQOHLC.ClosePrice=1551050|PCP=1560000\n");
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonMCXSXIndexValue") == "15510.50 (-89.50)", 20000);
+            }
+        }
     }
 }
