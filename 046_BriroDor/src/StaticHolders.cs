@@ -735,12 +735,13 @@ namespace BriroDor
     {
         public enum EnumInstrumentTypeCommodity_IN_MCX
         {
-            ENUM_IT_COMMODITY_IN_DEL_MCX_OPEN = 0,
-            ENUM_IT_COMMODITY_IN_OPT_MCX_OPEN = 1
+            // the MCX index instrument types (the tool bar's MCXCOMDEX request: MCXFUTINST 1; the spot index 2)
+            ENUM_IT_COMMODITY_IN_DEL_MCX_OPEN = (int)TickerPlant_Common.InstrumentType.MCXFUTINST,
+            ENUM_IT_COMMODITY_IN_OPT_MCX_OPEN = (int)TickerPlant_Common.InstrumentType.MCXSPOTINST
         }
         public enum EnumMessageCodesCommodity_IN_MCX
         {
-            ENUM_MSGCODE_COMMODITY_IN_DEL_MCX_INDEX_BCAST = 0,
+            ENUM_MSGCODE_COMMODITY_IN_DEL_MCX_INDEX_BCAST = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXMsgTypes.TERMINAL_MCX_INDEX_MSG_CODE, // the code CTickerPlantMCXIndex reports
             ENUM_MSGCODE_COMMODITY_IN_OPT_MCX_INDEX_BCAST = 1
         }
         public enum EnumInstrumentTypeIN_BSE
@@ -761,11 +762,11 @@ namespace BriroDor
         }
         public enum EnumMessageCodesCommodity_IN_MCX_SX
         {
-            ENUM_MSGCODE_COMMODITY_IN_MCX_SX_INDEX_BCAST = 0
+            ENUM_MSGCODE_COMMODITY_IN_MCX_SX_INDEX_BCAST = 2 // the code CTickerPlantMCXSEIndex reports (015), as 82.cs hands it on
         }
         public enum EnumInstrumentTypeCommodity_IN_MCX_SX
         {
-            ENUM_IT_COMMODITY_IN_MCX_SX_FUT_OPEN = 0
+            ENUM_IT_COMMODITY_IN_MCX_SX_FUT_OPEN = 3 // the instrument type CTickerPlantMCXSEIndex reports (015)
         }
         public enum EnumInstrumentTypeIN_CCIL
         {
@@ -777,7 +778,7 @@ namespace BriroDor
         }
         public enum EnumInstrumentTypeIN_NSE
         {
-            ENUM_IT_IN_NSE_EQ_OPEN = 0
+            ENUM_IT_IN_NSE_EQ_OPEN = 1 // the feed's NSE equity instrument type of its index message (ConvertBroadcastMessage, Joins.cs, 82.cs)
         }
         public enum EnumMessageCodesIN_BSE
         {
@@ -2714,7 +2715,8 @@ namespace BriroDor
     /// </summary>
     public static class Enum_MCXSEInstrumentTypes
     {
-        public const int IT_EQIDX = 1;
+        // the MCX-SX equity index instrument type: 015's CMCXSE_EQIndexMasterInfo.SUBCATEGORY (3), which ProcessBCast passes
+        public const int IT_EQIDX = (int)TickerPlant_MCX_SE.CMCXSE_EQIndexMasterInfo.SUBCATEGORY.ACTIVE_MCXSE_INDICES_SUBCATEGORY_CODE;
     }
 
     /// <summary>
