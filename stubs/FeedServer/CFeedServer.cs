@@ -22,7 +22,7 @@
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
 //   BSEINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
-//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
@@ -323,6 +323,34 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
+            // CMDITerminalApp.182.cs ProcessEQPriceAnalysisCntrlBCast / 183.cs ProcessEQPriceAnalysisDelCntrlBCast (the online
+            // report windows: EQ > Top Gainers, Top Losers, Volume Toppers > Online): NSE's cash market, segment 4, instrument 1,
+            // add code 10084, delete code 10085, a list by its IndexFTCode, SectorCode and Group (its VAS type is not in the
+            // answer). The answer: 046's enumNSE.INFOFEED_MULTI_PA (56; ConvertBroadcastMessage's NSE price analysis case,
+            // Joins.cs), tagInfoFeedEQMultiPriceAnalysisInfo (042), up to 20 scrips, prices in paise.
+            new CFeedExchange
+            {
+                m_strName = "NSEEQPA", m_strKeyName = "NSEEQPA",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEQPriceAnalysisCntrlBCastReqMsg), m_strRecordsField = "EQPriceAnalysisProfileReq",
+                m_nAddCodes = new int[] { 10084 }, m_nDeleteCodes = new int[] { 10085 },
+                m_objTouchlineType = typeof(tagInfoFeedEQMultiPriceAnalysisInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 1, m_nMsgCode = 56,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { null, null, null, null, "IndexFTCode", "SectorCode", "Group" }   // the record's const MAX_SH_GROUP first
+            },
+            // The same for BSE's cash market (segment 3): the answer 046's enumBSE.INFOFEED_BSEEQ_MULTI_PA (39).
+            new CFeedExchange
+            {
+                m_strName = "BSEEQPA", m_strKeyName = "BSEEQPA",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEQPriceAnalysisCntrlBCastReqMsg), m_strRecordsField = "EQPriceAnalysisProfileReq",
+                m_nAddCodes = new int[] { 10084 }, m_nDeleteCodes = new int[] { 10085 },
+                m_objTouchlineType = typeof(tagInfoFeedEQMultiPriceAnalysisInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 39,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { null, null, null, null, "IndexFTCode", "SectorCode", "Group" }   // the record's const MAX_SH_GROUP first
+            },
         };
 
         internal static CFeedExchange ByName(string f_strName)
@@ -349,7 +377,8 @@ namespace FeedServer
             Type l_objRecordType = m_objRequestType.GetField(m_strRecordsField).FieldType.GetElementType();
             System.Reflection.FieldInfo[] l_objFields = l_objRecordType.GetFields();
             for (int l_nField = 0; l_nField < l_objFields.Length; l_nField++)
-                l_strKey += "|" + CStructFields.KeyText(f_objBoxed, null == m_strKeyFields || f_objBoxed.GetType() == l_objRecordType ? l_objFields[l_nField].Name : m_strKeyFields[l_nField]);
+                if (null == m_strKeyFields || null != m_strKeyFields[l_nField])   // a null name: a field the answer lacks
+                    l_strKey += "|" + CStructFields.KeyText(f_objBoxed, null == m_strKeyFields || f_objBoxed.GetType() == l_objRecordType ? l_objFields[l_nField].Name : m_strKeyFields[l_nField]);
             return l_strKey;
         }
     }
