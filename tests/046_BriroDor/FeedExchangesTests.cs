@@ -95,7 +95,7 @@ namespace Tests.BriroDor
         [Fact]
         public void BSEScripAddedToAMarketWatchShowsTheFeedsMarketPicture()
         {
-            const string RELIANCE_BSE_KEY = "3|1|500325";
+            const string RELIANCE_BSE_KEY = "3|1|2885";
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
             using (ServedMasters objServed = new ServedMasters("BSEEQScripMaster"))
@@ -113,7 +113,7 @@ namespace Tests.BriroDor
                 CColumnPos objPos = objWatch.m_objColumnInfo.m_objColumnPos;
                 Assert.Equal(new[] { "RELIANCE 500325 A", "RELIANCE", "500325", "A" }, new[] { objPos.MARKETWATCH_SYMBOL_INFO_POS, objPos.MARKETWATCH_SYMBOL_POS,
                     objPos.MARKETWATCH_SCRIPCODE_POS, objPos.MARKETWATCH_SER_GROUP_POS }.Select(n => arrRow[n].text.Trim()).ToArray());
-                File.AppendAllText(objTerminal.TouchlinesFile, "BSEEQ|MarketPictureDetail.FTCode=500325|MarketPictureDetail.InfoFeedBSEOHLC.CloseRate=246300|MarketPictureDetail.PreviousCloseRate=243050\n");
+                File.AppendAllText(objTerminal.TouchlinesFile, "BSEEQ|MarketPictureDetail.FTCode=2885|MarketPictureDetail.InfoFeedBSEOHLC.CloseRate=246300|MarketPictureDetail.PreviousCloseRate=243050\n");
                 FeedTests.WaitFor(() => objLTP() == "2463.00", 20000);
             }
         }

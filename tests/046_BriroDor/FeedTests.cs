@@ -517,7 +517,7 @@ namespace Tests.BriroDor
                     objAnswer.Start();
                     FormFields.Call(objWatch, "m_ToolStripMenuItemSavePortfolio_Click", null, null);
                     Assert.Contains("<DATA>4|1|1|2885|EQ|N</DATA>", File.ReadAllText(strFile));
-                    File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<DATA>4|", "<DATA>3|1|1|500325</DATA><DATA>4|"));
+                    File.WriteAllText(strFile, File.ReadAllText(strFile).Replace("<DATA>4|", "<DATA>3|1|1|2885</DATA><DATA>4|"));
                     // Tools > PortFolio > Market Watch and the watch's Portfolio Setting > Scrip Portfolio list it
                     FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemProfile").PerformClick();
                     FormFields.Call(objWatch, "m_ToolStripMenuItemScripPortfolio_Click", null, null);

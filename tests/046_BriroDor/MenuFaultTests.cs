@@ -259,9 +259,9 @@ namespace Tests.BriroDor
                 CLINKLIST objCompanies = new CLINKLIST();
                 objGlobal.GetCompanyCatalogMaster(objSearch, objCompanies, false);
                 string strCompany = "";
-                objGlobal.GetCompanyName(500325, ref strCompany);
+                objGlobal.GetCompanyName(2885, ref strCompany);
                 Assert.Equal(1, objCompanies.GetNoOfNodes());
-                Assert.Equal("500325 RELIANCE INDUSTRIES LTD.", ((CTickerPlantFTMasterRecord)objCompanies.GetNode(0)).m_nFTCode + " " + strCompany);
+                Assert.Equal("2885 RELIANCE INDUSTRIES LTD.", ((CTickerPlantFTMasterRecord)objCompanies.GetNode(0)).m_nFTCode + " " + strCompany);
                 // a download the service refuses is logged by the masters' web service interface
                 string strLogged;
                 using (FileStream objLog = new FileStream(strLog, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))

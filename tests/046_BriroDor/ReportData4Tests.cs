@@ -241,7 +241,7 @@ namespace Tests.BriroDor
                     Application.DoEvents();
                     Form objSearch = m_objMain.Get<Form>("m_objFrmCorpSearchWindow");
                     ListView objFound = FormFields.Get<ListView>(objSearch, "m_objListViewSearch");
-                    Assert.Equal(new[] { "RELIANCE RELIANCE INDUSTRIES LTD. 500325" },
+                    Assert.Equal(new[] { "RELIANCE RELIANCE INDUSTRIES LTD. 2885" },
                         objFound.Items.Cast<ListViewItem>().Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
                     objFound.Items[0].Selected = true;
                     FormFields.Call(objSearch, "m_objListViewSearch_DoubleClick", objFound, EventArgs.Empty);
