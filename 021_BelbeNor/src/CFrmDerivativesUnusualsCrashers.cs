@@ -410,8 +410,7 @@ namespace BelbeNor
         private short FillExchangeComboBox()
         {
             // Adding the first item and setting Text below both raise SelectedIndexChanged. That
-            // runs ResetFilterCriteria and FormAndProcessRequest while this method is still
-            // running.
+            // runs ResetFilterCriteria while this method is still running.
             m_TPExchangeComboBox.Items.Clear();
 
             short nPrferdExchIndex = -1;
@@ -605,7 +604,12 @@ namespace BelbeNor
                 m_stFilterCriteria.m_strSegmentName = l_strExchangeName;
 
                 // The last-update time is not reset here, unlike the other selection handlers.
-                FormAndProcessRequest();
+                // During setup the report-by list is still empty: the instrument fill that follows
+                // sends the first request, as the report-by handler leaves it to.
+                if (m_bIsFirstTime == false)
+                {
+                    FormAndProcessRequest();
+                }
 
             }
             catch (Exception l_objException)
@@ -1795,8 +1799,8 @@ namespace BelbeNor
         /// </summary>
         public void SetAttributes()
         {
-            // While this flag is set, report-type changes made during setup do not send requests.
-            // The exchange combo box still sends requests through its own handler.
+            // While this flag is set, exchange and report-type changes made during setup do not
+            // send requests.
             m_bIsFirstTime = true;
             this.Tag = "Derivatives - Unusual/Crasher";
 
