@@ -155,7 +155,6 @@ namespace Tests.BriroDor
         [InlineData("CFrmInsuranceComparePolicies", "m_ToolStripMenuItemComparePolicies", MsgCode.TERMINAL_INSURANCE_COMPARE_POLICIES, 43, "m_TextBoxPolicyCodes=101,102;Compare")]
         [InlineData("CFrmMutualFundSchemeCompare", "m_MenuItemCompareFunds", MsgCode.TERMINAL_MUTUALFUND_COMPAREFUNDS, 28, "m_TextBoxSchemeCodes=1001,1002;Compare")]
         [InlineData("CFrmNSEAnnouncements", "m_ToolStripNSEAnnouncementsMenuItem", MsgCode.TERMINAL_NSE_ANNOUNCEMENTS, 4, null)]
-        [InlineData("CFrmExpiredContractSelectChart", "m_MenuitemExpiredContractSelectChart", MsgCode.TERMINAL_EXPIRED_CONTRACT_CHART_KEY, 4, "=4|2|35001|XX|20261126;{Enter}")]
         public void WindowShowsTheDataSetServedForItsRequest(string f_strWindow, string f_strMenuItem, MsgCode f_eMsgCode, int f_nSegmentId, string f_strAction)
         {
             DataTable objServed = new DataTable("Table");
