@@ -194,10 +194,6 @@ namespace Tests.BriroDor
                                 objTyped = Controls(objWindow).OfType<TextBox>().First(c => c.Name == arrStep[0]);
                                 objTyped.Text = arrStep[1];
                             }
-                            else if (strStep == "{Enter}")
-                            {
-                                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(objTyped, new object[] { new KeyEventArgs(Keys.Enter) });
-                            }
                             else
                             {
                                 Controls(objWindow).OfType<Button>().Single(c => c.Text == strStep && c.Visible).PerformClick();
