@@ -40,6 +40,12 @@ namespace BriroDor
 				SendBulkDealDataToAllActiveWindows((CTickerPlantFAOBlockDealInfo)f_objresultStructure);
 				return;
 			}
+			// a news story (TPContents, CMOTS) goes to the open windows, the news windows among them (their ProcessMessage)
+			if (f_objresultStructure is TickerPlant_TPContentsNews.CTPContentsNewsMsg || f_objresultStructure is TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg)
+			{
+				SendMarketWatchDataToAllActiveWindows(f_objresultStructure);
+				return;
+			}
 			if (f_objresultStructure != null)
 			{
 				// The three routing keys are read once up front, so every nested switch below

@@ -707,9 +707,10 @@ namespace BriroDor
             public const int INFOFEEDCLIENT_BIT_CONTROLBCAST_FUNCTION = 2;
             public const int INFOFEEDCLIENT_BIT_DELAYED_FUNCTION = 3;
         }
+        // what IsUserPrivilegesAllowed returns for a pair the user lacks (0; 1 allowed), as 199.cs compares it
         public static class ENUM_SUBSCRIBEUNSUBSCRIBE_STATUS
         {
-            public const int SUBSCRIBE_OFF = 1;
+            public const int SUBSCRIBE_OFF = 0;
         }
         public static class ENUM_SERVER_STATUS
         {
@@ -776,11 +777,12 @@ namespace BriroDor
             public const int ICEX = 66;
             public const int MCX = 2;
         }
+        // the news feeds' segments, as 199.cs matches them against the privileges' segment ids (CMOTS 62, ticker news 11, TPContents 44)
         public static class ENUM_EXCHANGEID_USERPRIVILEGES
         {
-            public const int CMOTS_NEWS = 1;
-            public const int NorviNor = 2;
-            public const int TPCONTENTS_NEWS = 3;
+            public const int CMOTS_NEWS = 62;
+            public const int NorviNor = 11;
+            public const int TPCONTENTS_NEWS = 44;
         }
         public static class ENUM_CONTROL_BCAST_TYPES
         {

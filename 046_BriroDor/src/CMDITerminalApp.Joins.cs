@@ -1136,6 +1136,25 @@ namespace BriroDor
                     }
                 }
                 break;
+            // a news story (199.cs's news requests: TPContents segment 44, CMOTS segment 62), read by the news windows' ProcessMessage
+            case 44:
+                if (1 == f_nMsgCode)
+                {
+                    TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsMsg l_stInfo = new TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsMsg();
+                    TickerPlant_TPContentsNews.CTPContentsNewsMsg l_objMessage = new TickerPlant_TPContentsNews.CTPContentsNewsMsg();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == l_objMessage.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                break;
+            case 62:
+                if (1 == f_nMsgCode)
+                {
+                    TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsMsg l_stInfo = new TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsMsg();
+                    TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg l_objMessage = new TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == l_objMessage.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                break;
             }
             return null;
         }

@@ -22,7 +22,8 @@
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
 //   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
-//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
+//   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
@@ -393,6 +394,32 @@ namespace FeedServer
                 m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 39,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { null, null, null, null, "IndexFTCode", "SectorCode", "Group" }   // the record's const MAX_SH_GROUP first
+            },
+            // CMDITerminalApp.199.cs ProcessTPContentsNewsCntrlBCast / ProcessCMOTSNewsCntrlBCast and their Del (the news windows,
+            // News > All and the sources): segment 44 (TPContents) or 62 (CMOTS), instrument 1, add 1000, delete 1001, a record
+            // each (segment, instrument). The answer: a story, TickerPlant_TPContentsNews' tagInfoFeedTPContentsNewsMsg or
+            // TickerPlant_CMOTSNews' tagInfoFeedCMOTSNewsMsg, code 1, as the news windows' ProcessMessage reads it.
+            new CFeedExchange
+            {
+                m_strName = "TPCONTENTSNEWS", m_strKeyName = "NEWS",
+                m_nRequestSegmentId = 44, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsCntrlBCastReqMsg), m_strRecordsField = "TPContentsNewsProfileReq",
+                m_nAddCodes = new int[] { 1000 }, m_nDeleteCodes = new int[] { 1001 },
+                m_objTouchlineType = typeof(TickerPlant_TPContentsNews.tagInfoFeedTPContentsNewsMsg),
+                m_nSegmentId = 44, m_nInstrumentType = 1, m_nMsgCode = 1,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "CMOTSNEWS", m_strKeyName = "NEWS",
+                m_nRequestSegmentId = 62, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsCntrlBCastReqMsg), m_strRecordsField = "CMOTSNewsProfileReq",
+                m_nAddCodes = new int[] { 1000 }, m_nDeleteCodes = new int[] { 1001 },
+                m_objTouchlineType = typeof(TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsMsg),
+                m_nSegmentId = 62, m_nInstrumentType = 1, m_nMsgCode = 1,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType" }
             },
         };
 

@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using TickerPlant_UI;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The news windows' live stories, answered by the feed stand-in, logged on as FeedTests logs on with the example feed.
+    // A class of its own (a process of its own in test.sh).
+    public class FeedNewsTests
+    {
+        // News > All (full): once its list (ReportData/News_5_0.xml) is in its top stories panel, a Moneylife (TPContents)
+        // and a CMOTS story appended to the feed's data show there as new stories (the window drops stories that come
+        // before its list, as the feed's first stories do).
+        [Fact]
+        public void AllNewsShowsTheFeedsMoneylifeAndCMOTSStories()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    for (ToolStripItem objMenu = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemAllNews"); objMenu != null; objMenu = objMenu.OwnerItem)
+                        objMenu.Visible = true;   // as the menus show (the main window is not painted)
+                    FormFields.Call(objTerminal.App, "m_MenuItemAllNews_Click", null, null);
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objTerminal.App.MdiChildren.OfType<global::NorviNor.CFrmFilteredNewsBuzz>().Single(), "m_DataGridViewStaticNews");
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NEWS|62|1")); }, 20000);
+                    FeedTests.WaitFor(() => objGrid.Rows.Count > 0, 20000);
+                    System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "TPCONTENTSNEWS|StoryId=502|ActiveFlag=Y|UpdateFlag=N|NewsType=1|PublishTime=1481794800|NewsCaption=Moneylife: markets close higher\n" +
+                        "CMOTSNEWS|RowId=602|Heading=CMOTS: Nifty ends 120 points up|ActiveFlag=Y|UpdateFlag=N\n");
+                    FeedTests.WaitFor(() => new[] { "Moneylife: markets close higher", "CMOTS: Nifty ends 120 points up" }.All(h => objGrid.Rows.Cast<DataGridViewRow>().Any(r => h.Equals(r.Cells["sHeadline"].Value))), 20000);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+    }
+}
