@@ -351,6 +351,8 @@ namespace BriroDor
         /// </summary>
         private void CMDITerminalApp_SizeChanged(object sender, EventArgs e)
         {
+            // The MDI area's size, which the calculators and market watches size themselves from.
+            CUIFunctions.MDISize = this.ClientSize;
             if (m_WebBrowserTicker != null)
             {
                 m_WebBrowserTicker.Width = this.Width - (m_BtnCreateTickerProfile.Width + m_BtnProfileTicker.Width + m_BtnTickerOff.Width) - (33);
