@@ -17,8 +17,8 @@ namespace TickerPlant_UI
                 new object[] { "Description", 7006, "Description", DataGridViewContentAlignment.MiddleLeft, 180 },
                 new object[] { "Symbol", 7007, "Symbol", DataGridViewContentAlignment.MiddleLeft, 80 },
                 new object[] { "Source", 7008, "Source", DataGridViewContentAlignment.MiddleLeft, 100 },
-                new object[] { "nBid", 7009, "Bid", DataGridViewContentAlignment.MiddleRight, 80 },
-                new object[] { "nAsk", 7010, "Ask", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { TERMINAL_COLUMN_BEST_BUY_PRICE, 7009, "Bid", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { TERMINAL_COLUMN_BEST_SELL_PRICE, 7010, "Ask", DataGridViewContentAlignment.MiddleRight, 80 },
                 new object[] { "Key", 7011, "Key", DataGridViewContentAlignment.MiddleLeft, 50 },
                 new object[] { "SymbolForChart", 7012, "SymbolForChart", DataGridViewContentAlignment.MiddleLeft, 50 },
                 new object[] { "SeriesForChart", 7013, "SeriesForChart", DataGridViewContentAlignment.MiddleLeft, 50 }

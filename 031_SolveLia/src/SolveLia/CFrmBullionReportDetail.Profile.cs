@@ -15,8 +15,8 @@ namespace TickerPlant_UI
             object[][] arrColumns = new object[][]
             {
                 new object[] { "Source", 7014, "Source", DataGridViewContentAlignment.MiddleLeft, 100 },
-                new object[] { "nBid", 7015, "Bid", DataGridViewContentAlignment.MiddleRight, 80 },
-                new object[] { "nAsk", 7016, "Ask", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { TERMINAL_COLUMN_BEST_BUY_PRICE, 7015, "Bid", DataGridViewContentAlignment.MiddleRight, 80 },
+                new object[] { TERMINAL_COLUMN_BEST_SELL_PRICE, 7016, "Ask", DataGridViewContentAlignment.MiddleRight, 80 },
                 new object[] { TERMINAL_COLUMN_NMSG_TIME_STAMP, 7017, TERMINAL_COLUMN_NAME_TIME, DataGridViewContentAlignment.MiddleCenter, 120 }
             };
             RegisterDefaultProfile("CFrmBullionReportDetail", arrColumns);

@@ -30,11 +30,12 @@ namespace Tests.SolveLia.Commodity
             else if (f_strFilter.Contains("|1129=1|"))
             {
                 DataTable objRows = objReply.Tables.Add("Rows");
-                foreach (string strColumn in new[] { "Description", "Symbol", "Source", "nBid", "nAsk" })
+                foreach (string strColumn in new[] { "Description", "Symbol", "Source", frmUIBase.TERMINAL_COLUMN_BEST_BUY_PRICE, frmUIBase.TERMINAL_COLUMN_BEST_SELL_PRICE,
+                    "LastTradedPrice", "PreviousClosePrice", "NetChange", "PercentChange", "OpenPrice", "HighPrice", "LowPrice" })
                     objRows.Columns.Add(strColumn);
                 if (!f_strFilter.Contains("|1234=SILVER|"))
-                    objRows.Rows.Add("Gold 999 (10 gm)", "GOLD", "MUMBAI", "71250", "71300");
-                objRows.Rows.Add("Silver 999 (1 kg)", "SILVER", "MUMBAI", "88100", "88250");
+                    objRows.Rows.Add("Gold 999 (10 gm)", "GOLD", "MUMBAI", "71250", "71300", "71280", "71000", "280", "0.39", "71100", "71350", "71050");
+                objRows.Rows.Add("Silver 999 (1 kg)", "SILVER", "MUMBAI", "88100", "88250", "88200", "88000", "200", "0.23", "88050", "88300", "87950");
                 DataTable objStamps = objReply.Tables.Add("Stamps");
                 objStamps.Columns.Add("MaxTimeStamp");
                 objStamps.Columns.Add("MaxDateTime");
@@ -43,7 +44,7 @@ namespace Tests.SolveLia.Commodity
             else
             {
                 DataTable objRows = objReply.Tables.Add("Sources");
-                foreach (string strColumn in new[] { "Source", "nBid", "nAsk" })
+                foreach (string strColumn in new[] { "Source", frmUIBase.TERMINAL_COLUMN_BEST_BUY_PRICE, frmUIBase.TERMINAL_COLUMN_BEST_SELL_PRICE })
                     objRows.Columns.Add(strColumn);
                 objRows.Rows.Add("MUMBAI", "88100", "88250");
                 objRows.Rows.Add("DELHI", "88150", "0");
@@ -83,7 +84,7 @@ namespace Tests.SolveLia.Commodity
                 PumpUntil(() => dgvGrid.Rows.Count == 1 && Convert.ToString(dgvGrid.Rows[0].Cells["Description"].Value) != "");
                 Assert.Equal(strOffset + "|1234=SILVER|1235=ALL|1129=1|", lstFilters[lstFilters.Count - 1]);
                 Assert.Equal(new[] { "Silver 999 (1 kg)", "MUMBAI", "88100" },
-                    new[] { Convert.ToString(dgvGrid.Rows[0].Cells["Description"].Value), Convert.ToString(dgvGrid.Rows[0].Cells["Source"].Value), Convert.ToString(dgvGrid.Rows[0].Cells["nBid"].Value) });
+                    new[] { Convert.ToString(dgvGrid.Rows[0].Cells["Description"].Value), Convert.ToString(dgvGrid.Rows[0].Cells["Source"].Value), Convert.ToString(dgvGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_BEST_BUY_PRICE].Value) });
 
                 // Double-click on the silver row's description: the detail window opens (modal) with its sources.
                 string strDetailDescription = null;
@@ -99,7 +100,7 @@ namespace Tests.SolveLia.Commodity
                             DataGridView dgvDetail = FormFields.Get<DataGridView>(objOpen, "m_dgvDataGridView");
                             if (!(dgvDetail.DataSource is DataTable) || dgvDetail.Rows.Count < 2)
                                 return;
-                            strDetailBid = Convert.ToString(dgvDetail.Rows[1].Cells["nBid"].Value);
+                            strDetailBid = Convert.ToString(dgvDetail.Rows[1].Cells[frmUIBase.TERMINAL_COLUMN_BEST_BUY_PRICE].Value);
                             strDetailDescription = FormFields.Get<Label>(objOpen, "m_LblDescriptionValue").Text;
                             dtDetail = ((DataTable)dgvDetail.DataSource).Copy();
                             objOpen.Close();
