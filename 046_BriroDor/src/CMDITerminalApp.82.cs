@@ -40,8 +40,8 @@ namespace BriroDor
 				SendBulkDealDataToAllActiveWindows((CTickerPlantFAOBlockDealInfo)f_objresultStructure);
 				return;
 			}
-			// a news story (TPContents, CMOTS) goes to the open windows, the news windows among them (their ProcessMessage)
-			if (f_objresultStructure is TickerPlant_TPContentsNews.CTPContentsNewsMsg || f_objresultStructure is TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg)
+			// a news story (ticker news, TPContents, CMOTS) goes to the open windows, the news windows among them (their ProcessMessage)
+			if (f_objresultStructure is TickerPlant_NorviNor.CNorviNorMsg || f_objresultStructure is TickerPlant_TPContentsNews.CTPContentsNewsMsg || f_objresultStructure is TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg)
 			{
 				SendMarketWatchDataToAllActiveWindows(f_objresultStructure);
 				return;

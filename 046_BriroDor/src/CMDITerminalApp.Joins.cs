@@ -1136,7 +1136,16 @@ namespace BriroDor
                     }
                 }
                 break;
-            // a news story (199.cs's news requests: TPContents segment 44, CMOTS segment 62), read by the news windows' ProcessMessage
+            // a news story (199.cs's news requests: ticker news segment 11, TPContents segment 44, CMOTS segment 62), read by the news windows' ProcessMessage
+            case 11:
+                if (1 == f_nMsgCode)
+                {
+                    TickerPlant_NorviNor.tagInfoFeedNorviNorMsg l_stInfo = new TickerPlant_NorviNor.tagInfoFeedNorviNorMsg();
+                    TickerPlant_NorviNor.CNorviNorMsg l_objMessage = new TickerPlant_NorviNor.CNorviNorMsg();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == l_objMessage.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                break;
             case 44:
                 if (1 == f_nMsgCode)
                 {

@@ -23,7 +23,7 @@
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
 //   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
-//   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
@@ -418,6 +418,19 @@ namespace FeedServer
                 m_nAddCodes = new int[] { 1000 }, m_nDeleteCodes = new int[] { 1001 },
                 m_objTouchlineType = typeof(TickerPlant_CMOTSNews.tagInfoFeedCMOTSNewsMsg),
                 m_nSegmentId = 62, m_nInstrumentType = 1, m_nMsgCode = 1,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType" }
+            },
+            // ProcessNorviNorCntrlBCast (the ticker news, 010's eTP_NEWSWIRE): segment 11, a record each instrument type the user
+            // holds; the story, TickerPlant_NorviNor's tagInfoFeedNorviNorMsg, instrument 1, code 1.
+            new CFeedExchange
+            {
+                m_strName = "NORVINORNEWS", m_strKeyName = "NEWS",
+                m_nRequestSegmentId = 11, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_NorviNor.tagInfoFeedNorviNorCntrlBCastReqMsg), m_strRecordsField = "NorviNorProfileReq",
+                m_nAddCodes = new int[] { 1000 }, m_nDeleteCodes = new int[] { 1001 },
+                m_objTouchlineType = typeof(TickerPlant_NorviNor.tagInfoFeedNorviNorMsg),
+                m_nSegmentId = 11, m_nInstrumentType = 1, m_nMsgCode = 1,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType" }
             },
