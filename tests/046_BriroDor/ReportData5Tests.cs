@@ -56,12 +56,20 @@ namespace Tests.BriroDor
                     using (Form objWindow = m_objMain.App.MdiChildren.Except(arrBefore).Single())
                     {
                         ComboBox objExchange = (ComboBox)objWindow.Controls.Find("m_TPComboBoxExchange", true).Concat(objWindow.Controls.Find("m_TPExchangeComboBox", true)).First();
+                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                        // The windows fill one data set from each reply: the opening exchange's reply is awaited, so that
+                        // it cannot come in after the picked exchange's.
+                        DateTime dtOpened = DateTime.Now.AddSeconds(5);
+                        while (objGrid.DataSource == null && DateTime.Now < dtOpened)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
                         objExchange.SelectedItem = f_strExchange;
                         if (objWindow.Controls.Find("m_BtnApply", true).FirstOrDefault() is Button objApply)
                         {
                             objApply.PerformClick();
                         }
-                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
                         Func<string> objShown = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>()
                             .Select(r => string.Join(" ", f_strColumns.Split(',').Select(c => objGrid.Columns.Contains(c) ? Convert.ToString(r.Cells[c].Value) : "-"))));
                         DateTime dtUntil = DateTime.Now.AddSeconds(20);
