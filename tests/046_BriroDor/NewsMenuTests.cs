@@ -10,49 +10,19 @@ using Xunit;
 namespace Tests.BriroDor
 {
     // The News menu's windows as a user uses them (issue 69, item 3), opened from their menu items in the main window
-    // logged on with FULL's privileges (PlugInMailTests.Terminal), with the data sets run.sh serves (046_BriroDor/ReportData).
+    // logged on with FULL's privileges (PlugInMailTests.Terminal, as ReportWindowFaultTests logs on), with the data sets run.sh serves (046_BriroDor/ReportData).
     public class NewsMenuTests
     {
-        private static PlugInMailTests.Terminal LogOn()
-        {
-            string strFull = File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/users.txt"))).Single(l => l.StartsWith("user|FULL|"));
-            PlugInMailTests.Terminal objTerminal = new PlugInMailTests.Terminal(null, strFull.Substring(strFull.LastIndexOf('|') + 1));
-            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
-            {
-                File.Copy(strFile, Path.Combine(objTerminal.Folder, Path.GetFileName(strFile)), true);
-            }
-            objTerminal.LogOn("demo", "demo123");
-            return objTerminal;
-        }
-
-        private static Form Open(PlugInMailTests.Terminal f_objTerminal, string f_strMenuItem)
-        {
-            List<Form> lstBefore = f_objTerminal.App.MdiChildren.ToList();
-            FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, f_strMenuItem).PerformClick();
-            Application.DoEvents();
-            return f_objTerminal.App.MdiChildren.Except(lstBefore).Single();
-        }
-
-        private static void PumpUntil(Func<bool> f_objCondition)
-        {
-            DateTime dtUntil = DateTime.Now.AddSeconds(20);
-            while (!f_objCondition() && DateTime.Now < dtUntil)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         // News > BSE opens on the BSE source (its source list offers it) and lists the served BSE stories.
         [Fact]
         public void BSENewsListsTheBSEStories()
         {
             using (new MessageBoxCatcher())
-            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
             {
-                Form objWindow = Open(objTerminal, "m_MenuItemBSENews");
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemBSENews");
                 DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
-                PumpUntil(() => objGrid.Rows.Count == 2);
+                ReportWindowFaultTests.PumpUntil(() => objGrid.Rows.Count == 2);
                 Assert.StartsWith("News Source : BSE.", objWindow.Text);
                 Assert.Equal("Reliance Industries Ltd: outcome of board meeting", objGrid.Rows[0].Cells["sHeadline"].Value);
             }
@@ -63,11 +33,11 @@ namespace Tests.BriroDor
         public void CMOTSNewsListsTheCMOTSStories()
         {
             using (new MessageBoxCatcher())
-            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
             {
-                Form objWindow = Open(objTerminal, "m_MenuItemCMOTSNews");
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemCMOTSNews");
                 DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
-                PumpUntil(() => objGrid.Rows.Count == 2);
+                ReportWindowFaultTests.PumpUntil(() => objGrid.Rows.Count == 2);
                 Assert.StartsWith("News Source : CMOTS.", objWindow.Text);
                 Assert.Equal("Tata Motors Q3 volumes up 9 per cent on year", objGrid.Rows[0].Cells["sHeadline"].Value);
             }
@@ -79,11 +49,11 @@ namespace Tests.BriroDor
         public void PTIStoryOpensOnDoubleClickAndNewsStory()
         {
             using (new MessageBoxCatcher())
-            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
             {
-                Form objWindow = Open(objTerminal, "m_MenuItemPTINews");
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemPTINews");
                 DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
-                PumpUntil(() => objGrid.Rows.Count == 3);
+                ReportWindowFaultTests.PumpUntil(() => objGrid.Rows.Count == 3);
                 List<Form> lstBefore = objTerminal.App.MdiChildren.ToList();
                 FormFields.Call(objGrid, "OnCellDoubleClick", new DataGridViewCellEventArgs(objGrid.Columns["sHeadline"].Index, 0));
                 Application.DoEvents();

@@ -15,7 +15,7 @@ namespace Tests.BriroDor
     // with the data sets run.sh serves (046_BriroDor/ReportData) and the shipped masters.
     public class ReportWindowFaultTests
     {
-        private static PlugInMailTests.Terminal LogOn()
+        internal static PlugInMailTests.Terminal LogOn()
         {
             string strFull = File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/users.txt"))).Single(l => l.StartsWith("user|FULL|"));
             PlugInMailTests.Terminal objTerminal = new PlugInMailTests.Terminal(null, strFull.Substring(strFull.LastIndexOf('|') + 1));
@@ -27,7 +27,7 @@ namespace Tests.BriroDor
             return objTerminal;
         }
 
-        private static Form Open(PlugInMailTests.Terminal f_objTerminal, string f_strMenuItem)
+        internal static Form Open(PlugInMailTests.Terminal f_objTerminal, string f_strMenuItem)
         {
             List<Form> lstBefore = f_objTerminal.App.MdiChildren.ToList();
             FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, f_strMenuItem).PerformClick();
@@ -35,7 +35,7 @@ namespace Tests.BriroDor
             return f_objTerminal.App.MdiChildren.Except(lstBefore).Single();
         }
 
-        private static void PumpUntil(Func<bool> f_objCondition)
+        internal static void PumpUntil(Func<bool> f_objCondition)
         {
             DateTime dtUntil = DateTime.Now.AddSeconds(20);
             while (!f_objCondition() && DateTime.Now < dtUntil)
