@@ -824,7 +824,7 @@ namespace BriroDor
 
             EnableColumnProfile(false);
             CFrmFilteredNewsBuzz l_objFrmFilteredNewsBuzz = new CFrmFilteredNewsBuzz(m_stInfoFeedUserLogOnResponse, m_objDataSetPredefinedFilter);
-            l_objFrmFilteredNewsBuzz.IndexName = "TickerNews";
+            l_objFrmFilteredNewsBuzz.IndexName = "FrmFilterNewsBuzz";
 
             // The first news window creates the master delegate and later windows are appended.
             // With two windows open, each pushed message reaches both ProcessMessage handlers.
