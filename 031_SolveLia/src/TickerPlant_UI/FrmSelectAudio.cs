@@ -697,7 +697,9 @@ namespace TickerPlant_UI
                             // The field s keeps only the latest player; FormClosed stops that one
                             // player.
                             s = new SoundPlayer(l_strAudioFile); // Declare SoundPlayer class with .wav File as parameter
-                            s.LoadAsync();      // Load file
+                            // Loaded here, not in the background: under Mono a background load and Play's own load
+                            // fill one stream at once, and the failed load's exception on its pool thread ends the program.
+                            s.Load();      // Load file
 
                             lbl_DisplayLabelSync.Visible = false;
                             lbl_DisplayLabelStream.Visible = true;

@@ -1,0 +1,56 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using TickerPlant_Common;
+using TickerPlant_UI;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The Tools menu's ticker windows as a user opens them (issue 69, item 5), in the main window logged on with FULL's
+    // privileges (ReportWindowFaultTests.LogOn), with the start folder and the data sets run.sh serves.
+    public class TickerToolsTests
+    {
+        // Tools > Ticker Forex shows the start folder's FOREX ticker page.
+        [Fact]
+        public void TickerForexShowsItsPage()
+        {
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "tickerForexToolStripMenuItem").PerformClick();
+                using (FrmTickerFOREX objWindow = Application.OpenForms.OfType<FrmTickerFOREX>().Single())
+                {
+                    WebBrowser objBrowser = FormFields.Get<WebBrowser>(objWindow, "m_WebBrowserTickerFOREX");
+                    Assert.Equal(Path.GetFullPath(Path.Combine(CCommonConstants.TERMINAL_APP_STARTUP_PATH, "TickerForex.html")), objBrowser.Url?.LocalPath);
+                }
+            }
+        }
+
+        // Tools > Ticker Audio asks for the new clips of the categories FULL may hear (segment 19, instruments 35 to 40),
+        // then for the clip listed, which it writes to the AudioFiles folder and plays (STREAMING).
+        [Fact]
+        public void TickerAudioFetchesAndPlaysTheListedClip()
+        {
+            string strClip = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\AudioFiles\\MarketOpen.wav";
+            File.Delete(strClip);
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+                {
+                    Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemAudio");
+                    Label objStreaming = FormFields.Get<Label>(objWindow, "lbl_DisplayLabelStream");
+                    ReportWindowFaultTests.PumpUntil(() => objStreaming.Visible && File.Exists(strClip));
+                    Assert.True(objStreaming.Visible, "not streaming");
+                    Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(strClip), 0, 4));
+                }
+            }
+            finally
+            {
+                File.Delete(strClip);
+            }
+        }
+    }
+}
