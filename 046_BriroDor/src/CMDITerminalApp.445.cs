@@ -533,7 +533,8 @@ namespace BriroDor
                         String l_strShowWorkSpace = childnode.Attributes["ShowWorkSpace"].Value;
                         String l_strShowWorkSpaceToolBar = l_strShowWorkSpace.Split('|')[0].ToString();
                         String l_strShowTimeWatch = childnode.Attributes["ShowTimeWatch"].Value;
-                        String l_strShowTimeWatchToolBar = l_strShowTimeWatch.Split('|')[0].ToString();
+                        // The time watch's flag is the View menu's check, which its Preferences tick and View item set.
+                        String l_strShowTimeWatchToolBar = (m_MenuItemTimeWatch.Checked ? 1 : 0).ToString();
                         String l_strShowIndexWatch = childnode.Attributes["ShowIndexWatch"].Value;
                         String l_strShowIndexWatchToolBar = l_strShowIndexWatch.Split('|')[0].ToString();
                         String l_strShowTicker;

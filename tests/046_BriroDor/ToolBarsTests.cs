@@ -1,0 +1,45 @@
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using Tests.SolveLia;
+using TickerPlant_Common;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // The tool bars as the user sets them (FeedTests.Terminal, logged on as demo through WorkSpaceTests.LogOn).
+    public class ToolBarsTests
+    {
+        // Tools > Preferences, Toolbars: Time Watch ticked and saved (OK); at File > LogOff the user's Preferences.dat keeps
+        // the time watch shown (ShowTimeWatch's first field 1), as the next log-on reads it.
+        [Fact]
+        public void TimeWatchTickedInPreferencesIsSavedShown()
+        {
+            string strPreferences = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\demo\\Preferences.dat";
+            try
+            {
+                using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn())
+                using (new MessageBoxCatcher(DialogResult.Yes))
+                {
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemPreferences", objDialog =>
+                    {
+                        FormFields.Get<ListView>(objDialog, "m_ListViewToolBars").Items["TimeWatch ToolBar"].Checked = true;
+                        FormFields.Get<Button>(objDialog, "m_BtnOK").PerformClick();
+                    });
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemLogOff");
+                    Assert.Equal(0, objTerminal.LoginStatus);
+                }
+                XmlDocument objDocument = new XmlDocument();
+                using (FileStream objStream = File.OpenRead(strPreferences))
+                {
+                    objDocument.Load(objStream);
+                }
+                Assert.StartsWith("1|", objDocument.SelectSingleNode("//ToolBars/Setting/@ShowTimeWatch").Value);
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("Preferences.dat");
+            }
+        }
+    }
+}
