@@ -95,5 +95,21 @@ namespace Tests.TickerPlant_QueryModule
                 Assert.Equal("21", l_objMA["PERIODY"]);
             }
         }
+
+        // Opened with report rights, as Tools > Strategy > Builder opens it: the Report Builder's condition grid is bound to
+        // the report conditions' table and shows its columns, Condition and Condition Description first.
+        [Fact]
+        public void ReportBuilderShowsItsConditionColumns()
+        {
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher())
+            using (CFrmStrategyBuilder l_objBuilder = new CFrmStrategyBuilder(USER, "", true, true, false))
+            {
+                l_objBuilder.Show();
+                ShowTab(l_objBuilder, "m_TabPageReportBuilder");
+                Application.DoEvents();
+                DataGridView l_objGrid = FormFields.Get<DataGridView>(l_objBuilder, "m_DataGridViewReportConditions");
+                Assert.Equal(new[] { "Condition", "Condition Description" }, l_objGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).Take(2).ToArray());
+            }
+        }
     }
 }

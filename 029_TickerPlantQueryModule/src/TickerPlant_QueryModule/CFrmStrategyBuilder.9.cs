@@ -91,7 +91,8 @@ namespace TickerPlant_QueryModule
                     // The grid is bound to a clone of the report table. The clone copies the four
                     // columns but no rows, so rows edited in the grid stay separate from
                     // m_DataTableReportAddCondition.
-                    m_DataGridViewReportConditions.DataSource = new object();
+                    // Unbound first: an object that is no list binds nothing, and Mono's grid refuses it ("Type cannot be bound.").
+                    m_DataGridViewReportConditions.DataSource = null;
                     m_DataGridViewReportConditions.DataSource = m_DataTableReportAddCondition.Clone();                    
                     
                     m_DataGridViewReportConditions.Columns["RowCount"].Visible = false;
