@@ -28,10 +28,10 @@ namespace VelviNor
         // The curve segments, numbered as the main program's handler reads them (046's CommonEnums.EnumContentCurveSegment).
         protected static readonly string[] m_strCurveSegmentNames = { "COMEX", "NYMEX", "LIFFE", "FIMMDA", "LIBOR", "TULLETT" };
         protected static readonly int[] m_nCurveSegmentIds = { 5, 8, 54, 0, 1, 41 };
-        // The futures instrument and the session asked for (the handler fixes the instrument to futures; no file fixes
-        // the session: the regular one, 0).
+        // The futures instrument and the session asked for (the handler fixes the instrument to futures; the session is
+        // the electronic one, ETH 2 in the COMEX, NYMEX and LIFFE session indicators, whose contracts the masters list).
         private const int TERMINAL_CURVE_INSTRUMENT_FUTURE = 1;
-        private const int TERMINAL_CURVE_SESSION_REGULAR = 0;
+        private const int TERMINAL_CURVE_SESSION_ETH = 2;
 
         protected readonly ComboBox[] m_TPComboBoxSegments;
         private Button m_BtnApply;
@@ -107,7 +107,7 @@ namespace VelviNor
                 Hashtable l_objSymbols = new Hashtable();
                 if (m_eventGetSymbolData != null)
                 {
-                    m_eventGetSymbolData(m_nCurveSegmentIds[l_objCombo.SelectedIndex], TERMINAL_CURVE_INSTRUMENT_FUTURE, TERMINAL_CURVE_SESSION_REGULAR, ref l_objSymbols);
+                    m_eventGetSymbolData(m_nCurveSegmentIds[l_objCombo.SelectedIndex], TERMINAL_CURVE_INSTRUMENT_FUTURE, TERMINAL_CURVE_SESSION_ETH, ref l_objSymbols);
                 }
                 List<string> l_objNames = new List<string>();
                 foreach (object l_objKey in l_objSymbols.Keys)

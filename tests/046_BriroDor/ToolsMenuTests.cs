@@ -31,5 +31,31 @@ namespace Tests.BriroDor
                 Assert.True(objParity.Height > 100, "height " + objParity.Height);
             }
         }
+
+        // Tools > Calculators > Curve Analysis (the content curve) on COMEX, its first segment, applied: the served COMEX
+        // master's gold futures (session ETH) give the curve's row, GOLD GC with the front contract's FT code.
+        [Fact]
+        public void CurveAnalysisShowsTheServedCOMEXFutures()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("COMEXScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemContentViewer");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                objItem.PerformClick();
+                global::VelviNor.CFrmContentCurve objCurve = objTerminal.App.MdiChildren.OfType<global::VelviNor.CFrmContentCurve>().Single();
+                Assert.Equal("COMEX", FormFields.Get<ComboBox[]>(objCurve, "m_TPComboBoxSegments")[0].Text);
+                FormFields.Get<Button>(objCurve, "m_BtnApply").PerformClick();
+                DataGridView objGrid = FormFields.Get<DataGridView>(objCurve, "m_dgvGridView");
+                Assert.Equal(new[] { "GOLD GC 5001" }, objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["FT Code"].Value).ToArray());
+            }
+        }
     }
 }
