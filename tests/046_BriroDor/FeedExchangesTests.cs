@@ -212,5 +212,90 @@ namespace Tests.BriroDor
                 objDataService.Stop();
             }
         }
+
+        // Tools > Strategy > Option Strategy, NSE OPTSTK RELIANCE and its first expiry applied (trend BEARISH, Bear Call
+        // Spread): the spot, lot size and call and put premiums of the data set served for code 270, segment 4 give the
+        // benchmark price and the spreads, the first selling the 2500 call and buying the 2550 one.
+        [Fact]
+        public void OptionStrategyShowsTheSpreadsOfTheServedPremiums()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (ServedMasters objServed = new ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemOptionStrategy").PerformClick();
+                    CFrmOptionStrategy objWindow = objTerminal.App.MdiChildren.OfType<CFrmOptionStrategy>().Single();
+                    Assert.Equal("NSE", FormFields.Get<ComboBox>(objWindow, "m_TPComboExchg").Text);
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboOption").SelectedItem = "OPTSTK";
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboSymbol").SelectedItem = "RELIANCE";
+                    Assert.Equal("Bear Call Spread", FormFields.Get<ComboBox>(objWindow, "m_TPComboStrategy").Text);
+                    WindowDriver.Click(objWindow, "m_BtnApply");
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    FeedTests.WaitFor(() => objGrid.Rows.Count > 0, 30000);
+                    Assert.Equal("BENCHMARK PRICE : 2450.50", FormFields.Get<Label>(objWindow, "m_lblSpot").Text);
+                    Assert.Equal("(BUY)2550 - (SELL)2500 7500.00 17500.00", objGrid.Rows[0].Cells["Description"].Value + " " +
+                        objGrid.Rows[0].Cells[CFrmOptionStrategy.TERMINAL_COLUMN_STRATEGY_MAX_PROFIT].Value + " " + objGrid.Rows[0].Cells[CFrmOptionStrategy.TERMINAL_COLUMN_STRATEGY_MAX_LOSS].Value);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+
+        // Portfolio > Custom Index: RELIANCE found in NSE's scrips and added (Enter), saved (Yes) as the profile IDX1 with base
+        // index 1000 on NSE: the data set served for code 225, segment 1 (each scrip's close, issued and free-float
+        // capital) gives the index file its RELIANCE entry, and no message that a scrip has no data.
+        [Fact]
+        public void CustomIndexIsSavedWithTheServedCapitalOfItsScrip()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            string strFile = null;
+            try
+            {
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn("full", "full123"))
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+                {
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemCustomIndex", objDialog =>
+                    {
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboExchange").SelectedItem = "NSE";
+                        FormFields.Get<TextBox>(objDialog, "m_TxtBoxSymbol").Text = "RELIANCE";
+                        FormFields.Get<Button>(objDialog, "m_BtnPortFolioSearch").PerformClick();
+                        // the found scrip selected and Enter pressed in the list, which adds it
+                        ListView objFound = FormFields.Get<ListView>(objDialog, "m_ListViewPortfolio");
+                        objFound.Items[0].Selected = true;
+                        FormFields.Call(objDialog, "m_ListViewPortfolio_KeyDown", objFound, new KeyEventArgs(Keys.Return));
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboProfile").Text = "IDX1";
+                        FormFields.Get<TextBox>(objDialog, "m_TxtBoxBaseIdx").Text = "1000";
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboBoxTargetExchange").SelectedItem = "NSE";
+                        strFile = FormFields.Get<string>(objDialog, "m_strPortFolioFilePath") + "\\" + FormFields.Get<string>(objDialog, "m_strUserId") + "\\Custom Index\\IDX1.idx";
+                        File.Delete(strFile);
+                        FormFields.Get<Button>(objDialog, "m_BtnSave").PerformClick();
+                        FeedTests.WaitFor(() => File.Exists(strFile) && File.ReadAllText(strFile).Contains("BASE_MKT_CAPITAL") || objBoxes.Texts.Any(t => t.Contains("does not contain data")), 30000);
+                        objDialog.Close();
+                    });
+                    Assert.DoesNotContain(objBoxes.Texts, t => t.Contains("does not contain data"));
+                    Assert.Contains("<KEY>4|1|1|2885|EQ|N;2450.5;6766000000;3383000000;", File.ReadAllText(strFile));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+                if (strFile != null)
+                {
+                    File.Delete(strFile);
+                }
+            }
+        }
     }
 }
