@@ -109,11 +109,17 @@ namespace Tests.BriroDor
             }
         }
 
-        // COMDTY > Mandi Spot: MandiScripMaster narrowed down combo by combo, down to the mandi's sources.
+        // COMDTY > Mandi Prices > SPOT: MandiScripMaster narrowed down combo by combo (the first entry after the category's
+        // and the state's "All"), down to the mandi's sources; Add asks for that mandi's prices (287, segment 2, the data set
+        // run.sh serves for its criteria) and shows them.
         [Fact]
-        public void MandiSpotNarrowsTheShippedMandisDownToTheirSources()
+        public void MandiSpotNarrowsTheShippedMandisDownToTheirSourcesAndShowsTheMandisPrices()
         {
-            using (new MessageBoxCatcher())
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), "Data_287_2_*"))
+            {
+                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+            }
+            using (MessageBoxCatcher objCatcher = new MessageBoxCatcher())
             using (Form objWindow = Open("sToolStripMenuItemMandiSpot"))
             {
                 Dictionary<string, string[]> dictShown = new Dictionary<string, string[]>();
@@ -121,13 +127,20 @@ namespace Tests.BriroDor
                 {
                     ComboBox objCombo = FormFields.Get<ComboBox>(objWindow, strCombo);
                     dictShown[strCombo] = Items(objCombo);
-                    objCombo.SelectedIndex = 0;
+                    objCombo.SelectedIndex = dictShown[strCombo][0] == "All" ? 1 : 0;
                     Application.DoEvents();
                 }
-                Assert.Equal(new[] { "PULSES", "SPICES" }, dictShown["m_ComboBoxCategory"]);
-                Assert.Equal(new[] { "RAJASTHAN", "MADHYA PRADESH" }, dictShown["m_ComboBoxState"]);
+                Assert.Equal(new[] { "All", "PULSES", "SPICES" }, dictShown["m_ComboBoxCategory"]);
+                Assert.Equal(new[] { "All", "RAJASTHAN", "MADHYA PRADESH" }, dictShown["m_ComboBoxState"]);
                 Assert.Equal(new[] { "BIKANER" }, dictShown["m_ComboBoxMandi"]);
                 Assert.Equal(new[] { "AGMARKNET" }, dictShown["m_ComboBoxMandiSource"]);
+                FormFields.Call(objWindow, "m_BtnApply_Click", null, EventArgs.Empty);
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Func<string> objRow = () => objGrid.Rows.Count == 0 ? "" : string.Join(" ", new[] { "Mandi Name", "sMandiSourceName", "MANDI_MIN_PRICE", "MANDI_MAX_PRICE", "Price" }
+                    .Select(c => Convert.ToString(objGrid.Rows[0].Cells[c].Value)));
+                Pump(() => objRow() != "");
+                Assert.Empty(objCatcher.Texts);
+                Assert.Equal("BIKANER AGMARKNET 5400 5650 5525", objRow());
             }
         }
 

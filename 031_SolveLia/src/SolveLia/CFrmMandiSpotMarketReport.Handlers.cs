@@ -17,7 +17,8 @@ namespace TickerPlant_UI
         private const string TERMINAL_MANDI_ALL = "All";
 
         /// <summary>
-        /// Fills the category combo with the store's mandi categories.
+        /// Fills the category combo with "All" first (the entry FormAndProcessRequest does not take as a choice) and the
+        /// store's mandi categories.
         /// </summary>
         private void FillCategoryCombo()
         {
@@ -26,6 +27,7 @@ namespace TickerPlant_UI
                 ArrayList l_objList = new ArrayList();
                 m_objGeneralFeedDataInfo.GetMandiScripInfo(TERMINAL_MANDI_ALL, ref l_objList);
                 FillCombo(m_ComboBoxCategory, l_objList);
+                m_ComboBoxCategory.Items.Insert(0, TERMINAL_MANDI_ALL);
             }
             catch (Exception ex)
             {
@@ -91,6 +93,8 @@ namespace TickerPlant_UI
                 ArrayList l_objList = new ArrayList();
                 m_objGeneralFeedDataInfo.GetMandiStateScripInfo(m_ComboBoxCategory.Text, m_ComboBoxCommodity.Text, m_ComboBoxVariety.Text, ref l_objList);
                 FillCombo(m_ComboBoxState, l_objList);
+                // "All" first, as in the category combo: FormAndProcessRequest does not take it as a state.
+                m_ComboBoxState.Items.Insert(0, TERMINAL_MANDI_ALL);
                 ClearFrom(m_ArrayListCheckState);
             }
             catch (Exception ex)
