@@ -78,6 +78,50 @@ namespace Tests.BriroDor
             Assert.Equal(nBefore, objLogged());
         }
 
+        // FX > Market Statistics of a user who may see USE (36) alone: USE picked and applied, the window asks for segment 36
+        // and shows its rows.
+        [Fact]
+        public void ForexMarketStatisticsShowsUSEsRows()
+        {
+            TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove("34|1");
+            TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove("35|1");
+            TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash["36|1"] = "36|1";
+            try
+            {
+                using (new MessageBoxCatcher())
+                {
+                    ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_ToolStripMenuItemFOREXFAOMarketStatistic");
+                    for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    {
+                        objMenu.Enabled = true;
+                        objMenu.Visible = true;
+                    }
+                    List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                    objItem.PerformClick();
+                    Application.DoEvents();
+                    using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                    {
+                        Assert.Equal("USE", FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").Text);
+                        FormFields.Get<Button>(objWindow, "m_btnApply").PerformClick();
+                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                        DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                        while (objGrid.Rows.Count != 2 && DateTime.Now < dtUntil)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        Assert.Equal("USDINR 83.3125,EURINR 90.1375", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["CLOSE_PRICE"].Value)));
+                    }
+                }
+            }
+            finally
+            {
+                TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove("36|1");
+                TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash["34|1"] = "34|1";
+                TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash["35|1"] = "35|1";
+            }
+        }
+
         // COMDTY > Bombay Metal Exchange and Cotton Association of India: the served report's date (11-Dec-2026) is put in
         // the date picker as its custom format reads it, and shown as the reported date; no log line.
         [Theory]

@@ -3116,6 +3116,8 @@ namespace TickerPlant_UI
                     return (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_MCXSE;
                 case "NSE-CUR":
                     return (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_NCX;
+                case "USE":
+                    return (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_USE;
                 case "DGCX":
                     return (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_DGCX;
                 case "SMX":
