@@ -33,6 +33,7 @@ namespace Tests.BriroDor
         // its log-on of the LME pair): the rows served, and no log line.
         [Theory]
         [InlineData("m_MenuItemLMEReportSelect", "sDescription", "COPPER,ALUMINIUM,ZINC")]
+        [InlineData("m_MenuItemLMECashPriceReport", "sScripName", "COPPER,ALUMINIUM,ZINC")]
         public void LMEReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows)
         {
             new ReportData6Tests(m_objMain, m_objMasters).ReportShowsTheRowsServedAndLogsNothing(f_strMenuItem, f_strColumn, f_strRows, true);
