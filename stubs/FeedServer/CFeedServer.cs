@@ -11,7 +11,7 @@
 //   category, status and segment privileges from the users file (or its refusal); the time zone, day-light saving and
 //   language of the request; the server's clock.
 // - Control-broadcast requests of the exchanges in CFeedExchange.All (NSE equity and F&O, BSE equity and indices, MCX, COMEX
-//   and NYMEX futures, the contributors' forex spot, CCIL's RBI NDS-OM): each scrip added on a
+//   and NYMEX futures, the contributors' and the international forex spot, CCIL's RBI NDS-OM): each scrip added on a
 //   logged-on connection gets the last touchline of the touchlines file for it, and every line for it added to the
 //   file later (the file is polled); a delete request ends the subscription.
 // Users file, one record a line ('#' comments):
@@ -21,14 +21,14 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, INTLFXSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
 //   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
-//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol; INTLFXSPOT: FTCode, ExchangeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -274,6 +274,22 @@ namespace FeedServer
                 m_nSegmentId = 17, m_nInstrumentType = 1,
                 m_nMsgCode = (int)TickerPlant_TPContributors.CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC,
                 m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.164.cs ProcessIntlFOREXSpotCntrlBCast and 165.cs ProcessIntlFOREXSpotDelBCastRequest: the
+            // international forex spot (FX > FX Matrix, a pair by its FTCode and ExchangeSymbol, the spot master's "S" + pair),
+            // segment 12, instrument 2, add code 3 (046's TICKERPLANT_INTL_FOREX_SPOT_CNTRL_BCAST_REQ), delete code 10035. The
+            // touchline: code 1 (ConvertBroadcastMessage's segment 12 case, Joins.cs), tagInfoFeedIntlFOREXTouchline (001),
+            // rates divided by 10 to the power of its PriceMultiplier.
+            new CFeedExchange
+            {
+                m_strName = "INTLFXSPOT", m_strKeyName = "INTLFXSPOT",
+                m_nRequestSegmentId = 12, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXSpotCntrlBCastReqMsg), m_strRecordsField = "IntlFOREXSpotProfileReq",
+                m_nAddCodes = new int[] { 3 }, m_nDeleteCodes = new int[] { 10035 },
+                m_objTouchlineType = typeof(TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXTouchline),
+                m_nSegmentId = 12, m_nInstrumentType = 2, m_nMsgCode = 1,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { null, "FTCode", "ExchangeSymbol" }   // the record's const MAX_INFOFEED_INTL_FOREX_EXCHANGE_SYMBOL first
             },
             // CMDITerminalApp.149.cs ProcessCOMEXFAOCntrlBCast (add codes 10242 and 10021) and 150.cs
             // ProcessCOMEXFAODelBCastRequest (delete codes 0 and 1, 046's LORVADEX_MESSAGE_CODES): COMEX futures (the tool
