@@ -315,8 +315,8 @@ namespace TorveZo
         public CFrmMutualFundScreener()
         {
             InitializeComponent();
-            // The base class supplies the width and height. The size is set after
-            // InitializeComponent, so it overrides the designer size.
+            // The base class supplies the width and height: the window's own, as InitializeComponent
+            // left it, so it keeps the designer size.
             base.Size = new Size(m_nWidth, m_nHeight);
 
             base.SetGridProperties(m_dgvGridView.m_dgvGridView, true);

@@ -25,7 +25,7 @@ namespace DalvaRix
             InitializeComponent();
             try
             {
-                // m_nWidth and m_nHeight come from the base class and override the designer client
+                // m_nWidth and m_nHeight come from the base class: the window's own, the designer client
                 // size.
                 Size = new Size(m_nWidth, m_nHeight);
                 SetGridProperties(m_dgvGridView, false);

@@ -49,8 +49,8 @@ namespace BelbeNor
         public CFrmDerivativesUnusualsCrashers()
         {
             InitializeComponent();
-            // Sizes from the base class replace the designer size, so the window opens at the size
-            // the base keeps rather than the 854x316 client size in the designer.
+            // Sizes from the base class are the window's own, so the window opens at the 854x316
+            // client size in the designer.
             this.Size = new Size(m_nWidth, m_nHeight);
             SetGridProperties(m_dgvGridView, false);
             SetUIChartAndMarketWatchProperties(true, true, true, true);

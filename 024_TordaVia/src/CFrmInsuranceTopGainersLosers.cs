@@ -62,7 +62,7 @@ namespace TordaVia
         {
             InitializeComponent();
 
-            // The size comes from base-class fields. The designer size is replaced right away.
+            // The size comes from base-class fields, the window's own: it keeps the designer size.
             this.Size = new System.Drawing.Size(m_nWidth, m_nHeight);
 
             if (IndexName != null)

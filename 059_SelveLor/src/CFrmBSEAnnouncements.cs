@@ -169,7 +169,7 @@ namespace SelveLor
             InitializeComponent();
             m_objDataSetBK = new System.Data.DataSet();
             this.Tag = m_strTitle;
-            // Designer sizes are replaced by the base class's stored width and height.
+            // The base class's width and height are the window's own, so it keeps its designer's size.
             this.Size = new Size(m_nWidth, m_nHeight);
             SetGridProperties(this.m_dgvGridView, false);
             // Saved before any layout change so the base class can reposition the grid relative to

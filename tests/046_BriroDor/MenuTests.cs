@@ -75,9 +75,8 @@ namespace Tests.BriroDor
             using (new MessageBoxCatcher())
             using (Form objWindow = Open<global::BelbeNor.CFrmMostActiveUnderlyings>("m_MenuItemMostActiveUnderlyings"))
             {
-                // it opens at the base form's size (frmUIBase's 860x305, scaled to the font), as its constructor asks, not as a
-                // bare title bar
-                Assert.True(objWindow.ClientSize.Width >= 860 && objWindow.ClientSize.Height >= 305, objWindow.ClientSize.ToString());
+                // it opens at its designer's size (its constructor's m_nWidth x m_nHeight), not as a bare title bar
+                Assert.True(objWindow.ClientSize.Width >= 820 && objWindow.ClientSize.Height >= 257, objWindow.ClientSize.ToString());
                 // and with its title and control box, as its designer checks the Title menu item (a new window's title was
                 // hidden, and a window that takes its titled size back then shrank to nothing)
                 Assert.True(objWindow.ControlBox && FormFields.Get<ToolStripMenuItem>(objWindow, "m_ToolStripMenuItemTitle").Checked);

@@ -30,8 +30,8 @@ namespace TickerPlant_UI
             {
                 InitializeComponent();
 
-                // The size is applied after InitializeComponent so it overrides the designer's
-                // 746x273 client size. It is then kept in bd for later title toggles.
+                // The size is applied after InitializeComponent, from the base class's width and height,
+                // the designer's (746x273 client size). It is then kept in bd for later title toggles.
                 Size = new Size(m_nWidth, m_nHeight);
 
                 SetGridProperties(m_dgvGridView, false);

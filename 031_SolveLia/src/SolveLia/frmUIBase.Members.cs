@@ -36,9 +36,6 @@ namespace TickerPlant_UI
         public frmUIBase()
         {
             InitializeComponent();
-            // the base form's size: the windows that take "the base-class defaults" (Size = m_nWidth x m_nHeight) open at it
-            m_nWidth = Width;
-            m_nHeight = Height;
         }
 
         #endregion
@@ -71,7 +68,9 @@ namespace TickerPlant_UI
         public string m_strLabel;
         protected bool m_bIsSortingAllowed;
         protected int m_nGridViewStartYLocation;
-        protected int m_nHeight;
+        // the window's own (its designer's) height: the windows that take "the base-class defaults" (Size = m_nWidth x m_nHeight)
+        // keep the size their designer gives them and their controls, not the base form's
+        protected int m_nHeight { get { return Height; } }
 
         /// <summary>
         /// The window's size as last saved (the zoom, title and header toggles of the windows put it back) and

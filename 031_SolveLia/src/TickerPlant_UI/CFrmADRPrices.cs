@@ -47,8 +47,8 @@ namespace TickerPlant_UI
             try
             {
                 InitializeComponent();
-                // Starts at the width and height held in the base form. The designer's size is
-                // overwritten.
+                // Starts at the width and height held in the base form: the designer's size, which is
+                // kept.
                 this.Size = new Size(m_nWidth, m_nHeight);
                 SetGridProperties(m_dgvGridView, true);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;

@@ -31,7 +31,7 @@ namespace TickerPlant_UI
         protected bool m_bWeek52Low;                    // For Mkt Eyes 52 Week Low
         protected Int32 m_nUpSideGapValue;              // For Mkt Eyes UpSide Gap Value
         protected Int32 m_nDownSideGapValue;            // For Mkt Eyes DownSide Gap Value
-        protected Int32 m_nWidth;
+        protected Int32 m_nWidth { get { return Width; } }   // the window's own (its designer's) width, which its constructor keeps
 
         /// <summary>
         /// Loads the saved column layout for a node from the set-as-default file. It returns -1 and
