@@ -40,6 +40,12 @@ namespace BriroDor
 				SendBulkDealDataToAllActiveWindows((CTickerPlantFAOBlockDealInfo)f_objresultStructure);
 				return;
 			}
+			// a Market EYE event (equity, index or F&O) goes to the event trackers and the profile based market eyes
+			if (f_objresultStructure is CTickerPlantEventTracker || f_objresultStructure is CTickerPlantEventTrackerEquityIndex || f_objresultStructure is CTickerPlantEventTrackerFAO)
+			{
+				SendEventTrackerDataToAllActiveWindows(f_objresultStructure);
+				return;
+			}
 			// a news story (ticker news, TPContents, CMOTS) goes to the open windows, the news windows among them (their ProcessMessage)
 			if (f_objresultStructure is TickerPlant_NorviNor.CNorviNorMsg || f_objresultStructure is TickerPlant_TPContentsNews.CTPContentsNewsMsg || f_objresultStructure is TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg)
 			{

@@ -516,6 +516,39 @@ namespace BriroDor
             return l_objMessage;
         }
 
+        // a Market EYE event (181.cs ProcessEventTrackerCntrlBCast: its VAS type, the window's code mapped to 80000 and up, is the
+        // broadcast's code) on any segment: equity, index or F&O by that code, as 042's converters take it (they give back the window's code)
+        private CGeneralMessage ConvertEventTrackerInfo(byte[] f_btMessage, int f_nMessageLen, int f_nMsgCode)
+        {
+            switch (f_nMsgCode)
+            {
+                case 80001: case 80002: case 80003: case 80004: case 80005: case 80006: case 80013: case 80036: case 80037:
+                case 80038: case 80039: case 80041: case 80044: case 80045: case 80048: case 80049:
+                {
+                    tagInfoFeedEquityEventInfo l_stInfo = new tagInfoFeedEquityEventInfo();
+                    CTickerPlantEventTracker l_objMessage = new CTickerPlantEventTracker();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGlobalDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                case 80018: case 80019: case 80020: case 80021: case 80022: case 80023: case 80046: case 80047: case 80050: case 80051:
+                {
+                    tagInfoFeedEquityIndexEventInfo l_stInfo = new tagInfoFeedEquityIndexEventInfo();
+                    CTickerPlantEventTrackerEquityIndex l_objMessage = new CTickerPlantEventTrackerEquityIndex();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGlobalDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                case 80008: case 80009: case 80016: case 80017: case 80030: case 80031: case 80052: case 80053: case 80054: case 80055:
+                case 80056: case 80057: case 80058: case 80059: case 80060: case 80061: case 80062:
+                {
+                    tagInfoFeedFAOEventInfo l_stInfo = new tagInfoFeedFAOEventInfo();
+                    CTickerPlantEventTrackerFAO l_objMessage = new CTickerPlantEventTrackerFAO();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGlobalDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+            }
+            return null;
+        }
+
         /// <summary>
         /// Converts a broadcast into the message class that CallBackOnMainThread takes for its
         /// segment, instrument type and code: the network-order structure is read
@@ -532,6 +565,11 @@ namespace BriroDor
         /// </summary>
         private CGeneralMessage ConvertBroadcastMessage(byte[] f_btMessage, int f_nMessageLen, int f_nSegmentId, int f_nInstrumentType, int f_nMsgCode)
         {
+            CGeneralMessage l_objEvent = ConvertEventTrackerInfo(f_btMessage, f_nMessageLen, f_nMsgCode);
+            if (null != l_objEvent)
+            {
+                return l_objEvent;
+            }
             switch (f_nSegmentId)
             {
             case 4:

@@ -22,7 +22,8 @@
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
 //   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
-//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
+//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEVENT and BSEEVENT, NSEINDEXEVENT and BSEINDEXEVENT, NSEFAOEVENT and MCXEVENT (a Market EYE event,
+//   tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo, tagInfoFeedFAOEventInfo: by InfoFeedMsgHeader.MsgCode, the event's VAS type, and EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
 //   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
@@ -364,6 +365,77 @@ namespace FeedServer
                 m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
                 m_objTouchlineType = typeof(tagInfoFeedFAOBlockDealInfo),
                 m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = 80007,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            // CMDITerminalApp.181.cs ProcessEventTrackerCntrlBCast / ...DelCntrlBCast (Markets > Market EYE > Equity, F&O, Indices):
+            // the same event request (its kinds share the bulk deals' family, as ByRequest takes the first; an index day's
+            // gap, high or low goes under add 10094, delete 10095), a record each event type (VAS type 80001 and up, event
+            // id 1). The answer: 042's tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo or tagInfoFeedFAOEventInfo
+            // under the VAS type, which the line gives (InfoFeedMsgHeader.MsgCode; m_nMsgCode 0).
+            new CFeedExchange
+            {
+                m_strName = "NSEEVENT", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedEquityEventInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 1, m_nMsgCode = 0,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "BSEEVENT", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedEquityEventInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 0,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "NSEINDEXEVENT", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072, 10094 }, m_nDeleteCodes = new int[] { 10073, 10095 },
+                m_objTouchlineType = typeof(tagInfoFeedEquityIndexEventInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 1, m_nMsgCode = 0,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "BSEINDEXEVENT", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072, 10094 }, m_nDeleteCodes = new int[] { 10073, 10095 },
+                m_objTouchlineType = typeof(tagInfoFeedEquityIndexEventInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 0,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "NSEFAOEVENT", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedFAOEventInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 2, m_nMsgCode = 0,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "MCXEVENT", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 2, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedFAOEventInfo),
+                m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = 0,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
@@ -817,8 +889,9 @@ namespace FeedServer
                 CStructFields.Set(l_objTouchline, l_strFields[l_nIndex].Substring(0, l_nEquals).Trim(), l_strFields[l_nIndex].Substring(l_nEquals + 1).Trim());
             }
             int l_nLength = Marshal.SizeOf(l_objExchange.m_objTouchlineType);
-            l_objExchange.m_objTouchlineType.GetField("InfoFeedMsgHeader").SetValue(l_objTouchline,
-                Header(l_objExchange.m_nSegmentId, 0, l_objExchange.m_nInstrumentType, l_objExchange.m_nMsgCode, l_nLength));
+            System.Reflection.FieldInfo l_objHeaderField = l_objExchange.m_objTouchlineType.GetField("InfoFeedMsgHeader");
+            int l_nMsgCode = 0 != l_objExchange.m_nMsgCode ? l_objExchange.m_nMsgCode : ((tagInfoFeedMsgHeader)l_objHeaderField.GetValue(l_objTouchline)).MsgCode;
+            l_objHeaderField.SetValue(l_objTouchline, Header(l_objExchange.m_nSegmentId, 0, l_objExchange.m_nInstrumentType, l_nMsgCode, l_nLength));
             f_strKey = l_objExchange.Key(l_objTouchline);
             return CFeedWire.ToNetwork(l_objTouchline, l_nLength, l_objExchange.m_strKeepOrder);
         }

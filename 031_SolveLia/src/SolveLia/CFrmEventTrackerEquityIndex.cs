@@ -32,7 +32,6 @@ namespace TickerPlant_UI
         private string m_strPreferredExchange = "";
         private Size m_objResizeSize;        // the size before a maximise/float, put back after it
         private Point m_objFloatLocation;    // the MDI position before the window floats
-        private bool m_bIsPanelHeaderVisible;
         #endregion
 
         #region Constants
@@ -554,7 +553,7 @@ namespace TickerPlant_UI
 
                 FillExchangeComboBox();
 
-                m_ToolStripMenuItemHeader.Checked = m_bIsPanelHeaderVisible;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(ScrollBars);
@@ -1060,12 +1059,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked == true)
                 {
                     m_PanelHeader.Visible = true;
-                    m_bIsPanelHeaderVisible = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    m_bIsPanelHeaderVisible = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception l_objEx)
