@@ -706,11 +706,12 @@ namespace BriroDor
 						}
 						break;
 					}
-					// The contributors' spot touchline (the index watch tool bar's USDINR, Forex Quote): stored, so that a
-					// window subscribing the scrip later gets it, and pushed as the other exchanges' touchlines are.
+					// The contributors' spot touchline (the index watch tool bar's USDINR, Forex Quote) and forward touchline (the
+					// FWD rate calculator's tenors): stored (030 keeps each in its instrument's store), so that a window
+					// subscribing the scrip later gets it, and pushed as the other exchanges' touchlines are.
 					case 17:
 					{
-						if (instrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT && msgCode == CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL)
+						if ((instrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT || instrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD) && msgCode == CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL)
 						{
 							TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline cTPContributorsFOREXTouchline = (TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline)f_objresultStructure;
 							if (this.m_objTPContributorsDataInfo.AddOrUpdateTPContributorTouchlineInfo(cTPContributorsFOREXTouchline) == -1)

@@ -2327,9 +2327,9 @@ namespace BriroDor
         {
             public const int ENM_FOREX_FWD = 1;
             public const int ENM_FOREX_SPOT = 2;
-            public const int ENM_TPCONTRIBUTORS_CDAX = 3;
-            public const int ENM_TPCONTRIBUTORS_SPOT = 4;
-            public const int ENM_TPCONTRIBUTORS_XCDAX = 5;
+            public const int ENM_TPCONTRIBUTORS_CDAX = 2; // the contributors' instrument types (030's ENUM_TP_INSTRUMENT_TYPE): forward 2,
+            public const int ENM_TPCONTRIBUTORS_SPOT = 1; // spot 1, cross currency 3, the second field of the FWD rate calculator's keys
+            public const int ENM_TPCONTRIBUTORS_XCDAX = 3;
             public const int ENM_TULLETT_FOREX_FWD = 6;
         }
         // the event broadcasts' segments (182.cs): the feed's BSE, MCX-SX and NSE, as the windows' event requests carry them
@@ -2406,7 +2406,7 @@ namespace BriroDor
         public static class enmExchangeCode
         {
             public const int ENM_INTL_FOREX = 1;
-            public const int ENM_TPCONTRIBUTORS = 2;
+            public const int ENM_TPCONTRIBUTORS = 17; // the feed's contributors segment, the first field of the FWD rate calculator's keys
             public const int ENM_TULLETT = 3;
         }
         public static class eCommodityDifferentSegment

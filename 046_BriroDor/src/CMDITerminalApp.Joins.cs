@@ -795,9 +795,9 @@ namespace BriroDor
                 }
                 break;
             case 17:
-                // the contributors' spot touchline (the index watch tool bar's USDINR, Forex Quote); its class code is
-                // the feed's (1, MSG_CODE_TOUCHLINE_DETAIL)
-                if (f_nInstrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT && f_nMsgCode == TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL)
+                // the contributors' spot touchline (the index watch tool bar's USDINR, Forex Quote) and forward touchline (the
+                // FWD rate calculator's tenors), one structure; its class code is the feed's (1, MSG_CODE_TOUCHLINE_DETAIL)
+                if ((f_nInstrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_SPOT || f_nInstrumentType == (int)TickerPlant_TPContributors.ENUM_TP_INSTRUMENT_TYPE.TP_FOREX_FWD) && f_nMsgCode == TickerPlant_Common.CMessageCodes.MSG_CODE_TOUCHLINE_DETAIL)
                 {
                     TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline l_objMessage = new TickerPlant_TPContributors.CLorvaDexTPContributorsFOREXTouchline();
                     TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline l_stInfo = new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline();

@@ -836,7 +836,7 @@ namespace TickerPlant_Common
         public const int IRF = 8;
         public const int SPOT = 9;
         public const int TP_CONTRIBUTORS_SPOT = 10;
-        public const int INSTRUMENT_TYPE_FUTURES = 1;
+        public const int INSTRUMENT_TYPE_FUTURES = 2; // the contributors' forward (030's TP_FOREX_FWD), as their forward delete (169.cs) sends it
         public const int SPREAD_FAO = 11;
         public const int LORVADEX_INST_INDIA = 12;
         public const int COMMODITY = 13;

@@ -2114,8 +2114,8 @@ namespace BriroDor
     public static class TPContributorInstrumentType
     {
         public const int TP_CONTRIBUTOR_FOREIGN_EXCHANGE_SPOT = 1;
-        public const int TP_CONTRIBUTOR_CROSS_CURRENCY = 2;
-        public const int TP_CONTRIBUTOR_FOREIGN_EXCHANGE_FWD = 3;
+        public const int TP_CONTRIBUTOR_CROSS_CURRENCY = 3; // the feed's (030's ENUM_TP_INSTRUMENT_TYPE), as the FWD rate calculator's keys carry them
+        public const int TP_CONTRIBUTOR_FOREIGN_EXCHANGE_FWD = 2;
     }
 
     /// <summary>

@@ -21,14 +21,14 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, TPCFWD, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
 //   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
-//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol;
+//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT, TPCFWD: FTCode, CompositeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -272,6 +272,22 @@ namespace FeedServer
                 m_nAddCodes = new int[] { 2 }, m_nDeleteCodes = new int[] { 1 },
                 m_objTouchlineType = typeof(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline),
                 m_nSegmentId = 17, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_TPContributors.CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.168.cs ProcessTPContributorFwdCntrlBCast (add code 10066) and 169.cs
+            // ProcessTPContributorFOREXFwdDelBCastRequest (delete code 3, 046's EnumFORWARDTransactionCode): the contributors'
+            // forex forwards (the FWD rate calculator's USDINRCOMP tenors), segment 17, instrument 2 (030's TP_FOREX_FWD), its
+            // count NumberOfRecords. The touchline: as the spot's, tagInfoFeedTPContributorsFOREXTouchline (030), code 1.
+            new CFeedExchange
+            {
+                m_strName = "TPCFWD", m_strKeyName = "TPCFWD",
+                m_nRequestSegmentId = 17, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXFwdCntrlBCastReqMsg), m_strRecordsField = "TPContributorsFOREXFwdProfileReq",
+                m_strCountField = "NumberOfRecords",
+                m_nAddCodes = new int[] { 10066 }, m_nDeleteCodes = new int[] { 3 },
+                m_objTouchlineType = typeof(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline),
+                m_nSegmentId = 17, m_nInstrumentType = 2,
                 m_nMsgCode = (int)TickerPlant_TPContributors.CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC,
                 m_strKeepOrder = new string[0]
             },

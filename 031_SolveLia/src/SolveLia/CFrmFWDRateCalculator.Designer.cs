@@ -758,7 +758,7 @@ namespace TickerPlant_UI {
             // 
             this.BaseDateSymbolsColumn.HeaderText = "Symbols";
             this.BaseDateSymbolsColumn.Name = "BaseDateSymbolsColumn";
-            this.BaseDateSymbolsColumn.ReadOnly = true;
+            this.BaseDateSymbolsColumn.ReadOnly = false;
             this.BaseDateSymbolsColumn.ToolTipText = "Symbols for Forward Date 1";
             // 
             // BaseDateImageColumn
@@ -803,7 +803,7 @@ namespace TickerPlant_UI {
             // 
             this.ForwardDateSymbolsCoulmn.HeaderText = "Symbols";
             this.ForwardDateSymbolsCoulmn.Name = "ForwardDateSymbolsCoulmn";
-            this.ForwardDateSymbolsCoulmn.ReadOnly = true;
+            this.ForwardDateSymbolsCoulmn.ReadOnly = false;
             this.ForwardDateSymbolsCoulmn.ToolTipText = "Symbols for Forward Date 2";
             // 
             // ForwardDateImageColumn
