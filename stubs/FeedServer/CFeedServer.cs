@@ -21,7 +21,7 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
-//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, INTLFXSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, TPCFWD, INTLFXSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEVENT and BSEEVENT, NSEINDEXEVENT and BSEINDEXEVENT, NSEFAOEVENT and MCXEVENT (a Market EYE event,
 //   tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo, tagInfoFeedFAOEventInfo: by InfoFeedMsgHeader.MsgCode, the event's VAS type, and EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
 //   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
@@ -29,7 +29,7 @@
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
-//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT: FTCode, CompositeSymbol; INTLFXSPOT: FTCode, ExchangeSymbol;
+//   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT, TPCFWD: FTCode, CompositeSymbol; INTLFXSPOT: FTCode, ExchangeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
@@ -291,6 +291,22 @@ namespace FeedServer
                 m_nSegmentId = 12, m_nInstrumentType = 2, m_nMsgCode = 1,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { null, "FTCode", "ExchangeSymbol" }   // the record's const MAX_INFOFEED_INTL_FOREX_EXCHANGE_SYMBOL first
+            },
+            // CMDITerminalApp.168.cs ProcessTPContributorFwdCntrlBCast (add code 10066) and 169.cs
+            // ProcessTPContributorFOREXFwdDelBCastRequest (delete code 3, 046's EnumFORWARDTransactionCode): the contributors'
+            // forex forwards (the FWD rate calculator's USDINRCOMP tenors), segment 17, instrument 2 (030's TP_FOREX_FWD), its
+            // count NumberOfRecords. The touchline: as the spot's, tagInfoFeedTPContributorsFOREXTouchline (030), code 1.
+            new CFeedExchange
+            {
+                m_strName = "TPCFWD", m_strKeyName = "TPCFWD",
+                m_nRequestSegmentId = 17, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXFwdCntrlBCastReqMsg), m_strRecordsField = "TPContributorsFOREXFwdProfileReq",
+                m_strCountField = "NumberOfRecords",
+                m_nAddCodes = new int[] { 10066 }, m_nDeleteCodes = new int[] { 3 },
+                m_objTouchlineType = typeof(TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTouchline),
+                m_nSegmentId = 17, m_nInstrumentType = 2,
+                m_nMsgCode = (int)TickerPlant_TPContributors.CTPConstant.InfoFeedTPCONTRIBUTORSFOREXMsgCode.FOREX_MC,
+                m_strKeepOrder = new string[0]
             },
             // CMDITerminalApp.149.cs ProcessCOMEXFAOCntrlBCast (add codes 10242 and 10021) and 150.cs
             // ProcessCOMEXFAODelBCastRequest (delete codes 0 and 1, 046's LORVADEX_MESSAGE_CODES): COMEX futures (the tool
