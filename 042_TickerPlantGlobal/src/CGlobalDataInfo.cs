@@ -272,6 +272,10 @@ namespace TickerPlant_Global
                     num = 14;
                     break;
 
+                case 80035:
+                    num = 36;
+                    break;
+
                 case 80038:
                     num = 39;
                     break;

@@ -40,6 +40,12 @@ namespace BriroDor
 				SendBulkDealDataToAllActiveWindows((CTickerPlantFAOBlockDealInfo)f_objresultStructure);
 				return;
 			}
+			// an advance/declines event (class code 36, the VAS type the window subscribes with) goes to the advance/declines windows
+			if (f_objresultStructure is CTickerPlantEventTracker && f_objresultStructure.GetMsgCode() == (int)CGlobalConstants.TerminalVASMessageTypes.TERMINAL_USER_ADVANCE_DECLINES_MSG_CODE)
+			{
+				SendAdvanceDeclinesDataToAllActiveWindows(f_objresultStructure);
+				return;
+			}
 			// a news story (ticker news, TPContents, CMOTS) goes to the open windows, the news windows among them (their ProcessMessage)
 			if (f_objresultStructure is TickerPlant_NorviNor.CNorviNorMsg || f_objresultStructure is TickerPlant_TPContentsNews.CTPContentsNewsMsg || f_objresultStructure is TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg)
 			{

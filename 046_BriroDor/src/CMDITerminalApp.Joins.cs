@@ -507,6 +507,15 @@ namespace BriroDor
             return l_objMessage;
         }
 
+        // an advance/declines event (183.cs ProcessEQAdvanceDeclinesCntrlBCast: its VAS type, 80035, is the broadcast's code)
+        private CGeneralMessage ConvertEquityEventInfo(byte[] f_btMessage, int f_nMessageLen)
+        {
+            tagInfoFeedEquityEventInfo l_stInfo = new tagInfoFeedEquityEventInfo();
+            CTickerPlantEventTracker l_objMessage = new CTickerPlantEventTracker();
+            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objGlobalDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+            return l_objMessage;
+        }
+
         // an F&O intraday bulk deal (182.cs ProcessFAOIntraDayBDealCntrlBCast: its VAS type, 80007, is the broadcast's code)
         private CGeneralMessage ConvertFAOBlockDealInfo(byte[] f_btMessage, int f_nMessageLen)
         {
@@ -579,6 +588,8 @@ namespace BriroDor
                                 return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
                             case eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST:
                                 return ConvertBlockDealInfo(f_btMessage, f_nMessageLen);
+                            case 80035:
+                                return ConvertEquityEventInfo(f_btMessage, f_nMessageLen);
                         }
                         break;
                     case 2:
@@ -661,6 +672,8 @@ namespace BriroDor
                                 return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
                             case enumVasMessageType.eBSEEQIntradaydBDealCntrlBCastReq:
                                 return ConvertBlockDealInfo(f_btMessage, f_nMessageLen);
+                            case 80035:
+                                return ConvertEquityEventInfo(f_btMessage, f_nMessageLen);
                             case enumBSE.INFOFEED_BC_MARKETPICTURE:
                             {
                                 TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo l_objMessage = new TickerPlant_BSE.CTickerPlantBSEEQMarketPictureInfo();

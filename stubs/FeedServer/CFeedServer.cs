@@ -22,9 +22,10 @@
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
 //   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
-//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), TPCONTENTSNEWS and
+//   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), NSEADVDEC and BSEADVDEC (an advance/declines
+//   event, tagInfoFeedEquityEventInfo, EventId 1, its counts in Message), TPCONTENTSNEWS and
 //   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
-//   by name, nested with '.', array elements with [i]; a scrip is named by the fields of its request record (NSEEQ:
+//   by name, nested with '.', array elements with [i] (%XX in a value: the character of hex code XX, %7C a '|'); a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
@@ -364,6 +365,32 @@ namespace FeedServer
                 m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
                 m_objTouchlineType = typeof(tagInfoFeedFAOBlockDealInfo),
                 m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = 80007,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            // CMDITerminalApp.183.cs ProcessEQAdvanceDeclinesCntrlBCast / ...DelCntrlBCast (EQ > Advance Declines > Online): the
+            // same event request (add 10072, delete 10073; so the bulk deals' entries take it and name its key), VAS type 80035,
+            // event id 1. The answer: an advance/declines event, 042's tagInfoFeedEquityEventInfo under code 80035, its counts in
+            // Message as the window's InitilizeTableNSE / InitilizeTableBSE read them.
+            new CFeedExchange
+            {
+                m_strName = "NSEADVDEC", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedEquityEventInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 1, m_nMsgCode = 80035,
+                m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
+            },
+            new CFeedExchange
+            {
+                m_strName = "BSEADVDEC", m_strKeyName = "BULKDEAL",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(tagInfoFeedEventCntrlBCastReqMsg), m_strRecordsField = "EventProfileReq",
+                m_nAddCodes = new int[] { 10072 }, m_nDeleteCodes = new int[] { 10073 },
+                m_objTouchlineType = typeof(tagInfoFeedEquityEventInfo),
+                m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 80035,
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType", "InfoFeedMsgHeader.MsgCode", "EventId" }
             },
@@ -814,7 +841,7 @@ namespace FeedServer
                 {
                     throw new FormatException("no FIELD=VALUE in '" + l_strFields[l_nIndex] + "'");
                 }
-                CStructFields.Set(l_objTouchline, l_strFields[l_nIndex].Substring(0, l_nEquals).Trim(), l_strFields[l_nIndex].Substring(l_nEquals + 1).Trim());
+                CStructFields.Set(l_objTouchline, l_strFields[l_nIndex].Substring(0, l_nEquals).Trim(), Uri.UnescapeDataString(l_strFields[l_nIndex].Substring(l_nEquals + 1).Trim()));
             }
             int l_nLength = Marshal.SizeOf(l_objExchange.m_objTouchlineType);
             l_objExchange.m_objTouchlineType.GetField("InfoFeedMsgHeader").SetValue(l_objTouchline,
