@@ -72,6 +72,29 @@ namespace Tests.BriroDor
             Assert.Equal(new[] { "GOLD S", "RELIANCE B" }, BulkDealRows<CFrmFAOBulkDeal>("m_MenuItemFAOBulkDeals_Click", "NSE", "MCX"));
         }
 
+        // Markets > Online Bulk Deals > Equity with NSE ticked and applied, closed: the feed log shows its delete.
+        [Fact]
+        public void ClosedOnlineBulkDealsEquityUnsubscribesItsDeals()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Call(objTerminal.App, "m_MenuItemEQBulkDeals_Click", null, null);
+                CFrmIntradayBlockDeals objForm = objTerminal.App.MdiChildren.OfType<CFrmIntradayBlockDeals>().Single();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
+                int nItem = Enumerable.Range(0, cboExchange.Items.Count).Single(n => cboExchange.Items[n].ToString() == "NSE");
+                FormFields.Get<CheckedListBox>(cboExchange, "m_objCheckedListBox").SelectedIndex = nItem;
+                cboExchange.SetItemChecked(nItem, true);
+                WindowDriver.Click(objForm, "m_BtnApply");
+                Func<string, bool> objLogged = f_strWhat => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(f_strWhat + " BULKDEAL|4|1|80000|2")); };
+                FeedTests.WaitFor(() => objLogged(" subscribed"), 20000);
+                objForm.Close();
+                FeedTests.WaitFor(() => objLogged(" unsubscribed"), 20000);
+            }
+        }
+
         private static string[] BulkDealRows<T>(string f_strMenuItem, params string[] f_strExchanges) where T : Form
         {
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())

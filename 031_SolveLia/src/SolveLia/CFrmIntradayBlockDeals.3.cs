@@ -19,7 +19,6 @@ namespace TickerPlant_UI
         private System.Drawing.Size m_objOldSize;          // size before the window is maximised
         private System.Drawing.Point m_objMDIOldLocation;  // MDI position before the window floats
         private System.Drawing.Size m_objCurrentSize;
-        private Form m_DataForm;            // no piece assigns it: closing sends no delete request (see report)
         #endregion
 
         #region Delegates

@@ -358,8 +358,9 @@ namespace TickerPlant_UI
     {
     try
     {
-                // The broadcast delete and the unlink are only sent when a data form is attached.
-                if (m_DataForm != null)
+                // The broadcast delete and the unlink are only sent when the main program's delete request
+                // handler is attached (pn, SendEventDelBCastRequestEvnt).
+                if (pn != null)
                 {
                     SendDelBCastRequest();
                     AttachUnLinkEvent(this);
