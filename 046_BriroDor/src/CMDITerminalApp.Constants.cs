@@ -2060,7 +2060,7 @@ namespace BriroDor
             public const int INFOFEED_BLOCKDEALINFO = 5;
             public const int INFOFEED_BSEEQ_ADDITIONALINDICESINFO = 6;
             public const int INFOFEED_BSEEQ_ADDITIONALINFO = 90000; // the feed's code of a scrip's additional info (053 CTickerPlantBSEEQAdditional.GetMsgCode)
-            public const int INFOFEED_BSEEQ_BASIC_INDICES = 8;
+            public const int INFOFEED_BSEEQ_BASIC_INDICES = 3; // the feed's code of a BSE index (053 CTerminalBSEEQIndicesInfo.GetMsgCode)
             public const int INFOFEED_BSEEQ_INDICATORRESPONSE = 9;
             public const int INFOFEED_BSEEQ_MARKETEYE = 10;
             public const int INFOFEED_BSEEQ_MARKETEYE_CALLAUCTION = 11;

@@ -40,7 +40,8 @@ namespace Tests.BriroDor
             }
         }
 
-        // The index watch tool bar's SENSEX, picked in its menu, shows the feed's BSE index (the example line), then the next.
+        // The index watch tool bar's SENSEX, picked in its menu, shows the feed's BSE index (the example line), then the next,
+        // each taken as a BSE index by the message check (the application log names no invalid BSE code).
         [Fact]
         public void IndexWatchToolBarsSensexShowsTheFeedsBSEIndex()
         {
@@ -48,6 +49,9 @@ namespace Tests.BriroDor
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
             using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
             {
+                string strLog = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(new TickerPlant_Common.CErrorLog()) + DateTime.Now.ToString("dd-MM-yy") + "-AppErrorLog.log";
+                long nLogAt = System.IO.File.Exists(strLog) ? new System.IO.FileInfo(strLog).Length : 0;
                 FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
                 FormFields.Call(objTerminal.App, "m_MenuItemSENSEX_Click", null, null);
                 Func<string> objShown = () => FormFields.Get<ToolStripButton>(objTerminal.App, "m_ButtonGarnoTecValue").Text;
@@ -55,6 +59,7 @@ namespace Tests.BriroDor
                 System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "BSEINDEX|IndicesInfoReply.FTCode=1|IndicesInfoReply.IndexCode=1|IndicesInfoReply.IndexName=SENSEX|" +
                     "IndicesInfoReply.IndexValue=8090025|IndicesInfoReply.CloseIndexValue=8090025|IndicesInfoReply.PreviousCloseIndexValue=8100000\n");
                 FeedTests.WaitFor(() => objShown() == "80900.25 (-99.75)", 20000);
+                Assert.DoesNotContain("Invalid Message Code (BSE)  : 3", System.IO.File.Exists(strLog) ? System.IO.File.ReadAllText(strLog).Substring((int)nLogAt) : "");
             }
         }
 
