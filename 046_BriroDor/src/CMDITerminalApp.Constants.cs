@@ -2294,7 +2294,7 @@ namespace BriroDor
         }
         public static class eVASCBMessageType
         {
-            public const int MSG_VAS_ADVANCE_DECLINE_INFO_CNTRL_BCAST = 1;
+            public const int MSG_VAS_ADVANCE_DECLINE_INFO_CNTRL_BCAST = 80035; // the advance/declines' VAS type as 183.cs subscribes it (36 + 79999)
             public const int MSG_VAS_EQ_MARKET_STATUS_PRICE_ANALYSIS_INFO_CNTRL_BCAST = 2;
             public const int MSG_VAS_FAO_TIME_INFO_BCAST = 80007; // the F&O bulk deals' VAS type (042's TERMINAL_USER_FAO_BLOCK_DEAL 8 + 79999, as 181.cs maps them)
             public const int MSG_VAS_PRICECHART_INFO_CNTRL_BCAST = 4;
@@ -2649,7 +2649,7 @@ namespace BriroDor
         }
         public static class eVASMessageType
         {
-            public const int MSG_VAS_ADVANCE_DECLINE_INFO_BCAST = 1;
+            public const int MSG_VAS_ADVANCE_DECLINE_INFO_BCAST = 36; // the window's VAS type (042's TERMINAL_USER_ADVANCE_DECLINES_MSG_CODE), as 183.cs maps it
             public const int MSG_VAS_EQ_AVERAGE_LAST52WEEK_PLAIN = 2;
             public const int MSG_VAS_EQ_MARKET_STATUS_INFO = 3;
             public const int MSG_VAS_TOP10_GAINERS_LOSERS = 4;

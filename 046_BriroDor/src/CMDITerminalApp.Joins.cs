@@ -588,7 +588,7 @@ namespace BriroDor
                                 return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
                             case eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST:
                                 return ConvertBlockDealInfo(f_btMessage, f_nMessageLen);
-                            case 80035:
+                            case eVASCBMessageType.MSG_VAS_ADVANCE_DECLINE_INFO_CNTRL_BCAST:
                                 return ConvertEquityEventInfo(f_btMessage, f_nMessageLen);
                         }
                         break;
@@ -672,7 +672,7 @@ namespace BriroDor
                                 return ConvertEQMultiPriceAnalysisInfo(f_btMessage, f_nMessageLen);
                             case enumVasMessageType.eBSEEQIntradaydBDealCntrlBCastReq:
                                 return ConvertBlockDealInfo(f_btMessage, f_nMessageLen);
-                            case 80035:
+                            case eVASCBMessageType.MSG_VAS_ADVANCE_DECLINE_INFO_CNTRL_BCAST:
                                 return ConvertEquityEventInfo(f_btMessage, f_nMessageLen);
                             case enumBSE.INFOFEED_BC_MARKETPICTURE:
                             {

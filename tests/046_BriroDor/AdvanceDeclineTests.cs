@@ -11,7 +11,8 @@ namespace Tests.BriroDor
     // A class of its own (a process of its own in test.sh).
     public class AdvanceDeclineTests
     {
-        // The exchange picked: the window shows the counts (the example feed's line), then those of a line appended.
+        // The exchange picked: the window shows the counts (the example feed's line), then those of a line appended; the
+        // window closed, the feed log shows its delete.
         [Theory]
         [InlineData("NSE", "Blank,EQ,BE,TOTAL", "Advances 820 40 1100,Declines 610 22 900,Unchanged 15  20",
             "NSEADVDEC|EventId=1|Message=NSE%7CALL:A=1180%09D=870%09U=22%7CEQ:A=900%09D=580%09U=12%7CBE:A=44%09D=20%09U=0%7C",
@@ -42,6 +43,8 @@ namespace Tests.BriroDor
                     FeedTests.WaitFor(() => objShown() == f_strShown, 20000);
                     System.IO.File.AppendAllText(objTerminal.TouchlinesFile, f_strLine + "\n");
                     FeedTests.WaitFor(() => objShown() == f_strThen, 20000);
+                    objWindow.Close();
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" unsubscribed BULKDEAL|" + (f_strExchange == "NSE" ? 4 : 3) + "|1|80035|1")); }, 20000);
                 }
             }
             finally
