@@ -40,6 +40,12 @@ namespace BriroDor
 				SendBulkDealDataToAllActiveWindows((CTickerPlantFAOBlockDealInfo)f_objresultStructure);
 				return;
 			}
+			// an advance/declines event (class code 36, the VAS type the window subscribes with) goes to the advance/declines windows
+			if (f_objresultStructure is CTickerPlantEventTracker && f_objresultStructure.GetMsgCode() == (int)CGlobalConstants.TerminalVASMessageTypes.TERMINAL_USER_ADVANCE_DECLINES_MSG_CODE)
+			{
+				SendAdvanceDeclinesDataToAllActiveWindows(f_objresultStructure);
+				return;
+			}
 			// a Market EYE event (equity, index or F&O) goes to the event trackers and the profile based market eyes
 			if (f_objresultStructure is CTickerPlantEventTracker || f_objresultStructure is CTickerPlantEventTrackerEquityIndex || f_objresultStructure is CTickerPlantEventTrackerFAO)
 			{

@@ -523,7 +523,7 @@ namespace BriroDor
             switch (f_nMsgCode)
             {
                 case 80001: case 80002: case 80003: case 80004: case 80005: case 80006: case 80013: case 80036: case 80037:
-                case 80038: case 80039: case 80041: case 80044: case 80045: case 80048: case 80049:
+                case 80038: case 80039: case 80041: case 80044: case 80045: case 80048: case 80049: case 80035:
                 {
                     tagInfoFeedEquityEventInfo l_stInfo = new tagInfoFeedEquityEventInfo();
                     CTickerPlantEventTracker l_objMessage = new CTickerPlantEventTracker();
