@@ -282,6 +282,8 @@ namespace Tests.BriroDor
                         File.Delete(strFile);
                         FormFields.Get<Button>(objDialog, "m_BtnSave").PerformClick();
                         FeedTests.WaitFor(() => File.Exists(strFile) && File.ReadAllText(strFile).Contains("BASE_MKT_CAPITAL") || objBoxes.Texts.Any(t => t.Contains("does not contain data")), 30000);
+                        // the saved index is offered again in the profile list, read from the user's Custom Index folder
+                        Assert.Contains("IDX1", FormFields.Get<ComboBox>(objDialog, "m_ComboProfile").Items.Cast<object>());
                         objDialog.Close();
                     });
                     Assert.DoesNotContain(objBoxes.Texts, t => t.Contains("does not contain data"));

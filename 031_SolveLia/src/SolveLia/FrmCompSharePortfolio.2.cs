@@ -249,7 +249,7 @@ namespace TickerPlant_UI
 
             m_ComboProfile.Items.Clear();
             m_ComboProfile.Items.Add("NEW");
-            foreach (string strFile in System.IO.Directory.GetFiles(m_strPortFolioFolderPath))
+            foreach (string strFile in System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(m_strPortFolioFolderPath), System.IO.Path.GetFileName(m_strPortFolioFolderPath.TrimEnd('\\')) + "\\*"))
             {
                 string[] strTempNamePart = null;
                 string strTempFileName = "";
