@@ -144,13 +144,14 @@ namespace TickerPlant_Common
         public const string LORVADEX_INSTRUMENT_TYPE_CCIL_RBI_NDS_OM = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_RBI_NDS_OM;
 
         // Instrument types of the arbitrage watch's keys, as the feed numbers them within a segment (InstrumentType above):
-        // NSE/BSE cash 1, NSE stock and index futures 2, currency futures 1 (MCX-SX, NSE currency); on the TP contributors'
+        // NSE/BSE cash 1, NSE stock futures 2, the MCX and NCDEX futures 1 (the watch's MCX and NCDEX cases name them FUTIDX),
+        // currency futures 1 (MCX-SX, NSE currency); on the TP contributors'
         // segment the spot 1 and the forward 2 (CTPContributorsConstants.TP_INSTRUMENT_TYPE_INDEX_FORWARD).
         public enum InstrumentTypes
         {
             CAPITAL_MKT = 1,
             FUTSTK = 2,
-            FUTIDX = 2,
+            FUTIDX = 1,
             FUTCUR = 1,
             SPOT_ME = 1,
             FWD_ME = 2
@@ -370,7 +371,8 @@ namespace TickerPlant_Common
             nCurrent = 1,
             nNext = 2,
             nFar = 3,
-            NSE_MCX_NCDEX_NEAR_MONTH = 1,
+            // 046's arbitrage legs (ProcessArbitrageWatchKey): current 1, near 2, next 3, the live expiries' index 0, 1, 2
+            NSE_MCX_NCDEX_NEAR_MONTH = 2,
             NSE_MCX_NCDEX_CURR_MONTH = 1,
             FUTURES = 50,
             NEARFUTURE = 1,
@@ -397,7 +399,7 @@ namespace TickerPlant_Common
             CONTRACT_SERIAL = 51,
             AVG = 52,
             CONTRACT_TYPE_CURENT_MON = 1,
-            NSE_MCX_NCDEX_NEXT_MONTH = 2,
+            NSE_MCX_NCDEX_NEXT_MONTH = 3,
             INDEX_FUTURES = 53,
             SINGLE_STOCK_FUTURES = 54,
             OPTIONS = 55,
