@@ -16,7 +16,9 @@ namespace BriroDor
         public const int CBOT_INDEX_MESSAGE = 7;
         public const int NCX_MESSAGE = 8;
         public const int DGCX_FAO_MESSAGE = 9;
-        public const int MCX_Message = 10;
+        // The quick watch bar's expiry lookup (314.cs) hands it to GetExpiryDate and FillExpiryDate (315.cs), which take MCX
+        // as CCommonGlobalVariables.LORVADEX_MCX.
+        public const int MCX_Message = TickerPlant_Common.CCommonGlobalVariables.LORVADEX_MCX;
         public const int UCX_MESSAGE = 11;
         public const int DCE_Message = 12;
         public const int NMCE_Message = 13;

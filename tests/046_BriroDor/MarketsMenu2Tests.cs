@@ -65,6 +65,22 @@ namespace Tests.BriroDor
             });
         }
 
+        // The quick watch bar's MCX, F&O, FUTCOM and GOLD: its expiry list offers GOLD's two months (the shipped MCX master's).
+        [Fact]
+        public void QuickWatchBarListsGoldsExpiries()
+        {
+            WithTerminal(objTerminal =>
+            {
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "MCX";
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrument").SelectedItem = "FUTCOM";
+                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "GOLD");
+                Application.DoEvents();
+                Assert.Equal(new[] { " -SELECT- ", "31 JAN 2027", "28 FEB 2027" },
+                    FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExpiryDate").Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            });
+        }
+
         // Markets > Charts > Expired Contract Chart: GOLD picked in its symbol search opens the contract's chart, titled with
         // the contract, with the data its request asks (ReportData/Data_264_2.xml).
         [Fact]
