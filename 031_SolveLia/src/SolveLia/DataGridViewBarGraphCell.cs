@@ -52,7 +52,7 @@ namespace TickerPlant_UI
 
                 long maxValue = a_objOwnerColumn.MaxValue;
 
-                Font BarFont = a_objOwnerColumn.InheritedStyle.Font;
+                Font BarFont = cellStyle.Font;
 
                 // Declare the width of the percent label
                 SizeF sizeW = graphics.MeasureString(maxValue + "% ", BarFont);
@@ -95,7 +95,7 @@ namespace TickerPlant_UI
                 if (((cellState & DataGridViewElementStates.Selected) ==
                         DataGridViewElementStates.Selected))
                 {
-                    Selectioncolor = a_objOwnerColumn.InheritedStyle.SelectionForeColor;
+                    Selectioncolor = cellStyle.SelectionForeColor;
                 }
                 //Draw the percent label.
                 using (SolidBrush b = new SolidBrush(Selectioncolor)) 

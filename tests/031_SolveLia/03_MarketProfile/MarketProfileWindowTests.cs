@@ -16,7 +16,7 @@ namespace Tests.SolveLia.MarketProfile
     // the user is not entitled to.
     public class MarketProfileWindowTests
     {
-        private static DataSet Reply(DateTime f_dtLastUpdate)
+        internal static DataSet Reply(DateTime f_dtLastUpdate)
         {
             DataSet objDataSet = new DataSet();
             DataTable objRanges = objDataSet.Tables.Add("Ranges");
