@@ -56,12 +56,12 @@ namespace Tests.BriroDor
                 // the row's cells under the chosen fields, as the watch shows them
                 Func<string> objRow = () =>
                 {
-                    m_stSubitem[] arrCells = objWatch.m_objMarketPictureHashforOwnerDraw["234230|1"] as m_stSubitem[];
+                    m_stSubitem[] arrCells = objWatch.m_objMarketPictureHashforOwnerDraw["234230|114"] as m_stSubitem[];
                     return string.Join(" ", FIELDS.Select(f => arrCells == null ? "" : (arrCells[objWatch.MarketWatchListView.Columns.Cast<ColumnHeader>().Single(c => c.Text == f).Index].text ?? "").Trim()));
                 };
                 FeedTests.WaitFor(() => objRow().Contains("76450.00"), 20000);
                 Assert.Equal("GOLD 76123.00 76450.00 -327.00", objRow());
-                System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "MCX|FTCode=234230|IdentifierOfTheUnderlying=1|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1803772800|MCXStrikePrice=0|MCXLastTradedRate=7660000|InfoFeedMCXOHLC.MCXCloseRate=7660000\n");
+                System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "MCX|FTCode=234230|IdentifierOfTheUnderlying=114|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1803772800|MCXStrikePrice=0|MCXLastTradedRate=7660000|InfoFeedMCXOHLC.MCXCloseRate=7660000\n");
                 FeedTests.WaitFor(() => objRow() == "GOLD 76123.00 76600.00 -477.00", 20000);
             }
         }

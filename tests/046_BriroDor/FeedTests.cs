@@ -327,7 +327,7 @@ namespace Tests.BriroDor
         [Fact]
         public void SymbolSearchAddsTheNearMonthOfAnMCXFutureWithTheFeedsTouchlines()
         {
-            const string GOLD_KEY = "2|1|234230|1|1801353600|0|XX";
+            const string GOLD_KEY = "2|1|234230|114|1801353600|0|XX";
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
             using (Terminal objTerminal = new Terminal())
@@ -344,7 +344,7 @@ namespace Tests.BriroDor
                 m_stSubitem[] arrRow = (m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[GOLD_KEY];
                 Assert.Equal(new[] { "GOLD", "GOLD 31JAN2027" }, new[] { arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_POS].text,
                     arrRow[objWatch.m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_INFO_POS].text.Trim() });
-                File.AppendAllText(objTerminal.TouchlinesFile, "MCX|FTCode=234230|IdentifierOfTheUnderlying=1|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1801353600|" +
+                File.AppendAllText(objTerminal.TouchlinesFile, "MCX|FTCode=234230|IdentifierOfTheUnderlying=114|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1801353600|" +
                     "MCXStrikePrice=0|MCXPreviousCloseRate=7590000|InfoFeedMCXOHLC.MCXCloseRate=7625000\n");
                 WaitFor(() => ((m_stSubitem[])objWatch.m_objMarketPictureHashforOwnerDraw[GOLD_KEY])[nLTP].text == "76250.00", 20000);
             }
@@ -355,7 +355,7 @@ namespace Tests.BriroDor
         [Fact]
         public void TwoMarketWatchesShowOnlyTheirOwnScripsWhenTouchlinesArrive()
         {
-            const string GOLD_KEY = "2|1|234230|1|1801353600|0|XX";
+            const string GOLD_KEY = "2|1|234230|114|1801353600|0|XX";
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
             using (Terminal objTerminal = new Terminal())
@@ -376,7 +376,7 @@ namespace Tests.BriroDor
                 WaitFor(() => objLTP(objSecond, GOLD_KEY) == "76123.00", 20000);
                 File.AppendAllText(objTerminal.TouchlinesFile,
                     "NSEEQ|FTCode=2885|Symbol=RELIANCE|Series=EQ|MarketType=N|PreviousClosePrice=243000|InfoFeedNSEEQOHLC.ClosingPrice=246000\n" +
-                    "MCX|FTCode=234230|IdentifierOfTheUnderlying=1|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1801353600|" +
+                    "MCX|FTCode=234230|IdentifierOfTheUnderlying=114|MCXSymbol=GOLD|MCXOptionType=XX|MCXContractExpiry=1801353600|" +
                     "MCXStrikePrice=0|MCXPreviousCloseRate=7590000|InfoFeedMCXOHLC.MCXCloseRate=7625000\n");
                 WaitFor(() => objLTP(objFirst, RELIANCE_KEY) == "2460.00" && objLTP(objSecond, GOLD_KEY) == "76250.00", 20000);
                 ListView objFirstRows = FormFields.Get<ListView>(objFirst, "m_ListViewControl");

@@ -11,7 +11,7 @@ namespace Tests.BriroDor
     // (FeedTests.LogOnWithTheExampleFeed); menus are clicked, and the dialogs they open answered, as a user does.
     public class MarketsMenuTests
     {
-        private const string GOLD_NEAR_KEY = "2|1|234230|1|1801353600|0|XX";
+        private const string GOLD_NEAR_KEY = "2|1|234230|114|1801353600|0|XX";
 
         // Clicks the menu item; the modal dialog that it opens is answered by f_objAnswer, from a timer.
         private static void Click(Form f_objApp, string f_strMenuItem, Action<Form> f_objAnswer)

@@ -132,7 +132,7 @@ namespace Tests.SolveLia.MarketDepth
             objMCX.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
             objMCX.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
             objMCX.m_nFTCode = 234230;
-            objMCX.m_nIdentifierOfTheUnderlying = 1;
+            objMCX.m_nIdentifierOfTheUnderlying = 114;
             objMCX.m_nMCXContractExpiry = 1801353600;
             Encoding.ASCII.GetBytes("XX").CopyTo(objMCX.m_btMCXOptionType, 0);
             Encoding.ASCII.GetBytes("GOLD").CopyTo(objMCX.m_btMCXSymbol, 0);
