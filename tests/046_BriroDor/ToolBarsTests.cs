@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
@@ -39,6 +40,32 @@ namespace Tests.BriroDor
             finally
             {
                 WorkSpaceTests.DeleteUserEntries("Preferences.dat");
+            }
+        }
+
+        // View > NewsTicker (full): the ticker asks the news service for the flare news (segment 17) and types their
+        // latest headline into its bar.
+        [Fact]
+        public void NewsTickerShowsTheServedFlareNews()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_ToolStripMenuItemNewsTicker").PerformClick();
+                    Assert.True(FormFields.Get<ToolStrip>(objTerminal.App, "m_ToolStripNewsTickerTools").Visible);
+                    ToolStripLabel objLabel = FormFields.Get<ToolStripLabel>(objTerminal.App, "m_LabelNewsTicker");
+                    FeedTests.WaitFor(() => objLabel.Text == "Flash: RBI keeps repo rate unchanged at 6.25 per cent", 20000);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
             }
         }
     }
