@@ -308,5 +308,46 @@ namespace Tests.BriroDor
             // The tool bar's touchline step for it (its subscription, sent next, needs the feed's connection).
             Assert.Equal((short)0, FormFields.Call(m_objMain.App, "ProcessTPContributorFOREXSpotTouchlineScrip", null, 6069, System.Text.Encoding.ASCII.GetBytes("USDINRCOMP")));
         }
+
+        // Tools > Bond Sensitivity Analysis > Search (the calculator's search, 046's l_objBondSearch_GetSearchWindow): with the
+        // exchange ALL, the CCIL NDS-OM bonds of CCILRBINDSOMScripMaster whose ISIN has a schedule in BondScheduleInfo; the
+        // key of the bond added is one that the calculator's check (IsBondSensitivityKeyExist) finds.
+        [Fact]
+        public void BondSearchListsTheShippedBondsAndAddsOneTheCalculatorKnows()
+        {
+            string[] arrShown = null;
+            System.Collections.ArrayList objKeys = new System.Collections.ArrayList();
+            EventHandler objIdle = null;
+            objIdle = delegate
+            {
+                TickerPlant_UI.FrmBondSearch objSearch = Application.OpenForms.Cast().OfType<TickerPlant_UI.FrmBondSearch>().FirstOrDefault();
+                if (objSearch == null || !objSearch.Visible)
+                {
+                    return;
+                }
+                Application.Idle -= objIdle;
+                FormFields.Call(objSearch, "m_btnSearch_Click", null, EventArgs.Empty);
+                DataGridView objGrid = FormFields.Get<DataGridView>(objSearch, "m_dgvGridView");
+                arrShown = objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Exch."].Value + " " + r.Cells["ISIN"].Value + " " + r.Cells["Desc."].Value).ToArray();
+                if (objGrid.Rows.Count > 0)
+                {
+                    objSearch.m_objKeyList.Add(Convert.ToString(objGrid.Rows[0].Cells["Key"].Value));
+                }
+                FormFields.Call(objSearch, "m_btnAdd_Click", null, EventArgs.Empty);
+            };
+            Application.Idle += objIdle;
+            object[] arrArgs = { 0, objKeys };
+            using (new MessageBoxCatcher())
+            {
+                FormFields.Call(m_objMain.App, "l_objBondSearch_GetSearchWindow", arrArgs);
+            }
+            Application.Idle -= objIdle;
+            Assert.Equal(new[] { "CCIL IN0020230085 07.18 GS 2033", "CCIL IN0020240019 07.10 GS 2034", "CCIL IN2220240157 07.45 MH SDL 2035" }, arrShown);
+            string strKey = (string)((System.Collections.ArrayList)arrArgs[1])[0];
+            Assert.Equal("24|1|5611|IN0020230085|CGXX|T1XX|07.18 GS 2033|CONT|RGLR|P", strKey);
+            object[] arrCheck = { strKey, false };
+            FormFields.Call(m_objMain.App, "IsBondSensitivityKeyExist", arrCheck);
+            Assert.True((bool)arrCheck[1]);
+        }
     }
 }
