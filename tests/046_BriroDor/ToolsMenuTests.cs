@@ -57,5 +57,41 @@ namespace Tests.BriroDor
                 Assert.Equal(new[] { "GOLD GC 5001" }, objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["FT Code"].Value).ToArray());
             }
         }
+
+        // Tools > DashBoard, SMA-21 ticked, RELIANCE dropped on it (046's drag-drop handler): the data web service's price
+        // history for it (251, segment 1, ReportData's data set for its criteria) makes the candles of each period, and each
+        // period counts its last close against its 21-candle average: bullish or bearish.
+        [Fact]
+        public void DashBoardCountsTheServedHistorysSignals()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new System.Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "dashBoardToolStripMenuItem").PerformClick();
+                    FrmDashBoard objDashBoard = objTerminal.App.MdiChildren.OfType<FrmDashBoard>().Single();
+                    CheckedListBox objSchemes = FormFields.Get<CheckedListBox>(FormFields.Get<Control>(objDashBoard, "m_TPComboBoxSelectScheme"), "m_objCheckedListBox");
+                    objSchemes.SelectedIndex = objSchemes.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == "SMA-21");
+                    objSchemes.SetItemChecked(objSchemes.SelectedIndex, true);
+                    FormFields.Call(objTerminal.App, "l_objFrmDashBoard_m_EvntProcessDashBoardOnDragDrop", objDashBoard, "4|1|2885|EQ|N", 0);
+                    DataGridView objPeriods = FormFields.Get<DataGridView>(objDashBoard, "m_dgvGridViewBearish_Bullish");
+                    System.Func<string, string[]> objCounts = c => objPeriods.Rows.Cast<DataGridViewRow>().Select(r => System.Convert.ToString(((System.Data.DataRowView)r.DataBoundItem)[c])).ToArray();
+                    FeedTests.WaitFor(() => objCounts(CUIConstants.TERMINAL_COLUMN_BULLISH).Count(c => c == "1") == 5, 20000);
+                    // the last close, 2449.46, is below the 5 and 10 minute candles' averages (2452.62, 2450.28) and above the longer ones'
+                    Assert.Equal(new[] { "", "", "1", "1", "1", "1", "1" }, objCounts(CUIConstants.TERMINAL_COLUMN_BULLISH));
+                    Assert.Equal(new[] { "1", "1", "", "", "", "", "" }, objCounts(CUIConstants.TERMINAL_COLUMN_BEARISH));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
     }
 }
