@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TickerPlant_UI;
@@ -55,6 +58,64 @@ namespace Tests.BriroDor
                 FormFields.Get<Button>(objCurve, "m_BtnApply").PerformClick();
                 DataGridView objGrid = FormFields.Get<DataGridView>(objCurve, "m_dgvGridView");
                 Assert.Equal(new[] { "GOLD GC 5001" }, objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["FT Code"].Value).ToArray());
+            }
+        }
+            // Tools > Calculators > Derivative Pricer: an IRS in INR on 1 crore, receiving 7 % and paying 6.5 % annually, dealt
+        // and valued on 01-DEC-2026 for one year (ACT/365), computed: the served MIFOR curves of that day value both legs
+        // through the risk library (the receiving leg near +1.0e7 above the paying one's -1.0e7), and the curves are shown.
+        [Fact]
+        public void DerivativePricerValuesAnIRSFromTheServedCurves()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (CalendarPicker objPicker = new CalendarPicker())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    // the pricer's privileges (its window's check), which users.txt's FULL holds and the example feed's full lacks
+                    foreach (string strKey in new[] { "19|25", "47|5", "26|2" })
+                        CUIFunctions.m_objUserPrivilegesHash[strKey] = "0";
+                    ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemDerivativePricer");
+                    for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                        objMenu.Enabled = objMenu.Visible = true;
+                    objItem.PerformClick();
+                    FrmDerivativePricer objWindow = objTerminal.App.MdiChildren.OfType<FrmDerivativePricer>().Single();
+                    DateTime dtDay = new DateTime(2026, 12, 1);
+                    FormFields.Get<TextBox>(objWindow, "m_txtDealID").Text = "IRS1";
+                    FormFields.Get<ComboBox>(objWindow, "m_comboDealType").SelectedItem = "IRS";
+                    objPicker.Dates.Enqueue(dtDay);
+                    WindowDriver.Click(objWindow, "m_TickerbtnDealDate");
+                    objPicker.Dates.Enqueue(dtDay);
+                    WindowDriver.Click(objWindow, "m_TickerbtnIssueDate");
+                    objPicker.Dates.Enqueue(dtDay.AddYears(1));
+                    WindowDriver.Click(objWindow, "m_TickerbtnMaturityDate");
+                    FormFields.Get<ComboBox>(objWindow, "m_ComboReceivingCurrencyCode").SelectedItem = "INR";
+                    foreach (string strLeg in new[] { "Paying", "Receiving" })
+                    {
+                        FormFields.Get<TextBox>(objWindow, "m_txt" + strLeg + "NotionalAmt").Text = "10000000";
+                        FormFields.Get<ComboBox>(objWindow, "m_Combo" + strLeg + "CPNFreq").SelectedItem = "Annually";
+                        FormFields.Get<ComboBox>(objWindow, "m_combo" + strLeg + "Tenor").SelectedItem = "ACT/365";
+                    }
+                    FormFields.Get<TextBox>(objWindow, "m_txtReceivingLegIntRate").Text = "7";
+                    FormFields.Get<TextBox>(objWindow, "m_txtPayingLegIntRate").Text = "6.5";
+                    WindowDriver.Click(objWindow, "m_btnCompute");
+                    DataGridView objValues = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    WindowDriver.Wait(() => objValues.DataSource is DataTable && ((DataTable)objValues.DataSource).Rows.Count == 2);
+                    double[] arrValues = objValues.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDouble(r.Cells["dblMarketValue"].Value)).ToArray();
+                    Assert.InRange(arrValues[0], 9.9e6, 1.01e7);
+                    Assert.InRange(arrValues[1], -1.0e7, -9.8e6);
+                    Assert.True(arrValues[0] + arrValues[1] > 0);
+                    Assert.Equal(5, FormFields.Get<DataGridView>(objWindow, "m_dgvGridViewReceivingCurve").Rows.Count);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
             }
         }
     }
