@@ -158,7 +158,8 @@ namespace TickerPlant_Common
         public const int LORVADEX_NSE_INDEX = 21;
         public const int LORVADEX_NCEX = 22;
         public const int LORVADEX_NMCE = 23;
-        public const int LORVADEX_BSE_EQUITY = 24;
+        // the NSE F&O expiry lookup's case in GetExpiryDate (315.cs), handed TickerPlantMessageConstants.NSEFAO_Message
+        public const int LORVADEX_BSE_EQUITY = LORVADEX_NSE_INDEX;
         public const int LORVADEX_SGX = 25;
         public const int LORVADEX_NCDEX_SPOT = 26;
         public const int LORVADEX_FORWARD = 27;

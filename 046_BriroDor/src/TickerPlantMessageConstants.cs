@@ -12,7 +12,10 @@ namespace BriroDor
         public const int MCXSE_EXPIRY_LIST_MESSAGE = 3;
         public const int CME_MESSAGE = 4;
         public const int NCDEX_Message = 5;
-        public const int NSEFAO_Message = 6;
+        // The quick watch bar's NSE F&O and SPREAD expiries (314.cs): GetExpiryDate (315.cs) looks NSE's contracts up under
+        // CCommonGlobalVariables.LORVADEX_BSE_EQUITY and FillExpiryDate shows them (NEAR/NEXT/FAR, spreads) under
+        // LORVADEX_NSE_INDEX, one value.
+        public const int NSEFAO_Message = TickerPlant_Common.CCommonGlobalVariables.LORVADEX_NSE_INDEX;
         public const int CBOT_INDEX_MESSAGE = 7;
         public const int NCX_MESSAGE = 8;
         public const int DGCX_FAO_MESSAGE = 9;

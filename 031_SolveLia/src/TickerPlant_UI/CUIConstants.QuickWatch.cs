@@ -15,9 +15,9 @@ namespace TickerPlant_UI
         public const string LORVADEX_INSTRUMENT_FIELD_ID_FUTCOM = TickerPlant_Common.CTerminalConstants.LORVADEX_INSTRUMENT_MCX_FUTCOM;
         public const string LORVADEX_INSTRUMENT_FIELD_ID_OPT_CURR = "OPTCUR";
 
-        // The instrument type of a BSE equity quick-watch request that asks for spread expiries by instrument type
-        // (CMDITerminalApp.315.cs): no file gives it; 0, no index.
-        public const int LORVADEX_INSTRUMENT_NONE_INDEX = 0;
+        // The instrument type of a quick-watch request that asks for spread expiries by instrument type
+        // (CMDITerminalApp.315.cs, NSE's spread lookup): 8, as the quick watch's NSE SPREAD branch hands it (314.cs; F&O 0).
+        public const int LORVADEX_INSTRUMENT_NONE_INDEX = 8;
 
         // The instrument types of the get-quote chart's key (CMDITerminalApp.2.cs): NDS-OM the CCIL NDS-OM
         // instrument (1, ENUM_CCIL_INSTRUMENTTYPE); no file gives the others: distinct.
