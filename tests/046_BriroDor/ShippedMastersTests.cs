@@ -342,7 +342,8 @@ namespace Tests.BriroDor
                 FormFields.Call(m_objMain.App, "l_objBondSearch_GetSearchWindow", arrArgs);
             }
             Application.Idle -= objIdle;
-            Assert.Equal(new[] { "CCIL IN0020230085 07.18 GS 2033", "CCIL IN0020240019 07.10 GS 2034", "CCIL IN2220240157 07.45 MH SDL 2035" }, arrShown);
+            // the shipped CCIL bonds (a FIMMDA master that OleDb's tests leave in the startup folder may add its own)
+            Assert.Equal(new[] { "CCIL IN0020230085 07.18 GS 2033", "CCIL IN0020240019 07.10 GS 2034", "CCIL IN2220240157 07.45 MH SDL 2035" }, arrShown.Where(s => s.StartsWith("CCIL ")));
             string strKey = (string)((System.Collections.ArrayList)arrArgs[1])[0];
             Assert.Equal("24|1|5611|IN0020230085|CGXX|T1XX|07.18 GS 2033|CONT|RGLR|P", strKey);
             object[] arrCheck = { strKey, false };
