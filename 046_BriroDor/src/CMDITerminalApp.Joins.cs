@@ -517,7 +517,8 @@ namespace BriroDor
         }
 
         // a Market EYE event (181.cs ProcessEventTrackerCntrlBCast: its VAS type, the window's code mapped to 80000 and up, is the
-        // broadcast's code) on any segment: equity, index or F&O by that code, as 042's converters take it (they give back the window's code)
+        // broadcast's code) on any segment: equity, index or F&O by that code, as 042's converters take it (they give back the window's code);
+        // an advance/declines event (183.cs ProcessEQAdvanceDeclinesCntrlBCast, VAS type 80035) is an equity event
         private CGeneralMessage ConvertEventTrackerInfo(byte[] f_btMessage, int f_nMessageLen, int f_nMsgCode)
         {
             switch (f_nMsgCode)
