@@ -656,6 +656,16 @@ namespace BriroDor
                                     return l_objMessage;
                                 }
                             }
+                            case (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEAOAdditionalMsgCode.INFOFEED_USER_NSE_FAO_ADDITIONAL_INFO_MSG_CODE:
+                            {
+                                // a contract's details: stored, so that the conversion of its touchlines above takes its symbol and
+                                // previous open interest from them (CallBackOnMainThread has no case for the code)
+                                TickerPlant_NSE.CTickerPlantNSEFAOAdditional l_objMessage = new TickerPlant_NSE.CTickerPlantNSEFAOAdditional();
+                                TickerPlant_NSE.tagInfoFeedNSEFAOAdditionalInfo l_stInfo = new TickerPlant_NSE.tagInfoFeedNSEFAOAdditionalInfo();
+                                if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objNSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)
+                                    || -1 == m_objNSEDataInfo.AddNSEFAOAdditionalInfo(l_objMessage)) return null;
+                                return l_objMessage;
+                            }
                         }
                         break;
                     case 4:

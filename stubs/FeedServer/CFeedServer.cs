@@ -20,7 +20,7 @@
 //   refuse|unknown|ERRORCODE|REPLYTEXT     refuse|password|ERRORCODE|REPLYTEXT
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
-//   before its touchlines), NSEFAO or NSEFAOOI (an NSE F&O contract's open interest, sent before its touchlines), BSEEQ,
+//   before its touchlines), NSEFAO, NSEFAOOI or NSEFAODETAILS (an NSE F&O contract's open interest or details, sent before its touchlines), BSEEQ,
 //   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, TPCFWD, INTLFXSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEVENT and BSEEVENT, NSEINDEXEVENT and BSEINDEXEVENT, NSEFAOEVENT and MCXEVENT (a Market EYE event,
 //   tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo, tagInfoFeedFAOEventInfo: by InfoFeedMsgHeader.MsgCode, the event's VAS type, and EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), NSEADVDEC and BSEADVDEC (an advance/declines
@@ -28,7 +28,7 @@
 //   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i] (%XX in a value: the character of hex code XX, %7C a '|'); a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
-//   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI): FTCode, Instrument,
+//   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI, DETAILS): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
 //   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT, TPCFWD: FTCode, CompositeSymbol; INTLFXSPOT: FTCode, ExchangeSymbol;
 //   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
@@ -170,6 +170,22 @@ namespace FeedServer
                 m_nSegmentId = 4, m_nInstrumentType = 2,
                 m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEFAOMsgCode.INFOFEED_NSEFAO_OPEN_INTEREST_INFO_MSG_CODE,
                 m_strKeepOrder = new string[0],
+                m_bDetails = true
+            },
+            // The same NSE F&O contracts' details, whose symbol and previous open interest the terminal's NSE store puts on the
+            // contract's touchlines (057 CNSEFAOTouchlineInfo.ConvertStructToClassInfo; the option windows' OI columns stay blank
+            // without it): the feed's INFOFEED_USER_NSE_FAO_ADDITIONAL_INFO_MSG_CODE (90004), tagInfoFeedNSEFAOAdditionalInfo
+            // (057); CNetworkToHostConversion.13.cs leaves the fields below in the order they come.
+            new CFeedExchange
+            {
+                m_strName = "NSEFAODETAILS", m_strKeyName = "NSEFAO",
+                m_nRequestSegmentId = 4, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOCntrlBCastReqMsg), m_strRecordsField = "NSEFAOProfileReq",
+                m_nAddCodes = new int[] { 10012, 10306 }, m_nDeleteCodes = new int[] { 10013, 10307 },
+                m_objTouchlineType = typeof(TickerPlant_NSE.tagInfoFeedNSEFAOAdditionalInfo),
+                m_nSegmentId = 4, m_nInstrumentType = 2,
+                m_nMsgCode = (int)TickerPlant_NSE.CNSEConstants.InfoFeedNSEAOAdditionalMsgCode.INFOFEED_USER_NSE_FAO_ADDITIONAL_INFO_MSG_CODE,
+                m_strKeepOrder = new string[] { "PrevWAP", "PrevSettlementPrice", "PrevNoOfTrades", "WeekTotalTradedQty", "WeekTotalTradeValue", "WeekClosePrice" },
                 m_bDetails = true
             },
             // CMDITerminalApp.142.cs ProcessBSECntrlBCast / ProcessBSEEQDelBCastRequest: BSE equity, segment and instrument
@@ -627,7 +643,7 @@ namespace FeedServer
         private static readonly object s_objLock = new object();
         private static readonly List<CFeedSession> s_objSessions = new List<CFeedSession>();
         private static readonly Dictionary<string, byte[]> s_objLastTouchline = new Dictionary<string, byte[]>();
-        private static readonly Dictionary<string, byte[]> s_objLastDetails = new Dictionary<string, byte[]>();
+        private static readonly Dictionary<string, Dictionary<string, byte[]>> s_objLastDetails = new Dictionary<string, Dictionary<string, byte[]>>();   // by scrip, then by kind
 
         // A line of the server's log on the console, with the time.
         internal static void Log(string f_strText)
@@ -857,8 +873,9 @@ namespace FeedServer
                     {
                         f_objSession.m_objSubscribed.Add(l_strKey);
                         byte[] l_btTouchline;
-                        if (s_objLastDetails.TryGetValue(l_strKey, out l_btTouchline))
-                            l_objReplies.Add(l_btTouchline);
+                        Dictionary<string, byte[]> l_objDetails;
+                        if (s_objLastDetails.TryGetValue(l_strKey, out l_objDetails))
+                            l_objReplies.AddRange(l_objDetails.Values);
                         if (s_objLastTouchline.TryGetValue(l_strKey, out l_btTouchline))
                             l_objReplies.Add(l_btTouchline);
                     }
@@ -907,7 +924,12 @@ namespace FeedServer
                 List<CFeedSession> l_objSubscribers = new List<CFeedSession>();
                 lock (s_objLock)
                 {
-                    (l_objExchange.m_bDetails ? s_objLastDetails : s_objLastTouchline)[l_strKey] = l_btTouchline;
+                    if (!l_objExchange.m_bDetails)
+                        s_objLastTouchline[l_strKey] = l_btTouchline;
+                    else if (!s_objLastDetails.ContainsKey(l_strKey))
+                        s_objLastDetails[l_strKey] = new Dictionary<string, byte[]> { { l_objExchange.m_strName, l_btTouchline } };
+                    else
+                        s_objLastDetails[l_strKey][l_objExchange.m_strName] = l_btTouchline;
                     foreach (CFeedSession l_objSession in s_objSessions)
                         if (l_objSession.m_objSubscribed.Contains(l_strKey))
                             l_objSubscribers.Add(l_objSession);

@@ -174,7 +174,8 @@ namespace Tests.BriroDor
 
         // Markets -> Option Chain, NSE OPTSTK RELIANCE, its expiry and gap 50 applied: the chain at the money that the data
         // web service serves (code 305, segment 4: table 0 the calls, table 1 the puts), each strike's call and put with
-        // the feed's price and volume and the volatility and greeks solved from them and RELIANCE's spot.
+        // the feed's price and volume and the volatility and greeks solved from them and RELIANCE's spot, and its open
+        // interest.
         [Fact]
         public void OptionChainShowsEachStrikesCallAndPutFromTheFeed()
         {
@@ -205,6 +206,11 @@ namespace Tests.BriroDor
                     Assert.InRange(Convert.ToDouble(objCall.Cells["NIMPLIED_VOLATILITY"].Value), 0.2, 0.4);
                     Assert.InRange(Convert.ToDouble(objCall.Cells["NDELTA"].Value), 0.5, 0.8);
                     Assert.InRange(Convert.ToDouble(objPut.Cells["NDELTA"].Value), -0.5, -0.2);
+                    // each contract's open interest, which its touchline keeps where the contract's details give a previous OI
+                    Func<string, string> objOpenInterest = g => string.Join(" ", FormFields.Get<DataGridView>(objWindow, g).Rows.Cast<DataGridViewRow>()
+                        .Select(r => Convert.ToString(r.Cells["nOpenInterest"].Value)));
+                    Assert.Equal("182500 245000 210500", objOpenInterest("m_dgvGridView_Call"));
+                    Assert.Equal("96000 151000 88500", objOpenInterest("m_dgvGridView_Put"));
                 }
             }
             finally
