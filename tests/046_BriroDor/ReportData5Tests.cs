@@ -69,23 +69,18 @@ namespace Tests.BriroDor
                             Application.DoEvents();
                             Thread.Sleep(20);
                         }
-                        bool bOpenedOnIt = f_strExchange.Equals(objExchange.SelectedItem);
                         objExchange.SelectedItem = f_strExchange;
-                        Button objApply = (Button)objWindow.Controls.Find("m_BtnApply", true).FirstOrDefault();
-                        objApply?.PerformClick();
+                        if (objWindow.Controls.Find("m_BtnApply", true).FirstOrDefault() is Button objApply)
+                        {
+                            objApply.PerformClick();
+                        }
                         Func<string> objShown = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>()
                             .Select(r => string.Join(" ", f_strColumns.Split(',').Select(c => objGrid.Columns.Contains(c) ? Convert.ToString(r.Cells[c].Value) : "-"))));
                         DateTime dtUntil = DateTime.Now.AddSeconds(20);
-                        for (DateTime dtAsk = DateTime.Now.AddSeconds(4); objShown() != f_strRows && DateTime.Now < dtUntil; Thread.Sleep(20))
+                        while (objShown() != f_strRows && DateTime.Now < dtUntil)
                         {
                             Application.DoEvents();
-                            // Opened on that exchange, the window sent its requests side by side (its load's and its
-                            // showing's), which fill one data set: it asks again, as its refresh timer does each minute.
-                            if (bOpenedOnIt && objApply == null && DateTime.Now > dtAsk)
-                            {
-                                dtAsk = DateTime.Now.AddSeconds(4);
-                                objWindow.GetType().GetMethod("FormAndProcessRequest")?.Invoke(objWindow, null);
-                            }
+                            Thread.Sleep(20);
                         }
                         Assert.Equal(f_strRows, objShown());
                     }

@@ -583,8 +583,8 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Becoming visible sends a request and then calls ab.Start only while z is false. Hiding
-        /// always calls ab.Stop.
+        /// Becoming visible sends a request and then calls ab.Start only while fired is false (Load
+        /// sets it: the first request comes from the exchange selection). Hiding always calls ab.Stop.
         /// </summary>
         private void CFrmCommodityUnusualCrashers_VisibleChanged(object sender, EventArgs e)
         {
@@ -592,7 +592,7 @@ namespace TickerPlant_UI
             {
                 if (this.Visible == true)
                 {
-                    if (z == false)
+                    if (fired == false)
                     {
                         FormAndProcessRequest();
                         m_objRefreshTimer.Start();
@@ -602,9 +602,9 @@ namespace TickerPlant_UI
                 {
                     m_objRefreshTimer.Stop();
                 }
-                // z is reset on every visibility change, so a true value suppresses only the next
+                // fired is reset on every visibility change, so a true value suppresses only the next
                 // show.
-                z = false;
+                fired = false;
             }
             catch (Exception)
             { } 

@@ -46,6 +46,9 @@ namespace Tests.SolveLia.Commodity
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 PumpUntil(() => dgvGrid.Rows.Count == 2);
 
+                // One request as it opens: its first showing asks nothing more (a second one, side by side, filled
+                // the same data set).
+                Assert.Single(objRequests);
                 Assert.Equal("MCX", FormFields.Get<ComboBox>(objForm, "m_TPExchangeComboBox").Text);
                 tagInfoFeedRequestStructure stLast = objRequests[objRequests.Count - 1];
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_COMMODITY_UNUSUALS_CRASHERS, stLast.l_nMsgCode);
