@@ -8,10 +8,14 @@ namespace TickerPlant_Common
     public partial class Constants
     {
         public const int LOG_LEVEL_1 = 1;
-        public const int Broadcast = 2;
+        // The request type GetSymbolInfoforChart (046 CMDITerminalApp.293.cs) reads from a key's second field, the
+        // instrument type that the quick watch and the market watch put there (NSE and BSE equity: 1).
+        public const int Broadcast = 1;
         public const int LOG_FATAL_ERROR = 3;
         public const int FUTIDX = 4;
-        public const int EQBroadCast = 5;
+        // the equity broadcast's privilege that GetSymbolInfoforChart asks for with an equity key: its instrument type, 1
+        // (the privileges are held by segment and instrument type, NSE equity 4|1)
+        public const int EQBroadCast = 1;
         public const int ICE_FO = 6;
         public const int BURSAMALAYSIA_FO = 7;
         public const int MCX_FO = 8;

@@ -63,7 +63,7 @@ namespace Tests.BriroDor
 
         // Tools > DashBoard, SMA-21 ticked, RELIANCE dropped on it (046's drag-drop handler): the data web service's price
         // history for it (251, segment 1, ReportData's data set for its criteria) makes the candles of each period, and each
-        // period counts its last close against its 21-candle average: bullish or bearish.
+        // period counts its last close against its 21-candle average: bullish or bearish. Its title names the scrip.
         [Fact]
         public void DashBoardCountsTheServedHistorysSignals()
         {
@@ -89,6 +89,8 @@ namespace Tests.BriroDor
                     // the last close, 2449.46, is below the 5 and 10 minute candles' averages (2452.62, 2450.28) and above the longer ones'
                     Assert.Equal(new[] { "", "", "1", "1", "1", "1", "1" }, objCounts(CUIConstants.TERMINAL_COLUMN_BULLISH));
                     Assert.Equal(new[] { "1", "1", "", "", "", "", "" }, objCounts(CUIConstants.TERMINAL_COLUMN_BEARISH));
+                    // and heads itself with the scrip's name (GetSymbolInfoforChart, the key's type 1 a broadcast)
+                    Assert.Equal("DashBoard : NSE RELIANCE EQ", objDashBoard.Tag);
                 }
             }
             finally
