@@ -68,6 +68,8 @@ namespace NorviNor
                             {
                               FontSetting = new System.Drawing.Font(l_strFontName, l_fFontSize, FontStyle.Regular);
                             }
+                            // the font list holds installed families, and WriteInXml saves the selected one
+                            this.m_ComboFontName.SelectedItem = FontSetting.Name;
                             this.m_DomainUpDownFontSize.Text = l_strFontSize;
                             // Colours are stored as signed ARGB integers, as produced by
                             // Color.ToArgb, and are restored with FromArgb.

@@ -1,11 +1,14 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using Tests.SolveLia;
+using TickerPlant_Common;
 using Xunit;
 
 namespace Tests.BriroDor
 {
-    // News > Ticker Research as a user uses it (issue 69, item 3), opened from its menu item in the main window logged on
+    // News > Ticker Research and the News Filter Manager as a user uses them (issue 69, item 3), opened from its menu item in the main window logged on
     // with FULL's privileges (ReportWindowFaultTests.LogOn), with the data sets run.sh serves (046_BriroDor/ReportData).
     public class NewsToolsTests
     {
@@ -23,6 +26,40 @@ namespace Tests.BriroDor
                 Assert.StartsWith("News Source : TickerNews.", objWindow.Text);
                 Assert.Equal(new object[] { "Reliance Industries Q3 refining margins seen higher: brokers", "Gold futures firm on MCX as rupee weakens" },
                              arrGrids.SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Select(r => r.Cells["sHeadline"].Value).ToArray());
+            }
+        }
+
+        // News Filter Manager > Create, the name RBIF, OK, after Tools > Preferences > OK saved the news font (FontName=""
+        // as the dialog writes it): the filter is saved into the user's NewsFilter.dat under the ALL source's section.
+        [Fact]
+        public void NewsFilterIsSavedAfterThePreferencesSavedTheNewsFont()
+        {
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                string strUserFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + FormFields.Get<string>(objTerminal.App, "m_strUserId");
+                File.WriteAllText(strUserFolder + @"\Preferences.dat", "<Preferences><News><FontSettings FontName=\"\" FontSize=\"9\" Bold=\"False\" " +
+                    "HeadlineEvenRow=\"-16777216\" HeadlineOddRow=\"-16777216\" BackgroundEvenRow=\"-1\" BackgroundOddRow=\"-657931\" FlashNewsForeColor=\"-65536\" " +
+                    "FlashNewsBackColor=\"-5185306\" SpecialNewsForeColor=\"-16776961\" SpecialNewsBackColor=\"-1331\" /></News></Preferences>");
+                File.Delete(strUserFolder + @"\NewsFilter.dat");
+                // the editor is modal: a timer types the name and presses OK in its loop
+                Timer objTimer = new Timer { Interval = 50 };
+                objTimer.Tick += (s, e) =>
+                {
+                    Form objEditor = Application.OpenForms.Cast().FirstOrDefault(f => f.GetType().Name == "CFrmNewsFiltersTab" && f.Visible);
+                    if (objEditor != null)
+                    {
+                        objTimer.Stop();
+                        FormFields.Get<TextBox>(objEditor, "m_TxtBoxFilterName").Text = "RBIF";
+                        FormFields.Get<Button>(objEditor, "m_BtnOk").PerformClick();
+                    }
+                };
+                objTimer.Start();
+                FormFields.Call(objTerminal.App, "m_objFrmFilterManager_m_eventFilterProcess", "ALL", null, (short)0, (short)0);
+                objTimer.Dispose();
+                XmlDocument objFilters = new XmlDocument();
+                objFilters.LoadXml(File.ReadAllText(strUserFolder + @"\NewsFilter.dat"));
+                Assert.NotNull(objFilters.DocumentElement.SelectSingleNode("AllNews/RBIF"));
             }
         }
     }
