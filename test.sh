@@ -24,7 +24,9 @@ for filter in "${filters[@]}"; do
     run=$((run + 1))
     results="results$run.xml"
     rm -f "$results"
-    xvfb-run -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied $filter -xml "$results" "$@" &
+    # Each group's display is looked for from a number of its own: the group before's display, stopped without being
+    # waited for, could still be going down on the same number and take the new one's lock and socket with it.
+    xvfb-run -n $((99 + run)) -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied $filter -xml "$results" "$@" &
     runner=$!
     # The runner writes its results file when the run ends. Threads that the tests leave running (the UI's worker thread,
     # the remoting channel) keep its process alive after that, as the program's exit would end them: it is stopped then,
