@@ -155,5 +155,54 @@ namespace Tests.BriroDor
                 objDataService.Stop();
             }
         }
+
+        // Tools > Bond Sensitivity Analysis > SEARCH, a shipped CCIL NDS-OM bond (07.18 GS 2033) ticked and ADD: the window
+        // asks the data service for the bond's terms (179, segment 24, |3=07.18 GS 2033|4=IN0020230085|2=1|), sets its day
+        // convention and adds the bond's row, its coupon period taken from the shipped schedule (BondScheduleInfo).
+        [Fact]
+        public void BondSensitivityAnalysisAddsAShippedBond()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_ToolStripMenuItemBondSensitiveAnalysis").PerformClick();
+                    CFrmBondCalculator objBond = objTerminal.App.MdiChildren.OfType<CFrmBondCalculator>().Single();
+                    FeedTests.WaitFor(() => FormFields.Get<ComboBox>(objBond, "m_TPComboBoxDayConvention").Items.Count > 0, 20000);
+                    EventHandler objIdle = null;
+                    objIdle = delegate
+                    {
+                        FrmBondSearch objSearch = Application.OpenForms.Cast<Form>().OfType<FrmBondSearch>().FirstOrDefault();
+                        if (objSearch == null || !objSearch.Visible)
+                            return;
+                        Application.Idle -= objIdle;
+                        FormFields.Call(objSearch, "m_btnSearch_Click", null, EventArgs.Empty);
+                        DataGridView objFound = FormFields.Get<DataGridView>(objSearch, "m_dgvGridView");
+                        objSearch.m_objKeyList.Add(Convert.ToString(objFound.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ISIN"].Value) == "IN0020230085").Cells["Key"].Value));
+                        FormFields.Call(objSearch, "m_btnAdd_Click", null, EventArgs.Empty);
+                    };
+                    Application.Idle += objIdle;
+                    FormFields.Call(objBond, "m_btnSearch_Click", null, EventArgs.Empty);
+                    Application.Idle -= objIdle;
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objBond, "m_dgvGridView");
+                    Assert.Equal(1, objGrid.Rows.Count);
+                    DataRowView objRow = (DataRowView)objGrid.Rows[0].DataBoundItem;
+                    // the shipped schedule's coupons around the settlement day (the bond's 14 Feb and 14 Aug)
+                    Assert.Equal("CCIL 07.18 GS 2033 IN0020230085 7.18 30/360 14-Aug-2026 14-Feb-2027 14-Aug-2033",
+                        string.Join(" ", new[] { "sExchange", "BOND_DESC", "sISIN", "CpnRate", "DAY_CONV" }.Select(c => Convert.ToString(objRow[c]))
+                            .Concat(new[] { "LC_DT", "NC_DT", "REDEM_DT" }.Select(c => Convert.ToDateTime(objRow[c]).ToString("dd-MMM-yyyy")))));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
     }
 }
