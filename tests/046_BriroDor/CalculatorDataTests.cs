@@ -59,5 +59,53 @@ namespace Tests.BriroDor
                 Assert.Equal(" -SELECT- ,NEAR,NEXT,FAR,29 DEC 2026,26 JAN 2027,23 FEB 2027", objExpiries("FUTSTK", null));
             }
         }
+        // Hedge Ratio: the quick watch bar's MCX GOLD futures (31 JAN 2027 the base security, 28 FEB 2027 the base instrument,
+        // each handed on by 046's HedgeRatioCalculatorAdd), 10 to hedge from 01 Dec 2026, Apply: the window asks the data
+        // service for each contract's closes from that day (254, segment 2) and shows their correlation, the hedge ratio and
+        // the contracts to hedge with.
+        [Fact]
+        public void HedgeRatioFromTheQuickWatchBarsGoldFutures()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (CalendarPicker objPicker = new CalendarPicker())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemHedgeRatioCalculator");
+                    for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                        objMenu.Enabled = objMenu.Visible = true;
+                    objItem.PerformClick();
+                    FrmHedgeRatioCalculator objHedge = objTerminal.App.MdiChildren.OfType<FrmHedgeRatioCalculator>().Single();
+                    FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "MCX";
+                    FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrumentType").SelectedItem = "F&O";
+                    FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrument").SelectedItem = "FUTCOM";
+                    ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                    objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "GOLD");
+                    ToolStripComboBox objExpiry = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExpiryDate");
+                    foreach (string strExpiry in new[] { "31 JAN 2027", "28 FEB 2027" })
+                    {
+                        objExpiry.SelectedItem = strExpiry;
+                        FormFields.Call(objTerminal.App, "m_ComboBoxExpiryDate_KeyDown", objExpiry, new KeyEventArgs(Keys.Enter));
+                    }
+                    FormFields.Get<TextBox>(objHedge, "m_txtQuntityToHedge").Text = "10";
+                    objPicker.Dates.Enqueue(new DateTime(2026, 12, 1));
+                    WindowDriver.Click(objHedge, "m_TPBtnFromDate");
+                    WindowDriver.Click(objHedge, "m_btnApply");
+                    FeedTests.WaitFor(() => FormFields.Get<TextBox>(objHedge, "m_txtCorrelation").Text != "", 20000);
+                    // 10 days' closes, newest first; 10 lots of the January future (1 kg each, quoted per 10 g) against the February's
+                    Assert.Equal("10 0.9994 1.0041 -9.96", string.Join(" ", new[] { "txt_NoOfDays", "m_txtCorrelation", "m_txtHedgeRatio", "m_txtNoOfContract" }.Select(c => FormFields.Get<TextBox>(objHedge, c).Text)));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
     }
 }
