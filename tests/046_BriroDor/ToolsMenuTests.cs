@@ -175,21 +175,7 @@ namespace Tests.BriroDor
                     FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_ToolStripMenuItemBondSensitiveAnalysis").PerformClick();
                     CFrmBondCalculator objBond = objTerminal.App.MdiChildren.OfType<CFrmBondCalculator>().Single();
                     FeedTests.WaitFor(() => FormFields.Get<ComboBox>(objBond, "m_TPComboBoxDayConvention").Items.Count > 0, 20000);
-                    EventHandler objIdle = null;
-                    objIdle = delegate
-                    {
-                        FrmBondSearch objSearch = Application.OpenForms.Cast<Form>().OfType<FrmBondSearch>().FirstOrDefault();
-                        if (objSearch == null || !objSearch.Visible)
-                            return;
-                        Application.Idle -= objIdle;
-                        FormFields.Call(objSearch, "m_btnSearch_Click", null, EventArgs.Empty);
-                        DataGridView objFound = FormFields.Get<DataGridView>(objSearch, "m_dgvGridView");
-                        objSearch.m_objKeyList.Add(Convert.ToString(objFound.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ISIN"].Value) == "IN0020230085").Cells["Key"].Value));
-                        FormFields.Call(objSearch, "m_btnAdd_Click", null, EventArgs.Empty);
-                    };
-                    Application.Idle += objIdle;
-                    FormFields.Call(objBond, "m_btnSearch_Click", null, EventArgs.Empty);
-                    Application.Idle -= objIdle;
+                    AddTheShippedBond<FrmBondSearch>(objBond);
                     DataGridView objGrid = FormFields.Get<DataGridView>(objBond, "m_dgvGridView");
                     Assert.Equal(1, objGrid.Rows.Count);
                     DataRowView objRow = (DataRowView)objGrid.Rows[0].DataBoundItem;
@@ -203,6 +189,57 @@ namespace Tests.BriroDor
             {
                 objDataService.Stop();
             }
+        }
+
+        // Markets > Bond Sensitivity View > Search, the same bond added: the view asks the same (179, segment 24) and shows the
+        // bond's terms and its day convention, from the day conventions it reads in that reply's second table.
+        [Fact]
+        public void BondSensitivityViewShowsAShippedBond()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "toolStripMenuItem2");
+                    for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                        objMenu.Enabled = true;
+                    objItem.PerformClick();
+                    CFrmBondCalcView objView = objTerminal.App.MdiChildren.OfType<CFrmBondCalcView>().Single();
+                    AddTheShippedBond<FrmBondViewSearch>(objView);
+                    Assert.Equal("CCIL - 07.18 GS 2033/BULLET/FIXED/HALF YEARLY IN0020230085 30/360 7.18% HALF YEARLY 100",
+                        objView.Text + " " + string.Join(" ", new[] { "m_labelISIN", "m_TPComboBoxDayConvention", "m_LabelCouponRate", "m_LabelPaymentFrequency", "m_LabelFaceValue" }.Select(c => FormFields.Get<Control>(objView, c).Text)));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+
+        // The window's SEARCH as a user uses it: its search dialog (046 opens it modal) searches ALL, 07.18 GS 2033 ticked, ADD.
+        private static void AddTheShippedBond<T>(Form f_objWindow) where T : Form
+        {
+            EventHandler objIdle = null;
+            objIdle = delegate
+            {
+                T objSearch = Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault();
+                if (objSearch == null || !objSearch.Visible)
+                    return;
+                Application.Idle -= objIdle;
+                FormFields.Call(objSearch, "m_btnSearch_Click", null, EventArgs.Empty);
+                DataGridView objFound = FormFields.Get<DataGridView>(objSearch, "m_dgvGridView");
+                FormFields.Get<System.Collections.ArrayList>(objSearch, "m_objKeyList").Add(Convert.ToString(objFound.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ISIN"].Value) == "IN0020230085").Cells["Key"].Value));
+                FormFields.Call(objSearch, "m_btnAdd_Click", null, EventArgs.Empty);
+            };
+            Application.Idle += objIdle;
+            FormFields.Call(f_objWindow, "m_btnSearch_Click", null, EventArgs.Empty);
+            Application.Idle -= objIdle;
         }
     }
 }
