@@ -34,32 +34,41 @@ namespace Tests.BriroDor
         [Fact]
         public void NewsFilterIsSavedAfterThePreferencesSavedTheNewsFont()
         {
-            using (new MessageBoxCatcher())
-            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            try
             {
-                string strUserFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + FormFields.Get<string>(objTerminal.App, "m_strUserId");
-                File.WriteAllText(strUserFolder + @"\Preferences.dat", "<Preferences><News><FontSettings FontName=\"\" FontSize=\"9\" Bold=\"False\" " +
-                    "HeadlineEvenRow=\"-16777216\" HeadlineOddRow=\"-16777216\" BackgroundEvenRow=\"-1\" BackgroundOddRow=\"-657931\" FlashNewsForeColor=\"-65536\" " +
-                    "FlashNewsBackColor=\"-5185306\" SpecialNewsForeColor=\"-16776961\" SpecialNewsBackColor=\"-1331\" /></News></Preferences>");
-                File.Delete(strUserFolder + @"\NewsFilter.dat");
-                // the editor is modal: a timer types the name and presses OK in its loop
-                Timer objTimer = new Timer { Interval = 50 };
-                objTimer.Tick += (s, e) =>
+                using (new MessageBoxCatcher())
+                using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
                 {
-                    Form objEditor = Application.OpenForms.Cast().FirstOrDefault(f => f.GetType().Name == "CFrmNewsFiltersTab" && f.Visible);
-                    if (objEditor != null)
+                    string strUserFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + FormFields.Get<string>(objTerminal.App, "m_strUserId");
+                    File.WriteAllText(strUserFolder + @"\Preferences.dat", "<Preferences><News><FontSettings FontName=\"\" FontSize=\"9\" Bold=\"False\" " +
+                        "HeadlineEvenRow=\"-16777216\" HeadlineOddRow=\"-16777216\" BackgroundEvenRow=\"-1\" BackgroundOddRow=\"-657931\" FlashNewsForeColor=\"-65536\" " +
+                        "FlashNewsBackColor=\"-5185306\" SpecialNewsForeColor=\"-16776961\" SpecialNewsBackColor=\"-1331\" /></News></Preferences>");
+                    File.Delete(strUserFolder + @"\NewsFilter.dat");
+                    // the editor is modal: a timer types the name and presses OK in its loop
+                    Timer objTimer = new Timer { Interval = 50 };
+                    objTimer.Tick += (s, e) =>
                     {
-                        objTimer.Stop();
-                        FormFields.Get<TextBox>(objEditor, "m_TxtBoxFilterName").Text = "RBIF";
-                        FormFields.Get<Button>(objEditor, "m_BtnOk").PerformClick();
-                    }
-                };
-                objTimer.Start();
-                FormFields.Call(objTerminal.App, "m_objFrmFilterManager_m_eventFilterProcess", "ALL", null, (short)0, (short)0);
-                objTimer.Dispose();
-                XmlDocument objFilters = new XmlDocument();
-                objFilters.LoadXml(File.ReadAllText(strUserFolder + @"\NewsFilter.dat"));
-                Assert.NotNull(objFilters.DocumentElement.SelectSingleNode("AllNews/RBIF"));
+                        Form objEditor = Application.OpenForms.Cast().FirstOrDefault(f => f.GetType().Name == "CFrmNewsFiltersTab" && f.Visible);
+                        if (objEditor != null)
+                        {
+                            objTimer.Stop();
+                            FormFields.Get<TextBox>(objEditor, "m_TxtBoxFilterName").Text = "RBIF";
+                            FormFields.Get<Button>(objEditor, "m_BtnOk").PerformClick();
+                        }
+                    };
+                    objTimer.Start();
+                    FormFields.Call(objTerminal.App, "m_objFrmFilterManager_m_eventFilterProcess", "ALL", null, (short)0, (short)0);
+                    objTimer.Dispose();
+                    XmlDocument objFilters = new XmlDocument();
+                    objFilters.LoadXml(File.ReadAllText(strUserFolder + @"\NewsFilter.dat"));
+                    Assert.NotNull(objFilters.DocumentElement.SelectSingleNode("AllNews/RBIF"));
+                }
+            }
+            finally
+            {
+                // the classes run after this one find the user's files as the log-on left them
+                WorkSpaceTests.DeleteUserEntries("Preferences.dat");
+                WorkSpaceTests.DeleteUserEntries("NewsFilter.dat");
             }
         }
     }
