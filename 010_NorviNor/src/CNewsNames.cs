@@ -228,8 +228,8 @@ namespace NorviNor
 
         /// <summary>
         /// Makes sure the news set has its headline table before the live buffer is cloned from it: when it has none, it
-        /// takes the columns of the fetched set's headline table (without rows), or an empty table when nothing was
-        /// fetched.
+        /// takes the columns of the fetched set's headline table (without rows), or, when nothing was fetched (the
+        /// profile-based layout asks for no list), the columns that AddNewsInGridView writes a live story's row with.
         /// </summary>
         private void CheckAndCreateDataSet()
         {
@@ -245,7 +245,11 @@ namespace NorviNor
                 }
                 else
                 {
-                    m_objDataSetNews.Tables.Add(new DataTable());
+                    DataTable objTable = m_objDataSetNews.Tables.Add();
+                    foreach (string strColumn in new string[] { "RowNumber", "sHeadline", "sIstDate", "sIstTime", "sKey", "sCategory", "NewsSourceId" })
+                    {
+                        objTable.Columns.Add(strColumn);
+                    }
                 }
             }
         }

@@ -62,5 +62,34 @@ namespace Tests.BriroDor
                 Assert.NotNull(objFilters.DocumentElement.SelectSingleNode("AllNews/RBIF"));
             }
         }
+
+        // News > Ticker Research > Profile-based News, a saved market watch portfolio holding RELIANCE chosen and applied: a
+        // ticker news story of RELIANCE (FT code 2885) that the feed sends shows in its list.
+        [Fact]
+        public void ProfileBasedNewsShowsTheFeedsStoryOfTheProfilesScrip()
+        {
+            string strFolder = Application.StartupPath + "\\demo\\Portfolio\\Market Watch";
+            Directory.CreateDirectory(strFolder);
+            File.WriteAllText(strFolder + "\\RELPF.pf", "<RELPF><DATA>4|1|1|2885|EQ|N</DATA></RELPF>");
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+                {
+                    Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemTickerWireProfiledNews");
+                    FormFields.Get<ComboBox>(objWindow, "m_ComboProfile").SelectedItem = "RELPF";
+                    FormFields.Get<Button>(objWindow, "m_BtnApplyProfile").PerformClick();
+                    File.AppendAllText(Path.Combine(objTerminal.Folder, "touchlines.txt"),
+                        "NORVINORNEWS|SerialNo=712|ActiveFlag=Y|UpdateFlag=N|NewsTime=1481794800|FTCode=2885|Caption=Reliance board meets on Friday\n");
+                    DataGridView[] arrGrids = { FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews"), FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews") };
+                    ReportWindowFaultTests.PumpUntil(() => arrGrids.Sum(g => g.Rows.Count) > 0);
+                    Assert.Equal(new object[] { "Reliance board meets on Friday" }, arrGrids.SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Select(r => r.Cells["sHeadline"].Value).ToArray());
+                }
+            }
+            finally
+            {
+                File.Delete(strFolder + "\\RELPF.pf");
+            }
+        }
     }
 }
