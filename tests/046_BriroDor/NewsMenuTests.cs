@@ -44,7 +44,7 @@ namespace Tests.BriroDor
         }
 
         // News > PTI: a double click on a story (one of the top stories, pinned in the static panel) opens its story
-        // window; another story's News Story (the context menu) shows that one.
+        // window with its served text; another story's News Story (the context menu) shows that one.
         [Fact]
         public void PTIStoryOpensOnDoubleClickAndNewsStory()
         {
@@ -59,9 +59,11 @@ namespace Tests.BriroDor
                 Application.DoEvents();
                 Form objStory = objTerminal.App.MdiChildren.Except(lstBefore).Single();
                 Assert.Equal("PTI >> RBI keeps repo rate unchanged at 6.25 per cent", objStory.Text);
+                Assert.Contains("kept its policy repo rate unchanged at 6.25 per cent", FormFields.Get<string>(objStory, "m_strFileText"));
                 objGrid.Rows[1].Selected = true;
                 FormFields.Call(objWindow, "m_MenuItemDetailNews_Click", null, EventArgs.Empty);
                 Assert.Equal("PTI >> Sensex ends 210 points higher led by banks", objStory.Text);
+                Assert.Contains("closed 210 points higher on Friday", FormFields.Get<string>(objStory, "m_strFileText"));
             }
         }
     }
