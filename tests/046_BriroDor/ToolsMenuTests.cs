@@ -160,7 +160,8 @@ namespace Tests.BriroDor
 
         // Tools > Bond Sensitivity Analysis > SEARCH, a shipped CCIL NDS-OM bond (07.18 GS 2033) ticked and ADD: the window
         // asks the data service for the bond's terms (179, segment 24, |3=07.18 GS 2033|4=IN0020230085|2=1|), sets its day
-        // convention and adds the bond's row, its coupon period taken from the shipped schedule (BondScheduleInfo).
+        // convention and adds the bond's row, its coupon period taken from the shipped schedule (BondScheduleInfo); the example
+        // feed's NDS-OM touchline of the bond (FT code 5611, 1014200 times its PriceMultiplier 0.0001) then prices the row.
         [Fact]
         public void BondSensitivityAnalysisAddsAShippedBond()
         {
@@ -185,6 +186,9 @@ namespace Tests.BriroDor
                     Assert.Equal("CCIL 07.18 GS 2033 IN0020230085 7.18 30/360 14-Aug-2026 14-Feb-2027 14-Aug-2033",
                         string.Join(" ", new[] { "sExchange", "BOND_DESC", "sISIN", "CpnRate", "DAY_CONV" }.Select(c => Convert.ToString(objRow[c]))
                             .Concat(new[] { "LC_DT", "NC_DT", "REDEM_DT" }.Select(c => Convert.ToDateTime(objRow[c]).ToString("dd-MMM-yyyy")))));
+                    // the example feed's NDS-OM touchline of the bond (price 101.42) prices the row and gives its yield
+                    FeedTests.WaitFor(() => Convert.ToString(objRow["nYTM"]) != "", 20000);
+                    Assert.Equal("101.42 6.9079", Convert.ToDouble(objRow["nPrice"]).ToString("0.00") + " " + Convert.ToDouble(objRow["nYTM"]).ToString("0.0000"));
                 }
             }
             finally
@@ -194,7 +198,8 @@ namespace Tests.BriroDor
         }
 
         // Markets > Bond Sensitivity View > Search, the same bond added: the view asks the same (179, segment 24) and shows the
-        // bond's terms and its day convention, from the day conventions it reads in that reply's second table.
+        // bond's terms and its day convention, from the day conventions it reads in that reply's second table, and, with Auto
+        // Update, the price of the bond's touchline and what it works from it.
         [Fact]
         public void BondSensitivityViewShowsAShippedBond()
         {
@@ -216,6 +221,10 @@ namespace Tests.BriroDor
                     AddTheShippedBond<FrmBondViewSearch>(objView);
                     Assert.Equal("CCIL - 07.18 GS 2033/BULLET/FIXED/HALF YEARLY IN0020230085 30/360 7.18% HALF YEARLY 100",
                         objView.Text + " " + string.Join(" ", new[] { "m_labelISIN", "m_TPComboBoxDayConvention", "m_LabelCouponRate", "m_LabelPaymentFrequency", "m_LabelFaceValue" }.Select(c => FormFields.Get<Control>(objView, c).Text)));
+                    // with Auto Update, the example feed's touchline of the bond: its price and the yield worked from it
+                    Label objYield = FormFields.Get<Label>(objView, "m_LabelCurrentYield");
+                    FeedTests.WaitFor(() => objYield.Text != "", 20000);
+                    Assert.Equal("101.42 6.9079 7.0795", string.Join(" ", new[] { "m_TPTextBoxLTP", "m_TPtextBoxYTMValue", "m_LabelCurrentYield" }.Select(c => FormFields.Get<Control>(objView, c).Text)));
                 }
             }
             finally
