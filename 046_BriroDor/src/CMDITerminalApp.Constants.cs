@@ -2299,7 +2299,7 @@ namespace BriroDor
             public const int MSG_VAS_FAO_TIME_INFO_BCAST = 80007; // the F&O bulk deals' VAS type (042's TERMINAL_USER_FAO_BLOCK_DEAL 8 + 79999, as 181.cs maps them)
             public const int MSG_VAS_PRICECHART_INFO_CNTRL_BCAST = 4;
             public const int MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST = 80000; // the intraday bulk deals' VAS type, as 181.cs's eBSEEQIntradaydBDealCntrlBCastReq
-            public const int MSG_VAS_TOP10_GAINERS_LOSERS_CNTRL_BCAST = 6;
+            public const int MSG_VAS_TOP10_GAINERS_LOSERS_CNTRL_BCAST = 80010; // the delete's (183.cs) and the resubscribe's (460.cs) code for VAS type 11
         }
         public static class eProcessMsgFlags
         {
@@ -2652,7 +2652,7 @@ namespace BriroDor
             public const int MSG_VAS_ADVANCE_DECLINE_INFO_BCAST = 36; // the window's VAS type (042's TERMINAL_USER_ADVANCE_DECLINES_MSG_CODE), as 183.cs maps it
             public const int MSG_VAS_EQ_AVERAGE_LAST52WEEK_PLAIN = 2;
             public const int MSG_VAS_EQ_MARKET_STATUS_INFO = 3;
-            public const int MSG_VAS_TOP10_GAINERS_LOSERS = 4;
+            public const int MSG_VAS_TOP10_GAINERS_LOSERS = 11; // 042's TERMINAL_USER_EQ_TOP_GAINERS_MSG_CODE, as 183.cs and 460.cs map it
         }
         public static class eQueryType
         {

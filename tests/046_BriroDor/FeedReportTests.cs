@@ -33,5 +33,24 @@ namespace Tests.BriroDor
                 FeedTests.WaitFor(() => objShown() == "RELIANCE 2500,INFY 1515", 20000);
             }
         }
+
+        // EQ > Top Gainers > Online closed, then opened again: the close let go of the price analysis subscription that the
+        // first window took, so the second subscribes the feed's list again.
+        [Fact]
+        public void OnlineTopGainersOpenedAgainSubscribeAgain()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                Func<int> objSubscribed = () => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Count(l => l.Contains(" subscribed ") && l.Contains("EQPA|")); };
+                FormFields.Call(objTerminal.App, "m_MenuItemTopGainerOnline_Click", null, null);
+                FeedTests.WaitFor(() => objSubscribed() == 1, 20000);
+                objTerminal.App.MdiChildren.OfType<CFrmTopGainers>().Single().Close();
+                FormFields.Call(objTerminal.App, "m_MenuItemTopGainerOnline_Click", null, null);
+                FeedTests.WaitFor(() => objSubscribed() == 2, 20000);
+            }
+        }
     }
 }

@@ -20,9 +20,9 @@ namespace TickerPlant_UI
     {
         // The cash market of the two exchanges (the instrument type of their cash segment, as CFrmSectorGainers' INT_NSECM_CASH).
         private const int EQUITY_CASH_INSTRUMENT = 1;
-        // The main program's MSG_VAS_TOP10_GAINERS_LOSERS (eVASMessageType, 4): the price analysis broadcast that
+        // The main program's MSG_VAS_TOP10_GAINERS_LOSERS (eVASMessageType, 11): the price analysis broadcast that
         // carries the top gainers, losers and volume toppers, which it maps to its control broadcast type.
-        private const int VAS_TOP10_GAINERS_LOSERS = 4;
+        private const int VAS_TOP10_GAINERS_LOSERS = 11;
         protected const string COLUMN_CHANGE_PERCENT = "% Change";
         protected const string COLUMN_VOLUME = "Volume";
 
