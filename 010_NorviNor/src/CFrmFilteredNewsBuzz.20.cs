@@ -469,24 +469,24 @@ namespace NorviNor
                 {
                     File.Delete(m_strTempMhtFilePath);
                 }
-                // Each segment id notifies only its own matching callback with a value of 1; the
-                // ids are checked exactly, so other segments send nothing.
-                if (SendTPNewsDelBCastRequestEvnt != null && m_nSegmentId == 11)
+                // Each segment id notifies only its own matching callback with a value of 1; a window
+                // on ALL subscribed every source (m_ComboNewsSource's change), so it releases each.
+                if (SendTPNewsDelBCastRequestEvnt != null && (m_nSegmentId == 11 || NewsSource == "ALL"))
                 {
                     SendTPNewsDelBCastRequestEvnt(11, 1);
                 }
 
-                if (SendTPContentsNewsDelBCastRequestEvnt != null && m_nSegmentId == 44)
+                if (SendTPContentsNewsDelBCastRequestEvnt != null && (m_nSegmentId == 44 || NewsSource == "ALL"))
                 {
                     SendTPContentsNewsDelBCastRequestEvnt(44, 1);
                 }
 
-                if (SendDJNewsDelBCastRequestEvnt != null && m_nSegmentId == 6)
+                if (SendDJNewsDelBCastRequestEvnt != null && (m_nSegmentId == 6 || NewsSource == "ALL"))
                 {
                     SendDJNewsDelBCastRequestEvnt(6, 1);
                 }
 
-                if (SendCMOTSNewsDelBCastRequestEvnt != null && m_nSegmentId == 62)
+                if (SendCMOTSNewsDelBCastRequestEvnt != null && (m_nSegmentId == 62 || NewsSource == "ALL"))
                 {
                     SendCMOTSNewsDelBCastRequestEvnt(62, 1);
                 }

@@ -43,5 +43,25 @@ namespace Tests.BriroDor
                 objDataService.Stop();
             }
         }
+
+        // News > All closed lets go of every source it subscribed (the ticker news of segment 11, Moneylife's 44 and CMOTS's
+        // 62), not of the last one alone.
+        [Fact]
+        public void AllNewsClosedUnsubscribesEachSource()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                for (ToolStripItem objMenu = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemAllNews"); objMenu != null; objMenu = objMenu.OwnerItem)
+                    objMenu.Visible = true;
+                FormFields.Call(objTerminal.App, "m_MenuItemAllNews_Click", null, null);
+                Func<string, bool> objLogged = f_strLine => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(f_strLine)); };
+                FeedTests.WaitFor(() => objLogged(" subscribed NEWS|62|1"), 20000);
+                objTerminal.App.MdiChildren.OfType<global::NorviNor.CFrmFilteredNewsBuzz>().Single().Close();
+                FeedTests.WaitFor(() => new[] { " unsubscribed NEWS|11|1", " unsubscribed NEWS|44|1", " unsubscribed NEWS|62|1" }.All(objLogged), 20000);
+            }
+        }
     }
 }
