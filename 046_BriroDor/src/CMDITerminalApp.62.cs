@@ -309,6 +309,7 @@ namespace BriroDor
                 LoadMappedCategoryDataset();
                 int nRetVal1 = -1;
 
+                CheckIfFileExist(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\NewsFilter.dat");
                 ReadPredefinedNewsFilterFile();
 
                 // The flag is set by ReadPredefinedNewsFilterFile. A value of 1 means the

@@ -66,5 +66,24 @@ namespace Tests.BriroDor
                 Assert.Contains("closed 210 points higher on Friday", FormFields.Get<string>(objStory, "m_strFileText"));
             }
         }
+
+        // News > DowJones > DowJonesNews at a user's first log-on (no NewsFilter.dat in the user's folder yet): the list,
+        // which reads the user's news filters first, lists the served DowJones stories.
+        [Fact]
+        public void DowJonesNewsListsTheDowJonesStoriesAtTheFirstLogOn()
+        {
+            WorkSpaceTests.DeleteUserEntries("NewsFilter.dat");
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                for (ToolStripItem objMenu = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemDowJonesNewsReport"); objMenu != null; objMenu = objMenu.OwnerItem)
+                    objMenu.Visible = true;
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemDowJonesNewsReport");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
+                ReportWindowFaultTests.PumpUntil(() => objGrid.Rows.Count == 2);
+                Assert.Equal(2, objGrid.Rows.Count);
+                Assert.Equal("Asian shares edge higher as investors await US inflation data", objGrid.Rows[0].Cells["sHeadline"].Value);
+            }
+        }
     }
 }
