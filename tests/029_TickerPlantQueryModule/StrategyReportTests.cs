@@ -1,10 +1,13 @@
+using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Tests.SolveLia;
 using Tests.SolveLia.EquityReports;
 using Xunit;
+using global::TickerPlant_Common;
 using global::TickerPlant_Global;
 using global::TickerPlant_QueryModule;
 using global::TickerPlant_UI;
@@ -71,6 +74,32 @@ namespace Tests.TickerPlant_QueryModule
                 EquityReportsTestData.Pump(300);
                 Assert.Equal(0, l_stRequest.l_nMsgCode);
                 l_objReport.Close();
+            }
+        }
+
+        // With User Defined chosen, a click on the portfolio list offers the user's market watch portfolios, read from
+        // the user's Portfolio\Market Watch folder (a portfolio saved as MYPF).
+        [Fact]
+        public void UserDefinedPortfolioListOffersTheSavedPortfolios()
+        {
+            EquityReportsTestData.LogOnWith(4, 1, 3, 1);
+            CUIFunctions.SetPrivileges(new tagInfoFeedUserLogOnResponse { UserId = Encoding.ASCII.GetBytes("SRTEST\0") });
+            string l_strFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\SRTEST\Portfolio\Market Watch";
+            Directory.CreateDirectory(l_strFolder);
+            File.WriteAllText(l_strFolder + @"\MYPF.pf", "<MYPF></MYPF>");
+            try
+            {
+                CFrmStrategyReport l_objReport = new CFrmStrategyReport(false, true, 21, 1);
+                l_objReport.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet) { f_objDataSet = Rows(); };
+                l_objReport.Show();
+                FormFields.Get<ToolStripMenuItem>(l_objReport, "m_MenuItemUserDefined").Checked = true;
+                FormFields.Call(l_objReport, "m_TPComboBoxPortfolio_Click", null, EventArgs.Empty);
+                Assert.Contains("MYPF", FormFields.Get<ComboBox>(l_objReport, "m_TPComboBoxPortfolio").Items.Cast<object>());
+                l_objReport.Close();
+            }
+            finally
+            {
+                File.Delete(l_strFolder + @"\MYPF.pf");
             }
         }
 

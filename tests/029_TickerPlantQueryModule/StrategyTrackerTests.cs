@@ -111,6 +111,30 @@ namespace Tests.TickerPlant_QueryModule
             l_objExchanges.SelectedIndex = l_nIndex;
         }
 
+        // Not predefined, the tracker's portfolio list, dropped down, offers the user's market watch portfolios, read from
+        // the user's Portfolio\Market Watch folder (a portfolio saved as MYPF).
+        [Fact]
+        public void PortfolioListOffersTheSavedPortfolios()
+        {
+            CUIFunctions.SetPrivileges(new tagInfoFeedUserLogOnResponse { UserId = Encoding.ASCII.GetBytes(USER + "\0") });
+            string l_strFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + USER + @"\Portfolio\Market Watch";
+            Directory.CreateDirectory(l_strFolder);
+            File.WriteAllText(l_strFolder + @"\MYPF.pf", "<MYPF></MYPF>");
+            try
+            {
+                CFrmQueryModuleOutput l_objTracker = new CFrmQueryModuleOutput(true, false);
+                l_objTracker.Show();
+                FormFields.Get<CheckBox>(l_objTracker, "m_ChkBoxPredefined").Checked = false;
+                FormFields.Call(l_objTracker, "m_ComboProfile_DropDown", null, EventArgs.Empty);
+                Assert.Contains("MYPF", FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(l_objTracker, "m_ComboProfile").Items.Cast<object>().Select(o => o.ToString()));
+                l_objTracker.Close();
+            }
+            finally
+            {
+                File.Delete(l_strFolder + @"\MYPF.pf");
+            }
+        }
+
         [Fact]
         public void SavedStrategy_ListsTheScripsWhoseTouchlinesPassIt_AMissingStrategyIsRefused()
         {

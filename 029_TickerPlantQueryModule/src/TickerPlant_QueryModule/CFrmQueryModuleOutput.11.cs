@@ -467,7 +467,7 @@ namespace TickerPlant_QueryModule
                     {
                         if (System.IO.Directory.Exists(strFilePath))
                         {
-                            foreach (string strPFName in System.IO.Directory.GetFiles(strFilePath))
+                            foreach (string strPFName in System.IO.Directory.GetFiles(Path.GetDirectoryName(strFilePath), Path.GetFileName(strFilePath) + "\\*"))
                             {
                                 strarri = null;
                                 strPortfolioId = "".Split(new char[1] { '.' });

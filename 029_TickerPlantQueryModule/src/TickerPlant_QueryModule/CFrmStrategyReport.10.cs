@@ -49,7 +49,7 @@ namespace TickerPlant_QueryModule
                 {
                     /****** 1. We got file name from the particular user according to to their login id ******/
 
-                    foreach (string sFiles in Directory.GetFiles(strPortfolioPath))
+                    foreach (string sFiles in Directory.GetFiles(Path.GetDirectoryName(strPortfolioPath), Path.GetFileName(strPortfolioPath) + "\\*"))
                     {
 
                         /*** Now after read the file we need to split the full path into parts ***/

@@ -826,7 +826,7 @@ namespace TickerPlant_UI
                 // Each file in the profile folder becomes a menu entry. The entry name is the file
                 // name up to its first '.', so "a.b.xml" is listed as "a". Entries are indexed by
                 // j in the same order they are added.
-                foreach (string fname in Directory.GetFiles(m_strColumnProfileFolderPath))
+                foreach (string fname in Directory.GetFiles(Path.GetDirectoryName(m_strColumnProfileFolderPath), Path.GetFileName(m_strColumnProfileFolderPath) + "\\*"))
                 {
                     ar = null;
                     name = "";

@@ -275,7 +275,7 @@ namespace TickerPlant_UI
 			if (false == Directory.Exists(m_strColumnProfileFolderPath))
 				Directory.CreateDirectory(m_strColumnProfileFolderPath);
 
-			foreach (string ProfilePath in Directory.GetFiles(m_strColumnProfileFolderPath))
+			foreach (string ProfilePath in Directory.GetFiles(Path.GetDirectoryName(m_strColumnProfileFolderPath), Path.GetFileName(m_strColumnProfileFolderPath) + "\\*"))
 			{
 				string [] strArrDatabasePath2 = null;
 				string strDatabaseFileName = "";

@@ -365,7 +365,7 @@ namespace TickerPlant_UI
 
             m_ComboColumnProfile.Items.Add("NONE");
             m_ComboExcelProfile.Items.Add("NONE");
-            foreach (string l_strFile in Directory.GetFiles(m_strColumnProfileFolderPath))
+            foreach (string l_strFile in Directory.GetFiles(Path.GetDirectoryName(m_strColumnProfileFolderPath), Path.GetFileName(m_strColumnProfileFolderPath) + "\\*"))
             {
                 string[] l_astrlineArray = null;
                 string l_strName = "";

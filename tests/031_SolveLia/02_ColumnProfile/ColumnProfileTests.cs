@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
@@ -57,6 +58,17 @@ namespace Tests.SolveLia
                     FormFields.Call(objProfile, "m_BtnSave_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "Please Select the Columns to Add to Profile.", "Do You Wish to Save Column Profile?" }, objBoxes.Texts);
                     objProfile.Close();
+                }
+                // Opened again, the window offers the saved profile, read from the user's profile folder.
+                using (CFrmColumnProfile objAgain = new CFrmColumnProfile(stLogOn))
+                {
+                    objAgain.PortfolioName = "";
+                    objAgain.ProfileName = "";
+                    objAgain.OnUIPictureChangeEvent += objWindow => { };
+                    objAgain.MDIChildrenZOrderChangeEvent += objWindow => { };
+                    objAgain.m_eventGetColumnInfo += (ref CColumnInfo objInfo) => { };
+                    objAgain.Show();
+                    Assert.Contains("Intraday", FormFields.Get<ComboBox>(objAgain, "m_ComboProfileName").Items.Cast<object>());
                 }
 
                 // The saved profile, as the market watch reads it.

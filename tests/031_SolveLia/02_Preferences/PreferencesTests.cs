@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -31,6 +32,8 @@ namespace Tests.SolveLia
             // The portfolio folders the main program makes for the user at login; the dialog lists them.
             Directory.CreateDirectory(strUserPath + "\\Portfolio\\Market Watch");
             Directory.CreateDirectory(strUserPath + "\\Portfolio\\Ticker");
+            // a column profile the user saved (Tools > ColumnProfile), offered in the dialog's column profile list
+            File.WriteAllText(strUserPath + "\\COLUMNPROFILE\\CP1.pf", "");
             string strFile = strUserPath + "\\Preferences.dat";
             // The visual-settings fonts the main program sets at login when the user has no saved ones.
             CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
@@ -43,6 +46,7 @@ namespace Tests.SolveLia
                     CheckBox objShowTicker = FormFields.Get<CheckBox>(objPreferences, "m_ChkShowTicker");
                     ComboBox objNetChgColor = FormFields.Get<ComboBox>(objPreferences, "m_ComboNetchgPerchgColor");
                     Assert.Equal("Prev.Close", objNetChgColor.Text);
+                    Assert.Contains("CP1", FormFields.Get<ComboBox>(objPreferences, "m_ComboColumnProfile").Items.Cast<object>());
 
                     objShowTicker.Checked = !objShowTicker.Checked;
                     objNetChgColor.Text = "Tick";

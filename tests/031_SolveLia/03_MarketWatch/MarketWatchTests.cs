@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
@@ -45,6 +47,35 @@ namespace Tests.SolveLia.MarketWatch
                 Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(103, "TW", 500000, 490000, 499000, 501000), BROADCAST));
                 Assert.Equal(2, objForm.GetNoOfItemsInMarketWatch());
                 Assert.False(objForm.m_objMarketPictureHash.ContainsKey("45|1|103|TW"));
+            }
+        }
+
+        // A right click on a column header offers, under User Defined, the column profiles that the user saved in the
+        // user's COLUMNPROFILE folder (Tools > ColumnProfile), each by its name.
+        [Fact]
+        public void HeaderMenuOffersTheSavedColumnProfiles()
+        {
+            string strUserId = "mw" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string strUserPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + strUserId;
+            File.WriteAllText(strUserPath + "\\COLUMNPROFILE\\CP1.pf", "");
+            try
+            {
+                using (CfrmMarketWatch objForm = NewWatch())
+                {
+                    // as 046 answers it, with the logged-on user's id
+                    objForm.m_eventGetUserId += (ref string strId) => strId = strUserId;
+                    objForm.Show();
+                    FormFields.Call(objForm, "HandleRightClickOnHeader", objForm.MarketWatchListView.Columns[0]);
+                    ToolStripMenuItem objUserDefined = FormFields.Get<ToolStripMenuItem>(objForm, "m_UserDefinedCPMenuItem");
+                    Assert.Equal(new[] { "CP1" }, objUserDefined.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                }
+            }
+            finally
+            {
+                foreach (string strPath in Directory.GetFileSystemEntries(Path.GetDirectoryName(strUserPath), Path.GetFileName(strUserPath) + "*"))
+                {
+                    if (Directory.Exists(strPath)) Directory.Delete(strPath, true); else File.Delete(strPath);
+                }
             }
         }
 
