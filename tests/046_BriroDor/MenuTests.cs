@@ -148,5 +148,25 @@ namespace Tests.BriroDor
                     objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["% Change"].Value));
             }
         }
+
+        // Tools > Calculators > Risk starts the risk calculator, RiskCalculator.exe beside the program (run.sh's build puts
+        // its stand-in there): a process runs it.
+        [Fact]
+        public void RiskCalculatorIsStarted()
+        {
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemRiskCalculator");
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+            }
+            Func<int[]> objStarted = () => Directory.GetDirectories("/proc").Select(d => Path.GetFileName(d)).Where(n => n.All(char.IsDigit)
+                && File.Exists("/proc/" + n + "/cmdline") && File.ReadAllText("/proc/" + n + "/cmdline").Contains("RiskCalculator.exe")).Select(int.Parse).ToArray();
+            objItem.PerformClick();
+            PumpUntil(() => objStarted().Length > 0);
+            foreach (int nProcess in objStarted())
+            {
+                System.Diagnostics.Process.GetProcessById(nProcess).Kill();
+            }
+        }
     }
 }
