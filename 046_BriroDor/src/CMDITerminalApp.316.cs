@@ -266,6 +266,7 @@ namespace BriroDor
                                             // the first 500.
                                             m_objSymbolInfo = new object[SymbolInfo.Count + f_ArrayListIndexNames.Count + f_objArrayListMBSymbols.Count];
                                             m_objScripCodeInfo = new object[SymbolInfo.Count];
+                                            m_objSymbolScripInfo = new string[m_objSymbolInfo.Length];
 
                                             DateTime.Now.ToString("dd-MM-yy h:mm:ss:fff tt");
 
@@ -304,9 +305,8 @@ namespace BriroDor
                                                 m_objSymbolInfo[nSymbolCounter] = f_ArrayListIndexNames[nIndexCounter];
                                                 m_objIndexNamesHash.Add(f_ArrayListIndexNames[nIndexCounter], f_ArrayListIndexNames[nIndexCounter]);
                                                 // The marker "N/A" is written at the same position
-                                                // in m_objSymbolScripInfo, which therefore has to be
-                                                // at least as long as the new symbol array; that
-                                                // array is not resized here.
+                                                // in m_objSymbolScripInfo, sized with the symbol
+                                                // array above.
                                                 m_objSymbolScripInfo[nSymbolCounter] = "N/A";
                                                 ++nSymbolCounter;
                                                 ++nIndexCounter;
@@ -343,6 +343,7 @@ namespace BriroDor
                                             }
 
                                             m_objSymbolInfo = new object[f_ArrayListIndexNames.Count];
+                                            m_objSymbolScripInfo = new string[m_objSymbolInfo.Length];
 
                                             int nCount = 0;
                                             while (nSymbolCounter < m_objSymbolInfo.Length)

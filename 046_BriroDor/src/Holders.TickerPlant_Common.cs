@@ -173,10 +173,10 @@ namespace TickerPlant_Common
     public static class ENUM_INSTRUMENT_CLASS
     {
         public const int INSTRUMENT_TP_CONTRIBUTORS = 1;
-        // NSE and BFX: the feed's segment ids (4, 56), as the quick watch's key carries them (TPSegments, 311.cs) and
-        // the NSE privilege checks of GetQuickWatch (313.cs) hand them on
+        // NSE, BFX, BSE and CSE: the feed's segment ids (4, 56, 3, 59), as the quick watch's key carries them (TPSegments,
+        // 311.cs) and the NSE privilege checks of GetQuickWatch (313.cs) hand them on; FillData (316.cs) fills BSE's as 3
         public const int INSTRUMENT_NSE = 4;
-        public const int INSTRUMENT_CSE = 3;
+        public const int INSTRUMENT_CSE = 59;
         public const int INSTRUMENT_BFX = 56;
         public const int INSTRUMENT_DCE = 5;
         public const int INSTRUMENT_MONEY_MARKET = 6;
@@ -185,7 +185,7 @@ namespace TickerPlant_Common
         public const int INSTRUMENT_ICEX = 9;
         public const int INSTRUMENT_GLOBAL_INDICES = 10;
         public const int INSTRUMENT_COMEX = 11;
-        public const int INSTRUMENT_BSE = 12;
+        public const int INSTRUMENT_BSE = 3;
         // MCX: the feed's segment 2, as the quick watch's key carries it (TPSegments.MCX, 311.cs) and FillData (316.cs)
         // switches on it
         public const int INSTRUMENT_MCX = 2;

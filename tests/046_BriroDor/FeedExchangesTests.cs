@@ -117,6 +117,29 @@ namespace Tests.BriroDor
             }
         }
 
+        // The quick watch bar's BSE: the ISIN picked fills its scrip code and symbol from the BSE equity master, and Enter on
+        // the symbol adds RELIANCE.BSE to the active watch, subscribed as the feed names it.
+        [Fact]
+        public void QuickWatchBarsBSEISINFillsItsScripAndAddsItToTheActiveWatch()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (ServedMasters objServed = new ServedMasters("BSEEQScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "BSE";
+                ToolStripComboBox objISIN = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxISINNo");
+                Assert.Contains("INE002A01018", objISIN.Items.Cast<object>().Select(o => o.ToString()));
+                objISIN.SelectedItem = "INE002A01018";
+                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                Assert.Equal("500325 RELIANCE", FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxScripCode").Text + " " + objSymbols.Text.Trim());
+                FormFields.Call(objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbols, new KeyEventArgs(Keys.Enter));
+                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed BSEEQ|2885")); }, 20000);
+            }
+        }
+
         // Ticker Intelligence -> Option OI, IV and Greeks, NSE OPTSTK RELIANCE and its expiry (the served NSE options master's)
         // applied: the chain of the data web service's data set (the report data sets that run.sh serves), each contract's
         // open interest from the feed and its implied volatility and greeks solved from the feed's touchline and RELIANCE's
