@@ -292,6 +292,19 @@ namespace BriroDor
                     }
                 }
 
+                // The tick watch, market movement and market profile pump (their Open...Form adds each window).
+                if (m_objMasterDelegateToPumpDataToTickWatch != null)
+                {
+                    foreach (Delegate l_objDelegate in m_objMasterDelegateToPumpDataToTickWatch.GetInvocationList())
+                    {
+                        if (l_objDelegate.Target == f_objGeneralWindow)
+                        {
+                            m_objMasterDelegateToPumpDataToTickWatch -= (m_objDelegateToPumpDataToTickWatch)l_objDelegate;
+                            break;
+                        }
+                    }
+                }
+
                 if (m_objMasterDelegateToPumpNewsData != null)
                 {
                     Delegate[] l_objOldCopyOfDelegate;

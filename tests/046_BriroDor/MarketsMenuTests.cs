@@ -122,5 +122,63 @@ namespace Tests.BriroDor
                 objDataService.Stop();
             }
         }
+
+        // The data web service's stand-in over ReportData, as the program's start has it (run.sh serves the same files).
+        private static WebServicesStandIn.CWebServicesStandIn DataService()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            return objDataService;
+        }
+
+        // The quick watch bar's NSE, EQUITY, RELIANCE and Enter, into the active window.
+        private static void QuickWatchReliance(FeedTests.Terminal f_objTerminal)
+        {
+            FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+            ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxSymbol");
+            objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+            FormFields.Call(f_objTerminal.App, "m_ComboBoxSymbol_KeyDown", objSymbols, new KeyEventArgs(Keys.Enter));
+        }
+
+        // Markets > Market Movement (daily), the quick watch bar's RELIANCE: its grid shows the days of its own data set
+        // (Data_214_1_..._FILTER_TYPE=2_....xml, with the total volume and turnover it reads), newest first, below today's
+        // row that the feed's touchline opens, and a next touchline updates today's row. Once it is closed, a touchline
+        // that a market watch still takes no longer reaches it.
+        [Fact]
+        public void MarketMovementShowsItsDaysAndTheFeedsDayAndClosedTakesNoMore()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = DataService();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    CfrmMarketWatch objWatch = FeedTests.WatchWithReliance(objTerminal);
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketMovementToolStrip").PerformClick();
+                    CFrmScripWatch objMovement = objTerminal.App.MdiChildren.OfType<CFrmScripWatch>().Single();
+                    QuickWatchReliance(objTerminal);
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objMovement, "m_dgvGridView");
+                    Func<int, string, string> objCell = (n, c) => objGrid.Rows.Count <= n ? "" : Convert.ToString(objGrid.Rows[n].Cells[c].Value);
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 4 && objCell(0, "nClosingPrice") == "2450.50", 20000);
+                    Assert.Equal(new[] { "2430.00", "2416.40", "2402.75" }, objGrid.Rows.Cast<DataGridViewRow>().Skip(1).Select(r => Convert.ToString(r.Cells["nClosingPrice"].Value)));
+                    Assert.Equal("6812450", objCell(1, "Volume"));
+                    System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "NSEEQ|FTCode=2885|Series=EQ|MarketType=N|TotalTradedQty=1521000|InfoFeedNSEEQOHLC.ClosingPrice=245300\n");
+                    FeedTests.WaitFor(() => objCell(0, "nClosingPrice") == "2453.00" && objCell(0, "nHighPrice") == "2453.00", 20000);
+
+                    System.Data.DataTable objDays = (System.Data.DataTable)objGrid.DataSource;
+                    objMovement.Close();
+                    System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "NSEEQ|FTCode=2885|Series=EQ|MarketType=N|TotalTradedQty=1522000|InfoFeedNSEEQOHLC.ClosingPrice=246000\n");
+                    FeedTests.WaitFor(() => LTP(objWatch, "4|1|2885|EQ|N") == "2460.00", 20000);
+                    Assert.Equal("2453.00", Convert.ToString(objDays.Rows[0]["nClosingPrice"]));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
     }
 }
