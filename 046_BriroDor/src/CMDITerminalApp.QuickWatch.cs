@@ -242,7 +242,8 @@ namespace BriroDor
 
         /// <summary>
         /// A scrip key (segment|instrument type|FT code|...) into the active window: a market depth or a Get Quote loads
-        /// it (ProcessMarketDepthInfo / ProcessGetQuoteInfo), any other quote window, a market watch too, through
+        /// it (ProcessMarketDepthInfo / ProcessGetQuoteInfo), a Time &amp; Sales takes it as a scrip dropped on it (its key,
+        /// header, subscription and trades: l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop), any other quote window, a market watch too, through
         /// ProcessQuoteWindowInfo, which adds the watch's row as for a scrip of its own symbol search
         /// (ProcessDragAndDropData). Returns -1 when the window could not take it.
         /// </summary>
@@ -260,6 +261,11 @@ namespace BriroDor
             if (l_objActive is CFrmGetQuotes)
             {
                 return ProcessGetQuoteInfo((CFrmGetQuotes)l_objActive, f_strKey, null);
+            }
+            if (l_objActive is CFrmTimeSales)
+            {
+                l_objFrmTimeSales_m_EvntProcessTimeSalesOnDragDrop(l_objActive, f_strKey, 0);
+                return 0;
             }
             if (l_objActive is IGeneralUIWindow)
             {

@@ -977,10 +977,11 @@ namespace TickerPlant_Common
     /// </summary>
     public static class DAL_EXCHANGE_SEGMENT
     {
-        public const int COMMODITY_DGCX = 1;
-        public const int COMMODITY_BFX = 2;
-        public const int COMMODITY_GBOT = 3;
-        public const int COMMODITY_SMX = 4;
+        // the feed's segment ids (045's INFOFEED_*_SEGMENT_ID), as DisableTimeSalesForSpot (414.cs) reads a key's first field
+        public const int COMMODITY_DGCX = 10;
+        public const int COMMODITY_BFX = 56;
+        public const int COMMODITY_GBOT = 55;
+        public const int COMMODITY_SMX = 52;
     }
 
     /// <summary>

@@ -180,5 +180,28 @@ namespace Tests.BriroDor
                 objDataService.Stop();
             }
         }
+
+        // Markets > Time & Sales opened from the menu, then the quick watch bar's RELIANCE: the window takes the scrip as
+        // one dropped on it, names it in its header and lists the scrip's next trade.
+        [Fact]
+        public void QuickWatchBarGivesTheTimeAndSalesItsScrip()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemTimeSales").PerformClick();
+                CFrmTimeSales objSales = objTerminal.App.MdiChildren.OfType<CFrmTimeSales>().Single();
+                QuickWatchReliance(objTerminal);
+                Assert.Equal("4|1|2885|EQ|N", objSales.KeyInfo);
+                Assert.Contains("RELIANCE", Convert.ToString(objSales.Tag));
+                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NSEEQ|2885|EQ|78")); }, 20000);
+                System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "NSEEQ|FTCode=2885|Symbol=RELIANCE|Series=EQ|MarketType=N|LastTradedQty=7|TotalTradedQty=1520347|PreviousClosePrice=243000|InfoFeedNSEEQOHLC.ClosingPrice=246000\n");
+                Func<System.Data.DataRow> objTrade = () => (FormFields.Get<DataGridView>(objSales, "m_dgvGridView").DataSource as System.Data.DataTable)?.Rows.Cast<System.Data.DataRow>().FirstOrDefault(r => Equals(r["nLastTradedPrice"], 2460.0));
+                FeedTests.WaitFor(() => objTrade() != null, 20000);
+                Assert.Equal(new object[] { 7.0, 1520347.0 }, new[] { objTrade()["nLastTradedQty"], objTrade()["nTradedVolume"] });
+            }
+        }
     }
 }
