@@ -306,9 +306,11 @@ namespace TickerPlant_Common
             ICE_EUROPE_FUTURES = 2,
             ICE_EUROPE_COMMODITY_FUTURES = 3
         }
+        // a portfolio key's field 1 (the instrument type, NSE equity 1) and field 2 (1 scrip, 2 index), as
+        // CfrmPortfolioSearch writes them ("4|1|1|2885|EQ|N"); 111.cs matches them against these
         public enum NSE_Segments
         {
-            NSE_EQ = 0,
+            NSE_EQ = 1,
             NSE_INDEX = 1,
             NSE_FAO = 2,
             NSE_WDM = 3
@@ -534,8 +536,8 @@ namespace TickerPlant_Common
         }
         public enum NSE_Instruments
         {
-            NSE_SCRIP = 0,
-            NSE_INDEX = 1
+            NSE_SCRIP = 1,
+            NSE_INDEX = 2
         }
         public const int SCRIP_TYPE_STOCKS = 31;
         public const int MCX_SX_CONTRACT_TYPE_FUT = 32;

@@ -39,6 +39,34 @@ namespace Tests.BriroDor
             }
         }
 
+        // Tools > IntraDay History, the saved portfolio chosen: its NSE equity key (4|1|1|2885|EQ|N, matched by 046's
+        // GetIntradayHistoryProfileData against CCommonConstants' NSE segment and instrument) lists RELIANCE in the grid.
+        [Fact]
+        public void IntraDayHistoryListsTheChosenPortfoliosScrip()
+        {
+            WorkSpaceTests.DeleteUserEntries("Portfolio");
+            string strFolder = Application.StartupPath + "\\demo\\Portfolio\\Market Watch";
+            Directory.CreateDirectory(strFolder);
+            File.WriteAllText(strFolder + "\\MYPF.pf", "<MYPF><DATA>4|1|1|2885|EQ|N</DATA></MYPF>");
+            try
+            {
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn())
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                {
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemIntraDayHistoryToolStrip");
+                    CFrmIntradayHistory objHistory = objTerminal.App.MdiChildren.OfType<CFrmIntradayHistory>().Single();
+                    FormFields.Get<ComboBox>(objHistory, "m_TPComboBoxSelectProfile").SelectedItem = "MYPF";
+                    DataGridViewRow objRow = FormFields.Get<DataGridView>(objHistory, "m_dgvGridView").Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal("NSE RELIANCE EQUITY EQ", string.Join(" ", new[] { 1, 2, 3, 4 }.Select(i => objRow.Cells.Cast<DataGridViewCell>().Single(c => c.OwningColumn.DisplayIndex == i).Value)));
+                }
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("Portfolio");
+            }
+        }
+
         // With Workspace1 saved, File > New WorkSpace names the new one Workspace2; Enter in File > Save As (WorkSpace)'s
         // name box (which Mono's menu hands to the box as a dialog key) saves the workspace under the typed name.
         [Fact]
