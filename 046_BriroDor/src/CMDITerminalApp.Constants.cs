@@ -3252,7 +3252,7 @@ namespace BriroDor
         }
         public static class tagMessageSegmentType
         {
-            public const int TP_TPNEWS = 1;
+            public const int TP_TPNEWS = 11; // the ticker news wire, as the market watch's news request (76.cs) and 010's eTP_NEWSWIRE
         }
         public static class tagMessageInstrumentType
         {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Tests.SolveLia;
@@ -61,6 +62,30 @@ namespace Tests.BriroDor
                     Assert.True(FormFields.Get<ToolStrip>(objTerminal.App, "m_ToolStripNewsTickerTools").Visible);
                     ToolStripLabel objLabel = FormFields.Get<ToolStripLabel>(objTerminal.App, "m_LabelNewsTicker");
                     FeedTests.WaitFor(() => objLabel.Text == "Flash: RBI keeps repo rate unchanged at 6.25 per cent", 20000);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+
+        // View > NewsTicker (full): the ticker subscribes the ticker news wire's live stories at the feed (segment 11, the
+        // wire the news windows take), which the feed answers.
+        [Fact]
+        public void NewsTickerSubscribesTheTickerNewsWire()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_ToolStripMenuItemNewsTicker").PerformClick();
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NEWS|11|1")); }, 20000);
                 }
             }
             finally
