@@ -38,7 +38,8 @@ namespace BriroDor
         public const int CCILDATA_CALL_INSTRUMENT_TYPE = 17;
         public const int BURSAMALAYSIASPREAD = 18;
         public const int NCDEX = 9;
-        public const int INSURANCE_INSTRUMENT_TYPE = 19;
+        // insurance's one instrument type, as its scrip records (CInsuranceScripInfo) and the portfolio window's search carry it
+        public const int INSURANCE_INSTRUMENT_TYPE = 1;
         public const int SEGMENT_NSE = 4;
         public const int CBOT_FXIDX_INSTRUMENT_TYPE = 20;
         public const int TULLETT_BOND = 21;

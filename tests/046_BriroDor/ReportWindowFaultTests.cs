@@ -76,6 +76,29 @@ namespace Tests.BriroDor
             }
         }
 
+        // Tools > PortFolio > Market Watch, INSURANCE, company LIC, policy Jeevan Plus Growth, Search: the shipped insurance
+        // master's policy is listed, keyed as the portfolio it goes into keeps it and Insurance > Portfolio reads it.
+        [Fact]
+        public void MarketWatchPortfolioFindsAnInsurancePolicy()
+        {
+            string[] arrFound = null;
+            using (new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            {
+                WorkSpaceTests.Click(objTerminal.App, "m_MenuItemProfile", objDialog =>
+                {
+                    FormFields.Get<ComboBox>(objDialog, "m_ComboExchange").SelectedItem = "INSURANCE";
+                    FormFields.Get<ComboBox>(objDialog, "m_ComboInsuranceCompany").SelectedItem = "LIC";
+                    FormFields.Get<ComboBox>(objDialog, "m_ComboPolicyName").SelectedItem = "Jeevan Plus Growth";
+                    FormFields.Get<Button>(objDialog, "m_BtnPortFolioSearch").PerformClick();
+                    arrFound = FormFields.Get<ListView>(objDialog, "m_ListViewPortfolio").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.Name).ToArray();
+                    objDialog.Close();
+                });
+            }
+            Assert.Equal(new[] { "Jeevan Plus Growth 43|1|1|6598|LIC01" }, arrFound);
+        }
+
         // News > News Filter Manager > View of the user's saved filter OILNEWS (search text Reliance): the news window
         // opens with the filter applied, its title naming it, and lists only the served story the search finds.
         [Fact]

@@ -49,6 +49,14 @@ namespace TickerPlant_UI
             f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = GetSearchInstrumentType(l_nSegmentId, l_strInstrumentType);
 
             f_objLorvaDexPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_TxtBoxSymbol.Text);
+            // an insurance search names the company and the policy (or ALL) of its panel, which the host reads as the
+            // symbol detail and the code
+            if (l_strExchange == "INSURANCE")
+            {
+                f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)eINSURANCEInstrumentType.INSURANCE;
+                f_objLorvaDexPortFolioInfo.m_btSymbolDetailInfo = System.Text.Encoding.ASCII.GetBytes(m_ComboInsuranceCompany.Text);
+                f_objLorvaDexPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_ComboPolicyName.Text);
+            }
             f_objLorvaDexPortFolioInfo.m_btSeries = System.Text.Encoding.ASCII.GetBytes(m_TxtBoxGroupSeries.Text);
             f_objLorvaDexPortFolioInfo.m_bStartWith = m_ChkStartsWith.Checked;
             f_objLorvaDexPortFolioInfo.m_nSearchOrRetrieve = -1;
