@@ -144,6 +144,26 @@ namespace Tests.BriroDor
             }
         }
 
+        // COMDTY > Mandi Prices > SPOT, PULSES, CHANA, DESI: MADHYA PRADESH, a two-word state, lists its mandi (INDORE), and
+        // RAJASTHAN chosen after it lists its own.
+        [Fact]
+        public void MandiSpotListsTheMandisOfATwoWordState()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open("sToolStripMenuItemMandiSpot"))
+            {
+                List<string> lstMandis = new List<string>();
+                foreach (string[] arrChoice in new[] { new[] { "m_ComboBoxCategory", "PULSES" }, new[] { "m_ComboBoxCommodity", "CHANA" }, new[] { "m_ComboBoxVariety", "DESI" },
+                    new[] { "m_ComboBoxState", "MADHYA PRADESH" }, new[] { "m_ComboBoxState", "RAJASTHAN" } })
+                {
+                    FormFields.Get<ComboBox>(objWindow, arrChoice[0]).SelectedItem = arrChoice[1];
+                    Application.DoEvents();
+                    lstMandis.Add(string.Join(",", Items(FormFields.Get<ComboBox>(objWindow, "m_ComboBoxMandi"))));
+                }
+                Assert.Equal(new[] { "INDORE", "BIKANER" }, lstMandis.Skip(3));
+            }
+        }
+
         // MF > Rankings > Gainers and Insurance > NAV Report: the masters download hands the scheme types and categories
         // and the insurers, their plans and fund options to the windows; the NAV report opens on its default insurer (LIC).
         [Fact]

@@ -44,6 +44,15 @@ namespace TickerPlant_UI
             }
         }
 
+        /// <summary>
+        /// A chosen name as the store's lookups take a list (044's BuildSqlInList: names split at commas, spaces outside quotes
+        /// dropped): quoted, so that MADHYA PRADESH stays one name.
+        /// </summary>
+        private static string Quoted(ComboBox f_objCombo)
+        {
+            return "'" + f_objCombo.Text.Replace("'", "''") + "'";
+        }
+
         private static void Choose(ArrayList f_objChosen, ComboBox f_objCombo)
         {
             f_objChosen.Clear();
@@ -75,7 +84,7 @@ namespace TickerPlant_UI
             {
                 Choose(m_ArrayListCheckCommodity, m_ComboBoxCommodity);
                 ArrayList l_objList = new ArrayList();
-                m_objGeneralFeedDataInfo.GetMandiVarietyScripInfo(m_ComboBoxCategory.Text, m_ComboBoxCommodity.Text, ref l_objList);
+                m_objGeneralFeedDataInfo.GetMandiVarietyScripInfo(m_ComboBoxCategory.Text, Quoted(m_ComboBoxCommodity), ref l_objList);
                 FillCombo(m_ComboBoxVariety, l_objList);
                 ClearFrom(m_ArrayListCheckVariety);
             }
@@ -91,7 +100,7 @@ namespace TickerPlant_UI
             {
                 Choose(m_ArrayListCheckVariety, m_ComboBoxVariety);
                 ArrayList l_objList = new ArrayList();
-                m_objGeneralFeedDataInfo.GetMandiStateScripInfo(m_ComboBoxCategory.Text, m_ComboBoxCommodity.Text, m_ComboBoxVariety.Text, ref l_objList);
+                m_objGeneralFeedDataInfo.GetMandiStateScripInfo(m_ComboBoxCategory.Text, Quoted(m_ComboBoxCommodity), Quoted(m_ComboBoxVariety), ref l_objList);
                 FillCombo(m_ComboBoxState, l_objList);
                 // "All" first, as in the category combo: FormAndProcessRequest does not take it as a state.
                 m_ComboBoxState.Items.Insert(0, TERMINAL_MANDI_ALL);
@@ -109,7 +118,7 @@ namespace TickerPlant_UI
             {
                 Choose(m_ArrayListCheckState, m_ComboBoxState);
                 ArrayList l_objList = new ArrayList();
-                m_objGeneralFeedDataInfo.GetMandiNameScripInfo(m_ComboBoxCategory.Text, m_ComboBoxCommodity.Text, m_ComboBoxVariety.Text, m_ComboBoxState.Text, ref l_objList);
+                m_objGeneralFeedDataInfo.GetMandiNameScripInfo(m_ComboBoxCategory.Text, Quoted(m_ComboBoxCommodity), Quoted(m_ComboBoxVariety), Quoted(m_ComboBoxState), ref l_objList);
                 FillCombo(m_ComboBoxMandi, l_objList);
                 ClearFrom(m_ArrayListCheckMandi);
             }
@@ -125,7 +134,7 @@ namespace TickerPlant_UI
             {
                 Choose(m_ArrayListCheckMandi, m_ComboBoxMandi);
                 m_ComboBoxMandiSource.Items.Clear();
-                DataTable l_objSources = m_objGeneralFeedDataInfo.GetMandiSourceScripInfo(m_ComboBoxCategory.Text, m_ComboBoxCommodity.Text, m_ComboBoxVariety.Text, m_ComboBoxState.Text, m_ComboBoxMandi.Text);
+                DataTable l_objSources = m_objGeneralFeedDataInfo.GetMandiSourceScripInfo(m_ComboBoxCategory.Text, Quoted(m_ComboBoxCommodity), Quoted(m_ComboBoxVariety), Quoted(m_ComboBoxState), Quoted(m_ComboBoxMandi));
                 if (l_objSources != null && l_objSources.Columns.Contains("ssource"))
                 {
                     foreach (DataRow l_objRow in l_objSources.Rows)
