@@ -78,6 +78,58 @@ namespace Tests.BriroDor
             Assert.Equal(nBefore, objLogged());
         }
 
+        // FX > Market Report, NSE-CUR picked and applied: the window asks for segment 35's report (58, |1=2||2=6069|) and shows
+        // its contracts with their total, and the rate strip the RBI reference rate and the spot rate.
+        [Fact]
+        public void ForexMarketReportShowsNSECURsRows()
+        {
+            // the strip's spot rate is the forex segment's (12; 1, or 3 for a pair not yet applied): the window asks for it
+            // before it ends a reply
+            TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash["12|1"] = "12|1";
+            TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash["12|3"] = "12|3";
+            try
+            {
+                using (new MessageBoxCatcher())
+                {
+                    ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemForexFuturesReport");
+                    for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    {
+                        objMenu.Enabled = true;
+                        objMenu.Visible = true;
+                    }
+                    List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                    objItem.PerformClick();
+                    Application.DoEvents();
+                    using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                    {
+                        DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                        Func<string> objRows = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["nContractsTraded"].Value));
+                        DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                        while (!objRows().StartsWith("USDINR 29DEC2026 1284510") && DateTime.Now < dtUntil)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = "NSE-CUR";
+                        FormFields.Get<Button>(objWindow, "m_BtnMCXSEApply").PerformClick();
+                        dtUntil = DateTime.Now.AddSeconds(20);
+                        while (!objRows().StartsWith("USDINR 29DEC2026 2456120") && DateTime.Now < dtUntil)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        Assert.Equal("USDINR 29DEC2026 2456120,USDINR 27JAN2027 384210,USDINR 24FEB2027 65480,TOTAL 2905810", objRows());
+                        Assert.Equal("83.2100 83.2450", FormFields.Get<Label>(objWindow, "m_LabelPrice").Text + " " + FormFields.Get<Label>(objWindow, "m_LabelLTP").Text);
+                    }
+                }
+            }
+            finally
+            {
+                TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove("12|1");
+                TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove("12|3");
+            }
+        }
+
         // FX > Market Statistics of a user who may see USE (36) alone: USE picked and applied, the window asks for segment 36
         // and shows its rows.
         [Fact]
