@@ -81,20 +81,31 @@ namespace Tests.BriroDor
         [Fact]
         public void MarketWatchPortfolioFindsAnInsurancePolicy()
         {
+            // the shipped insurers and their scrips, where the build puts them
+            string[] arrMasters = new[] { "InsurerMaster.dbf", "InsuranceScripMaster.dbf" }
+                .SelectMany(f => new[] { "MarketViewTerminalMasters\\" + f, Application.StartupPath + "\\MarketViewTerminalMasters\\" + f }).ToArray();
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            Array.ForEach(arrMasters, f => File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/start/MarketViewTerminalMasters/" + f.Substring(f.LastIndexOf('\\') + 1))), f, true));
             string[] arrFound = null;
-            using (new MessageBoxCatcher())
-            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
-            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            try
             {
-                WorkSpaceTests.Click(objTerminal.App, "m_MenuItemProfile", objDialog =>
+                using (new MessageBoxCatcher())
+                using (PlugInMailTests.Terminal objTerminal = LogOn())
                 {
-                    FormFields.Get<ComboBox>(objDialog, "m_ComboExchange").SelectedItem = "INSURANCE";
-                    FormFields.Get<ComboBox>(objDialog, "m_ComboInsuranceCompany").SelectedItem = "LIC";
-                    FormFields.Get<ComboBox>(objDialog, "m_ComboPolicyName").SelectedItem = "Jeevan Plus Growth";
-                    FormFields.Get<Button>(objDialog, "m_BtnPortFolioSearch").PerformClick();
-                    arrFound = FormFields.Get<ListView>(objDialog, "m_ListViewPortfolio").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.Name).ToArray();
-                    objDialog.Close();
-                });
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemProfile", objDialog =>
+                    {
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboExchange").SelectedItem = "INSURANCE";
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboInsuranceCompany").SelectedItem = "LIC";
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboPolicyName").SelectedItem = "Jeevan Plus Growth";
+                        FormFields.Get<Button>(objDialog, "m_BtnPortFolioSearch").PerformClick();
+                        arrFound = FormFields.Get<ListView>(objDialog, "m_ListViewPortfolio").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.Name).ToArray();
+                        objDialog.Close();
+                    });
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrMasters, File.Delete);
             }
             Assert.Equal(new[] { "Jeevan Plus Growth 43|1|1|6598|LIC01" }, arrFound);
         }
