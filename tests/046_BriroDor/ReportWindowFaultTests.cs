@@ -76,6 +76,40 @@ namespace Tests.BriroDor
             }
         }
 
+        // Tools > PortFolio > Market Watch, INSURANCE, company LIC, policy Jeevan Plus Growth, Search: the shipped insurance
+        // master's policy is listed, keyed as the portfolio it goes into keeps it and Insurance > Portfolio reads it.
+        [Fact]
+        public void MarketWatchPortfolioFindsAnInsurancePolicy()
+        {
+            // the shipped insurers and their scrips, where the build puts them
+            string[] arrMasters = new[] { "InsurerMaster.dbf", "InsuranceScripMaster.dbf" }
+                .SelectMany(f => new[] { "MarketViewTerminalMasters\\" + f, Application.StartupPath + "\\MarketViewTerminalMasters\\" + f }).ToArray();
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            Array.ForEach(arrMasters, f => File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/start/MarketViewTerminalMasters/" + f.Substring(f.LastIndexOf('\\') + 1))), f, true));
+            string[] arrFound = null;
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (PlugInMailTests.Terminal objTerminal = LogOn())
+                {
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemProfile", objDialog =>
+                    {
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboExchange").SelectedItem = "INSURANCE";
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboInsuranceCompany").SelectedItem = "LIC";
+                        FormFields.Get<ComboBox>(objDialog, "m_ComboPolicyName").SelectedItem = "Jeevan Plus Growth";
+                        FormFields.Get<Button>(objDialog, "m_BtnPortFolioSearch").PerformClick();
+                        arrFound = FormFields.Get<ListView>(objDialog, "m_ListViewPortfolio").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.Name).ToArray();
+                        objDialog.Close();
+                    });
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrMasters, File.Delete);
+            }
+            Assert.Equal(new[] { "Jeevan Plus Growth 43|1|1|6598|LIC01" }, arrFound);
+        }
+
         // News > News Filter Manager > View of the user's saved filter OILNEWS (search text Reliance): the news window
         // opens with the filter applied, its title naming it, and lists only the served story the search finds.
         [Fact]
