@@ -501,6 +501,22 @@ namespace BriroDor
                     }
                 }
 
+                if (m_objMasterDelegateToPumpDataToLMESummaryReportEvnt != null)
+                {
+                    Delegate[] l_objOldCopyOfDelegate;
+                    l_objOldCopyOfDelegate = m_objMasterDelegateToPumpDataToLMESummaryReportEvnt.GetInvocationList();
+                    foreach (Delegate l_objDelegate in l_objOldCopyOfDelegate)
+                    {
+                        m_objDelegateToPumpDataToLMESummaryReport l_objDelegateToPumpDataToLMESummaryReport;
+                        l_objDelegateToPumpDataToLMESummaryReport = (m_objDelegateToPumpDataToLMESummaryReport)l_objDelegate;
+                        if (l_objDelegateToPumpDataToLMESummaryReport.Target == f_objGeneralWindow)
+                        {
+                            m_objMasterDelegateToPumpDataToLMESummaryReportEvnt -= l_objDelegateToPumpDataToLMESummaryReport;
+                            break;
+                        }
+                    }
+                }
+
                 if (m_objMasterDelegateToPumpDataToParityCalculator != null)
                 {
                     Delegate[] l_objOldCopyOfDelegate;

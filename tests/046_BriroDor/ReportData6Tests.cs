@@ -112,5 +112,32 @@ namespace Tests.BriroDor
             });
             Assert.Equal("", f_bLogsNothing ? strLogged : "");
         }
+
+        // The summary opened from its menu item and closed: another window's touchline, handed on to the open windows, no
+        // longer reaches it (its ProcessMessage takes every message for an LME touchline).
+        [Fact]
+        public void ClosedSummaryGetsNoOtherWindowsMessage()
+        {
+            m_objMain.Set("m_objMasterDelegateToPumpDataToLMESummaryReportEvnt", null);
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_ToolStripMenuLMESummary");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single();
+                objWindow.Activate();
+                Application.DoEvents();
+                objWindow.Close();
+                Application.DoEvents();
+            }
+            string strLogged = Logged(() => FormFields.Call(m_objMain.App, "ProcessOtherWindowMessages", new TickerPlant_COMEX.CTickerPlantCOMEXTouchline(), 0));
+            Assert.DoesNotContain("LME summary report", strLogged);
+        }
     }
 }
