@@ -17,7 +17,7 @@ cp tests.dll.config xunit.console.exe.config
 status=0
 run=0
 filters=("-namespace Tests.SolveLia" "-nonamespace Tests.SolveLia -nonamespace Tests.BriroDor")
-for class in StartTests WrittenWindowsTests MenuTests MenuFaultTests ReportData2Tests ReportData3Tests ReportData4Tests ShippedMastersTests FeedTests FeedExchangesTests ExcelLinkTests PlugInMailTests PlugInFeedTests TickerUpdateTests WorkSpaceTests MarketsMenuTests MarketsWindowsTests FeedSubscriptionTests WindowFaultTests ReportWindowFaultTests UserFilesTests ReportData6Tests ReportData5Tests ReportData8Tests NewsMenuTests ReportData7Tests MarketsMenu2Tests FeedIndexTests FeedReportTests ArbitrageWatchTests FeedNewsTests ToolsMenuTests FeedTickerNewsTests NewsToolsTests TickerToolsTests ToolBarsTests FxMatrixTests MarketEyeFeedTests FwdRateTests AdvanceDeclineTests CalculatorDataTests; do
+for class in StartTests WrittenWindowsTests MenuTests MenuFaultTests ReportData2Tests ReportData3Tests ReportData4Tests ShippedMastersTests FeedTests FeedExchangesTests ExcelLinkTests PlugInMailTests PlugInFeedTests TickerUpdateTests WorkSpaceTests MarketsMenuTests MarketsWindowsTests FeedSubscriptionTests WindowFaultTests ReportWindowFaultTests UserFilesTests ReportData6Tests ReportData5Tests ReportData8Tests NewsMenuTests ReportData7Tests MarketsMenu2Tests FeedIndexTests FeedReportTests ArbitrageWatchTests FeedNewsTests ToolsMenuTests FeedTickerNewsTests NewsToolsTests TickerToolsTests ToolBarsTests FxMatrixTests MarketEyeFeedTests FwdRateTests LmeFeedTests AdvanceDeclineTests CalculatorDataTests; do
     filters+=("-class Tests.BriroDor.$class")
 done
 for filter in "${filters[@]}"; do

@@ -995,7 +995,7 @@ namespace TickerPlant_Common
         /// <summary>
         /// The user-interface name of a segment's instrument: the string that CUIFunctions.GetInstrumentTypeForString
         /// turns back into the instrument type ("FUTURE" for MCX and NCDEX, "EQUITY" or "F&amp;O" for NSE as the
-        /// instrument type is 1 or 2, "EQUITY" for BSE, "CDS" for MCX-SX, "NDSOM" for CCIL's NDS-OM); empty for any other segment.
+        /// instrument type is 1 or 2, "EQUITY" for BSE, "CDS" for MCX-SX, "NDSOM" for CCIL's NDS-OM, "METAL" for LME's metals); empty for any other segment.
         /// </summary>
         public static short GetStringForInstrument(int f_nSegmentId, int f_nInstrumentType, ref string f_strInstrumentType)
         {
@@ -1010,6 +1010,10 @@ namespace TickerPlant_Common
                 case 24:
                     if (f_nInstrumentType != CCommonTagConstants.TERMINAL_CCIL_RBI_NDS_OM_INST) { f_strInstrumentType = ""; return FAILURE1; }
                     f_strInstrumentType = CTerminalConstants.LORVADEX_INSTRUMENT_CCIL_RBI_NDS_OM; break;
+                // LME (7): its metal instrument (1), "METAL", as the LME report windows take their touchlines.
+                case 7:
+                    if (f_nInstrumentType != (int)InstrumentType.INSTRUMENT_TYPE_METAL) { f_strInstrumentType = ""; return FAILURE1; }
+                    f_strInstrumentType = CTerminalConstants.LORVADEX_INSTRUMENT_LME_METAL; break;
                 default: f_strInstrumentType = ""; return FAILURE1;
             }
             return SUCCESS1;

@@ -695,6 +695,24 @@ namespace BriroDor
 						}
 						break;
 					}
+					// The LME metal touchline (COMDTY > LME Report's windows): stored, so that a window subscribing the scrip
+					// later gets it, and pushed as the other exchanges' touchlines are.
+					case 7:
+					{
+						if (instrumentType == (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_METAL_INST && msgCode == (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEMsgCode.INFOFEED_LME_TOUCHLINE_MSG_CODE)
+						{
+							if (this.m_objLMEDataInfo.AddOrUpdateLMETouchlineInfo((TickerPlant_LME.CTickerPlantLMETouchline)f_objresultStructure) == -1)
+							{
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " AddOrUpdateLMETouchlineInfo() Failed <INFOFEED_LME_TOUCHLINE_MSG_CODE>.", 1);
+							}
+							if (this.SendMarketWatchDataToAllActiveWindows(f_objresultStructure) == -1)
+							{
+								TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " SendMarketWatchDataToAllActiveWindows() Failed <INFOFEED_LME_TOUCHLINE_MSG_CODE>.", 1);
+								return;
+							}
+						}
+						break;
+					}
 					case 8:
 					{
 						switch (msgCode)

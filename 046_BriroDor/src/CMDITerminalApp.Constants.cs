@@ -2693,8 +2693,8 @@ namespace BriroDor
         }
         public static class enumLME
         {
-            public const int INFOFEED_NOMD_TL = 1;
-            public const int INFOFEED_TL = 2;
+            public const int INFOFEED_NOMD_TL = (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEMsgCode.INFOFEED_LME_NOMD_TOUCHLINE_MSG_CODE; // the feed's codes (027)
+            public const int INFOFEED_TL = (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEMsgCode.INFOFEED_LME_TOUCHLINE_MSG_CODE;
             public const int LAYOUT_ADDITIONAL_INFO = 3;
         }
         public static class enumInfoFeedVASMessageType

@@ -829,6 +829,16 @@ namespace BriroDor
                     }
                 }
                 break;
+            case 7:
+                // the LME metal touchline (COMDTY > LME Report's windows, the market watch's LME scrips)
+                if (f_nInstrumentType == (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEInstrumentTypes.INFOFEED_LME_METAL_INST && f_nMsgCode == enumLME.INFOFEED_TL)
+                {
+                    TickerPlant_LME.CTickerPlantLMETouchline l_objMessage = new TickerPlant_LME.CTickerPlantLMETouchline();
+                    TickerPlant_LME.tagInfoFeedLMETouchline l_stInfo = new TickerPlant_LME.tagInfoFeedLMETouchline();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objLMEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                break;
             case 8:
                 switch (f_nMsgCode)
                 {

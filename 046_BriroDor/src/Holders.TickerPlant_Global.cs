@@ -118,7 +118,7 @@ namespace TickerPlant_Global
     public static class Global
     {
         public const int MAX_EXCH_SYMBOL_SIZE = 21; // the LME profile requests' ExchangeSymbol (SizeConst 21) that it sizes
-        public const int CONNECTION = 2;
+        public const int CONNECTION = 1; // GetConnectionOpenStatus()'s answer for an open link, as the other callers compare it
         public const int FALSE = 0;
         public const int TRUE = 1;
     }

@@ -11,7 +11,7 @@
 //   category, status and segment privileges from the users file (or its refusal); the time zone, day-light saving and
 //   language of the request; the server's clock.
 // - Control-broadcast requests of the exchanges in CFeedExchange.All (NSE equity and F&O, BSE equity and indices, MCX, COMEX
-//   and NYMEX futures, the contributors' and the international forex spot, CCIL's RBI NDS-OM): each scrip added on a
+//   and NYMEX futures, LME metals, the contributors' and the international forex spot, CCIL's RBI NDS-OM): each scrip added on a
 //   logged-on connection gets the last touchline of the touchlines file for it, and every line for it added to the
 //   file later (the file is polled); a delete request ends the subscription.
 // Users file, one record a line ('#' comments):
@@ -21,7 +21,7 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO, NSEFAOOI or NSEFAODETAILS (an NSE F&O contract's open interest or details, sent before its touchlines), BSEEQ,
-//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, TPCFWD, INTLFXSPOT, COMEX, NYMEX, CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, TPCFWD, INTLFXSPOT, COMEX, NYMEX, LME (an LME metal), CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEVENT and BSEEVENT, NSEINDEXEVENT and BSEINDEXEVENT, NSEFAOEVENT and MCXEVENT (a Market EYE event,
 //   tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo, tagInfoFeedFAOEventInfo: by InfoFeedMsgHeader.MsgCode, the event's VAS type, and EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), NSEADVDEC and BSEADVDEC (an advance/declines
 //   event, tagInfoFeedEquityEventInfo, EventId 1, its counts in Message), TPCONTENTSNEWS and
@@ -31,7 +31,7 @@
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI, DETAILS): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
 //   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT, TPCFWD: FTCode, CompositeSymbol; INTLFXSPOT: FTCode, ExchangeSymbol;
-//   COMEX, NYMEX: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
+//   COMEX, NYMEX, LME: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
 //   InfoFeedNSEEQBestBuySellExtended[0..3] (levels 2-5), MCX's InfoFeedMCXBestBid[0..4] and InfoFeedMCXBestAsk[0..4];
@@ -349,6 +349,20 @@ namespace FeedServer
                 m_nAddCodes = new int[] { 3, 4, 1 }, m_nDeleteCodes = new int[] { 2 },
                 m_objTouchlineType = typeof(TickerPlant_NYMEX.tagInfoFeedNYMEXTouchline),
                 m_nSegmentId = 8, m_nInstrumentType = 1, m_nMsgCode = CCommonTagConstants.TERMINAL_MSG_CODE_NYMEX_FAO,
+                m_strKeepOrder = new string[0]
+            },
+            // CMDITerminalApp.166.cs ProcessLMEMetalCntrlBCast / ProcessLMEMetalDelBCastRequest (COMDTY > LME Report's windows):
+            // segment 7, instrument 1, add code 2, delete code 1 (046's MBPMSG_TYPE; a delete of fixed instances goes as 2,
+            // and is answered as an add). The touchline: INFOFEED_LME_TOUCHLINE_MSG_CODE, tagInfoFeedLMETouchline (027).
+            new CFeedExchange
+            {
+                m_strName = "LME", m_strKeyName = "LME",
+                m_nRequestSegmentId = 7, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_LME.tagInfoFeedLMEMetalCntrlBCastReqMsg), m_strRecordsField = "LMEMetalProfileReq",
+                m_nAddCodes = new int[] { 2 }, m_nDeleteCodes = new int[] { 1 },
+                m_objTouchlineType = typeof(TickerPlant_LME.tagInfoFeedLMETouchline),
+                m_nSegmentId = 7, m_nInstrumentType = 1,
+                m_nMsgCode = (int)TickerPlant_LME.CLMEConstants.InfoFeedLMEMsgCode.INFOFEED_LME_TOUCHLINE_MSG_CODE,
                 m_strKeepOrder = new string[0]
             },
             // CMDITerminalApp.185.cs ProcessCCILRBINDSOMCntrlBCast / ProcessCCILRBINDSOMDelBcast: CCIL's RBI NDS-OM (the tool

@@ -2280,7 +2280,7 @@ namespace TickerPlant_UI
                                         if (m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString() != "")
                                         {
                                             ((DateTimePicker)m_DTPSelectDate).Value = System.Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"]);
-                                            ((DateTimePicker)m_DTPSelectDate).Text = System.Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"]).ToString("dd-MMM-yyyy");
+                                            ((DateTimePicker)m_DTPSelectDate).Text = System.Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"]).ToString("ddMMMyyyy");
                                             m_strLastUpdateTime = System.Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).ToString(LUT_DATE_FORMAT);
                                            
                                             m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;

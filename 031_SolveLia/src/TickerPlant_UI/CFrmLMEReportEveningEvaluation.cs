@@ -2708,7 +2708,7 @@ namespace TickerPlant_UI
                                         if (m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString() != "")
                                         {
                                             m_DTPSelectDate.Value = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"]);
-                                            m_DTPSelectDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"]).ToString("dd-MMM-yyyy");
+                                            m_DTPSelectDate.Text = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"]).ToString("ddMMMyyyy");
                                             m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).ToString(LUT_DATE_FORMAT);
                                             m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
                                         }

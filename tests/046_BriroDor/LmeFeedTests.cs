@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Tests.SolveLia;
+using Xunit;
+
+namespace Tests.BriroDor
+{
+    // COMDTY > LME Report > Evaluation > Daily Official Prices (issue 74, item 8) logged on with FULL's privileges
+    // (ReportWindowFaultTests.LogOn: the feed's and the web services' stand-ins, the data sets run.sh serves) and the shipped
+    // masters. A class of its own (a process of its own in test.sh), as FwdRateTests.
+    public class LmeFeedTests
+    {
+        // The feed's LME touchline of the served aluminium row reaches the window (the feed's bid and ask, 258250 and 258350
+        // at 10^-2, and its date, after the data set's), after which Apply for 10 Dec 2026 shows that day's served rows.
+        [Fact]
+        public void DailyOfficialPricesTakeTheFeedsTouchlineAndApplyAPastDate()
+        {
+            using (new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                File.AppendAllLines(Path.Combine(objTerminal.Folder, "touchlines.txt"), File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/touchlines.txt")))
+                    .Where(l => l.StartsWith("LME|")));
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemLMEReportMorningEvaluation");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                DateTimePicker objDate = FormFields.Get<DateTimePicker>(objWindow, "m_DTPSelectDate");
+                Func<string> objRow = () => objGrid.Rows.Count == 0 ? "" : string.Join(" ", new[] { "sDescription", "nBestBuyPrice", "nBestSellPrice" }.Select(c => Convert.ToString(objGrid.Rows[0].Cells[c].Value)));
+                ReportWindowFaultTests.PumpUntil(() => objRow() == "ALUMINIUM 3M OFFICIAL 2582.5000 2583.5000");
+                Assert.Equal("ALUMINIUM 3M OFFICIAL 2582.5000 2583.5000", objRow());
+                Assert.True(objDate.Value.Date > new DateTime(2026, 12, 11));
+                objDate.Value = new DateTime(2026, 12, 10);
+                FormFields.Get<Button>(objWindow, "m_BtnApply").PerformClick();
+                ReportWindowFaultTests.PumpUntil(() => objRow() == "ALUMINIUM 3M OFFICIAL 2569.50 2570.50");
+                Assert.Equal("ALUMINIUM 3M OFFICIAL 2569.50 2570.50", objRow());
+                objWindow.Close();
+            }
+        }
+    }
+}
