@@ -2184,10 +2184,11 @@ namespace BriroDor
         }
         // MCX's touchline, index and scrip details wire codes: 040 CMCXConstants.INFOFEED_MCX_TOUCHLINE_MSG_CODE (209),
         // INFOFEED_MCX_INDEX_MSG_CODE (210) and INFOFEED_USER_MCX_FAO_ADDITIONAL_INFO_MSG_CODE (90005); the other codes
-        // have no number in any file.
+        // have no number in any file but the F&O bulk deal's, its VAS type 80007 (eVASCBMessageType.MSG_VAS_FAO_TIME_INFO_BCAST), the
+        // broadcast's code.
         public static class enumMCX
         {
-            public const int FAO_INFOFEED_BLOCKDEALINFO = 1;
+            public const int FAO_INFOFEED_BLOCKDEALINFO = eVASCBMessageType.MSG_VAS_FAO_TIME_INFO_BCAST;
             public const int FAO_INFOFEED_IC = 210;
             public const int FAO_LAYOUT_ADDITIONAL_INFO = (int)TickerPlant_MCX.CMCXConstants.TerminalMCXAdditionalMsgTypes.INFOFEED_USER_MCX_FAO_ADDITIONAL_INFO_MSG_CODE;
             public const int INDICATORRESPONSEMSG = 4;

@@ -63,18 +63,49 @@ namespace Tests.BriroDor
             }
         }
 
-        // Markets > Online Bulk Deals > Equity (NSE and BSE ticked) and > F&O (NSE and MCX): the example feed's bulk deals
-        // of RELIANCE on NSE (a buy) and BSE (a sale), of its 2450 call (a buy) and of GOLD (a sale) show as rows.
+        // Markets > Online Bulk Deals > Equity (NSE and BSE ticked): the example feed's bulk deals of RELIANCE on NSE (a buy)
+        // and BSE (a sale) show as rows.
         [Fact]
         public void OnlineBulkDealsEquityShowsTheFeedsNSEAndBSEDeals()
         {
             Assert.Equal(new[] { "RELIANCE B", "RELIANCE S" }, BulkDealRows<CFrmIntradayBlockDeals>("m_MenuItemEQBulkDeals_Click", "NSE", "BSE"));
         }
 
+        // Markets > Online Bulk Deals > F&O (NSE and MCX): the day's deals of the data service (Data_105_1.xml: RELIANCE's
+        // 2450 call, a buy, and GOLD, a sale) show, then a GOLD buy appended to the feed goes on top, taken as an MCX
+        // block deal by the message check (the application log names no invalid MCX code).
         [Fact]
-        public void OnlineBulkDealsFAOShowsTheFeedsNSEAndMCXDeals()
+        public void OnlineBulkDealsFAOShowsTheDaysDealsThenTheFeedsNewDeal()
         {
-            Assert.Equal(new[] { "GOLD S", "RELIANCE B" }, BulkDealRows<CFrmFAOBulkDeal>("m_MenuItemFAOBulkDeals_Click", "NSE", "MCX"));
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                // the application log's lines naming 80007 an invalid MCX code, in its files of the day (it goes on in AppErrorLog1.log ...)
+                string strLog = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .GetValue(new TickerPlant_Common.CErrorLog());
+                Func<int> objInvalid = () => System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(strLog + "x"), System.IO.Path.GetFileName(strLog + DateTime.Now.ToString("dd-MM-yy") + "-AppErrorLog*.log"))
+                    .Sum(f => System.IO.File.ReadAllLines(f).Count(l => l.EndsWith("Invalid Message Code (MCX)  : 80007")));
+                int nInvalid = objInvalid();
+                string strTop = null, strTimes = null;
+                Assert.Equal(new[] { "GOLD S", "RELIANCE B" }, BulkDealRows<CFrmFAOBulkDeal>("m_MenuItemFAOBulkDeals_Click", (objTerminal, dgvGrid) =>
+                {
+                    strTimes = BulkDealGrid.Cell(dgvGrid, 0, "dtDateTime") + ", " + BulkDealGrid.Cell(dgvGrid, 1, "dtDateTime");
+                    System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "MCXBULKDEAL|EventId=1|FTCode=234230|Symbol=GOLD|Instrument=FUTCOM|StrikePrice=0|OptionType=XX|" +
+                        "ExpiryDate=1801353600|BuySellIndicator=B|ClosePrice=7625000|HighPrice=7630000|LowPrice=7588000|TotalVolume=9120|AvgPrice=7610000|" +
+                        "LastBlockDealQty=1000|TotalBlockDealValue=76250000|ContractTraded=1000|IdentifierOfTheUnderlying=114\n");
+                    FeedTests.WaitFor(() => dgvGrid.Rows.Count == 3, 20000);
+                    strTop = BulkDealGrid.Cell(dgvGrid, 0, "sSymbol") + " " + BulkDealGrid.Cell(dgvGrid, 0, "BUY_SELL_INDICATOR") + " " + BulkDealGrid.Cell(dgvGrid, 0, "nLastTradedPrice");
+                }, "NSE", "MCX"));
+                Assert.Equal("11-Dec-2026 11:05:40, 11-Dec-2026 10:42:15", strTimes);   // the data set's deals, as it orders them
+                Assert.Equal("GOLD B 76250.00", strTop);
+                Assert.Equal(nInvalid, objInvalid());
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
         }
 
         // Markets > Online Bulk Deals > Equity with NSE ticked and applied, closed: the feed log shows its delete.
@@ -102,6 +133,12 @@ namespace Tests.BriroDor
 
         private static string[] BulkDealRows<T>(string f_strMenuItem, params string[] f_strExchanges) where T : Form
         {
+            return BulkDealRows<T>(f_strMenuItem, null, f_strExchanges);
+        }
+
+        // the rows shown after Apply, then f_objThen (given the terminal and the grid) done before the window is closed
+        private static string[] BulkDealRows<T>(string f_strMenuItem, Action<FeedTests.Terminal, DataGridView> f_objThen, params string[] f_strExchanges) where T : Form
+        {
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
             using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
@@ -119,7 +156,9 @@ namespace Tests.BriroDor
                 WindowDriver.Click(objForm, "m_BtnApply");
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 FeedTests.WaitFor(() => dgvGrid.Rows.Count == 2, 20000);
-                return Enumerable.Range(0, 2).Select(n => BulkDealGrid.Cell(dgvGrid, n, "sSymbol") + " " + BulkDealGrid.Cell(dgvGrid, n, "BUY_SELL_INDICATOR")).OrderBy(s => s).ToArray();
+                string[] arrRows = Enumerable.Range(0, 2).Select(n => BulkDealGrid.Cell(dgvGrid, n, "sSymbol") + " " + BulkDealGrid.Cell(dgvGrid, n, "BUY_SELL_INDICATOR")).OrderBy(s => s).ToArray();
+                f_objThen?.Invoke(objTerminal, dgvGrid);
+                return arrRows;
             }
         }
     }
