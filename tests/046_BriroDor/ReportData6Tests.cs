@@ -66,22 +66,21 @@ namespace Tests.BriroDor
             return strGained;
         }
 
-        // Each window opened from its menu item: its grid's column shows the rows served, and (its rows' scrips looked up
-        // in the LME master and subscribed) no log gains a line; the summary's fixed contracts (7|1|4894|F2:AH\3M ...) are
-        // not in the shipped master.
+        // Each window opened from its menu item: its grid's column shows the rows served, and (its rows' scrips, or the
+        // summary's fixed contracts 7|1|4894|F2:AH\3M ..., looked up in the LME master and subscribed) no log gains a line.
         [Theory]
-        [InlineData("m_MenuItemLMEReportRing", "sDescription", "ALUMINIUM 3M RING", true)]
-        [InlineData("m_MenuItemLMEReportMorningEvaluation", "sDescription", "ALUMINIUM 3M OFFICIAL", true)]
-        [InlineData("m_MenuItemLMEReportEveningEvaluation", "sDescription", "ALUMINIUM 3M UNOFFICIAL", true)]
-        [InlineData("m_ToolStripMenuItemMonthlyAverage", "SETTLEMENT_RATE", "2552.00,2557.50,2561.00,,2556.8333", true)]
-        [InlineData("promptDatesReportsToolStripMenuItem", "sDescription", "ALUMINIUM 3M 11-Mar-2027", true)]
-        [InlineData("m_ToolStripMenuLMESummary", "LME_SUMMARY5_BID_ASK", "2583.00/2584.00,2391.00/2392.00,24301.00/24302.00,9416.00/9417.00,2041.00/2042.00,15851.00/15852.00,29101.00/29102.00,3051.00/3052.00", false)]
-        [InlineData("m_MenuItemIntlSpotMarketReport", "sDescription", "Gold London AM Fix", true)]
-        [InlineData("m_MenuItemWorldIndices", "INDEX_PERCENTCHANGE", "0.32,-0.24,0.20,-0.26,0.24", true)]
-        [InlineData("m_MenuItemKeyIndices", "INDEX_PERCENTCHANGE", "-0.15,0.14,-0.17,0.05", true)]
-        [InlineData("m_MenuItemForexReport", "BEST_BUY_PRICE", "84.6150,91.8025,107.2225,56.1350", true)]
-        [InlineData("m_ToolStripMenuItemNAVReport", "sPolicyName", "Jeevan Plus Growth,Jeevan Plus Balanced,Bima Gold Growth", true)]
-        public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows, bool f_bLogsNothing)
+        [InlineData("m_MenuItemLMEReportRing", "sDescription", "ALUMINIUM 3M RING")]
+        [InlineData("m_MenuItemLMEReportMorningEvaluation", "sDescription", "ALUMINIUM 3M OFFICIAL")]
+        [InlineData("m_MenuItemLMEReportEveningEvaluation", "sDescription", "ALUMINIUM 3M UNOFFICIAL")]
+        [InlineData("m_ToolStripMenuItemMonthlyAverage", "SETTLEMENT_RATE", "2552.00,2557.50,2561.00,,2556.8333")]
+        [InlineData("promptDatesReportsToolStripMenuItem", "sDescription", "ALUMINIUM 3M 11-Mar-2027")]
+        [InlineData("m_ToolStripMenuLMESummary", "LME_SUMMARY5_BID_ASK", "2583.00/2584.00,2391.00/2392.00,24301.00/24302.00,9416.00/9417.00,2041.00/2042.00,15851.00/15852.00,29101.00/29102.00,3051.00/3052.00")]
+        [InlineData("m_MenuItemIntlSpotMarketReport", "sDescription", "Gold London AM Fix")]
+        [InlineData("m_MenuItemWorldIndices", "INDEX_PERCENTCHANGE", "0.32,-0.24,0.20,-0.26,0.24")]
+        [InlineData("m_MenuItemKeyIndices", "INDEX_PERCENTCHANGE", "-0.15,0.14,-0.17,0.05")]
+        [InlineData("m_MenuItemForexReport", "BEST_BUY_PRICE", "84.6150,91.8025,107.2225,56.1350")]
+        [InlineData("m_ToolStripMenuItemNAVReport", "sPolicyName", "Jeevan Plus Growth,Jeevan Plus Balanced,Bima Gold Growth")]
+        public void ReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows)
         {
             string strLogged = Logged(() =>
             {
@@ -110,7 +109,7 @@ namespace Tests.BriroDor
                     }
                 }
             });
-            Assert.Equal("", f_bLogsNothing ? strLogged : "");
+            Assert.Equal("", strLogged);
         }
 
         // The summary opened from its menu item and closed: another window's touchline, handed on to the open windows, no

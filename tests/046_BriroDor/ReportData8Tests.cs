@@ -36,7 +36,7 @@ namespace Tests.BriroDor
         [InlineData("m_MenuItemLMECashPriceReport", "sScripName", "COPPER,ALUMINIUM,ZINC")]
         public void LMEReportShowsTheRowsServedAndLogsNothing(string f_strMenuItem, string f_strColumn, string f_strRows)
         {
-            new ReportData6Tests(m_objMain, m_objMasters).ReportShowsTheRowsServedAndLogsNothing(f_strMenuItem, f_strColumn, f_strRows, true);
+            new ReportData6Tests(m_objMain, m_objMasters).ReportShowsTheRowsServedAndLogsNothing(f_strMenuItem, f_strColumn, f_strRows);
         }
 
         // COMDTY > Market Statistics opens on NSE, the first exchange of a user with NSE's and MCX's pairs, and shows the rows

@@ -105,7 +105,7 @@ namespace Tests.BriroDor
             using (new MessageBoxCatcher())
             using (Form objWindow = Open("m_MenuItemLMEReportRing"))
             {
-                Assert.Equal(new[] { "AL", "CU", "ZN" }, Items(FormFields.Get<ComboBox>(objWindow, "m_TPSymbolComboBox")));
+                Assert.Equal(new[] { "AL", "CO", "CU", "MO", "NI", "PB", "SN", "ZN" }, Items(FormFields.Get<ComboBox>(objWindow, "m_TPSymbolComboBox")));
             }
         }
 
