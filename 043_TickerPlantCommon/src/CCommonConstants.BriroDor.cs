@@ -348,10 +348,12 @@ namespace TickerPlant_Common
             CCIL_CROMS = 6
         }
         public const int BSE = 3;
+        // the option calculator's (031) underlying tags (m_bIsUnderLying) that 046 asks the underlying's ticks by: 0 the stock's or
+        // index's own touchline, 2 the near future's (Future Price ticked, MCX, NCDEX)
         public enum eAsset
         {
-            e_IDX = 0,
-            e_EQ = 1
+            e_IDX = 2,
+            e_EQ = 0
         }
         public enum InfoFeedNSECDInstrumentTypes
         {

@@ -194,7 +194,8 @@ namespace BriroDor
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Tick watch ProcessMessage() Failed.", 1);
             }
-            if (null != m_objMasterDelegateToPumpDataToOptionCalculator && -1 == m_objMasterDelegateToPumpDataToOptionCalculator(f_objGeneralMessage, l_nOnlineFlag))
+            // the option calculator takes the touchlines, not NSE F&O's open interest (as ProcessNSEFAOOpenInterestScrip hands it only to the OI windows)
+            if (null != m_objMasterDelegateToPumpDataToOptionCalculator && !(f_objGeneralMessage is TickerPlant_NSE.CTickerPlantNSEFAOOpenInterestInfo) && -1 == m_objMasterDelegateToPumpDataToOptionCalculator(f_objGeneralMessage, l_nOnlineFlag))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Option calculator ProcessMessage() Failed.", 1);
             }

@@ -59,6 +59,44 @@ namespace Tests.BriroDor
                 Assert.Equal(" -SELECT- ,NEAR,NEXT,FAR,29 DEC 2026,26 JAN 2027,23 FEB 2027", objExpiries("FUTSTK", null));
             }
         }
+        // Option: the quick watch bar's NSE OPTSTK CE RELIANCE 26 DEC 2030 2450 (Enter) fills the calculator, Add: 046 asks the
+        // feed for the row's underlying, RELIANCE's own touchline (the window's tag 0, eAsset.e_EQ), and for the contract, whose
+        // touchline gives the market price; the contract's open interest, which the feed sends too, is not handed to the window.
+        [Fact]
+        public void OptionRowAsksForTheUnderlyingAndTakesTheContractsTouchline()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemOptionCalculator");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    objMenu.Enabled = objMenu.Visible = true;
+                objItem.PerformClick();
+                CFrmOptionCalculator objCalculator = objTerminal.App.MdiChildren.OfType<CFrmOptionCalculator>().Single();
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrumentType").SelectedItem = "F&O";
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrument").SelectedItem = "OPTSTK";
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxOptionType").SelectedItem = "CE";
+                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExpiryDate").SelectedItem = "26 DEC 2030";
+                ToolStripComboBox objStrikes = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxStrikePrice");
+                objStrikes.SelectedItem = objStrikes.Items.Cast<object>().First(o => o.ToString().Trim() == "2450");
+                FormFields.Call(objTerminal.App, "m_ComboBoxStrikePrice_KeyDown", objStrikes, new KeyEventArgs(Keys.Enter));
+                DataGridView objGrid = FormFields.Get<DataGridView>(objCalculator, "m_dgvGridView");
+                string strLogged = ReportData4Tests.UILogged(() =>
+                {
+                    WindowDriver.Click(objCalculator, "m_BtnAdd");
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 1 && Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_NMARKET_PRICE].Value) == "585.00", 20000);
+                });
+                lock (objTerminal.ServerLog)
+                    Assert.Contains(objTerminal.ServerLog, l => l.Contains(" subscribed NSEEQ|2885|EQ|"));
+                Assert.DoesNotContain("Specified cast is not valid.", strLogged);
+            }
+        }
         // Hedge Ratio: the quick watch bar's MCX GOLD futures (31 JAN 2027 the base security, 28 FEB 2027 the base instrument,
         // each handed on by 046's HedgeRatioCalculatorAdd), 10 to hedge from 01 Dec 2026, Apply: the window asks the data
         // service for each contract's closes from that day (254, segment 2) and shows their correlation, the hedge ratio and

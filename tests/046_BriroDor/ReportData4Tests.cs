@@ -59,7 +59,7 @@ namespace Tests.BriroDor
         }
 
         // What the UI's log (CErrorLog flag 3) gains while f_objDo runs.
-        private static string UILogged(Action f_objDo)
+        internal static string UILogged(Action f_objDo)
         {
             string strLog = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                 .GetValue(new TickerPlant_Common.CErrorLog()) + DateTime.Now.ToString("dd-MM-yy") + "-UIErrorLog.log";
