@@ -1553,6 +1553,18 @@ namespace BriroDor
 						}
 						break;
 					}
+					case 13:
+					{
+						// a precious metal touchline (ConvertBroadcastMessage's segment 13) is stored and handed on as the
+						// international forex spot's below
+						TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline cTickerPlantPreciousMetalTouchline = (TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline)f_objresultStructure;
+						if (this.m_objPRECIOUSMETALDataInfo.AddOrUpdatePRECIOUSMETALTouchlineInfo(cTickerPlantPreciousMetalTouchline) == -1 || this.SendMarketWatchDataToAllActiveWindows(f_objresultStructure) == -1)
+						{
+							TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CallBackOnMainThread()", " PRECIOUSMETAL touchline not stored or handed on.", 1);
+							return;
+						}
+						break;
+					}
 					case 12:
 					{
 						switch (msgCode)

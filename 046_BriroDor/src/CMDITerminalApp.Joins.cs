@@ -1115,6 +1115,15 @@ namespace BriroDor
                     }
                 }
                 break;
+            case 13:
+                if (f_nMsgCode == enumPRECIOUSMETAL.INFOFEED_TL)
+                {
+                    TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline l_objMessage = new TickerPlant_PRECIOUSMETAL.CTickerPlantPreciousMetalTouchline();
+                    TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline l_stInfo = new TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline();
+                    if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objPRECIOUSMETALDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                    return l_objMessage;
+                }
+                break;
             case 38:
                 switch (f_nInstrumentType)
                 {

@@ -309,6 +309,20 @@ namespace FeedServer
                 m_strKeepOrder = new string[0],
                 m_strKeyFields = new string[] { null, "FTCode", "ExchangeSymbol" }   // the record's const MAX_INFOFEED_INTL_FOREX_EXCHANGE_SYMBOL first
             },
+            // CMDITerminalApp.148.cs ProcessPRECIOUSMETALCntrlBCast / ProcessPRECIOUSMETALDelBCastRequest: the precious metals'
+            // spot (the parity calculator's international gold, by FTCode and ExchangeSymbol), segment 13, instrument 1, add
+            // code 2, delete code 1 (046's CMessageMapperPRECIOUSMETALSpot). The touchline: code 1 (ConvertBroadcastMessage's
+            // segment 13 case, Joins.cs), tagInfoFeedPreciousMetalTouchline (013), rates times its PriceMultiplier.
+            new CFeedExchange
+            {
+                m_strName = "PRECIOUSMETAL", m_strKeyName = "PRECIOUSMETAL",
+                m_nRequestSegmentId = 13, m_nRequestInstrumentType = 1,
+                m_objRequestType = typeof(TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalCntrlBCastReqMsg), m_strRecordsField = "PreciousMetalProfileReq",
+                m_nAddCodes = new int[] { 2 }, m_nDeleteCodes = new int[] { 1 },
+                m_objTouchlineType = typeof(TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline),
+                m_nSegmentId = 13, m_nInstrumentType = 1, m_nMsgCode = 1,
+                m_strKeepOrder = new string[0]
+            },
             // CMDITerminalApp.168.cs ProcessTPContributorFwdCntrlBCast (add code 10066) and 169.cs
             // ProcessTPContributorFOREXFwdDelBCastRequest (delete code 3, 046's EnumFORWARDTransactionCode): the contributors'
             // forex forwards (the FWD rate calculator's USDINRCOMP tenors), segment 17, instrument 2 (030's TP_FOREX_FWD), its

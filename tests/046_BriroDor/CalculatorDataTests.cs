@@ -32,6 +32,37 @@ namespace Tests.BriroDor
                     FormFields.Get<ComboBox>(objParity, "m_TPComboBoxFutureSymbol").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             }
         }
+        // Parity: GOLD, INTL.SPOT GOLD against MCX GOLD 31JAN2027 with the international forex spot USDINR, Apply: the row's
+        // base value (the precious metals' spot gold 4907 C:SXAUUSDOZ\SP, 2401.50), future value (MCX GOLD under FT code 4907,
+        // 76123.00) and parity (with USDINR 6069 SUSDINR's 83.25) come from the example feed.
+        [Fact]
+        public void ParityOfSpotGoldAgainstMCXGoldShowsTheFeedsValues()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                // the precious metal master loaded as the log-on's InitialiseFileInfo loads it for 13:1 (as ShippedMastersTests does)
+                FormFields.Call(objTerminal.App, "InitializePRECIOUSMETALInfo");
+                ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemParityCalcToolStrip");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    objMenu.Enabled = objMenu.Visible = true;
+                objItem.PerformClick();
+                CFrmParityCalculator objParity = objTerminal.App.MdiChildren.OfType<CFrmParityCalculator>().Single();
+                FormFields.Get<RadioButton>(objParity, "m_rdoBtnValuefromBCast").Checked = true;
+                FormFields.Get<ComboBox>(objParity, "m_TPComboBoxSymbol").SelectedItem = "GOLD";
+                FormFields.Get<ComboBox>(objParity, "m_TPComboBoxBase").SelectedItem = "INTL.SPOT";
+                FormFields.Get<ComboBox>(objParity, "m_TPComboBoxFuture").SelectedItem = "MCX GOLD";
+                FormFields.Get<ComboBox>(objParity, "m_TPComboBoxFutureSymbol").SelectedItem = "31JAN2027";
+                Application.DoEvents();
+                WindowDriver.Click(objParity, "m_BtnApply");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objParity, "m_dgvGridView");
+                Func<string> objValues = () => objGrid.Rows.Count == 0 ? "" : string.Join(" ", new[] { "BASE_CONTRACT_VALUE", "FUTURE_CONTRACT_VALUE", "Parity/DisParity" }.Select(c => Convert.ToString(objGrid.Rows[0].Cells[c].Value)));
+                FeedTests.WaitFor(() => !objValues().Split(' ').Contains(""), 20000);
+                Assert.Equal("2401.5 76123 -10788.9761", objValues());
+            }
+        }
             // Option: it is filled from the quick watch bar, where NSE, F&O, OPTSTK, CE and RELIANCE (the served NSE options
         // master's) offer the option's expiries, and FUTSTK RELIANCE the future's under NEAR, NEXT and FAR.
         [Fact]
