@@ -21,7 +21,7 @@
 // Touchlines file, one touchline a line ('#' comments): EXCHANGE|FIELD=VALUE|FIELD=VALUE...
 //   EXCHANGE: NSEEQ, NSEEQMD5 (the same scrips with five-level depth), MCX or MCXDETAILS (an MCX scrip's details, sent
 //   before its touchlines), NSEFAO, NSEFAOOI or NSEFAODETAILS (an NSE F&O contract's open interest or details, sent before its touchlines), BSEEQ,
-//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, TPCFWD, INTLFXSPOT, COMEX, NYMEX, LME (an LME metal), CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
+//   BSEINDEX, NSEINDEX, MCXINDEX, MCXSXINDEX, TPCSPOT, TPCFWD, INTLFXSPOT, PRECIOUSMETAL (a precious metal's spot), COMEX, NYMEX, LME (an LME metal), CCILNDSOM, BSEBULKDEAL and NSEBULKDEAL (an intraday bulk deal, tagInfoFeedBlockDealInfo,
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEVENT and BSEEVENT, NSEINDEXEVENT and BSEINDEXEVENT, NSEFAOEVENT and MCXEVENT (a Market EYE event,
 //   tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo, tagInfoFeedFAOEventInfo: by InfoFeedMsgHeader.MsgCode, the event's VAS type, and EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), NSEADVDEC and BSEADVDEC (an advance/declines
 //   event, tagInfoFeedEquityEventInfo, EventId 1, its counts in Message), TPCONTENTSNEWS and
@@ -31,7 +31,7 @@
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI, DETAILS): FTCode, Instrument,
 //   ExpiryDate, StrikePrice, OptionType, MarketType; BSEEQ: MarketPictureDetail.FTCode; BSEDETAILS (a BSE scrip's
 //   additional info, sent before its market pictures): FTCode; BSEINDEX: IndicesInfoReply.FTCode; NSEINDEX, MCXINDEX, MCXSXINDEX: FTCode; TPCSPOT, TPCFWD: FTCode, CompositeSymbol; INTLFXSPOT: FTCode, ExchangeSymbol;
-//   COMEX, NYMEX, LME: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
+//   COMEX, NYMEX, LME, PRECIOUSMETAL: FTCode, ExchangeSymbol; CCILNDSOM: FTCode, ISIN, Instrument, SettlementIndicator,
 //   InstrumentShortDescription, MarketType, BookIndicator, SymbolType).
 //   A line carries the five depth levels of its structure: NSEEQMD5's InfoFeedNSEEQBestBuySell (level 1) and
 //   InfoFeedNSEEQBestBuySellExtended[0..3] (levels 2-5), MCX's InfoFeedMCXBestBid[0..4] and InfoFeedMCXBestAsk[0..4];
