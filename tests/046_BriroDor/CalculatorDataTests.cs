@@ -91,8 +91,9 @@ namespace Tests.BriroDor
             }
         }
         // Option: the quick watch bar's NSE OPTSTK CE RELIANCE 26 DEC 2030 2450 (Enter) fills the calculator, Add: 046 asks the
-        // feed for the row's underlying, RELIANCE's own touchline (the window's tag 0, eAsset.e_EQ), and for the contract, whose
-        // touchline gives the market price; the contract's open interest, which the feed sends too, is not handed to the window.
+        // feed for the row's underlying, RELIANCE's own touchline (the window's tag 0, eAsset.e_EQ), whose close (2450.50) prices
+        // the row, and for the contract, whose touchline gives the market price; the contract's open interest, which the feed
+        // sends too, is not handed to the window.
         [Fact]
         public void OptionRowAsksForTheUnderlyingAndTakesTheContractsTouchline()
         {
@@ -121,8 +122,10 @@ namespace Tests.BriroDor
                 string strLogged = ReportData4Tests.UILogged(() =>
                 {
                     WindowDriver.Click(objCalculator, "m_BtnAdd");
-                    FeedTests.WaitFor(() => objGrid.Rows.Count == 1 && Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_NMARKET_PRICE].Value) == "585.00", 20000);
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 1 && Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_NMARKET_PRICE].Value) == "585.00"
+                        && Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_NTHEORETICAL_PRICE].Value) != "", 20000);
                 });
+                Assert.Equal("2450.50 ITM", Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_COMMODITY_SPOT_PRICE].Value) + " " + Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_SAIO].Value));
                 lock (objTerminal.ServerLog)
                     Assert.Contains(objTerminal.ServerLog, l => l.Contains(" subscribed NSEEQ|2885|EQ|"));
                 Assert.DoesNotContain("Specified cast is not valid.", strLogged);

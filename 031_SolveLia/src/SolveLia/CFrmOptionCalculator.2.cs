@@ -97,6 +97,11 @@ namespace TickerPlant_UI
                     return 0;
                 }
 
+                if (l_nSegmentId == (int)ESegment.SEGMENT_NSE_FO && l_nInstrumentType == (int)EInstrumentType.INSTRUMENT_TYPE_EQ)
+                {
+                    l_nSegmentId = (int)ESegment.SEGMENT_NSE_CM;
+                }
+
                 switch(l_nSegmentId)
                 {
                     case ((int)ESegment.SEGMENT_NSE_FO):

@@ -101,24 +101,25 @@ namespace TickerPlant_UI
                     Double nEXSymboleID = 0, nExpSymboleID = 0;
                     String[] strKeys = f_strKeyInfo.Split('|');
                     String strTnterKeyValueforopm = "";
-                    // NSE_EQ and NFO rows are looked up by a text key built from the tick. All
-                    // other segments use the integer lookup in the else branch below.
-                    if ((Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.NSE_EQ) || (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.NFO))
+                    // MCX and NCDEX rows (the rows AddRecordsInGridView puts in
+                    // m_objHashTableRowIDFTCodeMCX) are looked up by a text key built from the
+                    // tick. All other segments use the integer lookup in the else branch below.
+                    if ((Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.MCX) || (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.NCX_NCDEX))
                     {
-                        if (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.NSE_EQ)
+                        if (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.MCX)
                         {
                             nEXSymboleID = Convert.ToInt32(strKeys[2]);
                             nExpSymboleID = Convert.ToInt32(strKeys[3]);
-                            // The equity key is "exchangeSymbolId|fields[3]". For NSE_EQ,
-                            // fields[3] is the series, for example "EQ".
+                            // The MCX key is "exchangeSymbolId|fields[3]", fields[3] being the
+                            // identifier of the underlying.
                             strTnterKeyValueforopm = nEXSymboleID + "|" + nExpSymboleID;
                         }
                         else
                         {
                             nEXSymboleID = Convert.ToInt32(strKeys[2]);
-                            // NFO builds its key from field 8 instead of field 3, so an NFO tick
-                            // needs at least nine fields or the indexer throws. The catch below
-                            // then drops the whole tick.
+                            // NCDEX builds its key from field 8 instead of field 3, so an NCDEX
+                            // tick needs at least nine fields or the indexer throws. The catch
+                            // below then drops the whole tick.
                             strTnterKeyValueforopm= strKeys[8];
                             strTnterKeyValueforopm = nEXSymboleID + "|" + strTnterKeyValueforopm;
                         }
@@ -128,14 +129,14 @@ namespace TickerPlant_UI
                             // needs to contain the built key, so several rows can match one tick.
                             if (Item.Value.ToString().Contains(strTnterKeyValueforopm))
                             {
-                                if (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.NSE_EQ || (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.NFO))
+                                if (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.MCX || (Convert.ToInt32(strKeys[0]) == (Int32)CCommonConstants.InfoFeedSegmentId.NCX_NCDEX))
                                 {
 
                                     // The hashtable key is the grid row index. The same index is
                                     // used for both m_ArrEquityForUnderLying and the grid rows.
                                     intRowID = ((Int32)Item.Key);
                                     nUnderLyingType = ((Int32)m_ArrEquityForUnderLying[intRowID]);
-                                    // Index underlyings are never recalculated from this feed.
+                                    // Rows with a typed underlying price are never recalculated from this feed.
                                     if (nUnderLyingType != (Int32)enumUnderLyingType.Index)
                                     {
                                         // An equity underlying only accepts short keys or the "EQ"
@@ -601,11 +602,11 @@ namespace TickerPlant_UI
                             // throws and ends the tick through the catch.
                             if (nExSymbolID == ((Int32)Item.Value))
                             {
-                                // NSE_EQ and NFO are handled by the text-key branch above. These
+                                // MCX and NCDEX are handled by the text-key branch above. These
                                 // checks keep those segments out of this loop.
-                                if(Convert.ToInt32(strKeys[0]) != (Int32)CCommonConstants.InfoFeedSegmentId.NSE_EQ)
+                                if(Convert.ToInt32(strKeys[0]) != (Int32)CCommonConstants.InfoFeedSegmentId.MCX)
                                 {
-                                    if(Convert.ToInt32(strKeys[0]) != (Int32)CCommonConstants.InfoFeedSegmentId.NFO)
+                                    if(Convert.ToInt32(strKeys[0]) != (Int32)CCommonConstants.InfoFeedSegmentId.NCX_NCDEX)
                                     {
                                         intRowID = ((Int32)Item.Key);
                                         nUnderLyingType = ((Int32)m_ArrEquityForUnderLying[intRowID]);

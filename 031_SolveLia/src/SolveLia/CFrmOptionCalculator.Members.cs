@@ -42,7 +42,7 @@ namespace TickerPlant_UI
         /// Feed segments of the live messages (the segment ids 045's InfoFeedSegmentId gives): NSE 4, NCX (NSE currency) 35,
         /// TP contributors 17, MCX-SX 34, MCX 2, NCDEX 9. NSE cash and MCX-SX futures come on the same segments as NSE F&amp;O
         /// and MCX-SX's other instruments; the switch gives them cases of their own, so they take ids no message carries
-        /// (-4, and -34 as Common's TICKERPLANT_SEGMENT_IDS.SEGMENT_ID_MCXSXFO).
+        /// (-4, and -34 as Common's TICKERPLANT_SEGMENT_IDS.SEGMENT_ID_MCXSXFO): ProcessMessage turns NSE's instrument 1 to -4.
         /// </summary>
         private enum ESegment
         {
@@ -80,13 +80,13 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// A row's underlying tag (m_bIsUnderLying, kept in m_ArrEquityForUnderLying): 2 a futures underlying, 1 the
-        /// equity underlying, 0 neither (no underlying tick was asked for, as for an index).
+        /// A row's underlying tag (m_bIsUnderLying, kept in m_ArrEquityForUnderLying): 2 a futures underlying, 0 the
+        /// stock's or index's own touchline (046's eAsset.e_EQ), 1 a typed underlying price (no underlying tick asked for).
         /// </summary>
         private enum enumUnderLyingType
         {
-            Index = 0,
-            Equity = 1,
+            Equity = 0,
+            Index = 1,
             Future = 2
         }
 
