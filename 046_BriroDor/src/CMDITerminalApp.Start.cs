@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using TickerPlant_UI;
@@ -33,6 +34,10 @@ namespace BriroDor
             // clears the flag); the version downloads and the migration try it only while the flag is set.
             m_bWebServiceReachable = true;
             InitializeComponent();
+            // Mono raises no MdiChildActivate when a child is activated by its title bar or as another child closes, only
+            // the child's Activated: each child's Activated hands its activation on to OnMdiChildActivate (76.cs).
+            foreach (MdiClient l_objClient in Controls.OfType<MdiClient>())
+                l_objClient.ControlAdded += (s, e) => ((Form)e.Control).Activated += (f, a) => OnMdiChildActivate(EventArgs.Empty);
         }
 
         /// <summary>

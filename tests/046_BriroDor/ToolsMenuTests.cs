@@ -35,6 +35,29 @@ namespace Tests.BriroDor
             }
         }
 
+        // Tools > ColumnProfile follows the active window: enabled with a market watch, disabled with the option calculator
+        // over it, enabled again once the calculator is closed and the watch is active again.
+        [Fact]
+        public void ColumnProfileIsEnabledAgainWhenTheWatchIsActiveAgain()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                ToolStripMenuItem objProfile = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemColumnProfile");
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemMarketwatch").PerformClick();
+                FeedTests.WaitFor(() => objProfile.Enabled, 10000);
+                ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemOptionCalculator");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    objMenu.Enabled = objMenu.Visible = true;
+                objItem.PerformClick();
+                FeedTests.WaitFor(() => !objProfile.Enabled, 10000);
+                objTerminal.App.MdiChildren.OfType<CFrmOptionCalculator>().Single().Close();
+                FeedTests.WaitFor(() => objProfile.Enabled, 10000);
+            }
+        }
+
         // Tools > Calculators > Curve Analysis (the content curve) on COMEX, its first segment, applied: the served COMEX
         // master's gold futures (session ETH) give the curve's row, GOLD GC with the front contract's FT code.
         [Fact]
