@@ -530,6 +530,22 @@ namespace BriroDor
                     }
                 }
 
+                if (m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt != null)
+                {
+                    Delegate[] l_objOldCopyOfDelegate;
+                    l_objOldCopyOfDelegate = m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt.GetInvocationList();
+                    foreach (Delegate l_objDelegate in l_objOldCopyOfDelegate)
+                    {
+                        m_objDelegateToPumpDataToLMECashPriceReport l_objDelegateToPumpDataToLMECashPriceReport;
+                        l_objDelegateToPumpDataToLMECashPriceReport = (m_objDelegateToPumpDataToLMECashPriceReport)l_objDelegate;
+                        if (l_objDelegateToPumpDataToLMECashPriceReport.Target == f_objGeneralWindow)
+                        {
+                            m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt -= l_objDelegateToPumpDataToLMECashPriceReport;
+                            break;
+                        }
+                    }
+                }
+
                 if (m_objMasterDelegateToPumpDataToParityCalculator != null)
                 {
                     Delegate[] l_objOldCopyOfDelegate;

@@ -231,15 +231,17 @@ namespace BriroDor
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Cross currency matrix ProcessMessage() Failed.", 1);
             }
-            if (null != m_objMasterDelegateToPumpDataToWareHouseReportEvnt && -1 == m_objMasterDelegateToPumpDataToWareHouseReportEvnt(f_objGeneralMessage))
+            // the LME and warehouse reports read every message as an LME touchline: they take those alone
+            bool l_bLMETouchline = f_objGeneralMessage is TickerPlant_LME.CTickerPlantLMETouchline;
+            if (l_bLMETouchline && null != m_objMasterDelegateToPumpDataToWareHouseReportEvnt && -1 == m_objMasterDelegateToPumpDataToWareHouseReportEvnt(f_objGeneralMessage))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "Warehouse/LME report ProcessMessage() Failed.", 1);
             }
-            if (null != m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt && -1 == m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt(f_objGeneralMessage))
+            if (l_bLMETouchline && null != m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt && -1 == m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt(f_objGeneralMessage))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "LME cash price report ProcessMessage() Failed.", 1);
             }
-            if (null != m_objMasterDelegateToPumpDataToLMESummaryReportEvnt && -1 == m_objMasterDelegateToPumpDataToLMESummaryReportEvnt(f_objGeneralMessage))
+            if (l_bLMETouchline && null != m_objMasterDelegateToPumpDataToLMESummaryReportEvnt && -1 == m_objMasterDelegateToPumpDataToLMESummaryReportEvnt(f_objGeneralMessage))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "ProcessOtherWindowMessages()", "LME summary report ProcessMessage() Failed.", 1);
             }

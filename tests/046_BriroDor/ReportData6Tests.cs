@@ -112,15 +112,18 @@ namespace Tests.BriroDor
             Assert.Equal("", strLogged);
         }
 
-        // The summary opened from its menu item and closed: another window's touchline, handed on to the open windows, no
-        // longer reaches it (its ProcessMessage takes every message for an LME touchline).
-        [Fact]
-        public void ClosedSummaryGetsNoOtherWindowsMessage()
+        // The summary and the cash price report opened from their menu items: another exchange's touchline, handed on to
+        // the open windows, does not reach them (their ProcessMessage reads every message as an LME touchline), and once
+        // closed they are off their pumps.
+        [Theory]
+        [InlineData("m_ToolStripMenuLMESummary", "m_objMasterDelegateToPumpDataToLMESummaryReportEvnt")]
+        [InlineData("m_MenuItemLMECashPriceReport", "m_objMasterDelegateToPumpDataToLMECashPriceeReportEvnt")]
+        public void LmeWindowTakesOnlyLmeTouchlinesAndLeavesItsPumpAtClose(string f_strMenuItem, string f_strPump)
         {
-            m_objMain.Set("m_objMasterDelegateToPumpDataToLMESummaryReportEvnt", null);
+            m_objMain.Set(f_strPump, null);
             using (new MessageBoxCatcher())
             {
-                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_ToolStripMenuLMESummary");
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
                 for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
                 {
                     objMenu.Enabled = true;
@@ -130,13 +133,13 @@ namespace Tests.BriroDor
                 objItem.PerformClick();
                 Application.DoEvents();
                 Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single();
+                Assert.Equal("", Logged(() => FormFields.Call(m_objMain.App, "ProcessOtherWindowMessages", new TickerPlant_COMEX.CTickerPlantCOMEXTouchline(), 0)));
                 objWindow.Activate();
                 Application.DoEvents();
                 objWindow.Close();
                 Application.DoEvents();
             }
-            string strLogged = Logged(() => FormFields.Call(m_objMain.App, "ProcessOtherWindowMessages", new TickerPlant_COMEX.CTickerPlantCOMEXTouchline(), 0));
-            Assert.DoesNotContain("LME summary report", strLogged);
+            Assert.Null(m_objMain.Get<Delegate>(f_strPump));
         }
     }
 }
