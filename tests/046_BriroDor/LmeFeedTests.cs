@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Tests.SolveLia;
 using Xunit;
@@ -13,9 +15,10 @@ namespace Tests.BriroDor
     public class LmeFeedTests
     {
         // The feed's LME touchline of the served aluminium row reaches the window (the feed's bid and ask, 258250 and 258350
-        // at 10^-2, and its date, after the data set's), after which Apply for 10 Dec 2026 shows that day's served rows.
+        // at 10^-2, and its date, after the data set's), after which Apply for 10 Dec 2026 shows that day's served rows; then
+        // Cash Price's touchlines are read.
         [Fact]
-        public void DailyOfficialPricesTakeTheFeedsTouchlineAndApplyAPastDate()
+        public void DailyOfficialPricesAndCashPriceTakeTheFeedsTouchlines()
         {
             using (new MessageBoxCatcher())
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
@@ -35,6 +38,25 @@ namespace Tests.BriroDor
                 ReportWindowFaultTests.PumpUntil(() => objRow() == "ALUMINIUM 3M OFFICIAL 2569.50 2570.50");
                 Assert.Equal("ALUMINIUM 3M OFFICIAL 2569.50 2570.50", objRow());
                 objWindow.Close();
+                // Cash Price asks for each served metal's cash and 3M contracts: their touchlines (copper's 3M, CA3, among
+                // them) are read and stored without an exception (the program's reading of a touchline takes the symbol's
+                // second letter for its contract type, and the fifth for the currency where that type has one)
+                List<Exception> lstThrown = new List<Exception>();
+                ThreadExceptionEventHandler objCatch = (s, e) => lstThrown.Add(e.Exception);
+                Application.ThreadException += objCatch;
+                try
+                {
+                    ReportWindowFaultTests.Open(objTerminal, "m_MenuItemLMECashPriceReport");
+                    TickerPlant_LME.CLMEDataInfo objStore = FormFields.Get<TickerPlant_LME.CLMEDataInfo>(objTerminal.App, "m_objLMEDataInfo");
+                    Func<bool> objCopperStored = () => objStore.GetLMEMetalTouchLineInfo(7002, System.Text.Encoding.ASCII.GetBytes("CA3"), new TickerPlant_LME.CTickerPlantLMETouchline()) == 0;
+                    ReportWindowFaultTests.PumpUntil(objCopperStored);
+                    Assert.True(objCopperStored());
+                    Assert.Empty(lstThrown);
+                }
+                finally
+                {
+                    Application.ThreadException -= objCatch;
+                }
             }
         }
     }
