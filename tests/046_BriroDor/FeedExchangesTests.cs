@@ -117,6 +117,33 @@ namespace Tests.BriroDor
             }
         }
 
+        // The market depth (F5) of the RELIANCE.BSE row: its lists get their columns (BSE's segment 3), in which its levels
+        // show, and the next market picture's.
+        [Fact]
+        public void MarketDepthOfABSERowShowsItsLevelsInItsColumns()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (ServedMasters objServed = new ServedMasters("BSEEQScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                CfrmMarketWatch objWatch = FeedTests.OpenWatch(objTerminal);
+                FormFields.Call(objWatch, "m_objLorvaDexPanelSymblSearch_m_EventDataProcess", "3|1|2885", "RELIANCE.BSE");
+                FeedTests.WaitFor(() => objWatch.m_objMarketPictureHashforOwnerDraw["3|1|2885"] != null, 20000);
+                ListView objRows = FormFields.Get<ListView>(objWatch, "m_ListViewControl");
+                objRows.Items[objRows.Items.IndexOfKey("3|1|2885")].Selected = true;
+                FormFields.Call(objWatch, "m_ToolStripMenuItemMarketDepth_Click", null, null);
+                CFrmMarketDepth objDepth = objTerminal.App.MdiChildren.OfType<CFrmMarketDepth>().Single();
+                Func<string, string> objShown = strList => { ListView objList = FormFields.Get<ListView>(objDepth, strList); return string.Join(" ", Enumerable.Range(0, objList.VirtualListSize).Select(n =>
+                    string.Join("/", objList.Columns.Cast<ColumnHeader>().Select(c => objList.Items[n].SubItems[c.Index].Text)))); };
+                FeedTests.WaitFor(() => objShown("m_ListViewBid").StartsWith("40/2450.50 0/0.00"), 20000);
+                Assert.StartsWith("2451.50/25 0.00/0", objShown("m_ListViewAsk"));
+                File.AppendAllText(objTerminal.TouchlinesFile, "BSEEQ|MarketPictureDetail.FTCode=2885|MarketPictureDetail.BestBuySell[0].BuyRate=245000|MarketPictureDetail.BestBuySell[0].BuyQty=60|MarketPictureDetail.BestBuySell[1].BuyRate=244950|MarketPictureDetail.BestBuySell[1].BuyQty=90\n");
+                FeedTests.WaitFor(() => objShown("m_ListViewBid").StartsWith("60/2450.00 90/2449.50 0/0.00"), 20000);
+            }
+        }
+
         // The quick watch bar's BSE: the ISIN picked fills its scrip code and symbol from the BSE equity master, and Enter on
         // the symbol adds RELIANCE.BSE to the active watch, subscribed as the feed names it.
         [Fact]
