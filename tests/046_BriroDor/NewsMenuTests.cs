@@ -43,6 +43,33 @@ namespace Tests.BriroDor
             }
         }
 
+        // News > CMOTS: a listed story and the feed's live story 601 (keyed by its row id), double-clicked, open their story
+        // windows with the served story's date in the title and its text.
+        [Fact]
+        public void CMOTSListedAndLiveStoriesOpenWithTheirStories()
+        {
+            using (new MessageBoxCatcher())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemCMOTSNews");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewStaticNews");
+                ReportWindowFaultTests.PumpUntil(() => objGrid.Rows.Count == 2);
+                File.AppendAllText(Path.Combine(objTerminal.Folder, "touchlines.txt"), "CMOTSNEWS|RowId=601|Heading=Sensex opens 250 points higher|ActiveFlag=Y|UpdateFlag=N\n");
+                ReportWindowFaultTests.PumpUntil(() => objGrid.Rows.Count == 3);
+                foreach (string strStory in new[] { "Sensex opens 250 points higher >> 15-Dec-2026 09:15", "Tata Motors Q3 volumes up 9 per cent on year >> 11-Dec-2026 15:10" })
+                {
+                    List<Form> lstBefore = objTerminal.App.MdiChildren.ToList();
+                    int nRow = objGrid.Rows.Cast<DataGridViewRow>().Single(r => strStory.StartsWith(r.Cells["sHeadline"].Value + " >> ")).Index;
+                    FormFields.Call(objGrid, "OnCellDoubleClick", new DataGridViewCellEventArgs(objGrid.Columns["sHeadline"].Index, nRow));
+                    Application.DoEvents();
+                    Form objStory = objTerminal.App.MdiChildren.Except(lstBefore).Single();
+                    Assert.StartsWith("CMOTS >> " + strStory, objStory.Text);
+                    Assert.Contains(strStory.StartsWith("Sensex") ? "opened 250 points higher at 82,410" : "rose 9 per cent on year", FormFields.Get<string>(objStory, "m_strFileText"));
+                    objStory.Close();
+                }
+            }
+        }
+
         // News > PTI: a double click on a story (one of the top stories, pinned in the static panel) opens its story
         // window with its served text; another story's News Story (the context menu) shows that one.
         [Fact]
