@@ -112,6 +112,35 @@ namespace Tests.BriroDor
             Assert.Equal("", strLogged);
         }
 
+        // Daily Unofficial Prices with another metal picked shows that metal's rows (NI's served ones), or none (CO, served
+        // none), not aluminium's.
+        [Fact]
+        public void DailyUnofficialPricesShowThePickedMetalsRowsOrNone()
+        {
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemLMEReportEveningEvaluation");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    objMenu.Enabled = objMenu.Visible = true;
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    ComboBox objSymbol = FormFields.Get<ComboBox>(objWindow, "m_TPSymbolComboBox");
+                    Func<string> objRows = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sDescription"].Value + " " + r.Cells["nBestBuyPrice"].Value));
+                    ReportWindowFaultTests.PumpUntil(() => objRows() == "ALUMINIUM 3M UNOFFICIAL 2585.50");
+                    objSymbol.SelectedItem = "NI";
+                    ReportWindowFaultTests.PumpUntil(() => objRows() == "NICKEL 3M UNOFFICIAL 15850.50");
+                    Assert.Equal("NICKEL 3M UNOFFICIAL 15850.50", objRows());
+                    objSymbol.SelectedItem = "CO";
+                    ReportWindowFaultTests.PumpUntil(() => objRows() == "");
+                    Assert.Equal("", objRows());
+                }
+            }
+        }
+
         // The summary and the cash price report opened from their menu items: another exchange's touchline, handed on to
         // the open windows, does not reach them (their ProcessMessage reads every message as an LME touchline), and once
         // closed they are off their pumps.
