@@ -79,9 +79,12 @@ namespace Tests.BriroDor
         }
 
         // FX > Market Report, NSE-CUR picked and applied: the window asks for segment 35's report (58, |1=2||2=6069|) and shows
-        // its contracts with their total, and the rate strip the RBI reference rate and the spot rate.
-        [Fact]
-        public void ForexMarketReportShowsNSECURsRows()
+        // its contracts with their total, and the rate strip the RBI reference rate and the spot rate; MCX-SX's OPTCUR (its
+        // first option type, CE) applied: the same report's CE contracts (the window keeps the rows of that option name).
+        [Theory]
+        [InlineData("NSE-CUR", "FUTCUR", "USDINR 29DEC2026 2456120,USDINR 27JAN2027 384210,USDINR 24FEB2027 65480,TOTAL 2905810")]
+        [InlineData("MCX-SX", "OPTCUR", "USDINR 29DEC2026 83.00 CE 182450,USDINR 29DEC2026 83.50 CE 96210,OPTCUR TOTAL 278660")]
+        public void ForexMarketReportShowsTheAppliedRows(string f_strExchange, string f_strInstrument, string f_strRows)
         {
             // the strip's spot rate is the forex segment's (12; 1, or 3 for a pair not yet applied): the window asks for it
             // before it ends a reply
@@ -110,15 +113,16 @@ namespace Tests.BriroDor
                             Application.DoEvents();
                             Thread.Sleep(20);
                         }
-                        FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = "NSE-CUR";
+                        FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = f_strExchange;
+                        FormFields.Get<ComboBox>(objWindow, "m_TPInstrumentNameComboBox").SelectedItem = f_strInstrument;
                         FormFields.Get<Button>(objWindow, "m_BtnMCXSEApply").PerformClick();
                         dtUntil = DateTime.Now.AddSeconds(20);
-                        while (!objRows().StartsWith("USDINR 29DEC2026 2456120") && DateTime.Now < dtUntil)
+                        while (objRows() != f_strRows && DateTime.Now < dtUntil)
                         {
                             Application.DoEvents();
                             Thread.Sleep(20);
                         }
-                        Assert.Equal("USDINR 29DEC2026 2456120,USDINR 27JAN2027 384210,USDINR 24FEB2027 65480,TOTAL 2905810", objRows());
+                        Assert.Equal(f_strRows, objRows());
                         Assert.Equal("83.2100 83.2450", FormFields.Get<Label>(objWindow, "m_LabelPrice").Text + " " + FormFields.Get<Label>(objWindow, "m_LabelLTP").Text);
                     }
                 }

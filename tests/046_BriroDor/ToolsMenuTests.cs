@@ -122,6 +122,54 @@ namespace Tests.BriroDor
             }
         }
 
+        // Tools > IntraDay History, MYPF's RELIANCE row ticked, its Delay (5) and Sort (DESC) picked in their drop-downs and
+        // Export: the data service's history of the ticked scrip (94, segment 1) is exported, a sheet under the scrip's name.
+        [Fact]
+        public void IntraDayHistoryExportsTheTickedScripsHistory()
+        {
+            WorkSpaceTests.DeleteUserEntries("Portfolio", "full");
+            Directory.CreateDirectory(Application.StartupPath + "\\full\\Portfolio\\Market Watch");
+            File.WriteAllText(Application.StartupPath + "\\full\\Portfolio\\Market Watch\\MYPF.pf", "<MYPF><DATA>4|1|1|2885|EQ|N</DATA></MYPF>");
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new System.Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            string strFile = Path.Combine(Path.GetTempPath(), "intraday-" + Guid.NewGuid().ToString("N") + ".txt");
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemIntraDayHistoryToolStrip");
+                    CFrmIntradayHistory objHistory = objTerminal.App.MdiChildren.OfType<CFrmIntradayHistory>().Single();
+                    FormFields.Get<ComboBox>(objHistory, "m_TPComboBoxSelectProfile").SelectedItem = "MYPF";
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objHistory, "m_dgvGridView");
+                    objGrid.Rows[0].Cells["m_ColumnSelect"].Value = true;
+                    foreach (string[] arrChoice in new[] { new[] { "m_ColumnDelay", "5" }, new[] { "m_ColumnSort", "DESC" } })
+                    {
+                        objGrid.CurrentCell = objGrid.Rows[0].Cells[arrChoice[0]];
+                        Assert.True(objGrid.BeginEdit(true), arrChoice[0] + " opens no drop-down");
+                        ((ComboBox)objGrid.EditingControl).SelectedItem = arrChoice[1];
+                        objGrid.EndEdit();
+                    }
+                    Button objExport = FormFields.Get<Button>(objHistory, "m_ButtonExport");
+                    objExport.Enabled = true;
+                    objExport.PerformClick();
+                    frmUIBase.m_objWorkbook.SaveAs(strFile);
+                    Assert.Equal(new[] { "IntraDay History >> RELIANCE", "" }, File.ReadAllLines(strFile).Take(2));
+                    Assert.Contains("09:19\tNSE\t2448.35\t9.70\t2448.30\t2448.40\t2441.00\t2448.60\t2440.50\t2438.65", File.ReadAllLines(strFile));
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+                frmUIBase.m_objWorkbook?.Close(false, Type.Missing, Type.Missing);
+                File.Delete(strFile);
+                WorkSpaceTests.DeleteUserEntries("Portfolio", "full");
+            }
+        }
+
         // Tools > Calculators > Derivative Pricer: an IRS in INR on 1 crore, receiving 7 % and paying 6.5 % annually, dealt
         // and valued on 01-DEC-2026 for one year (ACT/365), computed: the served MIFOR curves of that day value both legs
         // through the risk library (the receiving leg near +1.0e7 above the paying one's -1.0e7), and the curves are shown.

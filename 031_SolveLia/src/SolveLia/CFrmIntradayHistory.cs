@@ -427,6 +427,16 @@ namespace TickerPlant_UI
                     {
                         if (objCell.OwningColumn.HeaderText == "Sort" || objCell.OwningColumn.HeaderText == "Delay" || objCell.OwningColumn.HeaderText == "Select")
                         {
+                            // Mono's grid edits no cell of a read-only column: as .NET does, the column is made
+                            // writable and its other cells read-only
+                            if (objCell.OwningColumn.ReadOnly)
+                            {
+                                foreach (DataGridViewRow objRow in m_dgvGridView.Rows)
+                                {
+                                    objRow.Cells[objCell.ColumnIndex].ReadOnly = true;
+                                }
+                                objCell.OwningColumn.ReadOnly = false;
+                            }
                             objCell.ReadOnly = false;
                         }
                     }
