@@ -234,7 +234,7 @@ namespace BriroDor
         public string m_strMailPassword;
         private string m_strFromMailAddress;
         private string m_strExcelDumpMarketWatchValue;
-        private int m_nTotalNoOfNews;
+        private int m_nTotalNoOfNews = 50;    // the flare stories the ticker asks for (field 33, news per page, as 010's news windows ask 50) and keeps
         public short m_nShowGrid;
         public int m_nIntraDayHistoryWindowCount;
         private short m_nAllowSizeColumn;

@@ -93,5 +93,31 @@ namespace Tests.BriroDor
                 objDataService.Stop();
             }
         }
+
+        // View > NewsTicker (full): a live flare story of the wire (T/FLR) goes before the served ones, and the bar types it.
+        [Fact]
+        public void NewsTickerTypesTheWiresLiveFlareStory()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_ToolStripMenuItemNewsTicker").PerformClick();
+                    ToolStripLabel objLabel = FormFields.Get<ToolStripLabel>(objTerminal.App, "m_LabelNewsTicker");
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NEWS|11|1")); }, 20000);
+                    File.AppendAllText(objTerminal.TouchlinesFile, "NORVINORNEWS|SerialNo=803|Category=T/FLR|ActiveFlag=Y|UpdateFlag=N|NewsTime=1481794800|Caption=Flash: Nifty closes at a record high\n");
+                    FeedTests.WaitFor(() => objLabel.Text == "Flash: Nifty closes at a record high", 20000);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
     }
 }

@@ -145,7 +145,8 @@ namespace TickerPlant_UI
         public const int WARNING = 1;
         public enum enCompanyWiseSegment
         {
-            ENERGY_NETWORK = 0
+            // the ticker news wire's segment (046's tagMessageSegmentType.TP_TPNEWS), the one the ticker's ProcessMessage takes
+            ENERGY_NETWORK = 11
         }
         public enum enMessageDestination
         {
