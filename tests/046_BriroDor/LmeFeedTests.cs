@@ -38,9 +38,9 @@ namespace Tests.BriroDor
                 ReportWindowFaultTests.PumpUntil(() => objRow() == "ALUMINIUM 3M OFFICIAL 2569.50 2570.50");
                 Assert.Equal("ALUMINIUM 3M OFFICIAL 2569.50 2570.50", objRow());
                 objWindow.Close();
-                // Cash Price asks for each served metal's cash and 3M contracts: their touchlines (copper's 3M, CA3, among
-                // them) are read and stored without an exception (the program's reading of a touchline takes the symbol's
-                // second letter for its contract type, and the fifth for the currency where that type has one)
+                // Cash Price asks for each served metal's 3M contract and cash-to-3M spread: their touchlines (copper's spread,
+                // S:CA\C\3M, among them) are read and stored without an exception (the program's reading of a touchline takes
+                // the symbol's second letter for its contract type, and the fifth for the currency where that type has one)
                 List<Exception> lstThrown = new List<Exception>();
                 ThreadExceptionEventHandler objCatch = (s, e) => lstThrown.Add(e.Exception);
                 Application.ThreadException += objCatch;
@@ -48,7 +48,7 @@ namespace Tests.BriroDor
                 {
                     ReportWindowFaultTests.Open(objTerminal, "m_MenuItemLMECashPriceReport");
                     TickerPlant_LME.CLMEDataInfo objStore = FormFields.Get<TickerPlant_LME.CLMEDataInfo>(objTerminal.App, "m_objLMEDataInfo");
-                    Func<bool> objCopperStored = () => objStore.GetLMEMetalTouchLineInfo(7002, System.Text.Encoding.ASCII.GetBytes("CA3"), new TickerPlant_LME.CTickerPlantLMETouchline()) == 0;
+                    Func<bool> objCopperStored = () => objStore.GetLMEMetalTouchLineInfo(4900, System.Text.Encoding.ASCII.GetBytes(@"S:CA\C\3M"), new TickerPlant_LME.CTickerPlantLMETouchline()) == 0;
                     ReportWindowFaultTests.PumpUntil(objCopperStored);
                     Assert.True(objCopperStored());
                     Assert.Empty(lstThrown);
@@ -57,6 +57,26 @@ namespace Tests.BriroDor
                 {
                     Application.ThreadException -= objCatch;
                 }
+            }
+        }
+
+        // COMDTY > LME Report > Cash Price (issue 79, item 4): a row shows the sums of its 3M contract's and its cash-to-3M
+        // spread's prices; appended touchlines of copper's 3M (F2:CA\3M: bid 9449.50, ask 9451.50) and spread (S:CA\C\3M: bid
+        // -20.00, ask -21.00) make its cash price 9429.5000/9430.5000.
+        [Fact]
+        public void CashPriceRowSumsItsThreeMonthAndSpreadTouchlines()
+        {
+            using (new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                File.AppendAllLines(Path.Combine(objTerminal.Folder, "touchlines.txt"), new[] { @"LME|FTCode=4900|Symbol=CU|ExchangeSymbol=F2:CA\3M|OptionType=XX|PriceMultiplier=2|InfoFeedLMEBestBidAsk[0].BidRate=944950|InfoFeedLMEBestBidAsk[0].AskRate=945150",
+                    @"LME|FTCode=4900|Symbol=CU|ExchangeSymbol=S:CA\C\3M|OptionType=XX|PriceMultiplier=2|InfoFeedLMEBestBidAsk[0].BidRate=-2000|InfoFeedLMEBestBidAsk[0].AskRate=-2100" });
+                DataGridView objGrid = FormFields.Get<DataGridView>(ReportWindowFaultTests.Open(objTerminal, "m_MenuItemLMECashPriceReport"), "m_dgvGridView");
+                Func<string> objCopper = () => objGrid.Rows.Count == 0 ? "" : string.Join(" ", new[] { "sScripName", "nBestBuyPrice", "nBestSellPrice" }
+                    .Select(c => objGrid.Columns.Contains(c) ? Convert.ToString(objGrid.Rows[0].Cells[c].Value) : "-"));
+                ReportWindowFaultTests.PumpUntil(() => objCopper() == "COPPER 9429.5000 9430.5000");
+                Assert.Equal("COPPER 9429.5000 9430.5000", objCopper());
             }
         }
     }
