@@ -239,9 +239,10 @@ namespace TickerPlant_Common
         public const int NCX_FAO = 35;
         public const int NCDEX_FAO = 9;
         public const int BOLT = 6;
+        // The option calculator's add (428.cs) as a fixed instance (1), the type its Delete and close take back
         public enum BroadCast
         {
-            REGISTER = 0
+            REGISTER = 1
         }
         // CheckForExpiry's f_nActive for a live contract (1): 428.cs drops the keys whose flag differs
         public enum StatusYN

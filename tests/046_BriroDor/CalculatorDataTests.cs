@@ -102,22 +102,7 @@ namespace Tests.BriroDor
             using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
             using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
             {
-                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
-                ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemOptionCalculator");
-                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
-                    objMenu.Enabled = objMenu.Visible = true;
-                objItem.PerformClick();
-                CFrmOptionCalculator objCalculator = objTerminal.App.MdiChildren.OfType<CFrmOptionCalculator>().Single();
-                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
-                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrumentType").SelectedItem = "F&O";
-                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrument").SelectedItem = "OPTSTK";
-                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxOptionType").SelectedItem = "CE";
-                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
-                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
-                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExpiryDate").SelectedItem = "26 DEC 2030";
-                ToolStripComboBox objStrikes = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxStrikePrice");
-                objStrikes.SelectedItem = objStrikes.Items.Cast<object>().First(o => o.ToString().Trim() == "2450");
-                FormFields.Call(objTerminal.App, "m_ComboBoxStrikePrice_KeyDown", objStrikes, new KeyEventArgs(Keys.Enter));
+                CFrmOptionCalculator objCalculator = OpenTheRelianceCall(objTerminal);
                 DataGridView objGrid = FormFields.Get<DataGridView>(objCalculator, "m_dgvGridView");
                 string strLogged = ReportData4Tests.UILogged(() =>
                 {
@@ -130,6 +115,62 @@ namespace Tests.BriroDor
                     Assert.Contains(objTerminal.ServerLog, l => l.Contains(" subscribed NSEEQ|2885|EQ|"));
                 Assert.DoesNotContain("Specified cast is not valid.", strLogged);
             }
+        }
+        // Option: Delete of the row takes back its underlying and contract (each subscribed by the add as a fixed instance);
+        // a row with a typed underlying added after it shows its own values, and its Delete and the close log nothing.
+        [Fact]
+        public void DeletedOptionRowUnsubscribesAndTheNextRowShowsItsOwn()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                CFrmOptionCalculator objCalculator = OpenTheRelianceCall(objTerminal);
+                DataGridView objGrid = FormFields.Get<DataGridView>(objCalculator, "m_dgvGridView");
+                string strRow = "";
+                string strLogged = ReportData4Tests.UILogged(() =>
+                {
+                    WindowDriver.Click(objCalculator, "m_BtnAdd");
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 1 && Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_NMARKET_PRICE].Value) == "585.00", 20000);
+                    objGrid.Rows[0].Selected = true;
+                    WindowDriver.Click(objCalculator, "m_BtnDelete");
+                    FormFields.Get<CheckBox>(objCalculator, "m_chkBoxUnderlying").Checked = true;
+                    FormFields.Get<TextBox>(objCalculator, "m_TxtBoxSpotPrice").Text = "2400";
+                    WindowDriver.Click(objCalculator, "m_BtnAdd");
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 1 && Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_NTHEORETICAL_PRICE].Value) != "", 20000);
+                    strRow = Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_COMMODITY_SPOT_PRICE].Value) + " " + Convert.ToString(objGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_NAME_SAIO].Value);
+                    objGrid.Rows[0].Selected = true;
+                    WindowDriver.Click(objCalculator, "m_BtnDelete");
+                    objCalculator.Close();
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Count(l => l.Contains(" unsubscribed NSEFAO|2885|OPTSTK|")) == 2; }, 10000);
+                });
+                Assert.Equal("2400.00 OTM", strRow);
+                lock (objTerminal.ServerLog)
+                    Assert.Contains(objTerminal.ServerLog, l => l.Contains(" unsubscribed NSEEQ|2885|EQ|"));
+                Assert.Equal("", strLogged);
+            }
+        }
+
+        // Tools > Calculators > Option, logged on as full; the quick watch bar's NSE F&O OPTSTK CE RELIANCE 26 DEC 2030 2450, Enter.
+        private static CFrmOptionCalculator OpenTheRelianceCall(FeedTests.Terminal f_objTerminal)
+        {
+            FeedTests.LogOnWithTheExampleFeed(f_objTerminal, "full", "full123");
+            ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, "m_MenuItemOptionCalculator");
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                objMenu.Enabled = objMenu.Visible = true;
+            objItem.PerformClick();
+            FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+            FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxInstrumentType").SelectedItem = "F&O";
+            FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxInstrument").SelectedItem = "OPTSTK";
+            FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxOptionType").SelectedItem = "CE";
+            ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxSymbol");
+            objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+            FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxExpiryDate").SelectedItem = "26 DEC 2030";
+            ToolStripComboBox objStrikes = FormFields.Get<ToolStripComboBox>(f_objTerminal.App, "m_ComboBoxStrikePrice");
+            objStrikes.SelectedItem = objStrikes.Items.Cast<object>().First(o => o.ToString().Trim() == "2450");
+            FormFields.Call(f_objTerminal.App, "m_ComboBoxStrikePrice_KeyDown", objStrikes, new KeyEventArgs(Keys.Enter));
+            return f_objTerminal.App.MdiChildren.OfType<CFrmOptionCalculator>().Single();
         }
         // Hedge Ratio: the quick watch bar's MCX GOLD futures (31 JAN 2027 the base security, 28 FEB 2027 the base instrument,
         // each handed on by 046's HedgeRatioCalculatorAdd), 10 to hedge from 01 Dec 2026, Apply: the window asks the data

@@ -107,7 +107,7 @@ namespace TickerPlant_UI
                 objDataRow[TERMINAL_COLUMN_SEXCHANGE] = Segment;
                 objDataRow["sDescription"] = Description + " " + m_strExpiryDateForKey + " " + Convert.ToString(m_nStrikePriceForKey) + " " + m_strOptionTypeForKey;
 
-                int nUncderlyingBroadCast = 0;
+                int nUncderlyingBroadCast = 1;
 
                 // Based upon the underlying price received and some conditions, we make an underlying 
                 // tick broadcast request/ underlying tick and derivative tick broadcast request
@@ -603,7 +603,7 @@ namespace TickerPlant_UI
                     m_objHashTableValidateInput.Remove(strValidationKey);
                 }
 
-                ((DataGridView)m_dgvGridView).Rows.RemoveAt(CurrentRow);
+                m_dtOptionCalculator.Rows.RemoveAt(CurrentRow);
                 m_nRowCount--;
 
                 m_objArrLstKeyCollForWorkSpace.RemoveAt(CurrentRow);
