@@ -713,7 +713,7 @@ namespace TorveZo
             string strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
             if (Directory.Exists(strPortFolioFolderPath))
             {
-                string[] lobjFiles = Directory.GetFiles(strPortFolioFolderPath);
+                string[] lobjFiles = Directory.GetFiles(Path.GetDirectoryName(strPortFolioFolderPath), Path.GetFileName(strPortFolioFolderPath) + "\\*");
                 foreach (string listFile in lobjFiles)
                 {
                     string[] strFileArray = null;

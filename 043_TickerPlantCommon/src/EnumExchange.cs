@@ -44,7 +44,9 @@ namespace TickerPlant_Common
         // the first field of a portfolio's insurance row, the insurance segment (43) that the portfolio search writes
         // (046's EnumNICEXSegment)
         NICEX = 43,
-        MF = 73,
+        // the first field of a portfolio's mutual fund row, the mutual fund segment (28) that the portfolio search writes
+        // (046's EnumMFSegment)
+        MF = 28,
         MF_NSE = 75
     }
 

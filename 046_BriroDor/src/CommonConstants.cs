@@ -31,7 +31,9 @@ namespace BriroDor
         public const int NCX_IRD_INSTRUMENT_TYPE = 12;
         public const int CSE_EQ_INSTRUMENT_TYPE = 13;
         public const int COMEX = 5;
-        public const int MUTUALFUNDNSE = 14;
+        // the mutual fund segment and instrument type that the portfolio window's search sends (its eSegment.MUTUALFUND 28,
+        // eMUTUALFUNDInstrumentType.EOD 1) and the mutual fund scrip records carry
+        public const int MUTUALFUNDNSE = 28;
         public const int LIFFE = 54;
         public const int CCILDATA_FOREX_INSTRUMENT_TYPE = 15;
         public const int BURSAMALAYSIAFINANCIALSPREAD = 16;
@@ -133,7 +135,7 @@ namespace BriroDor
         public const int SGX = 45;
         public const int FOREX_FWD_INSTRUMENT_TYPE = 80;
         public const int MONEY_MARKET = 30;
-        public const int MUTUALFUNDNSE_INSTRUMENT_TYPE = 81;
+        public const int MUTUALFUNDNSE_INSTRUMENT_TYPE = 1;
         public const int TERMINAL_TRACE_CRITICAL = 82;
         public const int SMX = 52;
         public const int TULLETT_FOREX_SPOT = 83;

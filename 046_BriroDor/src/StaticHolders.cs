@@ -2769,7 +2769,9 @@ namespace BriroDor
     /// </summary>
     public static class EnumMFSegment
     {
-        public const int MF = 28;
+        // the second field of a portfolio's mutual fund row, which the portfolio search (031's CfrmPortfolioSearch) writes as
+        // "<segment 28>|<instrument type 1>|1|<FT code>|<scheme code>" and the mutual fund portfolio reads (CMDITerminalApp.121.cs)
+        public const int MF = 1;
     }
 
     /// <summary>
@@ -3767,7 +3769,8 @@ namespace BriroDor
     /// </summary>
     public static class EnumMFInstrument
     {
-        public const int MF = 28;
+        // the third field of that row (EnumMFSegment)
+        public const int MF = 1;
     }
 
     /// <summary>

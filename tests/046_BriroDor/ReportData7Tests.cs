@@ -22,10 +22,11 @@ namespace Tests.BriroDor
             m_objMain.Start();
             if (!s_bLoaded)
             {
-                // the currency derivatives segments (MCX-SX 34, NSE-CUR 35) of FULL's log-on, and the masters loaded as after it
+                // the currency derivatives segments (MCX-SX 34, NSE-CUR 35) and the mutual funds (28) of FULL's log-on, and the
+                // masters loaded as after it
                 s_bLoaded = true;
                 TickerPlant_Global.tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<TickerPlant_Global.tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
-                foreach (int nSegment in new[] { 34, 35 })
+                foreach (int nSegment in new[] { 34, 35, 28 })
                 {
                     stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = nSegment;
                     stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = 1;
@@ -211,19 +212,22 @@ namespace Tests.BriroDor
             Assert.Equal(nBefore, objLogged());
         }
 
-        // Insurance > Portfolio lists the market watch portfolios, among them one of LIC policies saved as the portfolio
-        // search writes it ("<segment>|<instrument>|1|<FT code>|<policy>"); chosen and applied, the program reads its
-        // policies and the window asks for them (184, segment 43) and shows their rows.
-        [Fact]
-        public void InsurancePortfolioShowsTheSavedPoliciesRows()
+        // Insurance > Portfolio (MF > Portfolio) lists the market watch portfolios, among them one of LIC policies (HDFC
+        // schemes) saved as the portfolio search writes it ("<segment>|<instrument>|1|<FT code>|<code>"); chosen and
+        // applied, the program reads its rows and the window asks for them (184, segment 43; 183, segment 28) and shows them.
+        [Theory]
+        [InlineData("m_MenuItemProfileBasedInsurance", "43|1|1|6598|LIC01,43|1|1|6598|LIC02", "sPolicyName", "Jeevan Plus Growth,Jeevan Plus Balanced")]
+        [InlineData("m_MenuItemProfileBasedInsurance", "43|1|1|6598|LIC01,43|1|1|6598|LIC02,43|1|1|6598|LIC03", "sPolicyName", "Jeevan Plus Growth,Jeevan Plus Balanced,Bima Gold Growth")]
+        [InlineData("m_MenuItemProfileBasedMutualFund", "28|1|1|8001|HDF001", "sSchemeName", "HDFC Top 100 Fund - Growth")]
+        public void PortfolioWindowShowsTheSavedPortfoliosRows(string f_strMenuItem, string f_strKeys, string f_strColumn, string f_strRows)
         {
             string strFolder = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\\\Portfolio\\Market Watch";
             Directory.CreateDirectory(strFolder);
-            File.WriteAllText(strFolder + "\\INSPF.pf", "<INSPF><DATA Active=\"Yes\">43|1|1|6598|LIC01</DATA><DATA Active=\"Yes\">43|1|1|6598|LIC02</DATA></INSPF>");
+            File.WriteAllText(strFolder + "\\INSPF.pf", "<INSPF>" + string.Concat(f_strKeys.Split(',').Select(k => "<DATA Active=\"Yes\">" + k + "</DATA>")) + "</INSPF>");
             m_objMain.Set("m_strPortFolioFilePath", TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\");
             try
             {
-                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemProfileBasedInsurance");
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
                 for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
                 {
                     objMenu.Enabled = true;
@@ -238,12 +242,12 @@ namespace Tests.BriroDor
                     FormFields.Get<Button>(objWindow, "m_BtnApply").PerformClick();
                     DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
                     DateTime dtUntil = DateTime.Now.AddSeconds(20);
-                    while (objGrid.Rows.Count != 2 && DateTime.Now < dtUntil)
+                    while (objGrid.Rows.Count != f_strRows.Split(',').Length && DateTime.Now < dtUntil)
                     {
                         Application.DoEvents();
                         Thread.Sleep(20);
                     }
-                    Assert.Equal("Jeevan Plus Growth,Jeevan Plus Balanced", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sPolicyName"].Value)));
+                    Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
                 }
             }
             finally

@@ -110,6 +110,27 @@ namespace Tests.BriroDor
             Assert.Equal(new[] { "Jeevan Plus Growth 43|1|1|6598|LIC01" }, arrFound);
         }
 
+        // The same of Mutual Fund, HDFC Mutual Fund, ALL: the served scheme master's scheme, keyed as MF > Portfolio reads it.
+        [Fact]
+        public void MarketWatchPortfolioFindsAMutualFundScheme()
+        {
+            string[] arrFound = null;
+            using (new MessageBoxCatcher())
+            using (new FeedExchangesTests.ServedMasters("MFScripMaster"))
+            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            {
+                WorkSpaceTests.Click(objTerminal.App, "m_MenuItemProfile", objDialog =>
+                {
+                    FormFields.Get<ComboBox>(objDialog, "m_ComboExchange").SelectedItem = "Mutual Fund";
+                    FormFields.Get<ComboBox>(objDialog, "m_ComboInsuranceCompany").SelectedItem = "HDFC Mutual Fund";
+                    FormFields.Get<Button>(objDialog, "m_BtnPortFolioSearch").PerformClick();
+                    arrFound = FormFields.Get<ListView>(objDialog, "m_ListViewPortfolio").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.Name).ToArray();
+                    objDialog.Close();
+                });
+            }
+            Assert.Equal(new[] { "HDFC Top 100 Fund - Growth 28|1|1|8001|HDF001" }, arrFound);
+        }
+
         // News > News Filter Manager > View of the user's saved filter OILNEWS (search text Reliance): the news window
         // opens with the filter applied, its title naming it, and lists only the served story the search finds.
         [Fact]

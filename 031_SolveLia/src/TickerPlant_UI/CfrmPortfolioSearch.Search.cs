@@ -49,9 +49,9 @@ namespace TickerPlant_UI
             f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = GetSearchInstrumentType(l_nSegmentId, l_strInstrumentType);
 
             f_objLorvaDexPortFolioInfo.m_btCodeSymbol = System.Text.Encoding.ASCII.GetBytes(m_TxtBoxSymbol.Text);
-            // an insurance search names the company and the policy (or ALL) of its panel, which the host reads as the
-            // symbol detail and the code
-            if (l_strExchange == "INSURANCE")
+            // an insurance (or mutual fund) search names the company and the policy (scheme) or ALL of the panel they
+            // share, which the host reads as the symbol detail and the code
+            if (l_strExchange == "INSURANCE" || l_strExchange == "Mutual Fund")
             {
                 f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)eINSURANCEInstrumentType.INSURANCE;
                 f_objLorvaDexPortFolioInfo.m_btSymbolDetailInfo = System.Text.Encoding.ASCII.GetBytes(m_ComboInsuranceCompany.Text);
