@@ -48,6 +48,11 @@ namespace BriroDor
                     // Resets the ticker position so a re-shown ticker starts from the first item.
                     m_nNewsCount = 0;
                     m_ToolStripNewsTickerTools.Visible = true;
+                    // Under Mono the panel keeps a strip where its Location (the preferences' top-panel place, 3,24) puts
+                    // it, and the window docks the panel by the height it had with the strip hidden: the strip goes to the
+                    // panel's row and the window is laid out again, as Windows' panel and the Full Screen exit do.
+                    m_ToolStripNewsTickerTools.Location = Point.Empty;
+                    PerformLayout();
                     m_objNewsTickerTimer_Tick(null, null);
                     m_objNewsTickerTimer.Start();
                 }

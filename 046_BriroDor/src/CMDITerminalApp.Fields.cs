@@ -347,7 +347,7 @@ namespace BriroDor
         public FrmSelectChat m_objFrmChat;
         public NorviNor.CFrmFilterManager m_objFrmFilterManager;
         private CCustomIndexDataInfo m_objCustomIndexDataInfo;
-        private SortedList<CLorvaDexToolStrip,string> m_objSortedToolBars;
+        private SortedList<CLorvaDexToolStrip,string> m_objSortedToolBars = new SortedList<CLorvaDexToolStrip,string>();
         public System.Windows.Forms.Timer m_objReConnectingTimer;
         private CFrmAboutUs m_objFrmAboutUs;
         public BackgroundWorker m_objBackGroundWorkerHistoricalEODAsync;

@@ -94,9 +94,11 @@ namespace Tests.BriroDor
             }
         }
 
-        // View > NewsTicker (full): a live flare story of the wire (T/FLR) goes before the served ones, and the bar types it.
+        // View > NewsTicker (full): the ticker's strip shows at the foot of the main window, its panel docked at the client
+        // area's bottom and the strip in the panel's row (not at the top panel's place the preferences give it, 3,24), and
+        // a live flare story of the wire (T/FLR) goes before the served ones, and the bar types it.
         [Fact]
-        public void NewsTickerTypesTheWiresLiveFlareStory()
+        public void NewsTickerShowsAtTheBottomAndTypesTheWiresLiveFlareStory()
         {
             WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
                 new Uri(CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
@@ -108,6 +110,10 @@ namespace Tests.BriroDor
                 {
                     FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
                     FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_ToolStripMenuItemNewsTicker").PerformClick();
+                    Application.DoEvents();
+                    ToolStrip objStrip = FormFields.Get<ToolStrip>(objTerminal.App, "m_ToolStripNewsTickerTools");
+                    Assert.Equal(0, objStrip.Top);
+                    Assert.Equal(objTerminal.App.ClientSize.Height, objStrip.Parent.Top + objStrip.Bottom);
                     ToolStripLabel objLabel = FormFields.Get<ToolStripLabel>(objTerminal.App, "m_LabelNewsTicker");
                     FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" subscribed NEWS|11|1")); }, 20000);
                     File.AppendAllText(objTerminal.TouchlinesFile, "NORVINORNEWS|SerialNo=803|Category=T/FLR|ActiveFlag=Y|UpdateFlag=N|NewsTime=1481794800|Caption=Flash: Nifty closes at a record high\n");
@@ -117,6 +123,34 @@ namespace Tests.BriroDor
             finally
             {
                 objDataService.Stop();
+            }
+        }
+
+        // Moving the logged-on main window (as the Full Screen item and Ctrl+F12 do) puts the docked tool bars back in the
+        // order kept when it was last minimised: before any minimising there is none to put back, and the program goes on
+        // (under Mono an exception on the UI thread ends it: it is caught here).
+        [Fact]
+        public void MovingTheLoggedOnWindowKeepsTheProgram()
+        {
+            System.Collections.Generic.List<Exception> lstThrown = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler objCatch = (s, e) => lstThrown.Add(e.Exception);
+            Application.ThreadException += objCatch;
+            try
+            {
+                using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn())
+                {
+                    objTerminal.App.Location = new System.Drawing.Point(objTerminal.App.Left + 10, objTerminal.App.Top + 10);
+                    for (int i = 0; i < 50 && lstThrown.Count == 0; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Empty(lstThrown);
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= objCatch;
             }
         }
     }
