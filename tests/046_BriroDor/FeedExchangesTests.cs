@@ -222,6 +222,48 @@ namespace Tests.BriroDor
             }
         }
 
+        // Ticker Intelligence -> Option OI Analysis -> OI and Change In OI, NSE OPTSTK RELIANCE 26 DEC 2030, Output Both, Add
+        // (issue 84): the row of the data web service's data set (323, segment 4, operation code 0, 1), the highest and second
+        // highest strikes of the calls' and the puts' open interest or its change; the row's contract (its 2450 call and put)
+        // is subscribed, and the feed's next line for it (open interest, touchline) moves the strikes it names.
+        [Theory]
+        [InlineData("oIToolStripMenuItem", "2450 2500 2450 2400", "NSEFAOOI", "OpenInterest=275000|HighestCEStrikePrice=250000|SecondHighestCEStrikePrice=245000", "2500 2450 2450 2400")]
+        [InlineData("chgInOIToolStripMenuItem", "2450 2500 2500 2400", "NSEFAO", "LastTradedPrice=59000|HighestCEChangeInOIStrikePrice=250000|SecondHighestCEChangeInOIStrikePrice=245000", "2500 2450 2500 2400")]
+        public void OptionOIAnalysisShowsTheServedStrikesAndTheFeeds(string f_strMenuItem, string f_strServed, string f_strKind, string f_strFields, string f_strMoved)
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (ServedMasters objServed = new ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, f_strMenuItem).PerformClick();
+                    Form objWindow = objTerminal.App.MdiChildren.Single(f => f is CFrmOptionOIAnalysis || f is CFrmOptionChgInOIAnalysis);
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxInstrument").SelectedItem = "OPTSTK";
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSymbol").SelectedIndex = 1;
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExpiry").SelectedIndex = 1;
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxOutput").SelectedItem = "Both";
+                    WindowDriver.Click(objWindow, "m_BtnApply");
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    Func<string> objStrikes = () => objGrid.Rows.Count == 0 ? "" : string.Join(" ", new[] { "HIGHEST_CE_STK_PRICE", "SECOND_HIGHEST_CE_STK_PRICE", "HIGHEST_PE_STK_PRICE", "SECOND_HIGHEST_PE_STK_PRICE" }
+                        .Select(c => Convert.ToString(objGrid.Rows[0].Cells[c].Value)));
+                    FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.Contains(" subscribed NSEFAO|2885|OPTSTK|1608940800|245000|CE")); }, 30000);
+                    Assert.Equal(f_strServed, objStrikes());
+                    File.AppendAllText(objTerminal.TouchlinesFile, f_strKind + "|FTCode=2885|Instrument=OPTSTK|ExpiryDate=1608940800|StrikePrice=245000|OptionType=CE|MarketType=N|" + f_strFields + "\n");
+                    FeedTests.WaitFor(() => objStrikes() == f_strMoved, 20000);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+
         // Markets -> Option Chain, NSE OPTSTK RELIANCE, its expiry and gap 50 applied: the chain at the money that the data
         // web service serves (code 305, segment 4: table 0 the calls, table 1 the puts), each strike's call and put with
         // the feed's price and volume and the volatility and greeks solved from them and RELIANCE's spot, and its open
