@@ -112,6 +112,66 @@ namespace Tests.BriroDor
             Assert.Equal("", strLogged);
         }
 
+        // MF > NAV Report (issue 85, 1 and 2): a fund house applied (SBI: one of each list; HDFC: every item of each) shows
+        // its schemes, and the first row's Chart opens that scheme's chart.
+        [Theory]
+        [InlineData("SBI Mutual Fund", "Open Ended", "Regular", "Equity", "Large Cap", "SBI Bluechip Fund - Growth 88.125,SBI Bluechip Fund - IDCW 52.4137")]
+        [InlineData("HDFC Mutual Fund", "Select All", "Select All", "Select All", "Select All", "HDFC Top 100 Fund - Growth 1085.4321")]
+        public void NAVReportShowsTheFundHousesSchemesAndChartsTheFirst(string f_strFund, string f_strType, string f_strPlan, string f_strCategory, string f_strSubCategory, string f_strRows)
+        {
+            Tests.SolveLia.MutualFunds.MutualFundTestData.StoreMasters();
+            System.Collections.Hashtable objFundHouses = new System.Collections.Hashtable { { "28|7|HDFC Mutual Fund", "7" }, { "28|9|SBI Mutual Fund", "9" } };
+            TickerPlant_UI.CUIFunctions.SetMutualFundScripInfo(ref objFundHouses);
+            m_objMain.Set("m_nAppInitialised", (short)1);
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemNAVReport");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    ComboBox objCategory = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxMainSchemeCategory");
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    Func<Func<bool>, bool> objWait = f_objDone =>
+                    {
+                        for (DateTime dtUntil = DateTime.Now.AddSeconds(20); !f_objDone() && DateTime.Now < dtUntil; Thread.Sleep(20))
+                        {
+                            Application.DoEvents();
+                        }
+                        return f_objDone();
+                    };
+                    objWait(() => objCategory.Items.Count > 1);
+                    Action<string, string> objCheck = (f_strList, f_strItem) =>
+                    {
+                        CheckedListBox objList = FormFields.Get<CheckedListBox>(FormFields.Get<ComboBox>(objWindow, f_strList), "m_objCheckedListBox");
+                        objList.SelectedIndex = objList.Items.Cast<object>().Select(Convert.ToString).ToList().IndexOf(f_strItem);
+                        objList.SetItemChecked(objList.SelectedIndex, true);
+                    };
+                    objCheck("m_TPComboBoxMutualFundName", f_strFund);
+                    objCheck("m_TPCheckComboBoxSchemeType", f_strType);
+                    objCheck("m_TPCheckComboBoxPlan", f_strPlan);
+                    objCategory.SelectedItem = f_strCategory;
+                    objCheck("m_TPCheckComboBoxSchemeCategory", f_strSubCategory);
+                    FormFields.Get<Button>(objWindow, "m_BtnApply").PerformClick();
+                    objWait(() => objGrid.Rows.Count == f_strRows.Split(',').Length);
+                    Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sSchemeName"].Value + " " + r.Cells["nNAV"].Value)));
+                    lstBefore = m_objMain.App.MdiChildren.ToList();
+                    objGrid.Rows[0].Selected = true;
+                    FormFields.Get<ToolStripMenuItem>(objWindow, "m_ToolStripMenuItemChart").PerformClick();
+                    using (Form objChart = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                    {
+                        Assert.Equal("Mutual Fund " + objGrid.Rows[0].Cells["sSchemeName"].Value, objChart.Text);
+                    }
+                }
+            }
+        }
+
         // Daily Unofficial Prices with another metal picked shows that metal's rows (NI's served ones), or none (CO, served
         // none), not aluminium's.
         [Fact]
