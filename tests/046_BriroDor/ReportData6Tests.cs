@@ -172,6 +172,38 @@ namespace Tests.BriroDor
             }
         }
 
+        // MF > Compare Funds (issue 85, 3): the two scheme codes typed, against NIFTY 50, show those two schemes.
+        [Fact]
+        public void CompareFundsShowsTheSchemesTyped()
+        {
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemCompareFunds");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    FormFields.Get<TextBox>(objWindow, "m_TextBoxSchemeCodes").Text = "HDF001, SBI001";
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxBenchmark").SelectedItem = "NIFTY 50";
+                    Func<Control, IEnumerable<Control>> objAll = null;
+                    objAll = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(objAll(k)));
+                    objAll(objWindow).OfType<Button>().Single(b => b.Text == "Compare").PerformClick();
+                    DataGridView objGrid = objAll(objWindow).OfType<DataGridView>().Single();
+                    for (DateTime dtUntil = DateTime.Now.AddSeconds(20); objGrid.Rows.Count != 2 && DateTime.Now < dtUntil; Thread.Sleep(20))
+                    {
+                        Application.DoEvents();
+                    }
+                    Assert.Equal("HDFC Top 100 Fund - Growth 1085.4321,SBI Bluechip Fund - Growth 88.125",
+                        string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sSchemeName"].Value + " " + r.Cells["dNAV"].Value)));
+                }
+            }
+        }
+
         // Daily Unofficial Prices with another metal picked shows that metal's rows (NI's served ones), or none (CO, served
         // none), not aluminium's.
         [Fact]
