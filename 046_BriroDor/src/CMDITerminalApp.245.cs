@@ -529,7 +529,8 @@ namespace BriroDor
                                             file.Delete();
                                         }
                                     }
-                                    System.IO.FileStream fileStrm = new System.IO.FileStream(l_strDownloadDest + "\\" + strFilePath, System.IO.FileMode.CreateNew);
+                                    // opened below under this one name (under Mono a doubled separator names another file); an earlier copy is overwritten
+                                    System.IO.FileStream fileStrm = new System.IO.FileStream(l_strDownloadDest + strFilePath, System.IO.FileMode.Create);
                                     System.IO.BinaryWriter l_objBinWriter = new System.IO.BinaryWriter(fileStrm, Encoding.UTF8);
                                     try
                                     {

@@ -204,6 +204,55 @@ namespace Tests.BriroDor
             }
         }
 
+        // MF > Research Report (issue 85, 4): Apply keeps the source and dates chosen (only the opening reply lists the
+        // sources), and the attachment chosen from a report's Attachment cell is saved under its name for its viewer.
+        [Fact]
+        public void ResearchReportKeepsTheChoiceAppliedAndSavesTheAttachmentChosen()
+        {
+            System.Reflection.FieldInfo objTime = typeof(global::BriroDor.CMDITerminalApp).GetField("m_nTimeStamp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            objTime.SetValue(m_objMain.App, Convert.ChangeType((DateTime.Today.AddHours(12) - new DateTime(1980, 1, 1)).TotalSeconds, objTime.FieldType));
+            string strUserId = "";
+            TickerPlant_UI.CUIFunctions.GetUserId(ref strUserId);
+            string strSaved = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + strUserId + "\\ResearchAttachments\\RIL_Q3_Preview.pdf";
+            File.Delete(strSaved);
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_ToolStripMenuItemMFResearchReport");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    ComboBox objSource = FormFields.Get<ComboBox>(objWindow, "m_TPSourceComboBox");
+                    Button objApply = FormFields.Get<Button>(objWindow, "m_btnApply");
+                    Func<Func<bool>, bool> objWait = f_objDone =>
+                    {
+                        for (DateTime dtUntil = DateTime.Now.AddSeconds(20); !f_objDone() && DateTime.Now < dtUntil; Thread.Sleep(20))
+                        {
+                            Application.DoEvents();
+                        }
+                        return f_objDone();
+                    };
+                    objWait(() => objSource.Items.Count == 3 && objApply.Enabled);
+                    objSource.SelectedIndex = 1;
+                    FormFields.Get<TextBox>(objWindow, "m_TPTextBoxFromDate").Text = DateTime.Today.AddDays(-6).ToString("ddMMMyyyy").ToUpper();
+                    objApply.PerformClick();
+                    objWait(() => objApply.Enabled);
+                    Assert.Equal("Ticker Research " + DateTime.Today.AddDays(-6).ToString("ddMMMyyyy").ToUpper(), objSource.Text + " " + FormFields.Get<TextBox>(objWindow, "m_TPTextBoxFromDate").Text);
+
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    FormFields.Call(objWindow, "m_dgvGridView_CellContentClick", objGrid, new DataGridViewCellEventArgs(objGrid.Columns["Attachment"].Index, 0));
+                    FormFields.Get<ContextMenuStrip>(objWindow, "m_ContextMenuAttachments").Items[0].PerformClick();
+                    Assert.True(File.Exists(strSaved));
+                    Assert.Equal(File.ReadAllBytes(Path.Combine(m_objMain.Folder, "RIL_Q3_Preview.pdf")), File.ReadAllBytes(strSaved));
+                }
+            }
+        }
+
         // Daily Unofficial Prices with another metal picked shows that metal's rows (NI's served ones), or none (CO, served
         // none), not aluminium's.
         [Fact]
