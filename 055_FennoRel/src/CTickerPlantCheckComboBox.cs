@@ -32,6 +32,10 @@ namespace FennoRel
     {
         public const string TERMINAL_FILE_NAME_CHECK_COMBOBOX = "CTickerPlantCheckComboBox.cs";
         public event EventHandler CheckStateChanged;
+        // The text the box was given (set while no entry is chosen), put back after each choice; a choice's own handling
+        // is not entered again (the text of an entry, set back, chooses that entry again).
+        private string m_strCaption = "";
+        private bool m_bChoosing;
 
         public CTickerPlantCheckComboBox()
             : base()
@@ -59,20 +63,21 @@ namespace FennoRel
         /// </summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            bool bChoosing = m_bChoosing;
             try
             {
                 base.OnSelectedIndexChanged(e);
                 CTickerPlantCheckComboBoxItem objItem = this.SelectedItem as CTickerPlantCheckComboBoxItem;
-                if (objItem != null)
+                if (objItem != null && !m_bChoosing)
                 {
-                    string strText = this.Text;
+                    m_bChoosing = true;
                     objItem.CheckState = !objItem.CheckState;
                     if (CheckStateChanged != null)
                     {
                         CheckStateChanged(objItem, EventArgs.Empty);
                     }
                     this.SelectedIndex = -1;
-                    this.Text = strText;
+                    this.Text = m_strCaption;
                     this.Invalidate();
                 }
             }
@@ -80,6 +85,19 @@ namespace FennoRel
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_CHECK_COMBOBOX, "OnSelectedIndexChanged()", objException.Message, 3);
             }
+            finally
+            {
+                m_bChoosing = bChoosing;
+            }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!m_bChoosing && this.SelectedIndex == -1)
+            {
+                m_strCaption = this.Text;
+            }
+            base.OnTextChanged(e);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_UI;
@@ -80,6 +81,14 @@ namespace Tests.SolveLia.Indices
                 FormFields.Call(objForm, "FormAndProcessRequest");
                 PumpUntil(() => objFilters.Count > nAsked);
                 Assert.Equal("|1195=1765467100|", objFilters[objFilters.Count - 1]);
+
+                // Its Indices list: NIFTY 50 chosen is unticked once (and taken off the checked set), and the box keeps its text.
+                global::FennoRel.CTickerPlantCheckComboBox cboIndices = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBox>(objForm, "m_TPIndicesComboBox");
+                int nNifty = Enumerable.Range(0, cboIndices.Items.Count).Single(n => cboIndices.Items[n].ToString() == "NIFTY 50");
+                cboIndices.SelectedIndex = nNifty;
+                Assert.False(((global::FennoRel.CTickerPlantCheckComboBoxItem)cboIndices.Items[nNifty]).CheckState);
+                Assert.False(FormFields.Get<System.Collections.Hashtable>(objForm, "m_objListCheck").ContainsValue("NIFTY 50"));
+                Assert.Equal("Select Options", cboIndices.Text);
             }
         }
     }
