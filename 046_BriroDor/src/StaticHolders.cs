@@ -1623,8 +1623,8 @@ namespace BriroDor
     /// </summary>
     public static class EnumBSESegment
     {
-        public const int EQ = 2;
-        public const int BILLIONAIRE = 1;
+        public const int EQ = 1; // BSE equity's segment as portfolio rows ('3|1|1|<FT code>') and the privileges (3:1) name it
+        public const int BILLIONAIRE = 2;
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TickerPlant_UI;
@@ -30,6 +31,62 @@ namespace Tests.BriroDor
             {
                 objDataService.Stop();
             }
+        }
+
+        // A saved market watch portfolio RELPF of BSE's RELIANCE (the row as My Portfolio's search writes it) for the steps.
+        private static void WithRelpf(Action<FeedTests.Terminal> f_objSteps)
+        {
+            WorkSpaceTests.DeleteUserEntries("Portfolio", "full");
+            Directory.CreateDirectory(Application.StartupPath + "\\full\\Portfolio\\Market Watch");
+            File.WriteAllText(Application.StartupPath + "\\full\\Portfolio\\Market Watch\\RELPF.pf", "<RELPF><DATA>3|1|1|2885</DATA></RELPF>");
+            try
+            {
+                WithTerminal(f_objSteps);
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("Portfolio", "full");
+            }
+        }
+
+        // What the program's application and UI logs gained while f_objDo ran.
+        private static string Logged(Action f_objDo)
+        {
+            string strPath = (string)typeof(TickerPlant_Common.CErrorLog).GetField("m_strErrorLogPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(new TickerPlant_Common.CErrorLog()) + DateTime.Now.ToString("dd-MM-yy");
+            string[] arrLogs = { strPath + "-AppErrorLog.log", strPath + "-UIErrorLog.log" };
+            long[] arrAt = arrLogs.Select(f => File.Exists(f) ? new FileInfo(f).Length : 0).ToArray();
+            f_objDo();
+            return string.Concat(arrLogs.Select((f, n) => File.Exists(f) ? File.ReadAllText(f).Substring((int)arrAt[n]) : ""));
+        }
+
+        private static bool ServerLogged(FeedTests.Terminal f_objTerminal, string f_strEnd)
+        {
+            lock (f_objTerminal.ServerLog) return f_objTerminal.ServerLog.Any(l => l.EndsWith(f_strEnd));
+        }
+
+        private static T OpenFromMarkets<T>(FeedTests.Terminal f_objTerminal, string f_strHandler) where T : Form
+        {
+            FormFields.Get<ToolStripMenuItem>(f_objTerminal.App, "m_MenuItemMarket").Visible = true;   // as the menu shows (the main window is not painted)
+            FormFields.Call(f_objTerminal.App, f_strHandler, null, null);
+            return f_objTerminal.App.MdiChildren.OfType<T>().Single();
+        }
+
+        // Markets > Market EYE > Portfolio, Day High configured, RELPF applied: RELIANCE's BSE day's high events are
+        // subscribed and the example feed's event shows.
+        [Fact]
+        public void MarketEyePortfolioShowsItsBSEScripsEvent()
+        {
+            WithRelpf(objTerminal =>
+            {
+                CFrmProfileBasedMarketEye objEye = OpenFromMarkets<CFrmProfileBasedMarketEye>(objTerminal, "m_MenuItemProfileBasedMarketEye_Click");
+                FormFields.Get<CEventTrackerConfig>(objEye, "m_objEventTrackerConfigEQ").m_bDayHigh = true;
+                FormFields.Get<ComboBox>(objEye, "m_ComboBoxProfiles").SelectedItem = "RELPF";
+                WindowDriver.Click(objEye, "m_BtnApply");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objEye, "m_dgvGridView");
+                FeedTests.WaitFor(() => objGrid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => "Day's High 2461.00".Equals(Convert.ToString(c.Value)))), 20000);
+                Assert.True(ServerLogged(objTerminal, " subscribed BULKDEAL|3|1|80003|1"));
+            });
         }
 
         // The quick watch bar's NSE, EQUITY, RELIANCE and Enter with Markets > Volume Profile active: the window shows the
