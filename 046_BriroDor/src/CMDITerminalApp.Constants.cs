@@ -2057,7 +2057,7 @@ namespace BriroDor
             public const int INFOFEED_BC_ANNOUNCEMENTS_RT = 2;
             public const int INFOFEED_BC_MARKETPICTURE = TickerPlant_Common.CCommonTagConstants.TERMINAL_MSG_CODE_BSE; // the feed's market picture code
             public const int INFOFEED_BC_SENDERO_MARKETPICTURE = 4;
-            public const int INFOFEED_BLOCKDEALINFO = 5;
+            public const int INFOFEED_BLOCKDEALINFO = eVASCBMessageType.MSG_VAS_TICKER_PLANT_TIME_INFO_BCAST; // the equity bulk deal's VAS type 80000, the broadcast's code (as MCX's)
             public const int INFOFEED_BSEEQ_ADDITIONALINDICESINFO = 6;
             public const int INFOFEED_BSEEQ_ADDITIONALINFO = 90000; // the feed's code of a scrip's additional info (053 CTickerPlantBSEEQAdditional.GetMsgCode)
             public const int INFOFEED_BSEEQ_BASIC_INDICES = 3; // the feed's code of a BSE index (053 CTerminalBSEEQIndicesInfo.GetMsgCode)

@@ -89,6 +89,26 @@ namespace Tests.BriroDor
             });
         }
 
+        // Markets > Online Bulk Deals > Portfolio, RELPF applied: the example feed's BSE deal of RELIANCE shows its change from
+        // the previous deal, taken as a BSE block deal by the message check (the application log names no invalid BSE code).
+        [Fact]
+        public void OnlineBulkDealsPortfolioShowsTheBSEDealsChange()
+        {
+            WithRelpf(objTerminal =>
+            {
+                string strLogged = Logged(() =>
+                {
+                    CFrmOnlineBulkDeal objDeals = OpenFromMarkets<CFrmOnlineBulkDeal>(objTerminal, "m_MenuItemProfileBasedBulkDeals_Click");
+                    FormFields.Get<ComboBox>(objDeals, "m_ComboBoxProfiles").SelectedItem = "RELPF";
+                    WindowDriver.Click(objDeals, "m_BtnApply");
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objDeals, "m_dgvGridView");
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 1, 20000);
+                    Assert.Equal("0.84", Convert.ToString(objGrid.Rows[0].Cells["%Change"].Value));
+                });
+                Assert.DoesNotContain("Invalid Message Code (BSE)", strLogged);
+            });
+        }
+
         // The quick watch bar's NSE, EQUITY, RELIANCE and Enter with Markets > Volume Profile active: the window shows the
         // scrip's volume by price range, its quote in the header (ReportData/Data_265_1.xml) and the update time in its title.
         [Fact]
