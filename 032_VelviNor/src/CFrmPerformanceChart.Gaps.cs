@@ -102,15 +102,16 @@ namespace VelviNor
         }
 
         /// <summary>
-        /// On closing, the chart's keys are handed back so that the main program drops their broadcasts
-        /// (BcastDeleteRequestevent, as the page's delete does in DocumentTitleChanged), and the window stops counting.
+        /// On closing, the chart's scrip keys (the values 046's add recorded against the chart keys) are handed back so that the
+        /// main program drops their broadcasts (BcastDeleteRequestevent, as the page's delete does in DocumentTitleChanged), and
+        /// the window stops counting.
         /// </summary>
         public void CFrmPerformanceChart_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (m_objChartHashTable.Count > 0)
             {
                 string[] l_strArrKeys = new string[m_objChartHashTable.Count];
-                m_objChartHashTable.Keys.CopyTo(l_strArrKeys, 0);
+                m_objChartHashTable.Values.CopyTo(l_strArrKeys, 0);
                 if (BcastDeleteRequestevent != null)
                 {
                     BcastDeleteRequestevent(l_strArrKeys, 1);

@@ -109,6 +109,25 @@ namespace Tests.BriroDor
             });
         }
 
+        // Markets > Charts > Perf. Chart given RELIANCE.NSE (its chart key's add request) and closed: the scrip is unsubscribed
+        // and nothing is logged.
+        [Fact]
+        public void ClosedPerformanceChartUnsubscribesItsScrip()
+        {
+            WithTerminal(objTerminal =>
+            {
+                string strLogged = Logged(() =>
+                {
+                    global::VelviNor.CFrmPerformanceChart objChart = OpenFromMarkets<global::VelviNor.CFrmPerformanceChart>(objTerminal, "m_MenuItemPerfChart_Click");
+                    FormFields.Call(objTerminal.App, "l_objfrmPerformanceChart_m_objSentAddReqForChartEvent", objChart, "4|1|0|2885|EQ|N", "NSE RELIANCE-EQ");
+                    FeedTests.WaitFor(() => ServerLogged(objTerminal, " subscribed NSEEQ|2885|EQ|78"), 20000);
+                    objChart.Close();
+                    FeedTests.WaitFor(() => ServerLogged(objTerminal, " unsubscribed NSEEQ|2885|EQ|78"), 20000);
+                });
+                Assert.Equal("", strLogged);
+            });
+        }
+
         // The quick watch bar's NSE, EQUITY, RELIANCE and Enter with Markets > Volume Profile active: the window shows the
         // scrip's volume by price range, its quote in the header (ReportData/Data_265_1.xml) and the update time in its title.
         [Fact]
