@@ -52,8 +52,10 @@ namespace BriroDor
 				SendEventTrackerDataToAllActiveWindows(f_objresultStructure);
 				return;
 			}
-			// a news story (ticker news, TPContents, CMOTS) goes to the open windows, the news windows among them (their ProcessMessage)
-			if (f_objresultStructure is TickerPlant_NorviNor.CNorviNorMsg || f_objresultStructure is TickerPlant_TPContentsNews.CTPContentsNewsMsg || f_objresultStructure is TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg)
+			// a news story (ticker news, TPContents, CMOTS) or a BSE announcement goes to the open windows, the news and the
+			// BSE announcements online windows among them (their ProcessMessage)
+			if (f_objresultStructure is TickerPlant_NorviNor.CNorviNorMsg || f_objresultStructure is TickerPlant_TPContentsNews.CTPContentsNewsMsg || f_objresultStructure is TickerPlant_CMOTSNews.CTickerPlantCMOTSNewsMsg
+				|| f_objresultStructure is TickerPlant_BSE.CTerminalBSEAnnouncementMsg)
 			{
 				SendMarketWatchDataToAllActiveWindows(f_objresultStructure);
 				return;

@@ -740,6 +740,17 @@ namespace BriroDor
                             }
                         }
                         break;
+                    case 4:
+                        // a BSE announcement (the online window's subscription, ProcessBSEAnnouncementsCntrlBCast), which
+                        // CallBackOnMainThread hands on as its class codes it (3)
+                        if (f_nMsgCode == enumBSE.INFOFEED_BC_ANNOUNCEMENTS)
+                        {
+                            TickerPlant_BSE.CTerminalBSEAnnouncementMsg l_objMessage = new TickerPlant_BSE.CTerminalBSEAnnouncementMsg();
+                            TickerPlant_BSE.tagInfoFeedBSEAnnouncementMsg l_stInfo = new TickerPlant_BSE.tagInfoFeedBSEAnnouncementMsg();
+                            if (-1 == m_objNetworkToHostConversion.ConvertNetworkToHostMsg(f_btMessage, f_nMessageLen, ref l_stInfo) || -1 == m_objBSEDataInfo.ConvertStructToClassInfo(l_stInfo, l_objMessage)) return null;
+                            return l_objMessage;
+                        }
+                        break;
                 }
                 break;
             case 9:

@@ -1928,9 +1928,9 @@ namespace SelveLor
             try
             {
                 string strSymbol = m_TextBoxSrchSymbol.Text.Trim();
-                // Runs only when there is a symbol, or a portfolio other than "-SELECT-". With
-                // both empty, the current view stays as it is.
-                if (strSymbol.Trim() != "" || (m_TPComboBoxPortfolio.SelectedIndex != 0 && m_TPComboBoxPortfolio.Text != ""))
+                // Runs when there is a symbol, a portfolio other than "-SELECT-", or a symbol filter
+                // to clear. With both empty and no filter on, the current view stays as it is.
+                if (strSymbol.Trim() != "" || m_bIsFilterApply || (m_TPComboBoxPortfolio.SelectedIndex != 0 && m_TPComboBoxPortfolio.Text != ""))
                 {
                     int nTotal = 0;
                     int nCompValue = 0;
@@ -2038,15 +2038,15 @@ namespace SelveLor
                                 FillGridViewFromDataSet(m_objFilterDataSet);
                             }
                         }
-                        else if (m_TPComboBoxPortfolio.Text != "" && m_TPComboBoxPortfolio.Text != TERMINAL_TICKER_PLANT_UI_SELECT)
+                        else
                         {
                             if (m_objDataSet != null && m_objDataSet.Tables.Count != 0 && m_objDataSet.Tables[0].Rows.Count != 0)
                             {
                                 m_objDataSet.Tables[0].Rows.Clear();
                             }
 
-                            // Portfolio only: the page is first filled with the newest 50 backup
-                            // rows, and the portfolio block below replaces them.
+                            // No symbol: the page is filled with the newest 50 backup rows; with a
+                            // portfolio, the portfolio block below replaces them.
                             if (m_objDataSetBkp.Tables[0].Rows.Count > TERMINAL_NUMBER_FIFTY)
                             {
                                 for (int nIndex = TERMINAL_NUMBER_ZERO; nIndex < TERMINAL_NUMBER_FIFTY; nIndex++)
@@ -2080,18 +2080,18 @@ namespace SelveLor
                                 {
                                     m_objDataSet.Tables[0].Rows.Clear();
                                     nCompValue = TERMINAL_NUMBER_ZERO;
-                                    if (m_objDataSet.Tables[0].Rows.Count >= TERMINAL_NUMBER_FIFTY)
+                                    if (m_objDataSetBkp.Tables[0].Rows.Count >= TERMINAL_NUMBER_FIFTY)
                                     {
                                         nCompValue = TERMINAL_NUMBER_FIFTY;
                                     }
                                     else
                                     {
-                                        nCompValue = m_objDataSet.Tables[0].Rows.Count;
+                                        nCompValue = m_objDataSetBkp.Tables[0].Rows.Count;
                                     }
 
                                     for (int nIndex = TERMINAL_NUMBER_ZERO; nIndex < nCompValue; nIndex++)
                                     {
-                                        m_objDataSet.Tables[0].ImportRow(m_objDataSet.Tables[0].Rows[nIndex]);
+                                        m_objDataSet.Tables[0].ImportRow(m_objDataSetBkp.Tables[0].Rows[nIndex]);
                                     }
 
                                     m_dgvGridView.DataSource = null;

@@ -25,7 +25,8 @@
 //   to the Online Bulk Deals windows: by EventId, BSE 1, NSE 2), NSEFAOBULKDEAL and MCXBULKDEAL (tagInfoFeedFAOBlockDealInfo, EventId 1), NSEEVENT and BSEEVENT, NSEINDEXEVENT and BSEINDEXEVENT, NSEFAOEVENT and MCXEVENT (a Market EYE event,
 //   tagInfoFeedEquityEventInfo, tagInfoFeedEquityIndexEventInfo, tagInfoFeedFAOEventInfo: by InfoFeedMsgHeader.MsgCode, the event's VAS type, and EventId 1), NSEEQPA and BSEEQPA (NSE's and BSE's price analysis lists, by IndexFTCode, SectorCode, Group), NSEADVDEC and BSEADVDEC (an advance/declines
 //   event, tagInfoFeedEquityEventInfo, EventId 1, its counts in Message), TPCONTENTSNEWS and
-//   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
+//   CMOTSNEWS (a news story to the news windows: tagInfoFeedTPContentsNewsMsg, tagInfoFeedCMOTSNewsMsg), NORVINORNEWS (a ticker news story, tagInfoFeedNorviNorMsg),
+//   BSEANNOUNCEMENT (a BSE announcement to the BSE Announcements online window, tagInfoFeedBSEAnnouncementMsg); FIELD: a field of its structure (CFeedExchange.All: tagInfoFeedNSEEQTouchline ...)
 //   by name, nested with '.', array elements with [i] (%XX in a value: the character of hex code XX, %7C a '|'); a scrip is named by the fields of its request record (NSEEQ:
 //   FTCode, Series, MarketType; MCX: FTCode, IdentifierOfTheUnderlying, MCXOptionType, MCXContractExpiry, MCXStrikePrice;
 //   MCXDETAILS: FTCode, IdentifierOfTheUnderlying, OptionType, ExpiryDate, StrikePrice; NSEFAO(OI, DETAILS): FTCode, Instrument,
@@ -607,6 +608,21 @@ namespace FeedServer
                 m_objTouchlineType = typeof(TickerPlant_NorviNor.tagInfoFeedNorviNorMsg),
                 m_nSegmentId = 11, m_nInstrumentType = 1, m_nMsgCode = 1,
                 m_strKeepOrder = new string[0],
+                m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType" }
+            },
+            // CMDITerminalApp.230.cs ProcessBSEAnnouncementsCntrlBCast / ProcessBSEAnnouncementsDelCntrlBCast (Corp. Info > BSE
+            // Announcements > Online): segment 3, instrument 4, add 10246, delete 10247, a record each (segment, instrument). The
+            // answer: an announcement, 053's tagInfoFeedBSEAnnouncementMsg, code 1 (046's enumBSE.INFOFEED_BC_ANNOUNCEMENTS);
+            // CNetworkToHostConversion.36.cs leaves the attachments' types in the order they come.
+            new CFeedExchange
+            {
+                m_strName = "BSEANNOUNCEMENT", m_strKeyName = "BSEANNOUNCEMENT",
+                m_nRequestSegmentId = 3, m_nRequestInstrumentType = 4,
+                m_objRequestType = typeof(TickerPlant_BSE.tagInfoFeedBSEAnnouncementCntrlBCastReqMsg), m_strRecordsField = "BSEAnnouncementProfileReq",
+                m_nAddCodes = new int[] { 10246 }, m_nDeleteCodes = new int[] { 10247 },
+                m_objTouchlineType = typeof(TickerPlant_BSE.tagInfoFeedBSEAnnouncementMsg),
+                m_nSegmentId = 3, m_nInstrumentType = 4, m_nMsgCode = 1,
+                m_strKeepOrder = new string[] { "InfoFeedBSEAnnouncementAttachments.AttachmentType" },
                 m_strKeyFields = new string[] { "InfoFeedMsgHeader.SegmentId", "InfoFeedMsgHeader.InstrumentType" }
             },
         };

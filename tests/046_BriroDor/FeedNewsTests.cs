@@ -44,6 +44,59 @@ namespace Tests.BriroDor
             }
         }
 
+        // Corp. Info > BSE Announcements > Online: an announcement appended to the feed's data goes on top of the day's list
+        // (ReportData/Data_190_3.xml), a row's detail (Data_190_3_10001=2_1196=<serial>.xml) is headed by its symbol and
+        // caption, and the window closed lets go of the subscription.
+        [Fact]
+        public void BSEAnnouncementsOnlineTakesTheFeedsAnnouncementAndShowsARowsDetail()
+        {
+            WebServicesStandIn.CWebServicesStandIn objDataService = new WebServicesStandIn.CWebServicesStandIn(
+                new Uri(TickerPlant_Common.CCommonFunctions.ConfigurationSettings("DataWebService")).Port, System.IO.Path.GetFullPath(System.IO.Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), 65536);
+            objDataService.Start();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    for (ToolStripItem objMenu = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_ToolStripMenuItemBSEAnnouncementOnline"); objMenu != null; objMenu = objMenu.OwnerItem)
+                        objMenu.Visible = true;
+                    FormFields.Call(objTerminal.App, "m_ToolStripMenuItemBSEAnnouncementOnline_Click", null, null);
+                    Form objWindow = objTerminal.App.MdiChildren.OfType<global::SelveLor.CFrmBSEAnnouncementOnline>().Single();
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    Func<int, string> objCaption = n => Convert.ToString(((System.Data.DataRowView)objGrid.Rows[n].DataBoundItem)["sCaption"]);
+                    Func<string, bool> objLogged = f_strLine => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(f_strLine)); };
+                    FeedTests.WaitFor(() => objLogged(" subscribed BSEANNOUNCEMENT|3|4") && objGrid.Rows.Count == 3, 20000);
+                    System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "BSEANNOUNCEMENT|SerialNo=90420|FTCode=2885|ScripCode=500325|ScripId=RELIANCE|AnnouncementTime=1481473800|Caption=Record Date for Dividend\n");
+                    FeedTests.WaitFor(() => objGrid.Rows.Count == 4 && objCaption(0) == "Record Date for Dividend", 20000);
+
+                    string strHeader = null;
+                    EventHandler objIdle = null;
+                    objIdle = delegate
+                    {
+                        Form objDetail = Application.OpenForms.OfType<global::SelveLor.CFrmBSEAnnouncementsOnlineDetails>().FirstOrDefault();
+                        if (objDetail == null || !objDetail.Visible)
+                            return;
+                        Application.Idle -= objIdle;
+                        strHeader = FormFields.Get<Control>(objDetail, "m_RichTextBoxHeader").Text;
+                        objDetail.Close();
+                    };
+                    Application.Idle += objIdle;
+                    FormFields.Call(objWindow, "m_dgvGridView_CellDoubleClick", objGrid, new DataGridViewCellEventArgs(0, 1));
+                    Application.Idle -= objIdle;
+                    Assert.Equal("RELIANCE : Board Meeting Intimation", strHeader);
+
+                    objWindow.Close();
+                    FeedTests.WaitFor(() => objLogged(" unsubscribed BSEANNOUNCEMENT|3|4"), 20000);
+                }
+            }
+            finally
+            {
+                objDataService.Stop();
+            }
+        }
+
         // News > All closed lets go of every source it subscribed (the ticker news of segment 11, Moneylife's 44 and CMOTS's
         // 62), not of the last one alone.
         [Fact]

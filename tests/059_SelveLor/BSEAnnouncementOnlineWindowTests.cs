@@ -15,7 +15,8 @@ namespace Tests.SelveLor
     // The BSE announcements online window (046: Corp. Info > BSE Announcements > Online): it subscribes the BSE
     // announcement broadcast (segment 3, instrument 4), asks the data web service for the day's announcements so far
     // ("|10001=1|") and shows them; each announcement the feed then hands ProcessMessage goes on top, unless it is older
-    // than the newest one shown; with a symbol applied, only the announcements of symbols starting with it come in.
+    // than the newest one shown; with a symbol applied, only the announcements of symbols starting with it come in, until
+    // the symbol is cleared and applied.
     public class BSEAnnouncementOnlineWindowTests
     {
         private static readonly string[] s_arrColumns = { "dtDateTime", "nScripCode:int", "sCaption", "sStoryData:bytes", "nFTCode:int", "sSymbol",
@@ -88,6 +89,14 @@ namespace Tests.SelveLor
                 Assert.Equal(2, dgvGrid.Rows.Count);
                 Assert.Equal("Dividend", Cell(dgvGrid, 0, "sCaption"));
                 Assert.Equal("Press release", Cell(dgvGrid, 1, "sCaption"));
+
+                // The symbol cleared, Apply shows every announcement again, and any symbol's come in.
+                FormFields.Get<TextBox>(objForm, "m_TextBoxSrchSymbol").Text = "";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                objForm.ProcessMessage(Announcement("SBIN", 500112, "Results", 1449310300), 1);
+                Application.DoEvents();
+                Assert.Equal(6, dgvGrid.Rows.Count);
+                Assert.Equal("SBIN", Cell(dgvGrid, 0, "sSymbol"));
             }
         }
     }
