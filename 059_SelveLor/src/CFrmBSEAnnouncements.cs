@@ -2340,15 +2340,18 @@ namespace SelveLor
                     }
                     ChangeCounterInfo();
                     EnableDisableButton();
+                    // The places below are the designer's, scaled as the form scaled its controls
+                    // from the designer's font (AutoScaleDimensions 6 x 13) to its own.
+                    System.Drawing.SizeF objScale = new System.Drawing.SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 13F);
                     if (m_ComboViewBy.Text == "Date" && m_bSetStatusForSelectedIndex)
                     {
                         m_strText = m_ComboViewBy.Text;
                         m_PanelDateRange.Visible = false;
                         // In Date view the date-range panel is hidden and the symbol box moves
                         // left into its space.
-                        m_LabelSymbol.Location = new System.Drawing.Point(363, 8);
-                        m_TextBoxSrchSymbol.Location = new System.Drawing.Point(412, 4);
-                        m_BtnGO.Location = new System.Drawing.Point(848, 3);
+                        m_LabelSymbol.Location = new System.Drawing.Point((int)(363 * objScale.Width), (int)(8 * objScale.Height));
+                        m_TextBoxSrchSymbol.Location = new System.Drawing.Point((int)(412 * objScale.Width), (int)(4 * objScale.Height));
+                        m_BtnGO.Location = new System.Drawing.Point((int)(848 * objScale.Width), (int)(3 * objScale.Height));
                         m_bSetStatusForSelectedIndex = false;
                         m_nOperationCode = 2;
                         m_TextBoxSrchSymbol.Text = "";
@@ -2372,9 +2375,9 @@ namespace SelveLor
                             m_dgvGridView.DataSource = dtTemp;
                             m_objTempDataTable = dtTemp.Copy();
                             m_PanelDateRange.Visible = true;
-                            m_LabelSymbol.Location = new System.Drawing.Point(468, 8);
-                            m_TextBoxSrchSymbol.Location = new System.Drawing.Point(517, 4);
-                            m_BtnGO.Location = new System.Drawing.Point(848, 3);
+                            m_LabelSymbol.Location = new System.Drawing.Point((int)(468 * objScale.Width), (int)(8 * objScale.Height));
+                            m_TextBoxSrchSymbol.Location = new System.Drawing.Point((int)(517 * objScale.Width), (int)(4 * objScale.Height));
+                            m_BtnGO.Location = new System.Drawing.Point((int)(848 * objScale.Width), (int)(3 * objScale.Height));
                             m_bSetStatusForSelectedIndex = true;
                         }
 

@@ -39,6 +39,53 @@ namespace Tests.BriroDor
             new ReportData6Tests(m_objMain, m_objMasters).ReportShowsTheRowsServedAndLogsNothing(f_strMenuItem, f_strColumn, f_strRows);
         }
 
+        // Corp. Info > BSE Announcements > Report over Data_106_3.xml: in the form's layout, scaled to its font, Apply stands
+        // clear of the Portfolio box and the "Symbol :" label clear of the day box; a row double-clicked opens its detail,
+        // headed by its symbol and caption.
+        [Fact]
+        public void BSEAnnouncementsReportsApplyStandsClearAndARowsDetailOpens()
+        {
+            for (ToolStripItem objMenu = m_objMain.Get<ToolStripMenuItem>("m_ToolStripMenuItemBSEAnnouncementReport"); objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Visible = true;
+                objMenu.Enabled = true;
+            }
+            using (new MessageBoxCatcher())
+            {
+                Form[] arrBefore = m_objMain.App.MdiChildren;
+                FormFields.Call(m_objMain.App, "m_ToolStripMenuItemBSEAnnouncementReport_Click", null, EventArgs.Empty);
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(arrBefore).Single())
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objGrid.Rows.Count != 4 && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Func<string, System.Drawing.Rectangle> objBounds = f_strName => FormFields.Get<Control>(objWindow, f_strName).Bounds;
+                    Assert.False(objBounds("m_BtnGO").IntersectsWith(objBounds("m_TPComboBoxPortfolio")));
+                    Assert.False(objBounds("m_LabelSymbol").IntersectsWith(objBounds("m_ComboViewHistory")));
+
+                    string strHeader = null;
+                    EventHandler objIdle = null;
+                    objIdle = delegate
+                    {
+                        Form objDetail = Application.OpenForms.OfType<global::SelveLor.CFrmBSEAnnouncementsOnlineDetails>().FirstOrDefault();
+                        if (objDetail == null || !objDetail.Visible)
+                            return;
+                        Application.Idle -= objIdle;
+                        strHeader = FormFields.Get<Control>(objDetail, "m_RichTextBoxHeader").Text;
+                        objDetail.Close();
+                    };
+                    Application.Idle += objIdle;
+                    FormFields.Call(objWindow, "m_dgvGridView_CellDoubleClick", objGrid, new DataGridViewCellEventArgs(0, 0));
+                    Application.Idle -= objIdle;
+                    Assert.Equal("RELIANCE : Board Meeting Intimation", strHeader);
+                }
+            }
+        }
+
         // COMDTY > Market Statistics opens on NSE, the first exchange of a user with NSE's and MCX's pairs, and shows the rows
         // of Data_108_4.xml in its paged grid.
         [Fact]
