@@ -463,7 +463,6 @@ namespace SelveLor
                             m_BtnAttachment.Visible = true;
 
                             m_ContextMenuAttachments.Items.Clear();
-                            m_ContextMenuAttachments.Visible = true;
 
                             if (Directory.Exists(m_strAttachFolderPath) == false)
                             {

@@ -46,7 +46,7 @@ namespace Tests.BriroDor
 
         // Corp. Info > BSE Announcements > Online: an announcement appended to the feed's data goes on top of the day's list
         // (ReportData/Data_190_3.xml), a row's detail (Data_190_3_10001=2_1196=<serial>.xml) is headed by its symbol and
-        // caption, and the window closed lets go of the subscription.
+        // caption, its attachments' list shut until asked for, and the window closed lets go of the subscription.
         [Fact]
         public void BSEAnnouncementsOnlineTakesTheFeedsAnnouncementAndShowsARowsDetail()
         {
@@ -79,7 +79,8 @@ namespace Tests.BriroDor
                         if (objDetail == null || !objDetail.Visible)
                             return;
                         Application.Idle -= objIdle;
-                        strHeader = FormFields.Get<Control>(objDetail, "m_RichTextBoxHeader").Text;
+                        strHeader = FormFields.Get<Control>(objDetail, "m_RichTextBoxHeader").Text
+                            + (FormFields.Get<ContextMenuStrip>(objDetail, "m_ContextMenuAttachments").Visible ? " (attachments list open)" : "");
                         objDetail.Close();
                     };
                     Application.Idle += objIdle;
