@@ -135,8 +135,8 @@ namespace Tests.BriroDor
             }
         }
 
-        // FX > Market Statistics of a user who may see USE (36) alone: USE picked and applied, the window asks for segment 36
-        // and shows its rows.
+        // FX > Market Statistics of a user who may see USE (36) alone: the window lists USE's instruments (issue 87, 6) and
+        // shows segment 36's rows, and again once USE is applied.
         [Fact]
         public void ForexMarketStatisticsShowsUSEsRows()
         {
@@ -159,10 +159,18 @@ namespace Tests.BriroDor
                     using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
                     {
                         Assert.Equal("USE", FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").Text);
-                        FormFields.Get<Button>(objWindow, "m_btnApply").PerformClick();
+                        Assert.Equal("FUTCUR,OPTCUR,FUTIRT,FUTIRD", string.Join(",", FormFields.Get<ComboBox>(objWindow, "m_TPInstrumentNameComboBox").Items.Cast<object>()));
                         DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
                         DateTime dtUntil = DateTime.Now.AddSeconds(20);
                         while (objGrid.Rows.Count != 2 && DateTime.Now < dtUntil)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(20);
+                        }
+                        object objShown = objGrid.DataSource;
+                        FormFields.Get<Button>(objWindow, "m_btnApply").PerformClick();
+                        dtUntil = DateTime.Now.AddSeconds(20);
+                        while ((objGrid.Rows.Count != 2 || objGrid.DataSource == objShown) && DateTime.Now < dtUntil)
                         {
                             Application.DoEvents();
                             Thread.Sleep(20);
@@ -255,5 +263,6 @@ namespace Tests.BriroDor
                 File.Delete(strFolder + "\\INSPF.pf");
             }
         }
+
     }
 }

@@ -2297,7 +2297,7 @@ namespace TickerPlant_UI
                     m_TPInstrumentNameComboBox.Items.Add("FUTCUR");
                     m_TPInstrumentNameComboBox.Items.Add("OPTCUR");
                 }
-                else if (m_TPComboBoxExchange.Text == "BSE-CUR")
+                else if (m_TPComboBoxExchange.Text == "USE")
                 {
                     m_TPInstrumentNameComboBox.Items.Add("FUTCUR");
                     m_TPInstrumentNameComboBox.Items.Add("OPTCUR");
@@ -2410,7 +2410,7 @@ namespace TickerPlant_UI
                 }
             }
 
-            else if (l_strSelectedExchange == "BSE-CUR")
+            else if (l_strSelectedExchange == "USE")
             {
                 if (f_strInstrumentName == "FUTCUR")
                 {
