@@ -264,5 +264,72 @@ namespace Tests.BriroDor
             }
         }
 
+        // Issue 87 (5): EconData > India's WPI Monthly shows the columns its data set now holds (Weight, MoAgo, YrAgo, MoM).
+        [Theory]
+        [InlineData("m_MenuItemWPIReportToolStrip", null, null, null, "YrAgo", "151.6,186.1,196.6,151.7,156.7,141.6,137.9")]
+        public void ReportShowsTheRowsServedForItsChoice(string f_strMenuItem, string f_strCombo, string f_strChoice, string f_strApply, string f_strColumn, string f_strRows)
+        {
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    Func<string> objRows = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => objGrid.Columns.Contains(f_strColumn) ? r.Cells[f_strColumn].Value : null));
+                    DateTime dtUntil = DateTime.Now.AddSeconds(f_strCombo == null ? 20 : 3);
+                    while (objGrid.Rows.Count == 0 && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    if (f_strCombo != null)
+                        FormFields.Get<ComboBox>(objWindow, f_strCombo).SelectedItem = f_strChoice;
+                    if (f_strApply != null)
+                        FormFields.Call(objWindow, f_strApply, null, EventArgs.Empty);
+                    dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objRows() != f_strRows && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(f_strRows, objRows());
+                }
+            }
+        }
+
+        // EconData > Bangladesh, Key Economic Indicator: the document served for its request (325, |1=2|) is written to the
+        // user's folder as Econ.pdf, which the window's page shows.
+        [Fact]
+        public void BangladeshKeyEconomicIndicatorWritesTheServedDocument()
+        {
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("bangladeshToolStripMenuItem");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    string strFile = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + typeof(TickerPlant_UI.frmUIBase)
+                        .GetProperty("bu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(objWindow) + "\\Econ.pdf";
+                    File.Delete(strFile);
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxBangladeshReport").SelectedItem = "Key Economic Indicator";
+                    Assert.StartsWith("%PDF", File.Exists(strFile) ? File.ReadAllText(strFile) : "");
+                }
+            }
+        }
     }
 }
