@@ -264,9 +264,19 @@ namespace Tests.BriroDor
             }
         }
 
-        // Issue 87 (5): EconData > India's WPI Monthly shows the columns its data set now holds (Weight, MoAgo, YrAgo, MoM).
+        // Issue 87 (5, 7): EconData > India's WPI Monthly (its data set now holds the columns the window shows) and windows
+        // asked, for the exchange or metal chosen, a request that had no data set (EQ > Quantitative Analysis > Price and
+        // Screener > Price Performance, BSE; COMDTY > Commodity Underlyings, NCDEX; LME 24 Hours Brokers Quote, CU; LME
+        // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR): each shows the rows served.
         [Theory]
         [InlineData("m_MenuItemWPIReportToolStrip", null, null, null, "YrAgo", "151.6,186.1,196.6,151.7,156.7,141.6,137.9")]
+        [InlineData("dailyPriceTrendsToolStripMenuItem", "m_TPComboBoxExchange", "BSE", "m_BtnApply_Click", "n5DayChange", "3.1,2.4,1.5,0.6,-0.3,-1.2,-2.1,-3")]
+        [InlineData("m_MenuItemEquityStockScreenerPricePreformanceToolStrip", "m_TPComboBoxExchange", "BSE", "m_BtnApply_Click", "sDescription", "LT A,ITC A,SBIN A,ICICIBANK A,HDFCBANK A,INFY A,TCS A,RELIANCE A")]
+        [InlineData("m_MenuItemCommodityUnderlyings", "m_TPComboBoxExchange", "NCDEX", null, "sSymbol", "SOYBEAN,CHANA,GUARSEED10,DHANIYA,JEERAUNJHA,TMCFGRNZM")]
+        [InlineData("m_MenuItem24HrsBrokersQuote", "m_TPSymbolComboBox", "CU", null, "sDescription", "COPPER 3M,CA USD 3 M OUTRIGHT")]
+        [InlineData("m_ToolStripMenuItemMonthlyAverage", "m_TPSymbolComboBox", "CU", null, "CASH_NBID_RATE", "9381.00,9386.50,9390.00,,9385.8333")]
+        [InlineData("m_MenuItemDerivativesMarketTurnOver", "m_TPComboBoxExchange", "MCX-SX", "m_BtnApply_Click", "sDescription", "Currency Futures,Currency Options,Interest Rate Futures,Total")]
+        [InlineData("m_MenuItemForexPivotPointToolStrip", "m_TPComboBoxExchange", "NSE-CUR", "m_BtnApply_Click", "R1", "56.2984,107.5742,92.0779,84.8889")]
         public void ReportShowsTheRowsServedForItsChoice(string f_strMenuItem, string f_strCombo, string f_strChoice, string f_strApply, string f_strColumn, string f_strRows)
         {
             using (new MessageBoxCatcher())
