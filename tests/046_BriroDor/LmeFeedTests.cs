@@ -79,5 +79,32 @@ namespace Tests.BriroDor
                 Assert.Equal("COPPER 9429.5000 9430.5000", objCopper());
             }
         }
+
+        // COMDTY > LME Report > Ring, Select and 24 Hours > Composite (issue 87, item 1): the served first row once the feed's
+        // touchline of its contract (the feed's LME lines) has reached it: the metal (Composite's from its data set, as Ring's),
+        // the touchline's bid and ask with their quantities and its close as the last traded price.
+        [Theory]
+        [InlineData("m_MenuItemLMEReportRing", "ALUMINIUM 3M RING 40 2582.5000 2583.5000 35 2583.0000")]
+        [InlineData("m_MenuItemLMEReportSelect", "CU USD 3 M OUTRIGHT SELECT 25 9419.5000 9420.5000 30 9420.0000")]
+        [InlineData("m_MenuItem24HrsInterofficeComposite", "COPPER 25 9419.5000 9420.5000 30 9420.0000")]
+        public void LmeReportShowsTheTouchlinesQuantitiesAndLastPrice(string f_strMenuItem, string f_strRow)
+        {
+            using (new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                File.AppendAllLines(Path.Combine(objTerminal.Folder, "touchlines.txt"), File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/touchlines.txt")))
+                    .Where(l => l.StartsWith("LME|")));
+                for (ToolStripItem objMenu = FormFields.Get<ToolStripMenuItem>(objTerminal.App, f_strMenuItem); objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Visible = true;
+                }
+                DataGridView objGrid = FormFields.Get<DataGridView>(ReportWindowFaultTests.Open(objTerminal, f_strMenuItem), "m_dgvGridView");
+                Func<string> objRow = () => objGrid.Rows.Count == 0 ? "" : string.Join(" ", new[] { "sDescription", "nBestBuyQty", "nBestBuyPrice", "nBestSellPrice", "nBestSellQty", "nLastTradedPrice" }
+                    .Select(c => Convert.ToString(objGrid.Rows[0].Cells[c].Value)));
+                ReportWindowFaultTests.PumpUntil(() => objRow() == f_strRow);
+                Assert.Equal(f_strRow, objRow());
+            }
+        }
     }
 }

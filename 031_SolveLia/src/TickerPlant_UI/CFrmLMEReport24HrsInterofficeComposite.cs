@@ -1143,6 +1143,7 @@ namespace TickerPlant_UI
                             l_objTickerPlantLMEvalue.m_dBid = Convert.ToDouble(m_objDataSet.Tables[0].Rows[l_nRow]["nBestBuyPrice"]);
                             l_objTickerPlantLMEvalue.m_nAskQty = Convert.ToInt32(m_objDataSet.Tables[0].Rows[l_nRow]["nBestSellQty"]);
                             l_objTickerPlantLMEvalue.m_dAsk = Convert.ToDouble(m_objDataSet.Tables[0].Rows[l_nRow]["nBestSellPrice"]);
+                            l_objTickerPlantLMEvalue.m_strSymbolInfo = l_strseries;
 
                             m_objHashTable.Add(l_strKey, l_objTickerPlantLMEvalue);
                         }
@@ -1279,7 +1280,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_dgvGridView.Columns.Contains("sDescription"))
                                 {
-                                    m_dgvGridView["sDescription", l_nRowID].Value = ASCIIEncoding.ASCII.GetString(CCommonFunctions.TrimByteArray(l_objClassMessage.m_btSymbolDetailInfo));
+                                    m_dgvGridView["sDescription", l_nRowID].Value = l_objTickerPlantLMEvalue.m_strSymbolInfo;
                                 }
                                 //code for set the BestBuyQty.
                                 if (m_dgvGridView.Columns.Contains("nBestBuyQty"))
