@@ -106,5 +106,29 @@ namespace Tests.BriroDor
                 Assert.Equal(f_strRow, objRow());
             }
         }
+
+        // COMDTY > WareHouse Report, METAL (issue 87, item 2): a touchline of a served row's contract, as the main program
+        // hands it on (copper's CA3, net change 1275, of a day before today), is taken whole in a grid without the
+        // previous-week column.
+        [Fact]
+        public void WareHouseReportTakesATouchlineOfAnEarlierDay()
+        {
+            using (new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                TickerPlant_UI.CFrmCommodityWareHouseReport objWindow = (TickerPlant_UI.CFrmCommodityWareHouseReport)ReportWindowFaultTests.Open(objTerminal, "m_MenuItemCommodityWareHouseReport");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                ReportWindowFaultTests.PumpUntil(() => objGrid.Rows.Count == 3);
+                TickerPlant_LME.CTickerPlantLMETouchline objTouchline = new TickerPlant_LME.CTickerPlantLMETouchline();
+                objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
+                objTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                objTouchline.m_nFTCode = 7002;
+                System.Text.Encoding.ASCII.GetBytes("CA3").CopyTo(objTouchline.m_btExchangeSymbol, 0);
+                objTouchline.m_nNetChange = 1275;
+                Assert.Equal(0, objWindow.ProcessMessage(objTouchline));
+                Assert.Equal("1275.0000", Convert.ToString(objGrid.Rows[1].Cells["nNetChange"].Value));
+            }
+        }
     }
 }

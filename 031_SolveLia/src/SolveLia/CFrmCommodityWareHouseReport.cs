@@ -2575,7 +2575,7 @@ namespace TickerPlant_UI
 
                                         //To handle TotalVolumeTraded resetting issues from LME-
                                         // message date is sunday or monday
-                                        if (l_nPrevTotalVolumeTraded == l_dTotalVolumeTraded && System.DateTime.Today.ToString(LUT_DATE_FORMAT) != Convert.ToDateTime(ConvertToDateTime(l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString(LUT_DATE_FORMAT))
+                                        if (this.m_dgvGridView.Columns.Contains("Prev.C.WR.") && l_nPrevTotalVolumeTraded == l_dTotalVolumeTraded && System.DateTime.Today.ToString(LUT_DATE_FORMAT) != Convert.ToDateTime(ConvertToDateTime(l_objTPLMEBhavCopy.m_objTickerPlantMsgHeader.m_nMsgTimeStamp)).ToString(LUT_DATE_FORMAT))
                                         {
                                             //To handle issue: On weekly openning previous field having blank value
                                             if (this.m_dgvGridView["Prev.C.WR.", l_nRowIndex].Value != System.DBNull.Value && !string.IsNullOrEmpty(Convert.ToString(this.m_dgvGridView["Prev.C.WR.", l_nRowIndex].Value)))
