@@ -329,6 +329,23 @@ namespace Tests.BriroDor
             }
         }
 
+        // EQ > Pivot Point, BSE, Apply (issue 87, item 3): the served BSE scrips (Data_213_3, latest first) described by
+        // symbol and group, as the report's BSE rows read them.
+        [Fact]
+        public void EquityPivotPointDescribesTheServedBSEScrips()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open("m_MenuItemEquityPivotPoint"))
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Func<string> objShown = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sDescription"].Value));
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").Text = "BSE";
+                FormFields.Call(objWindow, "m_BtnApply_Click", null, EventArgs.Empty);
+                ReportWindowFaultTests.PumpUntil(() => objShown() == "SBIN A,ICICIBANK A,HDFCBANK A,INFY A,TCS A,RELIANCE A");
+                Assert.Equal("SBIN A,ICICIBANK A,HDFCBANK A,INFY A,TCS A,RELIANCE A", objShown());
+            }
+        }
+
         // EconData > Econ Calendar, for a user with the economic data right (segment 38, which the fixture's log-on
         // lacks): the economic calendar's masters (|1134=1|), then its events.
         [Fact]

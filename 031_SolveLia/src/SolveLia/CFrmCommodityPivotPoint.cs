@@ -2988,7 +2988,7 @@ namespace TickerPlant_UI
                                 // reverse of the order the feed sent them.
                                 m_objDataSetBkp.Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].Rows.InsertAt(dr, CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO);
                             }
-                            else if (Convert.ToString(m_objSymbolArrayList) == m_ComboBoxSymbol.Text.Trim())
+                            else if (SymbolName == m_ComboBoxSymbol.Text.Trim())
                             {
                                 dr["sDescription"] = strDescription;
                                 dr[TERMINAL_COLUMN_SEXPIRY_DATE_VALUE] = strExpiryDate;
@@ -3064,9 +3064,8 @@ namespace TickerPlant_UI
                                 m_objDataSetBkp.Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].Rows.InsertAt(dr, CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO);
                             }
                         }
-                        // A specific symbol with "ALL" expiries replaces the built rows with the
-                        // raw source rows for that symbol. If nothing matches, the rows built
-                        // above stay.
+                        // A specific symbol with "ALL" expiries keeps the built rows of that
+                        // symbol. If nothing matches, the rows built above stay.
                         if (m_TPComboBoxExpiry.Text == "ALL")
                         {
                             if (!m_bCheckWorkSpaceLoad)
@@ -3074,10 +3073,10 @@ namespace TickerPlant_UI
                                 if (m_ComboBoxSymbol.Text != "ALL")
                                 {
                                     DataView dataViewperSymbol = new DataView();
-                                    dataViewperSymbol = m_objDataSet.Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].DefaultView;
+                                    dataViewperSymbol = m_objDataSetBkp.Copy().Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].DefaultView;
                                     // Single quotes are doubled so that a symbol containing an
                                     // apostrophe does not break the RowFilter expression.
-                                    dataViewperSymbol.RowFilter = "[sSymbol] = '" + m_ComboBoxSymbol.Text.Trim().Replace("'", "''") + "'";
+                                    dataViewperSymbol.RowFilter = "[SymbolForChart] = '" + m_ComboBoxSymbol.Text.Trim().Replace("'", "''") + "'";
                                     if (dataViewperSymbol.ToTable().Rows.Count > CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO)
                                     {
                                         m_objDataSetBkp.Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].Rows.Clear();
@@ -3093,13 +3092,13 @@ namespace TickerPlant_UI
                         else
                         {
                             DataView dataView = new DataView();
-                            dataView = m_objDataSet.Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].DefaultView;
+                            dataView = m_objDataSetBkp.Copy().Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].DefaultView;
                             // The expiry text must have at least three space-separated parts.
                             // These are joined without spaces, so "28 FEB 2025" becomes
                             // "28FEB2025" to match sExpiryDateValue.
                             string[] arr = m_TPComboBoxExpiry.Text.Split(new char[] { ' ' });
                             string strExpDate = arr[0] + arr[1] + arr[2];
-                            dataView.RowFilter = "[sExpiryDateValue] = '" + strExpDate.Replace("'", "''") + "'AND [sSymbol] = '" + m_ComboBoxSymbol.Text.Trim().Replace("'", "''") + "'";
+                            dataView.RowFilter = "[sExpiryDateValue] = '" + strExpDate.Replace("'", "''") + "'AND [SymbolForChart] = '" + m_ComboBoxSymbol.Text.Trim().Replace("'", "''") + "'";
                             if (dataView.ToTable().Rows.Count > CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO)
                             {
                                 m_objDataSetBkp.Tables[CUIConstants.TERMINAL_PIVOT_POINT_NUMBER_ZERO].Rows.Clear();

@@ -82,6 +82,12 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal(new[] { "SILVER 05MAR2027", "88066.67", "88533.33", "88866.67", "89333.33", "87733.33", "87266.67", "" }, Levels(dgvGrid, 0));
                 Assert.Equal(new[] { "GOLD 05FEB2027", "71233.33", "71566.67", "71833.33", "72166.67", "70966.67", "70633.33", "70300.00" }, Levels(dgvGrid, 1));
 
+                // GOLD picked (all its expiries): its row alone, described and to two decimals as under ALL.
+                FormFields.Get<ComboBox>(objForm, "m_ComboBoxSymbol").Text = "GOLD";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                PumpUntil(() => ((DataTable)dgvGrid.DataSource).Rows.Count == 1);
+                Assert.Equal(new[] { "GOLD 05FEB2027", "71233.33", "71566.67", "71833.33", "72166.67", "70966.67", "70633.33", "70300.00" }, Levels(dgvGrid, 0));
+
                 // A historical date after today: the user is told, and nothing is asked.
                 FormFields.Get<CheckBox>(objForm, "m_SelectDateCheckBox").Checked = true;
                 FormFields.Get<DateTimePicker>(objForm, "m_DateTimePickerHistoricalDate").Value = DateTime.Today.AddDays(2);
