@@ -417,7 +417,7 @@ namespace BriroDor
         public const int MCXSX = 34;
         public const int BSE = 3;
         public const int MCXSXEQ = 1;
-        public const int NSEEQINDEX = 2;
+        public const int NSEEQINDEX = 1;   // an NSE index portfolio's member stocks, as PredefinedPortFolioSearch expands them
         public const int MCXCE = 3;
         public const int MCXFOIDX = 4;
         public const int NSEFUT = 213;

@@ -13,10 +13,10 @@ namespace TickerPlant_BSE
 	public class CBSEDataInfo
 	{
 		/// <summary>
-		/// The instrument type the main program's portfolio keys give a BSE index (BSE equity is 1; the index
-		/// chosen 2, as those keys' NSE index).
+		/// The instrument type the main program's portfolio keys give a BSE index: its member stocks' (BSE equity, 1),
+		/// which the predefined portfolio searches expand (046's PredefinedPortFolioSearch, PREDEFINSTRUMENT_EQUITY).
 		/// </summary>
-		public enum BSEEQUITY_INSTRUMENT_TYPE { BSEEQINDEX = 2 }
+		public enum BSEEQUITY_INSTRUMENT_TYPE { BSEEQINDEX = 1 }
 
 		private CBSEEQScripInfo  m_objBSEEQScripInfo;
 		private CGarnoTecMasterInfo  m_objIndexMasterInfo;

@@ -152,5 +152,35 @@ namespace Tests.BriroDor
                 Assert.Equal(new[] { "Reliance Industries: board meeting on 19-Jan-2027" }, objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sHeadline"].Value.ToString()));
             }
         }
+
+        // EQ > Bar Reversal, BSE, the index portfolio #SENSEX.B that its list offers (no file), Apply (issue 87, item 4): the
+        // served rows of the index's member stocks (the shipped index master's SENSEX, the served link master's RELIANCE,
+        // 3|1|2885).
+        [Fact]
+        public void BarReversalShowsTheRowsOfAnIndexPortfolio()
+        {
+            string[] arrIndices = { "MarketViewTerminalMasters\\GarnoTecMaster.dbf", Application.StartupPath + "\\MarketViewTerminalMasters\\GarnoTecMaster.dbf" };
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            Array.ForEach(arrIndices, f => File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/start/MarketViewTerminalMasters/GarnoTecMaster.dbf")), f, true));
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("BSEEQScripMaster", "GarnoTecFTCodeLinkMaster"))
+                using (PlugInMailTests.Terminal objTerminal = LogOn())
+                {
+                    Form objWindow = Open(objTerminal, "m_ToolStripMenuItemBarReversal");
+                    ComboBox objPortfolio = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxPortfolio");
+                    objPortfolio.SelectedIndex = objPortfolio.Items.Add("#SENSEX.B");
+                    FormFields.Call(objWindow, "m_BtnApply_Click", null, EventArgs.Empty);
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    PumpUntil(() => objGrid.Rows.Count > 0);
+                    Assert.Equal("RELIANCE", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sSymbol"].Value)));
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrIndices, File.Delete);
+            }
+        }
     }
 }
