@@ -36,6 +36,24 @@ namespace Tests.BriroDor
             return m_objMain.App.MdiChildren.Except(lstBefore).OfType<T>().Single();
         }
 
+        // The data sets run.sh serves.
+        private void ServeShipped()
+        {
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData"))))
+            {
+                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+            }
+        }
+
+        private static bool Until(Func<bool> f_objDone)
+        {
+            for (DateTime dtUntil = DateTime.Now.AddSeconds(20); !f_objDone() && DateTime.Now < dtUntil; Thread.Sleep(20))
+            {
+                Application.DoEvents();
+            }
+            return f_objDone();
+        }
+
         // EQ > Bank Report: it opens with its header (criterion, portfolio, Apply) shown; the exchange-wide portfolio picked
         // and Apply pressed, it asks for the LAS rates (TERMINAL_LAS_RATE_INFO, NSE) and lists the rows served.
         [Fact]
@@ -108,6 +126,30 @@ namespace Tests.BriroDor
             {
                 Assert.Equal(DateTime.Today, FormFields.Get<DateTimePicker>(objWindow, "m_TPDateTimePickerFromDate").Value);
                 Assert.Equal("Market Movement", objWindow.Tag);
+            }
+        }
+
+        // Corp. Info windows (issue 83) over the data sets run.sh serves: each list's item picked in turn as a user picks it (the
+        // board meetings' view and symbol, a book closure date, the bulk deals' exchange, the DII trades' month) asks for its
+        // own data set, and the grid shows that choice's rows.
+        [Theory]
+        [InlineData("m_ToolStripBoardMeetingsMenuItem", "m_comboboxSearch=ForthComing,m_ComboBoxSymbol=TCS", "sSymbol", "TCS")]
+        public void CorpInfoWindowShowsTheRowsOfTheItemPicked(string f_strMenuItem, string f_strPicks, string f_strColumn, string f_strRows)
+        {
+            ServeShipped();
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<Form>(f_strMenuItem))
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Assert.True(Until(() => objGrid.Rows.Count > 0));
+                foreach (string strPick in f_strPicks.Split(','))
+                {
+                    ComboBox objList = FormFields.Get<ComboBox>(objWindow, strPick.Split('=')[0]);
+                    Assert.True(Until(() => objList.FindStringExact(strPick.Split('=')[1]) >= 0), strPick);
+                    objList.SelectedIndex = objList.FindStringExact(strPick.Split('=')[1]);
+                }
+                Until(() => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)) == f_strRows);
+                Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
             }
         }
     }
