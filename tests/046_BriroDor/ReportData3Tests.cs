@@ -134,6 +134,7 @@ namespace Tests.BriroDor
         // own data set, and the grid shows that choice's rows.
         [Theory]
         [InlineData("m_ToolStripBoardMeetingsMenuItem", "m_comboboxSearch=ForthComing,m_ComboBoxSymbol=TCS", "sSymbol", "TCS")]
+        [InlineData("m_ToolStripMenuItemBookClosure", "m_ComboBoxViewHistory=20-Dec-2026", "sSymbol", "ITC")]
         public void CorpInfoWindowShowsTheRowsOfTheItemPicked(string f_strMenuItem, string f_strPicks, string f_strColumn, string f_strRows)
         {
             ServeShipped();
