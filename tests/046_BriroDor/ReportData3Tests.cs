@@ -135,6 +135,7 @@ namespace Tests.BriroDor
         [Theory]
         [InlineData("m_ToolStripBoardMeetingsMenuItem", "m_comboboxSearch=ForthComing,m_ComboBoxSymbol=TCS", "sSymbol", "TCS")]
         [InlineData("m_ToolStripMenuItemBookClosure", "m_ComboBoxViewHistory=20-Dec-2026", "sSymbol", "ITC")]
+        [InlineData("m_ToolStripMenuItemBulkDeals", "m_TPExchangeComboBox=BSE", "sSymbol", "INFY,TATASTEEL")]
         public void CorpInfoWindowShowsTheRowsOfTheItemPicked(string f_strMenuItem, string f_strPicks, string f_strColumn, string f_strRows)
         {
             ServeShipped();
