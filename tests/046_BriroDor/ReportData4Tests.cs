@@ -254,6 +254,25 @@ namespace Tests.BriroDor
                     }
                     Assert.Equal(new[] { "RELIANCE INDUSTRIES LTD.", "Mukesh D Ambani", "RELIANCE", "INE002A01018" },
                         new[] { "m_LabelCompanyName", "m_LabelChairmanValue", "m_LabelNSESymbolValue", "m_LabelISINValue" }.Select(l => FormFields.Get<Label>(objWindow, l).Text));
+                    // Balance Sheet, Profit and Loss, Share Holding Pattern, Key Financial Ratios (80, 91, 81, 135) and the Working
+                    // Results' Quarter (82) list their rows, and the quarter's periods fill the Select Options list.
+                    TabControl objTabs = FormFields.Get<TabControl>(objWindow, "m_TabControlCorpInfo");
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    string[] arrFirst = { "", "", "Sources Of Funds", "Income", "Net Sales", "Promoters", "Per Share Ratios" };
+                    foreach (int nTab in new[] { 2, 3, 5, 6, 4 })
+                    {
+                        objTabs.SelectedIndex = nTab;
+                        if (nTab == 4)
+                        {
+                            FormFields.Call(objWindow, "toolStripMenuItem1_Click_1", null, EventArgs.Empty);
+                        }
+                        for (dtUntil = DateTime.Now.AddSeconds(20); DateTime.Now < dtUntil && !(objGrid.Rows.Count > 0 && arrFirst[nTab].Equals(objGrid.Rows[0].Cells["Particular"].Value)); Thread.Sleep(20))
+                        {
+                            Application.DoEvents();
+                        }
+                        Assert.Equal(arrFirst[nTab], objGrid.Rows.Count > 0 ? objGrid.Rows[0].Cells[0].Value : null);
+                    }
+                    Assert.Equal("Select All,September 2026,June 2026", string.Join(",", FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objWindow, "m_TPcomboBoxViewHistory").Items.Cast<object>()));
                 }
             }
             finally
