@@ -154,5 +154,62 @@ namespace Tests.BriroDor
                 Assert.Equal(f_strRows, string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value)));
             }
         }
+
+        // Corp. Info > Credit Rating, Search Company ticked, Browse: "RELI" searched (166, |1129=0|1119=RELI|) lists RELIANCE,
+        // whose double click puts the company in the window, and Apply lists its ratings alone; so does an agency ticked alone.
+        [Fact]
+        public void CreditRatingSearchFindsRelianceAndApplyListsItsRatings()
+        {
+            ServeShipped();
+            // the server's time, as the feed's time broadcast sets it (Apply refuses a To date after it): 16-Dec-2026, after the data's 11-Dec-2026
+            int nTime = TickerPlant_Common.CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP;
+            TickerPlant_Common.CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = (int)(new DateTime(2026, 12, 16) - new DateTime(1980, 1, 1)).TotalSeconds;
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<Form>("m_MenuItemCreditRatingToolStrip"))
+            using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Until(() => objGrid.Rows.Count == 4);
+                Assert.Equal(4, objGrid.Rows.Count);
+                string strFound = null;
+                objTimer.Tick += (s, e) =>
+                {
+                    Form objSearch = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is global::SelveLor.CFrmCompanySearchWindow && f.Visible);
+                    if (objSearch == null)
+                    {
+                        return;
+                    }
+                    objTimer.Stop();
+                    FormFields.Get<TextBox>(objSearch, "m_TextBoxSrchSymbol").Text = "RELI";
+                    FormFields.Get<Button>(objSearch, "m_BtnGO").PerformClick();
+                    DataGridView objFound = FormFields.Get<DataGridView>(objSearch, "m_dgvGridView");
+                    strFound = string.Join(",", objFound.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["CompanyName"].Value));
+                    if (objFound.Rows.Count > 0)
+                    {
+                        FormFields.Call(objSearch, "m_dgvGridView_CellDoubleClick", objFound, new DataGridViewCellEventArgs(0, 0));
+                    }
+                    objSearch.Close();
+                };
+                objTimer.Start();
+                FormFields.Get<CheckBox>(objWindow, "m_checkBoxSearchCompany").Checked = true;
+                FormFields.Get<Button>(objWindow, "m_btnBrowseCompany").PerformClick();
+                Assert.Equal("RELIANCE RELIANCE INDUSTRIES LTD.", strFound);
+                FormFields.Get<Button>(objWindow, "m_btnApply").PerformClick();
+                Until(() => objGrid.Rows.Count == 1);
+                Assert.Equal("Reliance Industries Ltd CRISIL", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sCompanyName"].Value + " " + r.Cells["sAgencyName"].Value)));
+                // Search Company unticked, the agencies' All unticked and CRISIL ticked as in the list (each item selected, then
+                // checked), Apply lists CRISIL's ratings alone.
+                FormFields.Get<CheckBox>(objWindow, "m_checkBoxSearchCompany").Checked = false;
+                CheckedListBox objAgencies = FormFields.Get<CheckedListBox>(FormFields.Get<object>(objWindow, "m_TPComboBoxAgency"), "m_objCheckedListBox");
+                objAgencies.SelectedIndex = 0;
+                objAgencies.SetItemChecked(0, false);
+                objAgencies.SelectedIndex = 1;
+                objAgencies.SetItemChecked(1, true);
+                FormFields.Get<Button>(objWindow, "m_btnApply").PerformClick();
+                Until(() => objGrid.Rows.Count == 2);
+                Assert.Equal("CRISIL,CRISIL", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sAgencyName"].Value)));
+            }
+            TickerPlant_Common.CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = nTime;
+        }
     }
 }
