@@ -136,6 +136,7 @@ namespace Tests.BriroDor
         [InlineData("m_ToolStripBoardMeetingsMenuItem", "m_comboboxSearch=ForthComing,m_ComboBoxSymbol=TCS", "sSymbol", "TCS")]
         [InlineData("m_ToolStripMenuItemBookClosure", "m_ComboBoxViewHistory=20-Dec-2026", "sSymbol", "ITC")]
         [InlineData("m_ToolStripMenuItemBulkDeals", "m_TPExchangeComboBox=BSE", "sSymbol", "INFY,TATASTEEL")]
+        [InlineData("m_ToolStripMenuItemDIITrading", "m_ComboMonth=Dec", "dtDateTime", "2026-12-11,2026-12-14,2026-12-15")]
         public void CorpInfoWindowShowsTheRowsOfTheItemPicked(string f_strMenuItem, string f_strPicks, string f_strColumn, string f_strRows)
         {
             ServeShipped();
