@@ -22,6 +22,8 @@ namespace SelveLor
         public const string TERMINAL_LAST_UPDATE_FIELD = "1195";
         public const int TERMINAL_OPERATION_LATEST = 1;
         public const string TERMINAL_FULL_TEXT_COLUMN = "xFullText";
+        /// <summary>The listed columns' headers, as the BSE window's profile names them.</summary>
+        private static readonly string[,] TERMINAL_COLUMN_HEADERS = { { "dtDateTime", "Date Time" }, { "sSymbol", "Symbol" }, { "sCompanyName", "Company Name" }, { "sCaption", "Caption" } };
 
         private DataGridView m_DataGridViewAnnouncements;
         private DataTable m_objTable;
@@ -89,9 +91,16 @@ namespace SelveLor
             }
         }
 
-        /// <summary>The announcement's body is shown in the details window, not in the list.</summary>
+        /// <summary>The announcement's body is shown in the details window, not in the list; the columns take their headers.</summary>
         private void m_DataGridViewAnnouncements_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            for (int l_nColumn = 0; l_nColumn < TERMINAL_COLUMN_HEADERS.GetLength(0); l_nColumn++)
+            {
+                if (m_DataGridViewAnnouncements.Columns.Contains(TERMINAL_COLUMN_HEADERS[l_nColumn, 0]))
+                {
+                    m_DataGridViewAnnouncements.Columns[TERMINAL_COLUMN_HEADERS[l_nColumn, 0]].HeaderText = TERMINAL_COLUMN_HEADERS[l_nColumn, 1];
+                }
+            }
             if (m_DataGridViewAnnouncements.Columns.Contains(TERMINAL_FULL_TEXT_COLUMN))
             {
                 m_DataGridViewAnnouncements.Columns[TERMINAL_FULL_TEXT_COLUMN].Visible = false;

@@ -212,5 +212,26 @@ namespace Tests.BriroDor
             }
             TickerPlant_Common.CCommonConstants.TICKERPLANT_ACTUAL_SERVER_TIME_STAMP = nTime;
         }
+
+        // Corp. Info > NSE Announcements (the item the first commit hides; its shortcut opens it): the grid names its columns,
+        // and a row's double click opens its details headed by the symbol and caption.
+        [Fact]
+        public void NSEAnnouncementsNameTheirColumnsAndOpenARowsDetails()
+        {
+            ServeShipped();
+            m_objMain.Get<ToolStripMenuItem>("m_ToolStripNSEAnnouncementsMenuItem").Visible = true;
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open<Form>("m_ToolStripNSEAnnouncementsMenuItem"))
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewAnnouncements");
+                Assert.Equal("Date Time,Symbol,Company Name,Caption", string.Join(",", objGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)));
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                FormFields.Call(objWindow, "m_DataGridViewAnnouncements_CellDoubleClick", objGrid, new DataGridViewCellEventArgs(1, 0));
+                using (Form objDetails = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    Assert.Equal("RELIANCE : Board Meeting Intimation", FormFields.Get<Control>(objDetails, "m_RichTextBoxHeader").Text);
+                }
+            }
+        }
     }
 }
