@@ -609,7 +609,7 @@ namespace DalvaRix
                     m_DateTimePickerToDate.Location = new Point(545, 34);
                     m_LabelSymbol.Location = new Point(6, 39);
                     m_TPComboboxSymbol.Location = new Point(53, 34);
-                    m_ButtonApplyNSEWDM.Location = new Point(884, 4);
+                    m_ButtonApplyNSEWDM.Location = new Point(m_PanelNSEWDM.Right + 9, 4);
                     m_PanelNSEWDM.Visible = true;
                     this.m_PanelNSEWDM.BringToFront();
                     // Sectors must be loaded before the request is formed; if loading fails, no
@@ -634,7 +634,7 @@ namespace DalvaRix
                     m_DateTimePickerToDate.Location = new Point(546, 6);
                     m_LabelSymbol.Location = new Point(670, 11);
                     m_TPComboboxSymbol.Location = new Point(717, 6);
-                    m_ButtonApplyNSEWDM.Location = new Point(973, 6);
+                    m_ButtonApplyNSEWDM.Location = new Point(m_TPComboboxSymbol.Right + 6, 6);
                     // The BSE corporate bond layout matches the default single-row layout but
                     // keeps the issuer filters.
                     if (DateValidation(m_DateTimePickerFromDate.Value,m_DateTimePickerToDate.Value))
@@ -656,7 +656,7 @@ namespace DalvaRix
                     m_DateTimePickerToDate.Location = new Point(546, 6);
                     m_LabelSymbol.Location = new Point(670, 11);
                     m_TPComboboxSymbol.Location = new Point(717, 6);
-                    m_ButtonApplyNSEWDM.Location = new Point(973, 6);
+                    m_ButtonApplyNSEWDM.Location = new Point(m_TPComboboxSymbol.Right + 6, 6);
                     if (DateValidation(m_DateTimePickerFromDate.Value,m_DateTimePickerToDate.Value))
                     FormAndProcessRequest();
                 }

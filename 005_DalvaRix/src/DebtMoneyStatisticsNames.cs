@@ -24,13 +24,14 @@ namespace DalvaRix
 namespace TickerPlant_Global
 {
     /// <summary>
-    /// 005's debt market statistics window: its log flags (the UI log, 3), the segments it lists (NSE 4, BSE 3, CCIL 24)
+    /// 005's debt market statistics window: its log flags (the UI log, 3), the segments it lists (NSE 4, BSE 3, and for its CCIL corporate bond right FIMMDA 26, the exchange its request,
+    /// columns and Apply name)
     /// and the chart message type it hands to fireApplychartevent (the scrip chart, 1).
     /// </summary>
     public class CSysEnums
     {
         public enum ENUM_ERRORLOG_TYPE : short { EN_ERROR_LOG = 3, EN_EXCEPTION = 3 }
-        public enum ENUM_SEGMENT { EN_NSE_CM_SEGMENT = 4, EN_BSE_CM_SEGMENT = 3, EN_CCIL_SEGMENT = TickerPlant_Common.CSegmentConstants.VAL_SEGMENT_CCIL }
+        public enum ENUM_SEGMENT { EN_NSE_CM_SEGMENT = 4, EN_BSE_CM_SEGMENT = 3, EN_CCIL_SEGMENT = TickerPlant_Common.CSegmentConstants.VAL_SEGMENT_FIMMDA }
         public enum ENUM_MSG_TYPE { EN_BSE_MOST_ACTIVE_MSG = 1 }
     }
 }

@@ -118,5 +118,105 @@ namespace Tests.BriroDor
                 }
             }
         }
+
+        // Issue 85's FI&MM windows, opened from their menus as the user does, each read when what it shows is f_strShown.
+        private string Shown(string f_strMenuItem, Func<Form, string> f_objAct, Func<Form, string> f_objShown, string f_strShown)
+        {
+            ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
+            for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+            {
+                objMenu.Enabled = true;
+            }
+            using (new MessageBoxCatcher())
+            {
+                Form[] arrBefore = m_objMain.App.MdiChildren;
+                objItem.PerformClick();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(arrBefore).Single())
+                {
+                    string strActed = f_objAct(objWindow);
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (strActed + f_objShown(objWindow) != f_strShown && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                        strActed = strActed == "" ? "" : f_objAct(objWindow);
+                    }
+                    return strActed + f_objShown(objWindow);
+                }
+            }
+        }
+
+        private static string Rows(DataGridView f_objGrid, string f_strColumn)
+        {
+            return string.Join(",", f_objGrid.Rows.Cast<DataGridViewRow>().Select(r => f_objGrid.Columns.Contains(f_strColumn) ? Convert.ToString(r.Cells[f_strColumn].Value) : "-"));
+        }
+
+        // Bank Deposit Rates > Savings: its slab, sector and bank lists from its masters (143, segment 1, |1=5|).
+        [Fact]
+        public void SavingsListsTheSlabsOfItsMasters()
+        {
+            string strSlabs = "ALL,Up to Rs 1 Lakh,Above Rs 1 Lakh,Up to Rs 50 Lakh,Above Rs 50 Lakh,Up to Rs 10 Crore,Above Rs 10 Crore";
+            Assert.Equal(strSlabs, Shown("m_MenuItemBankSAVINGSDepositeRatesToolStrip", w => "",
+                w => string.Join(",", FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(w, "m_TPSlabCheckComboBox").Items.Cast<object>()), strSlabs));
+        }
+
+        // RBI Report, 01DEC2026 to 16DEC2026, type Weekly Statistical Supplement: that report alone (the filter on nLastUpdateTime).
+        [Fact]
+        public void RBIReportListsTheChosenTypesReportsOfThePeriod()
+        {
+            Assert.Equal("Weekly Statistical Supplement", Shown("m_MenuItemDebtMoneyRBIReport", w =>
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(w, "m_dgvGridView");
+                if (objGrid.Rows.Count == 0)
+                {
+                    return "waiting ";
+                }
+                FormFields.Get<TextBox>(w, "m_TPTextBoxFromDate").Text = "01DEC2026";
+                FormFields.Get<TextBox>(w, "m_TPTextBoxToDate").Text = "16DEC2026";
+                FormFields.Get<ComboBox>(w, "m_TPComboBoxReportType").SelectedItem = "Weekly Statistical Supplement";
+                return "";
+            }, w => Rows(FormFields.Get<DataGridView>(w, "m_dgvGridView"), "ReportName"), "Weekly Statistical Supplement"));
+        }
+
+        // Market Statistics for a user with NSE WDM's, BSE's and CCIL's corporate bond rights: the rows served for the exchange
+        // picked (CCIL's right lists FIMMDA, the exchange its request and columns name), and Apply under no other control.
+        [Theory]
+        [InlineData("NSE", "Symbol", "726GS2033,PFC2029")]
+        [InlineData("BSE", "sScripID", "PFC29,HDFCB31")]
+        [InlineData("FIMMDA", "InstrumentDescription", "7.40% NABARD 2030,7.65% REC 2028")]
+        public void MarketStatisticsShowsTheExchangesRowsWithApplyInSight(string f_strExchange, string f_strColumn, string f_strRows)
+        {
+            string[] arrPairs = { "4|4", "3|1", "24|1" };
+            Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash[p] = p);
+            // the sector master that NSE WDM's sector list reads before it asks, as the log-on hands it over
+            System.Data.DataSet objSectors = new System.Data.DataSet();
+            objSectors.Tables.Add("Sector").Columns.Add("SecCode", typeof(int));
+            objSectors.Tables[0].Columns.Add("SecLName");
+            objSectors.Tables[0].Rows.Add(12, "Finance");
+            TickerPlant_UI.CUIFunctions.m_objSectorMasterDataSet = TickerPlant_UI.CUIFunctions.m_objSectorMasterDataSet ?? objSectors;
+            try
+            {
+                Func<Form, DataGridView> objGrid = w => FormFields.Get<global::FennoRel.TickerPlantPagingDataGridView>(w, "m_dgvGridView").m_dgvGridView;
+                Assert.Equal(f_strRows + " clear", Shown("m_MenuItemDebtMoneyMarketStastics", w =>
+                {
+                    // the opening exchange's reply first, so that it cannot come in after the picked one's
+                    if (objGrid(w).Rows.Count == 0)
+                    {
+                        return "waiting ";
+                    }
+                    FormFields.Get<ComboBox>(w, "m_TPComboBoxExchange").SelectedItem = f_strExchange;
+                    return "";
+                }, w =>
+                {
+                    Button objApply = FormFields.Get<Button>(w, "m_ButtonApplyNSEWDM");
+                    bool bClear = objApply.Parent.Controls.Cast<Control>().All(c => c == objApply || !c.Visible || !c.Bounds.IntersectsWith(objApply.Bounds));
+                    return Rows(objGrid(w), f_strColumn) + (bClear ? " clear" : " covered");
+                }, f_strRows + " clear"));
+            }
+            finally
+            {
+                Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
+            }
+        }
     }
 }

@@ -181,6 +181,29 @@ namespace Tests.BriroDor
             }
         }
 
+        // MF > AUM Report: the periods of the shipped AUM months, newest first; the period chosen shows its own data set's fund
+        // houses (67, |1037=Jun-2026|).
+        [Fact]
+        public void AumReportOffersTheShippedPeriodsAndShowsTheChosenOnesFundHouses()
+        {
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), "Data_67_0*"))
+            {
+                File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
+            }
+            using (new MessageBoxCatcher())
+            using (Form objWindow = Open("m_MenuItemAUMReport"))
+            {
+                ComboBox objPeriods = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxMonthYear");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Func<string> objShown = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sMutualFundName"].Value + " " + r.Cells["nAUM"].Value));
+                Assert.Equal(new[] { "Sep2026-Nov2026", "Jun2026-Aug2026", "Mar2026-May2026" }, Items(objPeriods));
+                Pump(() => objShown() == "HDFC Mutual Fund 215340.12,SBI Mutual Fund 98765.40");
+                objPeriods.SelectedIndex = 1;
+                Pump(() => objShown() == "HDFC Mutual Fund 208112.55,SBI Mutual Fund 95310.25");
+                Assert.Equal("HDFC Mutual Fund 208112.55,SBI Mutual Fund 95310.25", objShown());
+            }
+        }
+
         // COMDTY > Spot Prices and > International Spot > Market Report: the AgriWatch and precious metal masters (.dat)
         // that InitialiseFileInfo reads, handed to the UI (the metals' symbols as the market report asks them).
         [Fact]
