@@ -597,6 +597,11 @@ namespace DalvaRix
                         if (!CheckWorkSpaceLoad)
                         {
                             CheckVisibility();
+                            // Mono binds a column's values only as the grid is bound: the columns that CheckVisibility
+                            // rebuilt after the binding above are bound again, else their cells stay empty.
+                            object objSource = m_dgvGridView.DataSource;
+                            m_dgvGridView.DataSource = null;
+                            m_dgvGridView.DataSource = objSource;
                         }
                         else
                         {

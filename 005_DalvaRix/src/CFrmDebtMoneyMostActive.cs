@@ -220,12 +220,13 @@ namespace DalvaRix
 					}
 				}
 				
-				// CCIL appears when either the call-money book or the money-market dealt-level
+				// FIMMDA appears when either CCIL's call-money book or its money-market dealt-level
 				// book is allowed; FillInstrumentComboBox repeats these two checks to decide which
-				// CCIL instrument types to list.
+				// of its types (corporate bonds, CD and CP dealt level, which the request and the
+				// columns name under FIMMDA) to list.
 				if(1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(Convert.ToInt16(EnumExchange.enumCCIL), Convert.ToInt16(EnumCCILExchangeBook2.enumCCIL_ExchangeBookId_CCILCallMoneyCurrentsateNormalSession)) || 1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(Convert.ToInt16(EnumExchange.enumCCIL), Convert.ToInt16(EnumCCILExchangeBook2.enumCCIL_ExchangeBookId_CCILMoneyMarketDealtLevel))) // CCIL
 				{
-					strExchange = CCommonFunctions.GetStringForSegment(Convert.ToInt16(EnumExchange.enumCCIL));
+					strExchange = CCommonFunctions.GetStringForSegment(Convert.ToInt16(EnumExchange.FIMMDA));
 					m_TPComboBoxExchange.Items.Add(strExchange);
 						
 					if(0 == strExchange.CompareTo(m_strPreferredExchange))
@@ -305,7 +306,7 @@ namespace DalvaRix
 						m_TPComboBoxInstrumentType.Items.Add("CORPORATE BONDS");
 						m_TPComboBoxInstrumentType.Size = new System.Drawing.Size(125, 21);
 						break;
-					case (int)EnumExchange.enumCCIL:
+					case (int)EnumExchange.FIMMDA:
 						if(1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(Convert.ToInt16(EnumExchange.enumCCIL), Convert.ToInt16(EnumCCILExchangeBook2.enumCCIL_ExchangeBookId_CCILCallMoneyCurrentsateNormalSession)))
 							m_TPComboBoxInstrumentType.Items.Add("CORPORATE BONDS");
 						if(1 == TickerPlant_UI.CUIFunctions.IsUserPrivilegesAllowed(Convert.ToInt16(EnumExchange.enumCCIL), Convert.ToInt16(EnumCCILExchangeBook2.enumCCIL_ExchangeBookId_CCILMoneyMarketDealtLevel)))

@@ -218,5 +218,30 @@ namespace Tests.BriroDor
                 Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
             }
         }
+
+        // Most Active for a user with BSE's debt and CCIL's call-money and dealt-level rights: the exchange and type picked show
+        // the rows served for them under the columns the window builds (CCIL's rights list FIMMDA, the exchange its requests
+        // name), BSE's with their TOTAL row.
+        [Theory]
+        [InlineData("BSE", "CORPORATE BONDS", "sScripID", "PFC29,HDFCB31,TOTAL")]
+        [InlineData("FIMMDA", "CD DEALT LEVEL", "sISIN", "INE028A16GK4,INE090A16ZT5,")]
+        public void MostActiveShowsTheRowsServedForTheExchangeAndTypePicked(string f_strExchange, string f_strType, string f_strColumn, string f_strRows)
+        {
+            string[] arrPairs = { "3|3", "24|2", "24|6" };
+            Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash[p] = p);
+            try
+            {
+                Assert.Equal(f_strRows, Shown("m_MenuItemDebtMoneyMostActive", w =>
+                {
+                    FormFields.Get<ComboBox>(w, "m_TPComboBoxExchange").SelectedItem = f_strExchange;
+                    FormFields.Get<ComboBox>(w, "m_TPComboBoxInstrumentType").SelectedItem = f_strType;
+                    return "";
+                }, w => Rows(FormFields.Get<DataGridView>(w, "m_dgvGridView"), f_strColumn), f_strRows));
+            }
+            finally
+            {
+                Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
+            }
+        }
     }
 }
