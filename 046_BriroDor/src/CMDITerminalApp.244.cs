@@ -680,14 +680,19 @@ namespace BriroDor
                     // A set CancelEvent stops the typing between characters. It is reset first so
                     // a cancel left over from an earlier run does not end this one.
                     CancelEvent.Reset();
-                    m_LabelNewsTicker.Text = "";
+                    // The label is set on the window's thread: under Mono a ToolStripItem repaints its strip from the thread
+                    // that sets its text, beside the window's own paint of it, and the two freed one GDI+ region twice.
+                    string l_strTyped = "";
+                    BeginInvoke(new MethodInvoker(delegate { m_LabelNewsTicker.Text = ""; }));
                     for (int i = (int)CConstants.ZERO; i < m_strLatestNews.Length; i++)
                     {
                         if (CancelEvent.WaitOne((int)CConstants.ZERO, false))
                         {
                             return;
                         }
-                        m_LabelNewsTicker.Text = m_LabelNewsTicker.Text + m_strLatestNews[i];
+                        l_strTyped = l_strTyped + m_strLatestNews[i];
+                        string l_strShown = l_strTyped;
+                        BeginInvoke(new MethodInvoker(delegate { m_LabelNewsTicker.Text = l_strShown; }));
                         // A 1 ms pause per character gives the typed-out effect. The length of a
                         // headline sets how long the lock is held.
                         Thread.Sleep((int)CConstants.ONE);
