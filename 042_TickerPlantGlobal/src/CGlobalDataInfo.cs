@@ -944,8 +944,8 @@ namespace TickerPlant_Global
 
         /// <summary>
         /// Builds a SectorMaster table straight from the database, not from the cached sector
-        /// master. It runs without taking the sector lock. Rows with nUpdFlag equal to 1 are left
-        /// out.
+        /// master, under the sector lock: the masters download and the post-login work call it at once, and the query's
+        /// reader is the instance's. Rows with nUpdFlag equal to 1 are left out.
         /// </summary>
         public short GetSectorMasterFileInfo(DataSet f_objSectorMasterDataSet)
         {
@@ -961,29 +961,38 @@ namespace TickerPlant_Global
             int num = 0;
             string str = "";
             string str2 = "";
-            this.m_strQueryString = "select * from SectorMaster where nUpdFlag !=" + 1;
-            this.m_objDataReader = (OleDbDataReader)this.m_objDataLayer.ExecuteQuery(this.m_strQueryString);
-            // If the query returns no reader, the empty table is still added and the method
-            // returns 0.
-            if (this.m_objDataReader != null)
+            object objectLock;
+            Monitor.Enter(objectLock = m_objMRESectorMaster);
+            try
             {
-                while (this.m_objDataReader.Read())
+                this.m_strQueryString = "select * from SectorMaster where nUpdFlag !=" + 1;
+                this.m_objDataReader = (OleDbDataReader)this.m_objDataLayer.ExecuteQuery(this.m_strQueryString);
+                // If the query returns no reader, the empty table is still added and the method
+                // returns 0.
+                if (this.m_objDataReader != null)
                 {
-                    // GetInt32 requires nSecCode to be a 32-bit integer column that is not null.
-                    num = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSecCode"));
-                    // Names are trimmed, so padding from fixed-width columns is removed. A DBNull
-                    // value becomes an empty string through ToString.
-                    str2 = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecName")).ToString().Trim();
-                    str = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecLName")).ToString().Trim();
-                    DataRow row = null;
-                    row = table.NewRow();
-                    row[column1] = num;
-                    row[column2] = str2;
-                    row[column3] = str;
-                    table.Rows.Add(row);
+                    while (this.m_objDataReader.Read())
+                    {
+                        // GetInt32 requires nSecCode to be a 32-bit integer column that is not null.
+                        num = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("nSecCode"));
+                        // Names are trimmed, so padding from fixed-width columns is removed. A DBNull
+                        // value becomes an empty string through ToString.
+                        str2 = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecName")).ToString().Trim();
+                        str = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSecLName")).ToString().Trim();
+                        DataRow row = null;
+                        row = table.NewRow();
+                        row[column1] = num;
+                        row[column2] = str2;
+                        row[column3] = str;
+                        table.Rows.Add(row);
+                    }
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
                 }
-                this.m_objDataReader.Close();
-                this.m_objDataReader.Dispose();
+            }
+            finally
+            {
+                Monitor.Exit(objectLock);
             }
             // DataSet.Tables.Add throws if the set already holds a table named SectorMaster. Pass
             // a set without one.

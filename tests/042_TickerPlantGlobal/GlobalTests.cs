@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using TickerPlant_Common;
 using TickerPlant_Global;
 using Xunit;
@@ -259,6 +261,44 @@ namespace Tests.Global
             st.InfoFeedMsgHeader.MsgCode = 80007;
             objGlobal.ConvertStructToClassInfo(st, objEvent);
             Assert.Equal(0, objEvent.m_objTickerPlantMsgHeader.m_nMsgCode);
+        }
+
+        [Fact]
+        public void SectorMasterIsReadWholeWhenTheTwoLogOnWorkersReadItAtOnce()
+        {
+            // At log-on the masters download and the post-login work each read the sector master through the one store.
+            Tests.OleDb.MasterTable.Write("SectorMaster", "nSecCode N 5 0, sSecName C 10 0, sSecLName C 30 0, nUpdFlag N 5 0",
+                new object[] { 5, "BANK", "Banking", 0 }, new object[] { 12, "FIN", "Finance", 0 }, new object[] { 7, "OLD", "Old", 1 });
+            try
+            {
+                CGlobalDataInfo objGlobal = new CGlobalDataInfo();
+                Exception objFault = null;
+                ThreadStart objRead = () =>
+                {
+                    try
+                    {
+                        for (int n = 0; n < 200; n++)
+                        {
+                            DataSet objSectors = new DataSet();
+                            objGlobal.GetSectorMasterFileInfo(objSectors);
+                            Assert.Equal(2, objSectors.Tables[0].Rows.Count);
+                        }
+                    }
+                    catch (Exception E)
+                    {
+                        objFault = objFault ?? E;
+                    }
+                };
+                Thread objOther = new Thread(objRead);
+                objOther.Start();
+                objRead();
+                objOther.Join();
+                Assert.Null(objFault);
+            }
+            finally
+            {
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\SectorMaster.dbf");
+            }
         }
     }
 }
