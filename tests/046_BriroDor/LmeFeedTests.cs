@@ -80,13 +80,15 @@ namespace Tests.BriroDor
             }
         }
 
-        // COMDTY > LME Report > Ring, Select and 24 Hours > Composite (issue 87, item 1): the served first row once the feed's
-        // touchline of its contract (the feed's LME lines) has reached it: the metal (Composite's from its data set, as Ring's),
+        // COMDTY > LME Report > Ring, Select and 24 Hours > Composite (issue 87, item 1) and Brokers Quote (issue 90, item 3): the
+        // served first row once the feed's touchline of its contract (the feed's LME lines) has reached it: the metal (Composite's
+        // and Brokers Quote's from its data set, as Ring's),
         // the touchline's bid and ask with their quantities and its close as the last traded price.
         [Theory]
         [InlineData("m_MenuItemLMEReportRing", "ALUMINIUM 3M RING 40 2582.5000 2583.5000 35 2583.0000")]
         [InlineData("m_MenuItemLMEReportSelect", "CU USD 3 M OUTRIGHT SELECT 25 9419.5000 9420.5000 30 9420.0000")]
         [InlineData("m_MenuItem24HrsInterofficeComposite", "COPPER 25 9419.5000 9420.5000 30 9420.0000")]
+        [InlineData("m_MenuItem24HrsBrokersQuote", "ALUMINIUM 3M 40 2582.5000 2583.5000 35 2583.0000")]
         public void LmeReportShowsTheTouchlinesQuantitiesAndLastPrice(string f_strMenuItem, string f_strRow)
         {
             using (new MessageBoxCatcher())

@@ -1584,6 +1584,7 @@ namespace TickerPlant_UI
             objTickerPlantLMEReport.m_dBid = Convert.ToDouble(m_objDataSet.Tables[0].Rows[nIndex]["nBestBuyPrice"]);
             objTickerPlantLMEReport.m_nAskQty = Convert.ToInt32(m_objDataSet.Tables[0].Rows[nIndex]["nBestSellQty"]);
             objTickerPlantLMEReport.m_dAsk = Convert.ToDouble(m_objDataSet.Tables[0].Rows[nIndex]["nBestSellPrice"]);
+            objTickerPlantLMEReport.m_strSymbolInfo = strDescription;
             m_objHashTable.Add(strKey, objTickerPlantLMEReport);
           }
           // Any value equal to zero becomes DBNull so that it shows blank. Text columns fail the
@@ -1761,7 +1762,7 @@ namespace TickerPlant_UI
                 }
                 if (m_dgvGridView.Columns.Contains("sDescription") == true)
                 {
-                  m_dgvGridView["sDescription", nRowID].Value = System.Text.Encoding.ASCII.GetString(CCommonFunctions.TrimByteArray(objLMETouchline.m_btSymbolDetailInfo));
+                  m_dgvGridView["sDescription", nRowID].Value = objTickerPlantLMEReport.m_strSymbolInfo;
                 }
                 if (m_dgvGridView.Columns.Contains("nBestBuyQty") == true)
                 {
