@@ -315,6 +315,48 @@ namespace Tests.BriroDor
             }
         }
 
+        // Issue 90 (4): EconData > India's WPI, Yearly chosen in the report list (its request |6=18|5=7|): the years of the
+        // reply's dates, newest first, and each year's YoY change served for All Commodities.
+        [Fact]
+        public void WPIYearlyListsTheServedYearsAndTheirYoYChanges()
+        {
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemWPIReportToolStrip");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    string[] arrYoY = { "OneYrBeforePerChg", "TwoYrBeforePerChg", "ThreeYrBeforePerChg", "FourYrBeforePerChg", "FiveYrBeforePerChg" };
+                    Func<string> objYoY = () => objGrid.Rows.Count == 0 ? "" : string.Join(",", arrYoY.Select(c => objGrid.Columns.Contains(c) ? objGrid.Rows[0].Cells[c].Value : null));
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objGrid.Rows.Count == 0 && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    FormFields.Get<ComboBox>(objWindow, "m_TPReportTypeCombo").SelectedItem = "Wholesale Price Index (WPI) - Yearly";
+                    dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objYoY() != "2.18,-2.32,2.31,-0.72,9.4" && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    ComboBox objYears = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSelectYearforWPI");
+                    Assert.Equal("2026-27,2025-26,2024-25 … 2012-13", objYears.Items[0] + "," + objYears.Items[1] + "," + objYears.Items[2] + " … " + objYears.Items[objYears.Items.Count - 1]);
+                    Assert.Equal("2026-27", objYears.Text);
+                    Assert.Equal("2.18,-2.32,2.31,-0.72,9.4", objYoY());
+                }
+            }
+        }
+
         // EconData > Bangladesh, Key Economic Indicator: the document served for its request (325, |1=2|) is written to the
         // user's folder as Econ.pdf, which the window's page shows.
         [Fact]
