@@ -187,6 +187,49 @@ namespace Tests.BriroDor
             }
         }
 
+        // Issue 90 (5): FX > Market Statistics, OPTCUR with a call or put type picked and applied: the window keeps the reply's
+        // rows of that instrument and option type (the data sets held futures alone, so the grid stayed empty).
+        [Theory]
+        [InlineData("MCX-SX", "CE", "USDINR 83 CE,USDINR 84 CE")]
+        [InlineData("NSE-CUR", "PE", "USDINR 83 PE,USDINR 82 PE")]
+        public void ForexMarketStatisticsShowsTheOptionRowsOfTheTypePicked(string f_strExchange, string f_strOptionType, string f_strRows)
+        {
+            using (new MessageBoxCatcher())
+            {
+                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_ToolStripMenuItemFOREXFAOMarketStatistic");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                {
+                    objMenu.Enabled = true;
+                    objMenu.Visible = true;
+                }
+                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
+                objItem.PerformClick();
+                Application.DoEvents();
+                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
+                {
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    Func<string> objRows = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["nStrikePrice"].Value + " " + r.Cells["sOptionType"].Value));
+                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objGrid.Rows.Count == 0 && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = f_strExchange;
+                    FormFields.Get<ComboBox>(objWindow, "m_TPInstrumentNameComboBox").SelectedItem = "OPTCUR";
+                    FormFields.Get<ComboBox>(objWindow, "m_TPOptionComboBox").SelectedItem = f_strOptionType;
+                    FormFields.Get<Button>(objWindow, "m_btnApply").PerformClick();
+                    dtUntil = DateTime.Now.AddSeconds(20);
+                    while (objRows() != f_strRows && DateTime.Now < dtUntil)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    Assert.Equal(f_strRows, objRows());
+                }
+            }
+        }
+
         // COMDTY > Bombay Metal Exchange and Cotton Association of India: the served report's date (11-Dec-2026) is put in
         // the date picker as its custom format reads it, and shown as the reported date; no log line.
         [Theory]
@@ -267,7 +310,8 @@ namespace Tests.BriroDor
         // Issue 87 (5, 7): EconData > India's WPI Monthly (its data set now holds the columns the window shows) and windows
         // asked, for the exchange or metal chosen, a request that had no data set (EQ > Quantitative Analysis > Price and
         // Screener > Price Performance, BSE; COMDTY > Commodity Underlyings, NCDEX; LME 24 Hours Brokers Quote, CU; LME
-        // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR): each shows the rows served.
+        // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR; issue 90 (5): COMDTY > Pivot Point,
+        // NCDEX): each shows the rows served.
         [Theory]
         [InlineData("m_MenuItemWPIReportToolStrip", null, null, null, "YrAgo", "151.6,186.1,196.6,151.7,156.7,141.6,137.9")]
         [InlineData("dailyPriceTrendsToolStripMenuItem", "m_TPComboBoxExchange", "BSE", "m_BtnApply_Click", "n5DayChange", "3.1,2.4,1.5,0.6,-0.3,-1.2,-2.1,-3")]
@@ -277,6 +321,7 @@ namespace Tests.BriroDor
         [InlineData("m_ToolStripMenuItemMonthlyAverage", "m_TPSymbolComboBox", "CU", null, "CASH_NBID_RATE", "9381.00,9386.50,9390.00,,9385.8333")]
         [InlineData("m_MenuItemDerivativesMarketTurnOver", "m_TPComboBoxExchange", "MCX-SX", "m_BtnApply_Click", "sDescription", "Currency Futures,Currency Options,Interest Rate Futures,Total")]
         [InlineData("m_MenuItemForexPivotPointToolStrip", "m_TPComboBoxExchange", "NSE-CUR", "m_BtnApply_Click", "R1", "56.2984,107.5742,92.0779,84.8889")]
+        [InlineData("m_MenuItemCommodityPivotPointToolStrip", "m_TPComboBoxExchange", "NCDEX", "m_BtnApply_Click", "R1", "13978.40,24361.20,5374.21,4557.12")]
         public void ReportShowsTheRowsServedForItsChoice(string f_strMenuItem, string f_strCombo, string f_strChoice, string f_strApply, string f_strColumn, string f_strRows)
         {
             using (new MessageBoxCatcher())
