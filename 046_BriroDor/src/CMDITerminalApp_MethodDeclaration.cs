@@ -641,14 +641,8 @@ namespace BriroDor
                     }
                     return;
                 }
-                if (f_strKey != "")
-                {
-                    if (-1 == ProcessPerformanceChartInfo(objForm, f_strKey, nBCastFlag))
-                    {
-                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP, "l_objfrmSelectChart_m_eventProcessChartOnSymbolSearch()", " ProcessSelectChartInfo()", CErrorLog.enumERROR_TYPE.MISC_ERROR);
-                        return;
-                    }
-                }
+                // The scrip is subscribed by the window's add (OpenChartFromQuickWatch's LoadChart, m_objSentAddReqForChartEvent),
+                // which records it for the close to hand back; a second subscription here was never handed back.
                 if (!m_objChartInfoHashTable.Contains(f_strKey))
                 {
                     m_objChartInfoHashTable.Add(f_strKey, strSymbolInformation);

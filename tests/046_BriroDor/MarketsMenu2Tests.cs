@@ -109,8 +109,8 @@ namespace Tests.BriroDor
             });
         }
 
-        // Markets > Charts > Perf. Chart given RELIANCE.NSE (its chart key's add request) and closed: the scrip is unsubscribed
-        // and nothing is logged.
+        // Markets > Charts > Perf. Chart given RELIANCE.NSE as a user does (its symbol search, LTP in Select Data to Plot,
+        // OK) and closed: the scrip is unsubscribed and nothing is logged.
         [Fact]
         public void ClosedPerformanceChartUnsubscribesItsScrip()
         {
@@ -119,7 +119,14 @@ namespace Tests.BriroDor
                 string strLogged = Logged(() =>
                 {
                     global::VelviNor.CFrmPerformanceChart objChart = OpenFromMarkets<global::VelviNor.CFrmPerformanceChart>(objTerminal, "m_MenuItemPerfChart_Click");
-                    FormFields.Call(objTerminal.App, "l_objfrmPerformanceChart_m_objSentAddReqForChartEvent", objChart, "4|1|0|2885|EQ|N", "NSE RELIANCE-EQ");
+                    global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objChart, "m_objTickerPlantPanelSymblSearch");
+                    objSearch.SymbolSearchTextBox.Text = "RELIANCE";
+                    objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Single(i => i.Text == "RELIANCE.NSE").Selected = true;
+                    using (Tests.VelviNor.DialogAnswerer objAnswers = new Tests.VelviNor.DialogAnswerer(Tests.VelviNor.DialogAnswerer.Choose("LTP")))
+                    {
+                        FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
+                        Assert.Single(objAnswers.Seen);
+                    }
                     FeedTests.WaitFor(() => ServerLogged(objTerminal, " subscribed NSEEQ|2885|EQ|78"), 20000);
                     objChart.Close();
                     FeedTests.WaitFor(() => ServerLogged(objTerminal, " unsubscribed NSEEQ|2885|EQ|78"), 20000);
