@@ -416,7 +416,7 @@ namespace BriroDor
         public const int NSE = 4;
         public const int MCXSX = 34;
         public const int BSE = 3;
-        public const int MCXSXEQ = 1;
+        public const int MCXSXEQ = 3;   // MCX-SX equity (015 INFOFEED_MCXSE_EQ_INST), the instrument PredefinedPortFolioSearch expands
         public const int NSEEQINDEX = 1;   // an NSE index portfolio's member stocks, as PredefinedPortFolioSearch expands them
         public const int MCXCE = 3;
         public const int MCXFOIDX = 4;

@@ -182,5 +182,28 @@ namespace Tests.BriroDor
                 Array.ForEach(arrIndices, File.Delete);
             }
         }
+
+        // EQ > Bar Reversal, MCX-SX, the index portfolio #SX40.SX that its list then offers, Apply (issue 90, item 5): the
+        // served rows of SX40's members (the served MCX-SX index, link and equity scrip masters: RELIANCE, TCS, INFY).
+        [Fact]
+        public void BarReversalShowsTheRowsOfAnMCXSXIndexPortfolio()
+        {
+            using (new MessageBoxCatcher())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("MCXSXIndexMaster", "MCXSXIndexFTCodeLinkMaster", "MCXSXEQScripMaster"))
+            using (PlugInMailTests.Terminal objTerminal = LogOn())
+            {
+                Form objWindow = Open(objTerminal, "m_ToolStripMenuItemBarReversal");
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = "MCX-SX";
+                ComboBox objPortfolio = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxPortfolio");
+                // the list opened, as a click on it does
+                FormFields.Call(objPortfolio, "OnDropDown", EventArgs.Empty);
+                objPortfolio.SelectedItem = "#SX40.SX";
+                Assert.Equal("#SX40.SX", objPortfolio.Text);
+                FormFields.Call(objWindow, "m_BtnApply_Click", null, EventArgs.Empty);
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                PumpUntil(() => objGrid.Rows.Count > 0);
+                Assert.Equal("RELIANCE,TCS,INFY", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sSymbol"].Value)));
+            }
+        }
     }
 }
