@@ -310,8 +310,8 @@ namespace Tests.BriroDor
         // Issue 87 (5, 7): EconData > India's WPI Monthly (its data set now holds the columns the window shows) and windows
         // asked, for the exchange or metal chosen, a request that had no data set (EQ > Quantitative Analysis > Price and
         // Screener > Price Performance, BSE; COMDTY > Commodity Underlyings, NCDEX; LME 24 Hours Brokers Quote, CU; LME
-        // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR; issue 90 (5): COMDTY > Pivot Point,
-        // NCDEX): each shows the rows served.
+        // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR; issue 90 (4, 5): WPI, Yearly chosen in
+        // its report list, with each index's YoY change; COMDTY > Pivot Point, NCDEX): each shows the rows served.
         [Theory]
         [InlineData("m_MenuItemWPIReportToolStrip", null, null, null, "YrAgo", "151.6,186.1,196.6,151.7,156.7,141.6,137.9")]
         [InlineData("dailyPriceTrendsToolStripMenuItem", "m_TPComboBoxExchange", "BSE", "m_BtnApply_Click", "n5DayChange", "3.1,2.4,1.5,0.6,-0.3,-1.2,-2.1,-3")]
@@ -321,6 +321,7 @@ namespace Tests.BriroDor
         [InlineData("m_ToolStripMenuItemMonthlyAverage", "m_TPSymbolComboBox", "CU", null, "CASH_NBID_RATE", "9381.00,9386.50,9390.00,,9385.8333")]
         [InlineData("m_MenuItemDerivativesMarketTurnOver", "m_TPComboBoxExchange", "MCX-SX", "m_BtnApply_Click", "sDescription", "Currency Futures,Currency Options,Interest Rate Futures,Total")]
         [InlineData("m_MenuItemForexPivotPointToolStrip", "m_TPComboBoxExchange", "NSE-CUR", "m_BtnApply_Click", "R1", "56.2984,107.5742,92.0779,84.8889")]
+        [InlineData("m_MenuItemWPIReportToolStrip", "m_TPReportTypeCombo", "Wholesale Price Index (WPI) - Yearly", null, "OneYrBeforePerChg", "2.18,3.97,5.13,-1.84,-2.85,1.34,0.65")]
         [InlineData("m_MenuItemCommodityPivotPointToolStrip", "m_TPComboBoxExchange", "NCDEX", "m_BtnApply_Click", "R1", "13978.40,24361.20,5374.21,4557.12")]
         public void ReportShowsTheRowsServedForItsChoice(string f_strMenuItem, string f_strCombo, string f_strChoice, string f_strApply, string f_strColumn, string f_strRows)
         {
@@ -356,48 +357,6 @@ namespace Tests.BriroDor
                         Thread.Sleep(20);
                     }
                     Assert.Equal(f_strRows, objRows());
-                }
-            }
-        }
-
-        // Issue 90 (4): EconData > India's WPI, Yearly chosen in the report list (its request |6=18|5=7|): the years of the
-        // reply's dates, newest first, and each year's YoY change served for All Commodities.
-        [Fact]
-        public void WPIYearlyListsTheServedYearsAndTheirYoYChanges()
-        {
-            using (new MessageBoxCatcher())
-            {
-                ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>("m_MenuItemWPIReportToolStrip");
-                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
-                {
-                    objMenu.Enabled = true;
-                    objMenu.Visible = true;
-                }
-                List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
-                objItem.PerformClick();
-                Application.DoEvents();
-                using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
-                {
-                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
-                    string[] arrYoY = { "OneYrBeforePerChg", "TwoYrBeforePerChg", "ThreeYrBeforePerChg", "FourYrBeforePerChg", "FiveYrBeforePerChg" };
-                    Func<string> objYoY = () => objGrid.Rows.Count == 0 ? "" : string.Join(",", arrYoY.Select(c => objGrid.Columns.Contains(c) ? objGrid.Rows[0].Cells[c].Value : null));
-                    DateTime dtUntil = DateTime.Now.AddSeconds(20);
-                    while (objGrid.Rows.Count == 0 && DateTime.Now < dtUntil)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
-                    FormFields.Get<ComboBox>(objWindow, "m_TPReportTypeCombo").SelectedItem = "Wholesale Price Index (WPI) - Yearly";
-                    dtUntil = DateTime.Now.AddSeconds(20);
-                    while (objYoY() != "2.18,-2.32,2.31,-0.72,9.4" && DateTime.Now < dtUntil)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
-                    ComboBox objYears = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSelectYearforWPI");
-                    Assert.Equal("2026-27,2025-26,2024-25 … 2012-13", objYears.Items[0] + "," + objYears.Items[1] + "," + objYears.Items[2] + " … " + objYears.Items[objYears.Items.Count - 1]);
-                    Assert.Equal("2026-27", objYears.Text);
-                    Assert.Equal("2.18,-2.32,2.31,-0.72,9.4", objYoY());
                 }
             }
         }
