@@ -23,10 +23,12 @@
  * SEND_INFO is given; what comes back is handed up unchanged (the caller uncompresses it).
  *
  * Posting 1125 from the receive thread: through Mono's own message queue, with the embedding API of the running
- * `mono` binary (its mono_* symbols; this library is not linked against libmono): the thread attaches to the root
- * domain, calls System.Windows.Forms.XplatUI.PostMessage(IntPtr, Msg, IntPtr, IntPtr), then the driver's
- * WakeupMain(), and detaches again (a thread left attached holds up the program's exit). Outside Mono nothing is
- * posted (the mono_* symbols are weak).
+ * `mono` binary (its mono_* symbols; this library is not linked against libmono): the thread enters the root domain
+ * with mono_threads_attach_coop, calls System.Windows.Forms.XplatUI.PostMessage(IntPtr, Msg, IntPtr, IntPtr), then
+ * the driver's WakeupMain(), and leaves it with mono_threads_detach_coop. The coop calls register the thread once, as
+ * a background thread (it does not hold up the program's exit), that a garbage collection suspends like any other:
+ * a thread left detached by mono_thread_detach stays known to the runtime in a state it can no longer suspend, and
+ * the next collection waits for it for ever. Outside Mono nothing is posted (the mono_* symbols are weak).
  */
 #include <errno.h>
 #include <fcntl.h>
@@ -42,7 +44,6 @@
 
 /* Mono's embedding API: the few calls used, declared here so that no Mono headers are needed. */
 typedef struct _MonoDomain MonoDomain;
-typedef struct _MonoThread MonoThread;
 typedef struct _MonoImage MonoImage;
 typedef struct _MonoClass MonoClass;
 typedef struct _MonoMethod MonoMethod;
@@ -50,8 +51,8 @@ typedef struct _MonoObject MonoObject;
 typedef struct _MonoClassField MonoClassField;
 typedef struct _MonoVTable MonoVTable;
 extern MonoDomain *mono_get_root_domain(void) __attribute__((weak));
-extern MonoThread *mono_thread_attach(MonoDomain *domain) __attribute__((weak));
-extern void mono_thread_detach(MonoThread *thread) __attribute__((weak));
+extern void *mono_threads_attach_coop(MonoDomain *domain, void **dummy) __attribute__((weak));
+extern void mono_threads_detach_coop(void *cookie, void **dummy) __attribute__((weak));
 extern MonoImage *mono_image_loaded(const char *name) __attribute__((weak));
 extern MonoClass *mono_class_from_name(MonoImage *image, const char *name_space, const char *name) __attribute__((weak));
 extern MonoMethod *mono_class_get_method_from_name(MonoClass *klass, const char *name, int param_count) __attribute__((weak));
@@ -117,7 +118,7 @@ static void PostEvent(void)
     static MonoClassField *s_pDriverField;
     static MonoClass *s_pXplatUI;
     static MonoMethod *s_pWakeupMain;
-    if (mono_get_root_domain == NULL || mono_thread_attach == NULL || mono_runtime_invoke == NULL)
+    if (mono_get_root_domain == NULL || mono_threads_attach_coop == NULL || mono_runtime_invoke == NULL)
     {
         return;
     }
@@ -127,7 +128,8 @@ static void PostEvent(void)
         return;
     }
     pthread_mutex_lock(&g_postLock);
-    MonoThread *pThread = mono_thread_attach(pDomain);
+    void *pDummy = NULL;
+    void *pCookie = mono_threads_attach_coop(pDomain, &pDummy);
     if (s_pXplatUI == NULL)
     {
         MonoImage *pImage = mono_image_loaded("System.Windows.Forms");
@@ -169,9 +171,9 @@ static void PostEvent(void)
             }
         }
     }
-    if (pThread != NULL && mono_thread_detach != NULL)
+    if (mono_threads_detach_coop != NULL)
     {
-        mono_thread_detach(pThread);
+        mono_threads_detach_coop(pCookie, &pDummy);
     }
     pthread_mutex_unlock(&g_postLock);
 }
