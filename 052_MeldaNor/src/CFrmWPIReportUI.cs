@@ -366,10 +366,10 @@ namespace MeldaNor
                     m_TPBtnSelectDateForWPI.Visible = false;
 
                     // The monthly layout widens the year panel to 235 so it fits the month combo,
-                    // then moves the Apply panel to 723. The yearly layout below narrows the panel
-                    // to 117 and moves Apply to 605.
+                    // then moves the Apply panel so that Apply stands 4 px right of it, as 723 did at
+                    // design scale. The yearly layout below narrows the panel to 117 and does the same (605).
                     m_PanelYearComboforWPI.Size = new Size(235, 26);
-                    m_PanelApplyForWPI.Location = new Point(723, 2);
+                    m_PanelApplyForWPI.Location = new Point(m_PanelYearComboforWPI.Right + 4 - m_BtnApply.Left, 2);
                     m_LabelMonthForWPI.Location = new Point(2, 8);
                     m_TPComboBoxMonthForWPI.Location = new Point(45, 3);
                     m_labelSelectYearforWPI.Location = new Point(120, 8);
@@ -396,7 +396,7 @@ namespace MeldaNor
 
                     m_labelSelectYearforWPI.Location = new Point(2, 8);
                     m_TPComboBoxSelectYearforWPI.Location = new Point(37, 3);
-                    m_PanelApplyForWPI.Location = new Point(605, 2);
+                    m_PanelApplyForWPI.Location = new Point(m_PanelYearComboforWPI.Right + 4 - m_BtnApply.Left, 2);
 
                     m_PanelYearComboforWPI.Visible = true;
                     m_PanelYearComboforWPI.BringToFront();

@@ -126,6 +126,7 @@ namespace Tests.BriroDor
             for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
             {
                 objMenu.Enabled = true;
+                objMenu.Visible = true;
             }
             using (new MessageBoxCatcher())
             {
@@ -242,6 +243,31 @@ namespace Tests.BriroDor
             {
                 Array.ForEach(arrPairs, p => TickerPlant_UI.CUIFunctions.m_objUserPrivilegesHash.Remove(p));
             }
+        }
+
+        // EconData > India's WPI, Monthly (as it opens) and Yearly: the rows served, and Apply in sight beside the Year panel
+        // that the window brings to the front (what a click on Apply's middle meets in the header).
+        [Theory]
+        [InlineData("Wholesale Price Index (WPI) - Monthly", "YrAgo", "151.6,186.1,196.6,151.7,156.7,141.6,137.9")]
+        [InlineData("Wholesale Price Index (WPI) - Yearly", "OneYrBeforePerChg", "2.18,3.97,5.13,-1.84,-2.85,1.34,0.65")]
+        public void WPIShowsTheRowsServedWithApplyInSight(string f_strReport, string f_strColumn, string f_strRows)
+        {
+            Assert.Equal(f_strRows + " clear", Shown("m_MenuItemWPIReportToolStrip", w =>
+            {
+                if (FormFields.Get<DataGridView>(w, "m_dgvGridView").Rows.Count == 0)
+                {
+                    return "waiting ";
+                }
+                FormFields.Get<ComboBox>(w, "m_TPReportTypeCombo").SelectedItem = f_strReport;
+                return "";
+            }, w =>
+            {
+                Button objApply = FormFields.Get<Button>(w, "m_BtnApply");
+                Control objHeader = objApply.Parent.Parent;
+                System.Drawing.Point ptMiddle = objHeader.PointToClient(objApply.PointToScreen(new System.Drawing.Point(objApply.Width / 2, objApply.Height / 2)));
+                bool bClear = objHeader.GetChildAtPoint(ptMiddle, GetChildAtPointSkip.Invisible) == objApply.Parent;
+                return Rows(FormFields.Get<DataGridView>(w, "m_dgvGridView"), f_strColumn) + (bClear ? " clear" : " covered");
+            }, f_strRows + " clear"));
         }
     }
 }
