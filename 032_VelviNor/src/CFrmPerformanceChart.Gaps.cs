@@ -110,11 +110,14 @@ namespace VelviNor
         {
             if (m_objChartHashTable.Count > 0)
             {
-                string[] l_strArrKeys = new string[m_objChartHashTable.Count];
-                m_objChartHashTable.Values.CopyTo(l_strArrKeys, 0);
-                if (BcastDeleteRequestevent != null)
+                // one key a call, as the page's delete hands them: 046 (SendBcastDeleteRequestToServer) takes a call's NSE keys for
+                // index keys when the call's last key is short (a BSE key)
+                foreach (object l_objKey in m_objChartHashTable.Values)
                 {
-                    BcastDeleteRequestevent(l_strArrKeys, 1);
+                    if (BcastDeleteRequestevent != null)
+                    {
+                        BcastDeleteRequestevent(new string[] { Convert.ToString(l_objKey) }, 1);
+                    }
                 }
                 m_objChartHashTable.Clear();
             }

@@ -15,14 +15,14 @@ namespace BriroDor
             BSEEQ_CONTROL_ADD_FIXED_DATA = 3,
             BSEEQ_CONTROL_BROADCAST_SCRIP_REQUEST = 4,
             RT_MSG_COUNT_AT_ONE_TIME = 50, // the SizeConst of tagInfoFeedBSEEQCntrlBCastReqMsg.BSEEQProfileReq
-            MASTER_DATA_SUBSCRIPTION_OPTION_FIXED_ONLY = 6,
-            DO_PRIVILEGE_BROADCAST = 7,
+            MASTER_DATA_SUBSCRIPTION_OPTION_FIXED_ONLY = TickerPlant_Common.CConstants.CONTROL_BCAST_ADD, // the fixed type the callers pass (1), the monitor's fixed count
+            DO_PRIVILEGE_BROADCAST = TickerPlant_Common.CConstants.STATUS_SCRIP_BCAST_NONEXIST, // the monitor's add answers
             MASTER_DATA_SUBSCRIPTION_OPTION_ADDITIONAL_DEMAND = 8,
-            DO_NOT_PRIVILEGE_BROADCAST = 9,
+            DO_NOT_PRIVILEGE_BROADCAST = TickerPlant_Common.CConstants.STATUS_SCRIP_BCAST_EXIST,
             MONITOR_PICTURE = 10,
             BSEEQ_CONTROL_DELETE_FIXED_DATA = 11,
             BSEEQ_CONTROL_DELETE_SCRIP_REQUEST = 12,
-            MASTER_DATA_SUBSCRIPTION_COUNTER_STOP = 13
+            MASTER_DATA_SUBSCRIPTION_COUNTER_STOP = 1 // the monitor's 'last instance' / delete's end answer
         }
         public enum ENUM_SEVERITY
         {

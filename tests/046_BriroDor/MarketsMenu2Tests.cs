@@ -109,27 +109,38 @@ namespace Tests.BriroDor
             });
         }
 
-        // Markets > Charts > Perf. Chart given RELIANCE.NSE as a user does (its symbol search, LTP in Select Data to Plot,
-        // OK) and closed: the scrip is unsubscribed and nothing is logged.
-        [Fact]
-        public void ClosedPerformanceChartUnsubscribesItsScrip()
+        // Markets > Charts > Perf. Chart given its scrips as a user does (its symbol search, LTP in Select Data to Plot, OK, a
+        // scrip at a time) and closed: each scrip is unsubscribed and nothing is logged.
+        [Theory]
+        [InlineData("RELIANCE.NSE", "NSEEQ|2885|EQ|78")]
+        [InlineData("RELIANCE.NSE,GOLD NEAR.MCX,RELIANCE.BSE", "NSEEQ|2885|EQ|78,MCX|234230|114|XX|1801353600|0,BSEEQ|2885")]
+        public void ClosedPerformanceChartUnsubscribesItsScrip(string f_strPicks, string f_strKeys)
         {
+            string[] arrPicks = f_strPicks.Split(','), arrKeys = f_strKeys.Split(',');
+            using (new FeedExchangesTests.ServedMasters("BSEEQScripMaster"))
             WithTerminal(objTerminal =>
             {
                 string strLogged = Logged(() =>
                 {
                     global::VelviNor.CFrmPerformanceChart objChart = OpenFromMarkets<global::VelviNor.CFrmPerformanceChart>(objTerminal, "m_MenuItemPerfChart_Click");
                     global::FennoRel.CTickerPlantPanelSymblSearch objSearch = FormFields.Get<global::FennoRel.CTickerPlantPanelSymblSearch>(objChart, "m_objTickerPlantPanelSymblSearch");
-                    objSearch.SymbolSearchTextBox.Text = "RELIANCE";
-                    objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Single(i => i.Text == "RELIANCE.NSE").Selected = true;
-                    using (Tests.VelviNor.DialogAnswerer objAnswers = new Tests.VelviNor.DialogAnswerer(Tests.VelviNor.DialogAnswerer.Choose("LTP")))
+                    for (int n = 0; n < arrPicks.Length; n++)
                     {
-                        FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
-                        Assert.Single(objAnswers.Seen);
+                        string strPick = arrPicks[n], strKey = arrKeys[n];
+                        objSearch.SymbolSearchTextBox.Text = strPick.Split(' ', '.')[0];
+                        objSearch.SymbolSearchListView.Items.Cast<ListViewItem>().Single(i => i.Text == strPick).Selected = true;
+                        using (Tests.VelviNor.DialogAnswerer objAnswers = new Tests.VelviNor.DialogAnswerer(Tests.VelviNor.DialogAnswerer.Choose("LTP")))
+                        {
+                            FormFields.Call(objSearch, "m_ListViewSymbolDescr_DoubleClick", null, null);
+                            Assert.Single(objAnswers.Seen);
+                        }
+                        FeedTests.WaitFor(() => ServerLogged(objTerminal, " subscribed " + strKey), 20000);
                     }
-                    FeedTests.WaitFor(() => ServerLogged(objTerminal, " subscribed NSEEQ|2885|EQ|78"), 20000);
                     objChart.Close();
-                    FeedTests.WaitFor(() => ServerLogged(objTerminal, " unsubscribed NSEEQ|2885|EQ|78"), 20000);
+                    foreach (string strKey in arrKeys)
+                    {
+                        FeedTests.WaitFor(() => ServerLogged(objTerminal, " unsubscribed " + strKey), 20000);
+                    }
                 });
                 Assert.Equal("", strLogged);
             });
