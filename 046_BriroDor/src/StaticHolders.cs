@@ -184,17 +184,17 @@ namespace BriroDor
     {
         public const int ERROR_TYPE_EXCLAMATION = 1;
         public const int TP_SDM_ADD = 2;
-        public const int TP_TIT_NSE_EQ = 3;
+        public const int TP_TIT_NSE_EQ = 1;   // the equity types of an index portfolio's header (PredefinedPortFolioSearch, 458.cs): NSE's and BSE's 1, MCX-SX's 3
         public const int TP_IDENTIFIER_STOCK = 4;
         public const int TP_LEN_FIELD = 5;
-        public const int TP_TC_NSE = 6;
-        public const int TP_TC_MCXSE = 7;
+        public const int TP_TC_NSE = 4;   // the feed's segment ids, as that header carries them (CSegmentCodes)
+        public const int TP_TC_MCXSE = 34;
         public const int TP_TIT_NSE_FAO = 8;
-        public const int TP_TC_BSE = 9;
+        public const int TP_TC_BSE = 3;
         public const int TP_TIT_MCX_DER = 10;
-        public const int TP_TIT_MCX_EQ = 11;
+        public const int TP_TIT_MCX_EQ = 3;
         public const int TP_IR_NEW = 12;
-        public const int TP_TIT_BSE_EQ = 13;
+        public const int TP_TIT_BSE_EQ = 1;
     }
 
     /// <summary>

@@ -205,5 +205,47 @@ namespace Tests.BriroDor
                 Assert.Equal("RELIANCE,TCS,INFY", string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sSymbol"].Value)));
             }
         }
+
+        // EQ > Quantitative Analysis > Technicals and EQ > Pivot Point, the exchange picked and the index portfolio ('#')
+        // that its list offers, and EQ > Delivery Positions, MCX-SX and the index its list then holds, Apply (issue 94,
+        // items 2 and 5): the served rows of the index's member stocks (NIFTY 50's and SENSEX's RELIANCE, SX40's RELIANCE,
+        // TCS and INFY), not the others the data set holds.
+        [Theory]
+        [InlineData("m_MenuItemTechnicalToolStrip", "NSE", "#NIFTY 50.N", "sSymbol", "RELIANCE")]
+        [InlineData("m_MenuItemTechnicalToolStrip", "BSE", "#SENSEX.B", "sSymbol", "RELIANCE")]
+        [InlineData("m_MenuItemTechnicalToolStrip", "MCX-SX", "#SX40.SX", "sSymbol", "RELIANCE,TCS,INFY")]
+        [InlineData("m_MenuItemEquityPivotPoint", "MCX-SX", "#SX40.SX", "sDescription", "INFY,TCS,RELIANCE")]
+        [InlineData("m_ToolStripMenuItemDeliveryReport", "MCX-SX", "SX40", "sCompany", "Infosys,Tata Consultancy,Reliance Industries")]
+        public void ReportShowsTheRowsOfAnIndexPortfolio(string f_strMenuItem, string f_strExchange, string f_strPortfolio, string f_strColumn, string f_strRows)
+        {
+            // the shipped index masters and NSE equity scrip master, where the build puts them
+            string[] arrMasters = new[] { "GarnoTecMaster.dbf", "NSEIndexMaster.dbf", "NSEEQScripMaster.dbf" }
+                .SelectMany(f => new[] { "MarketViewTerminalMasters\\" + f, Application.StartupPath + "\\MarketViewTerminalMasters\\" + f }).ToArray();
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            Array.ForEach(arrMasters, f => File.Copy(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/start/MarketViewTerminalMasters/" + f.Substring(f.LastIndexOf('\\') + 1))), f, true));
+            try
+            {
+                using (new MessageBoxCatcher())
+                using (new FeedExchangesTests.ServedMasters("BSEEQScripMaster", "GarnoTecFTCodeLinkMaster", "NSEIndexFTCodeLinkMaster", "MCXSXIndexMaster", "MCXSXIndexFTCodeLinkMaster", "MCXSXEQScripMaster"))
+                using (PlugInMailTests.Terminal objTerminal = LogOn())
+                {
+                    Form objWindow = Open(objTerminal, f_strMenuItem);
+                    FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = f_strExchange;
+                    ComboBox objPortfolio = FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxPortfolio");
+                    if (objPortfolio.DataSource == null)
+                        objPortfolio.SelectedIndex = objPortfolio.Items.Add(f_strPortfolio);
+                    Assert.Equal(f_strPortfolio, objPortfolio.Text);
+                    FormFields.Call(objWindow, "m_BtnApply_Click", null, EventArgs.Empty);
+                    DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                    Func<string> objRows = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[f_strColumn].Value));
+                    PumpUntil(() => objRows() == f_strRows);
+                    Assert.Equal(f_strRows, objRows());
+                }
+            }
+            finally
+            {
+                Array.ForEach(arrMasters, File.Delete);
+            }
+        }
     }
 }
