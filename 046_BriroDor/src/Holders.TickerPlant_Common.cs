@@ -1252,7 +1252,7 @@ namespace TickerPlant_Common
         }
         public enum MCXSE
         {
-            EQ = 0
+            EQ = 3   // MCX-SX equity (015 INFOFEED_MCXSE_EQ_INST), the type an MCX-SX index portfolio and its member scrips carry
         }
         public enum NSE
         {
