@@ -21,19 +21,28 @@ for class in StartTests WrittenWindowsTests MenuTests MenuFaultTests ReportData2
     filters+=("-class Tests.BriroDor.$class")
 done
 for filter in "${filters[@]}"; do
+  # Mono's libgdiplus can abort a runner now and then (a font family freed twice from a finalizer: 'double free or
+  # corruption'), and the runner then hangs in its crash report, holding malloc's lock: it is killed, and the group
+  # is run once more.
+  for attempt in 1 2; do
     run=$((run + 1))
     results="results$run.xml"
-    rm -f "$results"
+    rm -f "$results" "runner$run.log"
     # Each group's display is looked for from a number of its own: the group before's display, stopped without being
     # waited for, could still be going down on the same number and take the new one's lock and socket with it.
-    xvfb-run -n $((99 + run)) -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied $filter -xml "$results" "$@" &
+    xvfb-run -n $((99 + run)) -a mono xunit.console.exe tests.dll -parallel none -noshadow -appdomains denied $filter -xml "$results" "$@" > >(tee "runner$run.log") 2>&1 &
     runner=$!
     # The runner writes its results file when the run ends. Threads that the tests leave running (the UI's worker thread,
     # the remoting channel) keep its process alive after that, as the program's exit would end them: it is stopped then,
     # and xvfb-run, seeing it end, stops its display (the pattern is anchored, so that xvfb-run itself is not killed).
-    while kill -0 $runner 2>/dev/null && ! grep -q "</assemblies>" "$results" 2>/dev/null; do sleep 1; done
-    pkill -f "^mono xunit.console.exe tests.dll .*$results" || true
+    while kill -0 $runner 2>/dev/null && ! grep -q "</assemblies>" "$results" 2>/dev/null && ! grep -q "Native Crash Reporting" "runner$run.log" 2>/dev/null; do sleep 1; done
+    crashed=false
+    grep -q "Native Crash Reporting" "runner$run.log" 2>/dev/null && crashed=true
+    pkill $($crashed && echo -KILL) -f "^mono xunit.console.exe tests.dll .*$results" || true
     wait $runner || true
+    $crashed && [ $attempt = 1 ] && continue
     grep -q "</assemblies>" "$results" && ! grep -q '<assembly [^>]*failed="[1-9]' "$results" && ! grep -q '<error ' "$results" || status=1
+    break
+  done
 done
 exit $status
