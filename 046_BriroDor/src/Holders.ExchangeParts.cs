@@ -125,7 +125,7 @@ namespace TickerPlant_MCX_SE
         public static class INS_TYPE
         {
             public const int FUTSTK = 1;
-            public const int EQUITY = 2;
+            public const int EQUITY = 3;   // MCX-SX equity (015 MCXSEInstrumentType.EQUITY), the type of the MCX-SX EQ scrip records
         }
     }
 

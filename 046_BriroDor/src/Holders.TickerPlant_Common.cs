@@ -1256,7 +1256,7 @@ namespace TickerPlant_Common
         }
         public enum NSE
         {
-            EQ = 0
+            EQ = 1
         }
     }
 

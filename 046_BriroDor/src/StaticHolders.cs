@@ -1197,7 +1197,7 @@ namespace BriroDor
     {
         public enum INSTRUMENT_TYPE
         {
-            EQ = 0
+            EQ = 1 // the feed's BSE equity (the portfolio header of 454.cs, as the BSE EQ scrip records carry it)
         }
         public enum MSG_SEGMENT_ID
         {
@@ -1828,7 +1828,7 @@ namespace BriroDor
     {
         public enum INSTRUMENT_TYPE
         {
-            EQ = 0
+            EQ = 1 // the feed's NSE equity (the portfolio header of 454.cs, as the NSE EQ scrip records carry it)
         }
         public enum INS_TYPE
         {

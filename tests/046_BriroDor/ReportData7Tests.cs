@@ -22,14 +22,14 @@ namespace Tests.BriroDor
             m_objMain.Start();
             if (!s_bLoaded)
             {
-                // the currency derivatives segments (MCX-SX 34, NSE-CUR 35) and the mutual funds (28) of FULL's log-on, and the
-                // masters loaded as after it
+                // the currency derivatives segments (MCX-SX 34, NSE-CUR 35), MCX-SX equity (34, 3) and the mutual funds (28) of
+                // FULL's log-on, and the masters loaded as after it
                 s_bLoaded = true;
                 TickerPlant_Global.tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<TickerPlant_Global.tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
-                foreach (int nSegment in new[] { 34, 35, 28 })
+                foreach (int[] arrSegment in new[] { new[] { 34, 1 }, new[] { 35, 1 }, new[] { 28, 1 }, new[] { 34, 3 } })
                 {
-                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = nSegment;
-                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = 1;
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = arrSegment[0];
+                    stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord++].InstrumentType = arrSegment[1];
                 }
                 m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
                 Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
@@ -311,7 +311,9 @@ namespace Tests.BriroDor
         // asked, for the exchange or metal chosen, a request that had no data set (EQ > Quantitative Analysis > Price and
         // Screener > Price Performance, BSE; COMDTY > Commodity Underlyings, NCDEX; LME 24 Hours Brokers Quote, CU; LME
         // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR; issue 90 (4, 5): WPI, Yearly chosen in
-        // its report list, with each index's YoY change; COMDTY > Pivot Point, NCDEX): each shows the rows served.
+        // its report list, with each index's YoY change; COMDTY > Pivot Point, NCDEX; issue 94 (3, 4): Price on BSE and MCX-SX
+        // and EQ > Stock Trends on NSE, BSE and MCX-SX, each with the exchange's index portfolio picked): each shows the rows
+        // served (of the index's members).
         [Theory]
         [InlineData("m_MenuItemWPIReportToolStrip", null, null, null, "YrAgo", "151.6,186.1,196.6,151.7,156.7,141.6,137.9")]
         [InlineData("dailyPriceTrendsToolStripMenuItem", "m_TPComboBoxExchange", "BSE", "m_BtnApply_Click", "n5DayChange", "3.1,2.4,1.5,0.6,-0.3,-1.2,-2.1,-3")]
@@ -323,9 +325,18 @@ namespace Tests.BriroDor
         [InlineData("m_MenuItemForexPivotPointToolStrip", "m_TPComboBoxExchange", "NSE-CUR", "m_BtnApply_Click", "R1", "56.2984,107.5742,92.0779,84.8889")]
         [InlineData("m_MenuItemWPIReportToolStrip", "m_TPReportTypeCombo", "Wholesale Price Index (WPI) - Yearly", null, "OneYrBeforePerChg", "2.18,3.97,5.13,-1.84,-2.85,1.34,0.65")]
         [InlineData("m_MenuItemCommodityPivotPointToolStrip", "m_TPComboBoxExchange", "NCDEX", "m_BtnApply_Click", "R1", "13978.40,24361.20,5374.21,4557.12")]
-        public void ReportShowsTheRowsServedForItsChoice(string f_strMenuItem, string f_strCombo, string f_strChoice, string f_strApply, string f_strColumn, string f_strRows)
+        [InlineData("dailyPriceTrendsToolStripMenuItem", "m_TPComboBoxExchange", "BSE", "m_BtnApply_Click", "sSymbol", "RELIANCE", "#SENSEX.B")]
+        [InlineData("dailyPriceTrendsToolStripMenuItem", "m_TPComboBoxExchange", "MCX-SX", "m_BtnApply_Click", "sSymbol", "RELIANCE,TCS,INFY", "#SX40.SX")]
+        [InlineData("m_ToolStripMenuItemStockTrend", "m_TPExchangeComboBox", "NSE", "m_BtnApply_Click", "sSymbol", "RELIANCE", "#NIFTY 50.N")]
+        [InlineData("m_ToolStripMenuItemStockTrend", "m_TPExchangeComboBox", "BSE", "m_BtnApply_Click", "sSymbol", "RELIANCE", "#SENSEX.B")]
+        [InlineData("m_ToolStripMenuItemStockTrend", "m_TPExchangeComboBox", "MCX-SX", "m_BtnApply_Click", "sSymbol", "RELIANCE,TCS,INFY", "#SX40.SX")]
+        public void ReportShowsTheRowsServedForItsChoice(string f_strMenuItem, string f_strCombo, string f_strChoice, string f_strApply, string f_strColumn, string f_strRows, string f_strPortfolio = null)
         {
+            // an index portfolio's members: the masters that FULL's log-on downloads (the MCX-SX indices, the index links and
+            // the equity scrips), loaded as after it
             using (new MessageBoxCatcher())
+            using (f_strPortfolio == null ? null : new FeedExchangesTests.ServedMasters("GarnoTecFTCodeLinkMaster", "BSEEQScripMaster", "NSEIndexFTCodeLinkMaster",
+                "MCXSXIndexMaster", "MCXSXIndexFTCodeLinkMaster", "MCXSXEQScripMaster"))
             {
                 ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);
                 for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
@@ -333,6 +344,8 @@ namespace Tests.BriroDor
                     objMenu.Enabled = true;
                     objMenu.Visible = true;
                 }
+                if (f_strPortfolio != null)
+                    FormFields.Call(m_objMain.App, "InitializeOtherMastersInfo");
                 List<Form> lstBefore = m_objMain.App.MdiChildren.ToList();
                 objItem.PerformClick();
                 Application.DoEvents();
@@ -348,6 +361,8 @@ namespace Tests.BriroDor
                     }
                     if (f_strCombo != null)
                         FormFields.Get<ComboBox>(objWindow, f_strCombo).SelectedItem = f_strChoice;
+                    if (f_strPortfolio != null)
+                        FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxPortfolio").SelectedItem = f_strPortfolio;
                     if (f_strApply != null)
                         FormFields.Call(objWindow, f_strApply, null, EventArgs.Empty);
                     dtUntil = DateTime.Now.AddSeconds(20);
