@@ -552,6 +552,9 @@ namespace BriroDor
             m_ToolStripTimeWatch.Visible = false;
             m_ToolStripNewsTickerTools.Visible = false;
             m_MenuItemTicker.Checked = false;
+            // Unticked, as the bar's own menu does (79.cs): its keys are forgotten (nothing is sent while the log-off
+            // is under way), so that the next log-on's ArrangeToolBars ticks it again and subscribes its indices anew.
+            m_MenuItemIndexWatch.Checked = false;
             m_ToolStripMenuItemNewsTicker.Checked = false;
             m_MenuItemFile.Enabled = true;
             m_MenuItemTools.Enabled = true;

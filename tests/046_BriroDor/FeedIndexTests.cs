@@ -75,5 +75,32 @@ namespace Tests.BriroDor
                 FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonMCXSXIndexValue") == "15510.50 (-89.50)", 20000);
             }
         }
+
+        // File > LogOff (Yes), then File > Login again as full: the bar asks the feed for its indices as at the first
+        // log-on, so that a NIFTY 50 line appended in the second session moves it.
+        [Fact]
+        public void IndexBarIsLiveAgainAfterALogOffAndANewLogOn()
+        {
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+                using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+                using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+                {
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonNSEIndexValue") == "24350.75 (+70.75)", 20000);
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemLogOff");
+                    Assert.Equal(0, objTerminal.LoginStatus);
+                    objTerminal.TermsAccepted = false;
+                    FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                    File.AppendAllText(objTerminal.TouchlinesFile, "NSEINDEX|FTCode=3556|IndexName=NIFTY 50|CurrentIndexValue=2420010|CloseIndexValue=2420010|PreviousClosingIndex=2428000\n");
+                    FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonNSEIndexValue") == "24200.10 (-79.90)", 20000);
+                }
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("", "full");
+            }
+        }
     }
 }

@@ -77,8 +77,9 @@ namespace Tests.BriroDor
                 WaitFor(() => Accepts(nPort), 20000);
 
                 m_lstWritten = StartTests.PutStartFolder();
-                string strConfig = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Configuration>\n  <LBS>127.0.0.1:" + nPort + ":0</LBS>\n" +
-                    "  <Local-Addr>0:0:0</Local-Addr>\n  <Remote-Addr>127.0.0.1:" + nPort + ":0</Remote-Addr>\n</Configuration>\n";
+                // the shipped settings on this server's port: all their fields, as the program, which deletes a file that lacks
+                // one once it has read it, reads them again at the next log-on
+                string strConfig = File.ReadAllText(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/start/ClientConfiguration.xml"))).Replace(":7000:", ":" + nPort + ":");
                 foreach (string strTarget in new[] { Path.Combine(Application.StartupPath, "ClientConfiguration.xml"), Application.StartupPath + "\\ClientConfiguration.xml" })
                 {
                     File.WriteAllText(strTarget, strConfig);
