@@ -1763,9 +1763,11 @@ namespace BriroDor
     {
         public const int CTRLBCAST_GBOT_FAO_INDICES = 1;
         public const int CTRLBCAST_NCDEX_FAO_INDICES = 2;
-        public const int CTRLBCAST_MCX_FAO_INDICES = 3;
+        // the deletes of 240.cs, sent to the segments of Enum_TranCode's adds (239.cs): codes other than those adds', which
+        // the feed would read as a second add
+        public const int CTRLBCAST_MCX_FAO_INDICES = 6;
         public const int CTRLBCAST_BFX_FAO_INDICES = 4;
-        public const int CTRLBCAST_BSE_EQ_INDICES = 5;
+        public const int CTRLBCAST_BSE_EQ_INDICES = 7;
     }
 
     /// <summary>

@@ -220,8 +220,8 @@ namespace FeedServer
                 m_bDetails = true
             },
             // CMDITerminalApp.239.cs ProcessBSEIndicesBCastRequest (the index watch tool bar's SENSEX): BSE indices, segment 3,
-            // instrument 1, code 5 (046's Enum_TranCode.REQUEST_INDICES_BSE_BCAST; 240.cs's delete sends the same code,
-            // CControlBCastMessageTypes.CTRLBCAST_BSE_EQ_INDICES, so it is taken as an add), an index by its FTCode (the BSE
+            // instrument 1, add code 5 (046's Enum_TranCode.REQUEST_INDICES_BSE_BCAST), delete code 7 (240.cs,
+            // CControlBCastMessageTypes.CTRLBCAST_BSE_EQ_INDICES), an index by its FTCode (the BSE
             // index master's, SENSEX 1). The answer: code 3 (ConvertBroadcastMessage's BSE index case, Joins.cs),
             // tagInfoFeedBSEEQIndicesInfo (053), values in paise.
             new CFeedExchange
@@ -229,7 +229,7 @@ namespace FeedServer
                 m_strName = "BSEINDEX", m_strKeyName = "BSEINDEX",
                 m_nRequestSegmentId = 3, m_nRequestInstrumentType = 1,
                 m_objRequestType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQIndicesCntrlBCastReqMsg), m_strRecordsField = "BSEEQIndicesProfileReq",
-                m_nAddCodes = new int[] { 5 }, m_nDeleteCodes = new int[0],
+                m_nAddCodes = new int[] { 5 }, m_nDeleteCodes = new int[] { 7 },
                 m_objTouchlineType = typeof(TickerPlant_BSE.tagInfoFeedBSEEQIndicesInfo),
                 m_nSegmentId = 3, m_nInstrumentType = 1, m_nMsgCode = 3,
                 m_strKeepOrder = new string[0],
@@ -251,7 +251,8 @@ namespace FeedServer
                 m_strKeepOrder = new string[0]
             },
             // CMDITerminalApp.239.cs ProcessMCXFAOIndexBCastRequest (the tool bar's MCXCOMDEX): MCX indices, segment 2,
-            // instrument 1 (Enum_MCXInstrumentTypes.IT_IDXFUT), code 3 (046's Enum_TranCode.REQUEST_INDICES_MCXFAO_BCAST), an
+            // instrument 1 (Enum_MCXInstrumentTypes.IT_IDXFUT), add code 3 (046's Enum_TranCode.REQUEST_INDICES_MCXFAO_BCAST),
+            // delete code 6 (240.cs, CControlBCastMessageTypes.CTRLBCAST_MCX_FAO_INDICES), an
             // index by its FTCode (the MCX index master's, MCXCOMDEX 4944). The answer: the feed's INFOFEED_MCX_INDEX_MSG_CODE
             // (040), tagInfoFeedMCXIndex, values in paise.
             new CFeedExchange
@@ -259,7 +260,7 @@ namespace FeedServer
                 m_strName = "MCXINDEX", m_strKeyName = "MCXINDEX",
                 m_nRequestSegmentId = 2, m_nRequestInstrumentType = 1,
                 m_objRequestType = typeof(TickerPlant_MCX.tagInfoFeedMCXFAOIndicesCntrlBCastReqMsg), m_strRecordsField = "MCXFAOIndicesProfileReq",
-                m_nAddCodes = new int[] { 3 }, m_nDeleteCodes = new int[0],
+                m_nAddCodes = new int[] { 3 }, m_nDeleteCodes = new int[] { 6 },
                 m_objTouchlineType = typeof(TickerPlant_MCX.tagInfoFeedMCXIndex),
                 m_nSegmentId = 2, m_nInstrumentType = 1, m_nMsgCode = TickerPlant_MCX.CMCXConstants.INFOFEED_MCX_INDEX_MSG_CODE,
                 m_strKeepOrder = new string[0]
@@ -274,6 +275,18 @@ namespace FeedServer
                 m_nRequestSegmentId = 34, m_nRequestInstrumentType = 3,
                 m_objRequestType = typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEEQIndicesCntrlBCastReqMsg), m_strRecordsField = "MCXSEEQIndicesProfileReq",
                 m_nAddCodes = new int[] { 1 }, m_nDeleteCodes = new int[0],
+                m_objTouchlineType = typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex),
+                m_nSegmentId = 34, m_nInstrumentType = 3, m_nMsgCode = 2,
+                m_strKeepOrder = new string[0]
+            },
+            // Its delete (242.cs ProcessMCXSEEQIndicesDeleteBCastRequest): segment 34, instrument 2 (046's
+            // INFOFEEDCLIENT_TPBCASTINSTRUMENT_INDICES), code 7 (TPBCST_IF_MCXSX_INDICES_BCAST_CONTROL_MSG), the same records.
+            new CFeedExchange
+            {
+                m_strName = "MCXSXINDEX", m_strKeyName = "MCXSXINDEX",
+                m_nRequestSegmentId = 34, m_nRequestInstrumentType = 2,
+                m_objRequestType = typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEEQIndicesCntrlBCastReqMsg), m_strRecordsField = "MCXSEEQIndicesProfileReq",
+                m_nAddCodes = new int[0], m_nDeleteCodes = new int[] { 7 },
                 m_objTouchlineType = typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex),
                 m_nSegmentId = 34, m_nInstrumentType = 3, m_nMsgCode = 2,
                 m_strKeepOrder = new string[0]

@@ -76,6 +76,28 @@ namespace Tests.BriroDor
             }
         }
 
+        // View > Index Watch unticked (full: the default bar, SX40 picked in its menu): each index is taken back from the
+        // feed, and none is asked for a second time.
+        [Fact]
+        public void HiddenIndexBarUnsubscribesItsIndices()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("MCXIndexMaster", "MCXSXIndexMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                string[] arrKeys = { "BSEINDEX|1", "MCXINDEX|4944", "NSEINDEX|3556", "MCXSXINDEX|12674" };
+                Func<string, int> objCount = s => { lock (objTerminal.ServerLog) return arrKeys.Count(k => objTerminal.ServerLog.Any(l => l.EndsWith(s + k))); };
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                FormFields.Call(objTerminal.App, "m_MenuItemMCXSX40_Click", null, null);
+                FeedTests.WaitFor(() => objCount(" subscribed ") == 4, 20000);
+                FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemIndexWatch").PerformClick();
+                FeedTests.WaitFor(() => objCount(" unsubscribed ") == 4, 20000);
+                lock (objTerminal.ServerLog)
+                    Assert.Equal(4, objTerminal.ServerLog.Count(l => arrKeys.Any(k => l.EndsWith(" subscribed " + k))));
+            }
+        }
+
         // File > LogOff (Yes), then File > Login again as full: the bar asks the feed for its indices as at the first
         // log-on, so that a NIFTY 50 line appended in the second session moves it.
         [Fact]

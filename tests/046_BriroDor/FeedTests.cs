@@ -31,8 +31,8 @@ namespace Tests.BriroDor
             // (the MCX index request, ProcessMCXFAOIndexBCastRequest), MCX-SX 34:3 and 2:3 (the MCX-SX index record and request),
             // the TPContents (Moneylife) and CMOTS news, 44:1 and 62:1 (199.cs), the ticker news 11:1, and 4:3, the pair that the
             // quick watch's BSE ISIN list checks (FillISIN, 339.cs), 13:1, the precious metals (the parity calculator's spot gold),
-            // and 3:4, the BSE announcements (230.cs)
-            "user|full|full123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,4:2:0:1,3:1:0:1,2:1:0:1,17:19:0:1,17:3:0:1,17:1:0:1,5:1:0:1,8:1:0:1,24:1:0:1,1:0:0:1,1:1:0:1,1:4:0:1,2:4:0:1,34:3:0:1,2:3:0:1,44:1:0:1,62:1:0:1,11:1:0:1,12:2:0:1,12:19:0:1,4:3:0:1,13:1:0:1,3:4:0:1\n";
+            // and 3:4, the BSE announcements (230.cs), 3:3 and 34:2, the pairs that the BSE and MCX-SX index deletes check (240.cs, 242.cs)
+            "user|full|full123|0|Logon Successful.|1|1|0|500|0|4:1:0:1,4:2:0:1,3:1:0:1,2:1:0:1,17:19:0:1,17:3:0:1,17:1:0:1,5:1:0:1,8:1:0:1,24:1:0:1,1:0:0:1,1:1:0:1,1:4:0:1,2:4:0:1,34:3:0:1,2:3:0:1,44:1:0:1,62:1:0:1,11:1:0:1,12:2:0:1,12:19:0:1,4:3:0:1,13:1:0:1,3:4:0:1,3:3:0:1,34:2:0:1\n";
 
         private const string INFY_KEY = "4|1|1594|EQ|N";
 

@@ -259,7 +259,9 @@ namespace Tests.BriroDor
                             .Concat(new[] { "LC_DT", "NC_DT", "REDEM_DT" }.Select(c => Convert.ToDateTime(objRow[c]).ToString("dd-MMM-yyyy")))));
                     // the example feed's NDS-OM touchline of the bond (price 101.42) prices the row and gives its yield
                     FeedTests.WaitFor(() => Convert.ToString(objRow["nYTM"]) != "", 20000);
-                    Assert.Equal("101.42 6.9079", Convert.ToDouble(objRow["nPrice"]).ToString("0.00") + " " + Convert.ToDouble(objRow["nYTM"]).ToString("0.0000"));
+                    Assert.Equal("101.42", Convert.ToDouble(objRow["nPrice"]).ToString("0.00"));
+                    // the yield to maturity runs from the settlement day, today's: 6.9079 on 16 Dec 2026, a little less a day later
+                    Assert.InRange(Convert.ToDouble(objRow["nYTM"]), 6.85, 6.95);
                 }
             }
             finally
@@ -295,7 +297,8 @@ namespace Tests.BriroDor
                     // with Auto Update, the example feed's touchline of the bond: its price and the yield worked from it
                     Label objYield = FormFields.Get<Label>(objView, "m_LabelCurrentYield");
                     FeedTests.WaitFor(() => objYield.Text != "", 20000);
-                    Assert.Equal("101.42 6.9079 7.0795", string.Join(" ", new[] { "m_TPTextBoxLTP", "m_TPtextBoxYTMValue", "m_LabelCurrentYield" }.Select(c => FormFields.Get<Control>(objView, c).Text)));
+                    Assert.Equal("101.42 7.0795", string.Join(" ", new[] { "m_TPTextBoxLTP", "m_LabelCurrentYield" }.Select(c => FormFields.Get<Control>(objView, c).Text)));
+                    Assert.InRange(Convert.ToDouble(FormFields.Get<Control>(objView, "m_TPtextBoxYTMValue").Text), 6.85, 6.95);
                 }
             }
             finally
