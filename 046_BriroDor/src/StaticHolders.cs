@@ -1489,7 +1489,9 @@ namespace BriroDor
     /// </summary>
     public static class CBroadCastingRights
     {
-        public const int BCAST_FUTURE = 1;
+        // the index futures' deletes (240.cs) check the privilege that MCX's index request checks (239.cs,
+        // USER_PRIVILEGES_COMM_DERIVATIVE_MCX): a user refused the request is not asked to take back what was never given
+        public const int BCAST_FUTURE = 4;
         public const int BCAST_NEWS_INDICES = 2;
         public const int BCAST_INDICES = 3;
     }

@@ -76,25 +76,29 @@ namespace Tests.BriroDor
             }
         }
 
-        // View > Index Watch unticked (full: the default bar, SX40 picked in its menu): each index is taken back from the
-        // feed, and none is asked for a second time.
-        [Fact]
-        public void HiddenIndexBarUnsubscribesItsIndices()
+        // View > Index Watch unticked: each index that the bar asked for is taken back from the feed, and none is asked for
+        // a second time (full: the default bar and SX40 picked in its menu; demo: NIFTY 50 alone, its MCXCOMDEX shown but
+        // not asked for, as demo lacks the MCX index request's privilege).
+        [Theory]
+        [InlineData("full", "full123", "BSEINDEX|1,MCXINDEX|4944,NSEINDEX|3556,MCXSXINDEX|12674")]
+        [InlineData("demo", "demo123", "NSEINDEX|3556")]
+        public void HiddenIndexBarUnsubscribesItsIndices(string f_strUserId, string f_strPassword, string f_strKeys)
         {
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
             using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("MCXIndexMaster", "MCXSXIndexMaster"))
             using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
             {
-                string[] arrKeys = { "BSEINDEX|1", "MCXINDEX|4944", "NSEINDEX|3556", "MCXSXINDEX|12674" };
+                string[] arrKeys = f_strKeys.Split(',');
                 Func<string, int> objCount = s => { lock (objTerminal.ServerLog) return arrKeys.Count(k => objTerminal.ServerLog.Any(l => l.EndsWith(s + k))); };
-                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
-                FormFields.Call(objTerminal.App, "m_MenuItemMCXSX40_Click", null, null);
-                FeedTests.WaitFor(() => objCount(" subscribed ") == 4, 20000);
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, f_strUserId, f_strPassword);
+                if (f_strKeys.Contains("MCXSXINDEX"))
+                    FormFields.Call(objTerminal.App, "m_MenuItemMCXSX40_Click", null, null);
+                FeedTests.WaitFor(() => objCount(" subscribed ") == arrKeys.Length, 20000);
                 FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemIndexWatch").PerformClick();
-                FeedTests.WaitFor(() => objCount(" unsubscribed ") == 4, 20000);
+                FeedTests.WaitFor(() => objCount(" unsubscribed ") == arrKeys.Length, 20000);
                 lock (objTerminal.ServerLog)
-                    Assert.Equal(4, objTerminal.ServerLog.Count(l => arrKeys.Any(k => l.EndsWith(" subscribed " + k))));
+                    Assert.Equal(arrKeys.Length, objTerminal.ServerLog.Count(l => l.Contains("INDEX|") && l.Contains(" subscribed ")));
             }
         }
 
