@@ -253,10 +253,12 @@ namespace Tests.BriroDor
                     DataGridView objGrid = FormFields.Get<DataGridView>(objBond, "m_dgvGridView");
                     Assert.Equal(1, objGrid.Rows.Count);
                     DataRowView objRow = (DataRowView)objGrid.Rows[0].DataBoundItem;
-                    // the shipped schedule's coupons around the settlement day (the bond's 14 Feb and 14 Aug)
-                    Assert.Equal("CCIL 07.18 GS 2033 IN0020230085 7.18 30/360 14-Aug-2026 14-Feb-2027 14-Aug-2033",
+                    // the shipped schedule's coupons around the settlement day, about today (the bond's 14 Feb and 14 Aug)
+                    Assert.Equal("CCIL 07.18 GS 2033 IN0020230085 7.18 30/360 14-Aug-2033",
                         string.Join(" ", new[] { "sExchange", "BOND_DESC", "sISIN", "CpnRate", "DAY_CONV" }.Select(c => Convert.ToString(objRow[c]))
-                            .Concat(new[] { "LC_DT", "NC_DT", "REDEM_DT" }.Select(c => Convert.ToDateTime(objRow[c]).ToString("dd-MMM-yyyy")))));
+                            .Concat(new[] { Convert.ToDateTime(objRow["REDEM_DT"]).ToString("dd-MMM-yyyy") })));
+                    DateTime dtLast = Convert.ToDateTime(objRow["LC_DT"]), dtNext = Convert.ToDateTime(objRow["NC_DT"]);
+                    Assert.True(dtLast <= DateTime.Today.AddDays(7) && DateTime.Today.AddDays(-7) < dtNext && dtLast.Day == 14 && dtLast.AddMonths(6) == dtNext, dtLast + " " + dtNext);
                     // the example feed's NDS-OM touchline of the bond (price 101.42) prices the row and gives its yield
                     FeedTests.WaitFor(() => Convert.ToString(objRow["nYTM"]) != "", 20000);
                     Assert.Equal("101.42", Convert.ToDouble(objRow["nPrice"]).ToString("0.00"));
