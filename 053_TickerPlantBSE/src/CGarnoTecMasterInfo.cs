@@ -34,9 +34,9 @@ namespace TickerPlant_BSE
 	public class CGarnoTecMasterInfo
 	{
 		// The index toolbar's default BSE index (the main program, 046, subscribes it when no index is chosen), keyed
-		// as this master keys its rows: BSE indices' instrument type (InstrumentType.INDEX, 1). No file gives the
-		// SENSEX's FT code: 1 is chosen (the master's codes are looked up by it, and 0 is refused).
-		public enum FTCODE { ACTIVE_BSE_INDICES_FT_CODE = 1 }
+		// as this master keys its rows: BSE indices' instrument type (InstrumentType.INDEX, 1) and the SENSEX's FT code,
+		// 658, the BSE index code that the tool bar's delete (046 CMDITerminalApp.112.cs) and 031 CUIFunctions name.
+		public enum FTCODE { ACTIVE_BSE_INDICES_FT_CODE = 658 }
 		public enum SUBCATEGORY { ACTIVE_BSE_INDICES_SUBCATEGORY_CODE = (int)InstrumentType.INDEX }
 		#region Data Members
 

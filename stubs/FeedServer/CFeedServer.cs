@@ -222,7 +222,7 @@ namespace FeedServer
             // CMDITerminalApp.239.cs ProcessBSEIndicesBCastRequest (the index watch tool bar's SENSEX): BSE indices, segment 3,
             // instrument 1, add code 5 (046's Enum_TranCode.REQUEST_INDICES_BSE_BCAST), delete code 7 (240.cs,
             // CControlBCastMessageTypes.CTRLBCAST_BSE_EQ_INDICES), an index by its FTCode (the BSE
-            // index master's, SENSEX 1). The answer: code 3 (ConvertBroadcastMessage's BSE index case, Joins.cs),
+            // index master's, SENSEX 658). The answer: code 3 (ConvertBroadcastMessage's BSE index case, Joins.cs),
             // tagInfoFeedBSEEQIndicesInfo (053), values in paise.
             new CFeedExchange
             {

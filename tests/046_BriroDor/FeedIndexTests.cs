@@ -80,7 +80,7 @@ namespace Tests.BriroDor
         // a second time (full: the default bar and SX40 picked in its menu; demo: NIFTY 50 alone, its MCXCOMDEX shown but
         // not asked for, as demo lacks the MCX index request's privilege).
         [Theory]
-        [InlineData("full", "full123", "BSEINDEX|1,MCXINDEX|4944,NSEINDEX|3556,MCXSXINDEX|12674")]
+        [InlineData("full", "full123", "BSEINDEX|658,MCXINDEX|4944,NSEINDEX|3556,MCXSXINDEX|12674")]
         [InlineData("demo", "demo123", "NSEINDEX|3556")]
         public void HiddenIndexBarUnsubscribesItsIndices(string f_strUserId, string f_strPassword, string f_strKeys)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using TickerPlant_UI;
@@ -40,8 +41,9 @@ namespace Tests.BriroDor
             }
         }
 
-        // The index watch tool bar's SENSEX, picked in its menu, shows the feed's BSE index (the example line), then the next,
-        // each taken as a BSE index by the message check (the application log names no invalid BSE code).
+        // The index watch tool bar's SENSEX (a new user's list holds it) shows the feed's BSE index (the example line), then the
+        // next, each taken as a BSE index by the message check (the application log names no invalid BSE code); unticked in the
+        // bar's menu, it is taken back from the feed (its delete rebuilds the request's key) with no failure logged.
         [Fact]
         public void IndexWatchToolBarsSensexShowsTheFeedsBSEIndex()
         {
@@ -53,13 +55,18 @@ namespace Tests.BriroDor
                     .GetValue(new TickerPlant_Common.CErrorLog()) + DateTime.Now.ToString("dd-MM-yy") + "-AppErrorLog.log";
                 long nLogAt = System.IO.File.Exists(strLog) ? new System.IO.FileInfo(strLog).Length : 0;
                 FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
-                FormFields.Call(objTerminal.App, "m_MenuItemSENSEX_Click", null, null);
                 Func<string> objShown = () => FormFields.Get<ToolStripButton>(objTerminal.App, "m_ButtonGarnoTecValue").Text;
                 FeedTests.WaitFor(() => objShown() == "81250.50 (+250.50)", 20000);
-                System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "BSEINDEX|IndicesInfoReply.FTCode=1|IndicesInfoReply.IndexCode=1|IndicesInfoReply.IndexName=SENSEX|" +
+                System.IO.File.AppendAllText(objTerminal.TouchlinesFile, "BSEINDEX|IndicesInfoReply.FTCode=658|IndicesInfoReply.IndexCode=1|IndicesInfoReply.IndexName=SENSEX|" +
                     "IndicesInfoReply.IndexValue=8090025|IndicesInfoReply.CloseIndexValue=8090025|IndicesInfoReply.PreviousCloseIndexValue=8100000\n");
                 FeedTests.WaitFor(() => objShown() == "80900.25 (-99.75)", 20000);
                 Assert.DoesNotContain("Invalid Message Code (BSE)  : 3", System.IO.File.Exists(strLog) ? System.IO.File.ReadAllText(strLog).Substring((int)nLogAt) : "");
+                string strLogs = System.IO.Path.GetDirectoryName(strLog), strToday = DateTime.Now.ToString("dd-MM-yy") + "-*ErrorLog.log";
+                Dictionary<string, long> objLogsAt = System.IO.Directory.GetFiles(strLogs, strToday).ToDictionary(f => f, f => new System.IO.FileInfo(f).Length);
+                FormFields.Call(objTerminal.App, "m_MenuItemSENSEX_Click", null, null);
+                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.EndsWith(" unsubscribed BSEINDEX|658")); }, 20000);
+                Assert.DoesNotContain("failed", string.Concat(System.IO.Directory.GetFiles(strLogs, strToday)
+                    .Select(f => System.IO.File.ReadAllText(f).Substring(objLogsAt.ContainsKey(f) ? (int)objLogsAt[f] : 0))), StringComparison.OrdinalIgnoreCase);
             }
         }
 
