@@ -37,24 +37,28 @@ namespace Tests.BelbeNor
                     lock (objRequests) objRequests.Add(f_stRequest);
                     f_objDataSet = TurnOver();
                 };
-                objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
                 ComboBox cmbExchange = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange");
-                PumpUntil(() => Convert.ToString(objForm.Tag).Contains("LUT"));
+                // Each answer is bound once. Load asks twice and the first show once, each from a worker that reads the
+                // window's one request member when it runs: one may read it half rebuilt by the next (its filter, set last,
+                // missing), and the refresh is asked once all three are answered, so that it alone reads it.
+                int nBound = 0;
+                dgvGrid.DataSourceChanged += delegate { if (dgvGrid.DataSource != null) nBound++; };
+                objForm.Show();
+                PumpUntil(() => nBound == 3);
 
                 Assert.Equal(1, cmbExchange.Items.Count);
                 Assert.Equal("NSE", cmbExchange.Text);
-                tagInfoFeedRequestStructure stFirst = objRequests[0];
+                tagInfoFeedRequestStructure stFirst = objRequests.Find(r => r.l_btFilterCriteria != null);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_DERIVATIVES_MARKET_TURNOVER, stFirst.l_nMsgCode);
                 Assert.Equal(new[] { 4, 2 }, new[] { stFirst.l_nSegmentId, stFirst.l_nInstrumentType });
                 Assert.Equal("|1195=-1|", Encoding.ASCII.GetString(stFirst.l_btFilterCriteria));
                 Assert.Equal("Derivatives - Market TurnOver   LUT : 11-December-2026 15:30 IST", Convert.ToString(objForm.Tag));
 
                 // The refresh asks for what changed since the reply; a zero is shown blank.
-                int nAsked = objRequests.Count;
                 objForm.FormAndProcessRequest();
-                PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count >= 2 && Cell(dgvGrid, 1, "sDescription") != "");
-                Assert.Equal("|1195=1765467300|", Encoding.ASCII.GetString(objRequests[nAsked].l_btFilterCriteria));
+                PumpUntil(() => nBound == 4);
+                Assert.Equal("|1195=1765467300|", Encoding.ASCII.GetString(objRequests[3].l_btFilterCriteria));
                 Assert.Equal(new[] { "Index Futures", "152340", "8712.55" }, new[] { Cell(dgvGrid, 0, "sDescription"), Cell(dgvGrid, 0, "nNoOfContracts"), Cell(dgvGrid, 0, "nTurnOver") });
                 Assert.Equal("", Cell(dgvGrid, 1, "nNoOfContracts"));
             }

@@ -40,7 +40,9 @@ namespace Tests.BriroDor
                     FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExchange").SelectedItem = f_strExchange;
                     Func<string> objShown = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>()
                         .Select(r => string.Join(" ", f_strColumns.Split(',').Select(c => objGrid.Columns.Contains(c) ? Convert.ToString(r.Cells[c].Value) : "-"))));
-                    FeedTests.WaitFor(() => objShown() == f_strShown, 20000);
+                    // The report shows the feed line's counts too: the line is known shown once the title's time is the feed's;
+                    // only then is the next appended (the feed's answer to the subscription could else reach the window after it).
+                    FeedTests.WaitFor(() => objShown() == f_strShown && !Convert.ToString(objWindow.Tag).Contains("LUT : 11-December-2026 15:30"), 20000);
                     System.IO.File.AppendAllText(objTerminal.TouchlinesFile, f_strLine + "\n");
                     FeedTests.WaitFor(() => objShown() == f_strThen, 20000);
                     objWindow.Close();
