@@ -539,8 +539,8 @@ namespace TickerPlant_INTL_FOREX
         }
 
         /// <summary>
-        /// Deduplicates on FT code plus exchange symbol; for a repeated key the first record kept
-        /// wins and later ones are dropped until the next write.
+        /// Deduplicates on FT code plus exchange symbol; for a repeated key the latest record
+        /// replaces the one kept earlier until the next write.
         /// </summary>
         public short AddInChangeRecordsHash(CLINKLIST f_objIntlFOREXFwdScripMasterList)
         {
@@ -578,6 +578,10 @@ namespace TickerPlant_INTL_FOREX
                             m_objUpdatedKeyHashTable.Add(l_strKey, l_objTickerPlantIntlFOREXScripInfo);
                         }
                     }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[l_strKey] = l_objTickerPlantIntlFOREXScripInfo;
+                    }
                 }
             }
             return 0;
@@ -601,8 +605,8 @@ namespace TickerPlant_INTL_FOREX
                     l_objTickerPlantIntlFOREXScripInfo = (CTickerPlantIntlFOREXScripInfo)myEnumeratorForUpdatedKeysHashTable.Value;
 
                     string l_strIntlFOREXFwdScripKey = "";
-                    if (-1 == CreateKey(l_objTickerPlantIntlFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
-                                        l_objTickerPlantIntlFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                    if (-1 == CreateKey((int)Segment.INTL_FOREX,
+                                        (int)InstrumentType.FUTCUR,
                                         l_objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode,
                                         ref l_strIntlFOREXFwdScripKey))
                     {
