@@ -383,6 +383,7 @@ namespace TickerPlant_INTL_FOREX
 		public short LoadIntlFOREXScripMasterFileInfo(CLINKLIST f_objIntlFOREXSpotScripMasterList, 
 			TransferType f_enumTransferType)
 		{
+			bool bMinTimeSet = false;
 			CTickerPlantIntlFOREXScripInfo objTickerPlantIntlFOREXScripInfo = null;
 			int nNoOfNodes = f_objIntlFOREXSpotScripMasterList.GetNoOfNodes();
 			for(int nCounter=0; nCounter<nNoOfNodes; nCounter++)
@@ -396,19 +397,20 @@ namespace TickerPlant_INTL_FOREX
 					objTickerPlantIntlFOREXScripInfo = (CTickerPlantIntlFOREXScripInfo) f_objIntlFOREXSpotScripMasterList.GetNextNode();
 				}
 				
-				// The description tables are filled for every record, before the null check and
-				// whether or not the record is processed in real time.
-				AddorUpdateInSymbolDescriptionTable(objTickerPlantIntlFOREXScripInfo);
+				// The description tables are filled for every non-null record, whether or not
+				// the record is processed in real time.
 				if(null != objTickerPlantIntlFOREXScripInfo)
 				{
+					AddorUpdateInSymbolDescriptionTable(objTickerPlantIntlFOREXScripInfo);
 					// Records whose real-time process flag is zero are left out of the catalogue,
 					// the symbol table and the time range.
 					if(objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nRealTimeProcessFlag != 0)
 					{
 						//Find the minimum lastupdate time in the coming file
-						if(nCounter==0)
+						if(!bMinTimeSet)
 						{
 							m_nMinTime =objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nLastUpdateTime;
+							bMinTimeSet = true;
 						}
 					
 						// A complete transfer numbers records by their position in the list,
@@ -458,9 +460,9 @@ namespace TickerPlant_INTL_FOREX
 					objTickerPlantIntlFOREXScripInfo = (CTickerPlantIntlFOREXScripInfo) f_objIntlFOREXSpotScripMasterList.GetNextNode();
 				}
 				
-				AddorUpdateInSymbolDescriptionTable(objTickerPlantIntlFOREXScripInfo);
 				if(null != objTickerPlantIntlFOREXScripInfo)
 				{
+					AddorUpdateInSymbolDescriptionTable(objTickerPlantIntlFOREXScripInfo);
 					//Find the minimum lastupdate time in the coming file
 					if(nCounter==0)
 					{
@@ -726,7 +728,7 @@ namespace TickerPlant_INTL_FOREX
 			}
 
 			//do pre process for left , right description & symbol
-			if((strDescription != "") && (strDescription != "0"))
+			if((strDescription != "") && (strDescription != "0") && (strDescription.IndexOf(" Vs ") >= 0))
 			{
 				// The description must contain " Vs "; the text before it is the left description
 				// and the text after it the right one, for example "Euro Vs US Dollar" gives
