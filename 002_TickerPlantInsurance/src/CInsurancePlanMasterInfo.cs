@@ -95,6 +95,10 @@ namespace TickerPlant_Insurance
                 m_objDataReader.Dispose(); 
 
              }
+            else
+            {
+                return (-1);
+            }
             return (0);
         }
       /*<summary>
