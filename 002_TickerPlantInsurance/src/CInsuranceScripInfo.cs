@@ -35,7 +35,8 @@ namespace TickerPlant_Insurance
             {
                 while (m_objDataReader.Read())
                 {
-                    nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -53,7 +54,8 @@ namespace TickerPlant_Insurance
             {
                 while (m_objDataReader.Read())
                 {
-                    nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -101,12 +103,16 @@ namespace TickerPlant_Insurance
             }
 
             objReadInsuranceScripMasterFileData = new FileStream(strInsuranceMasterFilePath, FileMode.Open, FileAccess.Read);
+            try
+            {
             byte[] btData = new byte[Marshal.SizeOf(typeof(tagInfofeedInsuranceScripInfo))];
 
             while (objReadInsuranceScripMasterFileData.Read(btData, 0, btData.Length) > 0)
             {
                 objInfofeedInsuranceScripInfo = new tagInfofeedInsuranceScripInfo();
                 IntPtr ptrData = Marshal.AllocCoTaskMem(Marshal.SizeOf(objInfofeedInsuranceScripInfo));
+                try
+                {
                 Marshal.Copy(btData, 0, ptrData, Marshal.SizeOf(objInfofeedInsuranceScripInfo));
                 objObject = Marshal.PtrToStructure(ptrData, objInfofeedInsuranceScripInfo.GetType());
                 objInfofeedInsuranceScripInfo = (tagInfofeedInsuranceScripInfo)(objObject);
@@ -140,9 +146,17 @@ namespace TickerPlant_Insurance
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
                 }
-                Marshal.FreeCoTaskMem(ptrData);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptrData);
+                }
             }
-            objReadInsuranceScripMasterFileData.Close();
+            }
+            finally
+            {
+                objReadInsuranceScripMasterFileData.Close();
+            }
             return 0;
         }
 
