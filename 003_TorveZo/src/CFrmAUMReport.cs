@@ -145,7 +145,7 @@ namespace TorveZo
             }
             catch (Exception ex)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CFrmAUMReport_Load()", ex.Message, (short)Convert.ToInt16(Severity.Exception));
             }
         }
 
@@ -210,6 +210,8 @@ namespace TorveZo
             }
             catch (Exception exp)
             {
+                CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", exp.Message, (short)Convert.ToInt16(Severity.Exception));
+                m_objRefreshTimer.Start();
             }
         }
         #endregion
@@ -263,6 +265,8 @@ namespace TorveZo
             }
             catch (Exception exp)
             {
+                CErrorLog.WriteLog(m_strFormName, "m_objRefreshTimer_Tick()", exp.Message, (short)Convert.ToInt16(Severity.Exception));
+                m_objRefreshTimer.Start();
             }
         }
 
@@ -606,9 +610,9 @@ namespace TorveZo
         {
             this.Refresh();
 
-            // The print header is the window tag plus the selected period. This needs a combo
-            // selection to exist.
-            string f_PrintFirstString = this.Tag.ToString() + " >> " + m_TPComboBoxMonthYear.SelectedItem.ToString();
+            // The print header is the window tag plus the selected period. The period is blank
+            // when nothing is selected.
+            string f_PrintFirstString = this.Tag.ToString() + " >> " + Convert.ToString(m_TPComboBoxMonthYear.SelectedItem);
             SetPrinterParameters(m_dgvGridView, this.Tag.ToString(), f_PrintFirstString, m_RichTextBoxFootNotes.Text);
             PrintPreview();
         }
@@ -620,7 +624,7 @@ namespace TorveZo
         /// <param name="e"></param>
         private void m_ToolStripMenuItemPint_Click(object sender, EventArgs e)
         {
-            string f_PrintFirstString = this.Tag.ToString() + " >> " + m_TPComboBoxMonthYear.SelectedItem.ToString();
+            string f_PrintFirstString = this.Tag.ToString() + " >> " + Convert.ToString(m_TPComboBoxMonthYear.SelectedItem);
             SetPrinterParameters(m_dgvGridView, this.Tag.ToString(), f_PrintFirstString, m_RichTextBoxFootNotes.Text);
             Print();
         }
@@ -731,7 +735,7 @@ namespace TorveZo
                 {
                     int nMutualFunID = 0;
                     m_stRequestStructure = new tagInfoFeedRequestStructure();
-                    m_strMutualFundName = m_objDataSet.Tables[0].Rows[e.RowIndex]["sMutualFundName"].ToString();
+                    m_strMutualFundName = ((DataRowView)m_dgvGridView.Rows[e.RowIndex].DataBoundItem)["sMutualFundName"].ToString();
                     // The grand total row has no fund id, so a double-click on it opens no detail
                     // view.
                     if (m_strMutualFundName == "GrandTotal")
@@ -773,7 +777,7 @@ namespace TorveZo
             }
             catch (Exception exp)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellDoubleClick()", exp.Message, (short)Convert.ToInt16(Severity.Exception));
             }
         }
 
@@ -1416,7 +1420,9 @@ namespace TorveZo
             }
             catch (Exception exp)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", exp.Message, (short)Convert.ToInt16(Severity.Exception));
+                m_PanelFront.Visible = false;
+                m_objRefreshTimer.Start();
             }
         }
         #endregion
