@@ -158,12 +158,12 @@ namespace TorveZo
         }
 
         /// <summary>
-        /// Runs on every repaint. It assumes at least three columns, because indexes 1 and 2 are
-        /// used while the guard only checks for one column.
+        /// Runs on every repaint. It tints only when there are at least three columns, because
+        /// indexes 1 and 2 are used.
         /// </summary>
         private void m_dgvGridView_Paint(object sender, PaintEventArgs e)
         {
-            if (m_dgvGridView.Rows.Count > 0 && m_dgvGridView.Columns.Count > 0)
+            if (m_dgvGridView.Rows.Count > 0 && m_dgvGridView.Columns.Count > 2)
             {
                 m_dgvGridView[0, 0].Style.BackColor = Color.PeachPuff;
                 m_dgvGridView[1, 0].Style.BackColor = Color.PeachPuff;
@@ -228,6 +228,7 @@ namespace TorveZo
             this.m_dgvGridView.Size = new System.Drawing.Size(854, 284);
             this.m_dgvGridView.TabIndex = 25;
             this.m_dgvGridView.Paint += m_dgvGridView_Paint;
+            this.m_dgvGridView.ContextMenuStrip = this.m_ContextMenuStrip;
 
             //
             // m_ContextMenuStrip
@@ -471,8 +472,8 @@ namespace TorveZo
                     m_dgvGridView.DataSource = null;
                     m_dgvGridView.DataSource = m_objAUMReportDetails.Tables[0];
                     // These names must match the columns of Tables[0]. A missing one gives a null
-                    // column here, and the exception is swallowed below, which leaves the loading
-                    // panel visible.
+                    // column here, and the exception is reported below, while the loading panel
+                    // stays visible.
                     m_dgvGridView.Columns["nMutualFundId"].Visible = false;
                     m_dgvGridView.Columns["sMutualFundName"].Visible = false;
                     m_dgvGridView.Columns["sSchemeType"].Visible = false;
@@ -495,8 +496,9 @@ namespace TorveZo
                     m_PanelFront.Visible = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }
