@@ -890,6 +890,7 @@ namespace TorveZo
             m_objMFScreenerConfig.m_strLatestNAVFrom = "";
             m_objMFScreenerConfig.m_strLatestNAVTo = "";
             m_objMFScreenerConfig.m_strAUMFrom = "";
+            m_objMFScreenerConfig.m_strAUMTo = "";
             m_objMFScreenerConfig.m_str1DRFrom = "";
             m_objMFScreenerConfig.m_str1DRTo = "";
             m_objMFScreenerConfig.m_str3DRFrom = "";
