@@ -152,15 +152,16 @@ namespace TorveZo
             }
             // Row count rules: blank, "0", "00", "000" or anything above 100 is replaced by 15.
             // The text box allows at most 3 characters, so Convert.ToInt16 cannot overflow.
-            // Non-digit text would make Convert.ToInt16 throw.
+            // Non-digit text is also replaced by 15.
             string l_strRecords = m_TPTextBoxNoOfRecords.Text;
+            short l_nRecords;
             if (l_strRecords != "")
             {
                 if (l_strRecords == "0" || l_strRecords == "00" || l_strRecords == "000")
                 {
                     m_TPTextBoxNoOfRecords.Text = 15.ToString();
                 }
-                else if (Convert.ToInt16(l_strRecords) > 100)
+                else if (!short.TryParse(l_strRecords, out l_nRecords) || l_nRecords > 100)
                 {
                     m_TPTextBoxNoOfRecords.Text = 15.ToString();
                 }
@@ -377,11 +378,10 @@ namespace TorveZo
                 {
                     m_TPComboBoxSchemeCategory.Items.Clear();
                     m_TPComboBoxSchemeCategory.Items.Add("ALL");
-                    // The guard checks Count > 10 but removes index 11. A table of exactly 11 rows
-                    // makes Rows[11] throw, and the empty catch below swallows it, leaving the
-                    // combo holding only "ALL". Delete on an added, uncommitted row removes it at
+                    // The guard checks Count > 11 before removing index 11, so Rows[11] always
+                    // exists. Delete on an added, uncommitted row removes it at
                     // once, so the index for the second delete depends on the row state.
-                    if (m_objDataSetSchemeCategory.Tables[0].Rows.Count > 10)
+                    if (m_objDataSetSchemeCategory.Tables[0].Rows.Count > 11)
                     {
                         m_objDataSetSchemeCategory.Tables[0].Rows[11].Delete();
                     }
@@ -537,6 +537,7 @@ namespace TorveZo
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         private void m_MenuItemSaveColumnProfile_Click(object sender, EventArgs e)
@@ -589,6 +590,7 @@ namespace TorveZo
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
@@ -735,7 +737,10 @@ namespace TorveZo
             if (m_TPComboBoxSchemeCategory.SelectedIndex == -1)
             {
                 FillSchemeCategory();
-                m_TPComboBoxSchemeCategory.SelectedIndex = 0;
+                if (m_TPComboBoxSchemeCategory.SelectedIndex == -1)
+                {
+                    m_TPComboBoxSchemeCategory.SelectedIndex = 0;
+                }
             }
             else
             {
@@ -1279,8 +1284,10 @@ namespace TorveZo
 
                 this.m_PanelFront.Visible = false;
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                CErrorLog.WriteLog("CFrmMutualFundRankingsTopGainers", "CallBackOnMainThread()", Ex.Message, 1);
+                this.m_PanelFront.Visible = false;
             }
         }
     }
