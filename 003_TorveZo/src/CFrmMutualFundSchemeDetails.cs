@@ -65,6 +65,8 @@ namespace TorveZo
             }
             else
             {
+                m_BtnPrint.Visible = false;
+                m_BtnExcel.Visible = false;
                 m_LabelMessage.Visible = true;
                 m_LabelMessage.Text = CUIConstants.TICKERPLANT_DATA_NOT_FOUND_MESSAGE;
             }
@@ -189,12 +191,14 @@ namespace TorveZo
             s = s.Replace("\r", "<br>");
             if (-1 == CUIFunctions.EliminateHTMLTags(ref s))
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_NAV_DETAILS_REPORT, "OpenExcel()", "CUIFunctions.EliminateHTMLTags() Failed.", CErrorLog.enumERROR_TYPE.ERROR_DATABASE);
+                s = "";
             }
             int iRow = 0;
             string[] data = s.Split(new string[] { "<tr>", "</TR>" }, StringSplitOptions.RemoveEmptyEntries);
-            // Splitting on both the opening and closing row tags gives about two pieces per row,
-            // so half the piece count sizes the row array; slots past the last kept row stay null.
-            int iTotalRows = (data.Length / 2);
+            // Each kept row comes from one split piece, so the piece count bounds the row array;
+            // only the first iRow slots are filled and used.
+            int iTotalRows = data.Length;
             strarrHeaderRow = new String[iTotalRows];
             for (int iCnt = 1; iCnt < data.Length; iCnt++)
             {
@@ -209,7 +213,7 @@ namespace TorveZo
             
             // Sheet rows start at 4, so each exported detail row lands one sheet row below the
             // previous one; a row with label text only gets column 1 and an empty column 2.
-            for (int iRCnt = 0, iERowIndex = 4; iRCnt < strarrHeaderRow.Length; iRCnt++, iERowIndex++)
+            for (int iRCnt = 0, iERowIndex = 4; iRCnt < iRow; iRCnt++, iERowIndex++)
             {
                 string strHeaderData = strarrHeaderRow[iRCnt];
                 string[] strOneCellValue = strHeaderData.Split(new string[] { "<td>" }, System.StringSplitOptions.None);
@@ -219,9 +223,9 @@ namespace TorveZo
                     if (iCol == 1)
                     {
                         // Everything from the first '<' onward is cut from the label cell; if the
-                        // label holds no '<', IndexOf returns -1 and Remove throws.
+                        // label holds no '<', it is kept whole.
                         int iIndex = strOneCellValue[iCol].IndexOf('<');
-                        ((Excel.Range)CUIFunctions.m_objWorkSheet.Cells[iERowIndex, iCol]).Value2 = strOneCellValue[iCol].Remove(iIndex);
+                        ((Excel.Range)CUIFunctions.m_objWorkSheet.Cells[iERowIndex, iCol]).Value2 = iIndex < 0 ? strOneCellValue[iCol] : strOneCellValue[iCol].Remove(iIndex);
                         ((Excel.Range)CUIFunctions.m_objWorkSheet.Cells[iERowIndex, iCol]).Font.Bold = true;
                     }
                     else if (strOneCellValue.Length > 2)
