@@ -268,9 +268,6 @@ namespace TorveZo
 					m_d20YTo = Convert.ToDouble(m_objMFScreenerConfig.m_str20YRTo);
 					m_objMFScreenerConfig.m_str20YRTo = Convert.ToString(m_d20YTo);
 				}
-				// The request is formed here, before the plan and category lists below are
-				// rebuilt. Those lists reach m_stFilterCriteria only after this call.
-				FormAndProcessRequest();
 				//Replacing "ALL" Value with "Select Option" //Select by Default
 				if (ItemCheck == "ALL")
 					m_TPComboBoxMutualFundName.Text = "ALL";
@@ -355,6 +352,9 @@ namespace TorveZo
 					m_stFilterCriteria.m_strMutulFundMainCategoryName = m_strMainSchemeCategory; //STT-2844
 					m_stFilterCriteria.m_strMutulFundCategoryName = m_strSchemeCategoryName;
 				}
+				// The request is formed here, after the plan and category lists above have
+				// reached m_stFilterCriteria.
+				FormAndProcessRequest();
 			}
 			catch (Exception exc)
 			{
