@@ -5,6 +5,7 @@ using Microsoft.CSharp;
 using System.Collections;
 using TickerPlant_Common;
 using System.Data;
+using System.Globalization;
 using System.ComponentModel;
 using TickerPlant_UI;
 using FennoRel;
@@ -80,7 +81,7 @@ namespace TorveZo
 		/// <summary>
 		/// Runs on the UI thread once the data set has arrived. It rebuilds the grid and the
 		/// category lists and writes the last update time into the title. Any exception is
-		/// swallowed, so a missing table leaves the screen as it was.
+		/// logged and the loading panel is hidden.
 		/// </summary>
 		public override void CallBackOnMainThread()
 		{
@@ -215,8 +216,10 @@ namespace TorveZo
 				}
 				this.m_PanelFront.Visible = false;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				CErrorLog.WriteLog("CFrmMutualFundScreener", "CallBackOnMainThread()", ex.Message, 1);
+				this.m_PanelFront.Visible = false;
 			}
 		}
 		/// <summary>
@@ -291,119 +294,119 @@ namespace TorveZo
 					}
 					// Each bound is applied only when its config text is non-empty, not when the
 					// parsed double is non-zero. A From of 0 entered by the user therefore still
-					// filters. The double is concatenated using the current culture, so a comma
-					// decimal separator would break the expression.
+					// filters. The double is formatted with the invariant culture, so the
+					// expression always uses a dot decimal separator.
 					if (this.m_objMFScreenerConfig.m_strLatestNAVFrom != "")
 					{
-						strValueFilter = strValueFilter + "nCurrentNAVValue >= " + this.m_dLatestNAVFrom + " AND ";
+						strValueFilter = strValueFilter + "nCurrentNAVValue >= " + this.m_dLatestNAVFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_strLatestNAVTo != "")
 					{
-						strValueFilter = strValueFilter + "nCurrentNAVValue <= " + this.m_dLatestNAVTo + " AND ";
+						strValueFilter = strValueFilter + "nCurrentNAVValue <= " + this.m_dLatestNAVTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_strAUMFrom != "")
 					{
-						strValueFilter = strValueFilter + "nAUM >= " + this.m_dAUMFrom + " AND ";
+						strValueFilter = strValueFilter + "nAUM >= " + this.m_dAUMFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_strAUMTo != "")
 					{
-						strValueFilter = strValueFilter + "nAUM <= " + this.m_dAUMTo + " AND ";
+						strValueFilter = strValueFilter + "nAUM <= " + this.m_dAUMTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1DRFrom != "")
 					{
-						strValueFilter = strValueFilter + "n1DaysChangeValue >= " + this.m_d1DFrom + " AND ";
+						strValueFilter = strValueFilter + "n1DaysChangeValue >= " + this.m_d1DFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1DRTo != "")
 					{
-						strValueFilter = strValueFilter + "n1DaysChangeValue <= " + this.m_d1DTo + " AND ";
+						strValueFilter = strValueFilter + "n1DaysChangeValue <= " + this.m_d1DTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str3DRFrom != "")
 					{
-						strValueFilter = strValueFilter + "n3DayChangeValue >= " + this.m_d3DFrom + " AND ";
+						strValueFilter = strValueFilter + "n3DayChangeValue >= " + this.m_d3DFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str3DRTo != "")
 					{
-						strValueFilter = strValueFilter + "n3DayChangeValue <= " + this.m_d3DTo + " AND ";
+						strValueFilter = strValueFilter + "n3DayChangeValue <= " + this.m_d3DTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1WRFrom != "")
 					{
-						strValueFilter = strValueFilter + "nWeeklyChangeValue >= " + this.m_d1WFrom + " AND ";
+						strValueFilter = strValueFilter + "nWeeklyChangeValue >= " + this.m_d1WFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1WRTo != "")
 					{
-						strValueFilter = strValueFilter + "nWeeklyChangeValue <= " + this.m_d1WTo + " AND ";
+						strValueFilter = strValueFilter + "nWeeklyChangeValue <= " + this.m_d1WTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1MRFrom != "")
 					{
-						strValueFilter = strValueFilter + "nMonthlyChangeValue >= " + this.m_d1MFrom + " AND ";
+						strValueFilter = strValueFilter + "nMonthlyChangeValue >= " + this.m_d1MFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1MRTo != "")
 					{
-						strValueFilter = strValueFilter + "nMonthlyChangeValue <= " + this.m_d1MTo + " AND ";
+						strValueFilter = strValueFilter + "nMonthlyChangeValue <= " + this.m_d1MTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str3MRFrom != "")
 					{
-						strValueFilter = strValueFilter + "nQuarterlyChangeValue >= " + this.m_d3MFrom + " AND ";
+						strValueFilter = strValueFilter + "nQuarterlyChangeValue >= " + this.m_d3MFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str3MRTo != "")
 					{
-						strValueFilter = strValueFilter + "nQuarterlyChangeValue <= " + this.m_d3MTo + " AND ";
+						strValueFilter = strValueFilter + "nQuarterlyChangeValue <= " + this.m_d3MTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str6MRFrom != "")
 					{
-						strValueFilter = strValueFilter + "nHalfYearlyChangeValue >= " + this.m_d6MFrom + " AND ";
+						strValueFilter = strValueFilter + "nHalfYearlyChangeValue >= " + this.m_d6MFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str6MRTo != "")
 					{
-						strValueFilter = strValueFilter + "nHalfYearlyChangeValue <= " + this.m_d6MTo + " AND ";
+						strValueFilter = strValueFilter + "nHalfYearlyChangeValue <= " + this.m_d6MTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1YRFrom != "")
 					{
-						strValueFilter = strValueFilter + "nYearlyChangeValue >= " + this.m_d1YFrom + " AND ";
+						strValueFilter = strValueFilter + "nYearlyChangeValue >= " + this.m_d1YFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str1YRTo != "")
 					{
-						strValueFilter = strValueFilter + "nYearlyChangeValue <= " + this.m_d1YTo + " AND ";
+						strValueFilter = strValueFilter + "nYearlyChangeValue <= " + this.m_d1YTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str3YRFrom != "")
 					{
-						strValueFilter = strValueFilter + "n3YearlyChangeValue >= " + this.m_d3YFrom + " AND ";
+						strValueFilter = strValueFilter + "n3YearlyChangeValue >= " + this.m_d3YFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str3YRTo != "")
 					{
-						strValueFilter = strValueFilter + "n3YearlyChangeValue <= " + this.m_d3YTo + " AND ";
+						strValueFilter = strValueFilter + "n3YearlyChangeValue <= " + this.m_d3YTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str5YRFrom != "")
 					{
-						strValueFilter = strValueFilter + "n5YearlyChangeValue >= " + this.m_d5YFrom + " AND ";
+						strValueFilter = strValueFilter + "n5YearlyChangeValue >= " + this.m_d5YFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str5YRTo != "")
 					{
-						strValueFilter = strValueFilter + "n5YearlyChangeValue <= " + this.m_d5YTo + " AND ";
+						strValueFilter = strValueFilter + "n5YearlyChangeValue <= " + this.m_d5YTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str10YRFrom != "")
 					{
-						strValueFilter = strValueFilter + "n10YearlyChangeValue >= " + this.m_d10YFrom + " AND ";
+						strValueFilter = strValueFilter + "n10YearlyChangeValue >= " + this.m_d10YFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str10YRTo != "")
 					{
-						strValueFilter = strValueFilter + "n10YearlyChangeValue <= " + this.m_d10YTo + " AND ";
+						strValueFilter = strValueFilter + "n10YearlyChangeValue <= " + this.m_d10YTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str15YRFrom != "")
 					{
-						strValueFilter = strValueFilter + "n15YearlyChangeValue >= " + this.m_d15YFrom + " AND ";
+						strValueFilter = strValueFilter + "n15YearlyChangeValue >= " + this.m_d15YFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str15YRTo != "")
 					{
-						strValueFilter = strValueFilter + "n15YearlyChangeValue <= " + this.m_d15YTo + " AND ";
+						strValueFilter = strValueFilter + "n15YearlyChangeValue <= " + this.m_d15YTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str20YRFrom != "")
 					{
-						strValueFilter = strValueFilter + "n20YearlyChangeValue >= " + this.m_d20YFrom + " AND ";
+						strValueFilter = strValueFilter + "n20YearlyChangeValue >= " + this.m_d20YFrom.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (this.m_objMFScreenerConfig.m_str20YRTo != "")
 					{
-						strValueFilter = strValueFilter + "n20YearlyChangeValue <= " + this.m_d20YTo + " AND ";
+						strValueFilter = strValueFilter + "n20YearlyChangeValue <= " + this.m_d20YTo.ToString(CultureInfo.InvariantCulture) + " AND ";
 					}
 					if (strCategoryFilter != "" || strValueFilter != "")
 					{
