@@ -151,11 +151,11 @@ namespace TorveZo
                 // the average AUM, 6 the risk and holding figures, and 7 the scheme AUM.
                 RaiseBaseEvent(this, m_stRequestStructure, ref InfoFeedSetNAVReportDetail);
                 
-                // An empty detail response ends the handler before any dialog is built. Only the
-                // portfolio flag is cleared on this path.
+                // An empty detail response ends the handler before any dialog is built. The
+                // detail-request flag is cleared on this path.
                 if(InfoFeedSetNAVReportDetail.Tables.Count == 0)
                 {
-                    m_bCheckRequestNAVReportPortfolioDetails = false;
+                    m_bCheckRequestNAVReportDetail = false;
 
                     return;
                 }
@@ -187,22 +187,22 @@ namespace TorveZo
                                             // DateTime.Parse uses the current culture.
                                             InfoFeedSetNAVReport.Tables[0].Rows[j]["sLaunchDate"] = DateTime.Parse(InfoFeedSetNAVReport.Tables[0].Rows[j]["LaunchDate"].ToString()).ToString("dd-MMM-yyyy");
 
-                                            // The check reads row 0, not row j, so on each pass it
-                                            // tests the first row's formatted date.
-                                            if (InfoFeedSetNAVReport.Tables[0].Rows[0]["sLaunchDate"].ToString().Trim() != "")
+                                            // The check reads row j, so on each pass it tests that
+                                            // row's formatted date.
+                                            if (InfoFeedSetNAVReport.Tables[0].Rows[j]["sLaunchDate"].ToString().Trim() != "")
                                             {
-                                                DateTime dt1 = DateTime.Parse(InfoFeedSetNAVReport.Tables[0].Rows[0]["sLaunchDate"].ToString().Trim());
+                                                DateTime dt1 = DateTime.Parse(InfoFeedSetNAVReport.Tables[0].Rows[j]["sLaunchDate"].ToString().Trim());
                                                 // 01-Jan-1980 is treated as "no launch date" and
                                                 // shown blank instead of as a real date.
                                                 DateTime dt2 = DateTime.Parse("01-Jan-1980");
                                                 if (DateTime.Compare(dt2, dt1) == 0)
                                                 {
-                                                    InfoFeedSetNAVReport.Tables[0].Rows[0]["sLaunchDate"] = "";
+                                                    InfoFeedSetNAVReport.Tables[0].Rows[j]["sLaunchDate"] = "";
                                                 }
                                             }
                                             else
                                             {
-                                                InfoFeedSetNAVReport.Tables[0].Rows[0]["sLaunchDate"] = "";
+                                                InfoFeedSetNAVReport.Tables[0].Rows[j]["sLaunchDate"] = "";
                                             }
                                         }
                                     }
@@ -230,7 +230,7 @@ namespace TorveZo
                                 m_DataViewNAVReportDetails = InfoFeedSetNAVReport.Tables[0].DefaultView;
                                 // Narrows the screener result to the clicked scheme's name. Only
                                 // the first matching row is used below.
-                                m_DataViewNAVReportDetails.RowFilter = "[SchemeName]='" + m_strSchemeName + "'";
+                                m_DataViewNAVReportDetails.RowFilter = "[SchemeName]='" + m_strSchemeName.Replace("'", "''") + "'";
 
                                 dtInformation   = new DataTable();
                                 dsInformation   = new DataSet();
@@ -275,9 +275,9 @@ namespace TorveZo
                                         }
                                 
                                         // The AUM row is added only when the response has more
-                                        // than six tables; otherwise the label does not appear at
+                                        // than seven tables; otherwise the label does not appear at
                                         // all.
-                                        if (InfoFeedSetNAVReportDetail.Tables.Count > 6)
+                                        if (InfoFeedSetNAVReportDetail.Tables.Count > 7)
                                         {
                                             if ((InfoFeedSetNAVReportDetail.Tables[7].Columns.Contains("nAUM")) && 
                                                 InfoFeedSetNAVReportDetail.Tables[7].Rows.Count > 0)
@@ -411,7 +411,7 @@ namespace TorveZo
 
                                         // The average AUM comes from table 5 and is shown as
                                         // stored. The label gives the unit as lakhs.
-                                        if (InfoFeedSetNAVReportDetail.Tables[5].Columns.Contains("nAvgExcludingFundOfFunds") && InfoFeedSetNAVReportDetail.Tables[5].Rows.Count > 0)
+                                        if (InfoFeedSetNAVReportDetail.Tables.Count > 5 && InfoFeedSetNAVReportDetail.Tables[5].Columns.Contains("nAvgExcludingFundOfFunds") && InfoFeedSetNAVReportDetail.Tables[5].Rows.Count > 0)
                                         {
                                             dtFundPerformance.Rows.Add(new object[] { "Avg.AUM(in Lakhs)", InfoFeedSetNAVReportDetail.Tables[5].Rows[0]["nAvgExcludingFundOfFunds"].ToString() });
                                         }
@@ -495,7 +495,7 @@ namespace TorveZo
                             
                                 // This section reads table 6, which exists only when the response
                                 // holds more than six tables.
-                                if (InfoFeedSetNAVReportDetail.Tables.Count > 5)
+                                if (InfoFeedSetNAVReportDetail.Tables.Count > 6)
                                 {
                                     dtFundHoldings.Columns.Add("Detail");
                                     dtFundHoldings.Columns.Add("Info");
@@ -628,6 +628,7 @@ namespace TorveZo
                                 objCFrmNAVReportDetails.TopMost = true;
 
                                 objCFrmNAVReportDetails.ShowDialog();
+                                objCFrmNAVReportDetails.Dispose();
 
                                 // Cleared after the dialog closes, so the flag stays set for as
                                 // long as the details are open.
@@ -646,7 +647,8 @@ namespace TorveZo
 
             catch (Exception ex)
             {
-
+                m_bCheckRequestNAVReportDetail = false;
+                CErrorLog.WriteLog("CFrmMutualFundScreener", "m_dgvGridView_CellDoubleClick()", ex.Message, (short)ERROR_TYPE.EXCEPTION_ERROR);
             }
             
         }
@@ -724,9 +726,12 @@ namespace TorveZo
                     else
                     {
                         // The single quotes are removed before the lookup. A name no longer in the
-                        // list gives -1, and SetItemChecked then throws, which ends the restore.
+                        // list gives -1 and is skipped.
                         int indx = this.m_TPComboBoxMutualFundName.Items.IndexOf(strItem.Replace("'",""));
-                        this.m_TPComboBoxMutualFundName.SetItemChecked(indx, true);
+                        if (indx >= 0)
+                        {
+                            this.m_TPComboBoxMutualFundName.SetItemChecked(indx, true);
+                        }
                     }
                 }
             }
