@@ -30,25 +30,25 @@ namespace TorveZo
                 // Each non-empty bound is parsed to a double and written back, so the saved text
                 // is normalised. For example, "05.50" becomes 5.5 and is stored again as "5.5".
                 // Both conversions follow the current culture's number format.
-                if (m_objMFScreenerConfig.m_strLatestNAVFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_strLatestNAVFrom))
                 {
                     m_dLatestNAVFrom = Convert.ToDouble(m_objMFScreenerConfig.m_strLatestNAVFrom);
                     m_objMFScreenerConfig.m_strLatestNAVFrom = Convert.ToString(m_dLatestNAVFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_strLatestNAVTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_strLatestNAVTo))
                 {
                     m_dLatestNAVTo = Convert.ToDouble(m_objMFScreenerConfig.m_strLatestNAVTo);
                     m_objMFScreenerConfig.m_strLatestNAVTo = Convert.ToString(m_dLatestNAVTo);
                 }
 
-                if (m_objMFScreenerConfig.m_strAUMFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_strAUMFrom))
                 {
                     m_dAUMFrom = Convert.ToDouble(m_objMFScreenerConfig.m_strAUMFrom);
                     m_objMFScreenerConfig.m_strAUMFrom = Convert.ToString(m_dAUMFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_strAUMTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_strAUMTo))
                 {
                     m_dAUMTo = Convert.ToDouble(m_objMFScreenerConfig.m_strAUMTo);
                     m_objMFScreenerConfig.m_strAUMTo = Convert.ToString(m_dAUMTo);
@@ -56,144 +56,144 @@ namespace TorveZo
 
                 // The return bounds are handled in the same From/To pairs as NAV and AUM, one pair
                 // per period from one day to twenty years.
-                if (m_objMFScreenerConfig.m_str1DRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1DRFrom))
                 {
                     m_d1DFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str1DRFrom);
                     m_objMFScreenerConfig.m_str1DRFrom = Convert.ToString(m_d1DFrom);
                 }
-                if (m_objMFScreenerConfig.m_str1DRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1DRTo))
                 {
                     m_d1DTo = Convert.ToDouble(m_objMFScreenerConfig.m_str1DRTo);
                     m_objMFScreenerConfig.m_str1DRTo = Convert.ToString(m_d1DTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str3DRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str3DRFrom))
                 {
                     m_d3DFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str3DRFrom);
                     m_objMFScreenerConfig.m_str3DRFrom = Convert.ToString(m_d3DFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str3DRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str3DRTo))
                 {
                     m_d3DTo = Convert.ToDouble(m_objMFScreenerConfig.m_str3DRTo);
                     m_objMFScreenerConfig.m_str3DRTo = Convert.ToString(m_d3DTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str1WRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1WRFrom))
                 {
                     m_d1WFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str1WRFrom);
                     m_objMFScreenerConfig.m_str1WRFrom = Convert.ToString(m_d1WFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str1WRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1WRTo))
                 {
                     m_d1WTo = Convert.ToDouble(m_objMFScreenerConfig.m_str1WRTo);
                     m_objMFScreenerConfig.m_str1WRTo = Convert.ToString(m_d1WTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str1MRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1MRFrom))
                 {
                     m_d1MFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str1MRFrom);
                     m_objMFScreenerConfig.m_str1MRFrom = Convert.ToString(m_d1MFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str1MRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1MRTo))
                 {
                     m_d1MTo = Convert.ToDouble(m_objMFScreenerConfig.m_str1MRTo);
                     m_objMFScreenerConfig.m_str1MRTo = Convert.ToString(m_d1MTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str3MRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str3MRFrom))
                 {
                     m_d3MFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str3MRFrom);
                     m_objMFScreenerConfig.m_str3MRFrom = Convert.ToString(m_d3MFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str3MRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str3MRTo))
                 {
                     m_d3MTo = Convert.ToDouble(m_objMFScreenerConfig.m_str3MRTo);
                     m_objMFScreenerConfig.m_str3MRTo = Convert.ToString(m_d3MTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str6MRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str6MRFrom))
                 {
                     m_d6MFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str6MRFrom);
                     m_objMFScreenerConfig.m_str6MRFrom = Convert.ToString(m_d6MFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str6MRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str6MRTo))
                 {
                     m_d6MTo = Convert.ToDouble(m_objMFScreenerConfig.m_str6MRTo);
                     m_objMFScreenerConfig.m_str6MRTo = Convert.ToString(m_d6MTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str1YRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1YRFrom))
                 {
                     m_d1YFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str1YRFrom);
                     m_objMFScreenerConfig.m_str1YRFrom = Convert.ToString(m_d1YFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str1YRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str1YRTo))
                 {
                     m_d1YTo = Convert.ToDouble(m_objMFScreenerConfig.m_str1YRTo);
                     m_objMFScreenerConfig.m_str1YRTo = Convert.ToString(m_d1YTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str3YRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str3YRFrom))
                 {
                     m_d3YFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str3YRFrom);
                     m_objMFScreenerConfig.m_str3YRFrom = Convert.ToString(m_d3YFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str3YRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str3YRTo))
                 {
                     m_d3YTo = Convert.ToDouble(m_objMFScreenerConfig.m_str3YRTo);
                     m_objMFScreenerConfig.m_str3YRTo = Convert.ToString(m_d3YTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str5YRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str5YRFrom))
                 {
                     m_d5YFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str5YRFrom);
                     m_objMFScreenerConfig.m_str5YRFrom = Convert.ToString(m_d5YFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str5YRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str5YRTo))
                 {
                     m_d5YTo = Convert.ToDouble(m_objMFScreenerConfig.m_str5YRTo);
                     m_objMFScreenerConfig.m_str5YRTo = Convert.ToString(m_d5YTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str10YRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str10YRFrom))
                 {
                     m_d10YFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str10YRFrom);
                     m_objMFScreenerConfig.m_str10YRFrom = Convert.ToString(m_d10YFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str10YRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str10YRTo))
                 {
                     m_d10YTo = Convert.ToDouble(m_objMFScreenerConfig.m_str10YRTo);
                     m_objMFScreenerConfig.m_str10YRTo = Convert.ToString(m_d10YTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str15YRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str15YRFrom))
                 {
                     m_d15YFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str15YRFrom);
                     m_objMFScreenerConfig.m_str15YRFrom = Convert.ToString(m_d15YFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str15YRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str15YRTo))
                 {
                     m_d15YTo = Convert.ToDouble(m_objMFScreenerConfig.m_str15YRTo);
                     m_objMFScreenerConfig.m_str15YRTo = Convert.ToString(m_d15YTo);
                 }
 
-                if (m_objMFScreenerConfig.m_str20YRFrom != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str20YRFrom))
                 {
                     m_d20YFrom = Convert.ToDouble(m_objMFScreenerConfig.m_str20YRFrom);
                     m_objMFScreenerConfig.m_str20YRFrom = Convert.ToString(m_d20YFrom);
                 }
 
-                if (m_objMFScreenerConfig.m_str20YRTo != "")
+                if (m_objMFScreenerConfig != null && !string.IsNullOrEmpty(m_objMFScreenerConfig.m_str20YRTo))
                 {
                     m_d20YTo = Convert.ToDouble(m_objMFScreenerConfig.m_str20YRTo);
                     m_objMFScreenerConfig.m_str20YRTo = Convert.ToString(m_d20YTo);
@@ -205,6 +205,7 @@ namespace TorveZo
                     m_objMFScreenerConfig.m_strLatestNAVFrom = "";
                     m_objMFScreenerConfig.m_strLatestNAVTo = "";
                     m_objMFScreenerConfig.m_strAUMFrom = "";
+                    m_objMFScreenerConfig.m_strAUMTo = "";
                     m_objMFScreenerConfig.m_str1DRFrom = "";
                     m_objMFScreenerConfig.m_str1DRTo = "";
                     m_objMFScreenerConfig.m_str3DRFrom = "";
@@ -249,6 +250,10 @@ namespace TorveZo
                     if (m_objMFScreenerConfig.m_strAUMFrom == null)
                     {
                         m_objMFScreenerConfig.m_strAUMFrom = "";
+                    }
+                    if (m_objMFScreenerConfig.m_strAUMTo == null)
+                    {
+                        m_objMFScreenerConfig.m_strAUMTo = "";
                     }
                     if (m_objMFScreenerConfig.m_str1DRFrom == null)
                     {
@@ -356,6 +361,7 @@ namespace TorveZo
                 // TopMost keeps the modal dialog above the terminal's other windows.
                 objFrmMFScreenerConfig.TopMost = true;
                 objFrmMFScreenerConfig.ShowDialog();
+                objFrmMFScreenerConfig.Dispose();
             }
             catch (Exception ex)
             {
@@ -705,6 +711,8 @@ namespace TorveZo
                         {
                             m_PlanArrayList[i] = m_PlanArrayList[i].ToString().Replace("&", "&&");
                             m_TPCheckComboBoxPlan.Items.Add(new CTPCheckComboBoxItemMVT(m_PlanArrayList[i].ToString(), m_TPCheckComboBoxPlan.Items.Count));
+                            m_TPCheckComboBoxPlan.SetItemChecked(m_TPCheckComboBoxPlan.Items.Count - 1, true);
+                            m_PlanArrayListCheck.Add(m_PlanArrayList[i].ToString().Replace("&&", "&"));
                         }
                         else
                         {
