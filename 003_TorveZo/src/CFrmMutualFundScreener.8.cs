@@ -213,7 +213,7 @@ namespace TorveZo
                     m_SchemeCategoryArrayListCheck.Clear();
                     for (int i = 0; i < m_SubAllCategoryArrayList.Count; i++)
                     {
-                        m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i]);
+                        m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i].ToString().Replace("&&", "&"));
                     }
 
                     m_strMainSchemeCategory = m_TPComboBoxMainSchemeCategory.Text;
@@ -307,7 +307,7 @@ namespace TorveZo
                     {
                         if (m_SubEquityCategoryArrayList[i].ToString().Contains("&"))
                         {
-                            m_SubEquityCategoryArrayList[i] = m_SubEquityCategoryArrayList[i].ToString().Replace("&", "&&");
+                            m_SubEquityCategoryArrayList[i] = m_SubEquityCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&");
                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubEquityCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                         }
                         else
@@ -326,7 +326,7 @@ namespace TorveZo
                     {
                         if (m_SubHybridCategoryArrayList[i].ToString().Contains("&"))
                         {
-                            m_SubHybridCategoryArrayList[i] = m_SubHybridCategoryArrayList[i].ToString().Replace("&", "&&");
+                            m_SubHybridCategoryArrayList[i] = m_SubHybridCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&");
                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                         }
                         else
@@ -343,7 +343,7 @@ namespace TorveZo
                     {
                         if (m_SubHybridCategoryArrayList[i].ToString().Contains("&"))
                         {
-                            m_SubHybridCategoryArrayList[i] = m_SubHybridCategoryArrayList[i].ToString().Replace("&", "&&");
+                            m_SubHybridCategoryArrayList[i] = m_SubHybridCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&");
                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                         }
                         else
@@ -360,7 +360,7 @@ namespace TorveZo
                     {
                         if (m_SubDebtCategoryArrayList[i].ToString().Contains("&"))
                         {
-                            m_SubDebtCategoryArrayList[i] = m_SubDebtCategoryArrayList[i].ToString().Replace("&", "&&");
+                            m_SubDebtCategoryArrayList[i] = m_SubDebtCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&");
                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubDebtCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                         }
                         else
@@ -377,7 +377,7 @@ namespace TorveZo
                     {
                         if (m_SubSolutionOrientedCategoryArrayList[i].ToString().Contains("&"))
                         {
-                            m_SubSolutionOrientedCategoryArrayList[i] = m_SubSolutionOrientedCategoryArrayList[i].ToString().Replace("&", "&&");
+                            m_SubSolutionOrientedCategoryArrayList[i] = m_SubSolutionOrientedCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&");
                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubSolutionOrientedCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                         }
                         else
@@ -394,7 +394,7 @@ namespace TorveZo
                     {
                         if (m_SubOtherCategoryArrayList[i].ToString().Contains("&"))
                         {
-                            m_SubOtherCategoryArrayList[i] = m_SubOtherCategoryArrayList[i].ToString().Replace("&", "&&");
+                            m_SubOtherCategoryArrayList[i] = m_SubOtherCategoryArrayList[i].ToString().Replace("&&", "&").Replace("&", "&&");
                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubOtherCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                         }
                         else
