@@ -682,15 +682,15 @@ namespace TorveZo
                                 (m_objDataSetSchemeCategory.Tables[0].Columns.Contains("SchemeCategoryCode")))
                             {
                                 m_objDataViewSchemeCategory = m_objDataSetSchemeCategory.Tables[0].DefaultView;
+                                m_objDataViewSchemeCategory.RowFilter = "";
 
                                 if (m_strSchemeCategoryName != "")
                                 {
                                     if (m_objDataViewSchemeCategory.Table.Columns.Contains("SchemeCategoryName"))
                                     {
-                                        // Quoting works the same way as for scheme type, and a
-                                        // name containing a single quote makes the filter
-                                        // expression throw.
-                                        m_objDataViewSchemeCategory.RowFilter = "[SchemeCategoryName]='" + m_strSchemeCategoryName + "'";
+                                        // Single quotes in the name are doubled so that the
+                                        // filter expression parses.
+                                        m_objDataViewSchemeCategory.RowFilter = "[SchemeCategoryName]='" + m_strSchemeCategoryName.Replace("'", "''") + "'";
                                     }
                                 }
 
