@@ -110,6 +110,7 @@ namespace TorveZo
                                             // The first item is added and ticked together with the
                                             // first sub-category, so an all-ticked restore shows
                                             // the first item ticked as well.
+                                            m_SubEquityCategoryArrayList[iArrayList] = m_SubEquityCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubEquityCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
@@ -117,7 +118,7 @@ namespace TorveZo
                                             // m_SchemeCategoryArrayListCheck gathers the names
                                             // that end up ticked. The first item itself is not
                                             // added to it.
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubEquityCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubEquityCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                             strEquityItem = true;
                                         }
                                         else if (strEquityItem == true)
@@ -196,9 +197,10 @@ namespace TorveZo
                                                 }
                                             }
                                             // A sub-category that was not saved is still listed,
-                                            // but left unticked. Only here is its "&" not doubled.
+                                            // but left unticked.
                                             if (bRemaining == true)
                                             {
+                                                m_SubEquityCategoryArrayList[iArrayList] = m_SubEquityCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubEquityCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             }
                                         }
