@@ -41,9 +41,10 @@ namespace TorveZo
                             {
                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
+                                m_SubAllCategoryArrayList[i] = m_SubAllCategoryArrayList[i].ToString().Replace("&", "&&");
                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubAllCategoryArrayList[i].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
-                                m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i].ToString());
+                                m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i].ToString().Replace("&&", "&"));
                                 bCaseCheck = true;
 
                                 // bCaseCheck stays set for the rest of the loop, so from here on
@@ -71,10 +72,9 @@ namespace TorveZo
                                     m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                 }
 
-                                // The checked-names list gets the doubled "&&" form here, while
-                                // the check handlers add names with "&&" turned back into "&", so
-                                // the list can hold both forms.
-                                m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i].ToString());
+                                // The checked-names list gets the name with "&&" turned back into
+                                // "&", the same form the check handlers add.
+                                m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i].ToString().Replace("&&", "&"));
                             }
                             else
                             {
@@ -105,7 +105,7 @@ namespace TorveZo
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                         }
 
-                                        m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i].ToString());
+                                        m_SchemeCategoryArrayListCheck.Add(m_SubAllCategoryArrayList[i].ToString().Replace("&&", "&"));
                                         // The flag is reset on a match, so only categories missing
                                         // from the saved list end up added unchecked below.
                                         bChechPlantCheck = false;
@@ -243,9 +243,9 @@ namespace TorveZo
                             {
                                 //for Select All is Uncheck
                                 m_TPComboBoxMutualFundName.SetItemChecked(e.Index, false);
-                                // Remove looks up the displayed name, which may still hold "&&",
-                                // while Add stored the name with a single "&".
-                                m_ArrayListCheck.Remove(objCbItem.Name);
+                                // Remove looks up the displayed name with "&&" turned back into
+                                // "&", the form Add stored.
+                                m_ArrayListCheck.Remove(objCbItem.Name.Replace("&&", "&"));
 
                                 // Any single uncheck also clears Select All, since not everything
                                 // is now selected.
@@ -314,9 +314,9 @@ namespace TorveZo
                             {
                                 //for Select All is Uncheck
                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(e.Index, false);
-                                // Remove uses the displayed name; when it differs from the
-                                // "&"-form stored by Add, nothing is removed.
-                                m_SchemeCategoryArrayListCheck.Remove(objCbItem.Name);
+                                // Remove uses the displayed name turned back into the "&"-form
+                                // stored by Add.
+                                m_SchemeCategoryArrayListCheck.Remove(objCbItem.Name.Replace("&&", "&"));
                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(0, false);
                             }
                             break;
@@ -661,7 +661,7 @@ namespace TorveZo
                                     m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(m_objArrayList[i].ToString(), m_TPComboBoxMutualFundName.Items.Count));
                                     m_TPComboBoxMutualFundName.SetItemChecked(m_TPComboBoxMutualFundName.Items.Count - 1, true);
                                 }
-                                m_ArrayListCheck.Add(m_objArrayList[i].ToString());
+                                m_ArrayListCheck.Add(m_objArrayList[i].ToString().Replace("&&", "&"));
                             }
                             else
                             {
@@ -687,7 +687,7 @@ namespace TorveZo
                                             m_TPComboBoxMutualFundName.Items.Add(new CTPCheckComboBoxItemMVT(m_objArrayList[i].ToString(), m_TPComboBoxMutualFundName.Items.Count));
                                             m_TPComboBoxMutualFundName.SetItemChecked(m_TPComboBoxMutualFundName.Items.Count - 1, true);
                                         }
-                                        m_ArrayListCheck.Add(m_objArrayList[i].ToString());
+                                        m_ArrayListCheck.Add(m_objArrayList[i].ToString().Replace("&&", "&"));
                                         bChechPlantCheck = false;
                                         break;
                                     }
