@@ -36,10 +36,9 @@ namespace TorveZo
                 m_stRequestStructure.l_nSegmentId = (int)CWebProtocolConstants.MarketSegment.MF;//Segment --mf of mf
                 m_stRequestStructure.l_nInstrumentType = (int)CWebProtocolConstants.InstrumentType.NONE;
 
-                // The return value is not acted on. FillFilterCriteria always returns SUCCESS,
-                // even when it caught an exception, and in that case the filter string stays
-                // empty.
-                if (-1 == FillFilterCriteria(ref strFilterForMessage)) { }
+                // FillFilterCriteria returns FAILED when it caught an exception, and in that case
+                // no request is sent.
+                if ((short)CRetCode.FAILED == FillFilterCriteria(ref strFilterForMessage)) { return; }
                 // The filter travels as ASCII bytes, so any non-ASCII character in a scheme or
                 // fund name reaches the server as '?'.
                 m_stRequestStructure.l_btFilterCriteria = Encoding.ASCII.GetBytes(strFilterForMessage);
@@ -151,7 +150,7 @@ namespace TorveZo
                             if (m_objDataViewSchemeCategory.Count != 0)
                             {
                                 if (m_nOperationCode != (int)CCommon.FilterOperationCode.FILTER_FOR_COMMAND)
-                                    m_nSchemeCategoryCode = (Convert.ToInt32(m_objDataViewSchemeCategory[0]["nSchemeCategory"].ToString().Trim()));
+                                    m_nSchemeCategoryCode = (Convert.ToInt32(m_objDataViewSchemeCategory[0]["SchemeCategoryCode"].ToString().Trim()));
                             }
                             #endregion
                         }
@@ -203,7 +202,7 @@ namespace TorveZo
 
                 f_strFilter = strFilter;
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { return (short)CRetCode.FAILED; }
             return (short)CRetCode.SUCCESS;
         }
         #endregion
@@ -745,7 +744,7 @@ namespace TorveZo
                             else
                             {
                                 m_TPCheckComboBoxSchemeType.SetItemChecked(e.Index, false);
-                                m_SchemeTypeArrayListCheck.Remove(tPCheckComboBoxItem.Name);
+                                m_SchemeTypeArrayListCheck.Remove(tPCheckComboBoxItem.Name.Replace("&&", "&"));
                                 // Unchecking any single type also unchecks "all", because not
                                 // every type is selected any more.
                                 m_TPCheckComboBoxSchemeType.SetItemChecked(0, false);
