@@ -70,6 +70,8 @@ namespace TorveZo
             m_objFrmUISelectFields.m_eventApplySelectFields += m_objFrmUISelectFields_m_eventApplySelectFields;
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.m_eventApplySelectFields -= m_objFrmUISelectFields_m_eventApplySelectFields;
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
@@ -215,19 +217,19 @@ namespace TorveZo
                     strKey = m_dgvGridView.Rows[nRow].Cells["Key"].Value.ToString();
                 }
 
-                // The same row index is used in the first DataTable, which holds only while the
-                // grid rows stay in table order; sorting the grid would pair the key with another
-                // scheme's code and name. A DBNull value passes the null check and converts to an
-                // empty string.
-                if (m_objDataSet.Tables[0].Rows[nRow]["TPSchemeCode"] != null)
-                    strToken = Convert.ToString(m_objDataSet.Tables[0].Rows[nRow]["TPSchemeCode"]);
+                // The table row is taken from the grid row's bound item, so the code and name
+                // belong to the same scheme as the key even after the grid is sorted. A DBNull
+                // value passes the null check and converts to an empty string.
+                DataRow objDataRow = ((DataRowView)m_dgvGridView.Rows[nRow].DataBoundItem).Row;
+                if (objDataRow["TPSchemeCode"] != null)
+                    strToken = Convert.ToString(objDataRow["TPSchemeCode"]);
                 
-                if (m_objDataSet.Tables[0].Rows[nRow]["sSchemeName"] != null)
-                    strSymbol = Convert.ToString(m_objDataSet.Tables[0].Rows[nRow]["sSchemeName"]);
+                if (objDataRow["sSchemeName"] != null)
+                    strSymbol = Convert.ToString(objDataRow["sSchemeName"]);
 
-                if (m_objDataSet.Tables[0].Rows[nRow]["Category"] != null)
+                if (objDataRow["Category"] != null)
                 {
-                    strCategory = Convert.ToString(m_objDataSet.Tables[0].Rows[nRow]["Category"]);
+                    strCategory = Convert.ToString(objDataRow["Category"]);
                 }
             }
 
