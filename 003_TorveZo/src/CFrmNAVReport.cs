@@ -496,6 +496,12 @@ namespace TorveZo
 					if (this.m_objDataSet.Tables.Count > 6)
 					{
 						this.m_CategoryArrayList.Clear();
+						this.m_SubAllCategoryArrayList.Clear();
+						this.m_SubEquityCategoryArrayList.Clear();
+						this.m_SubHybridCategoryArrayList.Clear();
+						this.m_SubDebtCategoryArrayList.Clear();
+						this.m_SubSolutionOrientedCategoryArrayList.Clear();
+						this.m_SubOtherCategoryArrayList.Clear();
 						if (this.m_objDataSet.Tables[0].Columns.Contains("sParentCategory"))
 						{
 							for (int l_nIndex = 0; l_nIndex < this.m_objDataSet.Tables[0].Rows.Count; l_nIndex++)
@@ -508,9 +514,9 @@ namespace TorveZo
 						{
 							for (int l_nIndex = 0; l_nIndex < this.m_objDataSet.Tables[1].Rows.Count; l_nIndex++)
 							{
-								// The sub-category lists are appended to and never cleared here,
-								// unlike m_CategoryArrayList, so a second lookup reply adds its
-								// names again as duplicates.
+								// The sub-category lists are cleared above along with
+								// m_CategoryArrayList, so a second lookup reply replaces the
+								// names rather than adding duplicates.
 								this.m_SubAllCategoryArrayList.Add(this.m_objDataSet.Tables[1].Rows[l_nIndex]["sSchemeCategoryName"].ToString());
 							}
 						}
@@ -665,6 +671,16 @@ namespace TorveZo
 			}
 			catch (Exception f_objException)
 			{
+				this.m_PanelFront.Visible = false;
+				if (this.m_dgvGridView.Columns.Contains("Key"))
+				{
+					this.m_dgvGridView.Columns["Key"].Visible = false;
+				}
+				if (this.m_dgvGridView.Columns.Contains("SymbolForChart"))
+				{
+					this.m_dgvGridView.Columns["SymbolForChart"].Visible = false;
+				}
+				TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "CallBackOnMainThread()", f_objException.Message, (short)eUILogEnumList.LOG_FILE_ERROR);
 			}
 		}
 		#endregion Visual Studio Designer Events
