@@ -683,10 +683,13 @@ namespace TorveZo
                             {
 								// nMaxListDate is read as a string and parsed with the current
 								// culture, then shown as dd-MMM-yyyy; a value that does not parse
-								// throws, which the catch below swallows, so the label keeps its
-								// earlier text.
-								m_LabelLatestDate.Text = DateTime.Parse(
-									Convert.ToString(m_objDataSetPortfolioDetails.Tables[3].Rows[0]["nMaxListDate"])).ToString("dd-MMM-yyyy");
+								// leaves the label with its earlier text.
+								DateTime dtMaxListDate;
+								if (DateTime.TryParse(
+									Convert.ToString(m_objDataSetPortfolioDetails.Tables[3].Rows[0]["nMaxListDate"]), out dtMaxListDate))
+								{
+									m_LabelLatestDate.Text = dtMaxListDate.ToString("dd-MMM-yyyy");
+								}
                             }
 						}
                     }
@@ -774,16 +777,16 @@ namespace TorveZo
                     break;
             
             case 2:
-                    // The fund details tab is gated on the portfolio data set having more than one
-                    // table, although FillFundDetailGridView reads table 0 of the fund details
-                    // data set.
-                    if(m_objDataSetPortfolioDetails.Tables.Count > 1)
+                    // The fund details tab is gated on the fund details data set having a table,
+                    // since FillFundDetailGridView reads table 0 of the fund details data set.
+                    if(m_objDataSetFundDetails.Tables.Count > 0)
                         FillFundDetailGridView();
                     break;
 
             case 3:
-                    // Greater than or equal to two is the same test as the fund details tab uses.
-                    if( m_objDataSetPortfolioDetails.Tables.Count >= 2)
+                    // The ratio tab is gated on the fund details data set, whose table 1
+                    // FillRatioGridView reads.
+                    if( m_objDataSetFundDetails.Tables.Count >= 2)
                         FillRatioGridView();
                     break;
             }
