@@ -141,12 +141,11 @@ namespace TorveZo
         /// <summary>
         /// Turns every cell whose value converts to decimal 0 into DBNull, so it shows blank. Text
         /// or empty cells fail the conversion, and those are skipped by the empty catch. The outer
-        /// bound is the grid's row count, but the cells written are in table 0, which assumes the
-        /// grid is bound to that table one row to one row.
+        /// bound is the row count of table 0, which holds the cells written.
         /// </summary>
         private void SetZeroToBlank()
         {
-            for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
+            for (int i = 0; i < m_objDataSet.Tables[0].Rows.Count; i++)
             {
                 for (int j = 0; j < m_objDataSet.Tables[0].Columns.Count; j++)
                 {
@@ -482,8 +481,9 @@ namespace TorveZo
                 }
                 CheckWorkSpaceLoad = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmNewFundOffer", "CFrmNewFundOffer_Load()", ex.Message, 1);
             }
         }
         #endregion
@@ -1046,10 +1046,11 @@ namespace TorveZo
             if (m_nCurrentFont <= 20)
             {       
                 m_nCurrentFont = m_nCurrentFont + 2 ;
-                // The new size is applied to the grid's Font, while the next step reads
-                // DefaultCellStyle.Font. The painting fields and the workspace font size are kept
+                // The new size is applied to the grid's Font and to DefaultCellStyle.Font, which
+                // the next step reads. The painting fields and the workspace font size are kept
                 // in step so a saved workspace restores the zoomed size.
                 m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                 m_strFontNamePainting = "" ;
                 m_nFontSizePainting = 0.0F; 
                 m_strFontNamePainting = m_dgvGridView.Font.Name ;
@@ -1074,6 +1075,7 @@ namespace TorveZo
             {
                 m_nCurrentFont = m_nCurrentFont - 2;
                 m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                 m_strFontNamePainting = "";
                 m_nFontSizePainting = 0.0F;
                 m_strFontNamePainting = m_dgvGridView.Font.Name;
