@@ -54,7 +54,7 @@ namespace TorveZo
 
         public string GetWindowName()
         {
-            return "CFrmUnusualVolumeStocks";
+            return "CFrmNewFundOfferDetails";
         }
 
         private void ProcessWebRequest(Object f_objWindow, tagInfoFeedRequestStructure f_stInfoFeedRequestStructure)
@@ -241,9 +241,11 @@ namespace TorveZo
             {
                 if (IsAllCellEmpty(e.RowIndex))
                 {
-                    CFrmNewFundOfferDetails objCFrmNewFundOffer = new CFrmNewFundOfferDetails();
-                    objCFrmNewFundOffer.TopMost = true;
-                    objCFrmNewFundOffer.ShowDialog();
+                    using (CFrmNewFundOfferDetails objCFrmNewFundOffer = new CFrmNewFundOfferDetails())
+                    {
+                        objCFrmNewFundOffer.TopMost = true;
+                        objCFrmNewFundOffer.ShowDialog();
+                    }
                 }
             }
         }
