@@ -48,6 +48,7 @@ namespace TorveZo
         private CFrmUISelectFields m_objFrmUISelectFields;
         private ArrayList m_objKeyArrayList = new ArrayList();
         private DataSet m_objDataSet = new DataSet();
+        private readonly object m_objDataSetLock = new object();
         private DataSet m_objTempDataSet = new DataSet();
         public delegate void m_objApplyProfile(string f_strProfileName, CFrmProfileBasedMutualFund f_objFrmProfileBasedMutualFund);
         public event m_objApplyProfile m_eventApplyProfile;
@@ -374,7 +375,7 @@ namespace TorveZo
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_objDataSetLock)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if (m_objDataSet != null)
@@ -396,7 +397,7 @@ namespace TorveZo
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_objDataSetLock)
                 {
                     if (m_objDataSet.Tables.Count > 0)
                     {
@@ -518,8 +519,10 @@ namespace TorveZo
                 // The front panel is hidden once data has arrived, and also when a request starts.
                 m_PanelFront.Visible = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmProfileBasedMutualFund", "CallBackOnMainThread()", ex.Message, EnumErrorLevel.SEVERE);
+                m_objRefreshTimer.Start();
             }
         }
 
@@ -917,13 +920,16 @@ namespace TorveZo
                 {
                     m_strSortColName = "";
                 }
-                if (m_objDataSet.Tables.Count != 0)
+                lock (m_objDataSetLock)
                 {
-                    // The data set is copied and rebound, so the rebuilt columns bind against a
-                    // fresh table.
-                    m_objDataSet = m_objDataSet.Copy();
-                    m_dgvGridView.DataSource = null;
-                    m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                    if (m_objDataSet.Tables.Count != 0)
+                    {
+                        // The data set is copied and rebound, so the rebuilt columns bind against a
+                        // fresh table.
+                        m_objDataSet = m_objDataSet.Copy();
+                        m_dgvGridView.DataSource = null;
+                        m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                    }
                 }
 
                 if (m_dgvGridView.Columns.Contains("Key"))
@@ -1553,6 +1559,10 @@ namespace TorveZo
                 {
                     m_ToolStripMenuItemChart.Enabled = false;
                 }
+                else
+                {
+                    m_ToolStripMenuItemChart.Enabled = true;
+                }
                 if (CUIFunctions.IsUserPrivilegesAllowed((int)WebServiceConstant.UserPermissionCode.MARKETWATCH, (int)WebServiceConstant.UserSubPermissionCode.EXPORT_EXCEL) == 0)
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
@@ -1962,6 +1972,7 @@ namespace TorveZo
             this.m_TxtBoxLabel.TextChanged += new System.EventHandler(this.m_TxtBoxLabel_TextChanged);
             this.m_TxtBoxLabel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_TxtBoxLabel_KeyDown);
             this.m_TxtBoxLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_TxtBoxLabel_MouseDown);
+            this.m_TxtBoxLabel.LostFocus += new System.EventHandler(this.m_TxtBoxLabel_LostFocus);
             // 
             // m_PanelBody
             // 
