@@ -417,9 +417,9 @@ namespace TickerPlant_ACE
                             {
                                 objSortedList = new SortedList<int, CTickerPlantACEScripInfo>();
                                 objSortedList = (SortedList<int, CTickerPlantACEScripInfo>)objSymbolHash[strSymbol];
-                                // SortedList.Add throws when the same symbol already has a record
-                                // with this expiry date.
-                                objSortedList.Add(objTickerPlantACEScripInfoTemp.m_objScripDetail.m_nExpiryDate, objTickerPlantACEScripInfoTemp);
+                                // A later record for the same symbol with this expiry date
+                                // replaces the earlier one.
+                                objSortedList[objTickerPlantACEScripInfoTemp.m_objScripDetail.m_nExpiryDate] = objTickerPlantACEScripInfoTemp;
                                 objSymbolHash[strSymbol] = objSortedList;
 
                             }
@@ -893,7 +893,7 @@ namespace TickerPlant_ACE
                 if (objTickerPlantACEScripInfo != null)
                 {
                     string strACEFAOUpdatedKey = "";
-                    if (-1 == CACEFAOScripDetail.CreateKey(objTickerPlantACEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objTickerPlantACEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objTickerPlantACEScripInfo.m_objScripDetail.m_nFTCode, objTickerPlantACEScripInfo.m_objScripDetail.m_btSymbol, objTickerPlantACEScripInfo.m_objScripDetail.m_btUniqueIdentifier, ref strACEFAOUpdatedKey))
+                    if (-1 == CACEFAOScripDetail.CreateKey((int)Segment.FAO, (int)InstrumentIndicator.Others, objTickerPlantACEScripInfo.m_objScripDetail.m_nFTCode, objTickerPlantACEScripInfo.m_objScripDetail.m_btSymbol, objTickerPlantACEScripInfo.m_objScripDetail.m_btUniqueIdentifier, ref strACEFAOUpdatedKey))
                     {
                         CErrorLog.WriteLog("ACEScripInfo.cs", "  AddInChangeRecordsHash()", "CreateKey() Failed.", (int)LogLevel.ApplicationLogLevel2);
                         return -1;
@@ -924,10 +924,9 @@ namespace TickerPlant_ACE
                     CTickerPlantACEScripInfo objTickerPlantACEScripInfo = new CTickerPlantACEScripInfo();
                     objTickerPlantACEScripInfo = (CTickerPlantACEScripInfo)enChangeRecords.Value;                    
                     string strACEFAOScripInfoKey = "";
-                    // The store key is built from the header segment and instrument type, while
-                    // AddOrUpdateACEFAOScrip always uses FAO and Others; both must produce the
-                    // same string for the lookup to hit.
-                    if (-1 == CreateKey(objTickerPlantACEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, objTickerPlantACEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, objTickerPlantACEScripInfo.m_objScripDetail.m_nFTCode, ref strACEFAOScripInfoKey))
+                    // The store key is built from FAO and Others, as AddOrUpdateACEFAOScrip
+                    // does; both must produce the same string for the lookup to hit.
+                    if (-1 == CreateKey((int)Segment.FAO, (int)InstrumentIndicator.Others, objTickerPlantACEScripInfo.m_objScripDetail.m_nFTCode, ref strACEFAOScripInfoKey))
                     {
                         CErrorLog.WriteLog("ACEScripInfo.cs", "  WriteACEFAOScrip()", "CreateKey() Failed.", (int)LogLevel.ApplicationLogLevel2);
                         // A key that cannot be built skips only this record; the rest of the
@@ -1018,7 +1017,7 @@ namespace TickerPlant_ACE
             f_stInfoFeedACEScripinfo.ScripDetail.DeliveryStartDate = f_objTickerPlantACEScripInfo.m_objScripDetail.m_nDeliveryStartDate;
             f_stInfoFeedACEScripinfo.ScripDetail.DeliveryEndDate = f_objTickerPlantACEScripInfo.m_objScripDetail.m_nDeliveryEndDate;
             f_stInfoFeedACEScripinfo.ScripDetail.TenderStartDate = f_objTickerPlantACEScripInfo.m_objScripDetail.m_nTenderStartDate;
-            f_stInfoFeedACEScripinfo.ScripDetail.TenderStartDate = f_objTickerPlantACEScripInfo.m_objScripDetail.m_nTenderEndDate;
+            f_stInfoFeedACEScripinfo.ScripDetail.TenderEndDate = f_objTickerPlantACEScripInfo.m_objScripDetail.m_nTenderEndDate;
             f_stInfoFeedACEScripinfo.ScripDetail.ContractStartDate = f_objTickerPlantACEScripInfo.m_objScripDetail.m_nContractStartDate;
             f_stInfoFeedACEScripinfo.ScripDetail.LastUpdateTime = f_objTickerPlantACEScripInfo.m_objScripDetail.m_nLastUpdateTime;
             f_stInfoFeedACEScripinfo.ScripDetail.TradingUnit = new byte[31];
@@ -1070,6 +1069,7 @@ namespace TickerPlant_ACE
                 File.Delete(strTempFilePath);
             }
             FileStream fsACEFAOSTempStream = new FileStream(strTempFilePath, System.IO.FileMode.CreateNew, System.IO.FileAccess.Write);
+            bool bSharedStreamReleased = false;
             try
             {
                 CLINKLIST objLinkListACEFAOScripMaster = new CLINKLIST();
@@ -1130,10 +1130,11 @@ namespace TickerPlant_ACE
                 // The shared stream is released before the copy so the live file can be
                 // overwritten.
                 CGetACEFAOScripFromFile.GetObj_CGetACEFAOScripFromFile().l_ReadFileACEFAO.Dispose();
+                bSharedStreamReleased = true;
                 File.Copy(strTempFilePath, strFilePath, true);
-                // This path is relative to the process working directory, unlike the absolute
-                // paths built from the startup path above.
-                CGetACEFAOScripFromFile.GetObj_CGetACEFAOScripFromFile().l_ReadFileACEFAO = new FileStream(@"MarketViewTerminalMasters\ACEFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                // This path is the same absolute path built from the startup path above.
+                CGetACEFAOScripFromFile.GetObj_CGetACEFAOScripFromFile().l_ReadFileACEFAO = new FileStream(strFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                bSharedStreamReleased = false;
                 File.Delete(strTempFilePath);
                 return 0;
                 
@@ -1143,6 +1144,17 @@ namespace TickerPlant_ACE
                 // Any exception, including one from the copy, removes the temporary file and
                 // returns -1.
                 fsACEFAOSTempStream.Close();
+                if (bSharedStreamReleased)
+                {
+                    try
+                    {
+                        CGetACEFAOScripFromFile.GetObj_CGetACEFAOScripFromFile().l_ReadFileACEFAO = new FileStream(strFilePath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    }
+                    catch (Exception errReopen)
+                    {
+                        CErrorLog.WriteLog("ACEScripInfo.cs", "WriteOptimumACEFAOScrip()", errReopen.Message, (int)LogLevel.ApplicationLogLevel2);
+                    }
+                }
                 File.Delete(strTempFilePath);
                 CErrorLog.WriteLog("ACEScripInfo.cs", "WriteOptimumACEFAOScrip()", err.Message, (int)LogLevel.ApplicationLogLevel2);
                 return -1;
