@@ -180,7 +180,7 @@ namespace TickerPlant_ACE
                     // whole number of records.
                     Byte[] buffer = new byte[Marshal.SizeOf(typeof(tagInfoFeedACEScripInfo))];
 
-                    while (l_objFileStreamReader.Read(buffer, 0, buffer.Length) > 0)
+                    while (l_objFileStreamReader.Read(buffer, 0, buffer.Length) == buffer.Length)
                     {
                         l_objFeedACEScripInfo = new tagInfoFeedACEScripInfo();
                         l_objTickerPlantACEScripInfo = new CTickerPlantACEScripInfo();
@@ -221,7 +221,7 @@ namespace TickerPlant_ACE
 
                 Byte[] buffer = new byte[Marshal.SizeOf(typeof(tagInfoFeedACEScripInfo))];
 
-                while (l_objFileStreamReader.Read(buffer, 0, buffer.Length) > 0)
+                while (l_objFileStreamReader.Read(buffer, 0, buffer.Length) == buffer.Length)
                 {
                     l_objFeedACEScripInfo = new tagInfoFeedACEScripInfo();
                     l_objTickerPlantACEScripInfo = new CTickerPlantACEScripInfo();
