@@ -176,17 +176,20 @@ namespace TickerPlant_ACE
         /// </summary>
         /// <param name="f_objTickerPlantACEFAOAdditional">TickerPlantACEFAOAdditional object references.</param>
         /// <param name="f_objTickerPlantACETouchline">TickerPlantACETouchline object references.</param>
-        /// <returns>Returns 0.</returns>
+        /// <returns>Returns 0 on success, -1 if the record lookup fails.</returns>
         public short ConvertStructToClassInfo( CTickerPlantACEFAOAdditional f_objTickerPlantACEFAOAdditional
                                              , CTickerPlantACETouchline f_objTickerPlantACETouchline
                                              )
         {
             // The saved record is loaded into the touchline object first, so the OHLC values read
             // by the 52-week merge below come from that record. The header and identity fields
-            // assigned after this call overwrite whatever the record held. The result of the
-            // lookup is not checked, so a failed lookup leaves the object's previous contents in
-            // place.
-            int nIndex = -1;GetACEFAOTouchlineRecord(f_objTickerPlantACEFAOAdditional.m_nFTCode, f_objTickerPlantACEFAOAdditional.m_btUniqueIdentifier, f_objTickerPlantACEFAOAdditional.m_btSymbol, f_objTickerPlantACETouchline);
+            // assigned after this call overwrite whatever the record held. If the lookup fails,
+            // -1 is returned and the merge below is not run.
+            int nIndex = -1;nIndex = GetACEFAOTouchlineRecord(f_objTickerPlantACEFAOAdditional.m_nFTCode, f_objTickerPlantACEFAOAdditional.m_btUniqueIdentifier, f_objTickerPlantACEFAOAdditional.m_btSymbol, f_objTickerPlantACETouchline);
+            if (-1 == nIndex)
+            {
+                return -1;
+            }
 
             //Msg Header
             f_objTickerPlantACETouchline.m_objTickerPlantMsgHeader.m_nSegmentId = f_objTickerPlantACEFAOAdditional.m_objTickerPlantMsgHeader.m_nSegmentId;
