@@ -255,6 +255,7 @@ namespace TickerPlant_ACE
             f_objTickerPlantACEScripInfo.m_objScripDetail.m_nTenderStartDate = f_stInfoFeedACEScripinfo.ScripDetail.TenderStartDate;
             f_objTickerPlantACEScripInfo.m_objScripDetail.m_nTenderEndDate = f_stInfoFeedACEScripinfo.ScripDetail.TenderEndDate;
             f_objTickerPlantACEScripInfo.m_objScripDetail.m_nContractStartDate = f_stInfoFeedACEScripinfo.ScripDetail.ContractStartDate;
+            f_objTickerPlantACEScripInfo.m_objScripDetail.m_nContractEndDate = f_stInfoFeedACEScripinfo.ScripDetail.ContractEndDate;
             f_objTickerPlantACEScripInfo.m_objScripDetail.m_nLastUpdateTime = f_stInfoFeedACEScripinfo.ScripDetail.LastUpdateTime;
 
             // Each copy moves a fixed count of bytes: 31 for most text fields, 26 for
