@@ -178,6 +178,10 @@ namespace TickerPlant_ACE
             this.m_nACEStrikePrice = f_objTickerPlantACETouchline.m_nACEStrikePrice;
             this.m_nACETotalVolumeTraded = f_objTickerPlantACETouchline.m_nACETotalVolumeTraded;
             this.m_nACEValue = f_objTickerPlantACETouchline.m_nACEValue;
+            this.m_nHighestBidPrice = f_objTickerPlantACETouchline.m_nHighestBidPrice;
+            this.m_nLowestAskPrice = f_objTickerPlantACETouchline.m_nLowestAskPrice;
+            this.m_nHighLimitPrice = f_objTickerPlantACETouchline.m_nHighLimitPrice;
+            this.m_nLowLimitPrice = f_objTickerPlantACETouchline.m_nLowLimitPrice;
             this.m_nTotalAskQty = f_objTickerPlantACETouchline.m_nTotalAskQty;
             this.m_nTotalBidQty = f_objTickerPlantACETouchline.m_nTotalBidQty;
             this.m_nNumberOfTrades = f_objTickerPlantACETouchline.m_nNumberOfTrades;
@@ -216,6 +220,8 @@ namespace TickerPlant_ACE
             // The 31-byte lengths here match the SizeConst on the marshalled fields.
             System.Buffer.BlockCopy(f_objTickerPlantACETouchline.m_btBaseDeliveryCenter, 0, this.m_btBaseDeliveryCenter, 0, 31);
             System.Buffer.BlockCopy(f_objTickerPlantACETouchline.m_btCmdtyGroup, 0, this.m_btCmdtyGroup, 0, 31);
+            this.m_nPriceTick = f_objTickerPlantACETouchline.m_nPriceTick;
+            System.Buffer.BlockCopy(f_objTickerPlantACETouchline.m_btTradingUnit, 0, this.m_btTradingUnit, 0, 31);
             this.m_nACEVWAP = f_objTickerPlantACETouchline.m_nACEVWAP;
             this.m_nMarketLot = f_objTickerPlantACETouchline.m_nMarketLot;
             this.m_nTenderStartDate = f_objTickerPlantACETouchline.m_nTenderStartDate;
@@ -321,6 +327,7 @@ namespace TickerPlant_ACE
             System.Buffer.BlockCopy(f_objTickerPlantACEFAOAdditional.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, this.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
             //copy CTickerPlantACEFAOAdditional
             this.m_nFTCode = f_objTickerPlantACEFAOAdditional.m_nFTCode;
+            this.m_strMarketType = f_objTickerPlantACEFAOAdditional.m_strMarketType;
             this.m_nExpiryDate = f_objTickerPlantACEFAOAdditional.m_nExpiryDate;
             this.m_nStrikePrice = f_objTickerPlantACEFAOAdditional.m_nStrikePrice;
             this.m_nPriceMultiplier = f_objTickerPlantACEFAOAdditional.m_nPriceMultiplier;
