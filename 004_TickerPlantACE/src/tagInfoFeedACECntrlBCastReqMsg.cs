@@ -18,7 +18,7 @@ namespace TickerPlant_ACE
         /// <summary>
         /// Always 50 slots on the wire, whatever NoOfRecords says.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedACEProfileReq[] ACEProfileReq;
     }
 }
