@@ -19,7 +19,7 @@ namespace TickerPlant_ACE
         /// <summary>
         /// Always 50 records of 66 bytes each, or 3300 bytes, regardless of NoOfRecords.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedACEFAOProfileReq[] ACEFAOProfileReq;
     }
 }
