@@ -50,12 +50,12 @@ namespace TickerPlant_ACE
         /// <summary>
         /// Exactly 5 bid levels of 12 bytes each, or 60 bytes, are always present.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedACEBestBid[] InfoFeedACEBestBid;
         /// <summary>
         /// Exactly 5 ask levels of 12 bytes each, or 60 bytes, follow the bids.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedACEBestAsk[] InfoFeedACEBestAsk;
     }
 }
