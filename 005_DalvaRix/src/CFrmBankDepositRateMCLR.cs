@@ -347,7 +347,7 @@ namespace DalvaRix
 
         /// <summary>
         /// Starts the base-class background pass. ProcessFunctionAsync then fetches the data and
-        /// CallBackOnMainThread binds it. A failure to start is swallowed, which leaves the grid
+        /// CallBackOnMainThread binds it. A failure to start is logged, and the grid is left
         /// unchanged.
         /// </summary>
         private void ProcessWebRequest(Object f_objWindow, tagInfoFeedRequestStructure f_stInfoFeedRequestStructure)
@@ -356,8 +356,9 @@ namespace DalvaRix
             {
                 StartAsyncProcess();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmBankDepositRates", "ProcessWebRequest()", ex.Message, CErrorLog.m_enErrorSeverity.HIGH);
             }
         }
 
@@ -1340,7 +1341,7 @@ namespace DalvaRix
                                 CTPCheckComboBoxItemMVT mOBJecT;
                             for (int i = 0; i < l_oObjectTempDataSet.Tables[0].Rows.Count; i++) 
                             {
-                                        if (!m_TPBankNameComboBox.Items.Contains(l_oObjectTempDataSet.Tables[0].Rows[i]["sCompanyName"].ToString().Trim()))
+                                        if (!ContainsBankName(l_oObjectTempDataSet.Tables[0].Rows[i]["sCompanyName"].ToString().Trim()))
                                         {
                                             mOBJecT = new CTPCheckComboBoxItemMVT(l_oObjectTempDataSet.Tables[0].Rows[i]["sCompanyName"].ToString().Trim(), m_TPBankNameComboBox.Items.Count);
                                             mOBJecT.Tag = l_oObjectTempDataSet.Tables[0].Rows[i]["sCompanyName"].ToString();
@@ -1372,6 +1373,19 @@ namespace DalvaRix
             {
                 CErrorLog.WriteLog("CFrmBankDepositRates", "m_TPSectorComboBox_SelectedValueChanged()", ex.Message, CErrorLog.m_enErrorSeverity.HIGH);
             }
+        }
+
+        private bool ContainsBankName(string f_strName)
+        {
+            foreach (object l_objItem in m_TPBankNameComboBox.Items)
+            {
+                CTPCheckComboBoxItemMVT l_objBankItem = l_objItem as CTPCheckComboBoxItemMVT;
+                if (l_objBankItem != null && l_objBankItem.Name == f_strName)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private void m_ToolStripMenuItemLabel_CheckedChanged(object sender, EventArgs e)
@@ -1566,6 +1580,7 @@ namespace DalvaRix
                         fireForexReportDetailEvent(l_objFrmBankDepositRateMCLRChild,"","");
                        
                         l_objFrmBankDepositRateMCLRChild.ShowDialog();
+                        l_objFrmBankDepositRateMCLRChild.Dispose();
                     }
                 }
             }
@@ -1703,7 +1718,7 @@ namespace DalvaRix
         /// Runs on the UI thread after the fetch. Empty date boxes are filled with the earliest and
         /// latest EffectiveDate, with '-' removed. Rows are then limited to that range, bound 50
         /// per page, the first column is frozen, and the LUT and foot notes are updated. Any
-        /// failure is swallowed, and the front panel then stays visible.
+        /// failure is logged, and the front panel then stays visible.
         /// </summary>
         public override void CallBackOnMainThread()
         {
@@ -1711,12 +1726,12 @@ namespace DalvaRix
             {
                 DataView l_objDataView = new DataView();
 
-                if (m_TPTextBoxFromDate.Text == "")
+                if (m_TPTextBoxFromDate.Text == "" && m_objDataSet.Tables[0].Rows.Count > 0)
                 {
                     m_TPTextBoxFromDate.Text = m_objDataSet.Tables[0].Select(null, "nEffectiveTime asc")[0]["EffectiveDate"].ToString().Replace("-", "");
                 }
 
-                if (m_TPTextBoxToDate.Text == "")
+                if (m_TPTextBoxToDate.Text == "" && m_objDataSet.Tables[0].Rows.Count > 0)
                 {
                     m_TPTextBoxToDate.Text = m_objDataSet.Tables[0].Select(null, "nEffectiveTime desc")[0]["EffectiveDate"].ToString().Replace("-", "");
                 }
@@ -1727,10 +1742,15 @@ namespace DalvaRix
 
                 // Both bounds are converted to seconds since 1980 at midnight. A To date therefore
                 // keeps only rows whose time is up to 00:00 of that day.
-                DateTime dt1 = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
-                DateTime dt2 = Convert.ToDateTime(m_TPTextBoxToDate.Text);
-                int l_nFromDate = ConvertDateTimeToMsgTimeStamp(dt1);
-                int l_nToDate = ConvertDateTimeToMsgTimeStamp(dt2);
+                int l_nFromDate = 0;
+                int l_nToDate = 0;
+                if (m_objDataSet.Tables[0].Rows.Count > 0)
+                {
+                    DateTime dt1 = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
+                    DateTime dt2 = Convert.ToDateTime(m_TPTextBoxToDate.Text);
+                    l_nFromDate = ConvertDateTimeToMsgTimeStamp(dt1);
+                    l_nToDate = ConvertDateTimeToMsgTimeStamp(dt2);
+                }
 
                 string l_strLabelText = "";
                 string l_strFooterText = "";
@@ -1835,8 +1855,9 @@ namespace DalvaRix
             
                 m_PanelFront.Visible = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmBankDepositRates", "CallBackOnMainThread()", ex.Message, CErrorLog.m_enErrorSeverity.HIGH);
             }
         }
 
