@@ -880,8 +880,9 @@ namespace DalvaRix
 
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmBankDepositRateSavingsRates", "CFrmBankDepositRateSavingsRates_Load()", ex.Message, 3);
             }
         }
 
@@ -1360,8 +1361,8 @@ namespace DalvaRix
                         DataTable ObjDataTable = new DataTable();
                         // Filtering runs on the rates, the reply's Tables[1], the table the "no
                         // filter" bindings use. The DataSet from the service must therefore hold
-                        // at least two tables, or the indexer throws and the catch below swallows
-                        // the failure silently.
+                        // at least two tables, or the indexer throws and the catch below logs the
+                        // failure.
                         DataView ObjDataView = ObjDataSet.Tables[1].DefaultView;
 
                         // Live path: the bounds come from the text boxes and the ROI choice from
@@ -1530,7 +1531,7 @@ namespace DalvaRix
                             }
                         }
                         // RowFilter syntax errors from malformed bounds throw here. The catch at
-                        // the end of the method discards them, and the grid keeps its previous
+                        // the end of the method logs them, and the grid keeps its previous
                         // contents.
                         ObjDataView.RowFilter = strTemp;
                         // ToTable copies the filtered rows, so the grids do not follow later
@@ -1590,8 +1591,9 @@ namespace DalvaRix
 
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CErrorLog.WriteLog("CFrmBankDepositRateSavingsRates", "CallBackOnMainThread()", ex.Message, 3);
             }
         }
 
@@ -1901,6 +1903,12 @@ namespace DalvaRix
         /// <param name="e"></param>
         private void m_BtnApply_Click(object sender, EventArgs e)
         {
+            double dMinValue, dMaxValue;
+            if (m_txtMinValue.Text != "" && m_txtMaxValue.Text != "" && double.TryParse(m_txtMinValue.Text, out dMinValue) && double.TryParse(m_txtMaxValue.Text, out dMaxValue) && dMinValue > dMaxValue)
+            {
+                CTopMostMessageBox.Show("Min Value cannot be greater than Max Value.", "Savings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             // Setting m_bISButtonClicked makes the next CallBackOnMainThread apply the min/max/ROI
             // row filter instead of showing the raw table.
             m_IsApplyBtnFlag = true;
@@ -2037,16 +2045,6 @@ namespace DalvaRix
                     }
                 }
 
-                if (m_txtMinValue.Text != "" && m_txtMaxValue.Text != "")
-                {
-                    if (Convert.ToDouble(m_txtMinValue.Text) > Convert.ToDouble(m_txtMaxValue.Text))
-                    {
-                        CTopMostMessageBox.Show("Min Value cannot be greater than Max Value.", "Savings", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
-                    else
-                    {
-                    }
-                }
             }
 
 
@@ -2154,10 +2152,10 @@ namespace DalvaRix
 				    {
 					       int nCheckComboBoxIndex;
 					       // IndexOf returns -1 for a saved item no longer in the list, and
-					       // SetItemChecked then throws. Every saved item must still be present in
-					       // the masters.
+					       // such an item is skipped.
 					       nCheckComboBoxIndex = m_TPSlabCheckComboBox.Items.IndexOf(strItemTemp);
-					       m_TPSlabCheckComboBox.SetItemChecked(nCheckComboBoxIndex, true);
+					       if (nCheckComboBoxIndex >= 0)
+					           m_TPSlabCheckComboBox.SetItemChecked(nCheckComboBoxIndex, true);
 				    }
                 }
 
@@ -2170,10 +2168,11 @@ namespace DalvaRix
                      foreach (string strItemTemp in strItemForSector)
 				     {
 					       int nCheckComboBoxIndex;
-					       // The same rule applies: each saved sector must exist in the combo
-					       // under the same text.
+					       // The same rule applies: a saved sector is matched by the same text
+					       // in the combo.
 					       nCheckComboBoxIndex =  m_TPSectorCheckComboBox.Items.IndexOf(strItemTemp);
-					       m_TPSectorCheckComboBox.SetItemChecked(nCheckComboBoxIndex, true);
+					       if (nCheckComboBoxIndex >= 0)
+					           m_TPSectorCheckComboBox.SetItemChecked(nCheckComboBoxIndex, true);
 				     }
                 }
 
@@ -2189,7 +2188,8 @@ namespace DalvaRix
 					     // Saved bank names must be unescaped. FillFilterCriteria applies the "'"
 					     // to "^" swap only to the request copy.
 					     nCheckComboBoxIndex =  m_TPBankNameCheckComboBox.Items.IndexOf(strItemTemp);
-					      m_TPBankNameCheckComboBox.SetItemChecked(nCheckComboBoxIndex, true);
+					     if (nCheckComboBoxIndex >= 0)
+					          m_TPBankNameCheckComboBox.SetItemChecked(nCheckComboBoxIndex, true);
 				     }
                 }
         }
@@ -2515,7 +2515,7 @@ namespace DalvaRix
                 objVisualSettingStructure.m_stColorForeColor = m_dgvGridView.m_dgvGridView.RowsDefaultCellStyle.ForeColor;
                 objVisualSettingStructure.m_strFontName = m_dgvGridView.m_dgvGridView.Font.Name;
                 // The size is read from DefaultCellStyle while the name and style come from Font.
-                // These can differ after zooming, which changes only Font.
+                // Zooming changes both, so they stay in step.
                 objVisualSettingStructure.m_nFontSize = m_dgvGridView.m_dgvGridView.DefaultCellStyle.Font.Size;
                 objVisualSettingStructure.m_nFontStyle = m_dgvGridView.m_dgvGridView.Font.Style;
                 objVisualSettingStructure.m_DataGridViewCellBorderStyleGridLines = m_dgvGridView.m_dgvGridView.CellBorderStyle;
@@ -2878,9 +2878,10 @@ namespace DalvaRix
             if (m_nCurrentFont >= 10)
             {
                 m_nCurrentFont -= 2;
-                // Only the grid's Font changes, not DefaultCellStyle.Font, so the size read on the
-                // next click can differ from the size shown.
+                // The grid's Font and DefaultCellStyle.Font are both changed, so the size read on
+                // the next click matches the size shown.
                 m_dgvGridView.m_dgvGridView.Font = new Font(m_dgvGridView.m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.m_dgvGridView.Font.Style);
+                m_dgvGridView.m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.m_dgvGridView.Font;
                 m_strFontNamePainting = "";
                 m_nFontSizePainting = 0f;
                 m_strFontNamePainting = m_dgvGridView.m_dgvGridView.Font.Name;
@@ -2903,6 +2904,7 @@ namespace DalvaRix
             {
                 m_nCurrentFont += 2;
                 m_dgvGridView.m_dgvGridView.Font = new Font(m_dgvGridView.m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.m_dgvGridView.Font.Style);
+                m_dgvGridView.m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.m_dgvGridView.Font;
                 m_strFontNamePainting = "";
                 m_nFontSizePainting = 0f;
                 m_strFontNamePainting = m_dgvGridView.m_dgvGridView.Font.Name;
