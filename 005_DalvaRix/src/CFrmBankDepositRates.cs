@@ -937,6 +937,7 @@ namespace DalvaRix
                 // Set again after the switch, because the title only becomes known inside it.
                 Tag = m_strReportTitle;
                 Text = m_strReportTitle;
+                m_objLabelFormDetails.Text = m_strReportHeader;
 
                 // A profile restored from a workspace is kept; only a missing one falls back to
                 // the default columns.
@@ -1345,6 +1346,7 @@ namespace DalvaRix
 
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception objException)
@@ -1588,6 +1590,7 @@ namespace DalvaRix
                 m_objFrmUISelectFields.m_eventApplySelectFields += new TickerPlant_UI.CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception objException)
             {
@@ -1733,7 +1736,7 @@ namespace DalvaRix
                     case 1:
                         if (m_TPCurrencyComboBox.SelectedValue != null)
                         {
-                            if (m_TPCurrencyComboBox.SelectedValue != (object)(-1))
+                            if (System.Convert.ToString(m_TPCurrencyComboBox.SelectedValue) != "-1")
                             {
                                 strTitle = strTitle + " >>" + m_LabelCurrency.Text + ": " + m_TPCurrencyComboBox.Text;
                             }
@@ -1743,7 +1746,7 @@ namespace DalvaRix
                     case 3:
                         if (m_TPCurrencyComboBox.SelectedValue != null)
                         {
-                            if (m_TPCurrencyComboBox.SelectedValue != (object)(-1))
+                            if (System.Convert.ToString(m_TPCurrencyComboBox.SelectedValue) != "-1")
                             {
                                 strTitle = strTitle + " >>" + m_LabelCurrency.Text + ": " + m_TPCurrencyComboBox.Text;
                             }
@@ -1763,7 +1766,7 @@ namespace DalvaRix
                 {
                     if (m_TPBankNameComboBox.SelectedValue != (object)(-1))
                     {
-                        strTitle = strTitle + " >>" + m_LabelBankName.Text;
+                        strTitle = strTitle + " >>" + m_LabelBankName.Text + ": " + m_TPBankNameComboBox.Text;
                     }
                 }
 
@@ -1794,7 +1797,7 @@ namespace DalvaRix
                     case 1:
                         if (m_TPCurrencyComboBox.SelectedValue != null)
                         {
-                            if (m_TPCurrencyComboBox.SelectedValue != (object)(-1))
+                            if (System.Convert.ToString(m_TPCurrencyComboBox.SelectedValue) != "-1")
                             {
                                 strTitle = strTitle + " >>" + m_LabelCurrency.Text + ": " + m_TPCurrencyComboBox.Text;
                             }
@@ -1804,7 +1807,7 @@ namespace DalvaRix
                     case 3:
                         if (m_TPCurrencyComboBox.SelectedValue != null)
                         {
-                            if (m_TPCurrencyComboBox.SelectedValue != (object)(-1))
+                            if (System.Convert.ToString(m_TPCurrencyComboBox.SelectedValue) != "-1")
                             {
                                 strTitle = strTitle + " >>" + m_LabelCurrency.Text + ": " + m_TPCurrencyComboBox.Text;
                             }
@@ -1851,7 +1854,7 @@ namespace DalvaRix
                     case 1:
                         if (m_TPCurrencyComboBox.SelectedValue != null)
                         {
-                            if (m_TPCurrencyComboBox.SelectedValue != (object)(-1))
+                            if (System.Convert.ToString(m_TPCurrencyComboBox.SelectedValue) != "-1")
                             {
                                 strTitle = strTitle + " >>" + m_LabelCurrency.Text + ": " + m_TPCurrencyComboBox.Text;
                             }
@@ -1861,7 +1864,7 @@ namespace DalvaRix
                     case 3:
                         if (m_TPCurrencyComboBox.SelectedValue != null)
                         {
-                            if (m_TPCurrencyComboBox.SelectedValue != (object)(-1))
+                            if (System.Convert.ToString(m_TPCurrencyComboBox.SelectedValue) != "-1")
                             {
                                 strTitle = strTitle + " >>" + m_LabelCurrency.Text + ": " + m_TPCurrencyComboBox.Text;
                             }
@@ -3754,7 +3757,7 @@ namespace DalvaRix
         }
         /// <summary>
         /// Binds the reply, sets LUT, header date and footnotes, reapplies the sort and the min/max
-        /// filter. Exceptions are swallowed.
+        /// filter. Exceptions are logged.
         /// </summary>
         public override void CallBackOnMainThread()
         {
@@ -3885,8 +3888,9 @@ namespace DalvaRix
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception objException)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmBankDepositRates", "CallBackOnMainThread()", objException.Message, TickerPlant_Common.CErrorLog.ErrorLevel.MinorError);
             }
         }
 
@@ -3932,6 +3936,7 @@ namespace DalvaRix
                 dtbl = m_objDataSet.Tables[0].Copy();
                 DataView view1 = dtbl.DefaultView;
                 view1.RowFilter = strfilter;
+                view1.Sort = m_objDataSet.Tables[0].DefaultView.Sort;
 
                 m_dgvGridView.DataSource = null;
                 m_dgvGridView.DataSource = view1;
