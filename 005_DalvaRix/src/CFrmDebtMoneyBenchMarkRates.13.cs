@@ -28,8 +28,8 @@ namespace DalvaRix
             string f_strFooter
             )
         {
-            // This stays empty unless the whole text is built. Because the inner catch swallows
-            // errors, any failure sends an empty string to SetExcelDataForProcess.
+            // This stays empty unless the whole text is built. Because the inner catch logs and
+            // absorbs errors, any failure sends an empty string to SetExcelDataForProcess.
             string l_strClippedMessage = "";
             try
             {
@@ -165,8 +165,9 @@ namespace DalvaRix
                     //end of file information file
                     l_strClippedMessage = Convert.ToString(l_stEPCFillAddendumCsv);
                 }
-                catch (Exception)
+                catch (Exception eInnerException)
                 {
+                    CErrorLog.WriteLog("frmUIBase.cs", "OpenExcelForCsvvString()", eInnerException.Message, CConstants.EC_ERROR);
                 }
             }
             catch (Exception eException)
@@ -206,6 +207,7 @@ namespace DalvaRix
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception l_eException)
