@@ -25,7 +25,7 @@ namespace DalvaRix
 
                 if (0 == CUIFunctions.IsUserPrivilegesAllowed((int)enmProductId.ADMIN, (int)enmActivityId.EXPORT_DATA))
                 {
-                    m_ToolStripMenuItemExportExcel.Enabled = true;
+                    m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
 
                 m_objWindowTitleSize = this.Size;
@@ -497,6 +497,10 @@ namespace DalvaRix
                     // A new calendar is created from the text box date whenever the box has a
                     // date. Otherwise a calendar left over from an earlier click is reused, or a
                     // new one is built from m_strLUT or with no date.
+                    if (null != m_objFrmCalenderFrom)
+                    {
+                        m_objFrmCalenderFrom.Dispose();
+                    }
                     m_objFrmCalenderFrom = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxFromDate.Text));
                 }
 
