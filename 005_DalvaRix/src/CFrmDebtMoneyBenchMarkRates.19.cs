@@ -120,7 +120,7 @@ namespace DalvaRix
                                         // Here the fourth '|' part is the symbol looked up for the
                                         // tenor. The whole cell value, not a rebuilt key, becomes
                                         // the chart key.
-                                        strKey = Benchmark1[3];
+                                        strKey = Benchmark1.Length > 3 ? Benchmark1[3] : "";
                                         queryvalue = m_objDataSet.Tables[2].Rows[j][k].ToString();
                                         // The lookup is an optional delegate. Without it, or with
                                         // an empty symbol, the legend is just "FIMMDA ".
