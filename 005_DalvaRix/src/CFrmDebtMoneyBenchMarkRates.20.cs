@@ -83,8 +83,11 @@ namespace DalvaRix
                     {
                         // Selecting the cell before the menu is used means the menu acts on the
                         // clicked cell rather than the previous selection. A row-header click
-                        // passes a column index of -1 and lands in the catch below.
-                        m_dgvGridView[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
+                        // passes a column index of -1, so the whole row is selected instead.
+                        if (hitTestInfo.ColumnIndex >= 0)
+                            m_dgvGridView[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
+                        else
+                            m_dgvGridView.Rows[hitTestInfo.RowIndex].Selected = true;
                     }
                 }
             }
