@@ -23,8 +23,8 @@ namespace DalvaRix
         {
             try
             {
-                // The header panel stays disabled when this method returns, on success and on
-                // exception alike; nothing here turns it back on.
+                // The header panel stays disabled when this method returns on success; it is
+                // turned back on here only when building the request throws.
                 m_PanelHeader.Enabled = false;
                 string strFilterCriteria = "";
                 int nSegmentID = 0;
@@ -246,6 +246,7 @@ namespace DalvaRix
             catch (System.Exception oException)
             {
                 CErrorLog.WriteLog(m_strFormName, "FormAndProcessFIMMDARequest()", oException.Message, (short)3);
+                m_PanelHeader.Enabled = true;
                 return 0;
             }
 
