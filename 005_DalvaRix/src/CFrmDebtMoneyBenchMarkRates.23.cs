@@ -201,9 +201,9 @@ namespace DalvaRix
                             {
                                 m_ComboBoxMonth.SelectedItem = m_strMonth;
                             }
-                            if (m_ComboBoxYear.Items.Contains(m_strYear))
+                            if (m_ComboBoxYear.Items.Contains(Convert.ToInt32(m_strYear)))
                             {
-                                m_ComboBoxYear.SelectedItem = m_strYear;
+                                m_ComboBoxYear.SelectedItem = Convert.ToInt32(m_strYear);
                             }
                         }
                     }
@@ -384,8 +384,8 @@ namespace DalvaRix
 
                     // Select the clicked cell, for instance.
                     var hti = m_dgvGridViewLiborMatrix.HitTest(e.X, e.Y);
-                    // Clicks on the column header row give index -1 and select nothing.
-                    if (hti.RowIndex >= 0)
+                    // Clicks on the column header row or the row header give index -1 and select nothing.
+                    if (hti.RowIndex >= 0 && hti.ColumnIndex >= 0)
                         this.m_dgvGridViewLiborMatrix[hti.ColumnIndex, hti.RowIndex].Selected = true;
                 }
             }
@@ -445,7 +445,7 @@ namespace DalvaRix
 
         /// <summary>
         /// Opens a chart for the double-clicked spread cell. It only applies to the corporate, NBFC
-        /// and PSU spread segments. Errors are swallowed, so nothing opens.
+        /// and PSU spread segments. Errors are logged, and nothing opens.
         /// </summary>
         private void m_dgvGridViewAnnualSpreads_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -507,7 +507,7 @@ namespace DalvaRix
                                         // A topic is a '|' separated string whose fourth field is
                                         // the instrument type. The check only requires two fields,
                                         // so a topic with two or three fields throws and is
-                                        // swallowed.
+                                        // logged.
                                         string[] words = strTemp.Split('|');
                                         if (words.Length > 1)
                                         {
@@ -628,6 +628,7 @@ namespace DalvaRix
             }
             catch ( Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "m_dgvGridViewAnnualSpreads_CellDoubleClick()", ex.Message, (short)Global.EErrorType.ERROR);
             }
         }
         #endregion
