@@ -172,7 +172,7 @@ namespace DalvaRix
                                         // The whole cell text is passed on as the charting key,
                                         // while the title lookup uses only its fourth field.
                                         strChartingKey = m_objDataSet.Tables[4].Rows[row][columnIndex].ToString();
-                                        strTitleFromdb = str[3];
+                                        strTitleFromdb = str.Length > 3 ? str[3] : "";
                                         if (d != null)
                                         {
                                             // The title callback is skipped for an empty fourth
@@ -454,6 +454,10 @@ namespace DalvaRix
 
                 if (m_TPTextBoxDailyDate.Text != "")
                 {
+                    if (m_objFrmCalenderDateDealt != null)
+                    {
+                        m_objFrmCalenderDateDealt.Dispose();
+                    }
                     // The text box must hold a parseable date. Otherwise Convert.ToDateTime throws
                     // and the error is logged in the catch below.
                     m_objFrmCalenderDateDealt = new TickerPlant_UI.CFrmCalender(Convert.ToDateTime(m_TPTextBoxDailyDate.Text));
