@@ -1595,7 +1595,7 @@ namespace DalvaRix
                         }
                         // Corp Bonds Average Traded Spreads is bound to the matrix grid, so the
                         // main grid may have no column to set here.
-                        if (m_ComboBoxCurrency.Text != "Corp Bonds Average Traded Spreads")
+                        if (m_ComboBoxCurrency.Text != "Corp Bonds Average Traded Spreads" && m_dgvGridView.Columns.Count > 0)
                         {
                             m_dgvGridView.Columns[0].SortMode = DataGridViewColumnSortMode.Programmatic;
                         }//if (m_ComboBoxCurrency.Text != "Corp Bonds Average Traded Spreads")
@@ -1611,14 +1611,20 @@ namespace DalvaRix
                 }//finally
 
                 // These lines are reached only when nothing above throws. Any exception, such as a
-                // date string Convert.ToDateTime cannot parse, goes to the outer catch and leaves
-                // the refresh timer stopped.
+                // date string Convert.ToDateTime cannot parse, goes to the outer catch, which
+                // clears the request flags and restarts the refresh timer.
                 m_bRefreshTimer = true;
                 m_objRefreshTimer.Start();
 
             }//try
             catch (Exception exp)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", exp.Message, 3);
+                m_bIsNormalReq = false;
+                m_bisFIMMDAReq = false;
+                m_bIsBinded = false;
+                m_bRefreshTimer = true;
+                m_objRefreshTimer.Start();
             }//catch(Exception exp)
             finally
             {
