@@ -100,13 +100,12 @@ namespace DalvaRix
                                 m_dgvGridViewLiborMatrix.Columns["SEK"].Visible = false;
                             }
                         }
-                    }
                     else
                     {
                         m_ToolStripMenuItemViewNormal.Checked = true;
                         m_ToolStripMenuItemViewMatrix.Checked = false;
-                        // This null check is always false here, since the outer else is only
-                        // reached when SelectedItem is null.
+                        // This null check always passes here, since the outer check has already
+                        // confirmed SelectedItem is set.
                         if (m_TPComboBoxExchange.SelectedItem != null)
                         {
                             if (m_TPComboBoxExchange.SelectedItem.ToString() == "FIMMDA" && m_nViewType == 2)
@@ -119,7 +118,7 @@ namespace DalvaRix
                                 m_dgvGridViewLiborMatrix.Visible = false;
                                 m_dgvGridView.Visible = true;
                             }
-                            if (m_TPComboBoxExchange.SelectedItem.ToString() == "LIBOR" || m_TPComboBoxExchange.SelectedItem.ToString() == "FIMMDA")
+                            if (m_TPComboBoxExchange.SelectedItem.ToString() == "LIBOR" || m_TPComboBoxExchange.SelectedItem.ToString() == "FIMMDA" || m_TPComboBoxExchange.SelectedItem.ToString() == "FBIL")
                             {
                                 m_LabelCurrency.Visible = true;
                                 m_ComboBoxCurrency.Visible = true;
@@ -130,6 +129,7 @@ namespace DalvaRix
                                 m_ComboBoxCurrency.Visible = false;
                             }
                         }
+                    }
                     }
                     // A saved distance is applied only when it is positive and smaller than the
                     // form height. The flag is set first so the SplitterMoved handler can tell
@@ -257,8 +257,8 @@ namespace DalvaRix
         {
             try
             {
-                // The header is disabled for the duration of the request. Nothing in this method
-                // re-enables it, so that must happen once the response is handled.
+                // The header is disabled for the duration of the request. This method re-enables it
+                // only when no request is sent; otherwise that must happen once the response is handled.
                 m_PanelHeader.Enabled = false;
                 string strDate = "";
                 string strfilterCriteriaTemp = "";
@@ -268,8 +268,8 @@ namespace DalvaRix
                 // up the segment id.
                 strDate = m_TPComboBoxExchange.Text;
                 nSegmentId = CUIFunctions.GetSegmentIdForString(strDate);
-                // With no exchange selected, no request is sent at all, although the header stays
-                // disabled.
+                // With no exchange selected, no request is sent at all, and the header is enabled
+                // again.
                 if (m_TPComboBoxExchange.SelectedItem != null)
                 {
                     short nSendType;
@@ -400,9 +400,14 @@ namespace DalvaRix
                     }
                     ProcessWebRequest(this, m_stRequestStructure);
                 }
+                else
+                {
+                    m_PanelHeader.Enabled = true;
+                }
             }
             catch (Exception ee)
             {
+                m_PanelHeader.Enabled = true;
                 CErrorLog.WriteLog(m_strFormName, "FormAndProcessRequest()", ee.Message, 3);
             }
         }
