@@ -273,6 +273,8 @@ namespace DalvaRix
                         m_strSelectedDateDealt = "";
                         if (m_TxtBoxDateDealt.Text != "")
                         {
+                            if (m_objFrmCalenderDateDealt != null)
+                                m_objFrmCalenderDateDealt.Dispose();
                             m_objFrmCalenderDateDealt = new CFrmCalender(Convert.ToDateTime(m_TxtBoxDateDealt.Text));
                         }
                         if (m_objFrmCalenderDateDealt != null)
@@ -413,8 +415,9 @@ namespace DalvaRix
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        CErrorLog.WriteLog(m_strFormName, "UpdateFIMMDDAColumnProfileInGridView()", ex.Message, (short)EnumMessageType.eMTERROR);
                     }
                 }
                 
