@@ -176,8 +176,7 @@ namespace DalvaRix
                                 strCurrency = Convert.ToString(m_ComboBoxCurrency.SelectedItem);
                             }
                             // "ALL" and an empty selection both mean no currency filter; any
-                            // filter from an earlier bind stays on the view in that case because
-                            // it is not cleared.
+                            // filter from an earlier bind is cleared from the view in that case.
                             if (strCurrency != "ALL" && strCurrency != "")
                             {
                                 if (objDataView.Count != 0)
@@ -199,6 +198,10 @@ namespace DalvaRix
                                 {
                                     objDataView.Sort = "sIndexName ASC,sFixingType ASC";
                                 }
+                            }
+                            else
+                            {
+                                objDataView.RowFilter = "";
                             }
                             m_dgvGridView.DataSource = objDataView;
                             // This throws if the table has no Key column; it is added above, so
