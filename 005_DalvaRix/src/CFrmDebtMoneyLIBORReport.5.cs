@@ -224,7 +224,7 @@ namespace DalvaRix
                         // Runs only for columns that were added, so a profile entry named
                         // "DefaultColumn" never gets a sort mode set here.
                         if (!m_bIsSortingAllowed)
-                            m_dgvGridView.Columns[_nCounter].SortMode = DataGridViewColumnSortMode.NotSortable;
+                            m_dgvGridView.Columns[Encoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[_nCounter].m_btName)].SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                 }
 
@@ -310,7 +310,10 @@ namespace DalvaRix
                 {
                     m_bIsBinded = true;
                     // "Key" is hidden again after the columns are rebuilt, before the bind.
-                    m_dgvGridView.Columns["Key"].Visible = false;
+                    if (m_dgvGridView.Columns.Contains("Key"))
+                    {
+                        m_dgvGridView.Columns["Key"].Visible = false;
+                    }
                     BindGridView();
                 }
             }
