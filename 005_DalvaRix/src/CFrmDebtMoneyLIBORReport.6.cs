@@ -168,11 +168,10 @@ namespace DalvaRix
             try
             {
                 m_ToolStripMenuItemExportExcel.Enabled = true;
-                // Export is already enabled above, so the privilege result does not change its
-                // state here.
+                // Export is turned off when the user lacks the export privilege.
                 if (0 == CUIFunctions.IsUserPrivilegesAllowed((short)Color_UserPriviledges.COLOR_WS_ITEM_MENTOR, (short)Color_UserPriviledges.COLOR_EXPORT))
                 {
-                    m_ToolStripMenuItemExportExcel.Enabled = true;
+                    m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
                 // The window size is saved when the menu opens, before any menu action runs.
                 m_objWindowTitleSize = this.Size;
@@ -400,7 +399,10 @@ namespace DalvaRix
                 // throws on text it cannot parse, and the catch below logs it.
                 if (m_TPTextBoxToDate.Text != "")
                 {
-                    m_objFrmCalenderTo = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxToDate.Text));
+                    DateTime objToDateInBox = Convert.ToDateTime(m_TPTextBoxToDate.Text);
+                    if (null != m_objFrmCalenderTo)
+                        m_objFrmCalenderTo.Dispose();
+                    m_objFrmCalenderTo = new CFrmCalender(objToDateInBox);
                 }
 
                 if (null != m_objFrmCalenderTo)
