@@ -105,10 +105,10 @@ namespace DalvaRix
                             }
                         }
 
-                        // Column 1 holds a row label, not a rate, so it never opens a chart. This
+                        // Columns 0 and 1 hold row labels, not rates, so they never open a chart. This
                         // check runs after the Tables[2] lookup, so that lookup must still stay in
                         // range for column 1.
-                        if (l_nSelectedColIndex == 1)
+                        if (l_nSelectedColIndex == 1 || l_nSelectedColIndex == 0)
                         {
                             return;
                         }
@@ -824,8 +824,8 @@ namespace DalvaRix
                                 }
                             }
 
-                            // Columns 0 and 1 are label columns and never open a chart. The
-                            // context-menu path only excludes column 1.
+                            // Columns 0 and 1 are label columns and never open a chart, as in
+                            // the context-menu path.
                             if (l_nSelectedColIndex == 1 || l_nSelectedColIndex == 0)
                             {
                                 return;
@@ -874,10 +874,14 @@ namespace DalvaRix
                                         // rows whose status is B are shown bold and green. The
                                         // view row is indexed by the grid row index, so the grid
                                         // must keep the same order as m_objDataView. A new Font is
-                                        // created on every paint of such a row.
+                                        // created only when the row lacks that bold font.
                                         if (Convert.ToString(m_objDataView[e.RowIndex][enumCorpBondTraded.sBenchmarkStatus.ToString()]) == enumBenchmarkStatus.B.ToString())
                                         {
-                                            m_dgvGridView.Rows[e.RowIndex].DefaultCellStyle.Font = new Font(this.m_dgvGridView.Font.FontFamily, m_nCurrentFont, this.m_dgvGridView.Font.Style | FontStyle.Bold);
+                                            Font l_objRowFont = m_dgvGridView.Rows[e.RowIndex].DefaultCellStyle.Font;
+                                            if (l_objRowFont == null || l_objRowFont.Style != (this.m_dgvGridView.Font.Style | FontStyle.Bold) || l_objRowFont.Size != m_nCurrentFont || l_objRowFont.Name != this.m_dgvGridView.Font.Name)
+                                            {
+                                                m_dgvGridView.Rows[e.RowIndex].DefaultCellStyle.Font = new Font(this.m_dgvGridView.Font.FontFamily, m_nCurrentFont, this.m_dgvGridView.Font.Style | FontStyle.Bold);
+                                            }
                                             m_dgvGridView.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Green;
                                         }
                                     }
