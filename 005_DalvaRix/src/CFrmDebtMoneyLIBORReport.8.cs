@@ -164,6 +164,8 @@ namespace DalvaRix
         /// </summary>
         public override void ProcessFunctionAsync()
         {
+            string l_strCurrency = "";
+            this.Invoke((MethodInvoker)delegate { l_strCurrency = m_ComboBoxCurrency.Text; });
              
             
                 // The dataset is locked here and in CallBackOnMainThread, so the worker fill and
@@ -180,12 +182,12 @@ namespace DalvaRix
                     {
                         // Zero values are blanked only for views outside the price and curve list.
                         // The listed views keep their zeros.
-                        if (m_ComboBoxCurrency.Text != Global.SDLPrices_Daily && m_ComboBoxCurrency.Text != Global.SPLPrices_Daily
-                           && m_ComboBoxCurrency.Text != Global.SPLPrices_Monthly && m_ComboBoxCurrency.Text != Global.SDLPrices_Monthly
-                            && m_ComboBoxCurrency.Text != Global.YieldCurvesBANKAN && m_ComboBoxCurrency.Text != Global.YieldCurvesCORPAN
-                            && m_ComboBoxCurrency.Text != Global.YieldCurvesNBFCAN && m_ComboBoxCurrency.Text != Global.YieldCurvesPSUFIAN
-                            && m_ComboBoxCurrency.Text != Global.ZCYCCurvesBANKAN && m_ComboBoxCurrency.Text != Global.ZCYCCurvesCORPAN
-                            && m_ComboBoxCurrency.Text != Global.ZCYCCurvesNBFCAN && m_ComboBoxCurrency.Text != Global.ZCYCCurvesPSUFIAN)
+                        if (l_strCurrency != Global.SDLPrices_Daily && l_strCurrency != Global.SPLPrices_Daily
+                           && l_strCurrency != Global.SPLPrices_Monthly && l_strCurrency != Global.SDLPrices_Monthly
+                            && l_strCurrency != Global.YieldCurvesBANKAN && l_strCurrency != Global.YieldCurvesCORPAN
+                            && l_strCurrency != Global.YieldCurvesNBFCAN && l_strCurrency != Global.YieldCurvesPSUFIAN
+                            && l_strCurrency != Global.ZCYCCurvesBANKAN && l_strCurrency != Global.ZCYCCurvesCORPAN
+                            && l_strCurrency != Global.ZCYCCurvesNBFCAN && l_strCurrency != Global.ZCYCCurvesPSUFIAN)
                         {
                             SetZeroToBlank(m_objDataSet.Tables[0]);
                         }
@@ -417,12 +419,15 @@ namespace DalvaRix
                                                                     }
                                                                 }
                                                             }
-                                                            // The dates then move to the first row's nDate,
-                                                            // replacing the timestamp date set above. This
-                                                            // expects nDate to exist and be parseable in row 0.
-                                                            m_strMaxDataDate = Convert.ToDateTime(m_objDataSet.Tables[0].Rows[0]["nDate"]).ToString("ddMMMyyyy");
-                                                            m_TPTextBoxFromDate.Text = m_strMaxDataDate;
-                                                            m_TPTextBoxToDate.Text = m_strMaxDataDate;
+                                                            // When nDate exists, the dates then move to the first
+                                                            // row's nDate, replacing the timestamp date set above.
+                                                            // This expects nDate to be parseable in row 0.
+                                                            if (m_objDataSet.Tables[0].Columns.Contains("nDate"))
+                                                            {
+                                                                m_strMaxDataDate = Convert.ToDateTime(m_objDataSet.Tables[0].Rows[0]["nDate"]).ToString("ddMMMyyyy");
+                                                                m_TPTextBoxFromDate.Text = m_strMaxDataDate;
+                                                                m_TPTextBoxToDate.Text = m_strMaxDataDate;
+                                                            }
                                                             GetLastMsgTimeStamp();
                                                            
                                                            
@@ -475,14 +480,18 @@ namespace DalvaRix
                     }
                     
                 }
-                // The refresh timer restarts only when the callback gets here without an
-                // exception.
+                // The refresh timer restarts here, or in the catch block when binding throws.
                 m_bRefreshTimer = true;
                 m_objRefreshTimer.Start();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)severity.EXCEPTION);
+                m_bIsNormalReq = false;
+                m_bIsBinded = false;
+                m_bRefreshTimer = true;
+                m_objRefreshTimer.Start();
             }
 
             finally
@@ -750,6 +759,7 @@ namespace DalvaRix
                 this.m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(this.m_objFrmUISelectFields_m_eventApplySelectFields);
                 this.m_objFrmUISelectFields.TopMost = true;
                 this.m_objFrmUISelectFields.ShowDialog();
+                this.m_objFrmUISelectFields.Dispose();
             }
             catch (Exception ex)
             {
