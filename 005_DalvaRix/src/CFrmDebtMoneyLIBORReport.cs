@@ -409,9 +409,9 @@ namespace DalvaRix
                 DateTime l_objMonth = new DateTime();
                 DateTime l_dtFromDate = f_dtFromDate;
 
-                // A From date older than the week limit does not keep the user's To. It walks
-                // forward from From over 89 steps, each moving to the next weekday, and uses the
-                // result as the new To. For example, From on a Friday moves to Monday on step one.
+                // A From date older than the week limit caps the user's To. It walks forward from
+                // From over 89 steps, each moving to the next weekday, and uses the result as the
+                // new To when it is earlier. For example, From on a Friday moves to Monday on step one.
                 if (f_dtFromDate < l_objLastweekDate.Date)
                 {
                     for (int i = 0; i < 89; i++)
@@ -442,11 +442,13 @@ namespace DalvaRix
                         l_objMonth = l_objMonth.AddDays(1);
                     }
 
-                    f_dtToDate = l_objMonth;
+                    if (l_objMonth.Date < f_dtToDate.Date)
+                        f_dtToDate = l_objMonth;
                     m_TPTextBoxToDate.Text = Convert.ToDateTime(f_dtToDate).ToString("ddMMMyyy");
 
 
-                    f_dtToDate = l_objMonth;
+                    if (l_objMonth.Date < f_dtToDate.Date)
+                        f_dtToDate = l_objMonth;
 
 
                     // When the computed To runs past the newest data, To becomes the original To
