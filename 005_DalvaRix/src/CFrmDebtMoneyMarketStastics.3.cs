@@ -86,7 +86,7 @@ namespace DalvaRix
                 {
                     strIssuerType = "-1";
                 }
-                else if(strIssuerType != "")
+                else if(!string.IsNullOrEmpty(m_strIssuerType))
                 {
                     strIssuerType  = m_strIssuerType.Replace(',', '~');
                 }
