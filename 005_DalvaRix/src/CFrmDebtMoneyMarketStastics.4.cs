@@ -176,8 +176,9 @@ namespace DalvaRix
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             { 
+                CErrorLog.WriteLog(m_strFormName, "m_ButtonApplyNSEWDM_Click()", ex.Message, tagErrorLevel.eMajor);
             }
         }
 
@@ -303,8 +304,9 @@ namespace DalvaRix
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "ProcessFunctionAsync()", ex.Message, tagErrorLevel.eMajor);
             }
         }
 
@@ -445,11 +447,11 @@ namespace DalvaRix
                                     // last update time instead of the from date.
                                     if (m_objDataSet.Tables[1].Columns.Contains("MaxTimeStamp"))
                                     {
-                                        if (m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"] != DBNull.Value)
+                                        if (m_objDataSet.Tables[1].Rows[1]["MaxTimeStamp"] != DBNull.Value)
                                         {
-                                            if (Convert.ToString(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]) != "")
+                                            if (Convert.ToString(m_objDataSet.Tables[1].Rows[1]["MaxTimeStamp"]) != "")
                                             {
-                                                m_nLastUpdateTime = Convert.ToInt32(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]);
+                                                m_nLastUpdateTime = Convert.ToInt32(m_objDataSet.Tables[1].Rows[1]["MaxTimeStamp"]);
                                                 DateTime dt = DateTime.Parse("01/01/1980");
                                                 dt = dt.AddSeconds(m_nLastUpdateTime);
                                                 m_nHistoricalDateTimeStamp = -1;
@@ -483,10 +485,9 @@ namespace DalvaRix
                                                 m_TPComboBoxIssuerName.Items.Add(item.Name);
                                             }
 
-                                            // The type is checked untrimmed here but added
-                                            // trimmed, so Contains compares a raw value against
-                                            // trimmed items.
-                                            if (!m_TPComboBoxIssuerType.Items.Contains(m_objDataSet.Tables[0].Rows[lnIndex]["sIssuerType"].ToString()))
+                                            // The type is trimmed both for the check and when
+                                            // added, so Contains compares trimmed values.
+                                            if (!m_TPComboBoxIssuerType.Items.Contains(m_objDataSet.Tables[0].Rows[lnIndex]["sIssuerType"].ToString().Trim()))
                                             {
                                                 CTPCheckComboBoxItemMVT item = new CTPCheckComboBoxItemMVT(m_objDataSet.Tables[0].Rows[lnIndex]["sIssuerType"].ToString().Trim(), m_TPComboBoxIssuerType.Items.Count);
                                                 item.Name = m_objDataSet.Tables[0].Rows[lnIndex]["sIssuerType"].ToString().Trim();
@@ -560,7 +561,7 @@ namespace DalvaRix
 
                 // After a refresh, the last header sort is applied again, and the glyph is
                 // restored because rebinding clears it. TPDataSource is given dtMainData, which
-                // was copied from the view earlier.
+                // is copied again from the sorted full view.
                 if(m_bIsSortApply == true)
                 {
                     if(this.m_dgvGridView.m_dgvGridView.Columns.Count > 0)
@@ -573,6 +574,7 @@ namespace DalvaRix
                                 {
                                     if(m_objDataSet.Tables.Count > 0)
                                     {
+                                        m_objDataView = m_objDataSet.Tables[0].DefaultView;
                                         if (m_bIsDateTimeClicked == true)
                                         {
 
@@ -602,6 +604,7 @@ namespace DalvaRix
                                         m_dgvGridView.TPSetZeroToBlank = false;
                                         m_dgvGridView.TPNoOfRecords = 50;
                                         m_dgvGridView.m_dgvGridView.DataSource = null;
+                                        dtMainData = m_objDataView.ToTable();
                                         m_dgvGridView.TPDataSource = dtMainData;
                                     }
                                 }
