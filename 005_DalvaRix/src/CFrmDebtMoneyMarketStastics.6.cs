@@ -61,7 +61,7 @@ namespace DalvaRix
                 }
                 // During a workspace load the checks are restored from the saved strings instead,
                 // so "ALL" is not ticked by default.
-                if (!CheckWorkSpaceLoad)
+                if (!CheckWorkSpaceLoad && m_TPSectorComboBox.Items.Count > 0)
                     m_TPSectorComboBox.SetItemChecked(0, true);
                 if (m_TPSectorComboBox.Items.Count > 0)
                 {
@@ -295,6 +295,7 @@ namespace DalvaRix
                         if (e.NewValue == System.Windows.Forms.CheckState.Unchecked)
                         {
                             m_TPComboboxSymbol.ClearSelection();
+                            m_strSymbol = "";
                             e.NewValue = CheckState.Unchecked;
                         }
                         else
@@ -529,10 +530,15 @@ namespace DalvaRix
                     }
                     else if (strSymbol != "")
                     {
-                        // Each saved sector token is used directly as a position in the list, not
-                        // looked up by name.
-                        int nindex = Convert.ToInt32(strSymbol);
-                        m_TPSectorComboBox.SetItemChecked(nindex, true);
+                        // Each saved sector token is a sector code, matched against each item's
+                        // Value.
+                        int nCode = Convert.ToInt32(strSymbol);
+                        for (int nindex = 0; nindex < m_TPSectorComboBox.Items.Count; nindex++)
+                        {
+                            CTPCheckComboBoxItemMVT objItem = m_TPSectorComboBox.Items[nindex] as CTPCheckComboBoxItemMVT;
+                            if (objItem != null && Convert.ToInt32(objItem.Value) == nCode)
+                                m_TPSectorComboBox.SetItemChecked(nindex, true);
+                        }
                     }
                 }
             }
