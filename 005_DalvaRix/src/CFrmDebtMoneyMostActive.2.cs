@@ -119,7 +119,7 @@ namespace DalvaRix
                                         {
                                             foreach (DataRow objDataRow2 in dt3.Rows)
                                             {
-                                                if (objDataRow["sISIN"].ToString() == objDataRow2["sISIN"].ToString())
+                                                if (objDataRow["sISIN"].ToString() == objDataRow2["sISIN"].ToString() && objDataRow["nLastTradedYield"].ToString() != "")
                                                 {
                                                     objDataRow["nSpreadLTY"] = Convert.ToDouble(Convert.ToDouble(objDataRow["nLastTradedYield"].ToString()) - Convert.ToDouble(objDataRow2["nLastTradedYield"].ToString())).ToString("0.0000");
                                                     // The bid and ask spreads are taken against the same
