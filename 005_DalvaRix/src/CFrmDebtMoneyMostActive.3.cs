@@ -947,7 +947,7 @@ namespace DalvaRix
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_nColoumnId = (int)TickerPlant_Global.EnumTerminal.Col_CCIL_LastTradedYield;
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes((string)"LTY");
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_LAST_TRADED_PRICE = nIndex;
+                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_LAST_TRADED_YIELD = nIndex;
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_nWidth = 80;
 
                         nIndex++;
@@ -1043,7 +1043,7 @@ namespace DalvaRix
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_nColoumnId = (int)TickerPlant_Global.EnumTerminal.Col_CCIL_LastTradedYield;
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes((string)"LTY");
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_LAST_TRADED_PRICE = nIndex;
+                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_LAST_TRADED_YIELD = nIndex;
                         m_objColumnInfo.m_objColumnAttr[nIndex].m_nWidth = 80;
                         nIndex++;
 
@@ -1326,7 +1326,7 @@ namespace DalvaRix
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_nColoumnId = (int)TickerPlant_Global.EnumTerminal.Col_CCIL_LastTradedYield;
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes((string)"LTY");
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_LAST_TRADED_PRICE = nIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_LAST_TRADED_YIELD = nIndex;
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_nWidth = 80;
                     nIndex++;
 
@@ -1490,7 +1490,7 @@ namespace DalvaRix
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_nColoumnId = (int)TickerPlant_Global.EnumTerminal.Col_CCIL_TradedVolume;
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes((string)"TTA(Rs.Lac)");
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_WAY = nIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CCIL_TRADED_VOLUME = nIndex;
                     m_objColumnInfo.m_objColumnAttr[nIndex].m_nWidth = 80;
                     nIndex++;
 
