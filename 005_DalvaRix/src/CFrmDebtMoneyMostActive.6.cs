@@ -149,7 +149,7 @@ namespace DalvaRix
                     }
                 }
                 // The REPO combo text is added only for the CCIL/CROMS pair. The print handler has
-                // no matching block, so a CROMS printout carries a shorter subtitle than its
+                // a matching block, so a CROMS printout carries the same subtitle as its
                 // preview.
                 if (m_TPComboBoxExchange.Text == "CCIL" && m_TPComboBoxInstrumentType.Text == "CROMS")
                 {
@@ -222,6 +222,13 @@ namespace DalvaRix
                         {
                             strSubTitile += " >> Yield ";
                         }
+                    }
+                }
+                if (m_TPComboBoxExchange.Text == "CCIL" && m_TPComboBoxInstrumentType.Text == "CROMS")
+                {
+                    if (m_ComboCCILREPO.Text != "")
+                    {
+                        strSubTitile = strSubTitile + ">> " + m_ComboCCILREPO.Text;
                     }
                 }
                 if (m_TPComboBoxExchange.Text == "NSE" && m_TPComboBoxInstrumentType.Text == "WDM")
