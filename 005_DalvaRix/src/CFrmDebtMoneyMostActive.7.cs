@@ -75,7 +75,8 @@ namespace DalvaRix
                                     if (m_objDataSet.Tables[0].Columns.Contains("nFTCode"))
                                         intFTCode = Convert.ToInt32(m_objDataSet.Tables[0].Rows[iTotalRow]["nFTCode"]);
                                     // A DBNull maturity is skipped rather than converted. The
-                                    // previous row's expiry is then passed to CreateKey.
+                                    // expiry is then passed to CreateKey as 0.
+                                    intExpiryDate = 0;
                                     if (m_objDataSet.Tables[0].Columns.Contains("sMaturityDateValue"))
                                         if (System.DBNull.Value != m_objDataSet.Tables[0].Rows[iTotalRow]["sMaturityDateValue"])
                                             intExpiryDate = Convert.ToInt32(m_objDataSet.Tables[0].Rows[iTotalRow]["sMaturityDateValue"]);
@@ -311,7 +312,7 @@ namespace DalvaRix
                                     // No symbol text goes into the key.
                                     intExchange = 3;
                                     bySymbolIndex = 3;
-                                    if (m_objDataSet.Tables[0].Columns.Contains("sInstrumentShortDescription"))
+                                    if (m_objDataSet.Tables[0].Columns.Contains("sScripID"))
                                     {
                                         strSymbolCHART = m_objDataSet.Tables[0].Rows[iTotalRow]["sScripID"].ToString();
                                         m_objDataSet.Tables[0].Rows[iTotalRow]["SymbolForChart"] = strSymbolCHART;
@@ -363,6 +364,7 @@ namespace DalvaRix
 
             catch (Exception e)
             {
+                CErrorLog.WriteLog(m_strFormName, "CreateChartKey()", e.Message, 3);
             }
         }
 
