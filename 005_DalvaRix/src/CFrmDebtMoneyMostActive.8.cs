@@ -118,7 +118,11 @@ namespace DalvaRix
                                     {
                                         l_strExchangetype = "CCIL";
 
-                                        l_nIncomeDistriDate = System.Convert.ToInt32(l_strKey[6]);
+                                        // A REPO key made by CreateChartKey has four fields
+                                        // (segment|type|FT code|symbol); field 6 is read only
+                                        // when the key has it.
+                                        if (l_strspl.Length > 6)
+                                            l_nIncomeDistriDate = System.Convert.ToInt32(l_strspl[6]);
 
                                         // Day and month are both 01, so this base date parses the
                                         // same under any culture's day/month order.
@@ -491,7 +495,8 @@ namespace DalvaRix
 
         /// <summary>
         /// For every painted cell in a data row, unless the book is SPREAD, this styles the
-        /// matching cell of the last grid row as bold Khaki. A new Font is created on each paint.
+        /// matching cell of the last grid row as bold Khaki. A new Font is created only when the
+        /// cell's font differs.
         /// </summary>
         private void m_dgvGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
@@ -503,8 +508,11 @@ namespace DalvaRix
                     {
                         if (m_dgvGridView.Rows.Count > 0)
                         {
-                            m_dgvGridView.Rows[m_dgvGridView.Rows.Count - 1].Cells[e.ColumnIndex].Style.ForeColor = System.Drawing.Color.Khaki;
-                            m_dgvGridView.Rows[m_dgvGridView.Rows.Count - 1].Cells[e.ColumnIndex].Style.Font = new System.Drawing.Font(m_dgvGridView.Font.FontFamily, (float)m_nCurrentFont, m_dgvGridView.Font.Style | System.Drawing.FontStyle.Bold);
+                            DataGridViewCellStyle l_objStyle = m_dgvGridView.Rows[m_dgvGridView.Rows.Count - 1].Cells[e.ColumnIndex].Style;
+                            if (l_objStyle.ForeColor != System.Drawing.Color.Khaki)
+                                l_objStyle.ForeColor = System.Drawing.Color.Khaki;
+                            if (l_objStyle.Font == null || l_objStyle.Font.Size != (float)m_nCurrentFont || l_objStyle.Font.Style != (m_dgvGridView.Font.Style | System.Drawing.FontStyle.Bold) || l_objStyle.Font.FontFamily.Name != m_dgvGridView.Font.FontFamily.Name)
+                                l_objStyle.Font = new System.Drawing.Font(m_dgvGridView.Font.FontFamily, (float)m_nCurrentFont, m_dgvGridView.Font.Style | System.Drawing.FontStyle.Bold);
                         }
                     }
                 }
@@ -674,8 +682,9 @@ namespace DalvaRix
                         m_stRequestStructure.l_btFilterCriteria = Encoding.ASCII.GetBytes(l_strFilterCriteria);
                     }
                 }
-                // This runs whether or not the BSE CORPORATE BONDS branch filled the request.
-                // Otherwise it sends the freshly created, unfilled structure.
+                // The request is sent only when the BSE CORPORATE BONDS branch filled it.
+                if (strInstrumenttype != "CORPORATE BONDS" || lvw.Count <= 0)
+                    return;
                 RaiseBaseEvent(this, m_stRequestStructure, ref ldsCorpBondDetail);
                 if (ldsCorpBondDetail != null)
                 {
