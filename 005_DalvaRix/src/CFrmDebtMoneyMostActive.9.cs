@@ -23,7 +23,7 @@ namespace DalvaRix
         /// "Key" column and into m_objArrayKeyCollection. The key collection is cleared first, so
         /// after this call it holds only the keys of the current dataset.
         /// </summary>
-        private void CreateChartKeyForNSEWDM(DataSet m_objDataSet)
+        private void CreateChartKeyForNSEWDM(DataSet m_objDataSet, String strExchangeCode, String strInstType)
         {
             try
             {
@@ -31,14 +31,12 @@ namespace DalvaRix
                 {
                     int nExcgCode = 0, nSegCode = 0;
 
-                    String strExchangeCode = "", strInstType = "", strSymbolForChart = "", strSymbolName = "";
+                    String strSymbolForChart = "", strSymbolName = "";
                     int nFTCode = 0;
                     string strKey = "";
                     // Clearing here and adding one key per row keeps the collection in row order,
                     // in step with the table.
                     m_objArrayKeyCollection.Clear();
-
-                    int nGridRowCount = m_dgvGridView.RowCount;
 
                     if (m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0)
                     {
@@ -62,8 +60,6 @@ namespace DalvaRix
                             // Exchange and instrument type come from the combo boxes, not from the
                             // row. Only "NSE" has a case, so any other exchange leaves every row
                             // without a key.
-                            strExchangeCode = m_TPComboBoxExchange.Text;
-                            strInstType = m_TPComboBoxInstrumentType.Text;
                             switch (strExchangeCode)
                             {
                                 case "NSE":
@@ -131,6 +127,14 @@ namespace DalvaRix
         {
             if (m_bIsNSEWDMRequest == true)
             {
+                // The combo boxes are read on the UI thread, before the lock that the callback
+                // also takes.
+                String strExchangeCode = "", strInstType = "";
+                Invoke((MethodInvoker)delegate
+                {
+                    strExchangeCode = m_TPComboBoxExchange.Text;
+                    strInstType = m_TPComboBoxInstrumentType.Text;
+                });
                 lock (m_objGlobalDSForNSEWDM)
                 {
                     RaiseBaseEvent(this, m_stRequestStructure, ref m_objGlobalDSForNSEWDM);
@@ -143,7 +147,7 @@ namespace DalvaRix
                         m_objDataSetIssuerType = m_objGlobalDSForNSEWDM;
                       m_bIssuerTypeFlag=true;
                     }
-                    CreateChartKeyForNSEWDM(m_objGlobalDSForNSEWDM);
+                    CreateChartKeyForNSEWDM(m_objGlobalDSForNSEWDM, strExchangeCode, strInstType);
                 }
             }
             else
@@ -339,20 +343,20 @@ namespace DalvaRix
                             {
                                 m_TPComboBoxIssuerName.Sorted = true;
                                 // The previously chosen issuer is restored only when it is still
-                                // among the current values; otherwise the first item is selected.
+                                // among the current values; otherwise "ALL" is selected.
                                 if (m_TPComboBoxIssuerName.Items.Contains(IssuerName))
                                 {
                                     m_TPComboBoxIssuerName.Text = IssuerName;
                                 }
                                 else
                                 {
-                                    m_TPComboBoxIssuerName.SelectedIndex = 0;
+                                    m_TPComboBoxIssuerName.SelectedIndex = m_TPComboBoxIssuerName.Items.IndexOf("ALL");
                                 }
                             }
                             else
                             {
                                 m_TPComboBoxIssuerName.Sorted = true;
-                                m_TPComboBoxIssuerName.SelectedIndex = 0;
+                                m_TPComboBoxIssuerName.SelectedIndex = m_TPComboBoxIssuerName.Items.IndexOf("ALL");
                             }
                             if (IssuerType != null && IssuerType != "")
                             {
@@ -362,7 +366,7 @@ namespace DalvaRix
                             else
                             {
                                 m_TPComboBoxIssuerType.Sorted = true;
-                                m_TPComboBoxIssuerType.SelectedIndex = 0;
+                                m_TPComboBoxIssuerType.SelectedIndex = m_TPComboBoxIssuerType.Items.IndexOf("ALL");
                             }
                             // The filter is applied right away with null arguments, so the grid is
                             // bound only through that handler on this path.
@@ -531,14 +535,15 @@ namespace DalvaRix
                         }
                     }
                 }
-                // The timer is restarted only at the end of a successful pass. An exception
-                // anywhere above, such as a missing column on the total row, skips the restart,
-                // and the error is swallowed.
+                // The timer is restarted at the end of a successful pass. An exception anywhere
+                // above, such as a missing column on the total row, is logged and the timer is
+                // restarted in the catch.
                 m_objRefreshTimer.Start();
             }
             catch (Exception e)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", e.Message, (short)(LOG_LEVEL.ERROR));
+                m_objRefreshTimer.Start();
             }
         }
 
