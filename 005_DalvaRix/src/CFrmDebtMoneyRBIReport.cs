@@ -1755,7 +1755,7 @@ namespace DalvaRix
                 DataView dv = new DataView();
                 String nt3;
                 DateTime l_dtFromDate =Convert.ToDateTime(m_TPTextBoxFromDate.Text);
-                DateTime l_dtToDate =Convert.ToDateTime (m_TPTextBoxToDate.Text);
+                DateTime l_dtToDate =Convert.ToDateTime (m_TPTextBoxToDate.Text).Date.AddDays(1).AddSeconds(-1);
                 int fromDate = ConvertDateTimeToMsgTimeStamp(l_dtFromDate);
                 int toDate = ConvertDateTimeToMsgTimeStamp(l_dtToDate);
 
@@ -1817,7 +1817,7 @@ namespace DalvaRix
                                         // The row filter compares nLastUpdateTime with 1980-epoch
                                         // seconds, so the stored column has to use the same epoch
                                         // and unit for the range to match. The To date is taken at
-                                        // midnight, so rows later that day fall outside the range.
+                                        // its last second, so rows from that whole day fall inside the range.
                                         // A quote in the combo text would break the filter
                                         // expression.
                                         nt3 = "ReportName= '" + m_TPComboBoxReportType.Text + "' and nLastUpdateTime >=" + fromDate + " and nLastUpdateTime <=" + toDate;
@@ -2079,8 +2079,8 @@ namespace DalvaRix
             else
             {
                 // Cells in the download column are underlined in CellPainting, and that underline
-                // is what shows the hand cursor here. A null Value throws on ToString.
-                if (m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.Font != null && (m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString() != "") && (m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.Font.Underline == true))
+                // is what shows the hand cursor here. A null Value counts as blank.
+                if (m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.Font != null && (Convert.ToString(m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) != "") && (m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.Font.Underline == true))
                 {
 
                     Cursor.Current = Cursors.Hand;
