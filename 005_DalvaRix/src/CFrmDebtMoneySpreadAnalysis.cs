@@ -469,6 +469,7 @@ namespace DalvaRix
             {
                 l_strExcetion = l_ObjException.Message;
                 int nResult = 0;
+                CErrorLog.WriteLog(m_strFormName, "BindGridView()", l_strExcetion, (short)3);
             }
         }
 
@@ -674,24 +675,24 @@ namespace DalvaRix
                                 char l_cOptionType = 'N';
                                 if (l_nSegmentId == 24)
                                 {
-                                    // A failure to build a key for one row returns from the whole
-                                    // method, so the later rows keep no key and their zero values
-                                    // are not blanked either.
+                                    // A failure to build a key for one row leaves that row with
+                                    // no key; the later rows are still processed.
                                     if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(l_nSegmentId, l_nInstrumentType, l_nTPILCode, Encoding.ASCII.GetBytes(l_strISIN), Encoding.ASCII.GetBytes(l_nInstrument), Encoding.ASCII.GetBytes(l_strSettlementIndicator), Encoding.ASCII.GetBytes(l_strInstrumentShortDescription), Encoding.ASCII.GetBytes(l_strMarketType), Encoding.ASCII.GetBytes(l_strBookIndicator), Convert.ToByte(l_cSymbolType), ref m_strParamOut))
                                     {
-                                        return;
+                                        m_objDataSet.Tables[0].Rows[nRowIndex]["Key"] = DBNull.Value;
                                     }
                                     else
                                     {
                                         m_objDataSet.Tables[0].Rows[nRowIndex]["Key"] = m_strParamOut;
+                                        l_strSymbolForChart = "";
 
                                         if (m_objDataSet.Tables[0].Columns.Contains("cSymbolType"))
                                         {
 
                                             // Symbol type P gives "<short description> NDSOM ..."
                                             // and Y gives "<short description>Y NDSOM ..."; other
-                                            // types reuse the symbol from the previous row,
-                                            // because l_strSymbolForChart is not reset per row.
+                                            // types get an empty symbol, because
+                                            // l_strSymbolForChart is reset per row.
                                             if (Convert.ToString(m_objDataSet.Tables[0].Rows[nRowIndex]["cSymbolType"]) == "P")
                                             {
                                                 l_strSymbolForChart = l_strInstrumentShortDescription.Trim() + " NDSOM " + l_sInstrumentValue + " " + l_strMaturityDateValue + " " + l_strMarketType + " " + l_strBookIndicator + " " + l_strSettlementIndicatorValue;
@@ -1374,8 +1375,8 @@ namespace DalvaRix
         {
             m_objColumnInfo = f_objColumnInfo;
             UpdateColumnProfileInGridView(m_objColumnInfo);
-            // Tables[0] throws when the DataSet has no table yet.
-            if (m_objDataSet.Tables[0] != null && m_objDataSet.Tables[0].Rows.Count > 0)
+            // No table is bound when the DataSet has no table yet.
+            if (m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0] != null && m_objDataSet.Tables[0].Rows.Count > 0)
             {
                 m_dgvGridView.DataSource = null;
                 // This binds the whole table and not the filtered view, so the portfolio filter is
