@@ -564,37 +564,42 @@ namespace DalvaRix
         {
             try
             {
-                // The column names are indexed directly. If the profile lacks any one of them, the
-                // exception stops the rest of the toggling and is swallowed, which leaves the
-                // columns partly switched.
+                // Columns that the profile lacks are skipped, so the remaining columns are still
+                // switched.
                 if (m_RadioButtonByYield.Checked)
                 {
-                    this.m_dgvGridView.Columns["InstrumentDescription"].Visible = true;
-                    this.m_dgvGridView.Columns["nLastTradedPrice"].Visible = false;
-                    this.m_dgvGridView.Columns["nClosePrice"].Visible = false;
-                    this.m_dgvGridView.Columns["nNetChange"].Visible = false;
-                    this.m_dgvGridView.Columns["%Change"].Visible = false;
-                    this.m_dgvGridView.Columns["nLastTradedYield"].Visible = true;
-                    this.m_dgvGridView.Columns["nCloseYield"].Visible = true;
-                    this.m_dgvGridView.Columns["nNetChangeYield"].Visible = true;
-                    this.m_dgvGridView.Columns["%ChangeYield"].Visible = true;
+                    SetColumnVisible("InstrumentDescription", true);
+                    SetColumnVisible("nLastTradedPrice", false);
+                    SetColumnVisible("nClosePrice", false);
+                    SetColumnVisible("nNetChange", false);
+                    SetColumnVisible("%Change", false);
+                    SetColumnVisible("nLastTradedYield", true);
+                    SetColumnVisible("nCloseYield", true);
+                    SetColumnVisible("nNetChangeYield", true);
+                    SetColumnVisible("%ChangeYield", true);
                 }
                 else
                 {
-                    this.m_dgvGridView.Columns["InstrumentDescription"].Visible = true;
-                    this.m_dgvGridView.Columns["nLastTradedPrice"].Visible = true;
-                    this.m_dgvGridView.Columns["nClosePrice"].Visible = true;
-                    this.m_dgvGridView.Columns["nNetChange"].Visible = true;
-                    this.m_dgvGridView.Columns["%Change"].Visible = true;
-                    this.m_dgvGridView.Columns["nLastTradedYield"].Visible = false;
-                    this.m_dgvGridView.Columns["nCloseYield"].Visible = false;
-                    this.m_dgvGridView.Columns["nNetChangeYield"].Visible = false;
-                    this.m_dgvGridView.Columns["%ChangeYield"].Visible = false;
+                    SetColumnVisible("InstrumentDescription", true);
+                    SetColumnVisible("nLastTradedPrice", true);
+                    SetColumnVisible("nClosePrice", true);
+                    SetColumnVisible("nNetChange", true);
+                    SetColumnVisible("%Change", true);
+                    SetColumnVisible("nLastTradedYield", false);
+                    SetColumnVisible("nCloseYield", false);
+                    SetColumnVisible("nNetChangeYield", false);
+                    SetColumnVisible("%ChangeYield", false);
                 }
             }
             catch (Exception ex)
             {
             }
+        }
+
+        private void SetColumnVisible(string f_strColumnName, bool f_bVisible)
+        {
+            if (m_dgvGridView.Columns.Contains(f_strColumnName))
+                this.m_dgvGridView.Columns[f_strColumnName].Visible = f_bVisible;
         }
 
         private void FillSymbolComboBox()
@@ -846,12 +851,12 @@ namespace DalvaRix
             m_objColumnInfo = f_objColumnInfo;
             UpdateColumnProfileInGridView(m_objColumnInfo);
 
-            // This binds the raw table and not the filtered view, so until the next refresh the
-            // grid shows every row unsorted. Tables[0] throws when the dataset has no table yet.
-            if (m_objDataSet.Tables[0] != null && m_objDataSet.Tables[0].Rows.Count > 0)
+            // This binds the table's DefaultView, which keeps the filter and sort set by
+            // BindGridView. Nothing is bound when the dataset has no table yet.
+            if (m_objDataSet != null && m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0] != null && m_objDataSet.Tables[0].Rows.Count > 0)
             {
                 m_dgvGridView.DataSource = null;
-                m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                m_dgvGridView.DataSource = m_objDataSet.Tables[0].DefaultView;
                 if (m_dgvGridView.Columns.Contains("Key"))
                     this.m_dgvGridView.Columns["Key"].Visible = false;
                 if (m_dgvGridView.Columns.Contains("SymbolForChart"))
@@ -1677,15 +1682,15 @@ namespace DalvaRix
                                 }
                                 if (nSegmentId == (int)(MsgIndices.SEGMENT_ID.SEGMENT_CCIL))
                                 {
-                                    // If CreateKey returns -1 for one row, the method returns at
-                                    // once. That row and every later row keep an empty Key,
-                                    // SymbolForChart and SeriesForChart, and their zero values are
-                                    // not turned into DBNull.
+                                    // If CreateKey returns -1 for one row, that row is skipped. It
+                                    // keeps an empty Key, SymbolForChart and SeriesForChart, and
+                                    // its zero values are not turned into DBNull. Later rows are
+                                    // still processed.
                                     if (-1 == TickerPlant_CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(nSegmentId, nInstrumentType, nFTCode, Encoding.ASCII.GetBytes(sISIN), Encoding.ASCII.GetBytes(sInstrumentSeries),
                                      Encoding.ASCII.GetBytes(sSettlementIndicator), Encoding.ASCII.GetBytes(sInstrumentDescription), Encoding.ASCII.GetBytes(sMarketType), Encoding.ASCII.GetBytes(sBookIndicator), Convert.ToByte(cSymbolType),
                                       ref strChartKey))
                                     {
-                                        return;
+                                        continue;
                                     }
                                     m_objDataSet.Tables[0].Rows[i]["Key"] = strChartKey;
                                     if (m_objDataSet.Tables[0].Columns.Contains("cSymbolType"))
@@ -2103,12 +2108,14 @@ namespace DalvaRix
                             {
                                 if (m_objDataSet.Tables[0].Rows.Count > 0)
                                 {
-                                    // The display description column is added and filled only when
-                                    // it is missing. Rows that come in after the column already
-                                    // exists are not filled here.
-                                    if (!m_objDataSet.Tables[0].Columns.Contains("InstrumentDescription"))
+                                    // The display description column is added when it is missing,
+                                    // and filled for the rows of every response.
+                                    if (m_objDataSet.Tables[0] != null)
                                     {
-                                        m_objDataSet.Tables[0].Columns.Add(new DataColumn("InstrumentDescription"));
+                                        if (!m_objDataSet.Tables[0].Columns.Contains("InstrumentDescription"))
+                                        {
+                                            m_objDataSet.Tables[0].Columns.Add(new DataColumn("InstrumentDescription"));
+                                        }
 
                                         if (m_objDataSet.Tables[0].Columns.Count > 0)
                                         {
