@@ -1056,7 +1056,10 @@ namespace DalvaRix
                 m_strLastUpdateTime = "";
                 // The old data is cleared before the background fetch starts. This leaves the
                 // table in place so the lock object stays the same.
-                m_objDataSet.Clear();
+                lock (m_objDataSet)
+                {
+                    m_objDataSet.Clear();
+                }
                 StartAsyncProcess();
             }
             catch (System.Exception exc)
@@ -2270,12 +2273,10 @@ namespace DalvaRix
                                 if (l_nSegementId == (int)CUIConstants.TERMINAL_SEGMENT.CCIL)
                                 {
                                     // The key is built from the same fields that identify the
-                                    // instrument. If the key cannot be built for any row, the
-                                    // whole method returns at that point, so that row and every
-                                    // row after it keep an empty Key, SymbolForChart and
-                                    // SeriesForChart, and their zero cells are not cleared to
-                                    // blank.
-                                    if ((int)CUIConstants.INVALID_VALUE ==
+                                    // instrument. If the key cannot be built for a row, that
+                                    // row keeps an empty Key and SymbolForChart, and the
+                                    // remaining rows are still processed.
+                                    if ((int)CUIConstants.INVALID_VALUE !=
                                         CCCILRBINDSOMTouchlineInfo.CreateKey(
                                         l_nSegementId,
                                         l_nInstrumentType,
@@ -2289,8 +2290,6 @@ namespace DalvaRix
                                         Convert.ToByte(chSymbol),
                                         ref l_strKey))
                                     {
-                                        return;
-                                    }
                                     m_objDataSet.Tables[0].Rows[i]["Key"] = l_strKey;
                                     if (m_objDataSet.Tables[0].Columns.Contains("cSymbolType"))
                                     {
@@ -2327,6 +2326,7 @@ namespace DalvaRix
                                     // SeriesForChart a few lines earlier, so for CCIL rows the
                                     // series column always ends up holding the chart symbol.
                                     m_objDataSet.Tables[0].Rows[i]["SeriesForChart"] = l_strChartSymbol;
+                                    }
                                 }
                                 #endregion Update DataSet with Key and LTP DTCL
                             }
