@@ -127,16 +127,14 @@ namespace DalvaRix
                             DataRow dtRow = f_objDataSet.Tables[1].NewRow();
                             dtRow[0] = "ALL";
                             f_objDataSet.Tables[1].Rows.InsertAt(dtRow, 0);
+                        }
 
-                            // The combo is bound only on the branch that inserts "ALL". If the
-                            // first row is already "ALL", no DataSource is set here, and
-                            // SelectedIndex = 0 on an empty combo throws into the catch.
-                            m_ComboSource.DataSource = f_objDataSet.Tables[1];
-                            // The source table must have an "sSource" column; the combo's Text is
-                            // sent back as the source filter when Apply is pressed.
-                            m_ComboSource.DisplayMember = "sSource";
-                            m_ComboSource.ValueMember = "sSource";
-                        } 
+                        // The combo is bound whether or not "ALL" was inserted just now.
+                        m_ComboSource.DataSource = f_objDataSet.Tables[1];
+                        // The source table must have an "sSource" column; the combo's Text is
+                        // sent back as the source filter when Apply is pressed.
+                        m_ComboSource.DisplayMember = "sSource";
+                        m_ComboSource.ValueMember = "sSource";
                         m_ComboSource.SelectedIndex = 0;                      
                     }
                 }
@@ -633,6 +631,7 @@ namespace DalvaRix
 					this.m_objVisualSettings.IntializeNewVisualSettings +=new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
 					this.m_objVisualSettings.TopMost = true;
 					this.m_objVisualSettings.ShowDialog();
+					this.m_objVisualSettings.Dispose();
 				}
 
 			}
