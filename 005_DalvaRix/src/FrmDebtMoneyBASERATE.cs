@@ -1641,16 +1641,18 @@ namespace DalvaRix
                         this.Tag = "Base Rate of Banks  " + m_strLastUpdateTime;
                     }
                 }
-                // The refresh timer is restarted only here. Every tick stops the timer before
-                // sending a request, so there is never more than one request in flight from the
-                // timer. If a request fails before this line is reached, periodic refresh stops.
+                // The refresh timer is restarted here, or in the catch below if binding throws.
+                // Every tick stops the timer before sending a request, so there is never more than
+                // one request in flight from the timer.
                 m_objRefreshTimer.Start();
                 // The workspace-load mode is cleared after the first complete callback. Later
                 // reloads then use the live combo selections instead of the saved codes.
                 this.CheckWorkSpaceLoad = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("FrmDebtMoneyBASERATE", "CallBackOnMainThread()", ex.Message, (short)(CErrorLog.LOGTYPE.ERROR));
+                m_objRefreshTimer.Start();
             }
         }
         #endregion
