@@ -106,12 +106,12 @@ namespace ZALVORIX
 			}
 
 			/// <summary>
-			/// Integer division drops the remainder. For example, 1440 gives 72 and 1450 also gives
-			/// 72.
+			/// Integer division drops the remainder. For example, 1440 gives 96 and 1450 also gives
+			/// 96.
 			/// </summary>
 			public int Tw2Px(int tw)
 			{
-				return tw/20;
+				return tw/15;
 			}
 
 		}
@@ -193,6 +193,10 @@ namespace ZALVORIX
 							BrackCount++;
 						}
 					}
+					else
+					{
+						i++;
+					}
 				}
 				return i;
 			}
@@ -214,9 +218,9 @@ namespace ZALVORIX
 				CutBracketsWrite(rtfByte, tf);
 			
 				pp.arPageMarginLeft.Add(pp.pageMarginLeft);
-				pp.arPageMarginRight.Add(pp.pageMarginLeft);
-				pp.arPageMarginTop.Add(pp.pageMarginLeft);
-				pp.arPageMarginBottom.Add(pp.pageMarginLeft);
+				pp.arPageMarginRight.Add(pp.pageMarginRight);
+				pp.arPageMarginTop.Add(pp.pageMarginTop);
+				pp.arPageMarginBottom.Add(pp.pageMarginBottom);
 				pp.arPageWidth.Add(pp.pageWidth);
 				pp.arPageHeight.Add(pp.pageHeight);
 				// Every section starts with break kind 3. '\sbknone' changes the current section's
@@ -303,12 +307,15 @@ namespace ZALVORIX
 									}
 									else
 									{
-										buf.Add(bbb);
 										if(bbb.b[1] == '*')
 										{
 											// '\*' destinations are skipped up to their group end,
-											// so their words are not collected.
+											// so neither '\*' nor their words are collected.
 											pos = CutBrackets(tf, pos) - 1;
+										}
+										else
+										{
+											buf.Add(bbb);
 										}
 									}
 								}
@@ -320,8 +327,9 @@ namespace ZALVORIX
 						temp1Buf.Add(buf);
 						arStyleSheet.Add(temp1Buf);
 						buf.Clear();
+						int posStyleEnd = pos;
 
-						while (pos < MaxLevelIndex - 2)
+						while (pos < posEndRtf - 2)
 						{
 							// is number style
 							if(    rtfByte[pos] == '\\' 
@@ -349,6 +357,8 @@ namespace ZALVORIX
 							pos++;
 						}
 						CutBracketsWrite(rtfByte, tf);
+						pos = posStyleEnd;
+						posRtfEnd = posEndRtf;
 					}
 					// End Stylesheet
 
@@ -415,13 +425,13 @@ namespace ZALVORIX
 								sf.fontName = sf.fontName.TrimEnd(new char[]{'}'});
 								sf.fontName = sf.fontName.TrimEnd(new char[]{';'});
 								sf.fontName = sf.fontName.TrimEnd(new char[]{' '});
-								// TrimEnd removes any trailing characters from the given set, not
-								// the whole suffix word.
-								sf.fontName = sf.fontName.TrimEnd(new char[] {' ', 'C', 'Y', 'R'});
-								sf.fontName = sf.fontName.TrimEnd(new char[] {' ', 'C', 'E'});
-								sf.fontName = sf.fontName.TrimEnd(new char[] {' ', 'G', 'R', 'E', 'E', 'K'});
-								sf.fontName = sf.fontName.TrimEnd(new char[] {' ', 'T', 'U', 'R'});
-								sf.fontName = sf.fontName.TrimEnd(new char[] {' ', 'B', 'A', 'L', 'T', 'I', 'C'});
+								// Each charset suffix is removed only as a whole word at the end of
+								// the name.
+								sf.fontName = TrimSuffix(sf.fontName, " CYR");
+								sf.fontName = TrimSuffix(sf.fontName, " CE");
+								sf.fontName = TrimSuffix(sf.fontName, " GREEK");
+								sf.fontName = TrimSuffix(sf.fontName, " TUR");
+								sf.fontName = TrimSuffix(sf.fontName, " BALTIC");
 								sf.item = num;
 								tf.arFontList.Add(sf);
 							}
@@ -873,6 +883,12 @@ namespace ZALVORIX
 					}
 					return headerMargin;
 				}
+			}
+
+			private string TrimSuffix(string name, string suffix)
+			{
+				if(name.EndsWith(suffix)) return name.Substring(0, name.Length - suffix.Length).TrimEnd(new char[]{' '});
+				return name;
 			}
 
 			/// <summary>

@@ -59,9 +59,9 @@ namespace Tests.RtfToHtml
             Assert.Contains("span.st2 \r\n\t{font-family: Arial; font-size: 10pt; color: #000000; font-weight: bold; }", strHtml);
             Assert.Contains("<span class=\"st2\">rose 2%</span>", strHtml);
             Assert.Contains("color: #ff0000;", strHtml);
-            // a 2 x 2 table, cells 1440 twips = 72 px wide
+            // a 2 x 2 table, cells 1440 twips = 96 px wide
             Assert.Contains("<table border=\"1\"", strHtml);
-            Assert.Contains("<td width=\"72\"><span class=\"st1\">INFY</span></td><td width=\"72\"><span class=\"st1\">1520</span></td></tr>", strHtml);
+            Assert.Contains("<td width=\"96\"><span class=\"st1\">INFY</span></td><td width=\"96\"><span class=\"st1\">1520</span></td></tr>", strHtml);
             Assert.Equal(2, strHtml.Split(new[] { "<tr>" }, StringSplitOptions.None).Length - 1);
             // the PNG, not the metafile copy, as JPEG image 1 sized 900 x 600 twips = 60 x 40 px
             Assert.Contains("<img src=\"c:\\images\\image1.jpg\" width=\"60\" height=\"40\" alt=\"\" />", strHtml);
