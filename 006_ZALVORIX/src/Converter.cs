@@ -496,11 +496,11 @@ namespace ZALVORIX {
 				// shorter result over an existing file would otherwise leave stale trailing bytes.
 				// File.Delete raises no error when the file does not exist.
 				File.Delete(fileName);
-				FileStream fs = File.OpenWrite(fileName);
-				fs.Write(Value, 0, Value.Length);
-				fs.Close();
+				using (FileStream fs = File.OpenWrite(fileName)) {
+					fs.Write(Value, 0, Value.Length);
+				}
 			} catch {
-				// Any IO error maps to code 2; the stream is not closed if Write throws.
+				// Any IO error maps to code 2.
 				return 2;
 			}
 
@@ -519,9 +519,9 @@ namespace ZALVORIX {
 
 				byte[] B = this.StringToByte(str);
 				File.Delete(fileName);
-				FileStream fs = File.OpenWrite(fileName);
-				fs.Write(B, 0, B.Length);
-				fs.Close();
+				using (FileStream fs = File.OpenWrite(fileName)) {
+					fs.Write(B, 0, B.Length);
+				}
 			} catch {
 				return 2;
 			}
