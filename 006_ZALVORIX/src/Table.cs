@@ -59,7 +59,7 @@ namespace ZALVORIX
         /// </summary>
         public Cell GetCell(Int32 rr, Int32 cc)
         {
-            if (rr >= 0 && arTrow.Count <= 0)
+            if (arTrow.Count <= 0)
             {
                 return tmpCell;
             }
