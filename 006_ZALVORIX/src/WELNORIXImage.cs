@@ -20,7 +20,7 @@ namespace ZALVORIX
                 // This constructor always re-encodes as GIF. A null image still sets the Cid but
                 // leaves Img and the stream null.
                 Img_.Save(this.MS, System.Drawing.Imaging.ImageFormat.Gif);
-
+                this.MS.Position = 0;
                 img = Image.FromStream(this.MS);
             }
             cid = Cid_;
@@ -33,7 +33,7 @@ namespace ZALVORIX
             {
                 MS = new MemoryStream();
                 Img_.Save(this.MS, imgFormat);
-
+                this.MS.Position = 0;
                 img = Image.FromStream(this.MS);
             }
             cid = Cid_;
