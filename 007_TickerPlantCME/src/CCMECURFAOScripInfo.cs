@@ -566,12 +566,12 @@ namespace TickerPlant_CME
                                     {
                                         // Without a multiplier, the stored integer strike is read
                                         // as hundredths: 7250 becomes 72.5000. With a multiplier,
-                                        // the stored value is multiplied instead. For example, 725
-                                        // with multiplier 10 gives 7250.0000.
+                                        // the stored value is divided by ten to that power instead.
+                                        // For example, 72500 with multiplier 3 gives 72.5000.
                                         l_dStrikePrice = Math.Round(l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice / 100.0, 4);
                                         if (l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier != 0)
                                         {
-                                            l_dStrikePrice = Math.Round((l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice / 1.0), 4) * (l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier);
+                                            l_dStrikePrice = Math.Round((l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice / 1.0), 4) * (1 / Math.Pow(10, l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier));
                                         }
                                         l_strconvertedStrikePrice = l_dStrikePrice.ToString("0.0000");
                                     }
@@ -709,7 +709,7 @@ namespace TickerPlant_CME
                                     {
                                         if (l_strInstrument == "CUR-FAO" && l_strTempDisplaySymbol.StartsWith("F"))
                                         {
-                                            if (f_strArrayListSymbol.Contains(l_strTempDisplaySymbol) == false)
+                                            if (f_strArrayListSymbol.Contains(l_strTempDisplaySymbol.ToUpper()) == false)
                                             {
                                                 f_strArrayListSymbol.Add(l_strTempDisplaySymbol.ToUpper());
                                             }
@@ -760,7 +760,7 @@ namespace TickerPlant_CME
                                 }
                                 if (l_strSymbol != "")
                                 {
-                                    if (l_strtempSymbol.Equals(l_strCodeSymbol) && l_strTempDisplaySymbol.StartsWith(l_strSymbol) && l_nSessionIndicator == (Int32)(l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nSessionIndicator) && l_strInstrument == "CUR-IRD" && l_strTempDisplaySymbol.StartsWith("O") && l_strTempStrike == l_strconvertedStrikePrice && (l_nExpiryDate == l_nExpirydate || l_nExpiryDate == 0) && f_strArrayListSymbol.Contains(l_strTempDisplaySymbol) == false)
+                                    if (l_strtempSymbol.Equals(l_strCodeSymbol) && l_strTempDisplaySymbol.StartsWith(l_strSymbol) && l_nSessionIndicator == (Int32)(l_objTickerPlantCMEScripinfo.m_objTickerPlantCMEScripDetail.m_nSessionIndicator) && l_strInstrument == "CUR-IRD" && l_strTempDisplaySymbol.StartsWith("O") && l_strTempStrike == l_strconvertedStrikePrice && (l_nExpiryDate == l_nExpirydate || l_nExpiryDate == 0) && f_strArrayListSymbol.Contains(l_strTempDisplaySymbol.ToUpper()) == false)
                                     {
                                         f_strArrayListSymbol.Add(l_strTempDisplaySymbol.ToUpper());
                                     }
@@ -812,8 +812,9 @@ namespace TickerPlant_CME
             {
                 l_strTempExchange = (String)l_objExchangeSymbolHashTableEnum.Key;
                 l_strTempSymbol = (String)l_objExchangeSymbolHashTableEnum.Value;
-                // The inner enumerator is not reset, so it is used up during the first exchange
-                // symbol. Later outer iterations do no work.
+                // The inner enumerator is reset for each exchange symbol, so every symbol scans
+                // all contract codes.
+                l_objSymbolAndFTCodeHashTableEnum.Reset();
                 while (l_objSymbolAndFTCodeHashTableEnum.MoveNext())
                 {
                     l_nTempFTCode = (Int32)l_objSymbolAndFTCodeHashTableEnum.Value;
@@ -1477,11 +1478,11 @@ namespace TickerPlant_CME
                     {
                         l_objTempFilteredSymbolAndFTCodeHashTable = (Hashtable)m_objCMECURFAOFilteredHashTable[l_strTempPortfolioKey];
                     }
-                    // An empty filtered table for one code ends the whole search with 0, and the
-                    // remaining codes are not examined.
+                    // An empty filtered table for one code is skipped, and the remaining codes are
+                    // still examined.
                     if (l_objTempFilteredSymbolAndFTCodeHashTable.Count == 0)
                     {
-                        return 0;
+                        continue;
                     }
                     IDictionaryEnumerator l_objTempFilteredSymbolAndFTCodeHashTableEnum = l_objTempFilteredSymbolAndFTCodeHashTable.GetEnumerator();
                     while (l_objTempFilteredSymbolAndFTCodeHashTableEnum.MoveNext())
@@ -1651,7 +1652,7 @@ namespace TickerPlant_CME
                     }
                     if (l_objTempFilteredSymbolAndFTCodeHashTable.Count == 0)
                     {
-                        return 0;
+                        continue;
                     }
                     IDictionaryEnumerator l_objTempFilteredSymbolAndFTCodeHashTableEnum = l_objTempFilteredSymbolAndFTCodeHashTable.GetEnumerator();
                     while (l_objTempFilteredSymbolAndFTCodeHashTableEnum.MoveNext())
@@ -1817,10 +1818,11 @@ namespace TickerPlant_CME
                             {
                                 l_dStrikeprice = Convert.ToDouble(f_strStrikePrice);
 
+                                l_dStrikePrice = 0;
                                 if (l_objScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice != 0)
                                 {
-                                    // The stored strike persists between records, so a record with
-                                    // a zero strike is compared using the previous record's value.
+                                    // The stored strike is read afresh for each record, so a record
+                                    // with a zero strike is compared as zero.
                                     l_dStrikePrice = l_objScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
                                 }
                                 if (l_objScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier != 0)
@@ -1916,10 +1918,17 @@ namespace TickerPlant_CME
             }
             if (f_nArrayStrikePrices.Count > 0)
             {
-                // Strikes are sorted as strings, so "100.000000" sorts before "95.000000".
-                f_nArrayStrikePrices.Sort();
+                // Strikes are sorted by numeric value, so "95.000000" sorts before "100.000000".
+                f_nArrayStrikePrices.Sort(new CStrikePriceComparer());
             }
             return 0;
+        }
+        private class CStrikePriceComparer : IComparer
+        {
+            public int Compare(object x, object y)
+            {
+                return Convert.ToDouble(x).CompareTo(Convert.ToDouble(y));
+            }
         }
         private Int16 ConvertClassToStructInfo(CTickerPlantCMEScripInfo f_objTickerPlantCMECURFAOScripInfo, ref tagInfoFeedCMEScripInfo f_stInfoFeedCMECURFAOScripinfo)
         {
