@@ -123,15 +123,20 @@ namespace TickerPlant_CME
             // The last argument is false because the freshly allocated block holds no earlier
             // structure whose fields would need freeing first.
             Marshal.StructureToPtr(l_stInfoFeedCMEScripInfo, l_ptrInfo, false);
-            Marshal.Copy(l_ptrInfo, l_btArrayOfBytes, 0, l_btArrayOfBytes.Length);
+            try
+            {
+                Marshal.Copy(l_ptrInfo, l_btArrayOfBytes, 0, l_btArrayOfBytes.Length);
 
-            // The record is converted in full before the seek, so a conversion failure leaves the
-            // file unchanged.
-            l_ReadFileCMECURIRD.Seek((f_longPositionInFile - 1) * l_btArrayOfBytes.Length, SeekOrigin.Begin);
-            l_ReadFileCMECURIRD.Write(l_btArrayOfBytes, 0, l_btArrayOfBytes.Length);
-
-            Marshal.DestroyStructure(l_ptrInfo, l_stInfoFeedCMEScripInfo.GetType());
-            Marshal.FreeCoTaskMem(l_ptrInfo);
+                // The record is converted in full before the seek, so a conversion failure leaves the
+                // file unchanged.
+                l_ReadFileCMECURIRD.Seek((f_longPositionInFile - 1) * l_btArrayOfBytes.Length, SeekOrigin.Begin);
+                l_ReadFileCMECURIRD.Write(l_btArrayOfBytes, 0, l_btArrayOfBytes.Length);
+            }
+            finally
+            {
+                Marshal.DestroyStructure(l_ptrInfo, l_stInfoFeedCMEScripInfo.GetType());
+                Marshal.FreeCoTaskMem(l_ptrInfo);
+            }
 
 
 
@@ -152,8 +157,8 @@ namespace TickerPlant_CME
             f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.SegmentId;
-            // Only 11 bytes of the version are copied here, while the write path copies 12.
-            Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            // All 12 bytes of the version are copied here, as on the write path.
+            Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             //Copy the value of Structure into class object for ScripDetail..
 
