@@ -404,6 +404,7 @@ namespace TickerPlant_CME
 			if(-1 == m_objTempCMECURFAOScripInfo.ModifyTimeParameterForCMECURFAOScripMasterFileInfo(objLinkList, TickerPlant_Common.TransferType.REPEAT_DATA))
 			{
 				CErrorLog.WriteLog ("CMEDataInfo.cs"," InitialiseCMECURFAOScripMasterFTPFileInfo()","ModifyTimeParameterForCMECURFAOScripMasterFileInfo() Failed.",(short)LogLevel.ERROR);
+				m_objLinkListForTempRecord.DeleteAllNodes();
 				return -1;
 			}
 				
@@ -779,6 +780,7 @@ namespace TickerPlant_CME
 			if(-1 == m_objTempCMECURIRDScripInfo.ModifyTimeParameterForCMECURIRDScripMasterFileInfo(objLinkList, TickerPlant_Common.TransferType.REPEAT_DATA))
 			{
 				CErrorLog.WriteLog ("CMEDataInfo.cs"," InitialiseCMECURIRDScripMasterFTPFileInfo()","ModifyTimeParameterForCMECURIRDScripMasterFileInfo() Failed.",(short)LogLevel.ERROR);
+				m_objLinkListForTempRecord.DeleteAllNodes();
 				return -1;
 			}
 				
