@@ -101,10 +101,10 @@ namespace TickerPlant_CME
             // lifetime highs pass through unchanged.
             if (0 < f_objTickerPlantCMECURFAOTouchline.m_objTickerPlantCMEOHLC.m_nHighRate)
             {
-                // A stored value of 0 means no history, and in that case the stored 0 is kept
-                // rather than today's high. Example: stored 1500 with today's high 1520 gives
-                // 1520, stored 1550 gives 1550, and stored 0 gives 0.
-                if (0 != f_objTickerPlantCMEAdditional.m_nWeek52HighPrice &&
+                // A stored value of 0 means no history, and in that case today's high is taken.
+                // Example: stored 1500 with today's high 1520 gives
+                // 1520, stored 1550 gives 1550, and stored 0 gives 1520.
+                if (0 == f_objTickerPlantCMEAdditional.m_nWeek52HighPrice ||
                         f_objTickerPlantCMEAdditional.m_nWeek52HighPrice <
                                 f_objTickerPlantCMECURFAOTouchline.m_objTickerPlantCMEOHLC.m_nHighRate)
                 {
@@ -116,9 +116,9 @@ namespace TickerPlant_CME
                     f_objTickerPlantCMECURFAOTouchline.m_nWeek52HighPrice = f_objTickerPlantCMEAdditional.m_nWeek52HighPrice;
                 }
 
-                // The same rule applies to the lifetime high: it is raised only when a nonzero
-                // stored value is below today's high.
-                if (0 != f_objTickerPlantCMEAdditional.m_nLifeTimeHighPrice &&
+                // The same rule applies to the lifetime high: it is raised when the stored
+                // value is 0 or below today's high.
+                if (0 == f_objTickerPlantCMEAdditional.m_nLifeTimeHighPrice ||
                         f_objTickerPlantCMEAdditional.m_nLifeTimeHighPrice <
                                 f_objTickerPlantCMECURFAOTouchline.m_objTickerPlantCMEOHLC.m_nHighRate)
                 {
@@ -140,10 +140,10 @@ namespace TickerPlant_CME
             // values pass through.
             if (0 < f_objTickerPlantCMECURFAOTouchline.m_objTickerPlantCMEOHLC.m_nLowRate)
             {
-                // A nonzero stored low is replaced only when today's low is under it. Example:
+                // A stored low is replaced when it is 0 or today's low is under it. Example:
                 // stored 1200 with today's low 1180 gives 1180, stored 1150 gives 1150, and stored
-                // 0 gives 0.
-                if (0 != f_objTickerPlantCMEAdditional.m_nWeek52LowPrice &&
+                // 0 gives 1180.
+                if (0 == f_objTickerPlantCMEAdditional.m_nWeek52LowPrice ||
                         f_objTickerPlantCMEAdditional.m_nWeek52LowPrice >
                                 f_objTickerPlantCMECURFAOTouchline.m_objTickerPlantCMEOHLC.m_nLowRate)
                 {
@@ -155,9 +155,9 @@ namespace TickerPlant_CME
                     f_objTickerPlantCMECURFAOTouchline.m_nWeek52LowPrice = f_objTickerPlantCMEAdditional.m_nWeek52LowPrice;
                 }
 
-                // The lifetime low follows the same rule, and a stored 0 is never replaced by
+                // The lifetime low follows the same rule, and a stored 0 is replaced by
                 // today's low.
-                if (0 != f_objTickerPlantCMEAdditional.m_nLifeTimeLowPrice &&
+                if (0 == f_objTickerPlantCMEAdditional.m_nLifeTimeLowPrice ||
                         f_objTickerPlantCMEAdditional.m_nLifeTimeLowPrice >
                                 f_objTickerPlantCMECURFAOTouchline.m_objTickerPlantCMEOHLC.m_nLowRate)
                 {
