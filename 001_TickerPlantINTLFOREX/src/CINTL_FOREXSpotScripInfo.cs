@@ -560,12 +560,16 @@ namespace TickerPlant_INTL_FOREX
 							"CreateKey() Failed.", (short)TickerPlant_Common.ERROR_NUMBERS.ERROR_INTL_FOREX);
 						return (-1);
 					}
-					// Only the first change per key is kept; a later record with the same key in
-					// this or a later list is ignored until WriteIntlFOREXSpotScrip clears the
-					// queue.
+					// The latest change per key is kept; a later record with the same key in
+					// this or a later list replaces the earlier one until WriteIntlFOREXSpotScrip
+					// clears the queue.
 					if(m_objUpdatedKeyHashTable.Contains(strKey) == false)
 					{
 						m_objUpdatedKeyHashTable.Add(strKey,objTickerPlantIntlFOREXScripInfo);
+					}
+					else
+					{
+						m_objUpdatedKeyHashTable[strKey] = objTickerPlantIntlFOREXScripInfo;
 					}
 				}
 			}
@@ -585,13 +589,13 @@ namespace TickerPlant_INTL_FOREX
 				{
 					// The queue is keyed by the detail class's own key, which also includes the
 					// exchange symbol, while the catalogue lookup below uses the three-part key
-					// built from the record's header.
+					// built with the same fixed segment and instrument type as the catalogue.
 					string strKey = enumHashtableInfo.Key.ToString();
 					CTickerPlantIntlFOREXScripInfo objINTLFOREXSrcipInfo = new CTickerPlantIntlFOREXScripInfo();
 					objINTLFOREXSrcipInfo = (CTickerPlantIntlFOREXScripInfo)enumHashtableInfo.Value;
 					string strKey1 ="";
-					if(CreateKey(objINTLFOREXSrcipInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
-						objINTLFOREXSrcipInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, 
+					if(CreateKey((int)TickerPlant_Common.SEGMENT_ID.INTL_FOREX,
+						(int)TickerPlant_Common.INSTRUMENT_TYPE.SPOT, 
 						objINTLFOREXSrcipInfo.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode, 
 						ref strKey1) == (-1)) 
 					{
