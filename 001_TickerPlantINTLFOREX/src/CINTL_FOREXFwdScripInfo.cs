@@ -393,6 +393,7 @@ namespace TickerPlant_INTL_FOREX
         /// </summary>
         public short LoadIntlFOREXScripMasterFileInfo(CLINKLIST f_objIntlFOREXfwdScripMasterList, TransferType f_enumTransferType)
         {
+            bool l_bMinTimeSet = false;
             CTickerPlantIntlFOREXScripInfo l_objTickerPlantIntlFOREXScripInfo = null;
             int l_nForwardNodeCount = f_objIntlFOREXfwdScripMasterList.GetNoOfNodes();
 
@@ -416,11 +417,11 @@ namespace TickerPlant_INTL_FOREX
 
                 if (null != l_objTickerPlantIntlFOREXScripInfo && l_objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nRealTimeProcessFlag != 0)
                 {
-                    if (l_countForScripMaster == 0)
+                    if (!l_bMinTimeSet)
                     {
-                        // The minimum is seeded only if the first node passes the filter;
-                        // otherwise it keeps its earlier value.
+                        // The minimum is seeded from the first node that passes the filter.
                         m_nMinTime = l_objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nLastUpdateTime;
+                        l_bMinTimeSet = true;
                     }
 
                     if (f_enumTransferType == TransferType.EXTRACT_ALL_RECORDS) //For Load all records
