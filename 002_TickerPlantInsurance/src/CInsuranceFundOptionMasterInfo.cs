@@ -90,6 +90,10 @@ namespace TickerPlant_Insurance
                 m_objDataReader.Dispose(); 
 
              }
+            else
+            {
+                return (-1);
+            }
             
             return (0);
         }    
