@@ -141,6 +141,10 @@ namespace TickerPlant_Insurance
                  m_objDataReader.Dispose();
 
              }
+            else
+            {
+                return (-1);
+            }
             return (0);
         }
    }
