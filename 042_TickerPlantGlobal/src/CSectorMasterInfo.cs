@@ -33,8 +33,9 @@ namespace TickerPlant_Global
             {
                 while (m_objDataReader.Read())
                 {
-                    // On an empty table MAX returns NULL and GetInt32 throws.
-                    nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    // On an empty table MAX returns NULL and the time stays 0.
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -51,8 +52,9 @@ namespace TickerPlant_Global
             {
                 while (m_objDataReader.Read())
                 {
-                    // On an empty table MIN returns NULL and GetInt32 throws.
-                    nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    // On an empty table MIN returns NULL and the time stays 0.
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
