@@ -46,7 +46,8 @@ namespace TickerPlant_NSE
                 while (m_objDataReader.Read())
                 {
 
-                    nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 
                 }
                 m_objDataReader.Close();
@@ -67,7 +68,8 @@ namespace TickerPlant_NSE
                 while (m_objDataReader.Read())
                 {
 
-                    nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 
                 }
                 m_objDataReader.Close();
