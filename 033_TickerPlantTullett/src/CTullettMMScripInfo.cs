@@ -27,9 +27,8 @@ namespace TickerPlant_Tullett
 		{
 		}
 		/// <summary>
-		/// Returns the largest nLstUpdTim in the table, or 0 when ExecuteQuery gives no reader. On
-		/// an empty table MAX yields NULL, and GetInt32 throws on a DBNull value instead of
-		/// returning 0.
+		/// Returns the largest nLstUpdTim in the table, or 0 when ExecuteQuery gives no reader or
+		/// the table is empty (MAX yields NULL).
 		/// </summary>
 		public int GetMaxLastUpdateTime ()
 		{
@@ -45,7 +44,8 @@ namespace TickerPlant_Tullett
 				// would win.
 				while(m_objDataReader.Read())
 				{
-					nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if(!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 
 				// Close then Dispose releases the reader before the shared field is reused by the
@@ -58,7 +58,7 @@ namespace TickerPlant_Tullett
 		}
 		/// <summary>
 		/// Mirror of GetMaxLastUpdateTime using MIN. The same rules apply: 0 when there is no
-		/// reader, and a throw when the table is empty and MIN is NULL.
+		/// reader, or when the table is empty and MIN is NULL.
 		/// </summary>
 		public int GetMinLastUpdateTime ()
 		{
@@ -72,7 +72,8 @@ namespace TickerPlant_Tullett
 			{
 				while(m_objDataReader.Read())
 				{
-					nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if(!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 
 				m_objDataReader.Close();
