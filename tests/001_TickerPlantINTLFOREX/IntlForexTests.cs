@@ -122,6 +122,16 @@ namespace Tests.IntlForex
         }
 
         [Fact]
+        public void SpotRecordWhoseDescriptionIsNotAPairIsLoadedWithTheOthers()
+        {
+            CINTL_FOREXScripInfo objScripInfo = LoadSpotMaster(Spot(301, "EURUSD", "EUR=", "Euro Vs US Dollar", 1),
+                                                               Spot(305, "XAUUSD", "XAU=", "Gold Spot", 1));
+            CTickerPlantIntlFOREXScripInfo objOut = new CTickerPlantIntlFOREXScripInfo();
+            Assert.Equal(0, objScripInfo.GetIntlFOREXSpotScripInfo(305, Bytes("XAU=", 21), objOut));
+            Assert.Equal("Gold Spot", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTickerPlantIntlFOREXScripDetail.m_btDescription));
+        }
+
+        [Fact]
         public void MissingMasterGivesNoRecordsAndAPartialRecordFailsTheSizeCheck()
         {
             File.Delete(MasterFolder() + "IntlFOREXFwdScripMaster.dat");
