@@ -131,6 +131,50 @@ namespace Tests.IntlForex
             Assert.Equal("Gold Spot", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTickerPlantIntlFOREXScripDetail.m_btDescription));
         }
 
+        private static CTickerPlantIntlFOREXScripInfo Fwd(int f_nFTCode, string f_strExchangeSymbol, string f_strDescription)
+        {
+            CTickerPlantIntlFOREXScripInfo obj = Spot(f_nFTCode, f_strExchangeSymbol, f_strExchangeSymbol, f_strDescription, 1);
+            obj.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            return obj;
+        }
+
+        [Fact]
+        public void ForwardChangedTwiceBeforeAWriteIsWrittenWithItsLatestChange()
+        {
+            const string FWD_MASTER = "IntlFOREXFwdScripMaster.dat";
+            File.WriteAllText(MasterFolder() + FWD_MASTER, "");
+            CGetINTL_FOREXFwdScripFromFile objFile = CGetINTL_FOREXFwdScripFromFile.GetINTL_FOREXFwdScripFromFile();
+            objFile.l_ReadFileINTLFOREXFwd.SetLength(0);
+            objFile.WriteStructureFromFileStream(1, Fwd(401, "EUR1M=", "Euro 1 Month"));
+            objFile.WriteStructureFromFileStream(2, Fwd(402, "GBP1M=", "Pound 1 Month"));
+            objFile.l_ReadFileINTLFOREXFwd.Flush();
+
+            CINTL_FOREXScripInfo objScripInfo = new CINTL_FOREXScripInfo();
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objScripInfo.GetIntlFOREXScripMasterFileInfo(FWD_MASTER, objList));
+            Assert.Equal(0, objScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(objList, TransferType.EXTRACT_ALL_RECORDS));
+
+            // Two downloads change the same forward before the master is written back.
+            foreach (string strDescription in new string[] { "Pound 1 Month Old", "Pound 1 Month New" })
+            {
+                CLINKLIST objChanges = new CLINKLIST();
+                objChanges.AddNode(Fwd(402, "GBP1M=", strDescription));
+                Assert.Equal(0, objScripInfo.AddInChangeIntlFOREXFwdRecordsHash(objChanges));
+                Assert.Equal(0, objScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(objChanges, TransferType.ONLY_CHANGE_RECORDS));
+            }
+            Assert.Equal(0, objScripInfo.WriteIntlFOREXFwdScrip());
+
+            CINTL_FOREXScripInfo objReread = new CINTL_FOREXScripInfo();
+            objList = new CLINKLIST();
+            Assert.Equal(0, objReread.GetIntlFOREXScripMasterFileInfo(FWD_MASTER, objList));
+            Assert.Equal(2, objList.GetNoOfNodes());
+            objReread.LoadIntlFOREXFwdScripMasterFileInfo(objList, TransferType.EXTRACT_ALL_RECORDS);
+            CTickerPlantIntlFOREXScripInfo objOut = new CTickerPlantIntlFOREXScripInfo();
+            Assert.Equal(0, objReread.GetIntlFOREXFwdScrip(402, Bytes("GBP1M=", 21), objOut));
+            Assert.Equal("Pound 1 Month New", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTickerPlantIntlFOREXScripDetail.m_btDescription));
+            Assert.Equal(2, objOut.m_objTickerPlantIntlFOREXScripDetail.m_nRecordNo);
+        }
+
         [Fact]
         public void MissingMasterGivesNoRecordsAndAPartialRecordFailsTheSizeCheck()
         {
