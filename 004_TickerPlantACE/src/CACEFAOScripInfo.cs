@@ -481,7 +481,7 @@ namespace TickerPlant_ACE
                                 {
                                     objSortedList = new SortedList<int, CTickerPlantACEScripInfo>();
                                     objSortedList = (SortedList<int, CTickerPlantACEScripInfo>)objSymbolHash[strSymbol];
-                                    objSortedList.Add(objTickerPlantACEScripInfoTemp.m_objScripDetail.m_nExpiryDate, objTickerPlantACEScripInfoTemp);
+                                    objSortedList[objTickerPlantACEScripInfoTemp.m_objScripDetail.m_nExpiryDate] = objTickerPlantACEScripInfoTemp;
                                     objSymbolHash[strSymbol] = objSortedList;
                                 }
                                 else
@@ -500,7 +500,7 @@ namespace TickerPlant_ACE
                                 {
                                     objSortedList = new SortedList<int, CTickerPlantACEScripInfo>();
                                     objSortedList = (SortedList<int, CTickerPlantACEScripInfo>)objSymbolHash[strSymbol];
-                                    objSortedList.Add(objTickerPlantACEScripInfoTemp.m_objScripDetail.m_nExpiryDate, objTickerPlantACEScripInfoTemp);
+                                    objSortedList[objTickerPlantACEScripInfoTemp.m_objScripDetail.m_nExpiryDate] = objTickerPlantACEScripInfoTemp;
                                     objSymbolHash[strSymbol] = objSortedList;
                                 }
                                 else
