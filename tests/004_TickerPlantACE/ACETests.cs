@@ -73,6 +73,52 @@ namespace Tests.ACE
             Assert.Equal(-1, objDataInfo.GetACEFAOScripInfo(42, Bytes("GUARSEED", 31), Bytes("GUARSEED-AUG", 31), new CTickerPlantACEScripInfo()));
         }
 
+        // An empty master under the start-up path, written through the file class's stream, as the
+        // first test sets it up.
+        private static CGetACEFAOScripFromFile EmptyMaster()
+        {
+            string strDir = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters";
+            Directory.CreateDirectory(strDir);
+            File.WriteAllText(strDir + "\\ACEFAOScripMaster.dat", "");
+
+            CGetACEFAOScripFromFile objFile = CGetACEFAOScripFromFile.GetObj_CGetACEFAOScripFromFile();
+            objFile.l_ReadFileACEFAO.SetLength(0);
+            return objFile;
+        }
+
+        [Fact]
+        public void MasterEndingInAPartialRecordLoadsOnlyTheWholeRecords()
+        {
+            CGetACEFAOScripFromFile objFile = EmptyMaster();
+            objFile.WriteStructureFromFileStream(1, Scrip(41, "CASTORSEED", "CASTORSEED-JUN", 1700));
+            objFile.WriteStructureFromFileStream(2, Scrip(42, "GUARSEED", "GUARSEED-JUL", 1730));
+            objFile.WriteStructureFromFileStream(3, Scrip(43, "COTTON", "COTTON-AUG", 1760));
+            // The third record is cut off halfway, as a master whose write was interrupted is.
+            long nRecord = Marshal.SizeOf(typeof(tagInfoFeedACEScripInfo));
+            objFile.l_ReadFileACEFAO.SetLength(2 * nRecord + nRecord / 2);
+            objFile.l_ReadFileACEFAO.Flush();
+
+            CACEDataInfo objDataInfo = new CACEDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseACEFAOScripMasterFileInfo("ACEFAOScripMaster.dat"));
+            Assert.Equal(0, objDataInfo.GetACEFAOScripInfo(42, Bytes("GUARSEED", 31), Bytes("GUARSEED-JUL", 31), new CTickerPlantACEScripInfo()));
+            Assert.Equal(-1, objDataInfo.GetACEFAOScripInfo(43, Bytes("COTTON", 31), Bytes("COTTON-AUG", 31), new CTickerPlantACEScripInfo()));
+        }
+
+        [Fact]
+        public void ContractListTakesTwoContractsOfOneSymbolAndExpiry()
+        {
+            CGetACEFAOScripFromFile objFile = EmptyMaster();
+            objFile.WriteStructureFromFileStream(1, Scrip(41, "CASTORSEED", "CASTORSEED-JUN", 1700));
+            objFile.WriteStructureFromFileStream(2, Scrip(44, "CASTORSEED", "CASTORSEED-JUN-SPOT", 1700));
+            objFile.l_ReadFileACEFAO.Flush();
+
+            CACEDataInfo objDataInfo = new CACEDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseACEFAOScripMasterFileInfo("ACEFAOScripMaster.dat"));
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objDataInfo.GetContractTypeRecords(ref objList));
+            Assert.Equal(1, objList.GetNoOfNodes());
+        }
+
         [Fact]
         public void MissingMasterFileLoadsNothingAndAPartialRecordFailsTheSizeCheck()
         {
