@@ -730,12 +730,12 @@ namespace TickerPlant_CME
 											{
 												// The record strike is read as hundredths. For
 												// example, 12345 becomes 123.45. A non-zero
-												// multiplier replaces this with the raw strike times
-												// the multiplier: 12345 times 2 gives 24690.
+												// multiplier divides the raw strike by ten to that
+												// power instead: 12345 with 2 gives 123.45.
 												dbStrikePrice = Math.Round((double)objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice / 100, 4);
 												if (objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier != 0)
 												{
-                                                    dbStrikePrice = (Math.Round((double)objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice / 1, 4)) * objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier;
+                                                    dbStrikePrice = (Math.Round((double)objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice / 1, 4)) * (1 / Math.Pow(10, objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePriceMultiplier));
 												}
 												// The comparison is made as text, so both sides must
 												// carry exactly four decimals to match. A record
@@ -890,12 +890,8 @@ namespace TickerPlant_CME
 												if ((strInstrument == "CUR-IRD")
 														&& (strCMECURIRDScripDisplaySymbol.StartsWith("F")))
 												{
-													if (!(f_strArrayListSymbol.Contains(strTempCMECURIRDScripDetailDispalySymbol)))
+													if (!(f_strArrayListSymbol.Contains(strTempCMECURIRDScripDetailDispalySymbol.ToUpper())))
 													{
-														// Duplicates are checked against the symbol as
-														// stored but added upper-cased. A mixed-case display
-														// symbol can therefore be added again on a later
-														// match.
 														f_strArrayListSymbol.Add(strTempCMECURIRDScripDetailDispalySymbol.ToUpper());
 													}
 												}
@@ -959,7 +955,7 @@ namespace TickerPlant_CME
 										{
 											if (strCMECURIRDScripDetailSymbol.Equals(strScripName) && strTempCMECURIRDScripDetailDispalySymbol.StartsWith(strWatchSymbol) && (nSessionIndicator == objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nSessionIndicator) && (strInstrument == "CUR-IRD") && (strCMECURIRDScripDisplaySymbol.StartsWith("O")) && (strStrikePriceTwo == strStrikePrice) && ((nExpiryDate == nCMECURIRDScripDetailExpiryDate) || (nExpiryDate == 0)))
 											{
-												if (!(f_strArrayListSymbol.Contains(strTempCMECURIRDScripDetailDispalySymbol)))
+												if (!(f_strArrayListSymbol.Contains(strTempCMECURIRDScripDetailDispalySymbol.ToUpper())))
 												{
 													f_strArrayListSymbol.Add(strTempCMECURIRDScripDetailDispalySymbol.ToUpper());
 												}
@@ -998,9 +994,8 @@ namespace TickerPlant_CME
 		{
 			Hashtable newFTCodeHashtable = new Hashtable();
 			IDictionaryEnumerator objScripExchangeSymbolEnumerator = m_objCMECURIRDExchangeSymbolHashTable.GetEnumerator();
-			// This enumerator is created once, outside the loop over display symbols, and is never
-			// reset. Only the first display symbol sees any FT codes; later iterations of the
-			// outer loop find it exhausted.
+			// This enumerator is created once, outside the loop over display symbols, and is reset
+			// for each display symbol, so every symbol sees all FT codes.
 			IDictionaryEnumerator objScripSymbolFTCodeHashTableEnumerator = m_objCMECURIRDSymbolAndFTCodeHashTable.GetEnumerator();
 			CTickerPlantCMEScripInfo objTickerPlantCMECURIRDScripInfo;
             string strScripName = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
@@ -1023,6 +1018,7 @@ namespace TickerPlant_CME
             {
                 string strKeySymbol = (string)objScripExchangeSymbolEnumerator.Key;
                 string strCompare = (string)objScripExchangeSymbolEnumerator.Value;
+                objScripSymbolFTCodeHashTableEnumerator.Reset();
                 while (objScripSymbolFTCodeHashTableEnumerator.MoveNext())
                 {
                     int nFTCode = (int)objScripSymbolFTCodeHashTableEnumerator.Value;
@@ -1374,11 +1370,11 @@ namespace TickerPlant_CME
 						{
 							objCMEFilteredSymbolAndFTCodeList = (Hashtable)m_objCMECURIRDFilteredHashTable[strCMECURIRDKey];
 						}
-						// An empty bucket for any one FT code ends the whole search with SUCCESS.
-						// FT codes later in hash order are not examined.
+						// An empty bucket for one FT code is skipped, and FT codes later in hash
+						// order are still examined.
 						if (objCMEFilteredSymbolAndFTCodeList.Count == 0)
 						{
-							return (short)CCommonConstants.enumErrorCodes.SUCCESS;
+							continue;
 						}
 
 						/* Loop through for Getting the Expiry Dates */
@@ -1983,7 +1979,7 @@ namespace TickerPlant_CME
 						}
 						if (objCMEFilteredSymbolAndFTCodeList.Count == 0)
 						{
-							return (short)CCommonConstants.enumErrorCodes.SUCCESS;
+							continue;
 						}
 
 						/* Loop through for Getting the Expiry Dates */
@@ -2155,6 +2151,7 @@ namespace TickerPlant_CME
 									if (f_strStrikePrice != "")
 									{
 										dbStrikPrice = Convert.ToDouble(f_strStrikePrice);
+										dbStrikePrice = 0;
 										if (objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice != 0)
 										{
 											dbStrikePrice = objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nStrikePrice;
@@ -2261,11 +2258,18 @@ namespace TickerPlant_CME
 			}
 			if (f_nArrayStrikePrices.Count > 0)
 			{
-				// The strikes are sorted as strings, so the order is textual: "10.000000" sorts
-				// before "9.000000".
-				f_nArrayStrikePrices.Sort();
+				// The strikes are sorted by numeric value, so "9.000000" sorts before
+				// "10.000000".
+				f_nArrayStrikePrices.Sort(new CStrikePriceComparer());
 			}
 			return (short)CCommonConstants.enumErrorCodes.SUCCESS;
+		}
+		private class CStrikePriceComparer : IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				return Convert.ToDouble(x).CompareTo(Convert.ToDouble(y));
+			}
 		}
         
 		/// <summary>
