@@ -933,7 +933,7 @@ namespace TickerPlant_CME
             f_objTickerPlantCMECURFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedCMECURFAOScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantCMECURFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedCMECURFAOScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantCMECURFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCMECURFAOScripinfo.InfoFeedMsgHeader.SegmentId;
-            Buffer.BlockCopy(f_stInfoFeedCMECURFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMECURFAOScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            Buffer.BlockCopy(f_stInfoFeedCMECURFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMECURFAOScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             f_objTickerPlantCMECURFAOScripInfo.m_objTickerPlantCMEScripDetail.m_nFTCode = f_stInfoFeedCMECURFAOScripinfo.ScripDetail.FTCode;
             f_objTickerPlantCMECURFAOScripInfo.m_objTickerPlantCMEScripDetail.m_nSettleDateLast = f_stInfoFeedCMECURFAOScripinfo.ScripDetail.SettleDateLast;
