@@ -1178,9 +1178,8 @@ namespace TickerPlant_CME
 			f_objTickerPlantCMECURIRDScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedCMECURIRDScripinfo.InfoFeedMsgHeader.MsgLength;
 			f_objTickerPlantCMECURIRDScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedCMECURIRDScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
 			f_objTickerPlantCMECURIRDScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCMECURIRDScripinfo.InfoFeedMsgHeader.SegmentId;
-			// The header version copy takes 11 bytes, while the reverse conversion writes 12. Byte
-			// 12 of the class field is not filled from the file.
-			Buffer.BlockCopy(f_stInfoFeedCMECURIRDScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMECURIRDScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+			// The header version copy takes all 12 bytes, as the reverse conversion writes them.
+			Buffer.BlockCopy(f_stInfoFeedCMECURIRDScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMECURIRDScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
 			//Scrip Details
 			f_objTickerPlantCMECURIRDScripInfo.m_objTickerPlantCMEScripDetail.m_nFTCode = f_stInfoFeedCMECURIRDScripinfo.ScripDetail.FTCode;
