@@ -112,13 +112,19 @@ namespace TickerPlant_CME
             // The third argument is false because the structure is freshly built, so there is no
             // earlier unmanaged content at the pointer to release.
             Marshal.StructureToPtr(l_stInfoFeedCMEScripInfo, l_ptrCMEScripInfo, false);
-            Marshal.Copy(l_ptrCMEScripInfo, l_btCMEScripInfoWriteSize, 0, l_btCMEScripInfoWriteSize.Length);
-            // This uses the same 1-based record layout as the read path. Writing at a record
-            // beyond the current end extends the file, and the gap is filled with zero bytes.
-            l_ReadFileCMECURFAO.Seek((f_longPositionInFile - 1) * l_btCMEScripInfoWriteSize.Length, SeekOrigin.Begin);
-            l_ReadFileCMECURFAO.Write(l_btCMEScripInfoWriteSize, 0, l_btCMEScripInfoWriteSize.Length);
-            Marshal.DestroyStructure(l_ptrCMEScripInfo, l_stInfoFeedCMEScripInfo.GetType());
-            Marshal.FreeCoTaskMem(l_ptrCMEScripInfo);
+            try
+            {
+                Marshal.Copy(l_ptrCMEScripInfo, l_btCMEScripInfoWriteSize, 0, l_btCMEScripInfoWriteSize.Length);
+                // This uses the same 1-based record layout as the read path. Writing at a record
+                // beyond the current end extends the file, and the gap is filled with zero bytes.
+                l_ReadFileCMECURFAO.Seek((f_longPositionInFile - 1) * l_btCMEScripInfoWriteSize.Length, SeekOrigin.Begin);
+                l_ReadFileCMECURFAO.Write(l_btCMEScripInfoWriteSize, 0, l_btCMEScripInfoWriteSize.Length);
+            }
+            finally
+            {
+                Marshal.DestroyStructure(l_ptrCMEScripInfo, l_stInfoFeedCMEScripInfo.GetType());
+                Marshal.FreeCoTaskMem(l_ptrCMEScripInfo);
+            }
             return 0;
         }
 
@@ -130,9 +136,9 @@ namespace TickerPlant_CME
             f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.SegmentId;
-            // Eleven bytes are copied here, while the write path below copies twelve into
-            // MsgVersion. The two directions differ by one byte for this field.
-            Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            // All twelve bytes are copied here, as the write path below copies them into
+            // MsgVersion.
+            Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
             f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_nFTCode = f_stInfoFeedCMEScripinfo.ScripDetail.FTCode;
             Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.ScripDetail.Symbol, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btSymbol, 0, 21);
             Buffer.BlockCopy(f_stInfoFeedCMEScripinfo.ScripDetail.ExchangeSymbol, 0, f_objTickerPlantCMEScripInfo.m_objTickerPlantCMEScripDetail.m_btExchangeSymbol, 0, 21);
