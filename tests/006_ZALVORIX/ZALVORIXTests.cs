@@ -73,6 +73,20 @@ namespace Tests.RtfToHtml
         }
 
         [Fact]
+        public void ParagraphStyleFromTheStylesheetFormatsItsText()
+        {
+            // Word's stylesheet: a heading style, and a character style in a \* group
+            mhtImageCollection objImages = new mhtImageCollection();
+            string strHtml = new Converter().ConvertString(@"{\rtf1\ansi{\fonttbl{\f0 Arial;}}{\colortbl;\red255\green0\blue0;}" +
+                @"{\stylesheet{\s0 Normal;}{\s1\b\cf1 heading 1;}{\*\cs10 Default Paragraph Font;}}" +
+                @"\pard\s1 Results\par\pard\plain\s0 Sensex closed higher.\par}", new ArrayList(), 0, ref objImages);
+
+            Assert.Contains("span.st1 \r\n\t{font-family: Arial; font-size: 12pt; color: #ff0000; font-weight: bold; }", strHtml);
+            Assert.Contains("<span class=\"st1\">Results</span>", strHtml);
+            Assert.Contains("<span class=\"st2\">Sensex closed higher.</span>", strHtml);
+        }
+
+        [Fact]
         public void MhtPageHoldsTheHtmlAndEachImageUnderItsLocation()
         {
             mhtImageCollection objImages = new mhtImageCollection();
