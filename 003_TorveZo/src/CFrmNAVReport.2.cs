@@ -130,10 +130,10 @@ namespace TorveZo
                                             if (m_SubEquityCategoryArrayList[iArrayList].ToString().Contains("&"))
                                             {
                                                 // The source array entry itself is rewritten, not
-                                                // just the displayed text. Later reads of this list,
-                                                // including the names added to
-                                                // m_SchemeCategoryArrayListCheck, see the doubled
-                                                // form. Filling the list again would double an
+                                                // just the displayed text. Later reads of this list see
+                                                // the doubled form; m_SchemeCategoryArrayListCheck
+                                                // gets it with "&&" turned back into "&". Filling the
+                                                // list again would double an
                                                 // already doubled "&".
                                                 m_SubEquityCategoryArrayList[iArrayList] = m_SubEquityCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubEquityCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
@@ -147,7 +147,7 @@ namespace TorveZo
                                             
                                             // In the all-ticked path, every entry is recorded as
                                             // ticked, whether or not it contains "&".
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubEquityCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubEquityCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                         }
                                         else
                                         {
@@ -181,7 +181,7 @@ namespace TorveZo
                                                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubEquityCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                                         m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                                     }
-                                                    m_SchemeCategoryArrayListCheck.Add(m_SubEquityCategoryArrayList[iArrayList].ToString());
+                                                    m_SchemeCategoryArrayListCheck.Add(m_SubEquityCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                                     // Resetting the flag before break stops the same
                                                     // sub-category from being added a second time,
                                                     // unticked, below.
@@ -275,11 +275,12 @@ namespace TorveZo
                                         // list count.
                                         if ((sStorageSplit[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_SubHybridCategoryArrayList.Count == sStorageSplit.Length) && strBalancedItem == false)
                                         {
+                                            m_SubHybridCategoryArrayList[iArrayList] = m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                             strBalancedItem = true;
                                         }
                                         else if (strBalancedItem == true)
@@ -299,7 +300,7 @@ namespace TorveZo
                                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             }
                                             
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                         }
                                         else
                                         {
@@ -322,7 +323,7 @@ namespace TorveZo
                                                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                                         m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                                     }
-                                                    m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString());
+                                                    m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                                     bRemaining = false;
                                                     break;
                                                 }
@@ -335,6 +336,7 @@ namespace TorveZo
                                             {
                                                 // A hybrid sub-category with no matching saved name
                                                 // is listed unticked.
+                                                m_SubHybridCategoryArrayList[iArrayList] = m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             }
                                         }
@@ -404,11 +406,12 @@ namespace TorveZo
                                         // list count.
                                         if ((sStorageSplit[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_SubHybridCategoryArrayList.Count == sStorageSplit.Length) && strHybridItem == false)
                                         {
+                                            m_SubHybridCategoryArrayList[iArrayList] = m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                             strHybridItem = true;
                                         }
                                         else if (strHybridItem == true)
@@ -425,7 +428,7 @@ namespace TorveZo
                                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             }
                                             
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                         }
                                         else
                                         {
@@ -448,7 +451,7 @@ namespace TorveZo
                                                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                                         m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                                     }
-                                                    m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString());
+                                                    m_SchemeCategoryArrayListCheck.Add(m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                                     bRemaining = false;
                                                     break;
                                                 }
@@ -461,6 +464,7 @@ namespace TorveZo
                                             {
                                                 // A hybrid sub-category with no matching saved name
                                                 // is listed unticked.
+                                                m_SubHybridCategoryArrayList[iArrayList] = m_SubHybridCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubHybridCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             }
                                         }
@@ -528,11 +532,12 @@ namespace TorveZo
                                         // count.
                                         if ((sStorageSplit[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_SubDebtCategoryArrayList.Count == sStorageSplit.Length) && strDebtItem == false)
                                         {
+                                            m_SubDebtCategoryArrayList[iArrayList] = m_SubDebtCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubDebtCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubDebtCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubDebtCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                             strDebtItem = true;
                                         }
                                         else if (strDebtItem == true)
@@ -551,7 +556,7 @@ namespace TorveZo
                                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             }
                                             
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubDebtCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubDebtCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                         }
                                         else
                                         {
@@ -574,7 +579,7 @@ namespace TorveZo
                                                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubDebtCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                                         m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                                     }
-                                                    m_SchemeCategoryArrayListCheck.Add(m_SubDebtCategoryArrayList[iArrayList].ToString());
+                                                    m_SchemeCategoryArrayListCheck.Add(m_SubDebtCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                                     bRemaining = false;
                                                     break;
                                                 }
@@ -587,6 +592,7 @@ namespace TorveZo
                                             {
                                                 // A debt sub-category with no matching saved name is
                                                 // listed unticked.
+                                                m_SubDebtCategoryArrayList[iArrayList] = m_SubDebtCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubDebtCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             }
                                         }
@@ -657,11 +663,12 @@ namespace TorveZo
                                         // solution-oriented list count.
                                         if ((sStorageSplit[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_SubSolutionOrientedCategoryArrayList.Count == sStorageSplit.Length) && strSolutionItem == false)
                                         {
+                                            m_SubSolutionOrientedCategoryArrayList[iArrayList] = m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                             strSolutionItem = true;
                                         }
                                         else if (strSolutionItem == true)
@@ -680,7 +687,7 @@ namespace TorveZo
                                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             }
                                             
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                         }
                                         else
                                         {
@@ -703,7 +710,7 @@ namespace TorveZo
                                                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                                         m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                                     }
-                                                    m_SchemeCategoryArrayListCheck.Add(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString());
+                                                    m_SchemeCategoryArrayListCheck.Add(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                                     bRemaining = false;
                                                     break;
                                                 }
@@ -716,6 +723,7 @@ namespace TorveZo
                                             {
                                                 // A solution-oriented sub-category with no matching
                                                 // saved name is listed unticked.
+                                                m_SubSolutionOrientedCategoryArrayList[iArrayList] = m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubSolutionOrientedCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             }
                                         }
@@ -784,11 +792,12 @@ namespace TorveZo
                                         // list count.
                                         if ((sStorageSplit[0] == LORVADEX_MF_PLAN_COMBO_FIRST_ITEM || m_SubOtherCategoryArrayList.Count == sStorageSplit.Length) && strOtherItem == false)
                                         {
+                                            m_SubOtherCategoryArrayList[iArrayList] = m_SubOtherCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(LORVADEX_MF_PLAN_COMBO_FIRST_ITEM, m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubOtherCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubOtherCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubOtherCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                             strOtherItem = true;
                                         }
                                         else if (strOtherItem == true)
@@ -807,7 +816,7 @@ namespace TorveZo
                                                 m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                             }
                                             
-                                            m_SchemeCategoryArrayListCheck.Add(m_SubOtherCategoryArrayList[iArrayList].ToString());
+                                            m_SchemeCategoryArrayListCheck.Add(m_SubOtherCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                         }
                                         else
                                         {
@@ -830,7 +839,7 @@ namespace TorveZo
                                                         m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubOtherCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                                         m_TPCheckComboBoxSchemeCategory.SetItemChecked(m_TPCheckComboBoxSchemeCategory.Items.Count - 1, true);
                                                     }
-                                                    m_SchemeCategoryArrayListCheck.Add(m_SubOtherCategoryArrayList[iArrayList].ToString());
+                                                    m_SchemeCategoryArrayListCheck.Add(m_SubOtherCategoryArrayList[iArrayList].ToString().Replace("&&", "&"));
                                                     bRemaining = false;
                                                     break;
                                                 }
@@ -843,6 +852,7 @@ namespace TorveZo
                                             {
                                                 // An "Other" sub-category with no matching saved
                                                 // name is listed unticked.
+                                                m_SubOtherCategoryArrayList[iArrayList] = m_SubOtherCategoryArrayList[iArrayList].ToString().Replace("&", "&&");
                                                 m_TPCheckComboBoxSchemeCategory.Items.Add(new CTPCheckComboBoxItemMVT(m_SubOtherCategoryArrayList[iArrayList].ToString(), m_TPCheckComboBoxSchemeCategory.Items.Count));
                                             }
                                         }
