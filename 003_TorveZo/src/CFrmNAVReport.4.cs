@@ -452,7 +452,7 @@ namespace TorveZo
                                     m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(m_SchemeTypeArrayList[nDataSetIndex].ToString(), m_TPCheckComboBoxSchemeType.Items.Count));
                                     m_TPCheckComboBoxSchemeType.SetItemChecked(m_TPCheckComboBoxSchemeType.Items.Count - 1, true);
                                 }
-                                m_SchemeTypeArrayListCheck.Add(m_SchemeTypeArrayList[nDataSetIndex].ToString());
+                                m_SchemeTypeArrayListCheck.Add(m_SchemeTypeArrayList[nDataSetIndex].ToString().Replace("&&", "&"));
                             }
                             else
                             {
@@ -479,7 +479,7 @@ namespace TorveZo
                                             m_TPCheckComboBoxSchemeType.Items.Add(new CTPCheckComboBoxItemMVT(m_SchemeTypeArrayList[nDataSetIndex].ToString(), m_TPCheckComboBoxSchemeType.Items.Count));
                                             m_TPCheckComboBoxSchemeType.SetItemChecked(m_TPCheckComboBoxSchemeType.Items.Count - 1, true);
                                         }
-                                        m_SchemeTypeArrayListCheck.Add(m_SchemeTypeArrayList[nDataSetIndex].ToString());
+                                        m_SchemeTypeArrayListCheck.Add(m_SchemeTypeArrayList[nDataSetIndex].ToString().Replace("&&", "&"));
                                         MFSchemeTypeMatched = false;
                                         break;
                                     }
