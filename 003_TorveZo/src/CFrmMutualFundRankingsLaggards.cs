@@ -174,15 +174,16 @@ namespace TorveZo
 
             //No Of Records
             string NoRecords = m_TPTextBoxNoOfRecords.Text;
-            // The text box allows at most 3 digits. Empty, all-zero, or more than 100 falls back
-            // to 15, so the row count sent is always between 1 and 100.
+            short nRecords;
+            // The text box allows at most 3 digits. Empty, all-zero, non-digit text or more than
+            // 100 falls back to 15, so the row count sent is always between 1 and 100.
             if (NoRecords != "")
             {
                 if (NoRecords == "0" || NoRecords == "00" || NoRecords == "000")
                 {
                     m_TPTextBoxNoOfRecords.Text = "15";
                 }
-                else if (Convert.ToInt16(NoRecords) > 100)
+                else if (!short.TryParse(NoRecords, out nRecords) || nRecords > 100)
                 {
                     m_TPTextBoxNoOfRecords.Text = "15";
                 }
@@ -472,7 +473,7 @@ namespace TorveZo
                 // Rows are removed by fixed position before the names are copied into the combo
                 // box. Delete only marks a row, so the loop below still reads the marked rows
                 // while Rows.Count is unchanged.
-                if (m_objDataSetSchemeCategory.Tables[0].Rows.Count > 10)
+                if (m_objDataSetSchemeCategory.Tables[0].Rows.Count > 11)
                 {
                     m_objDataSetSchemeCategory.Tables[0].Rows[11].Delete();
                 }
@@ -595,6 +596,7 @@ namespace TorveZo
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         private void m_MenuItemSaveColumnProfile_Click(object sender, EventArgs e)
@@ -634,6 +636,7 @@ namespace TorveZo
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
@@ -785,8 +788,11 @@ namespace TorveZo
             {
                 FillSchemeCategory();
                 // Setting the index raises the category SelectedIndexChanged handler, and that
-                // handler sends the first request.
-                m_TPComboBoxSchemeCategory.SelectedIndex = 0;
+                // handler sends the first request. A saved category that the fill selected is kept.
+                if (m_TPComboBoxSchemeCategory.SelectedIndex == -1)
+                {
+                    m_TPComboBoxSchemeCategory.SelectedIndex = 0;
+                }
             }
             else
             {
@@ -1360,9 +1366,10 @@ namespace TorveZo
                 }
                 m_PanelFront.Visible = false;
             }
-            catch (Exception)
+            catch (Exception l_objException)
             {
-
+                CErrorLog.WriteLog("CFrmMutualFundRankingsLaggards", "CallBackOnMainThread()", l_objException.Message, 1);
+                m_PanelFront.Visible = false;
             }
         }
     }
