@@ -97,5 +97,41 @@ namespace Tests.SolveLia.MutualFunds
                 Assert.Equal("Average Assets Under Management(AUM) for the quarter of Mar2011-May2011 (in Lakhs)", strPeriod);
             }
         }
+
+        [Fact]
+        public void AfterSortingTheReportADoubleClickAsksForTheFundHouseOnThatRow()
+        {
+            StoreMasters();
+            Hashtable objMonths = new Hashtable();
+            objMonths.Add(1, "01-Mar-2011");
+            CUIFunctions.SetMutualFundAUMMonth(objMonths);
+            using (CFrmAUMReport objForm = new CFrmAUMReport())
+            {
+                List<Request> objRequests = Serve(objForm, Reply);
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => objRequests.Count >= 1 && dgvGrid.DataSource != null);
+
+                // The user sorts by fund house, Z to A: SBI is now the first row.
+                dgvGrid.Sort(dgvGrid.Columns["sMutualFundName"], System.ComponentModel.ListSortDirection.Descending);
+                bool bOpened = false;
+                Timer objTimer = new Timer { Interval = 100 };
+                objTimer.Tick += delegate
+                {
+                    foreach (Form objOpen in new List<Form>(Application.OpenForms.Cast()))
+                        if (objOpen is CFrmAUMReportDetails && objOpen.Visible)
+                        {
+                            bOpened = true;
+                            objOpen.Close();
+                        }
+                };
+                objTimer.Start();
+                FormFields.Call(objForm, "m_dgvGridView_CellDoubleClick", dgvGrid, new DataGridViewCellEventArgs(0, 0));
+                PumpUntil(() => bOpened);
+                objTimer.Stop();
+
+                Assert.Equal("|1039=9|1037=Mar-2011|", objRequests[1].Filter);
+            }
+        }
     }
 }
