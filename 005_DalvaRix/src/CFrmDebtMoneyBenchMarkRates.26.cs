@@ -344,10 +344,10 @@ namespace DalvaRix
                             }
                         }//if (m_TPComboBoxExchange.Text.ToString() == "FIMMDA")
 
-                        // This assumes the grid has at least one column after binding; with none,
-                        // Columns[0] throws. Programmatic mode means a header click raises the
-                        // event without the grid sorting itself.
-                        m_dgvGridView.Columns[0].SortMode = DataGridViewColumnSortMode.Programmatic;
+                        // A grid left without columns (no table bound) is skipped. Programmatic
+                        // mode means a header click raises the event without the grid sorting itself.
+                        if (m_dgvGridView.Columns.Count > 0)
+                            m_dgvGridView.Columns[0].SortMode = DataGridViewColumnSortMode.Programmatic;
                         m_bIsComingFromWorkSpace = false;
                         CheckWorkSpaceLoad = false;
                         m_bIsNormalReq = false;
