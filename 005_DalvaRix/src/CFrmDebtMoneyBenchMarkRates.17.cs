@@ -609,6 +609,10 @@ namespace DalvaRix
 
                 if (m_TPTextBoxToDate.Text != "")
                 {
+                    if (null != m_objFrmCalenderTo)
+                    {
+                        m_objFrmCalenderTo.Dispose();
+                    }
                     m_objFrmCalenderTo = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxToDate.Text));
                 }
 
