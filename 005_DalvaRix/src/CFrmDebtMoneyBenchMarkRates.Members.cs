@@ -120,6 +120,7 @@ namespace DalvaRix
                 l_objCalender.Location = new Point(Cursor.Position.X, Cursor.Position.Y);
                 l_objCalender.TopMost = true;
                 l_objCalender.ShowDialog();
+                l_objCalender.Dispose();
                 if (frmUIBase.m_bCalenderDate)
                 {
                     if (CUIFunctions.CalenderDate != null)
