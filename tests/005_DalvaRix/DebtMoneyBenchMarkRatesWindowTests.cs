@@ -89,5 +89,47 @@ namespace Tests.DalvaRix
                 Assert.Equal("10061|1|" + Stamp(dtLast) + "|" + Stamp(dtLast), Filter(objRequests[objRequests.Count - 1]));
             }
         }
+
+        // The grid's menu offers the export to Excel only to a user who holds the FI&MM export privilege (19, 21).
+        [Fact]
+        public void OffersTheExportOnlyToAUserWithTheExportPrivilege()
+        {
+            LogOnWith(3, 1);   // BSE equity, without the export privilege
+            WindowDriver.SetVisualDefaults();
+            bool bExport = CUIFunctions.ExportToExcel;
+            CUIFunctions.ExportToExcel = true;
+            try
+            {
+                using (CFrmDebtMoneyBenchMarkRates objForm = new CFrmDebtMoneyBenchMarkRates())
+                {
+                    objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                    {
+                        f_objDataSet = Reply(0,
+                            new[] { "sIndexName", "sCurrencyRate", "sReportDate", "Key", "nSegmentId" },
+                            new[] { "CD 3M", "7.15", "2024-01-15", "67|1|1|CD3M", "67" });
+                        f_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"] = "2024-01-15 17:30:00";
+                    };
+                    objForm.Show();
+                    DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                    FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").SelectedItem = "FBIL";
+                    PumpUntil(() => dgvGrid.Rows.Count == 1);
+                    ContextMenuStrip objMenu = FormFields.Get<ContextMenuStrip>(objForm, "m_ContextMenuStrip");
+                    ToolStripMenuItem objExport = FormFields.Get<ToolStripMenuItem>(objForm, "m_ToolStripMenuItemExportExcel");
+
+                    objMenu.Show(dgvGrid, new System.Drawing.Point(5, 5));
+                    Assert.False(objExport.Enabled);
+                    objMenu.Close();
+
+                    LogOnWith(3, 1, 19, 21);
+                    objMenu.Show(dgvGrid, new System.Drawing.Point(5, 5));
+                    Assert.True(objExport.Enabled);
+                    objMenu.Close();
+                }
+            }
+            finally
+            {
+                CUIFunctions.ExportToExcel = bExport;
+            }
+        }
     }
 }
