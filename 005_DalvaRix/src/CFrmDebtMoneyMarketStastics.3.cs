@@ -433,6 +433,7 @@ namespace DalvaRix
 
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception p_objException)
             {
