@@ -274,6 +274,7 @@ namespace DalvaRix
                 m_objFrmUISelectFields.TopMost = true;
                 // The dialog is modal; the apply event it raises runs before ShowDialog returns.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
 
             }
             catch (Exception exc)
