@@ -719,6 +719,7 @@ namespace DalvaRix
                 m_objFrmUISelectFields.TopMost = true;
 
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception ex)
             {
