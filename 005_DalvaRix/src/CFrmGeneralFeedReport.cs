@@ -935,6 +935,7 @@ namespace DalvaRix
                 m_objFrmUISelectFields.m_eventApplySelectFields += m_objFrmUISelectFields_m_eventApplySelectFields;
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception Ex)
             {
