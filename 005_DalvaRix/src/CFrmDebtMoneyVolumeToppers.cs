@@ -2182,8 +2182,11 @@ namespace DalvaRix
                 {
                     if (m_dgvGridView.Rows.Count > 0)
                     {
-                            m_dgvGridView.Rows[m_dgvGridView.Rows.Count - 1].Cells[e.ColumnIndex].Style.ForeColor = System.Drawing.Color.LightBlue;
-                            m_dgvGridView.Rows[m_dgvGridView.Rows.Count - 1].Cells[e.ColumnIndex].Style.Font = new Font(m_dgvGridView.Font.FontFamily, (float)m_nCurrentFont, m_dgvGridView.Font.Style | FontStyle.Bold);
+                            DataGridViewCellStyle l_objStyle = m_dgvGridView.Rows[m_dgvGridView.Rows.Count - 1].Cells[e.ColumnIndex].Style;
+                            if (l_objStyle.ForeColor != System.Drawing.Color.LightBlue)
+                                l_objStyle.ForeColor = System.Drawing.Color.LightBlue;
+                            if (l_objStyle.Font == null || l_objStyle.Font.Size != (float)m_nCurrentFont || l_objStyle.Font.Style != (m_dgvGridView.Font.Style | FontStyle.Bold) || l_objStyle.Font.FontFamily.Name != m_dgvGridView.Font.FontFamily.Name)
+                                l_objStyle.Font = new Font(m_dgvGridView.Font.FontFamily, (float)m_nCurrentFont, m_dgvGridView.Font.Style | FontStyle.Bold);
                     }
                 }
             }
