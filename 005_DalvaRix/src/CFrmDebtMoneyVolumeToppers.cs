@@ -2582,8 +2582,10 @@ namespace DalvaRix
 
                 #endregion "SetWindow Title bar"
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, LogStructureUICategory.LEVEL_ERROR);
+                m_objRefreshTimer.Start();
             }
         }
 
