@@ -1542,12 +1542,15 @@ namespace DalvaRix
                     }
                 }
                 
-                // The timer restarts after every completed reply. Its Tick handler only stops it
-                // again, so no periodic reload starts from here.
+                // The timer restarts after every completed reply, or in the catch below when
+                // binding throws. Its Tick handler only stops it again, so no periodic reload
+                // starts from here.
                 m_objRefreshTimer.Start();
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", Ex.Message, 1);
+                m_objRefreshTimer.Start();
             }
         }
 
