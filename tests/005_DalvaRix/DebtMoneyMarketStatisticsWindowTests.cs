@@ -52,5 +52,42 @@ namespace Tests.DalvaRix
                 Assert.False(dgvGrid.Columns["Key"].Visible);
             }
         }
+
+        [Fact]
+        public void KeepsTheUsersSortWhenTheTradesAreAskedAgain()
+        {
+            LogOnWith(3, 1);   // BSE
+            WindowDriver.SetVisualDefaults();
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            string[] arrColumns = { "LastTradeDate", "sISIN", "sScripID", "InstrumentDescription", "nLastTradedPrice", "nTradedVolume", "nFTCode" };
+            string[][] arrRows =
+            {
+                new[] { "2026-12-11", "INE134E08LX2", "973526", "PFC", "99.10", "250", "973526" },
+                new[] { "2026-12-11", "INE906B07CB9", "947381", "NHAI", "102.35", "120", "947381" },
+            };
+            using (CFrmDebtMoneyMarketStastics objForm = new CFrmDebtMoneyMarketStastics())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests) objRequests.Add(f_stRequest);
+                    f_objDataSet = Reply(0, arrColumns, arrRows);
+                    // The second table also lists the bonds' descriptions, for the symbol list.
+                    f_objDataSet.Tables[1].Columns.Add("InstrumentDescription");
+                };
+                objForm.StartPosition = FormStartPosition.CenterScreen;
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(FormFields.Get<object>(objForm, "m_dgvGridView"), "m_dgvGridView");
+                PumpUntil(() => objRequests.Count >= 2 && dgvGrid.Rows.Count == 2);
+
+                // The user sorts by issuer; then asks again, and a third bond has traded since.
+                FormFields.Call(objForm, "m_dgvGridView_CellClick", dgvGrid, new DataGridViewCellEventArgs(dgvGrid.Columns["InstrumentDescription"].Index, -1));
+                Assert.Equal(new[] { "NHAI", "PFC" }, DebtMoneySpreadAnalysisWindowTests.Column(dgvGrid, "InstrumentDescription"));
+                arrRows = new[] { arrRows[0], arrRows[1], new[] { "2026-12-11", "INE053F07AB8", "961234", "IRFC", "101.20", "90", "961234" } };
+                WindowDriver.Click(objForm, "m_ButtonApplyNSEWDM");
+                PumpUntil(() => dgvGrid.Rows.Count == 3);
+
+                Assert.Equal(new[] { "IRFC", "NHAI", "PFC" }, DebtMoneySpreadAnalysisWindowTests.Column(dgvGrid, "InstrumentDescription"));
+            }
+        }
     }
 }
