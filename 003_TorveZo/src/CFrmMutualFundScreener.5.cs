@@ -749,9 +749,12 @@ namespace TorveZo
                     else
                     {
                         // The quote stripping and lookup work as for the fund names. An unknown
-                        // type gives -1 and throws.
+                        // type gives -1 and is skipped.
                         int indx = this.m_TPComboBoxSchemeType.Items.IndexOf(strItem.Replace("'", ""));
-                        this.m_TPComboBoxSchemeType.SetItemChecked(indx, true);
+                        if (indx >= 0)
+                        {
+                            this.m_TPComboBoxSchemeType.SetItemChecked(indx, true);
+                        }
                     }
                 }
             }
