@@ -87,5 +87,35 @@ namespace Tests.SolveLia.MutualFunds
                 Assert.Equal(new[] { "Alpha Equity Fund - Growth 112.5", "Gamma Equity Fund - Growth 41" }, Shown(dgvGrid));
             }
         }
+
+        [Fact]
+        public void KeepsTheSchemesOfACategoryWithAnAmpersandOnApply()
+        {
+            StoreMasters();
+            System.Collections.Hashtable objFundHouses = new System.Collections.Hashtable();
+            objFundHouses.Add("28|7|HDFC Mutual Fund", "7");
+            objFundHouses.Add("28|9|SBI Mutual Fund", "9");
+            CUIFunctions.SetMutualFundScripInfo(ref objFundHouses);
+            using (CFrmMutualFundScreener objForm = new CFrmMutualFundScreener())
+            {
+                DataSet objReply = Schemes(
+                    new[] { "Alpha Equity Fund - Growth", "HDFC Mutual Fund", "112.5" },
+                    new[] { "Beta Index Fund - Growth", "SBI Mutual Fund", "25.1" });
+                objReply.Tables[0].Rows[1]["SubCategory"] = "Index Funds & ETFs";
+                objReply.Tables[3].Rows.Add("Index Funds & ETFs");
+                List<Request> objRequests = Serve(objForm, r => objReply);
+                objForm.Show();
+
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(FormFields.Get<object>(objForm, "m_dgvGridView"), "m_dgvGridView");
+                PumpUntil(() => objRequests.Count >= 1 && dgvGrid.Rows.Count == 2);
+
+                // Every category is checked at first; Apply without a change shows both schemes again.
+                int nBound = 0;
+                dgvGrid.DataSourceChanged += (sender, e) => { if (dgvGrid.DataSource != null) nBound++; };
+                FormFields.Call(objForm, "m_BtnApply_Click", objForm, EventArgs.Empty);
+                PumpUntil(() => objRequests.Count >= 2 && nBound >= 1);
+                Assert.Equal(new[] { "Alpha Equity Fund - Growth 112.5", "Beta Index Fund - Growth 25.1" }, Shown(dgvGrid));
+            }
+        }
     }
 }
