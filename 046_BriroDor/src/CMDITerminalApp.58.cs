@@ -115,9 +115,8 @@ namespace BriroDor
 					// old master is gone.
 					File.Replace(szFile + strFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\MarketViewTerminalMasters\\ACEFAOScripMaster.dat", null);
 					// Reopen the shared reader stream on the new master so later scrip reads use
-					// the swapped-in file. The path is relative, so it resolves against the
-					// current directory, not against TERMINAL_APP_STARTUP_PATH.
-					CGetACEFAOScripFromFile.GetObj_CGetACEFAOScripFromFile().l_ReadFileACEFAO = new FileStream(@"MarketViewTerminalMasters\ACEFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+					// the swapped-in file, under TERMINAL_APP_STARTUP_PATH as it was replaced.
+					CGetACEFAOScripFromFile.GetObj_CGetACEFAOScripFromFile().l_ReadFileACEFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\MarketViewTerminalMasters\\ACEFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 					if(-1 == m_objACEDataInfo.InitialiseACEFAOScripMasterFileInfo("ACEFAOScripMaster.dat"))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,"ProcessACEFAOScripMasters()" ,"InitialiseACEFAOScripMasterFileInfo() Failed, File :"+strFileName ,15);
