@@ -631,7 +631,10 @@ namespace DalvaRix
                 // The calendar opens on the current From date when the box has text.
                 if (m_TPTextBoxFromDate.Text != "")
                 {
-                    m_objFrmCalenderFrom = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxFromDate.Text));
+                    DateTime objFromDateInBox = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
+                    if (null != m_objFrmCalenderFrom)
+                        m_objFrmCalenderFrom.Dispose();
+                    m_objFrmCalenderFrom = new CFrmCalender(objFromDateInBox);
                 }
                 if (m_objFrmCalenderFrom != null)
                 {
