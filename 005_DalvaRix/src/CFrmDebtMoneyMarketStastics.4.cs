@@ -623,8 +623,9 @@ namespace DalvaRix
                 }
 
             }
-            catch (Exception)
+            catch (Exception objException)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", objException.Message, (short)CSysEnums.ENUM_ERRORLOG_TYPE.EN_ERROR_LOG);
             }
         }
         #endregion Thread Functions
