@@ -426,9 +426,11 @@ namespace DalvaRix
                                         {
                                             // Benchmark rows ("B") are shown in bold green at the
                                             // user's current font size. Non-benchmark rows are not
-                                            // reset here.
-                                            m_dgvGridView.Rows[e.RowIndex].DefaultCellStyle.Font = new Font(m_dgvGridView.Font.FontFamily,
-                                                m_nCurrentFont, m_dgvGridView.Font.Style | FontStyle.Bold);
+                                            // reset here. A new Font is made only when the row's font differs.
+                                            DataGridViewCellStyle l_objStyle = m_dgvGridView.Rows[e.RowIndex].DefaultCellStyle;
+                                            if (l_objStyle.Font == null || l_objStyle.Font.Size != (float)m_nCurrentFont || l_objStyle.Font.Style != (m_dgvGridView.Font.Style | FontStyle.Bold) || l_objStyle.Font.FontFamily.Name != m_dgvGridView.Font.FontFamily.Name)
+                                                l_objStyle.Font = new Font(m_dgvGridView.Font.FontFamily,
+                                                    m_nCurrentFont, m_dgvGridView.Font.Style | FontStyle.Bold);
                                             m_dgvGridView.Rows[e.RowIndex].DefaultCellStyle.ForeColor = Color.Green;
                                         }
                                     }
