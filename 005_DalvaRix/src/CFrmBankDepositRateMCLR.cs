@@ -2138,7 +2138,7 @@ namespace DalvaRix
                             CTPCheckComboBoxItemMVT mOBJecT;
                             for (int i = 0; i < l_oObjectDataSet.Tables[0].Rows.Count; i++)
                             {
-                                if (!m_TPBankNameComboBox.Items.Contains(l_oObjectDataSet.Tables[0].Rows[i]["sCompanyName"].ToString().Trim()))
+                                if (!ContainsBankName(l_oObjectDataSet.Tables[0].Rows[i]["sCompanyName"].ToString().Trim()))
                                 {
                                     mOBJecT = new CTPCheckComboBoxItemMVT(l_oObjectDataSet.Tables[0].Rows[i]["sCompanyName"].ToString().Trim(), m_TPBankNameComboBox.Items.Count);
                                     mOBJecT.Tag = l_oObjectDataSet.Tables[0].Rows[i]["sCompanyName"].ToString();
