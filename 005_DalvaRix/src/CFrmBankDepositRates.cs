@@ -3250,7 +3250,7 @@ namespace DalvaRix
                     {
                         for (int nLooper = 0; nLooper < l_objBankName.Tables[0].Rows.Count; nLooper++)
                         {
-                            if (!m_TPBankNameComboBox.Items.Contains(l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString().Trim()))
+                            if (!ContainsBankName(l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString().Trim()))
                             {
                                 FennoRel.CTPCheckComboBoxItemMVT l_objTempCComboBoxItem = new FennoRel.CTPCheckComboBoxItemMVT(l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString().Trim(), m_TPBankNameComboBox.Items.Count);
                                 l_objTempCComboBoxItem.Tag = l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString();
@@ -3352,7 +3352,7 @@ namespace DalvaRix
                             {
                                 for (int nLooper = 0; nLooper < l_objBankName.Tables[0].Rows.Count; nLooper++)
                                 {
-                                    if (!m_TPBankNameComboBox.Items.Contains(l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString().Trim()))
+                                    if (!ContainsBankName(l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString().Trim()))
                                     {
                                         FennoRel.CTPCheckComboBoxItemMVT l_objTempCComboBoxItem = new FennoRel.CTPCheckComboBoxItemMVT(l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString().Trim(), m_TPBankNameComboBox.Items.Count);
                                         l_objTempCComboBoxItem.Tag = l_objBankName.Tables[0].Rows[nLooper]["sCompanyName"].ToString();
@@ -3427,6 +3427,19 @@ namespace DalvaRix
             {
                 TickerPlant_Common.CErrorLog.WriteLog("CFrmBankDepositRates", "m_TPSectorComboBox_SelectedValueChanged()", objException.Message, TickerPlant_Common.CErrorLog.ErrorLevel.MinorError);
             }
+        }
+
+        private bool ContainsBankName(string f_strName)
+        {
+            foreach (object l_objItem in m_TPBankNameComboBox.Items)
+            {
+                FennoRel.CTPCheckComboBoxItemMVT l_objBankItem = l_objItem as FennoRel.CTPCheckComboBoxItemMVT;
+                if (l_objBankItem != null && l_objBankItem.Name == f_strName)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
