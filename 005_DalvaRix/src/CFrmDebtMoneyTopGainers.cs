@@ -735,7 +735,10 @@ namespace DalvaRix
 
                 // Clear removes the rows from all tables but keeps their columns. Added columns
                 // such as Key and InstrumentDescription therefore survive across refreshes.
-                m_objDataSet.Clear();
+                lock (m_objDataSet)
+                {
+                    m_objDataSet.Clear();
+                }
 
                 StartAsyncProcess();
             }
