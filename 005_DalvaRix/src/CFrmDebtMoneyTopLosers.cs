@@ -700,9 +700,8 @@ namespace DalvaRix
         }
 
         /// <summary>
-        /// This indexes the columns by name with no Contains check. If the column profile lacks any
-        /// of these columns, the lookup throws. The catch then logs it, and the columns after the
-        /// failing one keep their previous visibility.
+        /// Columns that the column profile lacks are skipped, so the remaining columns are still
+        /// switched.
         /// </summary>
         private void CheckVisiblity()
         {
@@ -710,29 +709,29 @@ namespace DalvaRix
             {
                 if (m_RadioButtonByYield.Checked == true)
                 {
-                    this.m_dgvGridView.Columns["InstrumentDescription"].Visible = true;
-                    this.m_dgvGridView.Columns["nLastTradedPrice"].Visible = false;
-                    this.m_dgvGridView.Columns["nClosePrice"].Visible = false;
-                    this.m_dgvGridView.Columns["nNetChange"].Visible = false;
-                    this.m_dgvGridView.Columns["%Change"].Visible = false;
-                    this.m_dgvGridView.Columns["nLastTradedYield"].Visible = true;
-                    this.m_dgvGridView.Columns["nCloseYield"].Visible = true;
-                    this.m_dgvGridView.Columns["nNetChangeYield"].Visible = true;
-                    this.m_dgvGridView.Columns["%ChangeYield"].Visible = true;
+                    SetColumnVisible("InstrumentDescription", true);
+                    SetColumnVisible("nLastTradedPrice", false);
+                    SetColumnVisible("nClosePrice", false);
+                    SetColumnVisible("nNetChange", false);
+                    SetColumnVisible("%Change", false);
+                    SetColumnVisible("nLastTradedYield", true);
+                    SetColumnVisible("nCloseYield", true);
+                    SetColumnVisible("nNetChangeYield", true);
+                    SetColumnVisible("%ChangeYield", true);
 
 
                 }
                 else
                 {
-                    this.m_dgvGridView.Columns["InstrumentDescription"].Visible = true;
-                    this.m_dgvGridView.Columns["nLastTradedPrice"].Visible = true;
-                    this.m_dgvGridView.Columns["nClosePrice"].Visible = true;
-                    this.m_dgvGridView.Columns["nNetChange"].Visible = true;
-                    this.m_dgvGridView.Columns["%Change"].Visible = true;
-                    this.m_dgvGridView.Columns["nLastTradedYield"].Visible = false;
-                    this.m_dgvGridView.Columns["nCloseYield"].Visible = false;
-                    this.m_dgvGridView.Columns["nNetChangeYield"].Visible = false;
-                    this.m_dgvGridView.Columns["%ChangeYield"].Visible = false;
+                    SetColumnVisible("InstrumentDescription", true);
+                    SetColumnVisible("nLastTradedPrice", true);
+                    SetColumnVisible("nClosePrice", true);
+                    SetColumnVisible("nNetChange", true);
+                    SetColumnVisible("%Change", true);
+                    SetColumnVisible("nLastTradedYield", false);
+                    SetColumnVisible("nCloseYield", false);
+                    SetColumnVisible("nNetChangeYield", false);
+                    SetColumnVisible("%ChangeYield", false);
 
                 }
             }
@@ -741,6 +740,13 @@ namespace DalvaRix
                 CErrorLog.WriteLog(m_strFormName, "CheckVisiblity()", exc.Message, (int)CUIConstants.ERRORTYPE.NORMAL_ERROR);
             }
         }
+
+        private void SetColumnVisible(string f_strColumnName, bool f_bVisible)
+        {
+            if (m_dgvGridView.Columns.Contains(f_strColumnName))
+                this.m_dgvGridView.Columns[f_strColumnName].Visible = f_bVisible;
+        }
+
         #endregion Private Method
 
 
