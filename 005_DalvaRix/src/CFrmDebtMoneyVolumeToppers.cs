@@ -592,7 +592,10 @@ namespace DalvaRix
                 // keep the rows it filters.
                 if (m_bAllowWebServiceCall == true)
                 {
-                    m_objDataSet.Clear();
+                    lock (m_objDataSet)
+                    {
+                        m_objDataSet.Clear();
+                    }
                 }
 
                 // The filter is read from the combo boxes here, on the UI thread, because
