@@ -1633,11 +1633,11 @@ namespace DalvaRix
                                 if (nSegmentId == CommonConstants.Segment_CCIL_RBI_NDS_OM)
                                 {
 
-                                    // The first failed key ends the whole pass. Later rows keep no
-                                    // key, and their zero cells are not blanked.
+                                    // A failed key skips that row only. Later rows still get
+                                    // their keys, and their zero cells are blanked.
                                     if (-1 == CCIL.CCCILRBINDSOMTouchlineInfo.CreateKey(nSegmentId, nInstrumentType, nTPILCode, Encoding.ASCII.GetBytes(sInstrumentIssueId), Encoding.ASCII.GetBytes(sInstrument), Encoding.ASCII.GetBytes(sSettlementIndicator), Encoding.ASCII.GetBytes(sInstrumentShortDescription), Encoding.ASCII.GetBytes(sMarketType), Encoding.ASCII.GetBytes(sBookIndicator), Convert.ToByte(cSymbolType), ref sKey))
                                     {
-                                        return;
+                                        continue;
                                     }
                                     m_objDataSet.Tables[0].Rows[iLoop]["Key"] = sKey;
 
