@@ -55,5 +55,30 @@ namespace Tests.DalvaRix
                 Assert.Equal(new[] { "T-Bill Outstanding" }, DebtMoneySpreadAnalysisWindowTests.Column(dgvGrid, "ReportName"));
             }
         }
+
+        [Fact]
+        public void ShowsAReportPublishedEarlierToday()
+        {
+            WindowDriver.SetVisualDefaults();
+            DateTime dtToday = DateTime.Now;
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            using (CFrmDebtMoneyRBIReport objForm = new CFrmDebtMoneyRBIReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests) objRequests.Add(f_stRequest);
+                    f_objDataSet = Reply(1765467300, new[] { "sReportName", "sFileName", "nLastUpdateTime", "dtLastUpdateTime" },
+                        new[] { "TBILL", "tbill.xls", Stamp(dtToday).ToString(), dtToday.ToString("yyyy-MM-dd") });
+                };
+                objForm.StartPosition = FormStartPosition.CenterScreen;
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                if (objRequests.Count == 0)
+                    FormFields.Call(objForm, "FormAndProcessRequest");
+                // The week's range ends today: a report of today, after midnight, is in it.
+                PumpUntil(() => objRequests.Count >= 1 && dgvGrid.Rows.Count == 1);
+                Assert.Equal(new[] { "T-Bill Outstanding" }, DebtMoneySpreadAnalysisWindowTests.Column(dgvGrid, "ReportName"));
+            }
+        }
     }
 }
