@@ -78,6 +78,47 @@ namespace Tests.DalvaRix
             }
         }
 
+        [Fact]
+        public void SavingsTakesAMinimumOfOnlyADecimalPointOnApply()
+        {
+            WindowDriver.SetVisualDefaults();
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmBankDepositRateSavingsRates objForm = new CFrmBankDepositRateSavingsRates())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests) objRequests.Add(f_stRequest);
+                    DataSet objDataSet = new DataSet();
+                    if (f_stRequest.l_nMsgCode == (short)WebServiceConstant.MsgCode.GetMasterHistoricRequestV2)
+                    {
+                        Table(objDataSet, "Sectors", new[] { "nSecCode", "nSecName" }, new[] { "1", "Public" });
+                        Table(objDataSet, "Reports", new[] { "nReportTypeId" }, new[] { "5" });
+                        Table(objDataSet, "Slabs", new[] { "nSlabId", "sSlabDesc" }, new[] { "1", "Upto 1 Lakh" });
+                        Table(objDataSet, "Banks", new[] { "nSecCode", "sCompanyName", "nFTCode" }, new[] { "1", "State Bank of India", "101" });
+                    }
+                    else
+                    {
+                        Table(objDataSet, "Stamps", new[] { "MaxDateTime" }, new[] { "2026-12-11 15:30:00" });
+                        Table(objDataSet, "Rows", new[] { "sSector", "sCompanyName", "sSlabDesc", "nROI", "sDate", "Key" },
+                            new[] { "Public", "State Bank of India", "Upto 1 Lakh", "2.70", "01-Dec-2026", "1|101" });
+                    }
+                    f_objDataSet = objDataSet;
+                };
+                objForm.StartPosition = FormStartPosition.CenterScreen;
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(FormFields.Get<object>(objForm, "m_dgvGridView"), "m_dgvGridView");
+                PumpUntil(() => objRequests.Count >= 2 && dgvGrid.Rows.Count == 1);
+
+                // The minimum box lets a lone decimal point through; Apply still asks again.
+                FormFields.Get<TextBox>(objForm, "m_txtMinValue").Text = ".";
+                FormFields.Get<TextBox>(objForm, "m_txtMaxValue").Text = "3";
+                WindowDriver.Click(objForm, "m_BtnApply");
+                PumpUntil(() => objRequests.Count >= 3);
+                Assert.Empty(objBoxes.Texts);
+            }
+        }
+
         // The stamps the window compares: seconds from 1 Jan 1980.
         private static string Stamp(int f_nYear, int f_nMonth, int f_nDay)
         {
