@@ -967,7 +967,10 @@ namespace DalvaRix
                 // The data set and the last update time are cleared before the snapshot is
                 // started, so the grid does not mix rows from the previous selection with the new
                 // response.
-                m_objDataSet.Clear();
+                lock (m_objDataSet)
+                {
+                    m_objDataSet.Clear();
+                }
 
                 //Start GetSnapshot on a new thread
                 StartAsyncProcess();
