@@ -82,11 +82,10 @@ namespace DalvaRix
                                             intExpiryDate = Convert.ToInt32(m_objDataSet.Tables[0].Rows[iTotalRow]["sMaturityDateValue"]);
                                     intStrikePrice = 0;
                                     strOptionType = "XX";
-                                    // A -1 from any CreateKey ends the whole method. Rows after
-                                    // this one get no Key and are not zero-blanked, and earlier
-                                    // rows keep what was already written.
+                                    // A -1 from any CreateKey skips this row only: it gets no Key
+                                    // and is not zero-blanked, and later rows are still processed.
                                     if (-1 == CNSEFAOTouchlineDetail.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strSymbol), intExpiryDate, intStrikePrice, Encoding.ASCII.GetBytes(strOptionType), ref strKey))
-                                        return;
+                                        continue;
                                     m_objDataSet.Tables[0].Rows[iTotalRow]["Key"] = strKey;
                                     break;
                                 case "CCIL":
@@ -124,7 +123,7 @@ namespace DalvaRix
                                             // Convert.ToChar expects a one-character value in
                                             // cSymbolType.
                                             if (-1 == CCCILRBINDSOMTouchlineInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strISINNumber), Encoding.ASCII.GetBytes(strScriptCode), Encoding.ASCII.GetBytes(strSettlementIndicator), Encoding.ASCII.GetBytes(strTradingName), Encoding.ASCII.GetBytes(strMarketType), Encoding.ASCII.GetBytes(strBookType), Convert.ToByte(chSymbolType), ref strKey))
-                                                return;
+                                                continue;
                                             // Only symbol types "P" and "Y" build a new series
                                             // label, and "Y" adds a trailing " Y". Any other type
                                             // reuses the label from the previous row.
@@ -173,7 +172,7 @@ namespace DalvaRix
                                             if (m_objDataSet.Tables[0].Columns.Contains("sMaturityDateValue"))
                                                 strMaturityDate = m_objDataSet.Tables[0].Rows[iTotalRow]["sMaturityDateValue"].ToString();
                                             if (-1 == CCCILRBINDSOMTouchlineInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strISINNumber), Encoding.ASCII.GetBytes(strScriptCode), Encoding.ASCII.GetBytes(strSettlementIndicator), Encoding.ASCII.GetBytes(strTradingName), Encoding.ASCII.GetBytes(strMarketType), Encoding.ASCII.GetBytes(strBookType), Convert.ToByte(chSymbolType), ref strKey))
-                                                return;
+                                                continue;
                                             if (m_objDataSet.Tables[0].Columns.Contains("cSymbolType"))
                                             {
                                                 if (Convert.ToString(m_objDataSet.Tables[0].Rows[iTotalRow]["cSymbolType"]) == "P")
@@ -208,7 +207,7 @@ namespace DalvaRix
                                             if (m_objDataSet.Tables[0].Columns.Contains("nMaturityDate"))
                                                 intExpiryDate = Convert.ToInt32(m_objDataSet.Tables[0].Rows[iTotalRow]["nMaturityDate"]);
                                             if (-1 == CCCILRBINDSCALLMONEYTouchlineInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strTradingName), Encoding.ASCII.GetBytes(strScriptCode), Encoding.ASCII.GetBytes(strSettlementIndicator), ref strKey))
-                                                return;
+                                                continue;
                                             // The call money label uses the fixed text " NDS CALL
                                             // MONEY " in place of temp1, and the full script code
                                             // rather than its first two characters.
@@ -232,7 +231,7 @@ namespace DalvaRix
                                             // TREPS writes no SeriesForChart. The column keeps
                                             // whatever the row held before.
                                             if (-1 == CCILCBLOTouchlineInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strTradingName), Encoding.ASCII.GetBytes(strSettlementIndicator), ref strKey))
-                                                return;
+                                                continue;
                                             m_objDataSet.Tables[0].Rows[iTotalRow]["Key"] = strKey;
                                             break;
                                         case "REPO":
@@ -249,7 +248,7 @@ namespace DalvaRix
                                             // sInstrumentShortDescription is absent,
                                             // strSymbolCHART still holds the previous row's value.
                                             if (-1 == CCCILREPOTouchlineInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strSymbolCHART), ref strKey))
-                                                return;
+                                                continue;
                                             m_objDataSet.Tables[0].Rows[iTotalRow]["Key"] = strKey;
                                             m_objDataSet.Tables[0].Rows[iTotalRow]["SeriesForChart"] = strSymbolCHART;
                                             break;
@@ -263,7 +262,7 @@ namespace DalvaRix
                                                 m_objDataSet.Tables[0].Rows[iTotalRow]["SymbolForChart"] = strSymbolCHART;
                                             }
                                             if (-1 == CCCILCALLTouchlineInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strSymbolCHART), ref strKey))
-                                                return;
+                                                continue;
                                             m_objDataSet.Tables[0].Rows[iTotalRow]["Key"] = strKey;
                                             m_objDataSet.Tables[0].Rows[iTotalRow]["SeriesForChart"] = strSymbolCHART;
                                             break;
@@ -292,7 +291,7 @@ namespace DalvaRix
                                             if (m_objDataSet.Tables[0].Columns.Contains("sMaturityDateValue"))
                                                 strMaturityDate = m_objDataSet.Tables[0].Rows[iTotalRow]["sMaturityDateValue"].ToString();
                                             if (-1 == CCCILCROMSTouchlineInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strTradingName), Encoding.ASCII.GetBytes(strMarketType), Encoding.ASCII.GetBytes(strSettlementIndicator), Encoding.ASCII.GetBytes(strScriptCode), ref strKey))
-                                                return;
+                                                continue;
                                             // Only "SPCL" and "FREE" repo indicators produce a new
                                             // label. "SPCL" also appends the first two characters
                                             // of the instrument indicator, which must be at least
@@ -320,7 +319,7 @@ namespace DalvaRix
                                     if (m_objDataSet.Tables[0].Columns.Contains("nFTCode"))
                                         intFTCode = Convert.ToInt32(m_objDataSet.Tables[0].Rows[iTotalRow]["nFTCode"]);
                                     if (-1 == CBSEEQMarketPictureInfo.CreateKey(intExchange, bySymbolIndex, intFTCode, ref strKey))
-                                        return;
+                                        continue;
                                     m_objDataSet.Tables[0].Rows[iTotalRow]["Key"] = strKey;
                                     break;
                                 // The FIMMDA chart symbol comes from sSymbol and is written after
@@ -334,7 +333,7 @@ namespace DalvaRix
                                     if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                         strSymbol = m_objDataSet.Tables[0].Rows[iTotalRow]["sSymbol"].ToString();
                                     if (-1 == CFIMMDABenchmarkIndexTouchlineDetail.CreateKey(intExchange, bySymbolIndex, intFTCode, Encoding.ASCII.GetBytes(strSymbol), ref strKey))
-                                        return;
+                                        continue;
                                     m_objDataSet.Tables[0].Rows[iTotalRow]["Key"] = strKey;
                                     m_objDataSet.Tables[0].Rows[iTotalRow]["SymbolForChart"] = strSymbol;
                                     break;
