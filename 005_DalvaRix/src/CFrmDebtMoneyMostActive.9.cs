@@ -93,12 +93,12 @@ namespace DalvaRix
                                         m_objDataSet.Tables[0].Rows[iCounter]["SymbolForChart"] = strSymbolForChart;
                                     }
 
-                                    // When CreateKey fails, the whole method returns at once.
-                                    // Later rows get no "Key" value, and the collection holds only
-                                    // the keys made before the failing row.
+                                    // When CreateKey fails, that row is skipped: it gets no "Key"
+                                    // value and no entry in the collection. Later rows are still
+                                    // processed.
                                     if (-1 == CNSEWDMTouchlineDetail.CreateKey(nExcgCode, nSegCode, nFTCode, System.Text.Encoding.ASCII.GetBytes(strSymbolName), ref strKey))
                                     {
-                                        return;
+                                        continue;
                                     }
                                     m_objDataSet.Tables[0].Rows[iCounter]["Key"] = strKey;
                                     m_objArrayKeyCollection.Add(strKey);
