@@ -417,6 +417,7 @@ namespace DalvaRix
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
@@ -608,6 +609,7 @@ namespace DalvaRix
 
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
