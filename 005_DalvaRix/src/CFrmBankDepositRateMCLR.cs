@@ -2188,7 +2188,10 @@ namespace DalvaRix
 
                 if (m_TPTextBoxFromDate.Text != "")
                 {
-                    m_objFrmCalenderFrom = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxFromDate.Text));
+                    DateTime l_datFromDateInBox = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
+                    if (m_objFrmCalenderFrom != null)
+                        m_objFrmCalenderFrom.Dispose();
+                    m_objFrmCalenderFrom = new CFrmCalender(l_datFromDateInBox);
                 }
 
                 if (m_objFrmCalenderFrom != null)
@@ -2273,7 +2276,10 @@ namespace DalvaRix
 
                 if (m_TPTextBoxToDate.Text != "")
                 {
-                    m_objFrmCalenderTo = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxToDate.Text));
+                    DateTime l_datToDateInBox = Convert.ToDateTime(m_TPTextBoxToDate.Text);
+                    if (m_objFrmCalenderTo != null)
+                        m_objFrmCalenderTo.Dispose();
+                    m_objFrmCalenderTo = new CFrmCalender(l_datToDateInBox);
                 }
 
                 if (m_objFrmCalenderTo != null)
