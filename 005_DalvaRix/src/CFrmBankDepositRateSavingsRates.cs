@@ -2428,6 +2428,7 @@ namespace DalvaRix
             m_objFrmUISelectFields.m_eventApplySelectFields += m_objFrmUISelectFields_m_eventApplySelectFields;
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         private void m_objFrmUISelectFields_m_eventApplySelectFields(CUIColumnInfo f_objColumnInfo)
@@ -2502,6 +2503,7 @@ namespace DalvaRix
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
