@@ -815,6 +815,7 @@ namespace DalvaRix
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception exception)
@@ -984,6 +985,7 @@ namespace DalvaRix
                 m_objFrmUISelectFields.TopMost = true;
 
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (System.Exception exp)
             {
