@@ -1245,7 +1245,10 @@ namespace DalvaRix
 
                 if (m_TPTextBoxFromDate.Text != "")
                 {
-                    m_objFrmCalenderFrom = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxFromDate.Text));
+                    DateTime l_dtFromDateInBox = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
+                    if (m_objFrmCalenderFrom != null)
+                        m_objFrmCalenderFrom.Dispose();
+                    m_objFrmCalenderFrom = new CFrmCalender(l_dtFromDateInBox);
                 }
 
                 if (m_objFrmCalenderFrom != null)
@@ -1327,7 +1330,10 @@ namespace DalvaRix
 
                 if (m_TPTextBoxToDate.Text != "")
                 {
-                    m_objFrmCalenderTo = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxToDate.Text));
+                    DateTime l_dtToDateInBox = Convert.ToDateTime(m_TPTextBoxToDate.Text);
+                    if (m_objFrmCalenderTo != null)
+                        m_objFrmCalenderTo.Dispose();
+                    m_objFrmCalenderTo = new CFrmCalender(l_dtToDateInBox);
                 }
                 if (m_objFrmCalenderTo != null)
                 {
