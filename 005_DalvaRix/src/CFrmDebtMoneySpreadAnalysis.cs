@@ -1351,6 +1351,7 @@ namespace DalvaRix
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
@@ -1425,6 +1426,7 @@ namespace DalvaRix
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
         /// <summary>
