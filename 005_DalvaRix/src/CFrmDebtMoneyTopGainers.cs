@@ -826,6 +826,7 @@ namespace DalvaRix
 
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
@@ -925,6 +926,7 @@ namespace DalvaRix
                 m_objVisualSettings.TopMost = true;
 
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
