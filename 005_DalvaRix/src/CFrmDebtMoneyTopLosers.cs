@@ -1141,6 +1141,7 @@ namespace DalvaRix
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception exc)
             {
@@ -1298,6 +1299,7 @@ namespace DalvaRix
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                     #endregion Popup for most wanted setting in Visual setting dialog
                 }
             }
