@@ -182,11 +182,11 @@ namespace Tests.BriroDor
         }
 
         // MF > AUM Report: the periods of the shipped AUM months, newest first; the period chosen shows its own data set's fund
-        // houses (67, |1037=Jun-2026|).
+        // houses (67, |1037=Jun-2026|); a double click on a fund house opens its schemes (68), by the shipped id, a number.
         [Fact]
         public void AumReportOffersTheShippedPeriodsAndShowsTheChosenOnesFundHouses()
         {
-            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), "Data_67_0*"))
+            foreach (string strFile in Directory.GetFiles(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/ReportData")), "Data_6?_0*"))
             {
                 File.Copy(strFile, Path.Combine(m_objMain.Folder, Path.GetFileName(strFile)), true);
             }
@@ -198,6 +198,23 @@ namespace Tests.BriroDor
                 Func<string> objShown = () => string.Join(",", objGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sMutualFundName"].Value + " " + r.Cells["nAUM"].Value));
                 Assert.Equal(new[] { "Sep2026-Nov2026", "Jun2026-Aug2026", "Mar2026-May2026" }, Items(objPeriods));
                 Pump(() => objShown() == "HDFC Mutual Fund 215340.12,SBI Mutual Fund 98765.40");
+                // The details window is modal: read it from a timer in its loop, then close it.
+                string strSchemes = null;
+                System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 100 };
+                objTimer.Tick += delegate
+                {
+                    Form objDetails = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is TorveZo.CFrmAUMReportDetails && f.Visible);
+                    if (objDetails == null)
+                        return;
+                    objTimer.Stop();
+                    strSchemes = string.Join(",", FormFields.Get<DataGridView>(objDetails, "m_dgvGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sSchemeName"].Value));
+                    objDetails.Close();
+                };
+                objTimer.Start();
+                FormFields.Call(objWindow, "m_dgvGridView_CellDoubleClick", objGrid, new DataGridViewCellEventArgs(0, 0));
+                Pump(() => strSchemes != null);
+                objTimer.Stop();
+                Assert.Equal("GrandTotal,HDFC Top 100 Fund,HDFC Gilt Fund", strSchemes);
                 objPeriods.SelectedIndex = 1;
                 Pump(() => objShown() == "HDFC Mutual Fund 208112.55,SBI Mutual Fund 95310.25");
                 Assert.Equal("HDFC Mutual Fund 208112.55,SBI Mutual Fund 95310.25", objShown());
