@@ -79,30 +79,29 @@ namespace TickerPlant_CME
                 // touchline never replaces a stored value.
                 if (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.HighRate > 0)
                 {
-                    // A stored high of zero counts as unknown, so a tick only raises a high that
-                    // is already set. The high is not seeded from a tick: with a stored 52-week
-                    // high of 0 and a tick HighRate of 7500, it stays 0.
-                    if ((objTickerPlantCMEAdditional.m_nWeek52HighPrice != 0) && (objTickerPlantCMEAdditional.m_nWeek52HighPrice < (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.HighRate)))
+                    // A stored high of zero counts as unknown, so it is seeded from the tick: with
+                    // a stored 52-week high of 0 and a tick HighRate of 7500, it becomes 7500.
+                    if ((objTickerPlantCMEAdditional.m_nWeek52HighPrice == 0) || (objTickerPlantCMEAdditional.m_nWeek52HighPrice < (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.HighRate)))
                     {
                         objTickerPlantCMEAdditional.m_nWeek52HighPrice = f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.HighRate;
                     }
 
-                    if ((objTickerPlantCMEAdditional.m_nLifeTimeHighPrice != 0) && (objTickerPlantCMEAdditional.m_nLifeTimeHighPrice < (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.HighRate)))
+                    if ((objTickerPlantCMEAdditional.m_nLifeTimeHighPrice == 0) || (objTickerPlantCMEAdditional.m_nLifeTimeHighPrice < (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.HighRate)))
                     {
                         objTickerPlantCMEAdditional.m_nLifeTimeHighPrice = f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.HighRate;
                     }
                 }
 
                 // Lows follow the same zero-means-unknown rule. A stored low of 7200 drops to 7100
-                // on a tick LowRate of 7100, while a stored low of 0 is left as it is.
+                // on a tick LowRate of 7100, and a stored low of 0 takes 7100.
                 if (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.LowRate > 0)
                 {
-                    if ((objTickerPlantCMEAdditional.m_nWeek52LowPrice != 0) && (objTickerPlantCMEAdditional.m_nWeek52LowPrice > (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.LowRate)))
+                    if ((objTickerPlantCMEAdditional.m_nWeek52LowPrice == 0) || (objTickerPlantCMEAdditional.m_nWeek52LowPrice > (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.LowRate)))
                     {
                         objTickerPlantCMEAdditional.m_nWeek52LowPrice = f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.LowRate;       
                     }
 
-                    if ((objTickerPlantCMEAdditional.m_nLifeTimeLowPrice != 0) && (objTickerPlantCMEAdditional.m_nLifeTimeLowPrice > (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.LowRate)))
+                    if ((objTickerPlantCMEAdditional.m_nLifeTimeLowPrice == 0) || (objTickerPlantCMEAdditional.m_nLifeTimeLowPrice > (f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.LowRate)))
                     {
                         objTickerPlantCMEAdditional.m_nLifeTimeLowPrice = f_stInfoFeedCMETouchline.InfoFeedCMEOHLC.LowRate;
                     }
@@ -291,7 +290,7 @@ namespace TickerPlant_CME
             f_objTickerPlantCMEAdditional.m_nLifeTimeLowPrice                           = f_stInfoFeedCMEAdditionlInfo.LifeTimeLowPrice;
 
             // A negative 52-week, lifetime or month value is clamped to zero, and zero is the
-            // value the touchline update treats as unknown and will not widen from.
+            // value the touchline update treats as unknown and seeds from today's value.
             if (f_objTickerPlantCMEAdditional.m_nWeek52HighPrice < 0)
                 f_objTickerPlantCMEAdditional.m_nWeek52HighPrice = 0;
             if (f_objTickerPlantCMEAdditional.m_nWeek52LowPrice < 0)
