@@ -74,13 +74,13 @@ namespace TickerPlant_NCDEX
             System.Buffer.BlockCopy(f_stInfoFeedNCDEXTouchline.Symbol, 0, f_objTickerPlantNCDEXTouchline.m_btSymbol, 0, 11);
             System.Buffer.BlockCopy(f_objTickerPlantNCDEXFAOAdditional.m_btPriceUnit, 0, f_objTickerPlantNCDEXTouchline.m_btPriceUnit, 0, 21);
             System.Buffer.BlockCopy(f_objTickerPlantNCDEXFAOAdditional.m_btQtyUnit, 0, f_objTickerPlantNCDEXTouchline.m_btQtyUnit, 0, 21);
-            // The 52-week high can only rise, and only when both today's high and the stored
-            // 52-week high are set. For example, stored 5000 and today's high 5200 give 5200.
-            // Stored 5000 and high 4800 keep 5000. A stored 0 stays 0 even if the high is 5200.
+            // The 52-week high can only rise, and only when today's high is set. For example,
+            // stored 5000 and today's high 5200 give 5200. Stored 5000 and high 4800 keep 5000.
+            // A stored 0 means no history and gives 5200 when the high is 5200.
             if (0 < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice)
             {
-                // A stored 52-week high of 0 is never replaced by today's high.
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
+                // A stored 52-week high of 0 is replaced by today's high.
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
                 {
                     f_objTickerPlantNCDEXTouchline.m_nWeeek52HighPrice = f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice;
                 }
@@ -99,9 +99,8 @@ namespace TickerPlant_NCDEX
             // leaves the stored value unchanged.
             if (0 < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice)
             {
-                // A stored 52-week low of 0 is never replaced. If it were, 0 would always win
-                // against any positive low.
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
+                // A stored 52-week low of 0 means no history and is replaced by today's low.
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
                 {
                     f_objTickerPlantNCDEXTouchline.m_nWeeek52LowPrice = f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice;
                 }
@@ -186,7 +185,7 @@ namespace TickerPlant_NCDEX
             // skip-on-zero rules as the feed overload apply.
             if (0 < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice)
             {
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
                 {
                     f_objTickerPlantNCDEXTouchline.m_nWeeek52HighPrice = f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice;
                 }
@@ -201,10 +200,10 @@ namespace TickerPlant_NCDEX
             }
 
             // This test reads the OHLC low loaded from the cache. A stored 52-week low of 0 is
-            // never replaced.
+            // replaced by today's low.
             if (0 < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice)
             {
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
                 {
                     f_objTickerPlantNCDEXTouchline.m_nWeeek52LowPrice = f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice;
                 }
@@ -284,10 +283,10 @@ namespace TickerPlant_NCDEX
             f_objTickerPlantNCDEXTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
             f_objTickerPlantNCDEXTouchline.m_btMarketType = f_objTickerPlantNCDEXFAOAdditional.m_btMarketType;
             System.Buffer.BlockCopy(f_objTickerPlantNCDEXFAOAdditional.m_btInstrument, 0, f_objTickerPlantNCDEXTouchline.m_btInstrument, 0, 7);
-            // Raise-only rule, checked against the cached OHLC high. A stored 0 is never replaced.
+            // Raise-only rule, checked against the cached OHLC high. A stored 0 takes today's high.
             if (0 < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice)
             {
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
                 {
                     f_objTickerPlantNCDEXTouchline.m_nWeeek52HighPrice = f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice;
                 }
@@ -301,10 +300,10 @@ namespace TickerPlant_NCDEX
                 f_objTickerPlantNCDEXTouchline.m_nWeeek52HighPrice = f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice;
             }
 
-            // Lower-only rule, checked against the cached OHLC low. A stored 0 is never replaced.
+            // Lower-only rule, checked against the cached OHLC low. A stored 0 takes today's low.
             if (0 < f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice)
             {
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
                 {
                     f_objTickerPlantNCDEXTouchline.m_nWeeek52LowPrice = f_objTickerPlantNCDEXTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice;
                 }
@@ -363,7 +362,7 @@ namespace TickerPlant_NCDEX
             // 0 keeps the reference 52-week high unchanged.
             if (0 < f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice)
             {
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice))
                 {
                     f_objTickerPlantNCDEXSpotTouchline.m_nWeeek52HighPrice = f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nHighPrice;
                 }
@@ -380,7 +379,7 @@ namespace TickerPlant_NCDEX
             // A low of 0 or less keeps the reference 52-week low.
             if (0 < f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice)
             {
-                if ((0 != f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) && (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
+                if ((0 == f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice) || (f_objTickerPlantNCDEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice))
                 {
                     f_objTickerPlantNCDEXSpotTouchline.m_nWeeek52LowPrice = f_objTickerPlantNCDEXSpotTouchline.m_objTickerPlantNCDEXOHLC.m_nLowPrice;
                 }
