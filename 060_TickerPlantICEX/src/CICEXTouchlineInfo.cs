@@ -97,13 +97,13 @@ namespace TickerPlant_ICEX
                 f_objTickerPlantICEXTouchline.m_objTickerPlantICEXBestAsk[i].m_nBestAskRate = f_stInfoFeedICEXTouchline.InfoFeedICEXBestAsk[i].AskPrice;
                 f_objTickerPlantICEXTouchline.m_objTickerPlantICEXBestAsk[i].m_nBestAskVolume = f_stInfoFeedICEXTouchline.InfoFeedICEXBestAsk[i].AskQty;
             }
-            // The 52-week high is raised only when today's high is above zero, the stored 52-week
-            // high is non-zero, and today's high exceeds it. Example: stored 1500 and today 1520
-            // gives 1520; today 1480 gives 1500; today 0 gives 1500. A stored 0 stays 0 even when
-            // today's high is 1520.
+            // The 52-week high is raised only when today's high is above zero and the stored
+            // 52-week high is zero (no history) or today's high exceeds it. Example: stored 1500
+            // and today 1520 gives 1520; today 1480 gives 1500; today 0 gives 1500. A stored 0
+            // gives 1520 when today's high is 1520.
             if (f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate > 0)
             {
-                if ((0 != f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice) && (f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate))
+                if ((0 == f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice) || (f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate))
                 {
                     f_objTickerPlantICEXTouchline.m_nWeek52HighPrice = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate;
                 }
@@ -117,13 +117,13 @@ namespace TickerPlant_ICEX
                 f_objTickerPlantICEXTouchline.m_nWeek52HighPrice = f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice;
             }
 
-            // Mirror of the high rule. The stored 52-week low is lowered only when both values are
-            // non-zero and today's low is below it. Example: stored 900 and today 880 gives 880;
-            // today 910 gives 900. A stored 0 stays 0, so a zero low is never replaced by a real
-            // price.
+            // Mirror of the high rule. The stored 52-week low is lowered when today's low is
+            // non-zero and the stored low is zero or above it. Example: stored 900 and today 880
+            // gives 880; today 910 gives 900. A stored 0 means no history and gives 880 when
+            // today's low is 880.
             if (f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate > 0)
             {
-                if ((0 != f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice) && (f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate))
+                if ((0 == f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice) || (f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate))
                 {
                     f_objTickerPlantICEXTouchline.m_nWeek52LowPrice = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate;
                 }
@@ -198,7 +198,7 @@ namespace TickerPlant_ICEX
             // stored values, not feed values.
             if (f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate > 0)
             {
-                if ((0 != f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice) && (f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate))
+                if ((0 == f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice) || (f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate))
                 {
                     f_objTickerPlantICEXTouchline.m_nWeek52HighPrice = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate;
                 }
@@ -214,7 +214,7 @@ namespace TickerPlant_ICEX
 
             if (f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate > 0)
             {
-                if ((0 != f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice) && (f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate))
+                if ((0 == f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice) || (f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate))
                 {
                     f_objTickerPlantICEXTouchline.m_nWeek52LowPrice = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate;
                 }
@@ -394,11 +394,11 @@ namespace TickerPlant_ICEX
                 f_objTickerPlantICEXTouchline.m_objTickerPlantICEXBestAsk[0].m_nBestAskRate = f_stInfoFeedICEXTouchline.InfoFeedICEXBestAsk[0].AskPrice;
                 f_objTickerPlantICEXTouchline.m_objTickerPlantICEXBestAsk[0].m_nBestAskVolume = f_stInfoFeedICEXTouchline.InfoFeedICEXBestAsk[0].AskQty;
 
-                // Same 52-week rule as the other overloads. A stored zero is kept, and today's
-                // value replaces the stored one only when it is strictly beyond it.
+                // Same 52-week rule as the other overloads. A stored zero is replaced, and today's
+                // value replaces a nonzero stored one only when it is strictly beyond it.
                 if (f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate > 0)
                 {
-                    if ((0 != f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice) && (f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate))
+                    if ((0 == f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice) || (f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate))
                     {
                         f_objTickerPlantICEXTouchline.m_nWeek52HighPrice = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXHighRate;
                     }
@@ -414,7 +414,7 @@ namespace TickerPlant_ICEX
 
                 if (f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate > 0)
                 {
-                    if ((0 != f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice) && (f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate))
+                    if ((0 == f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice) || (f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate))
                     {
                         f_objTickerPlantICEXTouchline.m_nWeek52LowPrice = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate;
                     }
