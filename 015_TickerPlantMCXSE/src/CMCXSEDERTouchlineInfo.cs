@@ -134,10 +134,10 @@ namespace TickerPlant_MCX_SE
             {
                 // This compares against the feed's HighPrice, which is the same value just stored
                 // in m_nMCXSEHighRate. A stored 52-week high of 0 is treated as unknown and is
-                // never raised by today's high. Example: stored 1200 and today's high 1250 give
+                // replaced by today's high. Example: stored 1200 and today's high 1250 give
                 // 1250, and the time stamp is set to now. Stored 1300 and today's high 1250 keep
                 // 1300.
-                if ((0 != f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) && (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_stInfoFeedMCXSEDERVTouchline.InfoFeedMCXSEDERVOHLC.HighPrice))
+                if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_stInfoFeedMCXSEDERVTouchline.InfoFeedMCXSEDERVOHLC.HighPrice))
                 {
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
@@ -153,12 +153,12 @@ namespace TickerPlant_MCX_SE
                 // 52-week value passes through unchanged.
                 f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighPrice = f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice;
             }
-            // This mirrors the high logic. The 52-week low drops only when the stored low is
-            // non-zero and greater than today's positive low. Example: stored 900 and today's low
-            // 880 give 880 with a fresh time stamp. Stored 0 stays 0.
+            // This mirrors the high logic. The 52-week low drops when the stored low is zero or
+            // greater than today's positive low. Example: stored 900 and today's low 880 give
+            // 880 with a fresh time stamp. Stored 0 gives 880 too.
             if (f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate > 0)
             {
-                if ((0 != f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice) && (f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate))
+                if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate))
                 {
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52LowPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52LowMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
@@ -294,10 +294,10 @@ namespace TickerPlant_MCX_SE
                 //Indicators
                 if (f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate > 0)
                 {
-                    // The 52-week high is taken when the stored value is non-zero and below
+                    // The 52-week high is taken when the stored value is zero or below
                     // today's high. Unlike the first overload, this branch does not update
                     // m_nWeek52HighMsgTimeStamp, so that stamp keeps its previous value.
-                    if ((0 != f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) && (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate))
+                    if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate))
                     {
                         f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
                     }
@@ -312,7 +312,7 @@ namespace TickerPlant_MCX_SE
                 }
                 if (f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate > 0)
                 {
-                    if ((0 != f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice) && (f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate))
+                    if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate))
                     {
                         f_objTickerPlantMCXSEDERVTouchline.m_nWeek52LowPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
                         // The low path does set its time stamp, so after this method the low and
@@ -396,9 +396,9 @@ namespace TickerPlant_MCX_SE
             //Indicators
             if (f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate > 0)
             {
-                // The rules are the same as in the feed overloads: a zero stored value is never
+                // The rules are the same as in the feed overloads: a zero stored value is
                 // replaced, and only the low path refreshes its time stamp.
-                if ((0 != f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) && (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate))
+                if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate))
                 {
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
                 }
@@ -413,7 +413,7 @@ namespace TickerPlant_MCX_SE
             }
             if (f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate > 0)
             {
-                if ((0 != f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice) && (f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate))
+                if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate))
                 {
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52LowPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52LowMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
