@@ -537,9 +537,9 @@ namespace TickerPlant_COMEX
 			//Update Ticker Plant COMEX Additional Struct.
 			if(0 < f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nHighRate)
 			{
-				// A stored 52-week high of 0 is carried over as 0 even when today's high is
-				// positive.
-				if((0 != f_objTickerPlantCOMEXAdditional.m_nWeek52HighPrice) &&
+				// A stored 52-week high of 0 means no history, so today's positive high is
+				// taken.
+				if((0 == f_objTickerPlantCOMEXAdditional.m_nWeek52HighPrice) ||
 				   (f_objTickerPlantCOMEXAdditional.m_nWeek52HighPrice <
 						f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nHighRate))
 				{
@@ -560,14 +560,14 @@ namespace TickerPlant_COMEX
 					f_objTickerPlantCOMEXAdditional.m_nWeek52HighPrice;
 			}
 
-			// The 52-week low moves down only when today's low is positive, the stored low is
-			// non-zero, and today's low is below it. For example, stored 1200 with low 1180 gives
+			// The 52-week low moves down only when today's low is positive and the stored low is
+			// zero or today's low is below it. For example, stored 1200 with low 1180 gives
 			// 1180, and with low 1210 it stays 1200.
 			if(0 < f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nLowRate)
 			{
-				// The non-zero test keeps an unset stored low of 0 from being compared as a real
-				// price. A stored 0 is passed through as 0.
-				if((0 != f_objTickerPlantCOMEXAdditional.m_nWeek52LowPrice) &&
+				// The zero test keeps an unset stored low of 0 from being compared as a real
+				// price. A stored 0 takes today's low.
+				if((0 == f_objTickerPlantCOMEXAdditional.m_nWeek52LowPrice) ||
 				   (f_objTickerPlantCOMEXAdditional.m_nWeek52LowPrice >
 						f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nLowRate))
 				{
@@ -705,7 +705,7 @@ namespace TickerPlant_COMEX
 			//Update Ticker Plant COMEX Additional Struct.
 			if(0 < f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nHighRate)
 			{
-				if((0 != f_objTickerPlantCOMEXAdditional.m_nWeek52HighPrice) &&
+				if((0 == f_objTickerPlantCOMEXAdditional.m_nWeek52HighPrice) ||
 					(f_objTickerPlantCOMEXAdditional.m_nWeek52HighPrice <
 					f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nHighRate))
 				{
@@ -728,7 +728,7 @@ namespace TickerPlant_COMEX
 			// of zero values.
 			if(0 < f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nLowRate)
 			{
-				if((0 != f_objTickerPlantCOMEXAdditional.m_nWeek52LowPrice) &&
+				if((0 == f_objTickerPlantCOMEXAdditional.m_nWeek52LowPrice) ||
 					(f_objTickerPlantCOMEXAdditional.m_nWeek52LowPrice >
 					f_objTickerPlantCOMEXTouchline.m_objTickerPlantCOMEXOHLC.m_nLowRate))
 				{
