@@ -65,17 +65,16 @@ namespace TickerPlant_BFX
                 // A zero or negative tick price means no data and is skipped.
                 if (f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.HighPrice > 0)
                 {
-                    // A stored zero is treated as unset and is never replaced here, so a fresh
-                    // high cannot start from 0. Example: stored 5000 and tick 5100 gives 5100;
-                    // stored 0 and tick 5100 leaves 0.
-                    if ((0 != l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52HighPrice) &&
+                    // A stored zero is treated as unset and is replaced by the tick. Example:
+                    // stored 5000 and tick 5100 gives 5100; stored 0 and tick 5100 gives 5100.
+                    if ((0 == l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52HighPrice) ||
                         (l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52HighPrice < 
                         f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.HighPrice))
                     {
                         l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52HighPrice = f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.HighPrice;
                     }
 
-                    if ((0 != l_objTickerPlantBFXIndexAdditionalInfo.m_nLifeTimeHighPrice) &&
+                    if ((0 == l_objTickerPlantBFXIndexAdditionalInfo.m_nLifeTimeHighPrice) ||
                         (l_objTickerPlantBFXIndexAdditionalInfo.m_nLifeTimeHighPrice < 
                         f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.HighPrice))
                     {
@@ -85,14 +84,14 @@ namespace TickerPlant_BFX
                 if (f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.LowPrice > 0)
                 {
                     // Lows move only downward. Example: stored 4800 and tick 4750 gives 4750.
-                    if ((0 != l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52LowPrice) &&
+                    if ((0 == l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52LowPrice) ||
                         (l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52LowPrice >
                         f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.LowPrice))
                     {
                         l_objTickerPlantBFXIndexAdditionalInfo.m_nWeek52LowPrice = f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.LowPrice;
                     }
 
-                    if ((0 != l_objTickerPlantBFXIndexAdditionalInfo.m_nLifeTimeLowPrice) &&
+                    if ((0 == l_objTickerPlantBFXIndexAdditionalInfo.m_nLifeTimeLowPrice) ||
                         (l_objTickerPlantBFXIndexAdditionalInfo.m_nLifeTimeLowPrice >
                         f_stInfoFeedBFXIndex.InfoFeedBFXOHLC.LowPrice))
                     {
