@@ -86,17 +86,17 @@ namespace TickerPlant_NSE
                 // disturbing the stored extremes.
                 if (f_stInfoFeedNSEFAOTouchline.InfoFeedNSEFAOOHLC.HighPrice > 0)
                 {
-                    // A stored value of zero means no value is set, so it is left at zero rather
-                    // than seeded from the tick. For example, a stored 52-week high of 0 stays 0
-                    // even when the tick high is 1500.
-                    if (0 != l_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice &&
+                    // A stored value of zero means no value is set, so it is seeded from the
+                    // tick. For example, a stored 52-week high of 0 becomes 1500 when the tick
+                    // high is 1500.
+                    if (0 == l_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice ||
                         l_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice < f_stInfoFeedNSEFAOTouchline.InfoFeedNSEFAOOHLC.HighPrice)
                     {
                         l_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice =
                             f_stInfoFeedNSEFAOTouchline.InfoFeedNSEFAOOHLC.HighPrice;
                     }
 
-                    if (0 != l_objTickerPlantNSEFAOAdditional.m_nLifeTimeHighPrice &&
+                    if (0 == l_objTickerPlantNSEFAOAdditional.m_nLifeTimeHighPrice ||
                         l_objTickerPlantNSEFAOAdditional.m_nLifeTimeHighPrice < f_stInfoFeedNSEFAOTouchline.InfoFeedNSEFAOOHLC.HighPrice)
                     {
                         l_objTickerPlantNSEFAOAdditional.m_nLifeTimeHighPrice =
@@ -108,14 +108,14 @@ namespace TickerPlant_NSE
                 {
                     // Lows are only lowered. For example, a stored low of 900 with a tick low of
                     // 850 becomes 850, while a tick low of 950 leaves it unchanged.
-                    if (0 != l_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice &&
+                    if (0 == l_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice ||
                         l_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice > f_stInfoFeedNSEFAOTouchline.InfoFeedNSEFAOOHLC.LowPrice)
                     {
                         l_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice =
                             f_stInfoFeedNSEFAOTouchline.InfoFeedNSEFAOOHLC.LowPrice;
                     }
 
-                    if (0 != l_objTickerPlantNSEFAOAdditional.m_nLifeTimeLowPrice &&
+                    if (0 == l_objTickerPlantNSEFAOAdditional.m_nLifeTimeLowPrice ||
                         l_objTickerPlantNSEFAOAdditional.m_nLifeTimeLowPrice > f_stInfoFeedNSEFAOTouchline.InfoFeedNSEFAOOHLC.LowPrice)
                     {
                         l_objTickerPlantNSEFAOAdditional.m_nLifeTimeLowPrice =
