@@ -194,9 +194,9 @@ namespace TickerPlant_DGCX
 				// is 120.0.
 				double nConvertedWeek52HighPrice = (f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52HighPrice/Math.Pow(10,f_objTickerPlantDGCXFNOAdditionalInfo.m_nPriceMultiplier));
 				nConvertedLTPHighPrice = (f_objTickerPlantDGCXFNOTouchline.m_objTickerPlantDGCXOHLC.m_nHighRate/Math.Pow(10,f_objTickerPlantDGCXFNOTouchline.m_nPriceMultiplier));
-				// A stored 52-week high of zero is treated as no value, so the zero is carried
-				// over unchanged rather than replaced by the day high.
-				if((0 != f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52HighPrice) && (nConvertedWeek52HighPrice < nConvertedLTPHighPrice))
+				// A stored 52-week high of zero is treated as no value, so it is replaced by the
+				// day high.
+				if((0 == f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52HighPrice) || (nConvertedWeek52HighPrice < nConvertedLTPHighPrice))
 				{
 					// The new high is written in the stored value's multiplier, not the feed's. In
 					// the example, 12345 / 10^(2-1) becomes 1234, and the int cast truncates the
@@ -219,8 +219,7 @@ namespace TickerPlant_DGCX
 				}
 				else
 				{
-					// The day high is at or below the 52-week high, or no 52-week high is stored,
-					// so the stored value is kept.
+					// The day high is at or below the 52-week high, so the stored value is kept.
 					f_objTickerPlantDGCXFNOTouchline.m_nWeek52HighPrice = f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52HighPrice;
 				}	
 			}
@@ -230,7 +229,7 @@ namespace TickerPlant_DGCX
 			}
 
 			// This mirrors the high logic. Only a positive day low can lower the 52-week low, and
-			// a zero stored low is never replaced.
+			// a zero stored low is replaced by it.
 			if(f_objTickerPlantDGCXFNOTouchline.m_objTickerPlantDGCXOHLC.m_nLowRate>0)
 			{
 				int nWeek52LowPriceMultiplier  =	f_objTickerPlantDGCXFNOAdditionalInfo.m_nPriceMultiplier;
@@ -242,7 +241,7 @@ namespace TickerPlant_DGCX
 
 				// The test is strictly greater-than on real prices, so a day low equal to the
 				// stored low keeps the stored integer as it is.
-				if((0 != f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52LowPrice) && (nConverted52WeekLowPrice > nConvertedLTPLowPrice))
+				if((0 == f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52LowPrice) || (nConverted52WeekLowPrice > nConvertedLTPLowPrice))
 				{
 					if(nLTPMultiplier > nWeek52LowPriceMultiplier)
 					{
@@ -348,7 +347,7 @@ namespace TickerPlant_DGCX
 	
 
 				// Same 52-week high rule as the overload without the flag: the day high replaces
-				// it only when it is positive, exceeds it in real terms, and a non-zero stored
+				// it only when it is positive and exceeds it in real terms or no non-zero stored
 				// value exists.
 				if(f_objTickerPlantDGCXFNOTouchline.m_objTickerPlantDGCXOHLC.m_nHighRate>0)
 				{
@@ -357,7 +356,7 @@ namespace TickerPlant_DGCX
 					double nConvertedLTPHighPrice = 0;
 					double nConvertedWeek52HighPrice = (f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52HighPrice/Math.Pow(10,f_objTickerPlantDGCXFNOAdditionalInfo.m_nPriceMultiplier));
 					nConvertedLTPHighPrice = (f_objTickerPlantDGCXFNOTouchline.m_objTickerPlantDGCXOHLC.m_nHighRate/Math.Pow(10,f_objTickerPlantDGCXFNOTouchline.m_nPriceMultiplier));
-					if((0 != f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52HighPrice) && (nConvertedWeek52HighPrice < nConvertedLTPHighPrice))
+					if((0 == f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52HighPrice) || (nConvertedWeek52HighPrice < nConvertedLTPHighPrice))
 					{
 						if(nLTPMultiplier > nWeek52HighPriceMultiplier)
 						{	
@@ -396,7 +395,7 @@ namespace TickerPlant_DGCX
 					double nConverted52WeekLowPrice = (f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52LowPrice/Math.Pow(10,f_objTickerPlantDGCXFNOAdditionalInfo.m_nPriceMultiplier));
 					nConvertedLTPLowPrice = (f_objTickerPlantDGCXFNOTouchline.m_objTickerPlantDGCXOHLC.m_nLowRate/Math.Pow(10,f_objTickerPlantDGCXFNOTouchline.m_nPriceMultiplier));
 
-					if((0 != f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52LowPrice) && (nConverted52WeekLowPrice > nConvertedLTPLowPrice))
+					if((0 == f_objTickerPlantDGCXFNOAdditionalInfo.m_nWeek52LowPrice) || (nConverted52WeekLowPrice > nConvertedLTPLowPrice))
 					{
 						if(nLTPMultiplier > nWeek52LowPriceMultiplier)
 						{
