@@ -436,13 +436,13 @@ namespace TickerPlant_NYMEX
 			f_objTickerPlantNYMEXTouchline.m_nSettlementPrice				= f_stInfoFeedNYMEXTouchline.SettlementPrice;
 
 			// The 52-week high is only raised, never lowered: today's high replaces the stored
-			// figure only when it is positive, the stored figure is non-zero and today's high is
+			// figure only when it is positive and the stored figure is zero or today's high is
 			// above it. For example, stored 100 and today's high 105 give 105, while stored 100
-			// and high 98 keep 100. A stored zero is passed through unchanged, even when today's
-			// high is positive.
+			// and high 98 keep 100. A stored zero means no history and takes today's positive
+			// high.
 			if(0<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate)
 			{
-				if ((0 != f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice) && (f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate))
+				if ((0 == f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice) || (f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate))
 				{
 					f_objTickerPlantNYMEXTouchline.m_nWeek52HighPrice = f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate;
 				}
@@ -457,12 +457,12 @@ namespace TickerPlant_NYMEX
 			}
 
 			// This mirrors the high rule. Today's low replaces the stored 52-week low only when it
-			// is positive, the stored figure is non-zero and today's low is below it. For example,
+			// is positive and the stored figure is zero or today's low is below it. For example,
 			// stored 80 and today's low 75 give 75, while stored 80 and low 82 keep 80. A stored
-			// zero is passed through unchanged.
+			// zero takes today's low.
 			if(0<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate)
 			{
-				if ((0 != f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice) && (f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice>f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate))
+				if ((0 == f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice) || (f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice>f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate))
 				{
 					f_objTickerPlantNYMEXTouchline.m_nWeek52LowPrice = f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate; 
 				}
@@ -558,7 +558,7 @@ namespace TickerPlant_NYMEX
 			// rather than the feed record.
 			if(0<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate)
 			{
-				if ((0 != f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice) && (f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate))
+				if ((0 == f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice) || (f_objTickerPlantNYMEXAdditional.m_nWeek52HighPrice<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate))
 				{
 					f_objTickerPlantNYMEXTouchline.m_nWeek52HighPrice = f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nHighRate;
 				}
@@ -576,7 +576,7 @@ namespace TickerPlant_NYMEX
 			// just copied into the target's OHLC block, so it must stay after that copy.
 			if(0<f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate)
 			{
-				if ((0 != f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice) && (f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice>f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate))
+				if ((0 == f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice) || (f_objTickerPlantNYMEXAdditional.m_nWeek52LowPrice>f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate))
 				{
 					f_objTickerPlantNYMEXTouchline.m_nWeek52LowPrice = f_objTickerPlantNYMEXTouchline.m_objTickerPlantNYMEXOHLC.m_nLowRate; 
 				}
