@@ -70,11 +70,11 @@ namespace TickerPlant_BFX
             Buffer.BlockCopy(f_stInfoFeedBFXIndex.IndexName, 0, f_objTickerPlantBFXIndex.m_btIndexName, 0, 51);
             Buffer.BlockCopy(f_stInfoFeedBFXIndex.InstrumentName, 0, f_objTickerPlantBFXIndex.m_btInstrumentName, 0, 7);
 
-            // The tick high replaces the 52-week high only if it is positive, the stored value is
-            // nonzero, and the tick exceeds it. Then the time is stamped now; otherwise the stored
-            // value and its timestamp carry over.
+            // The tick high replaces the 52-week high only if it is positive and the stored value
+            // is zero (no history) or the tick exceeds it. Then the time is stamped now; otherwise
+            // the stored value and its timestamp carry over.
             if ((0 < f_objTickerPlantBFXIndex.m_objTickerPlantBFXOHLC.m_nHighPrice) &&
-                        ((0 != f_objTickerPlantBFXIndexAdditional.m_nWeek52HighPrice) &&
+                        ((0 == f_objTickerPlantBFXIndexAdditional.m_nWeek52HighPrice) ||
                         (f_objTickerPlantBFXIndexAdditional.m_nWeek52HighPrice < f_objTickerPlantBFXIndex.m_objTickerPlantBFXOHLC.m_nHighPrice)))
             {
                 f_objTickerPlantBFXIndex.m_nWeek52HighPrice = f_objTickerPlantBFXIndex.m_objTickerPlantBFXOHLC.m_nHighPrice;
@@ -87,9 +87,9 @@ namespace TickerPlant_BFX
             }
 
             // Same rule for lows. Example: stored 4800 and tick low 4700 gives 4700 with the
-            // current time; a stored 0 keeps 0.
+            // current time; a stored 0 takes the tick low.
             if ((0 < f_objTickerPlantBFXIndex.m_objTickerPlantBFXOHLC.m_nLowPrice) &&
-                        ((0 != f_objTickerPlantBFXIndexAdditional.m_nWeek52LowPrice) &&
+                        ((0 == f_objTickerPlantBFXIndexAdditional.m_nWeek52LowPrice) ||
                         (f_objTickerPlantBFXIndexAdditional.m_nWeek52LowPrice > f_objTickerPlantBFXIndex.m_objTickerPlantBFXOHLC.m_nLowPrice)))
             {
                 f_objTickerPlantBFXIndex.m_nWeek52LowPrice = f_objTickerPlantBFXIndex.m_objTickerPlantBFXOHLC.m_nLowPrice;
