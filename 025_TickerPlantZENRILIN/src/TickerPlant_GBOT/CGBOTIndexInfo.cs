@@ -38,7 +38,7 @@ namespace TickerPlant_GBOT
             Buffer.BlockCopy(f_stInfoFeedGBOTIndex.InstrumentName, 0, f_objTickerPlantGBOTIndex.m_btInstrumentName, 0, 7);
 
             if ((0 < f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nHighPrice) &&
-                        ((0 != f_objTickerPlantGBOTIndexAdditional.m_nWeek52HighPrice) &&
+                        ((0 == f_objTickerPlantGBOTIndexAdditional.m_nWeek52HighPrice) ||
                         (f_objTickerPlantGBOTIndexAdditional.m_nWeek52HighPrice < f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nHighPrice)))
             {
                 f_objTickerPlantGBOTIndex.m_nWeek52HighPrice = f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nHighPrice;
@@ -51,7 +51,7 @@ namespace TickerPlant_GBOT
             }
 
             if ((0 < f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nLowPrice) &&
-                        ((0 != f_objTickerPlantGBOTIndexAdditional.m_nWeek52LowPrice) &&
+                        ((0 == f_objTickerPlantGBOTIndexAdditional.m_nWeek52LowPrice) ||
                         (f_objTickerPlantGBOTIndexAdditional.m_nWeek52LowPrice > f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nLowPrice)))
             {
                 f_objTickerPlantGBOTIndex.m_nWeek52LowPrice = f_objTickerPlantGBOTIndex.m_objTickerPlantGBOTOHLC.m_nLowPrice;
