@@ -94,10 +94,9 @@ namespace TickerPlant_CSE
             // through unchanged.
             if (f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nHighPrice > 0)
             {
-                // A running 52-week high is replaced only when one is already known (non-zero) and
-                // today's high exceeds it; a zero stored high stays zero even when today's high is
-                // positive, so the first high must come from the additional info.
-                if (0 != f_objCSEEQAdditionalInfo.m_nWeek52HighPrice && f_objCSEEQAdditionalInfo.m_nWeek52HighPrice < f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nHighPrice)
+                // A running 52-week high is replaced when none is known yet (zero) or today's high
+                // exceeds it; a zero stored high means no history, so today's high is taken.
+                if (0 == f_objCSEEQAdditionalInfo.m_nWeek52HighPrice || f_objCSEEQAdditionalInfo.m_nWeek52HighPrice < f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nHighPrice)
                 {
                     f_objTickerPlantCSEEQTouchline.m_nWeek52HighPrice = f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nHighPrice;
                     // The new 52-week high is stamped with the local current time, not the feed
@@ -118,10 +117,9 @@ namespace TickerPlant_CSE
 
             if (f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nLowPrice > 0)
             {
-                // Mirror of the high rule: a known non-zero 52-week low is lowered to today's low
-                // only when today's low is strictly below it, and a stored zero is never replaced
-                // here.
-                if ((0 != f_objCSEEQAdditionalInfo.m_nWeek52LowPrice) && (f_objCSEEQAdditionalInfo.m_nWeek52LowPrice > f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nLowPrice))
+                // Mirror of the high rule: a 52-week low is lowered to today's low when today's low
+                // is strictly below it, and a stored zero (no history) is replaced by today's low.
+                if ((0 == f_objCSEEQAdditionalInfo.m_nWeek52LowPrice) || (f_objCSEEQAdditionalInfo.m_nWeek52LowPrice > f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nLowPrice))
                 {
                     f_objTickerPlantCSEEQTouchline.m_nWeek52LowPrice = f_objTickerPlantCSEEQTouchline.m_objTickerPlantCSEEQOHLC.m_nLowPrice;
                     // The new 52-week low is stamped with the local current time, like the high
