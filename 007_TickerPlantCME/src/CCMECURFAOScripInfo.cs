@@ -1923,7 +1923,7 @@ namespace TickerPlant_CME
             }
             return 0;
         }
-        private class CStrikePriceComparer : IComparer
+        internal class CStrikePriceComparer : IComparer
         {
             public int Compare(object x, object y)
             {

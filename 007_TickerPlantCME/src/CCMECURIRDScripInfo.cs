@@ -2259,16 +2259,9 @@ namespace TickerPlant_CME
 			{
 				// The strikes are sorted by numeric value, so "9.000000" sorts before
 				// "10.000000".
-				f_nArrayStrikePrices.Sort(new CStrikePriceComparer());
+				f_nArrayStrikePrices.Sort(new CCMECURFAOScripInfo.CStrikePriceComparer());
 			}
 			return (short)CCommonConstants.enumErrorCodes.SUCCESS;
-		}
-		private class CStrikePriceComparer : IComparer
-		{
-			public int Compare(object x, object y)
-			{
-				return Convert.ToDouble(x).CompareTo(Convert.ToDouble(y));
-			}
 		}
         
 		/// <summary>
