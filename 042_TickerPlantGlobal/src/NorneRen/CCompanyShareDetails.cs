@@ -88,8 +88,11 @@ namespace TickerPlant_Global
                 {
                     while (m_objDataReader.Read())
                     {
-                        maxLastUpdatetime =
-                            m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                        if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        {
+                            maxLastUpdatetime =
+                                m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                        }
                     }
                     // Turn off Data reader 
                     m_objDataReader.Close();
@@ -139,6 +142,8 @@ namespace TickerPlant_Global
 
                 FileStream objTemp = new FileStream(f_strCompanyCatalogMasterFileName,
                     FileMode.Open, FileAccess.Read);
+                try
+                {
              
                 // One buffer holds exactly one record; the file length is expected to be a
                 // multiple of this size, which CheckFileSizeIntegrity checks.
@@ -191,8 +196,8 @@ namespace TickerPlant_Global
                     // Insert the record in its proper format.
                     m_strQueryString = "insert into " + strTableName +
                     " values(" + stTemp.ScripDetail.FTCode +
-                    "," + stTemp.ScripDetail.IssuedCapital +
-                    "," + stTemp.ScripDetail.FreeFloat +
+                    "," + stTemp.ScripDetail.IssuedCapital.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                    "," + stTemp.ScripDetail.FreeFloat.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     "," + stTemp.ScripDetail.LastUpdateTime + ")";
 
                     m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
@@ -204,7 +209,11 @@ namespace TickerPlant_Global
                     }
                 }
                 
-                objTemp.Close();
+                }
+                finally
+                {
+                    objTemp.Close();
+                }
             
                 return 0;
             } 
