@@ -297,6 +297,7 @@ namespace TickerPlant_Global
             m_nLastBlockDealQty = f_objTickerPlantBlockDealInfo.m_nLastBlockDealQty;
             m_nTotalBlockDealQty = f_objTickerPlantBlockDealInfo.m_nTotalBlockDealQty;
             m_nTotalBlockDealValue = f_objTickerPlantBlockDealInfo.m_nTotalBlockDealValue;
+            m_nCurrentVolume = f_objTickerPlantBlockDealInfo.m_nCurrentVolume;
         }
 
     };
@@ -460,6 +461,7 @@ namespace TickerPlant_Global
             m_nClosePrice = f_objTickerPlantEventTracker.m_nClosePrice;
             m_nPreviousClosePrice = f_objTickerPlantEventTracker.m_nPreviousClosePrice;
             m_nOpenGap = f_objTickerPlantEventTracker.m_nOpenGap;
+            m_nCurrentVolume = f_objTickerPlantEventTracker.m_nCurrentVolume;
         }
     };
     /// <summary>
