@@ -20,8 +20,8 @@ namespace TickerPlant_Common
         private const double INFOFEED_INTEGRATION_CONSTANTS_cA4 = -1.821255978;
         private const double INFOFEED_INTEGRATION_CONSTANTS_cA5 = 1.3302744290000001;
         /// <summary>
-        /// This value is about 0.0013 above the true value of pi and is used only by
-        /// CalculateExponent.
+        /// This value is about 0.0013 above the true value of pi and is not used in this
+        /// class.
         /// </summary>
         private const double INFOFEED_VALUE_PI = 3.142857143;
         private const double INFOFEED_VALUE_EXPONENTIAL = 2.718281828;
@@ -242,7 +242,7 @@ namespace TickerPlant_Common
                     }
                     else
                     {
-                        nDeltaValue = nTemp - 1;
+                        nDeltaValue = nTemp - Math.Exp(-f_nDividendYield * f_nExpirationTime);
                     }
                     return nDeltaValue;
 
@@ -376,7 +376,7 @@ namespace TickerPlant_Common
         {
             try
             {
-                return Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt((2 * INFOFEED_VALUE_PI));
+                return Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt((2 * Math.PI));
             }
             catch (Exception Ex)
             {
