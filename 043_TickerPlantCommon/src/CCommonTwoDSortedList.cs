@@ -326,7 +326,7 @@ namespace TickerPlant_Common
         {
             m_objHash.Clear();
             m_nNoOfNodes = 0;
-            m_objStringArray = null;
+            m_objStringArray = new string[m_nMaxNoOfCount, 2];
         }
 
         /// <summary>
