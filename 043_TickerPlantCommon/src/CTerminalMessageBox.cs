@@ -54,10 +54,9 @@ namespace TickerPlant_Common
         {
             InitializeComponent();
             m_strMessage = f_strMessage;
-            // DisplayMessage runs on a separate thread here, but on the caller's thread when the
-            // box already exists.
-            m_objMsgBoxThread = new Thread(this.DisplayMessage);
-            m_objMsgBoxThread.Start();
+            // DisplayMessage runs on the caller's thread, whether the box is new or already
+            // exists.
+            this.DisplayMessage();
             this.Show();
         }
 
@@ -73,9 +72,11 @@ namespace TickerPlant_Common
             Control.CheckForIllegalCrossThreadCalls = false;
             TopMost = false;
             m_objTimerMessage.Interval = TERMINAL_MESSAAGEBOX_TIME_OUT;
+            m_objTimerMessage.SynchronizingObject = this;
             m_objTimerMessage.Start();
             // The handler clears the shared instance before closing, so the next Show builds a new
             // box.
+            m_objTimerMessage.Elapsed -= new ElapsedEventHandler(m_objTimerMessage_Elapsed);
             m_objTimerMessage.Elapsed += new ElapsedEventHandler(m_objTimerMessage_Elapsed);
             m_LabelMessage.Text = m_strMessage;
         }
@@ -99,6 +100,7 @@ namespace TickerPlant_Common
         public void DisplayWarning()
         {
             TopMost = true;
+            m_objTimerMessage.Stop();
             Control.CheckForIllegalCrossThreadCalls = false;
 
             m_LabelMessage.Text = m_strMessage;
