@@ -49,19 +49,24 @@ namespace TickerPlant_Common
             // instance or every value is null. A null value throws in ToString and is caught, so
             // the next instance is tried.
             string result = "";
-            System.Management.ManagementClass mc = new System.Management.ManagementClass(wmiClass);
-            System.Management.ManagementObjectCollection moc = mc.GetInstances();
-            foreach (System.Management.ManagementObject mo in moc)
+            using (System.Management.ManagementClass mc = new System.Management.ManagementClass(wmiClass))
+            using (System.Management.ManagementObjectCollection moc = mc.GetInstances())
             {
-                if (result == "")
+                foreach (System.Management.ManagementObject mo in moc)
                 {
-                    try
+                    using (mo)
                     {
-                        result = mo[wmiProperty].ToString();
-                        break;
-                    }
-                    catch
-                    {
+                        if (result == "")
+                        {
+                            try
+                            {
+                                result = mo[wmiProperty].ToString();
+                                break;
+                            }
+                            catch
+                            {
+                            }
+                        }
                     }
                 }
             }
@@ -152,14 +157,18 @@ namespace TickerPlant_Common
                 // an empty number after SP.
                 strRegKey = "SOFTWARE\\Microsoft\\NET Framework Setup\\NDP";
                 strMain = "";
-                regKey = Registry.LocalMachine.OpenSubKey(strRegKey);
-                strSubKeyNames = regKey.GetSubKeyNames();
-                // Starts at index 1, so the first subkey name is left out.
-                for (int itr = 1; itr <= strSubKeyNames.Length - 1; itr++)
+                using (regKey = Registry.LocalMachine.OpenSubKey(strRegKey))
                 {
-
-                    strArray = "Microsoft .NET Framework " + (strSubKeyNames[itr].ToString()) + "  SP" + (regKey.OpenSubKey(strSubKeyNames[itr]).GetValue("SP")) + ",";
-                    strMain += strArray;
+                    strSubKeyNames = regKey.GetSubKeyNames();
+                    // Starts at index 1, so the first subkey name is left out.
+                    for (int itr = 1; itr <= strSubKeyNames.Length - 1; itr++)
+                    {
+                        using (RegistryKey subKey = regKey.OpenSubKey(strSubKeyNames[itr]))
+                        {
+                            strArray = "Microsoft .NET Framework " + (strSubKeyNames[itr].ToString()) + "  SP" + (subKey.GetValue("SP")) + ",";
+                        }
+                        strMain += strArray;
+                    }
                 }
                 strResult = strMain.TrimEnd(',');
             }
