@@ -49,7 +49,8 @@ namespace TickerPlant_GeneralFeed
 				{
 					// The aggregate query yields a single row, so this loop body runs at most
 					// once.
-					lnReturnValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if(!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						lnReturnValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				m_objDataReader.Close() ;
 				m_objDataReader.Dispose() ;
@@ -70,7 +71,8 @@ namespace TickerPlant_GeneralFeed
 			{
 				while (m_objDataReader.Read())
 				{
-					lnReturnValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if(!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						lnReturnValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 				m_objDataReader.Close() ;
 				m_objDataReader.Dispose() ;
@@ -244,6 +246,8 @@ namespace TickerPlant_GeneralFeed
 			m_objDataReader = (OleDbDataReader) m_objDataLayer.ExecuteQuery(m_strQueryString);
 			if(m_objDataReader != null)
 			{
+				try
+				{
 				while (m_objDataReader.Read())
 				{					
 					lobjTickerPlantGeneralFeedScripInfo = new CTickerPlantGeneralFeedScripInfo();
@@ -335,11 +339,15 @@ namespace TickerPlant_GeneralFeed
 						f_objLinkListGeneralFeedMoneyMarketsScripMaster.AddNode(lobjTickerPlantGeneralFeedScripInfo);
 						// Holds the symbol of the node just added, read back from the byte array.
 						// The next row is compared against it to detect repeats.
-						lstrRetSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(lobjTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
+						lstrRetSymbol = CCommonFunctions.RemoveTrailingNullChar(lobjTickerPlantGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
 					}
 				}
+				}
+				finally
+				{
 				m_objDataReader.Close() ;
 				m_objDataReader.Dispose() ;
+				}
 			}	
 			return lshReturnValue;
 		}
