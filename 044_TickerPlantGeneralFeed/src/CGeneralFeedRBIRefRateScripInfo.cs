@@ -70,7 +70,8 @@ namespace TickerPlant_GeneralFeed
 				// value read is the one returned.
 				while (m_objDataReader.Read()) 
 				{
-					nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}		
 				// Close and Dispose happen only on the normal path. An exception thrown inside the
 				// loop leaves the reader open.
@@ -93,7 +94,8 @@ namespace TickerPlant_GeneralFeed
 			{
 				while (m_objDataReader.Read()) 
 				{
-					nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}		
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
@@ -171,6 +173,8 @@ namespace TickerPlant_GeneralFeed
 			m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 			if (m_objDataReader != null)
 			{
+				try
+				{
 				while (m_objDataReader.Read()) 
 				{
 					// A fresh object is created per row because each node must own its own
@@ -256,8 +260,12 @@ namespace TickerPlant_GeneralFeed
 					// BY, so that order is not fixed.
 					f_objLinkListGeneralFeedScripMaster.AddNode(objTickerPlantGeneralFeedScripInfo);
 				}		
+				}
+				finally
+				{
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
+				}
 			}
 			return 0;
 		}
