@@ -263,6 +263,8 @@ namespace TickerPlant_GeneralFeed
 				l_objFileStreamTemp.Close();
 			}
 			FileStream l_objFileStream = new FileStream(l_strCompleteFilePath, FileMode.Open, FileAccess.Read);
+			try
+			{
 			byte[] l_btRecordBuffer = new byte[Marshal.SizeOf(new tagInfoFeedGeneralFeedScripInfo())];
 			object l_objTemp;
 			while (l_objFileStream.Read(l_btRecordBuffer, 0, l_btRecordBuffer.Length) > 0)
@@ -270,6 +272,8 @@ namespace TickerPlant_GeneralFeed
 				l_bExist = false;
 				tagInfoFeedGeneralFeedScripInfo l_stInfoFeedGeneralFeedScripInfo = new tagInfoFeedGeneralFeedScripInfo();
 				IntPtr pnt = Marshal.AllocCoTaskMem(Marshal.SizeOf(l_stInfoFeedGeneralFeedScripInfo));
+				try
+				{
 				Marshal.Copy(l_btRecordBuffer, 0, pnt, Marshal.SizeOf(l_stInfoFeedGeneralFeedScripInfo));
 				l_objTemp = Marshal.PtrToStructure(pnt, l_stInfoFeedGeneralFeedScripInfo.GetType());
 				l_stInfoFeedGeneralFeedScripInfo = (tagInfoFeedGeneralFeedScripInfo)l_objTemp;
@@ -321,6 +325,10 @@ namespace TickerPlant_GeneralFeed
 						this.m_nMinCommodityTempLastUpdatetime = l_stInfoFeedGeneralFeedScripInfo.ScripDetail.LastUpdateTime;
 					}
 					m_strQueryString = "select * from GeneralFeedCommodityScripMaster where nFTCode = " + l_stInfoFeedGeneralFeedScripInfo.ScripDetail.FTCode;
+				}
+				else
+				{
+					continue;
 				}
 				m_objDataReader = (OleDbDataReader) m_objDataLayer.ExecuteQuery(m_strQueryString);
 				if (m_objDataReader != null)
@@ -443,9 +451,17 @@ namespace TickerPlant_GeneralFeed
 						m_objDataReader.Dispose();
 					}
 				}
+				}
+				finally
+				{
 				Marshal.FreeCoTaskMem(pnt);
+				}
 			}
+			}
+			finally
+			{
 			l_objFileStream.Close();
+			}
 			return 0;
 		}		 
 
@@ -573,6 +589,8 @@ namespace TickerPlant_GeneralFeed
 						case "FEDAI":
 							l_strSymDescr=(l_strMarketSymbol + ".FEDAI").ToUpper();
 							break;
+						default:
+							continue;
 
 					}
 
