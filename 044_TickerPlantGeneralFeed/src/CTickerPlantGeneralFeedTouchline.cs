@@ -91,10 +91,10 @@ namespace TickerPlant_GeneralFeed
         public byte[] m_btLongDescription = new byte[CGeneralFeedConstants.INFOFEED_GENERAL_FEED_LONG_DESCRIPTION_LEN + 1];
         
         /// <summary>
-        /// The display symbol is sized with the symbol length, 25, the same value as the display
-        /// symbol length used when copying, so the copy of 26 bytes fits exactly.
+        /// The display symbol is sized with the display symbol length, the same length used when
+        /// copying, so the copy fits exactly.
         /// </summary>
-        public byte[] m_btDisplaySymbol = new byte[CGeneralFeedConstants.INFOFEED_GENERAL_FEED_SYMBOL_LEN + 1];
+        public byte[] m_btDisplaySymbol = new byte[CGeneralFeedConstants.INFOFEED_GENERAL_FEED_DISPLAY_SYMBOL_LEN + 1];
 
         public byte[] m_btShortSymbol = new byte[CGeneralFeedConstants.INFOFEED_GENERAL_FEED_SHORT_SYMBOL_LEN + 1];
 
