@@ -219,7 +219,7 @@ namespace NorbeRa
 		{
 			int nMid = -1;
 			m_nPreviousMatchedIndex = -1;
-			if(m_objStringArray[0,0] != null)
+			if(m_objStringArray != null && m_objStringArray[0,0] != null)
 			{
 				nMid = BinarySearch(m_objStringArray,0,(m_nNoOfNodes-1),f_strIput);
 			}
@@ -248,9 +248,9 @@ namespace NorbeRa
 				}
 				if(!m_objHash.ContainsKey(f_strKeyInfo))
 				{
-					m_objHash.Add(f_strKeyInfo,m_nNoOfNodes);
 					m_objStringArray[m_nNoOfNodes,0] = f_strKeyInfo;
 					m_objStringArray[m_nNoOfNodes,1] = f_strDataInfo;
+					m_objHash.Add(f_strKeyInfo,m_nNoOfNodes);
 					m_nNoOfNodes++;
 				}
 				
@@ -315,8 +315,8 @@ namespace NorbeRa
 		}
 
 		/// <summary>
-		/// After Clear the row array is null, so AddOrUpdateNode and lookups fail inside their
-		/// catch blocks until a new instance is created with the sized constructor.
+		/// After Clear the row array is null, so AddOrUpdateNode fails inside its catch block and
+		/// lookups find nothing until a new instance is created with the sized constructor.
 		/// </summary>
 		public void Clear()
 		{
