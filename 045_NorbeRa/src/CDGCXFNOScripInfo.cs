@@ -935,7 +935,10 @@ namespace NorbeRa
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastMaxUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                    {
+                        nLastMaxUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    }
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -988,6 +991,8 @@ namespace NorbeRa
                 objFileStream.Close();
             }
             objFileStream = new System.IO.FileStream(strFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+            try
+            {
 
             Byte[] btScripMasterArray = new Byte[Marshal.SizeOf(typeof(tagInfoFeedDGCXFNOScripInfo))];
 
@@ -997,11 +1002,23 @@ namespace NorbeRa
                 tagInfoFeedDGCXFNOScripInfo objBroadcastHeader2 = new tagInfoFeedDGCXFNOScripInfo();
 
                 IntPtr intptrBroadCastHeader2 = Marshal.AllocCoTaskMem(Marshal.SizeOf(objBroadcastHeader2));
+                try
+                {
                 Marshal.Copy(btScripMasterArray, 0, intptrBroadCastHeader2, Marshal.SizeOf(objBroadcastHeader2));
 
                 Object objBroadCastHeader2 = Marshal.PtrToStructure(intptrBroadCastHeader2, objBroadcastHeader2.GetType());
                 objBroadcastHeader2 = (tagInfoFeedDGCXFNOScripInfo)objBroadCastHeader2;
                 Marshal.DestroyStructure(intptrBroadCastHeader2, objBroadcastHeader2.GetType());
+
+                int nRecordLastUpdateTime = Convert.ToInt32(objBroadcastHeader2.ScripDetail.LastUpdateTime);
+                if (nRecordLastUpdateTime > m_nMaxFNOTempLastUpdatetime)
+                {
+                    m_nMaxFNOTempLastUpdatetime = nRecordLastUpdateTime;
+                }
+                if (m_nMinFNOTempLastUpdatetime == 0 || nRecordLastUpdateTime < m_nMinFNOTempLastUpdatetime)
+                {
+                    m_nMinFNOTempLastUpdatetime = nRecordLastUpdateTime;
+                }
 
                 strQry = "delete from  " + strTableName + " where nFTCode  = " + objBroadcastHeader2.ScripDetail.FTCode + " and sUnqid = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objBroadcastHeader2.ScripDetail.UniqueIdentifier) + "' and sSymbol = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objBroadcastHeader2.ScripDetail.Symbol) + "'";
                 m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(strQry);
@@ -1023,9 +1040,17 @@ namespace NorbeRa
                     m_objDataReader.Dispose();
                 }
 
-                Marshal.FreeCoTaskMem(intptrBroadCastHeader2);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(intptrBroadCastHeader2);
+                }
             }
-            objFileStream.Close();
+            }
+            finally
+            {
+                objFileStream.Close();
+            }
             return 0;
         }
 
