@@ -230,6 +230,7 @@ namespace TickerPlant_Common
                             // null is returned.
                             if (E.Message.Contains("File is in use.") == false && E.Message.Contains("does not") == false)
                             {
+                                this.CloseConnection();
                                 this.OpenConnection();
                                 OleDbCommand objDbCommand = new OleDbCommand(f_strQueryString, m_objOleDbConnection);
                                 objDataReader = objDbCommand.ExecuteReader();
@@ -302,9 +303,9 @@ namespace TickerPlant_Common
                 {
                     strQuery = "PACK " + f_strFileName;
                     OleDbCommand objDbCommand = new OleDbCommand(strQuery, m_objOleDbConnection);
-                    // The reader from PACK is never closed, and the connection is replaced in the
-                    // finally block without being closed.
-                    objDbCommand.ExecuteReader();
+                    // The reader from PACK is closed at once, and the connection is closed before
+                    // it is replaced in the finally block.
+                    objDbCommand.ExecuteReader().Close();
                 }
             }
             catch (Exception E)
@@ -312,6 +313,7 @@ namespace TickerPlant_Common
             }
             finally
             {
+                CloseConnection();
                 OpenConnection();
                 ConnectionState connectionstate = m_objOleDbConnection.State;
             }
