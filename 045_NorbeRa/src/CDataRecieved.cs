@@ -584,7 +584,7 @@ namespace NorbeRa
         }
         /// <summary>
         /// Adds every NSE equity scrip to the equity list as "SYMBOL.NSE", or "SYMBOL SERIES.NSE"
-        /// when the series is not EQ, BE or DR. Returns -1 on any exception; the reader is then not
+        /// when the series is not EQ, BE or DR. Returns -1 on any exception; the reader is then
         /// closed.
         /// </summary>
         public short InitializeNSEEQScripMasterFileInfoForSymbolSearch(string f_strFileName)
@@ -636,6 +636,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -742,8 +747,8 @@ namespace NorbeRa
             }
         }
         /// <summary>
-        /// Index names are added with kind 2 and are not upper-cased. This method returns 0 even
-        /// when an exception is swallowed, so the caller never logs a failure from it.
+        /// Index names are added with kind 2 and are not upper-cased. This method returns -1 when
+        /// an exception is caught, so the caller logs the failure.
         /// </summary>
         public short InitializeNSEEQIndexMasterFileInfoForSymbolSearch(string f_strFileName)
         {
@@ -777,6 +782,7 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                return -1;
             }
             return 0;
         }
@@ -2046,7 +2052,7 @@ namespace NorbeRa
                         str7 = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sopttype")).ToString().Trim();
                         str8 = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim();
                         string f_strUniqId = this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sunqid")).ToString().Trim();
-                        if (CreateKeyForCDGCXFAOScripMaster(10, 2, FTCode, Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("ninstType")).ToString().Trim()), num, num3, Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sopttype")).ToString().Trim()), str8, f_strUniqId, ref f_strDGCXFAOTouchlineKey) == -1)
+                        if (CreateKeyForCDGCXFAOScripMaster(10, 2, FTCode, Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sInst")).ToString().Trim()), num, num3, Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sopttype")).ToString().Trim()), str8, f_strUniqId, ref f_strDGCXFAOTouchlineKey) == -1)
                         {
                             CErrorLog.WriteLog("NSEScripInfo.cs", " InitializeNSEFAOScripMasterFileInfoForSymbolSearch()", " CreateKey() Failed.", 10);
                             return -1;
@@ -2307,6 +2313,8 @@ namespace NorbeRa
                         }
                     }
                 }
+                this.m_objDataReader.Close();
+                this.m_objDataReader.Dispose();
             }
             return 0;
         }
