@@ -111,10 +111,18 @@ namespace NorbeRa
                 {
                     // ShowDialog blocks this worker thread until the window closes, then the field
                     // is cleared so the next click builds a new window.
-                    m_FrmQW = new CFrmQuickWatch();
-                    m_FrmQW.StartPosition = FormStartPosition.CenterScreen;
-                    m_FrmQW.ShowDialog();
-                    m_FrmQW = null;
+                    CFrmQuickWatch frmNew = new CFrmQuickWatch();
+                    frmNew.StartPosition = FormStartPosition.CenterScreen;
+                    if (Interlocked.CompareExchange(ref m_FrmQW, frmNew, null) == null)
+                    {
+                        frmNew.ShowDialog();
+                        m_FrmQW = null;
+                        frmNew.Dispose();
+                    }
+                    else
+                    {
+                        frmNew.Dispose();
+                    }
                 }
                 else if (m_FrmQW != null && m_FrmQW.InvokeRequired)
                 {
