@@ -33,7 +33,7 @@ namespace NorbeRa
             wide = r.Width;
             height = Screen.PrimaryScreen.WorkingArea.Height;
 
-            this.Location = new Point(wide / 2 - this.Width / 2, height / 2 - this.Height / 2);
+            this.Location = new Point(r.X + wide / 2 - this.Width / 2, r.Y + height / 2 - this.Height / 2);
         }
 
         /// <summary>
