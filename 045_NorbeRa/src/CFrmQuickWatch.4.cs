@@ -428,10 +428,10 @@ namespace NorbeRa
                     {
                         ListViewItem lvi = (ListViewItem)sortedlist[i].Clone();
                         lvi.Name = sortedlist[i].Name;
-                        // The Name key decides whether an item counts as a duplicate. An item
-                        // whose key already exists in the target list is not added again, even
-                        // though it has already been removed from the source.
-                        if (m_ListViewSelectedCols.Items.IndexOfKey(lvi.Name) < 0)
+                        // An item counts as a duplicate only when the target list holds its Name
+                        // key with the same caption; "News Indicator" and "HeadLine" share the
+                        // key "BlankCell" and are both added.
+                        if (m_ListViewSelectedCols.Items.IndexOfKey(lvi.Name) < 0 || m_ListViewSelectedCols.Items[m_ListViewSelectedCols.Items.IndexOfKey(lvi.Name)].Text != lvi.Text)
                         {
                             m_ListViewSelectedCols.Items.Add(lvi);
                         }
@@ -458,7 +458,7 @@ namespace NorbeRa
         {
             // Mirrors the Add handler. Selected items are cloned, removed from the selected list
             // and appended back to the available list. The loop goes backwards, the list is keyed
-            // by selection index, and duplicates are checked by Name key.
+            // by selection index, and duplicates are checked by Name key and caption.
             try
             {
                 if (m_ListViewSelectedCols.SelectedItems.Count != 0)
@@ -479,7 +479,7 @@ namespace NorbeRa
                     {
                         ListViewItem lvi = (ListViewItem)sortedlist[i].Clone();
                         lvi.Name = sortedlist[i].Name;
-                        if (m_ListViewAvailableCols.Items.IndexOfKey(lvi.Name) < 0)
+                        if (m_ListViewAvailableCols.Items.IndexOfKey(lvi.Name) < 0 || m_ListViewAvailableCols.Items[m_ListViewAvailableCols.Items.IndexOfKey(lvi.Name)].Text != lvi.Text)
                         {
                             m_ListViewAvailableCols.Items.Add(lvi);
                         }
