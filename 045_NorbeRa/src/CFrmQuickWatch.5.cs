@@ -1017,11 +1017,13 @@ namespace NorbeRa
         {
             ListViewItem l_tempItem;
             int count, index;
-            // Moving up works on the first selected index. For a contiguous selection at 2 and 3,
-            // item 2 goes to 1, then item 3 goes to 2. After the loop, index has advanced to 4.
+            // Moving up works through the selected indices in ascending order. For a selection at
+            // 2 and 3, item 2 goes to 1, then item 3 goes to 2.
             int selectcount = m_ListViewSelectedCols.SelectedItems.Count;
             if (selectcount > 0)
             {
+                int[] l_nSelIndices = new int[selectcount];
+                m_ListViewSelectedCols.SelectedIndices.CopyTo(l_nSelIndices, 0);
                 index = m_ListViewSelectedCols.SelectedIndices[0];
                 // A block that already starts at the top is refused with a message, which prevents
                 // an insert at index -1.
@@ -1032,6 +1034,7 @@ namespace NorbeRa
                 }
                 for (count = 0; count < selectcount; count++)
                 {
+                    index = l_nSelIndices[count];
                     l_tempItem = m_ListViewSelectedCols.Items[index];
                     m_ListViewSelectedCols.Items[index].Remove();
                     m_ListViewSelectedCols.Items.Insert(index - 1, l_tempItem);
@@ -1040,11 +1043,11 @@ namespace NorbeRa
                 }
                 m_ListViewSelectedCols.SelectedItems.Clear();
 
-                // The items are reselected at their new positions using the advanced index. With
-                // index 4 this adds 2 and then 1.
+                // The items are reselected at their new positions, one above each original index.
+                // For 2 and 3 this adds 1 and then 2.
                 for (count = 0; count < selectcount; count++)
                 {
-                    m_ListViewSelectedCols.SelectedIndices.Add(index - 2);
+                    m_ListViewSelectedCols.SelectedIndices.Add(l_nSelIndices[count] - 1);
                     index--;
                 }
 
@@ -1067,7 +1070,9 @@ namespace NorbeRa
             {
                 // Moving down starts from the last selected index and walks backwards, so lower
                 // items never overtake the ones already moved. For a selection at 2 and 3, item 3
-                // goes to 4 and then item 2 goes to 3, leaving index at 1.
+                // goes to 4 and then item 2 goes to 3.
+                int[] l_nSelIndices = new int[selectcount];
+                m_ListViewSelectedCols.SelectedIndices.CopyTo(l_nSelIndices, 0);
                 index = m_ListViewSelectedCols.SelectedIndices[selectcount - 1];
                 // A block whose last item is already at the bottom is refused with a message,
                 // which prevents an insert past the end.
@@ -1079,6 +1084,7 @@ namespace NorbeRa
 
                 for (count = 0; count < selectcount; count++)
                 {
+                    index = l_nSelIndices[selectcount - 1 - count];
                     l_tempItem = m_ListViewSelectedCols.Items[index];
                     m_ListViewSelectedCols.Items[index].Remove();
                     m_ListViewSelectedCols.Items.Insert(index + 1, l_tempItem);
@@ -1088,11 +1094,11 @@ namespace NorbeRa
 
                 m_ListViewSelectedCols.SelectedItems.Clear();
 
-                // The items are reselected at their new positions. With index 1 this adds 3 and
+                // The items are reselected at their new positions. For 2 and 3 this adds 3 and
                 // then 4.
                 for (count = 0; count < selectcount; count++)
                 {
-                    m_ListViewSelectedCols.SelectedIndices.Add(index + 2);
+                    m_ListViewSelectedCols.SelectedIndices.Add(l_nSelIndices[count] + 1);
                     index++;
                 }
 
