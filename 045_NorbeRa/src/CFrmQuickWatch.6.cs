@@ -146,10 +146,10 @@ namespace NorbeRa
 
                     m_objLorvaDexPanelSymblSearch.SymbolSearchListView.Visible = false;
 
-                    if (l_blnEqytObj == true)
+                    if (l_blnEqytObj == true && CTerminalConstants.m_objSymbolDescrAllEquity != null)
                     {
-                        // Unlike the picked-item path, the equity list is used here without a null
-                        // or count check.
+                        // As in the picked-item path, the equity list is used only when it is
+                        // loaded.
                         CTerminalConstants.m_objSymbolDescrAllEquity.GetFilteredList(true, l_objQuickWatch.m_sSymbol, ref l_SortedList);
                     }
                     // When the text is typed rather than picked, commodity, forex and mutual fund
@@ -269,6 +269,7 @@ namespace NorbeRa
 
 
                     string l_MsgStr = m_ListViewControl.FocusedItem.Text + " : " + l_Err.Message;
+                    MessageBox.Show(l_MsgStr);
 
 
                 }
@@ -279,6 +280,7 @@ namespace NorbeRa
 
 
                     string l_MsgStr = m_ListViewControl.FocusedItem.Text + " : " + l_Err.Message;
+                    MessageBox.Show(l_MsgStr);
 
 
                 }
@@ -287,6 +289,7 @@ namespace NorbeRa
 
                     // Here no item may be focused, so an empty name is used before the error text.
                     string l_MsgStr = (m_ListViewControl.FocusedItem != null ? m_ListViewControl.FocusedItem.Text : "") + " : " + l_Err.Message;
+                    MessageBox.Show(l_MsgStr);
 
                 }
             }
@@ -415,7 +418,7 @@ namespace NorbeRa
                                     // For MCX-SX market 4, expiry is read from field 5 with the
                                     // 1970 base. Field 4 is appended after it.
                                     l_Symbol = l_Symbol + " " + l_Str[0] + "  " + new DateTime(1970, 1, 1).AddSeconds(Convert.ToDouble(l_KeyValues[5])).ToString("ddMMMyyyy").ToUpper() + " " + l_Str[2];
-                                    if (l_KeyValues[4].ToString() != " " || l_KeyValues[4].ToString() != null)
+                                    if (l_KeyValues[4].ToString().Trim() != "")
                                     {
                                         l_Symbol = l_Symbol + " " + l_KeyValues[4];
                                     }
