@@ -196,7 +196,7 @@ namespace NorbeRa
         /// </summary>
         private CGetINTL_FOREXFwdScripFromFile()
         {
-            l_ReadFileINTLFOREXFwd = new FileStream(CGlobal.m_strMastersPath + "IntlFOREXFwdScripMaster.dat", FileMode.Open, FileAccess.Read, FileShare.Read);
+            l_ReadFileINTLFOREXFwd = new FileStream(CGlobal.m_strMastersPath + "IntlFOREXFwdScripMaster.dat", FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace NorbeRa
                 FileInfo l_objFileInfo = new FileInfo(CGlobal.m_strMastersPath + "IntlFOREXFwdScripMaster.dat");
                 if (!CCommonFunctions.isFileLocked(l_objFileInfo))
                 {
-                    m_objCGetINTL_FOREXFwdScripFromFile.l_ReadFileINTLFOREXFwd = new FileStream(CGlobal.m_strMastersPath + "IntlFOREXFwdScripMaster.dat", FileMode.Open, FileAccess.Read, FileShare.None);
+                    m_objCGetINTL_FOREXFwdScripFromFile.l_ReadFileINTLFOREXFwd = new FileStream(CGlobal.m_strMastersPath + "IntlFOREXFwdScripMaster.dat", FileMode.Open, FileAccess.ReadWrite, FileShare.None);
                 }
                 else
                 {
