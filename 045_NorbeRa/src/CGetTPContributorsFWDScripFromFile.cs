@@ -103,9 +103,13 @@ namespace NorbeRa
             // position 3 seeks to offset 600. A position of 0 gives a negative offset, and Seek
             // throws.
             l_ReadFileTPContributorsFWD.Seek((((f_longPositionInFile - 1)) * (l_nLengthInBytes)), SeekOrigin.Begin);
-            // The number of bytes read is not checked. A position past the end of the file leaves
-            // the rest of the buffer as zeros, and those zeros are then marshalled as the record.
-            l_ReadFileTPContributorsFWD.Read (l_btBuffer, 0, l_nLengthInBytes);
+            // A position past the end of the file, or a short read, closes the stream and returns
+            // -1 without changing the caller's object.
+            if (l_ReadFileTPContributorsFWD.Read (l_btBuffer, 0, l_nLengthInBytes) < l_nLengthInBytes)
+            {
+                l_ReadFileTPContributorsFWD.Close();
+                return -1;
+            }
             m_stInfoFeedTPContributorsFWDScripInfo = new tagInfoFeedTPContributorsFOREXScripInfo();
             l_ptrBytePtr = Marshal.AllocCoTaskMem(Marshal.SizeOf (m_stInfoFeedTPContributorsFWDScripInfo));
             Marshal.Copy(l_btBuffer, 0, l_ptrBytePtr, Marshal.SizeOf(m_stInfoFeedTPContributorsFWDScripInfo));
@@ -231,6 +235,8 @@ namespace NorbeRa
             // free.
             Marshal.StructureToPtr(l_stInfoFeedTPContributorsFOREXScripInfo, l_ptrBytePtr, false);
             Marshal.Copy(l_ptrBytePtr, l_btBuffer, 0, l_btBuffer.Length);
+            l_ReadFileTPContributorsFWD.Close();
+            l_ReadFileTPContributorsFWD = new FileStream (CGlobal.m_strMastersPath + "TPContributorsFWDScripMaster.dat", FileMode.Open, FileAccess.ReadWrite, FileShare.None);
             // This uses the same 1-based offset rule as the read, so a record written at position
             // N is the one read back at position N.
             l_ReadFileTPContributorsFWD.Seek((((f_longPositionInFile - 1)) * (l_nLengthInBytes)), SeekOrigin.Begin);
