@@ -213,11 +213,24 @@ namespace NorbeRa
             byte[] l_MsgBuffer = new byte[Marshal.SizeOf(m_stInfoFeedTPContributorsSpotScripInfo)];
             IntPtr l_pDataBlob;
             l_pDataBlob = Marshal.AllocCoTaskMem(Marshal.SizeOf(l_stInfoFeedTPContributorsFOREXScripInfo));
-            Marshal.Copy(l_pDataBlob, l_MsgBuffer, 0, l_MsgBuffer.Length);
-            l_ReadFileTPContributorsSpot.Seek((f_longPositionInFile - 1) * l_MsgBuffer.Length, SeekOrigin.Begin);
-            l_ReadFileTPContributorsSpot.Write(l_MsgBuffer, 0, l_MsgBuffer.Length);
-            Marshal.DestroyStructure(l_pDataBlob, l_stInfoFeedTPContributorsFOREXScripInfo.GetType()); 
-            l_ReadFileTPContributorsSpot.Close();
+            try
+            {
+                Marshal.StructureToPtr(l_stInfoFeedTPContributorsFOREXScripInfo, l_pDataBlob, false);
+                Marshal.Copy(l_pDataBlob, l_MsgBuffer, 0, l_MsgBuffer.Length);
+                if (l_ReadFileTPContributorsSpot != null)
+                {
+                    l_ReadFileTPContributorsSpot.Close();
+                }
+                l_ReadFileTPContributorsSpot = new FileStream(CGlobal.m_strMastersPath + "TPContributorsSpotScripMaster.dat", FileMode.Open, FileAccess.ReadWrite, FileShare.None);
+                l_ReadFileTPContributorsSpot.Seek((f_longPositionInFile - 1) * l_MsgBuffer.Length, SeekOrigin.Begin);
+                l_ReadFileTPContributorsSpot.Write(l_MsgBuffer, 0, l_MsgBuffer.Length);
+                Marshal.DestroyStructure(l_pDataBlob, l_stInfoFeedTPContributorsFOREXScripInfo.GetType()); 
+                l_ReadFileTPContributorsSpot.Close();
+            }
+            finally
+            {
+                Marshal.FreeCoTaskMem(l_pDataBlob);
+            }
             return 0;
         }
         #endregion //Public methods
