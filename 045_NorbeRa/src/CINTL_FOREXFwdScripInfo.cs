@@ -348,6 +348,7 @@ namespace NorbeRa
 		{
 			CTickerPlantIntlFOREXScripInfo f_objTickerPlantIntlFOREXScripInfo = null;
 			int nTotalRecords = f_objIntlFOREXfwdScripMasterList.GetNoOfNodes();
+			bool bMinTimeSeeded = false;
 			// A Complete transfer numbers records from the start of the list, while a Temp
 			// transfer gives records number 0 and sets the counter to -1.
 			if(CCommonConstants.TransferType.Complete == f_enumTransferType)
@@ -373,10 +374,10 @@ namespace NorbeRa
 					// use up a position i in the numbering.
 					if(0 != f_objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nRealTimeProcessFlag)
 					{
-						// The minimum time is seeded only when the first node is processed; if
-						// that node is skipped or null, the minimum keeps its previous value.
-						if(0==i)
+						// The minimum time is seeded from the first node that is processed.
+						if(!bMinTimeSeeded)
 						{
+							bMinTimeSeeded = true;
 							m_nMinTime = f_objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nLastUpdateTime;
 						}
 						if(CCommonConstants.TransferType.Complete == f_enumTransferType)
@@ -539,14 +540,18 @@ namespace NorbeRa
 					{
 						return -1;
 					}
-					// Only the first change queued under a complete key is kept until the next
-					// write; later changes with the same key are ignored.
+					// Only the latest change queued under a complete key is kept until the next
+					// write; later changes with the same key replace earlier ones.
 					if(false==m_objUpdatedKeyHashTable.Contains(strCompleteKey))
 					{
 						if(f_objTickerPlantIntlFOREXScripInfo!=null)
 						{
 							m_objUpdatedKeyHashTable.Add(strCompleteKey, f_objTickerPlantIntlFOREXScripInfo);
 						}
+					}
+					else
+					{
+						m_objUpdatedKeyHashTable[strCompleteKey] = f_objTickerPlantIntlFOREXScripInfo;
 					}
 				}
 			}
@@ -623,6 +628,7 @@ namespace NorbeRa
 						}
 						else
 						{
+							m_objUpdatedKeyHashTable.Remove(strRecordUpdatedKey);
 							return -1;
 						}
 					}
@@ -633,7 +639,8 @@ namespace NorbeRa
 				objWriteIntlFOREXMasterFile.Close();
                 objWriteIntlFOREXMasterFile.Dispose();
                 // The pending changes are cleared only after every write succeeds; on an early -1
-                // or an exception they stay queued for the next call.
+                // the change with no matching contract is dropped, and the others stay queued
+                // for the next call, as they do after an exception.
                 m_objUpdatedKeyHashTable.Clear();
 				return 0;
 			}
