@@ -108,11 +108,11 @@ namespace NorbeRa
                             l_filestreamIntlFOREXScrip = CGetINTL_FOREXFwdScripFromFile.GetINTL_FOREXFwdScripFromFile().l_ReadFileINTLFOREXFwd;
                             l_filestreamIntlFOREXScrip.Seek(0, SeekOrigin.Begin);
                             Byte[] l_bytesDataIntlFOREXScrip = new Byte[Marshal.SizeOf(typeof(tagInfoFeedIntlFOREXScripInfo))];
-                            // The loop stops only when Read returns 0; a short final read still
-                            // parses the whole buffer, so a file whose size is not a multiple of
-                            // the record size yields a last record built partly from the previous
-                            // record's bytes. CheckFileSizeIntegrity tests for that size rule.
-                            while (l_filestreamIntlFOREXScrip.Read(l_bytesDataIntlFOREXScrip, 0, l_bytesDataIntlFOREXScrip.Length) > 0)
+                            // The loop stops at the first read that does not fill a whole record,
+                            // so a trailing partial record in a file whose size is not a multiple
+                            // of the record size is not parsed. CheckFileSizeIntegrity tests for
+                            // that size rule.
+                            while (l_filestreamIntlFOREXScrip.Read(l_bytesDataIntlFOREXScrip, 0, l_bytesDataIntlFOREXScrip.Length) == l_bytesDataIntlFOREXScrip.Length)
                             {
                                 l_stInfoFeedIntlFOREXScripInfo = new tagInfoFeedIntlFOREXScripInfo();
                                 l_objClientImageIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
@@ -162,7 +162,7 @@ namespace NorbeRa
                             l_filestreamIntlFOREXScrip = CGetINTL_FOREXSpotScripFromFile.GetINTL_FOREXSpotScripFromFile().l_ReadFileINTLFOREXSpot;
                             l_filestreamIntlFOREXScrip.Seek(0, SeekOrigin.Begin);
                             Byte[] l_bytesDataIntlFOREXScrip = new Byte[Marshal.SizeOf(typeof(tagInfoFeedIntlFOREXScripInfo))];
-                            while (l_filestreamIntlFOREXScrip.Read(l_bytesDataIntlFOREXScrip, 0, l_bytesDataIntlFOREXScrip.Length) > 0)
+                            while (l_filestreamIntlFOREXScrip.Read(l_bytesDataIntlFOREXScrip, 0, l_bytesDataIntlFOREXScrip.Length) == l_bytesDataIntlFOREXScrip.Length)
                             {
                                 l_stInfoFeedIntlFOREXScripInfo = new tagInfoFeedIntlFOREXScripInfo();
                                 l_objClientImageIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
@@ -208,7 +208,7 @@ namespace NorbeRa
                         filestreamIntlFOREXScrip = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 
                         Byte[] l_bytesDataIntlFOREXScrip = new Byte[Marshal.SizeOf(typeof(tagInfoFeedIntlFOREXScripInfo))];
-                        while (filestreamIntlFOREXScrip.Read(l_bytesDataIntlFOREXScrip, 0, l_bytesDataIntlFOREXScrip.Length) > 0)
+                        while (filestreamIntlFOREXScrip.Read(l_bytesDataIntlFOREXScrip, 0, l_bytesDataIntlFOREXScrip.Length) == l_bytesDataIntlFOREXScrip.Length)
                         {
                             l_stInfoFeedIntlFOREXScripInfo = new tagInfoFeedIntlFOREXScripInfo();
                             l_objClientImageIntlFOREXScripInfo = new CTickerPlantIntlFOREXScripInfo();
