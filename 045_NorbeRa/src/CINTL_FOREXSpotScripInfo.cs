@@ -280,6 +280,7 @@ namespace NorbeRa
         {
             int nNoOfNodes = f_objIntlFOREXSpotScripMasterList.GetNoOfNodes();
             CTickerPlantIntlFOREXScripInfo objTickerPlantIntlFOREXScripInfo = null;
+            bool bMinTimeSeeded = false;
             for (int nRecordIndex = 0; nRecordIndex < nNoOfNodes; nRecordIndex++)
             {
 
@@ -299,12 +300,11 @@ namespace NorbeRa
 
                 if ((objTickerPlantIntlFOREXScripInfo != null) && (objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nRealTimeProcessFlag != 0))
                 {
-                    // The minimum is seeded only when the first record passes the filter.
-                    // Otherwise m_nMinTime keeps its earlier value, which starts at 0, so a later
-                    // smaller time is needed to lower it.
-                    if (nRecordIndex == 0)
+                    // The minimum is seeded by the first record that passes the filter.
+                    if (!bMinTimeSeeded)
                     {
                         m_nMinTime = objTickerPlantIntlFOREXScripInfo.m_objTickerPlantIntlFOREXScripDetail.m_nLastUpdateTime;
+                        bMinTimeSeeded = true;
                     }
                     if (f_enumTransferType == CCommonConstants.TransferType.Regular)
                     {
@@ -434,9 +434,9 @@ namespace NorbeRa
 
                     // The change table is keyed through CINTL_FOREXSpotScripDetail.CreateKey,
                     // which also takes the exchange symbol, so its keys have a different form from
-                    // the segment|type|code keys that this class builds. Only the first change per
-                    // key is kept, and later changes for the same key are dropped until
-                    // WriteIntlFOREXSpotScrip clears the table.
+                    // the segment|type|code keys that this class builds. A later change for the
+                    // same key replaces the queued one until WriteIntlFOREXSpotScrip clears the
+                    // table.
                     if (CCommonConstants.FAILURE == CINTL_FOREXSpotScripDetail.CreateKey(
                         Convert.ToInt32(CCommonConstants.E_SegmentID.INTL_FOREXSPOT_SEGMENT),
                         Convert.ToInt32(CCommonConstants.E_INSTRUMENTTYPE.INTL_FOREXSPOT_INSTRUMENTTYPE),
@@ -448,6 +448,10 @@ namespace NorbeRa
                     if (!m_objUpdatedKeyHashTable.Contains(strIntlFOREXSpotScripKey))
                     {
                         m_objUpdatedKeyHashTable.Add(strIntlFOREXSpotScripKey, objTickerPlantIntlFOREXScripInfo);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[strIntlFOREXSpotScripKey] = objTickerPlantIntlFOREXScripInfo;
                     }
                 }
 
