@@ -27,6 +27,7 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
