@@ -311,9 +311,10 @@ namespace NorbeRa {
                         if(nCountChecked == this.m_ContextMenuAssetClass.Items.Count - 1) {
                             ((ToolStripMenuItem)(sender)).Checked = true;
                             this.m_bIsAllSelected = true;
+                            return;
                         }
-                        // Runs after the block above as well, so m_bIsAllSelected ends false
-                        // whenever ALL is unchecked.
+                        // Runs only when the block above did not re-check ALL, so m_bIsAllSelected
+                        // ends false when ALL stays unchecked.
                         this.m_bIsAllSelected = false;
                         CCommonFunctions.AllChecked = false;
                         return;
@@ -407,6 +408,9 @@ namespace NorbeRa {
         }
 
         public void InitializeContextMenu( Point l_objPoint ) {
+            if( this.m_ContextMenuAssetClass != null ) {
+                this.m_ContextMenuAssetClass.Dispose();
+            }
             this.m_ContextMenuAssetClass = new ContextMenuStrip();
             this.m_ToolStripMenuItemAll = new ToolStripMenuItem();
             this.m_ToolStripMenuItemEquity = new ToolStripMenuItem();
@@ -918,12 +922,12 @@ namespace NorbeRa {
                     }
                 }
                
-                int l_nMaximumColumnWidth = 250;
+                int l_nMaximumColumnWidth = 0;
                 
                 for (int li = 0; li < this.m_ListViewSymbolDescr.Items.Count; li++) {
-                    // Each pass overwrites the value, so it ends as the text length of the last
-                    // item only, not the longest one.
-                    l_nMaximumColumnWidth = this.m_ListViewSymbolDescr.Items[li].Text.Length;
+                    // Each pass keeps the larger value, so it ends as the text length of the
+                    // longest item.
+                    l_nMaximumColumnWidth = Math.Max(l_nMaximumColumnWidth, this.m_ListViewSymbolDescr.Items[li].Text.Length);
                 }
 
                 if (l_nMaximumColumnWidth > 25) {
@@ -933,10 +937,11 @@ namespace NorbeRa {
                 } else {
                     this.m_ListViewSymbolDescr.Columns[0].Width = this.m_nListviewColumnWidth;
                 }
-                // The height cap is applied last, after the control height was computed from the
-                // uncapped list height.
+                // The height cap is applied last, and the control height is then recomputed from
+                // the capped list height.
                 if (this.m_ListViewSymbolDescr.Height > l_nMaxLstViewHeight) {
                     this.m_ListViewSymbolDescr.Height = l_nMaxLstViewHeight;
+                    this.Height = this.m_ListViewSymbolDescr.Height + 30;
                 }
             } catch (Exception SException) {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_PANEL_SYMBOL_SEARCH, "AddItemsInDropDownListView()", SException.Message, 1);
