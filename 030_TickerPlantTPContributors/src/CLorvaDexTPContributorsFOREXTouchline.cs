@@ -141,6 +141,7 @@ namespace TickerPlant_TPContributors
             m_nFTCode = f_objLorvaDexTPContributorsFOREXTouchline.m_nFTCode;
             m_nLastTradedPrice = f_objLorvaDexTPContributorsFOREXTouchline.m_nLastTradedPrice;
             m_nLastTradedQty = f_objLorvaDexTPContributorsFOREXTouchline.m_nLastTradedQty;
+            m_nLastTradedTime = f_objLorvaDexTPContributorsFOREXTouchline.m_nLastTradedTime;
             m_nLastUpdateTime = f_objLorvaDexTPContributorsFOREXTouchline.m_nLastUpdateTime;
             m_nNetChange = f_objLorvaDexTPContributorsFOREXTouchline.m_nNetChange;
             m_nPercentNetChange = f_objLorvaDexTPContributorsFOREXTouchline.m_nPercentNetChange;
