@@ -79,7 +79,7 @@ namespace NorbeRa
             
                         //Week 52 High/Low timestamps are updated in both High and Low,
                         //because Week 52 High/Low what ever will have the latest timestamp and both updated properly
-                        objTPContributorsFOREXAdditional.m_nWeek52HighMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
+                        objTPContributorsFOREXAdditional.m_nWeek52LowMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
                     }
 
                     // The lifetime low follows the same rule: zero is never replaced and only a
