@@ -519,9 +519,9 @@ namespace NorbeRa
                 {
                     string l_strUpdatedKey = "";
                     // Pending writes are keyed by segment, instrument type, code, composite symbol
-                    // and source. Several contributors quoting the same code therefore stay
-                    // separate.
-                    if (-1 == CTPContributorsCrossCurrencyScripDetail.CreateSourceKey(l_objTPContributorsCrossCurrencyScripsInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objTPContributorsCrossCurrencyScripsInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                    // and source, with the same fixed segment 17 and type 3 as the detail's keys.
+                    // Several contributors quoting the same code therefore stay separate.
+                    if (-1 == CTPContributorsCrossCurrencyScripDetail.CreateSourceKey(17, 3,
                                                                                l_objTPContributorsCrossCurrencyScripsInfo.m_objScripDetail.m_nFTCode, l_objTPContributorsCrossCurrencyScripsInfo.m_objScripDetail.m_btCompositeSymbol,
                                                                                l_objTPContributorsCrossCurrencyScripsInfo.m_objScripDetail.m_btSource,
                                                                                ref l_strUpdatedKey))
@@ -529,12 +529,9 @@ namespace NorbeRa
                         CErrorLog.WriteLog("TPContributorsScripInfo.cs", "  AddInChangeRecordsHash()", "CreateSourceKey() Failed.", (int)CCommonConstants.ErrorLogTypeDetail);
                         return -1;
                     }
-                    // If the same source key arrives twice before a write, only the first record
-                    // is kept for writing and later changes to that key are dropped.
-                    if (!m_objUpdatedKeyHashTable.Contains(l_strUpdatedKey))
-                    {
-                        m_objUpdatedKeyHashTable.Add(l_strUpdatedKey, l_objTPContributorsCrossCurrencyScripsInfo);
-                    }
+                    // If the same source key arrives twice before a write, the latest record
+                    // replaces the earlier one and is the one kept for writing.
+                    m_objUpdatedKeyHashTable[l_strUpdatedKey] = l_objTPContributorsCrossCurrencyScripsInfo;
                 }
             }
 
@@ -566,12 +563,11 @@ namespace NorbeRa
                     int l_recordposition;
                     string l_strTPContributorsCrossCurrencyScripKey = "";
 
-                    // The lookup key here is built from the message header's segment and
-                    // instrument type. It only finds the catalogue entry when those equal the
-                    // cross-currency segment and spot values used when the entry was added.
+                    // The lookup key here uses the same cross-currency segment and spot values
+                    // used when the entry was added, whatever the message header says.
                     if (-1 == CreateKey(
-                                        l_objTPContributorsCrossCurrencyScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
-                                        l_objTPContributorsCrossCurrencyScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
+                                        (int)CCommonConstants.SegmentCrossCurrency,
+                                        I_InfoField.INSTRUMENT_SPOT,
                                         l_objTPContributorsCrossCurrencyScripInfo.m_objScripDetail.m_nFTCode,
                                         ref l_strTPContributorsCrossCurrencyScripKey))
                     {
