@@ -474,11 +474,15 @@ namespace NorbeRa
         //This method will initialize TPContributors Cross Currency Scrip MasterInfo
         public Int16 InitialiseTPContributorsCrossCurrencyScripMasterFileInfo(string f_strFileName)
         {
-            // Always reports success. The result of the cross-currency initialisation is stored in
-            // nRet but never checked.
+            // The result of the cross-currency initialisation is stored in nRet and checked
+            // before success is reported.
             int nRet = -1;
             //Initialize Cross Currency Scrip 
             nRet = m_objTPContributorsScripInfo.InitializeTPContributorsCrossCurrencyScripMasterFileInfo(f_strFileName);
+            if (-1 == nRet)
+            {
+                return -1;
+            }
             return (int)(Errors.SUCCESS);
         }
 
