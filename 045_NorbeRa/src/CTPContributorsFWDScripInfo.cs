@@ -413,12 +413,15 @@ namespace NorbeRa
                     {
                         return -1;
                     }
-                    // Only the first record seen for a source key is queued; later records with
-                    // the same key in this or a later call are ignored until the queue is cleared
-                    // by a write.
+                    // One record is queued per source key; a later record with the same key in
+                    // this or a later call replaces the queued one until a write clears the queue.
                     if (m_objUpdatedKeyHashTable.Contains(l_strSourceKey) == false)
                     {
                         m_objUpdatedKeyHashTable.Add(l_strSourceKey, l_obj_CTickerPlantFWDScripInfo);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[l_strSourceKey] = l_obj_CTickerPlantFWDScripInfo;
                     }
                 }
             }
