@@ -241,6 +241,7 @@ namespace NorbeRa
                 l_objTPContributorsSpotScrip = (CTPContributorsSpotScrip)l_enumHashtable.Value;
                 CTickerPlantTPContributorsFOREXScripInfo l_objTickerPlantTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
                 l_objTPContributorsSpotScrip.GetTPContributorsSpotScrip(l_objTickerPlantTPContributorsFOREXScripInfo);
+                f_objLinkListTPContributorsSpotScripMaster.AddNode(l_objTickerPlantTPContributorsFOREXScripInfo);
             }
             return 0;
         }
