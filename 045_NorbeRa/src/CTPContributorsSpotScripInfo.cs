@@ -643,6 +643,11 @@ namespace NorbeRa
                         this.m_objUpdatedKeyHashTable.Add(l_strKey, l_objTickerPlantTPContributorsFOREXScripInfo);
 
                     }
+                    else
+                    {
+                        // Replace with the latest changed record
+                        this.m_objUpdatedKeyHashTable[l_strKey] = l_objTickerPlantTPContributorsFOREXScripInfo;
+                    }
 
                 }
 
