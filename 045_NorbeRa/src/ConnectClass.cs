@@ -202,13 +202,23 @@ namespace NorbeRa
                             myProcess.ErrorDataReceived += process_ErrorDataReceived;
                             myProcess.OutputDataReceived += process_OutputDataReceived;
                             myProcess.EnableRaisingEvents = true;
+                            myProcess.Exited += delegate
+                            {
+                                myProcess.WaitForExit();
+                                myProcess.Dispose();
+                            };
                             myProcess.Start();
                             myProcess.BeginOutputReadLine();
                             myProcess.BeginErrorReadLine();
                         }
                         catch (Exception ex)
                         {
+                            CErrorLog.WriteLog("Connect.cs", "newmethod()", " " + ex.Message, 1);
                         }
+                    }
+                    else
+                    {
+                        reg.Close();
                     }
                 }
             }
@@ -274,8 +284,9 @@ namespace NorbeRa
 
                     }
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    CErrorLog.WriteLog("Connect.cs", "m_objDataCopyingClass_DataReceived()", " " + ex.Message, 1);
                 }
             }
             else if (tempstr.StartsWith("MINUTE_DATA"))
@@ -408,8 +419,9 @@ namespace NorbeRa
 
                     }
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    CErrorLog.WriteLog("Connect.cs", "m_objDataCopyingClass_DataReceived()", " " + ex.Message, 1);
                 }
             }
 
