@@ -61,7 +61,9 @@ namespace NorbeRa
 
                     // marshal data from the message to a copydata structure
                     COPYDATASTRUCT copyData = new COPYDATASTRUCT();
-                    copyData = (COPYDATASTRUCT) System.Runtime.InteropServices.Marshal.PtrToStructure(m.LParam, typeof(COPYDATASTRUCT));
+                    copyData.dwData = System.Runtime.InteropServices.Marshal.ReadIntPtr(m.LParam, System.Runtime.InteropServices.Marshal.OffsetOf(typeof(COPYDATASTRUCT), "dwData").ToInt32());
+                    copyData.cbData = System.Runtime.InteropServices.Marshal.ReadInt32(m.LParam, System.Runtime.InteropServices.Marshal.OffsetOf(typeof(COPYDATASTRUCT), "cbData").ToInt32());
+                    copyData.lpData = System.Runtime.InteropServices.Marshal.ReadIntPtr(m.LParam, System.Runtime.InteropServices.Marshal.OffsetOf(typeof(COPYDATASTRUCT), "lpData").ToInt32());
 
                     // A message with an empty buffer raises no event.
                     if ( copyData.cbData > 0 ) 
@@ -92,7 +94,8 @@ namespace NorbeRa
                 {
                     // when parent window handle is destroyed 
                     // we are changing and raising the HandleChanged event
-                    this.channels.OnHandleChange();
+                    if (this.channels != null)
+                        this.channels.OnHandleChange();
                     // Calls channels and the base method directly instead of the override, so
                     // channels are notified once, not twice.
                     base.OnHandleChange();
@@ -120,7 +123,8 @@ namespace NorbeRa
         // raises HandleChange event
         protected override void OnHandleChange() 
         {
-            channels.OnHandleChange();
+            if (channels != null)
+                channels.OnHandleChange();
             base.OnHandleChange();
         }
 
