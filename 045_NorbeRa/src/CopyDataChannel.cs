@@ -90,7 +90,7 @@ namespace NorbeRa
             get 
             {
                 CopyDataChannel channel = null;
-                int i=0;
+                int i=-1;
                 foreach(CopyDataChannel c in this.Dictionary.Values) 
                 {
                     i++;
