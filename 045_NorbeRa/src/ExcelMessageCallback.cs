@@ -19,8 +19,8 @@ namespace NorbeRa
         public int HandleInComingCall(UInt32 dwCallType, IntPtr htaskCaller, UInt32 dwTickCount, INTERFACEINFO[] lpInterfaceInfo)
         {
             multiExcel.WriteLog("HandleIncomingCall", "HandleIncomingCall", "Call type : " + dwCallType + "");
-            // Returning 1 here does not reject the call.
-            return 1;
+            // Returning 0 here accepts the call.
+            return 0;
         }
         public int RetryRejectedCall(IntPtr htaskCallee, UInt32 dwTickCount, UInt32 dwRejectType)
         {
