@@ -100,12 +100,16 @@ namespace NorbeRa
 			ConvertClassToStructInfo(f_objCLorvaDexINTLFOREXSpotScripInfo, ref stLorvaDexIntlFOREXScripInfo);
 			arrData = new byte[System.Runtime.InteropServices.Marshal.SizeOf(new tagInfoFeedIntlFOREXScripInfo())];
 			newBuffer = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(stLorvaDexIntlFOREXScripInfo));
+			System.Runtime.InteropServices.Marshal.StructureToPtr(stLorvaDexIntlFOREXScripInfo, newBuffer, false);
 			System.Runtime.InteropServices.Marshal.Copy(newBuffer, arrData, 0, arrData.Length);
 
+			l_ReadFileINTLFOREXSpot.Close();
+			l_ReadFileINTLFOREXSpot = new System.IO.FileStream(CGlobal.m_strMastersPath + "IntlFOREXSpotScripMaster.dat", System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
 			l_ReadFileINTLFOREXSpot.Seek((f_longPositionInFile - 1) * arrData.Length, System.IO.SeekOrigin.Begin);
             l_ReadFileINTLFOREXSpot.Write(arrData, 0, (arrData.Length));
 
             System.Runtime.InteropServices.Marshal.DestroyStructure(newBuffer, stLorvaDexIntlFOREXScripInfo.GetType());
+            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(newBuffer);
             l_ReadFileINTLFOREXSpot.Close();
 			return 0;
 		}
