@@ -23,8 +23,8 @@ namespace NorbeRa
         #region "Class Members"
 
         /// <summary>
-        /// Lock object for the request tables. The timer callback locks m_objTimer instead, so
-        /// nothing shown actually contends on this one.
+        /// Lock object for the request tables. The timer's retry pass and the live message
+        /// handler both take it.
         /// </summary>
         private object m_nLockVariable = 1;
         private object m_objTimer = 1;
@@ -290,8 +290,13 @@ namespace NorbeRa
                     {
                         string sheetname = "";
                         bool bisfound = false;
-                        foreach (Worksheet worksheet in m_objExcelApplication.Worksheets)
+                        foreach (Workbook workbook in m_objExcelApplication.Workbooks)
+                        foreach (Worksheet worksheet in workbook.Worksheets)
                         {
+                            if (bisfound)
+                            {
+                                break;
+                            }
                             // CustomProperties is a one-based COM collection, hence 1..Count.
                             for (int ncount = 1; ncount <= worksheet.CustomProperties.Count; ncount++)
                             {
@@ -593,6 +598,7 @@ namespace NorbeRa
                 lock (m_objTimer)
                 {
                     
+                    lock (m_nLockVariable)
                     if (m_objPendingDataHashTable.Count > 0)
                     {
                         // Retry limit. Non-minute keys are resent while their counter is ≤ 5.
@@ -934,6 +940,7 @@ namespace NorbeRa
         {
             // Every remaining subscription is deleted on the server regardless of its reference
             // count, since Excel is dropping all topics.
+            m_objTimer1.Dispose();
             m_objArrayListUpdatedID.Clear();
 
             foreach (DictionaryEntry hashformula in m_objUniqueKeyhash)
@@ -1557,6 +1564,7 @@ namespace NorbeRa
         /// </summary>
         private void addDataToExcelWorksheetMultiThreaded(DataReceivedEventArgs e)
         {
+            lock (m_nLockVariable)
             try
             {
                 string strdataflow = Convert.ToString(e.Data);
@@ -1767,8 +1775,9 @@ namespace NorbeRa
 
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                multiExcel.WriteLog("BarDataDropped", "addDataToExcelWorksheet", strdataflow + " Message: " + ex.Message + " Stacktrace: " + ex.StackTrace);
                             }
 
 
@@ -2120,8 +2129,9 @@ namespace NorbeRa
             }
             if (l_nIndexofDateCol != -1)
             {
-                // Formats the date column over the whole window, not just the new rows.
-                range = m_objDataWorksheet.get_Range(m_objDataWorksheet.Cells[l_nRowStart + 1, l_nColStart + l_nIndexofDateCol], m_objDataWorksheet.Cells[l_nRowStart + l_nMaxRows, l_nColStart + l_nIndexofDateCol]);
+                // Formats the date column over the whole window, or over the new rows when the
+                // window is unbounded.
+                range = m_objDataWorksheet.get_Range(m_objDataWorksheet.Cells[l_nRowStart + 1, l_nColStart + l_nIndexofDateCol], m_objDataWorksheet.Cells[l_nRowStart + (l_nMaxRows > 0 ? l_nMaxRows : l_nRowcount), l_nColStart + l_nIndexofDateCol]);
                 range.NumberFormat = "dd MMM yyyy hh:mm:ss";
             }
             try

@@ -95,6 +95,39 @@ namespace Tests.NorbeRa
             l_objServer.ServerTerminate();
         }
 
+        // A minute-data topic whose sheet is in the second workbook open: that sheet keeps the topic's columns in a
+        // custom property named after the topic's key, and ConnectData asks the terminal for the key with them
+        // ("handle~Add<key>##<columns>").
+        [Fact]
+        public void MinuteDataTopicInAnotherWorkbookIsAskedFor()
+        {
+            Excel.Application l_objExcel = new Excel.Application();
+            l_objExcel.Workbooks.Add(Missing.Value);
+            Excel.Workbook l_objBook = l_objExcel.Workbooks.Add(Missing.Value);
+            l_objBook.Worksheets[1].CustomProperties.Add("MINUTE_DATA|T1|1|1|3|2|0|INFY", "dtDateTime^Open^Close");
+            Connect l_objConnect = new Connect();
+            Array l_arrCustom = new object[0];
+            l_objConnect.OnConnection(l_objExcel, ext_ConnectMode.ext_cm_AfterStartup, null, ref l_arrCustom);
+            RTDServerMain l_objServer = new RTDServerMain();
+            l_objServer.ServerStart(new CUpdateEvent());
+
+            System.Windows.Forms.Form l_frmTerminal = new System.Windows.Forms.Form();
+            CopyData l_objTerminal = new CopyData();
+            System.Collections.Generic.List<string> l_lstReceived = new System.Collections.Generic.List<string>();
+            l_objTerminal.DataReceived += (s, e) => l_lstReceived.Add(Convert.ToString(e.Data));
+            l_objTerminal.AssignHandle(l_frmTerminal.Handle);
+            l_objTerminal.Channels.Add("MyDataStream");
+            bool l_bGetNewValues = false;
+            Array l_arrTopic = new object[] { "MINUTE_DATA#T1#1#1#3#2#0#INFY#1" };
+            l_objServer.ConnectData(1, ref l_arrTopic, ref l_bGetNewValues);
+            l_objTerminal.Channels.Remove("MyDataStream");
+            l_objTerminal.ReleaseHandle();
+            l_frmTerminal.Dispose();
+
+            Assert.Contains(l_lstReceived, t => t.EndsWith("~AddMINUTE_DATA|T1|1|1|3|2|0|INFY##dtDateTime^Open^Close"));
+            l_objServer.ServerTerminate();
+        }
+
         private class CUpdateEvent : Excel.IRTDUpdateEvent
         {
             public int HeartbeatInterval { get; set; }
