@@ -259,11 +259,11 @@ namespace NorbeRa
                 // The method reads the shared copy field rather than its parameter; both point to
                 // the same queue when called from processWorkBook.
                 int l_nRowcount = m_objQueueOnlineTickDataValuesCopy.Count;
-                // The limit from the previous batch sizes the buffer, because this batch's limit
-                // is only parsed inside the loop.
+                // The whole batch sizes the buffer, because this batch's limit is only parsed
+                // inside the loop; only the rows that fit the limit are written.
                 if (m_nMaxRows > 0 && l_nRowcount > m_nMaxRows)
                 {
-                    l_objKeyArray = new object[m_nMaxRows, ExcelColumnCount];
+                    l_objKeyArray = new object[l_nRowcount, ExcelColumnCount];
                 }
                 else
                 {
@@ -283,7 +283,7 @@ namespace NorbeRa
                     WriteLog(WorkBookName, "ProcessWorkbook", l_strDataString);
                     String[] l_strSplit = l_strDataStringArray[0].Split('#');
 
-                    Excel.Worksheet l_objWB = (Excel.Worksheet)CGlobal.m_objExcelApplication.ActiveSheet;
+                    Excel.Worksheet l_objWB = m_objDataWorksheet;
 
                     l_nRowStart = Convert.ToInt32(l_strSplit[2]);
                     l_nColStart = Convert.ToInt32(l_strSplit[3]);
@@ -336,8 +336,8 @@ namespace NorbeRa
                     {
                     }
                     // Items whose index is above the row limit are skipped, so only the newest
-                    // rows that fit are kept. With a limit of 0 every item is skipped.
-                    if (l_nIndex > l_nMaxRows)
+                    // rows that fit are kept. With a limit of 0 no item is skipped.
+                    if (l_nMaxRows > 0 && l_nIndex > l_nMaxRows)
                     {
                         continue;
                     }
@@ -374,7 +374,7 @@ namespace NorbeRa
                                 // The static row takes no data row, so the buffer shrinks by one.
                                 // This drops any values already placed in the buffer, which is
                                 // fine because the static item is expected to come first.
-                                if (l_nRowcount > m_nMaxRows)
+                                if (m_nMaxRows > 0 && l_nRowcount > m_nMaxRows)
                                 {
                                     l_objKeyArray = new object[m_nMaxRows - 1, ExcelColumnCount];
                                 }
@@ -585,8 +585,8 @@ namespace NorbeRa
                                                 m_objExcelApplication.Interactive = true;
 
 
-                                                Monitor.Pulse(lockobject);
                                             }), null);
+                    Monitor.Pulse(lockobject);
                 }
 
             }
