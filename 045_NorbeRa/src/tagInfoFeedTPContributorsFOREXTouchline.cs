@@ -4,9 +4,10 @@ using System.Runtime.InteropServices;
 namespace NorbeRa
 {
 	/// <summary>
-	/// No StructLayout, so alignment follows the default. The symbol arrays total 83 bytes before
+	/// Packed with no alignment padding. The symbol arrays total 83 bytes before
 	/// the Double.
 	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Pack = 1)]
 	public struct tagInfoFeedTPContributorsFOREXTouchline
 	{
 		public tagInfoFeedMsgHeader InfoFeedMsgHeader;
