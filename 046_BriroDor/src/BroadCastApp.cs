@@ -395,6 +395,7 @@ namespace BriroDor
                         // add is sent again.
                         m_nBCastSentForMarketWatch--;
                         m_objControlBCastMonitor.UpdateInstanceCount(objMessageStr, nFixedInstanceCnt, nNonFixedInstanceCnt);
+                        objFixedBCastMsg.Clear();
 
                     }
                     else if ((int)eControlBroadCastTypeOnChangeConnectionType.NSE_NSX_ADD_NON_FIXED_BCAST == Last_Instance_Deleted)
@@ -402,6 +403,7 @@ namespace BriroDor
                         m_objControlBCastMonitor.GetInstanceCount(objMessageStr, ref nFixedInstanceCnt, ref nNonFixedInstanceCnt);
                         ProcessNYMEXFAOCntrlBCast(objFixedBCastMsg, (int)eControlBroadCastTypeOnChangeConnectionType.NSE_NSX_ADD_NON_FIXED_BCAST);
                         m_objControlBCastMonitor.UpdateInstanceCount(objMessageStr, nFixedInstanceCnt, nNonFixedInstanceCnt);
+                        objFixedBCastMsg.Clear();
                     }
                     
                 }
