@@ -221,8 +221,8 @@ namespace BriroDor
 
         public short ConvertHostMsgToNetworkMsg(tagInfoFeedMovAvgCntrlBCastReqMsg f_stInfoFeedMovAvgCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
-            // Any exception in this overload is caught and ignored, and 0 is still returned. In
-            // that case f_btMessage may be unfilled or partly filled.
+            // Any exception in this overload is passed on to the caller. In that case f_btMessage
+            // may be unfilled or partly filled.
             try
             {
                 byte[] btMessageTag = new byte[2];
@@ -263,6 +263,7 @@ namespace BriroDor
                     f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[iIndex].ContractType = IPAddress.HostToNetworkOrder(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[iIndex].ContractType);
                     f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[iIndex].NoOfBars = IPAddress.HostToNetworkOrder(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[iIndex].NoOfBars);
                 }
+                int noOfRecords = f_stInfoFeedMovAvgCntrlBCastReqMsg.NoOfRecords;
                 f_stInfoFeedMovAvgCntrlBCastReqMsg.NoOfRecords = IPAddress.HostToNetworkOrder(f_stInfoFeedMovAvgCntrlBCastReqMsg.NoOfRecords);
 
                 //Convert the message header strucutre in to byte array and store it in byte array buffer
@@ -286,28 +287,32 @@ namespace BriroDor
 
                 Marshal.FreeCoTaskMem(ipMsgHeaderPointer);
 
-                // Only MovAvgProfileReq[0] is serialised, whatever the count says, so the buffer
-                // receives at most one record. This line needs at least one array element, or
-                // indexing throws, which is caught below.
+                // Every record up to the count is serialised. The array needs at least that many
+                // elements, or indexing throws, which is passed on below.
                 int iByteSiz = Marshal.SizeOf(new tagInfoFeedMovAvgProfileReq());
 
-                ipMsgHeaderPointer = Marshal.AllocCoTaskMem(iByteSiz);
+                for (int iIndex = 0; iIndex < noOfRecords; iIndex++)
+                {
+                    Byte[] btTemp1 = new Byte[Marshal.SizeOf(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[iIndex])];
 
-                Byte[] btTemp1 = new Byte[Marshal.SizeOf(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[0])];
-                Marshal.StructureToPtr(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[0], ipMsgHeaderPointer, true);
+                    ipMsgHeaderPointer = Marshal.AllocCoTaskMem(iByteSiz);
 
-                Marshal.Copy(ipMsgHeaderPointer, btTemp1, 0, Marshal.SizeOf(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[0]));
+                    Marshal.StructureToPtr(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[iIndex], ipMsgHeaderPointer, true);
 
-                Marshal.FreeCoTaskMem(ipMsgHeaderPointer);
+                    Marshal.Copy(ipMsgHeaderPointer, btTemp1, 0, Marshal.SizeOf(f_stInfoFeedMovAvgCntrlBCastReqMsg.MovAvgProfileReq[iIndex]));
 
-                // The single record starts at header size + 16 + 2 + 4. With a 10-byte header that
-                // is offset 32.
-                Buffer.BlockCopy(btTemp1, 0, btConvertedMessage, Marshal.SizeOf(f_stInfoFeedMovAvgCntrlBCastReqMsg.InfoFeedMsgHeader) + btTemp.Length + 2 + 4, btTemp1.Length);
+                    Marshal.FreeCoTaskMem(ipMsgHeaderPointer);
+
+                    // Record i starts at header size + 16 + 2 + 4 + i * record size. With a 10-byte
+                    // header the first record is at offset 32.
+                    Buffer.BlockCopy(btTemp1, 0, btConvertedMessage, Marshal.SizeOf(f_stInfoFeedMovAvgCntrlBCastReqMsg.InfoFeedMsgHeader) + btTemp.Length + 2 + 4 + iIndex * btTemp1.Length, btTemp1.Length);
+                }
 
                 Buffer.BlockCopy(btConvertedMessage, 0, f_btMessage, 0, btConvertedMessage.Length);
             }
             catch (Exception)
             {
+                throw;
             }
             return 0;
         }
