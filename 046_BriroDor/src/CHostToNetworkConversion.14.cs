@@ -17,6 +17,7 @@ namespace BriroDor
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(tagInfoFeedDEMACntrlBCastReqMsg f_stInfoFeedDEMACntrlBCastReqMsg, ref byte[] f_btMessage)
         {
+            IntPtr hptrMsgHeader = IntPtr.Zero;
             try
             {
                 byte[] buffmsgtag = new byte[2];
@@ -64,7 +65,7 @@ namespace BriroDor
                 f_stInfoFeedDEMACntrlBCastReqMsg.NoOfRecords = IPAddress.HostToNetworkOrder(f_stInfoFeedDEMACntrlBCastReqMsg.NoOfRecords);
                 //Copying all the stuff to the buffer
                 //1) 
-                IntPtr hptrMsgHeader = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedDEMACntrlBCastReqMsg.InfoFeedMsgHeader));
+                hptrMsgHeader = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedDEMACntrlBCastReqMsg.InfoFeedMsgHeader));
                 // Copies the already converted header into unmanaged memory so its raw field
                 // layout can be copied into the buffer at offset 0.
                 Marshal.StructureToPtr(f_stInfoFeedDEMACntrlBCastReqMsg.InfoFeedMsgHeader, hptrMsgHeader, true);
@@ -93,6 +94,7 @@ namespace BriroDor
                 // The header's unmanaged block is released here. The same variable is then reused
                 // for the profile block.
                 Marshal.FreeCoTaskMem(hptrMsgHeader);
+                hptrMsgHeader = IntPtr.Zero;
 
 
                 //5)TagRequestProfileRequest
@@ -108,21 +110,27 @@ namespace BriroDor
                 Marshal.StructureToPtr(f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[0], hptrMsgHeader, true);
                 Marshal.Copy(hptrMsgHeader, pbtDEMAProfileRequest, 0, Marshal.SizeOf(f_stInfoFeedDEMACntrlBCastReqMsg.DEMAProfileReq[0]));
                 Marshal.FreeCoTaskMem(hptrMsgHeader);
+                hptrMsgHeader = IntPtr.Zero;
 
                 // The profile starts at header + 16 + 2 + 4. With a 10-byte header that is byte
                 // 32. Any bytes of MsgLength beyond the profile stay zero.
                 Buffer.BlockCopy(pbtDEMAProfileRequest, 0, buffer, Marshal.SizeOf(f_stInfoFeedDEMACntrlBCastReqMsg.InfoFeedMsgHeader) + padding.Length + 2 + 4, pbtDEMAProfileRequest.Length);
 
                 // f_btMessage must be at least MsgLength bytes long. Otherwise BlockCopy throws,
-                // the exception is swallowed, and the caller's array is left as it was.
+                // the exception is passed to the caller, and the caller's array is left as it was.
                 Buffer.BlockCopy(buffer, 0, f_btMessage, 0, buffer.Length);
 
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
-            // This return is reached on success and after a caught exception alike.
+            finally
+            {
+                if (hptrMsgHeader != IntPtr.Zero)
+                    Marshal.FreeCoTaskMem(hptrMsgHeader);
+            }
+            // This return is reached only on success; a caught exception is rethrown.
             return 0;
         }
 
@@ -135,6 +143,7 @@ namespace BriroDor
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(tagInfoFeedTEMACntrlBCastReqMsg f_stInfoFeedTEMACntrlBCastReqMsg, ref byte[] f_btMessage)
         {
+            IntPtr hptrMsgHeader = IntPtr.Zero;
             try
             {
                 byte[] buffmsgtag = new byte[2];
@@ -180,7 +189,7 @@ namespace BriroDor
                 f_stInfoFeedTEMACntrlBCastReqMsg.NoOfRecords = IPAddress.HostToNetworkOrder(f_stInfoFeedTEMACntrlBCastReqMsg.NoOfRecords);
                 //Copying all the stuff to the buffer
                 //1) 
-                IntPtr hptrMsgHeader = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedTEMACntrlBCastReqMsg.InfoFeedMsgHeader));
+                hptrMsgHeader = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedTEMACntrlBCastReqMsg.InfoFeedMsgHeader));
                 // The header's marshalled size decides every offset written below it.
                 Marshal.StructureToPtr(f_stInfoFeedTEMACntrlBCastReqMsg.InfoFeedMsgHeader, hptrMsgHeader, true);
                 Marshal.Copy(hptrMsgHeader, buffer, 0, Marshal.SizeOf(f_stInfoFeedTEMACntrlBCastReqMsg.InfoFeedMsgHeader));
@@ -201,6 +210,7 @@ namespace BriroDor
 
                 // Released before the handle is reused for the profile block.
                 Marshal.FreeCoTaskMem(hptrMsgHeader);
+                hptrMsgHeader = IntPtr.Zero;
 
                 //5)TagRequestProfileRequest
                 int iSizeOfTagRequestProfileRequest = Marshal.SizeOf(new tagInfoFeedMovAvgProfileReq());
@@ -213,6 +223,7 @@ namespace BriroDor
                 Marshal.StructureToPtr(f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[0], hptrMsgHeader, true);
                 Marshal.Copy(hptrMsgHeader, pbtTEMAProfileRequest, 0, Marshal.SizeOf(f_stInfoFeedTEMACntrlBCastReqMsg.TEMAProfileReq[0]));
                 Marshal.FreeCoTaskMem(hptrMsgHeader);
+                hptrMsgHeader = IntPtr.Zero;
 
                 // The profile begins at SizeOf(header) + 22. The remaining bytes up to MsgLength
                 // stay zero.
@@ -224,9 +235,14 @@ namespace BriroDor
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
-            // 0 is returned whether or not an exception was caught above.
+            finally
+            {
+                if (hptrMsgHeader != IntPtr.Zero)
+                    Marshal.FreeCoTaskMem(hptrMsgHeader);
+            }
+            // 0 is returned only when no exception was caught above.
             return 0;
         }
 
@@ -240,6 +256,7 @@ namespace BriroDor
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(tagInfoFeedIchimokuCntrlBCastReqMsg f_stInfoFeedIchimokuCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
+            IntPtr hptrMsgHeader = IntPtr.Zero;
             try
             {
                 byte[] buffmsgtag = new byte[2];
@@ -286,7 +303,7 @@ namespace BriroDor
                 f_stInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords = IPAddress.HostToNetworkOrder(f_stInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords);
                 //Copying all the stuff to the buffer
                 //1) 
-                IntPtr hptrMsgHeader = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader));
+                hptrMsgHeader = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader));
                 // The header is marshalled to unmanaged memory so its bytes can be copied to
                 // offset 0.
                 Marshal.StructureToPtr(f_stInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader, hptrMsgHeader, true);
@@ -307,6 +324,7 @@ namespace BriroDor
 
                 // The handle is freed here and then reused for the profile block.
                 Marshal.FreeCoTaskMem(hptrMsgHeader);
+                hptrMsgHeader = IntPtr.Zero;
 
                 //5)TagRequestProfileRequest
                 int iSizeOfTagRequestProfileRequest = Marshal.SizeOf(new tagInfoFeedIchimokuProfileReq());
@@ -314,11 +332,12 @@ namespace BriroDor
                 // tagInfoFeedIchimokuProfileReq.
                 hptrMsgHeader = Marshal.AllocCoTaskMem(iSizeOfTagRequestProfileRequest);
                 // Only IchimokuProfileReq[0] is serialized. An empty array throws here, and the
-                // exception is swallowed below.
+                // exception is passed on below.
                 byte[] pbtIchimokuProfileRequest = new byte[Marshal.SizeOf(f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[0])];
                 Marshal.StructureToPtr(f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[0], hptrMsgHeader, true);
                 Marshal.Copy(hptrMsgHeader, pbtIchimokuProfileRequest, 0, Marshal.SizeOf(f_stInfoFeedIchimokuCntrlBCastReqMsg.IchimokuProfileReq[0]));
                 Marshal.FreeCoTaskMem(hptrMsgHeader);
+                hptrMsgHeader = IntPtr.Zero;
 
                 // The profile starts at SizeOf(header) + 22. Bytes after it up to MsgLength remain
                 // zero.
@@ -331,9 +350,14 @@ namespace BriroDor
             }
             catch (Exception Ex)
             {
-
+                throw;
             }
-            // The same 0 is returned on every path.
+            finally
+            {
+                if (hptrMsgHeader != IntPtr.Zero)
+                    Marshal.FreeCoTaskMem(hptrMsgHeader);
+            }
+            // The same 0 is returned on every successful path.
             return 0;
         }
 
