@@ -163,30 +163,33 @@ namespace BriroDor
                 byte[] l_btDatanMsg =
                     new byte[Marshal.SizeOf(f_stInfoFeedMACDCntrlBCastReqMsg.MACDProfileReq[0])];
 
-                Marshal.StructureToPtr(f_stInfoFeedMACDCntrlBCastReqMsg.MACDProfileReq[0], ptr, true);
+                for (int i = 0; i < System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedMACDCntrlBCastReqMsg.NoOfRecords); i++)
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedMACDCntrlBCastReqMsg.MACDProfileReq[i], ptr, true);
 
-                Marshal.Copy(ptr, l_btDatanMsg, 0,
-                             Marshal.SizeOf(f_stInfoFeedMACDCntrlBCastReqMsg.MACDProfileReq[0]));
+                    Marshal.Copy(ptr, l_btDatanMsg, 0, l_btDatanMsg.Length);
+
+                    // Record i starts after header, padding, tag (2), count (4) and the i records before it.
+                    System.Buffer.BlockCopy(l_btDatanMsg, 0,
+                                            l_btCntrlMsg,
+                                            Marshal.SizeOf(f_stInfoFeedMACDCntrlBCastReqMsg.InfoFeedMsgHeader) +
+                                            l_btPadding.Length + 2 + 4 + i * l_btDatanMsg.Length,
+                                            l_btDatanMsg.Length);
+                }
 
                 Marshal.FreeCoTaskMem(ptr);
 
-                // Record bytes start after header, padding, tag (2) and count (4).
-                System.Buffer.BlockCopy(l_btDatanMsg, 0,
-                                        l_btCntrlMsg,
-                                        Marshal.SizeOf(f_stInfoFeedMACDCntrlBCastReqMsg.InfoFeedMsgHeader) +
-                                        l_btPadding.Length + 2 + 4,
-                                        l_btDatanMsg.Length);
-
                 // f_btMessage must be at least MsgLength bytes long, or BlockCopy throws and the
-                // catch below discards it, leaving f_btMessage partly or wholly unwritten.
+                // exception is passed on to the caller.
                 System.Buffer.BlockCopy(l_btCntrlMsg, 0, f_btMessage,
                                         0,
                                         l_btCntrlMsg.Length);
             }
             catch (Exception)
             {
+                throw;
             }
-            // The result is 0 whether packing succeeded or an exception was caught.
+            // The result is 0 when packing succeeds; a packing error is passed on to the caller.
             return 0;
         }
 
@@ -331,30 +334,33 @@ namespace BriroDor
                 byte[] l_btDatanMsg =
                     new byte[Marshal.SizeOf(f_stInfoFeedBollingerCntrlBCastReqMsg.BollingerProfileReq[0])];
 
-                Marshal.StructureToPtr(f_stInfoFeedBollingerCntrlBCastReqMsg.BollingerProfileReq[0], ptr, true);
+                for (int i = 0; i < System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedBollingerCntrlBCastReqMsg.NoOfRecords); i++)
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedBollingerCntrlBCastReqMsg.BollingerProfileReq[i], ptr, true);
 
-                Marshal.Copy(ptr, l_btDatanMsg, 0,
-                             Marshal.SizeOf(f_stInfoFeedBollingerCntrlBCastReqMsg.BollingerProfileReq[0]));
+                    Marshal.Copy(ptr, l_btDatanMsg, 0, l_btDatanMsg.Length);
+
+                    // Record i starts after header, padding, tag (2), count (4) and the i records before it.
+                    System.Buffer.BlockCopy(l_btDatanMsg, 0,
+                                            l_btCntrlMsg,
+                                            Marshal.SizeOf(f_stInfoFeedBollingerCntrlBCastReqMsg.InfoFeedMsgHeader) +
+                                            l_btPadding.Length + 2 + 4 + i * l_btDatanMsg.Length, // 4 for No Of records
+                                            l_btDatanMsg.Length);
+                }
 
                 Marshal.FreeCoTaskMem(ptr);
 
-                // Record bytes start after header, padding, tag (2) and count (4).
-                System.Buffer.BlockCopy(l_btDatanMsg, 0,
-                                        l_btCntrlMsg,
-                                        Marshal.SizeOf(f_stInfoFeedBollingerCntrlBCastReqMsg.InfoFeedMsgHeader) +
-                                        l_btPadding.Length + 2 + 4, // 4 for No Of records
-                                        l_btDatanMsg.Length);
-
-                // f_btMessage must hold at least MsgLength bytes, or the copy throws and the catch
-                // below discards it.
+                // f_btMessage must hold at least MsgLength bytes, or the copy throws and the
+                // exception is passed on to the caller.
                 System.Buffer.BlockCopy(l_btCntrlMsg, 0, f_btMessage,
                                         0,
                                         l_btCntrlMsg.Length);
             }
             catch (Exception)
             {
+                throw;
             }
-            // The result is 0 whether packing succeeded or an exception was caught.
+            // The result is 0 when packing succeeds; a packing error is passed on to the caller.
             return 0;
         }
 
@@ -498,30 +504,33 @@ namespace BriroDor
                 byte[] l_btDatanMsg =
                     new byte[Marshal.SizeOf(f_stInfoFeedDonchianCntrlBCastReqMsg.DonchianProfileReq[0])];
 
-                Marshal.StructureToPtr(f_stInfoFeedDonchianCntrlBCastReqMsg.DonchianProfileReq[0], ptr, true);
+                for (int i = 0; i < System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedDonchianCntrlBCastReqMsg.NoOfRecords); i++)
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedDonchianCntrlBCastReqMsg.DonchianProfileReq[i], ptr, true);
 
-                Marshal.Copy(ptr, l_btDatanMsg, 0,
-                             Marshal.SizeOf(f_stInfoFeedDonchianCntrlBCastReqMsg.DonchianProfileReq[0]));
+                    Marshal.Copy(ptr, l_btDatanMsg, 0, l_btDatanMsg.Length);
+
+                    // Record i starts after header, padding, tag (2), count (4) and the i records before it.
+                    System.Buffer.BlockCopy(l_btDatanMsg, 0,
+                                            l_btCntrlMsg,
+                                            Marshal.SizeOf(f_stInfoFeedDonchianCntrlBCastReqMsg.InfoFeedMsgHeader) +
+                                            l_btPadding.Length + 2 + 4 + i * l_btDatanMsg.Length, // 4 for No Of records
+                                            l_btDatanMsg.Length);
+                }
 
                 Marshal.FreeCoTaskMem(ptr);
 
-                // Record bytes start after header, padding, tag (2) and count (4).
-                System.Buffer.BlockCopy(l_btDatanMsg, 0,
-                                        l_btCntrlMsg,
-                                        Marshal.SizeOf(f_stInfoFeedDonchianCntrlBCastReqMsg.InfoFeedMsgHeader) +
-                                        l_btPadding.Length + 2 + 4, // 4 for No Of records
-                                        l_btDatanMsg.Length);
-
-                // f_btMessage must hold at least MsgLength bytes, or the copy throws and the catch
-                // below discards it.
+                // f_btMessage must hold at least MsgLength bytes, or the copy throws and the
+                // exception is passed on to the caller.
                 System.Buffer.BlockCopy(l_btCntrlMsg, 0, f_btMessage,
                                         0,
                                         l_btCntrlMsg.Length);
             }
             catch (Exception)
             {
+                throw;
             }
-            // The result is 0 whether packing succeeded or an exception was caught.
+            // The result is 0 when packing succeeds; a packing error is passed on to the caller.
             return 0;
         }
 

@@ -138,6 +138,48 @@ namespace Tests.BriroDor
             }
         }
 
+        // A moving-average and a MACD study request with two records, packed for the feed as the terminal packs its study
+        // requests (CHostToNetworkConversion), read as the feed stand-in reads a control request (stubs/FeedServer): the
+        // records one after another from the offset of the request's record field, as many as its count says: the second
+        // record's request number is there.
+        [Fact]
+        public void StudyRequestOfTwoRecordsCarriesBothRecords()
+        {
+            global::BriroDor.CHostToNetworkConversion objConversion = new global::BriroDor.CHostToNetworkConversion();
+            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(global::TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq));
+            global::TickerPlant_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg stMovAvg = new global::TickerPlant_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg();
+            stMovAvg.MovAvgProfileReq = new global::TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq[50];
+            stMovAvg.NoOfRecords = 2;
+            stMovAvg.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(global::TickerPlant_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg)) - 48 * nRecordSize;
+            stMovAvg.MovAvgProfileReq[0].UniqueRequestNo = 11;
+            stMovAvg.MovAvgProfileReq[1].UniqueRequestNo = 12;
+            byte[] btMovAvg = new byte[stMovAvg.InfoFeedMsgHeader.MsgLength];
+            Assert.Equal(0, objConversion.ConvertHostMsgToNetworkMsg(stMovAvg, ref btMovAvg));
+            Assert.Equal(new short[] { 11, 12 }, RequestNumbers(btMovAvg, typeof(global::TickerPlant_QueryModule.tagInfoFeedMovAvgCntrlBCastReqMsg), "MovAvgProfileReq"));
+
+            nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(global::TickerPlant_QueryModule.tagInfoFeedMACDProfileReq));
+            global::TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg stMACD = new global::TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg();
+            stMACD.MACDProfileReq = new global::TickerPlant_QueryModule.tagInfoFeedMACDProfileReq[50];
+            stMACD.NoOfRecords = 2;
+            stMACD.InfoFeedMsgHeader.MsgLength = System.Runtime.InteropServices.Marshal.SizeOf(typeof(global::TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg)) - 48 * nRecordSize;
+            stMACD.MACDProfileReq[0].UniqueRequestNo = 21;
+            stMACD.MACDProfileReq[1].UniqueRequestNo = 22;
+            byte[] btMACD = new byte[stMACD.InfoFeedMsgHeader.MsgLength];
+            Assert.Equal(0, objConversion.ConvertHostMsgToNetworkMsg(stMACD, ref btMACD));
+            Assert.Equal(new short[] { 21, 22 }, RequestNumbers(btMACD, typeof(global::TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg), "MACDProfileReq"));
+        }
+
+        // the request numbers (big-endian) of the records of a packed request, as many as its count (big-endian, before the records)
+        private static short[] RequestNumbers(byte[] f_btMessage, Type f_objRequestType, string f_strRecordsField)
+        {
+            Type objRecordType = f_objRequestType.GetField(f_strRecordsField).FieldType.GetElementType();
+            int nRecords = (int)System.Runtime.InteropServices.Marshal.OffsetOf(f_objRequestType, f_strRecordsField);
+            int nCount = System.Net.IPAddress.NetworkToHostOrder(BitConverter.ToInt32(f_btMessage, nRecords - 4));
+            int nField = (int)System.Runtime.InteropServices.Marshal.OffsetOf(objRecordType, "UniqueRequestNo");
+            int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(objRecordType);
+            return Enumerable.Range(0, nCount).Select(n => System.Net.IPAddress.NetworkToHostOrder(BitConverter.ToInt16(f_btMessage, nRecords + n * nRecordSize + nField))).ToArray();
+        }
+
         private static string[] BulkDealRows<T>(string f_strMenuItem, params string[] f_strExchanges) where T : Form
         {
             return BulkDealRows<T>(f_strMenuItem, null, f_strExchanges);
