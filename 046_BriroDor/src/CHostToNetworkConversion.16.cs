@@ -104,6 +104,7 @@ namespace BriroDor
             }
             catch (System.Exception)
             {
+                return -1;
             }
             return 0;
         }
@@ -193,6 +194,7 @@ namespace BriroDor
             }
             catch (System.Exception)
             {
+                return -1;
             }
             return 0;
         } //End Of ConvertHostMsgToNetworkMsg
@@ -284,6 +286,7 @@ namespace BriroDor
             }
             catch (System.Exception)
             {
+                return -1;
             }
             return 0;
         }
