@@ -13,7 +13,7 @@ namespace BriroDor
         /// record. Fields are swapped to network byte order before packing. The struct arrives by
         /// value, but its profile array is shared with the caller, so the caller's records are left
         /// byte-swapped. Packing the same message twice would swap them back. Any exception is
-        /// swallowed and the method always returns 0, so callers cannot detect a failed pack.
+        /// swallowed and the method returns -1, so callers can detect a failed pack.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(TickerPlant_QueryModule.tagInfoFeedParabolicSARCntrlBCastReqMsg f_stInfoFeedParabolicSARCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
@@ -32,7 +32,7 @@ namespace BriroDor
                 // The buffer is sized from MsgLength while it is still in host order. The header
                 // conversion on the next line may swap MsgLength, so this allocation must come
                 // first. f_btMessage must hold at least MsgLength bytes, or the final copy throws
-                // and is silently swallowed.
+                // and -1 is returned.
                 bytMessageNow = new byte[f_stInfoFeedParabolicSARCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 
                 ConvertHostMsgToNetworkMsg(ref f_stInfoFeedParabolicSARCntrlBCastReqMsg.InfoFeedMsgHeader);
@@ -94,18 +94,23 @@ namespace BriroDor
 
                 int ExactLength = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedParabolicSARProfileReq());
 
-                ptrIN = Marshal.AllocCoTaskMem(ExactLength);
-
                 // Only ParabolicSARProfileReq[0] is marshalled into the buffer. If the array is
                 // empty, this index throws. The exception is caught, so f_btMessage is left
-                // untouched and the method still returns 0.
+                // untouched and the method returns -1.
                 byte[] ProfileReqMsg = new byte[Marshal.SizeOf((object)f_stInfoFeedParabolicSARCntrlBCastReqMsg.ParabolicSARProfileReq[0])];
 
-                Marshal.StructureToPtr(f_stInfoFeedParabolicSARCntrlBCastReqMsg.ParabolicSARProfileReq[0], ptrIN, true);
+                ptrIN = Marshal.AllocCoTaskMem(ExactLength);
 
-                Marshal.Copy(ptrIN, ProfileReqMsg, 0, Marshal.SizeOf(f_stInfoFeedParabolicSARCntrlBCastReqMsg.ParabolicSARProfileReq[0]));
+                try
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedParabolicSARCntrlBCastReqMsg.ParabolicSARProfileReq[0], ptrIN, true);
 
-                Marshal.FreeCoTaskMem(ptrIN);
+                    Marshal.Copy(ptrIN, ProfileReqMsg, 0, Marshal.SizeOf(f_stInfoFeedParabolicSARCntrlBCastReqMsg.ParabolicSARProfileReq[0]));
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptrIN);
+                }
 
                 // The profile record starts at header + 16 + 2 + 4. With a 20-byte header that is
                 // offset 42.
@@ -117,6 +122,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
+                return -1;
             }
             return 0;
         }
@@ -124,7 +130,7 @@ namespace BriroDor
         /// <summary>
         /// Packs an Aroon request in the same layout as the Parabolic SAR overload: header, 16-byte
         /// filler, 2-byte tag, 4-byte count, first profile record. The caller's shared profile
-        /// array is swapped in place. Exceptions are swallowed and 0 is always returned.
+        /// array is swapped in place. Exceptions are swallowed and -1 is returned on failure.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(TickerPlant_QueryModule.tagInfoFeedAROONCntrlBCastReqMsg f_stInfoFeedAROONCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
@@ -197,15 +203,20 @@ namespace BriroDor
                 int ExactLength = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedQMAROONProfileReq());
 
 
-                ptrIN = Marshal.AllocCoTaskMem(ExactLength);
-                // Only AROONProfileReq[0] is packed. An empty array throws here, and the exception
-                // is swallowed.
+                // Only AROONProfileReq[0] is packed. An empty array throws here, and -1 is
+                // returned.
                 byte[] ProfileReqMsg = new byte[Marshal.SizeOf((object)f_stInfoFeedAROONCntrlBCastReqMsg.AROONProfileReq[0])];
 
-                Marshal.StructureToPtr(f_stInfoFeedAROONCntrlBCastReqMsg.AROONProfileReq[0], ptrIN, true);
-                Marshal.Copy(ptrIN, ProfileReqMsg, 0, Marshal.SizeOf(f_stInfoFeedAROONCntrlBCastReqMsg.AROONProfileReq[0]));
-
-                Marshal.FreeCoTaskMem(ptrIN);
+                ptrIN = Marshal.AllocCoTaskMem(ExactLength);
+                try
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedAROONCntrlBCastReqMsg.AROONProfileReq[0], ptrIN, true);
+                    Marshal.Copy(ptrIN, ProfileReqMsg, 0, Marshal.SizeOf(f_stInfoFeedAROONCntrlBCastReqMsg.AROONProfileReq[0]));
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptrIN);
+                }
 
                 Buffer.BlockCopy(ProfileReqMsg, 0, bytMessageNow, Marshal.SizeOf(f_stInfoFeedAROONCntrlBCastReqMsg.InfoFeedMsgHeader)
                                                                                   + bts.Length + 2 + 4, ProfileReqMsg.Length);
@@ -213,13 +224,14 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
+                return -1;
             }
             return 0;
         }
 
         /// <summary>
         /// Packs an RSI request in the same layout as the other overloads. The caller's shared
-        /// profile array is swapped in place. Exceptions are swallowed and 0 is always returned.
+        /// profile array is swapped in place. Exceptions are swallowed and -1 is returned on failure.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(TickerPlant_QueryModule.tagInfoFeedRSICntrlBCastReqMsg f_stInfoFeedRSICntrlBCastReqMsg, ref byte[] f_btMessage)
         {
@@ -294,15 +306,20 @@ namespace BriroDor
                 int ExactLength = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedRSIProfileReq());
 
 
-                ptrIN = Marshal.AllocCoTaskMem(ExactLength);
-                // Only RSIProfileReq[0] is packed. An empty array throws here, and the exception
-                // is swallowed.
+                // Only RSIProfileReq[0] is packed. An empty array throws here, and -1 is
+                // returned.
                 byte[] ProfileReqMsg = new byte[Marshal.SizeOf((object)f_stInfoFeedRSICntrlBCastReqMsg.RSIProfileReq[0])];
 
-                Marshal.StructureToPtr(f_stInfoFeedRSICntrlBCastReqMsg.RSIProfileReq[0], ptrIN, true);
-                Marshal.Copy(ptrIN, ProfileReqMsg, 0, Marshal.SizeOf(f_stInfoFeedRSICntrlBCastReqMsg.RSIProfileReq[0]));
-
-                Marshal.FreeCoTaskMem(ptrIN);
+                ptrIN = Marshal.AllocCoTaskMem(ExactLength);
+                try
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedRSICntrlBCastReqMsg.RSIProfileReq[0], ptrIN, true);
+                    Marshal.Copy(ptrIN, ProfileReqMsg, 0, Marshal.SizeOf(f_stInfoFeedRSICntrlBCastReqMsg.RSIProfileReq[0]));
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptrIN);
+                }
 
                 // The profile record starts at header + 16 + 2 + 4. With a 20-byte header that is
                 // offset 42.
@@ -312,6 +329,7 @@ namespace BriroDor
             }
             catch (Exception ex)
             {
+                return -1;
             }
             return 0;
         }
