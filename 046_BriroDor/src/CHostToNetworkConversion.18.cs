@@ -10,8 +10,8 @@ namespace BriroDor
         /// <summary>
         /// Packs the header, 16 reserved bytes, a 2-byte tag, a 4-byte record count and one profile
         /// record into f_btMessage. With a header of H bytes, the fields start at offsets 0, H,
-        /// H+16, H+18 and H+22. The method returns 0 on every path, including when the catch block
-        /// runs.
+        /// H+16, H+18 and H+22. The method returns 0 when it completes; an exception caught in the
+        /// catch block is passed on to the caller.
         /// </summary>
         public short ConvertHostMsgToNetworkMsg(
             TickerPlant_QueryModule.tagInfoFeedCMOCntrlBCastReqMsg f_stInfoFeedCMOCntrlBCastReqMsg,
@@ -66,24 +66,30 @@ namespace BriroDor
                 // Unmanaged memory holds the marshaled header layout long enough to copy it into
                 // the send buffer. The memory is released after the tag and count are written.
                 IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader));
-                Marshal.StructureToPtr(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader, ptr, true);
-                Marshal.Copy(ptr, l_btBufferToSend, 0, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader));
+                try
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader, ptr, true);
+                    Marshal.Copy(ptr, l_btBufferToSend, 0, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader));
 
-                // A new byte array is zero-filled, so these 16 bytes are written as zeros directly
-                // after the header.
-                Buffer.BlockCopy(Reserved, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader), Reserved.Length);
+                    // A new byte array is zero-filled, so these 16 bytes are written as zeros directly
+                    // after the header.
+                    Buffer.BlockCopy(Reserved, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader), Reserved.Length);
 
-                // The tag already holds swapped bytes, and BitConverter writes them in machine
-                // order. On a little-endian host this yields big-endian bytes. For example, tag
-                // 0x0102 becomes 0x0201 after the swap, and GetBytes then writes 01 02.
-                MsgTag = BitConverter.GetBytes(f_stInfoFeedCMOCntrlBCastReqMsg.MessageTag);
-                Buffer.BlockCopy(MsgTag, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length, MsgTag.Length);
+                    // The tag already holds swapped bytes, and BitConverter writes them in machine
+                    // order. On a little-endian host this yields big-endian bytes. For example, tag
+                    // 0x0102 becomes 0x0201 after the swap, and GetBytes then writes 01 02.
+                    MsgTag = BitConverter.GetBytes(f_stInfoFeedCMOCntrlBCastReqMsg.MessageTag);
+                    Buffer.BlockCopy(MsgTag, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length, MsgTag.Length);
 
-                NoOfRecords = BitConverter.GetBytes(f_stInfoFeedCMOCntrlBCastReqMsg.NoOfRecords);
-                // The count goes after the header, the reserved block and the 2-byte tag. It must
-                // be written after its swap on the earlier line so the bytes come out big-endian.
-                Buffer.BlockCopy(NoOfRecords, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2, NoOfRecords.Length);
-                Marshal.FreeCoTaskMem(ptr);
+                    NoOfRecords = BitConverter.GetBytes(f_stInfoFeedCMOCntrlBCastReqMsg.NoOfRecords);
+                    // The count goes after the header, the reserved block and the 2-byte tag. It must
+                    // be written after its swap on the earlier line so the bytes come out big-endian.
+                    Buffer.BlockCopy(NoOfRecords, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2, NoOfRecords.Length);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptr);
+                }
 
                 // Only the record at index 0 is serialized. The offset used below leaves room for
                 // exactly one record after the count.
@@ -99,11 +105,12 @@ namespace BriroDor
                 Buffer.BlockCopy(l_btbuf, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMOCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2 + 4, l_btbuf.Length);
 
                 // f_btMessage must be at least MsgLength bytes long. A shorter array makes
-                // BlockCopy throw, and the exception ends in the catch below.
+                // BlockCopy throw, and the catch below passes the exception on to the caller.
                 Buffer.BlockCopy(l_btBufferToSend, 0, f_btMessage, 0, l_btBufferToSend.Length);
             }
             catch (Exception exp)
             {
+                throw;
             }
             return 0;
         }
@@ -155,19 +162,25 @@ namespace BriroDor
                 f_stInfoFeedATRCntrlBCastReqMsg.NoOfRecords = IPAddress.HostToNetworkOrder(f_stInfoFeedATRCntrlBCastReqMsg.NoOfRecords);
 
                 IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader));
-                Marshal.StructureToPtr(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader, ptr, true);
-                Marshal.Copy(ptr, l_btBufferToSend, 0, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader));
+                try
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader, ptr, true);
+                    Marshal.Copy(ptr, l_btBufferToSend, 0, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader));
 
-                Buffer.BlockCopy(Reserved, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader), Reserved.Length);
+                    Buffer.BlockCopy(Reserved, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader), Reserved.Length);
 
-                // Swapped value plus machine-order GetBytes gives big-endian bytes on a
-                // little-endian host.
-                MsgTag = BitConverter.GetBytes(f_stInfoFeedATRCntrlBCastReqMsg.MessageTag);
-                Buffer.BlockCopy(MsgTag, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length, MsgTag.Length);
+                    // Swapped value plus machine-order GetBytes gives big-endian bytes on a
+                    // little-endian host.
+                    MsgTag = BitConverter.GetBytes(f_stInfoFeedATRCntrlBCastReqMsg.MessageTag);
+                    Buffer.BlockCopy(MsgTag, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length, MsgTag.Length);
 
-                NoOfRecords = BitConverter.GetBytes(f_stInfoFeedATRCntrlBCastReqMsg.NoOfRecords);
-                Buffer.BlockCopy(NoOfRecords, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2, NoOfRecords.Length);
-                Marshal.FreeCoTaskMem(ptr);
+                    NoOfRecords = BitConverter.GetBytes(f_stInfoFeedATRCntrlBCastReqMsg.NoOfRecords);
+                    Buffer.BlockCopy(NoOfRecords, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2, NoOfRecords.Length);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptr);
+                }
 
                 // The size is taken from a default instance rather than element 0. This matches
                 // element 0 only if the struct has a fixed marshaled size.
@@ -184,11 +197,12 @@ namespace BriroDor
                 Buffer.BlockCopy(l_btbuf, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedATRCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2 + 4, l_btbuf.Length);
 
                 // The caller's array must be at least MsgLength bytes. Otherwise BlockCopy throws
-                // and the method still returns 0.
+                // and the exception is passed on to the caller.
                 Buffer.BlockCopy(l_btBufferToSend, 0, f_btMessage, 0, l_btBufferToSend.Length);
             }
             catch (Exception exp)
             {
+                throw;
             }
             return 0;
         }       
@@ -239,19 +253,25 @@ namespace BriroDor
                 f_stInfoFeedCMFCntrlBCastReqMsg.NoOfRecords = IPAddress.HostToNetworkOrder(f_stInfoFeedCMFCntrlBCastReqMsg.NoOfRecords);
 
                 IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader));
-                Marshal.StructureToPtr(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader, ptr, true);
-                Marshal.Copy(ptr, l_btBufferToSend, 0, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader));
+                try
+                {
+                    Marshal.StructureToPtr(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader, ptr, true);
+                    Marshal.Copy(ptr, l_btBufferToSend, 0, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader));
 
-                Buffer.BlockCopy(Reserved, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader), Reserved.Length);
+                    Buffer.BlockCopy(Reserved, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader), Reserved.Length);
 
-                // The already-swapped tag combined with machine-order GetBytes produces big-endian
-                // tag bytes on a little-endian host.
-                MsgTag = BitConverter.GetBytes(f_stInfoFeedCMFCntrlBCastReqMsg.MessageTag);
-                Buffer.BlockCopy(MsgTag, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length, MsgTag.Length);
+                    // The already-swapped tag combined with machine-order GetBytes produces big-endian
+                    // tag bytes on a little-endian host.
+                    MsgTag = BitConverter.GetBytes(f_stInfoFeedCMFCntrlBCastReqMsg.MessageTag);
+                    Buffer.BlockCopy(MsgTag, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length, MsgTag.Length);
 
-                NoOfRecords = BitConverter.GetBytes(f_stInfoFeedCMFCntrlBCastReqMsg.NoOfRecords);
-                Buffer.BlockCopy(NoOfRecords, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2, NoOfRecords.Length);
-                Marshal.FreeCoTaskMem(ptr);
+                    NoOfRecords = BitConverter.GetBytes(f_stInfoFeedCMFCntrlBCastReqMsg.NoOfRecords);
+                    Buffer.BlockCopy(NoOfRecords, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2, NoOfRecords.Length);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptr);
+                }
 
                 // The unmanaged block is sized from a default CMF profile instance and must match
                 // the size of element 0 used below.
@@ -265,12 +285,13 @@ namespace BriroDor
                 // Only the first CMF record is written, at H + 22, right after the record count.
                 Buffer.BlockCopy(l_btbuf, 0, l_btBufferToSend, Marshal.SizeOf(f_stInfoFeedCMFCntrlBCastReqMsg.InfoFeedMsgHeader) + Reserved.Length + 2 + 4, l_btbuf.Length);
 
-                // f_btMessage must hold MsgLength bytes. A failure here is absorbed by the catch
-                // and the method still returns 0.
+                // f_btMessage must hold MsgLength bytes. A failure here is passed on by the catch
+                // to the caller.
                 Buffer.BlockCopy(l_btBufferToSend, 0, f_btMessage, 0, l_btBufferToSend.Length);
             }
             catch (Exception exp)
             {
+                throw;
             }
             return 0;
         }
