@@ -85,10 +85,10 @@ namespace BriroDor
                 //Bod Profile
                 int iTRIXProfileSize = Marshal.SizeOf(default(tagInfoFeedTRIXProfileReq));
 
-                intptrARR = Marshal.AllocCoTaskMem(iTRIXProfileSize);
                 // This reads element 0 unconditionally. If TRIXProfileReq is null or empty, the
-                // exception is swallowed by the catch and f_btMessage is left as it was.
+                // exception reaches the caller and f_btMessage is left as it was.
                 byte[] btTRIXProfileBuffer = new byte[Marshal.SizeOf(f_stInfoFeedTRIXCntrlBCastReqMsg.TRIXProfileReq[0])];
+                intptrARR = Marshal.AllocCoTaskMem(iTRIXProfileSize);
 
                 Marshal.StructureToPtr(f_stInfoFeedTRIXCntrlBCastReqMsg.TRIXProfileReq[0], intptrARR, true);
                 Marshal.Copy(intptrARR, btTRIXProfileBuffer, 0, Marshal.SizeOf(f_stInfoFeedTRIXCntrlBCastReqMsg.TRIXProfileReq[0]));
@@ -103,9 +103,9 @@ namespace BriroDor
                 Buffer.BlockCopy(m_btbuf, 0, f_btMessage, 0, m_btbuf.Length);
 
             }
-            catch (Exception) { }
-            // The return value is 0 on every path, including after a swallowed exception, so it
-            // cannot signal failure.
+            catch (Exception) { throw; }
+            // The return value is 0 on success; a failure is passed on to the caller as an
+            // exception.
             return 0;
         }
 
@@ -238,10 +238,10 @@ namespace BriroDor
                 //Bod Profile
                 int iStochasticProfileSize = Marshal.SizeOf(default(tagInfoFeedStochasticProfileReq));
 
-                intptrARR = Marshal.AllocCoTaskMem(iStochasticProfileSize);
-                // This needs at least one element in StochasticProfileReq. Otherwise the catch
-                // swallows the failure and nothing is written.
+                // This needs at least one element in StochasticProfileReq. Otherwise the failure
+                // reaches the caller and nothing is written.
                 byte[] btStochasticProfileBuffer = new byte[Marshal.SizeOf(f_stInfoFeedStochasticCntrlBCastReqMsg.StochasticProfileReq[0])];
+                intptrARR = Marshal.AllocCoTaskMem(iStochasticProfileSize);
 
                 Marshal.StructureToPtr(f_stInfoFeedStochasticCntrlBCastReqMsg.StochasticProfileReq[0], intptrARR, true);
                 Marshal.Copy(intptrARR, btStochasticProfileBuffer, 0, Marshal.SizeOf(f_stInfoFeedStochasticCntrlBCastReqMsg.StochasticProfileReq[0]));
@@ -254,7 +254,7 @@ namespace BriroDor
                 Buffer.BlockCopy(m_btbuf, 0, f_btMessage, 0, m_btbuf.Length);
 
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return 0;
         }
 
@@ -314,10 +314,10 @@ namespace BriroDor
                 //Bod Profile
                 int iKeltnerProfileSize = Marshal.SizeOf(default(tagInfoFeedKeltnerProfileReq));
 
-                intptrARR = Marshal.AllocCoTaskMem(iKeltnerProfileSize);
                 // Element 0 is required here as well. A null or empty KeltnerProfileReq ends in
-                // the swallowed exception.
+                // an exception to the caller.
                 byte[] btKeltnerProfileBuffer = new byte[Marshal.SizeOf(f_stInfoFeedKeltnerCntrlBCastReqMsg.KeltnerProfileReq[0])];
+                intptrARR = Marshal.AllocCoTaskMem(iKeltnerProfileSize);
 
                 Marshal.StructureToPtr(f_stInfoFeedKeltnerCntrlBCastReqMsg.KeltnerProfileReq[0], intptrARR, true);
                 Marshal.Copy(intptrARR, btKeltnerProfileBuffer, 0, Marshal.SizeOf(f_stInfoFeedKeltnerCntrlBCastReqMsg.KeltnerProfileReq[0]));
@@ -330,7 +330,7 @@ namespace BriroDor
                 Buffer.BlockCopy(m_btbuf, 0, f_btMessage, 0, m_btbuf.Length);
 
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
             return 0;
         }
     }
