@@ -10,7 +10,7 @@ namespace BriroDor
         /// <summary>
         /// Packs a Williams %R request into f_btMessage in network byte order. The layout is the
         /// header, 16 zero bytes, a 2-byte tag, a 4-byte record count, and then only the first
-        /// profile entry. The return value is always 0, whatever happens inside.
+        /// profile entry. The return value is 0 on success and -1 if packing fails.
         /// </summary>
         public Int16 ConvertHostMsgToNetworkMsg(TickerPlant_QueryModule.tagInfoFeedWilliamsCntrlBCastReqMsg f_stInfoFeedWilliamsCntrlBCastReqMsg, ref byte[] f_btMessage)
         {
@@ -109,7 +109,7 @@ namespace BriroDor
             }
             catch (Exception e)
             {
-
+                return -1;
             }
 
             return 0;
@@ -189,7 +189,7 @@ namespace BriroDor
             }
             catch (Exception e)
             {
-
+                return -1;
             }
 
             return 0;
@@ -266,7 +266,7 @@ namespace BriroDor
             }
             catch (Exception e)
             {
-
+                return -1;
             }
 
             return 0;
@@ -340,7 +340,7 @@ namespace BriroDor
             }
             catch (Exception e)
             {
-
+                return -1;
             }
 
             return 0;
