@@ -64,11 +64,11 @@ namespace BriroDor
                 Marshal.FreeCoTaskMem(BufferPtr);
                 int size = Marshal.SizeOf(typeof(tagInfoFeedOPMProfileReq));
 
-                BufferPtr = Marshal.AllocCoTaskMem(size);
                 // Only element 0 is serialized here, so the array must hold at least one entry.
-                // With an empty or null array this throws and the catch below turns it into a
-                // plain return.
+                // With an empty or null array this throws and the catch below passes it on to
+                // the caller.
                 byte[] bytes41 = new byte[Marshal.SizeOf(f_stInfoFeedOPMCntrlBCastReqMsg.OPMProfileReq[0])];
+                BufferPtr = Marshal.AllocCoTaskMem(size);
                 Marshal.StructureToPtr(f_stInfoFeedOPMCntrlBCastReqMsg.OPMProfileReq[0], BufferPtr, true);
                 Marshal.Copy(BufferPtr, bytes41, 0x00, Marshal.SizeOf(f_stInfoFeedOPMCntrlBCastReqMsg.OPMProfileReq[0]));
                 Marshal.FreeCoTaskMem(BufferPtr);
@@ -78,8 +78,9 @@ namespace BriroDor
             }
             catch (Exception)
             {
+                throw;
             }
-            // Always returns 0, including after a swallowed exception. In that case f_btMessage
+            // Returns 0 only when no exception was thrown. On an exception f_btMessage
             // may be partly written or untouched.
             return 0;
         }
@@ -128,9 +129,9 @@ namespace BriroDor
                 Marshal.FreeCoTaskMem(BufferPtr);
                 int size = Marshal.SizeOf(typeof(tagInfoFeedPowerBlasterProfileReq));
 
-                BufferPtr = Marshal.AllocCoTaskMem(size);
                 // Only element 0 is written, so at least one record must be present.
                 byte[] bytes41 = new byte[Marshal.SizeOf(f_stInfoFeedPowerBlasterCntrlBCastReqMsg.PowerBlasterProfileReq[0])];
+                BufferPtr = Marshal.AllocCoTaskMem(size);
                 Marshal.StructureToPtr(f_stInfoFeedPowerBlasterCntrlBCastReqMsg.PowerBlasterProfileReq[0], BufferPtr, true);
                 Marshal.Copy(BufferPtr, bytes41, 0x00, Marshal.SizeOf(f_stInfoFeedPowerBlasterCntrlBCastReqMsg.PowerBlasterProfileReq[0]));
                 Marshal.FreeCoTaskMem(BufferPtr);
@@ -139,8 +140,9 @@ namespace BriroDor
             }
             catch (Exception)
             {
+                throw;
             }
-            // Always 0, even when the catch discarded an exception.
+            // Returns 0 only when no exception was thrown; exceptions reach the caller.
             return 0;
         }
         /// <summary>
