@@ -219,8 +219,8 @@ namespace BriroDor
 			return 0;
 		}
 		/// <summary>
-		/// Unlike the overloads above, errors are caught and discarded, so the caller gets 0 even
-		/// when f_btMessage was left partly or wholly unwritten.
+		/// Like the overloads above, errors reach the caller as exceptions, so 0 is returned only
+		/// when f_btMessage was fully written.
 		/// </summary>
 		public short ConvertHostMsgToNetworkMsg(tagInfoFeedNSECOMFAOCntrlBCastReqMsg f_stInfoFeedNSECOMFAOCntrlBCastReqMsg, ref byte[] f_btMessage)
 		{
@@ -230,7 +230,7 @@ namespace BriroDor
 				byte[] pbyMessageTypeBuff = new byte[2];
 				IntPtr ptrMem;
 				// MsgLength is read in host order before the header swap; a length too small for
-				// the records makes a BlockCopy throw, and that is swallowed below.
+				// the records makes a BlockCopy throw, and that is passed on to the caller below.
 				byte[] bytData = new byte[f_stInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 				int tmpNRecords = f_stInfoFeedNSECOMFAOCntrlBCastReqMsg.NoOfRecords;
 				this.ConvertHostMsgToNetworkMsg(ref f_stInfoFeedNSECOMFAOCntrlBCastReqMsg.InfoFeedMsgHeader);
@@ -270,14 +270,14 @@ namespace BriroDor
 			}
 			catch (Exception)
 			{
+				throw;
 			}
-			// Returns 0 on both success and a caught failure, so the result cannot tell them
-			// apart.
+			// Returns 0 only on success; a failure reaches the caller as an exception.
 			return 0;
 		}
 		/// <summary>
 		/// Records here also carry ScripCode, swapped with the other numeric fields; like the
-		/// overload above, exceptions are swallowed and 0 is returned.
+		/// overload above, exceptions reach the caller and 0 is returned only on success.
 		/// </summary>
 		public short ConvertHostMsgToNetworkMsg(tagInfoFeedBSECOMCntrlBCastReqMsg f_stInfoFeedBSECOMCntrlBCastReqMsg, ref byte[] f_btMessage)
 		{
@@ -326,6 +326,7 @@ namespace BriroDor
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 			return 0;
 		}
