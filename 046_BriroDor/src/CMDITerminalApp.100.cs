@@ -60,6 +60,7 @@ namespace BriroDor
                     int nInstrumentType = f_strInfoFeedMessageHeader.InstrumentType;
                     int nRequestType = f_strInfoFeedMessageHeader.RequestType;
                     ArrayList arrPortfolioRequestInfo = new ArrayList();
+                    ArrayList arrAddedScripKeys = new ArrayList();
                     for (int l_nLoopCounter = 0; l_nLoopCounter < nLen; l_nLoopCounter++)
                     {
                         stIndexCode = f_strRequestStructure.InfoFeedISINKey[l_nLoopCounter];
@@ -223,6 +224,7 @@ namespace BriroDor
                                 {
                                     arrPortfolioRequestInfo.Add(strPortfolioRequestInfo);
                                     m_objScripKeyArrayListDelBcastPlugInInterface.Add(strScripKey); 
+                                    arrAddedScripKeys.Add(strScripKey);
                                 }
                             }
                         }
@@ -248,15 +250,18 @@ namespace BriroDor
                         // A request key is pushed only once. Repeated requests of the same kind
                         // share one stack entry, and that entry is popped when every pending scrip
                         // key has been answered.
-                        if (!m_objRequestKeyStackPlugInInterface.Contains(strReqKey))                            
+                        bool bReqKeyPushed = !m_objRequestKeyStackPlugInInterface.Contains(strReqKey);
+                        if (bReqKeyPushed)                            
                             m_objRequestKeyStackPlugInInterface.Push(strReqKey);
                         if (-1 == ProcessPortfolioInfo(arrPortfolioRequestInfo, ""))
                         {
-                            // If sending fails, the stack entry is dropped and the pending list is
-                            // emptied, so no response is ever built for this request.
-                            if (m_objRequestKeyStackPlugInInterface.Contains(strReqKey))                                
+                            // If sending fails, the stack entry pushed here is dropped and the
+                            // scrip keys added here leave the pending list, so no response is ever
+                            // built for this request.
+                            if (bReqKeyPushed && m_objRequestKeyStackPlugInInterface.Count > 0 && m_objRequestKeyStackPlugInInterface.Peek().ToString() == strReqKey)                                
                                 m_objRequestKeyStackPlugInInterface.Pop();
-                            m_objScripKeyArrayListDelBcastPlugInInterface.Clear();
+                            foreach (string strAddedKey in arrAddedScripKeys)
+                                DeleteFromScripKeyArrayListDelBcastPlugInInterface(strAddedKey);
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetLorvaDexData()", "ProcessPortfolioInfo() Failed; Problem in Sending Broadcast Request", CommonConstants.TERMINAL_TRACE_INFO);
                             f_strErrorMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
                             f_nResponseCode = 9;
@@ -481,11 +486,16 @@ namespace BriroDor
                 else
                     SendBcastDeleteRequestToServer(l_strSDRArray, 1);
 
-                DeleteFromScripKeyArrayListDelBcastPlugInInterface(f_strKeyInfo);
+                bool bAllKeysAnswered;
+                lock (m_objForSynch)
+                {
+                    DeleteFromScripKeyArrayListDelBcastPlugInInterface(f_strKeyInfo);
+                    bAllKeysAnswered = m_objScripKeyArrayListDelBcastPlugInInterface.Count == 0;
+                }
 
                 // Short-circuit evaluation means the response is built only after the last pending
                 // key arrives. On failure the plug-in is sent status 9 with no header and no data.
-                if ((m_objScripKeyArrayListDelBcastPlugInInterface.Count == 0) && (-1 == ProcessDataForPlugInInterface(nSegmentId)))
+                if (bAllKeysAnswered && (-1 == ProcessDataForPlugInInterface(nSegmentId)))
                 {
                     string strMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_METHOD_FAILED;
                     byte[] btMessage = System.Text.Encoding.ASCII.GetBytes(strMessage);
@@ -737,12 +747,12 @@ namespace BriroDor
         }
 
         /// <summary>
-        /// Takes a lock on the list itself. GetLorvaDexData changes the same list under
-        /// m_objForSynch.
+        /// Takes the lock on m_objForSynch, the same lock under which GetLorvaDexData changes
+        /// the list.
         /// </summary>
         private void DeleteFromScripKeyArrayListDelBcastPlugInInterface(string f_strKey)
         {
-            lock (m_objScripKeyArrayListDelBcastPlugInInterface)
+            lock (m_objForSynch)
             {
                 if (m_objScripKeyArrayListDelBcastPlugInInterface.Contains(f_strKey))
                     m_objScripKeyArrayListDelBcastPlugInInterface.Remove(f_strKey);
