@@ -379,12 +379,13 @@ namespace BriroDor
                 return 0;
             }
 
-            // Disconnect comes before DeInitialise. If the disconnect fails, the method returns
-            // early and the DLL stays initialised.
+            // Disconnect comes before DeInitialise. If the disconnect fails, DeInitialise still
+            // runs and the method returns -1.
+            short nCleanupStatus = 0;
             if (-1 == m_objCommCliInterface.CommCli(System.Convert.ToInt32(CCommonConstants.EventTypes.DISCONNECT_COMM_CLI), btInput, m_objCommCliInterfaceInfo.m_strOutput, 0))
             {
                 CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "CleanupCommCliInterface()", "CommCli <CleanupCommCliInterface  --  2> Failed.", CErrorCodes.UI_APP_ERROR);
-                return -1;
+                nCleanupStatus = -1;
             }
 
             if (-1 == m_objCommCliInterface.DeInitialise(m_objCommCliInterfaceInfo.m_strOutput))
@@ -392,7 +393,7 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_COMMCLIINTERFACE_FILENAME, "CleanupCommCliInterface()", "DeInitialise <DeInitialise  --  3> Failed.", CErrorCodes.UI_APP_ERROR);
                 return -1;
             }
-            return 0;
+            return nCleanupStatus;
         }
         /// <summary>
         /// This function is called after a successful socket connection to server
