@@ -113,6 +113,7 @@ namespace BriroDor
        }
        else
        {
+        m_objCommCliInterfaceInfo.m_nUnCompressedMessageLen = 1024000;
         //decompress the compresss messages
         if(-1 == m_objjZlib.UnCompressData(m_objCommCliInterfaceInfo.m_btMessage,
          m_objCommCliInterfaceInfo.m_nMessageLen,
@@ -424,10 +425,13 @@ namespace BriroDor
    try
    {
     // The flag is always false here, so preferences are always loaded. Failures inside are logged
-    // by the callee and return -1, which is not rethrown.
+    // by the callee and return -1, and the defaults are then applied.
     if (!bPreferencesExists)
     {
-     SetMarketWatchPropertiesFromPreference();
+     if (-1 == SetMarketWatchPropertiesFromPreference())
+     {
+      SetDefaultMarketWatchProperties();
+     }
     }
    }
    catch (Exception exp)
@@ -615,8 +619,7 @@ namespace BriroDor
        XmlNode objSettingNode = objVisualSettings.SelectSingleNode("Setting");
 
        // The attributes read without a null check are required. A missing one throws and lands in
-       // the catch, which returns -1 without applying the defaults, so fields set before the throw
-       // are kept.
+       // the catch, which returns -1; LoadVisualSettings then applies the defaults.
        m_stMarketWatchProperties.m_ObjBackColor = Color.FromArgb(Convert.ToInt32(
         objSettingNode.Attributes["EvenColor"].Value));
        m_stMarketWatchProperties.m_ObjForeColor = Color.FromArgb(Convert.ToInt32(
