@@ -420,6 +420,7 @@ namespace BriroDor
 								if( -1 == m_objNSEDataInfo.GetNSEEQSectorInfoLinkList(l_FTCodeList,l_btSeries,l_strCode,ref l_objNSEIndexFTCodeLinkMasterList) )
 								{
 									CErrorLog.WriteLog (TERMINAL_FILE_NAME_PORTFOLIO_APP,"PortFolioSearch()","GetNSEEQSectorInfoLinkList() Failed .", (Int16)CErrorLog.LOG_LEVEL.INFORMATION);
+									return -1;
 								}
 
                                 #region Filtered LinkList
@@ -446,6 +447,7 @@ namespace BriroDor
 								if( -1 == m_objNSEDataInfo.GetNSEEQAllInfoLinkList((CTickerPlantPortFolioInfo)f_objTickerPlantPortFolioInfo,ref l_objNSEIndexFTCodeLinkMasterList) )
 								{
 									CErrorLog.WriteLog (TERMINAL_FILE_NAME_PORTFOLIO_APP,"PortFolioSearch()","NSE EQUITY GetNSEEQScrip() Failed .", (Int16)CErrorLog.LOG_LEVEL.INFORMATION);
+									return -1;
 								}
 
                                 #region Filtered LinkList
