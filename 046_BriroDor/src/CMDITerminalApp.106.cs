@@ -19,9 +19,9 @@ namespace BriroDor
 		{
 			int             nSegmentId          =   f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 			int             nInstrumentType     =   f_objLorvaDexPortFolioInfo.m_objTickerPlantMsgHeader.m_nInstrumentType;
-			// The series bytes are decoded without trimming, so any trailing NUL padding stays in
-			// this string; the BSE group comparison trims only the catalogue side.
-			String          strGroupSeries      =   System.Text.Encoding.ASCII.GetString(f_objLorvaDexPortFolioInfo.m_btSeries); 
+			// The series bytes are decoded with trailing NUL padding removed, matching the
+			// trimming applied to the catalogue side in the BSE group comparison.
+			String          strGroupSeries      =   CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexPortFolioInfo.m_btSeries); 
 
 			// Segment ids not listed here, and instrument types without a case, fall through and
 			// return 0 with nothing added to the result list.
