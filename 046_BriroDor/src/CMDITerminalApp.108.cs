@@ -98,11 +98,11 @@ namespace BriroDor
 
             Int32 l_intIndicesTableType = 0;
 
-            // Blank entries go to m_objfrmPortfolio, not to the custom index window used at the
-            // end.
+            // Blank entries go to the custom index window used at the end, when it exists.
             if (f_strSearhKey.StartsWith("Blank"))
             {
-                m_objfrmPortfolio.DisplayBlankItem();
+                if (m_objfrmCustomIndexPortfolio != null)
+                    m_objfrmCustomIndexPortfolio.DisplayBlankItem();
                 return 0;
             }
 
