@@ -458,6 +458,14 @@ namespace BriroDor
             {
                 l_bIsIndexToolBarVisible = true;
             }
+            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_NYMEX_SEGMENT, 1))
+            {
+                l_bIsIndexToolBarVisible = true;
+            }
+            if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_CCIL_SEGMENT, 1))
+            {
+                l_bIsIndexToolBarVisible = true;
+            }
             // MCX-SX is tested with privilege 3, not 1, consistent with the MCX-SX item load.
             if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.MarketSegmentDetail.LORVADEX_MCXSX_SEGMENT, 3))
             {
@@ -504,6 +512,10 @@ namespace BriroDor
                 m_LabelUSDINR.Visible       = false;
                 m_LabelBankNIFTY.Visible = false;
                 m_Label10YGSecYield.Visible = false;
+                m_ButtonBankNIFTYValue.Visible = false;
+                m_LabelBANKNIFTYNetChangeImage.Visible = false;
+                m_ButtonBank10YGSecYield.Visible = false;
+                m_Label10YGSecYieldImage.Visible = false;
                 m_ButtonUSDINRValue.Visible = false;
                 m_LabelUSDINRNetChangeImage.Visible = false;
                 m_ToolStripSepratorUSDINR.Visible = false;
