@@ -490,10 +490,11 @@ namespace BriroDor
                 // The cap applies only to a key the control broadcast monitor does not already
                 // hold, and only when one more request would go past
                 // m_nMaxBCastLimitFoMarketwatch. For example, with a limit of 50 and 50 already
-                // sent, a new key is refused. The toolbar key added above stays in the table on
+                // sent, a new key is refused. The toolbar key added above is removed again on
                 // this path.
                 if ( this.m_objControlBCastMonitor.IsBCastKeyExist(l_strKey) == 0 && (m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                 {
+                     m_IndexToolBarHashInfo.Remove(l_strKey);
                      CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                      // Reaching the cap shows a message and returns 0, not -1, so callers do not
                      // treat it as a failure. Nothing was sent.
@@ -505,10 +506,11 @@ namespace BriroDor
                 if (l_ProfileArray.Count > 0)
                 {
 
-                    // If this fails, the toolbar key added above is not removed.
+                    // If this fails, the toolbar key added above is removed.
                     if (-1 == ProcessCCILRBINDSOMCntrlBCast(l_ProfileArray, 1 ))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "ProcessCCILRBINDSOMCntrlBCast() Failed", (short)EnumLogLevel.LEVEL_CRITICAL);
+                        m_IndexToolBarHashInfo.Remove(l_strKey);
                         return -1;
                     }
                 }
