@@ -154,7 +154,8 @@ namespace BriroDor
                 case "USDINRCOMP Fwd ME 9M":      l_nMCXSEExpiry = Convert.ToInt32(l_arrFutExpiryOrg[9]); break;
                 case "USDINRCOMP Fwd ME 10M":     l_nMCXSEExpiry = Convert.ToInt32(l_arrFutExpiryOrg[10]);break;
                 case "USDINRCOMP Fwd ME 11M":     l_nMCXSEExpiry = Convert.ToInt32(l_arrFutExpiryOrg[11]);break;
-                case "USDINRCOMP Fwd ME 12M":     l_nMCXSEExpiry = Convert.ToInt32(l_arrFutExpiryOrg[12]);break;
+                case "USDINRCOMP Fwd ME 12M":
+                case "USDINRCOMP Fwd ME 1Y":      l_nMCXSEExpiry = Convert.ToInt32(l_arrFutExpiryOrg[12]);break;
             }
         }
         #endregion
@@ -230,7 +231,8 @@ namespace BriroDor
                 case "USDINRCOMP Fwd ME 9M":      l_nNCXExpiry = Convert.ToInt32(l_arrFutExpiryOrg[9]); break;
                 case "USDINRCOMP Fwd ME 10M":     l_nNCXExpiry = Convert.ToInt32(l_arrFutExpiryOrg[10]);break;
                 case "USDINRCOMP Fwd ME 11M":     l_nNCXExpiry = Convert.ToInt32(l_arrFutExpiryOrg[11]);break;
-                case "USDINRCOMP Fwd ME 12M":     l_nNCXExpiry = Convert.ToInt32(l_arrFutExpiryOrg[12]);break;
+                case "USDINRCOMP Fwd ME 12M":
+                case "USDINRCOMP Fwd ME 1Y":      l_nNCXExpiry = Convert.ToInt32(l_arrFutExpiryOrg[12]);break;
             }
         }
         #endregion
@@ -306,8 +308,8 @@ namespace BriroDor
                 case 9:   l_strSymbol = "USDINRCOMP Fwd ME 9M"; break;
                 case 10:  l_strSymbol = "USDINRCOMP Fwd ME 10M";break;
                 case 11:  l_strSymbol = "USDINRCOMP Fwd ME 11M";break;
-                // Position 12 produces the label ending in "1Y", while the forward lookup accepts
-                // "12M" for the same position.
+                // Position 12 produces the label ending in "1Y", and the forward lookup accepts
+                // both that label and "12M" for the same position.
                 case 12:  l_strSymbol = "USDINRCOMP Fwd ME 1Y"; break;
             }
         }
