@@ -282,8 +282,7 @@ namespace BriroDor
                 string strFtCodeKey = f_objArrListFTCodeKey[nIndex].ToString();
 
                 // For "2@@rest", nTimePortion becomes 2 and only the part after the marker is
-                // split into fields. nTimePortion is not reset between entries, so an entry
-                // without a prefix keeps the previous entry's value.
+                // split into fields. An entry without a prefix sets nTimePortion back to 0.
                 if (strFtCodeKey.Contains("@@"))
                 {
                     nTimePortion = Convert.ToInt32(strFtCodeKey.Split(new string[] { "@@" }, StringSplitOptions.None)[0]);
@@ -292,6 +291,7 @@ namespace BriroDor
                 }
                 else
                 {
+                    nTimePortion = 0;
                     strTokenArray = f_objArrListFTCodeKey[nIndex].ToString().Split('|');
                 }
 
@@ -421,7 +421,7 @@ namespace BriroDor
                             {
                                 sToken = Convert.ToString(strTokenArray[1]);
                             }
-                            if (nLegOneExchange == CCommonConstants.MCX || nLegTwoExchange == CCommonConstants.NCDEX)
+                            if (nLegOneExchange == CCommonConstants.NCDEX || nLegTwoExchange == CCommonConstants.MCX)
                             {
                                 m_objMCXDataInfo.GetMCXFAOIdentifierOfTheUnderlying(nToken, ref nToken1, sToken);
                                 strFtCodeKey = nLegOneExchange + "|" + nLegOneSegment + "|" + nToken + "|" + nToken1;
@@ -850,8 +850,8 @@ namespace BriroDor
                                             if (arrExpiryCollection.Count > 0)
                                             {
                                                 // nExpiry1 is declared outside the loop. If the list
-                                                // is too short on the second pass, the first pass's
-                                                // expiry stays and the same key is counted again.
+                                                // is too short on the second pass, that pass is
+                                                // skipped so the same key is not counted again.
                                                 nExpiry1 = Convert.ToInt32(arrExpiryCollection[0]);
                                             }
                                         }
@@ -861,6 +861,10 @@ namespace BriroDor
                                             if (arrExpiryCollection.Count > 1)
                                             {
                                                 nExpiry1 = Convert.ToInt32(arrExpiryCollection[1]);
+                                            }
+                                            else
+                                            {
+                                                continue;
                                             }
                                         }
                                         else if (nOptionTypeCounter == Convert.ToInt32(CCommonConstants.ContractType.FAREMONTH))
