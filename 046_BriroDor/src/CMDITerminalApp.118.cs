@@ -104,8 +104,8 @@ namespace BriroDor
             int nSegmentType,nExchangeType,nDataType;
             string l_strKey = "";
 
-            // Returned from the catch block, so after an exception the caller gets the expiry
-            // status of the last scrip examined, not 0 or -1.
+            // Returned from the catch block, where it is set to -1 so that an exception
+            // rejects the portfolio.
             short nQueryStatus = 0;
             // Example: a path root of C:\Data and a name of Equity give C:\Data\Portfolio\Market
             // Watch\Equity.pf.
@@ -1909,7 +1909,7 @@ namespace BriroDor
                                                                     else if (GetContractIndexForIntegrity(l_nContractType, 3) != -1)
                                                                     {
                                                                         //the requested contract is not listed
-                                                                        return 0;
+                                                                        break;
                                                                     }
                                                                 }
 
@@ -2286,6 +2286,7 @@ namespace BriroDor
             catch (Exception ex)
             {
                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "CheckPortfolioIntegrity()", "Error: " + ex.ToString(), 1);
+                nQueryStatus = -1;
             }
 
 
