@@ -83,7 +83,7 @@ namespace BriroDor
         public short CheckPortfolioIntegrity(CfrmMarketWatch f_objMarketWatch, XmlNode f_objProfileNode)
         {
             string strKey = "";
-            CListViewControl l_objListView = f_objMarketWatch.MarketWatchListView;
+            CListViewControl l_objListView = (f_objMarketWatch != null) ? f_objMarketWatch.MarketWatchListView : null;
             // Keys already counted by GetBCastCountForUniqueKey during this pass. Only branches
             // that use the Unique variant take part, so a key repeated in other branches is
             // counted once per occurrence.
@@ -355,8 +355,9 @@ namespace BriroDor
 
                                                         // Replace swaps every occurrence of the old name
                                                         // anywhere in the node text, not only field 4.
+                                                        string strOldInnerXml = objNode.InnerXml;
                                                         objNode.InnerText = objNode.InnerText.Replace(arrNodeDetails[4], strInstName);
-                                                        objNode.InnerXml = objNode.InnerXml.Replace(arrNodeDetails[4], strInstName);
+                                                        objNode.InnerXml = strOldInnerXml.Replace(arrNodeDetails[4], strInstName);
                                                         arrNodeDetails[4] = strInstName;
                                                     }
 
@@ -2568,7 +2569,7 @@ namespace BriroDor
             {
                 return 1;
             }
-            if (1 == m_objControlBCastMonitor.IsLastInstances(strTrimmedKey) && ((ListView)f_objListView).Items.ContainsKey(strTrimmedKey))
+            if (1 == m_objControlBCastMonitor.IsLastInstances(strTrimmedKey) && f_objListView != null && ((ListView)f_objListView).Items.ContainsKey(strTrimmedKey))
             {
                 return 1;
             }
@@ -2591,7 +2592,7 @@ namespace BriroDor
                     return 1;
                 }
             }
-            else if (1 == m_objControlBCastMonitor.IsLastInstances(strTrimmedKey) && ((ListView)f_objListView).Items.ContainsKey(strTrimmedKey) && !f_objKeys.ContainsKey(strTrimmedKey))
+            else if (1 == m_objControlBCastMonitor.IsLastInstances(strTrimmedKey) && f_objListView != null && ((ListView)f_objListView).Items.ContainsKey(strTrimmedKey) && !f_objKeys.ContainsKey(strTrimmedKey))
             {
                 f_objKeys.Add(strTrimmedKey, strTrimmedKey);
                 return 1;
