@@ -257,7 +257,7 @@ namespace BriroDor
 														// fails (-1) or reports 0. ResultOfCheck starts at
 														// 1, so only an explicit 0 from the call rejects the
 														// row.
-														if( (-1 == CCommonFunctions.CheckForExpiry((short)EnumExchange.MCXFO, m_nTimeStamp, lcContractType, ref ResultOfCheck))
+														if( (-1 == CCommonFunctions.CheckForExpiry((short)EnumExchange.MCXFO, m_nTimeStamp, lnExpiryDate, ref ResultOfCheck))
 															|| (ResultOfCheck == 0) )
 														{
 															break;
