@@ -366,9 +366,9 @@ namespace BriroDor
                                                             if (alExpiry.Count > 1)
                                                                 nExpiryDate = Convert.ToInt32(alExpiry[1]);
                                                         }
-                                                        else if (nContractVal == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.Far) && alExpiry.Count > 1)
+                                                        else if (nContractVal == Convert.ToInt32(TickerPlant_Common.CCommonConstants.ContractType.Far) && alExpiry.Count > 2)
                                                         {
-                                                            nExpiryDate = Convert.ToInt32(alExpiry[1]);
+                                                            nExpiryDate = Convert.ToInt32(alExpiry[2]);
                                                         }
                                                     }
                                                     short nIsValidExpiry = 1;
