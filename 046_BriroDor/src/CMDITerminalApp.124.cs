@@ -938,6 +938,11 @@ namespace BriroDor
                                                                 continue;
                                                             }
 
+                                                            if (false == f_objOnlineBulkDeal.m_objEventBCastHash.Contains(Key))
+                                                            {
+                                                                f_objOnlineBulkDeal.m_objEventBCastHash.Add(Key, strOriginalInfo);
+                                                            }
+
                                                             SendIntradDayFAOBlockDRequestToInfoFeedServer(nSegmentCode, nExchCode, 1);
                                                         }
                                                         break;
