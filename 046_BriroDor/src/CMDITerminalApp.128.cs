@@ -427,9 +427,9 @@ namespace BriroDor
                                                                 short shContractExpiryFlag;
                                                                 shContractExpiryFlag = 1;
 
-                                                                // This branch ignores shContractExpiryFlag and
-                                                                // rejects a row only when CheckForExpiry returns -1.
+                                                                // Both a -1 result and a zero flag drop the row.
                                                                 if ((-1 != CCommonFunctions.CheckForExpiry((int)CCommonConstants.enmExchangeList.MCX_SX, m_nTimeStamp, nExpiryDate, ref shContractExpiryFlag)) &&
+                                                                    (0 != shContractExpiryFlag) &&
                                                                     (-1 != CMCXSEFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, nScripCode, nTokenNo, bytSymbol, nExpiryDate, nStrikePrice, ref strKey)))
                                                                 {
                                                                     if (!f_objFrmStrategyReport.m_objProfileKeyCollection.Contains(strKey))
@@ -964,9 +964,8 @@ namespace BriroDor
                                                         short shContractExpiryFlag;
                                                         shContractExpiryFlag = 1;
 
-                                                        // As in the MCX_SX F&O branch above,
-                                                        // shContractExpiryFlag is not tested, so only a -1
-                                                        // from CheckForExpiry drops the row.
+                                                        // Here shContractExpiryFlag is not tested, so only
+                                                        // a -1 from CheckForExpiry drops the row.
                                                         if ((-1 != CCommonFunctions.CheckForExpiry((int)CCommonConstants.enmExchangeList.MCX_SX, m_nTimeStamp, lExpiryDate, ref shContractExpiryFlag)) &&
                                                             (-1 != CMCXSEFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, lScripCode, lTokenNo, lpszSymbol, lExpiryDate, lStrikePrice, ref strKey)))
                                                         {
