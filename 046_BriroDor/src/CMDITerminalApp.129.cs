@@ -223,7 +223,7 @@ namespace BriroDor
                                                                         // nExpiryDate. For MCX_SX currency, the option type
                                                                         // is field 5 and the expiry is field 6, which is a
                                                                         // different layout from NSE.
-                                                                        if(CCommonFunctions.CheckForExpiry((int)enuExchange.MCX_SX,m_nTimeStamp,nExpiryDate,ref nReturnExpiry)==(int)enuErrorCodes.FAILURE)
+                                                                        if(CCommonFunctions.CheckForExpiry((int)enuExchange.MCX_SX,m_nTimeStamp,nExpiryDate,ref nReturnExpiry)==(int)enuErrorCodes.FAILURE || nReturnExpiry == (short)enuSave.No)
                                                                             continue;
                                                                         // The strike is field 7 and must be an integer, or
                                                                         // Convert throws.
