@@ -729,6 +729,8 @@ namespace BriroDor
                                                 switch( nSegmentCode )
 				                                    {
                                                     case ( int ) NCDEXSegmentCode.FAO:
+					                                    if( m_objUserPrivilegesInfo.IsUserPrivilegesAllowed( ( int ) ExchangeCode.NCDEX , ( int ) NCDEXSegmentCode.FAO ) == 0 )
+						                                    continue;
 
 				                                        switch( nInstrumentType )
 					                                        {
