@@ -631,9 +631,12 @@ namespace BriroDor
                                                 break;
                                             // OT
                                             case 3:
-                                                // The privilege result is discarded here, so this
-                                                // branch goes ahead whatever the call returns.
-                                                m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(34, 3);
+                                                // Entries are skipped when the user lacks the
+                                                // privilege for this segment and scrip type.
+                                                if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(34, 3) == 0)
+                                                {
+                                                    continue;
+                                                }
                                                 if (v_nRecordCount != 1)
                                                 {
                                                     continue;
