@@ -304,7 +304,8 @@ namespace BriroDor
 
                                                 case CCommonConstants.PUCCA:
                                                     {
-                                                        m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonConstants.MCXSE_FAO, CCommonConstants.PUCCA);
+                                                        if (m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(CCommonConstants.MCXSE_FAO, CCommonConstants.PUCCA) == 0)
+                                                            break;
 
                                                         if (nInstType != 1)
                                                             break;
