@@ -174,8 +174,12 @@ namespace BriroDor
                     {
                         case 1:
                         {
-                            // This segment has no privilege check; only the expiry test below can
-                            // reject the request.
+                            // The privilege check runs first; after it, only the expiry test below
+                            // can reject the request.
+                            if (this.m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(9, 1) == 0)
+                            {
+                                return 0;
+                            }
                             int ncdexFTCode = Convert.ToInt32(fields[2]);
                             byte[] instrument = Encoding.ASCII.GetBytes(fields[3]);
                             int ncdexExpiry = Convert.ToInt32(fields[4]);
