@@ -75,6 +75,7 @@ namespace BriroDor
                 if (-1 == GetFileSize(strFileName, out lFileSize))
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessPreciousMetalScripMasters()", "GetFileSize() Failed, File :" + strFileName, (Int16)15);
+                    return -1;
                 }
 
                 if (-1 == m_objPRECIOUSMETALDataInfo.CheckFileSizeIntegrity(lFileSize))
@@ -110,6 +111,12 @@ namespace BriroDor
                 else
                 {
 
+                    if (-1 == m_objPRECIOUSMETALDataInfo.InitialisePreciousMetalMasterFTPFileInfo(strFileName) || m_objPRECIOUSMETALDataInfo.GetTempPreciousMetalMaxLastUpdateTime() < iMaxLastUpdateTime)
+                    {
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessPreciousMetalScripMasters()", "Condition(GetTempPreciousMetalMaxLastUpdateTime) Failed, File :" + strFileName, (Int16)15);
+                        return -1;
+                    }
+
                     if (m_enumDownloadType == DownloadType.FULL)
                     {
                         // A full download replaces every record, so the existing scrip info is
@@ -126,9 +133,9 @@ namespace BriroDor
                     // kept.
                     System.IO.File.Replace(strTempMasterFilePath + strFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters" + "\\" + "PreciousMetalScripMaster.dat", null);
                     // The shared reader is reopened at once so later reads find a valid stream.
-                    // The path is relative, so it resolves against the current working directory
-                    // and not against TERMINAL_APP_STARTUP_PATH.
-                    CGetPreciousMetalScripFromFile.GetObj_CGetPreciousMetalScripFromFile().l_ReadFilePreciousMetal = new FileStream(@"MarketViewTerminalMasters" + "\\" + "PreciousMetalScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // The path is built from TERMINAL_APP_STARTUP_PATH, so it does not depend on
+                    // the current working directory.
+                    CGetPreciousMetalScripFromFile.GetObj_CGetPreciousMetalScripFromFile().l_ReadFilePreciousMetal = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters" + "\\" + "PreciousMetalScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // The in-memory info is rebuilt from the file just swapped in, not from the
                     // temp name, because that temp file no longer exists.
