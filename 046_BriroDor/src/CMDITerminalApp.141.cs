@@ -653,7 +653,7 @@ namespace BriroDor
             // below.
             if (NSEEQList.Count > 0)
             {
-                if (strTemp.Length > 3)
+                if (((string)NSEEQList[0]).Split('|').Length > 3)
                 {
                     if (-1 == ProcessNSEEQDelBCastRequest(NSEEQList, f_nControlBCastType))
                     {
