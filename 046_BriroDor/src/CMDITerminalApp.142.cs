@@ -780,6 +780,7 @@ namespace BriroDor
 							ProcessBSECntrlBCast(objBSEEQArrayListAdd,(short)CRefDataMsgValidation.ENUM_TERMINAL_CONFIGURATION.MASTER_DATA_SUBSCRIPTION_OPTION_ADDITIONAL_DEMAND);
 							m_objControlBCastMonitor.UpdateInstanceCount(l_strToken,OldInsCount,OldInsCount2);
 						}
+						objBSEEQArrayListAdd.Clear();
 					}// End if the BcastArrayLists are greater than 0.
 				}//* Ending For loop
 
