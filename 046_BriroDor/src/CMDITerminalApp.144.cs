@@ -447,6 +447,7 @@ namespace BriroDor
                         ProcessMCXFAOCntrlBCast(l_objArrayListItems, 2);
                         m_objControlBCastMonitor.UpdateInstanceCount(l_strInstrument, l_nInstance, l_nFOInstance);
                     }
+                    l_objArrayListItems.Clear();
                 }
             }
             return 0;
@@ -839,6 +840,7 @@ namespace BriroDor
                         ProcessICEXFAOCntrlBCast(l_objArrayListItems, 2);
                         m_objControlBCastMonitor.UpdateInstanceCount(l_strInstrument, l_nInstance, l_nFOInstance);
                     }
+                    l_objArrayListItems.Clear();
                 }
             }
             return 0;
