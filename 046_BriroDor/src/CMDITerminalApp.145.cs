@@ -24,7 +24,11 @@ namespace BriroDor
 			short result;
 			try
 			{
-				this.m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(66, 1);
+				if (0 == this.m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(66, 1))
+				{
+					result = 0;
+					return result;
+				}
 				int num = 0;
 				int num2 = 0;
 				int count = f_objICEXFAOTouchlineProfileData.Count;
@@ -426,7 +430,7 @@ namespace BriroDor
 								if (num2 > 0)
 								{
 									mMCXSpotCntrlBCastReqMsg.NoOfRecords = num2;
-									mMCXSpotCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(default(tagInfoFeedMCXFAOCntrlBCastReqMsg)) - 50 * Marshal.SizeOf(default(tagInfoFeedMCXFAOProfileReq)) + mMCXSpotCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(default(tagInfoFeedMCXFAOProfileReq));
+									mMCXSpotCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(default(tagInfoFeedMCXSpotCntrlBCastReqMsg)) - 50 * Marshal.SizeOf(default(tagInfoFeedMCXSpotProfileReq)) + mMCXSpotCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(default(tagInfoFeedMCXSpotProfileReq));
 									byte[] array = new byte[mMCXSpotCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
 									if (-1 == this.m_objHostToNetworkConversion.ConvertHostMsgToNetworkMsg(mMCXSpotCntrlBCastReqMsg, ref array))
 									{
