@@ -114,11 +114,10 @@ namespace BriroDor
 
 			for( l_nDelArrListCount=0; l_nDelArrListCount < l_nICEXArrayListCount; l_nDelArrListCount++ )
 			{
-				// The key fields are read by position. The MD-add branch reads token 4 as the
-				// identifier, 5 as the symbol, 6 as the expiry, 7 as the strike and 8 as the
-				// option type, while the unsubscribe build further down reads them one position
-				// earlier (3 to 7). A key with too few fields throws IndexOutOfRangeException, and
-				// that is not caught here.
+				// The key fields are read by position. Token 3 is read as the identifier, 4 as the
+				// symbol, 5 as the expiry, 6 as the strike and 7 as the option type, both in the
+				// MD-add branch and in the unsubscribe build further down. A key with too few
+				// fields throws IndexOutOfRangeException, and that is not caught here.
 				String l_szParsedLine = f_objICEXArrayList[l_nDelArrListCount].ToString();
 				String[] l_arrParsedToken = l_szParsedLine.Split( eDELIMITERS.PIPE_DELIMITER );
 
@@ -185,9 +184,9 @@ namespace BriroDor
 						byte[] obyOptionType;
 						byte[] obyUniqueIdentifier;
 						byte[] obySymbol;		
-						obyOptionType		= System.Text.Encoding.ASCII.GetBytes(l_arrParsedToken[ 8 ]);
-						obyUniqueIdentifier	= System.Text.Encoding.ASCII.GetBytes(l_arrParsedToken[ 4 ]);
-						obySymbol	        = System.Text.Encoding.ASCII.GetBytes(l_arrParsedToken[ 5 ]);							
+						obyOptionType		= System.Text.Encoding.ASCII.GetBytes(l_arrParsedToken[ 7 ]);
+						obyUniqueIdentifier	= System.Text.Encoding.ASCII.GetBytes(l_arrParsedToken[ 3 ]);
+						obySymbol	        = System.Text.Encoding.ASCII.GetBytes(l_arrParsedToken[ 4 ]);
 						// Symbol and UniqueIdentifier are sized to 31 bytes and OptionType to 3
 						// bytes, which gives a fixed width on the wire. A longer ASCII value makes
 						// BlockCopy throw ArgumentException.
@@ -196,8 +195,8 @@ namespace BriroDor
 						
 						l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].OptionType = new byte[3];
 						l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].UniqueIdentifier = new byte[31];
-						l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].StrikePrice		=	System.Convert.ToInt32( l_arrParsedToken[ 7 ] );
-						l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].ExpiryDate		=	System.Convert.ToInt32( l_arrParsedToken[ 6 ] );
+						l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].StrikePrice		=	System.Convert.ToInt32( l_arrParsedToken[ 6 ] );
+						l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].ExpiryDate		=	System.Convert.ToInt32( l_arrParsedToken[ 5 ] );
 						l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].FTCode				=	System.Convert.ToInt32( l_arrParsedToken[ 2 ] );
 
 						Buffer.BlockCopy(obyOptionType,0,l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].OptionType,0,obyOptionType.Length);
@@ -205,12 +204,12 @@ namespace BriroDor
 						Buffer.BlockCopy(obySymbol,0,l_oICEXCntrlBCastRequest.ICEXProfileReq[l_nICEXBCastCount].Symbol,0,obySymbol.Length);
 
                         m_objICEXDataInfo.DeleteICEXFAOTouchlineRecord(Convert.ToInt32(l_arrParsedToken[ 2 ]),obyUniqueIdentifier,obySymbol,
-							                                   Convert.ToInt32(l_arrParsedToken[ 6 ]),
-							                                   Convert.ToInt32(l_arrParsedToken[ 7 ]),obyOptionType);
+							                                   Convert.ToInt32(l_arrParsedToken[ 5 ]),
+							                                   Convert.ToInt32(l_arrParsedToken[ 6 ]),obyOptionType);
 
                         m_objICEXDataInfo.DeleteICEXFAOAdditionalRecord(Convert.ToInt32(l_arrParsedToken[ 2 ]),obyUniqueIdentifier,obySymbol,
-                                                                        Convert.ToInt32(l_arrParsedToken[ 6 ]),
-                                                                        Convert.ToInt32(l_arrParsedToken[ 7 ]),obyOptionType);
+                                                                        Convert.ToInt32(l_arrParsedToken[ 5 ]),
+                                                                        Convert.ToInt32(l_arrParsedToken[ 6 ]),obyOptionType);
 
 						
 						l_nICEXBCastCount++;
@@ -259,14 +258,15 @@ namespace BriroDor
 									byte[] l_byOptionType1;
 
 									l_nFTCode1					= System.Convert.ToInt32( l_arrParsedToken1[ 2 ] );
-									l_byOptionType1				= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken1[ 8 ] );
+									l_byOptionType1				= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken1[ 7 ] );
 									tagInfoFeedICEXProfileReq l_objICEXProfileReq1 = new tagInfoFeedICEXProfileReq();
 									l_objICEXProfileReq1.FTCode				= l_nFTCode1;								
-									l_objICEXProfileReq1.UniqueIdentifier			= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken1[ 4 ] );							
-									l_objICEXProfileReq1.ExpiryDate			= System.Convert.ToInt32( l_arrParsedToken1[ 6 ] );
+									l_objICEXProfileReq1.UniqueIdentifier			= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken1[ 3 ] );
+									l_objICEXProfileReq1.Symbol			= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken1[ 4 ] );
+									l_objICEXProfileReq1.ExpiryDate			= System.Convert.ToInt32( l_arrParsedToken1[ 5 ] );
 									l_objICEXProfileReq1.OptionType = new byte[3];
 									Buffer.BlockCopy(l_byOptionType1,0,l_objICEXProfileReq1.OptionType,0,l_byOptionType1.Length);
-									l_objICEXProfileReq1.StrikePrice		= System.Convert.ToInt32( l_arrParsedToken1[ 7 ] );
+									l_objICEXProfileReq1.StrikePrice		= System.Convert.ToInt32( l_arrParsedToken1[ 6 ] );
 
 									l_oICEXArrayListNotSend.Add( l_objICEXProfileReq1 );								
 									l_nBCastStatus = 1;
@@ -292,14 +292,15 @@ namespace BriroDor
 										byte[] l_byOptionType2;
 
 										l_nFTCode2					= System.Convert.ToInt32( l_arrParsedToken2[ 2 ] );
-										l_byOptionType2				= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken2[ 8 ] );
+										l_byOptionType2				= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken2[ 7 ] );
 										tagInfoFeedICEXProfileReq l_objICEXProfileReq2 = new tagInfoFeedICEXProfileReq();
 										l_objICEXProfileReq2.FTCode				= l_nFTCode2;							
-										l_objICEXProfileReq2.UniqueIdentifier			= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken2[ 4 ] );									
-										l_objICEXProfileReq2.ExpiryDate			= System.Convert.ToInt32( l_arrParsedToken2[ 6 ] );
+										l_objICEXProfileReq2.UniqueIdentifier			= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken2[ 3 ] );
+										l_objICEXProfileReq2.Symbol			= System.Text.Encoding.ASCII.GetBytes( l_arrParsedToken2[ 4 ] );
+										l_objICEXProfileReq2.ExpiryDate			= System.Convert.ToInt32( l_arrParsedToken2[ 5 ] );
 										l_objICEXProfileReq2.OptionType = new byte[3];
 										Buffer.BlockCopy(l_byOptionType2,0,l_objICEXProfileReq2.OptionType,0,l_byOptionType2.Length);
-										l_objICEXProfileReq2.StrikePrice		= System.Convert.ToInt32( l_arrParsedToken2[ 7 ] );
+										l_objICEXProfileReq2.StrikePrice		= System.Convert.ToInt32( l_arrParsedToken2[ 6 ] );
 
 										l_oICEXArrayListNotSend.Add( l_objICEXProfileReq2 );
 										l_nBCastStatus = 2;
@@ -426,8 +427,8 @@ namespace BriroDor
 				}
 				#endregion
 
-				// The list is not cleared between iterations, so entries queued for earlier keys
-				// are passed to ProcessICEXSpotCntrlBCast again on each later iteration.
+				// The list is cleared after each re-add, so only the entry queued for the current
+				// key is passed to ProcessICEXSpotCntrlBCast.
 				if( l_oICEXArrayListNotSend.Count > 0 )
 				{
 					int l_nOpenInt = 0;
@@ -463,6 +464,7 @@ namespace BriroDor
 							l_nOpenInt, 
 							l_nTrdVol );
 					}
+					l_oICEXArrayListNotSend.Clear();
 				}
 			}
 			return 0;
@@ -582,7 +584,14 @@ namespace BriroDor
 										l_oAddArrayList.Add( l_szKey );
 
 										m_objControlBCastMonitor.m_bIsMDAddSent = true;
-										ProcessICEXSpotDelBCastRequest( l_oAddArrayList, (short)eCONTROL_BCAST_TYPE.MKT_WATCH );
+										try
+										{
+											ProcessICEXSpotDelBCastRequest( l_oAddArrayList, (short)eCONTROL_BCAST_TYPE.MKT_WATCH );
+										}
+										finally
+										{
+											m_objControlBCastMonitor.m_bIsMDAddSent = false;
+										}
 										// When exactly one fixed instance remains, the
 										// market-watch count is restored after the removal
 										// decremented it.
@@ -601,8 +610,14 @@ namespace BriroDor
 											l_oAddArrayList.Add( l_szKey );
 
 											m_objControlBCastMonitor.m_bIsMDAddSent = true;
-											ProcessICEXSpotDelBCastRequest( l_oAddArrayList, (short)eCONTROL_BCAST_TYPE.FIXED_MD );
-											m_objControlBCastMonitor.m_bIsMDAddSent = false;
+											try
+											{
+												ProcessICEXSpotDelBCastRequest( l_oAddArrayList, (short)eCONTROL_BCAST_TYPE.FIXED_MD );
+											}
+											finally
+											{
+												m_objControlBCastMonitor.m_bIsMDAddSent = false;
+											}
 										}
 									}
 								}
