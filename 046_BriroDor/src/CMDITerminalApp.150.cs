@@ -268,9 +268,9 @@ namespace BriroDor
                     m_nBCastSentItems = 0;
                 }
 
-                // objCOMEXFAOCntrlBCastScrip is created once per call and never cleared. After its
-                // first entry it is re-sent on every later loop pass, and strRequestScrip and
-                // nSendQueryToTouchline are whatever the latest entry set.
+                // objCOMEXFAOCntrlBCastScrip is created once per call and cleared after each send,
+                // so it holds only the current entry, matching strRequestScrip and
+                // nSendQueryToTouchline.
                 if (objCOMEXFAOCntrlBCastScrip.Count > 0)
                 {
                     Int32 nInstanceCount = 0;
@@ -302,6 +302,7 @@ namespace BriroDor
                         //Market Depth/TimeNSales instances, we do not have to send query for Market Watch
                         m_objControlBCastMonitor.UpdateInstanceCount(strRequestScrip, nInstanceCount, nUpdateCount);
                     }
+                    objCOMEXFAOCntrlBCastScrip.Clear();
                }
             }
             return ((short)0);
