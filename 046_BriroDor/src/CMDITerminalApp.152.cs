@@ -358,8 +358,8 @@ namespace BriroDor
                     m_nBCastSentItems = 0;
                 }
 
-                // The FNO list is never cleared. Once it has entries, every later pass re-submits
-                // all of them.
+                // The FNO list is cleared after each re-submit, so a pass re-adds only the entry
+                // collected for its own key.
                 if (objMCXSEEQTouchlineProfileDataFNO.Count > 0)
                 {
                     int nFixedInstances = 0;
@@ -381,6 +381,8 @@ namespace BriroDor
                         ProcessMCXSEEQCntrlBCast(objMCXSEEQTouchlineProfileDataFNO, 2);
                         m_objControlBCastMonitor.UpdateInstanceCount(pstrUnProcessedKey, nFixedInstances, nNonFixedInstances);
                     }
+                    objMCXSEEQTouchlineProfileDataFNO.Clear();
+                    nFNODeleteBCastFlag = 0;
                 }
             } 
 
