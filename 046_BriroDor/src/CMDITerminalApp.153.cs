@@ -290,9 +290,9 @@ namespace BriroDor
 						// Message length is the full struct size minus the unused record slots.
 						// For example, with a 16-byte fixed part, 8-byte records and 3 filled
 						// records, the length is 16 + 3 × 8 = 40.
-						l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf( typeof( TickerPlant_MCX_SE.tagInfoFeedMCXSEEQCntrlBCastReqMsg ) )	- 
-																								 TickerPlant_MCX_SE.CMCXSE_Constants.PROFILE_REQUEST_BUFFER_SIZE * Marshal.SizeOf( typeof( TickerPlant_MCX_SE.tagInfoFeedMCXSEEQProfileReq ) )	+
-																								 l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf( typeof( TickerPlant_MCX_SE.tagInfoFeedMCXSEEQProfileReq ) ) ;
+						l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf( typeof( TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTCntrlBCastReqMsg ) )	- 
+																								 TickerPlant_MCX_SE.CMCXSE_Constants.PROFILE_REQUEST_BUFFER_SIZE * Marshal.SizeOf( typeof( TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTProfileReq ) )	+
+																								 l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf( typeof( TickerPlant_MCX_SE.tagInfoFeedMCXSEDEBTProfileReq ) ) ;
 
 
 						l_byarrMsgToBeSent = new byte[l_tagInfoFeedMCXSEDEBTCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength];
@@ -335,6 +335,7 @@ namespace BriroDor
 					{
 						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessMCXSEDEBTCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_MCX_SE.CMCXSE_ControlBroadcastTypes.TERMINAL_BCAST_FIXED_INSTANCE_ADD);
+						l_objCntrlBCastArrayList.Clear();
 						// The re-add raises the market-watch counter for a new fixed key, and this
 						// decrement cancels that increase.
 						m_nBCastSentForMarketWatch--;
@@ -344,6 +345,7 @@ namespace BriroDor
 					{
 						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessMCXSEDEBTCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_MCX_SE.CMCXSE_ControlBroadcastTypes.TERMINAL_BCAST_NONFIXED_INSTANCE_ADD);
+						l_objCntrlBCastArrayList.Clear();
 						m_objControlBCastMonitor.UpdateInstanceCount(l_strKey,l_nOldFixedInstanceCount,l_nOldNonFixedInstanceCount);
 					}	
 				}
@@ -453,7 +455,7 @@ namespace BriroDor
 									l_objArrayList.Add(l_strKey);
 									
 									m_objControlBCastMonitor.m_bIsMDAddSent = true;
-									ProcessNSEEQDelBCastRequest(l_objArrayList,CNSEControlBroadcastTypes.TERMINAL_BCAST_FIXED_INSTANCE_ADD);
+									ProcessNSEEQDelBCastRequest(l_objArrayList,CNSEControlBroadcastTypes.TERMINAL_BCAST_FIXED_INSTANCE_ADD_PROFILE);
 									// With exactly one fixed instance, the nested delete has
 									// already lowered the market-watch counter, so it is raised
 									// back here.
@@ -718,6 +720,8 @@ namespace BriroDor
 								l_nFTCode  = System.Convert.ToInt32( l_strArrKeys[2] );
 			
 								l_tagInfoFeedNSEEQProfileReqObj.FTCode = l_nFTCode;
+								l_tagInfoFeedNSEEQProfileReqObj.Series = Encoding.ASCII.GetBytes( l_strArrKeys[3] );
+								l_tagInfoFeedNSEEQProfileReqObj.MarketType = System.Convert.ToByte( 'N' );
 								l_objCntrlBCastArrayList.Add( l_tagInfoFeedNSEEQProfileReqObj );
 								l_nUpdateSentFlag = TickerPlant_NSE.CNSEConstants.NON_FIXED_INSTANCE_UPDATE_SENT;
 								if(!m_objHashAppliedBCastKeys.ContainsKey(l_strKey))
@@ -795,6 +799,7 @@ namespace BriroDor
 					{
 						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessNSEEQCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_NSE.CNSEControlBroadcastTypes.TERMINAL_BCAST_FIXED_INSTANCE_ADD_PROFILE);
+						l_objCntrlBCastArrayList.Clear();
 						m_nBCastSentForMarketWatch--;
 						m_objControlBCastMonitor.UpdateInstanceCount(l_strKey,l_nOldFixedInstanceCount,l_nOldNonFixedInstanceCount);
 					}
@@ -802,6 +807,7 @@ namespace BriroDor
 					{
 						m_objControlBCastMonitor.GetInstanceCount(l_strKey,ref l_nOldFixedInstanceCount,ref l_nOldNonFixedInstanceCount);
 						ProcessNSEEQCntrlBCast(l_objCntrlBCastArrayList,TickerPlant_NSE.CNSEControlBroadcastTypes.TERMINAL_BCAST_NONFIXED_INSTANCE_ADD);
+						l_objCntrlBCastArrayList.Clear();
 						m_objControlBCastMonitor.UpdateInstanceCount(l_strKey,l_nOldFixedInstanceCount,l_nOldNonFixedInstanceCount);
 					}	
 				}
