@@ -330,6 +330,7 @@ namespace BriroDor
                         ProcessNSEFAOCntrlBCast(l_objTmpArrayList, 2);
                         m_objControlBCastMonitor.UpdateInstanceCount(l_szKey, currValue, maxValue);
                     }
+                    l_objTmpArrayList.Clear();
                 }
             }
             return 0;
