@@ -47,10 +47,10 @@ namespace BriroDor
 				try
 				{
                     TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq l_objNSEFAOCntrlBCastData = (TickerPlant_NSE.tagInfoFeedNSEFAOSpreadProfileReq)l_objNSECntrlBCastData;
-					// l_nNoOfRecords is zero at the start of each batch, so the header and a fresh
+					// l_nRecordCounter is zero at the start of each batch, so the header and a fresh
 					// 50-slot record array are set up here. Records from the previous batch are
 					// never sent twice.
-					if(l_nNoOfRecords==0)
+					if(l_nRecordCounter==0)
 					{
                         l_objNSECntrlBCastReq.InfoFeedMsgHeader = new TickerPlant_Common.tagInfoFeedMsgHeader();
 						l_objNSECntrlBCastReq.InfoFeedMsgHeader.InstrumentType		 = TickerPlant_Common.tagInstrumentTypes.FUTIDX;
@@ -227,6 +227,13 @@ namespace BriroDor
 						l_nRecordCounter++;
 						m_nBCastSentItems++;
 					}
+				}
+				catch(System.Exception l_objException)
+				{
+					TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSEFAOCntrlBCast()","Item skipped: " + l_objException.Message,TickerPlant_Common.tagErrorLevel.ERR_ERROR);
+				}
+				try
+				{
 					// This counts every item seen, sent or not. It is compared with the input
 					// count so that the last partial batch is flushed.
 					l_nNoOfRecords++;
@@ -283,7 +290,7 @@ namespace BriroDor
 				}
 				catch(System.Exception l_objException)
 				{
-					// A failing item is dropped and the rest continue. The return value still
+					// A failing batch step is dropped and the rest continue. The return value still
 					// reports success in that case.
 					continue;
 				}
@@ -494,8 +501,25 @@ namespace BriroDor
 								l_objKeyCollection						= l_strKey.Split('|');
 								int l_nFTCode1							= Convert.ToInt32(l_objKeyCollection[2]);
 								l_objCommanBCast.FTCode1				= l_nFTCode1;
-								// For the other-watchers re-subscription, only FTCode1 is filled
-								// in. The legs are taken from the key when the record is built.
+								byte[] l_arrInstrument1					= System.Text.Encoding.ASCII.GetBytes(l_objKeyCollection[3]);
+								byte[] l_arrOptType1					= System.Text.Encoding.ASCII.GetBytes(l_objKeyCollection[6]);
+								byte[] l_arrInstrument2					= System.Text.Encoding.ASCII.GetBytes(l_objKeyCollection[8]);
+								byte[] l_arrOptType2					= System.Text.Encoding.ASCII.GetBytes(l_objKeyCollection[11]);
+								l_objCommanBCast.OptionType1			= new byte[3];
+								l_objCommanBCast.Instrument1			= new byte[7];
+								l_objCommanBCast.ExpiryDate1			= Convert.ToInt32(l_objKeyCollection[4]);
+								l_objCommanBCast.StrikePrice1			= Convert.ToInt32(l_objKeyCollection[5]);
+								System.Buffer.BlockCopy(l_arrOptType1,0,l_objCommanBCast.OptionType1,0,l_arrOptType1.Length);
+								System.Buffer.BlockCopy(l_arrInstrument1,0,l_objCommanBCast.Instrument1,0,l_arrInstrument1.Length);
+								l_objCommanBCast.FTCode2				= Convert.ToInt32(l_objKeyCollection[7]);
+								l_objCommanBCast.OptionType2			= new byte[3];
+								l_objCommanBCast.Instrument2			= new byte[7];
+								l_objCommanBCast.ExpiryDate2			= Convert.ToInt32(l_objKeyCollection[9]);
+								l_objCommanBCast.StrikePrice2			= Convert.ToInt32(l_objKeyCollection[10]);
+								System.Buffer.BlockCopy(l_arrOptType2,0,l_objCommanBCast.OptionType2,0,l_arrOptType2.Length);
+								System.Buffer.BlockCopy(l_arrInstrument2,0,l_objCommanBCast.Instrument2,0,l_arrInstrument2.Length);
+								// For the other-watchers re-subscription, both legs are filled in
+								// from the key, as in the fixed case.
 								l_objCntrlBCastDataList.Add(l_objCommanBCast);
 								l_nSpreadCount = 2;
 								if(!m_objHashAppliedBCastKeys.ContainsKey(l_strKey))
@@ -590,8 +614,8 @@ namespace BriroDor
 
 
 				// The re-subscription runs after this key's removal is processed, so the server
-				// sees the delete before the new touchline request. The list is never cleared, so
-				// every later key in the loop repeats it.
+				// sees the delete before the new touchline request. The list is cleared afterwards,
+				// so later keys in the loop do not repeat it.
 				if(l_objCntrlBCastDataList.Count>0)
 				{
 					int	l_nMarketDepthCount	= 0;
@@ -614,6 +638,7 @@ namespace BriroDor
 						ProcessNSEFAOSpreadCntrlBCast(l_objCntrlBCastDataList,(short)CControlBCastDetail.CONTROL_BCAST_TYPE.ONLY_OTHERS);
 						m_objControlBCastMonitor.UpdateInstanceCount(l_strKey,l_nMarketDepthCount,l_nOtherCount);
 					}
+					l_objCntrlBCastDataList.Clear();
 				}
 			}
 
