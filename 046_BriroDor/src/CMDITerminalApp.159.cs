@@ -362,13 +362,15 @@ namespace BriroDor
                             objBCastMonitorData.GetMarketDepthInstancesCount(ref nValueCount);
                             // The key already has a market depth subscription, which carries the
                             // data this request needs. Nothing is queued for it. The item still
-                            // counts toward the end-of-list total, but this path skips the flush
-                            // check below.
-                            if (nValueCount > 0)
+                            // counts toward the end-of-list total. Only the last item reaches the
+                            // flush check below; earlier ones skip it.
+                            if (nValueCount > 0 && nCountForPerformanceToSend + 1 < nDataProcessedCount)
                             {
                                 nCountForPerformanceToSend++;
                                 continue;
                             }
+                            if (nValueCount > 0)
+                                nBCastAlreadySent = 1;
                         }
                     }
                     // The monitor sets nBCastAlreadySent when the key is already subscribed. Only
