@@ -497,6 +497,7 @@ namespace BriroDor
 							l_nFOFixedInstancesCount,
 							l_nFONonFixedInstancesCount);
 					}
+					l_objFOArrayList.Clear();
 				}
 			}
 			return 0;
