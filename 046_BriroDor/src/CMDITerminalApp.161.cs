@@ -523,6 +523,7 @@ namespace BriroDor
                         ProcessNSECOMFAOCntrlBCast(objNSECOMFAOBCastAllScrips, (short)(enumBCastInfo.eBCASTINFO_NONFIXED));
 						m_objControlBCastMonitor.UpdateInstanceCount(f_objNSECOMFAOArrayList[i].ToString(), nSentInsCount, nTotInsCount);
 					}
+					objNSECOMFAOBCastAllScrips.Clear();
 				}
 			}
 			return 0;
