@@ -357,6 +357,7 @@ namespace BriroDor
 						ProcessMCXSEFAOCntrlBCast(objFutcomMCXProfileData, CONTROL_BCAST_NON_FIXED);
 						m_objControlBCastMonitor.UpdateInstanceCount(strMCXKey, nCount, nFinalCount);
 					}
+					objFutcomMCXProfileData.Clear();
 				}
 			}
 			return 0;
@@ -845,6 +846,7 @@ namespace BriroDor
 						ProcessMCXSEDERCntrlBCast(alInner, CONTROL_BCAST_NON_FIXED);
 						m_objControlBCastMonitor.UpdateInstanceCount(strMCXKey, nCount, nFinalCount);
 					}
+					alInner.Clear();
 				}
 			}
 			return 0;
