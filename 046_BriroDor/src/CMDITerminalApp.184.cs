@@ -293,8 +293,8 @@ namespace BriroDor
                     m_nBCastSentItems = 0;
                 }
                 // Re-adding happens after the delete has been sent, so the server sees the delete
-                // before the add. The saved list is never cleared, so later passes in the same
-                // call send it again.
+                // before the add. The saved list is cleared after the add, so later passes in
+                // the same call do not send it again.
                 if (objCCILRBINDSCALLMONEYSavedTouchsToAddArrayList.Count > 0)
                 {
                     int fnFixedCount = 0;
@@ -319,6 +319,7 @@ namespace BriroDor
                                                         (Int16)teControlCodeDataBCast.CONTROL_DATABCAST_TYPE_NON_FIXED_CATEGORY);
                         m_objControlBCastMonitor.UpdateInstanceCount(strKeyValue, fnFixedCount, fnNonfixedCount);
                     }
+                    objCCILRBINDSCALLMONEYSavedTouchsToAddArrayList.Clear();
                 }                
             }
             return (0);
