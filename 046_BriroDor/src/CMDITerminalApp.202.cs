@@ -402,9 +402,8 @@ namespace BriroDor
                     Thread.Sleep(100);
                     m_nBCastSentItems = 0;
                 }
-                // Because lenArrList is never cleared, every later item in the same call adds the
-                // queued contracts again, and each pass rereads counts for the current strItem.
-                // The instance counts are saved before the add and restored after it, so the add
+                // lenArrList is cleared after the add, so each pass adds only the contract queued
+                // for the current strItem. The instance counts are saved before the add and restored after it, so the add
                 // does not record an extra user.
                 if (lenArrList.Count > 0)
                 {
@@ -425,6 +424,7 @@ namespace BriroDor
                         ProcessICEEUROPECommodityCntrlBCast(lenArrList, 2);
                         m_objControlBCastMonitor.UpdateInstanceCount(strItem, nMarInstances, nShutInstances);
                     }
+                    lenArrList.Clear();
                 }
 
             }
