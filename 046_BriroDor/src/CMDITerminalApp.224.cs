@@ -504,6 +504,7 @@ namespace BriroDor
                                 ProcessDGCXFNOCntrlBCast(l_objArrayListControlBCast, CControlBCastDetail.FEED_TYPE_NORMAL_TIME_CONTROL);
                                 m_objControlBCastMonitor.UpdateInstanceCount(itemValue, l_nNSESpreadLegScripCnt, l_nBSEFNOSpreadLegScripCnt);
                             }
+                            l_objArrayListControlBCast.Clear();
                         }
                 }
                 return 0;
