@@ -734,6 +734,7 @@ namespace BriroDor
                         ProcessSMXFAOCntrlBCast(l_objRebroadcastSMXFAOProfileReq, (Int16)enmControlType.UPDATE_ENTRY);
                         m_objControlBCastMonitor.UpdateInstanceCount(l_strExchangeSymbol1, l_nTotalMDInstances, l_nActiveMDInstances);
                     }
+                    l_objRebroadcastSMXFAOProfileReq.Clear();
                 }
             }
             return 0;
