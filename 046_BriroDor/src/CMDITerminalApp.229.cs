@@ -231,9 +231,8 @@ namespace BriroDor
 					Thread.Sleep(100);
 					this.m_nBCastSentItems = 0;
 				}
-				// arrayList is never cleared inside the loop. Once it is filled, every later
-				// iteration resubmits it, and each call to ProcessGBOTFAOCntrlBCast with type 1
-				// lowers m_nBCastSentForMarketWatch again.
+				// arrayList is cleared after it is resubmitted, so a later iteration resubmits
+				// only the entry queued for its own key.
 				if (arrayList.Count > 0)
 				{
 					int num11 = 0;
@@ -254,6 +253,7 @@ namespace BriroDor
 						this.ProcessGBOTFAOCntrlBCast(arrayList, 2);
 						this.m_objControlBCastMonitor.UpdateInstanceCount(text, num11, num10);
 					}
+					arrayList.Clear();
 				}
 			}
 			return 0;
