@@ -383,6 +383,7 @@ namespace BriroDor
                         ProcessBFXFAOCntrlBCast(objArrayListSymbols, 2);
                         m_objControlBCastMonitor.UpdateInstanceCount(strProfileData, nProfileIndex, nContractType);
                     }
+                    objArrayListSymbols.Clear();
                 }
             }
 
