@@ -592,8 +592,8 @@ namespace BriroDor
                         m_nBCastSentItems = 0;
                     }
                 }
-                // objArrayList and nUnsubscribetype are never cleared, so after the first
-                // resubscribe every later iteration repeats it with the current key.
+                // objArrayList is cleared after the resubscribe, so a later iteration resubscribes
+                // only the entry queued for its own key.
                 if (objArrayList.Count > 0)
                 {
                     int nCountChangeType = 0, nInstanceCount = 0;
@@ -615,6 +615,7 @@ namespace BriroDor
                         ProcessBCXFAOCntrlBCast(objArrayList, CControlBCastConst.CONTROL_BCAST_NONFIXED);
                         m_objControlBCastMonitor.UpdateInstanceCount(strKey, nCountChangeType, nInstanceCount);
                     }
+                    objArrayList.Clear();
                 }
             }
             return 0;
