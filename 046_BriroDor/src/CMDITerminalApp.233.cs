@@ -337,6 +337,7 @@ namespace BriroDor
 						ProcessBSEINXCntrlBCast(objBSEINXArrList, (short)TickerPlant_Common.eCntrlBCastReqType.CNTRLBCAST_REQTYPE_NON_FIXED);
 						m_objControlBCastMonitor.UpdateInstanceCount(strTemp, nInst, nNonInst);
 					}
+					objBSEINXArrList.Clear();
 				}
 			}
 			return 0;
