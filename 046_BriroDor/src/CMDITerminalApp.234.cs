@@ -436,6 +436,7 @@ namespace BriroDor
                         ProcessECOINDWorldCntrlBCast(objInitialMDArrayList, ((int)TickerPlant_Common.EnumControlBCastType.MWLocalSubscribe));
                         m_objControlBCastMonitor.UpdateInstanceCount(deleteData, CurrentMDInstances, CurrentFixedInstances);
                     }
+                    objInitialMDArrayList.Clear();
                 }
             }
             return 0;
