@@ -460,6 +460,7 @@ namespace BriroDor
 							ProcessDCEFAOCntrlBCast(l_objMDToBeAddedRequest,2);
 							m_objControlBCastMonitor.UpdateInstanceCount(l_strData, l_nFTCode, l_nInstanceCount ) ;
 						}
+						l_objMDToBeAddedRequest.Clear();
 					}
 				}
 				return 0;
