@@ -296,6 +296,8 @@ namespace BriroDor
 						ProcessCSEEQCntrlBCast(hashToInfoFeedStruct, CInfoFeedCodes.INFOFEED_CONTROL_BCAST_DEL);
 						m_objControlBCastMonitor.UpdateInstanceCount(strKey,nControlBCastCount, nControlBCastInstances );
 					}
+					hashToInfoFeedStruct.Clear();
+					nHashToInfoFeedStructLength = 0;
 						
 				}
 			}
