@@ -330,8 +330,8 @@ namespace BriroDor
                     m_nBCastSentItems = 0;
                 }
 
-                // The re-request list is not cleared here. Once it holds an entry it is handed to
-                // ProcessACEFAOCntrlBCast with the current key's counts.
+                // The re-request list holds only the current key's entry; it is cleared after it is
+                // handed to ProcessACEFAOCntrlBCast with that key's counts.
                 if (objCntrlArrayList.Count > 0)
                 {
                     int nInstrumentIdentifier = 0;
@@ -355,6 +355,7 @@ namespace BriroDor
                         ProcessACEFAOCntrlBCast(objCntrlArrayList, (byte)enumControlBCastType.TOUCHLINE);
                         m_objControlBCastMonitor.UpdateInstanceCount(strKey, nInstrumentIdentifier, nFTCode);
                     }
+                    objCntrlArrayList.Clear();
                 }
             }
 
