@@ -408,9 +408,8 @@ namespace BriroDor
                     Thread.Sleep(100);
                     m_nBCastSentItems = 0;
                 }
-                // The collected list is never cleared inside the loop. Once it is non-empty, every
-                // later key passes it again, together with the last nIsFixedBCAstRequired value,
-                // to ProcessNSELSPOTCntrlBCast.
+                // The collected list is cleared after it is passed to ProcessNSELSPOTCntrlBCast, so
+                // each key passes only its own entry.
                 if (objArrayListNSELSPOTFixedBCastInstance.Count > 0)
                 {
                     int nInstanceCount = 0;
@@ -434,6 +433,7 @@ namespace BriroDor
                         ProcessNSELSPOTCntrlBCast(objArrayListNSELSPOTFixedBCastInstance, BCAST_TYPE_NON_FIXED_DELETE);
                         m_objControlBCastMonitor.UpdateInstanceCount(strKey, nInstanceCount, nFixedInstanceCount);
                     }
+                    objArrayListNSELSPOTFixedBCastInstance.Clear();
                 }
             }
 
