@@ -483,9 +483,11 @@ namespace BriroDor
 		{
 			try
 			{
-				// The privilege result is ignored here, so subscription goes ahead whatever the
-				// result.
-				m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)eMARKET_SEGMENT.ICEX_SEGMENT, (int)eMARKET_TYPE.FAO_SEGMENT);
+				// Without the privilege for this segment nothing is sent, and the call returns 0.
+				if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)eMARKET_SEGMENT.ICEX_SEGMENT, (int)eMARKET_TYPE.FAO_SEGMENT) == 0)
+				{
+					return 0;
+				}
 				int l_nArrLstCount, l_nBCastCtr, l_nArrLstTotal;
 
 				l_nArrLstCount		= 0;
