@@ -1342,8 +1342,8 @@ namespace TickerPlant_DGCX
         {
             string strQuery = "";
             string strTableName = "DGCXFNOScripMaster";
-            // Reset on every call, and nothing in this method sets them again, so both getters
-            // return 0 after an update.
+            // Reset on every call, then set from the records read, so the getters give the
+            // file's time range.
             m_nMaxFNOTempLastUpdatetime = 0;
             m_nMinFNOTempLastUpdatetime = 0;
 
@@ -1365,6 +1365,8 @@ namespace TickerPlant_DGCX
                 objFileStream.Close();
             }
             FileStream objFileStreamReader = new FileStream(strFileName, FileMode.Open, FileAccess.Read);
+            try
+            {
             byte[] btbytedatarcvd = new byte[Marshal.SizeOf(default(tagInfoFeedDGCXFNOScripInfo))];
             // Each read fills one fixed-size record. A short final read still counts as a record,
             // and the bytes left over from the previous record are reused. CheckFileSizeIntegrity
@@ -1372,15 +1374,25 @@ namespace TickerPlant_DGCX
             while (objFileStreamReader.Read(btbytedatarcvd, 0, btbytedatarcvd.Length) > 0)
             {
                 tagInfoFeedDGCXFNOScripInfo objInfoFeedDGCXScripInfoTemp = default(tagInfoFeedDGCXFNOScripInfo);
-                // Unmanaged buffer for this record's bytes. It is freed only at the end of the
-                // loop body, so an exception from either query leaks it.
+                // Unmanaged buffer for this record's bytes. It is freed in the finally block, also
+                // when either query throws.
                 IntPtr ptrDGCXScrip = Marshal.AllocCoTaskMem(Marshal.SizeOf(objInfoFeedDGCXScripInfoTemp));
+                try
+                {
                 Marshal.Copy(btbytedatarcvd, 0, ptrDGCXScrip, Marshal.SizeOf(objInfoFeedDGCXScripInfoTemp));
                 object objPsDGCXScripStruct = Marshal.PtrToStructure(ptrDGCXScrip, objInfoFeedDGCXScripInfoTemp.GetType());
                 objInfoFeedDGCXScripInfoTemp = (tagInfoFeedDGCXFNOScripInfo)objPsDGCXScripStruct;
                 // Releases any unmanaged members of the marshalled copy. The managed copy in
                 // objInfoFeedDGCXScripInfoTemp is already filled in and stays usable.
                 Marshal.DestroyStructure(ptrDGCXScrip, objInfoFeedDGCXScripInfoTemp.GetType());
+                if (objInfoFeedDGCXScripInfoTemp.ScripDetail.LastUpdateTime > m_nMaxFNOTempLastUpdatetime)
+                {
+                    m_nMaxFNOTempLastUpdatetime = objInfoFeedDGCXScripInfoTemp.ScripDetail.LastUpdateTime;
+                }
+                if (m_nMinFNOTempLastUpdatetime == 0 || objInfoFeedDGCXScripInfoTemp.ScripDetail.LastUpdateTime < m_nMinFNOTempLastUpdatetime)
+                {
+                    m_nMinFNOTempLastUpdatetime = objInfoFeedDGCXScripInfoTemp.ScripDetail.LastUpdateTime;
+                }
                 //Add/Modify/Delete
                 strQuery = "delete from  " + strTableName + " where nFTCode  = " + objInfoFeedDGCXScripInfoTemp.ScripDetail.FTCode + " and sUnqid = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objInfoFeedDGCXScripInfoTemp.ScripDetail.UniqueIdentifier) + "' and sSymbol = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objInfoFeedDGCXScripInfoTemp.ScripDetail.Symbol) + "'";
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(strQuery);
@@ -1441,11 +1453,19 @@ namespace TickerPlant_DGCX
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
                 }
-                // Frees the buffer from AllocCoTaskMem only after both queries have used the
-                // record's values.
-                Marshal.FreeCoTaskMem(ptrDGCXScrip);
+                }
+                finally
+                {
+                    // Frees the buffer from AllocCoTaskMem only after both queries have used the
+                    // record's values.
+                    Marshal.FreeCoTaskMem(ptrDGCXScrip);
+                }
             }
-            objFileStreamReader.Close();
+            }
+            finally
+            {
+                objFileStreamReader.Close();
+            }
             return 0;
         }
 

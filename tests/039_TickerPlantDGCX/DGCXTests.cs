@@ -130,6 +130,31 @@ namespace Tests.DGCX
             Assert.Equal(-1, objDataInfo.CheckFileSizeIntegrity(2 * nRecord + 1));
         }
 
+        [Fact]
+        public void IncrementalFuturesFileGivesTheTimeRangeOfItsRecords()
+        {
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            int nRecord = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tagInfoFeedDGCXFNOScripInfo));
+            int nDetail = (int)System.Runtime.InteropServices.Marshal.OffsetOf(typeof(tagInfoFeedDGCXFNOScripInfo), "ScripDetail");
+            int nTime = nDetail + (int)System.Runtime.InteropServices.Marshal.OffsetOf(typeof(tagInfoFeedDGCXFNOScripDetail), "LastUpdateTime");
+            int[] arrTimes = { 1300, 1100, 1200 };
+            byte[] btFile = new byte[arrTimes.Length * nRecord];
+            for (int i = 0; i < arrTimes.Length; i++)
+            {
+                BitConverter.GetBytes(801 + i).CopyTo(btFile, i * nRecord + nDetail);
+                BitConverter.GetBytes(arrTimes[i]).CopyTo(btFile, i * nRecord + nTime);
+            }
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            File.WriteAllBytes("MarketViewTerminalMasters\\DGCXFNOIncremental.dat", btFile);
+
+            CDGCXDataInfo objDataInfo = new CDGCXDataInfo();
+            Assert.Equal(0, objDataInfo.UpdateFNOScripMasterIncrementalFileInfo("DGCXFNOIncremental.dat"));
+            // The masters download checks these against the times the server announced.
+            Assert.Equal(1300, objDataInfo.GetDGCXFNOTempMaxLastUpdateTime());
+            Assert.Equal(1100, objDataInfo.GetDGCXFNOTempMinLastUpdateTime());
+            File.Delete("MarketViewTerminalMasters\\DGCXFNOIncremental.dat");
+        }
+
         private static tagInfoFeedDGCXFAOTouchline Touchline(int f_nFTCode, int f_nExpiry, int f_nLTP, int f_nHigh)
         {
             tagInfoFeedDGCXFAOTouchline st = new tagInfoFeedDGCXFAOTouchline();
