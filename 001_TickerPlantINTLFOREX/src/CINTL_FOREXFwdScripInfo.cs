@@ -657,8 +657,9 @@ namespace TickerPlant_INTL_FOREX
                     else
                     {
                         CErrorLog.WriteLog("INTL_FOREXScripInfo.cs", "  WriteNSEFAOScrip()", "Key does not exist in Hash", (short)CErrorLog.ERRORLOGTYPE.TERMINAL_LOG);
-                        // Returning here leaves the stream open and the pending set uncleared, so
-                        // the remaining changes are kept for the next attempt.
+                        // The change with no matching contract is dropped; returning here leaves
+                        // the stream open and the remaining changes kept for the next attempt.
+                        m_objUpdatedKeyHashTable.Remove(l_strKey);
                         return -1;
                     }
                 }

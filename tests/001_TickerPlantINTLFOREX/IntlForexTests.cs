@@ -176,6 +176,49 @@ namespace Tests.IntlForex
         }
 
         [Fact]
+        public void ForwardChangeOfAContractNotInTheStoreDoesNotBlockLaterWrites()
+        {
+            const string FWD_MASTER = "IntlFOREXFwdScripMaster.dat";
+            File.WriteAllText(MasterFolder() + FWD_MASTER, "");
+            CGetINTL_FOREXFwdScripFromFile objFile = CGetINTL_FOREXFwdScripFromFile.GetINTL_FOREXFwdScripFromFile();
+            objFile.l_ReadFileINTLFOREXFwd.SetLength(0);
+            objFile.WriteStructureFromFileStream(1, Fwd(401, "EUR1M=", "Euro 1 Month"));
+            objFile.WriteStructureFromFileStream(2, Fwd(402, "GBP1M=", "Pound 1 Month"));
+            objFile.l_ReadFileINTLFOREXFwd.Flush();
+
+            CINTL_FOREXScripInfo objScripInfo = new CINTL_FOREXScripInfo();
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objScripInfo.GetIntlFOREXScripMasterFileInfo(FWD_MASTER, objList));
+            Assert.Equal(0, objScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(objList, TransferType.EXTRACT_ALL_RECORDS));
+
+            // A download brings a forward that is not processed in real time: the load leaves it
+            // out of the store, so its change has no slot and that write fails.
+            CTickerPlantIntlFOREXScripInfo objOffline = Fwd(403, "CHF1M=", "Franc 1 Month");
+            objOffline.m_objTickerPlantIntlFOREXScripDetail.m_nRealTimeProcessFlag = 0;
+            CLINKLIST objChanges = new CLINKLIST();
+            objChanges.AddNode(objOffline);
+            Assert.Equal(0, objScripInfo.AddInChangeIntlFOREXFwdRecordsHash(objChanges));
+            Assert.Equal(0, objScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(objChanges, TransferType.ONLY_CHANGE_RECORDS));
+            Assert.Equal(-1, objScripInfo.WriteIntlFOREXFwdScrip());
+
+            // The next download's change is written.
+            objChanges = new CLINKLIST();
+            objChanges.AddNode(Fwd(402, "GBP1M=", "Pound 1 Month New"));
+            Assert.Equal(0, objScripInfo.AddInChangeIntlFOREXFwdRecordsHash(objChanges));
+            Assert.Equal(0, objScripInfo.LoadIntlFOREXFwdScripMasterFileInfo(objChanges, TransferType.ONLY_CHANGE_RECORDS));
+            Assert.Equal(0, objScripInfo.WriteIntlFOREXFwdScrip());
+
+            CINTL_FOREXScripInfo objReread = new CINTL_FOREXScripInfo();
+            objList = new CLINKLIST();
+            Assert.Equal(0, objReread.GetIntlFOREXScripMasterFileInfo(FWD_MASTER, objList));
+            Assert.Equal(2, objList.GetNoOfNodes());
+            objReread.LoadIntlFOREXFwdScripMasterFileInfo(objList, TransferType.EXTRACT_ALL_RECORDS);
+            CTickerPlantIntlFOREXScripInfo objOut = new CTickerPlantIntlFOREXScripInfo();
+            Assert.Equal(0, objReread.GetIntlFOREXFwdScrip(402, Bytes("GBP1M=", 21), objOut));
+            Assert.Equal("Pound 1 Month New", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTickerPlantIntlFOREXScripDetail.m_btDescription));
+        }
+
+        [Fact]
         public void MissingMasterGivesNoRecordsAndAPartialRecordFailsTheSizeCheck()
         {
             File.Delete(MasterFolder() + "IntlFOREXFwdScripMaster.dat");
