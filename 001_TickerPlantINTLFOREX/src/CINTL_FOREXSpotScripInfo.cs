@@ -653,14 +653,15 @@ namespace TickerPlant_INTL_FOREX
 						CErrorLog.WriteLog("INTL_FOREXScripInfo.cs", 
 							"  WriteNSEFAOScrip()" ,
 							"Key does not exist in Hash", (short)TickerPlant_Common.ERROR_NUMBERS.ERROR_NSECM);
-						// A queued record with no matching catalogue entry stops the whole write
-						// and returns -1 before the remaining records are written.
+						// A queued record with no matching catalogue entry is dropped and stops the
+						// write with -1; the remaining records stay queued for the next write.
+						m_objUpdatedKeyHashTable.Remove(strKey);
 						return (-1);
 					}
 				}
 				// The file is closed and the change queue cleared only when every queued record
-				// was handled; an early return or an exception leaves both the stream and the
-				// queued keys as they were.
+				// was handled; an early return or an exception leaves the stream open and the
+				// other queued keys for the next write.
 				objFileStreamINTLFOREX.Close();
 				m_objUpdatedKeyHashTable.Clear();
 				return(0);
