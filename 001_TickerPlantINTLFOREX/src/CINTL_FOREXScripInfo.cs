@@ -120,9 +120,9 @@ namespace TickerPlant_INTL_FOREX
                         // of such records (see CheckFileSizeIntegrity).
                         byte[] btBuffer = new byte[Marshal.SizeOf(typeof(tagInfoFeedIntlFOREXScripInfo))];
 
-                        // The loop ends when Read returns 0 at end of file, and an empty file adds
-                        // nothing.
-                        while (l_ReadFile.Read(btBuffer, 0, btBuffer.Length) > 0)
+                        // The loop ends at the first read that does not fill a whole record, so an
+                        // empty file adds nothing and a trailing partial record is not parsed.
+                        while (l_ReadFile.Read(btBuffer, 0, btBuffer.Length) == btBuffer.Length)
                         {
                             tagInfoFeedIntlFOREXScripInfo l_stInfoFeedIntlFOREXScripinfo = new tagInfoFeedIntlFOREXScripInfo();
                             CTickerPlantIntlFOREXScripInfo l_objTickerPlantIntlFOREXScripinfo = new CTickerPlantIntlFOREXScripInfo();
@@ -183,7 +183,7 @@ namespace TickerPlant_INTL_FOREX
                         l_ReadFile.Seek(0L, SeekOrigin.Begin);
                         byte[] btBuffer = new byte[Marshal.SizeOf(typeof(tagInfoFeedIntlFOREXScripInfo))];
 
-                        while (l_ReadFile.Read(btBuffer, 0, btBuffer.Length) > 0)
+                        while (l_ReadFile.Read(btBuffer, 0, btBuffer.Length) == btBuffer.Length)
                         {
                             tagInfoFeedIntlFOREXScripInfo l_stInfoFeedIntlFOREXScripinfo = new tagInfoFeedIntlFOREXScripInfo();
                             CTickerPlantIntlFOREXScripInfo l_objTickerPlantIntlFOREXScripinfo = new CTickerPlantIntlFOREXScripInfo();
@@ -241,7 +241,7 @@ namespace TickerPlant_INTL_FOREX
                     l_ReadFile = new FileStream(strIntlFOREXScripMasters_DATA, FileMode.Open, FileAccess.Read);
                     byte[] btBuffer = new byte[Marshal.SizeOf(typeof(tagInfoFeedIntlFOREXScripInfo))];
 
-                    while (l_ReadFile.Read(btBuffer, 0, btBuffer.Length) > 0)
+                    while (l_ReadFile.Read(btBuffer, 0, btBuffer.Length) == btBuffer.Length)
                     {
                         tagInfoFeedIntlFOREXScripInfo l_stInfoFeedIntlFOREXScripinfo = new tagInfoFeedIntlFOREXScripInfo();
                         CTickerPlantIntlFOREXScripInfo l_objTickerPlantIntlFOREXScripinfo = new CTickerPlantIntlFOREXScripInfo();

@@ -219,6 +219,25 @@ namespace Tests.IntlForex
         }
 
         [Fact]
+        public void TrailingPartOfARecordInTheMasterIsNotLoaded()
+        {
+            File.WriteAllText(MasterFolder() + SPOT_MASTER, "");
+            CGetINTL_FOREXSpotScripFromFile objFile = CGetINTL_FOREXSpotScripFromFile.GetINTL_FOREXSpotScripFromFile();
+            objFile.l_ReadFileINTLFOREXSpot.SetLength(0);
+            objFile.WriteStructureFromFileStream(1, Spot(301, "EURUSD", "EUR=", "Euro Vs US Dollar", 1));
+            objFile.WriteStructureFromFileStream(2, Spot(302, "GBPUSD", "GBP=", "Pound Vs US Dollar", 1));
+            // A truncated copy: half a record follows the two whole ones.
+            int nRecord = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tagInfoFeedIntlFOREXScripInfo));
+            objFile.l_ReadFileINTLFOREXSpot.SetLength(2 * nRecord + nRecord / 2);
+            objFile.l_ReadFileINTLFOREXSpot.Flush();
+
+            CINTL_FOREXScripInfo objScripInfo = new CINTL_FOREXScripInfo();
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objScripInfo.GetIntlFOREXScripMasterFileInfo(SPOT_MASTER, objList));
+            Assert.Equal(2, objList.GetNoOfNodes());
+        }
+
+        [Fact]
         public void MissingMasterGivesNoRecordsAndAPartialRecordFailsTheSizeCheck()
         {
             File.Delete(MasterFolder() + "IntlFOREXFwdScripMaster.dat");
