@@ -97,9 +97,13 @@ namespace TickerPlant_TPContributors
             // record, position 3 seeks to (3-1)*300 = 600. Position 0 would seek to a negative
             // offset and throw.
             l_ReadFileTPContributorsFWD.Seek((f_longPositionInFile - 1) * l_btScripInfo.Length, SeekOrigin.Begin);
-            // The number of bytes actually read is not checked. Reading past the end of the file
-            // leaves the rest of the buffer as zeros, which then convert into an empty record.
-            l_ReadFileTPContributorsFWD.Read(l_btScripInfo, 0, l_btScripInfo.Length);
+            // A position past the end of the file, or a short read, closes the stream and returns
+            // -1 without changing the caller's object.
+            if (l_ReadFileTPContributorsFWD.Read(l_btScripInfo, 0, l_btScripInfo.Length) < l_btScripInfo.Length)
+            {
+                l_ReadFileTPContributorsFWD.Close();
+                return -1;
+            }
 
             // TPContributorFOREXScripInfo is a structure, so to get it from the bytes read we
             // allocate memory through interop service, use the Marshal Copy to store the data

@@ -135,6 +135,17 @@ namespace Tests.TPContributors
         }
 
         [Fact]
+        public void ForwardRecordPastTheEndOfTheMasterIsNotRead()
+        {
+            WriteForwardMaster(Scrip(2, 501, "USDINR1M", "RBI", "US dollar one month", 100));
+            CTickerPlantTPContributorsFOREXScripInfo objOut = new CTickerPlantTPContributorsFOREXScripInfo();
+            Assert.Equal(0, CGetTPContributorsFWDScripFromFile.GetObj_CGetTPContributorsFWDScripFromFile().GetStructureFromFileStream(1, ref objOut));
+            Assert.Equal(501, objOut.m_objScripDetail.m_nFTCode);
+            Assert.Equal(-1, CGetTPContributorsFWDScripFromFile.GetObj_CGetTPContributorsFWDScripFromFile().GetStructureFromFileStream(2, ref objOut));
+            Assert.Equal(501, objOut.m_objScripDetail.m_nFTCode);
+        }
+
+        [Fact]
         public void CrossCurrencyMasterSkipsTheCompositeRupeeRecordOnLoad()
         {
             File.WriteAllText(MasterFolder() + "TPContributorsCrossCurrencyScripMaster.dat", "");
