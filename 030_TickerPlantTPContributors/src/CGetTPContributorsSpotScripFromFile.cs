@@ -75,9 +75,13 @@ namespace TickerPlant_TPContributors
             // at offset 0 and record 3 with a 300-byte record is at offset 600. A record number of
             // 0 would give a negative offset, which Seek rejects.
             l_ReadFileTPContributorsSpot.Seek((f_longPositionInFile - 1) * (Int64)l_bySpotData.Length, SeekOrigin.Begin);
-            // The number of bytes Read returns is not checked. For a record past the end of the
-            // file the buffer stays partly or wholly zero and is still converted.
-            l_ReadFileTPContributorsSpot.Read(l_bySpotData, 0, l_bySpotData.Length);
+            // A position past the end of the file, or a short read, closes the stream and returns
+            // -1 without changing the caller's object.
+            if (l_ReadFileTPContributorsSpot.Read(l_bySpotData, 0, l_bySpotData.Length) < l_bySpotData.Length)
+            {
+                l_ReadFileTPContributorsSpot.Close();
+                return -1;
+            }
 
             m_stInfoFeedTPContributorsSpotScripInfo = new tagInfoFeedTPContributorsFOREXScripInfo();
             // The bytes are copied into unmanaged memory because PtrToStructure needs a pointer.
