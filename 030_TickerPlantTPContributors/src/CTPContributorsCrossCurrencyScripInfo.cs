@@ -626,9 +626,10 @@ namespace TickerPlant_TPContributors
                 if (null != objTickerPlantTPContributorsFOREXScripInfo)
                 {
                     string strMessageSourceKey = "";
+                    // The same fixed segment 17 and type 3 as the detail's source keys.
                     if (-1 == CTPContributorsCrossCurrencyScripDetail.CreateSourceKey(
-                        objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
-                        objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, 
+                        17,
+                        3, 
                         objTickerPlantTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode, 
                         objTickerPlantTPContributorsFOREXScripInfo.m_objScripDetail.m_btCompositeSymbol, 
                         objTickerPlantTPContributorsFOREXScripInfo.m_objScripDetail.m_btSource, ref strMessageSourceKey))
@@ -639,12 +640,9 @@ namespace TickerPlant_TPContributors
                         return (-1);
                     }
                     
-                    // When the same source key is queued twice before a write, the first queued
-                    // record is kept and the later one is dropped.
-                    if (false == m_objUpdatedKeyHashTable.Contains(strMessageSourceKey))
-                    {
-                        m_objUpdatedKeyHashTable.Add(strMessageSourceKey, objTickerPlantTPContributorsFOREXScripInfo);
-                    }	
+                    // When the same source key is queued twice before a write, the later record
+                    // replaces the one queued earlier.
+                    m_objUpdatedKeyHashTable[strMessageSourceKey] = objTickerPlantTPContributorsFOREXScripInfo;
                 }
             }	
             return(0);
@@ -668,11 +666,10 @@ namespace TickerPlant_TPContributors
                     objTickerPlantTPContributorsFOREXScripInfo = (CTickerPlantTPContributorsFOREXScripInfo)myEnumerator.Value;
                 
                     string strKeyTPContributorsCrossCurrencyScripInfo="";
-                    // This key is built from the header's segment and instrument type. The add
-                    // path always uses the fixed pair 17 and 3, so a record whose header holds
-                    // other values misses the master and ends the pass.
-                    if (-1 == CTPContributorsCrossCurrencyScripInfo.CreateKey(objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId
-                                  , objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType
+                    // This key uses the same fixed pair 17 and 3 as the add path, whatever the
+                    // record's header holds.
+                    if (-1 == CTPContributorsCrossCurrencyScripInfo.CreateKey(17
+                                  , 3
                                   , objTickerPlantTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode
                                   ,ref strKeyTPContributorsCrossCurrencyScripInfo))
                     {

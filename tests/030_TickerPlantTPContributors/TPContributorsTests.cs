@@ -146,6 +146,34 @@ namespace Tests.TPContributors
         }
 
         [Fact]
+        public void CrossCurrencyChangeIsWrittenToItsSlotWhateverTypeItsHeaderCarries()
+        {
+            const string CC_MASTER = "TPContributorsCrossCurrencyScripMaster.dat";
+            File.WriteAllText(MasterFolder() + CC_MASTER, "");
+            File.WriteAllBytes("MarketViewTerminalMasters\\" + CC_MASTER, new byte[0]);
+            // The download's record carries another instrument type in its header.
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(1, Scrip(1, 701, "EURUSD", "RBI", "Euro dollar changed", 30));
+            File.Copy("MarketViewTerminalMasters\\" + CC_MASTER, MasterFolder() + "TPContributorsCrossCurrencyDownload.dat", true);
+            File.WriteAllBytes("MarketViewTerminalMasters\\" + CC_MASTER, new byte[0]);
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(1, Scrip(3, 701, "EURUSD", "RBI", "Euro dollar", 10));
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(2, Scrip(3, 703, "GBPUSD", "RBI", "Pound dollar", 20));
+
+            CTPContributorsDataInfo objDataInfo = new CTPContributorsDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsCrossCurrencyScripMasterFileInfo(CC_MASTER));
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsCrossCurrencyScripMasterFTPFileInfo("TPContributorsCrossCurrencyDownload.dat"));
+            Assert.Equal(0, objDataInfo.AddOrUpdateTempToMainTPContributorsCrossCurrencyScripFileInfo());
+            Assert.Equal(0, objDataInfo.WriteTPContributorsCrossCurrencyScrip());
+
+            CTPContributorsDataInfo objReread = new CTPContributorsDataInfo();
+            Assert.Equal(0, objReread.InitialiseTPContributorsCrossCurrencyScripMasterFileInfo(CC_MASTER));
+            CTickerPlantTPContributorsFOREXScripInfo objOut = new CTickerPlantTPContributorsFOREXScripInfo();
+            Assert.Equal(0, objReread.GetTPContributorsCrossCurrencyScripInfo(701, Bytes("EURUSD", 41), objOut));
+            Assert.Equal("Euro dollar changed", Text(objOut.m_objScripDetail.m_btDescription));
+            Assert.Equal(0, objReread.GetTPContributorsCrossCurrencyScripInfo(703, Bytes("GBPUSD", 41), objOut));
+            Assert.Equal("Pound dollar", Text(objOut.m_objScripDetail.m_btDescription));
+        }
+
+        [Fact]
         public void CrossCurrencyMasterSkipsTheCompositeRupeeRecordOnLoad()
         {
             File.WriteAllText(MasterFolder() + "TPContributorsCrossCurrencyScripMaster.dat", "");
