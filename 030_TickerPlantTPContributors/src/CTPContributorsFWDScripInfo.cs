@@ -451,11 +451,15 @@ namespace TickerPlant_TPContributors
 						CErrorLog.WriteLog("TPContributorsScripInfo.cs","  AddInChangeRecordsHash()","CreateSourceKey() Failed." , 14);
 						return -1;
 					}
-					// Only the first change per source key is queued; a later change to the same
-					// key before a write is dropped.
+					// One change per source key is queued; a later change to the same key before
+					// a write replaces the queued one.
 					if(false == m_objUpdatedKeyHashTable.Contains(l_strSourceKey))
 					{
 						m_objUpdatedKeyHashTable.Add(l_strSourceKey, l_objTickerPlantTPContributorsFOREXScripInfo);
+					}
+					else
+					{
+						m_objUpdatedKeyHashTable[l_strSourceKey] = l_objTickerPlantTPContributorsFOREXScripInfo;
 					}
 				}
 			}

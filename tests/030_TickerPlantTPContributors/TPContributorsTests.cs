@@ -135,6 +135,36 @@ namespace Tests.TPContributors
         }
 
         [Fact]
+        public void ForwardChangedTwiceBeforeAWriteIsWrittenWithItsLatestChange()
+        {
+            // Two downloads change the same record before the master is written back.
+            string[] arrDescriptions = { "Euro changed first", "Euro changed again" };
+            for (int i = 0; i < arrDescriptions.Length; i++)
+            {
+                WriteForwardMaster(Scrip(2, 502, "EURINR1M", "SBI", arrDescriptions[i], 300 + i));
+                CGetTPContributorsFWDScripFromFile.GetObj_CGetTPContributorsFWDScripFromFile().l_ReadFileTPContributorsFWD.Close();
+                File.Copy("MarketViewTerminalMasters\\" + FWD_MASTER, MasterFolder() + "TPContributorsFWDDownload" + i + ".dat", true);
+            }
+            WriteForwardMaster(Scrip(2, 501, "USDINR1M", "RBI", "US dollar one month", 100),
+                               Scrip(2, 502, "EURINR1M", "SBI", "Euro one month", 200));
+            CTPContributorsDataInfo objDataInfo = new CTPContributorsDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsFWDScripMasterFileInfo(FWD_MASTER));
+            for (int i = 0; i < arrDescriptions.Length; i++)
+            {
+                Assert.Equal(0, objDataInfo.InitialiseTPContributorsFWDScripMasterFTPFileInfo("TPContributorsFWDDownload" + i + ".dat"));
+                Assert.Equal(0, objDataInfo.AddOrUpdateTempToMainTPContributorsFWDScripFileInfo());
+            }
+            Assert.Equal(0, objDataInfo.WriteTPContributorsFWDScrip());
+
+            CTPContributorsDataInfo objReread = new CTPContributorsDataInfo();
+            Assert.Equal(0, objReread.InitialiseTPContributorsFWDScripMasterFileInfo(FWD_MASTER));
+            CTickerPlantTPContributorsFOREXScripInfo objChanged = new CTickerPlantTPContributorsFOREXScripInfo();
+            Assert.Equal(0, objReread.GetTPContributorsFWDScripInfo(502, Bytes("EURINR1M", 41), objChanged));
+            Assert.Equal("Euro changed again", Text(objChanged.m_objScripDetail.m_btDescription));
+            Assert.Equal(2, objChanged.m_objScripDetail.m_nRecordNo);
+        }
+
+        [Fact]
         public void ForwardRecordPastTheEndOfTheMasterIsNotRead()
         {
             WriteForwardMaster(Scrip(2, 501, "USDINR1M", "RBI", "US dollar one month", 100));
