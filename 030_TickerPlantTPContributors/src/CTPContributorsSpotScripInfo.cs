@@ -463,12 +463,16 @@ namespace TickerPlant_TPContributors
                         return -1;
                     }
 
-                    // When the same source key appears more than once before a write, the first
-                    // record is kept and later ones are ignored until WriteTPContributorsSpotScrip
-                    // clears the hash.
+                    // When the same source key appears more than once before a write, the latest
+                    // record replaces the earlier one until WriteTPContributorsSpotScrip clears
+                    // the hash.
                     if (!m_objUpdatedKeyHashTable.Contains(l_strScripKey))
                     {
                         m_objUpdatedKeyHashTable.Add(l_strScripKey, l_objTPContributorsSpotScripMaster);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[l_strScripKey] = l_objTPContributorsSpotScripMaster;
                     }
                 }
             }
