@@ -467,6 +467,10 @@ namespace TickerPlant_TPContributors
 						{
 							m_objUpdatedKeyHashTable.Add(strKey,objTickerPlantTPContributorsFOREXScripInfo);
 						}
+						else
+						{
+							m_objUpdatedKeyHashTable[strKey] = objTickerPlantTPContributorsFOREXScripInfo;
+						}
 					}
 				}
 			}
