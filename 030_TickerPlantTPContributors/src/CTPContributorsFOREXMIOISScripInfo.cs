@@ -516,11 +516,15 @@ namespace TickerPlant_TPContributors
                         CErrorLog.WriteLog("TPContributorsScripInfo.cs", "  AddInChangeRecordsHash()", "CreateSourceKey() Failed.", (Int16)(enum_Error_Code.ENUM_EINVALIDKEY));
                         return -1;
                     }
-                    // The first record queued for a key wins until the queue is flushed. A later
-                    // change to the same key within one batch is not queued.
+                    // The latest record queued for a key wins until the queue is flushed. A later
+                    // change to the same key replaces the queued one.
                     if (m_objUpdatedKeyHashTable.Contains(strKey) == false)
                     {
                         m_objUpdatedKeyHashTable.Add(strKey, objTickerPlantTPContributorsFOREXScripInfo);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[strKey] = objTickerPlantTPContributorsFOREXScripInfo;
                     }
                 }
             }
