@@ -691,11 +691,15 @@ namespace TickerPlant_TPContributors
                         return -1;
                     }
 
-                    // The first record queued for a source key wins. Later changes to the same key
-                    // before the next write are dropped, so the older object is what gets written.
+                    // The latest record queued for a source key wins. A later change to the same
+                    // key before the next write replaces the queued one.
                     if (false == m_objUpdatedKeyHashTable.Contains(strSourceKey))
                     {
                         m_objUpdatedKeyHashTable.Add(strSourceKey, objTickerPlantScripRecords);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[strSourceKey] = objTickerPlantScripRecords;
                     }
                 }
             }
