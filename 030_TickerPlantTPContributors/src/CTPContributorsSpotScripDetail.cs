@@ -260,8 +260,8 @@ namespace TickerPlant_TPContributors
 
 
         /// <summary>
-        /// Walks every symbol entry and reads each into a new object, but nothing goes into the
-        /// list passed in; it always returns 0.
+        /// Walks every symbol entry, reads each into a new object and adds it to the list passed
+        /// in; it always returns 0.
         /// </summary>
         public short GetTPContributorsSpotScripDetail(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo , CLINKLIST f_objLinkListTPContributorsSpotScripMaster)
 		{							            
@@ -274,6 +274,7 @@ namespace TickerPlant_TPContributors
                 lobjTPContributorsSpotScrip   = (CTPContributorsSpotScrip) lictr.Value ;
                 lobjTickerPlantTPContributorsFOREXScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();                
                 lobjTPContributorsSpotScrip.GetTPContributorsSpotScrip(lobjTickerPlantTPContributorsFOREXScripInfo);                
+                f_objLinkListTPContributorsSpotScripMaster.AddNode(lobjTickerPlantTPContributorsFOREXScripInfo);
             }                        
             return 0;
 		}
