@@ -142,6 +142,7 @@ namespace TickerPlant_UI
                         break;
                     }
                 case "USDINRCOMP Fwd ME 12M":
+                case "USDINRCOMP Fwd ME 1Y":
                     {
                         l_nMCXSEExpiry = Convert.ToInt32(ExpiryDates[12]);
                         break;
@@ -250,6 +251,7 @@ namespace TickerPlant_UI
                         break;
                     }
                 case "USDINRCOMP Fwd ME 12M":
+                case "USDINRCOMP Fwd ME 1Y":
                     {
                         l_nNCXExpiry = Convert.ToInt32(ExpiryDates[12]);
                         break;
