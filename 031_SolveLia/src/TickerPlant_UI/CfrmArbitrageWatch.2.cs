@@ -2250,6 +2250,7 @@ namespace TickerPlant_UI
 															nMCXSEExpiry = Convert.ToInt32(objArrayListMCXSE[11]);
 															break;
 														case "USDINRCOMP Fwd ME 12M":
+														case "USDINRCOMP Fwd ME 1Y":
 															nMCXSEExpiry = Convert.ToInt32(objArrayListMCXSE[12]);
 															break;
 													}
@@ -2360,6 +2361,7 @@ namespace TickerPlant_UI
 															nNCXExpiry = Convert.ToInt32(objArrayListNCX[11]);
 															break;
 														case "USDINRCOMP Fwd ME 12M":
+														case "USDINRCOMP Fwd ME 1Y":
 															nNCXExpiry = Convert.ToInt32(objArrayListNCX[12]);
 															break;
 													}
