@@ -1634,6 +1634,7 @@ namespace BriroDor
                                                                                     break;
                                                                                 }
                                                                             case "USDINRCOMP Fwd ME 12M":
+                                                                            case "USDINRCOMP Fwd ME 1Y":
                                                                                 {
                                                                                     l_nStrikePrice1 = Convert.ToInt32(l_objdate[12]);
 
@@ -2543,6 +2544,7 @@ namespace BriroDor
                                                                             l_nStrikePrice = (int)l_objdate[11];
                                                                             break;
                                                                         case "USDINRCOMP Fwd ME 12M":
+                                                                        case "USDINRCOMP Fwd ME 1Y":
                                                                             l_nStrikePrice = (int)l_objdate[12];
                                                                             break;
                                                                     }
