@@ -1007,6 +1007,10 @@ namespace BriroDor
                                             {
                                                 nExpiry1 = Convert.ToInt32(arrExpiryCollection.GetKey(1));
                                             }
+                                            else
+                                            {
+                                                continue;
+                                            }
                                         }
                                         else if (nOptionTypeCounter == Convert.ToInt32(CCommonConstants.ContractType.FAREMONTH))
                                         {
@@ -1106,6 +1110,10 @@ namespace BriroDor
                                             if (arrExpiryCollection.Count > 1)
                                             {
                                                 nExpiry1 = Convert.ToInt32(arrExpiryCollection.GetKey(1));
+                                            }
+                                            else
+                                            {
+                                                continue;
                                             }
                                         }
                                         else if (nOptionTypeCounter == Convert.ToInt32(CCommonConstants.ContractType.FAREMONTH))
