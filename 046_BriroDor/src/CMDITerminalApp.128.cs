@@ -964,9 +964,9 @@ namespace BriroDor
                                                         short shContractExpiryFlag;
                                                         shContractExpiryFlag = 1;
 
-                                                        // Here shContractExpiryFlag is not tested, so only
-                                                        // a -1 from CheckForExpiry drops the row.
+                                                        // Both a -1 result and a zero flag drop the row.
                                                         if ((-1 != CCommonFunctions.CheckForExpiry((int)CCommonConstants.enmExchangeList.MCX_SX, m_nTimeStamp, lExpiryDate, ref shContractExpiryFlag)) &&
+                                                            (0 != shContractExpiryFlag) &&
                                                             (-1 != CMCXSEFAOTouchlineDetail.CreateKey(nExchangeType, nMarketType, lScripCode, lTokenNo, lpszSymbol, lExpiryDate, lStrikePrice, ref strKey)))
                                                         {
                                                             if (!f_objFrmDervBarReversal.m_objProfileKeyCollection.Contains(strKey))
