@@ -40,6 +40,29 @@ namespace Tests.BriroDor
             }
         }
 
+        // NIFTY BANK shown, then taken out of the bar's list and the bar loaded again: its value and its change arrow go
+        // with it, as every item is hidden before the listed ones are shown.
+        [Fact]
+        public void NiftyBankTakenOutOfTheListIsHiddenAtTheNextLoad()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                objTerminal.App.m_ArrayListToolBarItems.Clear();
+                objTerminal.App.m_ArrayListToolBarItems.AddRange(new[] { 3, 2, 9, 4, 458 });
+                objTerminal.App.LoadIndexWatchToolBar();
+                FeedTests.WaitFor(() => Shown(objTerminal, "m_ButtonBankNIFTYValue") == "52140.30 (-69.70)", 20000);
+                Assert.True(FormFields.Get<ToolStripItem>(objTerminal.App, "m_ButtonBankNIFTYValue").Available);
+                objTerminal.App.m_ArrayListToolBarItems.Remove(458);
+                objTerminal.App.LoadIndexWatchToolBar();
+                Assert.False(FormFields.Get<ToolStripItem>(objTerminal.App, "m_ButtonBankNIFTYValue").Available);
+                Assert.False(FormFields.Get<ToolStripItem>(objTerminal.App, "m_LabelBANKNIFTYNetChangeImage").Available);
+                Assert.True(FormFields.Get<ToolStripItem>(objTerminal.App, "m_ButtonNSEIndexValue").Available);
+            }
+        }
+
         // MCXCOMDEX (the default list's MCX item, the served MCX index master's 4944) shows the feed's MCX index, then the next.
         [Fact]
         public void DefaultToolBarShowsMcxComdex()
