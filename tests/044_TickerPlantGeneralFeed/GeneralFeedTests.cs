@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using TickerPlant_Common;
 using TickerPlant_GeneralFeed;
+using Tests.OleDb;
 using Xunit;
 
 namespace Tests.GeneralFeed
@@ -93,6 +94,29 @@ namespace Tests.GeneralFeed
             Assert.Equal(-1, objStore.GetGeneralFeedMoneyMarketsScripInfo(0, Bytes("MIBOR", 26), ref objOut));
             Assert.Equal(-1, objStore.GetGeneralFeedRBIRefRateScripInfo(0, Bytes("USDINR", 26), ref objOut));
             Assert.Equal(-1, objStore.GetGeneralFeedCommodityScripInfo(0, Bytes("GOLD", 26), ref objOut));
+        }
+
+        [Fact]
+        public void EmptyMoneyMarketAndReferenceRateMastersGiveZeroAsTheirFirstAndLastUpdateTimes()
+        {
+            // On the first start the masters hold no rows yet; max() and min() then give NULL.
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("GeneralFeedMoneyMarketsScripMaster", "nFTCode N 10 0, sSymbol C 25 0, nLstUpTm N 10 0");
+            MasterTable.Write("GeneralFeedRBIREFRATEScripMaster", "nFTCode N 10 0, sSymbol C 25 0, nLstUpTm N 10 0");
+            try
+            {
+                CGeneralFeedMoneyMarketsScripInfo objMoneyMarkets = new CGeneralFeedMoneyMarketsScripInfo();
+                Assert.Equal(0, objMoneyMarkets.GetMaxLastUpdateTime());
+                Assert.Equal(0, objMoneyMarkets.GetMinLastUpdateTime());
+                CGeneralFeedRBIRefRateScripInfo objRefRates = new CGeneralFeedRBIRefRateScripInfo();
+                Assert.Equal(0, objRefRates.GetMaxLastUpdateTime());
+                Assert.Equal(0, objRefRates.GetMinLastUpdateTime());
+            }
+            finally
+            {
+                File.Delete(MasterTable.FOLDER + "\\GeneralFeedMoneyMarketsScripMaster.dbf");
+                File.Delete(MasterTable.FOLDER + "\\GeneralFeedRBIREFRATEScripMaster.dbf");
+            }
         }
     }
 }
