@@ -118,5 +118,49 @@ namespace Tests.GeneralFeed
                 File.Delete(MasterTable.FOLDER + "\\GeneralFeedRBIREFRATEScripMaster.dbf");
             }
         }
+
+        [Fact]
+        public void IncrementalRecordOfAnotherInstrumentTypeAddsNoRowToTheMasters()
+        {
+            // The money market master's columns: segment, instrument type, then the 59 scrip detail values.
+            string strFields = "nSegId N 5 0, nInstTyp N 5 0, nFTCode N 10 0";
+            for (int nField = 4; nField <= 61; nField++)
+                strFields += ", sField" + nField + " C 20 0";
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("GeneralFeedMoneyMarketsScripMaster", strFields);
+
+            // A money market record (type 5) followed by one of a type the feed's masters do not keep.
+            int nRecordSize = Marshal.SizeOf(typeof(tagInfoFeedGeneralFeedScripInfo));
+            int nTypeOffset = (int)Marshal.OffsetOf(typeof(tagInfoFeedGeneralFeedScripInfo), "InfoFeedMsgHeader") +
+                (int)Marshal.OffsetOf(typeof(tagInfoFeedMsgHeader), "InstrumentType");
+            int nCodeOffset = (int)Marshal.OffsetOf(typeof(tagInfoFeedGeneralFeedScripInfo), "ScripDetail") +
+                (int)Marshal.OffsetOf(typeof(tagInfoFeedGeneralFeedScripDetail), "FTCode");
+            byte[] btFile = new byte[2 * nRecordSize];
+            BitConverter.GetBytes(CCommonVariables.g_nInstGeneralFEEDTYPEMM).CopyTo(btFile, nTypeOffset);
+            BitConverter.GetBytes(301).CopyTo(btFile, nCodeOffset);
+            BitConverter.GetBytes(9).CopyTo(btFile, nRecordSize + nTypeOffset);
+            BitConverter.GetBytes(302).CopyTo(btFile, nRecordSize + nCodeOffset);
+            File.WriteAllBytes("MarketViewTerminalMasters\\GeneralFeedTypesIncr.dat", btFile);
+            try
+            {
+                CGeneralFeedScripInfo objStore = new CGeneralFeedScripInfo();
+                Assert.Equal(0, objStore.UpdateScripMasterIncrementalFileInfo("GeneralFeedTypesIncr.dat"));
+
+                System.Data.IDataReader objReader = (System.Data.IDataReader)CDataLayer.DataLayer.ExecuteQuery("select nFTCode from GeneralFeedMoneyMarketsScripMaster");
+                int nRows = 0;
+                while (objReader.Read())
+                {
+                    Assert.Equal(301, Convert.ToInt32(objReader.GetValue(0)));
+                    nRows++;
+                }
+                objReader.Close();
+                Assert.Equal(1, nRows);
+            }
+            finally
+            {
+                File.Delete("MarketViewTerminalMasters\\GeneralFeedTypesIncr.dat");
+                File.Delete(MasterTable.FOLDER + "\\GeneralFeedMoneyMarketsScripMaster.dbf");
+            }
+        }
     }
 }
