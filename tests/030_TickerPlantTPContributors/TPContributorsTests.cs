@@ -300,5 +300,23 @@ namespace Tests.TPContributors
             Assert.Equal(-1, objDataInfo.GetTPContributorFWDTouchlineRecord(11, Bytes("USDINR", 41), objRead));
             Assert.Equal(-1, objDataInfo.DeleteTPContributorFWDTouchlineRecord(11, Bytes("USDINR", 41)));
         }
+
+        [Fact]
+        public void StoredSpotTouchlineIsReadBackWithItsLastTradedTime()
+        {
+            CTPContributorsDataInfo objDataInfo = new CTPContributorsDataInfo();
+            tagInfoFeedTPContributorsFOREXTouchline st = Touchline(1, 21, "EURINR", 9050, 9100);
+            st.LastTradedTime = 1482400000;
+            st.LastTradedQty = 5;
+            CLorvaDexTPContributorsFOREXTouchline objSpot = new CLorvaDexTPContributorsFOREXTouchline();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(st, objSpot));
+            Assert.Equal(0, objDataInfo.AddOrUpdateTPContributorTouchlineInfo(objSpot));
+
+            CLorvaDexTPContributorsFOREXTouchline objRead = new CLorvaDexTPContributorsFOREXTouchline();
+            Assert.Equal(0, objDataInfo.GetTPContributorSpotTouchlineRecord(21, Bytes("EURINR", 41), objRead));
+            Assert.Equal(9050, objRead.m_nLastTradedPrice);
+            Assert.Equal(5, objRead.m_nLastTradedQty);
+            Assert.Equal(1482400000, objRead.m_nLastTradedTime);
+        }
     }
 }
