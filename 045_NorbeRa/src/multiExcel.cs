@@ -550,13 +550,13 @@ namespace NorbeRa
                                                 }
                                                 // The date format is applied once per instance, over
                                                 // the whole row limit, so rows that move down later
-                                                // keep it.
-                                                if (l_nIndexofDateCol != -1 && !m_bDateTimeIndex)
+                                                // keep it; with no limit, over the new rows each time.
+                                                if (l_nIndexofDateCol != -1 && (!m_bDateTimeIndex || m_nMaxRows == 0))
                                                 {
 
                                                     range = m_objDataWorksheet.get_Range(
                                                         (Excel.Range)m_objDataWorksheet.Cells[l_nRowStart + 1, l_nColStart + l_nIndexofDateCol],
-                                                        (Excel.Range)m_objDataWorksheet.Cells[(l_nRowStart + m_nMaxRows), l_nColStart + l_nIndexofDateCol]);
+                                                        (Excel.Range)m_objDataWorksheet.Cells[(l_nRowStart + (m_nMaxRows > 0 ? m_nMaxRows : l_nRowcount)), l_nColStart + l_nIndexofDateCol]);
                                                     range.NumberFormat = "dd MMM yyyy hh:mm:ss";
                                                     m_bDateTimeIndex = true;
                                                 }
@@ -811,12 +811,13 @@ namespace NorbeRa
                     }
                 }
                 // m_bDateTimeIndex is shared with the tick path, so whichever path formats first
-                // stops the other from formatting again.
-                if (l_nIndexofDateCol != -1 && !m_bDateTimeIndex)
+                // stops the other from formatting again; with no limit, the new row is formatted
+                // each time.
+                if (l_nIndexofDateCol != -1 && (!m_bDateTimeIndex || m_nMaxRows == 0))
                 {
                     range = m_objDataWorksheet.get_Range(
                         (Excel.Range)m_objDataWorksheet.Cells[m_nRowStart + 1, m_nColStart + l_nIndexofDateCol],
-                        (Excel.Range)m_objDataWorksheet.Cells[(m_nRowStart + m_nMaxRows), m_nColStart + l_nIndexofDateCol]);
+                        (Excel.Range)m_objDataWorksheet.Cells[(m_nRowStart + (m_nMaxRows > 0 ? m_nMaxRows : 1)), m_nColStart + l_nIndexofDateCol]);
                     range.NumberFormat = "dd MMM yyyy hh:mm:ss";
                     m_bDateTimeIndex = true;
                 }
