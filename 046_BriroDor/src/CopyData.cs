@@ -81,7 +81,9 @@ namespace BriroDor
         {
             if (m.Msg == WM_COPYDATA && m.LParam != IntPtr.Zero)
             {
-                COPYDATASTRUCT l_objCopyData = (COPYDATASTRUCT)Marshal.PtrToStructure(m.LParam, typeof(COPYDATASTRUCT));
+                COPYDATASTRUCT l_objCopyData = new COPYDATASTRUCT();
+                l_objCopyData.cbData = Marshal.ReadInt32(m.LParam, Marshal.OffsetOf(typeof(COPYDATASTRUCT), "cbData").ToInt32());
+                l_objCopyData.lpData = Marshal.ReadIntPtr(m.LParam, Marshal.OffsetOf(typeof(COPYDATASTRUCT), "lpData").ToInt32());
                 if (l_objCopyData.cbData > 0)
                 {
                     byte[] l_btData = new byte[l_objCopyData.cbData];
