@@ -1918,8 +1918,8 @@ namespace TickerPlant_UI
                     double l_nDelta = 0;
 
                     l_nDerivativeOne = CalculateDerivativeOne(f_nSpotPrice, f_nStrikePrice, f_nDividendYield, f_nExpirationTime, f_nInterestRate, f_nVolatility);
-                    // For a call, delta = e^(-qT)·N(d1). A put uses the same term minus 1, so a
-                    // put delta falls between -1 and 0 when q = 0.
+                    // For a call, delta = e^(-qT)·N(d1). A put uses the same term minus e^(-qT), so a
+                    // put delta falls between -1 and 0.
                     double l_nTemp = System.Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * NormsDIST(l_nDerivativeOne);
                     if (f_strOptionType.StartsWith("C"))
                     {
@@ -1927,7 +1927,7 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        l_nDelta = l_nTemp - 1;
+                        l_nDelta = l_nTemp - System.Math.Exp(-1 * f_nDividendYield * f_nExpirationTime);
                     }
                     return l_nDelta;
                 }
@@ -2149,9 +2149,8 @@ namespace TickerPlant_UI
         {
             try
             {
-                // Standard normal density φ(x) = e^(-x²/2)/√(2·pi). It uses the constant shown
-                // here, which differs from the one in NormsDIST.
-                return System.Math.Exp(-1 * f_nValue * f_nValue * 0.5) / System.Math.Sqrt(2 * 3.142857143);
+                // Standard normal density φ(x) = e^(-x²/2)/√(2·pi).
+                return System.Math.Exp(-1 * f_nValue * f_nValue * 0.5) / System.Math.Sqrt(2 * System.Math.PI);
             }
             catch (Exception exp)
             {
