@@ -945,8 +945,8 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        // The put delta is taken as the call value minus 1.
-                        delta = c1 - 1;
+                        // The put delta is the call value minus e^(−qT).
+                        delta = c1 - Math.Exp(-1 * f_nDividendYield * f_nExpirationTime);
                     }
                     return (delta);
                 }
