@@ -68,11 +68,8 @@ namespace TickerPlant_UI
         {
             try
             {
-                // Math.Sqrt(6.285714286) is a rounded 2π, slightly off the 6.283185307179581 used
-                // in NormsDIST, so this density and the one inside NormsDIST differ a little for
-                // the same input. The result is the standard normal density: for 0 the value is
-                // about 0.3988.
-                return (Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt(6.285714286));
+                // The result is the standard normal density: for 0 the value is about 0.3989.
+                return (Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt(2 * Math.PI));
             }
             catch (Exception ex)
             {
