@@ -428,8 +428,8 @@ namespace TickerPlant_UI
 
         private double CalculateDelta(double f_nSpotPrice, double f_nStrikePrice, double f_nDividendYield, double f_nExpirationTime, double f_nInterestRate, double f_nVolatility, string f_strOptionType)
         {
-            // Delta = e^(-qT)*N(d1) for a call, and that value minus 1 for a put. Example: d1=0.1
-            // and q=0 give 0.540 for a call and -0.460 for a put.
+            // Delta = e^(-qT)*N(d1) for a call, and that value minus e^(-qT) for a put. Example:
+            // d1=0.1 and q=0 give 0.540 for a call and -0.460 for a put.
             try
             {
                 if (0 != f_nSpotPrice)
@@ -437,8 +437,6 @@ namespace TickerPlant_UI
                     double l_nDerivativeOne = 0.00;
                     l_nDerivativeOne = CalculateDerivativeOne(f_nSpotPrice, f_nStrikePrice, f_nDividendYield, f_nExpirationTime, f_nInterestRate, f_nVolatility);
 
-                    // The put branch subtracts 1 rather than e^(-qT), so the two results differ
-                    // only when q is 0.
                     double l_nDelta = Math.Exp((-1) * f_nDividendYield * f_nExpirationTime) * NormsDIST(l_nDerivativeOne);
 
                     if ((f_strOptionType.StartsWith("C")) == true)
@@ -447,7 +445,7 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        return (l_nDelta - 1);
+                        return (l_nDelta - Math.Exp((-1) * f_nDividendYield * f_nExpirationTime));
                     }
                 }
                 return 0;
@@ -675,9 +673,9 @@ namespace TickerPlant_UI
         {
             try
             {
-                // Returns exp(-x^2/2) divided by the square root of the stated constant, the
-                // normal density shape used in vega, theta and gamma.
-                return Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt(6.285714286);
+                // Returns exp(-x^2/2) divided by the square root of 2 pi, the normal density used
+                // in vega, theta and gamma.
+                return Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt(2 * Math.PI);
             }
             catch (System.Exception e)
             {
