@@ -921,7 +921,7 @@ namespace BriroDor
             }
         }
         /// <summary>
-        /// Computes delta as e^(-qT)·N(d1) for calls, and subtracts 1 for every other option type.
+        /// Computes delta as e^(-qT)·N(d1) for calls, and subtracts e^(-qT) for every other option type.
         /// A zero spot returns 0 without calling the helpers, and failures are logged and also
         /// return 0.
         /// </summary>
@@ -936,7 +936,7 @@ namespace BriroDor
                     if (f_strOptionType.StartsWith("C"))
                         return l_nDelta;
                     else
-                        return l_nDelta - 1;
+                        return l_nDelta - Math.Exp(-(f_nDividendYield) * f_nExpirationTime);
                 }
                 return 0;
             }
