@@ -200,10 +200,8 @@ namespace BriroDor
 
 			try
 			{
-				// This is the standard normal density phi(x), used by theta and gamma. The result
-				// only approximates 1/sqrt(2 * pi) * exp(-x^2 / 2), because the constant under the
-				// root is not exactly 2 * pi.
-				return Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt(6.285714286);
+				// This is the standard normal density phi(x), used by theta and gamma.
+				return Math.Exp(-1 * f_nValue * f_nValue * 0.5) / Math.Sqrt(2 * Math.PI);
 			}
 			catch (System.Exception ex)
 			{
