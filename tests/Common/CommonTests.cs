@@ -121,6 +121,15 @@ namespace Tests.Common
         }
 
         [Fact]
+        public void PutDeltaWithADividendYieldIsTheCallDeltaLessTheDividendDiscount()
+        {
+            // S = K = 100, r = q = 5 %, 20 % volatility, one year: d1 = 0.1, N(d1) = 0.539828, e^-0.05 = 0.951229;
+            // call delta 0.951229 x 0.539828 = 0.513500, put delta 0.951229 x (0.539828 - 1) = -0.437729.
+            Assert.InRange(CCommonOptionCalFunctions.CalculateDelta(100, 100, 0.05, 1, 0.05, 0.2, "CE"), 0.5134, 0.5136);
+            Assert.InRange(CCommonOptionCalFunctions.CalculateDelta(100, 100, 0.05, 1, 0.05, 0.2, "PE"), -0.4378, -0.4376);
+        }
+
+        [Fact]
         public void CharBufAppendsBytesAndKeepsASpareNull()
         {
             CharBuf objBuf = new CharBuf(new byte[] { 65, 66 }, 2);
