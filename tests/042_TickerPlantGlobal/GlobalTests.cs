@@ -264,6 +264,58 @@ namespace Tests.Global
         }
 
         [Fact]
+        public void CompanyShareDetailsTableWithNoRowsGivesAMaximumUpdateTimeOf0()
+        {
+            // The table as the first start finds it: there, with no rows.
+            Tests.OleDb.MasterTable.Write("WELNORIXCompanyShareDetails", "nFTCode N 10 0, nIssuedCap N 20 4, nFreeFloat N 20 4, nLstUpdTim N 10 0");
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            try
+            {
+                Assert.Equal(0, new CGlobalDataInfo().GetCompanyShareDetailsMasterMaxLastUpdateTime());
+            }
+            finally
+            {
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\WELNORIXCompanyShareDetails.dbf");
+            }
+        }
+
+        [Fact]
+        public void CompanyShareDetailsFileIsStoredWithItsFractionsUnderACommaDecimalCulture()
+        {
+            Tests.OleDb.MasterTable.Write("WELNORIXCompanyShareDetails", "nFTCode N 10 0, nIssuedCap N 20 4, nFreeFloat N 20 4, nLstUpdTim N 10 0");
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            tagInfoFeedCompanyShareDetailsScripInfo st = new tagInfoFeedCompanyShareDetailsScripInfo();
+            st.ScripDetail.FTCode = 2885;
+            st.ScripDetail.IssuedCapital = 6766.25;
+            st.ScripDetail.FreeFloat = 49.5;
+            st.ScripDetail.LastUpdateTime = 700;
+            // The incremental file lands in the masters folder of the current folder, as the code names it.
+            string strFile = Tests.OleDb.MasterTable.FOLDER + "\\CompanyShareDetailsIncr.dat";
+            File.WriteAllBytes(strFile, Record(st));
+            System.Globalization.CultureInfo objCulture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                CGlobalDataInfo objGlobal = new CGlobalDataInfo();
+                Assert.Equal(0, objGlobal.UpdateCompanyShareDetailsScripMasterIncrementalFileInfo("CompanyShareDetailsIncr.dat"));
+
+                CLINKLIST objList = new CLINKLIST();
+                Assert.Equal(0, objGlobal.GetCompanyShareDetailsScripMasterList(2885, ref objList));
+                Assert.Equal(1, objList.GetNoOfNodes());
+                CTickerPlantCompanyShareDetailsMaster objShare = (CTickerPlantCompanyShareDetailsMaster)objList.GetFirstNode();
+                Assert.Equal(6766.25, objShare.m_nIssuedCapital);
+                Assert.Equal(49.5, objShare.m_nFreeFloat);
+                Assert.Equal(700, objShare.m_nLastUpdateTime);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = objCulture;
+                File.Delete(strFile);
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\WELNORIXCompanyShareDetails.dbf");
+            }
+        }
+
+        [Fact]
         public void SectorMasterIsReadWholeWhenTheTwoLogOnWorkersReadItAtOnce()
         {
             // At log-on the masters download and the post-login work each read the sector master through the one store.
