@@ -36,7 +36,8 @@ namespace TickerPlant_Global
 			{
 				while(m_objDataReader.Read())
 				{
-					l_nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						l_nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
