@@ -23,8 +23,7 @@ namespace TickerPlant_Global
         Hashtable m_objFTCodeCompanyNameHashTable;
 
         /// <summary>
-        /// Returns 0 when the reader is null. An empty table gives a NULL max, which GetInt32 does
-        /// not convert to 0.
+        /// Returns 0 when the reader is null or the table is empty (a NULL max).
         /// </summary>
         public int GetCompanyMasterMaxLastUpdateTime()
         {
@@ -35,7 +34,8 @@ namespace TickerPlant_Global
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxLatestUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxLatestUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -44,7 +44,8 @@ namespace TickerPlant_Global
         }
 
         /// <summary>
-        /// Same behaviour as the max query: 0 only when the reader is null.
+        /// Returns 0 only when the reader is null; an empty table gives a NULL min, which GetInt32
+        /// does not convert to 0.
         /// </summary>
         public int GetCompanyMasterMinLastUpdateTime()
         {
