@@ -41,7 +41,8 @@ namespace TickerPlant_USE
             {
                 while (m_objDataReader.Read())
                 {
-                    lastupdatetime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));                    
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        lastupdatetime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));                    
                 }
                 m_nMaxLastUpdatetime = lastupdatetime;
                 m_objDataReader.Close();
@@ -59,7 +60,8 @@ namespace TickerPlant_USE
             {
                 while (m_objDataReader.Read())
                 {                   
-                    lastupdatetime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        lastupdatetime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_nMinLastUpdatetime = lastupdatetime;
                 m_objDataReader.Close();
