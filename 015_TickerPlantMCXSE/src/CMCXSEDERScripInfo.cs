@@ -48,7 +48,7 @@ namespace TickerPlant_MCX_SE
         public int GetMaxMCXSEDERLastUpdateTime()
         {
             // A select max() always returns one row. The loop therefore assigns once, and 0 is
-            // returned only when the query gives no reader.
+            // returned when the query gives no reader or the table is empty.
             int nLastUpdateTime = 0;
             m_strQueryString = "select max(nLstUpdTim) as maxtime from MCXSEDERScripMaster";
 
@@ -58,7 +58,8 @@ namespace TickerPlant_MCX_SE
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -1832,7 +1833,8 @@ namespace TickerPlant_MCX_SE
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -1856,7 +1858,8 @@ namespace TickerPlant_MCX_SE
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -1880,7 +1883,8 @@ namespace TickerPlant_MCX_SE
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
 
                 m_objDataReader.Close();
