@@ -51,7 +51,8 @@ namespace TickerPlant_MCX_SE
                 // The aggregate returns a single row, so the loop runs at most once.
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -75,7 +76,8 @@ namespace TickerPlant_MCX_SE
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
