@@ -36,7 +36,8 @@ namespace TickerPlant_MCX_SE
             {
                 while (m_objDataReader.Read())
                 {
-                    nTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
