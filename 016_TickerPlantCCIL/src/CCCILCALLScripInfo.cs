@@ -44,7 +44,8 @@ namespace TickerPlant_CCIL
 
             while (m_objDataReader.Read())
             {
-                nmaxtime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                    nmaxtime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
             }
             m_objDataReader.Close();
             m_objDataReader.Dispose();
@@ -66,7 +67,8 @@ namespace TickerPlant_CCIL
 
             while (m_objDataReader.Read())
             {
-                nmintime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                    nmintime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
             }
             m_objDataReader.Close();
             m_objDataReader.Dispose();
