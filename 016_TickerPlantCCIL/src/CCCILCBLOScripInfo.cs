@@ -39,8 +39,7 @@ namespace TickerPlant_CCIL
 			return f_strValue.Replace("'", "''");
 		}
 		/// <summary>
-		/// An empty table gives a NULL max, which GetInt32 cannot read, so that case is not mapped
-		/// to 0. The reader is shared instance state, so concurrent calls on one instance are not
+		/// An empty table gives a NULL max, which leaves the result at 0. The reader is shared instance state, so concurrent calls on one instance are not
 		/// isolated.
 		/// </summary>
 		public int GetMaxLastUpdateTime()
@@ -52,7 +51,8 @@ namespace TickerPlant_CCIL
 			{
 				while(m_objDataReader.Read())
 				{
-					nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
@@ -69,7 +69,8 @@ namespace TickerPlant_CCIL
 			{
 				while(m_objDataReader.Read())
 				{
-					nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
