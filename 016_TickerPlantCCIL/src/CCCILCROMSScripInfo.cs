@@ -68,7 +68,8 @@ namespace TickerPlant_CCIL
                 while (m_objDataReader.Read())
                 {
                     // The aggregate yields a single row, so the loop body runs at most once.
-                    lMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        lMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -85,7 +86,8 @@ namespace TickerPlant_CCIL
             {
                 while (m_objDataReader.Read())
                 {
-                    lMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        lMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
