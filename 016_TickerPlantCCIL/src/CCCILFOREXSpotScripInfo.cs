@@ -35,9 +35,9 @@ namespace TickerPlant_CCIL
             {
                 while ( m_objDataReader.Read() )
                 {
-                    // MAX over an empty table yields a single NULL row; GetInt32 on that value
-                    // throws instead of returning 0.
-                    nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    // MAX over an empty table yields a single NULL row, which leaves the result 0.
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -54,9 +54,9 @@ namespace TickerPlant_CCIL
             {
                 while ( m_objDataReader.Read() )
                 {
-                    // MIN over an empty table yields a single NULL row; GetInt32 on that value
-                    // throws instead of returning 0.
-                    nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    // MIN over an empty table yields a single NULL row, which leaves the result 0.
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
