@@ -46,17 +46,18 @@ namespace TickerPlant_CCIL
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (null != m_objDataReader)
             {
-                // An aggregate returns at most one row. On an empty table MAX returns NULL, and
-                // GetInt32 on that value throws instead of returning 0.
+                // An aggregate returns at most one row. On an empty table MAX returns NULL, which
+                // leaves the result 0.
                 while (m_objDataReader.Read() == true)
                 {
-                    _nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        _nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
             }
-            // The result is 0 only when no reader was returned.
+            // The result is 0 when no reader was returned or the table is empty.
             return (_nMaxLastUpdateTime);
         }
 
@@ -69,10 +70,11 @@ namespace TickerPlant_CCIL
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (null != m_objDataReader)
             {
-                // Same rule as the maximum: an empty table yields NULL and GetInt32 throws.
+                // Same rule as the maximum: an empty table yields NULL and the result stays 0.
                 while (m_objDataReader.Read() == true)
                 {
-                    _nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        _nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
 
                 m_objDataReader.Close();
