@@ -64,7 +64,8 @@ namespace TickerPlant_CCIL
             {
                 while (m_objDataReader.Read())
                 {
-                    nTimeStamp = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nTimeStamp = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -86,7 +87,8 @@ namespace TickerPlant_CCIL
             {
                 while (m_objDataReader.Read())
                 {
-                    nTimeStamp = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nTimeStamp = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
 
                 m_objDataReader.Close();
