@@ -32,8 +32,8 @@ namespace TickerPlant_NCDEX
 
 		#endregion
 		/// <summary>
-		/// Returns the newest nLoDBUpdDT in the table, or 0 when the reader is null. On an empty
-		/// table MAX yields NULL and GetInt32 throws.
+		/// Returns the newest nLoDBUpdDT in the table, or 0 when the reader is null or the
+		/// table is empty.
 		/// </summary>
 		public int GetMaxLastUpdateTime()
 		{
@@ -45,7 +45,8 @@ namespace TickerPlant_NCDEX
 			{
 				while (m_objDataReader.Read())
 				{
-					maxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						maxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
@@ -54,8 +55,8 @@ namespace TickerPlant_NCDEX
 			return maxLastUpdateTime;
 		}
 		/// <summary>
-		/// Returns the oldest nLoDBUpdDT in the table, or 0 when the reader is null. On an empty
-		/// table MIN yields NULL and GetInt32 throws.
+		/// Returns the oldest nLoDBUpdDT in the table, or 0 when the reader is null or the
+		/// table is empty.
 		/// </summary>
 		public int GetMinLastUpdateTime()
 		{
@@ -67,7 +68,8 @@ namespace TickerPlant_NCDEX
 			{
 				while (m_objDataReader.Read())
 				{
-					minLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						minLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
