@@ -66,7 +66,8 @@ namespace TickerPlant_MoneyMarket
              {
                  while (m_objDataReader.Read())
                  {
-                     nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                     if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                         nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                  }
                  m_objDataReader.Close();
                  m_objDataReader.Dispose();
@@ -89,7 +90,8 @@ namespace TickerPlant_MoneyMarket
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
