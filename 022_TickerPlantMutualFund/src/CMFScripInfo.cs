@@ -27,7 +27,8 @@ namespace TickerPlant_MutualFund
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 
                 }
                 m_objDataReader.Close();
@@ -44,7 +45,8 @@ namespace TickerPlant_MutualFund
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        l_nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
