@@ -131,7 +131,8 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -157,7 +158,8 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
 
                 m_objDataReader.Close();
@@ -182,7 +184,8 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -207,7 +210,8 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
 
                 m_objDataReader.Close();
@@ -232,7 +236,8 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -257,7 +262,8 @@ namespace TickerPlant_LME
             {
                 while (m_objDataReader.Read())
                 {
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
 
                 m_objDataReader.Close();
