@@ -75,7 +75,8 @@ namespace TickerPlant_Tullett
 				// The aggregate query yields a single row, so the loop body runs at most once.
 				while(m_objDataReader.Read()) 
 				{
-					nLastUpdateTimeMax = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nLastUpdateTimeMax = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
@@ -100,7 +101,8 @@ namespace TickerPlant_Tullett
 			{
 				while(m_objDataReader.Read()) 
 				{
-					nLastUpdateTimeMin = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						nLastUpdateTimeMin = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
