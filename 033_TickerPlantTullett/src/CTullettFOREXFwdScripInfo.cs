@@ -66,8 +66,8 @@ namespace TickerPlant_Tullett
 		public int GetMaxLastUpdateTime()
 		{
 			int l_nMaxUpdateTime = 0;	
-			// MAX over an empty table yields a single NULL row, which GetInt32 does not accept.
-			// The 0 default is returned only when no reader comes back.
+			// MAX over an empty table yields a single NULL row, which is skipped. The 0 default
+			// is then returned, as when no reader comes back.
 			m_strQueryString = "select max(nLstUpdTim) as maxtime from TullettForexFWDScripMaster";
 			m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 				
@@ -77,7 +77,8 @@ namespace TickerPlant_Tullett
 				while(m_objDataReader.Read())
 				{
 					// The value is read by the "maxtime" alias given in the query.
-					l_nMaxUpdateTime= m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						l_nMaxUpdateTime= m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				} //end while
 				// The reader is closed and disposed on the normal path so that the next query on
 				// this instance can reuse the field.
@@ -97,8 +98,8 @@ namespace TickerPlant_Tullett
         public int GetMinLastUpdateTime()
         {
             int l_nMinUpdateTime = 0;
-            // MIN over an empty table also yields a single NULL row. The 0 default is kept only
-            // when no reader is returned.
+            // MIN over an empty table also yields a single NULL row, which is skipped. The 0
+            // default is then kept, as when no reader is returned.
             m_strQueryString = "select min(nLstUpdTim) as mintime from TullettForexFWDScripMaster";
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 
@@ -106,7 +107,8 @@ namespace TickerPlant_Tullett
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMinUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        l_nMinUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 } //end while
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
