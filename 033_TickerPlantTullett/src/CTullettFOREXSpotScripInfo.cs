@@ -45,8 +45,8 @@ namespace TickerPlant_Tullett
         {
             // Stays 0 when the data layer returns no reader.
             int f_nMaxLastUpdateTime = 0;
-            // On an empty table MAX returns a single NULL row, and GetInt32 then throws
-            // InvalidCastException rather than returning 0.
+            // On an empty table MAX returns a single NULL row, which is skipped so that 0 is
+            // returned.
             m_strQueryString = "select max(nLstUpdTim) as maxtime from TullettForexSPOTScripMaster";
             m_objDataReader = (OleDbDataReader)(m_objDataLayer.ExecuteQuery(m_strQueryString));
 
@@ -55,7 +55,8 @@ namespace TickerPlant_Tullett
                 // The aggregate query yields at most one row, so the loop runs once.
                 while (m_objDataReader.Read())
                 {
-                    f_nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        f_nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 
                 }
                 m_objDataReader.Close();
@@ -69,8 +70,8 @@ namespace TickerPlant_Tullett
         {
             // Stays 0 when the data layer returns no reader.
             int f_nMinLastUpdateTime = 0;
-            // On an empty table MIN returns a single NULL row, and GetInt32 then throws
-            // InvalidCastException rather than returning 0.
+            // On an empty table MIN returns a single NULL row, which is skipped so that 0 is
+            // returned.
             m_strQueryString = "select min(nLstUpdTim) as mintime from TullettForexSPOTScripMaster";
             m_objDataReader = (OleDbDataReader)(m_objDataLayer.ExecuteQuery(m_strQueryString));
 
@@ -78,7 +79,8 @@ namespace TickerPlant_Tullett
             {
                 while (m_objDataReader.Read())
                 {
-                    f_nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        f_nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
