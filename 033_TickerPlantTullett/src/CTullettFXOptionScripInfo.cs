@@ -56,7 +56,8 @@ namespace TickerPlant_Tullett
 				{
 					// GetInt32 needs the column to hold a 32-bit integer value; any other type
 					// read here raises an exception instead of returning 0.
-					lnMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						lnMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
@@ -79,7 +80,8 @@ namespace TickerPlant_Tullett
 			{
 				while(m_objDataReader.Read())
 				{
-					lnMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						lnMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
