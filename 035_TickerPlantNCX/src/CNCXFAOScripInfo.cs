@@ -43,7 +43,8 @@ namespace TickerPlant_NCX
             {
                 while (m_objDataReader.Read())
                 {
-                    nMaxLastUpdatedTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdatedTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -65,7 +66,8 @@ namespace TickerPlant_NCX
             {
                 while (m_objDataReader.Read())
                 {
-                    nMinLastUpdatedTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinLastUpdatedTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
