@@ -1120,9 +1120,10 @@ namespace TickerPlant_BSECOM
             {
                 while (l_objDataReader.Read())
                 {
-                    // MAX over an empty table yields one row holding NULL. GetInt32 throws on that
-                    // NULL, so an empty table does not return 0 here.
-                    l_nMaxLastUpdatTime = l_objDataReader.GetInt32(l_objDataReader.GetOrdinal("maxtime"));
+                    // MAX over an empty table yields one row holding NULL, which is skipped, so an
+                    // empty table returns 0 here.
+                    if (!l_objDataReader.IsDBNull(l_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxLastUpdatTime = l_objDataReader.GetInt32(l_objDataReader.GetOrdinal("maxtime"));
                 }
                 l_objDataReader.Close();
                 l_objDataReader.Dispose();
