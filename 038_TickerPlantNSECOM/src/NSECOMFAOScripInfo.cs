@@ -725,7 +725,8 @@ namespace TickerPlant_NSECOM
             {
                 while (l_objReader.Read())
                 {
-                    l_iMaxTime = l_objReader.GetInt32(l_objReader.GetOrdinal("maxtime"));
+                    if (!l_objReader.IsDBNull(l_objReader.GetOrdinal("maxtime")))
+                        l_iMaxTime = l_objReader.GetInt32(l_objReader.GetOrdinal("maxtime"));
                 }
                 l_objReader.Close();
                 l_objReader.Dispose();
