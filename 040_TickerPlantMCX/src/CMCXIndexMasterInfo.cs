@@ -30,8 +30,8 @@ namespace TickerPlant_MCX
 		private Hashtable  m_objScripInfoHashtable = new Hashtable();
 
 		/// <summary>
-		/// Returns 0 when the reader is null or yields no row. A NULL max over an empty table makes
-		/// GetInt32 throw rather than return 0.
+		/// Returns 0 when the reader is null or yields no row, or when an empty table gives a NULL
+		/// max.
 		/// </summary>
 		public int GetMaxLastUpdateTime()
 		{
@@ -45,7 +45,8 @@ namespace TickerPlant_MCX
 			{
 				while(m_objDataReader.Read())
 				{
-					nMaxTime=m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nMaxTime=m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 
 				}
 				m_objDataReader.Close();
