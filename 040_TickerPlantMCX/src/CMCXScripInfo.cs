@@ -391,7 +391,8 @@ namespace TickerPlant_MCX
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxFAOLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxFAOLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
@@ -417,7 +418,8 @@ namespace TickerPlant_MCX
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxSpotLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxSpotLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 m_objDataReader.Close();
