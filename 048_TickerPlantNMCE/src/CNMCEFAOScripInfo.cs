@@ -56,7 +56,8 @@ namespace TickerPlant_NMCE
                 // An aggregate query gives one row. If more rows came back, the last one would
                 // win.
                 while (m_objDataReader.Read())
-                    nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("MaxTime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("MaxTime")))
+                        nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("MaxTime"));
 
                 //Closing the Data Reader Object.
                 m_objDataReader.Close();
@@ -80,7 +81,8 @@ namespace TickerPlant_NMCE
             if (m_objDataReader != null)
             {
                 while (m_objDataReader.Read())
-                    nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("MinTime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("MinTime")))
+                        nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("MinTime"));
 
                 //Closing the Data Reader Object.
                 m_objDataReader.Close();
