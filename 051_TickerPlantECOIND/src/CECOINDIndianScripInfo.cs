@@ -66,7 +66,8 @@ namespace TickerPlant_ECOIND
 			{
 				while(m_objDataReader.Read())
 				{    
-					nMaxLastUpdateTime=m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nMaxLastUpdateTime=m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				
 				m_objDataReader.Close();
@@ -88,7 +89,8 @@ namespace TickerPlant_ECOIND
 			{
 				while(m_objDataReader.Read())
 				{
-					nMinLastUpdateTime=m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						nMinLastUpdateTime=m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 				
 				m_objDataReader.Close();
