@@ -62,7 +62,8 @@ namespace TickerPlant_BSE
 
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -89,7 +90,8 @@ namespace TickerPlant_BSE
 
                 while (m_objDataReader.Read())
                 {
-                    l_nMinLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        l_nMinLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 
                 }
                 m_objDataReader.Close();
