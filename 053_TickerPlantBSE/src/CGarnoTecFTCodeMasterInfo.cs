@@ -16,8 +16,7 @@ namespace TickerPlant_BSE
         #endregion
 
         /// <summary>
-        /// Returns 0 when the reader is null; an empty table yields a database NULL, which GetInt32
-        /// cannot read.
+        /// Returns 0 when the reader is null, or when an empty table yields a database NULL.
         /// </summary>
         public int GetMaxLastUpdateTime() 
 
@@ -34,7 +33,8 @@ namespace TickerPlant_BSE
             {
 	            while (m_objDataReader.Read())
 		            {
-			            l_nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+			            if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+				            l_nMaxLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 		             }
 
 		            m_objDataReader.Close();
