@@ -58,7 +58,8 @@ namespace TickerPlant_BSEINX
                 // The aggregate query returns a single row, so this loop runs at most once.
                 while (m_objDataReader.Read())
                 {
-                    nMaxTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 // The value is cached in the field as well as returned.
                 m_nMaxLastUpdatetime = nMaxTime;
@@ -81,7 +82,8 @@ namespace TickerPlant_BSEINX
             {
                 while (m_objDataReader.Read())
                 {
-                    nMinTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 // The value is cached in the field as well as returned.
                 m_nMinLastUpdatetime = nMinTime;
