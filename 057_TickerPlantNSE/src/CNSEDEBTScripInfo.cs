@@ -58,7 +58,8 @@ namespace TickerPlant_NSE
                 {
                     while (m_objDataReader.Read())
                     {
-                         f_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                         if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                             f_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                        
                     }
                     m_objDataReader.Close();
@@ -80,7 +81,8 @@ namespace TickerPlant_NSE
                 {
                     while (m_objDataReader.Read())
                     {
-                        f_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                        if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                            f_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                     }
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
