@@ -45,7 +45,8 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMaxTempLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nMaxTempLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 //Close Dataobject
                 m_objDataReader.Close();
@@ -69,7 +70,8 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMinTempLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        l_nMinTempLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 //Close Dataobject
                 m_objDataReader.Close();
