@@ -49,7 +49,8 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    nMaxLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -69,7 +70,8 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    nMaxLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -89,7 +91,8 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    nMinLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinLastUpdatetime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
 
                 m_objDataReader.Close();
