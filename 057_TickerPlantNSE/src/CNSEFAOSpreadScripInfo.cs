@@ -23,7 +23,8 @@ namespace TickerPlant_NSE
             {
                 while (this.m_objDataReader.Read())
                 {
-                    nMaxLastUpdateTime = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("maxtime"));
+                    if (!this.m_objDataReader.IsDBNull(this.m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdateTime = this.m_objDataReader.GetInt32(this.m_objDataReader.GetOrdinal("maxtime"));
                 }
 
                 this.m_objDataReader.Close();
