@@ -29,9 +29,9 @@ namespace TickerPlant_NSE
 			{
 				while (m_objDataReader.Read()) 
 				{
-					// max() over an empty table gives a NULL row, which makes GetInt32 throw
-					// instead of returning 0.
-					nMaxTime = (Int32)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					// max() over an empty table gives a NULL row, which leaves nMaxTime at 0.
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nMaxTime = (Int32)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 
 				// kill the reader
