@@ -47,8 +47,8 @@ namespace TickerPlant_NSE
 		{
 			int nMaxTempLastUpdatetime = 0;
 			
-			// MAX returns one row, which is DBNull when the table is empty; GetInt32 is called on
-			// it without a DBNull check.
+			// MAX returns one row, which is DBNull when the table is empty; that value is skipped
+			// so the result stays 0.
 			m_strQueryString = ("select max(nLstUpdTim) as maxtime from NSEIndexMaster");
 			m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 			if(m_objDataReader != null)
@@ -57,7 +57,8 @@ namespace TickerPlant_NSE
 				{
 					
 					// Only the last row read is kept, and that is the single aggregate row.
-					nMaxTempLastUpdatetime = (int) m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nMaxTempLastUpdatetime = (int) m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
