@@ -55,9 +55,9 @@ namespace TickerPlant_NSE
 			{
 				while (m_objDataReader.Read()) 
 				{
-					// max() on an empty table yields one row holding NULL, and GetInt32 throws on
-					// NULL instead of leaving nMaxTime at 0.
-					nMaxTime = (Int32)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+					// max() on an empty table yields one row holding NULL, which leaves nMaxTime at 0.
+					if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+						nMaxTime = (Int32)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
 				}
 
 				// kill the reader
