@@ -38,9 +38,10 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    // MAX over an empty table gives a single NULL row, and GetInt32 throws on
-                    // DBNull. The default of 0 applies only when ExecuteQuery returns null.
-                    nMaxLastUpdateTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    // MAX over an empty table gives a single NULL row, which is skipped, so the default
+                    // of 0 applies as when ExecuteQuery returns null.
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdateTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -60,9 +61,9 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    // MIN on an empty table returns a NULL row in the same way, and GetInt32
-                    // throws on it.
-                    nMinLastUpdateTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    // MIN on an empty table returns a NULL row in the same way, which is skipped.
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinLastUpdateTime = (int)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
