@@ -205,10 +205,10 @@ namespace TickerPlant_ICEX
             {
                 while (m_objDataReader.Read())
                 {
-                    // MAX over an empty table yields one DBNull row, and GetInt32 throws on DBNull
-                    // instead of returning 0. The column must also be a 32-bit integer, because
-                    // GetInt32 does no conversion.
-                    nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));                    
+                    // MAX over an empty table yields one DBNull row, which leaves the result at 0.
+                    // The column must also be a 32-bit integer, because GetInt32 does no conversion.
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));                    
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
