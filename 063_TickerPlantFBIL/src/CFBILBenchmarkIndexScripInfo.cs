@@ -60,7 +60,8 @@ namespace TickerPlant_FBIL
                 // holds.
                 while (m_objDataReader.Read())
                 {
-                    l_nTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        l_nTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                     
                 }
                 m_objDataReader.Close();
@@ -89,7 +90,8 @@ namespace TickerPlant_FBIL
 
                 while (m_objDataReader.Read())
                 {
-                    l_nTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        l_nTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                     
                 }
                 m_objDataReader.Close();
