@@ -34,8 +34,7 @@ namespace TickerPlant_LIFFE
         #endregion
 
         /// <summary>
-        /// Returns the largest nLstUpTm in the table. An empty table returns 0 only if the data
-        /// layer yields no row. If it yields a NULL max, GetInt32 throws.
+        /// Returns the largest nLstUpTm in the table, or 0 when the table is empty.
         /// </summary>
         public int GetMaxLastUpdateTime()
         {
@@ -47,7 +46,8 @@ namespace TickerPlant_LIFFE
                 // The aggregate yields at most one row; the loop just takes it.
                 while (m_objDataReader.Read())
                 {
-                    nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -67,7 +67,8 @@ namespace TickerPlant_LIFFE
             {
                 while (m_objDataReader.Read())
                 {
-                    nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
