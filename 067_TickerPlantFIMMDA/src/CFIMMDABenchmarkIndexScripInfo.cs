@@ -66,7 +66,8 @@ namespace TickerPlant_FIMMDA
                 // The aggregate returns a single row, so the loop runs at most once.
                 while (m_objDataReader.Read())
                 {
-                    nMaxLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("maxtime")))
+                        nMaxLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("maxtime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -86,7 +87,8 @@ namespace TickerPlant_FIMMDA
             {
                 while (m_objDataReader.Read())
                 {
-                    nMinLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        nMinLastUpdTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
