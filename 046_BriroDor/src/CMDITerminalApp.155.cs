@@ -152,8 +152,8 @@ namespace BriroDor
                         CControlBCastDetail l_objControlBCastDetail = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[l_szKey];
                         int l_nInstanceCount = 0;
                         // After the delete, any instances that other windows still hold must be
-                        // subscribed again. Fixed instances are re-added with the full contract
-                        // key. Non-fixed ones are re-added with only the FT code.
+                        // subscribed again. Fixed and non-fixed instances are both re-added with
+                        // the full contract key.
                         if (l_nISDeleteControlBCast == 1 && l_objControlBCastDetail != null)
                         {
                             l_objControlBCastDetail.GetFixedInstancesCount(ref l_nInstanceCount);
@@ -208,13 +208,22 @@ namespace BriroDor
                                     string[] l_szCols1 = ls1.Split(lse1);
 
                                     int l_nFTCode = Convert.ToInt32(l_szCols1[2]);
+                                    byte[] l_btInstrument = Encoding.ASCII.GetBytes(l_szCols1[3]);
+                                    byte[] l_btOptionType = Encoding.ASCII.GetBytes(l_szCols1[6]);
 
                                     l_objNSEFAOReq.FTCode = l_nFTCode;
+                                    l_objNSEFAOReq.OptionType = new byte[3];
+                                    l_objNSEFAOReq.Instrument = new byte[7];
+                                    l_objNSEFAOReq.ExpiryDate = Convert.ToInt32(l_szCols1[4]);
+                                    l_objNSEFAOReq.StrikePrice = Convert.ToInt32(l_szCols1[5]);
+                                    System.Buffer.BlockCopy(l_btOptionType, 0, l_objNSEFAOReq.OptionType, 0, l_btOptionType.Length);
+                                    System.Buffer.BlockCopy(l_btInstrument, 0, l_objNSEFAOReq.Instrument, 0, l_btInstrument.Length);
 
                                     l_objTmpArrayList.Add(l_objNSEFAOReq);
 
-                                    // Mode 2 tells ProcessNSEFAOCntrlBCast that only the FT code
-                                    // is filled in. The other fields are left at their defaults.
+                                    // Mode 2 tells ProcessNSEFAOCntrlBCast that this is a non-fixed
+                                    // re-add. The contract fields are filled in from the key, as in
+                                    // the fixed case, so that it builds the same key.
                                     l_nRequestInitiated = 2;
                                     if (!m_objHashAppliedBCastKeys.ContainsKey(l_szKey))
                                     {
