@@ -76,10 +76,10 @@ namespace TickerPlant_UI
         
         private void CFrmProfileDetails_Load(object sender, EventArgs e)
         {
-            // Centres the form in the primary screen's working area. For example, with Right 1920
-            // and Width 218, Left is 960 - 109 = 851.
-            this.Left = (Screen.PrimaryScreen.WorkingArea.Right / 2) - (this.Width / 2);
-            this.Top = (Screen.PrimaryScreen.WorkingArea.Bottom / 2) - (this.Height / 2);
+            // Centres the form in the primary screen's working area. For example, with Left 0,
+            // Right 1920 and Width 218, Left is 960 - 109 = 851.
+            this.Left = ((Screen.PrimaryScreen.WorkingArea.Left + Screen.PrimaryScreen.WorkingArea.Right) / 2) - (this.Width / 2);
+            this.Top = ((Screen.PrimaryScreen.WorkingArea.Top + Screen.PrimaryScreen.WorkingArea.Bottom) / 2) - (this.Height / 2);
             m_ComboBoxProfileName.Focus();
             // Text is set only when the combo has items, so a caller's empty list leaves it blank.
             if (m_ComboBoxProfileName.Items.Count > 0)
