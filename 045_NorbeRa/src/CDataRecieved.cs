@@ -692,6 +692,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -743,6 +748,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -782,6 +792,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
             return 0;
@@ -907,6 +922,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1040,6 +1060,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1185,6 +1210,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1298,6 +1328,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1393,6 +1428,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1548,6 +1588,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1594,6 +1639,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1647,6 +1697,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1780,6 +1835,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -1889,6 +1949,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -2119,6 +2184,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
         }
@@ -2175,6 +2245,11 @@ namespace NorbeRa
             }
             catch (Exception)
             {
+                if (this.m_objDataReader != null)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
                 return -1;
             }
             return 0;
