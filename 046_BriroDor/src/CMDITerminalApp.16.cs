@@ -279,7 +279,7 @@ namespace BriroDor
 					return -1;
 				}
 				else
-					WriteSuccessLog(struploadedFileName, "ProcessLMEMetalSpreadsRingKerbScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
+					WriteSuccessLog(struploadedFileName, "ProcessLMEMetalSpreadsRingKerbScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 
 				// Readers of the spreads list lock this object, so the swap cannot happen while
 				// they read. If ReplaceFile returns -1, the downloaded file is copied over the
@@ -356,7 +356,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessLMEMetalScripMasters()", "File Integrity of Max and Min Time Failed, File :" + struploadedFileName, MSGTYPE.ERROR);
 							return -1;
 						}
-						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
+						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
 					}
 					if(i == 1)
 					{
@@ -365,7 +365,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessLMEMetalScripMasters()", "File Integrity of Max and Min Time Failed, 1", MSGTYPE.ERROR);
 							return -1;
 						}
-						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
+						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
 					}
 					if(i == 2)
 					{
@@ -374,7 +374,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessLMEMetalScripMasters()", "File Integrity of Max and Min Time Failed, 2", MSGTYPE.ERROR);
 							return -1;
 						}
-						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
+						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
 					}
 					if(i == 3)
 					{
@@ -383,7 +383,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessLMEMetalScripMasters()", "File Integrity of Max and Min Time Failed, 3", MSGTYPE.ERROR);
 							return -1;
 						}
-						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
+						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
 					}
 					if(i == 4)
 					{
@@ -392,7 +392,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessLMEMetalScripMasters()", "File Integrity of Max and Min Time Failed, 4", MSGTYPE.ERROR);
 							return -1;
 						}
-						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
+						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
 					}
 					if(i == 5)
 					{
@@ -401,7 +401,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessLMEMetalScripMasters()", "File Integrity of Max and Min Time Failed, 5", MSGTYPE.ERROR);
 							return -1;
 						}
-						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
+						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
 					}
 					if(i == 6)
 					{
@@ -410,7 +410,7 @@ namespace BriroDor
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessLMEMetalScripMasters()", "File Integrity of Max and Min Time Failed, 6", MSGTYPE.ERROR);
 							return -1;
 						}
-						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
+						WriteSuccessLog(struploadedFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingKerbScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
 					}
 				}
 
