@@ -311,19 +311,19 @@ namespace BriroDor
 							Buffer.BlockCopy(l_btInstrument,	0,l_objCntrlBCastInstanceWithFixed.Instrument,0,l_btInstrument.Length);
 
 							l_objFOArrayList.Add(l_objCntrlBCastInstanceWithFixed);
-							l_objFOArrayList.Add(l_objCntrlBCastInstanceWithFixed);
 							l_nSend=1;
 							int l_nFOFixedInstancesCount = 0;
 							int l_nFONonFixedInstancesCount = 0;
 							m_objControlBCastMonitor.GetInstanceCount(l_strBSECOMArrayListInstance,
 								ref l_nFOFixedInstancesCount,
 								ref l_nFONonFixedInstancesCount);
-							ProcessNSECOMFAOCntrlBCast(l_objFOArrayList,1);
+							ProcessBSECOMCntrlBCast(l_objFOArrayList,1);
 							m_nBCastSentForMarketWatch--;
 
 							m_objControlBCastMonitor.UpdateInstanceCount(l_strBSECOMArrayListInstance,
 								l_nFOFixedInstancesCount,
 								l_nFONonFixedInstancesCount);
+							l_objFOArrayList.Clear();
 						}
 						//Non Fixed Instance Deletion
 						else
@@ -368,6 +368,7 @@ namespace BriroDor
 								m_objControlBCastMonitor.UpdateInstanceCount(l_strBSECOMArrayListInstance,
 									l_nFOFixedInstancesCount,
 									l_nFONonFixedInstancesCount);
+								l_objFOArrayList.Clear();
 
 							}
 						}
@@ -777,9 +778,9 @@ namespace BriroDor
 				}	 
 			}
 			
-			catch(Exception)
+			catch(Exception ex)
 			{
-
+				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessNSECOMFAOTouchlineScrip()"," Exception: " + ex.Message,(short)ENUM_ERROR_CODE.ERROR_LEVEL_ONE);
 			}
             return 0;
 		}
