@@ -162,8 +162,7 @@ namespace BriroDor
 							objControlBCastDetail.GetMarketDepthInstancesCount(ref nInsCount);
 							if (nInsCount > 0)
 							{
-								nCount++;
-								continue;
+								nIsSent = 1;
 							}
 						}
 					}
@@ -388,7 +387,6 @@ namespace BriroDor
 
 
 								objNSECOMFAOBCastAllScrips.Add(objNSECOMFAOReq);
-                                objNSECOMFAOBCastAllScrips.Add(objNSECOMFAOReq);
 
 								nIsAllBCastSent = 1;
 
@@ -397,6 +395,7 @@ namespace BriroDor
 								// them as they were.
 								m_objControlBCastMonitor.GetInstanceCount(f_objNSECOMFAOArrayList[i].ToString(), ref nSentInsCount, ref nTotInsCount);
                                 ProcessNSECOMFAOCntrlBCast(objNSECOMFAOBCastAllScrips, (short)(enumBCastInfo.eBCASTINFO_FIXED));
+								objNSECOMFAOBCastAllScrips.Clear();
 								// Offsets the increment made by the fixed add, because this scrip
 								// was already counted in market watch.
 								m_nBCastSentForMarketWatch--;
@@ -432,6 +431,7 @@ namespace BriroDor
 									nIsAllBCastSent = 2;
 									m_objControlBCastMonitor.GetInstanceCount(f_objNSECOMFAOArrayList[i].ToString(), ref nSentInsCount, ref nTotInsCount);
                                     ProcessNSECOMFAOCntrlBCast(objNSECOMFAOBCastAllScrips, (short)(enumBCastInfo.eBCASTINFO_NONFIXED));
+									objNSECOMFAOBCastAllScrips.Clear();
 																		
 									m_objControlBCastMonitor.UpdateInstanceCount(f_objNSECOMFAOArrayList[i].ToString(), nSentInsCount, nTotInsCount);
 								}
@@ -504,7 +504,7 @@ namespace BriroDor
 					m_nBCastSentItems = 0;
 				}
 
-				// Scrips collected in the refresh branch are re-added here after the batch is
+				// Any scrips left in the refresh list are re-added here after the batch is
 				// handled. Instance counts are restored around the call in the same way.
 				if (objNSECOMFAOBCastAllScrips.Count > 0)
 				{
