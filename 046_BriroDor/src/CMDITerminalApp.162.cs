@@ -509,8 +509,7 @@ namespace BriroDor
                         // The scrip already has a market depth instance, so no touchline request
                         // is added for it. The item still counts toward nReqCount, which keeps the
                         // final-batch check correct.
-                        nReqCount++;
-                        continue;
+                        nInstrnaceCountResult = (short)1;
                     }
                 }
             }
