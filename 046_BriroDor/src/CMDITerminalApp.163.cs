@@ -238,7 +238,7 @@ namespace BriroDor
                                 //for speed control - count before sending bcast
                                 m_objControlBCastMonitor.GetInstanceCount(strNCXFAOInfo, ref nMarketDepthInstancesCount, ref nProfileTouchLineinstancesCount);
 
-                                ProcessBSECntrlBCast(objNCXDelBCastArrayList, 1);
+                                ProcessNCXFAOCntrlBCast(objNCXDelBCastArrayList, 1);
                                 m_nBCastSentForMarketWatch --;
 
                                 //for speed control - count after sending bcast
@@ -520,7 +520,9 @@ namespace BriroDor
                         if (nCount > 0)
                         {
                             nIterationCount ++;
-                            continue;
+                            nSendBCast = 1;
+                            if (nIterationCount < nArrayCount)
+                                continue;
                         }
                     }
                 }
@@ -738,7 +740,7 @@ namespace BriroDor
                                 //for speed control - count before sending bcast
                                 m_objControlBCastMonitor.GetInstanceCount(strNCXIRDInfo, ref nMarketDepthInstancesCount, ref nProfileTouchLineinstancesCount);
 
-                                ProcessBSECntrlBCast(objNCXDelBCastArrayList, 1);
+                                ProcessNCXIRDCntrlBCast(objNCXDelBCastArrayList, 1);
                                 m_nBCastSentForMarketWatch--;
 
                                 //for speed control - count after sending bcast
