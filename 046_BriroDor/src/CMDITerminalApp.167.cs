@@ -387,6 +387,7 @@ namespace BriroDor
                         byte[] btExchangeSymbol = System.Text.Encoding.ASCII.GetBytes(strArrayFTCode[3]);
                         typLMEPlasticCntrlBCastReqMsg.LMEPlasticProfileReq[nSentCount].ExchangeSymbol = new byte[CNSEConstants.MAXIMUM_EXCHANGE_SYMBOL_SIZE];
                         typLMEPlasticCntrlBCastReqMsg.LMEPlasticProfileReq[nSentCount].FTCode = Convert.ToInt32(strArrayFTCode[2]);
+                        Buffer.BlockCopy(btExchangeSymbol, 0, typLMEPlasticCntrlBCastReqMsg.LMEPlasticProfileReq[nSentCount].ExchangeSymbol, 0, btExchangeSymbol.Length);
                         m_objLMEDataInfo.DeleteLMEPlasticTouchlineInfo(Convert.ToInt32(strArrayFTCode[2]), btExchangeSymbol);
                         m_objLMEDataInfo.DeleteLMEAdditionalRecord(Convert.ToInt32(strArrayFTCode[2]), CControlBCastConstants.CNTRL_BCAST_NON_FIXED_EXIST, btExchangeSymbol);
                         nSentCount++;
