@@ -352,6 +352,8 @@ namespace BriroDor
 
                         stInfoFeedLMECntrlBCastReq.LMESteelProfileReq[nParsedRecords].ExchangeSymbol = new byte[CGlobalVariables.MAX_EXCHANGE_SYMBOL];
                         stInfoFeedLMECntrlBCastReq.LMESteelProfileReq[nParsedRecords].FTCode = Convert.ToInt32(arrBuffer[2]);
+                        System.Buffer.BlockCopy(pszExchangeSymbol, 0, stInfoFeedLMECntrlBCastReq.LMESteelProfileReq[nParsedRecords].ExchangeSymbol, 0,
+                                pszExchangeSymbol.Length);
 
                         m_objLMEDataInfo.DeleteLMESteelTouchlineInfo(Convert.ToInt32(arrBuffer[2]), pszExchangeSymbol);
 
@@ -567,6 +569,12 @@ namespace BriroDor
             // The scrip details filled here provide the header and symbols when no touchline is
             // cached yet.
             int returnval = m_objTPContributorsDataInfo.GetTPContributorsFWDScripInfo(f_nFTCode, f_btCompositeSymbol, objScripInfo);
+            if (returnval == CGlobalVariables.FAILURE)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessTPContributorFwdTouchlineScrip()"
+                    , "GetTPContributorsFWDScripInfo() Failed.", CGlobalVariables.ERROR);
+                return CGlobalVariables.FAILURE;
+            }
 
             // When no touchline is cached, an empty one is filled from the scrip info.
             // nTouchLineKeyExists then marks it as not real data, and the forward calculator is
