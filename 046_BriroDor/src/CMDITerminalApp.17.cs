@@ -269,7 +269,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
+                                m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
                     }
 
                     if (i == 1)
@@ -285,7 +285,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
                     }
 
                     if (i == 2)
@@ -299,7 +299,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
                     }
 
                     if (i == 3)
@@ -315,7 +315,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
                     }
 
                     if (i == 4)
@@ -331,7 +331,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
                     }
 
                     if (i == 5)
@@ -347,7 +347,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
                     }
 
                     if (i == 6)
@@ -363,7 +363,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsRingScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
 
@@ -449,7 +449,7 @@ namespace BriroDor
                 }
 
                 WriteSuccessLog(l_strFileName, "ProcessLMEMetalSpreadsKerbScripMasters()",
-                                m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
+                                m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 
                 // The kerb lock covers the file swap, so readers do not see a partly replaced
                 // master.
@@ -560,7 +560,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
                     }
 
                     if (i == 1)
@@ -574,7 +574,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
                     }
 
                     if (i == 2)
@@ -588,7 +588,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
                     }
 
                     if (i == 3)
@@ -602,7 +602,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
                     }
 
                     if (i == 4)
@@ -616,7 +616,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
                     }
 
                     if (i == 5)
@@ -630,7 +630,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
                     }
 
                     if (i == 6)
@@ -644,7 +644,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(l_strFileName, "ProcessLMEMetalScripMasters()",
-                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
+                                    m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsKerbScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
 
