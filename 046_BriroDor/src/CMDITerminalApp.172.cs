@@ -372,9 +372,9 @@ namespace BriroDor
 
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(strKey.Trim()))
                     {
-                        // The lookup uses the untrimmed key while ContainsKey used the trimmed
-                        // one. Both must match for the cast to find the entry.
-                        CControlBCastDetail objControlBCastDetail = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey];
+                        // The lookup uses the same trimmed key as ContainsKey, so both match and
+                        // the cast finds the entry.
+                        CControlBCastDetail objControlBCastDetail = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey.Trim()];
                         int nTempCount = 0;
 
                         objControlBCastDetail.GetMarketDepthInstancesCount(ref nTempCount);
