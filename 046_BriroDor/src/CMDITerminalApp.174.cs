@@ -383,8 +383,8 @@ namespace BriroDor
                         Buffer.BlockCopy(bMCXSEOptType, 0, stMCXSEControlBCast.MCXSEIRDProfileReq[nIndex].MCXSEOptionType, 0, bMCXSEOptType.Length);            
                         stMCXSEControlBCast.MCXSEIRDProfileReq[nIndex].FTCode = Convert.ToInt32(strTouchlineInfo[2]);
 
-                        m_objMCXSEDataInfo.DeleteMCXSETouchlineInfo(Convert.ToInt32(strTouchlineInfo[2]), Convert.ToInt32(strTouchlineInfo[3]), bMCXSEOptType, Convert.ToInt32(strTouchlineInfo[5]), Convert.ToInt32(strTouchlineInfo[6]));
-                        m_objMCXSEDataInfo.DeleteMCXSEAdditionalInfo(Convert.ToInt32(strTouchlineInfo[0]), Convert.ToInt32(strTouchlineInfo[1]), Convert.ToInt32(strTouchlineInfo[2]), Convert.ToInt32(strTouchlineInfo[3]), bMCXSEOptType, Convert.ToInt32(strTouchlineInfo[5]), Convert.ToInt32(strTouchlineInfo[6]));
+                        m_objMCXSEDataInfo.DeleteMCXSEIRDTouchlineInfo(Convert.ToInt32(strTouchlineInfo[2]), Convert.ToInt32(strTouchlineInfo[3]), bMCXSEOptType, Convert.ToInt32(strTouchlineInfo[5]), Convert.ToInt32(strTouchlineInfo[6]));
+                        m_objMCXSEDataInfo.DeleteMCXSEIRDAdditionalInfo(Convert.ToInt32(strTouchlineInfo[0]), Convert.ToInt32(strTouchlineInfo[1]), Convert.ToInt32(strTouchlineInfo[2]), Convert.ToInt32(strTouchlineInfo[3]), bMCXSEOptType, Convert.ToInt32(strTouchlineInfo[5]), Convert.ToInt32(strTouchlineInfo[6]));
 
                         nIndex++;
                         m_nBCastSentItems++;
