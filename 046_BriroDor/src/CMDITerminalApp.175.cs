@@ -718,11 +718,8 @@ namespace BriroDor
                                                                         ref l_strFixedKey))
                         {
                             CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAddRequest()", "CMCXFAOScripDetail.CreateKey() Failed.", (int)enumErrorLogType.ERROR_LOG);
-                            // Unlike every other branch, a key failure here ends the whole call
-                            // with -1. No batch from this call is sent, even for rows already
-                            // queued, but window registrations made for earlier rows stay in
-                            // place.
-                            return -1;
+                            // A key failure here is logged and drops only this row.
+                            continue;
                         }
 
                         if (0 == m_objControlBCastMonitor.IsKeyExistForFixedBCast(l_strFixedKey.Trim()))
@@ -744,10 +741,9 @@ namespace BriroDor
                         l_objInfoFeedMCXSEFAOProfileReq.MCXSEContractExpiry = l_nContractExpiry;
                         l_objInfoFeedMCXSEFAOProfileReq.MCXSEStrikePrice = l_nStrikePrice;
                         l_objInfoFeedMCXSEFAOProfileReq.MCXSEOptionType = new byte[3];
-                        // Exactly 3 bytes are copied, so the unique identifier text must be at
-                        // least 3 ASCII characters. A shorter value makes Buffer.BlockCopy throw
-                        // ArgumentException, and any characters beyond the third are dropped.
-                        Buffer.BlockCopy(l_bUniqueIdentifier, 0, l_objInfoFeedMCXSEFAOProfileReq.MCXSEOptionType, 0, 3);
+                        // At most 3 bytes are copied. A shorter unique identifier is zero-padded,
+                        // and any characters beyond the third are dropped.
+                        Buffer.BlockCopy(l_bUniqueIdentifier, 0, l_objInfoFeedMCXSEFAOProfileReq.MCXSEOptionType, 0, Math.Min(l_bUniqueIdentifier.Length, 3));
 
                         l_objArrayOfMCXSEFAOProfileReq.Add(l_objInfoFeedMCXSEFAOProfileReq);
                         break;
