@@ -109,7 +109,7 @@ namespace BriroDor
 				}
 				// The success log is written before the swap, so it records the download, not the
 				// replace.
-				WriteSuccessLog(sFileName, "ProcessLMEMetalSpreadsReportScripMasters()",m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
+				WriteSuccessLog(sFileName, "ProcessLMEMetalSpreadsReportScripMasters()",m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 
 				//Rename Downloaded File to Main to avoid Terminal App Crash if Contrib App writes while Reloading
 				lock(TickerPlant_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsReportScrip)
@@ -202,7 +202,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.FirstDay)
@@ -214,7 +214,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.SecondDay)
@@ -226,7 +226,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.ThirdDay)
@@ -238,7 +238,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.FourthDay)
@@ -250,7 +250,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.FifthDay)
@@ -262,7 +262,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.SixthDay)
@@ -274,7 +274,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsReportScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
 						}
 					}
 					#endregion
@@ -339,7 +339,7 @@ namespace BriroDor
 					CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessLMEMetalSpreadsSelectScripMasters()", "DownloadMastersFile() Failed, File :"+sFileName,(short)ENUM_ERROR_CODE.ERROR_FUNCTION_FAILED);
 					return -1;
 				}
-				WriteSuccessLog(sFileName, "ProcessLMEMetalSpreadsSelectScripMasters()",m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
+				WriteSuccessLog(sFileName, "ProcessLMEMetalSpreadsSelectScripMasters()",m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 
 				//Rename Downloaded File to Main to avoid Terminal App Crash if Contrib App writes while Reloading
 				lock(TickerPlant_LME.CLMEDataInfo.m_objMRELMEMetalSpreadsSelectScrip)
@@ -423,7 +423,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.CurrentDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.FirstDay)
@@ -435,7 +435,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.FirstDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.SecondDay)
@@ -447,7 +447,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.SecondDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.ThirdDay)
@@ -459,7 +459,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.ThirdDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.FourthDay)
@@ -471,7 +471,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.FourthDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.FifthDay)
@@ -483,7 +483,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.FifthDayNoOfRecords);
 						}
 					}
 					if(i==(int)enumFileTypes.SixthDay)
@@ -495,7 +495,7 @@ namespace BriroDor
 						}
 						else
 						{
-							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
+							WriteSuccessLog(sFileName, "ProcessLMEMetalScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsSelectScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
 						}
 					}
 					#endregion
