@@ -248,7 +248,7 @@ namespace BriroDor
 		/// </summary>
 		public short ProcessCCILREPOCntrlBCast(System.Collections.ArrayList f_objCCILREPOTouchlineProfileData, short f_nControlBCastType)
 		{
-			if(-1==m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(24, 4))
+			if(0==m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(24, 4))
 			{
 				return 0;
 			}
@@ -655,6 +655,12 @@ namespace BriroDor
 			TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline l_objReceivedCCILTouchline=new TickerPlant_CCIL.CTickerPlantCCILFOREXSpotTouchline();
 			
 			if(-1==m_objCCILDataInfo.GetCCILFOREXScrip(f_nFTCode, f_btCompositeSymbol, ref f_nExistStatus, ref l_objReceivedCCILScripInfo))
+			{
+				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILFOREXSpotTouchlineScrip()", "GetCCILFOREXScrip() Failed.", 1);
+				return -1;
+			}
+
+			if(f_nExistStatus == 0)
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessCCILFOREXSpotTouchlineScrip()", "GetCCILFOREXScrip() Failed.", 1);
 				return -1;
