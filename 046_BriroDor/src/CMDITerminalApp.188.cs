@@ -72,8 +72,8 @@ namespace BriroDor
         /// <summary>
         /// Fills the forward-rate calculator from keys shaped "exchange|segment|index|symbol". It
         /// shows each instrument's touchline as it goes, then subscribes to live updates in one
-        /// batch per feed type. It returns 0 on success, and also when a privilege check fails or
-        /// when a cross-currency step fails. It returns -1 when any other lookup, display or
+        /// batch per feed type. A key whose privilege check fails is skipped. It returns 0 on
+        /// success. It returns -1 when any other lookup, display or
         /// subscription fails, and those failures are logged.
         /// </summary>
         public short ProcessFWDCalculatorInfo(CFrmFWDRateCalculator f_objFWDRateCalculator, ArrayList f_arrKeys)
@@ -116,13 +116,11 @@ namespace BriroDor
 
 	                        case (int)enmSegment.ENM_TPCONTRIBUTORS_CDAX:
 
-                                // A denied privilege ends the whole call with 0, not just this
-                                // key. Instruments already shown stay shown, but none of the
-                                // collected batches is subscribed, and the remaining keys are
-                                // never processed.
+                                // A denied privilege skips this key only. The remaining keys are
+                                // still processed and the collected batches are still subscribed.
                                 if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)enmExchangeCode.ENM_TPCONTRIBUTORS, (short)enmSegment.ENM_TPCONTRIBUTORS_CDAX))
                                 {
-                                    return 0;
+                                    continue;
                                 }
                                  // Variables declared inside one case, such as sScripIndex and
                                  // iFTCode, share scope with the sibling cases. The later cases
@@ -175,7 +173,7 @@ namespace BriroDor
 
                                 if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)enmExchangeCode.ENM_TPCONTRIBUTORS, (short)enmSegment.ENM_TPCONTRIBUTORS_SPOT))
                                 {
-                                    return 0;
+                                    continue;
                                 }
 
                                 sScripIndex = Convert.ToInt32(strMarketCode[2]);
@@ -210,7 +208,7 @@ namespace BriroDor
 
                                 if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)enmExchangeCode.ENM_TPCONTRIBUTORS, (short)enmSegment.ENM_TPCONTRIBUTORS_XCDAX))
                                 {
-                                    return 0;
+                                    continue;
                                 }
 
                                 sScripIndex = Convert.ToInt32(strMarketCode[2]);
@@ -218,19 +216,19 @@ namespace BriroDor
                                 uiTPContributorsCrossCurrencySpotScripCode = Encoding.ASCII.GetBytes(strMarketCode[3]);
 
                                 CTickerPlantTPContributorsFOREXScripInfo objTPContributorsCrossCurrencyScripInfo = new CTickerPlantTPContributorsFOREXScripInfo();
-                                // A failed cross-currency lookup returns 0, the same value as
-                                // success, so the caller cannot tell this failure apart from a
-                                // completed fill.
+                                // A failed cross-currency lookup is logged and returns -1, like
+                                // the spot lookup.
                                 if (-1 == m_objTPContributorsDataInfo.GetTPContributorCrossCurrencyScripInfo(uiTPContributorsCrossCurrencySpotScripCode, objTPContributorsCrossCurrencyScripInfo))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFWDCalculatorInfo()", "GetTPContributorCrossCurrencyScripInfo()", (short)enmErrorType.INTERNALERROR);
-                                    return 0;
+                                    return -1;
                                 }
-                                // This display failure also returns 0 and writes no log entry,
-                                // unlike the other segments.
+                                // This display failure is logged and returns -1, like the other
+                                // segments.
                                 if (-1 == ProcessTPContributorFOREXCrossCurrencyTouchlineScrip(f_objFWDRateCalculator, sScripIndex, uiTPContributorsCrossCurrencySpotScripCode))
                                 {
-                                    return 0;
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessFWDCalculatorInfo()", " ProcessTPContributorFOREXCrossCurrencyTouchlineScrip() Failed.", (short)enmErrorType.INTERNALERROR);
+                                    return -1;
                                 }
                                 stTPContributorsCrossCurrencyScripInfo = new tagInfoFeedTPContributorsFOREXCrossCurrencySpotProfileReq();
                                 stTPContributorsCrossCurrencyScripInfo.FTCode = sScripIndex;
@@ -257,7 +255,7 @@ namespace BriroDor
 
                                 if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)enmExchangeCode.ENM_INTL_FOREX, (short)enmSegment.ENM_FOREX_SPOT))
                                 {
-                                    return 0;
+                                    continue;
                                 }
 
                                 int iFTCode = Convert.ToInt32(strMarketCode[2]);
@@ -293,7 +291,7 @@ namespace BriroDor
 
                                 if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)enmExchangeCode.ENM_INTL_FOREX, (short)enmSegment.ENM_FOREX_FWD))
                                 {
-                                    return 0;
+                                    continue;
                                 }
 
                                 iFTCode = Convert.ToInt32(strMarketCode[2]);
@@ -334,7 +332,7 @@ namespace BriroDor
 
                                 if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)enmExchangeCode.ENM_TULLETT, (short)enmSegment.ENM_TULLETT_FOREX_FWD))
                                 {
-                                    return 0;
+                                    continue;
                                 }
                                 int iTullettFTCode = Convert.ToInt32(strMarketCode[2]);
                                 byte[] uiTullettScripCode = new byte[21];
