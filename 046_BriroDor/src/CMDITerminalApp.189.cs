@@ -450,7 +450,8 @@ namespace BriroDor
 
 						if(-1 == ProcessNSEFAOTouchlineScrip(f_objScripWatch,nNSEFAOFTCode,arrArrInstrument,nNSEFAOExpiryDate,nNSEFAOStrikePrice,arrArrOptionType, nSlabType))
 						{
-							return 0;
+							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"ProcessTickWatchInfo()"," ProcessNSEFAOTouchlineScrip() Failed.",1);
+							return -1;
 						}
                         	
 
