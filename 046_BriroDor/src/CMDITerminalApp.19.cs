@@ -122,7 +122,7 @@ namespace BriroDor
                 }
 
                 //Success Log
-                WriteSuccessLog(strFileName, "ProcessLMEMetalSpreadsInterOfficeScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
+                WriteSuccessLog(strFileName, "ProcessLMEMetalSpreadsInterOfficeScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsInterOfficeScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
                 // This lock object is also held while the incremental data is packed. A full
                 // replace and an incremental pack of this list therefore never overlap with other
                 // users of the same lock.
@@ -360,7 +360,7 @@ namespace BriroDor
                 }
 
                 //Success Log
-                WriteSuccessLog(strFileName, "ProcessLMEMetalSpreadsAdministrationScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
+                WriteSuccessLog(strFileName, "ProcessLMEMetalSpreadsAdministrationScripMasters()", m_stTerminalMastersTimeInfo.TerminalLMEMetalSpreadsAdminstrationScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
                 // The same lock object guards the pack after the incremental loop, so a full
                 // replace and an incremental pack of this list do not run at once.
                 lock (CLMEDataInfo.m_objMRELMEMetalSpreadsAdministrationScrip)
