@@ -225,11 +225,11 @@ namespace BriroDor
                             
                             short nCCILTouchlineIndex = 0;
 
-                            // A failed CCIL touchline returns 0, not -1 as on the NSE path, and
-                            // logs nothing. The caller sees the same result as success.
+                            // A failed CCIL touchline is logged and returns -1, as on the NSE path.
                             if (-1 == ProcessCCILRBINDSOMTouchlineScrip(f_objBondCalculator, nCCILExchID, btScripInstrument, btScripISD, btScripSettlementIndicator, btscripISIN, btScripMarketType, btScripBookIndicator, btSymboltype, ref nCCILTouchlineIndex))
                             {
-                                return 0;
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessCCILRBINDSOMTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                return -1;
                             }
 
                         
@@ -299,10 +299,11 @@ namespace BriroDor
                             nFIMMDAExchID = Convert.ToInt32(words[2]);
                             btScripSymbol = System.Text.Encoding.ASCII.GetBytes(words[3]);
 
-                            // A failed FIMMDA touchline also returns 0 without a log entry.
+                            // A failed FIMMDA touchline is also logged and returns -1.
                             if (-1 == ProcessFIMMDABenchmarkIndexTouchLineScrip(f_objBondCalculator, nFIMMDAExchID, btScripSymbol))
                             {
-                                return 0;
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessFIMMDABenchmarkIndexTouchLineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                return -1;
                             }
 
                             tagFIMMDAProfileData = new TickerPlant_FIMMDA.tagInfoFeedFIMMDAProfileReq();
@@ -594,7 +595,8 @@ namespace BriroDor
                             // nothing after it reads the value.
                             if (-1 == ProcessCCILRBINDSOMTouchlineScrip(f_objBondCalculator, nCCILExchID, btScripInstrument, btScripISD, btScripSettlementIndicator, btscripISIN, btScripMarketType, btScripBookIndicator, btSymboltype, ref nCCILTouchlineIndex))
                             {
-                                return 0;
+                                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalculatorInfo()", " ProcessCCILRBINDSOMTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                return -1;
                             }
 
 
@@ -890,11 +892,12 @@ namespace BriroDor
                             
                                         short nCCILTouchlineIndex = 0;
 
-                                             // As in the other methods, a failed CCIL touchline
-                                             // here returns 0 with no log entry.
+                                             // A failed CCIL touchline here is logged and
+                                             // returns -1, as in the other methods.
                                              if (-1 == ProcessCCILRBINDSOMTouchlineScrip(f_objBondCalculator, nCCILExchID, btScripInstrument, btScripISD, btScripSettlementIndicator, btscripISIN, btScripMarketType, btScripBookIndicator, btSymboltype, ref nCCILTouchlineIndex))
                                                     {
-                                                        return 0;
+                                                        TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessBondCalcViewInfoForMostActive()", " ProcessCCILRBINDSOMTouchlineScrip() Failed.", (short)TickerPlant_Common.ENUM_ERROR_TYPE.ERROR_TYPE_MINOR);
+                                                        return -1;
                                                     }
 
                         
