@@ -882,7 +882,7 @@ namespace BriroDor
                 {
                     if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(l_strPrimaryKey.Trim()))
                     {
-                        CControlBCastDetail l_objCControlBCastDetail = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[(object)l_strPrimaryKey];
+                        CControlBCastDetail l_objCControlBCastDetail = (CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[(object)l_strPrimaryKey.Trim()];
 
                         int l_nCount = 0;
 
