@@ -561,9 +561,9 @@ namespace BriroDor
         private short ProcessTullettMMCntrlBCast(ArrayList f_objTullettMMTouchlineArraylist,
                                                  short f_nControlBCastType)
         {
-            // The privilege check here answers on -1, while the other methods in this file test
-            // for 0.
-            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(41, 3))
+            // Returns 0 without sending anything when the privilege check answers 0, as in the
+            // other methods in this file.
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(41, 3))
             {
                 return 0;
             }
