@@ -195,6 +195,14 @@ namespace BriroDor
 			tagInfoFeedGlobalIndicesCntrlBCastReqMsg info;
 			info = new tagInfoFeedGlobalIndicesCntrlBCastReqMsg();
 
+			foreach (tagInfoFeedGlobalIndicesProfileReq objPrivReq in f_objGlobalIndicesTouchlineArraylist)
+			{
+				if(0 >= m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TicketPlant_Constants.GLOBLINDICES_PRIVILEGE_CODE,objPrivReq.RequestedInstrumentType))
+				{
+					nArrayListCount--;
+				}
+			}
+
             foreach (tagInfoFeedGlobalIndicesProfileReq objInfoFeedMWGlobalIndicesProfileReq in f_objGlobalIndicesTouchlineArraylist)
 			{	
 					// if user privilege has changed we don't need to send either subscribe or unsubscribe request
@@ -207,7 +215,7 @@ namespace BriroDor
 				// not just this list.
 				m_nBCastProcessedItems++;
 				// if user privilege has changed we don't need to send either subscribe or unsubscribe request
-				if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TicketPlant_Constants.GLOBLINDICES_PRIVILEGE_CODE,objInfoFeedMWGlobalIndicesProfileReq.RequestedInstrumentType))
+				if(0 >= m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(TicketPlant_Constants.GLOBLINDICES_PRIVILEGE_CODE,objInfoFeedMWGlobalIndicesProfileReq.RequestedInstrumentType))
 				{
 					continue;
 				}	
@@ -259,8 +267,7 @@ namespace BriroDor
 
 				nCount++;
 				// The flush also fires on the last list entry, so a partial final batch is sent.
-				// The nCount check uses the full list count, including entries skipped by the
-				// privilege check.
+				// The nCount check uses the count of entries that pass the privilege check.
 				if(nIndesInValArly >= TicketPlant_Constants.MAX_SINGLE_BCAST_SCRIPS || nCount >= nArrayListCount)
 				{
 					// This can be zero when every entry in the batch was already subscribed. In
@@ -564,6 +571,7 @@ namespace BriroDor
 				// read in order.
 				string strInsertString = f_objSGXArrayList[nNoOfRecords].ToString();
 				string[] strPartArray = strInsertString.Split( new Char [] {TicketPlant_Constants.PIPE_CHAR});
+				m_nBCastProcessedItems++;
 				if(nOfRecords == 0)
 				{
 					// The whole message is recreated for each batch, so no fields from the
