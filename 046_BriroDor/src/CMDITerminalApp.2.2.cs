@@ -341,9 +341,8 @@ namespace BriroDor
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemCandlestickPatternsCommodityReport_Click()", " m_nLoginStatus Failed.", 1);
                 return;
             }
-            // The same enabled check appears twice. This handler never looks at the parent
-            // Commodities menu.
-            if (m_MenuItemCandlestickPatternsCommodityReport.Enabled == false)
+            // Both the parent Commodities menu and this item must be visible and enabled.
+            if (m_MenuItemCommodities.Visible == false || m_MenuItemCommodities.Enabled == false)
             {
                 return;
             }
