@@ -415,9 +415,9 @@ namespace BriroDor
 			{
 				// The out value is changed only when the key exists with a non-null entry;
 				// otherwise the caller's value is left as it was, and any exception is swallowed.
-				if (m_objHashHistoricalEOD.ContainsKey(f_strScripKey.Trim()) && m_objHashHistoricalEOD[f_strScripKey] != null)
+				if (m_objHashHistoricalEOD.ContainsKey(f_strScripKey.Trim()) && m_objHashHistoricalEOD[f_strScripKey.Trim()] != null)
 				{
-					f_objtagTerminalHistoricalColInfo =((TickerPlant_Common.tagTerminalHistoricalColInfo)(m_objHashHistoricalEOD[f_strScripKey]));
+					f_objtagTerminalHistoricalColInfo =((TickerPlant_Common.tagTerminalHistoricalColInfo)(m_objHashHistoricalEOD[f_strScripKey.Trim()]));
 					
 				}
 			}
@@ -575,7 +575,7 @@ namespace BriroDor
 		/// <returns></returns>
 		private short UpdateGetQuoteChartData(TickerPlant_UI.CCommonFeedDataInfo f_objTickerDataInfo)
 		{
-			string l_strKeyDelete = m_objWebBrowserChart.Document.GetElementById("m_TxtDeleteKey").GetAttribute("value");
+			string l_strKeyDelete = (m_objWebBrowserChart.Document != null && m_objWebBrowserChart.Document.GetElementById("m_TxtDeleteKey") != null) ? m_objWebBrowserChart.Document.GetElementById("m_TxtDeleteKey").GetAttribute("value") : "";
 			int l_nSegmentId, l_nInstrumentType, l_nTokenNo;
 			int l_nTokenNoOfUnderLying, l_nExpiryDate, l_nStrikePrice;
 			string l_strOptionType, l_strInstrument, l_strNSEERoundingSymbol, l_strExchangeSymbol;
