@@ -119,6 +119,8 @@ namespace BriroDor
 				// list order.
 				for(nLoops	= 0; nLoops < nArraySize; nLoops++)
 				{
+					m_nBCastProcessedItems ++;
+
 					string	strFuturesData	= f_objNMCEFuturesArrayList[nFutIndex].ToString();
 
 					// Each entry is a pipe-delimited scrip key. Fields 2 to 9 are read below as
