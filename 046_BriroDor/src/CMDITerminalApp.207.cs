@@ -193,6 +193,7 @@ namespace BriroDor
                 // fewer fields throws here, and that exception is not caught.
                 string[] l_szCMECURIRDArray = f_objCMECURIRDArrayList[l_nRecordsSentPerBCast].ToString().Split(new char[] { '|' });
                 String l_Key = f_objCMECURIRDArrayList[l_nRecordsSentPerBCast].ToString();
+                m_nBCastProcessedItems++;
               
                 if (l_nReqStructArrayIndex == 0)
                 {
