@@ -829,7 +829,7 @@ namespace BriroDor
                     // The size works out the same way: the marshalled size with its 50 slots,
                     // minus 50 slot sizes, plus one record.
                     objInfoFeedMsg.InfoFeedMsgHeader.MsgLength = (Int16)(Marshal.SizeOf(objInfoFeedMsg) -
-                                                                        (50 * Marshal.SizeOf(new tagInfoFeedMovAvgProfileReq())) +
+                                                                        (50 * Marshal.SizeOf(new tagInfoFeedIchimokuProfileReq())) +
                                                                         (objInfoFeedMsg.NoOfRecords * Marshal.SizeOf(new tagInfoFeedIchimokuProfileReq())));
 
                     objInfoFeedMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
