@@ -314,7 +314,7 @@ namespace BriroDor
                     // The length is the marshalled message size, less the 50-slot record array,
                     // plus one record. This must match what ConvertHostMsgToNetworkMsg writes into
                     // the buffer.
-                    AROONProfileReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(AROONProfileReqMsg) - 50 * Marshal.SizeOf(new tagInfoFeedRSIProfileReq()) +
+                    AROONProfileReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(AROONProfileReqMsg) - 50 * Marshal.SizeOf(new tagInfoFeedQMAROONProfileReq()) +
                                                                      AROONProfileReqMsg.NoOfRecords * Marshal.SizeOf(new tagInfoFeedQMAROONProfileReq());
 
                     AROONProfileReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
@@ -457,7 +457,7 @@ namespace BriroDor
                 AROONProfileReqMsg.NoOfRecords = 1;
                 // The single filled record replaces the 50-slot array in the length sent in the
                 // header.
-                AROONProfileReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(AROONProfileReqMsg) - 50 * Marshal.SizeOf(new tagInfoFeedRSIProfileReq()) +
+                AROONProfileReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(AROONProfileReqMsg) - 50 * Marshal.SizeOf(new tagInfoFeedQMAROONProfileReq()) +
                                                                  AROONProfileReqMsg.NoOfRecords * Marshal.SizeOf(new tagInfoFeedQMAROONProfileReq());
 
                 AROONProfileReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
