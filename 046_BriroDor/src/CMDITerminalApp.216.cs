@@ -227,7 +227,7 @@ namespace BriroDor
                         objPriceQueryProfileReq.Period2 = period2;
                         objPriceQueryProfileReq.FieldType1 = fieldtype;
                         objPriceQueryProfileReq.FieldType2 = fieldType2;
-                        objPriceQueryProfileReq.Zpercent = Zpercent;
+                        objPriceQueryProfileReq.Zpercent = (short)zpercent;
                         objPriceQueryProfileReq.ConditionType = conditiontype;
                         objPriceQueryProfileReq.QueryIndicator = querytypeindicator;
                         objPriceQueryProfileReq.UniqueRequestNo = requestnumber;
@@ -423,7 +423,7 @@ namespace BriroDor
                     objPriceQueryProfileReq.Period2 = period2;
                     objPriceQueryProfileReq.FieldType1 = fieldtype;
                     objPriceQueryProfileReq.FieldType2 = fieldType2;
-                    objPriceQueryProfileReq.Zpercent = Zpercent;
+                    objPriceQueryProfileReq.Zpercent = (short)zpercent;
                     objPriceQueryProfileReq.ConditionType = conditiontype;
                     objPriceQueryProfileReq.QueryIndicator = querytypeindicator;
                     objPriceQueryProfileReq.UniqueRequestNo = requestnumber;
