@@ -453,6 +453,7 @@ namespace BriroDor
                 // entry with fewer than four fields throws there.
                 strFTCodeExchSym = f_objBURSAMALAYSIAFINANCIALFAOArrayList[nLocalCounter].ToString();
                 strFTCodeExchSyms = strFTCodeExchSym.Split('|');
+                m_nBCastProcessedItems++;
                 if (0 == nCountMsg)
                 {
                     // A fresh message is created for each batch so that slots from the previous
