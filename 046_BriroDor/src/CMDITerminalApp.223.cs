@@ -147,9 +147,9 @@ namespace BriroDor
                return -1;
             }
 
-            // Only a contract with an EXPIRED status continues. Any other status is logged as a
-            // failure and returns -1.
-            if (CGlobalVariables.EXPIRED != nResult)
+            // A contract with an EXPIRED status is logged as a failure and returns -1. Any other
+            // status continues.
+            if (CGlobalVariables.EXPIRED == nResult)
             {
                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,
                                   "ProcessBURSAMALAYSIAFINANCIALSPREADTouchlineScrip()",
