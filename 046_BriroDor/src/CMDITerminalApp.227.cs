@@ -423,7 +423,7 @@ public partial class CMDITerminalApp : System.Windows.Forms.Form
                             return -1;
                         }
 
-                        System.Int32 nWParam = (int)100;
+                        System.Int32 nWParam = (int)0x100;
                         if (1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus() && -1 == SendMessageToCommCliInterface(nWParam, pBuffer, pBuffer.Length))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "ProcessInsuranceDelBCastRequest()t", "SendMessageToCommCliInterface() Failed.", CErrorLog.LEVEL_TYPE_USER);
