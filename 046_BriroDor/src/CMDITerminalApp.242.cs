@@ -579,6 +579,13 @@ namespace BriroDor
                 // produce a separate instance.
                 m_objControlBCastMonitor.CheckAndAddScripInstances(szInstanceString.Trim(), f_nControlBCastType, (short)TPBCST_ENUM_FUNCTIONCODE.TPBCST_IF_CCIL_BINDSOMC_BCAST_TOUCHLINE_MSG, ref nFirstInstance);
 
+                // 0 (not subscribed yet): the FT code goes into the request.
+                if (nFirstInstance == 0)
+                {
+                    objControlBCastReq.CCILRBINDSOMProfileReq[i].FTCode = f_objCCIL10YGSECArrayList.m_nFTCode;
+                    i++;
+                }
+
                 nCountScripInstances++;
                 // The request is flushed when the CCIL record limit is reached or when the single
                 // instance has been handled.
