@@ -53,7 +53,8 @@ namespace BriroDor
             }
             catch (Exception l_objexception)
             {
-
+                CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_NEWSTICKER_NAME, "CreateTickerBar()", l_objexception.Message, 1);
+                return -1;
             }
             return 0;
         }
@@ -78,7 +79,7 @@ namespace BriroDor
             }
             catch (Exception a_objException)
             {
-
+                CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_NEWSTICKER_NAME, "GetLatestFlareNews()", a_objException.Message, 1);
             }
         }
 
@@ -151,7 +152,9 @@ namespace BriroDor
                 }
             }
             catch (Exception l_objException)
-            { }
+            {
+                CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_NEWSTICKER_NAME, "ProcessMessage()", l_objException.Message, 1);
+            }
             return 0;
         }
         #endregion
@@ -734,6 +737,7 @@ namespace BriroDor
                 if (Thread.CurrentThread.Name == "MAIN STA UI THRD")
                 {
                     // Dont throw the exception here. Gracefully ignore the exception.
+                    return -1;
                 }
                 else
                 {
