@@ -23,10 +23,12 @@ namespace BriroDor
                 memstreamCompressedData.Seek(0, System.IO.SeekOrigin.Begin);
                 // leaveOpen is true, so closing the deflate stream leaves the memory stream open;
                 // it is closed separately below.
-                System.IO.Compression.DeflateStream objdefstreamDecompress = new System.IO.Compression.DeflateStream(memstreamCompressedData, System.IO.Compression.CompressionMode.Decompress, true);
-                returnbyte = ReadFullStream(objdefstreamDecompress);
-                objdefstreamDecompress.Flush();
-                objdefstreamDecompress.Close();
+                using (System.IO.Compression.DeflateStream objdefstreamDecompress = new System.IO.Compression.DeflateStream(memstreamCompressedData, System.IO.Compression.CompressionMode.Decompress, true))
+                {
+                    returnbyte = ReadFullStream(objdefstreamDecompress);
+                    objdefstreamDecompress.Flush();
+                    objdefstreamDecompress.Close();
+                }
                 memstreamCompressedData.Flush();
                 memstreamCompressedData.Close();
             }
