@@ -2300,10 +2300,13 @@ namespace BriroDor
 											switch(nSeries)
 											{
 												case 1:
-													// No privilege result or segment decides this
-													// branch. Every series 1 entry goes straight to the
+													// The segment does not decide this branch. Every
+													// allowed series 1 entry goes straight to the
 													// expiry test.
-													m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(60,1);
+													if(m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(60,1) == 0)
+													{
+														continue;
+													}
 
 													nExpired = 1;
 													int nInstruCode = Convert.ToInt32(strToken[3]);
