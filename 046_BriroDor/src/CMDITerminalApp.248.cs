@@ -122,7 +122,7 @@ namespace BriroDor
                 strBuilder.Append("|" + Convert.ToString(105) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
 			    strBuilder.Append("|" + Convert.ToString(102) + "=" + nMsgType);
 			     
-			    strBuilder.Append("|" + Convert.ToString(1011) + "=10JUL2007 14:58:00");
+			    strBuilder.Append("|" + Convert.ToString(1011) + "=" + dt1.AddSeconds(nMsgTimeStamp).ToString("ddMMMyyyy HH:mm:ss"));
 
 			    // Tag 103 is sent with an empty value so its position in the sequence is kept.
 			    strBuilder.Append("|" + Convert.ToString(103) + "=");
@@ -195,7 +195,7 @@ namespace BriroDor
 			    m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strBuilder.ToString()); 
 			    // The applet's return value is converted but does not affect what this method
 			    // returns.
-			    int nReturnValue = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new Object[]{strBuilder}));
+			    int nReturnValue = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new Object[]{strBuilder.ToString()}));
             }
 			return 0;
 		}		
@@ -249,9 +249,8 @@ namespace BriroDor
                 strBuilder.Append("|" + Convert.ToString(105) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 strBuilder.Append("|" + Convert.ToString(102) + "=" + nMsgType); 
                 
-                // "MMM" gives the culture's abbreviated month name. "hh" is a 12-hour clock with
-                // no AM/PM marker.
-                strBuilder.Append("|" + Convert.ToString(1011) + "=" + dtRecordTime.ToString("ddMMMyyyy hh:mm:ss"));
+                // "MMM" gives the culture's abbreviated month name. "HH" is a 24-hour clock.
+                strBuilder.Append("|" + Convert.ToString(1011) + "=" + dtRecordTime.ToString("ddMMMyyyy HH:mm:ss"));
 
                 strBuilder.Append("|" + Convert.ToString(103) + "=");
                 strBuilder.Append("|" + Convert.ToString(104) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
@@ -278,7 +277,7 @@ namespace BriroDor
 			    // The profile goes to the hidden field first and is then passed to the applet's
 			    // AddOrUpdateHashTable.
 			    m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strBuilder.ToString()); 
-			    int nReturnValue = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new Object[]{strBuilder}));
+			    int nReturnValue = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new Object[]{strBuilder.ToString()}));
             }
 			// Returns 0 whether or not a record was sent.
 			return 0;			
