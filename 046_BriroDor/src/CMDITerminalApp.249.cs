@@ -228,7 +228,7 @@ namespace BriroDor
             int t_nTmp = (int)f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int t_nMsgType = 210;
             // The timestamp is taken as seconds after 1980-01-01. For example, 86400 gives
-            // 02Jan1980 12:00:00.
+            // 02Jan1980 00:00:00.
             DateTime dt = dtbase.AddSeconds(t_nTmp);
             // Only the last trade rate is checked here; an index has no traded volume test.
             if (f_objTickerDataInfo.m_nLastTradeRate != 0)
@@ -253,9 +253,8 @@ namespace BriroDor
                 strProfile.Append(t_nMsgType);
                 strProfile.Append("|");
                 strProfile.Append("1011=");
-                // "hh" is the 12-hour field and the pattern has no AM/PM marker, so 00:30 and
-                // 12:30 both print as 12:30.
-                strProfile.Append(dt.ToString("ddMMMyyyy hh:mm:ss"));
+                // "HH" is the 24-hour field, so 00:30 and 12:30 print differently.
+                strProfile.Append(dt.ToString("ddMMMyyyy HH:mm:ss"));
                 strProfile.Append("|");
                 strProfile.Append("103=");
                 strProfile.Append("|");
