@@ -107,9 +107,9 @@ namespace BriroDor
                 l_objProfileString.Append(System.Convert.ToChar(124) + "101" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 l_objProfileString.Append(System.Convert.ToChar(124) + "105" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 l_objProfileString.Append(System.Convert.ToChar(124) + "102" + "=" + l_nMyRequestedRows);
-                // "hh" is the 12-hour clock and the format has no AM/PM marker. For example, 86400
-                // seconds renders as "02Jan1980 12:00:00".
-                l_objProfileString.Append(System.Convert.ToChar(124) + "1011" + "=" + l_objDateTime1.ToString("ddMMMyyyy hh:mm:ss"));
+                // "HH" is the 24-hour clock. For example, 86400
+                // seconds renders as "02Jan1980 00:00:00".
+                l_objProfileString.Append(System.Convert.ToChar(124) + "1011" + "=" + l_objDateTime1.ToString("ddMMMyyyy HH:mm:ss"));
                 l_objProfileString.Append(System.Convert.ToChar(124) + "103" + "=");
                 l_objProfileString.Append(System.Convert.ToChar(124) + "104" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 l_objProfileString.Append(System.Convert.ToChar(124) + "700" + "=" + f_objTickerDataInfo.m_nFTCode);
@@ -255,7 +255,7 @@ namespace BriroDor
                 l_objProfileString.Append(System.Convert.ToChar(124) + "101" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 l_objProfileString.Append(System.Convert.ToChar(124) + "105" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 l_objProfileString.Append(System.Convert.ToChar(124) + "102" + "=" + l_nMyRequestedRows);
-                l_objProfileString.Append(System.Convert.ToChar(124) + "1011" + "=" + l_objDateTime1.ToString("ddMMMyyyy hh:mm:ss"));
+                l_objProfileString.Append(System.Convert.ToChar(124) + "1011" + "=" + l_objDateTime1.ToString("ddMMMyyyy HH:mm:ss"));
                 l_objProfileString.Append(System.Convert.ToChar(124) + "103" + "=");
                 l_objProfileString.Append(System.Convert.ToChar(124) + "104" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 l_objProfileString.Append(System.Convert.ToChar(124) + "700" + "=" + f_objTickerDataInfo.m_nFTCode);
