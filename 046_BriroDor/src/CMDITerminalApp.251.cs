@@ -47,8 +47,8 @@ namespace BriroDor
 			    // time.
 			    lstrMsg.Append('|' + ((int)EnumMandatoryFields.FIELD_ID_TIMESTAMP).ToString() + "=" + lSymbol);
 			    // The header's timestamp is a count of seconds from 1 January 1980, formatted with
-			    // a 12-hour clock and no AM/PM, so 1:00 and 13:00 print the same.
-			    lstrMsg.Append('|' + ((int)EnumMandatoryFields.FIELD_ID_TIMESTAMP_IN_EPOCH).ToString() + "=" + ltDate.ToString("ddMMMyyyy hh:mm:ss"));
+			    // a 24-hour clock, so 1:00 and 13:00 print differently.
+			    lstrMsg.Append('|' + ((int)EnumMandatoryFields.FIELD_ID_TIMESTAMP_IN_EPOCH).ToString() + "=" + ltDate.ToString("ddMMMyyyy HH:mm:ss"));
 			    lstrMsg.Append('|' + ((int)EnumMandatoryFields.FIELD_ID_BROADCAST_SEQ_NO).ToString() + "=");
 			    lstrMsg.Append('|' + ((int)EnumMandatoryFields.FIELD_ID_MSG_LENGTH).ToString() + "=" + (int)f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
 			    lstrMsg.Append('|' + ((int)FieldIds.TEJI_F_FTCODE).ToString() + "=" + f_objTickerDataInfo.m_nFTCode);
