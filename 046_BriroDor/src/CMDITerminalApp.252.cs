@@ -149,9 +149,9 @@ namespace BriroDor
                 // AddOrUpdateHashTable, so page code reading either source sees the same text.
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strRowData.ToString());
                 int iResult;
-                // The StringBuilder itself is passed into the page script, not its string;
+                // The row string is passed into the page script;
                 // Convert.ToInt32 throws if the script returns something that is not numeric.
-                iResult = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new object[] { strRowData }));
+                iResult = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new object[] { strRowData.ToString() }));
                 return 0;
 
             }
@@ -216,7 +216,7 @@ namespace BriroDor
                 // same row text.
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strRowData.ToString());
                 int iResult;
-                iResult = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new object[] { strRowData }));
+                iResult = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new object[] { strRowData.ToString() }));
                 return 0;
             }
             return 0;
