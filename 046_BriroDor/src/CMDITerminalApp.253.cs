@@ -75,7 +75,7 @@ namespace BriroDor
                 // AddOrUpdateHashTable script function.
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", AnylzyData.ToString());
                 HtmlElement element = m_WebBrowserTicker.Document.GetElementById("Ticker");
-                int reportStatus = Convert.ToInt32(element.InvokeMember("AddOrUpdateHashTable", new object[] { AnylzyData }));
+                int reportStatus = Convert.ToInt32(element.InvokeMember("AddOrUpdateHashTable", new object[] { AnylzyData.ToString() }));
             }
             return 0;
         }
@@ -92,7 +92,7 @@ namespace BriroDor
             DateTime date;
             int tmMet = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int nCatergory = 1;
-            // Seconds since 01 Jan 1980, e.g. 86400 gives 02Jan1980 12:00:00 in this format.
+            // Seconds since 01 Jan 1980, e.g. 86400 gives 02Jan1980 00:00:00 in this format.
             date = myTime.AddSeconds(tmMet);
 
             // A quote is shown only when it has a last trade rate or a net change.
@@ -102,7 +102,7 @@ namespace BriroDor
                 AnylzyData.Append('|' + "101" + "=" + "2");
                 AnylzyData.Append('|' + "105" + "=" + "1");
                 AnylzyData.Append('|' + "102" + "=" + nCatergory);
-                AnylzyData.Append('|' + "1011" + "=" + date.ToString("ddMMMyyyy hh:mm:ss"));
+                AnylzyData.Append('|' + "1011" + "=" + date.ToString("ddMMMyyyy HH:mm:ss"));
                 AnylzyData.Append('|' + "103" + "=");
                 AnylzyData.Append('|' + "104" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 AnylzyData.Append('|' + "700" + "=" + f_objTickerDataInfo.m_nFTCode);
