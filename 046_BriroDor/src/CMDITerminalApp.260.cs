@@ -67,7 +67,7 @@ namespace BriroDor
                 lobjStringBuilder.Append("|2510" + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate);
                 lobjStringBuilder.Append("|2520" + "=" + f_objTickerDataInfo.m_nLastTradeRate);
                 lobjStringBuilder.Append("|2519" + "=" + f_objTickerDataInfo.m_nLastTradedQty);
-                lobjStringBuilder.Append("|1004" + "=" + "2008-02-16 10:56:47");
+                lobjStringBuilder.Append("|1004" + "=" + lLastUpdateTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 lobjStringBuilder.Append("|2534" + "=" + f_objTickerDataInfo.m_nWeightedAverage);
                 lobjStringBuilder.Append("|2517" + "=" + f_objTickerDataInfo.m_nTradedVolume);
                 lobjStringBuilder.Append("|2535" + "=" + f_objTickerDataInfo.m_nOpenInterest);
@@ -133,7 +133,7 @@ namespace BriroDor
                 lobjStringBuilder.Append("|2510" + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate);
                 lobjStringBuilder.Append("|2520" + "=" + f_objTickerDataInfo.m_nLastTradeRate);
                 lobjStringBuilder.Append("|2519" + "=" + f_objTickerDataInfo.m_nLastTradedQty);
-                lobjStringBuilder.Append("|1004" + "=" + "2008-02-16 10:56:47");
+                lobjStringBuilder.Append("|1004" + "=" + lLastUpdateTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 lobjStringBuilder.Append("|2534" + "=" + f_objTickerDataInfo.m_nWeightedAverage);
                 lobjStringBuilder.Append("|2517" + "=" + f_objTickerDataInfo.m_nTradedVolume);
                 lobjStringBuilder.Append("|2535" + "=" + f_objTickerDataInfo.m_nOpenInterest);
