@@ -60,12 +60,11 @@ namespace BriroDor
                 if (f_objTickerDataInfo.m_nLastTradeRate != 0 || f_objTickerDataInfo.m_nTradedVolume != 0)
                 {
 
-                    // This first field has no leading "|" and is appended without an int cast, so
-                    // its key is the enum member's name rather than its number, unlike the fields
-                    // that follow.
-                    l_stbString.Append(TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_BUY_PRICE + "=0");
-                    l_stbString.Append("|" + TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_SELL_PRICE + "=");
-                    l_stbString.Append("|" + TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_VOLUME + "=0");
+                    // This first field has no leading "|"; like the fields that follow, its key is
+                    // the enum member's number.
+                    l_stbString.Append((int)TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_BUY_PRICE + "=0");
+                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_SELL_PRICE + "=");
+                    l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_REPORT_QUOTE_FIELDS.E_VOLUME + "=0");
 
                     l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_NEWS_STATUS + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
                     l_stbString.Append("|" + (int)TickerPlant_Common.ENUM_TICKER_OUT_MODE_INFORMATION_FIELDS.E_STATUS + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);

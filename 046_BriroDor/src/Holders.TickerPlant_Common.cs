@@ -437,12 +437,12 @@ namespace TickerPlant_Common
     /// </summary>
     public static class ENUM_TICKER_REPORT_QUOTE_FIELDS
     {
-        public const string E_VOLUME = "E_VOLUME";
+        public const int E_VOLUME = 13;
         public const int E_LIFE_LOW = 4;
         public const int E_FI_CODE = 5;
-        public const string E_BUY_PRICE = "E_BUY_PRICE";
+        public const int E_BUY_PRICE = 11;
         public const int E_52WEEK_LOW = 2;
-        public const string E_SELL_PRICE = "E_SELL_PRICE";
+        public const int E_SELL_PRICE = 12;
         public const int E_ASK_QTY = 9;
         public const int E_Option_Type = 8;
         public const int E_LIFE_HIGH = 3;
