@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using System.Resources;
+using System.Globalization;
 
 using TickerPlant_UI ;
 using TickerPlant_Common;
@@ -75,7 +76,7 @@ namespace BriroDor
 				lstrTempSendDataOCX.Append("|" + 2511 + "=" + f_objTickerDataInfo.m_objBestBuySell[0].m_nSellQty);
 				lstrTempSendDataOCX.Append("|" + 2520 + "=" + f_objTickerDataInfo.m_nLastTradeRate);
 				lstrTempSendDataOCX.Append("|" + 2519 + "=" + f_objTickerDataInfo.m_nLastTradedQty);
-				lstrTempSendDataOCX.Append("|" + 1004 + "=" + "2008-02-16 10:56:47");
+				lstrTempSendDataOCX.Append("|" + 1004 + "=" + FTTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
 				lstrTempSendDataOCX.Append("|" + 2534 + "=" + f_objTickerDataInfo.m_nWeightedAverage);
 				lstrTempSendDataOCX.Append("|" + 2517 + "=" + f_objTickerDataInfo.m_nTradedVolume);
 				lstrTempSendDataOCX.Append("|" + 2535 + "=" + f_objTickerDataInfo.m_nOpenInterest);
