@@ -84,14 +84,14 @@ namespace BriroDor
                 sbProfileString.Append("|" + 11 + "=");
                 sbProfileString.Append("|" + 12 + "=0");
                 sbProfileString.Append("|" + 100 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
-                sbProfileString.Append("|" + 101 + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                sbProfileString.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 sbProfileString.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 sbProfileString.Append("|" + 102 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode);
                 sbProfileString.Append("|" + 1011 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
                 sbProfileString.Append("|" + 103 + "=");
                 sbProfileString.Append("|" + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
                 sbProfileString.Append("|" + 700 + "=" + f_objTickerDataInfo.m_nFTCode);
-                sbProfileString.Append("|" + 2595 + f_objTickerDataInfo.m_nContractSeqNumber);
+                sbProfileString.Append("|" + 2595 + "=" + f_objTickerDataInfo.m_nContractSeqNumber);
                 // Text fields come from fixed-length byte buffers. Trailing null padding is
                 // removed before the text is put in the string.
                 sbProfileString.Append("|" + 2596 + "=" + CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btInstrumentIdentity));
@@ -152,7 +152,7 @@ namespace BriroDor
             if (f_objTickerDataInfo.m_nLastTradePrice != 0 || f_objTickerDataInfo.m_nNetChange != 0 || f_objTickerDataInfo.m_nTradedVolume_CCIL != 0)
             {
                 sbProfileString.Append(100 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
-                sbProfileString.Append("|" + 101 + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
+                sbProfileString.Append("|" + 101 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 sbProfileString.Append("|" + 105 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 sbProfileString.Append("|" + 102 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode);
                 sbProfileString.Append("|" + 1011 + "=" + strMsgTime);
