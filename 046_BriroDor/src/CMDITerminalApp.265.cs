@@ -39,7 +39,6 @@ namespace BriroDor
                 objBuilder.Append(('|').ToString() + 102 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode);
                 // Fields 1011 and 103 follow 102. If the page takes fields by position, changing
                 // this order changes what it reads.
-                objBuilder.Append(('|').ToString() + 1011 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCode);
                 objBuilder.Append(('|').ToString() + (int)1011 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);        //ADD UTC LAST UPDATE TIME    
                 objBuilder.Append(('|').ToString() + (int)103 + "=");
                 objBuilder.Append(('|').ToString() + 104 + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
