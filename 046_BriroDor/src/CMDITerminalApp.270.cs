@@ -94,9 +94,9 @@ namespace BriroDor
             l_objStartDate.AddSeconds(l_nSeconds);
             String l_csLastTradeTime;
             // The timestamp is formatted as two-digit day, abbreviated month name, four-digit
-            // year, then hh:mm:ss on a 12-hour clock. The month abbreviation comes from the
+            // year, then HH:mm:ss on a 24-hour clock. The month abbreviation comes from the
             // current culture, so the text depends on the machine's culture settings.
-            l_csLastTradeTime = (ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("ddMMMyyyy hh:mm:ss");
+            l_csLastTradeTime = (ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("ddMMMyyyy HH:mm:ss");
             Convert.ToDateTime(l_csLastTradeTime);
             // Only the first pair has no leading separator, and every later pair is prefixed with
             // PROFILE_STRING_SEPERATOR. The finished string therefore neither starts nor ends with
@@ -156,8 +156,8 @@ namespace BriroDor
             l_objStartDate.AddSeconds(l_nSeconds);
             String l_csLastTradeTime;
             // Same last-update format as the WDM builder: day, abbreviated month in the current
-            // culture, year, and 12-hour hh:mm:ss.
-            l_csLastTradeTime = (ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("ddMMMyyyy hh:mm:ss");
+            // culture, year, and 24-hour HH:mm:ss.
+            l_csLastTradeTime = (ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("ddMMMyyyy HH:mm:ss");
             Convert.ToDateTime(l_csLastTradeTime);
             // First pair, written without a separator. All following pairs begin with
             // PROFILE_STRING_SEPERATOR, so the string never starts with one.
@@ -212,7 +212,7 @@ namespace BriroDor
 
             l_objStartDate.AddSeconds(l_nSeconds);
             String l_csLastTradeTime;
-            l_csLastTradeTime = (ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("ddMMMyyyy hh:mm:ss");
+            l_csLastTradeTime = (ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString("ddMMMyyyy HH:mm:ss");
             Convert.ToDateTime(l_csLastTradeTime);
             // First pair, written without a separator. Every later Append adds the separator in
             // front of its key.
