@@ -57,9 +57,9 @@ namespace BriroDor
             objTimeStamp.AddSeconds(nMsgTimeStamp);
             string sTimeStamp;
             DateTime nConvertDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // "hh" is a 12-hour clock with no AM/PM marker, so 01:05 and 13:05 both print "01:05".
+            // "HH" is a 24-hour clock, so 13:05 prints as "13:05".
             // "MMM" follows the current culture's month abbreviations.
-            sTimeStamp = nConvertDate.ToString("ddMMMyyyy hh:mm:ss");
+            sTimeStamp = nConvertDate.ToString("ddMMMyyyy HH:mm:ss");
             Convert.ToDateTime(sTimeStamp);
 
             // The first pair has no leading '|'. Every later pair starts with one, so a new field
@@ -134,9 +134,9 @@ namespace BriroDor
             objTimeStamp.AddSeconds(MsgTimeStamp);
             string sTimeStamp;
             DateTime nConvertDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // Same format as the SGX builder: 12-hour "hh" without an AM/PM marker, and
+            // Same format as the SGX builder: 24-hour "HH", and
             // culture-dependent "MMM".
-            sTimeStamp = nConvertDate.ToString("ddMMMyyyy hh:mm:ss");
+            sTimeStamp = nConvertDate.ToString("ddMMMyyyy HH:mm:ss");
             Convert.ToDateTime(sTimeStamp);
             string Symbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol);
             StrRequestedQuery.Append(((int)eTPFldID.TP_FLD_EX_REQUEST_ID) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
