@@ -29,9 +29,9 @@ namespace BriroDor
             DateTime dtsec;
 
             dtsec = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // The "hh" specifier is the 12-hour clock with no AM/PM marker, so 09:15 and 21:15
-            // produce the same text in tag 1011.
-            strSeconds = dtsec.ToString("ddMMMyyyy hh:mm:ss");
+            // The "HH" specifier is the 24-hour clock, so 09:15 and 21:15 produce distinct text
+            // in tag 1011.
+            strSeconds = dtsec.ToString("ddMMMyyyy HH:mm:ss");
             // Reparsing the formatted text depends on the current culture's month abbreviations
             // and throws a FormatException if they do not match; the parsed result is not used
             // afterwards.
@@ -131,9 +131,9 @@ namespace BriroDor
             DateTime dtsec;
 
             dtsec = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // With "hh" and no AM/PM marker, morning and evening times print identically, for
-            // example 08:00:00 for both 08:00 and 20:00.
-            strSeconds = dtsec.ToString("ddMMMyyyy hh:mm:ss");
+            // With "HH", morning and evening times print distinctly, for example 08:00:00 for
+            // 08:00 and 20:00:00 for 20:00.
+            strSeconds = dtsec.ToString("ddMMMyyyy HH:mm:ss");
             DateTime dtTimeStamp = Convert.ToDateTime(strSeconds);
             string stemp = CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol);
             // The first pair has no leading pipe, and every later pair is prefixed with one, so
