@@ -98,9 +98,9 @@ namespace BriroDor
             
             // The text in field 1011 comes from ConvertDate, not from l_objTime.
             l_objDatetime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // "hh" is the 12-hour clock and the pattern has no AM/PM part, so 01:00 and 13:00 both
-            // render as "01". "MMM" takes its month abbreviation from the current culture.
-            ltTime   =l_objDatetime .ToString("ddMMMyyyy hh:mm:ss");
+            // "HH" is the 24-hour clock, so 01:00 and 13:00 render as "01" and "13". "MMM" takes
+            // its month abbreviation from the current culture.
+            ltTime   =l_objDatetime .ToString("ddMMMyyyy HH:mm:ss");
             System.DateTime.Parse( ltTime);
 
             string lbCode= CCommonFunctions.RemoveTrailingNullChar(f_objTickerDataInfo.m_btSymbol);
@@ -220,10 +220,10 @@ namespace BriroDor
             string ltTime;
             System.DateTime l_objDatetime;
          
-            // Field 1011 uses the same "ddMMMyyyy hh:mm:ss" text as the CBOT path, so the page can
+            // Field 1011 uses the same "ddMMMyyyy HH:mm:ss" text as the CBOT path, so the page can
             // read both layouts the same way.
             l_objDatetime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            ltTime = l_objDatetime.ToString("ddMMMyyyy hh:mm:ss");
+            ltTime = l_objDatetime.ToString("ddMMMyyyy HH:mm:ss");
             System.DateTime.Parse(ltTime);
             
 
