@@ -78,9 +78,9 @@ namespace BriroDor
             l_dtTimeStamp.AddSeconds(TimeStamp);
             string strTime;
             DateTime m_DateTime = CMDITerminalApp.ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // "hh" is a 12-hour clock with no AM/PM marker, so 01:00 and 13:00 produce the same
+            // "HH" is a 24-hour clock, so 01:00 and 13:00 produce different
             // text. Month names come from the current culture.
-            strTime = m_DateTime.ToString("ddMMMyyyy hh:mm:ss");
+            strTime = m_DateTime.ToString("ddMMMyyyy HH:mm:ss");
             // This parses the text just built using the current culture's rules. If that culture
             // cannot read the "ddMMMyyyy" form, this throws FormatException before any field is
             // appended.
@@ -160,9 +160,9 @@ namespace BriroDor
             l_dtTimeStamp.AddSeconds(TimeStamp);
             string strTime;
             DateTime m_DateTime = CMDITerminalApp.ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // "hh" is a 12-hour clock with no AM/PM marker, and month names come from the current
+            // "HH" is a 24-hour clock, and month names come from the current
             // culture.
-            strTime = m_DateTime.ToString("ddMMMyyyy hh:mm:ss");
+            strTime = m_DateTime.ToString("ddMMMyyyy HH:mm:ss");
             // If the current culture cannot parse the "ddMMMyyyy" text, this throws
             // FormatException before any field is appended.
             DateTime l_dtTime = Convert.ToDateTime(strTime);
