@@ -35,7 +35,7 @@ namespace BriroDor
             // Field 1011 is built from the message header timestamp, while field 1004 below
             // carries the trade time text from the feed record. The two can differ. The month name
             // comes from the current culture.
-            string strLastTradedTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy hh:mm:ss");
+            string strLastTradedTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy HH:mm:ss");
             Convert.ToDateTime(strLastTradedTime);
 
             // Only the first field has no leading separator. Every later field starts with '|'
@@ -113,7 +113,7 @@ namespace BriroDor
             // Field 1011 is built from the message header timestamp, while field 1004 below
             // carries the trade time text from the feed record. The two can differ. The month name
             // comes from the current culture.
-            string strLastTradedTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy hh:mm:ss");
+            string strLastTradedTime = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy HH:mm:ss");
             Convert.ToDateTime(strLastTradedTime);
 
             // Only the first field has no leading separator. Every later field starts with '|'
