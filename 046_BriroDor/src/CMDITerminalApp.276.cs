@@ -85,10 +85,10 @@ namespace BriroDor
             l_ExchangeSpecificEpoch.AddSeconds(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
 
             l_DateTimeValue = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // "hh" is the 12-hour clock and the format has no AM/PM marker, so 13:05:00 and
-            // 01:05:00 give the same text. "MMM" uses the current culture's month names, which
+            // "HH" is the 24-hour clock, so 13:05:00 and
+            // 01:05:00 give different text. "MMM" uses the current culture's month names, which
             // makes field 1011 depend on the machine's locale.
-            l_strTime = l_DateTimeValue.ToString("ddMMMyyyy hh:mm:ss");
+            l_strTime = l_DateTimeValue.ToString("ddMMMyyyy HH:mm:ss");
             // The text is parsed back with the current culture, and the result is not used after
             // this line. A culture that cannot read its own "ddMMMyyyy" text here throws before
             // anything is sent to the page.
@@ -170,9 +170,9 @@ namespace BriroDor
             l_ExchangeSpecificEpoch.AddSeconds(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
 
             l_DateTimeValue = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp);
-            // The 12-hour format without an AM/PM marker and culture-dependent month names apply
+            // The 24-hour format and culture-dependent month names apply
             // here the same way as in the FAO record.
-            l_strTime = l_DateTimeValue.ToString("ddMMMyyyy hh:mm:ss");
+            l_strTime = l_DateTimeValue.ToString("ddMMMyyyy HH:mm:ss");
             l_DateTimeValue = System.Convert.ToDateTime(l_strTime);
 
             l_TickerBuilder.Append("100" + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
