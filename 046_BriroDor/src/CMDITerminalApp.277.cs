@@ -2,6 +2,7 @@
 
 using System;
 using System.Text;
+using System.Globalization;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using TickerPlant_Global;
@@ -178,8 +179,8 @@ namespace BriroDor
 				l_sblProfileData.Append("|" + 2564 + "=" + f_objTickerDataInfo.m_nNetChange);
 				l_sblProfileData.Append("|" + 2520 + "=" + Math.Round(f_objTickerDataInfo.m_nLastTradeRate/100.00,2));
 				l_sblProfileData.Append("|" + 2519 + "=");
-				// This value is a fixed literal and does not come from the quote.
-				l_sblProfileData.Append("|" + 1004 + "=2008-02-16 10:56:47");
+				// This value comes from the quote's message header time stamp.
+				l_sblProfileData.Append("|" + 1004 + "=" + l_datConvMainDate.AddSeconds(l_ntimeInSecs).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
 				l_sblProfileData.Append("|" + 2517 + "=" + f_objTickerDataInfo.m_nTradedVolume);
 				l_sblProfileData.Append("|" + 2527 + "=" + f_objTickerDataInfo.m_nUpperCircuitLimit);
 				l_sblProfileData.Append("|" + 2528 + "=" + f_objTickerDataInfo.m_nLowerCircuitLimit);
@@ -259,8 +260,8 @@ namespace BriroDor
 
 				l_sblProfileData.Append("|" + 2520 + "=" + Math.Round(f_objTickerDataInfo.m_nLastTradeRate/100.00,2));
 				l_sblProfileData.Append("|" + 2519 + "=");
-				// This value is a fixed literal and does not come from the quote.
-				l_sblProfileData.Append("|" + 1004 + "=2008-02-16 10:56:47");
+				// This value comes from the quote's message header time stamp.
+				l_sblProfileData.Append("|" + 1004 + "=" + l_datConvMainDate.AddSeconds(l_ntimeInSecs).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture));
 				l_sblProfileData.Append("|" + 2534 + "=" + f_objTickerDataInfo.m_nWeightedAverage);
 				l_sblProfileData.Append("|" + 2517 + "=" + f_objTickerDataInfo.m_nTradedVolume);
 				l_sblProfileData.Append("|" + 2535 + "=" + f_objTickerDataInfo.m_nOpenInterest);
