@@ -80,7 +80,7 @@ namespace BriroDor
                 // AddOrUpdateHashTable script function on the "Ticker" element.
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", lStrTickerString.ToString());
                 HtmlElement lObjHtmlElement = m_WebBrowserTicker.Document.GetElementById("Ticker");
-                int AddOrUpdateHashTable = Convert.ToInt32(lObjHtmlElement.InvokeMember("AddOrUpdateHashTable", new Object[] { lStrTickerString}));
+                int AddOrUpdateHashTable = Convert.ToInt32(lObjHtmlElement.InvokeMember("AddOrUpdateHashTable", new Object[] { lStrTickerString.ToString()}));
 			}
 			return 0;
 		}
@@ -105,9 +105,8 @@ namespace BriroDor
 				lStrTickerString.Append ("101="+f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory+ '|');
 				lStrTickerString.Append ("105="+f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType+ '|');
 				lStrTickerString.Append ("102="+liMsgVersion+'|');
-				// The index time is the 1980-based timestamp formatted with a 12-hour clock and no
-				// AM/PM marker, so 9 o'clock and 21 o'clock print the same way.
-				lStrTickerString.Append ("1011="+lDtTimeStamp.ToString ("ddMMMyyyy hh:mm:ss")+ '|');
+				// The index time is the 1980-based timestamp formatted with a 24-hour clock.
+				lStrTickerString.Append ("1011="+lDtTimeStamp.ToString ("ddMMMyyyy HH:mm:ss")+ '|');
 				lStrTickerString.Append ("103=" + '|');
 				lStrTickerString.Append ("104="+f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength+ '|');
 				lStrTickerString.Append ("700="+f_objTickerDataInfo.m_nFTCode+ '|');
@@ -126,7 +125,7 @@ namespace BriroDor
 
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", lStrTickerString.ToString());
                 HtmlElement lObjHtmlElement = m_WebBrowserTicker.Document.GetElementById("Ticker");
-                int AddOrUpdateHashTable = Convert.ToInt32(lObjHtmlElement.InvokeMember("AddOrUpdateHashTable", new Object[] { lStrTickerString }));
+                int AddOrUpdateHashTable = Convert.ToInt32(lObjHtmlElement.InvokeMember("AddOrUpdateHashTable", new Object[] { lStrTickerString.ToString() }));
 			}
 			return 0;
 		}
