@@ -183,10 +183,10 @@ namespace BriroDor
                     // this call the previous master file can no longer be recovered.
                     System.IO.File.Replace(m_strMasterFilePath + l_FileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH +
                                          "\\MarketViewTerminalMasters\\TPContributorsMiforScripMaster.dat", null);
-                    // The stream is reopened on the replaced file using a path relative to the
-                    // current directory, not the startup path. OpenOrCreate creates an empty file
-                    // if none is found there.
-                    CGetTPContributorsFOREXMIFORScripFromFile.GetObj_CGetTPContributorsFOREXMIFORScripFromFile().l_ReadFileTPContributorsFOREXMIFOR = new FileStream("MarketViewTerminalMasters\\TPContributorsMiforScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // The stream is reopened on the replaced file using the masters folder path
+                    // under the startup path. OpenOrCreate creates an empty file if none is found
+                    // there.
+                    CGetTPContributorsFOREXMIFORScripFromFile.GetObj_CGetTPContributorsFOREXMIFORScripFromFile().l_ReadFileTPContributorsFOREXMIFOR = new FileStream(m_strMasterFilePath + "TPContributorsMiforScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // Reloads the main info from the newly replaced master file, so the time check
                     // below uses the new data.
