@@ -210,10 +210,10 @@ namespace BriroDor
                 // Tag 1306 repeats the close rate that was already sent as 2515.
                 strBufProfileString.Append("|1306=" + f_objTickerDataInfo.m_nCloseRate);
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strBufProfileString.ToString());
-                // The StringBuilder is passed as the argument, not its ToString(). Convert.ToInt32
+                // The built string is passed as the argument. Convert.ToInt32
                 // throws if the script returns something that cannot be converted, and the
                 // converted result is discarded.
-                Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", strBufProfileString));
+                Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", strBufProfileString.ToString()));
                 return 0;
 
             }
@@ -242,9 +242,9 @@ namespace BriroDor
             strBufProfileString.Append("|105=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
             strBufProfileString.Append("|102=" + lNetworkChange);
             // Unlike the other two builders, the timestamp is formatted here from the 1980 epoch.
-            // "hh" is a 12-hour clock with no AM/PM marker, so 01:00 and 13:00 print the same.
+            // "HH" is a 24-hour clock, so 01:00 and 13:00 print differently.
             // "MMM" follows the current culture.
-            string strMessageTimeStamp = objLocalTime.ToString("ddMMMyyyy hh:mm:ss");
+            string strMessageTimeStamp = objLocalTime.ToString("ddMMMyyyy HH:mm:ss");
             strBufProfileString.Append("|1011=" + strMessageTimeStamp);
             strBufProfileString.Append("|103=");
             strBufProfileString.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
@@ -265,7 +265,7 @@ namespace BriroDor
             strBufProfileString.Append("|2514=" + f_objTickerDataInfo.m_nLowRate);
             strBufProfileString.Append("|1306=" + f_objTickerDataInfo.m_nCloseRate);
             m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strBufProfileString.ToString());
-            Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", strBufProfileString));
+            Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", strBufProfileString.ToString()));
             return 0;
 
         }
