@@ -173,7 +173,7 @@ namespace BriroDor
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", sb.ToString());
 
                 HtmlElement elem = m_WebBrowserTicker.Document.GetElementById("Ticker");
-                Convert.ToInt32(elem.InvokeMember("AddOrUpdateHashTable", new object[] { sb }));
+                Convert.ToInt32(elem.InvokeMember("AddOrUpdateHashTable", new object[] { sb.ToString() }));
             }
             return 0;
         }
