@@ -390,8 +390,9 @@ m_ToolStripButtonTimeNSales, m_ToolStripDropDownButtonNews,m_ToolStripButtonAler
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("ExcelRTDApp.cs", " GetDailyMinuteDataFromDataBase()", ex.Message, 1);
             }
             finally
             {
