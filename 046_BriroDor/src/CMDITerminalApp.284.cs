@@ -241,12 +241,14 @@ namespace BriroDor
                     ArrayList l_objArrDailyMinute = (ArrayList)m_objDailyMinuteHashTable[f_strKeyInfo];
                     for (int l_iIndex = 0; l_iIndex < l_objArrDailyMinute.Count; l_iIndex++)
                     {
+                        try
+                        {
                         string l_strInfo = Convert.ToString(l_objArrDailyMinute[l_iIndex]);
                         // Subscription info is '|'-separated. Field [4] is the interval kind (0
                         // tick, 1 minute, 2 day/week/month). Field [6] is the bar length in
                         // minutes for kind 1, or 1001, 1002 or 1003 for daily, weekly or monthly
-                        // under kind 2. Fewer than seven fields throws, and the outer catch then
-                        // abandons all remaining subscriptions.
+                        // under kind 2. Fewer than seven fields throws, and only this subscription
+                        // is then skipped.
                         l_iInterval = Convert.ToInt32(l_strInfo.Split('|')[4]);
                         int l_nIntervalMint = Convert.ToInt32(l_strInfo.Split('|')[6]);
                         if (l_iInterval > 0)
@@ -293,9 +295,9 @@ namespace BriroDor
                                 else if (l_nIntervalMint == 1002)
                                 {//weekly
                                     l_objUpdateServerTimeStamp1 = l_objUpdateServerTimeStamp1.AddSeconds(-1 * CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
-                                    long l_nDayOfWeekInNum = (long)l_objUpdateServerTimeStamp1.DayOfWeek;
+                                    long l_nDayOfWeekInNum = ((long)l_objUpdateServerTimeStamp1.DayOfWeek + 6) % 7 + 1;
                                     // The week is counted back to Monday using DayOfWeek, where
-                                    // Sunday is 0. For example, Wednesday (3) moves back 2 days.
+                                    // Sunday counts as 7. For example, Wednesday (3) moves back 2 days.
                                     l_objUpdateServerTimeStamp2 = l_objUpdateServerTimeStamp1.AddDays(0 - l_nDayOfWeekInNum + 1);
                                     string l_strWeekStartDate = l_objUpdateServerTimeStamp2.ToString("dd MMM yyyy");
                                     // Reparsing the date-only string clears the time of day, so
@@ -549,14 +551,18 @@ namespace BriroDor
                                 else
                                 {
                                     l_dataMinute["TotalVolume"] = l_diTickVolume.ToString();
-                                    double l_diVolume = l_diOldVolume + l_diTickVolume - l_diOldTotalVolume;
+                                    double l_diVolume = l_diTickVolume - l_diOldTotalVolume;
                                     if (l_diVolume <= 0 && l_nSegmentId != 17 && l_nSegmentId != 12)
                                         continue;
+                                    l_dataMinute["dtDateTime"] = l_strUpdateServerTimeStamp;
+                                    l_dataMinute["nOpeningPrice"] = l_diCurClosingPrice;
+                                    l_dataMinute["nHighPrice"] = l_diCurClosingPrice;
+                                    l_dataMinute["nLowPrice"] = l_diCurClosingPrice;
                                     l_dataMinute[TERMINAL_DATASET_COLUMN_VOLUME_FEEDPLUGININTERFACE] = l_diVolume.ToString();
                                     if (l_nSegmentId == 4 || l_nSegmentId == 3)
                                     {
                                         l_dataMinute["nTotalTurnover"] = l_diCTT_LTT.ToString();
-                                        double l_diTurnover = l_diOldTurnover + l_diCTT_LTT - l_diOldTotalTurnover;
+                                        double l_diTurnover = l_diCTT_LTT - l_diOldTotalTurnover;
                                         if (l_diTurnover <= 0)
                                             continue;
                                         l_dataMinute["nTurnover"] = l_diTurnover.ToString();
@@ -591,16 +597,14 @@ namespace BriroDor
                                         l_dataMinute["nHighPrice"] = l_diCurClosingPrice;
                                     if (l_diCurClosingPrice < l_diOldLow)
                                         l_dataMinute["nLowPrice"] = l_diCurClosingPrice;
-                                    // Only this branch writes the close as formatted text with 2
-                                    // places, which can round away digits for 4-place segments.
-                                    l_dataMinute["nClosingPrice"] = l_diCurClosingPrice.ToString("0.00");
+                                    l_dataMinute["nClosingPrice"] = l_diCurClosingPrice;
                                     l_dataMinute["nOpenInterest"] = l_strOpenInterest;
                                     if (l_dataMinute.Table.Columns.Contains("nBidRate"))
                                     {
                                         l_dataMinute["nBidRate"] = l_diBidRate;
                                         l_dataMinute["nAskRate"] = l_diAskRate;
                                     }
-                                    l_objExcelData.Append("2@");
+                                    l_objExcelData.Append("1@");
                                     l_objExcelData.Append("MINUTE_DATA#" + l_strInfoTSV + "#" + l_strKeyInfoTSV + "#" + '|');
                                 }
                                 m_objExcelTickDataCollectionHash[l_strInfo + "|" + l_strMsgCode] = l_dataMinute;
@@ -648,6 +652,7 @@ namespace BriroDor
                                 l_dataMinute["TotalVolume"] = Convert.ToString(l_diTickVolume);
                                 l_dataMinute[TERMINAL_DATASET_COLUMN_VOLUME_FEEDPLUGININTERFACE] = Convert.ToString(l_diTickVolume);
                                 l_dataMinute["nTurnover"] = Convert.ToString(l_diCTT_LTT);
+                                l_dataMinute["nTotalTurnover"] = Convert.ToString(l_diCTT_LTT);
                                 // With zero volume, which is allowed only for segments 17 and 12,
                                 // this division gives NaN or infinity instead of throwing. The
                                 // result then falls through to the clamp tests.
@@ -668,17 +673,17 @@ namespace BriroDor
                                 {
                                     l_dataMinute["nATP"] = l_strATP;
                                 }
-                                // Prices in new rows are stored as text with 2 places, whatever
-                                // l_nPriceUpto is.
-                                l_dataMinute["nOpeningPrice"] = l_diCurClosingPrice.ToString("0.00");
-                                l_dataMinute["nHighPrice"] = l_diCurClosingPrice.ToString("0.00");
-                                l_dataMinute["nLowPrice"] = l_diCurClosingPrice.ToString("0.00");
-                                l_dataMinute["nClosingPrice"] = l_diCurClosingPrice.ToString("0.00");
+                                // Open, high, low and close in new rows are stored as text at the
+                                // precision given by l_nPriceUpto.
+                                l_dataMinute["nOpeningPrice"] = Convert.ToString(l_diCurClosingPrice);
+                                l_dataMinute["nHighPrice"] = Convert.ToString(l_diCurClosingPrice);
+                                l_dataMinute["nLowPrice"] = Convert.ToString(l_diCurClosingPrice);
+                                l_dataMinute["nClosingPrice"] = Convert.ToString(l_diCurClosingPrice);
                                 l_dataMinute["nOpenInterest"] = l_strOpenInterest;
                                 if (l_dataMinute.Table.Columns.Contains("nBidRate"))
                                 {
-                                    l_dataMinute["nBidRate"] = l_diBidRate.ToString("0.00");
-                                    l_dataMinute["nAskRate"] = l_diAskRate.ToString("0.00");
+                                    l_dataMinute["nBidRate"] = l_diBidRate;
+                                    l_dataMinute["nAskRate"] = l_diAskRate;
                                 }
                                 // This only runs when the key is absent, so Add cannot hit a
                                 // duplicate.
@@ -688,8 +693,7 @@ namespace BriroDor
                             }
                             // The requested fields are the first '|'-part of the column entry,
                             // separated by '^'. Each name must be a column of the row. An unknown
-                            // name throws, and the outer catch then drops every later subscription
-                            // for this quote.
+                            // name throws, and only this subscription is then skipped.
                             if (m_objDailyMinuteColumnHashTable.ContainsKey("MINUTE_DATA|" + l_strInfo + "|" + f_strKeyInfo))
                             {
                                 string l_strDailyMinuteInfo = Convert.ToString(m_objDailyMinuteColumnHashTable["MINUTE_DATA|" + l_strInfo + "|" + f_strKeyInfo]);
@@ -794,11 +798,12 @@ namespace BriroDor
                                 // snapshot. It is only computed when both fall on the same
                                 // calendar date, and otherwise stays 0. A negative difference is
                                 // clamped to 0.
+                                l_diTickOI = 0;
                                 if (DateTime.Compare(l_objUpdateDate, l_objUpdateServerTimeStamp.Date) == 0)
                                 {
-                                    // This subtracts the old m_nTradedVolume even for segment 24,
-                                    // whose l_diTickVolume comes from m_nTotalTradeQuantity.
-                                    l_diTickOI = l_diTickVolume - l_objMarketWatchDataInfoOld.m_nTradedVolume;
+                                    // This subtracts the old snapshot's volume, read from the same
+                                    // field as l_diTickVolume for this segment.
+                                    l_diTickOI = l_diTickVolume - l_diTickVolumeOld;
                                     if (l_diTickOI < 0)
                                         l_diTickOI = 0;
                                 }
@@ -908,6 +913,10 @@ namespace BriroDor
                                     m_objMasterPumpForExcel.Channels["MyDataStream"].Send(Convert.ToString(l_objExcelData), l_objIPList);
                                 }
                             }
+                        }
+                        }
+                        catch (Exception)
+                        {
                         }
                     }
 
