@@ -3,6 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using System.IO.Compression;
+using System.Globalization;
 using VelviNor;
 using Microsoft.Win32;
 using TickerPlant_UI;
@@ -62,13 +63,12 @@ namespace BriroDor
                     // number.
                     if ((m_stRequestStructure.l_nSegmentId == 3) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
-                        // In every branch the time range is formatted with double.ToString() under
-                        // the current culture. With f_nStartTime = 45000.5, a machine that uses a
-                        // comma decimal separator sends "45000,5".
+                        // In every branch the time range is formatted with the invariant culture, so
+                        // f_nStartTime = 45000.5 is sent as "45000.5" whatever the machine's culture.
                         str = "|" + (int)enumFieldServerFields.FS_NAME_MARKET_DEPTH + "=" + strIndexName +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN +"=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN +"=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 4) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -77,8 +77,8 @@ namespace BriroDor
                         str = "|" + (int)enumFieldServerFields.FS_NAME_MARKET_DEPTH + "=" + strIndexName + 
                             "|" + (int)enumFieldServerFields.FS_EXCHANGE_NAME + "=" + f_strKey.Split('|')[3].ToString() + 
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" + 
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() + 
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) + 
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 4) && ((int)enumInstrumentType.INSTRUMENTTYPE_FUTURE == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -90,8 +90,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXPIRYYYEAR + "=" + f_strKey.Split('|')[4].ToString() + 
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[6].ToString() + 
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" + 
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() + 
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) + 
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 2) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -102,8 +102,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXPIRYYYEAR + "=" + f_strKey.Split('|')[4].ToString() + 
                             "|" + (int)enumFieldServerFields.FS_INSTRUMENTNAME + "=" + f_strKey.Split('|')[3].ToString() + 
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" + 
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() + 
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + 
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) + 
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + 
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[6].ToString() + 
                             "|" + (int)enumFieldServerFields.FS_EXPIRYDATE + "=" + f_strKey.Split('|')[5].ToString() + "|";
                     }
@@ -126,8 +126,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[6].ToString() +
                             "|" + 1054 + "=" + f_strKey.Split('|')[8].ToString() +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 5) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -151,8 +151,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[4].ToString() +
                             "|" + (int)enumFieldServerFields.FS_INSTRUMENTNAME + "=" + f_strKey.Split('|')[3].ToString() +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 34) && (3 == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -162,8 +162,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXCHANGE_NAME + "=" + f_strKey.Split('|')[4].ToString() +
                             "|" + 1059 + "=" + f_strKey.Split('|')[3].ToString() +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 34) && (4 == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -173,8 +173,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXPIRYYYEAR + "=" + f_strKey.Split('|')[5].ToString() +
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[4].ToString() +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 35) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -183,8 +183,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXPIRYYYEAR + "=" + f_strKey.Split('|')[4].ToString() +
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[6].ToString() +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 24) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -199,8 +199,8 @@ namespace BriroDor
                             + "|" + 1059 + "=" + f_strKey.Split('|')[7].ToString()
                             + "|" + 1060 + "=" + f_strKey.Split('|')[3].ToString()
                             + "|" + 1061 + "=" + f_strKey.Split('|')[9].ToString()
-                            + "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString()
-                            + "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            + "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture)
+                            + "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 24) && ((int)enumInstrumentType.INSTRUMENTTYPE_FUTURE == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -209,8 +209,8 @@ namespace BriroDor
                             + "|" + 1086 + "=" + f_strKey.Split('|')[3].ToString()
                             + "|" + 1087 + "=" + f_strKey.Split('|')[4].ToString()
                             + "|" + 1057 + "=" + f_strKey.Split('|')[5].ToString()
-                            + "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString()
-                            + "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            + "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture)
+                            + "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 24) && (3 == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -228,8 +228,8 @@ namespace BriroDor
                             + "|" + 1056 + "=" + f_strKey.Split('|')[6].ToString()
                             + "|" + 1057 + "=" + f_strKey.Split('|')[5].ToString()
                             + "|" + 1198 + "=" + f_strKey.Split('|')[4].ToString()
-                            + "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString()
-                            + "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            + "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture)
+                            + "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 45) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -239,19 +239,18 @@ namespace BriroDor
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 15) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
-                        // The literal " |" before tag 1054 adds a space to the end of the
-                        // instrument-name value. Reads up to field 9.
+                        // Field 4 carries the instrument-name value. Reads up to field 9.
                         str = "|" + (int)enumFieldServerFields.FS_NAME_MARKET_DEPTH + "=" + strIndexName +
                             "|" + 1063 + "=" + f_strKey.Split('|')[3].ToString() +
                             "|" + (int)enumFieldServerFields.FS_INSTRUMENTNAME + "=" + f_strKey.Split('|')[4].ToString() +
-                            " |" + 1054 + "=" + f_strKey.Split('|')[5].ToString() +
+                            "|" + 1054 + "=" + f_strKey.Split('|')[5].ToString() +
                             "|" + (int)enumFieldServerFields.FS_EXPIRYYYEAR + "=" + f_strKey.Split('|')[6].ToString() +
                             "|" + (int)enumFieldServerFields.FS_EXPIRYDATE + "=" + f_strKey.Split('|')[7].ToString() +
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[8].ToString() +
                             "|" + 1059 + "=" + f_strKey.Split('|')[9].ToString() +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else if ((m_stRequestStructure.l_nSegmentId == 49) && ((int)enumInstrumentType.INSTRUMENTTYPE_INDEX == m_stRequestStructure.l_nInstrumentType))
                     {
@@ -389,8 +388,8 @@ namespace BriroDor
                             "|" + (int)enumFieldServerFields.FS_EXPIRYMONTH + "=" + f_strKey.Split('|')[8].ToString() +
                             "|" + 1062 + "=" + f_strKey.Split('|')[3].ToString() +
                             "|" + (int)enumFieldServerFields.FS_MAXRECORDSRETURN + "=" + "100000" +
-                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString() +
-                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString() + "|";
+                            "|" + (int)enumFieldServerFields.FS_FROMTIMERETURN + "=" + f_nStartTime.ToString(CultureInfo.InvariantCulture) +
+                            "|" + (int)enumFieldServerFields.FS_TOTIMERETURN + "=" + f_nEndTime.ToString(CultureInfo.InvariantCulture) + "|";
                     }
                     else
                     {
