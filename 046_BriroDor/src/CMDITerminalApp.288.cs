@@ -107,6 +107,7 @@ namespace BriroDor
 				// htPortfolioFilterSeqKey maps "segment|category" to the filter string sent in
 				// that segment's request.
 				Hashtable htPortfolioRecKeyToFilter = new Hashtable();
+				l_strPortfolioTeamName = "";
 				Hashtable htPortfolioColumnOrderInfo = new Hashtable();
 				Hashtable htPortfolioColumnInfo = new Hashtable();
 				Hashtable htPortfolioFilterSeqKey = new Hashtable();
@@ -139,8 +140,8 @@ namespace BriroDor
 								if(childNode.Name.ToString().Equals("ColumnProfile"))
 								{
 									// l_strPortfolioTeamName is declared outside the loop and is
-									// never reset, so a portfolio without a ColumnProfile node
-									// uses the profile name left over from an earlier portfolio.
+									// reset for each portfolio, so a portfolio without a
+									// ColumnProfile node uses the default profile.
 									l_strPortfolioTeamName = childNode.Attributes[WORKSPACE_XML_PROFILENAME].Value.ToString();
 								}
 								if(childNode.Name.ToString().Equals("DATA"))
@@ -502,8 +503,8 @@ namespace BriroDor
 								}
 							}
 						}
-						// If a portfolio gets no response tables, the break ends the whole outer
-						// loop, and no later portfolio is exported.
+						// If a portfolio gets no response tables, the job moves on to the next
+						// portfolio.
 						if(l_objResponseDataSet.Tables.Count > 0)
 						{
 							DataTable l_dtbExcelDump = new DataTable();
@@ -613,7 +614,7 @@ namespace BriroDor
 						}
 						else
 						{
-							break;
+							continue;
 						}
 					}
 					catch(System.Exception objException)
