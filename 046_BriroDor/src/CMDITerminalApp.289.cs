@@ -128,7 +128,7 @@ namespace BriroDor
                     // overwrites the earlier, since the writer opens with append set to false.
                     string fileName = "LIBOR Report " + DateTime.Now.ToString("dd-MMM-yyyy HH-mm");
                     filesPth = filesPth + fileName + ".CSV";
-                    m_csvReportTitle = "LIBOR Report >>Currency>> ALL" + m_csvReportStartDate;
+                    m_csvReportTitle = "LIBOR Report >>Currency>> ALL " + m_csvReportStartDate;
                     CreateCSVFile(dt, m_csvReportTitle, m_csvReportFooter, filesPth);
                 }
             }
