@@ -623,7 +623,7 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessMCXSEEQMasters()",
                                         "ProcessMCXSEEQScripMasters() Failed", CConstants.UTP_SOCKET_SCRIPMASTERFILE_LOAD);
 
-                            ProcessMCXSEEQScripMasters((int)(RetMasterFlag.No_Download), ref blnPreOpenDownload);
+                            ProcessMCXSEDEBTScripMasters((int)(RetMasterFlag.No_Download), ref blnPreOpenDownload);
                         }
                     }
                     if ((false == CCommonFunctions.DownloadByUser) || (true == blnPreOpenDownload))
@@ -732,7 +732,7 @@ namespace BriroDor
                                         "ProcessMCXSEEQMarketBreadthMasters() Failed",
                                         CConstants.UTP_SOCKET_SCRIPMASTERFILE_LOAD);
 
-                            ProcessNSEEQMarketBreadthMasters((int)(RetMasterFlag.No_Download), ref blnPreOpenDownload);
+                            ProcessMCXSEEQMarketBreadthMasters((int)(RetMasterFlag.No_Download), ref blnPreOpenDownload);
                         }
                     }
                     CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ", "MCXSE MB Master  Downloading End", CConstants.UTP_SOCKET_SCRIPMASTERFILE_LOAD);
