@@ -1161,9 +1161,9 @@ namespace BriroDor
                                                     byte[] bytInstrumentName = System.Text.Encoding.ASCII.GetBytes(strKeyStringArray[5]);
                                                     int nInstrumentIdentifier = Convert.ToInt32(strKeyStringArray[3]);
 
-                                                    // Despite its name, this variable holds key field 4,
-                                                    // the symbol, and that is what is compared with
-                                                    // "FUTCOM".
+                                                    // Despite its name, bytSymbol holds key field 4, the
+                                                    // instrument name (CreateKey puts it before the
+                                                    // symbol), and that is what is compared with "FUTCOM".
                                                     string strInstrumentName = CCommonFunctions.RemoveTrailingNullChar(bytSymbol);
                                                     double dblStrikePrice = Math.Round((nDecimalLocator * 0.01), 4);
                                                     if (CCommonFunctions.CheckForExpiry(nSegment, m_nTimeStamp, nExpiry, ref nSessionOpen) == -1)
@@ -2599,33 +2599,47 @@ namespace BriroDor
                             {
                                 case (int)TickerPlant_Common.Constants.Snapshot: //FWD
                                     {
-                                        // The return values of the contributor lookups are not
-                                        // checked, so a failed lookup still produces a label made
-                                        // of the segment name plus whatever symbol is on the
-                                        // record.
+                                        // A failed contributor lookup returns -1 before any label
+                                        // is built.
                                         int nReturn = -1;
-                                        m_objTPContributorsDataInfo.GetTPContributorFWDScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        nReturn = m_objTPContributorsDataInfo.GetTPContributorFWDScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        if (nReturn == -1)
+                                        {
+                                            return -1;
+                                        }
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
                                     }
                                 case (int)TickerPlant_Common.Constants.Market_Watch: //SPOT
                                     {
                                         int nReturn = -1;
-                                        m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        nReturn = m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        if (nReturn == -1)
+                                        {
+                                            return -1;
+                                        }
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
                                     }
                                 case (int)TickerPlant_Common.Constants.Market_Watch_CC: //cross currency
                                     {
                                         int nReturn = -1;
-                                        m_objTPContributorsDataInfo.GetTPContributorCrossCurrencyScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        nReturn = m_objTPContributorsDataInfo.GetTPContributorCrossCurrencyScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        if (nReturn == -1)
+                                        {
+                                            return -1;
+                                        }
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
                                     }
                                 case (int)TickerPlant_Common.Constants.Broadcast_MF: //MIFOR
                                     {
                                         int nReturn = -1;
-                                        m_objTPContributorsDataInfo.GetTPContributorFOREXMIFORScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        nReturn = m_objTPContributorsDataInfo.GetTPContributorFOREXMIFORScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        if (nReturn == -1)
+                                        {
+                                            return -1;
+                                        }
 
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
                                         break;
@@ -2633,7 +2647,11 @@ namespace BriroDor
                                 case (int)TickerPlant_Common.Constants.Request_By_RBI_REFRATE: //TDR
                                     {
                                         int nReturn = -1;
-                                        m_objTPContributorsDataInfo.GetTPContributorFOREXTDRScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        nReturn = m_objTPContributorsDataInfo.GetTPContributorFOREXTDRScripInfo(bytInstrumentID, objLorvaDexTPContributorFOREXSpotScripInfo);
+                                        if (nReturn == -1)
+                                        {
+                                            return -1;
+                                        }
                                         f_strSymbolInfo = CCommonFunctions.GetStringForSegment(nSegment) + " " + CCommonFunctions.RemoveTrailingNullChar(objLorvaDexTPContributorFOREXSpotScripInfo.m_objScripDetail.m_btCompositeSymbol);
 
                                         break;
@@ -2954,9 +2972,8 @@ namespace BriroDor
                 // added below is not doubled. Market-breadth tokens keep it.
                 if (f_strSymbolInfo.StartsWith(CCommonFunctions.GetStringForSegment(nSegment)) && !TickerPlant_Common.CCommonFunctions.m_objMBSymbolsHashTable.Contains(nToken))
                 {
-                    // Replace removes every occurrence of the segment name, not only the leading
-                    // one.
-                    f_strSymbolInfo = f_strSymbolInfo.Replace(CCommonFunctions.GetStringForSegment(nSegment), "");
+                    // Only the leading occurrence of the segment name is removed.
+                    f_strSymbolInfo = f_strSymbolInfo.Substring(CCommonFunctions.GetStringForSegment(nSegment).Length);
                     f_strSymbolInfo = f_strSymbolInfo.Trim();
                 }
                 // The remembered symbol has no segment prefix, and it changes only when a label
