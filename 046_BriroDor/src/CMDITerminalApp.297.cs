@@ -635,10 +635,12 @@
         {
         case 1:
         {
-        // Here the privilege result is switched on directly. Only a return of 1 runs the check;
-        // any other return, including 0, skips it and the key reports SUCCESS.
+        // Here the privilege result is switched on directly. A return of 0 reports FAILURE and only
+        // a return of 1 runs the check; any other return skips it and the key reports SUCCESS.
         switch ((m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(34, 1)))
         {
+        case 0:
+        return TickerPlant_Common.Constants.FAILURE;
         case 1:
         {
         System.Int32 l_nAssetInstrument;
@@ -674,10 +676,12 @@
         break;
         case 2:
         {
-        // Gated by privilege (34, 1) as well, with the same rule that only a return of 1 runs the
-        // check.
+        // Gated by privilege (34, 1) as well, with the same rule: 0 reports FAILURE and only a
+        // return of 1 runs the check.
         switch ((m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(34, 1)))
         {
+        case 0:
+        return TickerPlant_Common.Constants.FAILURE;
         case 1:
         {
         System.Int32 l_nAssetInstrument;
