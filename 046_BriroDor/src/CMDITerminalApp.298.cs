@@ -24,20 +24,22 @@ namespace BriroDor
             {
                 if (server == null)
                 {
-                    server = new MyServer("LorvadexDDEServer", this);
-                    server.Register();
+                    MyServer l_objServer = new MyServer("LorvadexDDEServer", this);
+                    l_objServer.Register();
+                    server = l_objServer;
                     server.OnSendRequestToExcelApp += new DDESendRequestToExcelApp(server_OnSendRequestToExcelApp);
                     m_objConsumer.m_objSendToDDEServer += new DDEDataRecieveFromExcelApp(m_objConsumer_m_objSendToDDEServer);
                 }
                 else
                 {
                     server.OnReLogInDDE();
-                    // The handler is attached on every call here too, so each repeated call adds
-                    // another subscription and forwards each data event once more.
+                    // The handler is detached before being attached again, so repeated calls keep
+                    // a single subscription and forward each data event once.
+                    m_objConsumer.m_objSendToDDEServer -= new DDEDataRecieveFromExcelApp(m_objConsumer_m_objSendToDDEServer);
                     m_objConsumer.m_objSendToDDEServer += new DDEDataRecieveFromExcelApp(m_objConsumer_m_objSendToDDEServer);
                 }
             }
-            catch (Exception oEx) { }
+            catch (Exception oEx) { TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "InitialiseDDEServerInterface()", oEx.Message, (short)TickerPlant_Common.CErrorLog.S_LOG_ERROR); }
         }
 
         void server_OnSendRequestToExcelApp(string l_strKey)
