@@ -563,10 +563,9 @@ namespace BriroDor
                             }
                             else
                             {
-                                // Any non-month-wise type for other pairs reads the "ME" table.
-                                // For a pair that the loading branch above did not store under
-                                // "ME", this lookup returns null.
-                                l_strtempstring = l_strKeyString + "ME";
+                                // Any non-month-wise type for other pairs reads the table under
+                                // the same key that the loading branch above stored it under.
+                                l_strtempstring = (((l_strKeyString == "EURINR") || (l_strKeyString == "GBPINR") || (l_strKeyString == "JPYINR")) && (l_strtempcolumvalue1 == "Month End Rates")) ? l_strKeyString + "ME" : l_strKeyString;
                                 l_objExcelFWRCDataTable = (DataTable)m_objFWRCDataTableHashTable[l_strtempstring];
                                 CalculateFwdRateInTPContributor(l_objExcelFWRCDataTable, l_strFWRCTemp, l_strKeyString, l_objFWDDataTable.Rows.Count - 1, l_strIntptr);
                             }
@@ -626,7 +625,7 @@ namespace BriroDor
                                 m_objExcelRequestCollection.Remove("FWRC1#" + l_strKeyString + "#" + l_strFWRCTemp + "#" + l_intCheckForNoOfDaysField);
                                 int l_Checkforall = 0;
                                 // l_Checkforall is the complement of the flag just released: 0
-                                // gives 1, and 1 or any other value gives 0. The non-USDINR checks
+                                // gives 1, and 1 or any other value gives 0. The EURINR, GBPINR and JPYINR checks
                                 // below look only at the sibling request for that flag, not at the
                                 // remaining one with the released flag.
                                 if (l_intCheckForNoOfDaysField == 0)
@@ -694,7 +693,7 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        if ((m_objFWRCBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month Wise Rates") == false) && (m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month Wise Rates#" + l_Checkforall) == false) && (m_objFWRCForwardsBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month Wise Rates") == false))
+                                        if ((!m_objFWRCBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month Wise Rates")) && (!m_objFWRCBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month End Rates")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month Wise Rates#0")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month End Rates#0")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month Wise Rates#1")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month End Rates#1")) && (!m_objFWRCForwardsBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month Wise Rates")) && (!m_objFWRCForwardsBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month End Rates")))
                                         {
                                             m_objFWRCSymbolandDateHashTable.Remove(l_strKeyString);
                                             m_objFWRCDataTableHashTable.Remove(l_strKeyString);
@@ -851,8 +850,8 @@ namespace BriroDor
                                 }
                                 // Uses one rule for every pair: the bare-pair caches are cleared
                                 // only when no request of any type or flag remains. The "ME"
-                                // caches of EURINR, GBPINR and JPYINR are not cleared in this
-                                // branch.
+                                // caches of EURINR, GBPINR and JPYINR are cleared just below,
+                                // under the "ME" key.
                                 if ((!m_objFWRCBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month Wise Rates")) && (!m_objFWRCBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month End Rates")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month Wise Rates#0")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month End Rates#0")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month Wise Rates#1")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month End Rates#1")) && (!m_objFWRCForwardsBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month Wise Rates")) && (!m_objFWRCForwardsBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month End Rates")))
                                 {
                                     if (m_objFWRCUSDINRMonthWiseDataTableHashTable.ContainsKey(l_strKeyString))
@@ -870,8 +869,17 @@ namespace BriroDor
                                     m_objFWRCDateTimeListHashTable.Remove(l_strKeyString);
                                     m_objIsReqOnlineHashTable.Remove(l_strKeyString);
                                 }
+                                if (((l_strKeyString == "EURINR") || (l_strKeyString == "GBPINR") || (l_strKeyString == "JPYINR")) && (l_strtempcolumn1 == "Month End Rates") && (!m_objFWRCBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month End Rates")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month End Rates#0")) && (!m_objExcelRequestCollection.ContainsKey("FWRC1#" + l_strKeyString + "#Month End Rates#1")) && (!m_objFWRCForwardsBrokenDatesHashTable.ContainsKey(l_strKeyString + "#Month End Rates")))
+                                {
+                                    l_strKeyString = l_strKeyString + "ME";
+                                    m_objFWRCDataTableHashTable.Remove(l_strKeyString);
+                                    m_objFWRCHolidayListHashTable.Remove(l_strKeyString);
+                                    m_objFWRCDateTimeListHashTable.Remove(l_strKeyString);
+                                    m_objIsReqOnlineHashTable.Remove(l_strKeyString);
+                                    m_objFWRCSymbolandDateHashTable.Remove(l_strKeyString);
+                                }
 
-                                // Releases the server streams held under the bare pair once its
+                                // Releases the server streams held under the cache key once its
                                 // table is gone, exactly as in FWRC1Delete.
                                 if ((!m_objFWRCDataTableHashTable.ContainsKey(l_strKeyString)) && (m_objFWRCSpotBCastKeysHasSentHashTable.Contains(l_strKeyString)))
                                 {
