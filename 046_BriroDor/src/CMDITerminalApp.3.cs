@@ -30,7 +30,7 @@ namespace BriroDor
 
                         // The format is semicolon-separated key=value pairs, for example
                         // "server=host;uid=u;pwd=p;folder=f". A segment without '=' is taken as a
-                        // whole, because LastIndexOf returns -1 and +1 makes it 0.
+                        // whole, because IndexOf returns -1 and +1 makes it 0.
                         string[] splitFTPConfig = s_FTPConfig.Split(';');
 
                         // Loop through all options
@@ -38,25 +38,25 @@ namespace BriroDor
                         {
                             // Keys are matched by substring, not exact name, and the first match
                             // wins. For example, "fileserver=x" would set the server. Since the
-                            // value is taken after the last '=', a value that contains '=' keeps
-                            // only its tail.
+                            // value is taken after the first '=', a value that contains '=' is
+                            // kept whole.
                             if (s.Contains("server"))
                             {
                                 // A repeated key overwrites the earlier value, so the last one
                                 // wins.
-                                m_strFTPServer = s.Substring(s.LastIndexOf('=') + 1);
+                                m_strFTPServer = s.Substring(s.IndexOf('=') + 1);
                             }
                             else if (s.Contains("uid"))
                             {
-                                m_strFTPUserName = s.Substring(s.LastIndexOf('=') + 1);
+                                m_strFTPUserName = s.Substring(s.IndexOf('=') + 1);
                             }
                             else if (s.Contains("pwd"))
                             {
-                                m_strFTPUserPassword = s.Substring(s.LastIndexOf('=') + 1);
+                                m_strFTPUserPassword = s.Substring(s.IndexOf('=') + 1);
                             }
                             else if (s.Contains("folder"))
                             {
-                                m_strFTPFolder = s.Substring(s.LastIndexOf('=') + 1);
+                                m_strFTPFolder = s.Substring(s.IndexOf('=') + 1);
                             }
                         }
 
