@@ -562,10 +562,9 @@ namespace BriroDor
                         WriteSuccessLog(strDestFilePath, "ProcessMCXSEEQScripMasters()", m_stTerminalMastersTimeInfo.TerminalMCXSEEQScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
-                // After all day files are applied, the scrip master is packed under the market
-                // breadth lock (m_objMREMCXSEMB), not under the EQ scrip lock that the full path
-                // uses.
-                lock (CMCXSE_DataInfo.m_objMREMCXSEMB)
+                // After all day files are applied, the scrip master is packed under the EQ scrip
+                // lock (m_objMREMCXSEEQScrip), the same lock that the full path uses.
+                lock (CMCXSE_DataInfo.m_objMREMCXSEEQScrip)
                 {
                     strDestFilePath = "MCXSXEQScripMaster";
                     //Packing This file also, as all the specified files need to be incrementally updated.
