@@ -108,6 +108,11 @@ namespace BriroDor
                                                     CTickerPlantEquityMarketBreadthIndicatorInfo objLorvaDexMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                                                     int ret = (-1);
                                                     ret = m_objBSEDataInfo.GetBSEEQMarketBreadthMasterRecord(nExchangeCode, ref _nBroadCastLength, ref objLorvaDexMarketBreadthIndicatorInfo);
+                                                    if (-1 == ret)
+                                                    {
+                                                        CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "GetSymbolInfo()", "GetBSEEQMarketBreadthMasterRecord() Failed.", 1);
+                                                        return -1;
+                                                    }
                                                     f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexMarketBreadthIndicatorInfo.m_btSymbol);
                                                     objLorvaDexBSEEQScrip = null;
                                                 }
@@ -2762,11 +2767,11 @@ namespace BriroDor
                                                         f_strSymbolInfo = CCommonFunctions.RemoveTrailingNullChar(objLorvaDexBSEINXScrip.m_objTickerPlantBSEINXScripDetail.m_btAssetSymbol) + " EQ";
                                                     }
 
-                                                    if (strOptionType != "" || strOptionType != "XX")
+                                                    if (strOptionType != "" && strOptionType != "XX")
                                                     {
                                                         f_strSymbolInfo = f_strSymbolInfo + " " + strOptionType;
                                                     }
-                                                    if (strStrikePrice != "" || strStrikePrice != "0")
+                                                    if (strStrikePrice != "" && strStrikePrice != "0")
                                                     {
                                                         f_strSymbolInfo = f_strSymbolInfo + " " + strStrikePrice;
                                                     }
