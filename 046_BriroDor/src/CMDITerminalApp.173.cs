@@ -448,7 +448,7 @@ namespace BriroDor
 					if (m_objControlBCastMonitor.m_objHashControlBCastMonitor.ContainsKey(strKey.Trim()))
 					{
 						CControlBCastDetail objControlBCastDetail =
-							(CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey];
+							(CControlBCastDetail)m_objControlBCastMonitor.m_objHashControlBCastMonitor[strKey.Trim()];
 						int nObjInstanceCount = 0;
 						objControlBCastDetail.GetMarketDepthInstancesCount(ref nObjInstanceCount);
 
@@ -680,9 +680,9 @@ namespace BriroDor
 						objMCXSEDERVCntrlBCast.MCXSEDERVProfileReq[nMCXBCastCount].FTCode = Convert.ToInt32(strMCXSEDetails[2]);
 
 						//remove the touchline from the hash to make sure that it will not be selected for intermediate touchline sending
-						m_objMCXSEDataInfo.DeleteMCXSETouchlineInfo(Convert.ToInt32(strMCXSEDetails[2]), Convert.ToInt32(strMCXSEDetails[3]), arr, Convert.ToInt32(strMCXSEDetails[5]), Convert.ToInt32(strMCXSEDetails[6]));
+						m_objMCXSEDataInfo.DeleteMCXSEDERVTouchlineInfo(Convert.ToInt32(strMCXSEDetails[2]), Convert.ToInt32(strMCXSEDetails[3]), arr, Convert.ToInt32(strMCXSEDetails[5]), Convert.ToInt32(strMCXSEDetails[6]));
 						//remove the corresponding additional info from the hash
-						m_objMCXSEDataInfo.DeleteMCXSEAdditionalInfo(Convert.ToInt32(strMCXSEDetails[0]), Convert.ToInt32(strMCXSEDetails[1]), Convert.ToInt32(strMCXSEDetails[2]), Convert.ToInt32(strMCXSEDetails[3]), arr, Convert.ToInt32(strMCXSEDetails[5]), Convert.ToInt32(strMCXSEDetails[6]));
+						m_objMCXSEDataInfo.DeleteMCXSEDERVAdditionalInfo(Convert.ToInt32(strMCXSEDetails[0]), Convert.ToInt32(strMCXSEDetails[1]), Convert.ToInt32(strMCXSEDetails[2]), Convert.ToInt32(strMCXSEDetails[3]), arr, Convert.ToInt32(strMCXSEDetails[5]), Convert.ToInt32(strMCXSEDetails[6]));
 
 						++nMCXBCastCount;
 						++m_nBCastSentItems;
