@@ -241,10 +241,12 @@ namespace BriroDor
                 }
                 nScripCount++;
                 // A batch is flushed when it reaches
-                // MAX_RBI_NDS_CALL_MONEY_INFO_CONTROL_BCAST_COUNT records or when the last input
-                // item has been handled. A final batch with no records sends nothing.
+                // MAX_RBI_NDS_CALL_MONEY_INFO_CONTROL_BCAST_COUNT records, when the last input
+                // item has been handled, or when an instrument is waiting to be added back. A
+                // final batch with no records sends nothing.
                 if (nDelCount >= TickerPlant_CCIL.CRBINDSCALLMONEYControlBCast.MAX_RBI_NDS_CALL_MONEY_INFO_CONTROL_BCAST_COUNT
-                || nScripCount >= nTotalScrip)
+                || nScripCount >= nTotalScrip
+                || objCCILRBINDSCALLMONEYSavedTouchsToAddArrayList.Count > 0)
                 {
                     if (nDelCount > 0)
                     {
@@ -452,8 +454,8 @@ namespace BriroDor
         /// </summary>
         private short ProcessCCILRBINDSCALLMONEYCntrlBCast(ArrayList f_objCCILRBINDSCALLMONEYTouchlineProfileData, short f_nControlBCastType)
         {
-            // This check compares against -1, while the delete path compares against 0.
-            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(24, CErrorCodes.MARKET_DATA_BROADCAST_STATUS))
+            // This check compares against 0, as the delete path does.
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(24, CErrorCodes.MARKET_DATA_BROADCAST_STATUS))
                 return 0;
             int nLoopCount = 0;
             int nCntrlBCastCount = 0;
