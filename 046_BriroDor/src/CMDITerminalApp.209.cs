@@ -92,8 +92,8 @@ namespace BriroDor
                 // Length = full struct size - 50 slots + NoOfRecords slots. With NoOfRecords = 1
                 // this is the header plus one profile entry.
                 objInfoFeedIchimokuCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = Marshal.SizeOf(objInfoFeedIchimokuCntrlBCastReqMsg) -
-                    50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq)) +
-                    objInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedMovAvgProfileReq));
+                    50 * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedIchimokuProfileReq)) +
+                    objInfoFeedIchimokuCntrlBCastReqMsg.NoOfRecords * Marshal.SizeOf(typeof(TickerPlant_QueryModule.tagInfoFeedIchimokuProfileReq));
                 objInfoFeedIchimokuCntrlBCastReqMsg.UserId = System.Text.Encoding.ASCII.GetBytes(m_strUserId);
                 objInfoFeedIchimokuProfileReq.QueryIndicator = queryIndicator;
                 objInfoFeedIchimokuProfileReq.RequestedSegmentId = nSegmentId;
