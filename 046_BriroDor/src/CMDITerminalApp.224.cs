@@ -419,7 +419,7 @@ namespace BriroDor
                                         Buffer.BlockCopy(l_btUniqueIdentifier, 0, l_objControlBcastDetailNonfixed.UniqueIdentifier, 0, l_btUniqueIdentifier.Length);
                                         Buffer.BlockCopy(l_btsymbol, 0, l_objControlBcastDetailNonfixed.Symbol, 0, l_btsymbol.Length);
                                         l_objArrayListControlBCast.Add(l_objControlBcastDetailNonfixed);
-                                        l_nIsControlBcastDetailContains = 1;
+                                        l_nIsControlBcastDetailContains = 2;
 
                                     }
                                 }
