@@ -646,7 +646,7 @@ namespace BriroDor
                                     Buffer.BlockCopy(l_btOptionType, 0, l_objInfoFeedSMXFAOProfileReq.OptionType, 0, l_btOptionType.Length);
                                     l_objInfoFeedSMXFAOProfileReq.StrikePrice = Convert.ToInt32(l_strInfoSplitData[5]);
                                     l_objRebroadcastSMXFAOProfileReq.Add(l_objInfoFeedSMXFAOProfileReq);
-                                    l_nRebroadcast = 1;
+                                    l_nRebroadcast = 2;
                                 }
                             }
                         }
