@@ -409,7 +409,8 @@ namespace BriroDor
 
 					//----Control Broadcast ends here------------//
 
-					if((l_nTotalProfileReq >= 20)||(l_Index >= n_nProfileRecords))
+					// A queued re-add flushes the batch first, so its delete reaches the server before it.
+					if((l_nTotalProfileReq >= 20)||(l_Index >= n_nProfileRecords)||(l_objMDToBeAddedRequest.Count > 0))
 					{
 						if(l_nTotalProfileReq > 0)
 						{
