@@ -139,6 +139,9 @@ namespace BriroDor
 					else
 					{
 						objCSEEQProfileReq.CSEEQProfileReq[nRecordIndex].FTCode= System.Convert.ToInt32(strkeysFields[2]);
+						byte[] btMDSymbol = System.Text.Encoding.ASCII.GetBytes(strkeysFields[3]);
+						objCSEEQProfileReq.CSEEQProfileReq[nRecordIndex].Symbol = new Byte[26];
+						System.Buffer.BlockCopy(btMDSymbol,0,objCSEEQProfileReq.CSEEQProfileReq[nRecordIndex].Symbol,0,btMDSymbol.Length);
 						m_objCSEDataInfo.DeleteCSEEQTouchlineRecord(System.Convert.ToInt32(strkeysFields[2]), System.Text.Encoding.ASCII.GetBytes(strkeysFields[3]), ref nTempIndex);
 						m_objCSEDataInfo.DeleteCSEEQAdditionalRecord(System.Convert.ToInt32(strkeysFields[2]), System.Text.Encoding.ASCII.GetBytes(strkeysFields[3]));
 
