@@ -211,7 +211,7 @@ namespace BriroDor
                 HtmlElement headerDiv = m_WebBrowserTicker.Document.GetElementById("Ticker");
                 // The script's return value goes through Convert.ToInt32. A null result becomes 0,
                 // and a value that cannot be converted throws here.
-                int result = System.Convert.ToInt32(headerDiv.InvokeMember("AddOrUpdateHashTable", new object[] { strProfile }));
+                int result = System.Convert.ToInt32(headerDiv.InvokeMember("AddOrUpdateHashTable", new object[] { strProfile.ToString() }));
             }
             return 0;
         }
@@ -289,7 +289,7 @@ namespace BriroDor
                 strProfile.Append(f_objTickerDataInfo.m_nCloseRate);
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strProfile.ToString());
                 HtmlElement headerDiv = m_WebBrowserTicker.Document.GetElementById("Ticker");
-                int result = System.Convert.ToInt32(headerDiv.InvokeMember("AddOrUpdateHashTable", new object[] { strProfile }));
+                int result = System.Convert.ToInt32(headerDiv.InvokeMember("AddOrUpdateHashTable", new object[] { strProfile.ToString() }));
             }
             return 0;
         }
@@ -418,7 +418,7 @@ namespace BriroDor
                 // invoked, and both elements must exist in the loaded page.
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", strProfile.ToString());
                 HtmlElement headerDiv = m_WebBrowserTicker.Document.GetElementById("Ticker");
-                int result = System.Convert.ToInt32(headerDiv.InvokeMember("AddOrUpdateHashTable", new object[] { strProfile }));
+                int result = System.Convert.ToInt32(headerDiv.InvokeMember("AddOrUpdateHashTable", new object[] { strProfile.ToString() }));
             }
             return 0;
         }
