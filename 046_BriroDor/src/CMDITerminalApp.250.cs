@@ -126,11 +126,11 @@ namespace BriroDor
                 l_objProfileString.Append(System.Convert.ToChar(124) + "2515" + "=" + f_objTickerDataInfo.m_nCloseRate);
 
                 // The hidden field is written with the finished string before the page function is
-                // called. The builder object itself is passed to the page call, not the string.
+                // called. The same string is passed to the page call.
                 m_WebBrowserTicker.Document.GetElementById("m_HdnProfileString").SetAttribute("value", l_objProfileString.ToString());
                 // The page's return value is converted to an int but does not affect the result,
                 // which is always 0.
-                Int32 j = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new object[] { l_objProfileString }));
+                Int32 j = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker").InvokeMember("AddOrUpdateHashTable", new object[] { l_objProfileString.ToString() }));
                 return 0;
 
             }
