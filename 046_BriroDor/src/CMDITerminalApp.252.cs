@@ -182,9 +182,9 @@ namespace BriroDor
                 strRowData.Append("|102=" + nInstrumentType);
 
                 DateTime sDateTime = LastUpdate.AddSeconds(nMsgTime);
-                // "hh" is a 12-hour clock with no AM/PM marker, so 09:00 and 21:00 print the same;
+                // "HH" is a 24-hour clock, so 09:00 and 21:00 print differently;
                 // "MMM" gives the month name in the current culture.
-                strRowData.Append("|1011=" + sDateTime.ToString("ddMMMyyyy hh:mm:ss"));
+                strRowData.Append("|1011=" + sDateTime.ToString("ddMMMyyyy HH:mm:ss"));
 
                 strRowData.Append("|103=");
                 strRowData.Append("|104=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
