@@ -129,10 +129,10 @@ namespace BriroDor
                         l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nInstrumentType + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                         l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nCategoryIndustryCode + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                         l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nMsgTradingSessionID + "=" + l_nTickType);
-                        // "hh" is a 12-hour clock with no AM/PM marker, and "MMM" uses the current
+                        // "HH" is a 24-hour clock, and "MMM" uses the current
                         // culture's month abbreviation. For example, the 3600-second case above
                         // prints as "01Jan1980 01:00:00".
-                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nLastTradedDate + "=" + m_UTCTime.ToString("ddMMMyyyy hh:mm:ss"));
+                        l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nLastTradedDate + "=" + m_UTCTime.ToString("ddMMMyyyy HH:mm:ss"));
 
                         l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nTimeSinceLastUpdate + "=");
                         l_szRate.Append(TickerPlant_Common.TagNames.m_Delimeter.ToString() + TickerPlant_Common.TagNames.m_nMsgLength + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
