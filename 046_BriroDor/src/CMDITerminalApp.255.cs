@@ -21,7 +21,7 @@ namespace BriroDor
         {
             StringBuilder l_sbDataString = new StringBuilder(); 
             // The header timestamp counts seconds from this base. For example, 86400 gives
-            // 02Jan1980 12:00:00 in the "ddMMMyyyy hh:mm:ss" format. The day and month are both
+            // 02Jan1980 00:00:00 in the "ddMMMyyyy HH:mm:ss" format. The day and month are both
             // 01, so the parse does not depend on culture order.
             DateTime timeBase = Convert.ToDateTime("01/01/1980");
             DateTime l_objDateTime;
@@ -47,7 +47,7 @@ namespace BriroDor
                 l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 l_sbDataString.Append('|' + E_CommandIds.FID_IT + "=" + l_nSegmentId);
                 l_sbDataString.Append('|' + E_CommandIds.FID_TYPE_NO + "=" + l_nCmdid);
-                l_sbDataString.Append('|' + E_CommandIds.FID_TIME + "=" + l_objDateTime.ToString("ddMMMyyyy hh:mm:ss"));
+                l_sbDataString.Append('|' + E_CommandIds.FID_TIME + "=" + l_objDateTime.ToString("ddMMMyyyy HH:mm:ss"));
                 // This field is sent with an empty value.
                 l_sbDataString.Append('|' + E_CommandIds.FID_SYM_INST_INDICATOR + "=");
                 l_sbDataString.Append('|' + E_CommandIds.FID_MESSAGE_LENGHT + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
@@ -142,7 +142,7 @@ namespace BriroDor
                 l_sbDataString.Append('|' + E_CommandIds.FID_MC + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgCategory);
                 l_sbDataString.Append('|' + E_CommandIds.FID_IT + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nInstrumentType);
                 l_sbDataString.Append('|' + E_CommandIds.FID_TYPE_NO + "=" + l_nCmdid);
-                l_sbDataString.Append('|' + E_CommandIds.FID_TIME + "=" + l_objDateTime.ToString("ddMMMyyyy hh:mm:ss"));
+                l_sbDataString.Append('|' + E_CommandIds.FID_TIME + "=" + l_objDateTime.ToString("ddMMMyyyy HH:mm:ss"));
                 l_sbDataString.Append('|' + E_CommandIds.FID_SYM_INST_INDICATOR + "=");
 
                 l_sbDataString.Append('|' + E_CommandIds.FID_MESSAGE_LENGHT + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgLength);
