@@ -28,7 +28,7 @@ namespace BriroDor
             int l_nMsgType = 6;
             l_dtDate.AddSeconds(l_nTime);
             // Here the timestamp uses the default DateTime string for the current culture. The
-            // other two handlers use the explicit "ddMMMyyyy hh:mm:ss" pattern.
+            // other two handlers use the explicit "ddMMMyyyy HH:mm:ss" pattern.
             string l_strDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString();
             // The formatted date is parsed back with the current culture. If it cannot be parsed,
             // a FormatException is thrown before the ticker is touched.
@@ -95,8 +95,8 @@ namespace BriroDor
             int l_nTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             int l_nMsgType = 5;
             l_dtDate.AddSeconds(l_nTime);
-            // The pattern "hh" is the 12-hour clock and no AM/PM marker is written.
-            string l_strDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy hh:mm:ss");
+            // The pattern "HH" is the 24-hour clock.
+            string l_strDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy HH:mm:ss");
             System.DateTime l_dtDateNTime = Convert.ToDateTime(l_strDate);
             if (f_objTickerDataInfo.m_nLastTradeRate != 0 || f_objTickerDataInfo.m_nNetChange != 0)
             {
@@ -150,7 +150,7 @@ namespace BriroDor
             // the other handlers.
             int l_nMsgType = ((int)TickerPlant_Common.Constants.UPD_SNAP_INDEX_MSG_TYPE);
             l_dtDate.AddSeconds(l_nTime);
-            string l_strDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy hh:mm:ss");
+            string l_strDate = ConvertDate(f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp).ToString("ddMMMyyyy HH:mm:ss");
             System.DateTime l_dtDateNTime = Convert.ToDateTime(l_strDate);
 
             l_sbUpdateString.Append(((int)Constants.SEGMENT_ID) + "=" + f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId);
