@@ -583,10 +583,10 @@ namespace BriroDor
                 sbFormattedStr.Append(102 + "=" + sExchangeID);
                 sbFormattedStr.Append(Strings.Chr(124).ToString());
 
-                // Example: a time stamp of 3600 seconds gives "01Jan1980 01:00:00". The "hh"
-                // specifier is a 12-hour clock with no AM/PM marker, and "MMM" uses the current
+                // Example: a time stamp of 3600 seconds gives "01Jan1980 01:00:00". The "HH"
+                // specifier is a 24-hour clock, and "MMM" uses the current
                 // culture's month abbreviation.
-                sbFormattedStr.Append(1011 + "=" + mdatSourceTime.ToString("ddMMMyyyy hh:mm:ss"));
+                sbFormattedStr.Append(1011 + "=" + mdatSourceTime.ToString("ddMMMyyyy HH:mm:ss"));
                 sbFormattedStr.Append(Strings.Chr(124).ToString());
 
                 sbFormattedStr.Append(103 + "=");
