@@ -756,12 +756,14 @@ namespace BriroDor
             ms.Seek(0, SeekOrigin.Begin);
 
             // UnCompress the stream using the built-in DeflateStream class
-            DeflateStream za = new DeflateStream(ms, CompressionMode.Decompress, true);
-
-            byte[] bytFile = ReadFullStream(za);
-            // Flush and close the wrapper stream
-            za.Flush();
-            za.Close();
+            byte[] bytFile;
+            using (DeflateStream za = new DeflateStream(ms, CompressionMode.Decompress, true))
+            {
+                bytFile = ReadFullStream(za);
+                // Flush and close the wrapper stream
+                za.Flush();
+                za.Close();
+            }
 
             MemoryStream objMemStream = new MemoryStream(bytFile);
             objMemStream.Seek(0, SeekOrigin.Begin);
