@@ -492,12 +492,13 @@ namespace BriroDor
 						MemoryStream ms = new MemoryStream(f_btcompressedData);
 						ms.Seek(0, SeekOrigin.Begin);
 
-						System.IO.Compression.DeflateStream decompressedStream = new System.IO.Compression.DeflateStream(ms, System.IO.Compression.CompressionMode.Decompress, true);
+						using (System.IO.Compression.DeflateStream decompressedStream = new System.IO.Compression.DeflateStream(ms, System.IO.Compression.CompressionMode.Decompress, true))
+						{
+							bytes = ReadFullStream(decompressedStream);
 
-						bytes = ReadFullStream(decompressedStream);
-
-						decompressedStream.Flush();
-						decompressedStream.Close();
+							decompressedStream.Flush();
+							decompressedStream.Close();
+						}
 
 						ms.Flush();
 						ms.Close();
