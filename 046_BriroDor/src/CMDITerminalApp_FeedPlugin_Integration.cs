@@ -121,10 +121,13 @@ namespace BriroDor
                     m.Seek(0, SeekOrigin.Begin);
                     // The third argument leaves the memory stream open when the deflate stream is
                     // closed; the payload is read in full before the stream is flushed and closed.
-                    System.IO.Compression.DeflateStream df = new System.IO.Compression.DeflateStream(m, System.IO.Compression.CompressionMode.Decompress, true);
-                    byte[] r = ReadFullStream(df);
-                    df.Flush();
-                    df.Close();
+                    byte[] r;
+                    using (System.IO.Compression.DeflateStream df = new System.IO.Compression.DeflateStream(m, System.IO.Compression.CompressionMode.Decompress, true))
+                    {
+                        r = ReadFullStream(df);
+                        df.Flush();
+                        df.Close();
+                    }
                     // The raw reply is decompressed a second time here only to log the row count
                     // of its first table; an exception here skips delivery for this reply.
                     TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "m_objDataWebServiceForPlugInInterface_GetTPILDataCompleted", "DataWebService Result = " + DecompressDataSet(e.f_btDataSetWELNORIXData, out n).Tables[0].Rows.Count.ToString(), 36);
