@@ -108,6 +108,35 @@ namespace Tests.BriroDor
             }
         }
 
+        // A BSE scrip in the ticker (RELIANCE, logged on as full): its ticker text carries the time of its market picture
+        // (the feed's clock), on the 24-hour clock.
+        [Fact]
+        public void BSETickerTextCarriesTheMarketPicturesTime()
+        {
+            using (new MessageBoxCatcher())
+            using (new ShippedMastersTests.Masters())
+            using (new FeedExchangesTests.ServedMasters("BSEEQScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                string strProfile = FormFields.Get<string>(objTerminal.App, "m_strPortFolioFilePath") + @"\Portfolio\Ticker\Majors.pf";
+                File.WriteAllText(strProfile, "<Majors><DATA>3|1|1|2885</DATA></Majors>");
+                try
+                {
+                    FormFields.Call(objTerminal.App, "m_objfrmPortfolio_m_eventApplyProcess", "Majors", EventArgs.Empty, "Ticker");
+                    HtmlDocument objPage = FormFields.Get<WebBrowser>(objTerminal.App, "m_WebBrowserTicker").Document;
+                    Func<string> objTickerText = () => objPage.GetElementById("m_HdnProfileString").GetAttribute("value");
+                    WaitFor(() => objTickerText().Contains("|102=5000|"), 20000);
+                    string strTime = objTickerText().Split('|').Single(f => f.StartsWith("1011=")).Substring(5);
+                    Assert.InRange(DateTime.ParseExact(strTime, "ddMMMyyyy HH:mm:ss", null), DateTime.Now.AddMinutes(-5), DateTime.Now);
+                }
+                finally
+                {
+                    File.Delete(strProfile);
+                }
+            }
+        }
+
         // A zip of one entry, as the download service serves its files.
         private static void ServeZip(string f_strFolder, string f_strZipName, string f_strEntryName, string f_strContent)
         {
