@@ -110,7 +110,7 @@ namespace BriroDor
 				// Convert.ToInt32 throws if the script returns something that is not numeric text
 				// or a number, and a null result becomes 0. A missing Document or missing element
 				// throws NullReferenceException.
-				int l_nFlag = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker"). InvokeMember("AddOrUpdateHashTable", l_sblProfileData));
+				int l_nFlag = Convert.ToInt32(m_WebBrowserTicker.Document.GetElementById("Ticker"). InvokeMember("AddOrUpdateHashTable", l_sblProfileData.ToString()));
 			}
 
 			return l_retCode;
