@@ -1968,19 +1968,19 @@ namespace DraroNia
                         {
                             if (l_strSplittedData.Contains("server"))
                             {
-                                this.m_strFTPServer = l_strSplittedData.Substring(l_strSplittedData.LastIndexOf('=') + 1);
+                                this.m_strFTPServer = l_strSplittedData.Substring(l_strSplittedData.IndexOf('=') + 1);
                             }
                             else if (l_strSplittedData.Contains("uid"))
                             {
-                                this.m_strFTPUserName = l_strSplittedData.Substring(l_strSplittedData.LastIndexOf('=') + 1);
+                                this.m_strFTPUserName = l_strSplittedData.Substring(l_strSplittedData.IndexOf('=') + 1);
                             }
                             else if (l_strSplittedData.Contains("pwd"))
                             {
-                                this.m_strFTPUserPassword = l_strSplittedData.Substring(l_strSplittedData.LastIndexOf('=') + 1);
+                                this.m_strFTPUserPassword = l_strSplittedData.Substring(l_strSplittedData.IndexOf('=') + 1);
                             }
                             else if (l_strSplittedData.Contains("folder"))
                             {
-                                this.m_strFTPFolder = l_strSplittedData.Substring(l_strSplittedData.LastIndexOf('=') + 1);
+                                this.m_strFTPFolder = l_strSplittedData.Substring(l_strSplittedData.IndexOf('=') + 1);
                             }
                         }
                     }

@@ -670,9 +670,9 @@ namespace TickerPlant_UI
             foreach (string str in strPath)
             {
                 if (str.Contains("server"))
-                    m_strFTPServerMasters = str.Substring(str.LastIndexOf('=') + 1);
+                    m_strFTPServerMasters = str.Substring(str.IndexOf('=') + 1);
                 else if (str.Contains("folder"))
-                    m_strFTPFolderMasters = str.Substring(str.LastIndexOf('=') + 1);
+                    m_strFTPFolderMasters = str.Substring(str.IndexOf('=') + 1);
             }
 
             XmlDocument objXMLDocLocal = new XmlDocument();
