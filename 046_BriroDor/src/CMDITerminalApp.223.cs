@@ -801,6 +801,7 @@ namespace BriroDor
             string strRespectiveRecord = strRecords;
 
             string[] strRecordArray = strRespectiveRecord.Split('|');
+            m_nBCastProcessedItems++;
 
             if (0 == nScripDetails)
             {
