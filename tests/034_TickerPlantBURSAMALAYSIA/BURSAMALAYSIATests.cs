@@ -23,7 +23,7 @@ namespace Tests.BURSAMALAYSIA
         /// <summary>
         /// One commodity futures scrip master record as the feed and the master file hold it.
         /// </summary>
-        private static byte[] Record(int f_nFTCode, string f_strSymbol, string f_strExchangeSymbol, int f_nExpiry, int f_nSettlementPrice)
+        internal static byte[] Record(int f_nFTCode, string f_strSymbol, string f_strExchangeSymbol, int f_nExpiry, int f_nSettlementPrice)
         {
             tagInfoFeedBURSAMALAYSIAScripInfo st = new tagInfoFeedBURSAMALAYSIAScripInfo();
             st.InfoFeedMsgHeader.SegmentId = 50;

@@ -369,6 +369,38 @@ namespace Tests.BriroDor
             Assert.Equal((short)0, FormFields.Call(m_objMain.App, "ProcessTPContributorFOREXSpotTouchlineScrip", null, 6069, System.Text.Encoding.ASCII.GetBytes("USDINRCOMP")));
         }
 
+        // A live BURSA MALAYSIA financial spread contract (expiring in 2040) of its master, loaded as the log-on loads it, for
+        // a user with the financial spreads (50:4): its touchline step, as a market watch's add takes it, reaches the windows.
+        [Fact]
+        public void LiveBursaFinancialSpreadContractReachesTheWindows()
+        {
+            const string MASTER = "BURSAMALAYSIAFinancialSPREADScripMaster.dat";
+            byte[] btRecord = Tests.BURSAMALAYSIA.BURSAMALAYSIATests.Record(702, "FKLI", "FKLI\\F40", (int)(new DateTime(2040, 1, 31) - new DateTime(1980, 1, 1)).TotalSeconds, 1500);
+            // the master is read through its file class's stream and checked under the startup path (see BURSAMALAYSIATests)
+            FileStream objStream = TickerPlant_BURSAMALAYSIA.CGetBURSAMALAYSIAFINANCIALSPREADScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFINANCIALSPREAD;
+            string strMaster = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\" + MASTER;
+            try
+            {
+                objStream.SetLength(0);
+                objStream.Write(btRecord, 0, btRecord.Length);
+                objStream.Flush();
+                File.WriteAllBytes(strMaster, btRecord);
+                tagInfoFeedUserLogOnResponse stResponse = m_objMain.Get<tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].SegmentId = 50;
+                stResponse.UserPrivilegesResponseInfo.SegmentAllowed[stResponse.UserPrivilegesResponseInfo.nNoOfRecord].InstrumentType = 4;
+                stResponse.UserPrivilegesResponseInfo.nNoOfRecord++;
+                m_objMain.Set("m_stInfoFeedUserLogOnResponse", stResponse);
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "SetPrivilegesSettings"));
+                Assert.Equal(0, m_objMain.Get<TickerPlant_BURSAMALAYSIA.CBURSAMALAYSIADataInfo>("m_objBURSAMALAYSIADataInfo").InitialiseBURSAMALAYSIAFINANCIALSPREADScripMasterFileInfo(MASTER));
+                Assert.Equal((short)0, FormFields.Call(m_objMain.App, "ProcessBURSAMALAYSIAFINANCIALSPREADTouchlineScrip", null, 702, System.Text.Encoding.ASCII.GetBytes("FKLI\\F40"), 1));
+            }
+            finally
+            {
+                objStream.SetLength(0);
+                File.Delete(strMaster);
+            }
+        }
+
         // Tools > Bond Sensitivity Analysis > Search (the calculator's search, 046's l_objBondSearch_GetSearchWindow): with the
         // exchange ALL, the CCIL NDS-OM bonds of CCILRBINDSOMScripMaster whose ISIN has a schedule in BondScheduleInfo; the
         // key of the bond added is one that the calculator's check (IsBondSensitivityKeyExist) finds.
