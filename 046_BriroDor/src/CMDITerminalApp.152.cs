@@ -270,7 +270,7 @@ namespace BriroDor
                                 Buffer.BlockCopy(inst, 0, objMCXSEEQTouchlineProfileReqFNO.Series, 0, inst.Length);
                                 objMCXSEEQTouchlineProfileDataFNO.Add(objMCXSEEQTouchlineProfileReqFNO);
 
-                                nFNODeleteBCastFlag = 1;
+                                nFNODeleteBCastFlag = 2;
 
                                 if (false == m_objHashAppliedBCastKeys.ContainsKey(pstrUnProcessedKey))
                                 {
