@@ -165,7 +165,7 @@ namespace BriroDor
 								Buffer.BlockCopy(bytes3, 0, tagInfoFeedGBOTFAOProfileReq2.OptionType, 0, bytes3.Length);
 								tagInfoFeedGBOTFAOProfileReq2.StrikePrice = Convert.ToInt32(array6[5]);
 								arrayList.Add(tagInfoFeedGBOTFAOProfileReq2);
-								num6 = 1;
+								num6 = 2;
 							}
 						}
 					}
