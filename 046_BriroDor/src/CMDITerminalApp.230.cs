@@ -264,7 +264,7 @@ namespace BriroDor
                                     System.Buffer.BlockCopy(btOptionTypeTemp, 0, objInfoFeedBFXProfileReq.OptionType, 0, btOptionTypeTemp.Length);
                                     objInfoFeedBFXProfileReq.StrikePrice = Convert.ToInt32(strRequestedFieldArrTemp[5]);
                                     objArrayListSymbols.Add(objInfoFeedBFXProfileReq);
-                                    nSymbolDeleted = 1;
+                                    nSymbolDeleted = 2;
                                 }
                                 #endregion
                             }
