@@ -1866,10 +1866,7 @@ namespace BriroDor
 					{
 						#region METAL
 						case (int)TickerPlant.LME_MET://METAL
-							// The LME cases compare the privilege result with -1, while every
-							// other case compares it with NO_PERMISSION, so a denial is caught
-							// only if those two values are equal.
-							if( -1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.LME, TickerPlant.LME_MET))
+							if( 0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.LME, TickerPlant.LME_MET))
 								return 0;
 							int nFTCodeMetal							= Convert.ToInt32(strTokens[2]);
 							byte[] ExchangeSymbolMetal					= new byte[21];	
@@ -1892,7 +1889,7 @@ namespace BriroDor
 						#endregion
 						#region PLASTIC
 						case (int)TickerPlant.LME_PLA://PLASTIC
-							if( -1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.LME, TickerPlant.LME_PLA))
+							if( 0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.LME, TickerPlant.LME_PLA))
 								return 0;
 							int nFTCodePlastic							= Convert.ToInt32(strTokens[2]);
 							byte[] ExchangeSymbolPlastic				= new byte[21];	
@@ -1913,7 +1910,7 @@ namespace BriroDor
 						#endregion
 						#region STEEL
 						case (int)TickerPlant.LME_STE://STEEL
-							if( -1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.LME, TickerPlant.LME_STE))
+							if( 0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant.LME, TickerPlant.LME_STE))
 								return 0;
 							int nFTCodeSteel							= Convert.ToInt32(strTokens[2]);
 							byte[] ExchangeSymbolSteel					= new byte[21];	
