@@ -20,7 +20,7 @@ namespace BriroDor
                                                    short        f_nControlBCastType)
         {
             //Exit if user does not have Privileges
-            if( -1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(24, 1) ) return 0;
+            if( 0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(24, 1) ) return 0;
 
             int nTotalIndices = 0;
             int nIndicesCount = 0;
