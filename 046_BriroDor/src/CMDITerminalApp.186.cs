@@ -388,9 +388,7 @@ namespace BriroDor
 		public short ProcessCCILCBLOCntrlBCast(System.Collections.ArrayList f_objCCILCBLOTouchlineProfileData,
 			short f_nControlBCastType)
 		{
-			// This privilege check compares against -1, while the touchline methods above compare
-			// against 0. A return of 0 here does not stop processing.
-			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
+			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
 				(short)TickerPlant_Common.TICKERPLANT_SEGMENT.CCIL_CBLO, 
 				(byte)TickerPlant_Common.TICKERPLANT_INSTRUMENT_TYPE.INSTRUMENT_TYPE_TOUCHLINE))
 				return 0;
