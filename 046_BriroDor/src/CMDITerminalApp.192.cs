@@ -47,7 +47,7 @@ namespace BriroDor
         public short ProcessCCILFOREXSpotCntrlBCast(ArrayList f_objCCILFOREXSpotTouchlineProfileData, short f_nControlBCastType)
         {
             // Without the privilege nothing is sent, and 0 is returned, so callers see success.
-            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
                              CGlobalVariables.IND_CCIL, (int)InstrumentTypeIndex.CCIL_FOREIGN_EXCHANGE_SPOT_INDEX))
                 return 0;
 
@@ -365,7 +365,7 @@ namespace BriroDor
         /// </summary>
         public short ProcessCCILCALLCntrlBCast(ArrayList f_objCCILCALLTouchlineProfileData, short f_nControlBCastType)
         {
-            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(
                              CGlobalVariables.IND_CCIL, (int)InstrumentTypeIndex.CCIL_CALL_MONEY_INDEX))
                 return 0;
 
