@@ -802,9 +802,7 @@ namespace BriroDor
         public short ProcessCCILCROMSCntrlBCast(System.Collections.ArrayList f_objCCILCROMSTouchlineProfileData,
             short f_nControlBCastType)
         {
-            // This method treats -1 from the privilege check as denied, while the call-delete path
-            // treats 0 as denied.
-            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)24 /*SEGMENT_CCIL*/,
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((short)24 /*SEGMENT_CCIL*/,
                 (short)8 /*INSTRUMENT_TYPE_CCIL_CROMS*/))
             {
                 return 0;
