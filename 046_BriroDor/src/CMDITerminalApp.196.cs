@@ -396,9 +396,7 @@ namespace BriroDor
         /// </summary>
         private short ProcessTullettFXOptionCntrlBCast(ArrayList f_objTullettFXOptionTouchlineArraylist, short f_nControlBCastType)
         {
-            // This privilege check compares against -1, while the other handlers treat 0 as
-            // denied. A result of 0 therefore does not return early here.
-            if (-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM,
+            if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)E_TickerPlantSegmentID.SEGMENTID_TULLETT_MM,
                 (int)E_InstrumentType.INSTRUMENT_TYPE_FXOPIONS))
             {
 
