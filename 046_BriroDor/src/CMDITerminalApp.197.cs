@@ -19,7 +19,7 @@ namespace BriroDor
 		/// </summary>
 		private short ProcessFIMMDABenchmarkIndexCntrlBCast(System.Collections.ArrayList f_objFIMMDABenchmarkIndexTouchlineArraylist, short f_nControlBCastType)
 		{
-			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FIMMDA_SEGEMENT, 
+			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FIMMDA_SEGEMENT, 
 				(int)TickerPlant_Common.EInstrumentType.FIMMDA_BENCHMARKINDEX))
 			{
 				return 0;
@@ -372,7 +372,7 @@ namespace BriroDor
 		/// </summary>
 		private short ProcessFBILBenchmarkIndexCntrlBCast(System.Collections.ArrayList f_objFBILBenchmarkIndexTouchlineArraylist, short f_nControlBCastType)
 		{
-			if(-1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT, 
+			if(0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed((int)TickerPlant_Common.ESegmentId.FBIL_SEGEMENT, 
 				(int)TickerPlant_Common.EInstrumentType.FBIL_BENCHMARKINDEX))
 			{
 				return 0;
