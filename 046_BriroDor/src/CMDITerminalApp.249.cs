@@ -171,7 +171,7 @@ namespace BriroDor
                 strProfile.Append("2519=");
                 strProfile.Append("|");
                 strProfile.Append("1004=");
-                strProfile.Append("2008-02-16 10:56:47");
+                strProfile.Append(dt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 strProfile.Append("|");
                 strProfile.Append("2534=");
                 strProfile.Append(f_objTickerDataInfo.m_nWeightedAverage);
@@ -379,7 +379,7 @@ namespace BriroDor
                 strProfile.Append("2519=");
                 strProfile.Append("|");
                 strProfile.Append("1004=");
-                strProfile.Append("2008-02-16 10:56:47");
+                strProfile.Append(dt.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 strProfile.Append("|");
                 strProfile.Append("2534=");
                 strProfile.Append(f_objTickerDataInfo.m_nWeightedAverage);

@@ -6,7 +6,7 @@ namespace BriroDor
     /// log flag handed to WriteLog is the application log (1); values no file fixes are chosen distinct within the class.
     /// </summary>
     // The ticker page's "tag=value" profile string (281.cs): the builder writes the same fields in the same order as
-    // 249.cs's first builder does with literal tags ("10=0|11=|12=0|100=...|1004=2008-02-16 10:56:47|..."), so each name
+    // 249.cs's first builder does with literal tags ("10=0|11=|12=0|100=...|1004=<the record's time>|..."), so each name
     // is that tag (Common's CCommonTagConstants numbers; the multiplier 2562 as TagNames; the unique identifier
     // TERMINAL_UNIQUE_IDENTIFIER_TAGNO 4034, the instrument identifier 2545).
     public static class EMarketTerminalTokens
