@@ -102,8 +102,8 @@ namespace BriroDor
                 // Like the spot-index message, this timestamp field carries the symbol code from
                 // FieldIds.
                 lstrMsg.Append("|" + ((int)EnumMandatoryFields.FIELD_ID_TIMESTAMP).ToString() + "=" + (int)lSymbol);
-                // This date text comes from ConvertDate; the epoch date computed above is not used
-                // in this message.
+                // This date text comes from ConvertDate; the epoch date computed above goes out as
+                // the exchange creation time.
                 lstrTime = (ConvertDate((int)f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp)).ToString();
                 lstrMsg.Append("|" + ((int)EnumMandatoryFields.FIELD_ID_TIMESTAMP_IN_EPOCH).ToString() + "=" + lstrTime);
                 lstrMsg.Append("|" + ((int)EnumMandatoryFields.FIELD_ID_BROADCAST_SEQ_NO).ToString() + "=0");
@@ -133,8 +133,8 @@ namespace BriroDor
                 lstrMsg.Append("|" + ((int)FieldIds.TEJI_F_NET_CHANGE).ToString() + "=" + f_objTickerDataInfo.m_nNetChange);
                 lstrMsg.Append("|" + ((int)FieldIds.TEJI_F_LAST_TRADE_RATE).ToString() + "=" + Math.Round((double)(f_objTickerDataInfo.m_nLastTradeRate) / 100, 2));
                 lstrMsg.Append("|" + ((int)FieldIds.TEJI_F_LAST_TRADE_TIME).ToString() + "=");
-                // The exchange creation time is always this fixed text, whatever the record holds.
-                lstrMsg.Append("|" + ((int)FieldIds.TEJI_F_EXCHANGE_CREATION_TIME).ToString() + "=2008-02-16 10:56:47");
+                // The exchange creation time is the record's header time stamp.
+                lstrMsg.Append("|" + ((int)FieldIds.TEJI_F_EXCHANGE_CREATION_TIME).ToString() + "=" + ltDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 lstrMsg.Append("|" + ((int)FieldIds.TEJI_F_TRADED_VOLUME).ToString() + "=" + f_objTickerDataInfo.m_nTradedVolume);
 
                 lstrMsg.Append("|" + ((int)FieldIds.TEJI_F_UPPER_CIRCUIT_RATE_LIMIT).ToString() + "=" + f_objTickerDataInfo.m_nUpperCircuitLimit);
