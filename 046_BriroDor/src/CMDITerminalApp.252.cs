@@ -71,8 +71,8 @@ namespace BriroDor
                 strRowData.Append("|2564=" + f_objTickerDataInfo.m_nNetChange);
                 strRowData.Append("|2520=" + Math.Round(f_objTickerDataInfo.m_nLastTradeRate / 100d, 2));
                 strRowData.Append("|2519=");
-                // This field is always the same fixed text, whatever the quote's own time is.
-                strRowData.Append("|1004=2008-02-16 10:56:47");
+                // This field is the quote's own last update time, from its header time stamp.
+                strRowData.Append("|1004=" + LastUpdate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 strRowData.Append("|2517=" + f_objTickerDataInfo.m_nTradedVolume);
                 strRowData.Append("|2527=" + f_objTickerDataInfo.m_nUpperCircuitLimit);
                 strRowData.Append("|2528=" + f_objTickerDataInfo.m_nLowerCircuitLimit);
