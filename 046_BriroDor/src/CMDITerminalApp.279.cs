@@ -182,8 +182,8 @@ namespace BriroDor
 				
 				lStrTickerString.Append ("2520="+f_objTickerDataInfo.m_nLastTradeRate+ '|');
 				lStrTickerString.Append ("2519="+f_objTickerDataInfo.m_nLastTradedQty + '|');
-				// Tag 1004 is always sent as this fixed text, whatever the quote holds.
-				lStrTickerString.Append ("1004=2008-02-16 10:56:47" + '|');
+				// Tag 1004 is the quote's own time, its header time stamp.
+				lStrTickerString.Append ("1004=" + lDtTimeStamp.ToString ("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + '|');
 				lStrTickerString.Append ("2534=" + f_objTickerDataInfo.m_nWeightedAverage +'|');
 				lStrTickerString.Append ("2517="+ f_objTickerDataInfo.m_nTradedVolume +'|');
 				lStrTickerString.Append ("2535="+ f_objTickerDataInfo.m_nOpenInterest + '|');
