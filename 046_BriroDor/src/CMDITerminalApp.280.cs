@@ -90,8 +90,8 @@ namespace BriroDor
             Int32 lMsgTime = f_objTickerDataInfo.m_objLorvaDexMsgHeader.m_nMsgTimeStamp;
             Int32 lNetworkChange = 1;
             // objLocalTime is message seconds past the 1980 epoch, e.g. 86400 gives 02-Jan-1980
-            // 00:00:00. In this method tag 1011 comes from ConvertDate instead, so this value is
-            // not written out.
+            // 00:00:00. In this method tag 1011 comes from ConvertDate instead, and this value is
+            // written out as tag 1004.
             objLocalTime = objLocalTime.AddSeconds(lMsgTime);
             strBufProfileString.Append("10=0");
             strBufProfileString.Append("|11=0");
@@ -133,8 +133,8 @@ namespace BriroDor
             // Tags 2519, 11, 103 and 2546 are written with no value, so the key is present but
             // empty.
             strBufProfileString.Append("|2519=");
-            // Tag 1004 is a fixed literal and does not come from the feed message.
-            strBufProfileString.Append("|1004=" + "2008-02-16 10:56:47");
+            // Tag 1004 is the feed message's header time stamp.
+            strBufProfileString.Append("|1004=" + objLocalTime.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
             strBufProfileString.Append("|2517=" + f_objTickerDataInfo.m_nTradedVolume);
             strBufProfileString.Append("|2527=" + f_objTickerDataInfo.m_nUpperCircuitLimit);
             strBufProfileString.Append("|2528=" + f_objTickerDataInfo.m_nLowerCircuitLimit);
