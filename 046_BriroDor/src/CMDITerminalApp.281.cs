@@ -74,7 +74,7 @@ namespace BriroDor
                 sb.Append("|" + EMarketTerminalTokens.EF_SELL_PRICE.ToString() + "=" + Math.Round((f_objTickerDataInfo.m_objBestBuySell[0].m_nSellRate * f_objTickerDataInfo.m_nPriceMultiplier), 2));
                 sb.Append("|" + EMarketTerminalTokens.EF_LAST_TRADE_PRICE.ToString() + "=" + Math.Round((f_objTickerDataInfo.m_nLastTradeRate * f_objTickerDataInfo.m_nPriceMultiplier), 2));
                 sb.Append("|" + EMarketTerminalTokens.EF_LAST_TRADE_TIME.ToString() + "=" + 0);
-                sb.Append("|" + EMarketTerminalTokens.EF_BATCH_NO.ToString() + "=" + "2008-02-16 10:56:47");
+                sb.Append("|" + EMarketTerminalTokens.EF_BATCH_NO.ToString() + "=" + ConvertDate(msgTimeStamp).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 sb.Append("|" + EMarketTerminalTokens.EF_WAP.ToString() + "=" + f_objTickerDataInfo.m_nWAP);
                 sb.Append("|" + EMarketTerminalTokens.EF_VOLUME_TRADED_TODAY.ToString() + "=" + f_objTickerDataInfo.m_nTradedVolume);
                 sb.Append("|" + EMarketTerminalTokens.EF_OPEN_INTEREST.ToString() + "=" + f_objTickerDataInfo.m_nOpenInterest);
@@ -155,7 +155,7 @@ namespace BriroDor
 
                 sb.Append("|" + EMarketTerminalTokens.EF_LAST_TRADE_PRICE.ToString() + "=" + Math.Round(f_objTickerDataInfo.m_nLastTradeRate / 100.00, 2));
                 sb.Append("|" + EMarketTerminalTokens.EF_LAST_TRADE_TIME.ToString() + "=");
-                sb.Append("|" + EMarketTerminalTokens.EF_BATCH_NO.ToString() + "=" + "2008-02-16 10:56:47");
+                sb.Append("|" + EMarketTerminalTokens.EF_BATCH_NO.ToString() + "=" + ConvertDate(msgTimeStamp).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
                 sb.Append("|" + EMarketTerminalTokens.EF_WAP.ToString() + "=" + f_objTickerDataInfo.m_nWeightedAverage);
                 sb.Append("|" + EMarketTerminalTokens.EF_VOLUME_TRADED_TODAY.ToString() + "=" + f_objTickerDataInfo.m_nTradedVolume);
                 sb.Append("|" + EMarketTerminalTokens.EF_OPEN_INTEREST.ToString() + "=" + f_objTickerDataInfo.m_nOpenInterest);
