@@ -137,6 +137,34 @@ namespace Tests.BriroDor
             }
         }
 
+        // An MCX future in the ticker (GOLD's near month): its ticker text carries the touchline's own time (the feed's
+        // clock) as its exchange time, tag 1004.
+        [Fact]
+        public void MCXTickerTextCarriesTheTouchlinesTime()
+        {
+            using (new MessageBoxCatcher())
+            using (new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal);
+                string strProfile = FormFields.Get<string>(objTerminal.App, "m_strPortFolioFilePath") + @"\Portfolio\Ticker\Majors.pf";
+                File.WriteAllText(strProfile, "<Majors><DATA>2|1|1|234230|114|1801353600|0|XX</DATA></Majors>");
+                try
+                {
+                    FormFields.Call(objTerminal.App, "m_objfrmPortfolio_m_eventApplyProcess", "Majors", EventArgs.Empty, "Ticker");
+                    HtmlDocument objPage = FormFields.Get<WebBrowser>(objTerminal.App, "m_WebBrowserTicker").Document;
+                    Func<string> objTickerText = () => objPage.GetElementById("m_HdnProfileString").GetAttribute("value");
+                    WaitFor(() => objTickerText().Contains("|700=234230|"), 20000);
+                    string strTime = objTickerText().Split('|').Single(f => f.StartsWith("1004=")).Substring(5);
+                    Assert.InRange(DateTime.ParseExact(strTime, "yyyy-MM-dd HH:mm:ss", null), DateTime.Now.AddMinutes(-5), DateTime.Now);
+                }
+                finally
+                {
+                    File.Delete(strProfile);
+                }
+            }
+        }
+
         // A zip of one entry, as the download service serves its files.
         private static void ServeZip(string f_strFolder, string f_strZipName, string f_strEntryName, string f_strContent)
         {
