@@ -201,6 +201,7 @@ namespace BriroDor
             {
                 string strKeyValue = f_objICEFuturesArrayList[nICEScripArrayListIndex].ToString();
                 string[] strKeyInfo = strKeyValue.Split(new char[] { CConstants.CHAR_PIPE });
+                m_nBCastProcessedItems++;
 
                 if (0 == nICEFAOProfileIndex)
                 {
@@ -606,6 +607,7 @@ namespace BriroDor
             {
                 string strKeyValue = f_objICECommodityArrayList[nICEScripArrayListIndex].ToString();
                 string[] strKeyInfo = strKeyValue.Split(new char[] { CConstants.CHAR_PIPE });
+                m_nBCastProcessedItems++;
 
                 if (0 == nICECommodityProfileIndex)
                 {
