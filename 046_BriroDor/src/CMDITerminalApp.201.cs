@@ -375,6 +375,7 @@ namespace BriroDor
             {
                 string l_strTempInput = f_objICEEUROPEFuturesArrayList[l_nCount1].ToString();
                 string[] l_ArrayData = l_strTempInput.Split('|');
+                m_nBCastProcessedItems++;
                 if (0 == l_nCount2)
                 {
                     // Deletes rebuild the whole request object at the start of each batch, unlike
