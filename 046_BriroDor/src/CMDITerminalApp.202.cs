@@ -247,6 +247,7 @@ namespace BriroDor
                 string strTemp = strItem;
                 char cToken = '|';
                 string[] strKey = strTemp.Split(cToken);
+                m_nBCastProcessedItems++;
 
                 if (k == 0)
                 {
