@@ -86,6 +86,7 @@ namespace BriroDor
             {
                 string strKey = f_objCBOTFXIDXArrayList[nNoOfItems].ToString();
                 string[] strSplits = strKey.Split('|');
+                m_nBCastProcessedItems++;
                 if (nLocalCount == 0)
                 {
                     // A fresh message and 50-slot array per batch keep records from a previous
@@ -546,6 +547,7 @@ namespace BriroDor
             {
                 string strKey = f_objCBOTCommodityArrayList[nNoOfItems].ToString();
                 string[] strSplits = strKey.Split('|');
+                m_nBCastProcessedItems++;
                 if (nLocalCount == 0)
                 {
                     msgCBOTCommodityCntrlBCast = new tagInfoFeedCBOTCntrlBCastReqMsg();
