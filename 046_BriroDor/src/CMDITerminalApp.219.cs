@@ -661,6 +661,7 @@ namespace BriroDor
                 string strKey = f_objBURSAMALAYSIACOMMODITYFAOArrayList[nTotalCount].ToString();
                 
                 string[] strKeyArr = strKey.Split('|');
+                m_nBCastProcessedItems++;
 
                 // A new message object per batch clears the records of the previous batch.
                 if (nMsgCount == 0)
