@@ -517,6 +517,7 @@ namespace BriroDor
                 // throws here or at the conversions below.
                 string strScript = f_objBURSAMALAYSIACOMMODITYSPREADArrayList[k].ToString();
                 string[] word = strScript.Split('|');
+                m_nBCastProcessedItems++;
 
                 if (0 == j)
                 {
