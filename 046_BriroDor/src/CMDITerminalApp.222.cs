@@ -385,6 +385,7 @@ namespace BriroDor
                 // field 2, throw when they are actually deleted.
                 string input = f_objBURSAMALAYSIAFINANCIALSPREADArrayList[j].ToString();
                 string[] fields = input.Split('|');
+                m_nBCastProcessedItems++;
 
                 if (nIndex == 0)
                 {
