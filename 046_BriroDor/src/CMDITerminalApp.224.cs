@@ -294,6 +294,7 @@ namespace BriroDor
 
                     String itemvalues = itemValue;
                     String[] itemArray = itemvalues.Split('|');
+                    m_nBCastProcessedItems++;
                     if (l_nRecordCount == 0)
                     {
                         // A new message object is created for each batch, unlike the add path, so
