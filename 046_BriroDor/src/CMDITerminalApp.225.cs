@@ -561,6 +561,7 @@ namespace BriroDor
                 // fewer than four fields throws IndexOutOfRangeException.
                 String strLookupKey = f_objArrayListLIFFEFAOTouchlineProfileData[nRecordsProcessedCount].ToString();
                 string[] strArrForLint = strLookupKey.Split('|');
+                m_nBCastProcessedItems++;
                 if(nNoOfRecords==0)
                 {
                     // The message is rebuilt for each batch, so slots from the previous batch are
