@@ -526,6 +526,7 @@ namespace BriroDor
                 String l_strExchangeSymbol = f_objArrayListSMXFAOTouchlineProfileData[k].ToString();
                 String l_strExchangeSymbol1 = l_strExchangeSymbol;
                 String[] l_objInfo = l_strExchangeSymbol1.Split('|');
+                m_nBCastProcessedItems++;
 
 
                 if (l_nBroadcastCount == 0)
