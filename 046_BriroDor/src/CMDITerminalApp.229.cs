@@ -58,6 +58,7 @@ namespace BriroDor
 					'|'
 				};
 				string[] array2 = expr_101.Split(array);
+				this.m_nBCastProcessedItems++;
 				if (num3 == 0)
 				{
 					tagInfoFeedGBOTFAOCntrlBCastReqMsg = new tagInfoFeedGBOTFAOCntrlBCastReqMsg();
