@@ -122,6 +122,7 @@ namespace BriroDor
                 // monitor, so its format must match the string used when the scrip was added.
                 string strProfileData = f_objArrayListBFXFAOTouchlineProfileData[nIndex].ToString();
                 string[] bFXInstrument = strProfileData.Split(new char[] { '|' });
+                m_nBCastProcessedItems++;
                
                 // n counts the records in the current outgoing batch. When it is zero, a fresh
                 // request message is built so records from a batch already sent are not carried
