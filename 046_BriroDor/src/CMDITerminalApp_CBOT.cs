@@ -334,6 +334,7 @@ namespace BriroDor
                 string strMonitorKey = f_objCMECURFAOArrayList[nMonitorCount].ToString();
                 string s = strMonitorKey;
                 string[] sArray = s.Split('|');
+                m_nBCastProcessedItems++;
 
                 if (0 == nMsgRecordCount)
                 {
@@ -418,9 +419,8 @@ namespace BriroDor
                     nMsgRecordCount = 0;
                 }
 
-                // This uses the same shared counters as the subscribe path, but this loop never
-                // increments m_nBCastProcessedItems. Whether it pauses depends on how those
-                // counters were left.
+                // This uses the same shared counters as the subscribe path, and like it counts
+                // every key as processed, so the pause stops once the run's last item is reached.
                 if (m_nBCastTotalItemsToBeProcess > m_nBCastProcessedItems && m_nBCastSentItems >= 20)
                 {
                     Thread.Sleep(100);
