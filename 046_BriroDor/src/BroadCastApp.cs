@@ -139,6 +139,7 @@ namespace BriroDor
                 // eFieldIndexForAddBCast. A missing field throws IndexOutOfRangeException, and a
                 // non-numeric FT code makes Convert.ToInt32 throw.
                 string[] objStr = objMessageStr.Split('|');
+                m_nBCastProcessedItems++;
 
                 // preparing the message header
                 if (0 == nBCastRecCount)
