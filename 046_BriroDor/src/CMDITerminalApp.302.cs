@@ -2284,6 +2284,10 @@ namespace BriroDor
                                                     case "PERCENTAGE CHANGE":
                                                         {
                                                             // Convert in 4 digit Integer
+                                                            if (f_objCommonFeedDataInfo.m_nPreviousCloseRate == 0)
+                                                            {
+                                                                continue;
+                                                            }
                                                             lValueToCompareWith = (Int32)(((double)(f_objCommonFeedDataInfo.m_nCloseRate - f_objCommonFeedDataInfo.m_nPreviousCloseRate) / (double)(f_objCommonFeedDataInfo.m_nPreviousCloseRate)) * 100 * 100);
                                                             dLTP = Convert.ToDouble(lValueToCompareWith) / 100.0;
                                                             break;
@@ -2325,21 +2329,21 @@ namespace BriroDor
                                                     case "TRADED VALUE":
                                                         {
                                                             // MCX uses total turnover and other exchanges use
-                                                            // traded value. Both are truncated to Int32 before
+                                                            // traded value. Both are truncated to Int64 before
                                                             // the comparison.
                                                             if ((nSegmentId == (short)CCommonConstants.InfoFeedSegmentId.MCX))
                                                             {
-                                                                lValueToCompareWith = (Int32)f_objCommonFeedDataInfo.m_nTotalTurnover;
+                                                                lValueToCompareWith = (Int64)f_objCommonFeedDataInfo.m_nTotalTurnover;
                                                             }
                                                             else
                                                             {
-                                                                lValueToCompareWith = (Int32)f_objCommonFeedDataInfo.m_nTradedValue;
+                                                                lValueToCompareWith = (Int64)f_objCommonFeedDataInfo.m_nTradedValue;
                                                             }
-                                                            dLTP = (Int32)lValueToCompareWith / 100.0;
+                                                            dLTP = (Int64)lValueToCompareWith / 100.0;
                                                             if (f_objCommonFeedDataInfo.m_nPriceMultiplier != 0)
                                                             {
                                                                 lAlertTriggeredAt = Convert.ToInt64(Math.Round(Convert.ToDouble(objData.m_strValue) * (1 / f_objCommonFeedDataInfo.m_nPriceMultiplier)));
-                                                                dLTP = (Int32)lValueToCompareWith * f_objCommonFeedDataInfo.m_nPriceMultiplier;
+                                                                dLTP = (Int64)lValueToCompareWith * f_objCommonFeedDataInfo.m_nPriceMultiplier;
                                                             }
                                                             break;
                                                         }
