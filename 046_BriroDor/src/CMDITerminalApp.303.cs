@@ -2026,6 +2026,13 @@ namespace BriroDor
                             "ProcessGlobalIndicesDelBCastRequest() Failed.", CUIGlobals.ERROR_MSG);
                     return -1;
                 }
+            if (l_objArrayListGeneralFeedDeleteKeys.Count > 0)
+                if (-1 == ProcessGeneralFeedRBIRefRateDelBCastRequest(l_objArrayListGeneralFeedDeleteKeys, DELETE_BCAST_MSG))
+                {
+                    CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertDelete()",
+                            "ProcessGeneralFeedRBIRefRateDelBCastRequest() Failed.", CUIGlobals.ERROR_MSG);
+                    return -1;
+                }
             // The list for segment 47 symbols 5 and 8 goes out through the money-market request of
             // the general feed.
             if (l_objArrayListGeneralFeedMMDeleteKeys.Count > 0)
