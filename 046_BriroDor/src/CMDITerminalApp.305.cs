@@ -873,7 +873,7 @@ namespace BriroDor
                                             short lExpiryFlag_1 = 0;
                                             // A -1 result aborts the whole call before the key is
                                             // built. The flag written back is not read afterwards.
-                                            if (-1 == CCommonFunctions.CheckForExpiry(sExchangeCode, m_nTimeStamp, iStrikePrice_deriv, ref lExpiryFlag_1))
+                                            if (-1 == CCommonFunctions.CheckForExpiry(sExchangeCode, m_nTimeStamp, iExpDate_deriv, ref lExpiryFlag_1))
                                             {
                                                 CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "ProcessAlertInfo()", "CCommonFunctions.CheckForExpiry() Failed .", 1);
                                                 return -1;
@@ -2176,6 +2176,7 @@ namespace BriroDor
                     {
                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, " m_objfrmPortfolio_m_eventProcessRecordData()", " ProcessAlertDelete() Failed.", 1);
                     }
+                    arrLisKeyHolder = new ArrayList();
                 }
             }
             // Reached whenever no key could not be built or checked. A failed deletion does not
