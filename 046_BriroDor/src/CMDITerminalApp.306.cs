@@ -195,12 +195,12 @@ namespace BriroDor
                         default:
                             break;
                     }
-                    // The reminder fires only when the current time plus the lead interval equals
-                    // the stored event time exactly, to the second. The timer ticks every 1000 ms,
+                    // The reminder fires once the current time plus the lead interval reaches or
+                    // passes the stored event time before the event. The timer ticks every 1000 ms,
                     // so an interval of 300 for "5 Mins" with an event at 36300 fires at a current
-                    // time of 36000 exactly. A tick that skips that second does not fire this
-                    // reminder.
-                    if (lnCurTime + lnInterval == lnReminderTime)
+                    // time of 36000. A tick that skips that second fires this reminder at the
+                    // next tick.
+                    if (lnCurTime + lnInterval >= lnReminderTime && lnCurTime < lnReminderTime)
                     {
                         string IssueCode = string.Empty;
                         // The current time is turned into a DateTime by adding its seconds to
@@ -455,7 +455,7 @@ namespace BriroDor
                                         // A Mail node with the longer layout holds SendMail at a
                                         // later position than the shorter layout. This count
                                         // chooses which position is read.
-                                        if (node.ChildNodes.Count >= 12)
+                                        if (node.ChildNodes.Count > 12)
                                         {
                                             if (node.ChildNodes[12].Name == "SendMail")
                                             {
