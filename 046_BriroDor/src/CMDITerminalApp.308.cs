@@ -28,14 +28,14 @@ namespace BriroDor
         private void m_ComboBoxExpiryDate_KeyDown(object sender, KeyEventArgs e)
         {
             // Fires only on Enter (key value 13). The checks below run in order, and the first
-            // window type that matches wins by returning. Market profile is the one exception: it
-            // has no return, so after MarketProfileAdd the later checks still run and can also
-            // reach MarketWatchAdd.
+            // window type that matches wins by returning. Market profile also returns after
+            // MarketProfileAdd, so the later checks do not run for it.
             if (e.KeyValue == (char)13)
             {
                 if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmMarketProfile.GetMarketProfileString())
                 {
                     MarketProfileAdd(ActiveMdiChild);    
+                    return;
                 }
 
                 // Tick watch takes the scrip directly and returns before the depth and market
@@ -350,6 +350,7 @@ namespace BriroDor
                             "SymbolSearch() for MCXSE EQ Failed .",
                             1
                             );
+                        m_bIsFromISIN = false;
                         return;
 
                     }
@@ -369,6 +370,7 @@ namespace BriroDor
                             "SymbolSearch() for MCXSE EQ Failed .",
                             1
                             );
+                        m_bIsFromISIN = false;
                         return;
 
                     }
