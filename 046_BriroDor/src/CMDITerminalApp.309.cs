@@ -40,6 +40,7 @@ namespace BriroDor
             m_ComboBoxInstrumentType.Size       = new System.Drawing.Size(90,15);
             m_ComboBoxExchange.Size             = new System.Drawing.Size(70,15);
             m_ComboBoxGroupSeries.Size          = new System.Drawing.Size(45,15);
+            m_ComboBoxLMEUniqueInfo.Size        = new System.Drawing.Size(400,15);
 
             // This resets the expiry box to a pick-only list. Segment 41 turns it into an
             // editable, autocompleting box, so without this reset the expiry box would stay
