@@ -245,7 +245,7 @@ namespace BriroDor
 
 					// The options master is repacked after every day, so a failure on a later day
 					// leaves the earlier days already packed.
-					lock(CMCXSE_DataInfo.m_objMREMCXSXDERScrip)
+					lock(CMCXSE_DataInfo.m_objMREMCXSXDEROptionScrip)
 					{
 						l_strFileName = "MCXSXDEROptionsScripMaster";
 						CDataLayer.DataLayer.PackFile(l_strFileName);
