@@ -402,10 +402,9 @@ namespace BriroDor
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "SymbolData() failed", (short)CErrorLog.enmErrorType.Info);
                                     }
 
-                                    // Index 0 is read even if GetNSEDEBTISINForSymbol returned -1,
-                                    // so the list must hold at least one entry here or ArrayList
-                                    // throws ArgumentOutOfRangeException.
-                                    strDEBTScripID = objSymbolISIN[0].ToString();
+                                    // Index 0 is read even if GetNSEDEBTISINForSymbol returned -1;
+                                    // an empty list leaves the scrip ID empty.
+                                    strDEBTScripID = objSymbolISIN.Count > 0 ? objSymbolISIN[0].ToString() : "";
                                     if (strDEBTScripID != "")
                                     {
                                         if (m_ComboBoxISINNo.Items.Contains(strDEBTScripID))
@@ -428,6 +427,7 @@ namespace BriroDor
                                     if (m_bIsFromISIN == true)
                                     {
                                         m_bIsFromISIN = false;
+                                        m_bIsFromSymbol = false;
                                         return 0;
 
                                     }
@@ -457,6 +457,7 @@ namespace BriroDor
                                     if (m_bIsFromISIN == true)
                                     {
                                         m_bIsFromISIN = false;
+                                        m_bIsFromSymbol = false;
                                         return 0;
 
                                     }
@@ -487,6 +488,7 @@ namespace BriroDor
                                     if (m_bIsFromISIN == true)
                                     {
                                         m_bIsFromISIN = false;
+                                        m_bIsFromSymbol = false;
                                         return 0;
 
                                     }
@@ -519,6 +521,7 @@ namespace BriroDor
                                     if (m_bIsFromISIN == true)
                                     {
                                         m_bIsFromISIN = false;
+                                        m_bIsFromSymbol = false;
                                         return 0;
 
                                     }
@@ -551,6 +554,7 @@ namespace BriroDor
                                     if (m_bIsFromISIN == true)
                                     {
                                         m_bIsFromISIN = false;
+                                        m_bIsFromSymbol = false;
                                         return 0;
 
                                     }
@@ -1963,10 +1967,10 @@ namespace BriroDor
                                     {
                                         iSeriesRTHInd = 2;
                                     }
-                                    // Here the raw option combo text is passed, not strOptionType.
-                                    // The "XX" substitution above does not reach this call.
+                                    // Here strOptionType is passed, not the raw option combo text.
+                                    // The "XX" substitution above reaches this call.
                                     if (GetExpiryDate((int)TickerPlantMessageConstants.DCE_Message, 0, m_ComboBoxSymbol.Text,
-                                        m_ComboBoxOptionType.Text, m_ComboBoxInstrument.Text, iSeriesRTHInd, ref objExpiryDateList) == -1)
+                                        strOptionType, m_ComboBoxInstrument.Text, iSeriesRTHInd, ref objExpiryDateList) == -1)
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "SymbolData()", "GetExpiryDate() for COMEX FAO Failed .",
                                             (short)CErrorLog.enmErrorType.Info);
