@@ -747,10 +747,6 @@ namespace BriroDor
                                                     m_objFOREXHash.Add(strName, "FOREX");
                                                 }
                                             }
-                                            // The table is cleared straight after the FOREX names
-                                            // are added, so once this branch finishes it holds
-                                            // only the DOMESTIC FOREX names.
-                                            m_objFOREXHash.Clear();
                                             arrItems.Clear();
                                         }
 
@@ -796,11 +792,12 @@ namespace BriroDor
 
 
 
-                                                // These branches add to the table with no Contains
-                                                // check, so a name that is already present, whether
-                                                // from this call or a previous one, throws and ends
-                                                // the fill through the catch below.
-                                                m_objFOREXHash.Add(strName, "FOREX");
+                                                // A name that is already present, whether from this
+                                                // call or a previous one, is not added again.
+                                                if (!m_objFOREXHash.Contains(strName))
+                                                {
+                                                    m_objFOREXHash.Add(strName, "FOREX");
+                                                }
 
                                             }
                                             arrItems.Clear();
@@ -817,7 +814,10 @@ namespace BriroDor
                                                 m_ComboBoxSymbol.Items.Add(strName);
 
 
-                                                m_objFOREXHash.Add(strName, "DOMESTIC FOREX");
+                                                if (!m_objFOREXHash.Contains(strName))
+                                                {
+                                                    m_objFOREXHash.Add(strName, "DOMESTIC FOREX");
+                                                }
 
                                             }
                                         }
@@ -847,7 +847,10 @@ namespace BriroDor
                                                 m_ComboBoxSymbol.Items.Add(strName);
 
 
-                                                m_objFOREXHash.Add(strName, "DOMESTIC FOREX");
+                                                if (!m_objFOREXHash.Contains(strName))
+                                                {
+                                                    m_objFOREXHash.Add(strName, "DOMESTIC FOREX");
+                                                }
 
                                             }
                                             // Clearing this list also empties the DOMESTIC FOREX
