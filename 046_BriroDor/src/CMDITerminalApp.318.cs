@@ -395,11 +395,14 @@ namespace BriroDor
                     }
                     if (strStrikePrice != "")
                     {
-                        // The strike here is free-typed text, so non-numeric input throws a
-                        // FormatException that is not caught. Four-decimal formatting gives the
+                        // The strike here is free-typed text, so non-numeric input is refused and
+                        // the add is abandoned. Four-decimal formatting gives the
                         // key a single spelling, for example "1850.5" and "1850.50" map to the
                         // same text.
-                        dbStrikePrice = Convert.ToDouble(strStrikePrice);
+                        if (!double.TryParse(strStrikePrice, out dbStrikePrice))
+                        {
+                            return;
+                        }
                         strStrikePrice = dbStrikePrice.ToString(CCommon.FOUR_DECIMAL_CONVERSION_FORMAT);
                     }
                     break;
@@ -410,7 +413,10 @@ namespace BriroDor
                     }
                    if (strStrikePrice != "")
                     {
-                        dbStrikePrice = Convert.ToDouble(strStrikePrice);
+                        if (!double.TryParse(strStrikePrice, out dbStrikePrice))
+                        {
+                            return;
+                        }
                         strStrikePrice = dbStrikePrice.ToString(CCommon.FOUR_DECIMAL_CONVERSION_FORMAT);
                     }
                     break;
