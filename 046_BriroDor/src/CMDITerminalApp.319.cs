@@ -449,8 +449,9 @@ namespace BriroDor
                                 trd_val = Convert.ToString(strarrSplit[3]);
                                 // trd_val is used as given. For a non-empty value the segment key
                                 // is its first 6 characters, and a value of 1 to 5 characters
-                                // makes Substring throw. When trd_val is empty, segid keeps
-                                // whatever value it had from an earlier entry.
+                                // makes Substring throw. When trd_val is empty, segid is left
+                                // empty.
+                                segid = "";
                                 if (trd_val != "")
                                     segid = trd_val.Substring(0, 6);
                                 m_objMCXSEDataInfo.GetMCXSEFAOIdentifierOfTheUnderlying(iMarketSegmentDetails1Cnt, ref iSpotOption, segid);
@@ -608,11 +609,12 @@ namespace BriroDor
                                 }
                                 else
                                     FindNCXExpiryFromSymbol(tempscripname, ref expiry);
-                                // For NSE-CUR the identifier is always looked up from the
-                                // 6-character underlying, even when a numeric identifier was
+                                // For NSE-CUR the identifier is looked up from the
+                                // 6-character underlying only when no numeric identifier was
                                 // parsed. The entry is then normalised to
                                 // "35|1|count|symbol|expiry".
-                                m_objMCXDataInfo.GetMCXFAOIdentifierOfTheUnderlying(iMarketSegmentDetails1Cnt, ref iSpotOption, strtempscripname);
+                                if (iSpotOption == 0)
+                                    m_objMCXDataInfo.GetMCXFAOIdentifierOfTheUnderlying(iMarketSegmentDetails1Cnt, ref iSpotOption, strtempscripname);
                                 if (strtempscripname == "")
                                     m_objMCXSEDataInfo.GetMCXSEFAOSymbol(iMarketSegmentDetails1Cnt, iSpotOption, ref strtempscripname);
                                 string strtemp = (35).ToString() + "|" + (1).ToString() + "|" + iMarketSegmentDetails1Cnt.ToString() + "|" + strtempscripname + "|" + expiry;
@@ -643,7 +645,7 @@ namespace BriroDor
                     }
                 }
                 else
-                    iMarketSegmentDetails1Cnt = Convert.ToInt32(f_objArrListConfiguredScrip[iIndex]);
+                    iMarketSegmentDetails1Cnt = Convert.ToInt32(strarrSplit[0]);
                 // The key is passed the canonical split array along with the resolved values. A
                 // return of -1 means registration failed.
                 if (iMarketSegmentDetails1Cnt > 0)
