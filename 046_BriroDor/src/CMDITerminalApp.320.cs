@@ -223,6 +223,11 @@ namespace BriroDor
                     return -1;
                 }
 
+                if (!l_bIsScripExists)
+                {
+                    return -1;
+                }
+
                 if (l_strSymbol == "")
                 {
                     return -1;
