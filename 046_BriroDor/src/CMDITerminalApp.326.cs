@@ -154,26 +154,27 @@ namespace BriroDor
             if (e.KeyValue == 13)
             {
                 #region "If Active child is Market Profile"
-                // Market Profile and Commodity Overview do not return after adding, so the same
-                // Enter keeps going through the checks below and may also add the symbol to the
-                // market watch.
+                // Market Profile and Commodity Overview return after adding, so the same Enter
+                // does not go on through the checks below.
                 if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmMarketProfile.GetMarketProfileString())
                 {
                     MarketProfileAdd(ActiveMdiChild);
+                    return;
                 }
                 #endregion "If Active child is Market Profile"
                 #region "If Active child is Commodity Overview"
                 if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmCommodityOverViewReport.GetCommodityOverviewString())
                 {
                     CommodityOverviewAdd(ActiveMdiChild);
+                    return;
                 }
                 #endregion "If Active child is Commodity Overview"
                 #region "If Active Child is QuickWatch"
                 if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmScripWatch.GetTickWatchString().ToString())
                 {
-                    // The sender's string form is cut at the first comma and the leading part is
+                    // The symbol box text is cut at the first comma and the leading part is
                     // used as the symbol; if there is no comma the whole string is kept.
-                    string strSymbol = sender.ToString();
+                    string strSymbol = m_ComboBoxSymbol.Text;
                     string[] strTemp = strSymbol.Split(',');
                     strSymbol = strTemp[0].ToString();
                     // In the window titled exactly "Tick Watch", index names are refused so that
