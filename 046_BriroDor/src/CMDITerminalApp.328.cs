@@ -344,8 +344,8 @@ namespace BriroDor
             }
             catch (System.Exception ex)
             {
-
-
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "BondSensitiveAnalysisAdd()", ex.Message, (short)TickerPlant_Common.Constants.LOG_FATAL_ERROR);
+                return -1;
             }
             return (short)TickerPlant_Common.Constants.FUNCTION_SUCCESS;
         }
@@ -624,8 +624,8 @@ namespace BriroDor
             }
             catch (System.Exception ex)
             {
-
-
+                TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "BondSensitiveAnalysisViewAdd()", ex.Message, (short)TickerPlant_Common.Constants.LOG_FATAL_ERROR);
+                return -1;
             }
             return (short)TickerPlant_Common.Constants.FUNCTION_SUCCESS;
         }
