@@ -54,7 +54,7 @@ namespace BriroDor
 
 
                 // The argument must be a CFrmOptionCalculator. Any other object makes the cast
-                // throw, and the method then returns 0.
+                // throw, and the method then returns -1.
                 CFrmOptionCalculator objCFrmOptionCalculator = (CFrmOptionCalculator)f_objOptionCalculator;
 
                 //checking for invalid symbol
@@ -221,12 +221,13 @@ namespace BriroDor
                                     else if (strExpiryDate_l == "NEXT") nContractId = 2;
                                     else if (strExpiryDate_l == "FAR") nContractId = 3;
 
-                                    // A failure here is only logged. The contract list is still
-                                    // walked, and if it is empty the method ends through the count
-                                    // checks below.
+                                    // A failure here is logged and the method returns -1. Otherwise
+                                    // the contract list is walked, and if it is empty the method
+                                    // ends through the count checks below.
                                     if (-1 == m_objDGCXDataInfo.GetFNOContractTypeRecordsWithSymbol(m_ComboBoxSymbol.Text, true, ref objContractTypeList))
                                     {
                                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "DGCX FNO GetDGCXFAOScripInfoForQuickWatch() Failed .", 1);
+                                        return -1;
                                     }
 
                                     int nTotalNoOfNodesinList = objContractTypeList.GetNoOfNodes();
@@ -327,6 +328,12 @@ namespace BriroDor
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "TickWatchAdd()", "NSE FAO FT Code is 0 .", 1);
                                     return -1;
+                                }
+                                nFTCode = objTickerPlantDGCXFNOScripInfo.m_objTickerPlantDGCXFNOScripDetail.m_nFTCode;
+                                nInstrumentType = 1;
+                                if (strStrikePrice_l.Trim() != "")
+                                {
+                                    nStrikePrice = Convert.ToDouble(strStrikePrice_l.Trim());
                                 }
                                 break;
                         }
@@ -513,9 +520,11 @@ namespace BriroDor
             }
             catch (Exception exec)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "OptionCalculatorAdd()", exec.Message, 1);
+                return -1;
             }
-            // The method returns 0 both on success and when an exception occurs in the block
-            // above. -1 is returned only from the explicit checks.
+            // The method returns 0 on success. -1 is returned from the explicit checks and
+            // when an exception occurs in the block above.
             return 0;
 
         }
