@@ -151,9 +151,9 @@ namespace BriroDor
                     File.Replace(strTempPath + strLocalFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\GlobalIndicesScripMaster.dat", null);
 
                     // The reader stream is reopened on the new file so later reads see the
-                    // replaced contents. This path is relative and resolves against the process's
-                    // current directory.
-                    CGetGlobalIndicesScripFromFile.GetObj_CGetGlobalIndicesScripFromFile().l_ReadFileGlobalIndices = new FileStream("MarketViewTerminalMasters\\GlobalIndicesScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // replaced contents. This path is built from the application startup path,
+                    // the same location the replace above wrote to.
+                    CGetGlobalIndicesScripFromFile.GetObj_CGetGlobalIndicesScripFromFile().l_ReadFileGlobalIndices = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\GlobalIndicesScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     Hashtable objGlobalIndicesHashTable = new Hashtable();
 
