@@ -23,13 +23,13 @@ namespace BriroDor
 	{
 		/// <summary>
 		/// Builds the watch-list key for the instrument picked in the selection boxes and passes it
-		/// to the strategy optimizer window. Returns -1 when a lookup or key build fails, and 0 on
-		/// success, on a near/next/far pick with too few live contracts, and on any exception.
+		/// to the strategy optimizer window. Returns -1 when a lookup or key build fails or an
+		/// exception is thrown, and 0 on success and on a near/next/far pick with too few live contracts.
 		/// </summary>
 		private short StrategyOptimzerAdd (object f_objStrategyOptimizer)
 		{
-			// Every exception is caught below and returned as 0, so a bad cast, a missing strike
-			// entry or an unparsable date looks the same to the caller as success.
+			// Every exception is caught below, logged and returned as -1, so a bad cast, a missing
+			// strike entry or an unparsable date reaches the caller as a failure.
 			try
 			{
 				string s_stStrExchange = m_ComboBoxExchange.Text.Trim();
@@ -2886,11 +2886,14 @@ namespace BriroDor
 				// which show nothing.
 				return 0;
 			}
-			catch
+			catch(Exception ex)
 			{
 				// Every exception, such as a parse failure, a bad cast from a list node or a
-				// missing map key, is turned into 0 with no log entry.
-				return 0;//Failed to AddWatch
+				// missing map key, is logged and turned into -1.
+				CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "StrategyOptimzerAdd()",
+									ex.Message,
+									(short)ERRORLOGTYPE.TYPENORMAL);
+				return -1;//Failed to AddWatch
 			}
 		}
 	}
