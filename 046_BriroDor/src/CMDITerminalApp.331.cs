@@ -258,7 +258,7 @@ namespace BriroDor
 						if ((l_sExpiryDateSTR != "NEAR") && (l_sExpiryDateSTR != "NEXT") && (l_sExpiryDateSTR != "FAR"))
 						{
 							// check the expiry date
-							if (l_sExpiryDateSTR != null && l_sExpiryDateSTR != "")
+							if (l_sExpiryDateSTR != null && l_sExpiryDateSTR != "" && l_sExpiryDateSTR != "N/A" && l_sExpiryDateSTR != " -SELECT- ")
 							{
 								DateTime objExpiryDate;
 								// Convert.ToDateTime parses with the current culture, so the combo
@@ -910,7 +910,7 @@ namespace BriroDor
 						if (m_ComboBoxExpiryDate.Text != "NEAR" && m_ComboBoxExpiryDate.Text != "NEXT" && m_ComboBoxExpiryDate.Text != "FAR")
 						{
 							//check the expiry date
-							if (l_sExpiryDateSTR != null && l_sExpiryDateSTR != "")
+							if (l_sExpiryDateSTR != null && l_sExpiryDateSTR != "" && l_sExpiryDateSTR != "N/A" && l_sExpiryDateSTR != " -SELECT- ")
 							{
 								DateTime objExpiryDate;
 								objExpiryDate = Convert.ToDateTime(l_sExpiryDateSTR);
@@ -1474,8 +1474,9 @@ namespace BriroDor
 								l_chrSymbol = objTickerScripinfo.m_objTickerPlantSCripDetail.m_btSymbol;
 								l_nCtrTpq = objTickerScripinfo.m_objTickerPlantSCripDetail.m_nMinimumLotQuantity;
 								// Both operands still hold their initial 0 in this branch, so the
-								// division throws and the catch returns 0 before the key is built.
-								l_nCtyMinLotQty = Convert.ToInt32(l_nCtyTpq / l_nCtrExpDate);
+								// division is skipped and the minimum lot keeps its default of 1.
+								if (l_nCtrExpDate != 0)
+									l_nCtyMinLotQty = Convert.ToInt32(l_nCtyTpq / l_nCtrExpDate);
 							}
 							else
 							{
@@ -1488,6 +1489,9 @@ namespace BriroDor
 								CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCDEXSpotTouchlineDetail.CreateKey() Failed", 1);
 								return -1;
 							}
+							// Spot contracts have no expiry, so 0 is sent as the expiry value.
+							l_nExpiryDate = 0;
+							objHedgeRatioCalculator.ShowInfoFromQuickWatch(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_nCtrTpq, l_nCtyMinLotQty, l_sInstType, l_nViewNo, l_sExchange, l_sScripSymbol, l_sInstrumentNameSTR, l_nExpiryDate, l_sExpiryDateSTR, l_sViewNo, l_sFTCodeKey);
 						}
 					}
 
