@@ -125,7 +125,7 @@ namespace BriroDor
                 {
                     TickWatchAdd(ActiveMdiChild);
                 }
-                else if (m_objfrmMarketDepth != null && ((m_ComboBoxExchange.Text == "BSE" || m_ComboBoxExchange.Text == "CCIL" || m_ComboBoxExchange.Text == "CCIL") && m_ComboBoxSymbol.Text != null))
+                else if (m_objfrmMarketDepth != null && ((m_ComboBoxExchange.Text == "BSE" || m_ComboBoxExchange.Text == "CCIL" || m_ComboBoxExchange.Text == "MCX-SX") && m_ComboBoxSymbol.Text != null))
                 {
                     if (ActiveMdiChild == m_objfrmMarketDepth)
                     {
@@ -133,7 +133,7 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxInstrument_KeyPress()", "ProcessMarketDepthForQuickWatch() Failed", 1);
                     }
                     else if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmOptionCalculator.GetOptionCalculatorString() &&
-                      ((m_ComboBoxExchange.Text == "NSE" && m_ComboBoxInstrumentType.Text == "F&O")))
+                      (((m_ComboBoxExchange.Text == "NSE" || m_ComboBoxExchange.Text == "MCX-SX") && m_ComboBoxInstrumentType.Text == "F&O")))
                     {
                         // Only stock and index options go to the option calculator. Any other NSE
                         // F&O instrument is added to market watch instead.
@@ -152,7 +152,7 @@ namespace BriroDor
                         MarketWatchAdd();
                     }
                 }
-                else if (m_objfrmMarketDepth != null && (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmOptionCalculator.GetOptionCalculatorString()) &&
+                else if ((ActiveMdiChild != null && ActiveMdiChild.Name == CFrmOptionCalculator.GetOptionCalculatorString()) &&
                 (
                 (m_ComboBoxExchange.Text == "NSE" && m_ComboBoxInstrumentType.Text == "F&O" && (m_ComboBoxInstrument.Text == "OPTSTK" || m_ComboBoxInstrument.Text == "OPTIDX")) ||
                 (m_ComboBoxExchange.Text == "MCX-SX" && m_ComboBoxInstrumentType.Text == "F&O" && (m_ComboBoxInstrument.Text == "OPTSTK" || m_ComboBoxInstrument.Text == "OPTIDX"))
@@ -299,7 +299,7 @@ namespace BriroDor
                         MarketWatchAdd();
                     }
                 }
-                else if (m_objfrmMarketDepth != null && ActiveMdiChild != null && ActiveMdiChild.Name == CFrmOptionCalculator.GetOptionCalculatorString() && m_ComboBoxExchange.Text == "NSE" && m_ComboBoxInstrumentType.Text == "F&O")
+                else if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmOptionCalculator.GetOptionCalculatorString() && m_ComboBoxExchange.Text == "NSE" && m_ComboBoxInstrumentType.Text == "F&O")
                 {
                     if (m_ComboBoxInstrument.Text == "OPTSTK" || m_ComboBoxInstrument.Text == "OPTIDX")
                     {
@@ -350,7 +350,7 @@ namespace BriroDor
                         MarketWatchAdd();
                     }
                 }
-                else if (m_objfrmMarketDepth != null && ActiveMdiChild != null && ActiveMdiChild.Name == CFrmOptionCalculator.GetOptionCalculatorString() && m_ComboBoxExchange.Text == "NSE" && m_ComboBoxInstrumentType.Text == "F&O")
+                else if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmOptionCalculator.GetOptionCalculatorString() && m_ComboBoxExchange.Text == "NSE" && m_ComboBoxInstrumentType.Text == "F&O")
                 {
                     if (m_ComboBoxInstrument.Text == "OPTSTK" || m_ComboBoxInstrument.Text == "OPTIDX")
                     {
