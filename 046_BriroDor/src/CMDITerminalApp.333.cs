@@ -103,10 +103,11 @@ namespace BriroDor
         private void m_ComboBoxLMEUniqueInfo_KeyDown(object sender, KeyEventArgs e)
         {
             #region ENTER
-            // The KeyDown handler sees the same Enter as the KeyPress handler above, so both can
-            // run for one key press.
+            // The KeyDown handler sees the same Enter as the KeyPress handler above; the key press
+            // is suppressed so only this handler runs for one key press.
             if (e.KeyCode == Keys.Enter)
             {
+                e.SuppressKeyPress = true;
                 // When the active MDI child is the tick-watch window, the scrip goes to that
                 // window instead of the market watch. The null check comes first because no child
                 // may be open.
@@ -160,9 +161,9 @@ namespace BriroDor
                         m_ComboBoxGroupSeries.Items.Insert(0, m_dwQuickWatchScripInfo[0]["sSeries"].ToString());
                     }
                 }
-                // When nothing matched, the series list is empty and setting index 0 throws
-                // ArgumentOutOfRangeException.
-                m_ComboBoxGroupSeries.SelectedIndex = 0;
+                // When nothing matched, the series list is empty and no index is selected.
+                if (m_ComboBoxGroupSeries.Items.Count > 0)
+                    m_ComboBoxGroupSeries.SelectedIndex = 0;
             }
         }
         //---------------------------------------------------------------------
@@ -215,8 +216,9 @@ namespace BriroDor
                                 }
                             }
                             // The same rule applies as in the scrip-code handler: with no matching
-                            // row and an empty list, index 0 throws.
-                            m_ComboBoxGroupSeries.SelectedIndex = 0;
+                            // row and an empty list, no index is selected.
+                            if (m_ComboBoxGroupSeries.Items.Count > 0)
+                                m_ComboBoxGroupSeries.SelectedIndex = 0;
                         }
                     }
                     break;
