@@ -116,8 +116,9 @@ namespace BriroDor
                     ArrayList l_objReceivedlist = new ArrayList();
                     l_objGetIssuerTypelist(ref l_objReceivedlist);
                     l_objReceivedlist.Sort();
-                    // The combo is not cleared on this path, so repeated calls append the same
+                    // The combo is cleared first so repeated calls do not append the same
                     // entries again.
+                    m_ComboBoxGroupSeries.Items.Clear();
                     m_ComboBoxGroupSeries.Items.AddRange(l_objReceivedlist.ToArray());
                     // Throws ArgumentOutOfRangeException if the delegate returned an empty list,
                     // since index 0 does not exist.
@@ -340,9 +341,9 @@ namespace BriroDor
                         if(m_ComboBoxGroupSeries.Items.Count == 0)
                             m_ComboBoxGroupSeries.Items.Insert(0, m_dwQuickWatchScripInfo[0]["sSeries"].ToString());
                     }
-                    // Runs even when no row matched; with an empty series list this throws
-                    // ArgumentOutOfRangeException.
-                    m_ComboBoxGroupSeries.SelectedIndex = 0;
+                    // Only selects when the series list has entries, since no row may have matched.
+                    if (m_ComboBoxGroupSeries.Items.Count > 0)
+                        m_ComboBoxGroupSeries.SelectedIndex = 0;
                 }
             }
             else if (m_ComboBoxExchange.Text == "Mutual Fund")
