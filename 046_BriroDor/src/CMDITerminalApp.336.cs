@@ -1143,15 +1143,16 @@ namespace BriroDor
                         m_ComboBoxSymbol.Items.Clear();
                         m_ComboBoxInstrument.Items.Clear();
                         // NSE-CUR F&O runs no SymbolSearch; it selects the placeholder only if the
-                        // symbol list has one. The symbol list was just cleared, so setting index
-                        // 0 here on an empty list is out of range.
+                        // symbol list has one. The symbol list was just cleared, so the selection
+                        // is guarded by a count check.
                         switch (strInstrumentType)
                         {
                             case "F&O":
                                 m_ComboBoxInstrument.Items.Add(CNSE_CURConstants.STRING_INSTRUMENT_FUTCUR);
                                 m_ComboBoxInstrument.Items.Add(CNSE_CURConstants.STRING_INSTRUMENT_OPTCUR);
                                 m_ComboBoxInstrument.SelectedIndex = 0;
-                                m_ComboBoxSymbol.SelectedIndex = 0;
+                                if (m_ComboBoxSymbol.Items.Count > 0)
+                                    m_ComboBoxSymbol.SelectedIndex = 0;
                                 break;
                             case "IRD":
                                 m_ComboBoxInstrument.Items.Add(CNSE_CURConstants.STRING_INSTRUMENT_FUTIRD);
@@ -1810,8 +1811,9 @@ namespace BriroDor
                                     m_ComboBoxInstrument.Items.Add("SPREAD");
                             }
                             // If neither privilege is granted and nothing is left over, the list
-                            // is empty and selecting index 0 is out of range.
-                            m_ComboBoxInstrument.SelectedIndex = 0;
+                            // is empty, so the selection is guarded by the count check.
+                            if (m_ComboBoxInstrument.Items.Count > 0)
+                                m_ComboBoxInstrument.SelectedIndex = 0;
                         }
                         else if (m_ComboBoxInstrumentType.Text == "FINANCIAL")
                         {
@@ -1825,7 +1827,8 @@ namespace BriroDor
                                 if (!m_ComboBoxInstrument.Items.Contains("SPREAD"))
                                     m_ComboBoxInstrument.Items.Add("SPREAD");
                             }
-                            m_ComboBoxInstrument.SelectedIndex = 0;
+                            if (m_ComboBoxInstrument.Items.Count > 0)
+                                m_ComboBoxInstrument.SelectedIndex = 0;
                         }
 
                         switch (strInstrumentType)
