@@ -90,7 +90,7 @@ namespace BriroDor
 				if (m_ComboBoxExchange.Text == "NSE")
 				{
 					// Any exception here, including a failed expiry parse or an empty result, is
-					// swallowed without logging, and the strike list keeps its previous contents.
+					// written to the quick-watch error log, and the strike list is cleared.
 					try
 					{
 						if (m_ComboBoxInstrument.Text == "OPTIDX" || m_ComboBoxInstrument.Text == "OPTSTK")
@@ -132,7 +132,12 @@ namespace BriroDor
 								m_ComboBoxStrikePrice.SelectedIndex = 0;
 						}
 					}
-					catch (Exception ex) { }
+					catch (Exception ex)
+					{
+						CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxExpiryDate_SelectedIndexChanged()", ex.Message, 1);
+						m_ComboBoxStrikePrice.Items.Clear();
+						m_ComboBoxStrikePrice.Text = "";
+					}
 				}
 				else
 					if (m_ComboBoxExchange.Text == "MCX")
@@ -961,14 +966,15 @@ namespace BriroDor
 			}
 			else
 			{
-				// The NSE branch is covered by the general clear below. That general clear also
-				// resets the text, so a typed or leftover strike does not remain after the list
-				// empties.
+				// The NSE branch clears the list and resets the text itself. The general clear
+				// below also resets the text, so a typed or leftover strike does not remain after
+				// the list empties.
 				if (m_ComboBoxExchange.Text == "NSE")
 				{
 					if (m_ComboBoxInstrument.Text == "OPTIDX" || m_ComboBoxInstrument.Text == "OPTSTK")
 					{
 						m_ComboBoxStrikePrice.Items.Clear();
+						m_ComboBoxStrikePrice.Text = "";
 					}
 				}
 				// Clear runs only when items are present, so a list that is already empty keeps
