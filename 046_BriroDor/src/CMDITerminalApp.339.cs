@@ -98,7 +98,7 @@ namespace BriroDor
                         System.Collections.ArrayList almcxsketisin = new System.Collections.ArrayList();
                         m_objMCXSEDataInfo.GetMCXSEDEBTISIN(ref almcxsketisin);
                         alisin.Add(almcxsketisin);
-                        alisin.Sort();
+                        almcxsketisin.Sort();
                     }
                     break;
                 case "NSE":
