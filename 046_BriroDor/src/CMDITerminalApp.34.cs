@@ -479,6 +479,7 @@ namespace BriroDor
             if (DownloadType.FULL == m_enumDownloadType)
             {
                 l_strFileName = "FTPMoneyMarketsScripMaster";
+                l_nDaysCnt = 0;
             }
 
             // The loop depends only on l_nDaysCnt, not on the download type. For a FULL chosen by
