@@ -50,6 +50,7 @@ namespace BriroDor
                             }
                             m_ComboBoxSymbol.SelectedIndex = 0;
 
+                            m_ComboBoxExpiryDate.Items.Clear();
                             m_ComboBoxExpiryDate.Items.Add("N/A");
                             m_ComboBoxExpiryDate.SelectedIndex = 0;
                             break;
@@ -85,14 +86,15 @@ namespace BriroDor
                                 }
 
                                 m_ComboBoxSymbol.Items.Clear();
+                                m_ComboBoxExpiryDate.Items.Clear();
                                 m_ComboBoxSymbol.Items.AddRange(objSymbols.ToArray());
                                 // The placeholder is appended after the symbols, so index 0
                                 // selects the first symbol when any came back.
                                 m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
 
-                                // "N/A" is added without clearing the expiry list first, unlike
-                                // the branches that call Clear.
+                                // The expiry list was cleared before the symbol was selected, so
+                                // "N/A" follows the dates loaded for that symbol.
                                 m_ComboBoxExpiryDate.Items.Add("N/A");
                                 m_ComboBoxExpiryDate.SelectedIndex = 0;
                             }
@@ -593,7 +595,7 @@ namespace BriroDor
                     {
                         case "OPTFUT":
                         case "OPTCOM":
-                            // Any exception in this block is swallowed. The symbol box may then be
+                            // Any exception in this block is logged. The symbol box may then be
                             // left holding only the placeholder.
                             try
                             {
@@ -614,8 +616,9 @@ namespace BriroDor
                                 m_ComboBoxExpiryDate.Items.Add(" -SELECT- ");
                                 m_ComboBoxExpiryDate.SelectedIndex = 0;
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxOptionType_SelectedIndexChanged", ex.Message, 1);
                             }
                             break;
                     }
@@ -641,8 +644,9 @@ namespace BriroDor
                                 m_ComboBoxExpiryDate.Items.Add(" -SELECT- ");
                                 m_ComboBoxExpiryDate.SelectedIndex = 0;
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "m_ComboBoxOptionType_SelectedIndexChanged", ex.Message, 1);
                             }
                             break;
                     }
@@ -987,6 +991,7 @@ namespace BriroDor
                             m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                             m_ComboBoxSymbol.SelectedIndex = 0;
 
+                            m_ComboBoxExpiryDate.Items.Clear();
                             m_ComboBoxExpiryDate.Items.Add("N/A");
                             m_ComboBoxExpiryDate.SelectedIndex = 0;
                             break;
