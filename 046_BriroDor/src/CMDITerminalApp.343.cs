@@ -69,6 +69,7 @@ namespace BriroDor
                 // entry can be matched back to its contract key.
                 m_objLMEUniqueInfoHash.Add((object)objLMEInfo.m_objScripDetail.m_btExchangeSymbol, (object)strLMEInfo.Trim());
             }
+            m_ComboBoxLMEUniqueInfo.Items.AddRange(m_objName.ToArray());
         }
         /// <summary>
         /// Refills the symbol, expiry and extra-info dropdowns when the session choice changes. It
