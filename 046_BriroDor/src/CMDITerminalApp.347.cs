@@ -1077,12 +1077,15 @@ namespace BriroDor
                                 m_objFWRCHolidayListHashTable.Add(f_strCurrencyName, l_objArrayListInnerFWRCHolidayList);
                             }
 
-                            // With no start row, l_strToDate stays "", and Convert.ToDateTime("")
-                            // throws. There is no fallback to the current time here, so the call
-                            // ends in the catch block.
+                            // With no start row, the current local time is used as the start
+                            // date, as in the other branches.
                             if (l_ObjDatasetFWRC.Tables[3].Rows.Count > 0)
                             {
                                 l_strToDate = l_ObjDatasetFWRC.Tables[3].Rows[0][1].ToString();
+                            }
+                            else
+                            {
+                                l_strToDate = DateTime.Now.ToString();
                             }
                             l_dtStartMonthDate_BBIND = Convert.ToDateTime(l_strToDate);
                             l_dtStartMonthDate_BBIND = l_dtStartMonthDate_BBIND.AddSeconds(CCommonConstants.LORVADEX_TIME_ZONE_OFFSET);
