@@ -22,8 +22,8 @@ namespace BriroDor
         /// <param name="f_nQuoteFormat">Quote format</param>
         private void SetDataTableStaticContentsToExcel(string f_strCurrencyName, string f_strFWRCType, DataTable f_objDataTable, List<IntPtr> f_objWindowHandleArrayList, short f_nOnlineFlag, int f_nQuoteFormat)
         {
-            // Any exception while building or sending ends the call with nothing reported, and
-            // nothing is sent for that call.
+            // Any exception while building or sending ends the call and is written to the error
+            // log, and nothing is sent for that call.
             try
             {
                 // Rates in every row except row 0 are divided by this value. For example, a raw
@@ -598,9 +598,9 @@ namespace BriroDor
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CErrorLog.WriteLog("ExcelRTD.cs", "SetDataTableStaticContentsToExcel()", ex.Message, (short)TickerPlant.ERRORLOG);
             }
         }
 
