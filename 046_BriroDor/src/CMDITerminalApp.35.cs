@@ -177,6 +177,8 @@ namespace BriroDor
                     }
                     catch (Exception ex)
                     {
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessIntlContributorMasters()", "File.Replace() Failed, File : " + strFile + " " + ex.Message, 15);
+                        return -1;
                     }
                     // The in-memory contributor data is cleared and rebuilt from the replaced
                     // file, so lookups after this point use the new master. If reinitialisation
@@ -450,7 +452,7 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessCompanyCatalogMaster()", "File Integrity of Max and Min Time Failed,File :" + strFile, 15);
                             return -1;
                         }
-                        WriteSuccessLog(strFile, "ProcessCompanyCatalogMaster()", m_stTerminalMastersTimeInfo.TerminalCompanyCatalogMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime);
+                        WriteSuccessLog(strFile, "ProcessCompanyCatalogMaster()", m_stTerminalMastersTimeInfo.TerminalCompanyCatalogMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
             }
