@@ -248,9 +248,9 @@ namespace BriroDor
                                     lsbExcelMessage.Append(lstrMSMKey + "High" + lnMonthIndex + "=" + Convert.ToDouble(ldbHighValue).ToString("0.0000") + '|');
                                     lsbExcelMessage.Append(lstrMSMKey + "Low" + lnMonthIndex + "=" + Convert.ToDouble(ldbLowValue).ToString("0.0000") + '|');
                                     lsbExcelMessage.Append(lstrMSMKey + "Close" + lnMonthIndex + "=" + Convert.ToDouble(ldbCloseValue).ToString("0.0000") + '|');
-                                    // This drops the trailing '|'. The builder is not reset
-                                    // between subscriber groups, so each later send carries the
-                                    // earlier groups' pairs as well.
+                                    // This drops the trailing '|'. The builder is reset before
+                                    // each later subscriber group, so each send carries only its
+                                    // own pairs.
                                     lsbExcelMessage.Replace("|", "", lsbExcelMessage.Length - 1, 1);
 
                                     m_objMasterPumpForExcel.Channels["MyDataStream"].Send(System.Convert.ToString(lsbExcelMessage), larrClientInformation);
@@ -259,6 +259,7 @@ namespace BriroDor
                                 {
                                     List<IntPtr> larrClientInformation1 = new List<IntPtr>();
                                     larrClientInformation1 = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month End Rates#1"];
+                                    lsbExcelMessage = new StringBuilder().Append(f_nOnlineFlag).Append("@");
                                     lstrMSMKey = "FWRC1#" + f_strCurrencyName + "#Month End Rates#1#";
                                     lsbExcelMessage.Append(lstrMSMKey + "BidPrice" + lnMonthIndex + "=" + Convert.ToDouble(ldbBidPrice).ToString("0.0000") + '|');
                                     lsbExcelMessage.Append(lstrMSMKey + "AskPrice" + lnMonthIndex + "=" + Convert.ToDouble(ldbAskPrice).ToString("0.0000") + '|');
@@ -279,6 +280,7 @@ namespace BriroDor
                                 {
                                     List<IntPtr> larrClientInformation = new List<IntPtr>();
                                     larrClientInformation = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month Wise Rates#0"];
+                                    lsbExcelMessage = new StringBuilder().Append(f_nOnlineFlag).Append("@");
                                     lstrMSMKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#0#";
 
                                     lsbExcelMessage.Append(lstrMSMKey + "BidPrice" + lnMonthIndex + "=" + Convert.ToDouble(ldbBidPrice).ToString("0.0000") + '|');
@@ -300,6 +302,7 @@ namespace BriroDor
                                 {
                                     List<IntPtr> larrClientInformation = new List<IntPtr>();
                                     larrClientInformation = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1"];
+                                    lsbExcelMessage = new StringBuilder().Append(f_nOnlineFlag).Append("@");
                                     lstrMSMKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
 
                                     lsbExcelMessage.Append(lstrMSMKey + "BidPrice" + lnMonthIndex + "=" + Convert.ToDouble(ldbBidPrice).ToString("0.0000") + '|');
@@ -587,6 +590,7 @@ namespace BriroDor
                                         {
                                             List<IntPtr> larrClientInformation1 = new List<IntPtr>();
                                             larrClientInformation1 = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month End Rates#1"];
+                                            lsbExcelMessage = new StringBuilder().Append(f_nOnlineFlag).Append("@");
                                             lstrMSMKey = "FWRC1#" + f_strCurrencyName + "#Month End Rates#1#";
                                             lsbExcelMessage.Append(lstrMSMKey + "FwdOutrightBid1=" + DblBid.ToString("0.0000") + '|');
                                             lsbExcelMessage.Append(lstrMSMKey + "FwdOutrightAsk1=" + DblAsk.ToString("0.0000") + '|');
@@ -657,6 +661,7 @@ namespace BriroDor
                                 {
                                     List<IntPtr> larrClientInformation1 = new List<IntPtr>();
                                     larrClientInformation1 = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month End Rates#1"];
+                                    lsbExcelMessage = new StringBuilder().Append(f_nOnlineFlag).Append("@");
                                     lstrMSMKey = "FWRC1#" + f_strCurrencyName + "#Month End Rates#1#";
                                     // This group receives the bid, ask and mid divided by 100,
                                     // while the "#0" group gets them unscaled.
