@@ -225,6 +225,9 @@ namespace BriroDor
 								{
 									List<IntPtr> derivedClients = (List<IntPtr>)m_objExcelRequestCollection["FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1"];
 									strProjectName = "FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1" + "#";
+									l_strReturnMessage_BidAskUpdate = new StringBuilder();
+									l_strReturnMessage_BidAskUpdate.Append(f_nOnlineFlag);
+									l_strReturnMessage_BidAskUpdate.Append("@");
 									// Only bid, ask and mid are scaled for variant 1. Percentages,
 									// outrights and OHLC are sent unchanged.
 									l_strReturnMessage_BidAskUpdate.Append(strProjectName + "BidPrice" + l_nCtr + "=" + Convert.ToDouble(dbBidRate / dbPercentageValue).ToString("0.0000") + '|');
@@ -321,6 +324,9 @@ namespace BriroDor
 								{
 									List<IntPtr> derivedClients = (List<IntPtr>)m_objExcelRequestCollection["FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1"];
 									strProjectName = "FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1" + "#";
+									l_strReturnMessage_BidAskUpdate = new StringBuilder();
+									l_strReturnMessage_BidAskUpdate.Append(f_nOnlineFlag);
+									l_strReturnMessage_BidAskUpdate.Append("@");
 									// nContractSize is 100, so this scaling matches the percentage
 									// divisor used in case 1.
 									l_strReturnMessage_BidAskUpdate.Append(strProjectName + "BidPrice" + l_nCtr + "=" + Convert.ToDouble(dbBidRate / nContractSize).ToString("0.0000") + '|');
@@ -382,6 +388,9 @@ namespace BriroDor
 									{
 										List<IntPtr> derivedClients = (List<IntPtr>)m_objExcelRequestCollection["FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1"];
 										strProjectName = "FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1" + "#";
+										l_strReturnMessage_BidAskUpdate = new StringBuilder();
+										l_strReturnMessage_BidAskUpdate.Append(f_nOnlineFlag);
+										l_strReturnMessage_BidAskUpdate.Append("@");
 										l_strReturnMessage_BidAskUpdate.Append(strProjectName + "FwdOutrightBid1" + "=" + dbForwardBid.ToString("0.0000") + '|');
 										l_strReturnMessage_BidAskUpdate.Append(strProjectName + "FwdOutrightAsk1" + "=" + dbForwardAsk.ToString("0.0000") + '|');
 										l_strReturnMessage_BidAskUpdate.Replace("|", "", (l_strReturnMessage_BidAskUpdate.Length - 1), 1);
