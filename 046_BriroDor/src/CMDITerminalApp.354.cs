@@ -214,6 +214,10 @@ namespace BriroDor
                     nPrevBidRate = Convert.ToDouble(strPrevBidRate);
                     strPrevAskRate = Convert.ToString(objCurrencyDataTable.Rows[f_nMonthEndRowNo - 1]["nAskRate"]);
                     nPrevAskRate = Convert.ToDouble(strPrevAskRate);
+                    nOpenRate = Convert.ToDouble(Convert.ToString(objCurrencyDataTable.Rows[f_nMonthEndRowNo - 1]["nOpenRate"]));
+                    nHighRate = Convert.ToDouble(Convert.ToString(objCurrencyDataTable.Rows[f_nMonthEndRowNo - 1]["nHighRate"]));
+                    nLowRate = Convert.ToDouble(Convert.ToString(objCurrencyDataTable.Rows[f_nMonthEndRowNo - 1]["nLowRate"]));
+                    nCloseRate = Convert.ToDouble(Convert.ToString(objCurrencyDataTable.Rows[f_nMonthEndRowNo - 1]["nCloseRate"]));
 
                 }
                 // The month-end row supplies the current bid, ask and OHLC values that bound the
@@ -376,6 +380,9 @@ namespace BriroDor
                     {
                         System.Collections.Generic.List<IntPtr> objStohr =
                         (System.Collections.Generic.List<IntPtr>)m_objExcelRequestCollection["FWRC1#USDINR#Month Wise Rates#1"];
+                        objExcelResponseParameter.Length = 0;
+                        objExcelResponseParameter.Append(f_nOnlineFlag);
+                        objExcelResponseParameter.Append("@");
                         strItemName = "FWRC1#USDINR#Month Wise Rates#1#";
                         objExcelResponseParameter.Append(strItemName + "BidPrice" + f_nMonthWiseRowNo + "=" +
                                           Convert.ToDouble(nMonthWiseBidPercent / nDividendFactor).ToString("0.0000") + '|');
