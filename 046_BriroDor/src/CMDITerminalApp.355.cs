@@ -303,6 +303,10 @@ namespace BriroDor
 
                             g_strMultipleExcelRequestKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
 
+                            m_objSqlBulkUpdateString = new StringBuilder();
+                            m_objSqlBulkUpdateString.Append(f_nOnlineFlag);
+                            m_objSqlBulkUpdateString.Append("@");
+
                             if (f_strCurrencyName.Contains("INR") == false)
                             {
                                 m_objSqlBulkUpdateString.Append(g_strMultipleExcelRequestKey + "BidPrice" + g_nIndex + "="
@@ -773,6 +777,9 @@ namespace BriroDor
                                             var l_objFullList = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1"];
 
                                             g_strMultipleExcelRequestKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
+                                            m_objSqlBulkUpdateString = new StringBuilder();
+                                            m_objSqlBulkUpdateString.Append(f_nOnlineFlag);
+                                            m_objSqlBulkUpdateString.Append("@");
 
                                             if (f_strCurrencyName.Contains("INR") == false)
                                             {
@@ -883,6 +890,9 @@ namespace BriroDor
 
 
                                     g_strMultipleExcelRequestKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
+                                    m_objSqlBulkUpdateString = new StringBuilder();
+                                    m_objSqlBulkUpdateString.Append(f_nOnlineFlag);
+                                    m_objSqlBulkUpdateString.Append("@");
 
                                     if (g_strCompositeSymbol.Contains("INR") == false)
                                     {
@@ -956,7 +966,7 @@ namespace BriroDor
                     {
 
                         // For the other pairs the work is split at row 19. The body below covers
-                        // rows 1–18. The later else covers row 0, rows from 19 upward, and the
+                        // rows 1–18. The later branch covers rows from 19 upward and the
                         // default row 31, and it runs the same steps.
                         if (g_nIndex != 0 && g_nIndex < 19)
                         {
@@ -1116,6 +1126,9 @@ namespace BriroDor
                                             var l_objFullList = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1"];
 
                                             g_strMultipleExcelRequestKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
+                                            m_objSqlBulkUpdateString = new StringBuilder();
+                                            m_objSqlBulkUpdateString.Append(f_nOnlineFlag);
+                                            m_objSqlBulkUpdateString.Append("@");
 
                                             if (f_strCurrencyName.Contains("INR") == false)
                                             {
@@ -1216,6 +1229,9 @@ namespace BriroDor
 
 
                                     g_strMultipleExcelRequestKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
+                                    m_objSqlBulkUpdateString = new StringBuilder();
+                                    m_objSqlBulkUpdateString.Append(f_nOnlineFlag);
+                                    m_objSqlBulkUpdateString.Append("@");
 
                                     if (g_strCompositeSymbol.Contains("INR") == false)
                                     {
@@ -1281,12 +1297,11 @@ namespace BriroDor
 
                         }
                         }
-                        else 
+                        else if (g_nIndex != 0)
                             
                         {
-                            // This branch also receives spot ticks (index 0) for these pairs. Row
-                            // 0 is then recalculated as a tenor row and given an outright of spot
-                            // plus points.
+                            // Spot ticks (index 0) for these pairs do not enter this branch, so
+                            // row 0 keeps the spot values written above.
                             if((g_nIndex == 1) && (l_bYesterday == true))
                             {
 
@@ -1441,6 +1456,9 @@ namespace BriroDor
                                             var l_objFullList = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1"];
 
                                             g_strMultipleExcelRequestKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
+                                            m_objSqlBulkUpdateString = new StringBuilder();
+                                            m_objSqlBulkUpdateString.Append(f_nOnlineFlag);
+                                            m_objSqlBulkUpdateString.Append("@");
 
                                             if (f_strCurrencyName.Contains("INR") == false)
                                             {
@@ -1539,6 +1557,9 @@ namespace BriroDor
                                     var l_objFullList = (List<IntPtr>)m_objExcelRequestCollection["FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1"];
 
                                     g_strMultipleExcelRequestKey = "FWRC1#" + f_strCurrencyName + "#Month Wise Rates#1#";
+                                    m_objSqlBulkUpdateString = new StringBuilder();
+                                    m_objSqlBulkUpdateString.Append(f_nOnlineFlag);
+                                    m_objSqlBulkUpdateString.Append("@");
 
                                     if (g_strCompositeSymbol.Contains("INR") == false)
                                     {
