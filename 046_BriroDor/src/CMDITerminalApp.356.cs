@@ -217,6 +217,9 @@ namespace BriroDor
                         if (m_objExcelRequestCollection.ContainsKey("FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1"))
                         {
                             List<IntPtr> pWindowHandleCollection = (List<IntPtr>)m_objExcelRequestCollection["FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1"];
+                            strExcelExchangeFlag = new StringBuilder();
+                            strExcelExchangeFlag.Append(f_nOnlineFlag);
+                            strExcelExchangeFlag.Append("@");
                             strExcelRequestID = "FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1" + "#";
                             strExcelExchangeFlag.Append(strExcelRequestID + "BidPrice" + nRow + "=" + Convert.ToDouble((dbBuyRate)).ToString("0.0000") + '|');
                             strExcelExchangeFlag.Append(strExcelRequestID + "AskPrice" + nRow + "=" + Convert.ToDouble((dbSellRate)).ToString("0.0000") + '|');
@@ -380,6 +383,9 @@ namespace BriroDor
                         {
                             List<IntPtr> pWindowHandleCollection = (List<IntPtr>)m_objExcelRequestCollection["FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1"];
                             strExcelRequestID = "FWRC1" + "#" + f_strCurrencyName + "#" + "Month Wise Rates" + "#" + "1" + "#";
+                            strExcelExchangeFlag = new StringBuilder();
+                            strExcelExchangeFlag.Append(f_nOnlineFlag);
+                            strExcelExchangeFlag.Append("@");
 
                             // Sheet 1 values are derived with the conversion factor applied as
                             // written on each field. Changing one field's scaling changes what
