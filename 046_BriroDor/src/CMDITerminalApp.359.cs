@@ -428,13 +428,12 @@ namespace BriroDor
                                                 nAskPremium2 = Convert.ToDouble(value1 - nAskPremium4) * 100;
                                             }
 
-                                            // Results go to the upper tenor's row index
-                                            // (m_Iterator), while the Excel send below uses the
-                                            // loop row (counter).
-                                            l_objDataTable1.Rows[m_Iterator]["SWAP_POINT_BID"] = Convert.ToDouble(nBidPremium2).ToString("0.0000");
-                                            l_objDataTable1.Rows[m_Iterator]["SWAP_POINT_ASK"] = Convert.ToDouble(nAskPremium2).ToString("0.0000");
-                                            l_objDataTable1.Rows[m_Iterator]["FORWARD_RATE_BID"] = Convert.ToDouble(value).ToString("0.0000");
-                                            l_objDataTable1.Rows[m_Iterator]["FORWARD_RATE_ASK"] = Convert.ToDouble(value1).ToString("0.0000");
+                                            // Results go to the loop row (counter), the same row
+                                            // that the Excel send below uses.
+                                            l_objDataTable1.Rows[counter]["SWAP_POINT_BID"] = Convert.ToDouble(nBidPremium2).ToString("0.0000");
+                                            l_objDataTable1.Rows[counter]["SWAP_POINT_ASK"] = Convert.ToDouble(nAskPremium2).ToString("0.0000");
+                                            l_objDataTable1.Rows[counter]["FORWARD_RATE_BID"] = Convert.ToDouble(value).ToString("0.0000");
+                                            l_objDataTable1.Rows[counter]["FORWARD_RATE_ASK"] = Convert.ToDouble(value1).ToString("0.0000");
                                             m_objFWRCCalculatedDataTableHashTable[(f_strCurrencyName + "#Month Wise Rates")] = l_objDataTable1;
                                             m_strDate = Convert.ToString(l_objDataTable1.Rows[counter]["Date"]);
                                             if (f_nOnlineFlag == 1)
