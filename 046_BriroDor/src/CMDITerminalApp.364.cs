@@ -390,11 +390,12 @@ namespace BriroDor
                         TimeSpan numberofDays1 = new TimeSpan();
 
                         // f_nRowCount picks the quote row that changed; its month label
-                        // ("MMM-yyyy" upper-case, e.g. "MAR-2025") limits which table rows are
-                        // recalculated in the near-date path.
+                        // ("MMM-yyyy" upper-case, e.g. "MAR-2025") and the following month's label
+                        // limit which table rows are recalculated in the near-date path.
                         string strtoDate1 = Convert.ToString(l_objDataTable.Rows[f_nRowCount]["sLastForwardDate"]);
                         DateTime dtToDate1 = Convert.ToDateTime(strtoDate1);
                         string sSymbolCal1 = dtToDate1.ToString("MMM-yyyy").ToUpper();
+                        string sSymbolCal1Next = dtToDate1.AddMonths(1).ToString("MMM-yyyy").ToUpper();
 
                         for (int i = 0; i < df1.Rows.Count; i++)
                         {
@@ -433,7 +434,7 @@ namespace BriroDor
                             if (((DateTime.Compare(dt1.Date, dtSpotValueDate.Date) >= 0) && (!dscNoVal)) && (DateTime.Compare(dt1.Date, LastFwdDate.Date) <= 0))
                             {
                                 string m_strSymbolCal = dt1.ToString("MMM-yyyy").ToUpper();
-                                if (sSymbolCal1 == m_strSymbolCal)
+                                if (sSymbolCal1 == m_strSymbolCal || sSymbolCal1Next == m_strSymbolCal)
                                 {
                                     // Dates after spot-next are interpolated; spot-next itself,
                                     // delivery and spot value are handled as special cases further
