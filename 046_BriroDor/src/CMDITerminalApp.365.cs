@@ -778,8 +778,8 @@ namespace BriroDor
                         {
                             if (l_objDataTable.Rows[2]["nBidRate"].ToString() != "" && l_objDataTable.Rows[2]["nAskRate"].ToString() != "")
                             {
-                                string l_strBackwardBid = l_objDataTable.Rows[1]["nBidRate"].ToString();
-                                string l_strBackwardAsk = l_objDataTable.Rows[1]["nAskRate"].ToString();
+                                string l_strBackwardBid = l_objDataTable.Rows[2]["nBidRate"].ToString();
+                                string l_strBackwardAsk = l_objDataTable.Rows[2]["nAskRate"].ToString();
                                 Double l_dblBackwardBid = Convert.ToDouble(l_strBackwardBid);
                                 Double l_dblBackwardAsk = Convert.ToDouble(l_strBackwardAsk);
                                 l_dblFFBid = -l_dblBackwardAsk / l_nDivideByFactor;
