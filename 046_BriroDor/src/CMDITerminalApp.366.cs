@@ -340,10 +340,9 @@ namespace BriroDor
 
 
 
-                // Everything from here on reads and writes the "Month Wise Rates" table for the
-                // currency, whatever f_strFWRCType was. The row added above is only found if it
-                // went into that same table.
-                objOriginalDataTable = (DataTable)m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#Month Wise Rates"];
+                // Everything from here on reads and writes the table for the currency and
+                // f_strFWRCType, the same table the row above went into.
+                objOriginalDataTable = (DataTable)m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#" + f_strFWRCType];
 
                 f_nSpaceSize = 0;
                 // Broker swap points are quoted 100 times the rate unit, so this divisor turns
@@ -439,9 +438,9 @@ namespace BriroDor
                         l_objDate1.ToString("dd-MMM-yyyy").ToUpper();
 
                        
-                        // sDays counts from the current date. The tenor day counts used for
-                        // interpolation further down count from the row-0 spot date instead.
-                        objSpan1 = l_objDate1.Date - l_objCurrentDate.Date;
+                        // sDays counts from the row-0 spot date, like the tenor day counts used
+                        // for interpolation further down.
+                        objSpan1 = l_objDate1.Date - l_objSpotTime.Date;
                         sDays = objSpan1.TotalDays;
 
                         // The spot bid and ask are always copied from quote row 0.
@@ -708,7 +707,7 @@ namespace BriroDor
                     {
                         l_objDate2.ToString("dd-MMM-yyyy").ToUpper();
 
-                        objSpan1 = l_objDate2.Date - l_objCurrentDate.Date;
+                        objSpan1 = l_objDate2.Date - l_objSpotTime.Date;
                         sDays = objSpan1.TotalDays;
 
                         objOriginalDataTable.Rows[m_nRowIndex1]["SpotBid"] = l_objDataTable.Rows[0]["nBidRate"];
@@ -1010,8 +1009,8 @@ namespace BriroDor
 
                 // The row is stored and sent even when some steps were skipped, so clients receive
                 // whatever columns were filled.
-                m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#Month Wise Rates"] = objOriginalDataTable;
-                SendToExcelFwdFwdDateDataTullet(objOriginalDataTable, m_nRowIndex1, 0, f_strCurrencyName, "Month Wise Rates", f_nQuoteFormat, f_objArrayListWindowHandle, f_nSpaceSize);
+                m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#" + f_strFWRCType] = objOriginalDataTable;
+                SendToExcelFwdFwdDateDataTullet(objOriginalDataTable, m_nRowIndex1, 0, f_strCurrencyName, f_strFWRCType, f_nQuoteFormat, f_objArrayListWindowHandle, f_nSpaceSize);
             }
             catch (Exception ex)
             {
