@@ -400,10 +400,9 @@ using TickerPlant_Common;
 											m_dbNearLegBidRate = Convert.ToDouble(m_strNearLegBidRate.ToString());
 											m_dbNearLegAskRate = Convert.ToDouble(m_strNearLegAskRate.ToString());
 
-											// Writes the requested day count and the spot rates
-											// back into the curve row that was used, so
-											// l_objDataTable itself is changed by this call.
-											l_objDataTable.Rows[nNumberOfRow]["Days"] = dbDays;
+											// Writes the spot rates back into the curve row that
+											// was used, so l_objDataTable itself is changed by
+											// this call.
 											l_objDataTable.Rows[nNumberOfRow]["SPOT_RATE_BID"] = l_objDataTable.Rows[0]["nBidRate"];
 											l_objDataTable.Rows[nNumberOfRow]["SPOT_RATE_ASK"] = l_objDataTable.Rows[0]["nAskRate"];
 
@@ -491,8 +490,8 @@ using TickerPlant_Common;
 											l_objIntForexForwardDataTable.Rows[i]["FF1Bid"]	= Convert.ToDouble(l_dForwardBidRate-dbLastForwardDateAskRate).ToString("0.0000");
 											l_objIntForexForwardDataTable.Rows[i]["FF1Ask"]	= Convert.ToDouble(l_dForwardAskRate-dbLastForwardDateBidRate).ToString("0.0000");
 
-											m_dbFarLegOutrightBidRate = m_dbNearLegBidRate+dbLastForwardDateAskRate;
-											m_dbFarLegOutrightAskRate = m_dbNearLegAskRate+dbLastForwardDateBidRate;
+											m_dbFarLegOutrightBidRate = l_dForwardBidRate;
+											m_dbFarLegOutrightAskRate = l_dForwardAskRate;
 
 											l_objIntForexForwardDataTable.Rows[i]["FF1OutrightBid"]	= Convert.ToDouble(m_dbFarLegOutrightBidRate).ToString("0.0000");
 											l_objIntForexForwardDataTable.Rows[i]["FF1OutrightAsk"]	= Convert.ToDouble(m_dbFarLegOutrightAskRate).ToString("0.0000");
@@ -633,8 +632,9 @@ using TickerPlant_Common;
 
 													// Steps back no further than row 3 to find the lower
 													// quoted pillar. If none is found, the month-end
-													// rates keep their prior values (0 on the first
-													// pass).
+													// rates are taken as 0.
+													dbMonthEndDateBidRate = 0;
+													dbMonthEndDateAskRate = 0;
 													for(int k=j-1;k>=3;k--)
 													{
 														if(l_objDataTable.Rows[k]["nBidRate"].ToString()!="" && l_objDataTable.Rows[k]["nAskRate"].ToString()!="")
