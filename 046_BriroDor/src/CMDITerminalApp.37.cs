@@ -325,7 +325,7 @@ namespace BriroDor
                                 "File Integrity of Max and Min Time Failed,File :" + sFileName, (short)ERROR_LOG_LEVEL.LOG_ERROR);
                             return -1;
                         }
-                        WriteSuccessLog(sFileName, "ProcessTullettMoneyMarketScripMasters()", m_stTerminalMastersTimeInfo.TerminalTullettMoneyMarketScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime);
+                        WriteSuccessLog(sFileName, "ProcessTullettMoneyMarketScripMasters()", m_stTerminalMastersTimeInfo.TerminalTullettMoneyMarketScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
             }
@@ -581,7 +581,7 @@ namespace BriroDor
                                 "File Integrity of Max and Min Time Failed,File :" + sFileName, (short)ERROR_LOG_LEVEL.LOG_ERROR);
                             return -1;
                         }
-                        WriteSuccessLog(sFileName, "ProcessTullettFXOptionScripMasters()", m_stTerminalMastersTimeInfo.TerminalTullettFXOptionScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime);
+                        WriteSuccessLog(sFileName, "ProcessTullettFXOptionScripMasters()", m_stTerminalMastersTimeInfo.TerminalTullettFXOptionScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
             }
