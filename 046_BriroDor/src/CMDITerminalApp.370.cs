@@ -464,9 +464,9 @@ namespace BriroDor
                                {
                                    if ((f_nRowCount == 3))
                                    {
-                                       // This is gated on row 1's percentage columns being filled,
-                                       // while the rates used below come from rows 0 and 3.
-                                       if ((Convert.ToString(l_objDataTable.Rows[1]["Bid%"]) != "") && (Convert.ToString(l_objDataTable.Rows[1]["Ask%"]) != ""))
+                                       // This is gated on row 3's percentage columns being filled,
+                                       // and then row 3's rates are used.
+                                       if ((Convert.ToString(l_objDataTable.Rows[3]["Bid%"]) != "") && (Convert.ToString(l_objDataTable.Rows[3]["Ask%"]) != ""))
                                        {
                                            l_strSym1Date = Convert.ToString(l_objDataTable.Rows[0]["nBidRate"]);
                                            l_strSym2Date = Convert.ToString(l_objDataTable.Rows[0]["nAskRate"]);
