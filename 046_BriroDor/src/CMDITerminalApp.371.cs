@@ -428,7 +428,10 @@ namespace BriroDor
                 if (-1 == m_objMCXDataInfo.GetExpiryDates(strExpiry, true, ref objLTDArrayList, ref objTommArrayList))
                 {
                     CErrorLog.WriteLog("CFrmOptionCalculator", "GetExpiryDate()", "MCX GetExpiryDates() failed", (Int16)CGlobalVariables.WARNING);
+                    return strEqKey;
                 }
+                if (objTommArrayList.Count == 0 || objLTDArrayList.Count == 0)
+                    return strEqKey;
 
                 // Today's midnight is counted as whole seconds from 1980-01-01, the same
                 // seconds-based time the list entries are compared in. For example, 1980-01-02
@@ -461,7 +464,10 @@ namespace BriroDor
                 if (-1 == m_objNCDEXDataInfo.GetExpiryDates(strExpiry, true, ref objArrayList))
                 {
                     CErrorLog.WriteLog("CFrmOptionCalculator", "GetExpiryDate()", "NCDEX GetExpiryDates() failed", (Int16)CGlobalVariables.WARNING);
+                    return strEqKey;
                 }
+                if (objArrayList.Count == 0)
+                    return strEqKey;
 
                 // The first expiry date that GetExpiryDates returns is used, so that list must not
                 // be empty.
