@@ -180,11 +180,11 @@ namespace BriroDor
 					
 					if (f_strOptionType.StartsWith("C"))//Call
 					{
-						nFRho = f_nStrikePrice * 0.01 * -1 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(-nDerivativeTwo);
+						nFRho = f_nSpotPrice * 0.01 * -1 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(nDerivativeOne);
 					}
 					else
 					{
-						nFRho = f_nStrikePrice * 0.01 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(nDerivativeTwo);
+						nFRho = f_nSpotPrice * 0.01 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(-nDerivativeOne);
 					}
 				}
 			}
@@ -403,9 +403,9 @@ namespace BriroDor
 				// up.
 				riskNuetralPorbUp = (Math.Exp((f_nInterestRate - f_nDividendYield) * deltaT) - down) / (up - down);
 				riskNuetralProbDown = (1 - riskNuetralPorbUp);
-				// The tree discounts each step by the carry rate (r - q), not by r alone, so every
-				// step divides by exp((r - q) * deltaT).
-				discountFactor = Math.Exp((f_nInterestRate - f_nDividendYield) * deltaT);
+				// The tree discounts each step by the interest rate r, so every step divides by
+				// exp(r * deltaT).
+				discountFactor = Math.Exp(f_nInterestRate * deltaT);
 				discountFactorInverse = 1 / discountFactor;
 
 				if (f_strOptionType.StartsWith("C"))//Call
@@ -428,7 +428,7 @@ namespace BriroDor
 							// Rolling back reuses the same arrays: slot j takes the value of slots
 							// j and j + 1 one step later, so the node prices must be rebuilt in
 							// step with the payoffs.
-							assetPrice[j] = (riskNuetralPorbUp * assetPrice[j] + riskNuetralProbDown * assetPrice[j + 1]) * discountFactorInverse;
+							assetPrice[j] = assetPrice[j] * down;
 							callPayOff[j] = (riskNuetralPorbUp * callPayOff[j] + riskNuetralProbDown * callPayOff[j + 1]) * discountFactorInverse;
 							// Taking the larger of the held value and immediate exercise at every
 							// node prices an early-exercise (American) option.
@@ -452,7 +452,7 @@ namespace BriroDor
 					{
 						for (int j = 0; j < y; ++j)
 						{
-							assetPrice[j] = (riskNuetralPorbUp * assetPrice[j] + riskNuetralProbDown * assetPrice[j + 1]) * discountFactorInverse;
+							assetPrice[j] = assetPrice[j] * down;
 							putPayOff[j] = (riskNuetralPorbUp * putPayOff[j] + riskNuetralProbDown * putPayOff[j + 1]) * discountFactorInverse;
 							putPayOff[j] = Math.Max(putPayOff[j], f_nStrikePrice - assetPrice[j]);
 						}
@@ -972,7 +972,7 @@ namespace BriroDor
             }
             catch (System.Exception ex)
             {
-               
+                TickerPlant_Common.CErrorLog.WriteLog("ExcelFwdRateCalc","GetOPRCDataFromDataBase()",ex.Message,1 );
             }
             finally
             {
