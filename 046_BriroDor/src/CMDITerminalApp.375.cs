@@ -253,6 +253,8 @@ namespace BriroDor
                                         double dTimeToExpiryInYears = remDays / 365;//rdte
                                         dTimeToExpiryInYears = Math.Round(dTimeToExpiryInYears, 8);
 
+                                        strAIO = "";
+                                        payoff = 0;
                                         // Moneyness (ITM/ATM/OTM) for call and put options, by strike against underlying price
                                         if (strOptionType.StartsWith("C"))
                                         {
@@ -303,6 +305,7 @@ namespace BriroDor
 
                                             // Only BSPM, GK-EU and CRRBM produce a theoretical
                                             // price. Other method names bypass both pricing calls.
+                                            lstr_theoPrice = 0;
                                             if (strMethod == "BSPM" || strMethod == "GK-EU")
                                             {
                                                 lstr_theoPrice = CalculateTheoreticalPrice(lstr_UndP, S1, dividend, dTimeToExpiryInYears, r1, sigma1, strOptionType);
