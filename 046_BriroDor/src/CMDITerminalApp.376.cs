@@ -493,6 +493,10 @@ namespace BriroDor
                                         case 3:
                                             break;
                                     }
+                                    if (double.IsNaN(nForeignRho) || double.IsInfinity(nForeignRho))
+                                    {
+                                        nForeignRho = 0;
+                                    }
                                     // All the Greeks share the same argument order. Here the rate
                                     // from "F.Rate/Div.Yld(%)" is passed in the risk-free slot and
                                     // "Rate(%)" in the carry slot.
@@ -534,9 +538,8 @@ namespace BriroDor
                                     // end up writing 0 below. For example, a previous volume of
                                     // 200 and a current one of 250 gives 25.00.
                                     nPerVolChg = (nTotalTradedQty - nPreviousTradedQty) / nPreviousTradedQty;
-                                    // This catches only positive infinity, through its string
-                                    // form. NaN goes on to the test below.
-                                    if (nPerVolChg.ToString() == "Infinity")
+                                    // This catches infinity. NaN goes on to the test below.
+                                    if (double.IsInfinity(nPerVolChg))
                                     {
                                         dr["% Chg in Vol"] = 0;
                                     }
@@ -1350,6 +1353,10 @@ namespace BriroDor
                                     nTheta = Math.Round(nTheta, 8);
 
 
+                                    if (double.IsNaN(nForeignRho) || double.IsInfinity(nForeignRho))
+                                    {
+                                        nForeignRho = 0;
+                                    }
                                     // This touchline holds depth arrays, and only the first level
                                     // is used. Prices here are in ten-thousandths, for example
                                     // 1234500 becomes 123.45.
