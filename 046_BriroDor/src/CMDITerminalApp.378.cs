@@ -111,9 +111,9 @@ namespace BriroDor
 
                                     if ((nSpreadOption > 0))
                                     {
-                                        // The expiries are stored under their list positions
-                                        // 0..n-1, so GetKey(i) below returns the position i, not a
-                                        // date. What f_nExpiryDate receives here is that index.
+                                        // The expiries are stored keyed by their own date, so
+                                        // GetKey(i) below returns the i-th earliest expiry date.
+                                        // What f_nExpiryDate receives here is that date.
                                         SortedList objMapExpDetails = new SortedList();
                                         ArrayList objExpiryDateList = new ArrayList();
 
@@ -122,7 +122,7 @@ namespace BriroDor
                                         // FrontMonth leaves the expiry at 0.
                                         for (int nloop = 0; nloop < objExpiryDateList.Count; nloop++)
                                         {
-                                            objMapExpDetails.Add(nloop, objExpiryDateList[nloop]);
+                                            objMapExpDetails.Add(objExpiryDateList[nloop], objExpiryDateList[nloop]);
                                         }
 
                                         if ((nSpreadOption == (int)CCommonConstants.ContractType.FrontMonth))
