@@ -346,7 +346,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(m_strFileName, "ProcessTullettBondScripMasters()",
-                            m_stTerminalMastersTimeInfo.TerminalTullettBondScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime);
+                            m_stTerminalMastersTimeInfo.TerminalTullettBondScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
             }
@@ -626,7 +626,7 @@ namespace BriroDor
                         }
 
                         WriteSuccessLog(m_strFileName, "ProcessLIFFEFAOScripMasters()",
-                            m_stTerminalMastersTimeInfo.TerminalLIFFEFAOScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime);
+                            m_stTerminalMastersTimeInfo.TerminalLIFFEFAOScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
             }
