@@ -2155,6 +2155,10 @@ namespace BriroDor
                                             strTemPSIKey = strReqIdNew + "#?" + retValue + "~4";
                                         }
                                         }
+                                        else
+                                        {
+                                            GetColumnExcelKey(strReqIdNew, ref strTemPSIKey, strRTDCol);
+                                        }
                                     }
                                     else
                                     {
