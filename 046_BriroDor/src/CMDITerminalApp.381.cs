@@ -230,6 +230,10 @@ namespace BriroDor
                         }
                     }
                 }
+                if (System.Convert.ToInt32(l_arrHashParenth["("]) != 0)
+                {
+                    return "";
+                }
             }
             catch (System.Exception ex)
             {
