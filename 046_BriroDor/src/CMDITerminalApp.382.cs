@@ -513,7 +513,7 @@ namespace BriroDor
             }
             else if (("Prev Settlement Price".Equals(f_strColumnName, System.StringComparison.InvariantCultureIgnoreCase)))
             {
-                f_strKeyForExcelWatch = f_strRowHashId + "Prev Settlement Price";
+                f_strKeyForExcelWatch = f_strRowHashId + "#Prev Settlement Price";
                 return;
             }
             else if (("Last Traded Time".Equals(f_strColumnName, System.StringComparison.InvariantCultureIgnoreCase)))
