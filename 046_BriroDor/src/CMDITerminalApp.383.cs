@@ -636,10 +636,9 @@ namespace BriroDor
 
 
                 case CUserPreferenceConstants.EXCEL_COL_PREV_SETTLEMENT_PRICE:
-                    // No separator is placed between the row hash id and the position here, unlike
-                    // the other cases. The key format therefore differs from what the split-based
-                    // converters expect.
-                    f_strKeyForExcelWatch = f_strRowHashId + CExcelConstants.EXCEL_COL_HEADER_POS_PREV_SETTLEMENT_PRICE;
+                    // A '#' separates the row hash id and the position, as in the other numeric
+                    // cases.
+                    f_strKeyForExcelWatch = f_strRowHashId + "#" + CExcelConstants.EXCEL_COL_HEADER_POS_PREV_SETTLEMENT_PRICE;
                     break;
 
                     // Added for CorporateAction
@@ -659,15 +658,15 @@ namespace BriroDor
                     break;
 
                 case CUserPreferenceConstants.EXCEL_COL_DIV_ANNUAL_DPS:
-                    // Like the previous-settlement case, there is no '#' between the row hash id
-                    // and the header position.
-                    f_strKeyForExcelWatch = f_strRowHashId + CExcelConstants.EXCEL_COL_HEADER_POS_DIV_ANNUAL_DPS;
+                    // Like the previous-settlement case, a '#' separates the row hash id and the
+                    // header position.
+                    f_strKeyForExcelWatch = f_strRowHashId + "#" + CExcelConstants.EXCEL_COL_HEADER_POS_DIV_ANNUAL_DPS;
                     break;
 
                     // Added for CorporateAction
                 case CUserPreferenceConstants.EXCEL_COL_DIV_LASTDPS:
-                    // Same as the annual DPS case: the position is appended with no separator.
-                    f_strKeyForExcelWatch = f_strRowHashId + CExcelConstants.EXCEL_COL_HEADER_POS_DIV_LASTDPS;
+                    // Same as the annual DPS case: the position is appended after a '#'.
+                    f_strKeyForExcelWatch = f_strRowHashId + "#" + CExcelConstants.EXCEL_COL_HEADER_POS_DIV_LASTDPS;
                     break;
 
                 case CUserPreferenceConstants.EXCEL_COL_NEXET_CORPTYPE:
