@@ -24,7 +24,7 @@ namespace BriroDor
         /// Rewrites a '|'-separated row key so its contract field names N1, N2 or N3. Field 0 is
         /// the export type and field 1 the sub-type, and both must parse as integers. Which field
         /// holds the contract depends on that pair, and pairs not listed pass through unchanged. If
-        /// any step throws (non-numeric ids, too few fields), the exception is swallowed and the
+        /// any step throws (non-numeric ids, too few fields), the exception is logged and the
         /// ref key keeps its old value, because it is only overwritten after every replacement has
         /// succeeded.
         /// </summary>
@@ -448,9 +448,9 @@ namespace BriroDor
 
                 f_strExcelRowId = f_strExcelRowId + strArrayNewRowID[strArrayNewRowID.Length - 1].ToString();
             }
-            catch (Exception)
+            catch (Exception exRowId)
             {
-              
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "GenerateExcelRowId()", exRowId.Message, 3);
             }
         }
 
