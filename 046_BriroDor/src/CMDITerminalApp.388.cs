@@ -141,8 +141,8 @@ namespace BriroDor
                         break;
 
                     // Net change stays empty when the previous close is 0. For the listed segments
-                    // it is the feed's own net change times the record's multiplier. Because it
-                    // does not use nPriceMultiplier, it is not scaled when that multiplier is 0.
+                    // it is the feed's own net change times nPriceMultiplier, so the default
+                    // applies when the record carries 0.
                     case "NetChg":
                         double dNetChange = 0;
                         if (f_objMarketWatchDataInfo.m_nPreviousCloseRate != 0)
@@ -157,7 +157,7 @@ namespace BriroDor
                                 || (f_objMarketWatchDataInfo.m_objLorvaDexMsgHeader.m_nSegmentId == 34)
                                 )
                             {
-                                dNetChange = f_objMarketWatchDataInfo.m_nNetChange * f_objMarketWatchDataInfo.m_nPriceMultiplier;
+                                dNetChange = f_objMarketWatchDataInfo.m_nNetChange * nPriceMultiplier;
                                 VARIABLE_VALUE = dNetChange.ToString("0.0000");
                             }
                             else
