@@ -419,10 +419,13 @@ namespace BriroDor
 				// Wait until the action has finished   
 				// before continuing.  
 				procRegSvr.WaitForExit();
+				int nExitCode = procRegSvr.ExitCode;
 				procRegSvr.Close();
 
-				// regsvr32's exit code is never checked, so a registration that fails inside
-				// regsvr32 still returns 0.
+				// A non-zero exit code from regsvr32 means the registration failed: it is logged, and the start goes
+				// on, as a user without administrator rights cannot register the driver that is already registered.
+				if (nExitCode != 0)
+					CErrorLog.WriteLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "InitializeVFPOledbDll()", "regsvr32 failed, exit code " + nExitCode, (short)LogErrorSeverity.SEVERITY_MEDIUM);
 				return 0;
 			}
 			catch (Exception)
@@ -496,6 +499,7 @@ namespace BriroDor
 				if (objExcelVersion != null)
 				{
 					string strExcelVersion = (string)objExcelVersion.GetValue("");
+					objExcelVersion.Close();
 					// "Excel.Application.16" becomes "16" and then 16.
 					nExcelVersion = Convert.ToInt32(strExcelVersion.Replace("Excel.Application.", ""));
 				}
@@ -609,6 +613,10 @@ namespace BriroDor
 					}
 				}
 				
+				if (l_OfficeTypeRegistry != null) l_OfficeTypeRegistry.Close();
+				if (objExcelInstallPath != null) objExcelInstallPath.Close();
+				if (objExcelInstallSubKey != null) objExcelInstallSubKey.Close();
+
 				// Either flag means a DDE or RTD capable Excel was detected, so an Excel instance
 				// is started and its process id kept; export alone only logs that a newer Excel is
 				// needed.
