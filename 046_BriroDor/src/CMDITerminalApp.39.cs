@@ -122,10 +122,9 @@ namespace BriroDor
                     TickerPlant_SMX.CGetSMXFAOScripFromFile.GetObj_CGetSMXFAOScripFromFile().l_ReadFileSMXFAO.Dispose();
                     File.Replace(l_TempPath + l_OutFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\SMXFAOScripMaster.dat", null);
                     // The reader is reopened on the new master immediately after the swap, because
-                    // later lookups read through this stream. The path is relative, so it resolves
-                    // against the current directory, not TERMINAL_APP_STARTUP_PATH as used in the
-                    // Replace call.
-                    TickerPlant_SMX.CGetSMXFAOScripFromFile.GetObj_CGetSMXFAOScripFromFile().l_ReadFileSMXFAO = new FileStream("MarketViewTerminalMasters\\SMXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // later lookups read through this stream. The path is built from
+                    // TERMINAL_APP_STARTUP_PATH, as in the Replace call.
+                    TickerPlant_SMX.CGetSMXFAOScripFromFile.GetObj_CGetSMXFAOScripFromFile().l_ReadFileSMXFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\SMXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 					// The in-memory info is rebuilt from the replaced master file. This uses the
 					// main-file initialiser, not the FTP one, because the downloaded file has
 					// already been moved into place.
