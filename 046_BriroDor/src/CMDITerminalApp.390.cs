@@ -116,15 +116,15 @@ namespace BriroDor
 
 
 
-					// Without a Proxy element the proxy stays on by default; the element is read
-					// even when empty, unlike the download flags above.
+					// Without a Proxy element the proxy stays on by default; an empty element
+					// also leaves it on, like the download flags above.
 					bool						l_blnProxy							=	true;
 
 
 					l_xmlNodeParameter = l_xmlElemRoot.SelectSingleNode("Proxy");
 
 
-					if( l_xmlNodeParameter != null )
+					if( l_xmlNodeParameter != null && l_xmlNodeParameter.InnerXml != "" )
 					{
 
 						l_blnProxy							=	Convert.ToBoolean( Convert.ToInt32( l_xmlNodeParameter.InnerXml ) );
@@ -497,9 +497,9 @@ namespace BriroDor
 			
 			m_WebBrowserTicker.Navigate( CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\WELNORIXTicker.html" );
 			
-			// Document.Url is read right after Navigate, so a null value fails startup of the
-			// ticker.
-			if( null == m_WebBrowserTicker.Document.Url )
+			// Document.Url is read right after Navigate when the document already exists, so a
+			// null value fails startup of the ticker.
+			if( null != m_WebBrowserTicker.Document && null == m_WebBrowserTicker.Document.Url )
 			{
 				CErrorLog.WriteLog(  TERMINAL_FILE_NAME_TICKERPLANT_INITIALIZE 
 									, "InitialiseTickerComponent()" 
