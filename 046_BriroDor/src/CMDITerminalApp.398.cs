@@ -173,8 +173,8 @@ namespace BriroDor
                                 int l_nFTCode = Convert.ToInt32(l_strParams[2]);
                                 string l_strFTCode;
                                 byte[] p_szSymbol;
-                                // A three-field key carries no series, so the series becomes empty
-                                // and fails every Contains test below.
+                                // A three-field key carries no series; the empty series is looked
+                                // up for the FT code below, as for the equity series.
                                 if (l_strParams.Length == 3)
                                 {
                                     l_strFTCode = "";
@@ -186,7 +186,7 @@ namespace BriroDor
                                 // For these equity series the series is replaced by the value
                                 // GetSeriesForFTCode returns for the FT code; other values are
                                 // passed as they are.
-                                if ((l_strFTCode.Contains("EQ")) || (l_strFTCode.Contains("BE")) || (l_strFTCode.Contains("DR")) || (l_strFTCode.Contains("BZ")))
+                                if ((l_strFTCode == "") || (l_strFTCode.Contains("EQ")) || (l_strFTCode.Contains("BE")) || (l_strFTCode.Contains("DR")) || (l_strFTCode.Contains("BZ")))
                                 {
                                     m_objNSEDataInfo.GetSeriesForFTCode(l_nFTCode, ref l_strFTCode);
                                     p_szSymbol = System.Text.Encoding.ASCII.GetBytes(l_strFTCode);
