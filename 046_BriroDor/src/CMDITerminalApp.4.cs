@@ -1981,6 +1981,7 @@ namespace BriroDor
 
             #region GENERAL_FEED_RBI_REF_RATE_DOWNLOAD
 
+            bIsDataDownLoad = false;
             if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(47, 4))
             {
                 CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ", "General Feed RBI Reference Rate Scrip Masters  Downloading Start", 15);
@@ -1996,13 +1997,17 @@ namespace BriroDor
                     ProcessGeneralFeedRBIRefRateScripMasters((short)eDownload_AppInitializationFunctionality);
 
                 }
+                else
+                {
+                    bIsDataDownLoad = true;
+                }
                 CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ", "General Feed RBI Reference Rate Scrip Masters  Downloading Ends", 15);
                 
             }
 
-            // Not gated by the privilege check above. The DownloadByUser check uses whatever
-            // bIsDataDownLoad value the latest segment left.
-            if (!((CCommonFunctions.DownloadByUser) && (!bIsDataDownLoad)))
+            // Gated by the same privilege as above. The DownloadByUser check uses the
+            // bIsDataDownLoad value set by this segment's download step.
+            if ((1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(47, 4)) && !((CCommonFunctions.DownloadByUser) && (!bIsDataDownLoad)))
             {
                 if (-1 == m_objGeneralFeedDataInfo.InitializeGeneralFeedRBIRefRateScripMasterFileInfoForSymbolSearch("GeneralFeedRBIREFRATEScripMaster"))
                 {
