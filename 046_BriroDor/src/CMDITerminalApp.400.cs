@@ -77,9 +77,11 @@ namespace BriroDor
 			string l_strFormKey = f_strKey;
 			// The key is recorded only once, so opening a second calculator for the same key does
 			// not throw on a duplicate Hashtable entry.
+			bool l_bKeyAdded = false;
 			if(!m_objFrmBondCalcViewKeyInfoHashTable.ContainsKey(f_strKey))
 			{
 				m_objFrmBondCalcViewKeyInfoHashTable.Add(l_strFormKey,l_strFormKey);
+				l_bKeyAdded = true;
 			}
 			m_objFrmBondCalcView = new CFrmBondCalcView(l_strFormKey);
 			AttachUIFormEvents(m_objFrmBondCalcView);
@@ -120,11 +122,17 @@ namespace BriroDor
 			else
 			{
         
-				// If processing fails, the window is never shown, but its key and delegate stay
-				// registered.
+				// If processing fails, the window is never shown; its delegate and the key added
+				// here are removed and the window is disposed.
 				if(-1 == ProcessBondCalcViewInfo(m_objFrmBondCalcView,f_strKey))
 				{
 					CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,"l_objfrmMarketWatch_m_eventCallMarketDepth()","ProcessMarketDepthInfo() Failed.",1);
+					m_objMasterDelegateToPumpDataToBondCalcView -= new m_objDelegateToPumpDataToBondCalcView(m_objFrmBondCalcView.ProcessMessage);
+					if(l_bKeyAdded)
+					{
+						m_objFrmBondCalcViewKeyInfoHashTable.Remove(l_strFormKey);
+					}
+					m_objFrmBondCalcView.Dispose();
 					return;
 				}
 				
