@@ -350,6 +350,7 @@ namespace BriroDor
             // ShowDialog blocks until the dialog closes, so this handler does not return until
             // then.
             l_objCompanyIssueDetails.ShowDialog();
+            l_objCompanyIssueDetails.Dispose();
         }
 
         private void l_objFrmInitialPublicOffer_m_eventProcessIPOBiddingDetails(System.Data.DataTable f_objDataTableInfo)
@@ -358,6 +359,7 @@ namespace BriroDor
             l_objBiddingDetails.StartPosition = FormStartPosition.CenterScreen;
             l_objBiddingDetails.TopMost = true;
             l_objBiddingDetails.ShowDialog();
+            l_objBiddingDetails.Dispose();
         }
 
         private void l_objFrmInitialPublicOffer_m_eventProcessIPOCompanyProfile(string f_strCompanyData,string f_strCompanyName)
@@ -366,6 +368,7 @@ namespace BriroDor
             l_objIPOCompanyProfile.StartPosition = FormStartPosition.CenterScreen;
             l_objIPOCompanyProfile.TopMost = true;
             l_objIPOCompanyProfile.ShowDialog();
+            l_objIPOCompanyProfile.Dispose();
         }
         #endregion
         #endregion Events
@@ -760,7 +763,7 @@ namespace BriroDor
                 else
                 {
                     m_MenuItemLockToolBar.Checked = false;
-                    m_MenuItemDockAllToolBar.Enabled = true;
+                    m_MenuItemDockAllToolBar.Enabled = false;
 
                     // "&&" binds tighter than "||", so each pair reads as "this strip is on a dock
                     // form and that form exists". Any one such strip is enough to enable "dock
