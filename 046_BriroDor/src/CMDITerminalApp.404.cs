@@ -34,6 +34,7 @@ namespace BriroDor
             l_objFrmArbitrageWatchConfiguration.m_eventConfigurationFieldsProcess += new CFrmArbitrageWatchConfiguration.m_objConfigurationFieldsProcess(l_objFrmArbitrageWatchConfiguration_m_eventConfigurationFieldsProcess);
             l_objFrmArbitrageWatchConfiguration.TopMost = true;
             l_objFrmArbitrageWatchConfiguration.ShowDialog();
+            l_objFrmArbitrageWatchConfiguration.Dispose();
             l_objFrmArbitrageWatchConfiguration=null;
 		}
         /// <summary>
@@ -144,12 +145,12 @@ namespace BriroDor
                         string l_strExpirayDate = "";
                         string l_strKey = l_objEntry.Key.ToString();
                         string l_strKeyInstrumentToken="";
-                        // The test is a plain substring match. Any key holding "17" anywhere has
-                        // every "17" replaced by "34". Any other key gets "34|1|" prepended, as in
+                        // A key that starts with the "17|" segment has only that segment changed
+                        // to "34|". Any other key gets "34|1|" prepended, as in
                         // "X|Y" becoming "34|1|X|Y".
-                        if (l_strKey.Contains("17"))
+                        if (l_strKey.StartsWith("17|"))
                         {
-                            l_strKeyInstrumentToken = l_strKey.Replace("17", "34");
+                            l_strKeyInstrumentToken = "34" + l_strKey.Substring(2);
                         }
                         else
                         {
@@ -353,6 +354,7 @@ namespace BriroDor
             l_objFrmSelectFields.MDIChildrenZOrderChangeEvent += new CFrmSelectFields.MDIChildrenZOrderChange(GeneralWindow_MDIChildrenZOrderChangeEvent);
             l_objFrmSelectFields.TopMost = true;
             l_objFrmSelectFields.ShowDialog ();
+            l_objFrmSelectFields.Dispose ();
             l_objFrmSelectFields = null;
 		}
 
