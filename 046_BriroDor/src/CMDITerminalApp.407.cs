@@ -234,12 +234,13 @@ namespace BriroDor
 
                     // The subscription limit is checked only for keys that do not yet have a
                     // broadcast; a key that is already subscribed does not count toward the limit.
-                    // The message is a warning only, and the steps below still run.
+                    // When the limit is reached a warning is shown and the chart is not opened.
                     if (m_objControlBCastMonitor.IsBCastKeyExist(l_strKey) == 0)
                     {
                         if ((m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                         {
                             CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
                         }
                     }
 
@@ -437,6 +438,7 @@ namespace BriroDor
                         if ((m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                         {
                             CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
                         }
                     }
 
