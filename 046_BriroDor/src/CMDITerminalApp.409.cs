@@ -67,6 +67,7 @@ namespace BriroDor
             // ShowDialog blocks until the dialog closes, and the handlers wired above run from
             // inside it.
             m_objFrmCreateAlerts.ShowDialog();
+            m_objFrmCreateAlerts.Dispose();
             
         }
 
