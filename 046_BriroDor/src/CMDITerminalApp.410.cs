@@ -473,10 +473,10 @@ namespace BriroDor
                         int l_nExpiryDate = Convert.ToInt32(((object[])(enumeratorBSEINX.Value))[1]);
 
                         short l_usExpired = 1;
-                        // This check passes CONTRIBUTERS_USE as the market type even though the
-                        // data comes from the BSEINX store, so the USE rules decide expiry for
-                        // these keys.
-                        if (-1 == CCommonFunctions.CheckForExpiry((int)ENUM_MARKET_TYPE.CONTRIBUTERS_USE, m_nTimeStamp, expiry, expiry, ref l_usExpired))
+                        // This check passes CONTRIBUTERS_BSEINX_FUTURE as the market type, matching
+                        // the BSEINX store the data comes from, so the BSEINX rules decide expiry
+                        // for these keys.
+                        if (-1 == CCommonFunctions.CheckForExpiry((int)ENUM_MARKET_TYPE.CONTRIBUTERS_BSEINX_FUTURE, m_nTimeStamp, expiry, expiry, ref l_usExpired))
                         {
                             CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "m_objfrmPortfolio_m_eventGetExpiry()", "CCommonFunctions.CheckForExpiry() for BFX Failed.", 1);
                         }
