@@ -431,11 +431,12 @@ namespace BriroDor
 						byte[] bytmodType = new byte[3];
 						bytmodType = f_objTickerPlantMarketWatchData.m_btOptionType;
 						strUnderlyingAssetName = xmlStr[4].ToString();
-						// A lookup failure is only logged. The string is still built from the
-						// default-constructed scrip info object.
+						// A lookup failure is logged and the method returns, so no window
+						// opens.
 						if( -1 == m_objMCXSEDataInfo.GetMCXSEScripInfo((int)nExchangeCode,nScripCode,nInstrumentID,bytmodType,nStrikePrice,nExpiryDate,ref f_objTickerPlantMCXSEScripInfo))
 						{
 							CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP,"f_objfrmMarketWatch_m_eventCallTimeSales()"," GetMCXSEFAOScripInfo() Failed.",(int)TickerPlant_Common.eReturnValueFromFunction.FAILURE);
+							return;
 						}
 						strScripInfo.Append(((int)nExchangeCode).ToString()).Append('|').Append(nSegment.ToString()).Append('|').Append(f_objTickerPlantMarketWatchData.m_nFTCode.ToString()).Append('|').Append(System.Text.Encoding.ASCII.GetString(f_objTickerPlantMCXSEScripInfo.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol).Trim('\0').Trim()).Append('|').Append(nScripCode.ToString()).Append('|').Append(nStrikePrice.ToString()).Append('|').Append(nExpiryDate.ToString()).Append('|').Append(strUnderlyingAssetName);
 						break;
