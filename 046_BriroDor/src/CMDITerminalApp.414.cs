@@ -862,6 +862,8 @@ namespace BriroDor
                 {
                     TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP, "ReadWorkSpaceXml:ProcessGetQuoteInfo()",
                         "ProcessGetQuoteInfo() failed", (Int16)CErrorLog.enumErrorLevel.High);
+                    m_objMasterDelegateToPumpData -= new m_objDelegateToPumpData(l_objFrmGetQuotes.ProcessMessage);
+                    l_objFrmGetQuotes.Dispose();
                     return;
                 }
 
