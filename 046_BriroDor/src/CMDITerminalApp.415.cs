@@ -808,13 +808,15 @@ namespace BriroDor
                 //collection if no then retain/remove the worksheet
                 string strPath =
                     this.m_strWorkSpaceFolderPath + "\\" + m_strSelectedWorkSpace;
-                // If the workspace folder is missing, only the worksheet list entry is removed.
-                // m_objHashTableWorkSheetInfo keeps its entry.
+                // If the workspace folder is missing, the worksheet list entry is removed.
+                // m_objHashTableWorkSheetInfo drops its entry as well.
                 if (!Directory.Exists(strPath))
                 {
                     //remove from arrayList
                     if (m_objArrayListWorkSheetFiles.Contains(strWorkSheetToRemove))
                         m_objArrayListWorkSheetFiles.Remove(strWorkSheetToRemove);
+                    if (m_objHashTableWorkSheetInfo.Contains(strWorkSheetToRemove))
+                        m_objHashTableWorkSheetInfo.Remove(strWorkSheetToRemove);
                     return;
                 }
                 string[] strFileList = System.IO.Directory.GetFiles(Path.GetDirectoryName(strPath), Path.GetFileName(strPath) + "\\*");
