@@ -318,7 +318,7 @@ namespace BriroDor
         /// </summary>
         private void m_objNewsBuzzDetail_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (m_objNewsBuzzDetail != null)
+            if (m_objNewsBuzzDetail != null && sender == m_objNewsBuzzDetail)
             {
                 m_objNewsBuzzDetail = null;
             }
@@ -411,9 +411,10 @@ namespace BriroDor
                     // The hash code is the key under which the detail window is stored in each
                     // worksheet's window table.
                     int l_nObjNewsBuzzDetailKey = m_objNewsBuzzDetail.GetHashCode();
-                    // A hidden detail window is dropped so that a new one is created below.
+                    // A hidden detail window is closed and dropped so that a new one is created below.
                     if (!m_objNewsBuzzDetail.Visible && m_objNewsBuzzDetail != null)
                     {
+                        m_objNewsBuzzDetail.Close();
                         m_objNewsBuzzDetail = null;
                     }
                     for (int i = 0; i < m_TabControlWorkSheet.TabCount; i++)
@@ -437,6 +438,7 @@ namespace BriroDor
 
                                 if (m_objNewsBuzzDetail != null)
                                 {
+                                    m_objNewsBuzzDetail.Close();
                                     m_objNewsBuzzDetail = null;
                                 }
 
