@@ -522,8 +522,9 @@ namespace BriroDor
                 m_objFrmNewsVisualSetting = new NorviNor.CFrmNewsVisualSetting(m_stInfoFeedUserLogOnResponse,
                                     f_strNewsSource, f_strFilterName);
             }
-            // A new handler is attached on every call. When the instance is reused, the close
-            // handler runs once for each attachment.
+            // Any earlier attachment is removed first, so the close handler runs once per close
+            // even when the instance is reused.
+            m_objFrmNewsVisualSetting.FormClosed -= new FormClosedEventHandler(m_objFrmNewsVisualSetting_FormClosed);
             m_objFrmNewsVisualSetting.FormClosed += new FormClosedEventHandler(m_objFrmNewsVisualSetting_FormClosed);
             m_objFrmNewsVisualSetting.TopMost = true;
             m_objFrmNewsVisualSetting.ShowDialog();
@@ -594,9 +595,9 @@ namespace BriroDor
                                             // by spaces. Empty parts come from double spaces and
                                             // are skipped below.
                                             string[] strarrList = strFilter.Split(' ');
-                                            try
+                                            foreach (string subFilter in strarrList)
                                             {
-                                                foreach (string subFilter in strarrList)
+                                                try
                                                 {
                                                     if (subFilter != "" && subFilter.Contains("/"))
                                                     {
@@ -605,8 +606,7 @@ namespace BriroDor
                                                         // "a/b/17" this gives "/b/17" and then "b17". For
                                                         // "/17" the search starts after the leading slash,
                                                         // finds none, and Substring throws. The throw is
-                                                        // caught below, so the remaining filters of that
-                                                        // node are dropped.
+                                                        // caught below, so only that filter is skipped.
                                                         string subFilterid = subFilter.Substring(subFilter.IndexOf('/', 1));
                                                         subFilterid = subFilterid.Replace("/", "");
                                                         if (subFilterid != "")
@@ -639,7 +639,7 @@ namespace BriroDor
                                                                             strmappecatids = dv[y]["sMappedCategoryIDs"].ToString();
                                                                             // The segment id must be numeric. A non-numeric
                                                                             // value makes Convert.ToInt32 throw, which ends this
-                                                                            // node's remaining filters through the catch below.
+                                                                            // filter's remaining rows through the catch below.
                                                                             // Rows for any other segment are ignored.
                                                                             if (Convert.ToInt32(strsegid) == (int)EXCHANGE.NEWS_LORVADEX)
                                                                             {
@@ -705,9 +705,10 @@ namespace BriroDor
                                                         }
                                                     }
                                                 }
-                                            }
-                                            catch (Exception)
-                                            {
+                                                catch (Exception ex)
+                                                {
+                                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "m_objFrmNewsFilterTab_m_eventAddPopupFilter()", ex.Message, (short)TickerPlant_Global.eERROR_LEVEL.eERROR_1);
+                                                }
                                             }
                                         }
                                     }
