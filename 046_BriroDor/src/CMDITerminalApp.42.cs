@@ -315,6 +315,24 @@ namespace BriroDor
 				}
 				else if (m_enumDownloadType == DownloadType.FULL)
 				{
+					if (-1 == m_objECOINDDataInfo.InitialiseECOINDWorldScripMasterFTPFileInfo(strECONINDWorldScripMaster))
+					{
+						CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
+							"ProcessECONINDWorldScripMasters()",
+							"InitialiseECOINDWorldScripMasterFTPFileInfo() failed.",
+							(Int16)LogLevel.MINOR);
+						return -1;
+					}//if
+
+					if (m_objECOINDDataInfo.GetECOINDWorldTempMaxLastUpdateTime() < nECONINDWorldScripMasterMaxLastUpdatedTime)
+					{
+						CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,
+							"ProcessECONINDWorldScripMasters()",
+							"MaxLastUpdateTime is smaller than OriginalMaxTime.",
+							(Int16)LogLevel.MINOR);
+						return -1;
+					}//if
+
 					// The in-memory scrip data is cleared before the swap so it can be reloaded
 					// from the new file below.
 					m_objECOINDDataInfo.CleanUpECOINDWorldScripInfo();
@@ -325,7 +343,7 @@ namespace BriroDor
 					// this path.
 					File.Replace((strFtpClientPath + strECONINDWorldScripMaster), CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ECOINDWorldScripMaster.dat", null);
 
-					CGetECOINDWorldScripFromFile.GetObj_CGetECOINDWorldScripFromFile().l_ReadFileECOINDWorld = new FileStream("MarketViewTerminalMasters\\ECOINDWorldScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+					CGetECOINDWorldScripFromFile.GetObj_CGetECOINDWorldScripFromFile().l_ReadFileECOINDWorld = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ECOINDWorldScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
 					if (-1 == m_objECOINDDataInfo.InitialiseECOINDWorldScripMasterFileInfo("ECOINDWorldScripMaster.dat"))
 					{
