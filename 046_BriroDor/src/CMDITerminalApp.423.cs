@@ -89,8 +89,16 @@ namespace BriroDor
 			l_strScripDetails = l_strKey.Split('|');
 			// Fields 0 and 1 must be whole numbers (source and subtype). Convert.ToInt32 throws
 			// FormatException on any other text.
-			nDataSource = Convert.ToInt32(l_strScripDetails[0]);
-			nExchangeCode = Convert.ToInt32(l_strScripDetails[1]);
+			try
+			{
+				nDataSource = Convert.ToInt32(l_strScripDetails[0]);
+				nExchangeCode = Convert.ToInt32(l_strScripDetails[1]);
+			}
+			catch (Exception)
+			{
+				f_nIsKeyExist = 0;		//For Checking Currupted key from file
+				return;
+			}
 			nEventFlag		= 0;
 			// CheckKeyIntegrity returning -1 marks a corrupt key from file. That key is reported
 			// missing without any lookup.
