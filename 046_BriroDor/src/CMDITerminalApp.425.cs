@@ -544,8 +544,7 @@ namespace BriroDor
         /// <summary>
         /// Re-resolves an in-memory list of parity entries in place. The input holds at least
         /// main#SIP1, with optional [2] and [3] fields. The output uses the same seven-field layout
-        /// as the XML overload. On any exception, only the entries processed so far are kept,
-        /// because the list is replaced after the catch.
+        /// as the XML overload. On any exception, the caller's list is left as it was.
         /// </summary>
         private void ProcessParityCalcKeys(ref ArrayList f_ArrayListKeys)
         {
@@ -645,9 +644,10 @@ namespace BriroDor
             {
                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "ProcessParityCalcKeys()", ex.Message.ToString(),
                     (short)enumErrorLevel.CALLERS_LOG_LEVEL0);
+                return;
             }
-            // This runs even after a caught exception, so a failure truncates the caller's list
-            // instead of leaving it as it was.
+            // This runs only when every entry was processed, so a failure leaves the caller's
+            // list as it was.
             f_ArrayListKeys = objAryListKeys;
             
         }
