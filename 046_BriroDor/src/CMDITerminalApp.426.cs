@@ -367,17 +367,16 @@ namespace BriroDor
                 string[] l_strArrayKeyCollection = new string[l_nIndex];
                 l_strArrayKeyCollection[0] = ((CFrmPivotPointCalculator)sender).KeyInfo.ToString();
                 int l_nCount = 0;
-                // An empty table is checked first because casting the null that a missing key
-                // returns to int would throw. With entries present, a key the table lacks still
-                // returns null, and that cast throws into the catch below.
-                if (m_objPivotPointCalculatorHash.Count != 0)
+                // The key is checked first because casting the null that a missing key returns
+                // to int would throw.
+                if (m_objPivotPointCalculatorHash.ContainsKey(((CFrmPivotPointCalculator)sender).KeyInfo))
                 {
                     l_nCount = (int)m_objPivotPointCalculatorHash[((CFrmPivotPointCalculator)sender).KeyInfo];
                 }
                 // A count of 1 means this is the last open window for the key, so the entry is
-                // removed rather than kept at zero. Any other value, including the 0 left when the
-                // table was empty, is lowered by one and written back.
-                if (l_nCount == 1)
+                // removed rather than kept at zero. The 0 left when the key is missing also removes
+                // nothing further. Any higher value is lowered by one and written back.
+                if (l_nCount <= 1)
                 {
                     m_objPivotPointCalculatorHash.Remove(((CFrmPivotPointCalculator)sender).KeyInfo);
                 }
@@ -488,6 +487,7 @@ namespace BriroDor
             // ShowDialog blocks until the dialog closes, so the chosen date reaches the calculator
             // before this handler returns.
             l_objfrmBondScheduleDateInfo.ShowDialog();
+            l_objfrmBondScheduleDateInfo.Dispose();
         }
 
         private void l_objFrmBondScheduleDateInfo_SendEventScheduleDateEvnt(CFrmBondCalculator f_objfrmBondCalculator, String f_strScheduleDate)
@@ -667,6 +667,7 @@ namespace BriroDor
             if (m_objfrmDebtAndMoneyCorporateBondsDetail != null)
             {
                 m_objfrmDebtAndMoneyCorporateBondsDetail.Close();
+                m_objfrmDebtAndMoneyCorporateBondsDetail.Dispose();
                 m_objfrmDebtAndMoneyCorporateBondsDetail = null;
             }
             m_objfrmDebtAndMoneyCorporateBondsDetail = new CFrmDebtAndMoneyCorporateBondsDetail (f_nSegmentID,f_dtDataTable,f_objArrLst);
