@@ -151,9 +151,10 @@ namespace BriroDor
                                                                 strKey = "";
                                                             }
 
-                                                            // CreateKey writes into strKey through ref, so on
-                                                            // success field 1 takes the freshly built key text.
-                                                            if (-1 == CNSEEQTouchlineDetail.CreateKey(nSymbolCode,
+                                                            // While field 1 is still set, CreateKey writes into
+                                                            // strKey through ref, so on success field 1 takes the
+                                                            // freshly built key text.
+                                                            if ("" != strKey && -1 == CNSEEQTouchlineDetail.CreateKey(nSymbolCode,
                                                                                                  nSeriesCode,
                                                                                                  nInstrumtype,
                                                                                                  pSymbol,
@@ -221,14 +222,13 @@ namespace BriroDor
                                                     {
                                                         strKey2nd = "";
                                                     }
-                                                    // A delayed derivative feed returns out of the whole
-                                                    // method, not just this entry. This entry and any
-                                                    // later DATA nodes are then not appended to
-                                                    // f_ArrayListKeys.
+                                                    // A delayed derivative feed blanks the second key and
+                                                    // skips the rest of this key's rebuild. The entry is
+                                                    // still appended to f_ArrayListKeys.
                                                     if (1 == CCommonFunctions.IsDelayExists(4, 2))
                                                     {
                                                         strKey2nd = "";
-                                                        return;
+                                                        break;
                                                     }
 
                                                     if (nProductCode == 1)
@@ -342,11 +342,11 @@ namespace BriroDor
                                                     // here.
                                                     CCommonFunctions.IsDelayExists(2, 1);
 
-                                                    // The trade symbol is read again from the whole
-                                                    // profile node text. Field 4 must contain a space,
+                                                    // The trade symbol is read again from this entry's
+                                                    // text. Field 4 must contain a space,
                                                     // or Remove throws and the catch ends processing of
                                                     // all remaining entries.
-                                                    string[] strProfileData = f_objProfileNode.InnerText.Split('~');
+                                                    string[] strProfileData = tempNode.InnerText.Split('~');
                                                     string strInstrumentName = strProfileData[4];
                                                     strInstrumentName = strInstrumentName.Remove(strInstrumentName.IndexOf(" "));
 
@@ -406,11 +406,11 @@ namespace BriroDor
                                                             objMCXDataSortedList.Remove(nKey);
                                                         }
                                                         // The sorted list is keyed by expiry, so Keys[0] is
-                                                        // the earliest open one. Later nodes overwrite
-                                                        // earlier ones, so the last node with any open
-                                                        // contract wins. For example, nodes {20240125,
-                                                        // 20240226} then {20240328} give 20240328.
-                                                        if (objMCXDataSortedList.Count > 0)
+                                                        // the earliest open one. A later node replaces the
+                                                        // expiry only when its earliest open one is sooner.
+                                                        // For example, nodes {20240125, 20240226} then
+                                                        // {20240328} give 20240125.
+                                                        if (objMCXDataSortedList.Count > 0 && (nExpiryDate == 0 || objMCXDataSortedList.Keys[0] < nExpiryDate))
                                                         {
                                                             nExpiryDate = objMCXDataSortedList.Keys[0];
 
@@ -596,7 +596,7 @@ namespace BriroDor
                                                     byte byOptType = Convert.ToByte('N');
                                                     byte[] arrInstrumetName = Encoding.ASCII.GetBytes(strKeyTokens[3]);
                                                     byte[] arrOptionType = Encoding.ASCII.GetBytes(strKeyTokens[6]);
-                                                    string[] strProfileData = f_objProfileNode.InnerText.Split('~');
+                                                    string[] strProfileData = tempNode.InnerText.Split('~');
                                                     string lstrTradeSymbol = strProfileData[4];
                                                     lstrTradeSymbol = lstrTradeSymbol.Remove(lstrTradeSymbol.IndexOf(" "));
                                                     byte[] arrTradeSymbol = Encoding.ASCII.GetBytes(lstrTradeSymbol);
