@@ -208,6 +208,10 @@ namespace BriroDor
 					{
 						CTopMostMessageBox.Show (" Maximum subscription limit exceeded.","Ticker MVT™" ,
 							MessageBoxButtons.OK , MessageBoxIcon.Exclamation);
+						this.i -= new m_objDelegateToPumpDataToMWForMiniMaxi(objfrmMarketWatch.WindowStateMaximised);
+						m_objMasterDelegateToPumpData -= new m_objDelegateToPumpData(objfrmMarketWatch.ProcessMessage);
+						m_objMasterDelegateToPumpNewsData -= new m_objDelegateToPumpNewsData(objfrmMarketWatch.ProcessNewsMessage);
+						objfrmMarketWatch.Dispose();
 						return;
 					}
 				}
