@@ -717,7 +717,7 @@ namespace BriroDor
                         }
 
                         //Checks : Key does not exist in portfolio
-                        if (1 == m_objfrmMarketWatch.IsKeyExistsInMarketWatch(f_strKey))
+                        if (1 == l_objfrmMarketwatch.IsKeyExistsInMarketWatch(f_strKey))
                         {
                              return;
                         }
@@ -745,7 +745,7 @@ namespace BriroDor
 
                         // The row is created before the broadcast start so updates have a target.
                         // A failure returns before anything is subscribed.
-                        if (ERROR_STATUS.FAILURE == ProcessFIMMDABenchmarkIndexTouchLineScrip(m_objfrmMarketWatch, l_nID, l_btSymbol))
+                        if (ERROR_STATUS.FAILURE == ProcessFIMMDABenchmarkIndexTouchLineScrip(l_objfrmMarketwatch, l_nID, l_btSymbol))
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "f_objfrmMarketWatch_m_eventAddPriceAndYield()", "ProcessFIMMDABenchmarkIndexTouchLineScrip() Failed", (byte)LOG_LEVEL.CONST_LOG_ERROR);
                             return;
@@ -760,7 +760,7 @@ namespace BriroDor
                         }
                         // The changed flag is set only once the row and the broadcast start have
                         // both succeeded.
-                        m_objfrmMarketWatch.m_bPortfolioChanged = true;
+                        l_objfrmMarketwatch.m_bPortfolioChanged = true;
                         break;
                 }
             }
