@@ -222,11 +222,10 @@ namespace BriroDor
                 }
                 objFrmMarketDepth.TempKeyInfo = f_strKey;
                 objFrmMarketDepth.AddColumnsInListView(nSegmentId);
-                // Segment 34 also sets up the search criteria on the main depth window field, not
-                // on the window that raised the event.
+                // Segment 34 also sets up the search criteria on the window that raised the event.
                 if (nSegmentId == 34)
                 {
-                    m_objfrmMarketDepth.EnableSearchCriteriaForMCXSE(nSegmentId, nProductType);
+                    objFrmMarketDepth.EnableSearchCriteriaForMCXSE(nSegmentId, nProductType);
                 }
                 if (-1 == ProcessMarketDepthInfo(objFrmMarketDepth, f_strKey))
                 {
@@ -555,6 +554,8 @@ namespace BriroDor
             // The dialog is modal, so the headline filter list is refreshed only after the
             // settings window closes.
             m_objFrmNewsConfig.ShowDialog();
+            m_objFrmNewsConfig.m_eventGetSymbolInfo -= new CFrmNewsConfig.m_objGetSymbolInfo(m_objFrmNewsConfig_m_eventGetSymbolInfo);
+            m_objFrmNewsConfig.Dispose();
             if (m_objFrmNewsHeadlinesFilterList != null)
             {
                 m_objFrmNewsHeadlinesFilterList.FillHeadlineFilterList();
