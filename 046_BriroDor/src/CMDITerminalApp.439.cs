@@ -870,12 +870,12 @@ namespace BriroDor
 				this.m_MenuItemAdvanceDeclinesOnline,
 				this.m_MenuItemAdvanceDeclinesReport});
 			this.m_MenuItemAdvanceDeclines.Name = "m_MenuItemAdvanceDeclines";
-			this.m_MenuItemAdvanceDeclines.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D)));
 			this.m_MenuItemAdvanceDeclines.Size = new System.Drawing.Size(241, 22);
 			this.m_MenuItemAdvanceDeclines.Text = "Advance &Declines";
 			this.m_MenuItemAdvanceDeclines.Click += new System.EventHandler(this.m_MenuItemAdvanceDeclines_Click);
 
 			this.m_MenuItemAdvanceDeclinesOnline.Name = "m_MenuItemAdvanceDeclinesOnline";
+			this.m_MenuItemAdvanceDeclinesOnline.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.D)));
 			this.m_MenuItemAdvanceDeclinesOnline.Size = new System.Drawing.Size(109, 22);
 			this.m_MenuItemAdvanceDeclinesOnline.Text = "Online";
 			this.m_MenuItemAdvanceDeclinesOnline.Click += new System.EventHandler(this.m_MenuItemAdvanceDeclinesOnline_Click);
