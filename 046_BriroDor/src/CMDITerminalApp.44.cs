@@ -202,10 +202,10 @@ namespace BriroDor
                     // File.Replace is called with a null backup path, so no copy of the previous
                     // master is kept. It expects the destination file to already exist.
                     File.Replace(l_strCSEMasterFile + l_strFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\CSEEQScripMaster.dat", null);
-                    // The shared stream is reopened on the new master file, using a path relative
-                    // to the current working directory. Later reads through l_ReadFileCSEEQ depend
+                    // The shared stream is reopened on the new master file, using the application
+                    // startup path. Later reads through l_ReadFileCSEEQ depend
                     // on this stream being set again here.
-                    CGetCSEEQScripFromFile.GetObj_CGetCSEEQScripFromFile().l_ReadFileCSEEQ = new System.IO.FileStream("MarketViewTerminalMasters\\CSEEQScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    CGetCSEEQScripFromFile.GetObj_CGetCSEEQScripFromFile().l_ReadFileCSEEQ = new System.IO.FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\CSEEQScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // The in-memory equity master is rebuilt from the file that was just replaced
                     // in place, not from the downloaded copy.
