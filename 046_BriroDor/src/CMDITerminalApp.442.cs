@@ -92,6 +92,10 @@ namespace BriroDor
 				// already docked. Calling this twice does not duplicate any buttons.
 				if(m_ToolStripChartTools!=null)
 				{
+					for(int l_nIndex=m_ToolStripChartTools.Items.Count-1;l_nIndex>=0;l_nIndex--)
+					{
+						m_ToolStripChartTools.Items[l_nIndex].Dispose();
+					}
 					m_ToolStripChartTools.Items.Clear();
 				}
 				else
@@ -195,7 +199,10 @@ namespace BriroDor
 				// of being clipped.
 				m_ToolStripChartTools.LayoutStyle = ToolStripLayoutStyle.StackWithOverflow;
 				m_ToolStripChartTools.Margin=new Padding(4,0,4,0);
-				m_ToolStripChartTools.Font=new Font("Tahoma",8.25F, FontStyle.Regular);
+				if(m_ToolStripChartTools.Font.Name!="Tahoma" || m_ToolStripChartTools.Font.Size!=8.25F || m_ToolStripChartTools.Font.Style!=FontStyle.Regular)
+				{
+					m_ToolStripChartTools.Font=new Font("Tahoma",8.25F, FontStyle.Regular);
+				}
 					// The order of these Add calls sets the left-to-right order on the toolbar.
 					// The Tools menu is placed before Studies even though it is built after it.
 					m_ToolStripChartTools.Items.Add(m_ToolStripButtonChartToolMenuApplyType);
@@ -396,9 +403,8 @@ namespace BriroDor
 			l_SubToolStripItem.DropDownItems.Add("Date Range",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
 			l_SubToolStripItem.DropDownItems.Add("Date And Price Range",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
 			f_ToolStripItem.DropDownItems.Add(new ToolStripSeparator());
-			// This goes into the Range submenu, while the separator just above it goes into the
-			// top-level menu.
-			l_SubToolStripItem.DropDownItems.Add("ForeCast",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
+			// This goes into the top-level menu, after the separator just above it.
+			f_ToolStripItem.DropDownItems.Add("ForeCast",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
 			
 				
 		}
