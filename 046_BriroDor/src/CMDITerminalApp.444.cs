@@ -377,14 +377,20 @@ namespace BriroDor
                         }
                     }
                 }
+                if ((m_ToolStripCharPeriodTxtBox.Visible == true) && (m_ToolStripCharPeriodTxtBox.Text != "") && !Int32.TryParse(m_ToolStripCharPeriodTxtBox.Text, out nPeriod))
+                {
+                    MessageBox.Show("The period must be a whole number.");
+                    return;
+                }
                 // The last clicked items are stored only after both default checks, because those
                 // checks compare against the previous click.
                 m_ToolStripStripLastClickedParentMenuItem = ownerMenuItem;
                 m_ToolStripStripLastClickedChiledMenuItem = MenuItem;
 
                 // A hidden box gives period 1 and duration 0, and an empty box gives the same.
-                // Non-numeric text throws in Convert.ToInt32, and the catch drops the click after
-                // the toolbar state above has already changed.
+                // Non-numeric period text is reported above and the click dropped before the last
+                // clicked items are stored. Non-numeric duration text throws in Convert.ToInt32,
+                // and the catch drops the click after the toolbar state above has already changed.
                 nPeriod = (m_ToolStripCharPeriodTxtBox.Visible == false) ? 1 : ((m_ToolStripCharPeriodTxtBox.Text == "") ? 1 : Convert.ToInt32(m_ToolStripCharPeriodTxtBox.Text));
                 nDuration = (m_ToolStripCharDurationCustomTxtBox.Visible == false) ? 0 : ((m_ToolStripCharDurationCustomTxtBox.Text == "") ? 0 : Convert.ToInt32(m_ToolStripCharDurationCustomTxtBox.Text));
 
@@ -586,17 +592,21 @@ namespace BriroDor
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     strDir = saveFileDialog.SelectedPath;
+                    bool bSaveFailed = false;
                     foreach (Object objFormChild in m_objMDIChildrenInZOrder.Values)
                     {
-                        // Every entry in m_objMDIChildrenInZOrder is cast to CFrmSelectChart. A
-                        // child of any other type throws here and stops the loop, unlike the load
-                        // handler, which checks the type name first.
+                        // Only CFrmSelectChart entries are saved; a child of any other type is
+                        // skipped, much as the load handler checks the type name first.
+                        if (!(objFormChild is VelviNor.CFrmSelectChart))
+                            continue;
+                        try
+                        {
                         string strTemplateData = (string)((VelviNor.CFrmSelectChart)objFormChild).m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("getTemplate");
                         // The file name is the text after the first ':' in the second
                         // comma-separated part of the child's ToString(). If ToString() has fewer
                         // than two commas-separated parts or no colon there, the indexing throws
-                        // and the outer catch ends the whole save silently. Any remaining charts
-                        // are then skipped and no broadcast is sent.
+                        // and that chart is reported as not saved; the remaining charts are still
+                        // saved and the broadcast is sent.
                         strFileName = objFormChild.ToString().Split(',')[1].Split(':')[1];
                         // Two files are written per chart: an empty ".tpn" created here, then
                         // ".TPN" with the template text. On a case-insensitive file system both
@@ -608,7 +618,14 @@ namespace BriroDor
                         fileWriter.Write(strTemplateData);
                         fileWriter.Flush();
                         fileWriter.Close();
+                        }
+                        catch (Exception)
+                        {
+                            bSaveFailed = true;
+                        }
                     }
+                    if (bSaveFailed)
+                        MessageBox.Show("Some chart settings could not be saved.");
 
                 }
 
