@@ -103,10 +103,11 @@ namespace BriroDor
 
                     // The server request is keyed by the key built from the symbol bytes, not by
                     // the symbol name itself. If the key cannot be built, nothing is deleted and
-                    // the count stays at 1.
+                    // the saved count is put back.
                     if (-1 == CSpreadSymbolTouchlineInfo.SpreadSymbolCreateKey(bufSpreadSymbol, ref strSpreadSymbolKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, "DeleteAndReapplySpreadSymbol()", "CSpreadSymbolTouchlineInfo.SpreadSymbolCreateKey() Failed", 45);
+                        RestoreSpreadSymbolCount(f_strSpreadSymbol, nHarmonyCount);
                         return;
                     }
 
@@ -117,6 +118,7 @@ namespace BriroDor
                     if (-1 == ProcessSpreadSymbolDelBCastRequest(lSpreadInDeleteSubscriptionList, 1))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_BROADCAST_APP, "DeleteAndReapplySpreadSymbol()", " ProcessBCXFAODelBCastRequest() Failed.", 45);
+                        RestoreSpreadSymbolCount(f_strSpreadSymbol, nHarmonyCount);
                         return;
 
                     }
@@ -148,6 +150,7 @@ namespace BriroDor
                     if (-1 == m_objSpreadSymbolDataInfo.AddorUpdateSpreadSymbolDetail(objSpreadSymbolDataInfo))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " DeleteAndReapplySpreadSymbol()", " AddorUpdateSpreadSymbolDetail() Failed .", 45);
+                        RestoreSpreadSymbolCount(f_strSpreadSymbol, nHarmonyCount);
                         return;
                     }
 
@@ -159,6 +162,7 @@ namespace BriroDor
                     if (-1 == SendMarketWatchDataToAllActiveWindows(objGeneralMessage))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " DeleteAndReapplySpreadSymbol()", " SendMarketWatchDataToAllActiveWindows() Failed <INFOFEED_BSE_EQ_MARKET_PICTURE_MSG_CODE>.", 45);
+                        RestoreSpreadSymbolCount(f_strSpreadSymbol, nHarmonyCount);
                         return;
                     }
 
@@ -168,20 +172,19 @@ namespace BriroDor
                     if (-1 == CheckSpreadSymbolIntegrity(f_strSpreadSymbol))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "DeleteAndReapplySpreadSymbol()", "CheckSpreadSymbolIntegrity() Failed", 45);
+                        RestoreSpreadSymbolCount(f_strSpreadSymbol, nHarmonyCount);
                         return;
                     }
 
                     if (-1 == CheckAndAddSpreadSymbol(f_strSpreadSymbol))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "DeleteAndReapplySpreadSymbol()", "CheckAndAddSpreadSymbol() Failed", 45);
+                        RestoreSpreadSymbolCount(f_strSpreadSymbol, nHarmonyCount);
                         return;
                     }
                     // The restore happens only if re-adding left the symbol in the count table.
                     // Otherwise the saved count is dropped.
-                    if (m_objSpreadSymbolCount.Contains(f_strSpreadSymbol))
-                    {
-                        m_objSpreadSymbolCount[f_strSpreadSymbol] = nHarmonyCount;
-                    }
+                    RestoreSpreadSymbolCount(f_strSpreadSymbol, nHarmonyCount);
 
                 }
 
@@ -189,6 +192,14 @@ namespace BriroDor
             catch (System.Exception e)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "DeleteAndReapplySpreadSymbol()", e.Message, 45);
+            }
+        }
+
+        private void RestoreSpreadSymbolCount(string f_strSpreadSymbol, int f_nCount)
+        {
+            if (m_objSpreadSymbolCount.Contains(f_strSpreadSymbol))
+            {
+                m_objSpreadSymbolCount[f_strSpreadSymbol] = f_nCount;
             }
         }
 
@@ -454,9 +465,9 @@ namespace BriroDor
                         {
                             
                             ProcessContractTypeAndGenerateKey(nContractType, ref strKey);
-                            strKeyWithMsg = GetKeyWithMsgCode(strKey);
                             if (strKey != "")
                             {
+                                strKeyWithMsg = GetKeyWithMsgCode(strKey);
                                 GetSymbolInfoforChart(strKey, ref strChartTitle);
 
                                 // Operator characters are stripped from the resolved title because
