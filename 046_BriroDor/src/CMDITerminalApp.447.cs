@@ -1282,7 +1282,7 @@ namespace BriroDor
 													}
 													break;
 												case 7:
-													if(!l_objControlAddBCastFOACSArrayList.Contains(l_objScripDetails.m_strKey))
+													if(!l_objControlAddBCastQuoteArrayList.Contains(l_objScripDetails.m_strKey))
 													{
 														l_objControlAddBCastQuoteArrayList.Add(l_objScripDetails.m_strKey);
 													}
