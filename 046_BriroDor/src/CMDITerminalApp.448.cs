@@ -81,12 +81,12 @@ namespace BriroDor
                         // before the message-code key and the symbol lookup, which both read it.
                         ProcessContractTypeAndGenerateKey(l_nDataTypeRetValue, ref l_strKey);
 
-                        l_strKeyWithMsgType = GetKeyWithMsgCode(l_strKey);
                         // An empty key after the rewrite means no current contract was produced.
                         // The old title and the key taken from the stored message-type key are
                         // then kept.
                         if (l_strKey != "")
                         {
+                            l_strKeyWithMsgType = GetKeyWithMsgCode(l_strKey);
                             GetSymbolInfoforChart(l_strKey, ref l_strCompleteKey);
                             // Characters that can also act as formula operators are stripped, so
                             // the new title cannot split into several tokens once it is put into a
@@ -228,7 +228,7 @@ namespace BriroDor
                         string[] l_strCompareKey1 = item.Split(';');
                         // Items without a title are skipped, and a repeated title keeps its first
                         // item.
-                        if ((l_strCompareKey1.Length > 1) && (!l_objCustomchartKeyWithTitle.Contains(l_strCompareKey1[1])))
+                        if ((l_strCompareKey1.Length > 1) && (!l_objCustomchartKeyWithTitle.Contains(l_strCompareKey1[1].ToUpper())))
                         {
                             int l_nContractType = 0;
                             if (l_strCompareKey1.Length > 2)
