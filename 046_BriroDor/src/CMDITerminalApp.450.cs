@@ -1116,10 +1116,6 @@ namespace BriroDor
                                         if (l_nSegment != 1)
                                             continue;
                                         int l_nContRefnumber = Convert.ToInt32(l_CompleteKeyArray[3]);
-                                        // The flag still holds its initial 0 at this point, so
-                                        // this test decides whether the row is counted.
-                                        if (l_nFlagIsExpired == 0)
-                                            continue;
                                         byte[] l_arrSymbol = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[4]);
                                         if (-1 == CINTL_FOREXFwdTouchlineDetail.CreateKey(l_nMarketWatchExchangeSegment, l_nExchange, l_nContRefnumber, l_arrSymbol, ref key))
                                             continue;
@@ -2657,9 +2653,9 @@ namespace BriroDor
                                     }
                                 }
                             }
-                            // && binds tighter than ||. A row is therefore skipped whenever the
-                            // flag is 0, even when the date is 0 and no test ran.
-                            if (l_nExpiryDate != 0 && -1 == CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, l_nExpiryDate, ref l_nFlagIsExpired) || l_nFlagIsExpired == 0)
+                            // The expiry test runs only when the date is not 0, so undated rows
+                            // are counted.
+                            if (l_nExpiryDate != 0 && (-1 == CCommonFunctions.CheckForExpiry(10, m_nTimeStamp, l_nExpiryDate, ref l_nFlagIsExpired) || l_nFlagIsExpired == 0))
                                 continue;
                             int l_nMinQty = Convert.ToInt32(l_CompleteKeyArray[6]);
                             byte[] l_arrLongBlockSymbol = System.Text.Encoding.ASCII.GetBytes(l_CompleteKeyArray[7]);
