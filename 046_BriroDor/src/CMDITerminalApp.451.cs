@@ -1422,10 +1422,7 @@ namespace BriroDor
 								{
 								string lstrCustomIndicesStr = strKeyArray[4];
 								byte[] lbyScripStr = System.Text.Encoding.ASCII.GetBytes(lstrCustomIndicesStr);
-								// This branch passes m_objfrmMarketWatch and not the
-								// f_objMarketWatch argument, so these rows go to that field's
-								// window.
-								ProcessCustomIndexTouchlineScrip(m_objfrmMarketWatch, lbyScripStr);
+								ProcessCustomIndexTouchlineScrip(f_objMarketWatch, lbyScripStr);
 								break;
 								}
 							}
