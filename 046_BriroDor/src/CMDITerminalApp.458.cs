@@ -247,7 +247,7 @@ namespace BriroDor
                                             return -1;
                                         }
                                         // When a node's FT code is zero, no new key is built, and
-                                        // the test below uses whatever l_szScripKey held before.
+                                        // the test below skips the node.
                                         for (int l_nIndex = 0; l_nIndex < l_objNSEFAOScripList.GetNoOfNodes(); l_nIndex++)
                                         {
                                             CTickerPlantNSEFAOScripInfo l_objLorvaDexNSEFAOScripInfo = (CTickerPlantNSEFAOScripInfo)l_objNSEFAOScripList.GetNode(l_nIndex);
@@ -259,7 +259,7 @@ namespace BriroDor
                                                 l_szScripKey = l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString() + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btInstrumentName) + '|' + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate + '|'
                                                    + l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice + '|' + CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_btOptionType);
                                             }
-                                            if (!f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains(l_szScripKey))
+                                            if (l_objLorvaDexNSEFAOScripInfo.m_objTickerPlantScripDetail.m_nFTCode != 0 && !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains(l_szScripKey))
                                             {
                                                 f_objFrmPivotPointReport.m_objProfileKeyCollection.Add(l_szScripKey, l_szScripKey);
                                             }
@@ -311,9 +311,8 @@ namespace BriroDor
 
 
                                         }
-                                        // Runs for every node, including those whose FT code is
-                                        // zero.
-                                        if (!f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains(l_szScripKey))
+                                        // Runs only for nodes whose FT code is not zero.
+                                        if (l_objLorvaDexMCXSEDERScripInfo.m_objScripDetail.m_nFTCode != 0 && !f_objFrmPivotPointReport.m_objProfileKeyCollection.Contains(l_szScripKey))
                                         {
                                             f_objFrmPivotPointReport.m_objProfileKeyCollection.Add(l_szScripKey, l_szScripKey);
                                         }
