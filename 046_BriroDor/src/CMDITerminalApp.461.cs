@@ -499,7 +499,7 @@ namespace BriroDor
                     m_bChangeInDLL = true;
                     return 0;
                 }
-                File.Delete("VersionInfo.xml");
+                File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\VersionInfo.xml");
                 return 0;
             }
             catch (Exception ex)
