@@ -83,12 +83,11 @@ namespace BriroDor
                         // below always starts from an empty root element.
                         FileStream objFileStreamCreateWorkSheet = new FileStream(strWorkSheetFullPath, FileMode.Create);
                         objFileStreamCreateWorkSheet.Close();
-                        String strwoksheetfilename = m_TabControlWorkSheet.TabPages[nIndex].Text;
+                        String strwoksheetfilename = XmlConvert.EncodeName(m_TabControlWorkSheet.TabPages[nIndex].Text);
                         StreamWriter myWriter = new StreamWriter(strWorkSheetFullPath);
 
-                        // The tab text is used raw as the root element name, which is why names
-                        // starting with a digit are skipped above; such a name would make the Load
-                        // below throw.
+                        // The tab text, encoded as a valid XML name, is used as the root element
+                        // name so that the Load below can read it back.
                         myWriter.Write("<" + strwoksheetfilename + "></" + strwoksheetfilename + ">");
                         myWriter.Close();
 
@@ -146,8 +145,10 @@ namespace BriroDor
             catch (Exception exc)
             {
                 CErrorLog.WriteLog("WorkspaceApp", " WriteWorkspaceXMl()", exc.Message.ToString(), 1);
+                TickerPlant_Common.CTopMostMessageBox.Show("WorkSpace {" + f_strWorkSpaceFileName + "} could not be saved completely.", "WorkSpace", MessageBoxButtons.OK);
+                return -1;
             }
-            // Returns 0 even when an exception was caught and logged.
+            // Returns 0 only when no exception was caught.
             return 0;
         }
 
