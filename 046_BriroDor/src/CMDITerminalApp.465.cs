@@ -313,9 +313,9 @@ namespace BriroDor
                                         }
                                     }
                                     continue;
-                                // Unlike the chart cases above, this does not check for a loaded
-                                // document. A missing document or a missing "Chart" element
-                                // throws, and the outer catch stops all later windows.
+                                // Like the chart cases above, the push is made only once a
+                                // document is loaded. A missing "Chart" element throws, and the
+                                // outer catch stops all later windows.
                                 case "CFrmContentCurve":
                                     {
                                         CFrmContentCurve objfrmContentCurve = (CFrmContentCurve)objForm;
@@ -327,7 +327,8 @@ namespace BriroDor
                                                 // Calls PushVisibilityStatus with "1" on the element
                                                 // with id "Chart" in the hosted page, before the
                                                 // window is shown.
-                                                objfrmContentCurve.m_objWebBrowserFwdCurve.Document.GetElementById("Chart").InvokeMember("PushVisibilityStatus", new object[] { "1" });
+                                                if (objfrmContentCurve.m_objWebBrowserFwdCurve.Document != null)
+                                                    objfrmContentCurve.m_objWebBrowserFwdCurve.Document.GetElementById("Chart").InvokeMember("PushVisibilityStatus", new object[] { "1" });
                                             }
 
                                             objfrmContentCurve.Show();
@@ -350,8 +351,8 @@ namespace BriroDor
                                         }
                                     }
                                     continue;
-                                // This is the same pattern as CFrmContentCurve: an unchecked push
-                                // on the "Chart" element, then Show and activation.
+                                // This is the same pattern as CFrmContentCurve: a push on the
+                                // "Chart" element when a document exists, then Show and activation.
                                 case "CFrmCompareCurve":
                                     {
                                         CFrmCompareCurve objfrmCompareCurve = (CFrmCompareCurve)objForm;
@@ -360,10 +361,10 @@ namespace BriroDor
                                         {
                                             if (!m_bIsactiveWorkSheetApplied)
                                             {
-                                                // There is no document check here either, so a
-                                                // failure in this call ends the restore of the
+                                                // A failure in this call ends the restore of the
                                                 // remaining windows.
-                                                objfrmCompareCurve.m_objWebBrowserFwdCurve.Document.GetElementById("Chart").InvokeMember("PushVisibilityStatus", new object[] { "1" });
+                                                if (objfrmCompareCurve.m_objWebBrowserFwdCurve.Document != null)
+                                                    objfrmCompareCurve.m_objWebBrowserFwdCurve.Document.GetElementById("Chart").InvokeMember("PushVisibilityStatus", new object[] { "1" });
                                             }
 
                                             objfrmCompareCurve.Show();
