@@ -247,7 +247,7 @@ namespace BriroDor
 		private short SaveWorkSpace(string f_strWorkSpace)
 		{    
 			// Returns -1 when the save is refused or the XML write fails. Exceptions are logged
-			// and give 0.
+			// and also give -1.
 			try
 			{
 				// Check if the directory exists else create it
@@ -446,6 +446,7 @@ namespace BriroDor
 			catch(Exception objException)
 			{
 				CErrorLog.WriteLog(TERMINAL_FILE_NAME_WORK_SPACE_APP,"SaveWorkSpace()",objException.Message,(short)1);
+				return -1;
 			}
 
 			return 0;
@@ -531,8 +532,8 @@ namespace BriroDor
 
 				//Creats instance of Frm WorkSpace Loading Screen
 				m_objFrmWorkSpaceLoadingScreen = new CFrmWorkSpaceLoadingScreen();
-				// The loading screen is closed only in the path where the workspace folder is
-				// found. If no folder matches, it stays open.
+				// The loading screen is closed once the workspace folder is read, and on any
+				// other way out of this method.
 				m_objFrmWorkSpaceLoadingScreen.Show();
 
 				//To Increment the progress bar of Loading Screen 
@@ -643,10 +644,9 @@ namespace BriroDor
 								{
 									string[] l_strFilePathArray = l_strFiles[iCount].Split('\\');
 									string l_strFilename = l_strFilePathArray[l_strFilePathArray.Length - 1];
-									// The name is cut at the first '.', while the menu path above
-									// cuts at the last one. "A.b.wsp" therefore gives "A" here but
-									// "A.b" there.
-									string l_strFinalString = l_strFilename.Remove(l_strFilename.IndexOf('.'));
+									// The name is cut at the last '.', as in the menu path above.
+									// "A.b.wsp" therefore gives "A.b" in both places.
+									string l_strFinalString = Path.GetFileNameWithoutExtension(l_strFilename);
 									objarraylist.Add(l_strFinalString);
 								}
 							}
@@ -741,19 +741,19 @@ namespace BriroDor
 						//Now read the remaining files in Arraylist not in dat file
 						if (objarraylist.Count > 0)
 						{
-							foreach (string strRemainingFiles in objarraylist)
+							foreach (string strRemainingFiles in (ArrayList)objarraylist.Clone())
 							{
 
                                 //Worksheet must not contain a digit in the first place, hence validating
                                 string strName = strRemainingFiles.Substring(0, 1);
-                                // Removing from the list inside its own foreach would break
-                                // enumeration. The break that follows ends the loop, so the
-                                // remaining files after a digit-named one are not loaded.
+                                // The loop walks a copy of the list, so removing from the list
+                                // is safe, and the files after a digit-named one are still
+                                // loaded.
                                 if (strName.Equals("0") || strName.Equals("1") || strName.Equals("2") || strName.Equals("3") || strName.Equals("4") || strName.Equals("5") || strName.Equals("6") || strName.Equals("7") || strName.Equals("8") || strName.Equals("9"))
                                 {
                                     CErrorLog.WriteLog("WorkspaceApp", " ReadWorkspaceXMl()", "Worksheet name contains Digits at first place", (short)1);
                                     objarraylist.Remove(strRemainingFiles);
-                                    break;
+                                    continue;
                                 }  
 
 								if (m_objArrayListWorkSheetInfo.Contains(strRemainingFiles))
@@ -903,6 +903,13 @@ namespace BriroDor
 			catch(Exception l_objException)
 			{
 				CErrorLog.WriteLog("WorkspaceApp"," ApplyWorkSpace()",l_objException.Message.ToString(),(short)1);
+			}
+			finally
+			{
+				if (m_objFrmWorkSpaceLoadingScreen != null && !m_objFrmWorkSpaceLoadingScreen.IsDisposed)
+				{
+					m_objFrmWorkSpaceLoadingScreen.Close();
+				}
 			}
 
             // The menu item is enabled only while no intraday history window is open. This runs
