@@ -290,7 +290,7 @@ namespace BriroDor
                         }
                     }
                     // Float windows get the same hide handling as MDI children, but this
-                    // first-visit pass has no branches for CFrmCustomIndexChart,
+                    // first-visit pass has no branches for
                     // CFrmChartDataWindow, CFrmSpreadConfig or CFrmNewsHeadlinesFilterList, so
                     // those fall through to the plain hide.
                     foreach (object obj in m_objFloatWindowsCollection)
@@ -323,6 +323,13 @@ namespace BriroDor
                                 objFrmPerformanceChart.PushVisiblityFor0(objFrmPerformanceChart);
                                 objFrmPerformanceChart.RemovePanel();
                                 objFrmPerformanceChart.Visible = false;
+                            }
+                            else if (floatForm.GetType().Name == VelviNor.CFrmCustomIndexChart.GetCustomChartString())
+                            {
+                                VelviNor.CFrmCustomIndexChart objCFrmCustomIndexChart = (VelviNor.CFrmCustomIndexChart)floatForm;
+                                objCFrmCustomIndexChart.PushVisiblityFor0(objCFrmCustomIndexChart);
+                                objCFrmCustomIndexChart.RemovePanel();
+                                objCFrmCustomIndexChart.Visible = false;
                             }
                             else if (floatForm.GetType().Name == "CFrmContentCurve")
                             {
@@ -514,8 +521,8 @@ namespace BriroDor
 
                     #region Fetch Float Forms Information
 
-                    // This float-window hide pass includes the CFrmCustomIndexChart and
-                    // CFrmChartDataWindow branches that the first-visit float pass lacks.
+                    // This float-window hide pass includes the
+                    // CFrmChartDataWindow branch that the first-visit float pass lacks.
                     foreach (object obj in m_objFloatWindowsCollection)
                     {
                         DictionaryEntry de = (DictionaryEntry)(obj);
@@ -841,11 +848,12 @@ namespace BriroDor
             }
             catch (Win32Exception ex)
             {
+                CErrorLog.WriteLog("WorkspaceApp", " m_TabControlWorkSheet_SelectedIndexChanged", ex.Message.ToString(), 1);
             }
             catch (Exception ex)
             {
                 // Any other exception is logged and ends the switch part-way, so some windows may
-                // remain hidden or unrestored. Win32Exception is swallowed without logging.
+                // remain hidden or unrestored. Win32Exception is logged by its own handler.
                 m_bIsWorkSheetSwitchingStart = false;
                 CErrorLog.WriteLog("WorkspaceApp", " m_TabControlWorkSheet_SelectedIndexChanged", ex.Message.ToString(), 1);
             }
