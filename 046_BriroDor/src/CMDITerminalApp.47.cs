@@ -198,11 +198,11 @@ namespace BriroDor
                         // must already exist, or Replace throws. No exception from Replace is
                         // caught here.
                         System.IO.File.Replace(strDestPath + strTimeInfoline, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\DGCXFAOScripMaster.dat", null);
-                        // The reader stream is reopened on the new file. The path here is
-                        // relative, so it resolves against the process's current directory, not
-                        // against TERMINAL_APP_STARTUP_PATH. OpenOrCreate means a missing file
-                        // would come back empty instead of failing.
-                        CGetDGCXFAOScripFromFile.GetObj_CGetDGCXFAOScripFromFile().l_ReadFileDGCXFAO = new FileStream("MarketViewTerminalMasters\\DGCXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        // The reader stream is reopened on the new file. The path here is built
+                        // from TERMINAL_APP_STARTUP_PATH, the same location Replace wrote to.
+                        // OpenOrCreate means a missing file would come back empty instead of
+                        // failing.
+                        CGetDGCXFAOScripFromFile.GetObj_CGetDGCXFAOScripFromFile().l_ReadFileDGCXFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\DGCXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                         // The in-memory info is rebuilt from the replaced main file. The earlier
                         // CleanUpDGCXScripInfo call means nothing from the old file remains mixed
                         // in.
@@ -527,7 +527,7 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessInsuranceScripMaster()", "File Integrity of Max and Min Time Failed,File :" + strTimeInfoline, (short)msgTYPE.MSG_WRN);
                             return -1;
                         }
-                        WriteSuccessLog(strTimeInfoline, "ProcessInsuranceScripMaster()", m_stTerminalMastersTimeInfo.TerminalInsurnaceScripMasterTimeInfo.TerminalTimeInfo.SixthDayMaxTime);
+                        WriteSuccessLog(strTimeInfoline, "ProcessInsuranceScripMaster()", m_stTerminalMastersTimeInfo.TerminalInsurnaceScripMasterTimeInfo.TerminalTimeInfo.SixthDayNoOfRecords);
                     }
                 }
 
