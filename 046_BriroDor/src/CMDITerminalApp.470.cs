@@ -206,9 +206,8 @@ namespace BriroDor
                             string[] l_strFile = l_strTempPath.Split('\\');
                             string l_strTempFile;
                             l_strTempFile = l_strFile[l_strFile.Length - 1];
-                            // The stem is cut at the first '.', so "Sheet1.wsp" gives "Sheet1". A
-                            // worksheet whose name contains a dot would never match here.
-                            l_strTempFile = l_strTempFile.Remove(l_strTempFile.IndexOf('.'));
+                            // The stem is cut at the last '.', so "Sheet1.wsp" gives "Sheet1".
+                            l_strTempFile = l_strTempFile.Remove(l_strTempFile.LastIndexOf('.'));
                             if (l_strActiveWorkSheet == l_strTempFile)
                             {
                                 if (!System.IO.File.Exists(l_strTempPath))
@@ -230,7 +229,7 @@ namespace BriroDor
                                 // worksheet, e.g. "<Prices></Prices>". The old children are then
                                 // imported under it, since an XML root element cannot be renamed
                                 // in place.
-                                newStreamWriter.Write("<" + m_MenuItemTextBoxWrkSheetName.Text + "></" + m_MenuItemTextBoxWrkSheetName.Text + ">");//Write wp element
+                                newStreamWriter.Write("<" + XmlConvert.EncodeName(m_MenuItemTextBoxWrkSheetName.Text) + "></" + XmlConvert.EncodeName(m_MenuItemTextBoxWrkSheetName.Text) + ">");//Write wp element
                                 newStreamWriter.Close();
 
                                 xmlDocNew.LoadXml(File.ReadAllText(l_strXMLFilePath));
@@ -337,7 +336,8 @@ namespace BriroDor
                     }
                 }
                 //remove last seperator
-                l_objWorkSpaceFolderDetails = l_objWorkSpaceFolderDetails.Remove(l_objWorkSpaceFolderDetails.ToString().LastIndexOf('|'), 1);
+                if (l_objWorkSpaceFolderDetails.Length > 0)
+                    l_objWorkSpaceFolderDetails = l_objWorkSpaceFolderDetails.Remove(l_objWorkSpaceFolderDetails.ToString().LastIndexOf('|'), 1);
 
 
                 if (ApplyWorkSpace(l_objToolStripMenuItem.Text, l_objWorkSpaceFolderDetails, "NONE") == -1)
