@@ -33,14 +33,14 @@ namespace BriroDor
         #region Variables
         /// <summary>
         /// Adds one instrument pair to the arbitrage watch and subscribes each leg to live
-        /// broadcasts. It returns -1 when a lookup, key build or subscription call fails, and 0
-        /// otherwise. A return of 0 also covers a duplicate key, a limit that was reached, and any
-        /// exception caught below, so callers cannot tell those cases from success.
+        /// broadcasts. It returns -1 when a lookup, key build or subscription call fails, or when
+        /// an exception is caught, and 0 otherwise. A return of 0 also covers a duplicate key and
+        /// a limit that was reached, so callers cannot tell those cases from success.
         /// </summary>
         private short ProcessArbitrageWatchKey(string f_strSymbol, string f_strSegment1, string f_strInstrument1, string f_strSegment2, string f_strInstrument2, string l_strInstrument12, int f_nMsgType, string f_StrGroupSeries, int f_nFTCode, int f_nIdentifierOfUnderlying, int f_nExpiry, int f_nContract, string[] f_strKeyArr)
         {
-            // Every exception from the legs is swallowed by the outer catch, and the method then
-            // reports 0.
+            // An exception from any leg is logged by a catch below, and the method then
+            // reports -1.
             try
             {
                 #region To Limit Max 600 Rows
@@ -270,7 +270,7 @@ namespace BriroDor
                                                         // The series is copied into a 3-byte buffer. A
                                                         // source series longer than 3 bytes would make
                                                         // BlockCopy throw, and the outer catch would then
-                                                        // end the call with 0.
+                                                        // end the call with -1.
                                                         System.Buffer.BlockCopy(l_objNSEEQScripFile.m_objScripDetail.m_btSeries, 0, l_stLorvaDexNSEEQProfileReq.Series, 0, l_objNSEEQScripFile.m_objScripDetail.m_btSeries.Length);
 
                                                         if ((m_objControlBCastMonitor.IsBCastKeyExist(l_strKey) == 0) && (m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
@@ -323,8 +323,8 @@ namespace BriroDor
                                                             return -1;
                                                         }
                                                         // This duplicate check and the row it adds use the
-                                                        // market watch form, not the arbitrage watch form.
-                                                        if (1 == m_objfrmMarketWatch.IsKeyExistsInMarketWatch(l_strKey))
+                                                        // arbitrage watch form.
+                                                        if (1 == m_objfrmArbitrageWatch.IsKeyExistsInArbitragetWatch(l_strKey))
                                                         {
                                                             return 0;
                                                         }
@@ -342,7 +342,7 @@ namespace BriroDor
                                                             CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                                             return 0;
                                                         }
-                                                        if (-1 == ProcessNSEEQIndexRecord(m_objfrmMarketWatch, FTCode))
+                                                        if (-1 == ProcessNSEEQIndexRecord(m_objfrmArbitrageWatch, FTCode))
                                                         {
                                                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", "ProcessNSEEQIndexRecord() Failed", (short)1);
                                                             return -1;
@@ -356,7 +356,7 @@ namespace BriroDor
                                                                 return -1;
                                                             }
                                                         }
-                                                        m_objfrmMarketWatch.m_bPortfolioChanged = true;
+                                                        m_objfrmArbitrageWatch.m_bPortfolioChanged = true;
                                                         #endregion
                                                     }
                                                     break;
@@ -893,8 +893,10 @@ namespace BriroDor
                                                                 }
                                                             }
                                                         }
-                                                        catch (System.Exception)
+                                                        catch (System.Exception l_objMCXEx)
                                                         {
+                                                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "MCX leg failed: " + l_objMCXEx.Message, (short)1);
+                                                            return -1;
                                                         }
                                                         #endregion
                                                     }
@@ -1211,7 +1213,7 @@ namespace BriroDor
                                                                 // Only the first 6 characters of the symbol identify
                                                                 // the currency pair. A symbol shorter than 6
                                                                 // characters throws here, and the local catch then
-                                                                // ends this leg quietly.
+                                                                // logs it and ends the call with -1.
                                                                 string l_data = l_strSymbol.Substring(0, 6);
                                                                 if (-1 == m_objMCXSEDataInfo.GetContractTypeRecordsWithSymbol(l_nInstrumentType, l_data, l_nflag, ref l_objArrLorvaDexMCXScripFile))
                                                                 {
@@ -1713,9 +1715,9 @@ namespace BriroDor
                                                                 l_ObjarrLorvaDexMCXSEFAOProfileReq.Clear();
                                                                 l_ObjarrLorvaDexMCXSEFAOProfileReq.Add(l_stLorvaDexMCXSEFAOProfileReq);
 
-                                                                // The row is built from the FT code passed in, while
-                                                                // the request uses the FT code from the scrip.
-                                                                if (-1 == ProcessMCXSEFAOTouchlineScrip(m_objfrmArbitrageWatch, f_nFTCode, l_nIdentifierOfUnderlying,
+                                                                // The row and the request both use the FT code from
+                                                                // the scrip.
+                                                                if (-1 == ProcessMCXSEFAOTouchlineScrip(m_objfrmArbitrageWatch, l_nFtCodeFutures, l_nIdentifierOfUnderlying,
                                                                                                        l_nKeyName, l_nStrikePrice, l_btOptionType, f_nContract, l_nInstrumentType))
                                                                 {
                                                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "ProcessMCXFAOTouchlineScrip() Failed", (short)1);
@@ -1732,8 +1734,10 @@ namespace BriroDor
                                                                 m_objfrmArbitrageWatch.m_bPortfolioChanged = true;
                                                             }
                                                         }
-                                                        catch (System.Exception)
+                                                        catch (System.Exception l_objMCXSXEx)
                                                         {
+                                                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "MCX-SX leg failed: " + l_objMCXSXEx.Message, (short)1);
+                                                            return -1;
                                                         }
                                                         break;
                                                     }
@@ -2049,6 +2053,7 @@ namespace BriroDor
                                                             if (-1 == m_objTPContributorsDataInfo.GetTPContributorSpotScripInfo(Encoding.ASCII.GetBytes("USDINRCOMP"), l_objTPContributorsForex1))
                                                             {
                                                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessMarketWatchKey()", " GetTPContributorSpotScripInfo() .", (short)1);
+                                                                return -1;
                                                             }
                                                             if (l_objTPContributorsForex1 != null)
                                                             {
@@ -2072,9 +2077,9 @@ namespace BriroDor
                                                             l_stLorvaDexTPContrForexSpotProfileReq.CompositeSymbol = new byte[41];
 
                                                             System.Buffer.BlockCopy(l_objTPContributorsForex1.m_objScripDetail.m_btCompositeSymbol, 0, l_stLorvaDexTPContrForexSpotProfileReq.CompositeSymbol, 0, l_objTPContributorsForex1.m_objScripDetail.m_btCompositeSymbol.Length);
-                                                            // Both the spot limit check and the forward limit
-                                                            // check test the forward key.
-                                                            if ((m_objControlBCastMonitor.IsBCastKeyExist(l_strKey) == 0) && (m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
+                                                            // The spot limit check tests the spot key, and the
+                                                            // forward limit check tests the forward key.
+                                                            if ((m_objControlBCastMonitor.IsBCastKeyExist(l_strKey1) == 0) && (m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                                                             {
                                                                 CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                                                 return 0;
@@ -2134,8 +2139,10 @@ namespace BriroDor
                                                             }
                                                             m_objfrmArbitrageWatch.m_bPortfolioChanged = true;
                                                         }
-                                                        catch (System.Exception)
+                                                        catch (System.Exception l_objFwdEx)
                                                         {
+                                                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "FOREX FWD leg failed: " + l_objFwdEx.Message, (short)1);
+                                                            return -1;
                                                         }
                                                         #endregion
                                                     }
@@ -2583,9 +2590,6 @@ namespace BriroDor
                                                             }
                                                             tagInfoFeedNCXFAOProfileReq l_stLorvaDexNCXFAOProfileReq = new tagInfoFeedNCXFAOProfileReq();
                                                             l_stLorvaDexNCXFAOProfileReq.FTCode = l_objNCXScripFile.m_objTickerPlantScripDetail.m_nFTCode;
-                                                            // The FT code passed in overwrites the scrip's FT
-                                                            // code in the request.
-                                                            l_stLorvaDexNCXFAOProfileReq.FTCode = f_nFTCode;
                                                             l_stLorvaDexNCXFAOProfileReq.ExpiryDate = l_nKeyName;
                                                             l_stLorvaDexNCXFAOProfileReq.StrikePrice = l_nStrikePrice;
                                                             l_stLorvaDexNCXFAOProfileReq.Instrument = new byte[7];
@@ -2618,8 +2622,10 @@ namespace BriroDor
                                                             }
                                                             m_objfrmArbitrageWatch.m_bPortfolioChanged = true;
                                                         }
-                                                        catch (System.Exception)
+                                                        catch (System.Exception l_objNCXEx)
                                                         {
+                                                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "NSE-CUR leg failed: " + l_objNCXEx.Message, (short)1);
+                                                            return -1;
                                                         }
                                                         #endregion
                                                     }
@@ -2634,10 +2640,12 @@ namespace BriroDor
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception l_objEx)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessArbitrageWatchKey()", "Exception: " + l_objEx.Message, (short)1);
+                return -1;
             }
-            // Reached after all legs, and also after any swallowed exception.
+            // Reached after all legs.
             return 0;
         }
         #endregion
