@@ -591,7 +591,7 @@ namespace BriroDor
                                             if (l_objTree.ChildNodes[9].Name == "ToNewsMailAddress") { m_strToMailAddress = l_objTree.ChildNodes[9].InnerText; }
                                             if (l_objTree.ChildNodes[10].Name == "CCNewsMailAddress") { m_strCcMailAddress = l_objTree.ChildNodes[10].InnerText; }
                                             if (l_objTree.ChildNodes[11].Name == "BCCNewsMailAddress") { m_strBccMailAddress = l_objTree.ChildNodes[11].InnerText; }
-                                            if (l_objTree.ChildNodes[13].Name == "NewsSendMail") { m_bIsNewsSendMail = Convert.ToBoolean(l_objTree.ChildNodes[13].InnerText); }
+                                            if (l_objTree.ChildNodes.Count > 13 && l_objTree.ChildNodes[13].Name == "NewsSendMail") { m_bIsNewsSendMail = Convert.ToBoolean(l_objTree.ChildNodes[13].InnerText); }
                                         }
                                     }
                                     break;
