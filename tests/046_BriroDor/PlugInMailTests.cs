@@ -577,6 +577,41 @@ namespace Tests.BriroDor
                 File.Delete(strAlerts);
             }
         }
+
+        // A percentage-change alert on a scrip with no previous close (0) does not fire: its change is not known. The
+        // price alert on the same touchlines fires alone.
+        [Fact]
+        public void APercentageChangeAlertDoesNotFireWithoutAPreviousClose()
+        {
+            string strAlerts = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\demo\\Portfolio\\Alerts\\Alerts.pf";
+            File.WriteAllText(strAlerts, "<Alerts><DATA Keys=\"4|1|1|2885|EQ|N\" SymbolInfo=\"RELIANCE EQ\" Entity=\"PERCENTAGE CHANGE\" Operator=\"&lt;\" " +
+                "Value=\"-5\" Message=\"Reliance down 5%\" Active=\"Yes\" Continuous=\"Yes\">RELIANCE-1</DATA><DATA Keys=\"4|1|1|2885|EQ|N\" " +
+                "SymbolInfo=\"RELIANCE EQ\" Entity=\"LAST TRADED PRICE\" Operator=\"&gt;\" Value=\"2455\" Message=\"Reliance above 2455\" Active=\"Yes\" " +
+                "Continuous=\"Yes\">RELIANCE-2</DATA></Alerts>");
+            PutRelianceMaster();
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (Terminal objTerminal = new Terminal(null, "4:1:0:1"))
+                {
+                    string strTouchlines = Path.Combine(objTerminal.Folder, "touchlines.txt");
+                    File.WriteAllText(strTouchlines, Reliance(245050).Replace("PreviousClosePrice=243000", "PreviousClosePrice=0"));
+                    objTerminal.LogOn("demo", "demo123");
+                    System.Collections.Hashtable objArmed = FormFields.Get<System.Collections.Hashtable>(objTerminal.App, "m_objHashAlertBCastKeys");
+                    WaitFor(() => true.Equals(objArmed["RELIANCE-1"]) && true.Equals(objArmed["RELIANCE-2"]), 20000);
+                    File.AppendAllText(strTouchlines, Reliance(246000).Replace("PreviousClosePrice=243000", "PreviousClosePrice=0"));
+
+                    WaitFor(() => FormFields.Get<System.Collections.Hashtable>(objTerminal.App, "m_objHashTableAlertHistory").Count > 0, 20000);
+                    string[] arrFired = (string[])objTerminal.App.Invoke(new Func<string[]>(() => FormFields.Get<System.Collections.Hashtable>(objTerminal.App,
+                        "m_objHashTableAlertHistory").Keys.Cast<CAlertHistoryInfo>().Select(o => o.m_strCriteria).ToArray()));
+                    Assert.Equal(new[] { "LAST TRADED PRICE > 2455" }, arrFired);
+                }
+            }
+            finally
+            {
+                File.Delete(strAlerts);
+            }
+        }
     }
 
     // The plug-in's feed data, in a runner process of its own (test.sh): the remote channel is configured once a process.
