@@ -127,7 +127,7 @@ namespace BriroDor
                         // File.Replace cannot overwrite a file that is still held open; it is
                         // reopened on the next line so later reads use the new content.
                         File.Replace(strTerminalMastersPath + strLocalFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\" + @"TPContributorsMioisScripMaster.dat", null);
-                        TickerPlant_TPContributors.CGetTPContributorsFOREXMIOISScripFromFile.GetObj_CGetTPContributorsFOREXMIOISScripFromFile().l_ReadFileTPContributorsFOREXMIOIS = new FileStream("MarketViewTerminalMasters\\" + @"TPContributorsMioisScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        TickerPlant_TPContributors.CGetTPContributorsFOREXMIOISScripFromFile.GetObj_CGetTPContributorsFOREXMIOISScripFromFile().l_ReadFileTPContributorsFOREXMIOIS = new FileStream(TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + "MarketViewTerminalMasters\\" + @"TPContributorsMioisScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                         if (-1 == m_objTPContributorsDataInfo.InitialiseTPContributorsFOREXMIOISScripMasterFileInfo(@"TPContributorsMioisScripMaster.dat"))
                         {
                             TickerPlant_Common.CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessTPContributersFOREXMIOISyScripMasters()", "InitialiseTPContributorsFOREXMIOISScripMasterFileInfo() failed", 15);
