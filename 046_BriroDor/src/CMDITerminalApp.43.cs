@@ -407,9 +407,9 @@ namespace BriroDor
                     // File.Replace with a null backup keeps no copy of the old master. It throws
                     // if the destination file does not already exist.
                     File.Replace(strPath + strFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\DCEFAOScripMaster.dat", null);
-                    // The stream is reopened on the new master through a path relative to the
-                    // working directory. Later reads depend on this handle.
-                    CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile().l_ReadFileDCE = new FileStream("MarketViewTerminalMasters\\DCEFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // The stream is reopened on the new master through the startup path, as in the
+                    // replace above. Later reads depend on this handle.
+                    CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile().l_ReadFileDCE = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\DCEFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     // The scrip info is rebuilt from the replaced file, and its latest time must
                     // reach the server's.
                     if (-1 == m_objDCEDataInfo.InitialiseDCEScripMasterFileInfo("DCEFAOScripMaster.dat"))
