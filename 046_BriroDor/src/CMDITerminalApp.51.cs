@@ -150,10 +150,9 @@ namespace BriroDor
                     // handle. File.Replace also throws if the destination file does not exist yet.
                     // The null argument means no backup copy of the old file is kept.
                     File.Replace(strMasterFilePath + strFileName, (CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\" + "ICEFuturesCommodityScripMaster.dat"), null);
-                    // Reopens the shared reader on the new main file. This path is relative to the
-                    // process's current directory, not to TERMINAL_APP_STARTUP_PATH, so the two
-                    // must point to the same folder.
-                    CICEGetICECommodityScripFromFile.GetObj_CGetICECommodityScripFromFile().l_ReadFileICECommodity = new FileStream("MarketViewTerminalMasters\\ICEFuturesCommodityScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // Reopens the shared reader on the new main file, through
+                    // TERMINAL_APP_STARTUP_PATH as in the replace above.
+                    CICEGetICECommodityScripFromFile.GetObj_CGetICECommodityScripFromFile().l_ReadFileICECommodity = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICEFuturesCommodityScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // A full download is loaded straight into the main structures. Incremental
                     // files are loaded into the temporary structures instead, to be merged later.
