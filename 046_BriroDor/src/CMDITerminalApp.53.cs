@@ -120,9 +120,9 @@ namespace BriroDor
                     // old main file is gone once this succeeds.
                     System.IO.File.Replace(szFileWithPath + f_strFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICECommodityEURScripMaster.dat", null);
                     // The reader's stream is reopened on the new main file. OpenOrCreate creates
-                    // an empty file if none is there, and the path is relative to the working
-                    // directory.
-                    TickerPlant_ICE.CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile().l_ReadFileICEEUROPECommodity = new FileStream("MarketViewTerminalMasters\\ICECommodityEURScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // an empty file if none is there, and the path is the startup path's, as in
+                    // the replace above.
+                    TickerPlant_ICE.CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile().l_ReadFileICEEUROPECommodity = new FileStream(TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICECommodityEURScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     // The main scrip info is rebuilt from the replaced main file. It was cleaned
                     // up above, so a failure here leaves it without the old data.
                     if (-1 == m_objICEDataInfo.InitialiseICEEUROPECommodityScripMasterFileInfo("ICECommodityEURScripMaster.dat"))
