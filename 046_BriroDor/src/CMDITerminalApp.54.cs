@@ -176,7 +176,7 @@ namespace BriroDor
 
                         // Reopens the shared stream on the new master for the reader. OpenOrCreate
                         // means a missing file is created rather than raising an error.
-                        CGetCMECURFAOScripFromFile.GetObj_CGetCMEScripFromFile().l_ReadFileCMECURFAO = new FileStream("MarketViewTerminalMasters\\CMECURFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        CGetCMECURFAOScripFromFile.GetObj_CGetCMEScripFromFile().l_ReadFileCMECURFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\CMECURFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                         // Rebuilds the file info from the new live master, so the maximum time
                         // below reflects the replaced file.
@@ -505,7 +505,7 @@ namespace BriroDor
                         File.Replace(strSavePath + strFileName, (CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\CMECURIRDScripMaster.dat"), null);
 
                         // Reopens the reader's shared stream on the replaced master file.
-                        CGetCMECURIRDScripFromFile.GetObj_CGetCMEScripFromFile().l_ReadFileCMECURIRD = new FileStream("MarketViewTerminalMasters\\CMECURIRDScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                        CGetCMECURIRDScripFromFile.GetObj_CGetCMEScripFromFile().l_ReadFileCMECURIRD = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\CMECURIRDScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                         if (-1 == m_objCMEDataInfo.InitializeCMECURIRDScripMasterFileInfo("CMECURIRDScripMaster.dat"))
                         {
