@@ -176,7 +176,7 @@ namespace BriroDor
                     // copy kept. File.Replace also requires the destination file to already exist.
                     File.Replace(l_strFilePath + l_strFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BURSAMALAYSIAFinancialSPREADScripMaster.dat", null);
                     // Reopens the reader's stream so later reads see the replaced master.
-                    CGetBURSAMALAYSIAFINANCIALSPREADScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFINANCIALSPREAD = new FileStream("MarketViewTerminalMasters\\BURSAMALAYSIAFinancialSPREADScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    CGetBURSAMALAYSIAFINANCIALSPREADScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFINANCIALSPREAD = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BURSAMALAYSIAFinancialSPREADScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
                     if (-1 == m_objBURSAMALAYSIADataInfo.InitialiseBURSAMALAYSIAFINANCIALSPREADScripMasterFileInfo("BURSAMALAYSIAFinancialSPREADScripMaster.dat"))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessBursaMalaysiaFinancialSpreadScripMasters()", "InitialiseBURSAMALAYSIAFINANCIALSPREADScripMasterFileInfo() Failed, File : " + l_strFileName, (short)En_MessageBox_ConstValue.MESSAGE_ERROR_FROM_CALLED_FUNCTION);
