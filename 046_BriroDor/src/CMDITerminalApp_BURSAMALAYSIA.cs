@@ -128,7 +128,7 @@ namespace BriroDor
                     File.Replace(strFilePath + strBURSAMALAYSIAFinancialFAOFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BURSAMALAYSIAFinancialFAOScripMaster.dat", null);
                     // The shared stream is reopened on the new master so later reads see the
                     // replaced file. OpenOrCreate creates an empty file if none is present.
-                    CGetBURSAMALAYSIAFINANCIALFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFINANCIALFAO = new FileStream("MarketViewTerminalMasters\\" + "BURSAMALAYSIAFinancialFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    CGetBURSAMALAYSIAFINANCIALFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFINANCIALFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\" + "BURSAMALAYSIAFinancialFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // The in-memory master is rebuilt from the replaced file before its timestamp
                     // can be compared.
