@@ -560,11 +560,11 @@ namespace BriroDor
                                     }
                                     else
                                     {
-                                        // An empty expiry leaves the product key at 0 for the
-                                        // lookup. A non-empty one must parse as a date in the
+                                        // An empty or placeholder expiry leaves the product key at 0 for the
+                                        // lookup. Any other text must parse as a date in the
                                         // current culture, or Convert.ToDateTime throws
                                         // FormatException.
-                                        if (l_strExpiry != null && l_strExpiry != "")
+                                        if (l_strExpiry != null && l_strExpiry != "" && l_strExpiry != "N/A" && l_strExpiry != " -SELECT- ")
                                         {
                                             DateTime l_objDate = Convert.ToDateTime(l_strExpiry);
                                             TimeSpan l_tsElapsedTime = l_objDate.Subtract(l_objDateTime1);
@@ -1108,7 +1108,7 @@ namespace BriroDor
                                                 CTickerPlantPortFolioInfo l_objLorvaDexPortFolioInfo = new CTickerPlantPortFolioInfo();
                                                 if (l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEAR_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_NEXT_CONTRACT && l_strExpiry != TickerPlant_Common.CDefines.SETDATE_AS_FAR_CONTRACT)
                                                 {
-                                                    if (l_strExpiry != null && l_strExpiry != "")
+                                                    if (l_strExpiry != null && l_strExpiry != "" && l_strExpiry != "N/A" && l_strExpiry != " -SELECT- ")
                                                     {
                                                         DateTime l_objDate = Convert.ToDateTime(l_strExpiry);
                                                         TimeSpan l_tsElapsedTime = l_objDate.Subtract(l_objDateTime1);
