@@ -318,9 +318,9 @@ namespace BriroDor
 								// load every live contract and pick one by its position.
 								if(m_ComboBoxExpiryDate.Text != "NEAR" && m_ComboBoxExpiryDate.Text != "NEXT" && m_ComboBoxExpiryDate.Text != "FAR")
 								{
-									// An empty expiry text leaves the timestamp at 0, and the
+									// An empty or placeholder expiry leaves the timestamp at 0, and the
 									// lookup is still made with 0.
-									if(s_stStrExpiryDate != null && s_stStrExpiryDate != "")
+									if(s_stStrExpiryDate != null && s_stStrExpiryDate != "" && s_stStrExpiryDate != "N/A" && s_stStrExpiryDate != " -SELECT- ")
 									{
 										DateTime s_objDateTimeExpiryDate			= System.Convert.ToDateTime(s_stStrExpiryDate);
 										TimeSpan s_objTimeSpanExpiryDate			= s_objDateTimeExpiryDate.Subtract(s_objDefaultExpiryDate);
@@ -1133,7 +1133,7 @@ namespace BriroDor
 								
 								if(m_ComboBoxExpiryDate.Text != "NEAR" && m_ComboBoxExpiryDate.Text != "NEXT" && m_ComboBoxExpiryDate.Text != "FAR")
 								{
-									if(s_stStrExpiryDate != null && s_stStrExpiryDate != "")
+									if(s_stStrExpiryDate != null && s_stStrExpiryDate != "" && s_stStrExpiryDate != "N/A" && s_stStrExpiryDate != " -SELECT- ")
 									{
 										DateTime s_objDateTimeExpiryDate			= System.Convert.ToDateTime(s_stStrExpiryDate);
 										TimeSpan s_objTimeSpanExpiryDate			= s_objDateTimeExpiryDate.Subtract(s_objDefaultExpiryDate);
