@@ -17,9 +17,9 @@ namespace BriroDor
 		//Function to respond to the request for adding a scrip into the hedge ratio calculator
 		private short HedgeRatioCalculatorAdd(Object f_objHedgeRatioCalculator)
 		{
-			// Returns -1 when a lookup or key build fails and 0 otherwise. Any exception also
-			// gives 0, as does an expiry view that finds too few live contracts, so 0 does not
-			// mean the calculator was filled.
+			// Returns -1 when a lookup or key build fails or an exception is thrown, and 0
+			// otherwise. An expiry view that finds too few live contracts also gives 0, so 0 does
+			// not mean the calculator was filled.
 			try
 			{
 				string l_sExchange;
@@ -51,7 +51,7 @@ namespace BriroDor
 						Hashtable l_objHash = new Hashtable();
 						l_objHash = (Hashtable)m_ComboBoxStrikePrice.Tag;
 						// A strike missing from the table gives null, and ToString then throws;
-						// the catch turns that into a return of 0, not -1.
+						// the catch logs it and returns -1.
 						l_sStrikePriceSTR = l_objHash[Convert.ToDouble(m_ComboBoxStrikePrice.Text)].ToString().Trim();
 					}
 					else
@@ -117,7 +117,7 @@ namespace BriroDor
 				// get an instance of the calling form;
 				FrmHedgeRatioCalculator objHedgeRatioCalculator;
 				// The caller passes the calculator form as an object; a wrong type throws here and
-				// the catch returns 0.
+				// the catch returns -1.
 				objHedgeRatioCalculator = (FrmHedgeRatioCalculator)f_objHedgeRatioCalculator;
 				// check whether the request is from BSE
 				if (l_sExchange == "BSE")
@@ -263,7 +263,7 @@ namespace BriroDor
 								DateTime objExpiryDate;
 								// Convert.ToDateTime parses with the current culture, so the combo
 								// text must be in the format that culture reads. A bad string
-								// throws, and the catch returns 0.
+								// throws, and the catch returns -1.
 								objExpiryDate = Convert.ToDateTime(l_sExpiryDateSTR);
 								TimeSpan objTimespan;
 								objTimespan = objExpiryDate.Subtract(l_dtStartTime);
@@ -667,7 +667,7 @@ namespace BriroDor
 						byte[] l_chrOptionType;
 						l_chrOptionType = new byte[3];
 						// Only the first 3 option-type bytes go into the key. A source shorter
-						// than 3 bytes throws, and the catch returns 0.
+						// than 3 bytes throws, and the catch returns -1.
 						Buffer.BlockCopy(objMCXSEScripInfo.m_objTickerPlantScripDetail.m_btOptionType, 0, l_chrOptionType, 0, l_chrOptionType.Length);
 						l_sFTCode = objMCXSEScripInfo.m_objTickerPlantScripDetail.m_nFTCode;
 						// create the touchline key
@@ -1129,7 +1129,7 @@ namespace BriroDor
 						l_nCtrExpDate = objMCXScripInfo.m_objScripDetail.m_nPriceQuoteQuantity;
 						// Minimum lot is trading unit factor divided by price quote quantity, in
 						// integer division. For example, 1000 / 100 = 10 and 150 / 100 = 1. A zero
-						// divisor throws, and the catch returns 0.
+						// divisor throws, and the catch returns -1.
 						l_nCtyMinLotQty = Convert.ToInt32(l_nCtyTpq / l_nCtrExpDate);
 						objHedgeRatioCalculator.ShowInfoFromQuickWatch(l_sSegmentCode, l_sSeriesStatus, l_sFTCode, l_nCtrTpq, l_nCtyMinLotQty, l_sInstType, l_nViewNo, l_sExchange, l_sScripSymbol, l_sInstrumentNameSTR, l_nExpiryDate1, l_sExpiryDateSTR, l_sViewNo, l_sFTCodeKey);
 					}
@@ -2377,11 +2377,12 @@ namespace BriroDor
 					}
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
-				// Every exception in the method, including parse, cast and division errors,
-				// becomes a return of 0 with nothing logged.
-				return 0;
+				// Every exception in the method, including parse, cast and division errors, is
+				// logged and becomes a return of -1.
+				CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "HedgeRatioCalculatorAdd()", ex.Message, 1);
+				return -1;
 			}
 			return 0;
 		}
