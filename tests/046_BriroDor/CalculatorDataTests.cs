@@ -152,6 +152,37 @@ namespace Tests.BriroDor
             }
         }
 
+        // Option, with no market depth window open: the quick watch bar's NSE F&O OPTSTK CE RELIANCE 26 DEC 2030 2450 and
+        // Enter in its instrument box fill the calculator, as Enter in the strike box does.
+        [Fact]
+        public void EnterInTheInstrumentBoxFillsTheOptionCalculator()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedExchangesTests.ServedMasters objServed = new FeedExchangesTests.ServedMasters("NSEFAOScripMaster", "NSEOptionsScripMaster"))
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                ToolStripMenuItem objItem = FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemOptionCalculator");
+                for (ToolStripItem objMenu = objItem; objMenu != null; objMenu = objMenu.OwnerItem)
+                    objMenu.Enabled = objMenu.Visible = true;
+                objItem.PerformClick();
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExchange").SelectedItem = "NSE";
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrumentType").SelectedItem = "F&O";
+                ToolStripComboBox objInstrument = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxInstrument");
+                objInstrument.SelectedItem = "OPTSTK";
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxOptionType").SelectedItem = "CE";
+                ToolStripComboBox objSymbols = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxSymbol");
+                objSymbols.SelectedItem = objSymbols.Items.Cast<object>().First(o => o.ToString().Trim() == "RELIANCE");
+                FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxExpiryDate").SelectedItem = "26 DEC 2030";
+                ToolStripComboBox objStrikes = FormFields.Get<ToolStripComboBox>(objTerminal.App, "m_ComboBoxStrikePrice");
+                objStrikes.SelectedItem = objStrikes.Items.Cast<object>().First(o => o.ToString().Trim() == "2450");
+                FormFields.Call(objTerminal.App, "m_ComboBoxInstrument_KeyPress", objInstrument, new KeyPressEventArgs('\r'));
+                CFrmOptionCalculator objCalculator = objTerminal.App.MdiChildren.OfType<CFrmOptionCalculator>().Single();
+                Assert.Equal("2450", FormFields.Get<TextBox>(objCalculator, "m_TxtBoxStrikePrice").Text.Trim());
+            }
+        }
+
         // Tools > Calculators > Option, logged on as full; the quick watch bar's NSE F&O OPTSTK CE RELIANCE 26 DEC 2030 2450, Enter.
         private static CFrmOptionCalculator OpenTheRelianceCall(FeedTests.Terminal f_objTerminal)
         {
