@@ -435,12 +435,12 @@ namespace BriroDor
             if (e.KeyValue == 13)
             {
                 // This is a separate if, not part of the else chain. With market profile active,
-                // MarketProfileAdd runs first, and then the chain below also runs; because none of
-                // its window names match, it ends in MarketWatchAdd.
+                // MarketProfileAdd runs and returns, so the chain below does not also run.
                 if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmMarketProfile.GetMarketProfileString())
                 {
 
                     MarketProfileAdd(ActiveMdiChild);
+                    return;
                 }
 
                 if (ActiveMdiChild != null && ActiveMdiChild.Name == CFrmScripWatch.GetTickWatchString())
