@@ -174,11 +174,9 @@ namespace BriroDor
 					// the downloaded file. Passing null as the backup name means no copy of the
 					// old master is kept, so once this line runs the previous master is gone.
 					System.IO.File.Replace(m_strDownLoadPath + m_strDownloadFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\GBOTFAOScripMaster.dat", null);
-					// The reader stream is reopened on the replaced master through a path relative
-					// to the working directory. Every other path here is built from
-					// TERMINAL_APP_STARTUP_PATH, so the two agree only when the process runs from
-					// the startup folder.
-					CGetGBOTFAOScripFromFile.GetObj_CGetGBOTFAOScripFromFile().l_ReadFileGBOTFAO = new System.IO.FileStream(@"MarketViewTerminalMasters\GBOTFAOScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+					// The reader stream is reopened on the replaced master through
+					// TERMINAL_APP_STARTUP_PATH, as every other path here is built.
+					CGetGBOTFAOScripFromFile.GetObj_CGetGBOTFAOScripFromFile().l_ReadFileGBOTFAO = new System.IO.FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\GBOTFAOScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
 					if (-1 == m_objGBOTDataInfo.InitialiseGBOTScripMasterFileInfo("GBOTFAOScripMaster.dat"))
 					{
 						CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessGBOTFAOScripMasters()", ("InitialiseGBOTScripMasterFileInfo() Failed , File :" + m_strDownloadFileName), 15);
