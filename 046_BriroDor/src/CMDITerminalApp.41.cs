@@ -262,7 +262,7 @@ namespace BriroDor
               
               // The shared reader is reopened on the new master so that later reads through
               // CGetBFXFAOScripFromFile see the replaced file.
-              TickerPlant_BFX.CGetBFXFAOScripFromFile.GetObj_CGetBFXFAOScripFromFile().l_ReadFileBFXFAO = new FileStream ("MarketViewTerminalMasters\\BFXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+              TickerPlant_BFX.CGetBFXFAOScripFromFile.GetObj_CGetBFXFAOScripFromFile().l_ReadFileBFXFAO = new FileStream (TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BFXFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
               
               // The main info is rebuilt from the replaced master. This check runs after the
               // replace, so a failure here leaves the new file in place as the master.
