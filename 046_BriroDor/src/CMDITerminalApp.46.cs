@@ -520,9 +520,8 @@ namespace BriroDor
                         // Passing null as the backup name means the previous master is overwritten
                         // without a backup copy.
                         System.IO.File.Replace(strPath + strFileName, TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\SGXFAOScripMaster.dat", null);
-                        // This path is relative, so it resolves against the process current
-                        // directory, not TERMINAL_APP_STARTUP_PATH.
-                        TickerPlant_SGX.CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX = new System.IO.FileStream("MarketViewTerminalMasters\\SGXFAOScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                        // This path is built from TERMINAL_APP_STARTUP_PATH, as in the replace above.
+                        TickerPlant_SGX.CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX = new System.IO.FileStream(TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\SGXFAOScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
 
                         // The main info is rebuilt from the swapped-in file. If this or the time
                         // check fails, the new file is already in place.
