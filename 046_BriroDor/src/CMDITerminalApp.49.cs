@@ -351,7 +351,7 @@ namespace BriroDor
                     // Reopens the shared reader on the freshly replaced master. Every later read
                     // of the index and currency list goes through this handle, so it must exist
                     // again before the file info is re-initialised below.
-                    TickerPlant_CBOT.CGetCBOTFXIDXScripFromFile.GetObj_CGetCBOTFXIDXScripFromFile().l_ReadFileCBOTFXIDX = new System.IO.FileStream(@"MarketViewTerminalMasters\CBOTFXIDXScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+                    TickerPlant_CBOT.CGetCBOTFXIDXScripFromFile.GetObj_CGetCBOTFXIDXScripFromFile().l_ReadFileCBOTFXIDX = new System.IO.FileStream(TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\CBOTFXIDXScripMaster.dat", System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
                     // Rebuilds the main FXIDX file info from the replaced master file.
                     if (-1 == m_objCBOTDataInfo.InitialiseCBOTFXIDXScripMasterFileInfo("CBOTFXIDXScripMaster.dat"))
                     {
