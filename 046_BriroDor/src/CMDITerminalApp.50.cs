@@ -156,7 +156,7 @@ namespace BriroDor
                     // The reader's stream is reopened on the new master, since the old handle was
                     // disposed above. OpenOrCreate with ReadWrite gives the reader the same access
                     // to the new file as it had before the swap.
-                    TickerPlant_CBOT.CGetCBOTCommodityScripFromFile.GetObj_CGetCBOTCommodityScripFromFile().l_ReadFileCBOTCommodity = new FileStream(@"MarketViewTerminalMasters" + @"\" + "CBOTCommodityScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    TickerPlant_CBOT.CGetCBOTCommodityScripFromFile.GetObj_CGetCBOTCommodityScripFromFile().l_ReadFileCBOTCommodity = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "MarketViewTerminalMasters" + @"\" + "CBOTCommodityScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // The main file info is rebuilt from the replaced master, so the update-time
                     // checks below read the new data and not the cleared state.
@@ -492,7 +492,7 @@ namespace BriroDor
 
                     // The reader gets a fresh stream on the replaced master, because its previous
                     // handle was disposed.
-                    TickerPlant_ICE.CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO = new FileStream(@"MarketViewTerminalMasters" + @"\" + "ICEFuturesScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    TickerPlant_ICE.CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "MarketViewTerminalMasters" + @"\" + "ICEFuturesScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     if (-1 == m_objICEDataInfo.InitialiseICEFAOScripMasterFileInfo("ICEFuturesScripMaster.dat"))
                     {
