@@ -138,10 +138,9 @@ namespace BriroDor
 
                     File.Replace(strSourcePath + strFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\" + "ICEFuturesEURScripMaster.dat", null);
 
-                    // The read stream is reopened on the replaced file. Its path is relative, so
-                    // it resolves against the process's current directory, not
-                    // TERMINAL_APP_STARTUP_PATH.
-                    CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO = new FileStream(@"MarketViewTerminalMasters\ICEFuturesEURScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    // The read stream is reopened on the replaced file, through
+                    // TERMINAL_APP_STARTUP_PATH as in the replace above.
+                    CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\ICEFuturesEURScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     String m_strFileNames = "ICEFuturesEURScripMaster.dat";
 
