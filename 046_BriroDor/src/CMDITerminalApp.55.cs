@@ -186,7 +186,7 @@ namespace BriroDor
                     File.Replace(FilePath + l_StrFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\BURSAMALAYSIACommodityFAOScripMaster.dat", null);
                     // The shared reader stream is reopened on the new main file, read/write. Code
                     // that reads through this singleton would otherwise use a disposed stream.
-                    CGetBURSAMALAYSIACOMMODITYFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFAO = new FileStream(@"MarketViewTerminalMasters\BURSAMALAYSIACommodityFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    CGetBURSAMALAYSIACOMMODITYFAOScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIAFAO = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\BURSAMALAYSIACommodityFAOScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                     // The full file becomes the main master itself, so it is loaded into the main
                     // file info, not the temp FTP file info used by the other paths.
