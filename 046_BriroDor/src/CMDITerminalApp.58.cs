@@ -373,9 +373,8 @@ namespace BriroDor
 					// Replacing requires the existing NSELSPOTScripMaster.dat, and no backup of it
 					// is kept.
 					File.Replace(szFile + strFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\MarketViewTerminalMasters\\NSELSPOTScripMaster.dat", null);
-					// Reopen the reader on the new master. The relative path depends on the
-					// current directory.
-					CGetNSELSPOTScripFromFile.GetObj_CGetNSELSPOTScripFromFile().l_ReadFileNSELSPOT = new FileStream(@"MarketViewTerminalMasters\NSELSPOTScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+					// Reopen the reader on the new master, under the startup path as replaced.
+					CGetNSELSPOTScripFromFile.GetObj_CGetNSELSPOTScripFromFile().l_ReadFileNSELSPOT = new FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters\NSELSPOTScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
 					if(-1 == m_objNSELDataInfo.InitialiseNSELSPOTScripMasterFileInfo("NSELSPOTScripMaster.dat"))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP,"ProcessNSELSpotScripMasters()" ,"InitialiseNSELSPOTScripMasterFileInfo() Failed, File :"+strFileName ,15);
