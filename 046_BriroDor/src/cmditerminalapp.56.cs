@@ -184,9 +184,8 @@ namespace BriroDor
 					System.IO.File.Replace(l_MasterFileAbsolutePath+l_szCurrentMasterFileName, CCommonConstants.TERMINAL_APP_STARTUP_PATH+"\\MarketViewTerminalMasters\\BURSAMALAYSIACommoditySPREADScripMaster.dat", 
 						null);
 					// The reader stream is reopened on the replaced main file so later lookups
-					// read the new content; the path is relative, so it resolves against the
-					// current working directory, not TERMINAL_APP_STARTUP_PATH.
-					CGetBURSAMALAYSIACOMMODITYSPREADScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIASPREAD = new System.IO.FileStream("MarketViewTerminalMasters\\BURSAMALAYSIACommoditySPREADScripMaster.dat",System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+					// read the new content; the path is built from TERMINAL_APP_STARTUP_PATH.
+					CGetBURSAMALAYSIACOMMODITYSPREADScripFromFile.GetObj_CGetBURSAMALAYSIAScripFromFile().l_ReadFileBURSAMALAYSIASPREAD = new System.IO.FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\BURSAMALAYSIACommoditySPREADScripMaster.dat",System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
 					if(-1 == m_objBURSAMALAYSIADataInfo.InitialiseBURSAMALAYSIACommoditySPREADScripMasterFileInfo("BURSAMALAYSIACommoditySPREADScripMaster.dat"))
 					{
 						CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessBursaMalaysiaCommoditySpreadScripMasters()",
