@@ -129,6 +129,7 @@ namespace BriroDor
                                 }
 
                                 m_ComboBoxSymbol.Items.Clear();
+                                m_ComboBoxExpiryDate.Items.Clear();
                                 m_ComboBoxSymbol.Items.AddRange(objSymbols.ToArray());
                                 m_ComboBoxSymbol.Items.Add(" -SELECT- ");
                                 m_ComboBoxSymbol.SelectedIndex = 0;
