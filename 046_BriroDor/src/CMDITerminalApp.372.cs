@@ -20,7 +20,7 @@ namespace BriroDor
         /// <summary>
         /// Recomputes every option row linked to an underlying whose tick just arrived. The tick
         /// price is the underlying's price, and each linked row's "Stk.Price" is the strike. Any
-        /// exception, including a bad date, an unparseable number or a short key, is swallowed, so
+        /// exception, including a bad date, an unparseable number or a short key, is logged, so
         /// the rest of the linked rows are not updated for this tick.
         /// </summary>
         private void UpdateEqOPRCExcelData(CMarketWatchDataInfo f_objMarketWatchDataInfo, string f_strKeyInfo, short f_nOnlineFlag)
@@ -494,15 +494,16 @@ namespace BriroDor
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("ExcelFwdRateCalc", "UpdateEqOPRCExcelData()", ex.Message, 1);
             }
         }
 
         /// <summary>
         /// Recomputes every row linked to an option or index instrument whose own price ticked.
         /// Here the tick is the option's market price, "Und.Price" is the spot and "Stk.Price" is
-        /// the strike. Exceptions are swallowed, which ends the update for all remaining rows.
+        /// the strike. Exceptions are logged, which ends the update for all remaining rows.
         /// </summary>
         private void UpdateFAOOrIndicseOPRCExcelData(CMarketWatchDataInfo f_objMarketWatchDataInfo, string f_strKeyInfo, short f_nOnlineFlag)
         {
@@ -916,8 +917,9 @@ namespace BriroDor
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("ExcelFwdRateCalc", "UpdateFAOOrIndicseOPRCExcelData()", ex.Message, 1);
             }
         }
         /// <summary>
