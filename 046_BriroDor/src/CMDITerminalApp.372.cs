@@ -249,6 +249,8 @@ namespace BriroDor
                                         // price, with payoff = tick - row price. Because
                                         // l_nStrikePrice holds the tick, a tick of 110 against 100
                                         // gives ITM and a payoff of 10. Puts mirror this rule.
+                                        l_strAIO = "";
+                                        l_nPayOff = 0;
                                         if (l_strOptionType.StartsWith("C"))
                                         {
                                             if (l_nSpotPrice < l_nStrikePrice)
@@ -287,8 +289,8 @@ namespace BriroDor
                                                 l_nVolatilty = 0;
                                             }
                                             // Any method other than BSPM, GK-EU or CRRBM sets no
-                                            // new theoretical price, so the value from an earlier
-                                            // row or iteration stays.
+                                            // theoretical price, so it stays 0.
+                                            l_nTheoriticalPrice = 0;
                                             if (l_strMethod == "BSPM" || l_strMethod == "GK-EU")
                                             {
                                                 l_nTheoriticalPrice = CalculateTheoreticalPrice(l_nStrikePrice, l_nSpotPrice, l_nDividendYield, l_nExpirationTime1, l_nInterestRate, l_nVolatility, l_strOptionType);
@@ -690,6 +692,8 @@ namespace BriroDor
                             l_nExpirationTime1 = Math.Round(l_nExpirationTime1, 8);
                             // Moneyness here compares strike with spot directly. A call with a
                             // strike of 100 and a spot of 110 is ITM with a payoff of 10.
+                            l_strAIO = "";
+                            l_nPayOff = 0;
                             if (l_strOptionType.StartsWith("C"))
                             {
                                 if (l_nStrikePrice < l_nSpotPrice)
