@@ -549,7 +549,7 @@ namespace BriroDor
                                         // places.
                                         nPerVolChg = nPerVolChg * 100;
                                         nPerVolChg = Math.Round(nPerVolChg, 2);
-                                        if (nPerVolChg == 0 || nPerVolChg.ToString() == "NaN")
+                                        if (nPerVolChg == 0 || double.IsNaN(nPerVolChg))
                                         {
                                             dr["% Chg in Vol"] = 0.0;
                                         }
@@ -1378,7 +1378,7 @@ namespace BriroDor
                                     {
                                         nPerVolChg = nPerVolChg * 100;
                                         nPerVolChg = Math.Round(nPerVolChg, 2);
-                                        if (nPerVolChg == 0 || nPerVolChg.ToString() == "NaN")
+                                        if (nPerVolChg == 0 || double.IsNaN(nPerVolChg))
                                         {
                                             dr["% Chg in Vol"] = 0.0;
                                         }
