@@ -79,7 +79,7 @@ namespace BriroDor
         /// l_objDataTable is read as fixed rows: row 0 is the live spot bid/ask, row 1 and row 2
         /// are short-date point rows, and rows 3 onward are tenor rows with "Days",
         /// "sLastForwardDate", "nBidRate" and "nAskRate". The result is written into the pair's
-        /// "Month Wise Rates" table and then sent to the spreadsheet handles. Any exception is only
+        /// table of that rate type and then sent to the spreadsheet handles. Any exception is only
         /// logged, so a caller can't tell a failed calculation from a skipped one.
         /// </summary>
         private void CalculateFwdFwdRateInForex(DataTable l_objDataTable, string f_strDate1, string f_strDate2, string f_strCurrencyName, string f_strFWRCType, int f_nQuoteFormat, List<IntPtr> f_objArrayListWindowHandle)
@@ -305,10 +305,9 @@ namespace BriroDor
 
                 }
 
-                // Every calculation reads and writes the "Month Wise Rates" table, whatever
-                // f_strFWRCType is. The row search and the final store below assume that table
-                // exists for the pair.
-                l_objFwdFwdMonthWiseDataTable = (DataTable)m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#Month Wise Rates"];
+                // Every calculation reads and writes the table of f_strFWRCType, the one the
+                // row above went into.
+                l_objFwdFwdMonthWiseDataTable = (DataTable)m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#" + f_strFWRCType];
 
                 // This factor turns raw forward points into price units. It stays 0 for any pair
                 // not listed here, and dividing by it then gives infinity or NaN, not an
@@ -999,10 +998,10 @@ namespace BriroDor
                         l_objFwdFwdMonthWiseDataTable.Rows[l_nFwdFwdRow]["FFOutrightAsk"] = l_dblResultantOutrightAsk.ToString("0.00000");
                     }
                 }
-                // The table is written back under the month-wise key, and the matched row is
+                // The table is written back under its rate type's key, and the matched row is
                 // pushed to the linked spreadsheets, even when a leg could not be priced.
-                m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#Month Wise Rates"] = l_objFwdFwdMonthWiseDataTable;
-                SendToExcelFwdFwdDateData(l_objFwdFwdMonthWiseDataTable, l_nFwdFwdRow, 0, f_strCurrencyName, "Month Wise Rates", f_nQuoteFormat, f_objArrayListWindowHandle, l_nDivideByFactor);
+                m_objFWRCForwardDataTableHashTable[f_strCurrencyName + "#" + f_strFWRCType] = l_objFwdFwdMonthWiseDataTable;
+                SendToExcelFwdFwdDateData(l_objFwdFwdMonthWiseDataTable, l_nFwdFwdRow, 0, f_strCurrencyName, f_strFWRCType, f_nQuoteFormat, f_objArrayListWindowHandle, l_nDivideByFactor);
             }
             catch (Exception ex)
             {
