@@ -243,5 +243,29 @@ namespace Tests.BriroDor
                 }
             }
         }
+
+        // A symbol search from the add-in naming the Date-Time column (a name with a dash, not a formula): the reply gives
+        // the column's cell formula after the echoed request.
+        [Fact]
+        public void SymbolSearchGivesTheDateTimeColumnsCell()
+        {
+            using (new MessageBoxCatcher())
+            using (Form objSheetWindow = new Form())
+            using (global::BriroDor.CopyData objAddIn = new global::BriroDor.CopyData(null, null))
+            {
+                List<string> lstReceived = new List<string>();
+                objAddIn.AssignHandle(objSheetWindow.Handle);
+                objAddIn.Channels.Add("MyDataStream");
+                objAddIn.DataReceived += (s, e) => { lock (lstReceived) { lstReceived.Add(Convert.ToString(e.Data)); } };
+                using (Terminal objTerminal = new Terminal())
+                {
+                    objTerminal.LogOn();
+                    objAddIn.Channels["MyDataStream"].Send(objSheetWindow.Handle + "~SearchOnSymbolINFY.NSE#Date-Time", null);
+                    Func<string> objReply = () => { lock (lstReceived) { return lstReceived.FirstOrDefault(t => t.StartsWith("SearchOnSymbol")); } };
+                    WaitFor(() => objReply() != null, 30000);
+                    Assert.Equal("SearchOnSymbolINFY.NSE#Date-Time;=RTD(\"LorvadexRTDServer\",,\"4#1#141#1594#EQ#N#S#Date-Time\")", objReply());
+                }
+            }
+        }
     }
 }
