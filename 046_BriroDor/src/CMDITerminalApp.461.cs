@@ -31,7 +31,7 @@ namespace BriroDor
                     XmlNode l_objNode;
                     bool l_bProxy = true;
                     l_objNode = l_objRoot.SelectSingleNode("Proxy");
-                    if (l_objNode != null)
+                    if (l_objNode != null && l_objNode.InnerXml != "")
                     {
                         l_bProxy = Convert.ToBoolean(Convert.ToInt32(l_objNode.InnerXml));
                     }
