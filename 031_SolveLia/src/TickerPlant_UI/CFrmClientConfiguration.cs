@@ -709,7 +709,7 @@ namespace TickerPlant_UI
                 bool bProxy = true;
 
                 objXMLNode = objRootXMLElement.SelectSingleNode("Proxy");
-                if (objXMLNode != null)
+                if (objXMLNode != null && objXMLNode.InnerXml != "")
                 {                    
                     bProxy = Convert.ToBoolean(Convert.ToInt32(objXMLNode.InnerXml)); 
                 }
