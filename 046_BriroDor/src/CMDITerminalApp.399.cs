@@ -394,9 +394,11 @@ namespace BriroDor
                 m_objFrmBondCalcView = null;
 
                 // The key table holds each key once however many windows are opened for it.
+                bool l_bKeyAdded = false;
                 if (!m_objFrmBondCalcViewKeyInfoHashTable.ContainsKey(f_strKey))
                 {
                     m_objFrmBondCalcViewKeyInfoHashTable.Add(f_strKey, f_strKey);
+                    l_bKeyAdded = true;
                 }
 
                 m_objFrmBondCalcView = new CFrmBondCalcView(f_strKey);
@@ -448,6 +450,12 @@ namespace BriroDor
                     if (-1 == ProcessBondCalcViewInfoForMostActive(m_objFrmBondCalcView, f_strKey))
                     {
                         CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME, "l_objfrmMarketWatch_m_eventCallMarketDepth()", "ProcessMarketDepthInfo() Failed.", (short)EnumErrorLevel.NORMAL);
+                        m_objMasterDelegateToPumpDataToBondCalcView -= new m_objDelegateToPumpDataToBondCalcView(m_objFrmBondCalcView.ProcessMessage);
+                        if (l_bKeyAdded)
+                        {
+                            m_objFrmBondCalcViewKeyInfoHashTable.Remove(f_strKey);
+                        }
+                        m_objFrmBondCalcView.Dispose();
                         // A failed info request returns 0, the same value as success.
                         return 0;
                     }
