@@ -194,7 +194,7 @@ namespace BriroDor
             // (as ProcessPreciousMetalScripMasters does around its File.Replace)
             CGetAgriWatchScripFromFile.GetObj_CGetAgriWatchScripFromFile().l_ReadFileAgriWatch.Dispose();
             short l_nResult = DownloadMastersFile(l_strFile);
-            CGetAgriWatchScripFromFile.GetObj_CGetAgriWatchScripFromFile().l_ReadFileAgriWatch = new System.IO.FileStream("MarketViewTerminalMasters\\" + l_strFile, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+            CGetAgriWatchScripFromFile.GetObj_CGetAgriWatchScripFromFile().l_ReadFileAgriWatch = new System.IO.FileStream(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\" + l_strFile, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
             if (-1 == l_nResult)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " ProcessAgriWatchMasters()", "DownloadMastersFile() Failed, File :" + l_strFile, (short)CErrorLog.LOGLEVEL.INFO);
