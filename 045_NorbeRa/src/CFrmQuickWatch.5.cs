@@ -898,7 +898,7 @@ namespace NorbeRa
         /// <param name="f_strExcelRowId"></param>
         private void GenerateExcelRowId(int f_nContractType, ref string f_strExcelRowId)
         {
-            // Any exception in here is swallowed, and the ref string keeps whatever value it held
+            // Any exception in here is logged, and the ref string keeps whatever value it held
             // when the throw happened. Usually that is the caller's original id.
             try
             {
@@ -1002,9 +1002,9 @@ namespace NorbeRa
                     f_strExcelRowId = f_strExcelRowId + l_strRowIdSplitArray[l_strRowIdSplitArray.Length - 1].ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmQuickWatch.cs", "GenerateExcelRowId()", ex.Message, 1);
             }
         }
 
