@@ -119,6 +119,34 @@ namespace Tests.BriroDor
             }
         }
 
+        // An empty Proxy element in LocalClientConfig.xml leaves the proxy on, as a missing one does: the start reads the
+        // local settings and keeps the file.
+        [Fact]
+        public void StartWithAnEmptyProxyElementKeepsTheLocalClientConfig()
+        {
+            List<string> lstWritten = PutStartFolder();
+            List<string> lstConfig = lstWritten.Where(f => f.EndsWith("LocalClientConfig.xml")).ToList();
+            global::BriroDor.CMDITerminalApp objApp = null;
+            try
+            {
+                lstConfig.ForEach(f => File.WriteAllText(f, File.ReadAllText(f).Replace("<Proxy>0</Proxy>", "<Proxy></Proxy>")));
+                using (new MessageBoxCatcher(DialogResult.No))
+                {
+                    bool bUpdateDue;
+                    objApp = StartAsMain(out bUpdateDue);
+                }
+                Assert.True(lstConfig.All(File.Exists));
+            }
+            finally
+            {
+                if (objApp != null)
+                {
+                    objApp.Dispose();
+                }
+                lstWritten.ForEach(File.Delete);
+            }
+        }
+
         // The main window laid out as Windows lays it out (Mono's Form.OnLayout skipped the children of the AutoSize window:
         // the menu bar and the MDI client stayed 1 pixel wide, and every window opened from a menu was inside it).
         [Fact]
