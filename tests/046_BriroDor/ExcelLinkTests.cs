@@ -244,10 +244,12 @@ namespace Tests.BriroDor
             }
         }
 
-        // A symbol search from the add-in naming the Date-Time column (a name with a dash, not a formula): the reply gives
-        // the column's cell formula after the echoed request.
+        // The add-in's symbol search, as a sheet's cell asks it ("handle~SearchOnSymbol<symbol>#<column>#..."): the terminal
+        // answers with the request and an RTD formula for each column it accepts, keyed by the scrip's row key and the
+        // column's heading (a name with a dash, as Date-Time, is a column, not a formula); a formula whose bracket is never
+        // closed gets none.
         [Fact]
-        public void SymbolSearchGivesTheDateTimeColumnsCell()
+        public void SymbolSearchGivesAFormulaForEachValidColumn()
         {
             using (new MessageBoxCatcher())
             using (Form objSheetWindow = new Form())
@@ -260,10 +262,11 @@ namespace Tests.BriroDor
                 using (Terminal objTerminal = new Terminal())
                 {
                     objTerminal.LogOn();
-                    objAddIn.Channels["MyDataStream"].Send(objSheetWindow.Handle + "~SearchOnSymbolINFY.NSE#Date-Time", null);
-                    Func<string> objReply = () => { lock (lstReceived) { return lstReceived.FirstOrDefault(t => t.StartsWith("SearchOnSymbol")); } };
+                    const string REQUEST = "SearchOnSymbolINFY.NSE#Prev Settlement Price#Date-Time#(LTP+Close";
+                    objAddIn.Channels["MyDataStream"].Send(objSheetWindow.Handle + "~" + REQUEST, null);
+                    Func<string> objReply = () => { lock (lstReceived) { return lstReceived.FirstOrDefault(t => t.StartsWith(REQUEST)); } };
                     WaitFor(() => objReply() != null, 30000);
-                    Assert.Equal("SearchOnSymbolINFY.NSE#Date-Time;=RTD(\"LorvadexRTDServer\",,\"4#1#141#1594#EQ#N#S#Date-Time\")", objReply());
+                    Assert.Equal(REQUEST + ";=RTD(\"LorvadexRTDServer\",,\"4#1#141#1594#EQ#N#Prev Settlement Price\");=RTD(\"LorvadexRTDServer\",,\"4#1#141#1594#EQ#N#S#Date-Time\")", objReply());
                 }
             }
         }
