@@ -744,7 +744,7 @@ namespace BriroDor
             if (m_MenuItemLockToolBar.Checked == true)
             {
                 m_MenuItemLockToolBar.Checked = false;
-                m_MenuItemDockAllToolBar.Enabled = true;
+                m_MenuItemDockAllToolBar.Enabled = false;
                 if ((m_ToolStripModuleListTools.DockMode == DockingMode.ONDOCKFORM && m_ToolStripModuleListTools.DockingForm != null) ||
                     (m_ToolStripTickerTools.DockMode == DockingMode.ONDOCKFORM && m_ToolStripTickerTools.DockingForm != null) ||
                     (m_ToolStripQuickWatch.DockMode == DockingMode.ONDOCKFORM && m_ToolStripQuickWatch.DockingForm != null) ||
