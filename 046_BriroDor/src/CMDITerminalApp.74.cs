@@ -1374,9 +1374,7 @@ namespace BriroDor
                                                     else
                                                     {
                                                         m_MenuItemLockToolBar.Checked = false;
-                                                        m_MenuItemDockAllToolBar.Enabled = true;
-                                                        // The dock-all item is already enabled just above,
-                                                        // so this check changes nothing.
+                                                        m_MenuItemDockAllToolBar.Enabled = false;
                                                         if (
                                                             ((m_ToolStripModuleListTools.DockMode == DockingMode.ONDOCKFORM) &&
                                                              (m_ToolStripModuleListTools.DockingForm != null))
