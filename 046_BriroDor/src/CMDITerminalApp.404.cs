@@ -184,9 +184,9 @@ namespace BriroDor
                         string l_strExpirayDate = "";
                         string l_strKey = l_objEntry.Key.ToString();
                         string l_strKeyInstrumentToken = "";
-                        // Keys already holding "17" are used as they are. Others get "17|2|"
+                        // Keys already starting with "17|" are used as they are. Others get "17|2|"
                         // prepended, so the scrip's own parts land in tokens 2 and 3.
-                        if (l_strKey.Contains("17"))
+                        if (l_strKey.StartsWith("17|"))
                         {
                             l_strKeyInstrumentToken = l_strKey;
                         }
@@ -222,7 +222,7 @@ namespace BriroDor
                         string l_strExpirayDate = "";
                         string l_strKey = l_objEntry.Key.ToString();
                         string l_strKeyInstrumentToken = "";
-                        if (l_strKey.Contains("17"))
+                        if (l_strKey.StartsWith("17|"))
                         {
                             l_strKeyInstrumentToken = l_strKey;
                         }
