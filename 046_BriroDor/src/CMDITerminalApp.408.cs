@@ -853,6 +853,7 @@ namespace BriroDor
             // The dialog's event handlers may change the alert flag while it is open. The flag is
             // read only after ShowDialog returns.
             m_objFrmCreateAlerts.ShowDialog();
+            m_objFrmCreateAlerts.Dispose();
 
             // A set alert persists the record profile. Otherwise the record is dropped, including
             // an existing record if a handler cleared the flag.
@@ -920,6 +921,7 @@ namespace BriroDor
             }
             m_objFrmCreateAlerts.TopMost = true;
             m_objFrmCreateAlerts.ShowDialog();
+            m_objFrmCreateAlerts.Dispose();
 
             // This handler does not set the alert flag to false itself. It acts on whatever value
             // the dialog handlers or an earlier call left in it.
