@@ -134,13 +134,14 @@ namespace BriroDor
                                     // The limit is checked only for a key that is not already
                                     // subscribed, because re-opening a subscribed key adds no
                                     // broadcast. With a limit of 100 and 100 sent, a new key shows
-                                    // the box; the box is only a warning and the subscription
-                                    // below still goes ahead.
+                                    // the box, and the chart and the subscription
+                                    // below are not made.
                                     if (m_objControlBCastMonitor.IsBCastKeyExist(l_strBcastKey) == 0)
                                     {
                                         if ((m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                                         {
                                             CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                            return;
                                         }
                                     }
                                 }
@@ -242,6 +243,7 @@ namespace BriroDor
                                         if ((m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                                         {
                                             CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                            return;
                                         }
                                     }
                                 }
@@ -356,6 +358,7 @@ namespace BriroDor
                             if ((m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                             {
                                 CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                return;
                             }
                         }
                     }
@@ -477,13 +480,14 @@ namespace BriroDor
                 CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CMCXFAOTouchlineDetail.CreateKey() Failed", CErrorLog.LOG_TYPES.FILE);
             }
 
-                // This is the same warning-only limit check as the NSE paths. It applies only to
+                // This is the same limit check as the NSE paths. It applies only to
                 // keys not yet subscribed.
                 if (m_objControlBCastMonitor.IsBCastKeyExist(l_strBcastKey) == 0)
                 {
                     if ((m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                     {
                         CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
                     }
                 }
             
@@ -754,13 +758,14 @@ namespace BriroDor
                                     CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_QUICK_WATCH, "ProcessChartFormforQuickWatch()", "CNCDEXFAOTouchlineDetail.CreateKey() Failed", CErrorLog.LOG_TYPES.FILE);
                                 }
 
-                                // This is the same warning-only limit check as the other handlers.
+                                // This is the same limit check as the other handlers.
                                 // It applies only to keys not yet subscribed.
                                 if (m_objControlBCastMonitor.IsBCastKeyExist(l_strBcastKey) == 0)
                                 {
                                     if ((m_nBCastSentForMarketWatch + 1) > m_nMaxBCastLimitFoMarketwatch)
                                     {
                                         TickerPlant_Common.CTopMostMessageBox.Show(" Maximum subscription limit exceeded.", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                        return;
                                     }
                                 }
 
