@@ -44,6 +44,23 @@ namespace Tests.BriroDor
             }
         }
 
+        // Tools > Preferences, Toolbars: ToolBar Locked ticked and unticked again while no strip floats on a dock form: Dock All
+        // stays disabled, as there is nothing to dock.
+        [Fact]
+        public void ToolBarsUnlockedInPreferencesWithNoneFloatingLeaveDockAllDisabled()
+        {
+            using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn())
+            {
+                WorkSpaceTests.Click(objTerminal.App, "m_MenuItemPreferences", objDialog =>
+                {
+                    FormFields.Get<CheckBox>(objDialog, "m_ChkToolBarLocked").Checked = true;
+                    FormFields.Get<CheckBox>(objDialog, "m_ChkToolBarLocked").Checked = false;
+                    objDialog.Close();
+                });
+                Assert.False(FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemDockAllToolBar").Enabled);
+            }
+        }
+
         // View > NewsTicker (full): the ticker asks the news service for the flare news (segment 17) and types their
         // latest headline into its bar.
         [Fact]
