@@ -299,7 +299,10 @@ namespace BriroDor
                                 TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo l_objLorvaDexMCXSEScripInfo = new TickerPlant_MCX_SE.CTickerPlantMCXSEScripInfo();
                                 // The first argument is a fixed 1 rather than l_nSegment.
                                 if (-1 == m_objMCXSEDataInfo.GetMCXSEScripInfo(1, l_nFTCode, l_nCpFlag, l_pbyScripKey, l_nExpiry, l_nStrike, ref l_objLorvaDexMCXSEScripInfo))
+                                {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " ApplyTimeAndSalesForWebPages()", " GetMCXSEScripInfo() Failed.", 1);
+                                    return;
+                                }
 
                                 l_strSymbol = System.Text.ASCIIEncoding.ASCII.GetString(l_objLorvaDexMCXSEScripInfo.m_objTickerPlantScripDetail.m_btMCXSEDisplaySymbol).Trim('\0').Trim();
                                 string l_strUnderlyingCommodity =
