@@ -577,6 +577,7 @@ namespace BriroDor
             l_objfrmBondScheduleDateInfo.StartPosition = FormStartPosition.CenterScreen;
             l_objfrmBondScheduleDateInfo.TopMost = true;
             l_objfrmBondScheduleDateInfo.ShowDialog();
+            l_objfrmBondScheduleDateInfo.Dispose();
         }
 
         private void l_objFrmBondScheduleDateInfo_SendEventScheduleDateEvnt(CFrmBondCalcView f_objfrmBondCalcView, String f_strScheduleDate)
@@ -685,6 +686,7 @@ namespace BriroDor
             if (m_objfrmDebtAndMoneyCorporateBondsDetail != null)
             {
                 m_objfrmDebtAndMoneyCorporateBondsDetail.Close();
+                m_objfrmDebtAndMoneyCorporateBondsDetail.Dispose();
                 m_objfrmDebtAndMoneyCorporateBondsDetail = null;
             }
             m_objfrmDebtAndMoneyCorporateBondsDetail = new CFrmDebtAndMoneyCorporateBondsDetail(f_nSegmentID, f_dtDataTable, f_objArrLst);            
