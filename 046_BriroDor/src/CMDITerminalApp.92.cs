@@ -139,6 +139,7 @@ namespace BriroDor
             m_objFrmNewsConfig.m_eventGetSymbolInfo += new CFrmNewsConfig.m_objGetSymbolInfo(m_objFrmNewsConfig_m_eventGetSymbolInfo);
             m_objFrmNewsConfig.TopMost = true;
             m_objFrmNewsConfig.ShowDialog();
+            m_objFrmNewsConfig.Dispose();
 
         }
 
