@@ -395,9 +395,8 @@ namespace BriroDor
 			l_SubToolStripItem.DropDownItems.Add("Elliott Correction Wave",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
 			l_SubToolStripItem.DropDownItems.Add("Elliott Double Combo Wave",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
 			f_ToolStripItem.DropDownItems.Add(new ToolStripSeparator());
-			// This goes into the Harmonics submenu, after the last Elliott item, while the
-			// separator just above it goes into the top-level menu.
-			l_SubToolStripItem.DropDownItems.Add("Time Cycle",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
+			// This goes into the top-level menu, after the separator just above it.
+			f_ToolStripItem.DropDownItems.Add("Time Cycle",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
 			l_SubToolStripItem=(ToolStripDropDownItem)f_ToolStripItem.DropDownItems.Add("Range");
 			l_SubToolStripItem.DropDownItems.Add("Price Range",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
 			l_SubToolStripItem.DropDownItems.Add("Date Range",null,new EventHandler(m_ToolStripDropDownItemChartTools_Click));
