@@ -326,9 +326,9 @@ namespace BriroDor
                         // and the symbol text are derived from it.
                         ProcessContractTypeAndGenerateKey(l_nDataTypeRetValue, ref l_strKeyWithMsgType);
 
-                        l_strOldKey = GetKeyWithMsgCode(l_strKeyWithMsgType);
                         if (l_strKeyWithMsgType != "")
                         {
+                            l_strOldKey = GetKeyWithMsgCode(l_strKeyWithMsgType);
                             GetSymbolInfoforChart(l_strKeyWithMsgType, ref l_strCompleteKey);
                             if (l_strCompleteKey != "")
                             {
