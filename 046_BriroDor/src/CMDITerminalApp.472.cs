@@ -68,7 +68,7 @@ namespace BriroDor
                 stFile = new FileStream(path, FileMode.Create);
                 stFile.Close();
                 StreamWriter stFw = new StreamWriter(path);
-                string strInit = strWorkSheetName;
+                string strInit = XmlConvert.EncodeName(strWorkSheetName);
                 // The sheet name itself becomes the root element name. An XML element name cannot
                 // start with a digit, so without the first-character check on sheet names the Load
                 // at 71 would throw.
