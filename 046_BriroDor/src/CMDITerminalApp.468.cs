@@ -718,7 +718,7 @@ namespace BriroDor
                             VelviNor.CFrmContentCurve objCFrmContentCurve = (VelviNor.CFrmContentCurve)childform;
                             // During the first load of the active workspace, the page call is
                             // skipped, because that is the first time the curve windows are shown.
-                            if (!m_bActiveworkspaceLoadingFirstTime)
+                            if (!m_bActiveworkspaceLoadingFirstTime && objCFrmContentCurve.m_objWebBrowserFwdCurve.Document != null)
                             {
                                 objCFrmContentCurve.m_objWebBrowserFwdCurve.Document.GetElementById("Curve").InvokeMember("PushVisibilityStatus", new object[] { "1" });
                             }
@@ -733,7 +733,7 @@ namespace BriroDor
                         else if (childform.GetType().Name == "CFrmCompareCurve")
                         {
                             VelviNor.CFrmCompareCurve objCFrmCompareCurve = (VelviNor.CFrmCompareCurve)childform;
-                            if (!m_bActiveworkspaceLoadingFirstTime)
+                            if (!m_bActiveworkspaceLoadingFirstTime && objCFrmCompareCurve.m_objWebBrowserFwdCurve.Document != null)
                             {
                                 objCFrmCompareCurve.m_objWebBrowserFwdCurve.Document.GetElementById("CompareCurve").InvokeMember("PushVisibilityStatus", new object[] { "1" });
                             }
