@@ -621,7 +621,7 @@ namespace BriroDor
 								foreach(string str in l_strFiles)
 								{
 									string l_strWorkSpce2 = (str.Substring(str.LastIndexOf('\\') + 1));
-									l_strWorkSpce2 = l_strWorkSpce2.Remove(l_strWorkSpce2.LastIndexOf('.'));
+									l_strWorkSpce2 = Path.GetFileNameWithoutExtension(l_strWorkSpce2);
 									// The order file is excluded so it is never loaded as a
 									// worksheet.
 									if (!m_objArrayListWorkSheetInfo.Contains(l_strWorkSpce2) && l_strWorkSpce2.ToUpper() !="WORKSPACEINFO") //stopped the file with name WorkSpaceInfo from being loaded as WSP.DAT on saving of WorkSpace
