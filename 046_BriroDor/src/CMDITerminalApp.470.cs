@@ -207,7 +207,7 @@ namespace BriroDor
                             string l_strTempFile;
                             l_strTempFile = l_strFile[l_strFile.Length - 1];
                             // The stem is cut at the last '.', so "Sheet1.wsp" gives "Sheet1".
-                            l_strTempFile = l_strTempFile.Remove(l_strTempFile.LastIndexOf('.'));
+                            l_strTempFile = Path.GetFileNameWithoutExtension(l_strTempFile);
                             if (l_strActiveWorkSheet == l_strTempFile)
                             {
                                 if (!System.IO.File.Exists(l_strTempPath))
@@ -324,7 +324,7 @@ namespace BriroDor
                 {
 
                     l_strWrkSpaceFileName = l_strWorkSheetFiles.Substring(l_strWorkSheetFiles.LastIndexOf('\\') + 1);
-                    l_strWrkSpaceFileName = l_strWrkSpaceFileName.Remove(l_strWrkSpaceFileName.LastIndexOf('.'));
+                    l_strWrkSpaceFileName = Path.GetFileNameWithoutExtension(l_strWrkSpaceFileName);
                     // WorkSpaceInfo holds the tab order, not a worksheet, so it is left out of the
                     // sheet list.
                     if (l_strWrkSpaceFileName != "WorkSpaceInfo")
