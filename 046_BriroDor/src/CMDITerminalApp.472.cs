@@ -264,7 +264,7 @@ namespace BriroDor
                         foreach (string path in strWorkSheetFiles)
                         {
                             string strWorkSheetName = path.Substring(path.LastIndexOf('\\') + 1);
-                            String strFileName = strWorkSheetName.Remove(strWorkSheetName.LastIndexOf('.'));
+                            String strFileName = Path.GetFileNameWithoutExtension(strWorkSheetName);
                             // WorkSpaceInfo is the workspace's own file, not a sheet, so it is not
                             // counted. For example, with files WorkSpaceInfo.xml, A.wsp and B.wsp,
                             // deleting A gives nCount 1, and the workspace survives.
@@ -585,7 +585,7 @@ namespace BriroDor
                     foreach (string x in Directory.GetFiles(Path.GetDirectoryName(strWorkSheetDir), Path.GetFileName(strWorkSheetDir) + "\\*"))
                     {
                         string strWorkSheetName = x.Substring(x.LastIndexOf('\\') + 1);
-                        string strFileName = strWorkSheetName.Remove(strWorkSheetName.LastIndexOf('.'));
+                        string strFileName = Path.GetFileNameWithoutExtension(strWorkSheetName);
                         if (strFileName != "WorkSpaceInfo")
                         {
                             strWorkSheetNames.Append(strFileName);
