@@ -823,11 +823,10 @@ namespace BriroDor
                 ArrayList objArrayListFiles = new ArrayList();
                 foreach (string strFileName in strFileList)
                 {
-                    // This keeps the file name after the last backslash and cuts it at its first
-                    // dot. For example, "...\Sheet1.xml" becomes "Sheet1" and "A.B.xml" becomes
-                    // "A". A name with no dot makes Remove throw, which lands in the catch.
+                    // This keeps the file name after the last backslash and cuts off its
+                    // extension. For example, "...\Sheet1.xml" becomes "Sheet1".
                     string strParsedString = strFileName.Substring(strFileName.LastIndexOf("\\") + 1); ;
-                    strParsedString = strParsedString.Remove(strParsedString.IndexOf('.'));
+                    strParsedString = Path.GetFileNameWithoutExtension(strParsedString);
                     objArrayListFiles.Add(strParsedString);
                 }
                 // The worksheet is dropped only when no file with its name is left in the folder.
