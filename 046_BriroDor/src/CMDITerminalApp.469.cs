@@ -290,9 +290,7 @@ namespace BriroDor
                     foreach (string l_FilePath in Directory.GetFiles(Path.GetDirectoryName(l_strWorkSpaceFilePath), Path.GetFileName(l_strWorkSpaceFilePath) + "\\*"))
                     {
                         string l_strTxtFilePath = l_FilePath.Substring(l_FilePath.LastIndexOf('\\') + 1);
-                        // A file name with no '.' makes LastIndexOf return -1, and Remove then
-                        // throws; the outer catch handles it.
-                        l_strTxtFilePath = l_strTxtFilePath.Remove(l_strTxtFilePath.LastIndexOf('.'));
+                        l_strTxtFilePath = Path.GetFileNameWithoutExtension(l_strTxtFilePath);
 
                         if (l_strTxtFilePath != "WorkSpaceInfo")
                         {
