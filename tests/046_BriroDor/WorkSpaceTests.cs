@@ -172,6 +172,36 @@ namespace Tests.BriroDor
             }
         }
 
+        // A workspace whose sheet file is empty (its save cut short), ticked in File > WorkSpace Manager and applied: the
+        // sheet cannot be read, and the loading screen that the apply shows is closed all the same.
+        [Fact]
+        public void WorkSpaceWhoseSheetCannotBeReadClosesItsLoadingScreen()
+        {
+            DeleteUserEntries("WorkSpace");
+            string strFolder = Application.StartupPath + "\\demo\\WorkSpace";
+            try
+            {
+                using (FeedTests.Terminal objTerminal = LogOn())
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                {
+                    Directory.CreateDirectory(strFolder);
+                    Directory.CreateDirectory(strFolder + "\\Broken");
+                    File.WriteAllText(strFolder + "\\Broken\\WorkSheet1.wsp", "");
+                    Click(objTerminal.App, "m_MenuItemWrkSpaceMngr", objManager =>
+                    {
+                        FormFields.Get<TreeView>(objManager, "m_TreeViewUserWorkSpaceList").Nodes.Cast<TreeNode>().Single(n => n.Text == "Broken").Checked = true;
+                        FormFields.Get<Button>(objManager, "m_BtnApply").PerformClick();
+                        objManager.Close();
+                    });
+                    Assert.DoesNotContain(Application.OpenForms.OfType<CFrmWorkSpaceLoadingScreen>(), f => f.Visible);
+                }
+            }
+            finally
+            {
+                DeleteUserEntries("WorkSpace");
+            }
+        }
+
         // File > LogOff (Yes, the workspace saved) of a user whose privileges name Dow Jones news instrument types, with a
         // market watch open: the watch's closing asks the feed to stop the news, a record a type (ProcessDJNewsDelCntrlBCast,
         // DJNewsProfileReq's 51 slots), and the terminal stays open, logged out. Under Mono an exception on the UI thread
