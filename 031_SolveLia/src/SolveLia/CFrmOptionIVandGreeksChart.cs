@@ -2126,11 +2126,11 @@ namespace TickerPlant_UI
                         // F.Rho is the sensitivity to the foreign rate. It uses the rate in the
                         // dividend-yield slot, scaled by 0.01. The call result is negative and the
                         // put result is positive.
-                        l_nFRho = f_nStrikePrice * 0.01 * -1 * System.Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(-1 * l_nD2);
+                        l_nFRho = f_nSpotPrice * 0.01 * -1 * System.Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(l_nD1);
                     }
                     else
                     {
-                        l_nFRho = f_nStrikePrice * 0.01 * System.Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(l_nD2);
+                        l_nFRho = f_nSpotPrice * 0.01 * System.Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(-1 * l_nD1);
                     }
                 }
             }

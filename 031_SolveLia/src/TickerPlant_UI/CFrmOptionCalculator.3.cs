@@ -442,12 +442,12 @@ namespace TickerPlant_UI
                     if ( f_strOptionType.StartsWith("C"))
                     {
                         // FRho uses the dividend yield as the foreign rate, scaled by 0.01 per
-                        // percentage point. The call side is negative and uses N(-d2).
-                        dReturnValue = f_nStrikePrice*(0.01)*(-1)*System.Math.Exp(-1*f_nDividendYield*f_nExpirationTime)*f_nExpirationTime*NormsDIST(-nDerivativeTwo);
+                        // percentage point. The call side is negative and uses N(d1).
+                        dReturnValue = f_nSpotPrice*(0.01)*(-1)*System.Math.Exp(-1*f_nDividendYield*f_nExpirationTime)*f_nExpirationTime*NormsDIST(nDerivativeOne);
                     }
                     else
                     {
-                        dReturnValue = f_nStrikePrice*(0.01)*System.Math.Exp(-1*f_nDividendYield*f_nExpirationTime)*f_nExpirationTime*NormsDIST(nDerivativeTwo);
+                        dReturnValue = f_nSpotPrice*(0.01)*System.Math.Exp(-1*f_nDividendYield*f_nExpirationTime)*f_nExpirationTime*NormsDIST(-nDerivativeOne);
                     }
                 }
                 

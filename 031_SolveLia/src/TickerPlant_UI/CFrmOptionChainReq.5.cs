@@ -637,8 +637,8 @@ namespace TickerPlant_UI
 
         private double CalculateFRho(double f_nSpotPrice, double f_nStrikePrice, double f_nDividendYield, double f_nExpirationTime, double f_nInterestRate, double f_nVolatility, string f_strOptionType)
         {
-            // Sensitivity to the foreign rate / yield q, scaled by 0.01. The call uses N(-d2) and
-            // the put uses N(d2), each with K and e^(-qT).
+            // Sensitivity to the foreign rate / yield q, scaled by 0.01. The call uses N(d1) and
+            // the put uses N(-d1), each with S and e^(-qT).
             double l_nRho = 0.00;
             try
             {
@@ -649,11 +649,11 @@ namespace TickerPlant_UI
 
                     if (f_strOptionType.StartsWith("C"))
                     {
-                        l_nRho = f_nStrikePrice * 0.01 * -1 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(-1 * l_nDerivativeTwo);
+                        l_nRho = f_nSpotPrice * 0.01 * -1 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(l_nDerivativeOne);
                     }
                     else
                     {
-                        l_nRho = f_nStrikePrice * 0.01 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(l_nDerivativeTwo);
+                        l_nRho = f_nSpotPrice * 0.01 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * f_nExpirationTime * NormsDIST(-1 * l_nDerivativeOne);
                     }
                 }
             }

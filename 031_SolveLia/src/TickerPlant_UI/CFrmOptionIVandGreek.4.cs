@@ -42,13 +42,13 @@ namespace TickerPlant_UI
                     // throws and is logged, giving 0.
                     if (f_strOptionType.StartsWith("C"))
                     {
-                        // Call Rho = K x 0.01(-1)e-qT(T)N(-dt)
-                        l_nResult = (f_nStrikePrice * 0.01) * -1 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * (f_nExpirationTime) * NormsDIST(-l_nDerivativeTwo);
+                        // Call Rho = S x 0.01(-1)e-qT(T)N(d1)
+                        l_nResult = (f_nSpotPrice * 0.01) * -1 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * (f_nExpirationTime) * NormsDIST(l_nDerivativeOne);
                     }
                     else
                     {
-                        // Put Rho = K x 0.01(e-qT)(T)N(dt)
-                        l_nResult = f_nStrikePrice * 0.01 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * (f_nExpirationTime) * NormsDIST(l_nDerivativeTwo);
+                        // Put Rho = S x 0.01(e-qT)(T)N(-d1)
+                        l_nResult = f_nSpotPrice * 0.01 * Math.Exp(-1 * f_nDividendYield * f_nExpirationTime) * (f_nExpirationTime) * NormsDIST(-l_nDerivativeOne);
                     }
                 }
             }
