@@ -59,7 +59,11 @@ namespace BriroDor
                     // Read the previous ActiveWorkSheet value before line 64 truncates the file.
                     // Moving this after the truncation would always carry an empty value forward.
                     // If the file does not exist yet, the value stays "".
-                    strGetActiveworkSheet = objDoc.DocumentElement.ChildNodes[0].InnerText;
+                    XmlNode objActiveNode = objDoc.DocumentElement.SelectSingleNode("ActiveWorkSheet");
+                    if (objActiveNode != null)
+                    {
+                        strGetActiveworkSheet = objActiveNode.InnerText;
+                    }
                 }
 
                 // FileMode.Create truncates an existing file, so from here on the old layout is
@@ -82,8 +86,8 @@ namespace BriroDor
                 objNode = (XmlNode)NodeLst.Item(0);
 
                 XmlNode ObjActiveTab;
-                // ActiveWorkSheet is written as the first child. Line 61 reads ChildNodes[0] on
-                // the next save, so the two must stay in this order.
+                // ActiveWorkSheet is written as the first child. Line 61 reads it back by name on
+                // the next save.
                 ObjActiveTab = objDoc.CreateNode(System.Xml.XmlNodeType.Element, "ActiveWorkSheet", "");
                 ObjActiveTab.InnerText = strGetActiveworkSheet;
                 objNode.AppendChild(ObjActiveTab);
@@ -145,6 +149,7 @@ namespace BriroDor
             {
 
                 CErrorLog.WriteLog("WorkspaceApp", " m_ToolStripMenuItemSaveWorkSheet_Click()", ex.Message.ToString(), 1);
+                CTopMostMessageBox.Show("WorkSheet Could Not Be Saved.", "WorkSpace", MessageBoxButtons.OK);
             }
 
         }
@@ -721,7 +726,7 @@ namespace BriroDor
                         FileStream stFile = new FileStream(path, FileMode.Create);
                         stFile.Close();
                         StreamWriter objStreamWriter = new StreamWriter(path);
-                        string strInit = strWorkSheetName;
+                        string strInit = XmlConvert.EncodeName(strWorkSheetName);
                         objStreamWriter.Write("<" + strInit + "></" + strInit + ">");
                         objStreamWriter.Close();
 
