@@ -211,11 +211,15 @@ namespace BriroDor
                     }
                 }
             }
-            // Unlike the other builders, this one has no else branch. When no instrument is
-            // allowed, the "<index>:" prefix is left in the output instead of an empty string.
+            // As in the other builders, when no instrument is allowed, the output is an empty
+            // string rather than the "<index>:" prefix.
             if (l_strUserPrivileges != "")
             {
                 f_strUserPrivileges = f_strUserPrivileges + l_strUserPrivileges;
+            }
+            else
+            {
+                f_strUserPrivileges = "";
             }
             return (Int16)CSendLogInInfo.enmCheckPrivileges.SUCCESS;
         }
@@ -282,13 +286,13 @@ namespace BriroDor
                 objRow["sCategory"] = l_strCategory;
                 objRow["nNoOfAttachment"] = l_strNoOfAttachments;
                 objRow["sCompanyName"] = l_strCompanyName;
-                // Keeps the table near 50 rows: once it holds more than 50, the row at position 49
+                // Keeps the table near 50 rows: once it holds more than 50, the last (oldest) row
                 // is dropped before the new one goes in at the top. With 51 rows, one is removed
                 // (50) and the insert brings it back to 51, so the count settles at 51 rather than
                 // growing.
                 if (m_objDataSetNorviNor.Tables[0].Rows.Count > 50)
                 {
-                    m_objDataSetNorviNor.Tables[0].Rows.RemoveAt(49);
+                    m_objDataSetNorviNor.Tables[0].Rows.RemoveAt(m_objDataSetNorviNor.Tables[0].Rows.Count - 1);
                 }
                 // Contains and Find both need a primary key on the table, which this relies on
                 // being sKey. A story arriving again with the same serial number replaces its old
@@ -359,7 +363,7 @@ namespace BriroDor
                 objRow["Active"] = l_strActiveFlag;
                 objRow["Update"] = l_strUpdateFlag;
                 objRow["sCategory"] = l_strCategory;
-                // Same cap as the ticker table: past 50 rows, the row at position 49 is dropped,
+                // Past 50 rows, the row at position 49 is dropped,
                 // so the count settles at 51.
                 if (m_objDataSetTPContentsNews.Tables[0].Rows.Count > 50)
                 {
@@ -415,8 +419,7 @@ namespace BriroDor
                 string l_strFTCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btFTCode);
                 string l_strISINCode = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objCommonNewsData.m_btISINCode);
 
-                // The IST values are used only for the pop-up. The stored row below keeps the raw
-                // GMT date and time.
+                // The IST values are used for the pop-up and for the stored row below.
                 GetIstTime(l_strGmtTime, l_strGmtDate, ref l_strIstTime, ref l_strIstDate);
 
                 string l_strCompanyName = "";
@@ -433,10 +436,10 @@ namespace BriroDor
 
                 objRow = m_objDataSetDowJoneNews.Tables[0].NewRow();
                 objRow["sHeadline"] = l_strHeadLine;
-                // The table stores the GMT strings as received, in yyyyMMdd and HHmm form.
+                // The table stores the IST date and time, in dd-MMM-yyyy and HH:mm form.
                 // CheckPopUpTimer reads them back and shows them in that form.
-                objRow["sIstDate"] = l_strGmtDate;
-                objRow["sIstTime"] = l_strGmtTime;
+                objRow["sIstDate"] = l_strIstDate;
+                objRow["sIstTime"] = l_strIstTime;
                 objRow["sKey"] = Convert.ToString(l_strPrimaryKeyId);
                 objRow["NewsSourceId"] = CCommonConstants.NEWS_SORCE_INDEX_DOW_JONES;
                 objRow["Active"] = "";
@@ -444,7 +447,7 @@ namespace BriroDor
                 objRow["ISIN"] = l_strISINCode;
                 objRow["sCompanyName"] = l_strCompanyName;
 
-                // Same cap as the other news tables: past 50 rows, the row at position 49 is
+                // Same cap as the TPContents table: past 50 rows, the row at position 49 is
                 // dropped before the insert.
                 if (m_objDataSetDowJoneNews.Tables[0].Rows.Count > 50)
                 {
@@ -793,7 +796,8 @@ namespace BriroDor
             {
                 if (m_ArrayListDJPopUp.Count > 0)
                 {
-
+                    // Hidden unless a filter below passes.
+                    f_nShowFlag = (Int16)CCommonConstants.enmActiveFlag.IN_ACTIVE;
                     for (int nArrayListCnt = 0; nArrayListCnt < m_ArrayListDJPopUp.Count; nArrayListCnt++)
                     {
 
