@@ -564,13 +564,12 @@ namespace BriroDor
                                 lobjHashforMappedCategory[llCntArrayIndex] = new Hashtable();
                                 lobjMasterNode = (XmlNode)(m_ArrayListAllNewsPopUp[llCntArrayIndex]);
 
-                                // The check is a substring search over the node's whole XML, so
-                                // text that holds the attribute name anywhere, not just as an
-                                // attribute, passes it.
-                                if (lobjMasterNode.OuterXml.Contains(WORKSPACE_XML_ATTRIBUTE_RSS_CATEGORY))
+                                lsFilterName = lobjMasterNode.Name;
+                                // Only a node that carries the category attribute itself passes
+                                // the check.
+                                if (lobjMasterNode.Attributes != null && lobjMasterNode.Attributes[WORKSPACE_XML_ATTRIBUTE_RSS_CATEGORY] != null)
                                 {
 
-                                    lsFilterName = lobjMasterNode.Name;
                                     // The category attribute is "-1" or empty when the filter has
                                     // no categories; it otherwise holds tokens separated by
                                     // spaces.
