@@ -532,6 +532,7 @@ namespace BriroDor
                     if (-1 == CCustomIndexTouchlineInfo.CustomIndexCreateKey(byCustomIndxArr, ref l_strKeyInfo))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREADAPP, "DeleteAndReapplyCustomIndex()", "CCustomIndexTouchlineInfo.CustomIndexCreateKey() Failed", CUSTOM_INDEX_LOG_ERROR_CODE);
+                        m_objCustomIndexCountHashtable[f_strCustomIndex] = l_nCountToRestore;
                         return;
                     }
                     CustomIndexKeyCollection.Add(l_strKeyInfo);
@@ -578,18 +579,21 @@ namespace BriroDor
                     if (-1 == CheckCustomIndexProfileIntegrity(f_strCustomIndex))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "DeleteAndReapplyCustomIndex()", "CheckCustomIndexIntegrity() Failed", CUSTOM_INDEX_LOG_ERROR_CODE);
+                        m_objCustomIndexCountHashtable[f_strCustomIndex] = l_nCountToRestore;
                         return;
                     }
                     if (-1 == CheckAndAddCustomIndex(f_strCustomIndex))
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_QUICK_WATCH, "DeleteAndReapplyCustomIndex()", "CheckAndAddCustomIndex() Failed", CUSTOM_INDEX_LOG_ERROR_CODE);
+                        m_objCustomIndexCountHashtable[f_strCustomIndex] = l_nCountToRestore;
                         return;
                     }
                     if (m_objCustomIndexCountHashtable.ContainsKey(f_strCustomIndex))
                     {
                         // Restore the user count saved before the teardown. CheckAndAddCustomIndex
                         // has just recreated the entry with a count of 1, so this overwrites it.
-                        // If any earlier step returned, the count is not restored.
+                        // Failures in key creation, the integrity check or the re-add restore it
+                        // before returning.
                         m_objCustomIndexCountHashtable[f_strCustomIndex] = l_nCountToRestore;
                     }
                 }
