@@ -498,7 +498,7 @@ namespace BriroDor
             /// 32 + 4 + 10000 * 100 + 8 = 1,000,044 bytes. NoOfRecords tells how many slots are
             /// used.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10000, ArraySubType = UnmanagedType.U1)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10000, ArraySubType = UnmanagedType.Struct)]
             public tagInfoFeedISINKey[] InfoFeedISINKey;
             public Int32 nFromTime;
             public Int32 nToTime;
@@ -516,7 +516,7 @@ namespace BriroDor
             /// The same 10000 slots, but with 20-byte keys: 32 + 4 + 10000 * 20 + 8 = 200,044
             /// bytes.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10000, ArraySubType = UnmanagedType.U1)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10000, ArraySubType = UnmanagedType.Struct)]
             public tagInfoFeedISINKey20[] InfoFeedISINKey;
             public Int32 nFromTime;
             public Int32 nToTime;
