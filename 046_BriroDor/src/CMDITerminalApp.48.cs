@@ -204,14 +204,17 @@ namespace BriroDor
 					return -1;
 				}
 
-				// The success is logged with the total record count before the swap. The return
-				// value of ReplaceFile is not checked.
+				// The success is logged with the total record count before the swap. If the
+				// replace returns -1, the downloaded file is copied over the main file instead.
 				WriteSuccessLog(l_strFileName,"ProcessGeneralFeedRBIRefRateScripMasters()",m_stTerminalMastersTimeInfo.TerminalGeneralFeedRBIRefRateScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 				// The swap is done under the reference-rate lock, so readers holding it see either
 				// the old file or the new one.
 				lock(CGeneralFeedDataInfo.m_objMREGeneralFeedRBIRefRate)
 				{
-					CCommonFunctions.ReplaceFile(l_strMarketViewTerminalMastersPath + l_strFileName);
+					if(-1 == CCommonFunctions.ReplaceFile(l_strMarketViewTerminalMastersPath + l_strFileName))
+					{
+						CCommonFunctions.CopyFullDownloadedFileToMain(l_strMarketViewTerminalMastersPath + l_strFileName, l_strFileName);
+					}
 				}
 			}
 			else
@@ -400,14 +403,17 @@ namespace BriroDor
 					return -1;
 				}
 
-				// The total record count is logged before the swap. The ReplaceFile result is
-				// ignored.
+				// The total record count is logged before the swap. If ReplaceFile returns -1,
+				// the downloaded copy is used as a fallback.
 				WriteSuccessLog(l_strFileName,"ProcessGeneralFeedMoneyMarketsScripMasters()",m_stTerminalMastersTimeInfo.TerminalGeneralFeedMoneyMarketsScripMasterTimeInfo.TerminalTimeInfo.TotalNoOfRecords);
 				// The money-market lock is held during the swap so readers never see a partial
 				// file.
 				lock(CGeneralFeedDataInfo.m_objMREGeneralFeedMM)
 				{
-					CCommonFunctions.ReplaceFile(l_strMarketViewTerminalMastersPath + l_strFileName);
+					if(-1 == CCommonFunctions.ReplaceFile(l_strMarketViewTerminalMastersPath + l_strFileName))
+					{
+						CCommonFunctions.CopyFullDownloadedFileToMain(l_strMarketViewTerminalMastersPath + l_strFileName, l_strFileName);
+					}
 				}
 			}
 			else
@@ -568,7 +574,10 @@ namespace BriroDor
 				// The swap is done under the spot lock so readers holding it see a whole file.
 				lock(CGeneralFeedDataInfo.m_objMREMandiSpot)
 				{
-					CCommonFunctions.ReplaceFile(l_strMarketViewTerminalMastersPath + l_strFileName);
+					if(-1 == CCommonFunctions.ReplaceFile(l_strMarketViewTerminalMastersPath + l_strFileName))
+					{
+						CCommonFunctions.CopyFullDownloadedFileToMain(l_strMarketViewTerminalMastersPath + l_strFileName, l_strFileName);
+					}
 				}
 			}
 
