@@ -147,12 +147,15 @@ namespace BriroDor
                 {
                     try
                     {
-                        Ping ping = new Ping();
                         int timeout = 1000; // Time in milliseconds                        
                         // IPAddress.Parse accepts only a literal IP address. A host name in
                         // m_strFTPServer throws, and the catch below turns that into a -1 return.
                         // The ping waits at most 1000 ms.
-                        PingReply res = ping.Send(IPAddress.Parse(m_strFTPServer), timeout);
+                        PingReply res;
+                        using (Ping ping = new Ping())
+                        {
+                            res = ping.Send(IPAddress.Parse(m_strFTPServer), timeout);
+                        }
                         if (res.Status != IPStatus.Success)
                         {
                             CErrorLog.WriteLog(CMDITerminalApp.TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " DownloadMastersTimeInfoFile() ", "Message: The Given Ip Adrresss " + m_strFTPServer + " is not Accessible", (short)ModuleCodes.DOWNLOAD_MASTERS);
