@@ -265,13 +265,15 @@ namespace BriroDor
                                     File.Delete(s_strExtractedFilePath);
                                 }
 
-                                FileStream i_objTpFileStream = new FileStream(s_strExtractedFilePath, FileMode.Create, FileAccess.Write);
-                                BinaryWriter b_objTpWriter = new BinaryWriter(i_objTpFileStream, Encoding.UTF8);
-                                // BinaryWriter.Write(byte[]) writes the raw bytes. The encoding
-                                // given to the writer does not apply to byte arrays.
-                                b_objTpWriter.Write(m_arrRetrievedBytes);
-                                b_objTpWriter.Close();
-                                i_objTpFileStream.Close();
+                                using (FileStream i_objTpFileStream = new FileStream(s_strExtractedFilePath, FileMode.Create, FileAccess.Write))
+                                using (BinaryWriter b_objTpWriter = new BinaryWriter(i_objTpFileStream, Encoding.UTF8))
+                                {
+                                    // BinaryWriter.Write(byte[]) writes the raw bytes. The encoding
+                                    // given to the writer does not apply to byte arrays.
+                                    b_objTpWriter.Write(m_arrRetrievedBytes);
+                                    b_objTpWriter.Close();
+                                    i_objTpFileStream.Close();
+                                }
                             }
                         }
 
