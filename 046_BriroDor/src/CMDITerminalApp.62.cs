@@ -464,7 +464,7 @@ namespace BriroDor
             }
         }
         /// <summary>
-        /// This runs on a worker thread, yet it enables and disables a menu item directly. The
+        /// This runs on a worker thread, and it enables and disables a menu item on the UI thread. The
         /// in-progress flag brackets the download so other code can check it. The contract master
         /// info is cleaned up after every attempt, whether it succeeded or failed.
         /// </summary>
@@ -474,7 +474,7 @@ namespace BriroDor
 
             m_bIsDownloadInProgress = true;
 
-            m_MenuItemdownloadMasters.Enabled = false;
+            this.Invoke((MethodInvoker)delegate { m_MenuItemdownloadMasters.Enabled = false; });
 
             if (-1 == DownloadMastersAsync())
             {
@@ -487,7 +487,7 @@ namespace BriroDor
                     " DownloadMastersAsync() Successfully.", 1);
             }
 
-            m_MenuItemdownloadMasters.Enabled = true;
+            this.Invoke((MethodInvoker)delegate { m_MenuItemdownloadMasters.Enabled = true; });
             m_bIsDownloadInProgress = false;
 
             m_objGlobalDataInfo.CleanupContractMasterInfo();
@@ -541,6 +541,9 @@ namespace BriroDor
             Pen p = new Pen(Color.Blue);
             Font myFont = new Font("Arial", 10);
             SolidBrush myBrush = new SolidBrush(Color.Red);
+            myBrush.Dispose();
+            myFont.Dispose();
+            p.Dispose();
         }
         #endregion
 
