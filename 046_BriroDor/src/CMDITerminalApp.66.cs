@@ -72,7 +72,7 @@ namespace BriroDor
 
                 // Both conditions must hold: more than 120 * 1000 time units have passed since the
                 // loop started, and GetConnectionOpenStatus() still returns 1. If the status is
-                // anything else, this branch never fires and the loop keeps polling.
+                // anything else, this branch does not fire and the check after it ends the wait.
                 if (iCurrentTime - iRequestStartTime > 120 * 1000 &&
                     1 == m_objCommCliInterfaceInfo.GetConnectionOpenStatus())
                 {
@@ -92,6 +92,12 @@ namespace BriroDor
                     ResetCommCliInterfaceConnection();
                     CTerminalMessageBox.Show("Connection Lost : User has to login again.");
                     AddStatusInListView("Connection Lost : User has to login again.");
+                    return -1;
+                }
+                if (iCurrentTime - iRequestStartTime > 120 * 1000)
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP,
+                        " RequestTimeOut()", " Request timed out.", EXCEPTION);
                     return -1;
                 }
 
