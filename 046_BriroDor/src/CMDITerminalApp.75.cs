@@ -412,10 +412,10 @@ namespace BriroDor
             {
                 if (m_MenuItemWindow.DropDownItems[nCount].Name == f_strFrmName)
                 {
-                    // Removing an item shifts the next item into this index, and nCount still
-                    // advances past it. Two adjacent matches therefore leave the second one in
-                    // place.
+                    // Removing an item shifts the next item into this index, so nCount steps
+                    // back to examine it on the next pass.
                     m_MenuItemWindow.DropDownItems.RemoveAt(nCount);
+                    nCount--;
                 }
             }
         }
