@@ -355,6 +355,7 @@ namespace BriroDor
             bool l_bReturnValue = LogonUser(l_strUserName, Environment.UserDomainName, l_strDomainPassword, LOGON_TYPE, LOGON_PROVIDER, ref tokenHandle);
             if (l_bReturnValue)
             {
+                new Microsoft.Win32.SafeHandles.SafeWaitHandle(tokenHandle, true).Close();
                 return 0;
             }
             else
