@@ -720,6 +720,7 @@ namespace BriroDor
             // blocks until the user closes the search window, and the window is not an MDI child.
             l_objCompanySearch.TopMost = true;
             l_objCompanySearch.ShowDialog();
+            l_objCompanySearch.Dispose();
 
         }
 
