@@ -288,9 +288,8 @@ namespace BriroDor
                                                             f_objToolStripMenuItemMoneyLifeFilter.Tag = Convert.ToString(7);
                                                             this.m_MenuItemMoneyLifeNews.DropDownItems.Add(f_objToolStripMenuItemMoneyLifeFilter);
                                                             f_objToolStripMenuItemMoneyLifeFilter.Click += new EventHandler(l_ob_Click);
-                                                            // This sets the flag on the All News menu, not on
-                                                            // the parent this case adds to.
-                                                            m_MenuItemAllNews.ShowShortcutKeys = false;
+                                                            // This sets the flag on the parent this case adds to.
+                                                            m_MenuItemMoneyLifeNews.ShowShortcutKeys = false;
                                                             break;
 
                                                         case 6:
