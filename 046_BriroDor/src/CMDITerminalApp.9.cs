@@ -586,11 +586,15 @@ namespace BriroDor
             string strFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\MarketViewTerminalMasters" + @"\";
             int nNoOfRecords = 0;
 
-            // f_nDownLoadType is not consulted here. The local futures max time always drives
-            // FindIncrementalOrFull.
+            // Only download type 3 lets the local futures max time drive FindIncrementalOrFull.
+            // Any other value forces a full download.
             int masterLastUpdatetime = m_objNSEDataInfo.GetMaxFuturesLastUpdateTime();
 
-            if (-1 == FindIncrementalOrFull(masterLastUpdatetime,
+            if (f_nDownLoadType != 3)
+            {
+                m_enumDownloadType = DownloadType.FULL;
+            }
+            else if (-1 == FindIncrementalOrFull(masterLastUpdatetime,
                                             m_stTerminalMastersTimeInfo.TerminalNSEFAOScripMasterTimeInfo.TerminalTimeInfo,
                                             m_stPrevTerminalMastersTimeInfo.TerminalNSEFAOScripMasterTimeInfo.TerminalTimeInfo,
                                             ref m_enumDownloadType, ref nNoOfRecords))
