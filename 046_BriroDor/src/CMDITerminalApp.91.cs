@@ -28,30 +28,23 @@ namespace BriroDor
             System.ComponentModel.BackgroundWorker l_objDownloadBackgroundWorker = new System.ComponentModel.BackgroundWorker();
             l_objDownloadBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(l_objDownloadBackgroundWorker_RunWorkerCompleted);
             l_objDownloadBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(l_objDownloadBackgroundWorker_DoWork);
-            // The worker starts before the pop-up is shown and before the lists are sorted. The
-            // sorts below therefore run on the UI thread while DoWork may still be filling the
-            // same lists.
+            // The worker starts before the pop-up is shown. The lists are sorted on the UI thread
+            // in RunWorkerCompleted, once DoWork has finished filling them.
+            m_bIsDownloadInProgress = true;
+            m_MenuItemdownloadMasters.Enabled = false;
             l_objDownloadBackgroundWorker.RunWorkerAsync();
             m_objFrmDownloadPopUp.TopMost = true;
             m_objFrmDownloadPopUp.Show();
-            CCommonFunctions.m_objSymbolDescrAllEquity.Sort();
-            CCommonFunctions.m_objSymbolDescrAllCommodity.Sort();
-            CCommonFunctions.m_objSymbolDescrAllForex.Sort();
-            CCommonFunctions.m_objSymbolDescrAllInsurance.Sort();
-            CCommonFunctions.m_objSymbolDescrAllMutualFund.Sort();
            
 
         }
         /// <summary>
-        /// Runs on a thread-pool thread. The busy flag and the menu state are only set once the
-        /// worker actually starts. A second click that arrives before that point still passes the
-        /// guard in the click handler.
+        /// Runs on a thread-pool thread. The busy flag and the menu state are set by the click
+        /// handler on the UI thread before the worker starts.
         /// </summary>
         private void l_objDownloadBackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             CCommonFunctions.DownloadByUser = true;
-            m_bIsDownloadInProgress = true;
-            m_MenuItemdownloadMasters.Enabled = false;
 
             CErrorLog.WriteSuccessLog(TERMINAL_FILE_NAME_LORVADEX_INITIALIZE, "Down Load Masters starts", "  .", 1);
 
@@ -76,10 +69,7 @@ namespace BriroDor
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " PostLogonProcess()", " DownloadMasters() Failed.", 1);
             }
-            // Clears the busy flag and re-enables the menu item only after all three downloads
-            // have returned.
-            m_MenuItemdownloadMasters.Enabled = true;
-            m_bIsDownloadInProgress = false;
+            // The busy flag and the menu item are reset in RunWorkerCompleted on the UI thread.
             CCommonFunctions.DownloadByUser = false;
 
         }
@@ -99,10 +89,22 @@ namespace BriroDor
                 CCommonFunctions.CancelDownload = false;
             }
             
+            if (e.Error != null)
+            {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, " DownloadMasters()", e.Error.Message, 1);
+            }
+            CCommonFunctions.m_objSymbolDescrAllEquity.Sort();
+            CCommonFunctions.m_objSymbolDescrAllCommodity.Sort();
+            CCommonFunctions.m_objSymbolDescrAllForex.Sort();
+            CCommonFunctions.m_objSymbolDescrAllInsurance.Sort();
+            CCommonFunctions.m_objSymbolDescrAllMutualFund.Sort();
+
             m_objFrmDownloadPopUp.Close();
             // Also cleared at the end of DoWork. This second reset covers the case where DoWork
             // threw before reaching that line.
             CCommonFunctions.DownloadByUser = false;
+            m_MenuItemdownloadMasters.Enabled = true;
+            m_bIsDownloadInProgress = false;
 
         }
         #endregion
