@@ -621,7 +621,7 @@ namespace BriroDor
 
             // Each flag starts false and is only ever set to true inside the loop, so duplicate
             // records for one instrument type change nothing.
-            for (int loop = 0; loop <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; ++loop)
+            for (int loop = 0; loop < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; ++loop)
             {
 
                 int segment_ID = lc_objSegmentsAllowed[loop].SegmentId;
