@@ -295,8 +295,9 @@ namespace BriroDor
 				l_objOptionStrategy.Show();
 
 			}
-			catch( System.Exception )
+			catch( System.Exception l_excError )
 			{
+				CErrorLog.WriteLog( TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemOptionStrategy_Click()", " " + l_excError.Message, (short) eERROR.eLOW );
 			}
 		}
 
@@ -551,8 +552,9 @@ namespace BriroDor
 				frm.MdiParent = this;
 				frm.Show();
 			}
-			catch (System.Exception)
+			catch (System.Exception l_excError)
 			{
+				CErrorLog.WriteLog( TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_ToolStripMenuItemFedaiRevaluationReport_Click()", " " + l_excError.Message, (short) eERROR.eLOW );
 			}
 		}
 		private void m_MenuItemRolloverReport_Click(object sender, System.EventArgs e)
@@ -580,9 +582,9 @@ namespace BriroDor
 				l_objRolloverReports.MdiParent = this;
 				l_objRolloverReports.Show();
 			}
-			catch (System.Exception)
+			catch (System.Exception l_excError)
 			{
-
+				CErrorLog.WriteLog( TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemRolloverReport_Click()", " " + l_excError.Message, (short) eERROR.eLOW );
 			}
 		}
 
@@ -611,9 +613,9 @@ namespace BriroDor
 				// which ratio it shows.
 				OpenRatiosForm("Sortino");
 			}
-			catch (System.Exception)
+			catch (System.Exception l_excError)
 			{
-
+				CErrorLog.WriteLog( TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " statisticAnalysisToolStripMenuItem_Click()", " " + l_excError.Message, (short) eERROR.eLOW );
 			}
 		}
 
@@ -637,9 +639,9 @@ namespace BriroDor
 					return;
 				OpenRatiosForm("Sharpe");
 			}
-			catch (System.Exception)
+			catch (System.Exception l_excError)
 			{
-
+				CErrorLog.WriteLog( TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " statisticAnalysisToolStripMenuItem_Click()", " " + l_excError.Message, (short) eERROR.eLOW );
 			}
 		}
 
@@ -663,9 +665,9 @@ namespace BriroDor
 					return;
 				OpenRatiosForm("Treynor");
 			}
-			catch (System.Exception)
+			catch (System.Exception l_excError)
 			{
-
+				CErrorLog.WriteLog( TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " statisticAnalysisToolStripMenuItem_Click()", " " + l_excError.Message, (short) eERROR.eLOW );
 			}
 		}
 		/// <summary>
