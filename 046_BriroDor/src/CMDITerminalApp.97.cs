@@ -478,8 +478,8 @@ namespace BriroDor
                         //To check the same request is processing at present
                         bool l_blIsExist = false;
 
-                        // An entry for this key that is less than a minute old, by the minutes
-                        // component, marks the request as a duplicate in progress.
+                        // An entry for this key that is less than a minute old, by total elapsed
+                        // time, marks the request as a duplicate in progress.
                         if (m_objRequestResponsePlugInInterfaceHashTable.Contains(l_strRequestKeyHashTableKey))
                         {
                             tagInfoFeedRequestResponseTimeAndStatusStr l_stRequestTimeAndDataProcessingStatus =
@@ -492,10 +492,9 @@ namespace BriroDor
 
                             TimeSpan l_Timespan = l_sysDateTime - l_RequestTime;
 
-                            // TimeSpan.Minutes is only the minutes component (0 to 59), not the
-                            // total elapsed time. A previous request 1 hour 0 minutes 30 seconds
-                            // old still reads 0 here and counts as a duplicate.
-                            if (l_Timespan.Minutes < 1)
+                            // TimeSpan.TotalMinutes is the total elapsed time, so a previous
+                            // request an hour or more old is not counted as a duplicate.
+                            if (l_Timespan.TotalMinutes < 1)
                             {
                                 l_strResponseMessage = TERMINAL_PLUGIN_RESPONSEMESSAGE_INVALID_REQUEST;
                                 l_nResponseCode = Convert.ToInt32(TERMINAL_PLUGIN_RESPONSE_CODE.
@@ -533,6 +532,14 @@ namespace BriroDor
                         else if ((l_strGivenUserId == m_strAuthenticatedUserId) &&
                           (l_strGivenUserKey == m_strUserKey))
                         {
+                            // A delete request is not held back: it is what clears the previous
+                            // request's broadcasts and data.
+                            if (l_blIsExist && l_shDelete != 1)
+                            {
+                                SendLorvaDexDataResponse(null, l_strResponseMessage, l_nResponseCode);
+                                return;
+                            }
+
                             // This success code and message are sent only when the chosen routine
                             // returns -1 without setting its own. When a routine succeeds, the
                             // method returns early and sends no response from here.
@@ -691,7 +698,7 @@ namespace BriroDor
 
         /// <summary>
         /// Status or cancel query for the request named in the buffer. Here the login check runs
-        /// before taking the lock, unlike in the data request handler.
+        /// under the same lock as in the data request handler.
         /// </summary>
         public void OnClientTickerRemoteChannelQueryRequestStatus(Byte[] f_btUserId, Byte[] f_btUserKey,
           int f_nConnectionId, Byte[] f_btRequestStucture)
@@ -706,11 +713,14 @@ namespace BriroDor
             }
 
             //Check the request is rejected beacuse of the invalid login
-            if (CheckTerminalStatus(ref l_nResponseCode, ref l_strResponseMessage) == -1)
+            lock (m_objForSynch)
             {
-                SendLorvaDexDataResponse(null, l_strResponseMessage, (int)(l_nResponseCode));
+                if (CheckTerminalStatus(ref l_nResponseCode, ref l_strResponseMessage) == -1)
+                {
+                    SendLorvaDexDataResponse(null, l_strResponseMessage, (int)(l_nResponseCode));
 
-                return;
+                    return;
+                }
             }
 
             lock (m_objForSynch)
@@ -778,13 +788,16 @@ namespace BriroDor
                         //Save the last request sending time
                         m_objLastRequestSendKeepAlivePlugInInterfaceDateTime = System.DateTime.Now;
 
-                        // A -1 from the reset, which includes the normal "no request pending"
-                        // outcome, clears the pending stack and data table and sends the reset's
-                        // message. A 0 return means the reset delivered its own response.
+                        // A -1 from the reset sends the reset's message. Unless the outcome is
+                        // "no request pending", it also clears the pending stack and data table.
+                        // A 0 return means the reset delivered its own response.
                         if (-1 == ResetPlugInInterfaceDataFailure(l_stRequestStructure, out l_strResponseMessage, out l_nResponseCode))
                         {
-                            m_objRequestKeyStackPlugInInterface.Clear();
-                            m_objMainKeyDataPlugInInterfaceHashTable.Clear();
+                            if (l_nResponseCode != Convert.ToInt32(TERMINAL_PLUGIN_RESPONSE_CODE.NO_REQUEST_PENDING.ToString("d")))
+                            {
+                                m_objRequestKeyStackPlugInInterface.Clear();
+                                m_objMainKeyDataPlugInInterfaceHashTable.Clear();
+                            }
                         }
                         else
                             return;
@@ -879,12 +892,12 @@ namespace BriroDor
         /// <summary>
         /// Returns -1 and clears the session key whenever the terminal is not logged in with status
         /// 1 or a log-off is pending. The pending state is reset first, and its output is then
-        /// overwritten with the session message. The second branch is reached only when the first
-        /// condition is false, and the first condition already covers a login status of 0.
+        /// overwritten with the session message. A login status of 0 with no log-off pending is
+        /// reported as a server disconnect by the second branch.
         /// </summary>
         private short CheckTerminalStatus(ref int f_nResponseCode, ref string f_strResponseMessage)
         {
-            if ((m_nLoginStatus != 1) || (m_nLogOffRequestStatus != 0))
+            if ((m_nLoginStatus != 1 && m_nLoginStatus != 0) || (m_nLogOffRequestStatus != 0))
             {
                 m_strUserKey = "";
                 int l_nRetVal = -1;
