@@ -220,6 +220,7 @@ namespace BriroDor
                     // the two lists index-aligned, which the trimming step below depends on. An
                     // entry with no '~' throws, and the catch then returns -1.
                     ArrayList objISINCodeArrayList = new ArrayList();
+                    int nDelListBaseCount = (m_objScripKeyArrayListDelBcastPlugInInterface == null) ? 0 : m_objScripKeyArrayListDelBcastPlugInInterface.Count;
 
                     #region BURSA MALAYSIA <State>=50
                     if (1 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(50, 1))
@@ -550,10 +551,10 @@ namespace BriroDor
                             int nSlot = objISINCodeArrayList.Count - nCacheNoOfBcast;
                             objISINCodeArrayList.RemoveRange(nCacheNoOfBcast, nSlot);
                             // The same range is cut from the delete list so that it holds only
-                            // keys that will actually be requested. This works only if the delete
-                            // list was empty when collection began. Otherwise the indices would
-                            // not match the ISIN list.
-                            m_objScripKeyArrayListDelBcastPlugInInterface.RemoveRange(nCacheNoOfBcast, nSlot);
+                            // keys that will actually be requested. The range is offset by the
+                            // keys the delete list already held when collection began, so the
+                            // indices match the ISIN list.
+                            m_objScripKeyArrayListDelBcastPlugInInterface.RemoveRange(nDelListBaseCount + nCacheNoOfBcast, nSlot);
                         }
 
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetPipeData()",
@@ -581,9 +582,11 @@ namespace BriroDor
                             return -1;
                         }
                         // The Contains check keeps each request key on the stack at most once.
+                        bool bKeyPushed = false;
                         if (false == m_objRequestKeyStackPlugInInterface.Contains(strKey))
                         {
                             m_objRequestKeyStackPlugInInterface.Push(strKey);
+                            bKeyPushed = true;
                         }
 
                         if (-1 == ProcessPortfolioInfo(objISINCodeArrayList,""))
@@ -591,15 +594,15 @@ namespace BriroDor
                             /*---------------------------------------------------------------------
                             **Broadcast not started, so remove entry for this request
                             *---------------------------------------------------------------------*/
-                            if (true == m_objRequestKeyStackPlugInInterface.Contains(strKey))
+                            if (bKeyPushed && strKey.Equals(m_objRequestKeyStackPlugInInterface.Peek()))
                             {
-                                // Pop removes whatever entry is on top of the stack at this point.
                                 m_objRequestKeyStackPlugInInterface.Pop();
                             }
                             /*---------------------------------------------------
-                            **Clear List For Deleting Broadcasts
+                            **Remove this request's keys from List For Deleting Broadcasts
                             -----------------------------------------------------*/
-                            m_objScripKeyArrayListDelBcastPlugInInterface.Clear();
+                            m_objScripKeyArrayListDelBcastPlugInInterface.RemoveRange(nDelListBaseCount,
+                                m_objScripKeyArrayListDelBcastPlugInInterface.Count - nDelListBaseCount);
 
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FEEDPLUGININTERFACE_TERMINAL_APP, "GetPipeData()",
                                 "ProcessPortfolioInfo() Failed; Problem in Sending Broadcast Request", (short)EnErrorIndication.LEVEL_INFORMATIONAL);
