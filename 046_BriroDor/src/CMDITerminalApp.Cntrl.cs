@@ -190,7 +190,7 @@ namespace BriroDor
                         // Message length is the full struct size minus the unused request slots.
                         // With N slots of size S and 3 records filled, this is SizeOf(msg) - N*S +
                         // 3*S, so only the filled records go on the wire.
-                        l_objInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = ((Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg))) - ((int)(CInfoFeedUserRequestConstants.MAX_INFOFEED_CNTRL_BCAST_REQ_MESSAGES_TO_HANDLE) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXMIOISProfileReq))) + (l_objInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg.NoOfRecords) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXMIOISProfileReq))))); ;
+                        l_objInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = ((Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg))) - ((int)(CInfoFeedUserRequestConstants.MAX_INFOFEED_CNTRL_BCAST_REQ_MESSAGES_TO_HANDLE) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXMIOISProfileReq))) - (l_objInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg.NoOfRecords) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXMIOISProfileReq))))); ;
 
                         /* Convert Message to Network Messages */
                         g_nMsgLength = l_objInfoFeedTPContributorsFOREXMIOISCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength;
@@ -470,7 +470,7 @@ namespace BriroDor
                         // Only the filled records are counted in the length: SizeOf(msg) minus the
                         // unused (MAX - NoOfRecords) request slots. If MAX is 20 and 5 records are
                         // filled, 15 slots of profile size are subtracted.
-                        l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = ((Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg))) - ((int)(CInfoFeedUserRequestConstants.MAX_INFOFEED_CNTRL_BCAST_REQ_MESSAGES_TO_HANDLE) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))) + (l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.NoOfRecords) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))))); ;
+                        l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = ((Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg))) - ((int)(CInfoFeedUserRequestConstants.MAX_INFOFEED_CNTRL_BCAST_REQ_MESSAGES_TO_HANDLE) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))) - (l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.NoOfRecords) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))))); ;
 
                         /* Convert Message to Network Messages */
                         l_nBufferLength = l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength;
@@ -617,7 +617,7 @@ namespace BriroDor
                         // Only the filled records are counted in the length: SizeOf(msg) minus the
                         // unused (MAX_INFOFEED_CNTRL_BCAST_REQ_MESSAGES_TO_HANDLE - NoOfRecords)
                         // request slots.
-                        l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = ((Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg))) - ((int)(CInfoFeedUserRequestConstants.MAX_INFOFEED_CNTRL_BCAST_REQ_MESSAGES_TO_HANDLE) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))) + (l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.NoOfRecords) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))))); ;
+                        l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength = ((Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg))) - ((int)(CInfoFeedUserRequestConstants.MAX_INFOFEED_CNTRL_BCAST_REQ_MESSAGES_TO_HANDLE) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))) - (l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.NoOfRecords) * (Marshal.SizeOf(default(tagInfoFeedTPContributorsFOREXTDRProfileReq))))); ;
 
                         /* Convert Message to Network Messages */
                         g_nMsgLength = l_objInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg.InfoFeedMsgHeader.MsgLength;
