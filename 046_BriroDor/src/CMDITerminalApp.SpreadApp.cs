@@ -58,8 +58,12 @@ namespace BriroDor
 
 					String lStrResult = "";
 
-					// A variable with no entry in the hash is left unset, and lCounter does not
-					// advance for it.
+					// A variable with no entry in the hash is left unset, but lCounter still
+					// advances for it.
+					if( !f_objScripHash.Contains( lStrSearch ) )
+					{
+						lCounter ++;
+					}
 					if( f_objScripHash.Contains( lStrSearch ) )
 					{
 					
@@ -455,7 +459,7 @@ namespace BriroDor
 						}
 
 						// Values are assigned by position, so lCounter must advance in step with
-						// each variable that was found.
+						// each variable in the formula.
 						lScripRegularExpress.Variables[lCounter].VariableValue = lStrResult;	
 						lCounter ++;						
 					}
