@@ -553,9 +553,9 @@ namespace BriroDor
                                         }
                                         if (nIsExpired != 1)
                                         {
-                                            // The collected value is the converted int, not the
-                                            // original string entry.
-                                            nEpxpDates.Add(nExptDt);
+                                            // The original string entry is collected, not the
+                                            // converted int, so the later Remove can match it.
+                                            nEpxpDates.Add(i);
                                         }
                                     }
                                     break;
@@ -1277,9 +1277,9 @@ namespace BriroDor
 
             }
 
-            // Segment 4 with instrument 8 is the only case whose entries are strings. Enumerating
-            // nEpxpDates as int there would throw.
-            if (l_nSegmentId == 4 && l_nInstrument == 8)
+            // Segment 4 with instrument 8 and segment 24 with instrument 2 are the cases whose
+            // entries are strings. Enumerating nEpxpDates as int there would throw.
+            if ((l_nSegmentId == 4 && l_nInstrument == 8) || (l_nSegmentId == 24 && l_nInstrument == 2))
             {
                 foreach (string s in nEpxpDates)
                 {
