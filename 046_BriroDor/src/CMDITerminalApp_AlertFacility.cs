@@ -12,8 +12,8 @@ namespace BriroDor
     public partial class CMDITerminalApp
     {
         /// <summary>
-        /// Returns -1 only when the file is absent. Read or parse errors are swallowed and still
-        /// return 0.
+        /// Returns -1 when the file is absent. Read or parse errors are logged and also return
+        /// -1.
         /// </summary>
         private Int16 LoadAlertProfileRecords()
         {
@@ -66,8 +66,10 @@ namespace BriroDor
                 // the previous records.
                 m_objHashAlertRecords = objHashTemp;
             }
-            catch
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(TERMINAL_ALERT_APP_FILENAME, "LoadAlertProfileRecords()", ex.Message, (Int16)1);
+                return -1;
             }
 
             return 0;
