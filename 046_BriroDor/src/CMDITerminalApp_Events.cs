@@ -256,11 +256,6 @@ namespace BriroDor
                     DialogResult resultLogOff = CTopMostMessageBox.Show("Are You Sure, You Want To Logoff?", "Log Off", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (resultLogOff == DialogResult.No)
                         return;
-                    if (server != null)
-                    {
-                        server.Dispose();
-                        server = null;
-                    }
                     // A "TPDefault" workspace only has its quick watch reset. For any other name,
                     // Cancel in the save prompt aborts the whole log-off, while Yes and No both
                     // reset the quick watch first.
@@ -280,6 +275,11 @@ namespace BriroDor
                         }
                         else
                             return;
+                    }
+                    if (server != null)
+                    {
+                        server.Dispose();
+                        server = null;
                     }
                 }
             }
@@ -445,10 +445,10 @@ namespace BriroDor
             }
             else
             {
-                // Settings are written in a fixed order: app settings, preferences, workspace
-                // history, alert data, alert history, news alert history, then the news headline
-                // config. A failed step is logged and the next step still runs.
-                if (m_strUserId != null || m_strUserId != "")
+                // For a logged-in user, settings are written in a fixed order: app settings,
+                // preferences, workspace history, alert data, alert history, news alert history,
+                // then the news headline config. A failed step is logged and the next step still runs.
+                if (m_strUserId != null && m_strUserId != "")
                 {
                     if (-1 == WriteAppSettings())
                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, "CMDITerminalApp_FormClosing()", "WriteAppSettings() Failed .", MSG_LOG | CONSOLE_LOG);
@@ -482,12 +482,13 @@ namespace BriroDor
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " CMDITerminalApp_FormClosing()", " WriteNewsHeadlineConfig() Failed.", MSG_LOG | CONSOLE_LOG);
                         }
                     }
-                    // The Excel properties are stored only after all settings and alert files have
-                    // been written, and just before CleanUp releases the terminal's resources.
-                    CfrmMarketWatch.SetExcelProperties();
-                    frmUIBase.SetExcelProperties();
-                    CleanUp();
                 }              
+                // The Excel properties are stored only after all settings and alert files have
+                // been written, and just before CleanUp releases the terminal's resources, whether
+                // or not a user is logged in.
+                CfrmMarketWatch.SetExcelProperties();
+                frmUIBase.SetExcelProperties();
+                CleanUp();
             }
             // Ends every process named "BriroDor" once shutdown work is done, including the current
             // one, so nothing after this loop in the close sequence can be relied on to run.
@@ -544,15 +545,17 @@ namespace BriroDor
                     }
                     // Toolbar and Excel dump preferences are loaded before the form's controls are
                     // filled in. If either load returns -1, the method returns without showing the
-                    // form, but the new instance stays cached in m_objFrmPreferences.
+                    // form, and the new instance is dropped from m_objFrmPreferences.
                     if (-1 == LoadToolBarPreferences())
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemPreferences_Click()", " LoadToolBarPreferences() Failed.", MSG_LOG | CONSOLE_LOG);
+                        m_objFrmPreferences = null;
                         return;
                     }
                     if (-1 == LoadExcelDumpPreferences())
                     {
                         CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemPreferences_Click()", " LoadExcelDumpPreferences() Failed.", MSG_LOG | CONSOLE_LOG);
+                        m_objFrmPreferences = null;
                         return;
                     }
                     // Runs the toolbar drop-down handler first so the toolbar visibility flags
@@ -631,7 +634,8 @@ namespace BriroDor
             }
             catch (Exception Mex)
             {
-                Mex.ToString();
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MDI_TERMINAL_APP, " m_MenuItemPreferences_Click()", " " + Mex.ToString(), MSG_LOG | CONSOLE_LOG);
+                m_objFrmPreferences = null;
             }
         }
         private void m_objFrmPreferences_FormClosed(object sender, FormClosedEventArgs e)
@@ -644,6 +648,8 @@ namespace BriroDor
             if (null != m_objFrmPreferences)
             {
                 CheckAndUpdateWindowStatus(m_objFrmPreferences.Name);
+                m_eventSetDataStusForHistoricalEOD -= new m_objSetDataStatus(m_objFrmPreferences.setDataStusForHistoricalEOD);
+                m_eventSetFieldDataStatusDatedColumn -= new m_objSetDataStatusDatedColumn(m_objFrmPreferences.setDataStatusForHistoricalDatedColumn);
                 m_objFrmPreferences = null;
             }
             // Closing Preferences turns the main menu and both ticker toolstrips back on. Each
