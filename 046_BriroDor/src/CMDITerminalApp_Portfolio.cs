@@ -287,11 +287,10 @@ namespace BriroDor
                                                                     }
                                                                 }
                                                                 short sIsContractExp = 1;
-                                                                // This differs from the NSE branch. A contract is
-                                                                // added even when sIsContractExp reports it as
-                                                                // expired, as long as the check itself does not
-                                                                // return -1.
-                                                                if (-1 != CCommonFunctions.CheckForExpiry((short)Enums.CheckContractType.MCXSX, m_nTimeStamp, nExpiryDate, ref sIsContractExp))
+                                                                // As in the NSE branch, a contract is added only
+                                                                // when the check does not return -1 and
+                                                                // sIsContractExp does not report it as expired.
+                                                                if (-1 != CCommonFunctions.CheckForExpiry((short)Enums.CheckContractType.MCXSX, m_nTimeStamp, nExpiryDate, ref sIsContractExp) && sIsContractExp != 0)
                                                                 {
                                                                     if (-1 != CMCXSEFAOTouchlineDetail.CreateKey(nSegmentId, nInstrumentType, nFTCode, nExpiryDateOrCPCode, strOptionType, nExpiryDate, nOpenInterest, ref strKey))
                                                                     {
