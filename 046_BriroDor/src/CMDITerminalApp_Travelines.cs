@@ -668,13 +668,13 @@ namespace BriroDor
                                 switch (nMsg_Type)
                                 {
                                     case 1:
-                                        if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(49, 1))
+                                        if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(48, 1))
                                         {
                                             return -1;
                                         }
                                         break;
                                     case 2:
-                                        if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(49, 2))
+                                        if (0 == m_objUserPrivilegesInfo.IsUserPrivilegesAllowed(48, 2))
                                         {
                                             return -1;
                                         }
