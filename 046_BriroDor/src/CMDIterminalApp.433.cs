@@ -31,13 +31,13 @@ namespace BriroDor
             // The enumerator is taken before the try so the catch block can log the name of the
             // form that was being handled when an exception was thrown.
             IDictionaryEnumerator objIEnumerator = m_objhashtableLinkedFormsObj.GetEnumerator();
+            string l_strLinkedFormName = "";
 
             try
             {
                 // A null or empty key means no row was selected, so no linked window is touched.
                 if (f_strkey == null || f_strkey == "")
                     return;
-                string l_strLinkedFormName;
                 string l_strMarketDepthTag = "";
                 int l_nContractType = 0;
                 string[] l_arrSplitKey = f_strkey.Split('|');
@@ -158,17 +158,17 @@ namespace BriroDor
                                 int l_nExchgType = 0;
                                 int l_nSegmentTyep = 0;
 
-                                // Any early return here ends the whole method, so windows later in
-                                // the enumeration get no update.
+                                // Any early break here skips only this window; windows later in
+                                // the enumeration are still updated.
                                 if (f_strkey == "" || !f_strkey.Contains("|"))
-                                    return;
+                                    break;
                                 string[] l_arrKey = f_strkey.Split('|');
                                 l_nExchgType = Convert.ToInt32(l_arrKey[0].ToString());
                                 l_nSegmentTyep = Convert.ToInt32(l_arrKey[1].ToString());
                                 // The privilege check passes the segment parsed at the top of the
                                 // method; l_nSegmentTyep is used only for the branches below.
                                 if (CUIFunctions.IsUserPrivilegesAllowed(l_nExchgType, l_nSegmentID) == 0)
-                                    return;
+                                    break;
                                 // In segment 1 only keys containing USDINRCOMP go to the forex
                                 // quote window. In every segment, keys with the COMP forward or
                                 // COMP cash/spot text are refused.
@@ -177,16 +177,16 @@ namespace BriroDor
                                     if (f_strkey.Contains("USDINRCOMP"))
                                     {
                                         if (f_strkey.Contains(strCOMPAndFWD) || f_strkey.Contains(strCOMPSPOTWD))
-                                            return;
+                                            break;
                                         f_objFrmForexQuote_m_eventProcessMktDepthOnSymbolSearch(l_objFrmForexQuote, f_strkey);
                                     }
                                     else
-                                        return;
+                                        break;
                                 }
                                 else
                                 {
                                     if (f_strkey.Contains(strCOMPAndFWD) || f_strkey.Contains(strCOMPSPOTWD))
-                                        return;
+                                        break;
                                     f_objFrmForexQuote_m_eventProcessMktDepthOnSymbolSearch(l_objFrmForexQuote, f_strkey);
                                 }
                             }
@@ -471,9 +471,9 @@ namespace BriroDor
                                 }
                                 else
                                 {
-                                    // An exchange or segment not listed here returns from the
-                                    // whole method, so later linked windows get nothing.
-                                    return;
+                                    // An exchange or segment not listed here skips only this
+                                    // window; later linked windows are still updated.
+                                    break;
                                 }
                                 // Form types other than these two strings pass 0 as the form type.
                                 if (l_objfrmMktWatBulkDeal.m_strFormType == "CFrmMarketWatchBulkDealOnline")
@@ -554,11 +554,11 @@ namespace BriroDor
             }
             catch (System.Exception ex)
             {
-                // If the exception came before the first MoveNext or after the last one, reading
-                // Value throws again inside this catch.
+                // The name of the last linked form reached is logged; it is empty if the
+                // exception came before the first MoveNext.
                 CErrorLog.WriteLog(TERMINAL_EVENTAPP_FILENAME,
                                     "f_objfrmMarketWatch_m_eventRowDoubleClick()  "
-                                    + ((Form)objIEnumerator.Value).Name,
+                                    + l_strLinkedFormName,
                                     ex.Message,
                                     1);
             }
