@@ -78,8 +78,8 @@ namespace BriroDor
                 f_stInfoFeedNSEEQAdditionalInfo.PrevATP = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNSEEQAdditionalInfo.PrevATP);
                 // Copies older-layout messages into the current layout, so callers always receive
                 // a tagInfoFeedNSEEQAdditionalInfo whichever layout arrived. Fields the older
-                // layout has no counterpart for keep whatever the caller passed in, except
-                // NextCorpType, which is reset below.
+                // layout has no counterpart are reset to their defaults, and NextCorpType is
+                // given a zeroed array below.
                 f_stInfoFeedNSEEQAdditionalInfo.PreviousToPreviousDayClose = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNSEEQAdditionalInfo.PreviousToPreviousDayClose);
                 f_stInfoFeedNSEEQAdditionalInfo.PrevBeta = NetworkToHostDouble(f_stInfoFeedNSEEQAdditionalInfo.PrevBeta);
                 f_stInfoFeedNSEEQAdditionalInfo.PrevDeliverableQuantity = System.Net.IPAddress.NetworkToHostOrder(f_stInfoFeedNSEEQAdditionalInfo.PrevDeliverableQuantity);
@@ -188,6 +188,7 @@ namespace BriroDor
                 // The header and all numeric fields were already byte-swapped above, so they are
                 // copied as they stand. Swapping them again here would put them back into network
                 // order.
+                f_stInfoFeedNSEEQAdditionalInfo = new TickerPlant_NSE.tagInfoFeedNSEEQAdditionalInfo();
                 f_stInfoFeedNSEEQAdditionalInfo.InfoFeedMsgHeader = f_stInfoFeedNSEEQAdditionalInfo_old.InfoFeedMsgHeader;
                 f_stInfoFeedNSEEQAdditionalInfo.FTCode = f_stInfoFeedNSEEQAdditionalInfo_old.FTCode;
                 f_stInfoFeedNSEEQAdditionalInfo.LifeTimeHighPrice = f_stInfoFeedNSEEQAdditionalInfo_old.LifeTimeHighPrice;
