@@ -60,6 +60,7 @@ namespace BriroDor
             // only fills the structure and its remaining bytes are ignored. The caller must pass
             // an f_nMessageLen that is not negative and not larger than f_btMessage.Length,
             // otherwise Marshal.Copy throws before any field is filled.
+            System.Runtime.InteropServices.Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtr, l_nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedMCXSEEQAdditionalInfo.GetType());
             // PtrToStructure builds a new boxed value from the buffer. The result is then cast and
@@ -136,6 +137,7 @@ namespace BriroDor
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
             // A message shorter than the structure fills only its leading fields, and
             // f_nMessageLen must stay within f_btMessage.Length for the copy to succeed.
+            System.Runtime.InteropServices.Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtr, l_nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedMCXSEDEBTAdditionalInfo.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedMCXSEDEBTAdditionalInfo.GetType());
@@ -207,6 +209,7 @@ namespace BriroDor
             // length.
             int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQIndexInformation());
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtr, l_nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedNSEEQIndexInformation.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedNSEEQIndexInformation.GetType());
@@ -240,6 +243,7 @@ namespace BriroDor
             // structure's worth of bytes is read from the start of the message.
             int l_nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEEQMultipleIndicesBcast());
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtr, l_nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedNSEEQMultipleIndicesBcast.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedNSEEQMultipleIndicesBcast.GetType());
@@ -276,6 +280,7 @@ namespace BriroDor
             IntPtr l_IntPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(l_nStructSize);
             // f_nMessageLen must lie between zero and f_btMessage.Length. A shorter message fills
             // only the leading part of the structure.
+            System.Runtime.InteropServices.Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtr, l_nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, l_IntPtr, Math.Min(f_nMessageLen, l_nStructSize));
             object l_ObjectQuote = Activator.CreateInstance(f_stInfoFeedNSEEQIndexAdditionalInfo.GetType());
             l_ObjectQuote = System.Runtime.InteropServices.Marshal.PtrToStructure(l_IntPtr, f_stInfoFeedNSEEQIndexAdditionalInfo.GetType());
