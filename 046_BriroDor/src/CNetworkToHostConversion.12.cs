@@ -57,6 +57,7 @@ namespace BriroDor
             // produces owns no native memory. A copy exception between the allocation and the
             // release leaks the block.
             IntPtr p = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, p, nStructSize);
             Marshal.Copy(f_btMessage, 0, p, Math.Min(f_nMessageLen, nStructSize));
             // The instance made here is overwritten on the next line by PtrToStructure, so the
             // value that reaches the caller always comes from the copied bytes.
@@ -110,9 +111,9 @@ namespace BriroDor
         {
             Int32 nStructSize = Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOTouchline));
             IntPtr p = Marshal.AllocCoTaskMem(nStructSize);
-            // Only min(f_nMessageLen, struct size) bytes are copied, so a short message leaves the
-            // tail of the unmanaged block uninitialised and the trailing fields come out as
-            // whatever that memory held. A longer message is cut to the structure size. If
+            Marshal.Copy(new byte[nStructSize], 0, p, nStructSize);
+            // Only min(f_nMessageLen, struct size) bytes are copied over the zeroed block, so a
+            // short message leaves the trailing fields as zero. A longer message is cut to the structure size. If
             // f_nMessageLen is larger than the array, Marshal.Copy throws and the block from
             // AllocCoTaskMem is never freed.
             Marshal.Copy(f_btMessage, 0, p, Math.Min(f_nMessageLen, nStructSize));
@@ -175,9 +176,9 @@ namespace BriroDor
         {
             Int32 nStructSize = Marshal.SizeOf(typeof(TickerPlant_NSE.tagInfoFeedNSEFAOMD5Touchline));
             IntPtr p = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, p, nStructSize);
             // Same rule as the other overloads: a message shorter than the structure leaves the
-            // trailing fields, here the extended depth array, read from uninitialised memory
-            // rather than zero.
+            // trailing fields, here the extended depth array, as zero.
             Marshal.Copy(f_btMessage, 0, p, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedNSEFAOMD5Touchline.GetType());
             obj = Marshal.PtrToStructure(p, f_stInfoFeedNSEFAOMD5Touchline.GetType());
