@@ -77,6 +77,7 @@ namespace BriroDor
             // field after the first mismatch is read from the wrong offset.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedTPContributorsFOREXTouchline);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             // At most nStructSize bytes are copied, so a message longer than the record never
             // writes past the unmanaged block. If f_nMessageLen is shorter than the record, only
             // that many bytes come from the message. f_btMessage must hold at least
@@ -141,6 +142,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedDJNewsMsg);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedDJNewsMsg.GetType());
             stCommonHeader = (tagInfoFeedDJNewsMsg)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedDJNewsMsg.GetType());
@@ -165,6 +167,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCMOTSNewsMsg);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedCMOTSNewsMsg.GetType());
             stCommonHeader = (tagInfoFeedCMOTSNewsMsg)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedCMOTSNewsMsg.GetType());
@@ -196,6 +199,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedNSEFAOOpenInterestInfo);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedNSEFAOOpenInterestInfo.GetType());
             stCommonHeader = (tagInfoFeedNSEFAOOpenInterestInfo)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedNSEFAOOpenInterestInfo.GetType());
@@ -234,6 +238,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedNCDEXOpenInterest);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedNCDEXOpenInterest.GetType());
             stCommonHeader = (tagInfoFeedNCDEXOpenInterest)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedNCDEXOpenInterest.GetType());
@@ -257,6 +262,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedBlockDealInfo);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedBlockDealInfo.GetType());
             stCommonHeader = (tagInfoFeedBlockDealInfo)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedBlockDealInfo.GetType());
@@ -291,6 +297,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedFAOBlockDealInfo);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedFAOBlockDealInfo.GetType());
             stCommonHeader = (tagInfoFeedFAOBlockDealInfo)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedFAOBlockDealInfo.GetType());
@@ -333,6 +340,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedEventProfileReq);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedEventProfileReq.GetType());
             stCommonHeader = (tagInfoFeedEquityEventInfo)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedEventProfileReq.GetType());
@@ -359,6 +367,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedEventProfileReq);
             IntPtr pStCommonHeader = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, pStCommonHeader, nStructSize);
             Marshal.Copy(f_btMessage, 0, pStCommonHeader, Math.Min(f_nMessageLen, nStructSize));
             Object stCommonHeader = Activator.CreateInstance(f_stInfoFeedEventProfileReq.GetType());
             stCommonHeader = (tagInfoFeedFAOEventInfo)Marshal.PtrToStructure(pStCommonHeader, f_stInfoFeedEventProfileReq.GetType());
