@@ -24,6 +24,7 @@ namespace BriroDor
 
             Int32 l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedNCXIRDAdditionalInfo));
             IntPtr l_ptrBuffer = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new Byte[l_nStructSize], 0, l_ptrBuffer, l_nStructSize);
             // Only the first Math.Min(f_nMessageLen, l_nStructSize) bytes are copied, so a longer
             // message is truncated to the record size and the copy never writes past the allocated
             // block. For a 120-byte record and a 100-byte message, 100 bytes are copied.
@@ -79,6 +80,7 @@ namespace BriroDor
 
             Int32 l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedMCXSETouchline));
             IntPtr l_ptrBuffer = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new Byte[l_nStructSize], 0, l_ptrBuffer, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_ptrBuffer, Math.Min(f_nMessageLen, l_nStructSize));
             object l_structMarshall = Activator.CreateInstance(f_stInfoFeedMCXSETouchline.GetType());
             l_structMarshall = Marshal.PtrToStructure(l_ptrBuffer, f_stInfoFeedMCXSETouchline.GetType());
@@ -147,6 +149,7 @@ namespace BriroDor
 
             Int32 l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedMCXSEIRDTouchline));
             IntPtr l_ptrBuffer = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new Byte[l_nStructSize], 0, l_ptrBuffer, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_ptrBuffer, Math.Min(f_nMessageLen, l_nStructSize));
             object l_structMarshall = Activator.CreateInstance(f_stInfoFeedMCXSEIRDTouchline.GetType());
             l_structMarshall = Marshal.PtrToStructure(l_ptrBuffer, f_stInfoFeedMCXSEIRDTouchline.GetType());
@@ -208,6 +211,7 @@ namespace BriroDor
 
             Int32 l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedMCXSEDERVTouchline));
             IntPtr l_ptrBuffer = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new Byte[l_nStructSize], 0, l_ptrBuffer, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_ptrBuffer, Math.Min(f_nMessageLen, l_nStructSize));
             object l_structMarshall = Activator.CreateInstance(f_stInfoFeedMCXSEDERVTouchline.GetType());
             l_structMarshall = Marshal.PtrToStructure(l_ptrBuffer, f_stInfoFeedMCXSEDERVTouchline.GetType());
@@ -282,6 +286,7 @@ namespace BriroDor
             // are ever read from f_btMessage.
             Int32 l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedMCXSEFAOAdditionalInfo));
             IntPtr l_ptrBuffer = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new Byte[l_nStructSize], 0, l_ptrBuffer, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_ptrBuffer, Math.Min(f_nMessageLen, l_nStructSize));
             object l_structMarshall = Activator.CreateInstance(f_stInfoFeedMCXSEAdditional.GetType());
             l_structMarshall = Marshal.PtrToStructure(l_ptrBuffer, f_stInfoFeedMCXSEAdditional.GetType());
