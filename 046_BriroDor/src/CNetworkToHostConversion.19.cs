@@ -18,6 +18,7 @@ namespace BriroDor
             // message longer than the structure has its trailing bytes ignored.
             Int32 t_nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDAdditionalInfo());
             IntPtr t_IntPtr = Marshal.AllocCoTaskMem(t_nStructSize);
+            Marshal.Copy(new Byte[t_nStructSize], 0, t_IntPtr, t_nStructSize);
             // f_nMessageLen must not exceed f_btMessage.Length, and a negative length makes
             // Marshal.Copy throw. Only the first min(length, struct size) bytes reach the buffer.
             Marshal.Copy(f_btMessage, 0, t_IntPtr, Math.Min(f_nMessageLen, t_nStructSize));
@@ -69,6 +70,7 @@ namespace BriroDor
         {
             Int32 t_nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVAdditionalInfo());
             IntPtr t_IntPtr = Marshal.AllocCoTaskMem(t_nStructSize);
+            Marshal.Copy(new Byte[t_nStructSize], 0, t_IntPtr, t_nStructSize);
             Marshal.Copy(f_btMessage, 0, t_IntPtr, Math.Min(f_nMessageLen, t_nStructSize));
             object t_Object = Activator.CreateInstance(f_stInfoFeedMCXSEDERVAdditionalInfo.GetType());
             t_Object = Marshal.PtrToStructure(t_IntPtr, f_stInfoFeedMCXSEDERVAdditionalInfo.GetType());
@@ -124,6 +126,7 @@ namespace BriroDor
             // follow the NOMD layout.
             Int32 t_nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSENOMDTouchline());
             IntPtr t_IntPtr = Marshal.AllocCoTaskMem(t_nStructSize);
+            Marshal.Copy(new Byte[t_nStructSize], 0, t_IntPtr, t_nStructSize);
             Marshal.Copy(f_btMessage, 0, t_IntPtr, Math.Min(f_nMessageLen, t_nStructSize));
             object t_Object = Activator.CreateInstance(f_stInfoFeedMCXSENOMDTouchline.GetType());
             t_Object = Marshal.PtrToStructure(t_IntPtr, f_stInfoFeedMCXSENOMDTouchline.GetType());
@@ -203,6 +206,7 @@ namespace BriroDor
             // Sizing follows the IRD wire layout, the shape of the incoming bytes.
             Int32 t_nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEIRDNOMDTouchline());
             IntPtr t_IntPtr = Marshal.AllocCoTaskMem(t_nStructSize);
+            Marshal.Copy(new Byte[t_nStructSize], 0, t_IntPtr, t_nStructSize);
             Marshal.Copy(f_btMessage, 0, t_IntPtr, Math.Min(f_nMessageLen, t_nStructSize));
             object t_Object = Activator.CreateInstance(f_stInfoFeedMCXSEIRDNOMDTouchline.GetType());
             t_Object = Marshal.PtrToStructure(t_IntPtr, f_stInfoFeedMCXSEIRDNOMDTouchline.GetType());
