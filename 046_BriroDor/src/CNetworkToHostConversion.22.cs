@@ -54,6 +54,7 @@ namespace BriroDor
         {           
             int f_nStructSize = Marshal.SizeOf(f_stInfoFeedCCILCROMSTouchline);
             IntPtr f_stPtr = Marshal.AllocCoTaskMem(f_nStructSize);           
+            Marshal.Copy(new byte[f_nStructSize], 0, f_stPtr, f_nStructSize);
             // Copying at most the struct size keeps an over-long message from writing past the
             // unmanaged buffer. f_nMessageLen must not exceed f_btMessage.Length, or Marshal.Copy
             // throws.
@@ -128,6 +129,7 @@ namespace BriroDor
         {
             int f_nStructSize = Marshal.SizeOf(f_stInfoFeedMoneyMarketsTouchline);
             IntPtr f_stPtr = Marshal.AllocCoTaskMem(f_nStructSize);
+            Marshal.Copy(new byte[f_nStructSize], 0, f_stPtr, f_nStructSize);
             Marshal.Copy(f_btMessage, 0, f_stPtr, Math.Min(f_nMessageLen, f_nStructSize));
             object f_objTemp = Activator.CreateInstance(f_stInfoFeedMoneyMarketsTouchline.GetType());
             f_objTemp = Marshal.PtrToStructure(f_stPtr, f_stInfoFeedMoneyMarketsTouchline.GetType());
@@ -168,6 +170,7 @@ namespace BriroDor
             // bytes received follow the flat layout.
             int f_nStructSize = Marshal.SizeOf(f_stInfoFeedMCXSETouchlineNormal);
             IntPtr f_stPtr = Marshal.AllocCoTaskMem(f_nStructSize);
+            Marshal.Copy(new byte[f_nStructSize], 0, f_stPtr, f_nStructSize);
             Marshal.Copy(f_btMessage, 0, f_stPtr, Math.Min(f_nMessageLen, f_nStructSize));
             object f_objTemp = Activator.CreateInstance(f_stInfoFeedMCXSETouchlineNormal.GetType());
             f_objTemp = Marshal.PtrToStructure(f_stPtr, f_stInfoFeedMCXSETouchlineNormal.GetType());
@@ -202,7 +205,7 @@ namespace BriroDor
             f_stInfoFeedMCXSETouchline.MCXSEQuotationSize = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEQuotationSize);
             f_stInfoFeedMCXSETouchline.MCXSEStrikePrice = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEStrikePrice);
             f_stInfoFeedMCXSETouchline.MCXSETotalVolumeTraded = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSETotalVolumeTraded);
-            f_stInfoFeedMCXSETouchline.MCXSEValue = NetworkToHostDouble(f_stInfoFeedMCXSETouchlineNormal.MCXSETotalVolumeTraded);
+            f_stInfoFeedMCXSETouchline.MCXSEValue = NetworkToHostDouble(f_stInfoFeedMCXSETouchlineNormal.MCXSEValue);
             f_stInfoFeedMCXSETouchline.InfoFeedMCXSEOHLC.MCXSEOpenRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.InfoFeedMCXSEOHLC.MCXSEOpenRate);
             f_stInfoFeedMCXSETouchline.InfoFeedMCXSEOHLC.MCXSELowRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.InfoFeedMCXSEOHLC.MCXSELowRate);
             f_stInfoFeedMCXSETouchline.InfoFeedMCXSEOHLC.MCXSEHighRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.InfoFeedMCXSEOHLC.MCXSEHighRate);
