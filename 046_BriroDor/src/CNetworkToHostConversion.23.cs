@@ -60,7 +60,7 @@ namespace BriroDor
             f_stInfoFeedMCXSEIRDTouchline.MCXSEQuotationSize = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEQuotationSize);
             f_stInfoFeedMCXSEIRDTouchline.MCXSEStrikePrice = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSEStrikePrice);
             f_stInfoFeedMCXSEIRDTouchline.MCXSETotalVolumeTraded = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.MCXSETotalVolumeTraded);
-            f_stInfoFeedMCXSEIRDTouchline.MCXSEValue = this.NetworkToHostDouble(f_stInfoFeedMCXSETouchlineNormal.MCXSETotalVolumeTraded);
+            f_stInfoFeedMCXSEIRDTouchline.MCXSEValue = this.NetworkToHostDouble(f_stInfoFeedMCXSETouchlineNormal.MCXSEValue);
 
             f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDOHLC.MCXSEOpenRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.InfoFeedMCXSEOHLC.MCXSEOpenRate);
             f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDOHLC.MCXSELowRate = IPAddress.NetworkToHostOrder(f_stInfoFeedMCXSETouchlineNormal.InfoFeedMCXSEOHLC.MCXSELowRate);
