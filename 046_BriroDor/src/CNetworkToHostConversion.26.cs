@@ -24,6 +24,7 @@ namespace BriroDor
             // always has a full structure's worth of memory to read.
             Int32 nBufferLen = Marshal.SizeOf(new tagInfoFeedCCILRBINDSCALLMONEYNOMDTouchline());
             ptrMsg = Marshal.AllocCoTaskMem(nBufferLen);
+            Marshal.Copy(new Byte[nBufferLen], 0, ptrMsg, nBufferLen);
 
             // Copies at most the marshalled size of the structure, so a longer datagram is cut to
             // one record and the copy never writes past the unmanaged buffer. If f_nMessageLen is
@@ -128,6 +129,7 @@ namespace BriroDor
             IntPtr ptrMsg;
             Int32 nBufferLen = Marshal.SizeOf(new tagInfoFeedNCXFAONOMDTouchline());
             ptrMsg = Marshal.AllocCoTaskMem(nBufferLen);
+            Marshal.Copy(new Byte[nBufferLen], 0, ptrMsg, nBufferLen);
 
             Marshal.Copy(f_btMessage, 0, ptrMsg, Math.Min(f_nMessageLen, nBufferLen));
 
@@ -217,6 +219,7 @@ namespace BriroDor
             IntPtr ptrMsg;
             Int32 nBufferLen = Marshal.SizeOf(new tagInfoFeedTullettBondTouchline());
             ptrMsg = Marshal.AllocCoTaskMem(nBufferLen);
+            Marshal.Copy(new Byte[nBufferLen], 0, ptrMsg, nBufferLen);
 
             // A datagram shorter than the structure fills only the leading fields; a longer one is
             // cut off at the structure size.
@@ -281,6 +284,7 @@ namespace BriroDor
             IntPtr ptrMsg;
             Int32 nBufferLen = Marshal.SizeOf(new tagInfoFeedTullettFOREXTouchline());
             ptrMsg = Marshal.AllocCoTaskMem(nBufferLen);
+            Marshal.Copy(new Byte[nBufferLen], 0, ptrMsg, nBufferLen);
 
             Marshal.Copy(f_btMessage, 0, ptrMsg, Math.Min(f_nMessageLen, nBufferLen));
 
