@@ -17,10 +17,11 @@ namespace BriroDor
                                                   ref tagInfoFeedTullettMMTouchline f_stInfoFeedTullettMMTouchline)
         {
             // Allocates exactly one record's size of unmanaged memory; PtrToStructure reads all of
-            // it, so a message shorter than the record leaves the tail bytes uninitialised rather
-            // than zero.
+            // it, so the block is zeroed first and a message shorter than the record leaves the
+            // tail bytes zero.
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedTullettMMTouchline));
             IntPtr ptrByteArray = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrByteArray, nStructSize);
             // Copies at most the record size, so trailing bytes of a longer message are dropped;
             // the source array must hold at least f_nMessageLen bytes or Marshal.Copy throws
             // before the buffer is freed.
@@ -83,8 +84,9 @@ namespace BriroDor
             // and the copy is capped at that size.
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedTullettFXOptionTouchline));
             IntPtr ptrByteArray = Marshal.AllocCoTaskMem(nStructSize);
-            // A message shorter than the record leaves the remaining unmanaged bytes undefined,
-            // and those fields then hold whatever the allocation contained.
+            Marshal.Copy(new byte[nStructSize], 0, ptrByteArray, nStructSize);
+            // A message shorter than the record leaves the remaining unmanaged bytes zero,
+            // since the block is cleared before the copy.
             Marshal.Copy(f_btMessage, 0, ptrByteArray, Math.Min(f_nMessageLen, nStructSize));
 
             object objNew = Activator.CreateInstance(f_stInfoFeedTullettFXOptionTouchline.GetType());
@@ -131,6 +133,7 @@ namespace BriroDor
             // record size.
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedFIMMDATouchline));
             IntPtr ptrByteArray = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrByteArray, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptrByteArray, Math.Min(f_nMessageLen, nStructSize));
 
             object objNew = Activator.CreateInstance(f_stInfoFeedFIMMDABenchmarkIndexTouchline.GetType());
@@ -191,6 +194,7 @@ namespace BriroDor
             // and type, so the two layouts may differ.
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedFBILTouchline));
             IntPtr ptrByteArray = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrByteArray, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptrByteArray, Math.Min(f_nMessageLen, nStructSize));
 
             object objNew = Activator.CreateInstance(f_stInfoFeedFBILBenchmarkIndexTouchline.GetType());
@@ -245,6 +249,7 @@ namespace BriroDor
             // Index records use the same bounded copy into a buffer of exactly one record's size.
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedGlobalIndicesTouchline));
             IntPtr ptrByteArray = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrByteArray, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptrByteArray, Math.Min(f_nMessageLen, nStructSize));
 
             object objNew = Activator.CreateInstance(f_stInfoFeedGlobalIndicesTouchline.GetType());
