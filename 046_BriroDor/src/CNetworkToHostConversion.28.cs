@@ -22,6 +22,7 @@ namespace BriroDor
             // marshalling attributes.
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedSGXTouchline));
             IntPtr ptrMsgBody = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrMsgBody, nStructSize);
             // At most nStructSize bytes are copied, so a message longer than the struct never
             // writes past the block. Bytes after the struct are ignored. A shorter message fills
             // only the leading fields.
@@ -90,6 +91,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedGeneralFeedTouchline));
             IntPtr ptrMsgBody = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrMsgBody, nStructSize);
             // At most the struct size is copied from the message, so longer messages are truncated
             // at the struct boundary.
             Marshal.Copy(f_btMessage, 0, ptrMsgBody, Math.Min(f_nMessageLen, nStructSize));
@@ -154,6 +156,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedICEFuturesTouchline));
             IntPtr ptrMsgBody = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrMsgBody, nStructSize);
             // The copy is capped at the struct size, so a longer message cannot overrun the
             // unmanaged block.
             Marshal.Copy(f_btMessage, 0, ptrMsgBody, Math.Min(f_nMessageLen, nStructSize));
@@ -222,6 +225,7 @@ namespace BriroDor
             // from the message.
             int nStructSize = Marshal.SizeOf(default(tagInfoFeedICEFuturesNOMDTouchline));
             IntPtr ptrMsgBody = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrMsgBody, nStructSize);
             // At most the NOMD struct size is copied from the message.
             Marshal.Copy(f_btMessage, 0, ptrMsgBody, Math.Min(f_nMessageLen, nStructSize));
             object objTemp = Activator.CreateInstance(f_stInfoFeedICEFuturesTouchline.GetType());
@@ -231,6 +235,7 @@ namespace BriroDor
             f_stInfoFeedICEFuturesNOMDTouchline = (tagInfoFeedICEFuturesNOMDTouchline)objTemp;
             Marshal.FreeCoTaskMem(ptrMsgBody);
 
+            f_stInfoFeedICEFuturesTouchline.InfoFeedMsgHeader = f_stInfoFeedICEFuturesNOMDTouchline.InfoFeedMsgHeader;
             ConvertNetworkToHostMsg(ref f_stInfoFeedICEFuturesTouchline.InfoFeedMsgHeader);
 
 
