@@ -15,6 +15,7 @@ namespace BriroDor
             // message length, fixes how much is read.
             int nStructSize = Marshal.SizeOf(new TickerPlant_CME.tagInfoFeedCMEAdditionalInfo());
             IntPtr shptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, shptr, nStructSize);
 
             // Copies at most one record's worth of bytes, so a longer message never overruns the
             // unmanaged block, and any bytes past the record size are ignored.
@@ -87,6 +88,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIATouchline());
             IntPtr shptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, shptr, nStructSize);
 
             Marshal.Copy(f_btMessage, 0, shptr, Math.Min(f_nMessageLen, nStructSize));
 
@@ -144,6 +146,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_BURSAMALAYSIA.tagInfoFeedBURSAMALAYSIAAdditionalInfo());
             IntPtr shptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, shptr, nStructSize);
             Marshal.Copy(f_btMessage, 0, shptr, Math.Min(f_nMessageLen, nStructSize));
             object objRetParam = Activator.CreateInstance(f_stInfoFeedBURSAMALAYSIAAdditionalInfo.GetType());
             objRetParam = Marshal.PtrToStructure(shptr, f_stInfoFeedBURSAMALAYSIAAdditionalInfo.GetType());
@@ -192,6 +195,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedQMMCXFAOInfo());
             IntPtr shptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, shptr, nStructSize);
 
             Marshal.Copy(f_btMessage, 0, shptr, Math.Min(f_nMessageLen, nStructSize));
 
@@ -239,6 +243,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_QueryModule.tagInfoFeedQMNSEEQInfo());
             IntPtr shptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, shptr, nStructSize);
 
             Marshal.Copy(f_btMessage, 0, shptr, Math.Min(f_nMessageLen, nStructSize));
 
