@@ -14,10 +14,10 @@ namespace BriroDor
             // bytes read from the message; the fixed-size array and header are part of that size.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedQMMCXSEEQInfo);
             IntPtr ptMarshalPointer = Marshal.AllocCoTaskMem(nStructSize);
-            // Only min(message length, struct size) bytes are copied. A short message leaves the
-            // rest of the unmanaged block as whatever AllocCoTaskMem returned, so trailing fields
-            // of the record can hold leftover memory rather than zeros. A longer message has its
-            // excess bytes ignored.
+            Marshal.Copy(new byte[nStructSize], 0, ptMarshalPointer, nStructSize);
+            // Only min(message length, struct size) bytes are copied. The block is zeroed first,
+            // so a short message leaves the trailing fields of the record as zeros. A longer
+            // message has its excess bytes ignored.
             Marshal.Copy(f_btMessage, 0, ptMarshalPointer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedQMMCXSEEQInfo.GetType());
             // PtrToStructure builds a fresh instance from the unmanaged bytes, so the object
@@ -64,6 +64,7 @@ namespace BriroDor
             // many bytes, marshal, free, then swap numeric fields.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedQMMCXSEDERInfo);
             IntPtr ptMarshalPointer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptMarshalPointer, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptMarshalPointer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedQMMCXSEDERInfo.GetType());
             obj = Marshal.PtrToStructure(ptMarshalPointer, f_stInfoFeedQMMCXSEDERInfo.GetType());
@@ -100,6 +101,7 @@ namespace BriroDor
             // The same copy-and-swap pattern is used for this record type.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedQMBSEEQInfo);
             IntPtr ptMarshalPointer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptMarshalPointer, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptMarshalPointer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedQMBSEEQInfo.GetType());
             obj = Marshal.PtrToStructure(ptMarshalPointer, f_stInfoFeedQMBSEEQInfo.GetType());
@@ -132,6 +134,7 @@ namespace BriroDor
             // The same copy-and-swap pattern is used for this record type.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedQMNSEFAOInfo);
             IntPtr ptMarshalPointer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptMarshalPointer, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptMarshalPointer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedQMNSEFAOInfo.GetType());
             obj = Marshal.PtrToStructure(ptMarshalPointer, f_stInfoFeedQMNSEFAOInfo.GetType());
@@ -164,6 +167,7 @@ namespace BriroDor
             // The same copy-and-swap pattern is used for this record type.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedQMMCXSEFAOInfo);
             IntPtr ptMarshalPointer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptMarshalPointer, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptMarshalPointer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedQMMCXSEFAOInfo.GetType());
             obj = Marshal.PtrToStructure(ptMarshalPointer, f_stInfoFeedQMMCXSEFAOInfo.GetType());
@@ -200,6 +204,7 @@ namespace BriroDor
             // The same copy-and-swap pattern is used for this record type.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedQMNCXFAOInfo);
             IntPtr ptMarshalPointer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptMarshalPointer, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptMarshalPointer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedQMNCXFAOInfo.GetType());
             obj = Marshal.PtrToStructure(ptMarshalPointer, f_stInfoFeedQMNCXFAOInfo.GetType());
@@ -233,6 +238,7 @@ namespace BriroDor
             // The same copy-and-swap pattern is used for this record type.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedQMTPContributorsFOREXSpotInfo);
             IntPtr ptMarshalPointer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptMarshalPointer, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptMarshalPointer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedQMTPContributorsFOREXSpotInfo.GetType());
             obj = Marshal.PtrToStructure(ptMarshalPointer, f_stInfoFeedQMTPContributorsFOREXSpotInfo.GetType());
