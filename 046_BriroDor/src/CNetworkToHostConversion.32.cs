@@ -24,6 +24,9 @@ namespace BriroDor
                     new tagInfoFeedQMNCDEXFAOInfo());
             IntPtr ptrUnmanagedData = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(
                 nStructSize);
+            // Zero the block so any part the message does not cover reads as zero.
+            System.Runtime.InteropServices.Marshal.Copy(
+                new byte[nStructSize], 0, ptrUnmanagedData, nStructSize);
 
 
             // Copy the array to unmanaged memory.
@@ -92,6 +95,8 @@ namespace BriroDor
                     new TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXAdditionalInfo());
             IntPtr ptrUnmanagedData = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(
                 nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(
+                new byte[nStructSize], 0, ptrUnmanagedData, nStructSize);
 
             // Copy the array to unmanaged memory.
             System.Runtime.InteropServices.Marshal.Copy(
@@ -167,6 +172,8 @@ namespace BriroDor
                     new TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXAdditionalInfo());
             IntPtr ptrUnmanagedData = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(
                 nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(
+                new byte[nStructSize], 0, ptrUnmanagedData, nStructSize);
 
             // Copy the array to unmanaged memory.
             System.Runtime.InteropServices.Marshal.Copy(
@@ -232,6 +239,8 @@ namespace BriroDor
                     new TickerPlant_LIFFE.tagInfoFeedLIFFETouchline());
             IntPtr ptrUnmanagedData = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(
                 nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(
+                new byte[nStructSize], 0, ptrUnmanagedData, nStructSize);
 
             // Copy the array to unmanaged memory.
             System.Runtime.InteropServices.Marshal.Copy(
