@@ -34,6 +34,7 @@ namespace BriroDor
             int l_nStructSize = Marshal.SizeOf(new tagInfoFeedLIFFEAdditionalInfo());
 
             l_ptrData = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_ptrData, l_nStructSize);
 
             Marshal.Copy(f_btMessage, 0, l_ptrData, Math.Min(f_nMessageLen, l_nStructSize));
 
@@ -107,6 +108,7 @@ namespace BriroDor
             int l_nStructSize = Marshal.SizeOf(new tagInfoFeedSMXFAOTouchline());
 
             l_ptrData = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_ptrData, l_nStructSize);
 
             // The copy never exceeds the struct size, so bytes past the record in a longer buffer
             // are ignored. The buffer must hold at least the smaller of the two lengths, or
@@ -176,6 +178,7 @@ namespace BriroDor
             int l_nStructSize = Marshal.SizeOf(new tagInfoFeedSMXFAONOMDTouchline());
 
             l_ptrData = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_ptrData, l_nStructSize);
 
             Marshal.Copy(f_btMessage, 0, l_ptrData, Math.Min(f_nMessageLen, l_nStructSize));
 
@@ -251,6 +254,7 @@ namespace BriroDor
             int l_nStructSize = Marshal.SizeOf(new tagInfoFeedSMXFAOAdditionalInfo());
 
             l_ptrData = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_ptrData, l_nStructSize);
 
             Marshal.Copy(f_btMessage, 0, l_ptrData, Math.Min(f_nMessageLen, l_nStructSize));
 
