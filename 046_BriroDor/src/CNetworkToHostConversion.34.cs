@@ -53,6 +53,7 @@ namespace BriroDor
             // its MarshalAs size changes which bytes each field reads.
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedDGCXFAONOMDTouchline));
             IntPtr ptrBuffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrBuffer, nStructSize);
             // No more than the structure size is copied, so any bytes after the structure are
             // ignored. The caller must pass an array holding at least the smaller of f_nMessageLen
             // and the structure size, or Marshal.Copy throws.
@@ -165,6 +166,7 @@ namespace BriroDor
             // as in the FAO overload.
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedDGCXFNONOMDTouchline));
             IntPtr ptrBuffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrBuffer, nStructSize);
             // Bytes beyond the NOMD structure size are ignored. The caller's array must cover the
             // smaller of f_nMessageLen and that size.
             Marshal.Copy(f_btMessage, 0, ptrBuffer, Math.Min(f_nMessageLen, nStructSize));
@@ -269,6 +271,7 @@ namespace BriroDor
             // intermediate NOMD structure.
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedGBOTFAOTouchline));
             IntPtr ptrBuffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrBuffer, nStructSize);
             // Only the marshaled size of the output is copied from the message. Extra trailing
             // bytes are dropped.
             Marshal.Copy(f_btMessage, 0, ptrBuffer, Math.Min(f_nMessageLen, nStructSize));
@@ -367,6 +370,7 @@ namespace BriroDor
             // structure.
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedGBOTFAONOMDTouchline));
             IntPtr ptrBuffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrBuffer, nStructSize);
             // Bytes beyond the NOMD structure size are ignored, and the source array must contain
             // at least the bytes copied.
             Marshal.Copy(f_btMessage, 0, ptrBuffer, Math.Min(f_nMessageLen, nStructSize));
