@@ -17,6 +17,7 @@ namespace BriroDor
             // buffer fits any message length.
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTFAOAdditionalInfo));
             IntPtr ptrData = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrData, nStructSize);
             // At most the record size is copied, so a longer message never writes past the buffer.
             // f_btMessage must hold at least the number of bytes copied, or Marshal.Copy throws.
             Marshal.Copy(f_btMessage, 0, ptrData, Math.Min(f_nMessageLen, nStructSize));
@@ -80,6 +81,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTIndex));
             IntPtr ptrData = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrData, nStructSize);
             // At most the record size is copied, so the message array must hold at least that many
             // bytes or the message length, whichever is smaller.
             Marshal.Copy(f_btMessage, 0, ptrData, Math.Min(f_nMessageLen, nStructSize));
@@ -114,6 +116,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_GBOT.tagInfoFeedGBOTIndexAdditionalInfo));
             IntPtr ptrData = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrData, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptrData, Math.Min(f_nMessageLen, nStructSize));
 
             object pAddress = Activator.CreateInstance(f_stInfoFeedGBOTIndexAdditional.GetType());
@@ -160,6 +163,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAOTouchline));
             IntPtr ptrData = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrData, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptrData, Math.Min(f_nMessageLen, nStructSize));
 
             object pAddress = Activator.CreateInstance(f_stInfoFeedBFXFAOTouchline.GetType());
@@ -231,6 +235,7 @@ namespace BriroDor
             // incoming bytes follow the compact layout.
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_BFX.tagInfoFeedBFXFAONOMDTouchline));
             IntPtr ptrData = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrData, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptrData, Math.Min(f_nMessageLen, nStructSize));
 
             object pAddress = Activator.CreateInstance(f_stInfoFeedBFXFAONOMDTouchline.GetType());
