@@ -188,7 +188,7 @@ namespace BriroDor
             }
             catch (Exception)
             {
-                return 0;
+                return -1;
             }
         }
 
