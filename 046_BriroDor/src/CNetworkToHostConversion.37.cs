@@ -18,11 +18,11 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCOMEXTouchline);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             // Only min(message length, structure size) bytes are copied. Extra message bytes
             // beyond the structure are ignored. If the message is shorter, the copy writes only
-            // the leading part of the buffer, and the fields past that point are read from
-            // whatever the allocation already held. f_btMessage must hold at least that many
-            // bytes, or Marshal.Copy throws.
+            // the leading part of the zeroed buffer, and the fields past that point are read as
+            // zero. f_btMessage must hold at least that many bytes, or Marshal.Copy throws.
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
             object obj = Activator.CreateInstance(f_stInfoFeedCOMEXTouchline.GetType());
@@ -101,6 +101,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCOMEXAdditionalInfo);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             // The same length rule applies here: only min(message length, structure size) bytes
             // are copied.
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
@@ -164,6 +165,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedNYMEXTouchline);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             // The copy length is capped at the structure size. A shorter message leaves the tail
             // of the buffer unwritten by this copy.
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
@@ -229,6 +231,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedNYMEXAdditionalInfo);
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             // The same bounded copy applies: bytes past the message length are not written by this
             // copy.
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
