@@ -23,6 +23,7 @@ namespace BriroDor
         {
             int l_nMsgLen = Marshal.SizeOf(typeof(TickerPlant_USE.tagInfoFeedBCXFAOMarketPictureInfo));
             IntPtr l_InputPtr = Marshal.AllocCoTaskMem(l_nMsgLen);
+            Marshal.Copy(new byte[l_nMsgLen], 0, l_InputPtr, l_nMsgLen);
             // At most the structure's size is copied, so bytes of a longer message past that size
             // are ignored.
             Marshal.Copy(f_btMessage, 0, l_InputPtr, Math.Min(f_nMessageLen, l_nMsgLen));
@@ -102,6 +103,7 @@ namespace BriroDor
         {
             int l_nMsgLen = Marshal.SizeOf(typeof(TickerPlant_USE.tagInfoFeedBCXFAOAdditionalInfo));
             IntPtr l_InputPtr = Marshal.AllocCoTaskMem(l_nMsgLen);
+            Marshal.Copy(new byte[l_nMsgLen], 0, l_InputPtr, l_nMsgLen);
             // As above, the copy is capped at the structure's size.
             Marshal.Copy(f_btMessage, 0, l_InputPtr, Math.Min(f_nMessageLen, l_nMsgLen));
             object l_stObject = new object();
@@ -160,6 +162,9 @@ namespace BriroDor
             {
                 int l_nMsgLen = Marshal.SizeOf(typeof(TickerPlant_USE.tagInfoFeedBCXFAOOpenInterestBroadCastInfo));
                 IntPtr l_InputPtr = Marshal.AllocCoTaskMem(l_nMsgLen);
+                Marshal.Copy(new byte[l_nMsgLen], 0, l_InputPtr, l_nMsgLen);
+                try
+                {
                 // The copy is capped at the structure's size, as in the other overloads.
                 Marshal.Copy(f_btMessage, 0, l_InputPtr, Math.Min(f_nMessageLen, l_nMsgLen));
                 object l_stObject = new object();
@@ -167,7 +172,11 @@ namespace BriroDor
                 // The managed copy is made before the buffer is freed on the next lines.
                 l_stObject = Marshal.PtrToStructure(l_InputPtr, f_stInfoFeedBCXFAOOpenInterestBroadCast.GetType());
                 f_stInfoFeedBCXFAOOpenInterestBroadCast = (TickerPlant_USE.tagInfoFeedBCXFAOOpenInterestBroadCastInfo)l_stObject;
+                }
+                finally
+                {
                 Marshal.FreeCoTaskMem(l_InputPtr);
+                }
 
                 ConvertNetworkToHostMsg(ref(f_stInfoFeedBCXFAOOpenInterestBroadCast.InfoFeedMsgHeader));
                 // Each numeric field of the detail block is brought from network order to host
