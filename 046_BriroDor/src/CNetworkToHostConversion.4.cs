@@ -31,6 +31,7 @@ namespace BriroDor
             // field.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedDGCXTouchline);
             IntPtr intptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, intptr, nStructSize);
             // Math.Min keeps the copy inside both the source array and the unmanaged block.
             // Marshal.Copy throws if asked for more bytes than the array holds, and copying more
             // than nStructSize would write past the block.
@@ -117,6 +118,7 @@ namespace BriroDor
             // from this record's own layout, so the two record types do not share a length.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedDGCXTouchline);
             IntPtr intptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, intptr, nStructSize);
             // A message shorter than the record fills only its leading bytes, and a longer one is
             // cut off at the record size.
             Marshal.Copy(f_btMessage, 0, intptr, Math.Min(f_nMessageLen, nStructSize));
@@ -190,6 +192,7 @@ namespace BriroDor
             // size, marshal it, free the block, then swap each field.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedDGCXFAOAdditionalInfo);
             IntPtr intptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, intptr, nStructSize);
             Marshal.Copy(f_btMessage, 0, intptr, Math.Min(f_nMessageLen, nStructSize));
 
             Object temp = Activator.CreateInstance(f_stInfoFeedDGCXFAOAdditionalInfo.GetType());
@@ -257,6 +260,7 @@ namespace BriroDor
             // The same copy-and-marshal sequence, sized to this record's layout.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedDGCXFNOAdditionalInfo);
             IntPtr intptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, intptr, nStructSize);
             Marshal.Copy(f_btMessage, 0, intptr, Math.Min(f_nMessageLen, nStructSize));
 
             Object temp = Activator.CreateInstance(f_stInfoFeedDGCXFNOAdditionalInfo.GetType());
