@@ -19,6 +19,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCSEEQTouchline);
             IntPtr intPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, intPtr, nStructSize);
             // At most the structure's marshaled size is copied, so a message longer than the
             // record cannot write past the unmanaged buffer. When the message is shorter, only its
             // own bytes are copied into the buffer.
@@ -94,6 +95,7 @@ namespace BriroDor
             // the structure size, and the buffer is freed once the record has been built.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCSEEQAdditionalInfo);
             IntPtr intPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, intPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, intPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object ss = Activator.CreateInstance(f_stInfoFeedCSEEQAdditionalInfo.GetType());
@@ -146,6 +148,7 @@ namespace BriroDor
             // other records.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedCSEEQIndexAdditional);
             IntPtr intPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, intPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, intPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object ss = Activator.CreateInstance(f_stInfoFeedCSEEQIndexAdditional.GetType());
@@ -194,6 +197,7 @@ namespace BriroDor
             // way across.
             int nStructSize            = Marshal.SizeOf(f_stInfoFeedACENOMDTouchline);
             IntPtr intPtr              = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, intPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, intPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object ss = Activator.CreateInstance(f_stInfoFeedACENOMDTouchline.GetType());
