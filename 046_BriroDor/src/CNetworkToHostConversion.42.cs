@@ -19,6 +19,7 @@ namespace BriroDor
             // At most nStructSize bytes are copied, so a message longer than the structure never
             // writes past the allocated block. When f_nMessageLen is smaller, the bytes after it
             // are not filled from the message.
+            Marshal.Copy(new Byte[nStructSize], 0, p_ptrMsg, nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedMCXSEEQIndicatorResponseMsg.GetType());
             // PtrToStructure builds the value from the unmanaged block using the type of the ref
@@ -68,6 +69,7 @@ namespace BriroDor
             // as a 32-bit value.
             int nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEDERVIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, p_ptrMsg, nStructSize);
             // The copy length is capped at the structure size, the same rule as the first
             // overload.
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
@@ -103,6 +105,7 @@ namespace BriroDor
             // applied to the LorvaDex_MCX structure.
             int nStructSize = Marshal.SizeOf(new TickerPlant_MCX.tagInfoFeedMCXFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, p_ptrMsg, nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedMCXFAOIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedMCXFAOIndicatorResponseMsg.GetType());
@@ -135,6 +138,7 @@ namespace BriroDor
             // are swapped before the indicator fields.
             int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, p_ptrMsg, nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedNSEFAOIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedNSEFAOIndicatorResponseMsg.GetType());
@@ -168,6 +172,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_MCX_SE.tagInfoFeedMCXSEFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, p_ptrMsg, nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedMCXSEIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedMCXSEIndicatorResponseMsg.GetType());
@@ -199,6 +204,7 @@ namespace BriroDor
             // identifier field to swap.
             int nStructSize = Marshal.SizeOf(new TickerPlant_NCX.tagInfoFeedNCXFAOIndicatorResponseMsg());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, p_ptrMsg, nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedNCXIndicatorResponseMsg.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedNCXIndicatorResponseMsg.GetType());
@@ -231,6 +237,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_BSEINX.tagInfoFeedBSEINXAdditionalInfo());
             IntPtr p_ptrMsg = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, p_ptrMsg, nStructSize);
             Marshal.Copy(f_btMessage, 0, p_ptrMsg, Math.Min(f_nMessageLen, nStructSize));
             System.Object tmpOb = System.Activator.CreateInstance(f_stInfoFeedBSEINXAdditionalInfo.GetType());
             tmpOb = Marshal.PtrToStructure(p_ptrMsg, f_stInfoFeedBSEINXAdditionalInfo.GetType());
