@@ -22,6 +22,7 @@ namespace BriroDor
 				// allocation must agree on. The managed size of the type is not used for this.
 				int v_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedBSEINXOpenInterestBroadCastInfo));
 				IntPtr v_DestBuffer = Marshal.AllocCoTaskMem(v_nStructSize);
+				Marshal.Copy(new byte[v_nStructSize], 0, v_DestBuffer, v_nStructSize);
 				// Copies no more than the structure size so the unmanaged block is never overrun.
 				// For example, a 60-byte message into an 80-byte layout copies 60 bytes, and a
 				// 120-byte message copies only 80. A null buffer, or a length greater than the
@@ -73,6 +74,7 @@ namespace BriroDor
 		{
 			int v_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedBSEINXMarketPictureInfo));
 			IntPtr v_DestBuffer = Marshal.AllocCoTaskMem(v_nStructSize);
+			Marshal.Copy(new byte[v_nStructSize], 0, v_DestBuffer, v_nStructSize);
 			// A message shorter than the structure copies only its own bytes. A message longer
 			// than the structure is truncated to the structure size.
 			Marshal.Copy(f_btMessage, 0, v_DestBuffer, Math.Min(f_nMessageLen, v_nStructSize));
@@ -153,6 +155,7 @@ namespace BriroDor
 			// that is finally filled.
 			int v_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedBSEINXNOMDMarketPictureInfo));
 			IntPtr v_DestBuffer = Marshal.AllocCoTaskMem(v_nStructSize);
+			Marshal.Copy(new byte[v_nStructSize], 0, v_DestBuffer, v_nStructSize);
 			Marshal.Copy(f_btMessage, 0, v_DestBuffer, Math.Min(f_nMessageLen, v_nStructSize));
 
 			System.Object v_tagInfoFeedBSEINXNOMDMarketPictureInfo = new tagInfoFeedBSEINXNOMDMarketPictureInfo();
@@ -223,8 +226,8 @@ namespace BriroDor
 			// at least one entry.
 			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].BuyQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.BuyQty);
 			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].BuyRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.BuyRate);
-			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].NoOfAskAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.NoOfBuyAtPrice);
-			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].NoOfBuyAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.NoOfAskAtPrice);
+			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].NoOfAskAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.NoOfAskAtPrice);
+			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].NoOfBuyAtPrice = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.NoOfBuyAtPrice);
 			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].SellQty = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.SellQty);
 			f_stInfoFeedBSEINXMarketPictureInfo.ScripDetail.BestBuySell[0].SellRate = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXNOMDMarketPictureInfo.BestBuySell.SellRate);
 			// PriceMultiplier is set last, but it does not depend on any other field, so the order
@@ -246,6 +249,7 @@ namespace BriroDor
 		{
 			int v_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedNSECOMFAOOpenInterestInfo));
 			IntPtr v_DestBuffer = Marshal.AllocCoTaskMem(v_nStructSize);
+			Marshal.Copy(new byte[v_nStructSize], 0, v_DestBuffer, v_nStructSize);
 			// Bounded copy as in the other overloads, so the unmanaged block is never written past
 			// its size.
 			Marshal.Copy(f_btMessage, 0, v_DestBuffer, Math.Min(f_nMessageLen, v_nStructSize));
