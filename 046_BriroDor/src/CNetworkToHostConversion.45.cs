@@ -101,6 +101,7 @@ namespace BriroDor
             f_stInfoFeedBSECOMMarketPictureDetail.ExpiryDate = (Int32)(IPAddress.NetworkToHostOrder((Int32)f_stInfoFeedBSECOMMarketPictureDetail.ExpiryDate));                            
             f_stInfoFeedBSECOMMarketPictureDetail.FTCode = (Int32)(IPAddress.NetworkToHostOrder((Int32)f_stInfoFeedBSECOMMarketPictureDetail.FTCode));                            
             f_stInfoFeedBSECOMMarketPictureDetail.ScripCode = (Int32)(IPAddress.NetworkToHostOrder((Int32)f_stInfoFeedBSECOMMarketPictureDetail.ScripCode));
+            f_stInfoFeedBSECOMMarketPictureDetail.AssetToken = (Int32)(IPAddress.NetworkToHostOrder((Int32)f_stInfoFeedBSECOMMarketPictureDetail.AssetToken));
             
             
 
