@@ -20,6 +20,7 @@ namespace BriroDor
             // wire record byte for byte.
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new tagInfoFeedMCXSEEQTouchline());
             System.IntPtr pt = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nStructSize], 0, pt, nStructSize);
             // Only as many bytes as the record holds are copied, so longer messages are cut at the
             // record size. A length above the array's size, or a negative one, makes Copy throw.
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, pt, System.Math.Min(f_nMessageLen, nStructSize));
@@ -81,6 +82,7 @@ namespace BriroDor
             // the copy is capped at the record size.
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(new tagInfoFeedMCXSEDEBTTouchline());
             System.IntPtr pt = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nStructSize], 0, pt, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, pt, System.Math.Min(f_nMessageLen, nStructSize));
             object obj = System.Activator.CreateInstance(f_stInfoFeedMCXSEDEBTTouchline.GetType());
             obj = System.Runtime.InteropServices.Marshal.PtrToStructure(pt, f_stInfoFeedMCXSEDEBTTouchline.GetType());
