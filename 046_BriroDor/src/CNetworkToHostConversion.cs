@@ -119,6 +119,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagLBSUserLogonResponse());
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             // Copies at most the struct's marshalled size, so a longer message cannot overrun the
             // unmanaged block. Marshal.Copy throws if f_nMessageLen is larger than f_btMessage.
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
@@ -147,6 +148,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagAdminClientMessage());
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stAdminClientMessage.GetType());
             obj = Marshal.PtrToStructure(ptr, f_stAdminClientMessage.GetType());
@@ -166,6 +168,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagInfoFeedBSEEQMarketPictureInfo());
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedBSEEQMarketPictureInfo.GetType());
             obj = Marshal.PtrToStructure(ptr, f_stInfoFeedBSEEQMarketPictureInfo.GetType());
