@@ -165,6 +165,7 @@ namespace BriroDor
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             Graphics grfx = m_TableLayoutPanel.CreateGraphics();
+            grfx.Dispose();
             e.Graphics.DrawString(m_strText, this.Font, Brushes.White, e.ClipRectangle);
         }
 
