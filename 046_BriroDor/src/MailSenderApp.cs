@@ -58,7 +58,8 @@ namespace BriroDor
         /// <returns></returns>
         public bool SendCustomMail(String MailFrom, string MailHeader, StringBuilder MailBody, String MailTo, string SMTPIP, string SMTPPort, bool EnableSSL, string password, string CcMailAddress, string BccMailAddress)
         {
-            System.Net.Mail.SmtpClient l_objSmtpClient;
+            System.Net.Mail.SmtpClient l_objSmtpClient = null;
+            System.Net.Mail.MailMessage l_objMailMessage = null;
             string[] l_ccaddress;
             string[] l_bccaddress;
             string[] l_toaddress;
@@ -93,7 +94,7 @@ namespace BriroDor
                 }
                 System.Net.Mail.MailAddress l_objMailFrom = new System.Net.Mail.MailAddress(MailFrom);
 
-                System.Net.Mail.MailMessage l_objMailMessage = new System.Net.Mail.MailMessage();
+                l_objMailMessage = new System.Net.Mail.MailMessage();
                 l_objMailMessage.From = l_objMailFrom;
                 l_objMailMessage.Subject = MailHeader;
                 l_objMailMessage.Body = MailBody.ToString();
@@ -155,6 +156,13 @@ namespace BriroDor
                 CErrorLog.WriteLog("MailSender.cs", "SendCustomMail()", ex.Message + "General Inner Exception" + (ex.InnerException != null ? ex.InnerException.ToString() : ""), 3);
 
                 return false;
+            }
+            finally
+            {
+                if (l_objMailMessage != null)
+                    l_objMailMessage.Dispose();
+                if (l_objSmtpClient != null)
+                    l_objSmtpClient.Dispose();
             }
 
             return true;
