@@ -90,11 +90,19 @@ namespace BriroDor
                     }
                 }
                 // The parent is killed only when no hand-off to the updater happened. If that
-                // process has already exited, GetProcessById throws and the outer catch ends
-                // startup.
+                // process has already exited, startup continues.
                 if (args.Length>= 1)
                 {
-                    Process.GetProcessById(nParentProcessID).Kill();
+                    try
+                    {
+                        Process.GetProcessById(nParentProcessID).Kill();
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
                 }
                 objCMDITerminalApp.DeleteTempFiles();
                 CErrorLog.WriteSuccessLog("LorvaDexInitialize.cs", " ", "Initialization  Starts.", 1);
