@@ -788,7 +788,8 @@ namespace BriroDor
             if ((l_objToolStrip != null) && (m_objContolHostMap.ContainsKey(l_objToolStrip.Name)))
             {
 
-                string l_strCntMenuName = m_objContolHostMap[l_objToolStrip.Name].Name;
+                string l_strCntMenuName = m_objMapControlNameToContextMenu.ContainsKey(l_objToolStrip.Name) ?
+                    m_objMapControlNameToContextMenu[l_objToolStrip.Name].Name : l_objToolStrip.Name;
                 SetCheckStatusForEachContextMenu(l_strCntMenuName, l_objToolStrip.Visible);
 
                 IDoc l_objTerminalCnt = m_objContolHostMap[l_objToolStrip.Name] as IDoc;
@@ -1061,7 +1062,7 @@ namespace BriroDor
             {
                 f_objCurPoint.Y = 0;
             }
-            else if (f_objCurPoint.Y > m_objMdiParent.Width)
+            else if (f_objCurPoint.Y > m_objMdiParent.Height)
             {
                 f_objCurPoint.Y = CUIFunctions.ScreenLastPoint - l_objForm.Height;
             }
@@ -1095,9 +1096,9 @@ namespace BriroDor
             DockFrm l_objForm = (DockFrm)sender;
             IDoc l_objDocCtl = l_objForm.GetAccessDirectlyToToolStrip() as IDoc;
             // Hit-tests the form's top-left corner against the main window's children.
-            // Form.Location is in screen coordinates while GetChildAtPoint expects client
-            // coordinates, so the test only lines up when the two origins are close.
-            Control l_objCtrl = m_objMdiParent.GetChildAtPoint(l_objForm.Location);
+            // Form.Location is in screen coordinates, so it is converted to the main window's
+            // client coordinates that GetChildAtPoint expects.
+            Control l_objCtrl = m_objMdiParent.GetChildAtPoint(m_objMdiParent.PointToClient(l_objForm.Location));
             if ((l_objCtrl != null) && (l_objCtrl is ToolStripPanel))
             {
                 ToolStripPanel l_objPanel = l_objCtrl as ToolStripPanel;
