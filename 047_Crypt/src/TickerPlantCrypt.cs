@@ -10,26 +10,34 @@ namespace Crypt
 
         public static byte[] Encrypt(byte[] f_btInput)
         {
-            TripleDESCryptoServiceProvider l_TripleDes = new TripleDESCryptoServiceProvider();
+            using (TripleDESCryptoServiceProvider l_TripleDes = new TripleDESCryptoServiceProvider())
+            {
             byte[] l_btOutput = null;
 
             l_TripleDes.Key = System.Text.Encoding.ASCII.GetBytes(KEY);
             l_TripleDes.IV = System.Text.Encoding.ASCII.GetBytes(IV);
-            ICryptoTransform l_TripleDesEncrypt = l_TripleDes.CreateEncryptor();
-            l_btOutput = l_TripleDesEncrypt.TransformFinalBlock(f_btInput, 0, f_btInput.Length);
+            using (ICryptoTransform l_TripleDesEncrypt = l_TripleDes.CreateEncryptor())
+            {
+                l_btOutput = l_TripleDesEncrypt.TransformFinalBlock(f_btInput, 0, f_btInput.Length);
+            }
             return l_btOutput;
+            }
         }
 
         public static byte[] Decrypt(byte[] f_btInput)
         {
-            TripleDESCryptoServiceProvider l_TripleDes = new TripleDESCryptoServiceProvider();
+            using (TripleDESCryptoServiceProvider l_TripleDes = new TripleDESCryptoServiceProvider())
+            {
             byte[] l_btOutput = null;
 
             l_TripleDes.Key = System.Text.Encoding.ASCII.GetBytes(KEY);
             l_TripleDes.IV = System.Text.Encoding.ASCII.GetBytes(IV);
-            ICryptoTransform l_TripleDesDecrypt = l_TripleDes.CreateDecryptor();
-            l_btOutput = l_TripleDesDecrypt.TransformFinalBlock(f_btInput, 0, f_btInput.Length);
+            using (ICryptoTransform l_TripleDesDecrypt = l_TripleDes.CreateDecryptor())
+            {
+                l_btOutput = l_TripleDesDecrypt.TransformFinalBlock(f_btInput, 0, f_btInput.Length);
+            }
             return l_btOutput;
+            }
         }
     }
 }
