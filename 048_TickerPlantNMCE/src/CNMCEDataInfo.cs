@@ -16,9 +16,9 @@ namespace TickerPlant_NMCE
 
 		public CNMCEDataInfo()
 		{
-			// The static lock field is set here, so each new instance replaces it with a new boxed
-			// value.
-			m_objMRENMCEFAOScrip = 1;
+			// The static lock field is set here only by the first instance; later instances keep the
+			// same boxed value.
+			System.Threading.Interlocked.CompareExchange(ref m_objMRENMCEFAOScrip, (object)1, null);
 			m_objNMCEScripInfo = new CNMCEScripInfo();
 			m_objNMCETouchlineInfo = new CNMCETouchlineInfo();
 		}
