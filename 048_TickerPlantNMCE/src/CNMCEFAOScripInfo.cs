@@ -192,19 +192,22 @@ namespace TickerPlant_NMCE
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
                 if (m_objDataReader != null)
                 {
+                    try
+                    {
                     // If several rows match, each one overwrites the same caller object, so the
                     // last row's values win. The key is cached only once.
                     while (m_objDataReader.Read())
                     {
-                        // Every field is copied onto the caller's object. The caller must pass a
-                        // non-null instance whose byte arrays are already allocated.
+                        // The first matching row starts a fresh record, so an object already
+                        // held in the cache is never overwritten by a later lookup.
+                        if (nRetVal == 0)
+                            f_objTickerPlantNMCEScripInfo = new CTickerPlantNMCEScripInfo();
                         f_objTickerPlantNMCEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 15;
                         f_objTickerPlantNMCEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)CTickerPlantQuotStruct.TP_INSTRUMENT_TYPE.SCRIP;
                         f_objTickerPlantNMCEScripInfo.m_objTickerPlantNMCEScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                         f_objTickerPlantNMCEScripInfo.m_objTickerPlantNMCEScripDetail.m_nProductId = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nProdId"));
-                        // BlockCopy copies only the trimmed length and does not clear the rest of
-                        // the destination. Any old bytes past that length stay in place, and a
-                        // value longer than the destination array throws.
+                        // BlockCopy copies only the trimmed length into the fresh record's zeroed
+                        // arrays; a value longer than the destination array throws.
                         Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sProdTyp")).ToString().Trim()), 0, f_objTickerPlantNMCEScripInfo.m_objTickerPlantNMCEScripDetail.m_btProductType, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sProdTyp")).ToString().Trim().Length);
                         f_objTickerPlantNMCEScripInfo.m_objTickerPlantNMCEScripDetail.m_nAssertId = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nAssertId"));
                         Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sProdCode")).ToString().Trim()), 0, f_objTickerPlantNMCEScripInfo.m_objTickerPlantNMCEScripDetail.m_btProductCode, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sProdCode")).ToString().Trim().Length);
@@ -245,10 +248,13 @@ namespace TickerPlant_NMCE
                             m_objScripInfoHashtable.Add(strKey, f_objTickerPlantNMCEScripInfo);
                         }
                     }
-
+                    }
+                    finally
+                    {
                     //Closing the Data Reader Object.
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
+                    }
                 }
             }
 
