@@ -139,6 +139,7 @@ namespace TickerPlant_NMCE
 			Buffer.BlockCopy(f_objTickerPlantNMCETouchline.m_btTradingUnit, 0, m_btTradingUnit, 0, 11);
 			m_btMarketType = f_objTickerPlantNMCETouchline.m_btMarketType;
 			m_nContractType = f_objTickerPlantNMCETouchline.m_nContractType;
+			m_nMarketLot = f_objTickerPlantNMCETouchline.m_nMarketLot;
 		}
 	}
 	//NMCE Scripinfo
