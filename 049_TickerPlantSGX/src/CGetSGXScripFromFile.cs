@@ -43,7 +43,10 @@ namespace TickerPlant_SGX
 			// With a 200-byte record, record 3 is read from byte 400. Record 0 would give a
 			// negative offset.
 			l_ReadFileSGX.Seek((f_longPositionInFile - 1) * l_btDataArray.Length, SeekOrigin.Begin);
-			l_ReadFileSGX.Read(l_btDataArray, 0, l_btDataArray.Length);
+			if(l_ReadFileSGX.Read(l_btDataArray, 0, l_btDataArray.Length) != l_btDataArray.Length)
+			{
+				return -1;
+			}
 
 			m_stInfoFeedSGXScripInfo	=	new tagInfoFeedSGXScripInfo();
 			IntPtr l_ptrTemp	= Marshal.AllocCoTaskMem(Marshal.SizeOf(m_stInfoFeedSGXScripInfo));
@@ -93,7 +96,7 @@ namespace TickerPlant_SGX
 			f_objTickerPlantSGXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId			=	f_stInfoFeedSGXScripinfo.InfoFeedMsgHeader.SegmentId;
 			System.Buffer.BlockCopy(f_stInfoFeedSGXScripinfo.InfoFeedMsgHeader.MsgVersion,
 				0, f_objTickerPlantSGXScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion,
-				0, 11);
+				0, 12);
 
 			// Ticker Plant Scrip Details Set Data.
 			f_objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nCurrencyCode						=	f_stInfoFeedSGXScripinfo.ScripDetail.CurrencyCode;
