@@ -51,8 +51,8 @@ namespace TickerPlant_SGX
         {
             string strKey = "";
             // Max and min update times widen only here and in
-            // ModifyTimeParameterForSGXScripMasterFileInfo. The min starts from the first list
-            // node, so a call that skips that reset keeps the old minimum.
+            // ModifyTimeParameterForSGXScripMasterFileInfo. The min is first seeded by the list
+            // loops, so a call that skips that seeding keeps the old minimum.
             if (f_objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nLastUpdateTime > m_nMaxLastUpdatetime)
             {
                 m_nMaxLastUpdatetime = f_objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nLastUpdateTime;
@@ -200,10 +200,9 @@ namespace TickerPlant_SGX
             f_objTickerPlantSGXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedSGXScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantSGXScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedSGXScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantSGXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedSGXScripinfo.InfoFeedMsgHeader.SegmentId;
-            // The header version copies 11 bytes, while ConvertClassToStructInfo writes back 12
-            // bytes, so the last byte is not carried from the file into the class.
+            // The header version copies all 12 bytes that ConvertClassToStructInfo writes back.
             Buffer.BlockCopy(f_stInfoFeedSGXScripinfo.InfoFeedMsgHeader.MsgVersion, 0,
-                f_objTickerPlantSGXScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+                f_objTickerPlantSGXScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             f_objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nCurrencyCode = f_stInfoFeedSGXScripinfo.ScripDetail.CurrencyCode;
             f_objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nExpiryDate = f_stInfoFeedSGXScripinfo.ScripDetail.ExpiryDate;
@@ -367,6 +366,8 @@ namespace TickerPlant_SGX
 
             int nNodeCount = f_objSGXScripMasterList.GetNoOfNodes();
 
+            bool bMinTimeSeeded = false;
+
             // In realtime mode each record takes its 1-based list position as its record number,
             // matching its slot in the master file. In delayed mode every record gets 0 and the
             // counter is set to -1.
@@ -390,15 +391,15 @@ namespace TickerPlant_SGX
                 if (null != objTickerPlantSGXScripInfo)
                 {
 
-                    // Records with a zero realtime process flag are not indexed. Because of this,
-                    // index i can still be 0 for a skipped first record, and m_nMinTime is then
-                    // seeded only from the first node.
+                    // Records with a zero realtime process flag are not indexed. m_nMinTime is
+                    // seeded from the first record that is indexed.
                     if (objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nRealTimeProcessFlag != 0)
                     {
 
-                        if (i == 0)
+                        if (false == bMinTimeSeeded)
                         {
                             m_nMinTime = objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nLastUpdateTime;
+                            bMinTimeSeeded = true;
                         }
 
 
@@ -1084,6 +1085,7 @@ namespace TickerPlant_SGX
             {
                 string strTradingSymbol = (string)objSGXFAOExchangeSymbol.Key;
                 string strExchangeSymbolValue = (string)objSGXFAOExchangeSymbol.Value;
+                objSGXFAOSymbolAndFTCode.Reset();
             
                 while (objSGXFAOSymbolAndFTCode.MoveNext())
                 {
@@ -1461,7 +1463,10 @@ namespace TickerPlant_SGX
             while (objSGXFAOSymbolAndFTCode.MoveNext())
             {
                 string strKey = (string)objSGXFAOSymbolAndFTCode.Key;
-                strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+                if (strSymbol1 == "")
+                {
+                    strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+                }
 
                 if (strSymbol1 != "")
                 {
@@ -1702,12 +1707,10 @@ namespace TickerPlant_SGX
                             objSymbols = (Hashtable)m_objSGXFAOFilteredHashTable[strPortFolioKey];
                         }
 
-                        // An empty portfolio bucket ends the search successfully and drops
-                        // everything collected so far. The same early return appears in the other
-                        // expiry lookups.
+                        // An empty portfolio bucket moves the search on to the next FT code.
                         if (objSymbols.Count == 0)
                         {
-                            return 0;
+                            continue;
                         }
 
                         IDictionaryEnumerator objSymbolExchSymbolEntry = objSymbols.GetEnumerator();
@@ -2018,11 +2021,10 @@ namespace TickerPlant_SGX
                                         dDoubleStrikePrice = objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice;
                                         if (0 != objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePriceMultiplier)
                                         {
-                                            // Unlike the other lookups, this multiplies the strike
-                                            // by the multiplier rather than scaling it by a power
-                                            // of ten. For example, 12345 with multiplier 2 gives
-                                            // 24690.
-                                            dDoubleStrikePrice = (Math.Round((double)objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice / 1, 4)) * objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePriceMultiplier;
+                                            // As in the other lookups, the strike is scaled by
+                                            // 10^-multiplier. For example, 12345 with multiplier 2
+                                            // gives 123.45.
+                                            dDoubleStrikePrice = (Math.Round((double)objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePrice / 1, 4)) * (1 / Math.Pow(10, objTickerPlantSGXScripInfo.m_objTickerPlantSGXScripDetail.m_nStrikePriceMultiplier));
                                         }
                                         strExchangeSymbol = dDoubleStrikePrice.ToString("0.0000");
                                     }
@@ -2131,7 +2133,7 @@ namespace TickerPlant_SGX
 
                     if (objSymbols.Count == 0)
                     {
-                        return 0;
+                        continue;
                     }
 
                     IDictionaryEnumerator objSymbolExchSymbolEntry = objSymbols.GetEnumerator();
@@ -2159,9 +2161,9 @@ namespace TickerPlant_SGX
                                     {
                                         // When the request was mapped through the exchange-symbol
                                         // table, its second space-separated word must equal the
-                                        // record's series code. The request therefore has to
-                                        // contain a space.
-                                        string strEqualityCode = f_strSymbol.Split(new string[] { " " }, StringSplitOptions.None)[1].ToString();
+                                        // record's series code. A request without a space
+                                        // compares as an empty code.
+                                        string strEqualityCode = f_strSymbol.Contains(" ") ? f_strSymbol.Split(new string[] { " " }, StringSplitOptions.None)[1].ToString() : "";
                                         strExchangeSymbol1 = strExchangeSymbol1.Substring(strExchangeSymbol1.LastIndexOf(':') + 1);
                                         int nSeriesStart = strExchangeSymbol1.LastIndexOf("\\");
                                         string strEqualityCode1 = "";
@@ -2642,8 +2644,9 @@ namespace TickerPlant_SGX
                 m_objUpdatedKeyHashTable.Clear();
                 return 0;
             }
-            catch (Exception)
+            catch (Exception exException)
             {
+                CErrorLog.WriteLog("SGXScripInfo.cs", "WriteSGXFAOScrip()", exException.Message, (short)TRACED.WARNING);
                 return -1;
             }
         }
@@ -2797,9 +2800,8 @@ namespace TickerPlant_SGX
 
                 File.Copy(strTempMasterFile, strMasterFile, true);
 
-                // This reopens the stream through a relative path, so it resolves against the
-                // current working directory and not the startup path used for the copy.
-                CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX = new FileStream("MarketViewTerminalMasters\\SGXFAOScripMaster.dat",
+                // This reopens the stream on the same master file path used for the copy.
+                CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile().l_ReadFileSGX = new FileStream(strMasterFile,
                                   FileMode.OpenOrCreate, FileAccess.ReadWrite);
 
                 File.Delete(strTempMasterFile);
