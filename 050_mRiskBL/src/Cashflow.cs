@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace mRiskBL
 {
@@ -41,7 +42,7 @@ namespace mRiskBL
                 DataTable dt = dCashFlow.Clone();
                 // This is the curve for the valuation date and discount source, sorted by
                 // maturity. The forward lookups in the else branch read from it.
-                DataView dvSwapsCurve = new DataView(dtSwapsCurve, "Date = #" + stDate + "# AND Source='" + sDCurveSource + "'", "Maturity", DataViewRowState.CurrentRows);
+                DataView dvSwapsCurve = new DataView(dtSwapsCurve, "Date = #" + stDate.ToString(CultureInfo.InvariantCulture) + "# AND Source='" + sDCurveSource + "'", "Maturity", DataViewRowState.CurrentRows);
                 bool _bLastPayment = true;
                 // The list is walked from its last element back to its first. The first pass,
                 // flagged by _bLastPayment, takes its rate from the LIP coupon or a historical
@@ -91,13 +92,13 @@ namespace mRiskBL
                             // This finds the newest curve date on or before the business day
                             // before the period start, for the cash-flow curve source. If no such
                             // date exists, R1 and dmyield stay 0 and the coupon is computed as 0.
-                            object oref = dtSwapsCurve.Compute("MAX(Date)", "Date <= #" + PreviousRefDate + "# AND Source='" + sCFCurveSorce + "'");
+                            object oref = dtSwapsCurve.Compute("MAX(Date)", "Date <= #" + PreviousRefDate.ToString(CultureInfo.InvariantCulture) + "# AND Source='" + sCFCurveSorce + "'");
                             if ((!(oref == null)) && (!(oref == DBNull.Value)))
                             {
                                 DateTime dRefCurveDate = Convert.ToDateTime(oref);
                                 if (nLIPCoupon == 0)
                                 {
-                                    DataView dvStartingCurve = new DataView(dtSwapsCurve, "Date = #" + dRefCurveDate + "# AND Source='" + sCFCurveSorce + "'", "Maturity", DataViewRowState.CurrentRows);
+                                    DataView dvStartingCurve = new DataView(dtSwapsCurve, "Date = #" + dRefCurveDate.ToString(CultureInfo.InvariantCulture) + "# AND Source='" + sCFCurveSorce + "'", "Maturity", DataViewRowState.CurrentRows);
                                     if (dvStartingCurve.Count == 0)
                                     {
                                         // A curve date with no rows aborts the whole leg. The
@@ -144,7 +145,7 @@ namespace mRiskBL
                     // FaceVal keeps the value from the previous pass, which on the first pass is
                     // the parameter. Example: 1,000,000 with 250,000 redeemed earlier leaves
                     // 750,000.
-                    object oRedemption = dtAmortisationCFAmt.ToTable().Compute("sum(nRedemptionAmt)", "dRedemptionEndDate<#" + lstCouponDates[j - 1].CouponDate + "#");
+                    object oRedemption = dtAmortisationCFAmt.ToTable().Compute("sum(nRedemptionAmt)", "dRedemptionEndDate<#" + lstCouponDates[j - 1].CouponDate.ToString(CultureInfo.InvariantCulture) + "#");
                     if (!(oRedemption == null || oRedemption == DBNull.Value))
                     {
                         FaceVal = FaceValRemaining - Convert.ToDouble(oRedemption);
@@ -165,8 +166,8 @@ namespace mRiskBL
                         dr["CF_END"] = _RefDate.ToString("dd-MMM-yyyy");
                         dr["CF_START_BDC"] = _Date_BDC.ToString("dd-MMM-yyyy");
                         dr["CF_END_BDC"] = _RefDate_BDC.ToString("dd-MMM-yyyy");
-                        dr["RESET_DATE"] = _RefDate_BDC.ToString("dd-MMM-yyyy");
-                        dr["RESET_DATE_BDC"] = _RefDate_BDC.ToString("dd-MMM-yyyy");
+                        dr["RESET_DATE"] = _ResetDate.ToString("dd-MMM-yyyy");
+                        dr["RESET_DATE_BDC"] = _ResetDate_BDC.ToString("dd-MMM-yyyy");
                         dr["FORWARD_START"] = _ResetDate.ToString("dd-MMM-yyyy");
                         dr["FORWARD_END"] = _ResetForwardDate.ToString("dd-MMM-yyyy");
                         dr["RM"] = dRM;
@@ -230,7 +231,7 @@ namespace mRiskBL
                 {
                     // Only redemptions after the valuation date become principal flows. dSum
                     // therefore excludes redemptions already paid.
-                    DataView dvAmortization = new DataView(dtAmortization, "sProductionCode='" + sExposureProductionCD + "' AND dRedemptionEndDate>#" + stDate + "# AND bIsPay=" + bIsPay + " ", "", DataViewRowState.CurrentRows);
+                    DataView dvAmortization = new DataView(dtAmortization, "sProductionCode='" + sExposureProductionCD + "' AND dRedemptionEndDate>#" + stDate.ToString(CultureInfo.InvariantCulture) + "# AND bIsPay=" + bIsPay + " ", "", DataViewRowState.CurrentRows);
                     if (dvAmortization.Count > 0)
                     {
                         double dSum = Convert.ToDouble(dvAmortization.ToTable().Compute("SUM(nRedemptionAmt)", ""));
@@ -437,7 +438,7 @@ namespace mRiskBL
 
                     // Outstanding notional here is reset to the full amount whenever nothing has
                     // been redeemed before the coupon date.
-                    object _oRedemption = dtAmortisationCFAmt.ToTable().Compute("sum(nRedemptionAmt)", "dRedemptionEndDate<#" + lstCouponDates[j - 1].CouponDate + "#");
+                    object _oRedemption = dtAmortisationCFAmt.ToTable().Compute("sum(nRedemptionAmt)", "dRedemptionEndDate<#" + lstCouponDates[j - 1].CouponDate.ToString(CultureInfo.InvariantCulture) + "#");
 
                     if (!(_oRedemption == null || _oRedemption == DBNull.Value))
                     {
@@ -513,7 +514,7 @@ namespace mRiskBL
 
                 if ((sNominalExchange == "E") || (sNominalExchange == "T"))
                 {
-                    DataView dvAmortization = new DataView(dtAmortization, "sProductionCode='" + sExposureProductionCD + "' AND dRedemptionEndDate>#" + stDate + "# AND bIsPay=" + bIsPay + " ", "", DataViewRowState.CurrentRows);
+                    DataView dvAmortization = new DataView(dtAmortization, "sProductionCode='" + sExposureProductionCD + "' AND dRedemptionEndDate>#" + stDate.ToString(CultureInfo.InvariantCulture) + "# AND bIsPay=" + bIsPay + " ", "", DataViewRowState.CurrentRows);
                     if (dvAmortization.Count > 0)
                     {
                         double dSum = Convert.ToDouble(dvAmortization.ToTable().Compute("SUM(nRedemptionAmt)", ""));
@@ -562,7 +563,7 @@ namespace mRiskBL
                                     DataRow nr = dt.NewRow();
                                     nr["PRODUCTION_CODE"] = sExposureProductionCD;
                                     nr["LONG_SHORT"] = !bIsPay;
-                                    nr["FIXED_FLOAT"] = "FLOAT";
+                                    nr["FIXED_FLOAT"] = "FIXED";
                                     nr["ORG_FACE_VALUE"] = FaceValRemaining;
                                     nr["CF_START"] = null;
                                     nr["CF_END"] = MatDate.ToString("dd-MMM-yyyy");
@@ -680,14 +681,15 @@ namespace mRiskBL
             DataTable dtCashflowDebug = new DataTable();
             DataSet dsOISCashFlow = new DataSet();
             object oOISRate = "";
+            dsOISCashFlow.Tables.Add(dtOISCashFlow);
+            dsOISCashFlow.Tables[0].TableName = "dtTBL_OISCASHFLOW";
+            dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("COUPONDATE");
+            dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("CASHFLOW");
+            dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("TIMETOMATURITY");
+            dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("COMPOUNDRATE");
             if (!bNoOutputResult)
             {
-                dsOISCashFlow.Tables[0].TableName = "dtTBL_OISCASHFLOW";
-                dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("COUPONDATE");
-                dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("CASHFLOW");
-                dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("TIMETOMATURITY");
-                dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Columns.Add("COMPOUNDRATE");
-
+                dsOISCashFlow.Tables.Add(dtCashflowDebug);
                 dsOISCashFlow.Tables[1].TableName = "dttbl_dtCashflowDebug";
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Columns.Add("PRODUCTION_CODE");
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Columns.Add("LONG_SHORT");
@@ -724,8 +726,8 @@ namespace mRiskBL
             _StartDate = dExposureStartdate;
             _bFormula = bIsPay;
 
-            // This converts payments per year into months per period. Other values leave 0, and
-            // the stepping below then never moves the date.
+            // This converts payments per year into months per period. Other values leave 0 and
+            // are rejected below.
             if (dCouponFreq == 1){_CouponFrequency = 12;}
             else if (dCouponFreq == 2){_CouponFrequency = 6;}
             else if (dCouponFreq == 4){_CouponFrequency = 3;}
@@ -733,6 +735,8 @@ namespace mRiskBL
 
             _EndDate = dMatDate;
 
+            if (_CouponFrequency == 0)
+                throw new ArgumentException("Unsupported coupon frequency.", "dCouponFreq");
             //Getting last coupon date in cash flowcal
             while (_EndDate >= dRefDate)
             {
@@ -759,7 +763,7 @@ namespace mRiskBL
 
             // This is the compound index at the start of the first period. Every coupon divides by
             // the index of the previous period end.
-            double CI1dc1 = (dtOISRatesCF.Table.Rows[0]["COMPRATE"] == null) ? 0 : Convert.ToDouble(dtOISRatesCF.Table.Rows[0]["COMPRATE"].ToString());
+            double CI1dc1 = (dtOISRatesCF.Count == 0 || dtOISRatesCF[0]["COMPRATE"] == DBNull.Value) ? 0 : Convert.ToDouble(dtOISRatesCF[0]["COMPRATE"].ToString());
 
             if (CI1dc1 == 0)
             {
@@ -786,22 +790,23 @@ namespace mRiskBL
                 // Index values for future period ends are read from the HistoryRefDate snapshot.
                 // When there is no exact date, the latest earlier date is used.
                 oOISRate = dtOISRatesCFA.ToTable().Compute("COMPRATE", "DDATE='" + _EndDate + "' AND DREFDATE='" + HistoryRefDate + "'");
-                double CI2dc1 = (oOISRate == null) ? 0 : Convert.ToDouble(oOISRate);
+                double CI2dc1 = (oOISRate == null || oOISRate == DBNull.Value) ? 0 : Convert.ToDouble(oOISRate);
                 if (CI2dc1 == 0)
                 {
                     oOISRate = "";
                     oOISRate = dtOISRatesCFA.ToTable().Compute("MAX(DDATE)", "DDATE<'" + _EndDate + "' AND DREFDATE='" + HistoryRefDate + "'");
-                    DatesT1 = (oOISRate == null) ? DateTime.MinValue : Convert.ToDateTime(oOISRate);
+                    DatesT1 = (oOISRate == null || oOISRate == DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(oOISRate);
                     oOISRate = "";
                     oOISRate = dtOISRatesCFA.ToTable().Compute("COMPRATE", "DDATE='" + DatesT1 + "' AND DREFDATE='" + HistoryRefDate + "'");
                     CI2dc1 = (oOISRate == null) ? 0 : Convert.ToDouble(oOISRate);
                 }
 
-                TAlpha = Convert.ToDouble(dRefDate.Subtract(_EndDate)) / 365.0;
+                TAlpha = Convert.ToDouble(dRefDate.Subtract(_EndDate).Days) / 365.0;
                 // The coupon is the index growth times the face value. Example: an index moving
                 // from 100 to 101.5 on 1,000,000 gives (101.5/100 − 1) × 1,000,000 = 15,000.
                 _CouponRate = ((CI2dc1 / CI1dc1) - 1) * dFaceVal;
 
+                dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows.Add(dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].NewRow());
                 dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["COUPONDATE"] = _EndDate;//DateTime
                 dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["CASHFLOW"] = _CouponRate;//double
                 dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["TIMETOMATURITY"] = TAlpha;//double
@@ -809,6 +814,7 @@ namespace mRiskBL
                 if (!bNoOutputResult)
                 {
                     count++;
+                    dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows.Add(dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].NewRow());
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["PRODUCTION_CODE"] = PRODUCTION_CODE;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["LONG_SHORT"] = _bFormula;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FIXED_FLOAT"] = "FLOAT";
@@ -821,7 +827,7 @@ namespace mRiskBL
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RESET_DATE_BDC"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FORWARD_START"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FORWARD_END"] = null;
-                    dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM"] = Convert.ToDouble(dRefDate.Subtract(_EndDatecf)) / 365.0;
+                    dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM"] = Convert.ToDouble(dRefDate.Subtract(_EndDatecf).Days) / 365.0;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM_BDC"] = TAlpha;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["T1"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["T2"] = null;
@@ -866,7 +872,8 @@ namespace mRiskBL
             if (_EndDate < dMatDate)
             {
                 _CouponRate = ((CI2dc2 / CI1dc1) - 1) * dFaceVal;
-                TAlpha = Convert.ToDouble(dRefDate.Subtract(dMatDate)) / 365.0;
+                TAlpha = Convert.ToDouble(dRefDate.Subtract(dMatDate).Days) / 365.0;
+                dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows.Add(dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].NewRow());
                 dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["COUPONDATE"] = dMatDate;//DateTime
                 dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["CASHFLOW"] = _CouponRate;//double
                 dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["TIMETOMATURITY"] = TAlpha;//double
@@ -874,6 +881,7 @@ namespace mRiskBL
                 if (!bNoOutputResult)
                 {
                     count++;
+                    dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows.Add(dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].NewRow());
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["PRODUCTION_CODE"] = PRODUCTION_CODE;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["LONG_SHORT"] = _bFormula;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FIXED_FLOAT"] = "FLOAT";
@@ -886,7 +894,7 @@ namespace mRiskBL
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RESET_DATE_BDC"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FORWARD_START"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FORWARD_END"] = null;
-                    dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM"] = Convert.ToDouble(_CFStartDate.Subtract(_EndDatecf)) / 365.0;
+                    dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM"] = Convert.ToDouble(_CFStartDate.Subtract(_EndDatecf).Days) / 365.0;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM_BDC"] = TAlpha;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["T1"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["T2"] = null;
@@ -904,18 +912,20 @@ namespace mRiskBL
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["YIELD"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["DC_SPREAD"] = null;
                     dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["sRowNumber"] = PRODUCTION_CODE + "-" + Convert.ToString(count);
-                    j++;
                 }
+                j++;
             }
             // The face value is always repaid at maturity as the closing row, after any regular or
             // broken coupons.
+            dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows.Add(dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].NewRow());
             dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["COUPONDATE"] = dMatDate;//DateTime
             dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["CASHFLOW"] = dFaceVal;//double
-            dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["TIMETOMATURITY"] = Convert.ToDouble(dRefDate.Subtract(_EndDatecf)) / 365.0;//double
+            dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["TIMETOMATURITY"] = Convert.ToDouble(dRefDate.Subtract(_EndDatecf).Days) / 365.0;//double
             dsOISCashFlow.Tables["dtTBL_OISCASHFLOW"].Rows[j]["COMPOUNDRATE"] = null;
             if (!bNoOutputResult)
             {
                 count++;
+                dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows.Add(dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].NewRow());
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["PRODUCTION_CODE"] = PRODUCTION_CODE;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["LONG_SHORT"] = _bFormula;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FIXED_FLOAT"] = "FLOAT";
@@ -928,7 +938,7 @@ namespace mRiskBL
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RESET_DATE_BDC"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FORWARD_START"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["FORWARD_END"] = null;
-                dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM"] = Convert.ToDouble(dRefDate.Subtract(dMatDate)) / 365.0;
+                dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM"] = Convert.ToDouble(dRefDate.Subtract(dMatDate).Days) / 365.0;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RM_BDC"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["T1"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["T2"] = null;
@@ -937,7 +947,7 @@ namespace mRiskBL
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["RATE"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["Spread"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["CF_AMOUNT"] = dFaceVal;
-                dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["CF_TYPE"] = "COUPON_CASH_FLOW";
+                dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["CF_TYPE"] = "PRINCINPICAL_CASHFLOW";
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["DF"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["PV"] = null;
                 dsOISCashFlow.Tables["dttbl_dtCashflowDebug"].Rows[j]["PVT"] = null;
