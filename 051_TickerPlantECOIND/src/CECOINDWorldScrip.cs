@@ -17,11 +17,11 @@ namespace  TickerPlant_ECOIND
         }
         public short GetECOINDWorldScrip( CTickerPlantECONDayScripInfo f_objTickerPlantECONDayScripInfo)
         {
-            // The status from the read is not acted on, so the record number below is set whether
-            // or not the read succeeded.
+            // A failed read is reported to the caller, and the record number below is then left
+            // unset.
             if (0 != CGetECOINDWorldScripFromFile.GetObj_CGetECOINDWorldScripFromFile().GetStructureFromFileStream(m_longPositionInFile, ref f_objTickerPlantECONDayScripInfo))
             { 
-                
+                return -1;
             }
                     
                 // Restores the record number after the read, because the detail copied from the
