@@ -179,6 +179,7 @@ namespace TickerPlant_ECOIND
             f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nEventReportFlag = f_stInfoFeedECONDayScripinfo.ScripDetail.EventReportFlag;
             f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nEventSectorCode = f_stInfoFeedECONDayScripinfo.ScripDetail.EventSectorCode;
             f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nFTCode = f_stInfoFeedECONDayScripinfo.ScripDetail.FTCode;
+            f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nLastUpdateTime = f_stInfoFeedECONDayScripinfo.ScripDetail.LastUpdateTime;
             f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nUpdateFlag = f_stInfoFeedECONDayScripinfo.ScripDetail.UpdateFlag;
             f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_nSerialNo = f_stInfoFeedECONDayScripinfo.ScripDetail.SerialNo;
             Buffer.BlockCopy(f_stInfoFeedECONDayScripinfo.ScripDetail.EventCategory, 0, f_objTickerPlantECONDayScripInfo.m_objTickerPlantECONDayScripDetail.m_btEventCategory, 0, 201);
