@@ -28,7 +28,7 @@ namespace TickerPlant_ECOIND
 		/// The array is always ten slots on the wire, whatever NumberOfRecords says. When
 		/// marshalling out, it must hold at least ten elements, or the marshaller throws.
 		/// </summary>
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.Struct)]
 		public tagInfoFeedECONDayScripDetail[] ScripDetail;
 	}
 
@@ -154,7 +154,7 @@ namespace TickerPlant_ECOIND
 		/// <summary>
 		/// Fifty request slots are always sent. NoOfRecords tells the receiver how many to read.
 		/// </summary>
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
 		public tagInfoFeedECONDayWorldProfileReq[] ECONDayWorldProfileReq;
 	}
 
