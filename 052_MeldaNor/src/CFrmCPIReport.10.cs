@@ -298,7 +298,7 @@ namespace MeldaNor
                     // case where it may not exist.
                     if (objDataView2 != null)
                     {
-                        m_dgvGridViewNSA.DataSource = m_objDataSet.Tables[1];
+                        m_dgvGridViewNSA.DataSource = m_objDataSet.Tables[objDataSetForIndex.Tables.IndexOf(objDataView2.Table)];
                     }
                     // Rebinding regenerates the columns, so the custom header has to be set again
                     // after every bind.
@@ -684,9 +684,8 @@ namespace MeldaNor
                 if (e.RowIndex == -1)
                     return;
 
-                // The empty-cell check reads the seasonally adjusted grid's selection, not this
-                // grid's.
-                if (string.IsNullOrEmpty(Convert.ToString(m_dgvGridView.SelectedCells[0].Value)))
+                // The empty-cell check reads the clicked cell of this grid.
+                if (e.ColumnIndex < 0 || string.IsNullOrEmpty(Convert.ToString(m_dgvGridViewNSA[e.ColumnIndex, e.RowIndex].Value)))
                     return;
 
                 if (m_dgvGridViewNSA.Columns.Contains("nIndexValue"))
@@ -845,9 +844,9 @@ namespace MeldaNor
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hti;
                     hti = m_dgvGridViewNSA.HitTest(e.X, e.Y);
-                    // A hit on the header or on empty space gives RowIndex -1, and then the
+                    // A hit on a header or on empty space gives an index of -1, and then the
                     // selection is left unchanged.
-                    if (hti.RowIndex >= 0)
+                    if (hti.RowIndex >= 0 && hti.ColumnIndex >= 0)
                         m_dgvGridViewNSA[hti.ColumnIndex, hti.RowIndex].Selected = true;
                     m_bIsSeasonally = false;
                     m_bIsNotSeasonally = true;
