@@ -316,7 +316,12 @@ namespace MeldaNor
                 // convert to a date, or the error is logged and nothing changes.
                 if (m_TPTextBoxFromDate.Text != "")
                 {
+                    CFrmCalender objPrevCalenderFrom = m_objFrmCalenderFrom;
                     m_objFrmCalenderFrom = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxFromDate.Text));
+                    if (objPrevCalenderFrom != null)
+                    {
+                        objPrevCalenderFrom.Dispose();
+                    }
                 }
 
                 // An existing calendar form is reused, so the dialog keeps its last date when the
@@ -375,7 +380,12 @@ namespace MeldaNor
                 m_strSelectedToDate = "";
                 if (m_TPTextBoxToDate.Text != "")
                 {
+                    CFrmCalender objPrevCalenderTo = m_objFrmCalenderTo;
                     m_objFrmCalenderTo = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxToDate.Text));
+                    if (objPrevCalenderTo != null)
+                    {
+                        objPrevCalenderTo.Dispose();
+                    }
                 }
 
                 if (m_objFrmCalenderTo != null)
