@@ -114,7 +114,7 @@ public partial class CFrmCPIReport : frmUIBase
                 {
                     if (e.ColumnIndex == m_dgvSingleGridView.Columns["nIndexValue"].Index)
                     {
-                        if (m_dgvGridViewNSA.Columns.Contains("SymbolForChart"))
+                        if (m_dgvSingleGridView.Columns.Contains("SymbolForChart"))
                         {
                             // Title example: symbol "ABC" gives "ABC - Rate(%)".
                             strTitle = Convert.ToString(m_dgvSingleGridView["SymbolForChart", e.RowIndex].Value) + " - Rate(%)";
