@@ -155,7 +155,7 @@ namespace MeldaNor
                     m_TPTextBoxCurrentPage.Focus();
                     return;
                 }
-                else if (Convert.ToInt32(m_TPTextBoxCurrentPage.Text) == 0 || Convert.ToInt32(m_TPTextBoxCurrentPage.Text) > m_nResultantPageCount)
+                else if (Convert.ToInt32(m_TPTextBoxCurrentPage.Text) <= 0 || Convert.ToInt32(m_TPTextBoxCurrentPage.Text) > m_nResultantPageCount)
                 {
                     CTopMostMessageBox.Show("Please Enter Valid Page Number", "US-FedRate");
                     m_TPTextBoxCurrentPage.Text = Convert.ToString(m_nCurrentPageCount);
