@@ -479,11 +479,11 @@ namespace MeldaNor
                         }
                         else if (this.ReportType.ToUpper().Contains("GERMANY-CPI"))
                         {
-                            m_TPComboBoxReportTypeSingleGrid.Text = "GERMANY-CPI";
+                            m_TPComboBoxReportType.Text = "GERMANY-CPI";
                         }
                         else if (this.ReportType.ToUpper().Contains("JAPAN-CPI"))
                         {
-                            m_TPComboBoxReportTypeSingleGrid.Text = "JAPAN-CPI";
+                            m_TPComboBoxReportType.Text = "JAPAN-CPI";
                         }
                         else
                             m_TPComboBoxReportType.Text = "US-CPI";
@@ -613,6 +613,7 @@ namespace MeldaNor
             {
                 // The non-US CPI reports show the monthly/yearly combo and use the wider layout
                 // that makes room for it.
+                m_TPComboBoxReportGDP.Visible = false;
                 if (m_TPComboBoxReportType.Text == "CA-CPI" || m_TPComboBoxReportType.Text == "JAPAN-CPI" || m_TPComboBoxReportType.Text == "UK-CPI" || m_TPComboBoxReportType.Text == "ITALY-CPI" || m_TPComboBoxReportType.Text == "FRANCE-CPI" || m_TPComboBoxReportType.Text == "GERMANY-CPI")
                 {
                     m_TPComboBoxReportMY.Visible = true;
