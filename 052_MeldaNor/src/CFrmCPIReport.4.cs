@@ -198,11 +198,10 @@ namespace MeldaNor
                     }
                 }
 
-                // US-GDP quarterly: the date range is taken from the third table, yet the guard
-                // requires more than three tables.
+                // US-GDP quarterly: the date range is taken from the third table.
                 if (m_strReportTitle == "US-GDP" && m_TPComboBoxReportGDP.Text != "Yearly")
                 {
-                    if (m_objDataSet.Tables.Count > 3)
+                    if (m_objDataSet.Tables.Count > 2)
                     {
                         String l_strMaxDate = m_objDataSet.Tables[2].Rows[0]["sMaxDate"].ToString();
                         String l_strMinDate = m_objDataSet.Tables[2].Rows[0]["sFirstDate"].ToString();
