@@ -524,9 +524,9 @@ namespace MeldaNor
                                     {
                                         if (m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"] != null && m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString() != "")
                                         {
-                                            // The time is shown with a 12-hour clock and a fixed "
-                                            // IST" suffix, for example "05-March-2024 02:30 IST".
-                                            m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy hh:mm") + " IST";
+                                            // The time is shown with a 24-hour clock and a fixed "
+                                            // IST" suffix, for example "05-March-2024 14:30 IST".
+                                            m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy HH:mm") + " IST";
                                             if (IsTitleVisible)
                                             {
                                                 this.Text = m_strReportTitle + "   LUT : " + m_strLastUpdateTime;
@@ -538,11 +538,11 @@ namespace MeldaNor
                                         }
                                     }
                                 }
-                                if (m_objDataSet.Tables[2].Columns.Contains("nMsgTimeStamp"))
+                                if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0 && m_objDataSet.Tables[2].Columns.Contains("nMsgTimeStamp"))
                                 {
                                     if (m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"] != null && m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"].ToString() != "")
                                     {
-                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy hh:mm") + " IST";
+                                        m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy HH:mm") + " IST";
                                         if (IsTitleVisible)
                                         {
                                             this.Text = m_strReportTitle + "   LUT : " + m_strLastUpdateTime;
