@@ -115,10 +115,10 @@ namespace MeldaNor
                                         {
                                             if (m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString() != "")
                                             {
-                                                // "hh" is a 12-hour clock with no AM/PM marker, and
+                                                // "HH" is a 24-hour clock, and
                                                 // " IST" is appended as fixed text, not converted
                                                 // from the source time zone.
-                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy hh:mm") + " IST";
+                                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy HH:mm") + " IST";
                                                 if (IsTitleVisible)
                                                 {
                                                     this.Text = m_strReportTitle + "   LUT : " + m_strLastUpdateTime;
@@ -589,20 +589,23 @@ namespace MeldaNor
                         if (m_objDataSet.Tables[0].Columns.Contains("nSegmentId"))
                         {
                             m_strSegmentId = m_objDataSet.Tables[0].Rows[i]["nSegmentId"].ToString();
-                            // Unlike the CPI versions, there is no empty-string check here. An
-                            // empty or non-numeric segment, FT code or instrument type throws. The
+                            // As in the CPI versions, empty values are skipped. A non-numeric
+                            // segment, FT code or instrument type throws. The
                             // catch then stops key building for all remaining rows.
-                            m_nSegmentID = Convert.ToInt32(m_strSegmentId);
+                            if (m_strSegmentId != "")
+                                m_nSegmentID = Convert.ToInt32(m_strSegmentId);
                         }
                         if (m_objDataSet.Tables[0].Columns.Contains("nFTCode"))
                         {
                             strFTCode = m_objDataSet.Tables[0].Rows[i]["nFTCode"].ToString();
-                            nFTCode = Convert.ToInt32(strFTCode);
+                            if (strFTCode != "")
+                                nFTCode = Convert.ToInt32(strFTCode);
                         }
                         if (m_objDataSet.Tables[0].Columns.Contains("nInstrumentType"))
                         {
                             strInstType = m_objDataSet.Tables[0].Rows[i]["nInstrumentType"].ToString();
-                            nInstType = Convert.ToInt32(strInstType);
+                            if (strInstType != "")
+                                nInstType = Convert.ToInt32(strInstType);
                         }
 
                         if (m_nSegmentID == 38)
