@@ -22,11 +22,14 @@ namespace MeldaNor
                 string strTitle = "";
                 string strDescription = "";
                 int nSelectedColumnIndex = 0;
-                // The first selected cell of the main grid is read before the view mode is
-                // checked, even in the single-grid and non-seasonally-adjusted views. With no
-                // selection this throws; the catch below logs it and nothing is charted. An empty
-                // cell value also returns early.
-                strClickedCellValue = Convert.ToString(m_dgvGridView.SelectedCells[0].Value);
+                // The first selected cell of the grid used by the current view is read before the
+                // view branches run. With no selection, or an empty cell value, this returns early.
+                DataGridView objActiveGrid = m_bShowDefault ? m_dgvSingleGridView : (m_bIsNotSeasonally ? m_dgvGridViewNSA : m_dgvGridView);
+                if (objActiveGrid.SelectedCells.Count <= 0)
+                {
+                    return;
+                }
+                strClickedCellValue = Convert.ToString(objActiveGrid.SelectedCells[0].Value);
                 if (String.IsNullOrEmpty(strClickedCellValue))
                 {
                     return;
@@ -79,9 +82,9 @@ namespace MeldaNor
                                 {
                                     if (nSelectedColumnIndex == m_dgvGridViewNSA.Columns["nPercentChange"].Index)
                                     {
-                                        if (m_dgvGridView.Columns.Contains("sDescription"))
+                                        if (m_dgvGridViewNSA.Columns.Contains("sDescription"))
                                         {
-                                            strDescription = Convert.ToString(m_dgvGridView["sDescription", nSelectedRowIndex].Value) + " - ChgYoY(%)";
+                                            strDescription = Convert.ToString(m_dgvGridViewNSA["sDescription", nSelectedRowIndex].Value) + " - ChgYoY(%)";
                                         }
                                         else
                                         {
@@ -94,9 +97,9 @@ namespace MeldaNor
                                 {
                                     if (nSelectedColumnIndex == m_dgvGridViewNSA.Columns["%ChngM"].Index)
                                     {
-                                        if (m_dgvGridView.Columns.Contains("sDescription"))
+                                        if (m_dgvGridViewNSA.Columns.Contains("sDescription"))
                                         {
-                                            strDescription = Convert.ToString(m_dgvGridView["sDescription", nSelectedRowIndex].Value) + " - ChgMoM(%)";
+                                            strDescription = Convert.ToString(m_dgvGridViewNSA["sDescription", nSelectedRowIndex].Value) + " - ChgMoM(%)";
                                         }
                                         else
                                         {
@@ -106,13 +109,13 @@ namespace MeldaNor
 
                                     }
                                 }
-                                if (m_dgvGridView.Columns.Contains("%ChngQ"))
+                                if (m_dgvGridViewNSA.Columns.Contains("%ChngQ"))
                                 {
-                                    if (nSelectedColumnIndex == m_dgvGridView.Columns["%ChngQ"].Index)
+                                    if (nSelectedColumnIndex == m_dgvGridViewNSA.Columns["%ChngQ"].Index)
                                     {
-                                        if (m_dgvGridView.Columns.Contains("sDescription"))
+                                        if (m_dgvGridViewNSA.Columns.Contains("sDescription"))
                                         {
-                                            strDescription = Convert.ToString(m_dgvGridView["sDescription", nSelectedRowIndex].Value) + " - ChgQoQ(%)";
+                                            strDescription = Convert.ToString(m_dgvGridViewNSA["sDescription", nSelectedRowIndex].Value) + " - ChgQoQ(%)";
                                             // The description is trimmed and leading dashes are
                                             // removed so an empty description still gives a clean
                                             // title. For example, "" + " - ChgQoQ(%)" trims to "-
@@ -124,7 +127,7 @@ namespace MeldaNor
                                         {
                                             strDescription = TERMINAL_CHART_TITLE_QUATER;
                                         }
-                                        fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_dgvGridView["KeyForMonth", nSelectedRowIndex].Value), strDescription);
+                                        fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_dgvGridViewNSA["KeyForMonth", nSelectedRowIndex].Value), strDescription);
 
                                     }
                                 }
@@ -316,7 +319,7 @@ namespace MeldaNor
                         {
                             int nSelectedRowIndex = m_dgvSingleGridView.SelectedCells[0].RowIndex;
                             nSelectedColumnIndex = m_dgvSingleGridView.SelectedCells[0].ColumnIndex;
-                            if (m_dgvGridViewNSA.Columns.Contains("SymbolForChart"))
+                            if (m_dgvSingleGridView.Columns.Contains("SymbolForChart"))
                             {
                                 strDescription = Convert.ToString(m_dgvSingleGridView["SymbolForChart", nSelectedRowIndex].Value) + " - Rate(%)";
                             }
@@ -356,7 +359,7 @@ namespace MeldaNor
                 // the error is logged.
                 if (m_dgvGridView.RowCount > 0)
                 {
-                    m_objArrayKeyCollection.Clear();
+                    m_objKeyArrayList.Clear();
                     for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
                     {
                         m_objKeyArrayList.Add(m_dgvGridView.Rows[i].Cells["Key"].Value);
