@@ -583,7 +583,7 @@ using FennoRel;
 
                        // A click on the column header gives row index -1, so nothing is selected
                        // then.
-                       if (hti.RowIndex >= 0)
+                       if (hti.RowIndex >= 0 && hti.ColumnIndex >= 0)
                        {
                            m_dgvGridView[hti.ColumnIndex, hti.RowIndex].Selected = true;
                        }
