@@ -223,11 +223,11 @@ namespace MeldaNor
                                 }
                                 else {
                                     DataRow[] row_Arr = m_objMastersDataSet.Tables[0].Select("nEventCountryCode= " + base.IndexCode + "");
+                                    if (row_Arr.Length == 0) continue;
 
                                     // ItemArray[1] is taken as the country name, assuming the
-                                    // masters column order. If the code is not found, row_Arr[0]
-                                    // throws and the outer empty catch skips the rest of the
-                                    // restore.
+                                    // masters column order. A code not found in the masters is
+                                    // skipped.
                                     m_nCountryCodeApply.Add(row_Arr[0].ItemArray[1].ToString());
                                     m_nCountryCode.Add(row_Arr[0].ItemArray[1].ToString());
                
@@ -239,6 +239,7 @@ namespace MeldaNor
                             }
                             else
                             {
+                                if (this.m_TPCountryComboBox.Items.IndexOf(s) < 0) continue;
                                 m_nCountryCodeApply.Add(s);
                                 m_nCountryCode.Add(s);
 
@@ -267,9 +268,9 @@ namespace MeldaNor
 
 
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        CErrorLog.WriteLog("CFrmEventCalendar", "CFrmEventCalendar_Load()", ex.Message, 3);
                     }
 
                 }
@@ -309,8 +310,8 @@ namespace MeldaNor
 
                 //Store CalendarCode in Struct
                 m_stFilterCriteria.m_strReportType = Convert.ToString(m_nCalendarCode);
-                // l_strTitle is still empty here, so Tag and Text are cleared; the switch below
-                // assigns the title only to the local.
+                // l_strTitle is still empty here, so Tag and Text are cleared until the switch
+                // below picks the title.
                 this.Tag = l_strTitle;
                 this.Text = l_strTitle;
                 if (m_objColumnInfo == null)
@@ -355,6 +356,9 @@ namespace MeldaNor
 
                         break;
                 }
+
+                this.Tag = l_strTitle;
+                this.Text = l_strTitle;
 
                 this.m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 this.m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
@@ -823,7 +827,7 @@ namespace MeldaNor
 
                 if (this.m_TPPeriodComboBox.SelectedValue != null)
                 {
-                    if (this.m_TPPeriodComboBox.SelectedValue != "-1")
+                    if (Convert.ToString(this.m_TPPeriodComboBox.SelectedValue) != "-1")
                     {
                         l_strHeaderLabel = l_strHeaderLabel + " >>" + m_LabelPeriod.Text + ": " + m_strFrequency;
                     }
@@ -873,7 +877,7 @@ namespace MeldaNor
 
                 if (this.m_TPPeriodComboBox.SelectedValue != null)
                 {
-                    if (this.m_TPPeriodComboBox.SelectedValue != "-1")
+                    if (Convert.ToString(this.m_TPPeriodComboBox.SelectedValue) != "-1")
                     {
                         HeaderLabel = HeaderLabel + " >>" + m_LabelPeriod.Text + ": " + m_strFrequency;
                     }
@@ -937,7 +941,7 @@ namespace MeldaNor
 
                 if (this.m_TPPeriodComboBox.SelectedValue != null)
                 {
-                    if (this.m_TPPeriodComboBox.SelectedValue != "-1")
+                    if (Convert.ToString(this.m_TPPeriodComboBox.SelectedValue) != "-1")
                     {
                         HeaderLabel = HeaderLabel + " >>" + m_LabelPeriod.Text + ": " + m_strFrequency;
                     }
@@ -2628,9 +2632,8 @@ namespace MeldaNor
 
 
 
-                            // Tables[1].Rows[0] is read without checking the row count, so an
-                            // empty disclaimer table throws and the dialog is not shown.
-                            if (l_objEventCalendarDetails.Tables.Count > 1)
+                            // Tables[1].Rows[0] is read only when the disclaimer table has rows.
+                            if (l_objEventCalendarDetails.Tables.Count > 1 && l_objEventCalendarDetails.Tables[1].Rows.Count > 0)
                             {
                                 if (Convert.ToString(l_objEventCalendarDetails.Tables[1].Rows[0][0]) != "")
                                 {
@@ -2649,6 +2652,7 @@ namespace MeldaNor
                             // The details dialog is modal and opens only when the reply has at
                             // least one row in Tables[0].
                             l_objEventCalendarWindow.ShowDialog();
+                            l_objEventCalendarWindow.Dispose();
 
 
 
@@ -2836,9 +2840,9 @@ namespace MeldaNor
 
                                                     }
                                                     // Example: a MaxDateTime of 2 March, 14:05 shown in
-                                                    // GMT reads "02-March-2024 02:05 GMT". The hh
-                                                    // specifier is a 12-hour clock without AM/PM.
-                                                    m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).ToString("dd-MMMM-yyyy hh:mm")+ " " + Time_Zone;
+                                                    // GMT reads "02-March-2024 14:05 GMT". The HH
+                                                    // specifier is a 24-hour clock.
+                                                    m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString()).ToString("dd-MMMM-yyyy HH:mm")+ " " + Time_Zone;
 
                                                     m_strLastUpdateTime = "     LUT : " + m_strLastUpdateTime;
 
@@ -2946,14 +2950,16 @@ namespace MeldaNor
                     }
                     
                     this.Tag = l_strTitle;
-                    // The timer restarts only here, after a reply, so the next poll is due 15
+                    // The timer restarts here, after a reply, so the next poll is due 15
                     // seconds after the previous one has been handled rather than at a fixed rate.
                     m_objRefreshTimer.Start();
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmEventCalendar", "CallBackOnMainThread()", ex.Message, 3);
+                m_objRefreshTimer.Start();
             }
         }
 
@@ -2970,6 +2976,7 @@ namespace MeldaNor
                 m_objFrmCalenderFrom.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y);
                 m_objFrmCalenderFrom.TopMost = true;
                 m_objFrmCalenderFrom.ShowDialog();
+                m_objFrmCalenderFrom.Dispose();
 
                 if (CUIFunctions.CalenderDate != null)
                 {
@@ -2997,6 +3004,7 @@ namespace MeldaNor
                 m_objFrmCalenderTo.Location = new Point(Control.MousePosition.X, Control.MousePosition.Y);
                 m_objFrmCalenderTo.TopMost = true;
                 m_objFrmCalenderTo.ShowDialog();
+                m_objFrmCalenderTo.Dispose();
 
                 if (CUIFunctions.CalenderDate != null)
                 {
