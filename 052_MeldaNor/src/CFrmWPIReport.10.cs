@@ -1185,7 +1185,7 @@ namespace MeldaNor
                                                 // column and Key serves the year-on-year column.
                                                 if (m_objDataSet.Tables[1].Columns.Contains("KeyForIndex") == true)
                                                 {
-                                                    strTitle = Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells["sDescription"].Value) + " - Value";
+                                                    strTitle = Convert.ToString(m_dgvGridViewNSA.Rows[nRowIndex].Cells["sDescription"].Value) + " - Value";
                                                     base.fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_objDataSet.Tables[1].Rows[nRowIndex]["KeyForIndex"]), strTitle);
                                                 }
                                             }
@@ -1197,7 +1197,7 @@ namespace MeldaNor
                                             {
                                                 if (m_objDataSet.Tables[1].Columns.Contains("Key") == true)
                                                 {
-                                                    strTitle = Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells["sDescription"].Value) + " - Chg YoY(%)";
+                                                    strTitle = Convert.ToString(m_dgvGridViewNSA.Rows[nRowIndex].Cells["sDescription"].Value) + " - Chg YoY(%)";
                                                     base.fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_objDataSet.Tables[1].Rows[nRowIndex]["Key"]), strTitle);
                                                 }
                                             }
@@ -1321,7 +1321,7 @@ namespace MeldaNor
                                                 // "B" is dropped. A symbol string must therefore not
                                                 // rely on text after a second '@' reaching the
                                                 // title.
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     // In this grid the "- Value" suffix has no space
                                                     // before the hyphen. The item name is appended
@@ -1350,7 +1350,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolForChartDomesticSales.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewNSA.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Value";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1373,7 +1373,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolForChartExport.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewNSA.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Value";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1397,7 +1397,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolYrChngPerForChartProduction.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewNSA.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Value";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1418,7 +1418,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolYrChngPercForChartSales.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     // The year-ago sales and export columns in this grid
                                                     // use " - Chg YoY(%)" with a leading space. The
@@ -1442,7 +1442,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolYrChngPercForChartExports.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewNSA.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + " - Chg YoY(%)";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1745,7 +1745,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolForChartProduction.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     // In this grid the value columns use " - Value" with
                                                     // a leading space. The change columns below use "-
@@ -1774,7 +1774,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolForChartDomesticSales.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + " - Value";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1795,7 +1795,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolForChartExport.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + " - Value";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1819,7 +1819,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolMonthChngPerForChartProduction.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg MoM(%)";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1842,7 +1842,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolMonthChngPercForChartSales.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg MoM(%)";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1865,7 +1865,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolMonthChngPercForChartExport.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg MoM(%)";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1888,7 +1888,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolYrChngPerForChartProduction.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg YoY(%)";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1909,7 +1909,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolYrChngPercForChartSales.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg YoY(%)";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -1930,7 +1930,7 @@ namespace MeldaNor
                                                 {
                                                     strSplitTitleChart = sSymbolYrChngPercForChartExports.Split('@');
                                                 }
-                                                if (strSplitTitleChart.Length > 1)
+                                                if (strSplitTitleChart != null && strSplitTitleChart.Length > 1)
                                                 {
                                                     strSymbolForChart = strSplitTitleChart[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[nRowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg YoY(%)";
                                                     strKeyForGraph = strSplitTitleChart[0];
@@ -2250,13 +2250,16 @@ namespace MeldaNor
                                                 }
                                                 else if (m_strReportType == "Indian Foreign Merchandise Trade")
                                                 {
-                                                    // For merchandise trade, the title is set only when
-                                                    // the description contains a hyphen. The ends are
-                                                    // trimmed and no suffix is added. Otherwise strTitle
-                                                    // keeps its value from earlier in the click.
+                                                    // For merchandise trade, the title is the bare
+                                                    // description. When it contains a hyphen, the ends
+                                                    // are trimmed. No suffix is added.
                                                     if (Convert.ToString(m_dgvGridViewTDLI["sDescription", nRowIndex].Value).Contains("-") == true)
                                                     {
                                                         strTitle = Convert.ToString(m_dgvGridViewTDLI["sDescription", nRowIndex].Value).Trim().Trim('-');
+                                                    }
+                                                    else
+                                                    {
+                                                        strTitle = Convert.ToString(m_dgvGridViewTDLI["sDescription", nRowIndex].Value);
                                                     }
                                                 }
                                                 else
