@@ -50,13 +50,13 @@ namespace MeldaNor
         private void m_ToolStripMenuItemExportToMarketWatch_Click(object sender, EventArgs e)
         {
             // If anything throws after keys were added, the final Clear is skipped. Those keys
-            // stay in m_objKeyArrayList and come before the keys of the next export.
+            // stay in m_objKeyArrayList until the next export empties it before adding keys.
             try
             {
                 // With no rows nothing is sent. The event is not fired with an empty list.
                 if (m_dgvGridView.RowCount > 0)
                 {
-                    m_objArrayKeyCollection.Clear();
+                    m_objKeyArrayList.Clear();
                     for (int iLoop = 0; iLoop < m_dgvGridView.Rows.Count; iLoop++)
                     {
                         // Each row's "Key" cell is read by column name. The column profile must
