@@ -363,11 +363,11 @@ namespace BriroDor
                 objRow["Active"] = l_strActiveFlag;
                 objRow["Update"] = l_strUpdateFlag;
                 objRow["sCategory"] = l_strCategory;
-                // Past 50 rows, the row at position 49 is dropped,
+                // Same cap as the ticker table: past 50 rows, the last (oldest) row is dropped,
                 // so the count settles at 51.
                 if (m_objDataSetTPContentsNews.Tables[0].Rows.Count > 50)
                 {
-                    m_objDataSetTPContentsNews.Tables[0].Rows.RemoveAt(49);
+                    m_objDataSetTPContentsNews.Tables[0].Rows.RemoveAt(m_objDataSetTPContentsNews.Tables[0].Rows.Count - 1);
                 }
                 // A repeated story id replaces the earlier row, which needs sKey to be the table's
                 // primary key.
@@ -447,11 +447,11 @@ namespace BriroDor
                 objRow["ISIN"] = l_strISINCode;
                 objRow["sCompanyName"] = l_strCompanyName;
 
-                // Same cap as the TPContents table: past 50 rows, the row at position 49 is
+                // Same cap as the other news tables: past 50 rows, the last (oldest) row is
                 // dropped before the insert.
                 if (m_objDataSetDowJoneNews.Tables[0].Rows.Count > 50)
                 {
-                    m_objDataSetDowJoneNews.Tables[0].Rows.RemoveAt(49);
+                    m_objDataSetDowJoneNews.Tables[0].Rows.RemoveAt(m_objDataSetDowJoneNews.Tables[0].Rows.Count - 1);
                 }
 
                 // The key combines product, service, message date and sequence number, so a resent
