@@ -191,9 +191,8 @@ namespace NorviNor
                     }
                 }
                 l_strPriv = "";
-                // Unlike the other privilege builders, this one leaves the "<id>:" prefix in place
-                // when no type is allowed, so the caller receives a bare prefix instead of an
-                // empty string.
+                // As in the other privilege builders, when no type is allowed the caller
+                // receives an empty string, not the bare "<id>:" prefix.
                 f_strUserPrivileges = System.Convert.ToString(TickerPlant_Common.Constants.TP_CONTENTS) + System.Convert.ToChar(':');
                 if (l_ArrList.Count > 0)
                 {
@@ -209,6 +208,10 @@ namespace NorviNor
                 if (l_strPriv != "")
                 {
                     f_strUserPrivileges = f_strUserPrivileges + l_strPriv;
+                }
+                else
+                {
+                    f_strUserPrivileges = "";
                 }
                 return 0;
             }
