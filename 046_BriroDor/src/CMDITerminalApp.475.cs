@@ -152,13 +152,13 @@ namespace BriroDor
                             l_strNewsSourceId = "|" + l_objXmlNode.Attributes["NewsType"].Value + "|";
 
 
-                            // A NewsType mismatch returns right away, so no later filter in the
-                            // list is tried for this item.
+                            // A NewsType mismatch rejects this filter right away, and the next
+                            // filter in the list is tried for this item.
                             if (l_strNewsSourceId != "-1" && (l_objXmlNode.Attributes["NewsType"].Value != System.Convert.ToString(-1)) && !(f_strInstrumentList.Contains(l_strNewsSourceId)))
                             {
 
                                 f_nAddFlag = 0;
-                                return 0;
+                                continue;
                             }
                         }
                         if (l_objXmlNode.OuterXml.Contains("Company") == true)
@@ -431,8 +431,8 @@ namespace BriroDor
             // Upper-case bold tags are folded to lower case so that one search finds them.
             f_strValue = f_strValue.Replace("<B>", "<b>");
             f_strValue = f_strValue.Replace("</B>", "</b>");
-            int l_nStart = f_strValue.Trim().IndexOf("<b>") != -1 ? f_strValue.Trim().IndexOf("<b>") : f_strValue.Trim().IndexOf("<B>");
-            int l_nEnd = f_strValue.Trim().IndexOf("</b>") != -1 ? f_strValue.Trim().IndexOf("</b>") : f_strValue.Trim().IndexOf("</B>");
+            int l_nStart = f_strValue.IndexOf("<b>") != -1 ? f_strValue.IndexOf("<b>") : f_strValue.IndexOf("<B>");
+            int l_nEnd = f_strValue.IndexOf("</b>", Math.Max(l_nStart, 0)) != -1 ? f_strValue.IndexOf("</b>", Math.Max(l_nStart, 0)) : f_strValue.IndexOf("</B>", Math.Max(l_nStart, 0));
             string strString = "";
 
             // When the headline has a bold section, only the text between the first <b> and the
@@ -459,7 +459,8 @@ namespace BriroDor
             {
                 // Example with f_nLength 10 on "Markets rally today": the loop steps back from
                 // index 10 to the space at 7 and gives "Markets...".
-                if (isWhiteSpace(strString[i]) || strString.Length == i + 1 || strString[i + 1] == ' ') break;
+                if (isWhiteSpace(strString[i])) break;
+                if (strString.Length == i + 1 || strString[i + 1] == ' ') { l_nEnd1 = i + 1; break; }
 
                 l_nEnd1--;
             }
@@ -590,7 +591,7 @@ namespace BriroDor
                                         {
                                             if (l_objTree.ChildNodes[9].Name == "ToNewsMailAddress") { m_strToMailAddress = l_objTree.ChildNodes[9].InnerText; }
                                             if (l_objTree.ChildNodes[10].Name == "CCNewsMailAddress") { m_strCcMailAddress = l_objTree.ChildNodes[10].InnerText; }
-                                            if (l_objTree.ChildNodes[11].Name == "BCCNewsMailAddress") { m_strBccMailAddress = l_objTree.ChildNodes[11].InnerText; }
+                                            if (l_objTree.ChildNodes.Count > 11 && l_objTree.ChildNodes[11].Name == "BCCNewsMailAddress") { m_strBccMailAddress = l_objTree.ChildNodes[11].InnerText; }
                                             if (l_objTree.ChildNodes.Count > 13 && l_objTree.ChildNodes[13].Name == "NewsSendMail") { m_bIsNewsSendMail = Convert.ToBoolean(l_objTree.ChildNodes[13].InnerText); }
                                         }
                                     }
