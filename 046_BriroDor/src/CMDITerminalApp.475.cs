@@ -251,7 +251,7 @@ namespace BriroDor
                         f_strFilterName = ((System.Xml.XmlElement)(m_ArrayListAllNewsPopUp[i])).Name;
 
                         f_nAddFlag = 1;
-                        if (l_objXmlNode.OuterXml.Contains(WORKSPACE_XML_ATTRIBUTE_RSS_CATEGORY) == true)
+                        if (l_objXmlNode.Attributes[WORKSPACE_XML_ATTRIBUTE_RSS_CATEGORY] != null)
                         {
                             // The category codes for AllNews filters come from the prepared map,
                             // not from the attribute text. Slot 2 of the filter's entry holds the
