@@ -917,7 +917,7 @@ namespace BriroDor
                         // key 1 for this filter name, not from the attribute text. With no entry
                         // for the filter, any category setting other than "-1" or "" hides every
                         // item.
-                        if (l_Node.OuterXml.Contains(WORKSPACE_XML_ATTRIBUTE_RSS_CATEGORY))
+                        if (l_Node.Attributes[WORKSPACE_XML_ATTRIBUTE_RSS_CATEGORY] != null)
                         {
                             Hashtable l_HashOfFilterNameAndAttributes = new Hashtable();
                             ArrayList AllCategoryNames = new ArrayList();
