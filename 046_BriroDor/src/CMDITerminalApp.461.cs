@@ -105,9 +105,12 @@ namespace BriroDor
                     {
                         try
                         {
-                            Ping l_objLocalPing = new Ping();
                             int l_iLocalTimeout = 1000;
-                            PingReply l_objLocalReply = l_objLocalPing.Send(IPAddress.Parse(m_strFTPServer), l_iLocalTimeout);
+                            PingReply l_objLocalReply;
+                            using (Ping l_objLocalPing = new Ping())
+                            {
+                                l_objLocalReply = l_objLocalPing.Send(IPAddress.Parse(m_strFTPServer), l_iLocalTimeout);
+                            }
                             if (l_objLocalReply.Status != IPStatus.Success)
                             {
                                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_VERSION_APP, " DownloadLoginVersionFile() ", "Message: The Given Ip Adrresss " + m_strFTPServer + " is not Accessible", 15);
