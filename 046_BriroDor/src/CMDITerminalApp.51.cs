@@ -140,6 +140,17 @@ namespace BriroDor
                 }
                 else//Normal Download
                 {
+                    // Checks the downloaded file's age before the main file is touched.
+                    if (-1 == m_objICEDataInfo.InitialiseICECommodityScripMasterFTPFileInfo(strFileName))
+                    {
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICECommodityScripMasters()", "InitialiseICECommodityScripMasterFTPFileInfo() Failed, File : " + strFileName, (short)ENUM_EXCHANGE_CODE.ICE_ENUM_EXCHANGE_CODE);
+                        return -1;
+                    }
+                    if (m_objICEDataInfo.GetICECommodityTempMaxLastUpdateTime() < nOriginalMaxTime)
+                    {
+                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_DOWNLOAD_MASTERS_APP, "ProcessICECommodityScripMasters()", "MaxLastUpdateTime is less than OriginalMaxTime.File : " + strFileName, (short)ENUM_EXCHANGE_CODE.ICE_ENUM_EXCHANGE_CODE);
+                        return -1;
+                    }
                     // Clears the in-memory scrips before the main file is swapped. Otherwise
                     // records from the old file would stay alongside those read from the new one.
                     m_objICEDataInfo.CleanUpCommodityScripInfo();
