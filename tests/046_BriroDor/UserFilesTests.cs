@@ -99,5 +99,33 @@ namespace Tests.BriroDor
                 WorkSpaceTests.DeleteUserEntries("WorkSpace");
             }
         }
+
+        // File > Save As (WorkSheet), a name with a space + Enter: the sheet is saved (its file a worksheet that reads back)
+        // and gets its tab.
+        [Fact]
+        public void SaveAsWorkSheetSavesANameWithASpace()
+        {
+            WorkSpaceTests.DeleteUserEntries("WorkSpace");
+            try
+            {
+                using (FeedTests.Terminal objTerminal = WorkSpaceTests.LogOn())
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                {
+                    ToolStripItem objWorkSpace = FormFields.Get<ToolStripItem>(objTerminal.App, "m_ToolStripMenuItemTxtBoxSaveAsWorkSpace");
+                    objWorkSpace.Text = "Alpha";
+                    FormFields.Call(objWorkSpace, "ProcessDialogKey", Keys.Enter);
+                    ToolStripItem objSheet = FormFields.Get<ToolStripItem>(objTerminal.App, "m_ToolStripMenuItemTxtBoxSaveAsWorkSheet");
+                    objSheet.Text = "My Sheet";
+                    FormFields.Call(objSheet, "ProcessDialogKey", Keys.Enter);
+                    Assert.Contains("WorkSheet {My Sheet} Saved Successfully !", objBoxes.Texts);
+                    new System.Xml.XmlDocument().LoadXml(File.ReadAllText(Application.StartupPath + "\\demo\\WorkSpace\\Alpha\\My Sheet.wsp"));
+                    Assert.Contains("My Sheet", FormFields.Get<TabControl>(objTerminal.App, "m_TabControlWorkSheet").TabPages.Cast<TabPage>().Select(p => p.Text));
+                }
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("WorkSpace");
+            }
+        }
     }
 }
