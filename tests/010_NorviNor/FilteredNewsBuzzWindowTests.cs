@@ -119,6 +119,47 @@ namespace Tests.NorviNor
             }
         }
 
+        // News > All for a user with Dow Jones and ticker news but no Moneylife (TPContents) type: the request for the first
+        // page claims the user's sources (Dow Jones "1:", ticker news "2:") and not Moneylife's ("7:").
+        [Fact]
+        public void AllNewsRequestClaimsOnlyTheUsersSources()
+        {
+            WindowDriver.SetVisualDefaults();
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("NEWSUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 6, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1] = new tagInfoFeedSegmentAllowed { SegmentId = 11, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 2;
+            Tests.SolveLia.EquityReports.EquityReportsTestData.LogOnWith(6, 1, 11, 1);
+
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = new global::NorviNor.CFrmFilteredNewsBuzz(stLogOn, new DataSet());
+            objWindow.IndexName = "FrmFilterNewsBuzz";
+            objWindow.NewsSource = "ALL";
+            List<string> objRequests = new List<string>();
+            objWindow.GetNewsserviceDataEvent += (object w, tagTerminalNewsRequest st, ref DataSet ds) =>
+            {
+                objRequests.Add(st.SegmentId + ":" + st.MsgCode + ":" + Encoding.ASCII.GetString(st.UserPrivileges ?? new byte[0]));
+                ds = NewsReply(new[] { "DJ|NW|20240104|000090", "Rupee steady ahead of RBI policy", "04-Jan-2024", "17:45" });
+            };
+            objWindow.m_eventGetCompanyName += (string f_strCodes, ref string f_strName) => { f_strName = ""; };
+            Hashtable objStatus = new Hashtable();
+            objWindow.m_eventReadFromHashTable += (ref Hashtable h) => { h = objStatus; };
+            objWindow.m_eventWriteFromHashTable += (ref Hashtable h) => { objStatus = h; };
+            System.IO.File.WriteAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + "NEWSUSER" + @"\NewsFilter.dat", "<NewsFilter><AllNews /></NewsFilter>");
+            objWindow.Show();
+            WindowDriver.Wait(() => objRequests.Count > 0);
+            try
+            {
+                Assert.StartsWith("5:", objRequests[0]);
+                Assert.Equal(new[] { "1", "2" }, Array.ConvertAll(objRequests[0].Substring(objRequests[0].IndexOf(':', 2) + 1).Split('|'), p => p.Substring(0, p.IndexOf(':'))));
+            }
+            finally
+            {
+                objWindow.Close();
+            }
+        }
+
         // The news window's Filter (News > News Filter Manager): a filter made in the editor that the manager's Create
         // opens is saved to the user's NewsFilter.dat and listed by the manager for its source. Both name the file
         // StartupPath + "\<user>\NewsFilter.dat", one file name under Mono (the manager's read took it for a URL and
