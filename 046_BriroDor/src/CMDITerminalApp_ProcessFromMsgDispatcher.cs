@@ -154,7 +154,7 @@ namespace BriroDor
             // record pairs a segment id with an instrument type.
             tagInfoFeedSegmentAllowed[] SegmentAllowed = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
-            for (int i = 0; i <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
+            for (int i = 0; i < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
             {
                 int nSegmentId = SegmentAllowed[i].SegmentId;
 
@@ -622,7 +622,7 @@ namespace BriroDor
 
             tagInfoFeedSegmentAllowed[] SegmentAllowed = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
-            for (int i = 0; i <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
+            for (int i = 0; i < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
             {
                 int nSegmentId = SegmentAllowed[i].SegmentId;
 
@@ -734,7 +734,7 @@ namespace BriroDor
 
             tagInfoFeedSegmentAllowed[] SegmentAllowed = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
-            for (int i = 0; i <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
+            for (int i = 0; i < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
             {
                 int nSegmentId = SegmentAllowed[i].SegmentId;
 
@@ -935,7 +935,7 @@ namespace BriroDor
 
             tagInfoFeedSegmentAllowed[] SegmentAllowed = m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.SegmentAllowed;
 
-            for (int i = 0; i <= m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
+            for (int i = 0; i < m_stInfoFeedUserLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord; i++)
             {
                 int nSegmentId = SegmentAllowed[i].SegmentId;
 
