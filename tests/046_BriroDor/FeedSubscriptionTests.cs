@@ -169,6 +169,27 @@ namespace Tests.BriroDor
             Assert.Equal(new short[] { 21, 22 }, RequestNumbers(btMACD, typeof(global::TickerPlant_QueryModule.tagInfoFeedMACDCntrlBCastReqMsg), "MACDProfileReq"));
         }
 
+        // A contributors' forex TDR scrip asked for as a window's subscription asks (ProcessTPContributorFOREXTDRCntrlBCast, by
+        // ProcessTickWatchInfo) goes to the feed in a request of the request's fixed part and its one record: the length that
+        // the feed stand-in's log shows.
+        [Fact]
+        public void ForexTDRScripRequestGoesToTheFeedWithItsOneRecord()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (FeedTests.Terminal objTerminal = new FeedTests.Terminal())
+            {
+                FeedTests.LogOnWithTheExampleFeed(objTerminal, "full", "full123");
+                global::TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTDRProfileReq stRecord = new global::TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTDRProfileReq();
+                stRecord.FTCode = 5001;
+                stRecord.CompositeSymbol = System.Text.Encoding.ASCII.GetBytes("USDINR");
+                Assert.Equal((short)0, FormFields.Call(objTerminal.App, "ProcessTPContributorFOREXTDRCntrlBCast", new System.Collections.ArrayList { stRecord }, (short)1));
+                int nLength = (int)System.Runtime.InteropServices.Marshal.OffsetOf(typeof(global::TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTDRCntrlBCastReqMsg), "TPContributorsFOREXTDRProfileReq")
+                    + System.Runtime.InteropServices.Marshal.SizeOf(typeof(global::TickerPlant_TPContributors.tagInfoFeedTPContributorsFOREXTDRProfileReq));
+                FeedTests.WaitFor(() => { lock (objTerminal.ServerLog) return objTerminal.ServerLog.Any(l => l.Contains(" segment 17 ") && l.EndsWith(" length " + nLength)); }, 20000);
+            }
+        }
+
         // the request numbers (big-endian) of the records of a packed request, as many as its count (big-endian, before the records)
         private static short[] RequestNumbers(byte[] f_btMessage, Type f_objRequestType, string f_strRecordsField)
         {
