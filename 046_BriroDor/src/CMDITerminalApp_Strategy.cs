@@ -281,10 +281,9 @@ namespace BriroDor
                                     objNSELSPOTProfileReq.Symbol = new byte[21];
                                     Buffer.BlockCopy(arrExchangeSymbol, 0, objNSELSPOTProfileReq.Symbol, 0, arrExchangeSymbol.Length);
                                     objArrayListNSELSPOTFixedBCastInstance.Add(objNSELSPOTProfileReq);
-                                    // The else branch, for non-fixed instances only, also sets
-                                    // BCAST_TYPE_FIXED_DELETE. Because of that, the NON_FIXED
-                                    // branch further down is never reached from within this
-                                    // method.
+                                    // The else branch, for non-fixed instances only, sets
+                                    // BCAST_TYPE_NON_FIXED_DELETE, so the NON_FIXED branch
+                                    // further down handles that case.
                                     nIsFixedBCAstRequired = BCAST_TYPE_FIXED_DELETE;
                                     if (!m_objHashAppliedBCastKeys.ContainsKey(strKey))
                                     {
@@ -316,7 +315,7 @@ namespace BriroDor
                                         objNSELSPOTProfileReq.Symbol = new byte[21];
                                         Buffer.BlockCopy(arrExchSymbol, 0, objNSELSPOTProfileReq.Symbol, 0, arrExchSymbol.Length);                                        
                                         objArrayListNSELSPOTFixedBCastInstance.Add(objNSELSPOTProfileReq);
-                                        nIsFixedBCAstRequired = BCAST_TYPE_FIXED_DELETE;
+                                        nIsFixedBCAstRequired = BCAST_TYPE_NON_FIXED_DELETE;
 
                                         if (m_objHashAppliedBCastKeys.ContainsKey(strKey) == false)
                                         {
