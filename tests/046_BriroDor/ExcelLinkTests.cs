@@ -214,6 +214,56 @@ namespace Tests.BriroDor
             }
         }
 
+        // File > LogOff in a named workspace (File > New WorkSpace), Yes to log off and then Cancel at "Do You Want to Save
+        // WorkSpace?": the log-off is given up, the user stays logged on, and a sheet's DDE link still takes the touchlines.
+        [Fact]
+        public void DdeLinkStillTakesTheTouchlinesAfterALogOffCancelledAtTheWorkSpacePrompt()
+        {
+            List<string> lstAsked = new List<string>();
+            try
+            {
+                using (System.Windows.Forms.Timer objAnswer = new System.Windows.Forms.Timer { Interval = 50 })
+                using (Terminal objTerminal = new Terminal())
+                {
+                    // the message boxes answered as the user does: Yes to log off, Cancel at the workspace's save, OK else
+                    objAnswer.Tick += (s, e) =>
+                    {
+                        foreach (Form objBox in Application.OpenForms.Cast().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        {
+                            string strText = (string)objBox.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(objBox);
+                            lstAsked.Add(strText);
+                            objBox.DialogResult = strText == "Do You Want to Save WorkSpace?" ? DialogResult.Cancel : strText == "Are You Sure, You Want To Logoff?" ? DialogResult.Yes : DialogResult.OK;
+                        }
+                    };
+                    objAnswer.Start();
+                    objTerminal.LogOn();
+                    WorkSpaceTests.Click(objTerminal.App, "m_MenuItemNewWorkSpace");
+                    Dictionary<string, string> objValues = new Dictionary<string, string>();
+                    using (DdeClient objExcel = new DdeClient("LorvadexDDEServer", "Quote"))
+                    {
+                        objExcel.Advise += (s, e) => { lock (objValues) { objValues[e.Item] = e.Text; } };
+                        objExcel.Connect();
+                        string strInfy = INFY.Replace("|", "#") + "#LTP";
+                        objExcel.StartAdvise(strInfy, 1);
+                        Func<string> objValue = () => { lock (objValues) { string strText; return objValues.TryGetValue(strInfy, out strText) ? strText : null; } };
+                        WaitFor(() => objValue() == "1500.25", 30000);
+
+                        lstAsked.Clear();
+                        FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemLogOff").PerformClick();
+                        Assert.Equal(new[] { "Are You Sure, You Want To Logoff?", "Do You Want to Save WorkSpace?" }, lstAsked);
+
+                        File.AppendAllText(objTerminal.TouchlinesFile, Touchline(1594, "INFY", 151050));
+                        WaitFor(() => objValue() == "1510.5", 30000);
+                        Assert.True(objExcel.IsConnected);
+                    }
+                }
+            }
+            finally
+            {
+                WorkSpaceTests.DeleteUserEntries("WorkSpace");
+            }
+        }
+
         // The add-in's part of the RTD link, in the same process: a window with the "MyDataStream" channel open (as the
         // add-in's message window), told that the terminal is up, asks for two scrips as the add-in does ("handle~Add<key>");
         // the text the terminal hands to the channel for each scrip's touchline is read back.
