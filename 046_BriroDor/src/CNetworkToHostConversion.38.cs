@@ -157,7 +157,7 @@ namespace BriroDor
                                              ref TickerPlant_USE.tagInfoFeedBCXFAOOpenInterestBroadCastInfo f_stInfoFeedBCXFAOOpenInterestBroadCast)
         {
             // Any exception from marshalling or conversion is caught below, and the method then
-            // returns 0 as on success.
+            // returns -1.
             try
             {
                 int l_nMsgLen = Marshal.SizeOf(typeof(TickerPlant_USE.tagInfoFeedBCXFAOOpenInterestBroadCastInfo));
@@ -194,9 +194,7 @@ namespace BriroDor
             }
             catch (Exception l_e)
             {
-                // This returns the same value as the success path, so a caller cannot tell a
-                // failed conversion from a good one by the return value.
-                return 0;
+                return -1;
             }
         }
         #endregion
