@@ -14,8 +14,7 @@ namespace BriroDor
 
 		public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref tagInfoFeedBSEINXOpenInterestBroadCastInfo f_stInfoFeedBSEINXOpenInterestBroadCast)
 		{
-			// Any exception here, whether from marshalling or from conversion, still returns 0.
-			// Callers cannot tell success from failure by the return value.
+			// Any exception here, whether from marshalling or from conversion, returns -1.
 			try
 			{
 				// Marshal.SizeOf gives the unmanaged layout size, which is what the copy and the
@@ -56,12 +55,11 @@ namespace BriroDor
 				f_stInfoFeedBSEINXOpenInterestBroadCast.OpenInterestBroadCast.OpenInterestValue = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXOpenInterestBroadCast.OpenInterestBroadCast.OpenInterestValue);
 				f_stInfoFeedBSEINXOpenInterestBroadCast.OpenInterestBroadCast.OpenInterestchg = IPAddress.NetworkToHostOrder(f_stInfoFeedBSEINXOpenInterestBroadCast.OpenInterestBroadCast.OpenInterestchg);
 				
-				// Always returns 0. There is no other status code in this method.
 				return 0;
 			}
 			catch (Exception)
 			{
-				return 0;
+				return -1;
 			}
 		}
 
