@@ -116,8 +116,8 @@ namespace BriroDor
         /* NOMD Touchline */
         public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, TickerPlant_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline f_stInfoFeedNSECOMFAONOMDTouchline, ref TickerPlant_NSECOM.tagInfoFeedNSECOMFAOTouchline f_stInfoFeedNSECOMFAOTouchline)
         {
-            // Any exception below is caught and discarded, and 0 is returned either way. The
-            // target touchline may be left partly filled if a step throws.
+            // Any exception below is caught and -1 is returned. The target touchline may be left
+            // partly filled if a step throws.
             try
             {
                 int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline));
@@ -189,10 +189,9 @@ namespace BriroDor
             catch (Exception ex)
             {
                 ex.ToString();
+                return -1;
             }
 
-            // The return value is always 0, so callers cannot learn from it whether conversion
-            // succeeded.
             return 0;
         }
 
