@@ -197,8 +197,8 @@ namespace BriroDor
         /// </summary>
         public short ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, tagInfoFeedBSECOMNOMDMarketPictureInfo f_stInfoFeedBSECOMNOMDMarketPictureInfo, ref tagInfoFeedBSECOMMarketPictureDetail f_stInfoFeedBSECOMMarketPictureDetail)
         {
-            // Any exception is caught and dropped, and the method still returns 0, so the full
-            // record can be left partly filled.
+            // Any exception is caught and the method returns -1; the full record can be left
+            // partly filled.
             try
             {
                 int nBufferSize = Marshal.SizeOf(typeof(tagInfoFeedBSECOMNOMDMarketPictureInfo));
@@ -279,6 +279,7 @@ namespace BriroDor
             }
             catch (Exception)
             {
+                return (-1);
             }
 
             return (0);
