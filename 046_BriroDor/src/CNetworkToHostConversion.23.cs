@@ -17,6 +17,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedMCXSETouchlineNormal);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new Byte[l_nBufferSize], 0, l_iPtr, l_nBufferSize);
             // At most one struct's worth of bytes is copied, so a longer message cannot overrun
             // the unmanaged buffer. With a shorter message, the bytes past f_nMessageLen are not
             // filled from the message.
@@ -104,6 +105,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedCCILFOREXSpotTouchline);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new Byte[l_nBufferSize], 0, l_iPtr, l_nBufferSize);
             Marshal.Copy(f_btMessage, 0, l_iPtr, Math.Min(f_nMessageLen, l_nBufferSize));
 
             Object temp = Activator.CreateInstance(f_stInfoFeedCCILFOREXSpotTouchline.GetType());
@@ -148,6 +150,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedEQMultiPriceAnalysisInfo);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new Byte[l_nBufferSize], 0, l_iPtr, l_nBufferSize);
             Marshal.Copy(f_btMessage, 0, l_iPtr, Math.Min(f_nMessageLen, l_nBufferSize));
 
             Object temp = Activator.CreateInstance(f_stInfoFeedEQMultiPriceAnalysisInfo.GetType());
@@ -189,6 +192,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedNorviNorMsg);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new Byte[l_nBufferSize], 0, l_iPtr, l_nBufferSize);
             Marshal.Copy(f_btMessage, 0, l_iPtr, Math.Min(f_nMessageLen, l_nBufferSize));
 
             Object temp = Activator.CreateInstance(f_stInfoFeedNorviNorMsg.GetType());
@@ -218,6 +222,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(new TickerPlant_NorviNor.tagInfoFeedNorviNorMsg());
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new Byte[l_nBufferSize], 0, l_iPtr, l_nBufferSize);
             // Because the size comes from the current layout, both news overloads take the same
             // number of bytes from the message.
             Marshal.Copy(f_btMessage, 0, l_iPtr, Math.Min(f_nMessageLen, l_nBufferSize));
@@ -249,6 +254,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(f_stInfoFeedTPContentsNewsMsg);
             IntPtr l_iPtr = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new Byte[l_nBufferSize], 0, l_iPtr, l_nBufferSize);
             Marshal.Copy(f_btMessage, 0, l_iPtr, Math.Min(f_nMessageLen, l_nBufferSize));
 
             Object temp = Activator.CreateInstance(f_stInfoFeedTPContentsNewsMsg.GetType());
