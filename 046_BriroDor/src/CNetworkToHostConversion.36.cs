@@ -11,6 +11,7 @@ namespace BriroDor
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
                                   typeof(tagInfoFeedBFXFAOAdditionalInfo));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, Test1, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBFXFAOAdditionalInfo.GetType());
@@ -55,6 +56,7 @@ namespace BriroDor
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
                                   typeof(tagInfoFeedBFXIndex));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, Test1, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBFXIndex.GetType());
@@ -77,6 +79,7 @@ namespace BriroDor
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
                                   typeof(tagInfoFeedBFXIndexAdditionalInfo));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, Test1, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBFXIndexAdditional.GetType());
@@ -114,6 +117,7 @@ namespace BriroDor
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
                                   typeof(TickerPlant_BSE.tagInfoFeedBSEAnnouncementMsg));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, Test1, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBSEAnnouncementMsg.GetType());
@@ -154,6 +158,7 @@ namespace BriroDor
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
                                   typeof(TickerPlant_BSE.tagInfoFeedBSEAnnouncementRTMsg));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, Test1, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBSEAnnouncementRTMsg.GetType());
@@ -197,6 +202,7 @@ namespace BriroDor
             int nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(
                                   typeof(TickerPlant_BSE.tagInfoFeedBSEIndicatorResponseMsg));
             IntPtr Test1 = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, Test1, nStructSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, Test1, Math.Min(f_nMessageLen, nStructSize));
             object Testobj = Activator.CreateInstance(
                 f_stInfoFeedBSEIndicatorResponseMsg.GetType());
