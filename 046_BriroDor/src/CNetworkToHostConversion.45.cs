@@ -70,6 +70,7 @@ namespace BriroDor
             // message, so the copy below is sized to the record.
             int nBufferSize = Marshal.SizeOf(typeof(tagInfoFeedBSECOMMarketPictureDetail));
             IntPtr btBuffer = Marshal.AllocCoTaskMem(nBufferSize);
+            Marshal.Copy(new byte[nBufferSize], 0, btBuffer, nBufferSize);
 
             // At most one record's worth of bytes is copied, so extra bytes past the record in a
             // longer message are ignored.
@@ -145,6 +146,7 @@ namespace BriroDor
         {
             int nBufferSize = Marshal.SizeOf(typeof(tagInfoFeedBSECOMAdditionalInfo));
             IntPtr btBuffer = Marshal.AllocCoTaskMem(nBufferSize);
+            Marshal.Copy(new byte[nBufferSize], 0, btBuffer, nBufferSize);
 
             Marshal.Copy(f_btMessage, 0, btBuffer, Math.Min(f_nMessageLen, nBufferSize));                            // Copy Buffer to Union
             Object rObjMarketPicture = new tagInfoFeedBSECOMAdditionalInfo();
@@ -203,6 +205,7 @@ namespace BriroDor
             {
                 int nBufferSize = Marshal.SizeOf(typeof(tagInfoFeedBSECOMNOMDMarketPictureInfo));
                 IntPtr btBuffer = Marshal.AllocCoTaskMem(nBufferSize);
+                Marshal.Copy(new byte[nBufferSize], 0, btBuffer, nBufferSize);
 
                 Marshal.Copy(f_btMessage, 0, btBuffer, Math.Min(f_nMessageLen, nBufferSize));                            // Copy Buffer to Union
                 Object rObjMarketPicture = new tagInfoFeedBSECOMNOMDMarketPictureInfo();
