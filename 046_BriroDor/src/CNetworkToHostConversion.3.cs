@@ -13,14 +13,15 @@ namespace BriroDor
 	{
 		/// <summary>
 		/// Decodes a login response. Bytes past the struct size are ignored; a short message leaves
-		/// the uncopied tail of the unmanaged block uninitialised before it is read back as the
-		/// struct. Always returns 0.
+		/// the uncopied tail of the unmanaged block zero before it is read back as the struct.
+		/// Always returns 0.
 		/// </summary>
 		public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage,int f_nMessageLen,ref tagInfoFeedUserLogOnResponse f_stInfoFeedUserLogOnResponse)
 		{
 			IntPtr lpData=new IntPtr();
 			int l_nStructSize=Marshal.SizeOf(f_stInfoFeedUserLogOnResponse);
 			lpData=Marshal.AllocCoTaskMem(l_nStructSize);
+			Marshal.Copy(new byte[l_nStructSize],0,lpData,l_nStructSize);
 			// Copies at most the struct size, so a longer buffer cannot overrun the unmanaged
 			// block. This assumes the byte array holds at least f_nMessageLen bytes.
 			Marshal.Copy(f_btMessage,0,lpData,Math.Min(f_nMessageLen,l_nStructSize));
@@ -84,6 +85,7 @@ namespace BriroDor
 			IntPtr lpData=new IntPtr();
 			int l_nStructSize=Marshal.SizeOf(f_stInfoFeedBSEEQMultipleIndex);
 			lpData=Marshal.AllocCoTaskMem(l_nStructSize);
+			Marshal.Copy(new byte[l_nStructSize],0,lpData,l_nStructSize);
 			Marshal.Copy(f_btMessage,0,lpData,Math.Min(f_nMessageLen,l_nStructSize));
 			object obj=Activator.CreateInstance(f_stInfoFeedBSEEQMultipleIndex.GetType());	
 			obj=Marshal.PtrToStructure(lpData,f_stInfoFeedBSEEQMultipleIndex.GetType());
@@ -122,6 +124,7 @@ namespace BriroDor
 			IntPtr lpData=new IntPtr();
 			int l_nStructSize=Marshal.SizeOf(f_stInfoFeedBSEEQIndicesInfo);
 			lpData=Marshal.AllocCoTaskMem(l_nStructSize);
+			Marshal.Copy(new byte[l_nStructSize],0,lpData,l_nStructSize);
 			Marshal.Copy(f_btMessage,0,lpData,Math.Min(f_nMessageLen,l_nStructSize));
 			object obj=Activator.CreateInstance(f_stInfoFeedBSEEQIndicesInfo.GetType());	
 			obj=Marshal.PtrToStructure(lpData,f_stInfoFeedBSEEQIndicesInfo.GetType());
@@ -156,6 +159,7 @@ namespace BriroDor
 			IntPtr lpData=new IntPtr();
 			int l_nStructSize=Marshal.SizeOf(f_stInfoFeedBSEEQIndexAdditionalInfo);
 			lpData=Marshal.AllocCoTaskMem(l_nStructSize);
+			Marshal.Copy(new byte[l_nStructSize],0,lpData,l_nStructSize);
 			Marshal.Copy(f_btMessage,0,lpData,Math.Min(f_nMessageLen,l_nStructSize));
 			object obj=Activator.CreateInstance(f_stInfoFeedBSEEQIndexAdditionalInfo.GetType());	
 			obj=Marshal.PtrToStructure(lpData,f_stInfoFeedBSEEQIndexAdditionalInfo.GetType());
@@ -208,6 +212,7 @@ namespace BriroDor
 			IntPtr lpData=new IntPtr();
 			int l_nStructSize=Marshal.SizeOf(f_stInfoFeedMCXTouchline);
 			lpData=Marshal.AllocCoTaskMem(l_nStructSize);
+			Marshal.Copy(new byte[l_nStructSize],0,lpData,l_nStructSize);
 			Marshal.Copy(f_btMessage,0,lpData,Math.Min(f_nMessageLen,l_nStructSize));
 			object obj=Activator.CreateInstance(f_stInfoFeedMCXTouchline.GetType());	
 			obj=Marshal.PtrToStructure(lpData,f_stInfoFeedMCXTouchline.GetType());
