@@ -17,6 +17,7 @@ namespace BriroDor
         {
             Int32 nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXFAOAdditionalInfo));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, ipMem, nStructSize);
             // At most the structure's size is copied, so a longer buffer cannot write past the
             // unmanaged block. Any bytes beyond the structure are ignored.
             Marshal.Copy(f_btMessage, 0, ipMem, Math.Min(f_nMessageLen, nStructSize));
@@ -93,6 +94,7 @@ namespace BriroDor
             // differ, and the buffer holds the wire form.
             Int32 nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXNOMDTouchline));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, ipMem, nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMem, Math.Min(f_nMessageLen, nStructSize));
             Object obj = Activator.CreateInstance(f_stInfoFeedMCXNOMDTouchline.GetType());
 
@@ -172,6 +174,7 @@ namespace BriroDor
             // sent.
             Int32 nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEEQNOMDTouchline));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, ipMem, nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMem, Math.Min(f_nMessageLen, nStructSize));
             Object obj = Activator.CreateInstance(f_stInfoFeedMCXSEEQNOMDTouchline.GetType());
 
@@ -243,6 +246,7 @@ namespace BriroDor
         {
             Int32 nStructSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXIndex));
             IntPtr ipMem = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nStructSize);
+            System.Runtime.InteropServices.Marshal.Copy(new Byte[nStructSize], 0, ipMem, nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMem, Math.Min(f_nMessageLen, nStructSize));
             Object obj = Activator.CreateInstance(f_stInfoFeedMCXIndex.GetType());
 
