@@ -15,6 +15,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX_SE.tagInfoFeedMCXSEIndex));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, buffer, nStructSize);
             // Copies at most one struct's worth of bytes, so a longer message never overruns the
             // unmanaged buffer. The struct layout and pack size decide nSructSize, so any change
             // to the struct declaration changes how many bytes are consumed.
@@ -60,6 +61,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_MCX.tagInfoFeedMCXIndexAdditionalInfo));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, buffer, nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedMCXIndexAdditional.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedMCXIndexAdditional.GetType());
@@ -95,6 +97,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_ICEX.tagInfoFeedICEXAdditionalInfo));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, buffer, nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedICEXFAOAdditionalInfo.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedICEXFAOAdditionalInfo.GetType());
@@ -143,6 +146,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_ICEX.tagInfoFeedICEXTouchline));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, buffer, nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedICEXTouchline.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedICEXTouchline.GetType());
@@ -205,6 +209,7 @@ namespace BriroDor
 
             int nStructSize = Marshal.SizeOf(typeof(TickerPlant_ICEX.tagInfoFeedICEXNOMDTouchline));
             IntPtr buffer = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, buffer, nStructSize);
             Marshal.Copy(f_btMessage, 0, buffer, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedICEXNOMDTouchline.GetType());
             obj = Marshal.PtrToStructure(buffer, f_stInfoFeedICEXNOMDTouchline.GetType());
