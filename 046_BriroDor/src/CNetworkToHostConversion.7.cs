@@ -17,6 +17,7 @@ namespace BriroDor
             // The unmanaged buffer is sized to the struct, not to the message, and is freed again
             // before any field is swapped.
             IntPtr pBuffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedNCDEXFAOTouchline));
+            Marshal.Copy(new byte[Marshal.SizeOf(f_stInfoFeedNCDEXFAOTouchline)], 0, pBuffer, Marshal.SizeOf(f_stInfoFeedNCDEXFAOTouchline));
             // copy the bytes from the buffer into unmanaged memory           
             Marshal.Copy(f_btMessage, 0, pBuffer, Math.Min(f_nMessageLen, Marshal.SizeOf(f_stInfoFeedNCDEXFAOTouchline)));
 
@@ -76,6 +77,7 @@ namespace BriroDor
         public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NCDEX.tagInfoFeedNCDEXFAOAdditionalInfo f_stInfoFeedNCDEXFAOAdditional)
         {
             IntPtr pBuffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedNCDEXFAOAdditional));
+            Marshal.Copy(new byte[Marshal.SizeOf(f_stInfoFeedNCDEXFAOAdditional)], 0, pBuffer, Marshal.SizeOf(f_stInfoFeedNCDEXFAOAdditional));
             // copy the bytes from the buffer into unmanaged memory             
             Marshal.Copy(f_btMessage, 0, pBuffer, Math.Min(f_nMessageLen, Marshal.SizeOf(f_stInfoFeedNCDEXFAOAdditional)));
 
@@ -146,6 +148,7 @@ namespace BriroDor
         public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NCDEX.tagInfoFeedNCDEXIndex f_stInfoFeedNCDEXIndex)
         {
             IntPtr pBuffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedNCDEXIndex));
+            Marshal.Copy(new byte[Marshal.SizeOf(f_stInfoFeedNCDEXIndex)], 0, pBuffer, Marshal.SizeOf(f_stInfoFeedNCDEXIndex));
             // copy the bytes from the buffer into unmanaged memory  
             Marshal.Copy(f_btMessage, 0, pBuffer, Math.Min(f_nMessageLen, Marshal.SizeOf(f_stInfoFeedNCDEXIndex)));
 
@@ -178,6 +181,7 @@ namespace BriroDor
         public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen, ref TickerPlant_NCDEX.tagInfoFeedNCDEXSpotPrice f_stInfoFeedNCDEXSpotPrice)
         {
             IntPtr pBuffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedNCDEXSpotPrice));
+            Marshal.Copy(new byte[Marshal.SizeOf(f_stInfoFeedNCDEXSpotPrice)], 0, pBuffer, Marshal.SizeOf(f_stInfoFeedNCDEXSpotPrice));
             // copy the bytes from the buffer into unmanaged memory     
             Marshal.Copy(f_btMessage, 0, pBuffer, Math.Min(f_nMessageLen, Marshal.SizeOf(f_stInfoFeedNCDEXSpotPrice)));
 
@@ -209,6 +213,7 @@ namespace BriroDor
         public Int16 ConvertNetworkToHostMsg(byte[] f_btMessage, int f_nMessageLen,TickerPlant_COMEX.tagInfoFeedCOMEXNOMDTouchline f_stInfoFeedCOMEXNOMDTouchline, ref TickerPlant_COMEX.tagInfoFeedCOMEXTouchline f_stInfoFeedCOMEXTouchline)
         {
             IntPtr pBuffer = Marshal.AllocCoTaskMem(Marshal.SizeOf(f_stInfoFeedCOMEXNOMDTouchline));
+            Marshal.Copy(new byte[Marshal.SizeOf(f_stInfoFeedCOMEXNOMDTouchline)], 0, pBuffer, Marshal.SizeOf(f_stInfoFeedCOMEXNOMDTouchline));
             // copy the bytes from the buffer into unmanaged memory            
             Marshal.Copy(f_btMessage, 0, pBuffer, Math.Min(f_nMessageLen, Marshal.SizeOf(f_stInfoFeedCOMEXNOMDTouchline)));
 
