@@ -20,6 +20,7 @@ namespace BriroDor
         {
             Int32 l_nStructSize = Marshal.SizeOf(f_stInfoFeedNYMEXNOMDTouchline);
             IntPtr l_nPtrMessage = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_nPtrMessage, l_nStructSize);
             // The copy length is capped at the structure size, so a buffer longer than one record
             // never writes past the unmanaged block. Any trailing bytes in the buffer are ignored.
             Marshal.Copy(f_btMessage, 0, l_nPtrMessage, Math.Min(f_nMessageLen, l_nStructSize));
@@ -95,6 +96,7 @@ namespace BriroDor
         {
             Int32 l_nStructSize = Marshal.SizeOf(f_stInfoFeedNSEEQTouchline);
             IntPtr l_nPtrMessage = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_nPtrMessage, l_nStructSize);
             // The length is capped at the structure size, as in the futures overload, so oversized
             // buffers are truncated to one record.
             Marshal.Copy(f_btMessage, 0, l_nPtrMessage, Math.Min(f_nMessageLen, l_nStructSize));
@@ -143,6 +145,7 @@ namespace BriroDor
         {
             Int32 l_nStructSize = Marshal.SizeOf(f_stInfoFeedNSEEQMD5Touchline);
             IntPtr l_nPtrMessage = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_nPtrMessage, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_nPtrMessage, Math.Min(f_nMessageLen, l_nStructSize));
             Object l_tmpObj = Activator.CreateInstance(f_stInfoFeedNSEEQMD5Touchline.GetType());
             l_tmpObj = Marshal.PtrToStructure(l_nPtrMessage, f_stInfoFeedNSEEQMD5Touchline.GetType());
@@ -203,6 +206,7 @@ namespace BriroDor
         {
             Int32 l_nStructSize = Marshal.SizeOf(f_stInfoFeedNSEEQMD20Touchline);
             IntPtr l_nPtrMessage = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_nPtrMessage, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_nPtrMessage, Math.Min(f_nMessageLen, l_nStructSize));
             Object l_tmpObj = Activator.CreateInstance(f_stInfoFeedNSEEQMD20Touchline.GetType());
             l_tmpObj = Marshal.PtrToStructure(l_nPtrMessage, f_stInfoFeedNSEEQMD20Touchline.GetType());
