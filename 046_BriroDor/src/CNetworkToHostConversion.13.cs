@@ -19,6 +19,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOMD20Touchline());
             IntPtr ptrStruct = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrStruct, nStructSize);
             // The copy is capped at the struct size, so a longer buffer never writes past the
             // allocated block. Marshal.Copy throws if f_nMessageLen is larger than
             // f_btMessage.Length.
@@ -103,6 +104,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOAdditionalInfo());
             IntPtr ptrStruct = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrStruct, nStructSize);
             // The copy is capped at the size of this message's struct, and Marshal.Copy throws if
             // f_nMessageLen exceeds the array length.
             Marshal.Copy(f_btMessage, 0, ptrStruct, Math.Min(f_nMessageLen, nStructSize));
@@ -168,6 +170,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new TickerPlant_NSE.tagInfoFeedNSEFAOSpreadAdditionalInfo());
             IntPtr ptrStruct = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrStruct, nStructSize);
             // The copy is capped at the size of the spread struct, so a longer message is
             // truncated rather than written past the block.
             Marshal.Copy(f_btMessage, 0, ptrStruct, Math.Min(f_nMessageLen, nStructSize));
