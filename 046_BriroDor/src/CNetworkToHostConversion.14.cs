@@ -26,11 +26,11 @@ namespace BriroDor
             // never points into freed memory. If an exception is thrown before the free, the block
             // stays allocated, because there is no try/finally.
             IntPtr i_pAllocMemory = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new Byte[i_nStructSize], 0, i_pAllocMemory, i_nStructSize);
             // Only the smaller of the message length and the struct size is copied, so a long
             // message never overruns the unmanaged block. A short one leaves the tail of the block
-            // uninitialised, because AllocCoTaskMem does not zero memory. For example, a 40-byte
-            // message read into a 64-byte struct leaves the last 24 bytes holding whatever the
-            // allocator returned.
+            // zero, as the block is cleared first. For example, a 40-byte message read into a
+            // 64-byte struct leaves the last 24 bytes zero.
             Marshal.Copy(f_btMessage, 0, i_pAllocMemory, Math.Min(f_nMessageLen, i_nStructSize));
             object i_objTmp = Activator.CreateInstance(f_stInfoFeedNSEFAOTouchline.GetType());
             // PtrToStructure returns a fresh boxed copy read from the unmanaged bytes. The
@@ -83,6 +83,7 @@ namespace BriroDor
         {
             Int32 i_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedNSEWDMTouchline));
             IntPtr i_pAllocMemory = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new Byte[i_nStructSize], 0, i_pAllocMemory, i_nStructSize);
             Marshal.Copy(f_btMessage, 0, i_pAllocMemory, Math.Min(f_nMessageLen, i_nStructSize));
             object i_objTmp = Activator.CreateInstance(f_stInfoFeedNSEWDMTouchline.GetType());
             i_objTmp = Marshal.PtrToStructure(i_pAllocMemory, f_stInfoFeedNSEWDMTouchline.GetType());
@@ -110,6 +111,7 @@ namespace BriroDor
         {
             Int32 i_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedNSECORPBONDTouchline));
             IntPtr i_pAllocMemory = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new Byte[i_nStructSize], 0, i_pAllocMemory, i_nStructSize);
             Marshal.Copy(f_btMessage, 0, i_pAllocMemory, Math.Min(f_nMessageLen, i_nStructSize));
             object i_objTmp = Activator.CreateInstance(f_stInfoFeedNSECORPBONDTouchline.GetType());
             i_objTmp = Marshal.PtrToStructure(i_pAllocMemory, f_stInfoFeedNSECORPBONDTouchline.GetType());
@@ -148,6 +150,7 @@ namespace BriroDor
         {
             Int32 i_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedNSEWDMAdditionalInfo));
             IntPtr i_pAllocMemory = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new Byte[i_nStructSize], 0, i_pAllocMemory, i_nStructSize);
             Marshal.Copy(f_btMessage, 0, i_pAllocMemory, Math.Min(f_nMessageLen, i_nStructSize));
             object i_objTmp = Activator.CreateInstance(f_stInfoFeedNSEWDMAdditionalInfo.GetType());
             i_objTmp = Marshal.PtrToStructure(i_pAllocMemory, f_stInfoFeedNSEWDMAdditionalInfo.GetType());
@@ -190,6 +193,7 @@ namespace BriroDor
         {
             Int32 i_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedNSEDEBTTouchline));
             IntPtr i_pAllocMemory = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new Byte[i_nStructSize], 0, i_pAllocMemory, i_nStructSize);
             Marshal.Copy(f_btMessage, 0, i_pAllocMemory, Math.Min(f_nMessageLen, i_nStructSize));
             object i_objTmp = Activator.CreateInstance(f_stInfoFeedNSEDEBTTouchline.GetType());
             i_objTmp = Marshal.PtrToStructure(i_pAllocMemory, f_stInfoFeedNSEDEBTTouchline.GetType());
@@ -221,6 +225,7 @@ namespace BriroDor
         {
             Int32 i_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedNSEDEBTAdditionalInfo));
             IntPtr i_pAllocMemory = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new Byte[i_nStructSize], 0, i_pAllocMemory, i_nStructSize);
             Marshal.Copy(f_btMessage, 0, i_pAllocMemory, Math.Min(f_nMessageLen, i_nStructSize));
             object i_objTmp = Activator.CreateInstance(f_stInfoFeedNSEDEBTAdditionalInfo.GetType());
             i_objTmp = Marshal.PtrToStructure(i_pAllocMemory, f_stInfoFeedNSEDEBTAdditionalInfo.GetType());
