@@ -18,6 +18,7 @@ namespace BriroDor
             // every field after the first mismatch is read from the wrong offset.
             int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_PRECIOUSMETAL.tagInfoFeedPreciousMetalTouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nRecordSize], 0, ptrFeedRecord, nRecordSize);
             // Only the smaller of the message length and the record size is copied, so a message
             // longer than the record never writes past the buffer. A null message array or a
             // negative length makes Marshal.Copy throw before any field is converted.
@@ -85,6 +86,7 @@ namespace BriroDor
             // wire layout of the foreign-exchange touchline exactly.
             int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_INTL_FOREX.tagInfoFeedIntlFOREXTouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nRecordSize], 0, ptrFeedRecord, nRecordSize);
             // The copy is capped at the record size, so a longer message never overruns the
             // buffer.
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptrFeedRecord, Math.Min(f_nMessageLen, nRecordSize));
@@ -134,6 +136,7 @@ namespace BriroDor
         {
             int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_LME.tagInfoFeedLMETouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nRecordSize], 0, ptrFeedRecord, nRecordSize);
             // The copy is capped at the record size, so a longer message never overruns the
             // buffer.
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptrFeedRecord, Math.Min(f_nMessageLen, nRecordSize));
@@ -196,6 +199,7 @@ namespace BriroDor
         {
             int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_LME.tagInfoFeedLMEAdditionalInfo));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nRecordSize], 0, ptrFeedRecord, nRecordSize);
             // The copy is capped at the record size, so a longer message never overruns the
             // buffer.
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptrFeedRecord, Math.Min(f_nMessageLen, nRecordSize));
@@ -257,6 +261,7 @@ namespace BriroDor
             // record, not as the full touchline.
             int nRecordSize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(TickerPlant_LME.tagInfoFeedLMENOMDTouchline));
             IntPtr ptrFeedRecord = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(nRecordSize);
+            System.Runtime.InteropServices.Marshal.Copy(new byte[nRecordSize], 0, ptrFeedRecord, nRecordSize);
             System.Runtime.InteropServices.Marshal.Copy(f_btMessage, 0, ptrFeedRecord, Math.Min(f_nMessageLen, nRecordSize));
 
             object stFeedRecord;
