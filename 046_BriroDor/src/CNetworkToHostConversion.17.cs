@@ -20,6 +20,7 @@ namespace BriroDor
             // struct size, a longer message is cut off rather than overrunning the buffer.
             int nStructSize = Marshal.SizeOf(new tagInfoFeedEquityIndexEventInfo());
             IntPtr nBufferPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, nBufferPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, nBufferPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object oRequest = Activator.CreateInstance(f_stInfoFeedEventProfileReq.GetType());
@@ -53,6 +54,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagInfoFeedNCXFAOOpenInterestInfo());
             IntPtr nBufferPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, nBufferPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, nBufferPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object oRequest = Activator.CreateInstance(f_stInfoFeedNCXFAOOpenInterestInfo.GetType());
@@ -81,6 +83,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagInfoFeedNCXFAOTouchline());
             IntPtr nBufferPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, nBufferPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, nBufferPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object oRequest = Activator.CreateInstance(f_stInfoFeedNCXFAOTouchline.GetType());
@@ -139,6 +142,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagInfoFeedNCXFAOAdditionalInfo());
             IntPtr nBufferPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, nBufferPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, nBufferPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object oRequest = Activator.CreateInstance(f_stInfoFeedNCXFAOAdditional.GetType());
@@ -179,6 +183,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagInfoFeedNCXIRDOpenInterestInfo());
             IntPtr nBufferPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, nBufferPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, nBufferPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object oRequest = Activator.CreateInstance(f_stInfoFeedNCXIRDOpenInterestInfo.GetType());
@@ -207,6 +212,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(new tagInfoFeedNCXIRDTouchline());
             IntPtr nBufferPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, nBufferPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, nBufferPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object oRequest = Activator.CreateInstance(f_stInfoFeedNCXIRDTouchline.GetType());
@@ -266,6 +272,7 @@ namespace BriroDor
             // by ref receives the result.
             int nStructSize = Marshal.SizeOf(new tagInfoFeedNCXIRDNOMDTouchline());
             IntPtr nBufferPtr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, nBufferPtr, nStructSize);
             Marshal.Copy(f_btMessage, 0, nBufferPtr, Math.Min(f_nMessageLen, nStructSize));
 
             object oRequest = Activator.CreateInstance(f_stInfoFeedNCXIRDNOMDTouchline.GetType());
