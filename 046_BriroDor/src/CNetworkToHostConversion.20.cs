@@ -20,10 +20,11 @@ namespace BriroDor
             // the feed's byte layout exactly, including packing and fixed array lengths.
             int l_nBufferSize = Marshal.SizeOf(new tagInfoFeedMCXSEDERVNOMDTouchline());
             IntPtr l_vReceiveBuffer = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new byte[l_nBufferSize], 0, l_vReceiveBuffer, l_nBufferSize);
 
             // Copies at most one structure's worth of bytes. A shorter message leaves the rest of
-            // the unmanaged buffer uninitialised, so trailing fields hold whatever the allocation
-            // contained; a longer message is truncated without error.
+            // the zeroed buffer as it is, so trailing fields hold zero; a longer message is
+            // truncated without error.
             Marshal.Copy(f_btMessage, 0, l_vReceiveBuffer, Math.Min(f_nMessageLen, l_nBufferSize));
             Object l_objFeedStructure = System.Activator.CreateInstance(f_stInfoFeedMCXSEDERVNOMDTouchline.GetType());
             l_objFeedStructure = Marshal.PtrToStructure(l_vReceiveBuffer, f_stInfoFeedMCXSEDERVNOMDTouchline.GetType());
@@ -112,6 +113,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(new tagInfoFeedCCILRBINDSOMTouchline());
             IntPtr l_vReceiveBuffer = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new byte[l_nBufferSize], 0, l_vReceiveBuffer, l_nBufferSize);
             Marshal.Copy(f_btMessage, 0, l_vReceiveBuffer, Math.Min(f_nMessageLen, l_nBufferSize));
             Object l_objFeedStructure = System.Activator.CreateInstance(f_stInfoFeedCCILRBINDSOMTouchline.GetType());
             l_objFeedStructure = Marshal.PtrToStructure(l_vReceiveBuffer, f_stInfoFeedCCILRBINDSOMTouchline.GetType());
@@ -174,6 +176,7 @@ namespace BriroDor
         {
             int l_nBufferSize = Marshal.SizeOf(new tagInfoFeedCCILRBINDSCALLMONEYTouchline());
             IntPtr l_vReceiveBuffer = Marshal.AllocCoTaskMem(l_nBufferSize);
+            Marshal.Copy(new byte[l_nBufferSize], 0, l_vReceiveBuffer, l_nBufferSize);
             Marshal.Copy(f_btMessage, 0, l_vReceiveBuffer, Math.Min(f_nMessageLen, l_nBufferSize));
             Object l_objFeedStructure = System.Activator.CreateInstance(f_stInfoFeedCCILRBINDSCALLMONEYTouchline.GetType());
             l_objFeedStructure = Marshal.PtrToStructure(l_vReceiveBuffer, f_stInfoFeedCCILRBINDSCALLMONEYTouchline.GetType());
