@@ -20,6 +20,7 @@ namespace BriroDor
         {
             int l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedCCILCBLOTouchline));
             IntPtr l_IntPtrMsg = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtrMsg, l_nStructSize);
             // Copying at most the struct size keeps a longer message from overrunning the
             // unmanaged buffer. A shorter message fills only the leading bytes of the buffer.
             Marshal.Copy(f_btMessage, 0, l_IntPtrMsg, Math.Min(f_nMessageLen, l_nStructSize));
@@ -83,6 +84,7 @@ namespace BriroDor
         {
             int l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedCCILREPOTouchline));
             IntPtr l_IntPtrMsg = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtrMsg, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_IntPtrMsg, Math.Min(f_nMessageLen, l_nStructSize));
             Object l_Object = Activator.CreateInstance(f_stInfoFeedCCILREPOTouchline.GetType());
             l_Object = Marshal.PtrToStructure(l_IntPtrMsg, f_stInfoFeedCCILREPOTouchline.GetType());
@@ -119,6 +121,7 @@ namespace BriroDor
         {
             int l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedCCILCALLTouchline));
             IntPtr l_IntPtrMsg = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtrMsg, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_IntPtrMsg, Math.Min(f_nMessageLen, l_nStructSize));
             Object l_Object = Activator.CreateInstance(f_stInfoFeedCCILCALLTouchline.GetType());
             l_Object = Marshal.PtrToStructure(l_IntPtrMsg, f_stInfoFeedCCILCALLTouchline.GetType());
@@ -160,6 +163,7 @@ namespace BriroDor
             // layout, not the current one.
             int l_nStructSize = Marshal.SizeOf(typeof(tagInfoFeedCCILCROMSTouchlineOld));
             IntPtr l_IntPtrMsg = Marshal.AllocCoTaskMem(l_nStructSize);
+            Marshal.Copy(new byte[l_nStructSize], 0, l_IntPtrMsg, l_nStructSize);
             Marshal.Copy(f_btMessage, 0, l_IntPtrMsg, Math.Min(f_nMessageLen, l_nStructSize));
             Object l_Object = Activator.CreateInstance(f_stInfoFeedCCILCROMSTouchlineOld.GetType());
             l_Object = Marshal.PtrToStructure(l_IntPtrMsg, f_stInfoFeedCCILCROMSTouchlineOld.GetType());
