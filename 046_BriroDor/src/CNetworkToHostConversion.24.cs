@@ -79,6 +79,7 @@ namespace BriroDor
             // f_btMessage holds fewer than f_nMessageLen bytes.
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedBSEEQNOMDMarketPictureInfo));
             IntPtr ipMessage = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, ipMessage, nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMessage, Math.Min(f_nMessageLen, nStructSize));
 
             object objMessage = Activator.CreateInstance(f_stInfoFeedBSEEQNOMDMarketPictureInfo.GetType());
@@ -153,6 +154,7 @@ namespace BriroDor
 
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedCCILRBINDSOMNOMDTouchline));
             IntPtr ipMessage = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new Byte[nStructSize], 0, ipMessage, nStructSize);
             Marshal.Copy(f_btMessage, 0, ipMessage, Math.Min(f_nMessageLen, nStructSize));
             object objMessage = Activator.CreateInstance(f_stInfoFeedCCILRBINDSOMNOMDTouchline.GetType());
             objMessage = Marshal.PtrToStructure(ipMessage, f_stInfoFeedCCILRBINDSOMNOMDTouchline.GetType());
