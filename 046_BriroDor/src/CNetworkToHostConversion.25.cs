@@ -29,10 +29,10 @@ namespace BriroDor
             // PtrToStructure always reads a full structure.
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedCCILCROMSNOMDTouchline));
             IntPtr ptrInfoFeedDebtCROMSNOMDTouchline = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptrInfoFeedDebtCROMSNOMDTouchline, nStructSize);
             // Copies at most one structure's worth of bytes. A message shorter than the structure
-            // leaves the tail of the buffer as whatever AllocCoTaskMem returned, since that memory
-            // is not zeroed, so trailing fields of a short message are not reliable. A longer
-            // message is truncated at the structure size.
+            // leaves the tail of the zeroed buffer as zero. A longer message is truncated at the
+            // structure size.
             Marshal.Copy(f_btMessage, 0, ptrInfoFeedDebtCROMSNOMDTouchline, Math.Min(f_nMessageLen, nStructSize));
             // This instance is replaced by the next line's PtrToStructure result, so only the type
             // matters here.
@@ -147,8 +147,9 @@ namespace BriroDor
             // structure.
             int nStructSize = Marshal.SizeOf(typeof(tagInfoFeedCCILCROMSNOMDTouchlineOld));
             IntPtr ptrInfoFeedDebtCROMSNOMDTouchline = Marshal.AllocCoTaskMem(nStructSize);
-            // A message shorter than the older structure leaves the rest of the buffer unzeroed,
-            // so trailing fields are unreliable; longer input is truncated.
+            Marshal.Copy(new byte[nStructSize], 0, ptrInfoFeedDebtCROMSNOMDTouchline, nStructSize);
+            // A message shorter than the older structure leaves the rest of the buffer zero;
+            // longer input is truncated.
             Marshal.Copy(f_btMessage, 0, ptrInfoFeedDebtCROMSNOMDTouchline, Math.Min(f_nMessageLen, nStructSize));
             object obj = Activator.CreateInstance(f_stInfoFeedCCILCROMSNOMDTouchlineOLd.GetType());
             obj = Marshal.PtrToStructure(ptrInfoFeedDebtCROMSNOMDTouchline, f_stInfoFeedCCILCROMSNOMDTouchlineOLd.GetType());
