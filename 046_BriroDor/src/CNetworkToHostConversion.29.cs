@@ -26,6 +26,7 @@ namespace BriroDor
             // width.
             int l_nStrucSize = Marshal.SizeOf(new tagInfoFeedICEFuturesAdditionalInfo());
             IntPtr l_PtrStruc = Marshal.AllocCoTaskMem(l_nStrucSize);
+            Marshal.Copy(new Byte[l_nStrucSize], 0, l_PtrStruc, l_nStrucSize);
 
             // Math.Min keeps the copy inside the block just allocated, so a message longer than
             // the record cannot write past it. Any bytes beyond the record size are ignored.
@@ -90,6 +91,7 @@ namespace BriroDor
         {
             int l_nStrucSize = Marshal.SizeOf(new tagInfoFeedNMCETouchline());
             IntPtr l_PtrStruc = Marshal.AllocCoTaskMem(l_nStrucSize);
+            Marshal.Copy(new Byte[l_nStrucSize], 0, l_PtrStruc, l_nStrucSize);
 
             Marshal.Copy(f_btMessage, 0, l_PtrStruc, Math.Min(f_nMessageLen, l_nStrucSize));
             object obj = Activator.CreateInstance(f_stInfoFeedNMCETouchline.GetType());
@@ -140,6 +142,7 @@ namespace BriroDor
         {
             int l_nStrucSize = Marshal.SizeOf(new tagInfoFeedCBOTTouchline());
             IntPtr l_PtrStruc = Marshal.AllocCoTaskMem(l_nStrucSize);
+            Marshal.Copy(new Byte[l_nStrucSize], 0, l_PtrStruc, l_nStrucSize);
 
             Marshal.Copy(f_btMessage, 0, l_PtrStruc, Math.Min(f_nMessageLen, l_nStrucSize));
             object obj = Activator.CreateInstance(f_stInfoFeedCBOTTouchline.GetType());
@@ -198,6 +201,7 @@ namespace BriroDor
         {
             int l_nStrucSize = Marshal.SizeOf(new tagInfoFeedCBOTAdditionalInfo());
             IntPtr l_PtrStruc = Marshal.AllocCoTaskMem(l_nStrucSize);
+            Marshal.Copy(new Byte[l_nStrucSize], 0, l_PtrStruc, l_nStrucSize);
 
             Marshal.Copy(f_btMessage, 0, l_PtrStruc, Math.Min(f_nMessageLen, l_nStrucSize));
             object obj = Activator.CreateInstance(f_stInfoFeedCBOTAdditionalInfo.GetType());
@@ -254,6 +258,7 @@ namespace BriroDor
         {
             int l_nStrucSize = Marshal.SizeOf(new tagInfoFeedCMETouchline());
             IntPtr l_PtrStruc = Marshal.AllocCoTaskMem(l_nStrucSize);
+            Marshal.Copy(new Byte[l_nStrucSize], 0, l_PtrStruc, l_nStrucSize);
 
             // As in the other overloads, Math.Min limits the copy to the size of the allocated
             // block.
