@@ -52,6 +52,7 @@ namespace BriroDor
             // ignored.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedBCXFAONOMDMarketPictureInfo);
             IntPtr FilePTR = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, FilePTR, nStructSize);
             // Copies the smaller of the received length and the struct size. If f_nMessageLen is
             // shorter, the trailing part of the unmanaged block is not filled from the message. If
             // it is larger than the array or negative, Marshal.Copy throws.
@@ -152,6 +153,7 @@ namespace BriroDor
             // a shorter message leaves the tail not taken from the input.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedECONDayTouchline);
             IntPtr FilePTR = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, FilePTR, nStructSize);
             Marshal.Copy(f_btMessage, 0, FilePTR, Math.Min(f_nMessageLen, nStructSize));
             object Temp = Activator.CreateInstance(f_stInfoFeedECONDayTouchline.GetType());
             Temp = Marshal.PtrToStructure(FilePTR, f_stInfoFeedECONDayTouchline.GetType());
@@ -203,6 +205,7 @@ namespace BriroDor
         {
             int nStructSize = Marshal.SizeOf(f_stInfoFeedECONDayTouchline);
             IntPtr FilePTR = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, FilePTR, nStructSize);
             // Reads at most the struct size from the message, as in the other overloads.
             Marshal.Copy(f_btMessage, 0, FilePTR, Math.Min(f_nMessageLen, nStructSize));
             object Temp = Activator.CreateInstance(f_stInfoFeedECONDayTouchline.GetType());
@@ -246,6 +249,7 @@ namespace BriroDor
             // Reads at most the struct size from the message, as in the other overloads.
             int nStructSize = Marshal.SizeOf(f_stInfoFeedDCEAdditionalInfo);
             IntPtr FilePTR = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, FilePTR, nStructSize);
             Marshal.Copy(f_btMessage, 0, FilePTR, Math.Min(f_nMessageLen, nStructSize));
             object Temp = Activator.CreateInstance(f_stInfoFeedDCEAdditionalInfo.GetType());
             Temp = Marshal.PtrToStructure(FilePTR, f_stInfoFeedDCEAdditionalInfo.GetType());
