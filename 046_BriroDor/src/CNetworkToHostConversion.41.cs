@@ -13,6 +13,7 @@ namespace BriroDor
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedACEFAOAdditionalInfo);
             System.IntPtr i_Buffer = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new byte[i_nStructSize], 0, i_Buffer, i_nStructSize);
 
             //     Copy the array to unmanaged memory.
             Marshal.Copy(f_btMessage, 0, i_Buffer, Math.Min(f_nMessageLen, i_nStructSize));
@@ -71,6 +72,7 @@ namespace BriroDor
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedACETouchline);
             System.IntPtr i_Buffer = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new byte[i_nStructSize], 0, i_Buffer, i_nStructSize);
 
             //     Copy the array to unmanaged memory.
             Marshal.Copy(f_btMessage, 0, i_Buffer, Math.Min(f_nMessageLen, i_nStructSize));
@@ -138,6 +140,7 @@ namespace BriroDor
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedNSELTouchline);
             System.IntPtr i_Buffer = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new byte[i_nStructSize], 0, i_Buffer, i_nStructSize);
 
             //     Copy the array to unmanaged memory.
             Marshal.Copy(f_btMessage, 0, i_Buffer, Math.Min(f_nMessageLen, i_nStructSize));
@@ -197,6 +200,7 @@ namespace BriroDor
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedNSELNOMDTouchline);
             System.IntPtr i_Buffer = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new byte[i_nStructSize], 0, i_Buffer, i_nStructSize);
 
             //     Copy the array to unmanaged memory.
             Marshal.Copy(f_btMessage, 0, i_Buffer, Math.Min(f_nMessageLen, i_nStructSize));
@@ -273,6 +277,7 @@ namespace BriroDor
             //     Allocate an unmanaged array to hold the structure.
             int i_nStructSize = Marshal.SizeOf(f_stInfoFeedNSEEQIndicatorResponseMsg);
             System.IntPtr i_Buffer = Marshal.AllocCoTaskMem(i_nStructSize);
+            Marshal.Copy(new byte[i_nStructSize], 0, i_Buffer, i_nStructSize);
 
             //     Copy the array to unmanaged memory.
             Marshal.Copy(f_btMessage, 0, i_Buffer, Math.Min(f_nMessageLen, i_nStructSize));
