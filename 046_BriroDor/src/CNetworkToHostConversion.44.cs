@@ -15,6 +15,7 @@ namespace BriroDor
             // hold at least that many bytes, or Marshal.Copy throws.
             int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAOTouchline));
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
             object o = Activator.CreateInstance(f_stInfoFeedNSECOMFAOTouchline.GetType());
@@ -74,6 +75,7 @@ namespace BriroDor
             // as the touchline.
             int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAOAdditionalInfo));
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
             object o = Activator.CreateInstance(f_stInfoFeedNSECOMFAOAdditional.GetType());
@@ -122,6 +124,7 @@ namespace BriroDor
             {
                 int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_NSECOM.tagInfoFeedNSECOMFAONOMDTouchline));
                 IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+                Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
                 Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
                 // The reduced structure is passed by value, so the unmarshalled result lives only
@@ -203,6 +206,7 @@ namespace BriroDor
             // but for the LorvaDex_BSECOM detail structure.
             int nStructSize = (int)Marshal.SizeOf(typeof(TickerPlant_BSECOM.tagInfoFeedBSECOMOpenInterestDetail));
             IntPtr ptr = Marshal.AllocCoTaskMem(nStructSize);
+            Marshal.Copy(new byte[nStructSize], 0, ptr, nStructSize);
             Marshal.Copy(f_btMessage, 0, ptr, Math.Min(f_nMessageLen, nStructSize));
 
             object o = Activator.CreateInstance(f_stInfoFeedBSECOMOpenInterestInfo.GetType());
