@@ -222,9 +222,10 @@ namespace BriroDor
             f_stInfoFeedCOMEXNOMDTouchline = (TickerPlant_COMEX.tagInfoFeedCOMEXNOMDTouchline)(tag18Native);
             Marshal.FreeCoTaskMem(pBuffer);
 
-            // The header is converted on the local NOMD copy only; it is not copied into
-            // f_stInfoFeedCOMEXTouchline here.
+            // The header is converted on the local NOMD copy, then copied into
+            // f_stInfoFeedCOMEXTouchline.
             ConvertNetworkToHostMsg(ref f_stInfoFeedCOMEXNOMDTouchline.InfoFeedMsgHeader);
+            f_stInfoFeedCOMEXTouchline.InfoFeedMsgHeader = f_stInfoFeedCOMEXNOMDTouchline.InfoFeedMsgHeader;
 
             // Only slot 0 of the bid/ask array is filled, from the single NOMD bid/ask entry. The
             // output array must already exist with at least one element, or this line throws. Each
