@@ -34,6 +34,7 @@ namespace BriroDor
             // The embedded header goes through its own overload, since it is a nested structure
             // with its own fields to swap.
             ConvertNetworkToHostMsg(ref f_stInfoFeedNYMEXNOMDTouchline.InfoFeedMsgHeader);
+            f_stInfoFeedNYMEXTouchline.InfoFeedMsgHeader = f_stInfoFeedNYMEXNOMDTouchline.InfoFeedMsgHeader;
 
 
             // The raw message has a single best bid/ask entry, and it maps to the first slot of
