@@ -307,6 +307,8 @@ namespace TickerPlant_NMCE
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     // A fresh record per row, because the list keeps references to these objects.
@@ -345,10 +347,13 @@ namespace TickerPlant_NMCE
 
                     f_objFilteredLinkList.AddNode(objTickerPlantNMCEFAOScripInfo);
                 }
-
+                }
+                finally
+                {
                 //Closing the Data Reader Object.
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             return (0);        
@@ -399,6 +404,8 @@ namespace TickerPlant_NMCE
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     objTickerPlantNMCEFAOScripInfo = new CTickerPlantNMCEScripInfo();
@@ -464,10 +471,13 @@ namespace TickerPlant_NMCE
                         }
                     }
                 }
-
+                }
+                finally
+                {
                 //Closing the Data Reader Object.
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
             // The caller's list is cleared only after the read finishes, then refilled. If the
             // reader is null, the list is still cleared and left empty.
@@ -509,6 +519,8 @@ namespace TickerPlant_NMCE
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     objTickerPlantNMCEFAOScripInfo = new CTickerPlantNMCEScripInfo();
@@ -567,10 +579,13 @@ namespace TickerPlant_NMCE
                         }
                     }
                 }
-
+                }
+                finally
+                {
                 //Closing the Data Reader Object.
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             // The caller's list is cleared after the read and then refilled with one SortedList
@@ -672,6 +687,8 @@ namespace TickerPlant_NMCE
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     f_objTickerPlantNMCEFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 15;
@@ -705,10 +722,13 @@ namespace TickerPlant_NMCE
 
                     Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, f_objTickerPlantNMCEFAOScripInfo.m_objTickerPlantNMCEScripDetail.m_btSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
                 }
-
+                }
+                finally
+                {
                 //Closing the Data Reader Object.
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             return (0);        
