@@ -1736,8 +1736,9 @@ namespace TickerPlant_SGX
                                             {
                                                 // A contract reached through the exchange-symbol map
                                                 // must have a second word that equals the record's
-                                                // code before its series suffix.
-                                                string strSymbol3 = strMixContract.Split(new string[] { " " }, StringSplitOptions.None)[1].ToString();
+                                                // code before its series suffix. A name without a
+                                                // space compares as an empty code.
+                                                string strSymbol3 = strMixContract.Contains(" ") ? strMixContract.Split(new string[] { " " }, StringSplitOptions.None)[1].ToString() : "";
                                                 strExchangeSymbol1 = strExchangeSymbol1.Substring(strExchangeSymbol1.LastIndexOf(':') + 1);
                                                 int nSeriesStart = strExchangeSymbol1.LastIndexOf("\\");
                                                 string strEqualityCode = "";
@@ -2340,7 +2341,7 @@ namespace TickerPlant_SGX
 
                     if (objSymbols.Count == 0)
                     {
-                        return 0;
+                        continue;
                     }
 
                     IDictionaryEnumerator objSymbolExchSymbolEntry = objSymbols.GetEnumerator();
