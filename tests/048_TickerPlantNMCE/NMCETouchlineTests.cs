@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text;
 using TickerPlant_Common;
 using TickerPlant_NMCE;
@@ -59,6 +60,39 @@ namespace Tests.NMCE
             Assert.Equal(-1, l_objDataInfo.AddOrUpdateNMCETouchlineInfo(l_objTouchline));
             Assert.Equal(-1, l_objDataInfo.GetNMCESpotTouchlineRecord(12345, 7, new CTickerPlantNMCETouchline()));
             Assert.Equal(-1, l_objDataInfo.DeleteNMCEFAOTouchlineRecord(12345, 7, 0, new byte[21], 0, 0, new byte[3], 0));
+        }
+
+        // Two contracts of the NMCE master looked up one after the other into the same object, as a caller that keeps its
+        // object does: the first, looked up again (now from the lookup's cache), is still the first contract.
+        [Fact]
+        public void ContractLookedUpAgainAfterAnotherIntoTheSameObjectIsStillItself()
+        {
+            Tests.OleDb.MasterTable.Write("NMCEScripMaster", "nFTCode N 10 0, nProdId N 10 0, sProdTyp C 3 0, nAssertId N 10 0, sProdCode C 7 0, " +
+                "sSeriesNm C 20 0, sSeriesCod C 20 0, nSeriesId N 10 0, cSeriesTyp C 1 0, nPriceMul N 10 0, nDecLocat N 10 0, nMrktLot N 10 0, " +
+                "nCeilDpt N 10 0, sOptType C 2 0, nStkPrice N 10 0, nNearSerId N 10 0, nFarSerId N 10 0, nSerStrtDt N 10 0, nSerExpDt N 10 0, " +
+                "sConMonth C 7 0, sSeIdStkPr C 20 0, nLstUpTm N 10 0, nCreatTm N 10 0, nLstModTm N 10 0, sSymbol C 20 0",
+                new object[] { 501, 1, "FUT", 3, "PEPPER", "PEPPER JAN", "PEPPERJAN", 7, "N", 1, 2, 10, 5, "XX", 0, 0, 0, 1000, 2000, "JAN", "PEPPERJAN", 100, 100, 100, "PEPPER" },
+                new object[] { 502, 1, "FUT", 3, "CARDAM", "CARDAMOM JAN", "CARDAMOMJAN", 8, "N", 1, 2, 25, 5, "XX", 0, 0, 0, 1000, 2000, "JAN", "CARDAMOMJAN", 100, 100, 100, "CARDAMOM" });
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            try
+            {
+                CNMCEDataInfo l_objDataInfo = new CNMCEDataInfo();
+                CTickerPlantNMCEScripInfo l_objScrip = new CTickerPlantNMCEScripInfo();
+                Assert.Equal(0, l_objDataInfo.GetNMCEFAOScripInfo(501, 7, 3, Encoding.ASCII.GetBytes("PEPPER"), 2000, 0, Encoding.ASCII.GetBytes("XX"), (byte)'N', ref l_objScrip));
+                Assert.Equal(10, l_objScrip.m_objTickerPlantNMCEScripDetail.m_nMarketLot);
+                Assert.Equal(0, l_objDataInfo.GetNMCEFAOScripInfo(502, 8, 3, Encoding.ASCII.GetBytes("CARDAMOM"), 2000, 0, Encoding.ASCII.GetBytes("XX"), (byte)'N', ref l_objScrip));
+                Assert.Equal(25, l_objScrip.m_objTickerPlantNMCEScripDetail.m_nMarketLot);
+
+                CTickerPlantNMCEScripInfo l_objAgain = new CTickerPlantNMCEScripInfo();
+                Assert.Equal(0, l_objDataInfo.GetNMCEFAOScripInfo(501, 7, 3, Encoding.ASCII.GetBytes("PEPPER"), 2000, 0, Encoding.ASCII.GetBytes("XX"), (byte)'N', ref l_objAgain));
+                Assert.Equal(501, l_objAgain.m_objTickerPlantNMCEScripDetail.m_nFTCode);
+                Assert.Equal(10, l_objAgain.m_objTickerPlantNMCEScripDetail.m_nMarketLot);
+                Assert.Equal("PEPPER", CCommonFunctions.RemoveTrailingNullChar(l_objAgain.m_objTickerPlantNMCEScripDetail.m_btSymbol));
+            }
+            finally
+            {
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\NMCEScripMaster.dbf");
+            }
         }
     }
 }
