@@ -121,5 +121,38 @@ namespace Tests.SGX
             Assert.Equal(-1, objStore.GetSGXFAOTouchlineInfo(101, Bytes("F:NK\\Z24", 21), new CTickerPlantSGXTouchline()));
             Assert.Equal(-1, objStore.DeleteSGXFAOTouchlineInfo(101, Bytes("F:NK\\Z24", 21)));
         }
+
+        // Expiry dates of a symbol two FT codes answer to, one with futures, the other with options only: asked for the
+        // futures, the FT code without any goes by and the other's dates come back, whichever of the two comes first (each
+        // order once). Asked by a name of the exchange-symbol map without a space, the exact search gives the date of
+        // the contract whose exchange symbol has no series.
+        [Fact]
+        public void ExpiryDatesComeFromEachFTCodeOfTheSymbolAndAMappedNameWithoutASpace()
+        {
+            foreach (int[] arrCodes in new[] { new[] { 101, 102 }, new[] { 102, 101 } })
+            {
+                File.WriteAllText(MasterFolder() + "SGXFAOScripMaster.dat", "");
+                CGetSGXScripFromFile objFile = CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile();
+                objFile.l_ReadFileSGX.SetLength(0);
+                objFile.WriteStructureFromFileStream(1, Scrip(arrCodes[0], "NK", "F:NK\\Z24", 1500));
+                objFile.WriteStructureFromFileStream(2, Scrip(arrCodes[1], "NKD", "O:NKD\\Z24", 1550));
+                objFile.WriteStructureFromFileStream(3, Scrip(arrCodes[0], "NK", "F:NKM", 1600));
+                objFile.l_ReadFileSGX.Flush();
+
+                CSGXFAOScripInfo objStore = new CSGXFAOScripInfo();
+                CLINKLIST objList = new CLINKLIST();
+                Assert.Equal(0, objStore.GetSGXScripMasterFileInfo("SGXFAOScripMaster.dat", objList));
+                Assert.Equal(0, objStore.LoadSGXScripMasterFileInfo(objList, TransferType.REALTIME_TRANSFER));
+
+                System.Collections.ArrayList lstDates = new System.Collections.ArrayList();
+                Assert.Equal(0, objStore.GetExpiryDates("NK", "", "FUTURE", 0, false, ref lstDates));
+                lstDates.Sort();
+                Assert.Equal(new object[] { 1500, 1600 }, lstDates.ToArray());
+
+                lstDates = new System.Collections.ArrayList();
+                Assert.Equal(0, objStore.GetExpiryDates("NKM", "", "FUTURE", 0, true, ref lstDates));
+                Assert.Equal(new object[] { 1600 }, lstDates.ToArray());
+            }
+        }
     }
 }
