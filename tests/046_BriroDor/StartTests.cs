@@ -224,5 +224,47 @@ namespace Tests.BriroDor
                 lstWritten.ForEach(File.Delete);
             }
         }
+
+        // Program.Main as the updater starts it, with the updater's process id as its first argument, the updater having
+        // ended by then: the main window still opens (it is closed once shown).
+        [Fact]
+        public void StartedWithTheIdOfAnEndedUpdaterOpensTheMainWindow()
+        {
+            List<string> lstWritten = PutStartFolder();
+            try
+            {
+                int nEndedId;
+                using (System.Diagnostics.Process objEnded = System.Diagnostics.Process.Start("true"))
+                {
+                    objEnded.WaitForExit();
+                    nEndedId = objEnded.Id;
+                }
+                bool bShown = false;
+                int nTicks = 0;
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 500 })
+                {
+                    objTimer.Tick += (s, e) =>
+                    {
+                        global::BriroDor.CMDITerminalApp objApp = Application.OpenForms.OfType<global::BriroDor.CMDITerminalApp>().FirstOrDefault();
+                        bShown = objApp != null && objApp.Visible;
+                        if ((bShown || ++nTicks > 240) && objApp != null)
+                        {
+                            objTimer.Stop();
+                            objApp.Dispose();
+                        }
+                    };
+                    objTimer.Start();
+                    typeof(global::BriroDor.CMDITerminalApp).Assembly.GetType("BriroDor.Program")
+                        .GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(null, new object[] { new[] { nEndedId.ToString() } });
+                }
+                Assert.True(bShown);
+            }
+            finally
+            {
+                lstWritten.ForEach(File.Delete);
+            }
+        }
     }
 }
