@@ -154,5 +154,31 @@ namespace Tests.SGX
                 Assert.Equal(new object[] { 1600 }, lstDates.ToArray());
             }
         }
+
+        // Quick watch of an SGX option by its strike as the user types it: the contract's strike, 38000 with a
+        // multiplier of 2, is 380.
+        [Fact]
+        public void QuickWatchFindsAnOptionByItsStrikeScaledByItsMultiplier()
+        {
+            File.WriteAllText(MasterFolder() + "SGXFAOScripMaster.dat", "");
+            CGetSGXScripFromFile objFile = CGetSGXScripFromFile.GetObj_CGetSGXScripFromFile();
+            objFile.l_ReadFileSGX.SetLength(0);
+            CTickerPlantSGXScripInfo objOption = Scrip(201, "NK", "O:NK\\Z24C380", 1500);
+            objOption.m_objTickerPlantSGXScripDetail.m_btOptionType = Bytes("CE", 3);
+            objOption.m_objTickerPlantSGXScripDetail.m_nStrikePrice = 38000;
+            objOption.m_objTickerPlantSGXScripDetail.m_nStrikePriceMultiplier = 2;
+            objFile.WriteStructureFromFileStream(1, objOption);
+            objFile.l_ReadFileSGX.Flush();
+
+            CSGXFAOScripInfo objStore = new CSGXFAOScripInfo();
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objStore.GetSGXScripMasterFileInfo("SGXFAOScripMaster.dat", objList));
+            Assert.Equal(0, objStore.LoadSGXScripMasterFileInfo(objList, TransferType.REALTIME_TRANSFER));
+
+            CTickerPlantSGXScripInfo objOut = new CTickerPlantSGXScripInfo();
+            Assert.Equal(0, objStore.GetSGXFAOQuickWatch("OPTION", "NK", "CE", "380", 1500, 0, ref objOut));
+            Assert.Equal(201, objOut.m_objTickerPlantSGXScripDetail.m_nFTCode);
+            Assert.Equal("O:NK\\Z24C380", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objTickerPlantSGXScripDetail.m_btExchangeSymbol));
+        }
     }
 }
