@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace mRiskBL
 {
@@ -339,12 +340,12 @@ namespace mRiskBL
                             " and Currency: '" + strcurrency + "' ");
                     }
 
-                    // The filters embed dRefDate through its default string form and the source
-                    // names in single quotes, so a culture whose date format the DataView
-                    // expression parser cannot read, or a name with a quote, breaks the filter.
-                    DataView dvCurveCF = new DataView(dtCurve, "Date = #" + dRefDate +
+                    // The filters embed dRefDate in the invariant form the DataView expression
+                    // parser reads, and the source names in single quotes, so a name with a quote
+                    // breaks the filter.
+                    DataView dvCurveCF = new DataView(dtCurve, "Date = #" + dRefDate.ToString(CultureInfo.InvariantCulture) +
                         "# AND Source='" + strSourceCF + "'", "Maturity", DataViewRowState.CurrentRows);
-                    DataView dvCurveD = new DataView(dtCurve, "Date = #" + dRefDate +
+                    DataView dvCurveD = new DataView(dtCurve, "Date = #" + dRefDate.ToString(CultureInfo.InvariantCulture) +
                         "# AND Source='" + strSourceD + "'", "Maturity", DataViewRowState.CurrentRows);
                     if (dvCurveCF.Count == 0)
                     {
@@ -358,7 +359,7 @@ namespace mRiskBL
                     }
 
                     DataRow[] drExchange = dtExchangeRate.Select("sCurrency1='" + strcurrency +
-                        "' AND sCurrency2='INR' AND dDate=#" + dRefDate + "#");
+                        "' AND sCurrency2='INR' AND dDate=#" + dRefDate.ToString(CultureInfo.InvariantCulture) + "#");
                     // An INR leg always uses a rate of 1; any other currency needs an exchange row
                     // to INR on dRefDate, and a present row with a blank rate falls back to 1.
                     if (strcurrency == "INR")
