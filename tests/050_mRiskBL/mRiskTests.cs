@@ -187,6 +187,35 @@ namespace Tests.RiskEngine
         }
 
         [Fact]
+        public void SwapIsValuedTheSameUnderADayFirstCulture()
+        {
+            // the deal of the test above, valued where dates are written day first (15/01/2024)
+            System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                Run objRun = new Run();
+                objRun.FlatCurve(new DateTime(2024, 1, 11), "MIFOR", 6);
+                objRun.FlatCurve(new DateTime(2024, 1, 12), "MIFOR", 5);
+                objRun.FlatCurve(RefDate, "MIFOR", 8);
+                objRun.Holiday.Rows.Add("INR", new DateTime(2024, 1, 12));
+                DataTable dtPortfolio = Portfolio();
+                AddDeal(dtPortfolio, "F1", RefDate, new DateTime(2025, 1, 15), 1, "30/360",
+                    "INR", 1000000, 0, "MIFOR", 0.5, "INR", 1000000, 8, "");
+
+                DataTable dt = objRun.Value(RefDate, dtPortfolio);
+
+                Assert.Empty(objRun.Errors());
+                Assert.Equal(65000, objRun.Flows("F1")[0][0], 4);
+                Assert.Equal(986111.11, (double)dt.Rows[0]["dblMarketValue"], 2);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = objCulture;
+            }
+        }
+
+        [Fact]
         public void AmortisedNotionalPaysBackOnItsScheduleAndCouponsRunOnTheRest()
         {
             // 400,000 of the 1,000,000 is repaid on 15 Jan 2025: coupons 80,000 then 8 % of
