@@ -113,6 +113,7 @@ namespace Tests.ECOIND
             objFile.GetStructureFromFileStream(2, ref objSlot);
             Assert.Equal("GDP Advance", CCommonFunctions.RemoveTrailingNullChar(objSlot.m_objTickerPlantECONDayScripDetail.m_btEventName));
             Assert.Equal("USAGDP Advance", CCommonFunctions.RemoveTrailingNullChar(objSlot.m_objTickerPlantECONDayScripDetail.m_btUniqueSymbol));
+            Assert.Equal(900, objSlot.m_objTickerPlantECONDayScripDetail.m_nLastUpdateTime);
         }
 
         [Fact]
