@@ -109,5 +109,36 @@ namespace Tests.MeldaNor
                 Assert.Empty(objBoxes.Texts);
             }
         }
+
+        [Fact]
+        public void LeavingTheGDPReportHidesItsQuarterlyPicker()
+        {
+            SetDefaultVisualSettings();
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (global::MeldaNor.CFrmCPIReport objForm = new global::MeldaNor.CFrmCPIReport())
+            {
+                objForm.m_eventGetTimeStamp += delegate (ref int f_nTimeStamp) { f_nTimeStamp = 1480000000; };
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    objRequests.Add(f_stRequest);
+                    f_objDataSet = Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria) == "|1=1|" ? Reply("321.50") : CountryReply();
+                };
+                objForm.Show();
+                PumpUntil(() => objRequests.Count >= 1);
+                ComboBox cboReport = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxReportType");
+                ComboBox cboGDP = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxReportGDP");
+                cboReport.SelectedIndex = cboReport.Items.IndexOf("US-GDP");
+                PumpUntil(() => cboGDP.Visible);
+                Assert.True(cboGDP.Visible);
+
+                // Canada's CPI shows its monthly/yearly picker in the place of the quarterly one.
+                int nAsked = objRequests.Count;
+                cboReport.SelectedIndex = cboReport.Items.IndexOf("CA-CPI");
+                PumpUntil(() => objRequests.Count > nAsked);
+                Assert.True(FormFields.Get<ComboBox>(objForm, "m_TPComboBoxReportMY").Visible);
+                Assert.False(cboGDP.Visible);
+            }
+        }
     }
 }
