@@ -96,9 +96,9 @@ namespace MeldaNor
                     // and null event arguments.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hti = m_dgvGridViewNSA.HitTest(e.X, e.Y);
-                    // A RowIndex of -1 means the click landed on a header or an empty area, and no
+                    // An index of -1 means the click landed on a header or an empty area, and no
                     // cell is selected then.
-                    if (hti.RowIndex >= 0)
+                    if (hti.RowIndex >= 0 && hti.ColumnIndex >= 0)
                     {
                         m_dgvGridViewNSA[hti.ColumnIndex, hti.RowIndex].Selected = true;
                     }
