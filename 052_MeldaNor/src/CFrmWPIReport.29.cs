@@ -295,7 +295,7 @@ namespace MeldaNor
         }
 
         /// <summary>
-        /// Shared by the Go button and Enter in the page box. Only 0 or a value above
+        /// Shared by the Go button and Enter in the page box. A value below 1 or above
         /// m_nResultantPageCount is rejected with a message; any other number is passed to
         /// FormAndProcessRequest as typed.
         /// </summary>
@@ -310,7 +310,7 @@ namespace MeldaNor
                     m_TPTextBoxCurrentPage.Focus();
                     return;
                 }
-                if (Convert.ToInt32(m_TPTextBoxCurrentPage.Text) == 0 || Convert.ToInt32(m_TPTextBoxCurrentPage.Text) > m_nResultantPageCount)
+                if (Convert.ToInt32(m_TPTextBoxCurrentPage.Text) <= 0 || Convert.ToInt32(m_TPTextBoxCurrentPage.Text) > m_nResultantPageCount)
                 {
                     CTopMostMessageBox.Show("Please Enter Valid Page Number", "US-FedRate");
                     m_TPTextBoxCurrentPage.Text = Convert.ToString(m_nCurrentPageCount);
