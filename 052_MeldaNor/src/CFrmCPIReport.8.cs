@@ -309,10 +309,9 @@ namespace MeldaNor
                         {
                             if (m_objDataSet.Tables[1].Columns.Contains("nMsgTimeStamp"))
                             {
-                                // The "hh" format is 12-hour with no AM/PM marker, so 15:30 and
-                                // 03:30 both show as 03:30. The " IST" suffix is fixed text and is
-                                // not a time-zone conversion.
-                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy hh:mm") + " IST";
+                                // The "HH" format is a 24-hour clock. The " IST" suffix is fixed
+                                // text and is not a time-zone conversion.
+                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy HH:mm") + " IST";
                             }
                         }
                         // Tag is always updated, even when the title is hidden, so the title text
@@ -494,7 +493,7 @@ namespace MeldaNor
                         {
                             if (m_objDataSet.Tables[2].Columns.Contains("nMsgTimeStamp"))
                             {
-                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy hh:mm") + " IST";
+                                m_strLastUpdateTime = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"].ToString()).ToString("dd-MMMM-yyyy HH:mm") + " IST";
 
                             }
                         }
