@@ -333,10 +333,9 @@ namespace MeldaNor
                             {
                                 if (m_objDataSet.Tables[1].Columns.Contains("KeyForIndex"))
                                 {
-                                    // The description is read from the TDLI grid at the same row
-                                    // index, so both grids must hold the same rows in the same
-                                    // order. Keys come from Tables[1].
-                                    sChartTitle = Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells["sDescription"].Value) + " - Value";
+                                    // The description is read from this grid's row. Keys come
+                                    // from Tables[1], the table this grid shows.
+                                    sChartTitle = Convert.ToString(m_dgvGridViewNSA.Rows[e.RowIndex].Cells["sDescription"].Value) + " - Value";
                                     fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_objDataSet.Tables[1].Rows[e.RowIndex]["KeyForIndex"]), sChartTitle);
                                 }
                             }
@@ -349,7 +348,7 @@ namespace MeldaNor
                             {
                                 if (m_objDataSet.Tables[1].Columns.Contains("Key"))
                                 {
-                                    sChartTitle = Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells["sDescription"].Value) + " - Chg YoY(%)";
+                                    sChartTitle = Convert.ToString(m_dgvGridViewNSA.Rows[e.RowIndex].Cells["sDescription"].Value) + " - Chg YoY(%)";
                                     fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_objDataSet.Tables[1].Rows[e.RowIndex]["Key"]), sChartTitle);
                                 }
                             }
@@ -382,7 +381,7 @@ namespace MeldaNor
                                     // empty.
                                     arySymbolForProduction = sSymbolForProduction.Split(new string[] { "@" }, StringSplitOptions.None);
                                 }
-                                if (arySymbolForProduction.Length > 1)
+                                if (arySymbolForProduction != null && arySymbolForProduction.Length > 1)
                                 {
                                     sChartTitle = arySymbolForProduction[1] + Convert.ToString(m_dgvGridViewNSA.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Value";
                                     xSymbol = arySymbolForProduction[0];
@@ -403,7 +402,7 @@ namespace MeldaNor
                                 {
                                     arySymbolForDomesticSales = sSymbolForDomesticSales.Split(new string[] { "@" }, StringSplitOptions.None);
                                 }
-                                if (arySymbolForDomesticSales.Length > 1)
+                                if (arySymbolForDomesticSales != null && arySymbolForDomesticSales.Length > 1)
                                 {
                                     sChartTitle = arySymbolForDomesticSales[1] + Convert.ToString(m_dgvGridViewNSA.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Value";
                                     xSymbol = arySymbolForDomesticSales[0];
@@ -424,7 +423,7 @@ namespace MeldaNor
                                 {
                                     arySymbolForExport = sSymbolForExport.Split(new string[] { "@" }, StringSplitOptions.None);
                                 }
-                                if (arySymbolForExport.Length > 1)
+                                if (arySymbolForExport != null && arySymbolForExport.Length > 1)
                                 {
                                     sChartTitle = arySymbolForExport[1] + Convert.ToString(m_dgvGridViewNSA.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Value";
                                     xSymbol = arySymbolForExport[0];
@@ -445,7 +444,7 @@ namespace MeldaNor
                                 {
                                     arySymbolForYearPercentChangeProduction = sSymbolForYearPercentChangeProduction.Split(new string[] { "@" }, StringSplitOptions.None);
                                 }
-                                if (arySymbolForYearPercentChangeProduction.Length > 1)
+                                if (arySymbolForYearPercentChangeProduction != null && arySymbolForYearPercentChangeProduction.Length > 1)
                                 {
                                     sChartTitle = arySymbolForYearPercentChangeProduction[1] + Convert.ToString(m_dgvGridViewNSA.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Value";
                                     xSymbol = arySymbolForYearPercentChangeProduction[0];
@@ -466,7 +465,7 @@ namespace MeldaNor
                                 {
                                     arySymbolForYearPercentChangeDomesticSales = sSymbolForYearPercentChangeDomesticSales.Split(new string[] { "@" }, StringSplitOptions.None);
                                 }
-                                if (arySymbolForYearPercentChangeDomesticSales.Length > 1)
+                                if (arySymbolForYearPercentChangeDomesticSales != null && arySymbolForYearPercentChangeDomesticSales.Length > 1)
                                 {
                                     // The percent-change columns end their titles with " - Chg
                                     // YoY(%)". The production percent column above keeps "-
@@ -490,7 +489,7 @@ namespace MeldaNor
                                 {
                                     arySymbolForYearPercentChangeExports = sSymbolForYearPercentChangeExports.Split(new string[] { "@" }, StringSplitOptions.None);
                                 }
-                                if (arySymbolForYearPercentChangeExports.Length > 1)
+                                if (arySymbolForYearPercentChangeExports != null && arySymbolForYearPercentChangeExports.Length > 1)
                                 {
                                     sChartTitle = arySymbolForYearPercentChangeExports[1] + Convert.ToString(m_dgvGridViewNSA.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + " - Chg YoY(%)";
                                     xSymbol = arySymbolForYearPercentChangeExports[0];
