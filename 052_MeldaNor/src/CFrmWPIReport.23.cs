@@ -195,7 +195,7 @@ namespace MeldaNor
 
                                 // Only the first two '@' parts are used. Any further parts are
                                 // ignored.
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     // No separator is added between the prefix and the item, so
                                     // any spacing must already be in the stored prefix.
@@ -217,7 +217,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     sChartTitle = arrSymbol[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + " - Value";
                                     sSymbolKey = arrSymbol[0];
@@ -235,7 +235,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     sChartTitle = arrSymbol[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + " - Value";
                                     sSymbolKey = arrSymbol[0];
@@ -255,7 +255,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     // The percent-change titles have no space before the dash ("-
                                     // Chg MoM(%)"), unlike the " - Value" titles above.
@@ -275,7 +275,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     sChartTitle = arrSymbol[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg MoM(%)";
                                     sSymbolKey = arrSymbol[0];
@@ -293,7 +293,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     sChartTitle = arrSymbol[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg MoM(%)";
                                     sSymbolKey = arrSymbol[0];
@@ -311,7 +311,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     sChartTitle = arrSymbol[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg YoY(%)";
                                     sSymbolKey = arrSymbol[0];
@@ -329,7 +329,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     sChartTitle = arrSymbol[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg YoY(%)";
                                     sSymbolKey = arrSymbol[0];
@@ -347,7 +347,7 @@ namespace MeldaNor
                                 if (sSymbol.Contains("@"))
                                     arrSymbol = sSymbol.Split(new string[] { "@" }, StringSplitOptions.None);
 
-                                if (arrSymbol.Length > 1)
+                                if (arrSymbol != null && arrSymbol.Length > 1)
                                 {
                                     sChartTitle = arrSymbol[1] + Convert.ToString(m_dgvGridViewTDLI.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SIAM_ITEM].Value) + "- Chg YoY(%)";
                                     sSymbolKey = arrSymbol[0];
