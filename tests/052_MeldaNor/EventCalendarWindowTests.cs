@@ -50,7 +50,7 @@ namespace Tests.MeldaNor
             return objDataSet;
         }
 
-        private static DataSet Details()
+        private static DataSet Details(bool f_bDisclaimer)
         {
             DataSet objDataSet = new DataSet();
             DataTable objDetail = objDataSet.Tables.Add("Detail");
@@ -59,7 +59,8 @@ namespace Tests.MeldaNor
             objDetail.Rows.Add("14-Dec-2026 12:00", "Ministry of Commerce", "eaindustry.nic.in", "Office of the Economic Adviser", "WPI for November", "", "Wholesale Price Index");
             DataTable objDisclaimer = objDataSet.Tables.Add("Disclaimer");
             objDisclaimer.Columns.Add("sDisclaimerInfo");
-            objDisclaimer.Rows.Add("Times are indicative.");
+            if (f_bDisclaimer)
+                objDisclaimer.Rows.Add("Times are indicative.");
             return objDataSet;
         }
 
@@ -71,6 +72,7 @@ namespace Tests.MeldaNor
             CUIFunctions.m_objExchangeList["38"] = "ECOIND";   // the user's exchanges after log-on: economic data
             List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
             List<string> objDetailCells = new List<string>();
+            bool bDisclaimer = true;
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (global::MeldaNor.CFrmEventCalendar objForm = new global::MeldaNor.CFrmEventCalendar(1))
             {
@@ -86,7 +88,7 @@ namespace Tests.MeldaNor
                     else if (f_stRequest.l_nMsgCode == (short)WebServiceConstant.MsgCode.TERMINAL_EVENT_CALANDER)
                         f_objDataSet = Events();
                     else
-                        f_objDataSet = Details();
+                        f_objDataSet = Details(bDisclaimer);
                 };
                 objForm.Show();
                 global::FennoRel.TickerPlantPagingDataGridView objPaging = FormFields.Get<global::FennoRel.TickerPlantPagingDataGridView>(objForm, "m_dgvGridView");
@@ -143,6 +145,14 @@ namespace Tests.MeldaNor
                 PumpUntil(() => objBoxes.Texts.Count >= 1);
                 Assert.Equal(new[] { "From date cannot be greater than To date" }, objBoxes.Texts.ToArray());
                 Assert.Equal(3, objRequests.Count);
+
+                // Details whose disclaimer table holds no row are still shown.
+                bDisclaimer = false;
+                objShown.Clear();
+                objCatcher.Start();
+                FormFields.Call(objForm, "m_dgvGridView_CellDoubleClick", dgvGrid, new DataGridViewCellEventArgs(dgvGrid.Columns["sDescription"].Index, 0));
+                objCatcher.Stop();
+                Assert.Contains("Details: WPI for November", objShown);
             }
         }
     }
