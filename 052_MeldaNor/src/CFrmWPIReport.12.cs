@@ -59,8 +59,8 @@ namespace MeldaNor
                         if (m_TPComboBoxRBICurrencyRates1.Text == "External Commercial Borrowings")
                         {
                             frmUIBase.m_strExportToExcelTitle = "ECB";
-                            SetExcelDataForProcessFWDCalc(m_dgvGridViewTDLI, m_dgvGridViewNSA, m_LabelCPITopNotes.Text,
-                                "External Commercial Borrowings >> Month :" + m_ComboBoxRBIMonth.Text + " >> Year :" + m_ComboBoxRBIYear.Text);
+                            SetExcelDataForProcessFWDCalc(m_dgvGridViewTDLI, m_dgvGridViewNSA,
+                                "External Commercial Borrowings >> Month :" + m_ComboBoxRBIMonth.Text + " >> Year :" + m_ComboBoxRBIYear.Text, m_LabelCPITopNotes.Text);
                         }
                         else
                         {
@@ -188,7 +188,7 @@ namespace MeldaNor
                             // not reset this field, so a value set here stays in place for later
                             // exports.
                             frmUIBase.m_strExcelFootNotes = m_RichTextBoxCPIFootNotes.Text;
-                            SetExcelDataForProcessFWDCalc(m_dgvGridViewTDLI, m_dgvGridViewNSA, m_LabelCPITopNotes.Text, "Reserve Bank of India(RBI) >> REER & NEER – 36 Currency based >> " + m_ComboBoxRBIMonth.Text + " >> " + m_strCurrentFinancialYear);
+                            SetExcelDataForProcessFWDCalc(m_dgvGridViewTDLI, m_dgvGridViewNSA, "Reserve Bank of India(RBI) >> REER & NEER – 36 Currency based >> " + m_ComboBoxRBIMonth.Text + " >> " + m_strCurrentFinancialYear, m_LabelCPITopNotes.Text);
                         }
                         else if (m_strCurrencyRateRBI == "REER & NEER – 36 Currency based" || m_strCurrencyRateRBI == "REER & NEER – 6 Currency based")
                   
@@ -197,7 +197,7 @@ namespace MeldaNor
                             // whichever of the two REER & NEER variants is selected.
                             frmUIBase.m_strExportToExcelTitle = m_strCurrencyRateRBI;   
                             frmUIBase.m_strExcelFootNotes = m_RichTextBoxCPIFootNotes.Text;
-                            SetExcelDataForProcess(m_dgvGridViewTDLI, m_LabelCPITopNotes.Text, "Reserve Bank of India(RBI) >> " + m_strCurrencyRateRBI + " >> " + m_strSubReport + " >> " + m_strCurrentFinancialYear);
+                            SetExcelDataForProcess(m_dgvGridViewTDLI, "Reserve Bank of India(RBI) >> " + m_strCurrencyRateRBI + " >> " + m_strSubReport + " >> " + m_strCurrentFinancialYear, m_LabelCPITopNotes.Text);
 
                         }
                     }
@@ -259,6 +259,7 @@ namespace MeldaNor
                     // settings applied in the meantime reach the grid through the handler wired to
                     // the apply event.
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
