@@ -110,6 +110,7 @@ namespace MeldaNor
 
                 m_dgvCPIFirstGridView.Font = stFont;
                 m_dgvCPIFirstGridView.DefaultCellStyle.Font = new System.Drawing.Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
+                m_dgvCPIFirstGridView.ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
 
                 #endregion DGVCPIFirst
 
