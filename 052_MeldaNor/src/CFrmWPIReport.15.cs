@@ -485,7 +485,7 @@ namespace MeldaNor
                     // A right-click on the column header or on empty space (RowIndex below 0)
                     // selects nothing. A click on a data cell selects that cell so the menu acts
                     // on it.
-                    if (objHitTestInfo.RowIndex < 0)
+                    if (objHitTestInfo.RowIndex < 0 || objHitTestInfo.ColumnIndex < 0)
                     {
 
                     }
@@ -605,7 +605,7 @@ namespace MeldaNor
                         // On a "Total" row, the three value columns get bold added on top of the
                         // underline style. A failure on any single cell is ignored so the rest
                         // still paint.
-                        if (m_objDataSet.Tables[0].Rows[e.RowIndex][e.ColumnIndex].ToString() == "Total")
+                        if (e.ColumnIndex >= 0 && m_objDataSet.Tables[0].Rows[e.RowIndex][e.ColumnIndex].ToString() == "Total")
                         {
                             for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
                             {
