@@ -285,10 +285,10 @@ namespace MeldaNor
                     m_strCurrentFinancialYear = m_TPComboBoxSelectYearforWPI.Text;
                     string[] arrYears1 = m_strCurrentFinancialYear.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
 
-                    // Yearly reports are keyed to 15 March of the start year taken from the combo
-                    // text. For "2015-16" that gives "15-Mar-2015".
+                    // Yearly reports are keyed to 15 March of the later calendar year of the
+                    // financial year in the combo text. For "2015-16" that gives "15-Mar-2016".
                     int iCurrentYear = Convert.ToInt32(arrYears1[0]);
-                    int iNextYear = iCurrentYear;
+                    int iNextYear = iCurrentYear + 1;
                     m_strSelectedDate = "15-Mar-" + Convert.ToString(iNextYear);
                 }                
 
