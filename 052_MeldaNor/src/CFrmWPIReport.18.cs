@@ -10,7 +10,7 @@ namespace MeldaNor
     {
         /// <summary>
         /// Builds the request filter for the report chosen on the form and stores it in
-        /// f_strFilter. It returns 0, or -1 when the outer handler catches an exception. The inputs
+        /// f_strFilter. It returns 0, or -1 when either handler catches an exception. The inputs
         /// are the combo texts, the date boxes, m_strSelectedDate, m_strRequestDate and
         /// m_strSubReport.
         /// </summary>
@@ -619,9 +619,9 @@ namespace MeldaNor
                 }
                 catch (Exception exp)
                 {
-                    // The inner handler logs the error and lets execution continue, so this path
-                    // still reaches the return of 0.
+                    // The inner handler logs the error and returns -1.
                     CErrorLog.WriteLog(m_strFormName, "CFrmCPIReport()", exp.Message, (short)(EErrorType.ERR_FATALERROR));
+                    return (-1);
                 }
 
             }

@@ -43,7 +43,8 @@ namespace MeldaNor
 
 				// The filter string is built by FillFilterCriteria and sent as ASCII bytes, so any
 				// character outside ASCII is replaced by '?'.
-				FillFilterCriteria(ref l_strFilterCriteria);
+				if (FillFilterCriteria(ref l_strFilterCriteria) == -1)
+					return;
 				l_stInfoFeedRequestStructure.l_btFilterCriteria = System.Text.Encoding.ASCII.GetBytes(l_strFilterCriteria);
 
                 ProcessWebRequest(this, l_stInfoFeedRequestStructure);
