@@ -13,6 +13,9 @@ namespace MeldaNor
     public partial class CFrmWPIReport : frmUIBase
     {
 
+        private Font m_fntThirdGridHeader;
+        private Font m_fntThirdGridValue;
+
         #region "Third Grid Events"
 
         /// <summary>
@@ -195,8 +198,8 @@ namespace MeldaNor
                     DataGridView.HitTestInfo objHitTestInfo;
                     objHitTestInfo = m_dgvCPIThirdGridView.HitTest(e.X, e.Y);
                     
-                    // Header or empty-area hits give a negative row and select nothing.
-                    if (objHitTestInfo.RowIndex >= 0)
+                    // Header or empty-area hits give a negative row or column and select nothing.
+                    if (objHitTestInfo.RowIndex >= 0 && objHitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvCPIThirdGridView[objHitTestInfo.ColumnIndex, objHitTestInfo.RowIndex].Selected = true;
                     }
@@ -251,21 +254,30 @@ namespace MeldaNor
                     m_nFontSizePaintingMulti = m_dgvCPIThirdGridView.Font.Size;
                 }
 
+                if (m_fntThirdGridHeader == null || m_fntThirdGridHeader.Name != m_dgvCPIThirdGridView.Font.FontFamily.Name || m_fntThirdGridHeader.Size != m_nFontSizePaintingMulti || m_fntThirdGridHeader.Style != OriginalFontStyle)
+                {
+                    m_fntThirdGridHeader = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
+                }
+                if (m_fntThirdGridValue == null || m_fntThirdGridValue.Name != m_dgvCPIThirdGridView.Font.FontFamily.Name || m_fntThirdGridValue.Size != m_nFontSizePaintingMulti || m_fntThirdGridValue.Style != RolloverFontStyle)
+                {
+                    m_fntThirdGridValue = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                }
+
                 if (m_dgvCPIThirdGridView.Columns.Contains("nIndexValue"))
                 {
-                    m_dgvCPIThirdGridView.Columns["nIndexValue"].HeaderCell.Style.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                    m_dgvCPIThirdGridView.Columns["nIndexValue"].DefaultCellStyle.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                    m_dgvCPIThirdGridView.Columns["nIndexValue"].HeaderCell.Style.Font = m_fntThirdGridHeader;
+                    m_dgvCPIThirdGridView.Columns["nIndexValue"].DefaultCellStyle.Font = m_fntThirdGridValue;
 
                 }
                 if (m_dgvCPIThirdGridView.Columns.Contains("nPercentChange"))
                 {
-                    m_dgvCPIThirdGridView.Columns["nPercentChange"].HeaderCell.Style.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                    m_dgvCPIThirdGridView.Columns["nPercentChange"].DefaultCellStyle.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                    m_dgvCPIThirdGridView.Columns["nPercentChange"].HeaderCell.Style.Font = m_fntThirdGridHeader;
+                    m_dgvCPIThirdGridView.Columns["nPercentChange"].DefaultCellStyle.Font = m_fntThirdGridValue;
                 }
                 if (m_dgvCPIThirdGridView.Columns.Contains("%ChngM"))
                 {
-                    m_dgvCPIThirdGridView.Columns["%ChngM"].HeaderCell.Style.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                    m_dgvCPIThirdGridView.Columns["%ChngM"].DefaultCellStyle.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                    m_dgvCPIThirdGridView.Columns["%ChngM"].HeaderCell.Style.Font = m_fntThirdGridHeader;
+                    m_dgvCPIThirdGridView.Columns["%ChngM"].DefaultCellStyle.Font = m_fntThirdGridValue;
 
                 }
                 // %ChngW is clickable only in the IIP report, so it is styled only then.
@@ -273,8 +285,8 @@ namespace MeldaNor
                 {
                     if (m_dgvCPIThirdGridView.Columns.Contains("%ChngW"))
                     {
-                        m_dgvCPIThirdGridView.Columns["%ChngW"].HeaderCell.Style.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                        m_dgvCPIThirdGridView.Columns["%ChngW"].DefaultCellStyle.Font = new Font(m_dgvCPIThirdGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                        m_dgvCPIThirdGridView.Columns["%ChngW"].HeaderCell.Style.Font = m_fntThirdGridHeader;
+                        m_dgvCPIThirdGridView.Columns["%ChngW"].DefaultCellStyle.Font = m_fntThirdGridValue;
                     }
                 }
             }
