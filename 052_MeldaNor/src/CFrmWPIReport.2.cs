@@ -375,7 +375,7 @@ namespace MeldaNor
 				if (m_objColumnInfoDefaultEdibleOilExport == null)
 				{
 					m_objColumnInfoDefaultEdibleOilExport = new CUIColumnInfo();
-					ReadECOINDUISettings("Import of Edible Oils - SEA", m_dgvGridViewNSA.Name, ref m_objColumnInfoDefaultEdibleOilExport);
+					ReadECOINDUISettings("Export of Oilmeals - SEA", m_dgvGridViewNSA.Name, ref m_objColumnInfoDefaultEdibleOilExport);
 				}
 				if (m_objColumnInfoEdibleOilExportCalculatedGrid == null)
 				{
