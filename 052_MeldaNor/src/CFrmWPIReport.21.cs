@@ -68,7 +68,11 @@ namespace MeldaNor
                                     // The month column keeps its normal font even on flagged rows.
                                     if (m_dgvGridViewNSA.Columns[nRowIndex2].Name != "sMonth")
                                     {
-                                        m_dgvGridViewNSA.Rows[nRowIndex1].Cells[nRowIndex2].Style.Font = new Font(m_dgvGridViewNSA.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyle);
+                                        Font objCellFont = m_dgvGridViewNSA.Rows[nRowIndex1].Cells[nRowIndex2].Style.Font;
+                                        if (objCellFont == null || objCellFont.Style != objFontStyle || objCellFont.Size != m_nFontSizePaintingMulti || objCellFont.Name != m_dgvGridViewNSA.Font.FontFamily.Name)
+                                        {
+                                            m_dgvGridViewNSA.Rows[nRowIndex1].Cells[nRowIndex2].Style.Font = new Font(m_dgvGridViewNSA.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyle);
+                                        }
                                     }
                                 }
                             }
@@ -271,8 +275,8 @@ namespace MeldaNor
                     {
                         // The header keeps the non-underlined style, while the column cells get
                         // the underline style.
-                        m_dgvGridViewNSA.Columns["OneYrBeforePerChg"].HeaderCell.Style.Font = new Font(m_dgvGridViewTDLI.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyleRegular);
-                        m_dgvGridViewNSA.Columns["OneYrBeforePerChg"].DefaultCellStyle.Font = new Font(m_dgvGridViewTDLI.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyle);
+                        m_dgvGridViewNSA.Columns["OneYrBeforePerChg"].HeaderCell.Style.Font = new Font(m_dgvGridViewNSA.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyleRegular);
+                        m_dgvGridViewNSA.Columns["OneYrBeforePerChg"].DefaultCellStyle.Font = new Font(m_dgvGridViewNSA.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyle);
                     }
                 }
                 else if (m_strReportType == "Indian government's finances")
