@@ -612,10 +612,10 @@ namespace MeldaNor
                                 {
                                     if (m_dgvGridViewTDLI.Columns.Contains("sDescription"))
                                     {
-                                        if (Convert.ToString(m_dgvGridViewNSA["sDescription", e.RowIndex].Value).Contains("-"))
-                                            sChartTitle = Convert.ToString(m_dgvGridViewNSA["sDescription", e.RowIndex].Value).Trim().Trim('-');
+                                        if (Convert.ToString(m_dgvGridViewTDLI["sDescription", e.RowIndex].Value).Contains("-"))
+                                            sChartTitle = Convert.ToString(m_dgvGridViewTDLI["sDescription", e.RowIndex].Value).Trim().Trim('-');
                                         else
-                                            sChartTitle = Convert.ToString(m_dgvGridViewNSA["sDescription", e.RowIndex].Value);
+                                            sChartTitle = Convert.ToString(m_dgvGridViewTDLI["sDescription", e.RowIndex].Value);
                                     }
                                 }
                                 else
