@@ -522,7 +522,11 @@ namespace MeldaNor
                 if (m_objFrmCalenderFrom != null)
                 {
                     if (m_TPTextBoxFromDate.Text != "")
-                        m_objFrmCalenderFrom = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxFromDate.Text));
+                    {
+                        CFrmCalender objFrmCalenderNew = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxFromDate.Text));
+                        m_objFrmCalenderFrom.Dispose();
+                        m_objFrmCalenderFrom = objFrmCalenderNew;
+                    }
                     m_objFrmCalenderFrom.Focus();
                     m_objFrmCalenderFrom.StartPosition = FormStartPosition.Manual;
                     m_objFrmCalenderFrom.Location = new System.Drawing.Point(Control.MousePosition.X, Control.MousePosition.Y);
@@ -582,7 +586,11 @@ namespace MeldaNor
                 if (m_objFrmCalenderTo != null)
                 {
                     if (m_TPTextBoxToDate.Text != "")
-                        m_objFrmCalenderTo = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxToDate.Text));
+                    {
+                        CFrmCalender objFrmCalenderNew = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxToDate.Text));
+                        m_objFrmCalenderTo.Dispose();
+                        m_objFrmCalenderTo = objFrmCalenderNew;
+                    }
 
                     m_objFrmCalenderTo.Focus();
                     m_objFrmCalenderTo.StartPosition = FormStartPosition.Manual;
