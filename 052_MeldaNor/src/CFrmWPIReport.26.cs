@@ -173,7 +173,7 @@ namespace MeldaNor
                 // The five chart-key columns that follow are added as one block, always in this
                 // order: Key, SymbolForChart, KeyForIndex, SymbolForChartForIndex, KeyForMonth,
                 // SymbolForChartForMonth.
-                if (m_strReportType != "Foreign Tourist Arrivals & Earnings" || m_strReportType != "Foreign Direct Investment(FDI) - Monthly")
+                if (m_strReportType != "Foreign Tourist Arrivals & Earnings" && m_strReportType != "Foreign Direct Investment(FDI) - Monthly")
                 {
                     //--------Key------------
                     f_objColumnInfo.m_objColumnAttr[nCount].m_btName = ASCIIEncoding.ASCII.GetBytes("Key");
