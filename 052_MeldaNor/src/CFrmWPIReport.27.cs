@@ -99,7 +99,7 @@ namespace MeldaNor
 				
 				f_objColumnInfo.m_objColumnAttr[nIndex].m_btName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_SIAM_MAR_DOMESTIC_SALES);
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_nColoumnId = 1649;
-                f_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = Encoding.ASCII.GetBytes("Production");
+                f_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_SIAM_MAR_DOMESTIC_SALES);
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
                 f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_DOMESTIC_SALES_ = nIndex;
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_nWidth = 180;
@@ -110,7 +110,7 @@ namespace MeldaNor
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_nColoumnId = 1650;
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = Encoding.ASCII.GetBytes("MoAgo");
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NMONTH_AGO_INDEX_PRODUCTION = nIndex;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NMONTH_AGO_INDEX_DOMESTIC_SALES = nIndex;
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_nWidth = 60;
                 nIndex++;
                 
@@ -143,7 +143,7 @@ namespace MeldaNor
 				
 				f_objColumnInfo.m_objColumnAttr[nIndex].m_btName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_SIAM_MAR_EXPORTS);
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_nColoumnId = 1654;
-                f_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = Encoding.ASCII.GetBytes("Production");
+                f_objColumnInfo.m_objColumnAttr[nIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_SIAM_MAR_EXPORTS);
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
                 f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_EXPORT_ = nIndex;
                 f_objColumnInfo.m_objColumnAttr[nIndex].m_nWidth = 150;
