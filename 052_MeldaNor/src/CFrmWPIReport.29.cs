@@ -93,14 +93,14 @@ namespace MeldaNor
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_nColoumnId = (int)enTERMINAL_COLUMN_ID.TERMINAL_COLUMN_FDI_MONTHLY_SEC_PREV_YEAR_PERCHGMOM;
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_CHART_TITLE_MONTH);
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FDI_MONTHLY_PREV_YEAR_PERCHGMOM = nColumnNo;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FDI_MONTHLY_SEC_PREV_YEAR_PERCHGMOM = nColumnNo;
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_nWidth = 120;
                 nColumnNo++;
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_btName = System.Text.Encoding.ASCII.GetBytes("nSecPrevYrPercentChngY");
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_nColoumnId = (int)enTERMINAL_COLUMN_ID.TERMINAL_COLUMN_FDI_MONTHLY_SEC_PREV_YEAR_PERCHGYOY;
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_CHART_TITLE_PERCENT);
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FDI_MONTHLY_PREV_YEAR_PERCHGYOY = nColumnNo;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FDI_MONTHLY_SEC_PREV_YEAR_PERCHGYOY = nColumnNo;
                 f_objColumnInfo.m_objColumnAttr[nColumnNo].m_nWidth = 120;
                 nColumnNo++;
                 // After nine blocks nColumnNo is 9. That count is stored as the number of selected
