@@ -137,6 +137,7 @@ namespace MeldaNor
                     // The box text must parse as a date; text that does not parse throws and ends
                     // up in the error log.
                     DateTime dtSelectedDate = DateTime.Parse(m_TPTextBoxSelectDateForWPI.Text);
+                    if (m_objFrmCalenderSelectedDate != null) m_objFrmCalenderSelectedDate.Dispose();
                     m_objFrmCalenderSelectedDate = new CFrmCalender(dtSelectedDate);
                     m_objFrmCalenderSelectedDate.Focus();
                     m_objFrmCalenderSelectedDate.StartPosition = FormStartPosition.Manual;
