@@ -199,8 +199,9 @@ namespace MeldaNor
             }
             catch (Exception ex)
             {
-                // The failure is logged only. m_strReportType may already hold the new text, so
-                // picking the same report again returns early without reloading.
+                // The failure is logged and m_strReportType is cleared, so picking the same
+                // report again reloads it.
+                m_strReportType = "";
                 CErrorLog.WriteLog(m_strFormName, "m_TPComboBoxReportType_SelectedIndexChanged()", ex.Message, (short)(CErrorLog.LOG_MESSAGE_TYPES.CRITICAL));
             }
         }
