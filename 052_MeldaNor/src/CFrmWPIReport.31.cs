@@ -150,16 +150,17 @@ namespace MeldaNor
                     }
                 }
                 string strMaxDate;
-                // The guard checks for more than 1 table, yet Tables[2] is read here. sMaxDate is
+                // The guard checks for more than 1 table. Tables[2] is read only when it exists and
+                // has a row; otherwise nMonth and nYear stay 0 and no rows are cleared. sMaxDate is
                 // expected in d-M-yyyy form, so strArr[1] is the month and strArr[2] the year; for
                 // example "31-08-2024" gives nMonth 8 and nYear 2024. Any other shape throws, and
                 // the catch logs it.
                 if (m_objDataSet.Tables.Count > 1)
                 {
-                    strMaxDate = Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]);
+                    strMaxDate = (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0) ? Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]) : "";
                     strArr = strMaxDate.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                    nMonth = Convert.ToInt32(strArr[1]);
-                    nYear = Convert.ToInt32(strArr[2]);
+                    nMonth = strArr.Length > 0 ? Convert.ToInt32(strArr[1]) : 0;
+                    nYear = strArr.Length > 0 ? Convert.ToInt32(strArr[2]) : 0;
 
                     nYear1 = 0;
                     // The financial year runs April to March. Indexes 0-2 (Jan-Mar) belong to the
@@ -179,7 +180,7 @@ namespace MeldaNor
                     // so that stale data is not shown. For example, sMaxDate month 8 with Oct
                     // selected (index 9 > 7) clears Tables[1]. The comparison uses calendar-list
                     // indexes, so Jan-Mar selections rely mainly on the year test.
-                    if ((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nMonth - 1) && nYear1 >= nYear) || (nYear1 > nYear))
+                    if (nYear > 0 && ((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nMonth - 1) && nYear1 >= nYear) || (nYear1 > nYear)))
                     {
                         if (m_objDataSet.Tables[1].Rows.Count > 0)
                         {
@@ -427,15 +428,15 @@ namespace MeldaNor
                         }
                     }
                     string strMaxDate;
-                    // As in the oilmeal fill, Tables[2] row 0 must exist even though the guard
-                    // checks only for more than 1 table. The outer block already ensures at least
-                    // 4 tables.
+                    // As in the oilmeal fill, Tables[2] is read only when it has a row; otherwise
+                    // nMonth and nYear stay 0 and no rows are cleared. The outer block already
+                    // ensures at least 4 tables.
                     if (m_objDataSet.Tables.Count > 1)
                     {
-                        strMaxDate = Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]);
+                        strMaxDate = m_objDataSet.Tables[2].Rows.Count > 0 ? Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]) : "";
                         strArr = strMaxDate.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                        nMonth = Convert.ToInt32(strArr[1]);
-                        nYear = Convert.ToInt32(strArr[2]);
+                        nMonth = strArr.Length > 0 ? Convert.ToInt32(strArr[1]) : 0;
+                        nYear = strArr.Length > 0 ? Convert.ToInt32(strArr[2]) : 0;
 
                         nYear1 = 0;
                         if (m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > 2)
@@ -447,7 +448,7 @@ namespace MeldaNor
                             nYear1 = m_nCurrentYear + 1;
                         }
 
-                        if ((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nMonth - 1) && nYear1 >= nYear) || (nYear1 > nYear))
+                        if (nYear > 0 && ((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nMonth - 1) && nYear1 >= nYear) || (nYear1 > nYear)))
                         {
                             if (m_objDataSet.Tables[1].Rows.Count > 0)
                             {
@@ -456,11 +457,11 @@ namespace MeldaNor
                         }
                         if (m_objDataSet.Tables[0].Rows.Count == 0)
                         {
-                            // This label says "Qty in tonne", while the other labels on this
-                            // screen say USD million.
-                            m_LabelCPITopNotes.Text = "India: Export of Gems and Jewellery  " + m_TPComboBoxMonth.Text + " (Qty in tonne) - (#NR#)";
+                            // This label says USD million, like the other labels on this
+                            // screen.
+                            m_LabelCPITopNotes.Text = "India: Export of Gems and Jewellery  " + m_TPComboBoxMonth.Text + " (Figures in USD million) - (#NR#)";
                         }
-                        if (m_objDataSet.Tables[1].Rows.Count == 0 && m_strCurrentMonth != "Apr")
+                        if (m_objDataSet.Tables[1].Rows.Count == 0 && m_strCurrentMonth != "Apr" && !m_LabelNotSeasonallyAdjusted.Text.Contains("#NR#"))
                         {
                             m_LabelNotSeasonallyAdjusted.Text = m_LabelNotSeasonallyAdjusted.Text + " - (#NR#)";
                             m_strSplitter2HeaderText = m_LabelNotSeasonallyAdjusted.Text;
