@@ -84,7 +84,8 @@ namespace MeldaNor
                             {
                                 if (m_objDataSet.Tables[2].Columns.Contains("nMsgTimeStamp"))
                                 {
-                                    if (m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"] != null &&
+                                    if (m_objDataSet.Tables[2].Rows.Count > 0 &&
+                                        m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"] != null &&
                                         m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"].ToString() != "")
                                     {
                                         // This reuses m_strLastUpdateTime, so it depends on the
@@ -122,7 +123,9 @@ namespace MeldaNor
                         // The footnote is taken from table 5 only when table 2 carries a non-empty
                         // timestamp. Otherwise the "not released" text is shown and saved in its
                         // place.
-                        if (m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"] != null &&
+                        if (m_objDataSet.Tables[2].Rows.Count > 0 &&
+                            m_objDataSet.Tables[2].Columns.Contains("nMsgTimeStamp") &&
+                            m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"] != null &&
                             Convert.ToString(m_objDataSet.Tables[2].Rows[0]["nMsgTimeStamp"]) != "")
                         {
                             if (m_objDataSet.Tables[5].Rows.Count > 0)
@@ -149,8 +152,14 @@ namespace MeldaNor
                 // this binding.
                 m_dgvGridViewTDLI.DataSource = null;
 
-                // A Tables[0] call with no tables throws, and the catch then skips everything that
-                // follows.
+                // With no tables there is nothing to bind, so both grids are left empty.
+                if (m_objDataSet.Tables.Count == 0)
+                {
+                    m_dgvGridViewNSA.DataSource = null;
+                    return;
+                }
+
+                // Table 0 is present here, since the no-table case returned above.
                 m_dgvGridViewTDLI.DataSource = m_objDataSet.Tables[0];
 
                 m_objDataViewSIAMTDLI = m_objDataSet.Tables[0].DefaultView;
