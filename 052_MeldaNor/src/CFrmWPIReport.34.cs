@@ -109,14 +109,15 @@ namespace MeldaNor
 
                 if (m_objDataSet.Tables.Count > 1) {
 
-                    // Table 2 is read here even though only Tables.Count > 1 was checked. A
-                    // missing table or empty row set throws into the catch, which skips every
-                    // header step below.
-                    string sMaxDateOne = Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]);
+                    // Table 2 is read here only when it exists and has a row; otherwise nMonth
+                    // and nYear stay 0 and the header steps below still run.
+                    if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0) {
+                        string sMaxDateOne = Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]);
 
-                    String[] InitialDate = sMaxDateOne.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                    nMonth = Convert.ToInt32(InitialDate[1]);
-                    nYear = Convert.ToInt32(InitialDate[2]);
+                        String[] InitialDate = sMaxDateOne.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+                        nMonth = Convert.ToInt32(InitialDate[1]);
+                        nYear = Convert.ToInt32(InitialDate[2]);
+                    }
 
                     // nForCurrentYear follows the same April cut-off as the header branches below.
                     int nForCurrentYear = 0;
