@@ -118,43 +118,46 @@ namespace MeldaNor
                     // sMaxDate is split on '-' and read as day-month-year with a numeric month:
                     // for "15-7-2021", nBEMonth is 7 and nBEYear is 2021. A value with fewer than
                     // three parts throws and ends the fill through the catch.
-                    string strBudgetEstimationMonthYear = Convert.ToString(m_objDataSet.Tables[3].Rows[0]["sMaxDate"]);
-                    string[] sBudgetEstimations = strBudgetEstimationMonthYear.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                    nBEMonth = Convert.ToInt32(sBudgetEstimations[1]);
-                    nBEYear = Convert.ToInt32(sBudgetEstimations[2]);
-                    nCurrBudgetYear = 0;
-                    // Months after index 2 of the list fall in the first calendar year of the
-                    // financial year and the rest in the next one. With m_nCurrentYear 2021, a
-                    // month at index 5 gives 2021 and one at index 1 gives 2022.
-                    if (m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > 2)
+                    if (m_objDataSet.Tables.Count > 3)
                     {
-                        nCurrBudgetYear = m_nCurrentYear;
-                    }
-                    else
-                    {
-                        nCurrBudgetYear = m_nCurrentYear + 1;
-                    }
-                    // This compares the month's position in the list with the month number of the
-                    // budget estimate. When the selected period is at or after the latest budget
-                    // estimate, the cumulative rows are dropped, so that table reads as not
-                    // released.
-                    if (m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nBEMonth - 1))
-                    {
-                        if (nCurrBudgetYear >= nBEYear)
+                        string strBudgetEstimationMonthYear = Convert.ToString(m_objDataSet.Tables[3].Rows[0]["sMaxDate"]);
+                        string[] sBudgetEstimations = strBudgetEstimationMonthYear.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+                        nBEMonth = Convert.ToInt32(sBudgetEstimations[1]);
+                        nBEYear = Convert.ToInt32(sBudgetEstimations[2]);
+                        nCurrBudgetYear = 0;
+                        // Months after index 2 of the list fall in the first calendar year of the
+                        // financial year and the rest in the next one. With m_nCurrentYear 2021, a
+                        // month at index 5 gives 2021 and one at index 1 gives 2022.
+                        if (m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > 2)
+                        {
+                            nCurrBudgetYear = m_nCurrentYear;
+                        }
+                        else
+                        {
+                            nCurrBudgetYear = m_nCurrentYear + 1;
+                        }
+                        // This compares the month's position in the list with the month number of the
+                        // budget estimate. When the selected period is at or after the latest budget
+                        // estimate, the cumulative rows are dropped, so that table reads as not
+                        // released.
+                        if (m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nBEMonth - 1))
+                        {
+                            if (nCurrBudgetYear >= nBEYear)
+                            {
+                                if (m_objDataSet.Tables[1].Rows.Count > 0)
+                                {
+                                    // Clearing the rows here is what later makes the cumulative label
+                                    // end with " - (#NR#)".
+                                    m_objDataSet.Tables[1].Rows.Clear();
+                                }
+                            }
+                        }
+                        else if (nCurrBudgetYear > nBEYear)
                         {
                             if (m_objDataSet.Tables[1].Rows.Count > 0)
                             {
-                                // Clearing the rows here is what later makes the cumulative label
-                                // end with " - (#NR#)".
                                 m_objDataSet.Tables[1].Rows.Clear();
                             }
-                        }
-                    }
-                    else if (nCurrBudgetYear > nBEYear)
-                    {
-                        if (m_objDataSet.Tables[1].Rows.Count > 0)
-                        {
-                            m_objDataSet.Tables[1].Rows.Clear();
                         }
                     }
 
