@@ -474,26 +474,26 @@ namespace MeldaNor
                 // column is bound.
                 if (m_dgvCPIFirstGridView.Columns.Contains("nIndexValue"))
                 {
-                    m_dgvCPIFirstGridView.Columns["nIndexValue"].HeaderCell.Style.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                    m_dgvCPIFirstGridView.Columns["nIndexValue"].DefaultCellStyle.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                    SetPaintFont(m_dgvCPIFirstGridView.Columns["nIndexValue"].HeaderCell.Style, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                    SetPaintFont(m_dgvCPIFirstGridView.Columns["nIndexValue"].DefaultCellStyle, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                 }
                 if (m_dgvCPIFirstGridView.Columns.Contains("nPercentChange"))
                 {
-                    m_dgvCPIFirstGridView.Columns["nPercentChange"].HeaderCell.Style.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                    m_dgvCPIFirstGridView.Columns["nPercentChange"].DefaultCellStyle.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                    SetPaintFont(m_dgvCPIFirstGridView.Columns["nPercentChange"].HeaderCell.Style, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                    SetPaintFont(m_dgvCPIFirstGridView.Columns["nPercentChange"].DefaultCellStyle, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                 }
                 if (m_dgvCPIFirstGridView.Columns.Contains("%ChngM"))
                 {
-                    m_dgvCPIFirstGridView.Columns["%ChngM"].HeaderCell.Style.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                    m_dgvCPIFirstGridView.Columns["%ChngM"].DefaultCellStyle.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                    SetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngM"].HeaderCell.Style, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                    SetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngM"].DefaultCellStyle, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                 }
                 // %ChngW is styled only for the IIP report, matching the double-click rule.
                 if (m_strReportType == "India's Index of Industrial Production(IIP)")
                 {
                     if (m_dgvCPIFirstGridView.Columns.Contains("%ChngW"))
                     {
-                        m_dgvCPIFirstGridView.Columns["%ChngW"].HeaderCell.Style.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                        m_dgvCPIFirstGridView.Columns["%ChngW"].DefaultCellStyle.Font = new Font(m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                        SetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngW"].HeaderCell.Style, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                        SetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngW"].DefaultCellStyle, m_dgvCPIFirstGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                     }
                 }
             }
@@ -501,6 +501,17 @@ namespace MeldaNor
             {
                 CErrorLog.WriteLog(m_strFormName, "m_dgvCPIFirstGridView_CellPainting()", objException.Message, 3);
             }
+        }
+
+        /// <summary>
+        /// Sets a style font only when the current one differs
+        /// </summary>
+        private static void SetPaintFont(DataGridViewCellStyle f_objStyle, string f_sFamily, float f_fSize, FontStyle f_fsStyle)
+        {
+            Font l_fnCurrent = f_objStyle.Font;
+            if (l_fnCurrent != null && l_fnCurrent.Name == f_sFamily && l_fnCurrent.Size == f_fSize && l_fnCurrent.Style == f_fsStyle)
+                return;
+            f_objStyle.Font = new Font(f_sFamily, f_fSize, f_fsStyle);
         }
 
         /// <summary>
@@ -580,7 +591,7 @@ namespace MeldaNor
                     DataGridView.HitTestInfo l_htiObj = m_dgvCPIFirstGridView.HitTest(e.X, e.Y);
                     // A right-click outside the rows leaves the selection as it is. A row hit
                     // selects that cell before the menu acts.
-                    if (l_htiObj.RowIndex >= 0)
+                    if (l_htiObj.RowIndex >= 0 && l_htiObj.ColumnIndex >= 0)
                         m_dgvCPIFirstGridView[l_htiObj.ColumnIndex, l_htiObj.RowIndex].Selected = true;
                     // Exactly one grid flag is set, recording which grid the context menu was
                     // opened from.
@@ -633,7 +644,7 @@ namespace MeldaNor
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_htiObj = m_dgvCPIFourthGridView.HitTest(e.X, e.Y);
-                    if (l_htiObj.RowIndex >= 0)
+                    if (l_htiObj.RowIndex >= 0 && l_htiObj.ColumnIndex >= 0)
                         m_dgvCPIFourthGridView[l_htiObj.ColumnIndex, l_htiObj.RowIndex].Selected = true;
                     m_bIsFirstGrid = false;
                     m_bIsSecondGrid = false;
@@ -729,25 +740,25 @@ namespace MeldaNor
 
                 if (m_dgvCPIFourthGridView.Columns.Contains("nIndexValue"))
                 {
-                    m_dgvCPIFourthGridView.Columns["nIndexValue"].HeaderCell.Style.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                    m_dgvCPIFourthGridView.Columns["nIndexValue"].DefaultCellStyle.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                    SetPaintFont(m_dgvCPIFourthGridView.Columns["nIndexValue"].HeaderCell.Style, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                    SetPaintFont(m_dgvCPIFourthGridView.Columns["nIndexValue"].DefaultCellStyle, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                 }
                 if (m_dgvCPIFourthGridView.Columns.Contains("nPercentChange"))
                 {
-                    m_dgvCPIFourthGridView.Columns["nPercentChange"].HeaderCell.Style.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                    m_dgvCPIFourthGridView.Columns["nPercentChange"].DefaultCellStyle.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                    SetPaintFont(m_dgvCPIFourthGridView.Columns["nPercentChange"].HeaderCell.Style, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                    SetPaintFont(m_dgvCPIFourthGridView.Columns["nPercentChange"].DefaultCellStyle, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                 }
                 if (m_dgvCPIFourthGridView.Columns.Contains("%ChngM"))
                 {
-                    m_dgvCPIFourthGridView.Columns["%ChngM"].HeaderCell.Style.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                    m_dgvCPIFourthGridView.Columns["%ChngM"].DefaultCellStyle.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                    SetPaintFont(m_dgvCPIFourthGridView.Columns["%ChngM"].HeaderCell.Style, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                    SetPaintFont(m_dgvCPIFourthGridView.Columns["%ChngM"].DefaultCellStyle, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                 }
                 if (m_strReportType == "India's Index of Industrial Production(IIP)")
                 {
                     if (m_dgvCPIFirstGridView.Columns.Contains("%ChngW"))
                     {
-                        m_dgvCPIFirstGridView.Columns["%ChngW"].HeaderCell.Style.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
-                        m_dgvCPIFirstGridView.Columns["%ChngW"].DefaultCellStyle.Font = new Font(m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
+                        SetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngW"].HeaderCell.Style, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyleH);
+                        SetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngW"].DefaultCellStyle, m_dgvCPIFourthGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, l_fnFontStyle);
                     }
                 }
             }
