@@ -132,19 +132,19 @@ namespace MeldaNor
                
                 if (m_dgvCPISecondGridView.Columns.Contains("nIndexValue"))
                 {
-                    m_dgvCPISecondGridView.Columns["nIndexValue"].HeaderCell.Style.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                    m_dgvCPISecondGridView.Columns["nIndexValue"].DefaultCellStyle.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                    m_dgvCPISecondGridView.Columns["nIndexValue"].HeaderCell.Style.Font = GetPaintFont(m_dgvCPISecondGridView.Columns["nIndexValue"].HeaderCell.Style.Font, OriginalFontStyle);
+                    m_dgvCPISecondGridView.Columns["nIndexValue"].DefaultCellStyle.Font = GetPaintFont(m_dgvCPISecondGridView.Columns["nIndexValue"].DefaultCellStyle.Font, RolloverFontStyle);
                 }
 
                 if (m_dgvCPISecondGridView.Columns.Contains("nPercentChange"))
                 {
-                    m_dgvCPISecondGridView.Columns["nPercentChange"].HeaderCell.Style.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                    m_dgvCPISecondGridView.Columns["nPercentChange"].DefaultCellStyle.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                    m_dgvCPISecondGridView.Columns["nPercentChange"].HeaderCell.Style.Font = GetPaintFont(m_dgvCPISecondGridView.Columns["nPercentChange"].HeaderCell.Style.Font, OriginalFontStyle);
+                    m_dgvCPISecondGridView.Columns["nPercentChange"].DefaultCellStyle.Font = GetPaintFont(m_dgvCPISecondGridView.Columns["nPercentChange"].DefaultCellStyle.Font, RolloverFontStyle);
                 }
                 if (m_dgvCPISecondGridView.Columns.Contains("%ChngM"))
                 {
-                    m_dgvCPISecondGridView.Columns["%ChngM"].HeaderCell.Style.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                    m_dgvCPISecondGridView.Columns["%ChngM"].DefaultCellStyle.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                    m_dgvCPISecondGridView.Columns["%ChngM"].HeaderCell.Style.Font = GetPaintFont(m_dgvCPISecondGridView.Columns["%ChngM"].HeaderCell.Style.Font, OriginalFontStyle);
+                    m_dgvCPISecondGridView.Columns["%ChngM"].DefaultCellStyle.Font = GetPaintFont(m_dgvCPISecondGridView.Columns["%ChngM"].DefaultCellStyle.Font, RolloverFontStyle);
                 }
                 // The %ChngW column is styled only for this report, and it is taken from the first
                 // grid, not from this one.
@@ -152,8 +152,8 @@ namespace MeldaNor
                 {
                     if (m_dgvCPIFirstGridView.Columns.Contains("%ChngW"))
                     {
-                        m_dgvCPIFirstGridView.Columns["%ChngW"].HeaderCell.Style.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, OriginalFontStyle);
-                        m_dgvCPIFirstGridView.Columns["%ChngW"].DefaultCellStyle.Font = new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, RolloverFontStyle);
+                        m_dgvCPIFirstGridView.Columns["%ChngW"].HeaderCell.Style.Font = GetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngW"].HeaderCell.Style.Font, OriginalFontStyle);
+                        m_dgvCPIFirstGridView.Columns["%ChngW"].DefaultCellStyle.Font = GetPaintFont(m_dgvCPIFirstGridView.Columns["%ChngW"].DefaultCellStyle.Font, RolloverFontStyle);
                     }
                 }
 
@@ -162,6 +162,15 @@ namespace MeldaNor
             {
                 CErrorLog.WriteLog(m_strFormName, "m_dgvCPISecondGridView_CellPainting()", ex.Message, enmErrorLevel.Failure);
             }
+        }
+
+        private Font GetPaintFont(Font objCurrent, FontStyle objStyle)
+        {
+            if (objCurrent != null && objCurrent.Name == m_dgvCPISecondGridView.Font.FontFamily.Name && objCurrent.Size == m_nFontSizePaintingMulti && objCurrent.Style == objStyle)
+            {
+                return objCurrent;
+            }
+            return new Font(m_dgvCPISecondGridView.Font.FontFamily.Name, m_nFontSizePaintingMulti, objStyle);
         }
 
         /// <summary>
@@ -226,7 +235,7 @@ namespace MeldaNor
                     objHitTestInfo = m_dgvCPISecondGridView.HitTest(e.X, e.Y);
                     // A hit on a header or on empty space gives a negative row, so nothing is
                     // selected.
-                    if (objHitTestInfo.RowIndex >= 0)
+                    if (objHitTestInfo.RowIndex >= 0 && objHitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvCPISecondGridView[objHitTestInfo.ColumnIndex, objHitTestInfo.RowIndex].Selected = true;
                     }
