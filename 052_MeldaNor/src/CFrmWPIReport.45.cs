@@ -390,8 +390,9 @@ namespace MeldaNor
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "FillREERAndNEERMonthCombo()", ex.Message, (short)emErrorType.RUN_TIME_ERROR);
             }
         }
         /// <summary>
