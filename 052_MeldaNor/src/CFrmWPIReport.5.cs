@@ -688,7 +688,7 @@ namespace MeldaNor
 
                 }
 
-                if (m_objDataSet.Tables.Count > 2)
+                if (m_objDataSet.Tables.Count > 3)
                 {
                     // The list and the combo are rebuilt together so their entries stay in the
                     // same order, with "ALL" first in both.
