@@ -106,11 +106,10 @@ namespace MeldaNor
                 base.RaiseBaseEvent(this, objInfoFeedRequestStructure, ref m_objDataSet);
                 if (m_objDataSet != null)
                 {
-                    if (m_objDataSet.Tables.Count > 0)
+                    if (m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0)
                     {
-                        // Rows[0] is read without checking the row count; an empty first table
-                        // throws here and the catch below logs it, so FormAndProcessRequest is
-                        // skipped.
+                        // Rows[0] is read only when the first table has rows; an empty first
+                        // table skips the combos and FormAndProcessRequest still runs.
                         int _Year1 = Convert.ToInt32(m_objDataSet.Tables[0].Rows[0]["nMaxYear"].ToString());
                         int _Year2 = Convert.ToInt32(m_objDataSet.Tables[0].Rows[0]["nMinYear"].ToString());
                         int _Month2 = Convert.ToInt32(m_objDataSet.Tables[0].Rows[0]["nMaxMonth"].ToString());
