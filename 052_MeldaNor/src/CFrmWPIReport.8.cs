@@ -150,9 +150,8 @@ namespace MeldaNor
                 }
 
                 // This second pass runs only when m_bShowDefault is false. It rebuilds table 0
-                // without the WPI title check, so for WPI titles it rewrites SymbolForChart and
-                // Key from sSymbolforYear when that column exists, or from the carried-over symbol
-                // when it does not.
+                // with the same WPI title check as the first pass, so for WPI titles sSymbol
+                // still feeds SymbolForChart and Key.
                 if (!m_bShowDefault)
                 {
                     if (m_objDataSet.Tables[0].Rows.Count > 0)
@@ -201,6 +200,14 @@ namespace MeldaNor
                             {
                                 strSymbolforMonth = m_objDataSet.Tables[0].Rows[i]["sSymbolforMonth"].ToString();
                                 m_objDataSet.Tables[0].Rows[i]["SymbolForChartForMonth"] = strSymbolforMonth;
+                            }
+                            if (m_strReportTitle == "Wholesale Price Index (WPI) - Monthly" || m_strReportTitle == "Wholesale Price Index (WPI) - Yearly")
+                            {
+                                if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
+                                {
+                                    strSymbolforYear = m_objDataSet.Tables[0].Rows[i]["sSymbol"].ToString();
+                                    m_objDataSet.Tables[0].Rows[i]["SymbolForChart"] = strSymbolforYear;
+                                }
                             }
                             if (m_objDataSet.Tables[0].Columns.Contains("nSegmentId"))
                             {
@@ -535,8 +542,8 @@ namespace MeldaNor
                         {
                             m_strSegmentId = Convert.ToString(m_objDataSet.Tables[0].Rows[i]["nSegmentId"]);
                             // An empty segment does not change m_nSegmentID, so the row is tested
-                            // against the segment from an earlier row or call. The key still uses
-                            // the empty m_strSegmentId.
+                            // against the segment from an earlier row or call. A row with an empty
+                            // m_strSegmentId gets no key.
                             if (m_strSegmentId != "")
                             {
                                 m_nSegmentID = Convert.ToInt32(m_strSegmentId);
@@ -562,7 +569,7 @@ namespace MeldaNor
                                 nInstrumentType = Convert.ToInt32(strInstrumentType);
                             }
                         }
-                        if (m_nSegmentID == 38)
+                        if (m_nSegmentID == 38 && m_strSegmentId != "")
                         {
                             // With segment "38", instrument type "5", code "101" and symbol "IDX",
                             // the key is "38|5|101|IDX|1".
