@@ -219,8 +219,8 @@ namespace MeldaNor
                     {
                         m_strSegmentId = m_objDataSet.Tables[f_nTableNumber].Rows[rowCnt]["nSegmentId"].ToString();
                         // When the segment is blank, m_strSegmentId still takes the blank value
-                        // while m_nSegmentID keeps the previous row's number. The row can
-                        // therefore pass the 38 test and produce a key starting with "|".
+                        // while m_nSegmentID keeps the previous row's number. The 38 test below
+                        // therefore also requires a non-blank segment.
                         if (m_strSegmentId.Trim() != "")
                             m_nSegmentID = Convert.ToInt32(m_strSegmentId);
 
@@ -240,7 +240,7 @@ namespace MeldaNor
                         if (_strInstrumentType.Trim() != "")
                             nInstrumentId = Convert.ToInt32(_strInstrumentType);
                     }
-                    if (m_nSegmentID == 38)
+                    if (m_nSegmentID == 38 && m_strSegmentId.Trim() != "")
                     {
 
                         // String concatenation applies here too: the trailing 2 is appended as the
