@@ -173,7 +173,7 @@ namespace MeldaNor
 
                 // The year list needs a third table with at least one row that carries sMaxDate
                 // and sFirstDate. If that table is absent, the combo keeps its previous items.
-                if (m_objDataSet.Tables.Count > 2)
+                if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0)
                 {
                     string strMaxDate = m_objDataSet.Tables[2].Rows[0]["sMaxDate"].ToString();
                     string strFirstDate = m_objDataSet.Tables[2].Rows[0]["sFirstDate"].ToString();
