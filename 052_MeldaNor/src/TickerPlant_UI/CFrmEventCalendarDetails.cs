@@ -100,11 +100,9 @@ namespace TickerPlant_UI
                 m_dgvGridView.Columns["Detail"].Width = 120;
                 m_dgvGridView.Columns["Info"].Width = 440;
 
-                if (m_objDataTableDisclaimer.Columns.Contains("sDisclaimerInfo"))
+                if (m_objDataTableDisclaimer.Columns.Contains("sDisclaimerInfo") && m_objDataTableDisclaimer.Rows.Count > 0)
                 {
-                    // Rows[0] is read with no row-count check, so a disclaimer table that has the
-                    // column but no rows throws here and the error is only logged by the catch
-                    // below.
+                    // Rows[0] is read only when the disclaimer table has at least one row.
                     if (m_objDataTableDisclaimer.Rows[0]["sDisclaimerInfo"] != System.DBNull.Value)
                     {
                         // An empty or DBNull disclaimer leaves the footnote box and the shared
@@ -113,7 +111,7 @@ namespace TickerPlant_UI
                         if (Convert.ToString(m_objDataTableDisclaimer.Rows[0]["sDisclaimerInfo"]) != "")
                         {
                             m_RichTextBoxFootNotes.Text = Convert.ToString(m_objDataTableDisclaimer.Rows[0]["sDisclaimerInfo"]);
-                            // Print and print preview read this field, not the text box, so the
+                            // Print and print preview read the text box of this form, so the
                             // footnote only reaches the printout once this load step has run.
                             m_strECONCalendarDetailsDisclaimer = m_RichTextBoxFootNotes.Text;
                         }
@@ -147,8 +145,7 @@ namespace TickerPlant_UI
             m_strExportToExcelTitle = "CFrmEventCalendarDetails";
 
             string strPath = "EconData >>Economic Calendar >>Event Calendar - Details";
-            // Excel export takes the footnote from the text box, while print takes it from the
-            // static field; the two can differ once several details forms have been opened.
+            // Excel export takes the footnote from the text box, as print does.
             base.OpenExcelForCsvvString(m_dgvGridView, this, "Event Calendar - Details", strPath, m_RichTextBoxFootNotes.Text);
         }
         private void m_ToolStripMenuItemPint_Click(object sender, EventArgs e)
@@ -156,9 +153,9 @@ namespace TickerPlant_UI
             // Print and preview both pass the form Tag as the printout title.
             this.Tag = "Event Calendar - Details";
             string strPath = "EconData >>Economic Calendar >>Event Calendar - Details";
-            // The disclaimer comes from a static field set by SetEventCalendarDetails, so it holds
-            // the text of the last details form that found a non-empty disclaimer.
-            this.SetPrinterParameters(m_dgvGridView, this.Tag.ToString(), strPath, CFrmEventCalendarDetails.m_strECONCalendarDetailsDisclaimer);
+            // The disclaimer comes from this form's footnote text box, set by
+            // SetEventCalendarDetails.
+            this.SetPrinterParameters(m_dgvGridView, this.Tag.ToString(), strPath, m_RichTextBoxFootNotes.Text);
             this.Print();
         }
         private void m_ToolStripMenuItemPrintPreview_Click(object sender, EventArgs e)
@@ -168,7 +165,7 @@ namespace TickerPlant_UI
             // Refresh repaints the form before the preview dialog opens, so the grid shows its
             // current state.
             this.Refresh();
-            this.SetPrinterParameters(m_dgvGridView, this.Tag.ToString(), strPath, CFrmEventCalendarDetails.m_strECONCalendarDetailsDisclaimer);
+            this.SetPrinterParameters(m_dgvGridView, this.Tag.ToString(), strPath, m_RichTextBoxFootNotes.Text);
             this.PrintPreview();
         }
         #endregion
@@ -184,6 +181,13 @@ namespace TickerPlant_UI
         {
             // The check runs on every mouse press in the grid, before the context menu opens. It
             // only ever disables Export; nothing shown enables it again.
+            if (CUIFunctions.IsUserPrivilegesAllowed((int)PrevilagePolicyManager.RemViwerOptions, (int)PrevilagePolicyManager.RV_4_Button) == 0)
+            {
+                this.m_ToolStripMenuItemExportExcel.Enabled = false;
+            }
+        }
+        private void m_ContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
             if (CUIFunctions.IsUserPrivilegesAllowed((int)PrevilagePolicyManager.RemViwerOptions, (int)PrevilagePolicyManager.RV_4_Button) == 0)
             {
                 this.m_ToolStripMenuItemExportExcel.Enabled = false;
@@ -327,6 +331,7 @@ namespace TickerPlant_UI
             this.m_ToolStripMenuItemManageObject});
             this.m_ContextMenuStrip.Name = "m_ContextMenuStrip";
             this.m_ContextMenuStrip.Size = new System.Drawing.Size(201, 312);
+            this.m_ContextMenuStrip.Opening += new System.ComponentModel.CancelEventHandler(this.m_ContextMenuStrip_Opening);
             // 
             // m_ToolStripMenuItemPint
             // 
