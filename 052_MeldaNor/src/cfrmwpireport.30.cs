@@ -514,39 +514,42 @@ namespace MeldaNor
 
                 if (m_objDataSet.Tables.Count > 1)
                 {
-                    // sMaxDate is split on dashes, and its second and third parts are read as
-                    // numbers: a numeric month and a four-digit year. For example, "01-06-2014"
-                    // gives month 6 and year 2014. A non-numeric month part throws, and the catch
-                    // logs it.
-                    strDate = Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]);
-                    arrstrDate = strDate.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                    nMasterMonth = Convert.ToInt32(arrstrDate[1]);
-                    nMasterYear = Convert.ToInt32(arrstrDate[2]);
-                    nIndexYear = 0;
+                    if (m_objDataSet.Tables.Count > 2)
+                    {
+                        // sMaxDate is split on dashes, and its second and third parts are read as
+                        // numbers: a numeric month and a four-digit year. For example, "01-06-2014"
+                        // gives month 6 and year 2014. A non-numeric month part throws, and the catch
+                        // logs it.
+                        strDate = Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]);
+                        arrstrDate = strDate.Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
+                        nMasterMonth = Convert.ToInt32(arrstrDate[1]);
+                        nMasterYear = Convert.ToInt32(arrstrDate[2]);
+                        nIndexYear = 0;
 
-                    // This matches the year rule used when the request date was built. List
-                    // positions 0 to 2 belong to the calendar year after the start year. For
-                    // example, with start year 2014, position 1 maps to 2015.
-                    if (m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > 2)
-                    {
-                        nIndexYear = m_nCurrentYear;
-                    }
-                    else
-                    {
-                        nIndexYear = m_nCurrentYear + 1;
-                    }
-
-                    // Cumulative rows are cleared when the selected period lies after the latest
-                    // released month. That is either a later month in the same or a later year, or
-                    // any month in a later year. With a latest month of 6 in 2014, a selected
-                    // position of 6 or more in 2014 clears the rows, and so does any month in
-                    // 2015. The rows are cleared before the "(#NR#)" checks below, so those checks
-                    // treat the cleared table as unreleased.
-                    if (((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > nMasterMonth - 1) && (nIndexYear >= nMasterYear)) || (nIndexYear > nMasterYear))
-                    {
-                        if (m_objDataSet.Tables[1].Rows.Count > 0)
+                        // This matches the year rule used when the request date was built. List
+                        // positions 0 to 2 belong to the calendar year after the start year. For
+                        // example, with start year 2014, position 1 maps to 2015.
+                        if (m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > 2)
                         {
-                            m_objDataSet.Tables[1].Rows.Clear();
+                            nIndexYear = m_nCurrentYear;
+                        }
+                        else
+                        {
+                            nIndexYear = m_nCurrentYear + 1;
+                        }
+
+                        // Cumulative rows are cleared when the selected period lies after the latest
+                        // released month. That is either a later month in the same or a later year, or
+                        // any month in a later year. With a latest month of 6 in 2014, a selected
+                        // position of 6 or more in 2014 clears the rows, and so does any month in
+                        // 2015. The rows are cleared before the "(#NR#)" checks below, so those checks
+                        // treat the cleared table as unreleased.
+                        if (((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > nMasterMonth - 1) && (nIndexYear >= nMasterYear)) || (nIndexYear > nMasterYear))
+                        {
+                            if (m_objDataSet.Tables[1].Rows.Count > 0)
+                            {
+                                m_objDataSet.Tables[1].Rows.Clear();
+                            }
                         }
                     }
 
