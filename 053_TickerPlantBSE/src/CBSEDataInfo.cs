@@ -32,12 +32,13 @@ namespace TickerPlant_BSE
 		/// <summary>
 		/// Each of these four objects is the lock for one group of master data: scrip, index
 		/// master, index FT code link, and market breadth. Calls on the same group are serialized,
-		/// while calls on different groups do not block each other.
+		/// while calls on different groups do not block each other. Each is boxed as a new int once,
+		/// when the class loads, so every instance shares the same four lock objects.
 		/// </summary>
-		public static object m_objMREBSEScrip;
-		public static object m_objMREBSEEQIndexMaster;
-		public static object m_objMREBSEEQIndexFTCodeLinkMaster;
-		public static object m_objMREBSEEQMB;
+		public static object m_objMREBSEScrip = (int)1;
+		public static object m_objMREBSEEQIndexMaster = (int)1;
+		public static object m_objMREBSEEQIndexFTCodeLinkMaster = (int)1;
+		public static object m_objMREBSEEQMB = (int)1;
 
 		/// <summary>
 		/// Constructor for the class.
@@ -45,15 +46,6 @@ namespace TickerPlant_BSE
 		/// </summary>
 		public CBSEDataInfo()
 		{
-			// Each lock object is boxed as a new int, so it is a separate heap object per field
-			// and the four groups never share one monitor. These fields are static but are
-			// reassigned on every construction, so a second instance swaps the lock objects. A
-			// thread that already holds the old object would then not exclude a thread that locks
-			// the new one.
-			m_objMREBSEScrip = (int)1;
-			m_objMREBSEEQIndexMaster = (int)1;
-			m_objMREBSEEQIndexFTCodeLinkMaster = (int)1;
-			m_objMREBSEEQMB = (int)1;
 			// The helpers below are instance fields, while the locks above are static. The locks
 			// therefore guard data that belongs to each instance.
 			m_objBSEEQScripInfo			= new CBSEEQScripInfo();
