@@ -77,7 +77,7 @@ public class CBSEEQIndicesInfo
             f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nCloseIndexValue = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.CloseIndexValue;
             f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.FTCode;
             f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nIndexCode = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.IndexCode;
-            f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nIndexValue = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.CloseIndexValue;
+            f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nIndexValue = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.IndexValue;
             f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nNumberOfScrips = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.NumberOfScrips;
             f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nOpenIndexValue = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.OpenIndexValue;
             f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nPreviousCloseIndexValue = f_stInfoFeedBSEEQIndicesInfo.IndicesInfoReply.PreviousCloseIndexValue;
