@@ -145,6 +145,8 @@ namespace TickerPlant_BSE
 
             //Open File
             l_objFileStream = new FileStream(l_strBSEEQFileName, FileMode.Open, FileAccess.Read);
+            try
+            {
 
             byte[] l_btUpdateInputline = new byte[Marshal.SizeOf(typeof(tagInfoFeedBSEEQScripInfo))];
 
@@ -194,7 +196,11 @@ namespace TickerPlant_BSE
                 }
 
             }
-            l_objFileStream.Close();
+            }
+            finally
+            {
+                l_objFileStream.Close();
+            }
 
             return (0);
         }
