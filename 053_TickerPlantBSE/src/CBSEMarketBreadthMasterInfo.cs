@@ -235,9 +235,9 @@ namespace TickerPlant_BSE
         public short GetBSEEQMarketBreadthMasterInfo(TickerPlant_Common.CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, TickerPlant_Common.CLINKLIST f_objLinkListBSEEQMarketBreadthMaster)
         {
             string strSymbol = "";
-            // The whole byte array is decoded, so any trailing zero bytes become part of the
-            // search pattern.
-            strSymbol = System.Text.Encoding.ASCII.GetString(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            // The whole byte array is decoded and trailing zero bytes are trimmed, so they do not
+            // become part of the search pattern.
+            strSymbol = System.Text.Encoding.ASCII.GetString(f_objTickerPlantPortFolioInfo.m_btCodeSymbol).TrimEnd('\0');
             
             m_strQueryString = "select nFTCode, sSymbol,sSymDesc,sIndiSName, sIndiLName from BSEEQMarketBreadthMaster " +
                                     "where sSymDesc like  '" + strSymbol.Replace("'", "''") + "%' ";
