@@ -257,8 +257,9 @@ namespace TickerPlant_BSE
                 {
                     f_nExistStatus = 1;
 
-                    // The caller must pass a non-null object. It is filled in place and is not
-                    // replaced.
+                    // The caller's reference is replaced with a new object, so an object already
+                    // held in the cache is never refilled.
+                    f_objTerminalGarnoTecMasterInfo = new CTerminalGarnoTecMasterInfo();
                     f_objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)ExchSegment.BSEEQ;
                     f_objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
@@ -300,8 +301,8 @@ namespace TickerPlant_BSE
         public short GetBSEEQIndexMasterInfo(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, CLINKLIST f_objLinkListBSEEQIndexMaster)
         {
             String l_strSymbol = "";
-            // The whole byte array is decoded, including any bytes after the symbol text.
-            l_strSymbol = Encoding.ASCII.GetString(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            // The whole byte array is decoded, and trailing zero padding is stripped.
+            l_strSymbol = Encoding.ASCII.GetString(f_objTickerPlantPortFolioInfo.m_btCodeSymbol).TrimEnd('\0');
             m_strQueryString = "select nFTCode, nIndexCode,sIndexName,sIndxLName, nUpdFlag, nCreatTime, nLstUpdTim from GarnoTecMaster where sIndexName like " + "'" + l_strSymbol.Replace("'", "''") + "%' ";
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
