@@ -257,6 +257,7 @@ namespace TickerPlant_BSE
             }
             else
             {
+                f_objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btNextCorpType = new byte[26];
                 System.Buffer.BlockCopy(this.m_objTickerPlantBSEEQMarketPictureDetail.m_btNextCorpType, 0, f_objTickerPlantBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_btNextCorpType, 0, 26);
             }
 
