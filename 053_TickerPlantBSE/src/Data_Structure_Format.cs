@@ -580,7 +580,7 @@ namespace TickerPlant_BSE
             m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
             m_objTickerPlantMsgHeader.m_nSegmentId = f_objTerminalGarnoTecMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId;
 
-            m_objTerminalGarnoTecMaster.m_nFTCode = f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
+            m_objTerminalGarnoTecMaster.m_nIndexCode = f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nIndexCode;
             // The 101 and 25 byte counts match the name buffers created in the
             // CTerminalGarnoTecMaster constructor.
             Buffer.BlockCopy(f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_btIndexLName, 0, m_objTerminalGarnoTecMaster.m_btIndexLName, 0, 101);
@@ -588,7 +588,7 @@ namespace TickerPlant_BSE
             m_objTerminalGarnoTecMaster.m_nUpdateFlag = f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nUpdateFlag;
             m_objTerminalGarnoTecMaster.m_nCreationTime = f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nCreationTime;
             m_objTerminalGarnoTecMaster.m_nLastUpdateTime = f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nLastUpdateTime;
-            // FTCode is assigned a second time here with the same value as before.
+            // FTCode is assigned here.
             m_objTerminalGarnoTecMaster.m_nFTCode = f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nFTCode;
             m_objTerminalGarnoTecMaster.m_nRecordNo = f_objTerminalGarnoTecMasterInfo.m_objTerminalGarnoTecMaster.m_nRecordNo;
 
