@@ -58,8 +58,10 @@ namespace TickerPlant_BSE
             // The index name is copied as a fixed 25-byte block, matching the 25-byte array the
             // reply constructor allocates. A shorter source array throws rather than truncating.
             Buffer.BlockCopy(f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_btIndexName, 0, m_objTerminalBSEEQIndicesInfoReply.m_btIndexName, 0, 25);
-            // The reply fields m_nPrevVolume, m_nBuyVolume and m_nSellVolume are not copied below,
-            // so they keep whatever this instance held before.
+            // The reply fields m_nPrevVolume, m_nBuyVolume and m_nSellVolume are copied here too.
+            m_objTerminalBSEEQIndicesInfoReply.m_nPrevVolume = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nPrevVolume;
+            m_objTerminalBSEEQIndicesInfoReply.m_nBuyVolume = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nBuyVolume;
+            m_objTerminalBSEEQIndicesInfoReply.m_nSellVolume = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nSellVolume;
             m_objTerminalBSEEQIndicesInfoReply.m_nCloseIndexValue = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nCloseIndexValue;
             m_objTerminalBSEEQIndicesInfoReply.m_nFTCode = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nFTCode;
             m_objTerminalBSEEQIndicesInfoReply.m_nIndexCode = f_objTerminalBSEEQIndicesInfo.m_objTerminalBSEEQIndicesInfoReply.m_nIndexCode;
