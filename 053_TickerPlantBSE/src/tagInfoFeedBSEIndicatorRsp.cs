@@ -28,7 +28,7 @@ namespace TickerPlant_BSE
         /// <summary>
         /// The array always occupies 50 slots on the wire, whatever NoOfRecords says.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedBSEIndicatorValues[] BSEIndicatorValues;
         //StripUpTillHere
     }
