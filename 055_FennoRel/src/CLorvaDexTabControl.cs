@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using TickerPlant_Common;
 using FennoRel.Properties;
@@ -84,7 +85,7 @@ namespace FennoRel
                System.Drawing.PointF pFoint = new PointF(tabhrect.Left + tabhrect.Width / 2, tabhrect.Top + tabhrect.Height / 2);
                e.Graphics.TranslateTransform(pFoint.X, pFoint.Y);
                e.Graphics.RotateTransform(fAngle);
-               tabhrect = new Rectangle(-(tabhrect.Height / 2), -(tabhrect.Width / 2), tabhrect.Width - 10, tabhrect.Height);
+               tabhrect = new Rectangle(-(tabhrect.Height / 2), -(tabhrect.Width / 2), tabhrect.Height - 10, tabhrect.Width);
            }         
       
            //TAB BACKGROUND COLOR
@@ -97,7 +98,10 @@ namespace FennoRel
            tabhrect.Width = Resources.Close1.Width;
            tabhrect.Height = Resources.Close1.Height;
            e.Graphics.DrawImage(Resources.Close1, tabhrect.X, tabhrect.Y);
-           e.Graphics.DrawString(TabPages[e.Index].Text, new Font("Tahoma", 9F, FontStyle.Regular), textBrush, new PointF(tabhrect.X + tabhrect.Width + 2, tabhrect.Y));
+           using (Font tabFont = new Font("Tahoma", 9F, FontStyle.Regular))
+           {
+               e.Graphics.DrawString(TabPages[e.Index].Text, tabFont, textBrush, new PointF(tabhrect.X + tabhrect.Width + 2, tabhrect.Y));
+           }
            e.Graphics.ResetTransform();
            tabBackgroundBrush.Dispose();
            textBrush.Dispose();
@@ -115,12 +119,29 @@ namespace FennoRel
                for (int nTabPageCount = 0; nTabPageCount < this.TabCount; nTabPageCount++)
                {
                    Rectangle tabrect = this.GetTabRect(nTabPageCount);
+                   Point hitLocation = mouseLocation;
+                   if (Alignment == TabAlignment.Left || Alignment == TabAlignment.Right)
+                   {
+                       float fAngle = 90;
+                       if (Alignment == TabAlignment.Left)
+                           fAngle = 270;
+                       using (Matrix rotation = new Matrix())
+                       {
+                           rotation.Translate(tabrect.Left + tabrect.Width / 2, tabrect.Top + tabrect.Height / 2);
+                           rotation.Rotate(fAngle);
+                           rotation.Invert();
+                           Point[] hitPoints = { mouseLocation };
+                           rotation.TransformPoints(hitPoints);
+                           hitLocation = hitPoints[0];
+                       }
+                       tabrect = new Rectangle(-(tabrect.Height / 2), -(tabrect.Width / 2), tabrect.Height - 10, tabrect.Width);
+                   }
                    // CROSS BUTTON LOCATION
                    tabrect.Offset(2, 2);
                    tabrect.Width = Resources.Close1.Width;
                    tabrect.Height = Resources.Close1.Height;                 
                    // clicking on close button
-                   if (tabrect.Contains(mouseLocation))
+                   if (tabrect.Contains(hitLocation))
                    {
                       // Only a Yes answer closes the tab.
                       DialogResult nsymbolConfirmMessage = CTopMostMessageBox.Show(CUICommonConstants.LORVADEX_WORKSPACE_WORKSHEET_CLOSE_MESSAGE, "WorkSheet", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
