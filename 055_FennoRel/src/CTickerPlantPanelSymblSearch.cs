@@ -922,14 +922,25 @@ namespace FennoRel
                         }
                     }
                     this.m_ListViewSymbolDescr.Items.Add(listViewItem);
-                    // Each pass swaps in a new Font built from the current one, so the row height
+                    // Each pass builds a new Font from the current one, so the row height
                     // below always tracks the list's current font size and style.
                     Font symblSrchFont = new Font(m_ListViewSymbolDescr.Font.FontFamily, m_ListViewSymbolDescr.Font.Size, m_ListViewSymbolDescr.Font.Style);
                     // Row height comes from the image list: the font height plus
                     // m_nExtraSpacesInListView. With the 9.25 pt designer font, a font height of
                     // 15 gives rows of 21 pixels. A width of 1 leaves no visible icon.
                     m_ImageList.ImageSize = new Size(1, m_nExtraSpacesInListView + symblSrchFont.Height);
+                    Font objPreviousFont = m_ListViewSymbolDescr.Font;
                     m_ListViewSymbolDescr.Font = symblSrchFont;
+                    // The list keeps one of the two (.NET keeps its own font when the new one equals
+                    // it); the other is released.
+                    if (!ReferenceEquals(m_ListViewSymbolDescr.Font, symblSrchFont))
+                    {
+                        symblSrchFont.Dispose();
+                    }
+                    else
+                    {
+                        objPreviousFont.Dispose();
+                    }
                     // The loop stops after m_nListviewMaxItemCount rows are shown. Entries further
                     // on in the sorted list stay in it and can still be reached with the arrow
                     // keys.
