@@ -103,9 +103,9 @@ namespace FennoRel
         private void CTickerPlantWorkSpaceTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             int intKeyCode = e.KeyChar;
-            // Text does not yet include the typed character here, so an empty box means this is
-            // the first character, and that must be a letter.
-            if (this.Text.Length >= 1)
+            // Text does not yet include the typed character here, so a selection or caret at the
+            // start means this will be the first character, and that must be a letter.
+            if (this.SelectionStart > 0)
             {
                 if ((intKeyCode >= CUICommonConstants.VAL_ASCII_A && intKeyCode <= CUICommonConstants.VAL_ASCII_Z) || (intKeyCode >= CUICommonConstants.VAL_ASCII_a && intKeyCode <= CUICommonConstants.VAL_ASCII_z) || (intKeyCode >= CUICommonConstants.VAL_ASCII_0 && intKeyCode <= CUICommonConstants.VAL_ASCII_9) || intKeyCode == CUICommonConstants.VAL_ASCII_BACKSPACE)
                 {
