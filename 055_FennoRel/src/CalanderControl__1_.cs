@@ -104,9 +104,9 @@ namespace FennoRel
                 FilterDatatable();
                 DrawCalander(l_dttemp);
             }
-            catch (Exception ) 
+            catch (Exception ex) 
             {
-
+                CErrorLog.WriteLog("CalanderControl", "CalanderControl_Load()", ex.Message, 3);
             }
         }
         /// <summary>
@@ -491,7 +491,7 @@ namespace FennoRel
                                 // This fires right after cell 35 has been filled with day 30 (cell
                                 // 36, k 31). The loop stops, and the wrap step below writes "31"
                                 // into cell 1.
-                                if ((iPanelNumber == 36) && (k == 31))
+                                if ((iPanelNumber == 36) && (k == 31) && (l_MonthDays == 31))
                                 {
                                     b_flagFor31Days = true;
                                     break;
@@ -609,7 +609,7 @@ namespace FennoRel
                                 k++;
                                 // This fires after cell 35 has been filled with day 29 (cell 36, k
                                 // 30).
-                                if ((iPanelNumber == 36) && (k == 30))
+                                if ((iPanelNumber == 36) && (k == 30) && (l_MonthDays >= 30))
                                 {
                                     b_Flag = true;
                                     break;
@@ -1350,10 +1350,10 @@ namespace FennoRel
         }
         private void m_dateTimePicker_ValueChanged(object sender, EventArgs e)
         {
-            // This only updates the header. The grid is not redrawn until a month button, the
-            // today label or DrawCalander runs.
+            // This updates the header and redraws the grid for the picked month.
             m_IncrementDate = m_dateTimePicker.Value;
             GetTextDateFormat(m_IncrementDate);
+            DrawCalander(m_IncrementDate);
            
         }
         #endregion
