@@ -218,6 +218,7 @@ namespace FennoRel
                     // Hidden columns are measured too, so ColumnsWidth stays indexed like Columns;
                     // only visible ones count towards the total width.
                     ColumnsWidth.Add(fltCurrentColumnWidth);
+                    objIndexFont.Dispose();
                     if (m_objDataGridView.Columns[intPosColumnPosition].Visible == true)
                     {
                         m_objDataGridViewWidth += fltCurrentColumnWidth;
@@ -252,7 +253,8 @@ namespace FennoRel
 
                 float f = m_objDataGridViewWidth;
                 // Calculating the page parameters
-                float CustomPaperWidth = (float)PageWidth - (float)LeftMargin - (float)RightMargin;
+                float RowHeaderBudget = m_objDataGridView.RowHeadersVisible ? ColumnsWidth[0] : 0;
+                float CustomPaperWidth = (float)PageWidth - (float)LeftMargin - (float)RightMargin - RowHeaderBudget;
 
                 // Greedy split into slices: when a column would overflow the usable width, the
                 // slice closes before it and a new one starts with it. With a width of 900 and
@@ -266,11 +268,11 @@ namespace FennoRel
                         if (m_objDataGridView.Columns[i].Visible == true)
                         {
                             f += ColumnsWidth[i];
-                            if (f > CustomPaperWidth)
+                            if (f > CustomPaperWidth && f > ColumnsWidth[i])
                             {
                                 f = f - ColumnsWidth[i];
                                 mColumnPoints.Add(new int[2] { intFirstColumnCount, intLastColumnCount });
-                                mColumnPointsWidth.Add(f);
+                                mColumnPointsWidth.Add(f + RowHeaderBudget);
                                 intFirstColumnCount = i;
                                 // A single column wider than the page still gets a slice of its
                                 // own and prints past the margin.
@@ -283,7 +285,7 @@ namespace FennoRel
                 // Always adds the final slice, so there is at least one entry, covering all
                 // columns when the grid fits on one page.
                 mColumnPoints.Add(new int[2] { intFirstColumnCount, intLastColumnCount });
-                mColumnPointsWidth.Add(f);
+                mColumnPointsWidth.Add(f + RowHeaderBudget);
                 mColumnPoint = 0;
                 m_bIsCalculated = true;
 
@@ -312,8 +314,12 @@ namespace FennoRel
                 Font strPageNumberFont = new Font("Tahoma", 8, FontStyle.Regular, GraphicsUnit.Point);
                 RectangleF rectWhole = new RectangleF(LeftMargin, CurrentY, (float)PageWidth - (float)RightMargin - LeftMargin, g.MeasureString(PageNum, strPageNumberFont).Height);
 
-                g.DrawString(PageNum, strPageNumberFont, new SolidBrush(Color.Black), rectWhole, m_sfString);
+                using (SolidBrush objPageNumberBrush = new SolidBrush(Color.Black))
+                {
+                    g.DrawString(PageNum, strPageNumberFont, objPageNumberBrush, rectWhole, m_sfString);
+                }
                 CurrentY += g.MeasureString(PageNum, strPageNumberFont).Height;
+                strPageNumberFont.Dispose();
             }
 
             // Printing Title
@@ -334,7 +340,10 @@ namespace FennoRel
 
                 RectangleF rectWhole = new RectangleF(LeftMargin, CurrentY, (float)PageWidth - (float)RightMargin - LeftMargin, g.MeasureString(m_strTitleText, m_strTitleFont).Height);
 
-                g.DrawString(m_strTitleText, m_strTitleFont, new SolidBrush(m_strTitleColor), rectWhole, strFormat);
+                using (SolidBrush objTitleBrush = new SolidBrush(m_strTitleColor))
+                {
+                    g.DrawString(m_strTitleText, m_strTitleFont, objTitleBrush, rectWhole, strFormat);
+                }
                 CurrentY += g.MeasureString(m_strTitleText, m_strTitleFont).Height;
             }
 
@@ -425,6 +434,10 @@ namespace FennoRel
                 }
             }
             CurrentY += RowHeaderHeight;
+            objSolidBrushColumnTextColor.Dispose();
+            objSolidBrushColumnBackColor.Dispose();
+            objPen.Dispose();
+            m_objHeaderFont.Dispose();
         }
         /// <summary>
         /// Draws rows from CurrentRow until the page is full. Returns true while more rows or
@@ -566,12 +579,17 @@ namespace FennoRel
                     // Incrementing CurrentY parameter by the current row height,
                     // so we always save the next row in that position
                     CurrentY += RowsHeight[CurrentRow];
+                    objSolidBrushRowForeColor.Dispose();
+                    objSolidBrushWhite.Dispose();
+                    objSolidBrushLightGreen1.Dispose();
+                    objRowsFont.Dispose();
 
                     // Checking if over the current page:
                     // This mean that no space to the next row, so go outside heights loop. (go to new page)
-                    if ((int)CurrentY > (int)(PageHeight - TopMargin - BottomMargin - 40))
+                    if ((int)CurrentY > (int)(PageHeight - TopMargin - BottomMargin - 40) && CurrentRow < m_objDataGridView.Rows.Count - 1)
                     {
                         CurrentRow++;
+                        objPen.Dispose();
                         return true;
                     }
                 }
@@ -581,6 +599,7 @@ namespace FennoRel
             // The entire DataGridView control has been printed (or has been previewed):
             // Need to clear the CurrentRow
             CurrentRow = 0;
+            objPen.Dispose();
             // Rows for this slice are done, so CurrentRow restarts at 0 for the next slice.
             mColumnPoint++;
 
@@ -689,7 +708,10 @@ namespace FennoRel
                 RectangleF objRectangleTitle = new RectangleF(LeftMargin, CurrentY, (float)PageWidth - (float)RightMargin - LeftMargin, g.MeasureString(m_strTitleTextqq, m_strTitleFont).Height);
 
                 // Draw the footer text
-                g.DrawString(m_strTitleTextqq, m_strTitleFont, new SolidBrush(m_strTitleColor), objRectangleTitle, objStringFormat);
+                using (SolidBrush objFooterTextBrush = new SolidBrush(m_strTitleColor))
+                {
+                    g.DrawString(m_strTitleTextqq, m_strTitleFont, objFooterTextBrush, objRectangleTitle, objStringFormat);
+                }
                 CurrentY = CurrentY + g.MeasureString(m_strTitleTextqq, m_strTitleFont).Height;
             }
         }
@@ -703,8 +725,11 @@ namespace FennoRel
             // The logo is read from an embedded resource named after the assembly, such as
             // "Name.Market_View.gif". If that resource is absent the Bitmap constructor throws,
             // and DrawDataGridView reports the error.
-            Bitmap logo = new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(assemblyName + "." + INFOFEED_MARKETVIEW_LOGO_FILE_NAME));
-            g.DrawImage(logo, LeftMargin, CurrentY, 120, 40);
+            using (System.IO.Stream logoStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(assemblyName + "." + INFOFEED_MARKETVIEW_LOGO_FILE_NAME))
+            using (Bitmap logo = new Bitmap(logoStream))
+            {
+                g.DrawImage(logo, LeftMargin, CurrentY, 120, 40);
+            }
             Font objFont;
             StringFormat objString;
             string strVersionTxt = "Terminal Version  9.0.1.0";
@@ -719,8 +744,12 @@ namespace FennoRel
 
             rect = new RectangleF(LeftMargin, CurrentY, (float)PageWidth - (float)RightMargin - LeftMargin, g.MeasureString(strVersionTxt, objFont).Height);
 
-            g.DrawString(strVersionTxt, objFont, new SolidBrush(Color.Black), rect, objString);
+            using (SolidBrush objVersionBrush = new SolidBrush(Color.Black))
+            {
+                g.DrawString(strVersionTxt, objFont, objVersionBrush, rect, objString);
+            }
             CurrentY += g.MeasureString(strVersionTxt, objFont).Height;
+            objFont.Dispose();
 
             string strVersionTxt1 = "LorvaDex Ltd";
 
@@ -734,8 +763,12 @@ namespace FennoRel
 
             rect = new RectangleF(LeftMargin, CurrentY, (float)PageWidth - (float)RightMargin - LeftMargin, g.MeasureString(strVersionTxt1, objFont).Height);
 
-            g.DrawString(strVersionTxt1, objFont, new SolidBrush(Color.Black), rect, objString);
+            using (SolidBrush objCompanyBrush = new SolidBrush(Color.Black))
+            {
+                g.DrawString(strVersionTxt1, objFont, objCompanyBrush, rect, objString);
+            }
             CurrentY += g.MeasureString(strVersionTxt1, objFont).Height;
+            objFont.Dispose();
 
 
         }
