@@ -3,6 +3,7 @@
 	using System;
 	using System.Collections;
 	using System.Runtime.CompilerServices;
+	using System.Threading;
 	using TickerPlant_Common;
 #endregion
 
@@ -30,9 +31,9 @@ namespace TickerPlant_BSEINX
         		
 		public CBSEINXDataInfo()
 		{
-			// This boxes 1 into a new object and stores it in the static field. From then on,
-			// every instance locks on this new object.
-			m_objMREBSEINXScrip = 1;
+			// The first instance stores a new object in the static field. Later instances keep
+			// it, so every instance locks on the same object.
+			Interlocked.CompareExchange(ref m_objMREBSEINXScrip, new object(), null);
 			m_objBSEINXScripInfo = new CBSEINXScripInfo();			
 			m_objBSEINXMarketPictureInfo = new CBSEINXMarketPictureInfo();
 			m_objBSEINXAdditionalInfo = new CBSEINXAdditionalInfo();
