@@ -210,7 +210,7 @@ namespace TickerPlant_BSEINX
 
                m_strQueryString = "Select * from BSEINXScripMaster where sAsetsymb like '" + strSymbol + "%'" +
                 "  and ( nExpdate = " + nExpiryDate + " or 0 = " + nExpiryDate + ")" +
-                "  and (sOpttype like '" + strOptionType + "' or '' = '" + strOptionType + "') and sInstname  like 'INDEX' or sInstname like 'FX'";
+                "  and (sOpttype like '" + strOptionType + "' or '' = '" + strOptionType + "') and (sInstname  like 'INDEX' or sInstname like 'FX')";
 
             }
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
@@ -353,7 +353,7 @@ namespace TickerPlant_BSEINX
                     m_strQueryString = "Select * from BSEINXScripMaster where sAsetsymb like '" + strSymbol + "'" +
                                        " and (nStrikepr = " + dStrikePrice + " or 0 = " + dStrikePrice + ")" +
                                        " and nExpdate = " + f_nExpiryDate +
-                                       " and sInstname  like 'INDEX' or sInstname  like 'FX'";
+                                       " and (sInstname  like 'INDEX' or sInstname  like 'FX')";
                 }
             }
 
@@ -686,7 +686,7 @@ namespace TickerPlant_BSEINX
                 m_strQueryString = "select * from BSEINXScripMaster where sAsetsymb like '" + strSymbol + "'" +
                     " and (nstrikepr = " + dbStrikePrice + " or 0 = " + dbStrikePrice + ")" +
                     " and (sOpttype like '" + strOptionType + "' or '' = '" + strOptionType + "') and " + 
-                    " nExpdate = " + f_nExpiryDate + " and  sinstname like 'INDEX' or sinstname like 'FX'";
+                    " nExpdate = " + f_nExpiryDate + " and  (sinstname like 'INDEX' or sinstname like 'FX')";
             }
             if ("EQUITY" == strInstrumentName)
             {
@@ -923,7 +923,7 @@ namespace TickerPlant_BSEINX
                 while (m_objDataReader.Read())
                 {
                     objTickerPlantBSEINXScripInfo = new CTickerPlantBSEINXScripInfo();
-                    objTickerPlantBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 36;
+                    objTickerPlantBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 64;
                     objTickerPlantBSEINXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (Int32)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ninstype"));
                     objTickerPlantBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nFTCode = (Int32)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFtcode"));
                     objTickerPlantBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nContractTokenNo = (Int32)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nConttokno"));
