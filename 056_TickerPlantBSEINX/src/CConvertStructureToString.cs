@@ -163,7 +163,7 @@ namespace TickerPlant_BSEINX
 
         /// <summary>
         /// Copies into the arrays created by the constructor, so the source and this instance keep
-        /// separate buffers. m_nPriceMultiplier is not among the fields assigned here.
+        /// separate buffers. m_nPriceMultiplier is among the fields assigned here.
         /// </summary>
         public void CopyFrom(CTickerPlantBSEINXAdditionalInfo f_objTickerPlantBSEINXAdditionalInfo)
         {
@@ -210,6 +210,7 @@ namespace TickerPlant_BSEINX
 	        m_nWeek52LowPrice = f_objTickerPlantBSEINXAdditionalInfo.m_nWeek52LowPrice;		
 	        m_nLifeTimeHighPrice = f_objTickerPlantBSEINXAdditionalInfo.m_nLifeTimeHighPrice;		
 	        m_nLifeTimeLowPrice = f_objTickerPlantBSEINXAdditionalInfo.m_nLifeTimeLowPrice;		
+	        m_nPriceMultiplier = f_objTickerPlantBSEINXAdditionalInfo.m_nPriceMultiplier;
 	                      
         }
     }
