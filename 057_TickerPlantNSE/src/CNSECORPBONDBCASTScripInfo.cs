@@ -134,10 +134,9 @@ namespace TickerPlant_NSE
             objFileStream = new FileStream(strFileName, FileMode.Open, FileAccess.Read);
             byte[] arrBytFeedScrip = new byte[Marshal.SizeOf(typeof(tagInfoFeedNSECORPBONDScripInfo))];
             // Each pass reads one fixed-size record sized by the marshalled layout of
-            // tagInfoFeedNSECORPBONDScripInfo. A short final read still fills only the first bytes
-            // of the buffer, and the rest keeps bytes left from the previous record, so a file
-            // whose length is not a whole number of records yields one mixed record at the end.
-            while (objFileStream.Read(arrBytFeedScrip, 0, arrBytFeedScrip.Length) > 0)
+            // tagInfoFeedNSECORPBONDScripInfo. A short final read ends the loop, so a file whose
+            // length is not a whole number of records has its incomplete tail ignored.
+            while (objFileStream.Read(arrBytFeedScrip, 0, arrBytFeedScrip.Length) == arrBytFeedScrip.Length)
             {
                 // The bytes are copied to unmanaged memory and marshalled back so that
                 // fixed-length character fields and the nested ScripDetail are laid out as
@@ -233,9 +232,9 @@ namespace TickerPlant_NSE
 
         public short CheckFileSizeIntegrity(long f_nFileSize)
         {
-            // The size check uses the WDM record layout, not the corporate bond layout read above.
+            // The size check uses the corporate bond record layout read above.
             // A file passes only when its length is an exact multiple of that struct's size.
-            if (f_nFileSize % Marshal.SizeOf(typeof(tagInfoFeedNSEWDMScripInfo)) == 0)
+            if (f_nFileSize % Marshal.SizeOf(typeof(tagInfoFeedNSECORPBONDScripInfo)) == 0)
             {
                 return 0;
             }
@@ -262,10 +261,11 @@ namespace TickerPlant_NSE
             if (m_objDataReader != null)
             {
 
-                // Returning from inside the loop on the first row leaves the reader open. Only the
-                // not-found path reaches Close and Dispose.
+                // Returning from inside the loop on the first row closes the reader first.
                 while (m_objDataReader.Read())
                 {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
                     return 0;
 
 
@@ -293,10 +293,12 @@ namespace TickerPlant_NSE
             if (m_objDataReader != null)
             {
 
-                // Any matching row returns 0 at once, with the reader left open, and -1 means no
+                // Any matching row closes the reader and returns 0 at once, and -1 means no
                 // row matched.
                 while (m_objDataReader.Read())
                 {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
                     return 0;
 
 
@@ -338,8 +340,7 @@ namespace TickerPlant_NSE
                         f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                         // The length passed is the character count. This equals the byte count
                         // only for ASCII text. BlockCopy throws if the trimmed text is longer than
-                        // the target array, and here the catch below hides that, so the method
-                        // still returns 0.
+                        // the target array, and the catch below then returns -1.
                         Buffer.BlockCopy(Encoding.ASCII.GetBytes(((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sFimsymbol"))).ToString().Trim())), 0, f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMSymbol, 0, (m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sFimsymbol"))).ToString().Trim().Length);
                         Buffer.BlockCopy(Encoding.ASCII.GetBytes(((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sISIN"))).ToString().Trim())), 0, f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btISIN, 0, (m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sISIN"))).ToString().Trim().Length);
                         Buffer.BlockCopy(Encoding.ASCII.GetBytes(((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sDescr"))).ToString().Trim())), 0, f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btDescriptor, 0, (m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sDescr"))).ToString().Trim().Length);
@@ -364,9 +365,10 @@ namespace TickerPlant_NSE
             }
             catch (Exception)
             {
+                return -1;
             }
-            // Always returns 0, whether a row was found, none was found, or an exception was
-            // swallowed. Callers cannot tell these cases apart by the result.
+            // Returns 0 whether a row was found or none was found, and -1 when an exception
+            // occurs.
             return 0;
         }
 
@@ -395,8 +397,8 @@ namespace TickerPlant_NSE
             strMaturityDatesArr = strMaturityDates.Split('~');
             strMaturityDates = strTemp[7];
             strYieldArr = strMaturityDates.Split('~');
-            // The category is mapped to an index-name value, but strFilters is not used in either
-            // query afterwards.
+            // The category is mapped to an index-name value, which the search-by-criteria query
+            // matches against sfiminname.
             if (strFilters == "ALL")
             {
 
@@ -427,7 +429,7 @@ namespace TickerPlant_NSE
                 // The symbol pattern is used as given inside LIKE, compared against
                 // UPPER(sfimsymbds). The caller must therefore pass it in upper case and supply
                 // its own % wildcards.
-                m_strQueryString = "select *  from NSECORPBONDBCASTScripMaster where sfimfreq = 'Daily' and sfimindxid not like '%_Y%' and sfimindxid not like 'Y_%' and sfimindxid not like '%Y(%' and nfimcpnrte > 0  and UPPER(sfimsymbds) like '" + EscapeSqlValue(strCouponRate) + "'";
+                m_strQueryString = "select *  from NSECORPBONDBCASTScripMaster where sfimfreq = 'Daily' and sfimindxid not like '%_Y%' and sfimindxid not like 'Y_%' and sfimindxid not like '%Y(%' and nfimcpnrte > 0  and UPPER(sfimsymbds) like '" + EscapeSqlValue(strCouponRate) + "' and sfiminname like '" + EscapeSqlValue(strFilters) + "'";
 
                 // "0~0" in field 4 switches off the maturity filter entirely, even if field 7
                 // holds a range. Otherwise a row matches when its maturity falls strictly inside
@@ -439,7 +441,7 @@ namespace TickerPlant_NSE
 
                     // ToSqlNumber turns any unparsable bound into NULL. A comparison with NULL is
                     // never true, so that side of the range matches no rows.
-                    m_strQueryString = m_strQueryString + "and (nfimmatydt > " + ToSqlNumber(strMaturityDatesArr[0]) + " and nfimmatydt < " + ToSqlNumber(strMaturityDatesArr[1]) + "or nfimmatydt > " + ToSqlNumber(strYieldArr[0]) + " and nfimmatydt < " + ToSqlNumber(strYieldArr[1]) + ")";
+                    m_strQueryString = m_strQueryString + "and (nfimmatydt > " + ToSqlNumber(strMaturityDatesArr[0]) + " and nfimmatydt < " + ToSqlNumber(strMaturityDatesArr[1]) + " or nfimmatydt > " + ToSqlNumber(strYieldArr[0]) + " and nfimmatydt < " + ToSqlNumber(strYieldArr[1]) + ")";
                 }
 
                 if (strMaturityPeriod != "%%")
@@ -799,7 +801,7 @@ namespace TickerPlant_NSE
             // This is a prefix match against the upper-cased symbol description. The code symbol
             // is passed through unchanged apart from null trimming and quote doubling, so the
             // caller must supply it in upper case.
-            m_strQueryString = "select * from NSECORPBONDBCASTScripMaster where UPPER(sFIMsymbds) like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strCodeSymbol) + "%'";
+            m_strQueryString = "select * from NSECORPBONDBCASTScripMaster where UPPER(sFIMsymbds) like '" + strCodeSymbol + "%'";
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
@@ -825,10 +827,10 @@ namespace TickerPlant_NSE
                         objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFIMMaturityDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nfimmatydt"));
                         objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFIMCouponRate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nfimcpnrte"));
                         Buffer.BlockCopy(Encoding.ASCII.GetBytes(((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sfimcompnm"))).ToString().Trim())), 0, objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMCompanyName, 0, (m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sfimcompnm"))).ToString().Trim().Length);
-                        // Price multiplier is read here with GetDouble, while
-                        // GetNSECORPBONDScripForQuickWatch reads the same column with GetInt32.
-                        // Only one of these matches the column's actual type.
-                        objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nPriceMultiplier = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nprimultip"));
+                        // Price multiplier is read here through Convert.ToDouble, which accepts
+                        // either numeric column type, while GetNSECORPBONDScripForQuickWatch reads
+                        // the same column with GetInt32.
+                        objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nPriceMultiplier = Convert.ToDouble(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("nprimultip")));
                         objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nlut"));
                         f_objFilteredLinkList.AddNode(objTickerPlantNSECORPBONDScripInfo);
 
@@ -895,7 +897,7 @@ namespace TickerPlant_NSE
 
 
             }
-            // The cache holds a reference to the caller's object from the first successful load. A
+            // The cache holds a new object created and filled by the first successful load. A
             // later hit replaces the caller's reference with that shared instance, so a change
             // through one reference shows through all of them.
             if (m_objScripInfoHashtable.Contains(strKey))
@@ -916,6 +918,10 @@ namespace TickerPlant_NSE
                 {
                     while (m_objDataReader.Read())
                     {
+                        if (nFound == 0)
+                        {
+                            f_objTickerPlantNSECORPBONDScripInfo = new CTickerPlantNSECORPBONDScripInfo();
+                        }
                         #region PopulateScripDetails
                         f_objTickerPlantNSECORPBONDScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)enumTickerPlantExchangeSegmentId.NSECDS;
                         f_objTickerPlantNSECORPBONDScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)enumTickerPlantNSEBOND.CORPBOND;
@@ -932,7 +938,7 @@ namespace TickerPlant_NSE
                         f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFIMMaturityDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nfimmatydt"));
                         f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFIMCouponRate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nfimcpnrte"));
                         Buffer.BlockCopy(Encoding.ASCII.GetBytes(((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sfimcompnm"))).ToString().Trim())), 0, f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMCompanyName, 0, (m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sfimcompnm"))).ToString().Trim().Length);
-                        f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nPriceMultiplier = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nprimultip"));
+                        f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nPriceMultiplier = Convert.ToDouble(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("nprimultip")));
                         f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nlut"));
                         #endregion
 
@@ -1050,7 +1056,7 @@ namespace TickerPlant_NSE
 
                 // Symbol is a prefix match and is not de-duplicated, unlike the ALL branch, which
                 // uses distinct.
-                m_strQueryString = "select sISIN from NSECORPBONDBCASTScripMaster where sUSymbol  like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strSymbol) + "%'";
+                m_strQueryString = "select sISIN from NSECORPBONDBCASTScripMaster where sFIMsymbds  like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strSymbol) + "%'";
 
 
 
@@ -1069,11 +1075,9 @@ namespace TickerPlant_NSE
 
                     f_objArrNSEDEBTISINNo.Add((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sISIN"))).ToString().Trim());
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
-            // Close runs outside the null check, so a failed query throws NullReferenceException
-            // here. This method has no catch.
-            m_objDataReader.Close();
-            m_objDataReader.Dispose();
             return 0;
         }
 
