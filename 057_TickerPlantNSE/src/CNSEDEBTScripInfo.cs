@@ -265,7 +265,7 @@ namespace TickerPlant_NSE
         /// </summary>
         public Int16 CheckFileSizeIntegrity(long f_nFileSize)
         {
-            if(f_nFileSize % Marshal.SizeOf(new tagInfoFeedNSEWDMScripInfo()) == 0)
+            if(f_nFileSize % Marshal.SizeOf(new tagInfoFeedNSEDEBTScripInfo()) == 0)
             {
                 return 0;
         }	
@@ -378,6 +378,11 @@ namespace TickerPlant_NSE
             }
             catch(Exception)
             {
+                if(m_objDataReader != null && !m_objDataReader.IsClosed)
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
             }
             return 0;
         }
@@ -616,7 +621,7 @@ namespace TickerPlant_NSE
 
             // The three text filters are escaped before being compared with "ALL". "ALL" contains
             // no quote, so escaping does not change that comparison.
-            string f_strSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute( f_objTickerPlantPortFolioInfo.m_btCodeSymbol );
+            string f_strSymbol = CCommonFunctions.RemoveTrailingNullChar( f_objTickerPlantPortFolioInfo.m_btCodeSymbol );
             string f_strInstrument = EscapeSingleQuote(CCommonFunctions.RemoveTrailingNullChar( f_objTickerPlantPortFolioInfo.m_btInstrument ));
             string f_strIssuerName = EscapeSingleQuote(CCommonFunctions.RemoveTrailingNullChar( f_objTickerPlantPortFolioInfo.m_btIssuerName ));
             string f_strIssuerDescription = EscapeSingleQuote(CCommonFunctions.RemoveTrailingNullChar( f_objTickerPlantPortFolioInfo.m_btIssuerDescription ));
@@ -1001,9 +1006,9 @@ namespace TickerPlant_NSE
                 {
                     f_objArrNSEDEBTISINNo.Add(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sISIN")).ToString().Trim());
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
-            m_objDataReader.Close();
-            m_objDataReader.Dispose();
 
             return 0;
         }

@@ -471,7 +471,7 @@ namespace System.Data.OleDb
 
         // The rest of IDataReader, from the SQLite reader.
         int IDataReader.Depth { get { return 0; } }
-        bool IDataReader.IsClosed { get { return m_objReader == null; } }
+        public bool IsClosed { get { return m_objReader == null; } }
         int IDataReader.RecordsAffected { get { return m_nRecordsAffected; } }
         DataTable IDataReader.GetSchemaTable() { return m_objReader.GetSchemaTable(); }
         bool IDataReader.NextResult() { return false; }
