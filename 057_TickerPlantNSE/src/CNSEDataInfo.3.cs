@@ -432,11 +432,12 @@ namespace  TickerPlant_NSE
             return 0;
         }
         /// <summary>
-        /// The corporate bond incremental update takes the WDM lock, the same lock as the WDM
-        /// update. It does not serialise with readers that hold only the corporate bond lock.
+        /// The corporate bond incremental update takes the corporate bond lock and then the WDM
+        /// lock, so it serialises with readers that hold either lock.
         /// </summary>
         public short UpdateNSECORPBONDScripMasterIncrementalFileInfo(String f_strFileName)
         {
+            lock (m_objMRENSECORPBONDScrip)
             lock (m_objMRENSEWDMScrip)
             {
                 try
@@ -757,9 +758,12 @@ namespace  TickerPlant_NSE
             // This second call runs after the equity scrip lock has been released and has no
             // try/catch. An exception from it reaches the caller unlogged. Its -1 leaves the
             // equity series already in the list.
-            if (-1 == m_objMarketBreadthMasterInfo.GetSeries(ref f_ArrayListSeries))
+            lock (m_objMRENSEMB)
             {
-                return -1;
+                if (-1 == m_objMarketBreadthMasterInfo.GetSeries(ref f_ArrayListSeries))
+                {
+                    return -1;
+                }
             }
 
             // The sort comes after both sources have been appended so the caller gets one
