@@ -522,11 +522,11 @@ namespace TickerPlant_NSE
                                                                                     f_strInstrument, f_strSymbol,
                                                                                     f_bExactmatch, ref f_objLinkListNSEFAOScripMaster))
                         {
-                            // A failed lookup is logged at SEVERE, but execution continues to the
-                            // break and the method still returns 0.
+                            // A failed lookup is logged at SEVERE and the method returns -1.
                             CErrorLog.WriteLog("NSEDataInfo.cs", "GetContractTypeRecordsWithSymbol()",
                                                                     "GetContractTypeRecordsWithSymbol() Failed.",
                                                                     (Int16)(TickerPlant_Common.CTickerPlantEnums.EnLogLevel.SEVERE));
+                            return -1;
                         }
                     }
                     break;
@@ -535,7 +535,7 @@ namespace TickerPlant_NSE
                     break;
 
             }
-            // Callers get 0 whether the lookup succeeded, failed, or was skipped for a non-FUTIDX
+            // Callers get 0 when the lookup succeeded or was skipped for a non-FUTIDX
             // type.
             return 0;
         }
