@@ -417,7 +417,7 @@ namespace TickerPlant_NSE
         public short ConvertStructToClassInfo(tagInfoFeedNSEEQIndicatorResponseMsg f_stInfoFeedNSEEQIndicatorResponseMsg, ref CTickerPlantNSEEQAdditional f_objTickerPlantNSEEQAdditional)
         {
             string l_strNSEEQAdditionalScripKey = "";
-            if (-1 == CreateKey(f_stInfoFeedNSEEQIndicatorResponseMsg.InfoFeedMsgHeader.SegmentId, f_stInfoFeedNSEEQIndicatorResponseMsg.InfoFeedMsgHeader.InstrumentType, f_stInfoFeedNSEEQIndicatorResponseMsg.FTCode, f_stInfoFeedNSEEQIndicatorResponseMsg.Series, f_stInfoFeedNSEEQIndicatorResponseMsg.MarketType, ref l_strNSEEQAdditionalScripKey))
+            if (-1 == CreateKey(4, 1, f_stInfoFeedNSEEQIndicatorResponseMsg.FTCode, f_stInfoFeedNSEEQIndicatorResponseMsg.Series, f_stInfoFeedNSEEQIndicatorResponseMsg.MarketType, ref l_strNSEEQAdditionalScripKey))
             {
                 CErrorLog.WriteLog("NSEEQAdditionalInfo.cs", "     ConvertStructToClassInfo()", " CreateKey() Failed.", 10);
                 return -1;
