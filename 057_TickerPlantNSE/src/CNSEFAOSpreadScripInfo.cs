@@ -147,9 +147,9 @@ namespace TickerPlant_NSE
                             Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btOptionType1, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim().Length);
 
                             Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sInstName2")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btInstrumentName2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sInstName2")).ToString().Trim().Length);
-                            Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol1")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSymbol2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol1")).ToString().Trim().Length);
-                            Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries1")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSeries2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries1")).ToString().Trim().Length);
-                            Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btOptionType2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim().Length);
+                            Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol2")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSymbol2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol2")).ToString().Trim().Length);
+                            Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries2")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSeries2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries2")).ToString().Trim().Length);
+                            Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType2")).ToString().Trim()), 0, f_objTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btOptionType2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType2")).ToString().Trim().Length);
 
                             nResult = 1;
 
@@ -166,6 +166,14 @@ namespace TickerPlant_NSE
                 }
                 catch (Exception e)
                 {
+                    CErrorLog.WriteLog("NSEScripInfo.cs", " GetNSEFAOSpreadScrip()", e.Message, 10);
+                    m_objNSEFAOSpreadScripInfoHashtable.Remove(f_strNSEFAOScripKey);
+                    nResult = 0;
+                    if (null != this.m_objDataReader)
+                    {
+                        this.m_objDataReader.Close();
+                        this.m_objDataReader.Dispose();
+                    }
                 }
             }
 
@@ -245,6 +253,8 @@ namespace TickerPlant_NSE
 
             if (null != this.m_objDataReader)
             {
+                try
+                {
                 while (this.m_objDataReader.Read())
                 {
                     CTickerPlantNSEFAOASpreadScripInfo pObjTickerPlantNSEFAOScripInfo = new CTickerPlantNSEFAOASpreadScripInfo();
@@ -285,8 +295,12 @@ namespace TickerPlant_NSE
 
                     f_objFilteredLinkList.AddNode(pObjTickerPlantNSEFAOScripInfo);
                 }
-                this.m_objDataReader.Close();
-                this.m_objDataReader.Dispose();
+                }
+                finally
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
 
             }
 
@@ -331,6 +345,8 @@ namespace TickerPlant_NSE
 
             if (null != this.m_objDataReader)
             {
+                try
+                {
                 while (this.m_objDataReader.Read())
                 {
                     CTickerPlantNSEFAOASpreadScripInfo pObjTickerPlantNSEFAOScripInfo = new CTickerPlantNSEFAOASpreadScripInfo();
@@ -365,9 +381,9 @@ namespace TickerPlant_NSE
                     Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btOptionType1, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim().Length);
 
                     Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sInstName2")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btInstrumentName2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sInstName2")).ToString().Trim().Length);
-                    Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol1")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSymbol2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol1")).ToString().Trim().Length);
-                    Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries1")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSeries2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries1")).ToString().Trim().Length);
-                    Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btOptionType2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType1")).ToString().Trim().Length);
+                    Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol2")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSymbol2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSymbol2")).ToString().Trim().Length);
+                    Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries2")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSeries2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sSeries2")).ToString().Trim().Length);
+                    Buffer.BlockCopy(Encoding.ASCII.GetBytes(this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType2")).ToString().Trim()), 0, pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btOptionType2, 0, this.m_objDataReader.GetValue(this.m_objDataReader.GetOrdinal("sOptType2")).ToString().Trim().Length);
 
                     string ScripSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(pObjTickerPlantNSEFAOScripInfo.m_objNSEFAOSpreadScripDetail.m_btSymbol1);
 
@@ -386,8 +402,12 @@ namespace TickerPlant_NSE
                     }
 
                 }
-                this.m_objDataReader.Close();
-                this.m_objDataReader.Dispose();
+                }
+                finally
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
 
             }
 
@@ -643,6 +663,13 @@ namespace TickerPlant_NSE
             }
             catch (Exception e)
             {
+                CErrorLog.WriteLog("NSEScripInfo.cs", " GetNSEFAOSpreadScripforQuickWatch()", e.Message, 10);
+                if (null != this.m_objDataReader)
+                {
+                    this.m_objDataReader.Close();
+                    this.m_objDataReader.Dispose();
+                }
+                return -1;
             }
             return 0;
         }
