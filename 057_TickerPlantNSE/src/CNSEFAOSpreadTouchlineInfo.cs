@@ -219,7 +219,7 @@ namespace TickerPlant_NSE
 			{
 				if (f_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice == 0)
 				{
-					f_objTickerPlantNSEFAOTouchline.m_n52WeekHigh = f_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice;
+					f_objTickerPlantNSEFAOTouchline.m_n52WeekHigh = f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
 				}
 				else if (f_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice)
 				{
@@ -242,7 +242,7 @@ namespace TickerPlant_NSE
 			{
 				if (f_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice == 0)
 				{
-					f_objTickerPlantNSEFAOTouchline.m_n52WeekLow = f_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice;
+					f_objTickerPlantNSEFAOTouchline.m_n52WeekLow = f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
 				}
 				else if (f_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice)
 				{
@@ -362,7 +362,7 @@ namespace TickerPlant_NSE
 			{
 				if (f_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice == 0)
 				{
-					f_objTickerPlantNSEFAOTouchline.m_n52WeekHigh = f_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice;
+					f_objTickerPlantNSEFAOTouchline.m_n52WeekHigh = f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice;
 				}
 				else if (f_objTickerPlantNSEFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nHighPrice)
 				{
@@ -382,7 +382,7 @@ namespace TickerPlant_NSE
 			{
 				if (f_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice == 0)
 				{
-					f_objTickerPlantNSEFAOTouchline.m_n52WeekLow = f_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice;
+					f_objTickerPlantNSEFAOTouchline.m_n52WeekLow = f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice;
 				}
 				else if (f_objTickerPlantNSEFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nLowPrice)
 				{
@@ -588,11 +588,11 @@ namespace TickerPlant_NSE
 		/// </summary>
 		public short Cleanup()
 		{
-			CNSEFAOTouchlineDetail objNSEFAOTouchlineDetail;
+			CNSEFAOSpreadTouchlineDetail objNSEFAOTouchlineDetail;
 			IDictionaryEnumerator ide = m_objNSEFAOSpreadTouchlineInfoHashtable.GetEnumerator();
 			while (ide.MoveNext())
 			{
-				objNSEFAOTouchlineDetail = ((CNSEFAOTouchlineDetail)ide.Value);
+				objNSEFAOTouchlineDetail = ((CNSEFAOSpreadTouchlineDetail)ide.Value);
 				if (objNSEFAOTouchlineDetail != null)
 				{
 					objNSEFAOTouchlineDetail.CleanUp();
@@ -740,11 +740,11 @@ namespace TickerPlant_NSE
 		/// </summary>
 		public short CleanUp()
 		{
-			CNSEFAOTouchlineDetail objNSEFAOTouchlineDetail;
+			CNSEFAOSpreadTouchlineDetail objNSEFAOTouchlineDetail;
 			IDictionaryEnumerator ide = m_objNSEFAOSpreadTouchlineInfoHashtable.GetEnumerator();
 			while (ide.MoveNext())
 			{
-				objNSEFAOTouchlineDetail = ((CNSEFAOTouchlineDetail)ide.Value);
+				objNSEFAOTouchlineDetail = ((CNSEFAOSpreadTouchlineDetail)ide.Value);
 				objNSEFAOTouchlineDetail.CleanUp();
 			}
 			return 0;
