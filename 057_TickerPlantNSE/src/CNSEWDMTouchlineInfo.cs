@@ -90,6 +90,7 @@ namespace TickerPlant_NSE
 			f_objTickerPlantNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp			=	f_stInfoFeedNSEWDMTouchline.InfoFeedMsgHeader.MsgTimeStamp;
 			if( f_stInfoFeedNSEWDMTouchline.InfoFeedMsgHeader.MsgVersion != null )
 			{
+				Buffer.BlockCopy((Array)f_stInfoFeedNSEWDMTouchline.InfoFeedMsgHeader.MsgVersion,			0,	(Array)f_objTickerPlantNSEWDMTouchline.m_objTickerPlantMsgHeader.m_btMsgVersion,			0,	12);
 				f_objTickerPlantNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nMsgLength			=	f_stInfoFeedNSEWDMTouchline.InfoFeedMsgHeader.MsgLength;
 			}
 			f_objTickerPlantNSEWDMTouchline.m_nFaceValue										=	f_objNSEWDMAdditionalInfo.m_nFaceValue;
