@@ -418,6 +418,7 @@ m_nReferenceTimeStamp = f_objTickerPlantNSEEQTouchline.m_nReferenceTimeStamp;
 m_nHolidayCheckForBuySell = f_objTickerPlantNSEEQTouchline.m_nHolidayCheckForBuySell;
 m_nTotalBuyQty = f_objTickerPlantNSEEQTouchline.m_nTotalBuyQty;
 m_nTotalSellQty = f_objTickerPlantNSEEQTouchline.m_nTotalSellQty;
+m_nLastTradedQty = f_objTickerPlantNSEEQTouchline.m_nLastTradedQty;
 	
 	m_nTBQ20 = f_objTickerPlantNSEEQTouchline.m_nTBQ20;
 	m_nTAQ20 = f_objTickerPlantNSEEQTouchline.m_nTAQ20;
