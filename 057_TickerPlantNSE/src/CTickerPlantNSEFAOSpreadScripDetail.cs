@@ -188,15 +188,14 @@ namespace TickerPlant_NSE
             m_objFeedNSEFAOSpreadBestBuySell.m_nBestSellOrderPrice = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_objFeedNSEFAOSpreadBestBuySell.m_nBestSellOrderPrice;
             m_objFeedNSEFAOSpreadBestBuySell.m_nBestSellOrderQty = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_objFeedNSEFAOSpreadBestBuySell.m_nBestSellOrderQty;
 
-            // These are reference assignments, not byte copies. After CopyFrom the two touchlines
-            // share the same instrument, option type and symbol arrays, so writing bytes into one
-            // changes the other.
-            m_btInstrument1 = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btInstrument1;
-            m_btInstrument2 = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btInstrument2;
-            m_btOptionType1 = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btOptionType1;
-            m_btOptionType2 = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btOptionType2;
-            m_btSymbol1 = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btSymbol1;
-            m_btSymbol2 = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btSymbol2;
+            // These are byte copies into this touchline's own instrument, option type and symbol
+            // arrays, so writing bytes into one touchline does not change the other.
+            Buffer.BlockCopy(f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btInstrument1, 0, m_btInstrument1, 0, 6 + 1);
+            Buffer.BlockCopy(f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btInstrument2, 0, m_btInstrument2, 0, 6 + 1);
+            Buffer.BlockCopy(f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btOptionType1, 0, m_btOptionType1, 0, 2 + 1);
+            Buffer.BlockCopy(f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btOptionType2, 0, m_btOptionType2, 0, 2 + 1);
+            Buffer.BlockCopy(f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btSymbol1, 0, m_btSymbol1, 0, 10 + 1);
+            Buffer.BlockCopy(f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_btSymbol2, 0, m_btSymbol2, 0, 10 + 1);
 
             m_nClosePriceDifference = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_nClosePriceDifference;
             m_nDayHighPriceDifference = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_nDayHighPriceDifference;
@@ -224,10 +223,8 @@ namespace TickerPlant_NSE
             m_nWeekHighPrice = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_nWeekHighPrice;
             m_nWeekLowPrice = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_nWeekLowPrice;
 
-            // From here on this object and the source share one best buy/sell instance. A later
-            // change made through either touchline shows up in both, and the field copies just
-            // above are overwritten by the shared object.
-            m_objFeedNSEFAOSpreadBestBuySell = f_objCTickerPlantNSEFAOSpreadOrderUpdateInfo.m_objFeedNSEFAOSpreadBestBuySell;
+            // The best buy/sell values were copied field by field above, so this object keeps its
+            // own best buy/sell instance, separate from the source.
             // The extended depth levels are copied field by field into this object's own four
             // entries, so they stay separate from the source. Both arrays must have at least four
             // non-null entries; the constructor guarantees this for objects built normally.
@@ -322,7 +319,7 @@ namespace TickerPlant_NSE
 
         /// <summary>
         /// Header fields and scalars are copied by value. The instrument, option type and symbol
-        /// arrays are shared with the source, so the two objects then point to the same byte
+        /// bytes are copied into this object's own arrays, so the two objects keep separate byte
         /// buffers.
         /// </summary>
         public void CopyFrom(CTickerPlantNSEFAOSpreadAdditionalInfo f_objTickerPlantNSEFAOSpreadAdditionalInfo)
@@ -336,13 +333,13 @@ namespace TickerPlant_NSE
             // Needs both version arrays to be at least 12 bytes long, as for the touchline copy.
             Buffer.BlockCopy(f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_objInfoFeedMsgHeader.m_btMsgVersion, 0, m_objInfoFeedMsgHeader.m_btMsgVersion, 0, 12);
 
-            // Reference assignments: after this the arrays belong to both objects.
-            m_btInstrument1 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btInstrument1;
-            m_btInstrument2 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btInstrument2;
-            m_btOptionType1 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btOptionType1;
-            m_btOptionType2 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btOptionType2;
-            m_btSymbol1 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btSymbol1;
-            m_btSymbol2 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btSymbol2;
+            // Byte copies: after this each object keeps its own arrays.
+            Buffer.BlockCopy(f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btInstrument1, 0, m_btInstrument1, 0, 6 + 1);
+            Buffer.BlockCopy(f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btInstrument2, 0, m_btInstrument2, 0, 6 + 1);
+            Buffer.BlockCopy(f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btOptionType1, 0, m_btOptionType1, 0, 2 + 1);
+            Buffer.BlockCopy(f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btOptionType2, 0, m_btOptionType2, 0, 2 + 1);
+            Buffer.BlockCopy(f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btSymbol1, 0, m_btSymbol1, 0, 10 + 1);
+            Buffer.BlockCopy(f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_btSymbol2, 0, m_btSymbol2, 0, 10 + 1);
 
             m_nExpiryDate1 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_nExpiryDate1;
             m_nExpiryDate2 = f_objTickerPlantNSEFAOSpreadAdditionalInfo.m_nExpiryDate2;
@@ -395,9 +392,8 @@ namespace TickerPlant_NSE
         }
 
         /// <summary>
-        /// Copies the header and then the bond scrip detail. Each byte field is first pointed at
-        /// the source's array, so the BlockCopy that follows reads from and writes to the same
-        /// buffer. The two records end up sharing every text array.
+        /// Copies the header and then the bond scrip detail. Each byte field is copied with
+        /// BlockCopy into this record's own array, so the two records share no text array.
         /// </summary>
         public void CopyFrom(CTickerPlantNSECORPBONDScripInfo f_objTickerPlantNSECORPBONDScripInfo)
         {
@@ -413,30 +409,20 @@ namespace TickerPlant_NSE
 
 
             m_objScripDetail.m_nFTCode = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFTCode;
-            m_objScripDetail.m_btFIMSymbol = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMSymbol;
             // The count 30 + 1 matches the size given in the scrip detail constructor. A source
             // array shorter than that makes Buffer.BlockCopy throw ArgumentException.
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMSymbol, 0, m_objScripDetail.m_btFIMSymbol, 0, 30 + 1);
-            m_objScripDetail.m_btISIN = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btISIN;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btISIN, 0, m_objScripDetail.m_btISIN, 0, 25 + 1);
-            m_objScripDetail.m_btDescriptor = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btDescriptor;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btDescriptor, 0, m_objScripDetail.m_btDescriptor, 0, 150 + 1);
-            m_objScripDetail.m_btFIMSymbolDescription = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMSymbolDescription;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMSymbolDescription, 0, m_objScripDetail.m_btFIMSymbolDescription, 0, 100 + 1);
-            m_objScripDetail.m_btFIMShortSymbolDescription = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMShortSymbolDescription;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMShortSymbolDescription, 0, m_objScripDetail.m_btFIMShortSymbolDescription, 0, 25 + 1);
-            m_objScripDetail.m_btFIMIndexName = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMIndexName;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMIndexName, 0, m_objScripDetail.m_btFIMIndexName, 0, 10 + 1);
-            m_objScripDetail.m_btFIMIndexIdentifier = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMIndexIdentifier;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMIndexIdentifier, 0, m_objScripDetail.m_btFIMIndexIdentifier, 0, 15 + 1);
-            m_objScripDetail.m_btFIMTenor = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMTenor;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMTenor, 0, m_objScripDetail.m_btFIMTenor, 0, 10 + 1);
-            m_objScripDetail.m_btFIMFrequency = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMFrequency;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMFrequency, 0, m_objScripDetail.m_btFIMFrequency, 0, 15 + 1);
             // Maturity date and coupon rate are plain integers, copied by value.
             m_objScripDetail.m_nFIMMaturityDate = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFIMMaturityDate;
             m_objScripDetail.m_nFIMCouponRate = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nFIMCouponRate;
-            m_objScripDetail.m_btFIMCompanyName = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMCompanyName;
             Buffer.BlockCopy(f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_btFIMCompanyName, 0, m_objScripDetail.m_btFIMCompanyName, 0, 100 + 1);
             // A double, copied by value like the other scalars.
             m_objScripDetail.m_nPriceMultiplier = f_objTickerPlantNSECORPBONDScripInfo.m_objScripDetail.m_nPriceMultiplier;
