@@ -214,6 +214,12 @@ namespace TickerPlant_NSE
             this.m_nWeekHigh = f_objTickerPlantNSEFAOTouchline.m_nWeekHigh;
             this.m_nMonthHigh = f_objTickerPlantNSEFAOTouchline.m_nMonthHigh;
             this.m_nMonthLow = f_objTickerPlantNSEFAOTouchline.m_nMonthLow;
+            this.m_nNSETimeStamp = f_objTickerPlantNSEFAOTouchline.m_nNSETimeStamp;
+            this.m_nContractType = f_objTickerPlantNSEFAOTouchline.m_nContractType;
+            this.m_nMarketLot = f_objTickerPlantNSEFAOTouchline.m_nMarketLot;
+            this.m_nHistoricalLTP = f_objTickerPlantNSEFAOTouchline.m_nHistoricalLTP;
+            this.m_nHistoricalOI = f_objTickerPlantNSEFAOTouchline.m_nHistoricalOI;
+            Buffer.BlockCopy(f_objTickerPlantNSEFAOTouchline.m_btSectorName, 0, m_btSectorName, 0, 100);
 
             for (int i = 0; i < 19; i++)
             {
@@ -359,6 +365,18 @@ namespace TickerPlant_NSE
             m_nSumOf49Days = f_objTickerPlantNSEFAOAdditional.m_nSumOf49Days;
             m_nSumOf99Days = f_objTickerPlantNSEFAOAdditional.m_nSumOf99Days;
             m_nSumOf199Days = f_objTickerPlantNSEFAOAdditional.m_nSumOf199Days;
+            m_nPrevWAP = f_objTickerPlantNSEFAOAdditional.m_nPrevWAP;
+            m_nPrevSettlementPrice = f_objTickerPlantNSEFAOAdditional.m_nPrevSettlementPrice;
+            m_nPrevNoOfTrades = f_objTickerPlantNSEFAOAdditional.m_nPrevNoOfTrades;
+            m_nWeekTotalTradedQty = f_objTickerPlantNSEFAOAdditional.m_nWeekTotalTradedQty;
+            m_nWeekTotalTradeValue = f_objTickerPlantNSEFAOAdditional.m_nWeekTotalTradeValue;
+            m_nWeekClosePrice = f_objTickerPlantNSEFAOAdditional.m_nWeekClosePrice;
+            m_nWeekHighPrice = f_objTickerPlantNSEFAOAdditional.m_nWeekHighPrice;
+            m_nWeekLowPrice = f_objTickerPlantNSEFAOAdditional.m_nWeekLowPrice;
+            m_nMonthHighPrice = f_objTickerPlantNSEFAOAdditional.m_nMonthHighPrice;
+            m_nMonthLowPrice = f_objTickerPlantNSEFAOAdditional.m_nMonthLowPrice;
+            m_nLifeTimeHighPrice = f_objTickerPlantNSEFAOAdditional.m_nLifeTimeHighPrice;
+            m_nLifeTimeLowPrice = f_objTickerPlantNSEFAOAdditional.m_nLifeTimeLowPrice;
         }
     }
 
