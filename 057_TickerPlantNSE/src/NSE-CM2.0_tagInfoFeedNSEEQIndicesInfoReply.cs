@@ -5,6 +5,7 @@ namespace TickerPlant_NSE
     /// <summary>
     /// 0x12 is 18 bytes for IndexName. The short fields sit between the int fields.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack=1)]
     public struct tagInfoFeedNSEEQIndicesInfoReply
     {
         public int FTCode;
