@@ -11,7 +11,7 @@ namespace TickerPlant_NSE
     {
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public int NumberOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst=10, ArraySubType=UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst=10, ArraySubType=UnmanagedType.Struct)]
         public tagInfoFeedNSEEQScripDetail[] ScripDetail;
     }
 }
