@@ -37,34 +37,31 @@ namespace TickerPlant_NSE
            // constructor. If a size changes there, change the matching count here too, or the copy
            // throws or truncates.
            this.m_objScripDetail.m_nFTCode = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nFTCode;
-           this.m_objScripDetail.m_btSecurityType = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btSecurityType;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btSecurityType, 0, this.m_objScripDetail.m_btSecurityType, 0, 3);
-           this.m_objScripDetail.m_btSecurityName = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btSecurityName;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btSecurityName, 0, this.m_objScripDetail.m_btSecurityName, 0, 8);
-           this.m_objScripDetail.m_btIssueName = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssueName;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssueName, 0, this.m_objScripDetail.m_btIssueName, 0, 7);
-           this.m_objScripDetail.m_btIssueDescription = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssueDescription;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssueDescription, 0, this.m_objScripDetail.m_btIssueDescription, 0, 51);
-           this.m_objScripDetail.m_btIssuerName = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssuerName;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssuerName, 0, this.m_objScripDetail.m_btIssuerName, 0, 31);
-           this.m_objScripDetail.m_btIssuerDescription = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssuerDescription;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btIssuerDescription, 0, this.m_objScripDetail.m_btIssuerDescription, 0, 51);
-           this.m_objScripDetail.m_btSymbol = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btSymbol;
            // 26 bytes is the 11 + 15 symbol width declared on the field.
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btSymbol, 0, this.m_objScripDetail.m_btSymbol, 0, 26);
-           this.m_objScripDetail.m_btShortSymbol = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btShortSymbol;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btShortSymbol, 0, this.m_objScripDetail.m_btShortSymbol, 0, 11); 
            this.m_objScripDetail.m_nIssueDate = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nIssueDate;
            this.m_objScripDetail.m_nMaturityDate = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nMaturityDate;
            this.m_objScripDetail.m_nLastIPDate = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nLastIPDate;
            this.m_objScripDetail.m_nNextIPDate = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nNextIPDate;
            this.m_objScripDetail.m_nPriceMultiplier = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nPriceMultiplier;
-           this.m_objScripDetail.m_btCouponFrequency = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btCouponFrequency;
            Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btCouponFrequency, 0, this.m_objScripDetail.m_btCouponFrequency, 0, 13);
            this.m_objScripDetail.m_nLastTradeDate = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nLastTradeDate;
            this.m_objScripDetail.m_nLastTradedPrice = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nLastTradedPrice;
            this.m_objScripDetail.m_nRecordNo = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nRecordNo;
            this.m_objScripDetail.m_btUpdateFlag = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btUpdateFlag;
+           this.m_objScripDetail.m_nLastUpdateTime = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nLastUpdateTime;
+           Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btISIN, 0, this.m_objScripDetail.m_btISIN, 0, 27);
+           this.m_objScripDetail.m_nFaceValue = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nFaceValue;
+           Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btCreditRatings, 0, this.m_objScripDetail.m_btCreditRatings, 0, 51);
+           Buffer.BlockCopy(f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_btCompanyName, 0, this.m_objScripDetail.m_btCompanyName, 0, 51);
+           this.m_objScripDetail.m_nCompanyFTCode = f_objTickerPlantNSEWDMScripInfo.m_objScripDetail.m_nCompanyFTCode;
        }
     }
 
@@ -235,12 +232,9 @@ namespace TickerPlant_NSE
             this.m_objTickerPlantMsgHeader.m_nMsgLength = f_objTickerPlantNSEWDMTouchline.m_objTickerPlantMsgHeader.m_nMsgLength;
 
             this.m_nFTCode = f_objTickerPlantNSEWDMTouchline.m_nFTCode;
-            this.m_btSymbol = f_objTickerPlantNSEWDMTouchline.m_btSymbol;
             Buffer.BlockCopy(f_objTickerPlantNSEWDMTouchline.m_btSymbol, 0, this.m_btSymbol, 0, 26);                  
             this.m_nSettlementDays = f_objTickerPlantNSEWDMTouchline.m_nSettlementDays;
-            this.m_btTradeType = f_objTickerPlantNSEWDMTouchline.m_btTradeType;
             Buffer.BlockCopy(f_objTickerPlantNSEWDMTouchline.m_btTradeType, 0, this.m_btTradeType, 0, 3);
-            this.m_btRepoTerm = f_objTickerPlantNSEWDMTouchline.m_btRepoTerm;
             Buffer.BlockCopy(f_objTickerPlantNSEWDMTouchline.m_btRepoTerm, 0, this.m_btRepoTerm, 0, 4);
             this.m_nLastTradedPrice = f_objTickerPlantNSEWDMTouchline.m_nLastTradedPrice;
             this.m_nTotalTradedValue = f_objTickerPlantNSEWDMTouchline.m_nTotalTradedValue;
@@ -256,9 +250,7 @@ namespace TickerPlant_NSE
             this.m_nPreviousClosePrice = f_objTickerPlantNSEWDMTouchline.m_nPreviousClosePrice;
             this.m_nPriceMultiplier = f_objTickerPlantNSEWDMTouchline.m_nPriceMultiplier;
             this.m_nMaturityDate = f_objTickerPlantNSEWDMTouchline.m_nMaturityDate;
-            this.m_btIssueName = f_objTickerPlantNSEWDMTouchline.m_btIssueName;
             Buffer.BlockCopy(f_objTickerPlantNSEWDMTouchline.m_btIssueName, 0, this.m_btIssueName, 0, 7);
-            this.m_btIssueDescription = f_objTickerPlantNSEWDMTouchline.m_btIssueDescription;
             Buffer.BlockCopy(f_objTickerPlantNSEWDMTouchline.m_btIssueDescription, 0, this.m_btIssueDescription, 0, 51);
             this.m_nFaceValue = f_objTickerPlantNSEWDMTouchline.m_nFaceValue;
             this.m_nIssueDate = f_objTickerPlantNSEWDMTouchline.m_nIssueDate;
