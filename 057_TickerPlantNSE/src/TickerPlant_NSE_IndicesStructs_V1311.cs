@@ -122,6 +122,13 @@ namespace TickerPlant_NSE
             m_nLifeTimeLowPrice = f_objNSEEQMultipleIndicesBcast.m_nLifeTimeLowPrice;
             m_nLifeTimeHighMsgTimeStamp = f_objNSEEQMultipleIndicesBcast.m_nLifeTimeHighMsgTimeStamp;
             m_nLifeTimeLowMsgTimeStamp = f_objNSEEQMultipleIndicesBcast.m_nLifeTimeLowMsgTimeStamp;
+            m_nBuyVolume = f_objNSEEQMultipleIndicesBcast.m_nBuyVolume;
+            m_nSellVolume = f_objNSEEQMultipleIndicesBcast.m_nSellVolume;
+            m_nDatedColumn1 = f_objNSEEQMultipleIndicesBcast.m_nDatedColumn1;
+            m_nDatedColumn2 = f_objNSEEQMultipleIndicesBcast.m_nDatedColumn2;
+            m_nDatedColumn3 = f_objNSEEQMultipleIndicesBcast.m_nDatedColumn3;
+            m_nDatedColumn4 = f_objNSEEQMultipleIndicesBcast.m_nDatedColumn4;
+            m_nDatedColumn5 = f_objNSEEQMultipleIndicesBcast.m_nDatedColumn5;
             m_nCalnWkOpenPrice = f_objNSEEQMultipleIndicesBcast.m_nCalnWkOpenPrice;
             m_nCalnWkHighPrice = f_objNSEEQMultipleIndicesBcast.m_nCalnWkHighPrice;
             m_nCalnWkLowPrice = f_objNSEEQMultipleIndicesBcast.m_nCalnWkLowPrice;
@@ -278,6 +285,14 @@ namespace TickerPlant_NSE
             m_nMonthLowPrice = f_objTickerPlantNSEEQIndexAdditional.m_nMonthLowPrice;
             m_nWeek52HighMsgTimeStamp = f_objTickerPlantNSEEQIndexAdditional.m_nWeek52HighMsgTimeStamp;
             m_nWeek52LowMsgTimeStamp = f_objTickerPlantNSEEQIndexAdditional.m_nWeek52LowMsgTimeStamp;
+            m_nLifeTimeHighMsgTimeStamp = f_objTickerPlantNSEEQIndexAdditional.m_nLifeTimeHighMsgTimeStamp;
+            m_nLifeTimeLowMsgTimeStamp = f_objTickerPlantNSEEQIndexAdditional.m_nLifeTimeLowMsgTimeStamp;
+            m_nCalnWkOpenPrice = f_objTickerPlantNSEEQIndexAdditional.m_nCalnWkOpenPrice;
+            m_nCalnWkHighPrice = f_objTickerPlantNSEEQIndexAdditional.m_nCalnWkHighPrice;
+            m_nCalnWkLowPrice = f_objTickerPlantNSEEQIndexAdditional.m_nCalnWkLowPrice;
+            m_nCalnPrevWkClosePrice = f_objTickerPlantNSEEQIndexAdditional.m_nCalnPrevWkClosePrice;
+            m_nMonthOpenPrice = f_objTickerPlantNSEEQIndexAdditional.m_nMonthOpenPrice;
+            m_nPrevMonthClosePrice = f_objTickerPlantNSEEQIndexAdditional.m_nPrevMonthClosePrice;
             // A zero moving-average sum in the source keeps the stored value and writes it back
             // into the source, so this CopyFrom mutates its argument as well as this object.
             // Example: stored 7200, incoming 0, so both end at 7200.
