@@ -292,6 +292,7 @@ namespace TickerPlant_NSE
             this.m_nWeek52LowPrice = f_objTickerPlantNSEDEBTTouchline.m_nWeek52LowPrice;
             this.m_nLifeTimeHighPrice = f_objTickerPlantNSEDEBTTouchline.m_nLifeTimeHighPrice;
             this.m_nLifeTimeLowPrice = f_objTickerPlantNSEDEBTTouchline.m_nLifeTimeLowPrice;
+            Buffer.BlockCopy(f_objTickerPlantNSEDEBTTouchline.m_btUniqueSymbol, 0, this.m_btUniqueSymbol, 0, 101);
             // The loop copies type and value pairs for all 50 slots whether or not they are in
             // use. Any slot left over from an earlier message is overwritten by whatever the
             // source slot holds.
