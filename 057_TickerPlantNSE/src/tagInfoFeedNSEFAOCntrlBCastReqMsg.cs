@@ -18,7 +18,7 @@ namespace TickerPlant_NSE
         /// Fixed 50 entries of the nested struct; the array must hold exactly 50 elements when
         /// marshalled.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedNSEFAOProfileReq[] NSEFAOProfileReq;
 
         #endregion
