@@ -26,7 +26,7 @@ namespace TickerPlant_NSE
         /// <summary>
         /// Always 50 slots of IndicatorType plus value; entries past NoOfRecords carry no data.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedNSEFAOIndicatorValues[] NSEFAOIndicatorValues;
         #endregion
     }
