@@ -65,7 +65,7 @@ namespace TickerPlant_NSE
         /// Nineteen more levels after the first, giving 20 in all, matching the 20 in TBQ20 and
         /// TAQ20.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 19, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 19, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedNSEFAOBestBuySell[] InfoFeedNSEFAOBestBuySellExtended;
 
         #endregion
