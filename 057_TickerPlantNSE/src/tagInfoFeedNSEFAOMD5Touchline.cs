@@ -59,7 +59,7 @@ namespace TickerPlant_NSE
         /// Four more levels after the first, five in all; otherwise identical in layout to the
         /// 20-level record.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedNSEFAOBestBuySell[] InfoFeedNSEFAOBestBuySellExtended;
 
         #endregion
