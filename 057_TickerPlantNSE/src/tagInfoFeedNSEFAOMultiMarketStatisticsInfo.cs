@@ -17,7 +17,7 @@ namespace TickerPlant_NSE
         /// <summary>
         /// Always 10 slots; the array must have exactly 10 elements to marshal.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedNSEFAOMarketStatisticsDetail[] MarketStatisticsDetail;
 
         #endregion
