@@ -17,7 +17,7 @@ namespace TickerPlant_NSE
         /// <summary>
         /// Fixed 10 slots; NumberOfRecords gives how many are in use.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
         public tagInfoFeedNSEFAOScripDetail[] ScripDetail;
 
         #endregion
