@@ -135,7 +135,7 @@ namespace TickerPlant_AgriWatch
 			f_objTickerPlantAgriWatchInfoScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength     = f_stInfoFeedAgriWatchScripInfo.InfofeedMsgHeader.MsgLength;
 			f_objTickerPlantAgriWatchInfoScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp   = f_stInfoFeedAgriWatchScripInfo.InfofeedMsgHeader.MsgTimeStamp ;
 			f_objTickerPlantAgriWatchInfoScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId      = f_stInfoFeedAgriWatchScripInfo.InfofeedMsgHeader.SegmentId;
-			// The lengths 12, 41, 21, 31, 51 and 41 must match the fixed array sizes in the struct
+			// The lengths 12, 41, 21, 31, 51, 41 and 41 must match the fixed array sizes in the struct
 			// and in the target objects, or BlockCopy throws.
 			Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.InfofeedMsgHeader.MsgVersion, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
@@ -149,6 +149,7 @@ namespace TickerPlant_AgriWatch
 			Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.Symbol, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btSymbol, 0, 31);
 			Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.Location, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btLocation, 0, 51);
 			Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.PriceUnit, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btPriceUnit, 0, 41);
+			Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.ArrivalUnit, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btArrivalUnit, 0, 41);
 
 			return 0;
 		}
@@ -184,9 +185,9 @@ namespace TickerPlant_AgriWatch
 			CTickerPlantAgriWatchScripInfo	                l_objTickerPlantScripInfo;
 
 			string l_strModuleFilePath="";
-			// This path is relative, so it resolves against the process's current directory, not
-			// the startup path used in GetAgriWatchDetails and WriteAgriWatchScrip.
-			l_strModuleFilePath = "MarketViewTerminalMasters" ;
+			// This path is built from the startup path, as in GetAgriWatchDetails and
+			// WriteAgriWatchScrip.
+			l_strModuleFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters" ;
 			if(l_strModuleFilePath != null)
 			{
 				if(!Directory.Exists(l_strModuleFilePath))
@@ -665,12 +666,9 @@ namespace TickerPlant_AgriWatch
                         CErrorLog.WriteLog("AgriWatchScripInfo.cs", "  AddInChangeRecordsHash()", "CreateKey() Failed.", 20); 
                         return -1;
                     }
-					// Only the first change record seen for a key is kept; later records for the
-					// same key in the same batch are ignored until the pending set is cleared.
-					if(false == m_objUpdatedKeyHashTable.Contains(l_strKey))
-					{
-						m_objUpdatedKeyHashTable.Add(l_strKey, l_objTickerPlantTouchLineScripInfo);
-					}
+					// The latest change record seen for a key replaces any earlier one until the
+					// pending set is cleared.
+					m_objUpdatedKeyHashTable[l_strKey] = l_objTickerPlantTouchLineScripInfo;
 				}
 			}
 			return 0;
@@ -763,6 +761,8 @@ namespace TickerPlant_AgriWatch
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.FTCode = f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_nFTCode;
             // Each byte array is allocated at its fixed field size before copying, so every record
             // written has the same length.
+            f_stInfoFeedAgriWatchScripInfo.ScripDetail.Grade = new byte[41];
+            Buffer.BlockCopy(f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_btGrade, 0, f_stInfoFeedAgriWatchScripInfo.ScripDetail.Grade, 0, 41);
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.Group = new byte[21];
             Buffer.BlockCopy(f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_btGroup, 0, f_stInfoFeedAgriWatchScripInfo.ScripDetail.Group, 0, 21);
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.Symbol = new byte[31];
@@ -773,8 +773,8 @@ namespace TickerPlant_AgriWatch
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.PriceMultiplier = f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_nPriceMultiplier;
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.PriceUnit = new byte[41];
             Buffer.BlockCopy(f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_btPriceUnit, 0, f_stInfoFeedAgriWatchScripInfo.ScripDetail.PriceUnit, 0, 41);
-            // ArrivalUnit is written out from the object, although ConvertStructToClassInfo never
-            // fills it from the file.
+            // ArrivalUnit is written out from the object, as ConvertStructToClassInfo fills it
+            // from the file.
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.ArrivalUnit = new byte[41];
             Buffer.BlockCopy(f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_btArrivalUnit, 0, f_stInfoFeedAgriWatchScripInfo.ScripDetail.ArrivalUnit, 0, 41);
             f_stInfoFeedAgriWatchScripInfo.ScripDetail.LastUpdateTime = f_objTickerPlantAgriWatchScripInfo.m_objAgriWatchScripDetail.m_nLastUpdateTime;
