@@ -18,10 +18,10 @@ namespace TickerPlant_AgriWatch
 
         private CGetAgriWatchScripFromFile()
         {
-            // The path is relative, so it resolves against the process working directory.
+            // The path is built from the startup path, as in CAgriWatchScripInfo.
             // OpenOrCreate lets a first run start with an empty file instead of failing. ReadWrite
             // lets the same stream serve both reads and writes.
-            l_ReadFileAgriWatch = new FileStream("MarketViewTerminalMasters\\AgriWatchScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+            l_ReadFileAgriWatch = new FileStream(TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\AgriWatchScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
         }
 
         /// <summary>
@@ -172,6 +172,7 @@ namespace TickerPlant_AgriWatch
             Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.Symbol, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btSymbol, 0, 31);
             Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.Location, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btLocation, 0, 51);
             Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.PriceUnit, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btPriceUnit, 0, 41);
+            Buffer.BlockCopy(f_stInfoFeedAgriWatchScripInfo.ScripDetail.ArrivalUnit, 0, f_objTickerPlantAgriWatchInfoScripInfo.m_objAgriWatchScripDetail.m_btArrivalUnit, 0, 41);
 
             
             return 0;
