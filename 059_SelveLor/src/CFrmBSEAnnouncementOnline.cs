@@ -171,7 +171,7 @@ namespace SelveLor
         DataSet m_objDataSetBkp = new DataSet();
         /// <summary>
         /// Rows that pass the current filter, newest first. The pages are read from it while a
-        /// symbol filter is applied.
+        /// symbol filter or a portfolio is applied.
         /// </summary>
         DataSet m_objFilterDataSet = new DataSet();
         DataTable m_objDataTable = new DataTable();
@@ -291,9 +291,12 @@ namespace SelveLor
                 m_nSerialNo = 0;
                 m_dtAnnouncemetTime = Convert.ToDateTime("01/01/1980");
 
-                // Header row. The flag stays set and no request is sent.
+                // Header row. The flag is cleared and no request is sent.
                 if (e.RowIndex == -1)
+                {
+                    m_bIsCellDoubleClick = false;
                     return;
+                }
 
                 if (m_dgvGridView.Rows[e.RowIndex].Selected)
                 {
@@ -838,6 +841,7 @@ namespace SelveLor
                 {
                     objLableFont = new Font(f_objVisualSettings.m_strLblFontName, f_objVisualSettings.m_nLblFontSize, f_objVisualSettings.m_nLblFontStyle);
                 }
+                m_TxtBoxHeading.Font = objLableFont;
 
                 // Header colors are applied only when the setting holds a color, so an empty color
                 // keeps the current header look.
@@ -1477,14 +1481,15 @@ namespace SelveLor
                         }                        
 
                         // Page insertion rules. With a portfolio and a symbol both set, a row that
-                        // matches the portfolio is inserted once for the portfolio, and again if
-                        // it also passes the symbol filter. With only a portfolio set, portfolio
+                        // matches the portfolio is inserted once: for the portfolio alone when no
+                        // symbol filter is applied, otherwise only if it also passes the symbol
+                        // filter. With only a portfolio set, portfolio
                         // matches go in. With neither set, every row goes in.
                         if (m_TPComboBoxPortfolio.SelectedIndex != 0 && m_TPComboBoxPortfolio.Text != "" && m_TextBoxSrchSymbol.Text.Trim() != "")
                         {
                             if (m_bIsPortfolioApplied)
                             {
-                                if (bIsAddPortfolio)
+                                if (bIsAddPortfolio && !m_bIsFilterApply)
                                 {
                                     if (m_objDataSet.Tables[0].Rows.Count >= TERMINAL_MAX_RECORD_FOR_PAGING)
                                         m_objDataSet.Tables[0].Rows.RemoveAt(TERMINAL_REMOVE_RECORD_INDEX);
@@ -1544,7 +1549,7 @@ namespace SelveLor
                         // stays 0 when the item did not match.
                         if (m_bIsFilterApply)
                         {
-                            if (bIsAddFilter)
+                            if (bIsAddFilter && (bIsAddPortfolio || !m_bIsPortfolioApplied))
                             {
                                 m_strFilterLUT = m_strLastUpdateTime;
                                 if (m_objDataSetBkp != null)
@@ -1843,7 +1848,7 @@ namespace SelveLor
                     }
                     else
                     {
-                        if (m_bIsFilterApply)
+                        if (m_bIsFilterApply || m_bIsPortfolioApplied)
                         {
                             FillGridViewFromDataSet(m_objFilterDataSet);
                         }
@@ -1868,14 +1873,14 @@ namespace SelveLor
         {
             try
             {
-                // Pages after the first are sliced from the filter set when a symbol filter is on,
-                // otherwise from the backup set.
+                // Pages after the first are sliced from the filter set when a symbol filter or a
+                // portfolio is on, otherwise from the backup set.
                 if (CurrentPage < TotalPage)
                 {
 
                     m_nCurrentPage = m_nCurrentPage + TERMINAL_NUMBER_ONE;
 
-                    if (m_bIsFilterApply)
+                    if (m_bIsFilterApply || m_bIsPortfolioApplied)
                     {
                         FillGridViewFromDataSet(m_objFilterDataSet);
                     }
@@ -1903,7 +1908,7 @@ namespace SelveLor
                 {
                     m_nCurrentPage = TotalPage;
 
-                    if (m_bIsFilterApply)
+                    if (m_bIsFilterApply || m_bIsPortfolioApplied)
                     {
                         FillGridViewFromDataSet(m_objFilterDataSet);
                     }
@@ -2110,15 +2115,18 @@ namespace SelveLor
                         if (m_TPComboBoxPortfolio.Text != "" && m_TPComboBoxPortfolio.Text != TERMINAL_TICKER_PLANT_UI_SELECT)
                         {
                             m_objDataSet.Tables[0].Rows.Clear();
+                            m_objFilterDataSet = objFilterDataSet.Clone();
 
                             if (m_objProfileKeyCollection.Count > 0)
                             {
-                                for (int nIndex = 0; nIndex < objDataView.Table.Rows.Count; nIndex++)
+                                for (int nIndex = 0; nIndex < objDataView.Count; nIndex++)
                                 {
                                     string strKey = Convert.ToString(objDataView[nIndex]["Key"]);
                                     if (!m_objProfileKeyCollection.ContainsKey(strKey)) continue;
 
-                                    m_objDataSet.Tables[0].ImportRow(objDataView[nIndex].Row);
+                                    m_objFilterDataSet.Tables[0].ImportRow(objDataView[nIndex].Row);
+                                    if (m_objDataSet.Tables[0].Rows.Count < TERMINAL_MAX_RECORD_FOR_PAGING)
+                                        m_objDataSet.Tables[0].ImportRow(objDataView[nIndex].Row);
                                 }
 
                                 m_dgvGridView.DataSource = null;
@@ -2127,7 +2135,7 @@ namespace SelveLor
                                 m_objTempDataTable = m_objDataSet.Tables[0].Copy();
                             }
 
-                            nTotal = m_objDataSet.Tables[0].Rows.Count;
+                            nTotal = m_objFilterDataSet.Tables[0].Rows.Count;
                             if (nTotal > TERMINAL_NUMBER_FIFTY)
                             {
                                 TotalPage = (Int32)Math.Ceiling(nTotal / TERMINAL_NUMBER_DOUBLE_FIFTY);
@@ -2730,10 +2738,10 @@ namespace SelveLor
         {
             try
             {
-                // Index 0 is selected before the current text is read, so strSymbolSelected is
-                // always "-SELECT-" and the earlier choice is not kept.
-                m_TPComboBoxPortfolio.SelectedIndex = 0;
+                // The current text is read before index 0 is selected, so the earlier choice is
+                // kept when it is still in the refilled list.
                 string strSymbolSelected = m_TPComboBoxPortfolio.Text;
+                m_TPComboBoxPortfolio.SelectedIndex = 0;
                 m_TPComboBoxPortfolio.Items.Clear();
                 m_TPComboBoxPortfolio.Items.Add(TERMINAL_TICKER_PLANT_UI_SELECT);
                 m_TPComboBoxPortfolio.SelectedIndex = 0;
