@@ -415,6 +415,7 @@ namespace SelveLor
                 {
                     objLabelFont = new Font(f_objVisualSettings.m_strLblFontName, f_objVisualSettings.m_nLblFontSize, f_objVisualSettings.m_nLblFontStyle);
                 }
+                m_TxtBoxHeading.Font = objLabelFont;
 
                 // Empty header colours are skipped so the grid keeps its current header colours.
                 if (!f_objVisualSettings.m_objColumnBackColor.IsEmpty)
@@ -1131,9 +1132,12 @@ namespace SelveLor
                         strFilter = "[sSymbol]" + " like '" + m_strSymbol + "%'";
                         objFilterDataview.RowFilter = strFilter;
                         m_objBSEAnnouncementsDetailsDataView.RowFilter = strFilter;
-                        // Adds the filtered rows as a further table in the backup set. Paging
-                        // still reads table 0.
-                        m_objDataSetBK.Tables.Add(m_objBSEAnnouncementsDetailsDataView.ToTable());
+                        // Adds the filtered rows as a further table in the backup set, unless a
+                        // table of that name is already there. Paging still reads table 0.
+                        if (!m_objDataSetBK.Tables.Contains(Convert.ToString(m_objBSEAnnouncementsDetailsDataView.ToTable())))
+                        {
+                            m_objDataSetBK.Tables.Add(m_objBSEAnnouncementsDetailsDataView.ToTable());
+                        }
                        
                     }
 
@@ -1414,7 +1418,7 @@ namespace SelveLor
 
                             }
                         // The portfolio filter keeps only rows whose "Key" is in
-                        // m_objProfileKeyCollection, scanning every row of the backup copy. An
+                        // m_objProfileKeyCollection, scanning every row of the filtered backup view. An
                         // empty collection leaves the table cleared.
                         if (m_TPComboBoxPortfolio.Text != "" && m_TPComboBoxPortfolio.Text != TERMINAL_TICKER_PLANT_UI_SELECT)
                         {
@@ -1422,7 +1426,7 @@ namespace SelveLor
                             if (m_objProfileKeyCollection.Count > 0)
                             {
                                 int nCtr = 0;
-                                while (nCtr < objFilterDataview.Table.Rows.Count)
+                                while (nCtr < objFilterDataview.Count)
                                 {
                                     string strSymbolKey = Convert.ToString(objFilterDataview[nCtr]["Key"]);
                                     if (!m_objProfileKeyCollection.ContainsKey(strSymbolKey))
@@ -1910,7 +1914,8 @@ namespace SelveLor
                                 {
                                     if (m_objDataSetDetails.Tables.Count > 1)
                                     {
-                                        if (m_objDataSetDetails.Tables[0].Rows.Count != 0)
+                                        // RequestForAttachmentInfo has already shown the details when table 1 has rows.
+                                        if (m_objDataSetDetails.Tables[0].Rows.Count != 0 && m_objDataSetDetails.Tables[1].Rows.Count == 0)
                                         {
                                             CFrmBSEAnnouncementsOnlineDetails objCFrmBSEAnnouncementsOnlineDetails = new CFrmBSEAnnouncementsOnlineDetails(m_objDataSetDetails,TERMINAL_NUMBER_ONE,m_stProxyRegistryValuesStructure);
                                             objCFrmBSEAnnouncementsOnlineDetails.GetWebServiceAttachmentEvent += new CFrmBSEAnnouncementsOnlineDetails.GetWebServiceAttachment(OpenBSEAnnouncementsAttachment);
@@ -2495,9 +2500,10 @@ namespace SelveLor
                                             m_DataSetForExcel.Tables.Clear();
                                             m_DataSetForExcel = m_objDataSetBK.Copy();
                                         }
-                                        // These early returns skip the finally-like tail below, so
-                                        // the timer is not restarted and the front panel stays
-                                        // shown after an empty Apply result.
+                                        // These early returns skip the tail below, so
+                                        // EndApplyResponse settles the counter, timer and front
+                                        // panel first.
+                                        EndApplyResponse();
                                         return;
 
                                     }
@@ -2523,6 +2529,7 @@ namespace SelveLor
                                         m_DataSetForExcel.Tables.Clear();
                                         m_DataSetForExcel = m_objDataSetBK.Copy();
                                     }
+                                    EndApplyResponse();
                                     return;
                                 }
 
@@ -2538,6 +2545,7 @@ namespace SelveLor
                                     m_DataSetForExcel.Tables.Clear();
                                     m_DataSetForExcel = m_objDataSetBK.Copy();
                                 }
+                                EndApplyResponse();
                                 return;
                             }
 
@@ -2628,6 +2636,8 @@ namespace SelveLor
                                 if (m_objDataSet != null && ((m_objDataSet.Tables.Count != 0) && (m_objDataSet.Tables[0].Rows.Count != 0)))
                                 {
                                     CurrentPage = 1;
+                                    m_bIsFilterApply = false;
+                                    m_bIsPortfolioApplied = false;
                                     m_objDataSetBK = m_objDataSet.Copy();
                                     m_DataSetForExcel.Tables.Clear();
                                     m_DataSetForExcel = m_objDataSetBK.Copy();
@@ -2696,6 +2706,7 @@ namespace SelveLor
                         {
                             if (CurrentPage == 1)
                             {
+                                m_bIsFilterApply = false;
                                 nRecordForPaging = m_objDataSetBK.Tables[0].Rows.Count;
                                 if (nRecordForPaging > TERMINAL_MAX_RECORD_FOR_PAGING)
                                 {
@@ -2829,11 +2840,27 @@ namespace SelveLor
                     this.Text = m_strTitle + " " + m_strLastUpdateTime;
                 }    
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", exc.Message, TERMINAL_NUMBER_ONE);
+                m_bIsTimerTick = false;
+                m_PanelFront.Visible = false;
+                m_objRefreshTimer.Start();
             }
         }
 
+
+        private void EndApplyResponse()
+        {
+            m_nCounter = m_nCounter - 1;
+            if (m_nCounter == 0)
+            {
+                m_bIsApply = false;
+            }
+            m_bIsTimerTick = false;
+            m_PanelFront.Visible = false;
+            m_objRefreshTimer.Start();
+        }
 
         /// <summary>
         /// To update the page counter information
@@ -2977,6 +3004,19 @@ namespace SelveLor
             }
         }
 
+        private System.Data.DataSet GetPagingDataSet()
+        {
+            if (m_bIsPortfolioApplied)
+            {
+                return m_objDataSet;
+            }
+            if (m_bIsFilterApply && m_objFilterDataSet != null)
+            {
+                return m_objFilterDataSet;
+            }
+            return m_objDataSetBK;
+        }
+
         private void m_BtnPrevious_Click(object sender, EventArgs e)
         {
             try
@@ -2984,7 +3024,7 @@ namespace SelveLor
                 if (CurrentPage > 1)
                 {
                     CurrentPage = CurrentPage - 1;
-                    FillGridViewFromDataSet(m_objDataSetBK);
+                    FillGridViewFromDataSet(GetPagingDataSet());
                     ChangeCounterInfo();
                 }
                 EnableDisableButton();
@@ -3002,7 +3042,7 @@ namespace SelveLor
                 if (CurrentPage < TotalPage)
                 {
                     m_nCurrentPage = m_nCurrentPage + 1;
-                    FillGridViewFromDataSet(m_objDataSetBK);
+                    FillGridViewFromDataSet(GetPagingDataSet());
                     ChangeCounterInfo();
                 }
                 EnableDisableButton();
@@ -3020,7 +3060,7 @@ namespace SelveLor
                 if (CurrentPage < TotalPage)
                 {
                     m_nCurrentPage = TotalPage;
-                    FillGridViewFromDataSet(m_objDataSetBK);
+                    FillGridViewFromDataSet(GetPagingDataSet());
                     ChangeCounterInfo();
                 }
                 EnableDisableButton();
@@ -3130,10 +3170,10 @@ namespace SelveLor
         {
             try
             {
-                // Index 0 is selected before the text is read, so the earlier selection is not
-                // kept.
-                m_TPComboBoxPortfolio.SelectedIndex = 0;
+                // The text is read before index 0 is selected, so the earlier selection can be
+                // restored below.
                 string strPortfolio = m_TPComboBoxPortfolio.Text;
+                m_TPComboBoxPortfolio.SelectedIndex = 0;
                 m_TPComboBoxPortfolio.Items.Clear();
                 m_TPComboBoxPortfolio.Items.Add(TERMINAL_TICKER_PLANT_UI_SELECT);
                 m_TPComboBoxPortfolio.SelectedIndex = 0;
