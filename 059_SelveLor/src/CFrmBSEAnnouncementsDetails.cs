@@ -91,8 +91,9 @@ namespace SelveLor
                     m_RichTextBoxHeader.Text = l_strHeader;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, INFOFEED_WINDOW_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void m_PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
@@ -124,17 +125,22 @@ namespace SelveLor
 
             //Draw header
             l_objGraphics.DrawString(l_strHeaderText,
-                            l_objHeaderBoldFont, new SolidBrush(Color.Blue), l_objHeaderBoldRcf, l_objHeaderTextDrawFormat);
+                            l_objHeaderBoldFont, Brushes.Blue, l_objHeaderBoldRcf, l_objHeaderTextDrawFormat);
             l_fPageHeightPosition = l_fPageHeightPosition + l_objGraphics.MeasureString(l_strHeaderText, l_objHeaderBoldFont).Height;
+            l_objHeaderBoldFont.Dispose();
+            l_objHeaderTextDrawFormat.Dispose();
             l_fPageHeightPosition = l_nPageHeight - l_nBottomMargin - l_nTopMargin - 20;
 
             const string c_strMarketViewLogo = INFOFEED_MARKETVIEW_LOGO_FILE_NAME;
             string l_strAssemblyName = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
-            Bitmap masterPage = new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(l_strAssemblyName + "." + c_strMarketViewLogo));
+            System.IO.Stream l_objLogoStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(l_strAssemblyName + "." + c_strMarketViewLogo);
+            Bitmap masterPage = new Bitmap(l_objLogoStream);
 
             //create bitmap and draw on page base
             l_objGraphics.DrawImage(masterPage,
                                         l_nLeftMargin, l_fPageHeightPosition, 120, 40);
+            masterPage.Dispose();
+            l_objLogoStream.Dispose();
 
             string l_strFooterText = "Terminal Version  9.0.1.0";
             StringFormat l_objFooterTextDrawFormat = new StringFormat();
@@ -148,24 +154,29 @@ namespace SelveLor
 
             //Draw footer text
             l_objGraphics.DrawString(l_strFooterText,
-                            l_objFooterBoldFont, new SolidBrush(Color.Black), l_objFooterBoldRcf, l_objFooterTextDrawFormat);
+                            l_objFooterBoldFont, Brushes.Black, l_objFooterBoldRcf, l_objFooterTextDrawFormat);
             l_fPageHeightPosition = l_fPageHeightPosition + l_objGraphics.MeasureString(l_strFooterText, l_objFooterBoldFont).Height;
 
             //Get footer text and define its font to print footer seal
             l_strFooterText = "LorvaDex Ltd";
+            l_objFooterTextDrawFormat.Dispose();
             l_objFooterTextDrawFormat = new StringFormat();
             l_objFooterTextDrawFormat.Trimming = StringTrimming.Word;
             l_objFooterTextDrawFormat.FormatFlags = StringFormatFlags.LineLimit | StringFormatFlags.NoClip;
             l_objFooterTextDrawFormat.Alignment = StringAlignment.Far;
+            l_objFooterBoldFont.Dispose();
             l_objFooterBoldFont = new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point);
             l_objFooterBoldRcf = new RectangleF(l_nLeftMargin, l_fPageHeightPosition,
                             (l_nPageWidth - l_nRightMargin - l_nLeftMargin), l_objGraphics.MeasureString(l_strFooterText, l_objFooterBoldFont).Height);
 
             //Draw footer text
             l_objGraphics.DrawString(l_strFooterText,
-                            l_objFooterBoldFont, new SolidBrush(Color.Black), l_objFooterBoldRcf, l_objFooterTextDrawFormat);
+                            l_objFooterBoldFont, Brushes.Black, l_objFooterBoldRcf, l_objFooterTextDrawFormat);
             l_fPageHeightPosition = l_fPageHeightPosition + l_objGraphics.MeasureString(l_strFooterText, l_objFooterBoldFont).Height;
+            l_objFooterBoldFont.Dispose();
+            l_objFooterTextDrawFormat.Dispose();
             m_WebBrowserDetail.Print();
+            m_nCheckPrint = m_WebBrowserDetail.DocumentText.Length;
             if (m_nCheckPrint < m_WebBrowserDetail.DocumentText.Length)
                 e.HasMorePages = true;
             else
