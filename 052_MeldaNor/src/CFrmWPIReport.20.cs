@@ -201,7 +201,7 @@ namespace MeldaNor
                                 {
                                     if (Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["xShowChart"]) == "1")
                                     {
-                                        sChartTitle = Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["sNEERDescription"]) + "-" + m_dgvGridViewTDLI.Columns[e.ColumnIndex].HeaderText;
+                                        sChartTitle = Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["sNEERDescription"]) + "-" + m_dgvGridViewNSA.Columns[e.ColumnIndex].HeaderText;
                                         fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["NEERMKey"]), sChartTitle);
                                     }
                                 }
@@ -215,7 +215,7 @@ namespace MeldaNor
                                 {
                                     if (Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["xShowChart"]) == "1")
                                     {
-                                        sChartTitle = Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["sNEERDescription"]) + "-" + m_dgvGridViewTDLI.Columns[e.ColumnIndex].HeaderText;
+                                        sChartTitle = Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["sNEERDescription"]) + "-" + m_dgvGridViewNSA.Columns[e.ColumnIndex].HeaderText;
                                         fireApplychartevent(m_nMsgType, m_strViewType, Convert.ToString(m_objDataSet.Tables[2].Rows[e.RowIndex]["NEERYKey"]), sChartTitle);
                                     }
                                 }
