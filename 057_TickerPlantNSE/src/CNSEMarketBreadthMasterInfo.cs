@@ -173,7 +173,10 @@ namespace TickerPlant_NSE
 				{
 					while ( m_objDataReader.Read() )
 					{
-					
+						if ( nStatus == 0 )
+						{
+							f_objTickerPlantEquityMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
+						}
 						f_objTickerPlantEquityMarketBreadthIndicatorInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 4;
 						f_objTickerPlantEquityMarketBreadthIndicatorInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;				
 						
@@ -201,8 +204,8 @@ namespace TickerPlant_NSE
 						//add into  Hashtable for next time
 						if ( !m_objScripInfoHashtable.Contains( strKey )  )
 						{
-							// The caller's own object becomes the cached value, so later changes
-							// made through it also change the cache.
+							// A new object, handed back to the caller, becomes the cached value, so
+							// later changes made through it also change the cache.
 							m_objScripInfoHashtable.Add( strKey ,f_objTickerPlantEquityMarketBreadthIndicatorInfo );
 						} // end of if
 
