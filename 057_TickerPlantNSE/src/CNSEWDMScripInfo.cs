@@ -362,10 +362,9 @@ namespace TickerPlant_NSE
                 {
                     f_strISINNo = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sISIN")).ToString().Trim();
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
-            // If ExecuteQuery returned null, these calls throw a NullReferenceException.
-            m_objDataReader.Close();
-            m_objDataReader.Dispose();
             return 0;
         }
 
@@ -378,9 +377,7 @@ namespace TickerPlant_NSE
         public short GetNSEWDMAllInfoLinkList(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, CLINKLIST f_objFilteredLinkList)
         {
             CTickerPlantNSEWDMScripInfo objTickerPlantNSEWDMScripInfo;
-            // The symbol is quote-escaped here and then again when the query is built below. A
-            // quote in the symbol is therefore doubled twice in the LIKE pattern.
-            string strSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
             string strCompanyName = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btIssuerName);
             string strInstType = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btIssuerDescription);
             CLINKLIST objCoverallLinkList = new CLINKLIST();
@@ -531,7 +528,8 @@ namespace TickerPlant_NSE
             {
                 while (m_objDataReader.Read())
                 {
-                    // Returns as soon as one row exists. The reader is then left open.
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
                     return 0;
                 }
                 m_objDataReader.Close();
@@ -541,8 +539,6 @@ namespace TickerPlant_NSE
         }
         public short GetNSEWDMScripForQuickWatch(string f_strSymbol, ref CTickerPlantNSEWDMScripInfo f_objTickerPlantNSEWDMScripInfo)
         {
-            // Any exception, including a column or length mismatch, is swallowed and 0 is still
-            // returned. Callers cannot tell a miss from a failure.
             try
             {
                 string strSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol);
@@ -580,8 +576,15 @@ namespace TickerPlant_NSE
                     m_objDataReader.Dispose();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("NSEScripInfo.cs", " GetNSEWDMScripForQuickWatch()", ex.Message, 10);
+                if (null != m_objDataReader)
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
+                return -1;
             }
             return 0;
         }
@@ -713,17 +716,21 @@ namespace TickerPlant_NSE
         public short GetNSEWDMSymbolList(string f_strIssuer, string f_strIssuerType, ref ArrayList f_strArrayList)
         {
             string strSymbol = "";
-            // "ALL" in either argument drops both filters and returns every distinct issue
-            // description.
+            // "ALL" as the issuer type keeps the issuer filter alone; "ALL" as the issuer returns
+            // every distinct issue description.
             if (f_strIssuer != "ALL" && f_strIssuerType != "ALL")
             {
                 m_strQueryString = "select distinct(sIssueDesc) as IssueDesc from NSEWDMScripMaster where sIssuerNam = '" + EscapeSqlLiteral(f_strIssuer) + "' and sIssuerDes = '" + EscapeSqlLiteral(f_strIssuerType) + "'";
+            }
+            else if (f_strIssuer != "ALL")
+            {
+                m_strQueryString = "select distinct(sIssueDesc) as IssueDesc from NSEWDMScripMaster where sIssuerNam = ?";
             }
             else
             {
                 m_strQueryString = "select distinct(sIssueDesc) as IssueDesc from NSEWDMScripMaster";
             }
-            m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
+            m_objDataReader = (OleDbDataReader)(m_strQueryString.EndsWith("?") ? m_objDataLayer.ExecuteQuery(m_strQueryString, f_strIssuer) : m_objDataLayer.ExecuteQuery(m_strQueryString));
             if (null != m_objDataReader)
             {
                 while (m_objDataReader.Read())
