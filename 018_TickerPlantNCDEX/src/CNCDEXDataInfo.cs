@@ -20,9 +20,9 @@ namespace TickerPlant_NCDEX
 		/// them. Spot scrip calls lock the spot object, FAO scrip and expiry or strike calls lock
 		/// the FAO object, and index master calls lock the index master object.
 		/// </summary>
-		public static object					m_objMRENCDEXFAOScrip;
-		public static object					m_objMRENCDEXSpotScrip;
-		public static object					m_objMRENCDEXIndexMaster;
+		public static object					m_objMRENCDEXFAOScrip = 1;
+		public static object					m_objMRENCDEXSpotScrip = 1;
+		public static object					m_objMRENCDEXIndexMaster = 1;
 		#endregion
 
 		#region CONSTRUCTOR 
@@ -33,12 +33,6 @@ namespace TickerPlant_NCDEX
 		/// </summary>
 		public CNCDEXDataInfo()
 		{
-			// Assigning 1 boxes a new object each time, so every construction replaces the shared
-			// lock objects. A lock statement locks whichever object the field holds when it is
-			// entered.
-			m_objMRENCDEXFAOScrip		= 1;
-			m_objMRENCDEXSpotScrip		= 1;
-			m_objMRENCDEXIndexMaster	= 1;
 			m_objNCDEXScripInfo			= new CNCDEXScripInfo();
 			m_objNCDEXTouchlineInfo		= new CNCDEXTouchlineInfo();
 			m_objNCDEXAdditionalInfo	= new CNCDEXFAOAdditionalInfo();

@@ -12,18 +12,12 @@ namespace TickerPlant_NCX
         private CNCXFAOOpenInterestInfo m_objNCXFAOOpenInterestInfo;
         private CNCXIRDOpenInterestInfo m_objNCXIRDOpenInterestInfo;
 
-        public static Object m_objMRENCXFAOScrip;
-        public static Object m_objMRENCXIRDScrip;
+        public static Object m_objMRENCXFAOScrip = 1;
+        public static Object m_objMRENCXIRDScrip = 1;
 
         //Constructor
         public CNCXDataInfo()
         {
-            // Each assignment boxes the int into a new object, so the FAO and IRD lock objects are
-            // always two distinct references. FAO scrip lookups and IRD scrip lookups therefore
-            // never block each other. These are static fields, so constructing another
-            // CNCXDataInfo replaces both lock objects for every instance.
-            m_objMRENCXFAOScrip = 1;
-            m_objMRENCXIRDScrip = 1;
             // All seven managers are created here and none is replaced later. Every method below
             // relies on them being non-null once the constructor has run.
             m_objNCXScrip = new CNCXScrip();

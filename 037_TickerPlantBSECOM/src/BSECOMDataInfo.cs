@@ -36,11 +36,10 @@ namespace TickerPlant_BSECOM
 
 		/// <summary>
 		/// A static lock object shared by every BSECOMDataInfo instance, so all instances serialise
-		/// their scrip master calls through one monitor. It is static but reassigned in every
-		/// constructor, so building a second instance swaps the lock object. A thread that is still
-		/// inside a lock on the old object then does not exclude a thread that takes the new one.
+		/// their scrip master calls through one monitor. The value 1 is boxed once, when the class
+		/// loads, and that object is what lock() uses as the monitor.
 		/// </summary>
-		public	static	object	m_objMREBSECOMFAOScrip ;
+		public	static	object	m_objMREBSECOMFAOScrip = 1;
 
 		/// <summary>
 		/// Constructor Function for BSECOMDataInfo Class
@@ -52,10 +51,6 @@ namespace TickerPlant_BSECOM
 			m_objBSECOMAdditionalInfo	= new BSECOMAdditionalInfo() ;
 			m_objBSECOMOpenInterestInfo	= new CBSECOMOpenInterestInfo() ;
 			m_objBSECOMOpenInterest		= new CBSECOMOpenInterest() ;
-			// The value 1 is boxed into a new object, and that object is what lock() uses as the
-			// monitor. Leaving this field null would make every lock statement here throw
-			// ArgumentNullException.
-			m_objMREBSECOMFAOScrip	 = 1;
 		}
 		
 		/// <summary>

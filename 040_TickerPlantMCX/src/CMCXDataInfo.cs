@@ -31,25 +31,15 @@ namespace TickerPlant_MCX
 		/// These four objects are static, so every CMCXDataInfo instance shares the same lock
 		/// objects and contends with the others on them.
 		/// </summary>
-		public static object m_objMREMCXFAOScrip;
-		public static object m_objMREMCXSpot;
-		public static object m_objMREMCXIndexMaster;
+		public static object m_objMREMCXFAOScrip = 1;
+		public static object m_objMREMCXSpot = 1;
+		public static object m_objMREMCXIndexMaster = 1;
 		public static object m_objMREMCXOPTION;
 
-		/// <summary>
-		/// Each construction replaces the shared static lock objects with fresh boxed values. A
-		/// thread already holding the old object then excludes no caller that locks the new one, so
-		/// instances should be built before any other thread calls in.
-		/// </summary>
 		public CMCXDataInfo()
 		{
-			// Each assignment boxes the literal into a new object, so the three locks are three
-			// distinct objects. Their value is never read; they serve only as Monitor targets.
-			m_objMREMCXFAOScrip = 1;
-			m_objMREMCXSpot = 1;
-			// m_objMREMCXOPTION is never assigned here, so it stays null unless set elsewhere, and
+			// m_objMREMCXOPTION is never assigned, so it stays null unless set elsewhere, and
 			// Monitor.Enter on it would throw ArgumentNullException.
-			m_objMREMCXIndexMaster = 1;
 
 
 			m_objMCXScripInfo = new CMCXScripInfo();

@@ -34,11 +34,13 @@ namespace TickerPlant_Global
         private TickerPlant_Common.CLINKLIST m_objLinkListForTempRecord = null;
         public CBondScheduleInfo m_objBondScheduleInfo;
         public CBondScheduleInfo m_objBondScheduleTempInfo;
-        public static object m_objMREBondMaster;
-        public static object m_objMREComCMaster;
-        public static object m_objMRECompanyMaster;
-        public static object m_objMRECompanyShareDetails = null;
-        public static object m_objMRESectorMaster;
+        // Sector master, company catalog master, company master, bond schedule and company share
+        // details reads and updates lock on these objects, boxed once when the class loads.
+        public static object m_objMREBondMaster = 1;
+        public static object m_objMREComCMaster = 1;
+        public static object m_objMRECompanyMaster = 1;
+        public static object m_objMRECompanyShareDetails = 1;
+        public static object m_objMRESectorMaster = 1;
         public CSectorMasterInfo m_objSectorMasterInfo;
         public CCompanyCatalogMasterInfo m_objTempCompanyCatalogMasterInfo;
         public TickerPlant_Common.CLINKLIST m_objTempCompanyCatalogMasterList;
@@ -103,23 +105,8 @@ namespace TickerPlant_Global
             }
         }
 
-        /// <summary>
-        /// Each assignment boxes a new int, so the five lock objects are always distinct from one
-        /// another. Because they are static, building another instance replaces all five for every
-        /// instance.
-        /// </summary>
         public CGlobalDataInfo()
         {
-            // Sector master reads and lookups lock on this object.
-            m_objMRESectorMaster = 1;
-            // Company catalog master reads and updates lock on this object.
-            m_objMREComCMaster = 1;
-            // Company master reads and updates lock on this object.
-            m_objMRECompanyMaster = 1;
-            // Bond schedule reads and updates lock on this object.
-            m_objMREBondMaster = 1;
-            // Company share details reads and updates lock on this object.
-            m_objMRECompanyShareDetails = 1;
             this.m_objCompanyCatalogMasterInfo = new CCompanyCatalogMasterInfo();
             this.m_objCommodityCatalogMasterInfo = new CCommodityCatalogMasterInfo();
             this.m_objSectorMasterInfo = new CSectorMasterInfo();

@@ -45,16 +45,16 @@ namespace TickerPlant_NSE
         private CNSEDEBTAdditionalInfo m_objNSEDEBTAdditionalInfo;
 
         //This lock is very Important - This should alwsys remain static.
-        public static object m_objMRENSEEQScrip;
-        public static object m_objMRENSEEQIndexMaster;
-        public static object m_objMRENSEFAOScrip;
-        public static object m_objMRENSEFAOSpreadScrip;
-        public static object m_objMRENSEOptionsScrip;
-        public static object m_objMRENSEEQIndexFTCodeLinkMaster;
-        public static object m_objMRENSEWDMScrip;
-        public static object m_objMRENSECORPBONDScrip;
-        public static object m_objMRENSEMB;
-        public static object m_objMRENSEDEBTScrip;
+        public static object m_objMRENSEEQScrip = 1;
+        public static object m_objMRENSEEQIndexMaster = 1;
+        public static object m_objMRENSEFAOScrip = 1;
+        public static object m_objMRENSEFAOSpreadScrip = 1;
+        public static object m_objMRENSEOptionsScrip = 1;
+        public static object m_objMRENSEEQIndexFTCodeLinkMaster = 1;
+        public static object m_objMRENSEWDMScrip = 1;
+        public static object m_objMRENSECORPBONDScrip = 1;
+        public static object m_objMRENSEMB = 1;
+        public static object m_objMRENSEDEBTScrip = 1;
 
 
         /// <summary>
@@ -63,24 +63,6 @@ namespace TickerPlant_NSE
         /// </summary>
         public CNSEDataInfo()
         {
-            // Each constructor call reassigns these static lock objects, boxing a new int every
-            // time. A thread already inside lock() on the earlier object does not exclude a thread
-            // that locks the new one, so building a second instance while the feed runs breaks
-            // mutual exclusion for every scrip table.
-            m_objMRENSEEQScrip = 1;
-            m_objMRENSEEQIndexMaster = 1;
-            m_objMRENSEFAOScrip = 1;
-            m_objMRENSEFAOSpreadScrip = 1;
-            m_objMRENSEEQIndexFTCodeLinkMaster = 1;
-            m_objMRENSEWDMScrip = 1;
-            m_objMRENSECORPBONDScrip = 1;
-            m_objMRENSEMB = 1;
-            // The options lock is set here in a different order from its declaration, so check the
-            // full list when adding a lock. Any field left unset stays null, and lock() on null
-            // throws ArgumentNullException.
-            m_objMRENSEOptionsScrip = 1;
-            m_objMRENSEDEBTScrip = 1;
-
             m_objNSEScrip = new CNSEScrip();
 
             m_objNSEEQTouchlineInfo = new CNSEEQTouchlineInfo();
