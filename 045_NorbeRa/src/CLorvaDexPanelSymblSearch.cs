@@ -892,7 +892,16 @@ namespace NorbeRa {
                     // 21-pixel rows.
                     this.m_ImageList.ImageSize = new Size(1, (this.m_nExtraSpacesInListView + newFont.Height));
 
+                    Font objPreviousFont = this.m_ListViewSymbolDescr.Font;
                     this.m_ListViewSymbolDescr.Font = newFont;
+                    // The list keeps one of the two (.NET keeps its own font when the new one equals
+                    // it); the other is released.
+                    if (!ReferenceEquals(this.m_ListViewSymbolDescr.Font, newFont)) {
+                        newFont.Dispose();
+                    }
+                    else {
+                        objPreviousFont.Dispose();
+                    }
                     // display only the first items up to the maximum count
                     if (this.m_ListViewSymbolDescr.Items.Count >= this.m_nListviewMaxItemCount) {
                         break;
