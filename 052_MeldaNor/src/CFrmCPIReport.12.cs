@@ -234,9 +234,9 @@ public partial class CFrmCPIReport : frmUIBase
                 // event args.
                 m_ContextMenuStrip_Opening(null, null);
                 DataGridView.HitTestInfo hit = m_dgvSingleGridView.HitTest(e.X, e.Y);
-                // Header and empty-area hits return a negative row index and leave the selection
-                // as it is.
-                if (hit.RowIndex >=0)
+                // Header and empty-area hits return a negative row or column index and leave the
+                // selection as it is.
+                if (hit.RowIndex >=0 && hit.ColumnIndex >= 0)
                 {
                     m_dgvSingleGridView[hit.ColumnIndex, hit.RowIndex].Selected = true;
                 }

@@ -97,10 +97,9 @@ namespace MeldaNor
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hitTest = m_dgvGridViewTDLI.HitTest(e.X, e.Y);
-                    // HitTest returns -1 for the header row; the column index is not checked, so a
-                    // click on the row header gives -1 for the column and the resulting exception
-                    // is logged.
-                    if (hitTest.RowIndex >= 0) // Skip header Row
+                    // HitTest returns -1 for the header row and for the row header's column, and
+                    // neither selects a cell.
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0) // Skip header Row
                         m_dgvGridViewTDLI[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     // A right click on this grid marks the context as seasonally adjusted for the
                     // menu actions that follow.
