@@ -430,6 +430,7 @@ namespace MeldaNor
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
@@ -1682,7 +1683,7 @@ namespace MeldaNor
                     DataGridView.HitTestInfo l_objInformation = m_dgvGridView.m_dgvGridView.HitTest(e.X, e.Y);
                     // Only data rows are selected; clicks on the header or empty space leave the
                     // selection as is.
-                    if (l_objInformation.RowIndex >= 0)
+                    if (l_objInformation.RowIndex >= 0 && l_objInformation.ColumnIndex >= 0)
                     {
                         m_dgvGridView.m_dgvGridView[l_objInformation.ColumnIndex, l_objInformation.RowIndex].Selected = true;
                     }
