@@ -430,7 +430,7 @@ namespace MeldaNor
                         }
                         // Keys are built only for segment 38. Rows from other segments keep an
                         // empty Key column.
-                        if (m_nSegmentID == 38)
+                        if (m_nSegmentID == 38 && m_strSegmentId != "")
                         {
                             // Key layout is segment|instrument type|FT code|symbol|suffix, built
                             // from the raw strings. For example, segment "38", type "5", code "7"
@@ -521,7 +521,7 @@ namespace MeldaNor
                                 nInstType = Convert.ToInt32(strInstType);
 
                         }
-                        if (m_nSegmentID == 38)
+                        if (m_nSegmentID == 38 && m_strSegmentId != "")
                         {
                             strKey = m_strSegmentId + '|' + strInstType + '|' +
                             strFTCode + '|' + strSymbolForYear + Convert.ToString('|') + 2;
@@ -608,7 +608,7 @@ namespace MeldaNor
                                 nInstType = Convert.ToInt32(strInstType);
                         }
 
-                        if (m_nSegmentID == 38)
+                        if (m_nSegmentID == 38 && m_strSegmentId != "")
                         {
                             // Same layout as the CPI keys but always with suffix 1, e.g.
                             // "38|5|7|ABC|1".
@@ -704,9 +704,9 @@ namespace MeldaNor
                                 nInstType = Convert.ToInt32(strInstType);
 
                         }
-                        // As in CreateChartKey, only segment 38 rows get keys. Because the segment
-                        // is not reset per row, a blank segment inherits the previous row's value.
-                        if (m_nSegmentID == 38)
+                        // As in CreateChartKey, only segment 38 rows get keys. A row whose own
+                        // segment is blank gets none.
+                        if (m_nSegmentID == 38 && m_strSegmentId != "")
                         {
                             strKey = m_strSegmentId + '|' + strInstType + '|' +
                             strFTCode + '|' + strSymbolForYear + Convert.ToString('|') + 2;
