@@ -350,6 +350,8 @@ namespace MeldaNor
            }
             catch (Exception ex)
             {
+                // Cleared, so picking the same report again reloads it.
+                m_strReportType = "";
                 CErrorLog.WriteLog(m_strFormName, "m_TPReportTypeCombo_SelectedIndexChanged()", ex.Message, 3);
             }
         }
