@@ -70,7 +70,11 @@ namespace MeldaNor
                                 {
                                     if (m_dgvGridViewTDLI.Columns[nLoopCounter1].Name != "sMonth")
                                     {
-                                        m_dgvGridViewTDLI.Rows[nLoopCounter].Cells[nLoopCounter1].Style.Font = new Font(m_dgvGridViewTDLI.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyleBold);
+                                        Font objCellFont = m_dgvGridViewTDLI.Rows[nLoopCounter].Cells[nLoopCounter1].Style.Font;
+                                        if (objCellFont == null || objCellFont.Style != objFontStyleBold || objCellFont.Size != m_nFontSizePaintingMulti || objCellFont.Name != m_dgvGridViewTDLI.Font.FontFamily.Name)
+                                        {
+                                            m_dgvGridViewTDLI.Rows[nLoopCounter].Cells[nLoopCounter1].Style.Font = new Font(m_dgvGridViewTDLI.Font.FontFamily.Name, m_nFontSizePaintingMulti, objFontStyleBold);
+                                        }
                                     }
                                 }
                             }
