@@ -139,11 +139,12 @@ namespace MeldaNor
                     // sMaxDate is split on '-', dropping empty pieces. The second field is used as
                     // the block month number and the third as the value compared with the year.
                     // For example, "x-5-2013" gives nCurrentBlockMonthNo 5 and nReportMonthNo
-                    // 2013.
-                    string strArr = Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]);
+                    // 2013. Tables[2] is read only when it exists and has a row; otherwise both stay 0
+                    // and no rows are cleared.
+                    string strArr = (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0) ? Convert.ToString(m_objDataSet.Tables[2].Rows[0]["sMaxDate"]) : "";
                     string[] strMaxDateArray = strArr.Split(new Char[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                    nCurrentBlockMonthNo = Convert.ToInt32(strMaxDateArray[1]);
-                    nReportMonthNo = Convert.ToInt32(strMaxDateArray[2]);
+                    nCurrentBlockMonthNo = strMaxDateArray.Length > 0 ? Convert.ToInt32(strMaxDateArray[1]) : 0;
+                    nReportMonthNo = strMaxDateArray.Length > 0 ? Convert.ToInt32(strMaxDateArray[2]) : 0;
                     nCmpMonthNo = 0;
                     // Months at list index 3 or later are compared against m_nCurrentYear. Earlier
                     // months are compared against the following year, e.g. year 2012 with a month
@@ -159,7 +160,7 @@ namespace MeldaNor
                     // If the selected month/year lies after the latest available block, the
                     // cumulative rows are cleared. This must happen before the row-count checks
                     // below, so the cumulative section is then marked #NR# and not bound.
-                    if (((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nCurrentBlockMonthNo - 1)) && (nCmpMonthNo >= nReportMonthNo)) || nCmpMonthNo > nReportMonthNo)
+                    if (nReportMonthNo > 0 && (((m_objArrayListMonthNames.IndexOf(m_strCurrentMonth) > (nCurrentBlockMonthNo - 1)) && (nCmpMonthNo >= nReportMonthNo)) || nCmpMonthNo > nReportMonthNo))
                     {
                         if (m_objDataSet.Tables[1].Rows.Count > 0)
                         {
