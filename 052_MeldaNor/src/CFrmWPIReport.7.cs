@@ -43,11 +43,9 @@ namespace MeldaNor
                 m_objDataSet.Clear();
                 base.RaiseBaseEvent(this, l_objReq, ref m_objDataSet);
 
-                if (m_objDataSet.Tables.Count > 3)
+                if (m_objDataSet.Tables.Count > 3 && m_objDataSet.Tables[3].Rows.Count > 0)
                 {
                     int l_nMaxYear = 0;
-                    // Row 0 must exist, otherwise this throws and the catch below logs it. In that
-                    // case FillGOIGridViews is skipped as well.
                     string l_sMaxDate = m_objDataSet.Tables[3].Rows[0]["sMaxDate"].ToString();
                     string l_sFirstDate = m_objDataSet.Tables[3].Rows[0]["sFirstDate"].ToString();
 
@@ -262,7 +260,7 @@ namespace MeldaNor
                 // the area-wise reply.
                 if (m_TPComboBoxAreawise.Text == "Labourwise")
                 {
-                    if (m_objDataSet.Tables.Count > 4)
+                    if (m_objDataSet.Tables.Count > 4 && m_objDataSet.Tables[4].Rows.Count > 0)
                     {
                         int l_nMaxYear = 0;
                         string l_sMaxDate = m_objDataSet.Tables[4].Rows[0]["sMaxDate"].ToString();
@@ -320,7 +318,7 @@ namespace MeldaNor
                 }
                 else
                 {
-                    if (m_objDataSet.Tables.Count > 2)
+                    if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0)
                     {
                         int l_nMaxYear = 0;
                         string l_sMaxDate = m_objDataSet.Tables[2].Rows[0]["sMaxDate"].ToString();
@@ -387,7 +385,7 @@ namespace MeldaNor
                 m_objDataSet.Clear();
                 base.RaiseBaseEvent(this, l_objReq, ref m_objDataSet);
 
-                if (m_objDataSet.Tables.Count > 3)
+                if (m_objDataSet.Tables.Count > 3 && m_objDataSet.Tables[3].Rows.Count > 0)
                 {
                     string l_sMaxMonth = "";
                     int l_nMaxYear = 0;
