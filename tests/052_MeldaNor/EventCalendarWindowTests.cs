@@ -70,6 +70,7 @@ namespace Tests.MeldaNor
             SetDefaultVisualSettings();
             CUIFunctions.m_objExchangeList.Clear();
             CUIFunctions.m_objExchangeList["38"] = "ECOIND";   // the user's exchanges after log-on: economic data
+            CUIFunctions.m_objUserPrivilegesHash = new System.Collections.Hashtable();   // and no export privilege
             List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
             List<string> objDetailCells = new List<string>();
             bool bDisclaimer = true;
@@ -110,6 +111,7 @@ namespace Tests.MeldaNor
 
                 // A double-click on an event with details asks for them by its number and shows them, with the disclaimer.
                 List<string> objShown = new List<string>();
+                List<bool> objExportEnabled = new List<bool>();
                 Timer objCatcher = new Timer { Interval = 50 };
                 objCatcher.Tick += delegate
                 {
@@ -121,6 +123,9 @@ namespace Tests.MeldaNor
                             foreach (DataGridViewRow objRow in dgvDetails.Rows)
                                 objShown.Add(objRow.Cells["Detail"].Value + ": " + objRow.Cells["Info"].Value);
                             objShown.Add(FormFields.Get<RichTextBox>(objOpen, "m_RichTextBoxFootNotes").Text);
+                            objOpen.ContextMenuStrip.Show(objOpen, new System.Drawing.Point(10, 10));
+                            objExportEnabled.Add(FormFields.Get<ToolStripMenuItem>(objOpen, "m_ToolStripMenuItemExportExcel").Enabled);
+                            objOpen.ContextMenuStrip.Close();
                             objOpen.Close();
                             break;
                         }
@@ -133,6 +138,8 @@ namespace Tests.MeldaNor
                 Assert.Equal(new[] { "Header: Wholesale Price Index", "Details: WPI for November", "Source: Ministry of Commerce",
                     "Web address (source): eaindustry.nic.in", "Author: Office of the Economic Adviser", "Date and Time: 14-Dec-2026 12:00",
                     "Times are indicative." }, objShown.ToArray());
+                // Its menu, opened outside the grid by a user without the export privilege, offers no Export Excel.
+                Assert.Equal(new[] { false }, objExportEnabled.ToArray());
 
                 // An event without details (its flag 0) asks for nothing.
                 FormFields.Call(objForm, "m_dgvGridView_CellDoubleClick", dgvGrid, new DataGridViewCellEventArgs(dgvGrid.Columns["sDescription"].Index, 1));
