@@ -112,6 +112,27 @@ namespace Tests.BSE
             Assert.Equal((short)EnumBSEValidity.INACTIVE, nExist);
         }
         [Fact]
+        public void IndexBroadcastIsStoredWithItsLiveValueNotTheClose()
+        {
+            CBSEDataInfo objDataInfo = new CBSEDataInfo();
+            tagInfoFeedBSEEQIndicesInfo st = new tagInfoFeedBSEEQIndicesInfo { InfoFeedMsgHeader = Header(3) };
+            st.IndicesInfoReply.FTCode = 658;
+            st.IndicesInfoReply.IndexCode = 1;
+            st.IndicesInfoReply.IndexName = Bytes("SENSEX", 21);
+            st.IndicesInfoReply.IndexValue = 8130000;
+            st.IndicesInfoReply.CloseIndexValue = 8125050;
+            CTerminalBSEEQIndicesInfo objIndices = new CTerminalBSEEQIndicesInfo();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(st, objIndices));
+            Assert.Equal(0, objDataInfo.AddorUpdateBSEIndicesInfo(objIndices));
+
+            short nExist = 0;
+            CTerminalBSEEQIndicesInfo objRead = new CTerminalBSEEQIndicesInfo();
+            Assert.Equal(0, objDataInfo.GetBSEIndicesInfoRecord(3, 1, 658, ref nExist, objRead));
+            Assert.Equal(8130000, objRead.m_objTerminalBSEEQIndicesInfoReply.m_nIndexValue);
+            Assert.Equal(8125050, objRead.m_objTerminalBSEEQIndicesInfoReply.m_nCloseIndexValue);
+        }
+
+        [Fact]
         public void ScripMasterFileOfWholeRecordsPassesTheSizeCheckAndAShortOneFails()
         {
             tagInfoFeedBSEEQScripInfo st = new tagInfoFeedBSEEQScripInfo { InfoFeedMsgHeader = Header(37) };
