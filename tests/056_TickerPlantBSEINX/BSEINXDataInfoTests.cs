@@ -108,6 +108,37 @@ namespace Tests.BSEINX
             Assert.Equal(-1, objDataInfo.GetBSEINXOpenInterestInfo(3, 7, new byte[3], Bytes("IDX", 7), Bytes("SENSEX", 13), 0, 0, new CTickerPlantBSEINXOpenInterestInfo()));
         }
 
+        private const string SCRIP_FIELDS = "nInstype N 5 0, nFtcode N 10 0, nConttokno N 10 0, nAsetcode N 10 0, nPrdctid N 10 0, " +
+            "nExpdate N 10 0, nStrikepr N 10 0, nBaseprice N 10 0, nQuotqty N 10 0, nCapgrpid N 10 0, nSsdinstid N 10 0, nPartid N 10 0, " +
+            "nTradlot N 10 0, nNrmcontno N 10 0, nFrmncntno N 10 0, nCnstdtti N 10 0, nCnenddttm N 10 0, nDelstst N 10 0, nDelenddt N 10 0, " +
+            "nMatdttm N 10 0, nLotnum N 10 0, nLotden N 10 0, nDeclocat N 10 0, nDelweight N 10 0, nConmonth N 10 0, nDlconsize N 10 0, " +
+            "nCmpinstty N 10 0, nTicksize N 10 0, nCretime N 10 0, nLut N 10 0, sInstname C 6 0, sAsetsymb C 12 0, sOpttype C 2 0, " +
+            "sAssetcls C 10 0, sUndrlgast C 10 0, sUngastgrp C 10 0, sAstdesc C 20 0, sQuotunit C 5 0, sConname C 20 0, sTradcurr C 3 0, sDelunit C 5 0";
+
+        private static object[] Scrip(int f_nToken, int f_nFTCode, string f_strSymbol, string f_strInstrument)
+        {
+            object[] arrRecord = new object[41];
+            for (int nField = 0; nField < 41; nField++)
+            {
+                arrRecord[nField] = nField < 30 ? (object)0 : "";
+            }
+            arrRecord[0] = 1; arrRecord[1] = f_nFTCode; arrRecord[2] = f_nToken; arrRecord[3] = 7;
+            arrRecord[30] = f_strInstrument; arrRecord[31] = f_strSymbol;
+            return arrRecord;
+        }
+
+        // An index contract's look-up (as its touchline's) gives that contract, not the master's FX row read after it.
+        [Fact]
+        public void IndexContractIsLookedUpWithoutTheMastersFXRows()
+        {
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            Tests.OleDb.MasterTable.Write("BSEINXScripMaster", SCRIP_FIELDS, Scrip(500, 2, "SENSEX", "INDEX"), Scrip(600, 3, "USDINR", "FX"));
+            CTickerPlantBSEINXScripInfo objScrip = new CTickerPlantBSEINXScripInfo();
+            Assert.Equal(0, new CBSEINXDataInfo().GetBSEINXScripInfo(500, 7, Bytes("SENSEX", 13), 2, Bytes("INDEX", 7), 0, 0, new byte[3], objScrip));
+            Assert.Equal(2, objScrip.m_objTickerPlantBSEINXScripDetail.m_nFTCode);
+            Assert.Equal(500, objScrip.m_objTickerPlantBSEINXScripDetail.m_nContractTokenNo);
+        }
+
         [Fact]
         public void ScripMasterFileMustHoldWholeRecords()
         {
