@@ -1,6 +1,9 @@
+using System.Data;
+using System.IO;
 using System.Text;
 using TickerPlant_Common;
 using TickerPlant_NSE;
+using Tests.OleDb;
 using Xunit;
 
 namespace Tests.NSE
@@ -115,6 +118,31 @@ namespace Tests.NSE
             long nFAORecord = System.Runtime.InteropServices.Marshal.SizeOf(typeof(tagInfoFeedNSEFAOScripInfo));
             Assert.Equal(0, objDataInfo.CheckNSEFAOFileSizeIntegrity(2 * nFAORecord));
             Assert.Equal(-1, objDataInfo.CheckNSEFAOFileSizeIntegrity(nFAORecord + 1));
+        }
+
+        // Tools > Bond Sensitivity Analysis, NSE bonds searched by category: CG asks for the central government bonds
+        // (index name GOI(D)) alone.
+        [Fact]
+        public void CorporateBondSearchByCategoryListsOnlyThatCategory()
+        {
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("NSECORPBONDBCASTScripMaster", "nFTCode N 10 0, sFIMsymbol C 20 0, sISIN C 12 0, sFIMsymbds C 40 0, " +
+                "sFIMinname C 10 0, sFIMindxid C 15 0, sFIMfreq C 10 0, nFIMmatydt N 12 0, nFIMcpnrte N 10 0",
+                new object[] { 7101, "GS2033", "IN0020230085", "7.18% GS 2033FIM", "GOI(D)", "CG10", "Daily", 1700000000, 71800 },
+                new object[] { 7102, "NHAI27", "INE906B07CB9", "7.35% NHAI 2027FIM", "CBATS", "CB05", "Daily", 1500000000, 73500 });
+            try
+            {
+                DataTable objTable = new DataTable();
+                for (int nColumn = 0; nColumn < 6; nColumn++)
+                    objTable.Columns.Add();
+                Assert.Equal(0, new CNSEDataInfo().GetNSECorporateBondsBondSearch("NSE|CG|%%|%%|0~0|0||0~0", ref objTable));
+                Assert.Single(objTable.Rows);
+                Assert.Equal("IN0020230085", objTable.Rows[0][1]);
+            }
+            finally
+            {
+                File.Delete(MasterTable.FOLDER + "\\NSECORPBONDBCASTScripMaster.dbf");
+            }
         }
     }
 }
