@@ -118,6 +118,26 @@ namespace Tests.OleDb
             }
         }
 
+        // The quick watch's NSE WDM issues: an issuer chosen with the issuer type ALL keeps its issuer filter.
+        [Fact]
+        public void WdmIssuesOfAnIssuerWithTheIssuerTypeAllAreThatIssuersOnly()
+        {
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("NSEWDMScripMaster", "nFTCode N 10 0, sIssueDesc C 40 0, sIssuerNam C 40 0, sIssuerDes C 30 0, sSymbol C 20 0",
+                new object[] { 9001, "7.26% GOVT. STOCK 2033", "GOVERNMENT OF INDIA", "CENTRAL GOVERNMENT", "726GS2033" },
+                new object[] { 9002, "7.64% MAHARASHTRA SDL 2033", "STATE OF MAHARASHTRA", "STATE GOVERNMENT", "764MH2033" });
+            try
+            {
+                ArrayList lstIssues = new ArrayList();
+                Assert.Equal(0, new CNSEDataInfo().GetNSEWDMSymbolList("GOVERNMENT OF INDIA", "ALL", ref lstIssues));
+                Assert.Equal(new object[] { "7.26% GOVT. STOCK 2033" }, lstIssues.ToArray());
+            }
+            finally
+            {
+                File.Delete(MasterTable.FOLDER + "\\NSEWDMScripMaster.dbf");
+            }
+        }
+
         [Fact]
         public void DistinctListsKeepTheSeriesTheirLikeFiltersAndUnionLetThrough()
         {
