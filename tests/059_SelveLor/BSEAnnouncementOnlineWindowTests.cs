@@ -99,5 +99,43 @@ namespace Tests.SelveLor
                 Assert.Equal("SBIN", Cell(dgvGrid, 0, "sSymbol"));
             }
         }
+
+        // With "RE" and a portfolio of RELIANCE and TATAMOTORS applied, the window shows RELIANCE's announcement, and each
+        // new one of RELIANCE comes in once; TATAMOTORS', of the portfolio but not of the symbol, does not.
+        [Fact]
+        public void WithASymbolAndAPortfolioAppliedShowsThePortfoliosAnnouncementsOfThatSymbol()
+        {
+            WindowDriver.SetVisualDefaults();
+            using (global::SelveLor.CFrmBSEAnnouncementOnline objForm = new global::SelveLor.CFrmBSEAnnouncementOnline(new tagInfoFeedUserLogOnResponse()))
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply();
+                };
+                objForm.m_eventApplyPorfolioProfile += delegate (global::SelveLor.CFrmBSEAnnouncementOnline f_objWindow, string f_strPortfolio, ref System.Collections.ArrayList f_objKeys)
+                {
+                    f_objWindow.m_objProfileKeyCollection.Add("3|1|500325", "3|1|500325");
+                    f_objWindow.m_objProfileKeyCollection.Add("3|1|500570", "3|1|500570");
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count == 2);
+
+                ComboBox cmbPortfolio = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxPortfolio");
+                cmbPortfolio.SelectedIndex = cmbPortfolio.Items.Add("MY PORTFOLIO");
+                FormFields.Get<TextBox>(objForm, "m_TextBoxSrchSymbol").Text = "RE";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.Equal(1, dgvGrid.Rows.Count);
+                Assert.Equal("Press release", Cell(dgvGrid, 0, "sCaption"));
+
+                objForm.ProcessMessage(Announcement("RELIANCE", 500325, "Dividend", 1449310200), 1);
+                objForm.ProcessMessage(Announcement("TATAMOTORS", 500570, "Sales update", 1449310300), 1);
+                Application.DoEvents();
+                Assert.Equal(2, dgvGrid.Rows.Count);
+                Assert.Equal("Dividend", Cell(dgvGrid, 0, "sCaption"));
+                Assert.Equal("Press release", Cell(dgvGrid, 1, "sCaption"));
+            }
+        }
     }
 }
