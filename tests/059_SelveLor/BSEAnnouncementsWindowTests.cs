@@ -18,16 +18,20 @@ namespace Tests.SelveLor
     {
         private static DataSet Reply(string f_strFilter)
         {
+            return Reply(f_strFilter, new object[] { "TCS", "Outcome of board meeting", "The board approved ...", "3|1|532540" },
+                new object[] { "TATASTEEL", "Credit rating", "CRISIL reaffirmed ...", "3|1|500470" },
+                new object[] { "INFY", "Buyback", "The buyback opens ...", "3|1|500209" });
+        }
+
+        private static DataSet Reply(string f_strFilter, params object[][] f_arrRows)
+        {
             DataSet objDataSet = new DataSet();
             if (f_strFilter.StartsWith("1102=1|"))
             {
                 Table(objDataSet, "Days", new[] { "dtDateTime", "nDate" }, new object[] { "05-Dec-2025", "20251205" }, new object[] { "04-Dec-2025", "20251204" });
                 return objDataSet;
             }
-            Table(objDataSet, "Announcements", new[] { "sSymbol", "sCaption", "sStoryData", "Key" },
-                new object[] { "TCS", "Outcome of board meeting", "The board approved ...", "3|1|532540" },
-                new object[] { "TATASTEEL", "Credit rating", "CRISIL reaffirmed ...", "3|1|500470" },
-                new object[] { "INFY", "Buyback", "The buyback opens ...", "3|1|500209" });
+            Table(objDataSet, "Announcements", new[] { "sSymbol", "sCaption", "sStoryData", "Key" }, f_arrRows);
             Table(objDataSet, "Stamp", new[] { "MaxTimeStamp", "MaxDateTime" }, new object[] { "1449300000", "05-Dec-2025 17:45" });
             return objDataSet;
         }
@@ -68,6 +72,42 @@ namespace Tests.SelveLor
                 WindowDriver.Click(objForm, "m_BtnGO");
                 PumpUntil(() => dgvGrid.Rows.Count == 1);
                 Assert.Equal("TATASTEEL", Cell(dgvGrid, 0, "sSymbol"));
+            }
+        }
+
+        // 60 TATASTEEL announcements among 60 of INFY: "TA" gives two pages, and Next shows the last 10 of TATASTEEL.
+        [Fact]
+        public void PagesThroughTheAnnouncementsOfTheSymbolApplied()
+        {
+            List<object[]> objRows = new List<object[]>();
+            for (int nIndex = 0; nIndex < 60; nIndex++)
+            {
+                objRows.Add(new object[] { "TATASTEEL", "Update " + nIndex, "", "3|1|500470" });
+                objRows.Add(new object[] { "INFY", "Notice " + nIndex, "", "3|1|500209" });
+            }
+            int nRequests = 0;
+            WindowDriver.SetVisualDefaults();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (global::SelveLor.CFrmBSEAnnouncements objForm = new global::SelveLor.CFrmBSEAnnouncements())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    System.Threading.Interlocked.Increment(ref nRequests);
+                    f_objDataSet = Reply(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria), objRows.ToArray());
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => nRequests >= 2 && dgvGrid.Rows.Count == 50);
+
+                FormFields.Get<TextBox>(objForm, "m_TextBoxSrchSymbol").Text = "TA";
+                WindowDriver.Click(objForm, "m_BtnGO");
+                PumpUntil(() => dgvGrid.Rows.Count == 50 && Cell(dgvGrid, 1, "sSymbol") == "TATASTEEL");
+                Assert.Equal("1 Of 2", FormFields.Get<TextBox>(objForm, "m_TxtBoxCounter").Text);
+                WindowDriver.Click(objForm, "m_BtnNext");
+                Application.DoEvents();
+                Assert.Equal(10, dgvGrid.Rows.Count);
+                Assert.Equal("Update 50", Cell(dgvGrid, 0, "sCaption"));
+                Assert.Equal("TATASTEEL", Cell(dgvGrid, 9, "sSymbol"));
             }
         }
     }
