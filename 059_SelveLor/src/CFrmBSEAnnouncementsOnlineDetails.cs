@@ -548,8 +548,9 @@ namespace SelveLor
 
 
             }
-            catch (Exception)
+            catch (Exception l_objException)
             {
+                CErrorLog.WriteLog(m_strCurrentFormName, "FrmBSEAnnouncementsOnlineDetails_Load()", l_objException.Message, (Int16)tagErrorLevel.FATAL);
             }
             #endregion
         }
@@ -603,7 +604,7 @@ namespace SelveLor
                 l_fltYPgPos, l_nIntPaperWidth - l_intPgsMgnRight - l_intPgsMgnLeft, g.MeasureString(l_strHeading, l_objDescFont).Height);
 
 
-            g.DrawString(l_strHeading, l_objDescFont, new SolidBrush(Color.Blue), rectSegment, drawFormatForSegment);
+            g.DrawString(l_strHeading, l_objDescFont, Brushes.Blue, rectSegment, drawFormatForSegment);
 
             l_fltYPgPos += g.MeasureString(l_strHeading, l_objDescFont).Height;
 
@@ -615,7 +616,8 @@ namespace SelveLor
             string l_execName = Assembly.GetExecutingAssembly().GetName().Name;
 
             
-            Bitmap bmp1 = new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(l_execName + "." + INFOFEED_MARKETVIEW_LOGO_FILE_NAME));
+            Stream l_objLogoStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(l_execName + "." + INFOFEED_MARKETVIEW_LOGO_FILE_NAME);
+            Bitmap bmp1 = new Bitmap(l_objLogoStream);
             g.DrawImage(bmp1, l_intPgsMgnLeft
                             , l_fltYPgPos
                             , 120
@@ -634,7 +636,7 @@ namespace SelveLor
             RectangleF rectVersion = new RectangleF(l_intPgsMgnLeft,
                 l_fltYPgPos, l_nIntPaperWidth - l_intPgsMgnRight - l_intPgsMgnLeft, g.MeasureString(strValue, l_objVersionFont).Height);
 
-            g.DrawString(strValue, l_objVersionFont, new SolidBrush(Color.Black), rectVersion, drawFormatForVersion);
+            g.DrawString(strValue, l_objVersionFont, Brushes.Black, rectVersion, drawFormatForVersion);
 
             l_fltYPgPos += g.MeasureString(strValue, l_objVersionFont).Height;
             #endregion
@@ -647,18 +649,25 @@ namespace SelveLor
             drawFormatForVersion.Trimming = StringTrimming.Word;
             drawFormatForVersion.FormatFlags = StringFormatFlags.LineLimit | StringFormatFlags.NoClip;
             drawFormatForVersion.Alignment = StringAlignment.Far;
+            l_objVersionFont.Dispose();
             l_objVersionFont = new Font("Tahoma", 8, FontStyle.Bold | FontStyle.Bold, GraphicsUnit.Point);
 
             rectVersion = new RectangleF(l_intPgsMgnLeft,
                 l_fltYPgPos, l_nIntPaperWidth - l_intPgsMgnRight - l_intPgsMgnLeft, g.MeasureString(strValue, l_objVersionFont).Height);
-            g.DrawString(strValue, l_objVersionFont, new SolidBrush(Color.Black), rectVersion, drawFormatForVersion);
+            g.DrawString(strValue, l_objVersionFont, Brushes.Black, rectVersion, drawFormatForVersion);
 
             l_fltYPgPos += g.MeasureString(strValue, l_objVersionFont).Height;
             #endregion
 
 
 
+            l_objDescFont.Dispose();
+            l_objVersionFont.Dispose();
+            bmp1.Dispose();
+            l_objLogoStream.Dispose();
+
             m_WebBrowserDetail.Print();
+            m_nCheckPrint = m_WebBrowserDetail.DocumentText.Length;
 
             if (m_nCheckPrint < m_WebBrowserDetail.DocumentText.Length)
                 e.HasMorePages = true;
