@@ -254,7 +254,7 @@ namespace SelveLor
                                                             '|' +
                                                         1132 +
                                                             "=" +
-                                                            m_ComboBoxSymbol.SelectedItem;
+                                                            m_ComboBoxSymbol.SelectedValue;
 
                 }
                 else if (m_nOperationCode == 2)
@@ -1397,8 +1397,10 @@ namespace SelveLor
                 // the normal path above.
                 base.CheckWorkSpaceLoad = false;
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", Ex.Message, 1);
+                m_PanelFront.Visible = false;
             }
         }
 
@@ -1486,14 +1488,16 @@ namespace SelveLor
 
         private void EnablePictureBox()
         {
-            m_PictureBoxLoading.Show();
+            this.BeginInvoke(new MethodInvoker(m_PictureBoxLoading.Show));
         }
 
         private void DataBind()
         {
-            m_objDataSet.Tables[0].DefaultView.Sort = "sDateTime Asc";
-            m_dgvGridView.DataSource = m_objDataSet.Tables[0].DefaultView; 
-        
+            this.BeginInvoke(new MethodInvoker(delegate
+            {
+                m_objDataSet.Tables[0].DefaultView.Sort = "sDateTime Asc";
+                m_dgvGridView.DataSource = m_objDataSet.Tables[0].DefaultView;
+            }));
         }
 
         private void m_comboboxSearch_SelectedIndexChanged(object sender, EventArgs e)
@@ -1692,7 +1696,7 @@ namespace SelveLor
                     #region Insert All Row
                     // The "All" date row is added only when the symbol has more than one meeting
                     // date. A single date is shown on its own.
-                    if (m_objDataSet.Tables[2].DefaultView.Count > 1)
+                    if (m_objDataSet.Tables[2].DefaultView.Count > 1 && Convert.ToString(m_objDataSet.Tables[2].DefaultView[0]["dtDateTime"]) != "All")
                     {
                         DataRow l_objSecondTable4Row = m_objDataSet.Tables[2].NewRow();
                         l_objSecondTable4Row["dtDateTime"] = "All";
@@ -1745,6 +1749,7 @@ namespace SelveLor
                     l_strTitle = Convert.ToString(m_dgvGridView.Rows[e.RowIndex].Cells["sSymbol"].Value) + " " + Convert.ToString(m_dgvGridView.Rows[e.RowIndex].Cells["dtDateTime"].Value);
                     BoardMeetingDetails f_objFrmMsgInformation = new BoardMeetingDetails(strMessage, l_strTitle);
                     DialogResult d = f_objFrmMsgInformation.ShowDialog();
+                    f_objFrmMsgInformation.Dispose();
                 }
             }
         }
