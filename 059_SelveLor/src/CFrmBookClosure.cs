@@ -74,6 +74,7 @@ namespace SelveLor
         #region "Constructor/ Initializer"
 
         public DataSet m_objDataSet = new DataSet();
+        private readonly object m_objDataSetLock = new object();
         public string m_strSelectedDate = "";
         private tagInfoFeedRequestStructure m_stRequestStructure;
         public event m_objUnFloatWindow m_eventUnFloatWindow;
@@ -231,8 +232,8 @@ namespace SelveLor
                 m_stRequestStructure.l_nSegmentId = l_nSegmentId;
                 m_stRequestStructure.l_nInstrumentType = l_nInstrumentType;
 
-                // FillFilterCriteria never returns -1 in the shown code, so this early return is
-                // not reached today.
+                // FillFilterCriteria returns -1 when building the filter throws, and then no
+                // request is sent.
                 if (-1 == FillFilterCriteria(ref l_strFilter))
                 {
                     return;
@@ -281,6 +282,7 @@ namespace SelveLor
             catch (Exception e)
             {
                 CErrorLog.WriteLog(m_strFormName, "FillFilterCriteria()", e.Message, 1);
+                return -1;
             }
             return 0;
         }
@@ -404,13 +406,12 @@ namespace SelveLor
        public override void ProcessFunctionAsync()
          {
             // Runs off the UI thread, so it must touch only the data set and never a control.
-            // Locking m_objDataSet serialises it against CallBackOnMainThread, which reads the
-            // same object.
-            lock (m_objDataSet)
+            // Locking m_objDataSetLock serialises it against CallBackOnMainThread, which reads the
+            // same data set.
+            lock (m_objDataSetLock)
             {
                 // The base call may replace m_objDataSet through the ref parameter. The lock above
-                // is still held on the object that was current when the lock was taken, not on the
-                // new one.
+                // is on a fixed object, so it still covers the new data set.
                 base.RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
 
                 if (m_bIsSendRequest)
@@ -492,7 +493,7 @@ namespace SelveLor
              {
                  // This runs on the UI thread after ProcessFunctionAsync and takes the same lock,
                  // so the table is not swapped while controls bind to it.
-                 lock (m_objDataSet)
+                 lock (m_objDataSetLock)
                  {
                      if (m_objDataSet != null)
                      {
@@ -541,7 +542,7 @@ namespace SelveLor
                              // Set either by the combo-box handler or by ProcessFunctionAsync
                              // whenever requests are enabled. It marks this reply as record data
                              // for the grid.
-                             if (m_bIsViewHistComboIdxChg)
+                             else if (m_bIsViewHistComboIdxChg)
                              {
                                  // The raw byte column and nFTCode are removed so that only the
                                  // profile columns and the flattened sPurposeTmp text remain
@@ -591,9 +592,10 @@ namespace SelveLor
                      }
                  }
              }
-             catch(Exception)
+             catch(Exception ex)
              {
-
+                 CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, 1);
+                 m_PanelFront.Visible = false;
              }
          }
         #endregion
