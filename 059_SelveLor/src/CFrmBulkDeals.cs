@@ -1498,9 +1498,10 @@ namespace SelveLor
                                 }
                                 m_objDataView = m_objDataSet.Tables[0].DefaultView;
                                 long nTSMain = 0;
-                                // Rows[0] throws when the result table is empty. The catch below
-                                // then swallows it, which leaves m_PanelFront visible and the grid
-                                // unbound.
+                                // The first row is read only when the result table has rows, so
+                                // an empty result still binds the grid and hides m_PanelFront.
+                                if (m_objDataSet.Tables[0].Rows.Count > 0)
+                                {
                                 String strDtime = m_objDataSet.Tables[0].Rows[0]["dtDateTime"].ToString();
                                 DateTime dtmGivenDate = Convert.ToDateTime(strDtime);
                                 DateTime dtmDesiredDate = new DateTime(1980, 1, 1);
@@ -1510,6 +1511,7 @@ namespace SelveLor
                                 // 1980-01-02 00:00 gives 86400. Convert.ToInt32 limits the result
                                 // to 2,147,483,647 seconds, about 68 years after 1980.
                                 nTSMain = Convert.ToInt32((dtmGivenDate.Ticks - dtmDesiredDate.Ticks) / 10000000);
+                                }
                                 // Sorting is applied only when the server returned a symbol
                                 // column, because a sort on a missing column throws.
                                 if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
@@ -1538,7 +1540,7 @@ namespace SelveLor
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)Constants.VERBOSE_LEVEL_FATAL_ERROR);
             }
         }
 
