@@ -515,7 +515,7 @@ namespace SelveLor
             {
                 // m_nRowNumber stays -1 until a data row has been entered. This stops Enter on an
                 // empty grid from indexing row -1.
-                if (m_nRowNumber == -1)
+                if (m_nRowNumber == -1 || m_nRowNumber >= m_dgvGridView.Rows.Count)
                     return;
                 String l_strCompanyName = Convert.ToString(m_dgvGridView.Rows[m_nRowNumber].Cells["CompanyName"].Value);
                 int l_nFTCode = Convert.ToInt32(m_dgvGridView.Rows[m_nRowNumber].Cells["FTCode"].Value);
