@@ -176,6 +176,7 @@ namespace SelveLor
 					objItem.SubItems.Add(objCompanySearchFTMaster.m_nFTCode.ToString());
 				}
 			}
+			nIndex = m_objListViewSearch.Items.Count;
 			if(nIndex==1)
 				m_LabelCompanyCount.Text = nIndex + " Company Found."; 
 			else if(nIndex>1)
