@@ -502,7 +502,7 @@ namespace SelveLor
 
                 // After a search is submitted, the placeholder is put back in the search box.
                 m_TextBoxSrchSymbol.Text = "";
-                m_TextBoxSrchSymbol.Text = "Search Company";
+                m_TextBoxSrchSymbol.Text = "SEARCH COMPANY";
             }
         }
 
@@ -530,7 +530,9 @@ namespace SelveLor
         /// </summary>
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Int32 intFTCode = Convert.ToInt32(m_TxtBoxHiddenFTCode.Text.ToString());
+            Int32 intFTCode;
+            if (!Int32.TryParse(m_TxtBoxHiddenFTCode.Text.ToString(), out intFTCode))
+                return;
 
             tagInfoFeedRequestStructure objTagInfoFeedRequestStructure;
             objTagInfoFeedRequestStructure = new tagInfoFeedRequestStructure();
@@ -546,7 +548,9 @@ namespace SelveLor
         /// </summary>
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            Int32 intFTCode = Convert.ToInt32(m_TxtBoxHiddenFTCode.Text.ToString());
+            Int32 intFTCode;
+            if (!Int32.TryParse(m_TxtBoxHiddenFTCode.Text.ToString(), out intFTCode))
+                return;
 
             tagInfoFeedRequestStructure objTagInfoFeedRequestStructure;
             objTagInfoFeedRequestStructure = new tagInfoFeedRequestStructure();
