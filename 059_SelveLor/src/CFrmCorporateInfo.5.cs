@@ -352,6 +352,7 @@ namespace SelveLor
                 m_objVisualSettings.TopMost = true;
                 // Modal, so the grid cannot change while settings are being edited.
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
@@ -707,9 +708,11 @@ namespace SelveLor
                             CellBound.Width = 100;
                             CellBound.Height = 15;
 
-                            Brush brush1 = new SolidBrush(Color.Red);
-
-                            e.Graphics.DrawString("Click Here", new Font(m_strFontNamePainting, m_nFontSizePainting), brush1, CellBound);
+                            using (Brush brush1 = new SolidBrush(Color.Red))
+                            using (Font fontPainting = new Font(m_strFontNamePainting, m_nFontSizePainting))
+                            {
+                                e.Graphics.DrawString("Click Here", fontPainting, brush1, CellBound);
+                            }
 
                             // Handled stops the grid from painting the cell again over the custom
                             // text.
