@@ -293,11 +293,11 @@ namespace SelveLor
                                         // text is not empty. Cleaning removes paragraph tags,
                                         // turns the "/r" and "/r/n" sequences into spaces and
                                         // widens each tab to 15 spaces.
-                                        if (m_objDataSet.Tables[2].Rows[0]["SHPNotes"].ToString().Replace("<p>", "").Replace("<P>", "").Replace("/r", " ").Replace("/r/n", " ").Replace("\t", "               ") != "")
+                                        if (m_objDataSet.Tables[2].Rows[0]["SHPNotes"].ToString().Replace("<p>", "").Replace("<P>", "").Replace("/r/n", " ").Replace("/r", " ").Replace("\t", "               ") != "")
                                 { 
 	                                m_LabelShareHoldingFootNotes.Text ="Foot Notes \n";
                                     }
-                                        m_LabelShareHoldingFootNotes.Text += m_objDataSet.Tables[2].Rows[0]["SHPNotes"].ToString().Replace("<p>", "").Replace("<P>", "").Replace("/r", " ").Replace("/r/n", " ").Replace("\t", "               ");
+                                        m_LabelShareHoldingFootNotes.Text += m_objDataSet.Tables[2].Rows[0]["SHPNotes"].ToString().Replace("<p>", "").Replace("<P>", "").Replace("/r/n", " ").Replace("/r", " ").Replace("\t", "               ");
                                     // The same text is kept as the footer for print preview, so
                                     // the printout matches the label.
                                     m_strFooterPrintPreviewText = m_LabelShareHoldingFootNotes.Text;
