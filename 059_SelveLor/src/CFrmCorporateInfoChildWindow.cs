@@ -690,10 +690,8 @@ namespace SelveLor
                 DisableSorting();
                 for (int l_nCount = 0; l_nCount < m_dgvGridView.Columns.Count; l_nCount++)
                 {
-                    // Columns are matched by position against the names in the table given at
-                    // construction, not the fresh result, so a new result must keep that column
-                    // order and have no more columns than it.
-                    switch (m_objCorporateInfoChildWindow.Tables[0].Columns[l_nCount].ColumnName.ToUpper().Trim())
+                    // Columns are matched by position against the names in the fresh result.
+                    switch (m_objDataSet.Tables[0].Columns[l_nCount].ColumnName.ToUpper().Trim())
                     {
                         case "SALLOWVARIANCE":
                             m_dgvGridView.Columns[l_nCount].Visible = false;
