@@ -811,8 +811,8 @@ namespace SelveLor
                     l_objTickerPlantCheckComboBoxItem.Tag = Convert.ToString(l_objDataView[nCounter]["sActionName"]);
                     m_TPComboBoxAction.Items.Add(l_objTickerPlantCheckComboBoxItem);
                     m_TPComboBoxAction.SetItemChecked(l_objTickerPlantCheckComboBoxItem.Value, true);
-                    m_HashTableActionInfo.Add(Convert.ToString(l_objDataView[nCounter]["nActionCode"]), l_strActionName);
-                    m_ArraylistActionInfo.Add(l_strActionName);
+                    m_HashTableActionInfo.Add(Convert.ToString(l_objDataView[nCounter]["nActionCode"]), Convert.ToString(l_objDataView[nCounter]["sActionName"]));
+                    m_ArraylistActionInfo.Add(Convert.ToString(l_objDataView[nCounter]["sActionName"]));
                 }
             }
             catch (Exception l_objException)
@@ -2663,6 +2663,7 @@ namespace SelveLor
                                     // Table 3 is copied into a separate DataSet, so the rating
                                     // list can be refiltered by agency after m_objDataSet is
                                     // replaced by later responses.
+                                    m_objRatingMasterDataSet.Tables.Clear();
                                     m_objRatingMasterDataSet.Tables.Add(m_objDataSet.Tables[3].Copy());
                                     FillRatingComboBox();
                                     FillInstrumentComboBox();
@@ -2678,8 +2679,10 @@ namespace SelveLor
                 // the form does not stay covered after a response.
                 m_PanelFront.Visible = false;
             }
-            catch (Exception)
+            catch (Exception l_objException)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", l_objException.Message, (short)EnumErrorLogType.ERROR_LOG);
+                m_PanelFront.Visible = false;
             }
         }
         #endregion
