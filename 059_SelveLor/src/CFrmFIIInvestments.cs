@@ -332,6 +332,7 @@ namespace SelveLor
 					m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_IntializeNewVisualSettings);
 					m_objVisualSettings.TopMost = true;
 					m_objVisualSettings.ShowDialog();
+					m_objVisualSettings.Dispose();
 				}
 			}
 			catch (Exception ex)
@@ -792,10 +793,9 @@ namespace SelveLor
 			try
 			{
 				string l_strDataUptoDate = "";
-				if (m_objDataSet.Tables.Count > 1)
+				if (m_objDataSet.Tables.Count > 2)
 				{
-					// The guard only checks for two tables but reads table 2. With exactly two
-					// tables this throws and the catch logs it.
+					// The guard checks that table 2 exists before reading it.
 					l_strDataUptoDate = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"]).ToString("ddMMMyyyy");
 				}
 
@@ -1435,6 +1435,7 @@ namespace SelveLor
 				m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
 				m_objFrmUISelectFields.TopMost = true;
 				m_objFrmUISelectFields.ShowDialog();
+				m_objFrmUISelectFields.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -1943,8 +1944,7 @@ namespace SelveLor
 		/// Runs on the UI thread after the async fetch. The order matters. The grid is detached
 		/// first. ValidateDate runs before binding so the picker and the reported-date label follow
 		/// the new tables. BindGridView sets the headers, and SetGridViewStyle then styles the
-		/// columns they produced. Any exception here is swallowed, which leaves m_PanelFront
-		/// visible and the grid as it was.
+		/// columns they produced. Any exception here is logged and m_PanelFront is hidden.
 		/// </summary>
 		public override void CallBackOnMainThread()
 		{
@@ -1976,7 +1976,7 @@ namespace SelveLor
 						{
 							if (m_DTPSelectDate.Text == "")
 							{
-								if (m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"].ToString() != "")
+								if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"].ToString() != "")
 								{
 									m_strLastUpdateDateTime = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"]).ToString("ddMMMyyyy");
 									m_DTPSelectDate.Text = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"]).ToString("ddMMMyyyy");
@@ -2011,8 +2011,10 @@ namespace SelveLor
 				CheckWorkSpaceLoad = false;
 				m_PanelFront.Visible = false;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (Int16)CErrorLog.WARNING_LOG);
+				m_PanelFront.Visible = false;
 			}
 		}
 		#endregion
