@@ -264,6 +264,7 @@ namespace SelveLor
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_IntializeNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception exception)
@@ -554,10 +555,10 @@ namespace SelveLor
                                         }
                                     }
                                 }
-                                m_LableReportedDateValue.Text = System.Convert.ToDateTime(p).ToString("dd-MMM-yyyy");
+                                if (p != "") m_LableReportedDateValue.Text = System.Convert.ToDateTime(p).ToString("dd-MMM-yyyy");
                                 return;
                             }
-                            if (m_objDataSet.Tables.Count > 0)
+                            if (m_objDataSet.Tables.Count > 1)
                             {
                                 if (m_objDataSet.Tables[1].Rows.Count > 0)
                                 {
@@ -620,7 +621,7 @@ namespace SelveLor
             try
             {
                 string str = "";
-                if (m_objDataSet.Tables.Count > 1)
+                if (m_objDataSet.Tables.Count > 2)
                 {
                     str = System.Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"]).ToString("ddMMMyyyy");
                 }
@@ -880,7 +881,7 @@ namespace SelveLor
 
                 }
 
-                if (m_objDataSet.Tables.Count > 0)
+                if (m_objDataSet.Tables.Count > 3)
                 {
                     if (m_objDataSet.Tables[3].Rows.Count != 0)
                     {
