@@ -227,11 +227,11 @@ namespace SelveLor
                             }
                             if (m_objDataSet.Tables[0].Columns.Contains("IssueOpenDate"))
                             {
-                                // A "-" in the date column is shown as it is, with no parsing. Any
-                                // other text goes to Convert.ToDateTime, and text that cannot be
-                                // parsed throws. That throw ends the whole load inside the catch,
-                                // leaving the later labels empty.
-                                if (m_objDataSet.Tables[0].Rows[0]["IssueOpenDate"].ToString() == "-" || m_objDataSet.Tables[0].Rows[0]["IssueOpenDate"] == null)
+                                // A "-" or empty value in the date column is shown as "-", with no
+                                // parsing. Any other text goes to Convert.ToDateTime, and text that
+                                // cannot be parsed throws. That throw ends the whole load inside the
+                                // catch, leaving the later labels empty.
+                                if (m_objDataSet.Tables[0].Rows[0]["IssueOpenDate"].ToString() == "-" || m_objDataSet.Tables[0].Rows[0]["IssueOpenDate"].ToString() == "" || m_objDataSet.Tables[0].Rows[0]["IssueOpenDate"] == null)
                                 {
                                     this.m_LabelIssueOpenVal.Text = "-";
                                 }
@@ -254,10 +254,10 @@ namespace SelveLor
                             }
                             if (m_objDataSet.Tables[0].Columns.Contains("IssueCLoseDate"))
                             {
-                                // This works like the open date above. "-" passes straight
-                                // through, and a value that cannot be parsed aborts all of the
+                                // This works like the open date above. "-" or an empty value is
+                                // shown as "-", and a value that cannot be parsed aborts all of the
                                 // filling that follows.
-                                if (m_objDataSet.Tables[0].Rows[0]["IssueCLoseDate"].ToString() == "-" || m_objDataSet.Tables[0].Rows[0]["IssueCLoseDate"] == null)
+                                if (m_objDataSet.Tables[0].Rows[0]["IssueCLoseDate"].ToString() == "-" || m_objDataSet.Tables[0].Rows[0]["IssueCLoseDate"].ToString() == "" || m_objDataSet.Tables[0].Rows[0]["IssueCLoseDate"] == null)
                                 {
                                     this.m_LabelIssueCloseVal.Text = "-";
                                 }
