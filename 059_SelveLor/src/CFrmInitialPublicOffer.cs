@@ -608,11 +608,10 @@ namespace SelveLor
         /// </summary>
         private void m_dgvGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == -1)
+            if (e.RowIndex == -1 || e.ColumnIndex == -1)
             {
                 return;
             }
-            m_bIsCellDoubleClick = true;
             tagInfoFeedRequestStructure l_stInfoFeedRequestStructure = new tagInfoFeedRequestStructure();
 
             if (m_dgvGridView.Columns[e.ColumnIndex].Name == "nOverSubscription")
@@ -655,6 +654,7 @@ namespace SelveLor
                 FormAndProcessRequest(Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.IPO_ISSUE_BIDDING), ref l_stInfoFeedRequestStructure, l_btFilterCriteria);
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure = l_stInfoFeedRequestStructure;
+                m_bIsCellDoubleClick = true;
                 m_bIsCaseOne = true;
                 StartAsyncProcess();
             }
@@ -674,6 +674,7 @@ namespace SelveLor
                 FormAndProcessRequest(Convert.ToInt16(TickerPlant_UI.WebServiceConstant.MsgCode.IPO_COMPANY_PROFILE), ref l_stInfoFeedRequestStructure, l_btFilterCriteria);
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
                 m_stRequestStructure = l_stInfoFeedRequestStructure;
+                m_bIsCellDoubleClick = true;
                 m_bIsCaseTwo = true;
                 StartAsyncProcess();
             }
@@ -1138,6 +1139,9 @@ namespace SelveLor
                     {
                         if (m_objDataSetBiddingDetails.Tables.Count == 0)
                         {
+                            m_bIsCellDoubleClick = false;
+                            m_bIsCaseOne = false;
+                            m_bIsCaseTwo = false;
                             return;
                         }
                         if (m_eventProcessIPOBiddingDetails != null)
@@ -1149,6 +1153,9 @@ namespace SelveLor
                     {
                         if (m_objDataSetCompanyIssueDetails.Tables.Count == 0)
                         {
+                            m_bIsCellDoubleClick = false;
+                            m_bIsCaseOne = false;
+                            m_bIsCaseTwo = false;
                             return;
                         }
                         if (m_eventProcessIPOCompanyIssueDetails != null)
