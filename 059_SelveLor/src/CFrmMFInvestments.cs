@@ -258,7 +258,10 @@ namespace SelveLor
                 else
                 {
                     m_bIsComingFromWorkSpace = true;
-                    m_LableReportedDateValue.Text = Convert.ToDateTime(MonthYear).ToString("dd-MMM-yyyy");
+                    if (MonthYear != "~" && !string.IsNullOrEmpty(MonthYear))
+                    {
+                        m_LableReportedDateValue.Text = Convert.ToDateTime(MonthYear).ToString("dd-MMM-yyyy");
+                    }
                 }
                 // The columns must exist before the request is sent, because the response is bound
                 // through these columns.
@@ -734,9 +737,8 @@ namespace SelveLor
                     }
                 }
 
-                else
                 {
-                    if (m_objDataSet.Tables.Count > 0)
+                    if (m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0 && m_objDataSet.Tables[0].Columns.Contains("sFootNotes"))
                     {
                         m_RichTextBoxFootNotes.Text = Convert.ToString(m_objDataSet.Tables[0].Rows[0]["sFootNotes"]) +
                             " \nSource : Securities Exchange Board of India";
@@ -965,7 +967,7 @@ namespace SelveLor
                                     
                                     if (m_objDataSet.Tables.Count > 1)
                                     {
-                                        if (m_objDataSet.Tables[0].Rows.Count > 1)
+                                        if (m_objDataSet.Tables[1].Rows.Count > 0)
                                         {
                                             if (m_objDataSet.Tables[1].Rows[0]["nIndicatorDate"] != DBNull.Value &&
                                 m_objDataSet.Tables[1].Rows[0]["nIndicatorDate"] != "")
@@ -2273,7 +2275,7 @@ namespace SelveLor
                 m_strTickerID = "ECOIND";
                 int l_nKeyIndex = m_dgvGridView.CurrentCell.ColumnIndex;
                
-                string l_strKeyRowIndex = m_dgvGridView.Columns[m_dgvGridView.SelectedCells[0].RowIndex].Name;
+                string l_strKeyRowIndex = m_dgvGridView.Columns[m_dgvGridView.SelectedCells[0].ColumnIndex].Name;
                
                 if (m_dgvGridView.RowCount <= 0)
                 {
@@ -2377,9 +2379,8 @@ namespace SelveLor
                         // picker text from table 3 or table 1. The header and filter code below
                         // then read the corrected date.
                         ValidateDate();
-                        // Table 1 is read here without checking Tables.Count > 1. A response with
-                        // only table 0 throws, and the empty catch below then swallows it.
-                        if (m_objDataSet.Tables[1].Rows.Count > 0)
+                        // Table 1 is read only when the response carries it.
+                        if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Rows.Count > 0)
                         {
                             if (m_objDataSet.Tables[1].Columns.Contains("nReleaseTimeStamp"))
                             {
@@ -2396,7 +2397,7 @@ namespace SelveLor
                         {
                             if (m_DTPSelectDate.Text == "")
                             {
-                                if (m_objDataSet.Tables[0].Rows[0]["nReleaseTimeStamp"].ToString() != "")
+                                if (m_objDataSet.Tables[0].Rows.Count > 0 && m_objDataSet.Tables[0].Rows[0]["nReleaseTimeStamp"].ToString() != "")
                                 {
                                     l_timecheck = Convert.ToDateTime(m_objDataSet.Tables[0].Rows[0]["nReleaseTimeStamp"]).ToString("ddMMMyyyy");
                                     m_strLastUpdateDateTime = l_timecheck;
@@ -2433,8 +2434,9 @@ namespace SelveLor
                
 
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)(EnumErrorLogType.BUG));
             }
         }
         #endregion
