@@ -92,6 +92,7 @@ namespace SelveLor
             // 
             this.m_RichTextBoxHeader.BackColor = System.Drawing.SystemColors.WindowFrame;
             this.m_RichTextBoxHeader.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.m_RichTextBoxHeader.ContextMenuStrip = this.m_ContextMenuStrip;
             this.m_RichTextBoxHeader.Dock = System.Windows.Forms.DockStyle.Top;
             this.m_RichTextBoxHeader.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.m_RichTextBoxHeader.ForeColor = System.Drawing.Color.LightBlue;
@@ -107,6 +108,7 @@ namespace SelveLor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(596, 249);
+            this.ContextMenuStrip = this.m_ContextMenuStrip;
             this.Controls.Add(this.m_PanelAnnouncements);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
