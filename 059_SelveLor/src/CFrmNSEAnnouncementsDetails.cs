@@ -177,8 +177,9 @@ namespace SelveLor
             objFormat.Alignment = StringAlignment.Center;
             RectangleF objRect = new RectangleF(nMarginLeft, nPositionHeight, nPaperWidth - nMarginRight - nMarginLeft, g.MeasureString(strTitle, objFontCaption).Height);
 
-            g.DrawString(strTitle, objFontCaption, new SolidBrush(System.Drawing.Color.Blue), objRect, objFormat);
+            g.DrawString(strTitle, objFontCaption, Brushes.Blue, objRect, objFormat);
             nPositionHeight = nPositionHeight + g.MeasureString(strTitle, objFontCaption).Height;
+            objFontCaption.Dispose();
             // This overwrites the running position, moving to the footer area; for example, Letter
             // paper (1100 high) with default 100 margins puts the logo at 1100 - 100 - 100 - 20 =
             // 880.
@@ -187,10 +188,14 @@ namespace SelveLor
             string abc = System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
             // The logo is read from the embedded resource "<assembly name>.Market_View.gif"; if
             // the resource is missing the stream is null and creating the Bitmap throws.
-            Bitmap strMarketViewImage = new Bitmap(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(abc + ".Market_View.gif"));              
+            System.IO.Stream objLogoStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(abc + ".Market_View.gif");
+            Bitmap strMarketViewImage = new Bitmap(objLogoStream);
             // The logo is drawn at a fixed 120 x 40 size in the bottom-left; the version line and
             // company name are right-aligned on the same band.
             g.DrawImage(strMarketViewImage, nMarginLeft, nPositionHeight, 120, 40);
+            strMarketViewImage.Dispose();
+            objLogoStream.Dispose();
+            objFormat.Dispose();
             objFormat = new StringFormat();
             objFormat.Trimming = StringTrimming.Word;
             objFormat.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.LineLimit | StringFormatFlags.NoClip;
@@ -198,19 +203,23 @@ namespace SelveLor
 
             Font objFont = new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point);
             objRect = new RectangleF(nMarginLeft, nPositionHeight, nPaperWidth - nMarginRight - nMarginLeft, g.MeasureString(strHeading, objFont).Height);
-            g.DrawString(strHeading, objFont, new SolidBrush(System.Drawing.Color.Black), objRect, objFormat);
+            g.DrawString(strHeading, objFont, Brushes.Black, objRect, objFormat);
             nPositionHeight = nPositionHeight + g.MeasureString(strHeading, objFont).Height;
 
             strHeading = "LorvaDex Ltd";
+            objFormat.Dispose();
             objFormat = new StringFormat();
             objFormat.Trimming = StringTrimming.Word;
             objFormat.FormatFlags = StringFormatFlags.LineLimit | StringFormatFlags.NoClip;
             objFormat.Alignment = StringAlignment.Far;
 
+            objFont.Dispose();
             objFont = new Font("Tahoma", 8, FontStyle.Bold, GraphicsUnit.Point);
             objRect = new RectangleF(nMarginLeft, nPositionHeight, nPaperWidth - nMarginRight - nMarginLeft, g.MeasureString(strHeading, objFont).Height);
-            g.DrawString(strHeading, objFont, new SolidBrush(System.Drawing.Color.Black), objRect, objFormat);
+            g.DrawString(strHeading, objFont, Brushes.Black, objRect, objFormat);
             nPositionHeight = nPositionHeight + g.MeasureString(strHeading, objFont).Height;
+            objFont.Dispose();
+            objFormat.Dispose();
            
             // The announcement body is printed by the browser control as its own job; the page
             // drawn here carries only title, logo, version and footer.
