@@ -498,6 +498,8 @@ namespace SelveLor
                     // windows while it is open.
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.IntializeNewVisualSettings -= new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch(Exception ex)
