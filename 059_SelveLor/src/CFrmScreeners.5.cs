@@ -133,9 +133,9 @@ namespace SelveLor
 
                     DataGridView.HitTestInfo hitTest = m_dgvGridView.HitTest(e.X, e.Y);
 
-                    // A right-click on the header or on empty space (row index -1) does not change
-                    // the selection.
-                    if (hitTest.RowIndex >= 0)
+                    // A right-click on the header, the row header or on empty space (row or column
+                    // index -1) does not change the selection.
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                         m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                 }
             }
@@ -350,8 +350,7 @@ namespace SelveLor
 
         /// <summary>
         /// Runs on the UI thread when the query finishes. It resets the counter, grid and page
-        /// state, then shows the first page of at most 100 rows. Any exception is swallowed without
-        /// logging.
+        /// state, then shows the first page of at most 100 rows. Any exception is logged.
         /// </summary>
         public override void CallBackOnMainThread()
         {
@@ -434,7 +433,7 @@ namespace SelveLor
             }
             catch (Exception objException)
             {
-                return;
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", objException.Message, 1);
             }
         }
         #endregion
