@@ -97,8 +97,8 @@ namespace TickerPlant_ICEX
         {
             string strKey = "";
 
-            // The touchline key always uses instrument type 1. Only entries stored as futures are
-            // found here; a touchline for an option returns -1.
+            // The touchline key first uses instrument type 1 (futures); when no entry exists under
+            // it, instrument type 2 (options) is used.
             if (-1 == CreateKey(66, 1,
                                  f_stInfoFeedICEXFAOTouchline.FTCode,
                                  f_stInfoFeedICEXFAOTouchline.UniqueIdentifier,
@@ -111,6 +111,8 @@ namespace TickerPlant_ICEX
                 CErrorLog.WriteLog("ICEXDataInfo.cs", "AddOrUpdateICEXFAOAdditionalDetail()", "CreateKey() Failed.", (short)52);
                 return -1;
             }
+            if (0 == IsKeyExist(strKey))
+                CreateKey(66, 2, f_stInfoFeedICEXFAOTouchline.FTCode, f_stInfoFeedICEXFAOTouchline.UniqueIdentifier, f_stInfoFeedICEXFAOTouchline.Symbol, f_stInfoFeedICEXFAOTouchline.ExpiryDate, f_stInfoFeedICEXFAOTouchline.StrikePrice, f_stInfoFeedICEXFAOTouchline.OptionType, ref strKey);
 
             // A touchline never creates an entry. Without a stored entry for this key, the method
             // returns -1 and nothing changes.
@@ -187,10 +189,10 @@ namespace TickerPlant_ICEX
                 return -1;
             }
 
-            if (1 == IsKeyExist(strKey))
+            if (1 == IsKeyExist(strKey) && m_objICEXFAOAdditionalInfoHashtable[strKey] is CTickerPlantICEXSpotAdditional)
             {
-                // This casts the stored value to the spot class. If the entry under this key was
-                // stored as an FAO additional object, the cast throws InvalidCastException.
+                // This casts the stored value to the spot class. An entry stored as another class
+                // is not cast, and the method returns -1.
                 CTickerPlantICEXSpotAdditional objTickerPlantICEXSpotAdditional = (CTickerPlantICEXSpotAdditional)m_objICEXFAOAdditionalInfoHashtable[strKey];
 
                 // The same rules as the FAO touchline apply. Prices of zero or below are ignored,
