@@ -152,6 +152,8 @@ namespace TickerPlant_ICEX
                 // caller's object is left as it was.
                 if (m_objDataReader != null)
                 {
+                    try
+                    {
                     while (m_objDataReader.Read())
                     {
                         // On a cache miss the caller's own object is filled in place, so it must
@@ -239,8 +241,12 @@ namespace TickerPlant_ICEX
                         }
                     }
 
+                    }
+                    finally
+                    {
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
+                    }
                 }
 
 
@@ -310,6 +316,8 @@ namespace TickerPlant_ICEX
 
                 if (m_objDataReader != null)
                 {
+                    try
+                    {
                     while (m_objDataReader.Read())
                     {
                         // The caller's object must be pre-allocated. Rows are written into it in
@@ -383,8 +391,12 @@ namespace TickerPlant_ICEX
                         }
                     }
 
+                    }
+                    finally
+                    {
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
+                    }
                 }
 
 
@@ -462,14 +474,14 @@ namespace TickerPlant_ICEX
         {
             CTickerPlantICEXScripInfo objTickerPlantICEXScripInfo = null;
 
-            // RemoveTrailingNullCharAndHandleSingleQoute already doubles quotes. Running it again
-            // on l_szCodeSymbol below doubles them a second time, so a symbol with a quote turns
-            // O'X into O''''X in the LIKE pattern.
+            // RemoveTrailingNullCharAndHandleSingleQoute already doubles quotes, so l_strSymbol
+            // below reuses l_szCodeSymbol as it is and a symbol with a quote turns O'X into O''X
+            // in the LIKE pattern.
             string l_szCodeSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
             string l_szInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btInstrument);
             string l_szExpiryDate = Convert.ToString(f_objTickerPlantPortFolioInfo.m_nExpiryDate);
             string l_szOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btOptionType);
-            string l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(l_szCodeSymbol);
+            string l_strSymbol = l_szCodeSymbol;
 
             TickerPlant_Common.CLINKLIST objTempLinkList = new TickerPlant_Common.CLINKLIST();
 
@@ -493,6 +505,8 @@ namespace TickerPlant_ICEX
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
 
@@ -566,8 +580,12 @@ namespace TickerPlant_ICEX
                     f_objFilteredLinkList.AddNode(objTickerPlantICEXScripInfo);
                 }
 
+                }
+                finally
+                {
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             return 0;
@@ -587,7 +605,7 @@ namespace TickerPlant_ICEX
             string l_szInstrument = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btInstrument);
             string l_szExpiryDate = Convert.ToString(f_objTickerPlantPortFolioInfo.m_nExpiryDate);
             string l_szOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btOptionType);
-            string l_strSymbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(l_szCodeSymbol);
+            string l_strSymbol = l_szCodeSymbol;
 
             TickerPlant_Common.CLINKLIST objTempLinkList = new TickerPlant_Common.CLINKLIST();
 
@@ -607,6 +625,8 @@ namespace TickerPlant_ICEX
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
 
@@ -676,8 +696,12 @@ namespace TickerPlant_ICEX
                     f_objFilteredLinkList.AddNode(objTickerPlantICEXScripInfo);
                 }
 
+                }
+                finally
+                {
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             return 0;
@@ -704,6 +728,8 @@ namespace TickerPlant_ICEX
             {
                 // With several matching rows, each one overwrites the object, so the last row
                 // wins.
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     f_objTickerPlantICEXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)ENUM_TICKERPLANT_IDENTIFIERS.SEGMENTID_ICEX_FUTCUR;
@@ -767,8 +793,12 @@ namespace TickerPlant_ICEX
                     f_objTickerPlantICEXScripInfo.m_objScripDetail.m_nUpdateFlag = (short)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nUpdtFlg"));
                 }
 
+                }
+                finally
+                {
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             return 0;
@@ -788,8 +818,8 @@ namespace TickerPlant_ICEX
             string l_szSymbol = "";
 
             // The exact match is restricted to futures rows with option 'XX'. The prefix branch
-            // relies on AND binding tighter than OR: a non-empty symbol returns every row whose
-            // symbol starts with it, of any instrument or option type. An empty symbol returns
+            // groups the OR in parentheses: a non-empty symbol returns every row with option 'XX'
+            // whose symbol starts with it, of any instrument type. An empty symbol returns
             // every row with option 'XX'.
             if (f_bExactmatch)
             {
@@ -799,8 +829,8 @@ namespace TickerPlant_ICEX
             else
             {
                 m_strQueryString = "select * from ICEXScripMaster" +
-                        " where sSymbol like '" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "%'" +
-                        " or ''  = '" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "' and sopttype ='XX'";
+                        " where (sSymbol like '" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "%'" +
+                        " or ''  = '" + TickerPlant_Common.CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "') and sopttype ='XX'";
             }
 
 
@@ -945,9 +975,11 @@ namespace TickerPlant_ICEX
             m_objDataReader = (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
-                // No try/catch covers this loop. A read error or a duplicate symbol and expiry
-                // makes the method throw with the reader still open, and the caller's list is left
+                // No catch covers this loop. A read error or a duplicate symbol and expiry
+                // makes the method throw after the reader is closed, and the caller's list is left
                 // as it was because it is cleared only after the loop.
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     objTickerPlantICEXScripInfo = new CTickerPlantICEXScripInfo();
@@ -1035,8 +1067,12 @@ namespace TickerPlant_ICEX
                     }
                 }
 
+                }
+                finally
+                {
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
             // The output is cleared only after all rows have been read, so a failure before this
             // point leaves the caller's previous list intact.
@@ -1074,6 +1110,8 @@ namespace TickerPlant_ICEX
 
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     Buffer.BlockCopy(Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("squotunit")).ToString().Trim()), 0, f_objGetQuoteScripDataInfo.m_btPriceQuoteUnit, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("squotunit")).ToString().Trim().Length);
@@ -1089,8 +1127,12 @@ namespace TickerPlant_ICEX
                     // becomes 0 and 2.75 becomes 2, so fractional ticks are lost.
                     f_objGetQuoteScripDataInfo.m_nTickSize = (int)m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nprcetck"));
                 }
+                }
+                finally
+                {
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             return 0;
@@ -1140,6 +1182,8 @@ namespace TickerPlant_ICEX
 
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     // The header is always set to the futures segment and IDF instrument type, as
@@ -1205,8 +1249,12 @@ namespace TickerPlant_ICEX
                     f_objTickerPlantICEXScripInfo.m_objScripDetail.m_nUpdateFlag = (short)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nUpdtFlg"));
                 }
 
+                }
+                finally
+                {
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
 
             return 0;
