@@ -194,6 +194,8 @@ namespace TickerPlant_ICEX
                 {
                     // If several rows match, each one overwrites the same fields. The record
                     // therefore ends up holding the last row's values.
+                    try
+                    {
                     while (m_objDataReader.Read())
                     {
                         //Ticker Plant Message Header
@@ -431,11 +433,15 @@ namespace TickerPlant_ICEX
                             m_objICEXSpotScripInfoHashtable.Add(l_strKey, f_objTickerPlantICEXScripInfo);
                         }
                     }
+                    }
+                    finally
+                    {
                     //Closing Data Reader
                     m_objDataReader.Close();
                     // If ExecuteQuery returns null, nothing is filled or cached and the method
                     // falls through to return -1.
                     m_objDataReader.Dispose();
+                    }
                 }
             }
             // This converts the internal marker into the public result: 0 if found, -1 if no row
@@ -473,6 +479,8 @@ namespace TickerPlant_ICEX
                 // When a symbol has several spot rows, the record ends up holding the last row
                 // read. The order of that row depends on the database, because the query has no
                 // ORDER BY.
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     //Ticker Plant Message Header
@@ -517,8 +525,7 @@ namespace TickerPlant_ICEX
                                     m_objDataReader.GetValue(
                                     m_objDataReader.GetOrdinal("sCommGrp")).ToString().Trim().Length);
 
-                    // A DBNull in any numeric column read below throws, and the reader is then
-                    // left open.
+                    // A DBNull in any numeric column read below throws.
                     f_objTickerPlantICEXScripInfo.m_objScripDetail.m_nExpiryDate = (int)(
                                 m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nExpryDt")));
 
@@ -694,9 +701,13 @@ namespace TickerPlant_ICEX
                     f_objTickerPlantICEXScripInfo.m_objScripDetail.m_nUpdateFlag = (short)(
                                 m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nUpdtFlg")));
                 }
+                }
+                finally
+                {
                 //Closing Data Reader
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
             // The method returns 0 whether or not a row was found. Callers cannot tell a miss from
             // a hit by this value, and on a miss the record is left as passed in.
