@@ -376,9 +376,9 @@ namespace TickerPlant_ICEX
                 f_objTickerPlantICEXTouchline.m_nSettlementPrice = f_stInfoFeedICEXTouchline.SettlementPrice;
                 f_objTickerPlantICEXTouchline.m_nSettlementDate = f_stInfoFeedICEXTouchline.SettlementDate;
                 f_objTickerPlantICEXTouchline.m_nTotalAskQty = f_stInfoFeedICEXTouchline.TotalAskQty;
-                // NumberOfTrades is not copied in this overload, so the target keeps whatever
-                // trade count it already held.
+                // NumberOfTrades is copied in this overload as in the feed-only one.
                 f_objTickerPlantICEXTouchline.m_nTotalBidQty = f_stInfoFeedICEXTouchline.TotalBidQty;
+                f_objTickerPlantICEXTouchline.m_nNumberOfTrades = f_stInfoFeedICEXTouchline.NumberOfTrades;
 
                 //Copying LTT, Symbol, OptionType, UID.
                 Buffer.BlockCopy(f_stInfoFeedICEXTouchline.LTT, 0, f_objTickerPlantICEXTouchline.m_btLTT, 0, 31);
