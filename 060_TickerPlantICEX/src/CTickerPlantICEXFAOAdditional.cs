@@ -103,6 +103,7 @@ namespace TickerPlant_ICEX
             // that long, or BlockCopy throws ArgumentException.
             System.Buffer.BlockCopy(f_objTickerPlantICEXFAOAdditional.m_btOptionType, 0, this.m_btOptionType, 0, (ICEXConstant.INFOFEED_ICEX_OPTION_TYPE + 1));
             System.Buffer.BlockCopy(f_objTickerPlantICEXFAOAdditional.m_btSymbol, 0, this.m_btSymbol, 0, (ICEXConstant.INFOFEED_ICEX_SYMBOL_LEN + 1));
+            System.Buffer.BlockCopy(f_objTickerPlantICEXFAOAdditional.m_btUniqueIdentifier, 0, this.m_btUniqueIdentifier, 0, (ICEXConstant.INFOFEED_ICEX_UNIQUE_IDENTIFIER_LEN + 1));
 
             // The 52-week high and low are assigned here and again further down. The second
             // assignment writes the same source values, so the final result is unchanged.
@@ -126,6 +127,8 @@ namespace TickerPlant_ICEX
             this.m_nWeekClosePrice = f_objTickerPlantICEXFAOAdditional.m_nWeekClosePrice;
             this.m_nWeekHighPrice = f_objTickerPlantICEXFAOAdditional.m_nWeekHighPrice;
             this.m_nWeekLowPrice = f_objTickerPlantICEXFAOAdditional.m_nWeekLowPrice;
+            this.m_nMonthHighPrice = f_objTickerPlantICEXFAOAdditional.m_nMonthHighPrice;
+            this.m_nMonthLowPrice = f_objTickerPlantICEXFAOAdditional.m_nMonthLowPrice;
             this.m_nWeek52HighPrice = f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice;
             this.m_nWeek52LowPrice = f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice;
             this.m_nLifeTimeHighPrice = f_objTickerPlantICEXFAOAdditional.m_nLifeTimeHighPrice;
