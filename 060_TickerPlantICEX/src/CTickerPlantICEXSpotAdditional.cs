@@ -102,6 +102,7 @@ namespace TickerPlant_ICEX
             // at least that many bytes.
             System.Buffer.BlockCopy(f_objTickerPlantICEXFAOAdditional.m_btOptionType, 0, this.m_btOptionType, 0, (ICEXConstant.INFOFEED_ICEX_OPTION_TYPE + 1));
             System.Buffer.BlockCopy(f_objTickerPlantICEXFAOAdditional.m_btSymbol, 0, this.m_btSymbol, 0, (ICEXConstant.INFOFEED_ICEX_SYMBOL_LEN + 1));
+            System.Buffer.BlockCopy(f_objTickerPlantICEXFAOAdditional.m_btUniqueIdentifier, 0, this.m_btUniqueIdentifier, 0, (ICEXConstant.INFOFEED_ICEX_UNIQUE_IDENTIFIER_LEN + 1));
 
             // The 52-week high and low are set here and again below, from the same source fields,
             // so the result does not change.
@@ -126,6 +127,8 @@ namespace TickerPlant_ICEX
             this.m_nWeekClosePrice = f_objTickerPlantICEXFAOAdditional.m_nWeekClosePrice;
             this.m_nWeekHighPrice = f_objTickerPlantICEXFAOAdditional.m_nWeekHighPrice;
             this.m_nWeekLowPrice = f_objTickerPlantICEXFAOAdditional.m_nWeekLowPrice;
+            this.m_nMonthHighPrice = f_objTickerPlantICEXFAOAdditional.m_nMonthHighPrice;
+            this.m_nMonthLowPrice = f_objTickerPlantICEXFAOAdditional.m_nMonthLowPrice;
             this.m_nWeek52HighPrice = f_objTickerPlantICEXFAOAdditional.m_nWeek52HighPrice;
             this.m_nWeek52LowPrice = f_objTickerPlantICEXFAOAdditional.m_nWeek52LowPrice;
             this.m_nLifeTimeHighPrice = f_objTickerPlantICEXFAOAdditional.m_nLifeTimeHighPrice;
