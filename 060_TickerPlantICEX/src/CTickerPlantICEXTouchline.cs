@@ -153,6 +153,8 @@ namespace TickerPlant_ICEX
             this.m_objTickerPlantICEXOHLC.m_nICEXCloseRate = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXCloseRate;
 
             this.m_nFTCode = f_objTickerPlantICEXTouchline.m_nFTCode;
+            this.m_nContractType = f_objTickerPlantICEXTouchline.m_nContractType;
+            this.m_nMarketLot = f_objTickerPlantICEXTouchline.m_nMarketLot;
             this.m_nExpiryDate = f_objTickerPlantICEXTouchline.m_nExpiryDate;
             this.m_nStrikePrice = f_objTickerPlantICEXTouchline.m_nStrikePrice;
             this.m_nPriceMultiplier = f_objTickerPlantICEXTouchline.m_nPriceMultiplier;
@@ -217,6 +219,8 @@ namespace TickerPlant_ICEX
             this.m_nWeekClosePrice = f_objTickerPlantICEXTouchline.m_nWeekClosePrice;
             this.m_nWeekHighPrice = f_objTickerPlantICEXTouchline.m_nWeekHighPrice;
             this.m_nWeekLowPrice = f_objTickerPlantICEXTouchline.m_nWeekLowPrice;
+            this.m_nMonthHighPrice = f_objTickerPlantICEXTouchline.m_nMonthHighPrice;
+            this.m_nMonthLowPrice = f_objTickerPlantICEXTouchline.m_nMonthLowPrice;
             this.m_nLifeTimeHighPrice = f_objTickerPlantICEXTouchline.m_nLifeTimeHighPrice;
             this.m_nLifeTimeLowPrice = f_objTickerPlantICEXTouchline.m_nLifeTimeLowPrice;
 
