@@ -20,19 +20,14 @@ namespace TickerPlant_ICEX
         /// This is a static lock object, so every ICEXDataInfo instance in the process shares it
         /// and FAO lookups are serialised across all of them.
         /// </summary>
-        public static Object m_objMREICEXFAOScrip;
+        public static Object m_objMREICEXFAOScrip = new Object();
         /// <summary>
         /// This is a separate static lock for spot lookups, so a spot lookup taken under it does
         /// not wait on an FAO lookup.
         /// </summary>
-        public static Object m_objMREICEXSpot;
+        public static Object m_objMREICEXSpot = new Object();
         public ICEXDataInfo()
         {
-            // These are reassigned on every construction, and each assignment boxes a new object.
-            // A thread already inside lock on the old object does not exclude a thread that locks
-            // the new one, so build instances before any lookup thread starts.
-            m_objMREICEXFAOScrip = 1;
-            m_objMREICEXSpot = 1;
             m_objICEXScripInfo = new ICEXScripInfo();
             m_objICEXFAOAdditionalInfo = new CICEXFAOAdditionalInfo();
             m_objICEXFAOTouchlineInfo = new CICEXTouchlineInfo();
