@@ -257,7 +257,7 @@ namespace TickerPlant_CBOT
             f_objTickerPlantCBOTAdditional.m_nStrikePriceMultiplier = (Int16)f_stInfoFeedCBOTAdditionlInfo.StrikePriceMultiplier;
             f_objTickerPlantCBOTAdditional.m_nWeekClosePrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekClosePrice;
             f_objTickerPlantCBOTAdditional.m_nWeekHighPrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekHighPrice;
-            f_objTickerPlantCBOTAdditional.m_nWeekLowPrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekHighPrice;
+            f_objTickerPlantCBOTAdditional.m_nWeekLowPrice = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekLowPrice;
             f_objTickerPlantCBOTAdditional.m_nWeekTotalTradedQty = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekTotalTradedQty;
             f_objTickerPlantCBOTAdditional.m_nWeekTotalTradeValue = (Int32)f_stInfoFeedCBOTAdditionlInfo.WeekTotalTradeValue;
 
