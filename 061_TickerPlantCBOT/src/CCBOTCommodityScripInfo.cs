@@ -146,9 +146,9 @@ namespace TickerPlant_CBOT
                 {
                     l_objCBOTCommodityScripDetail.UpdateCBOTCommodityScripDetail(f_objTickerPlantCBOTCommodityScripInfo, ref m_nRecordNo);
                     m_objCBOTCommodityScripInfoHashtable.Add(l_strKey, l_objCBOTCommodityScripDetail);
-                    // Hashtable.Add throws if the symbol is already a key. This branch is reached
-                    // only when the FT code is new, so each new FT code is expected to bring a
-                    // symbol not yet seen.
+                    // For each symbol, the first FT code seen wins. A symbol already present keeps
+                    // its FT code.
+                    if (0 == IsSymbolKeyExist(CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_btSymbol)))
                     m_objCBOTCommoditySymbolAndFTCodeHashTable.Add(CCommonFunctions.RemoveTrailingNullChar
                                                                         (f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_btSymbol),
                                                                     f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nFTCode);
@@ -362,6 +362,7 @@ namespace TickerPlant_CBOT
             // The node count is taken once. The list is then walked with GetFirstNode and
             // GetNextNode, so it must not change during the load.
             int l_nCount = f_objCBOTScripMasterList.GetNoOfNodes();
+            bool l_bMinTimeSet = false;
             // The running record number restarts only on an Initial load. A Period load leaves it
             // alone here and sets it to -1 for each flagged record further down.
             if (f_enumTransferType == TransferType.Initial)
@@ -385,11 +386,11 @@ namespace TickerPlant_CBOT
                     // no record number, do not move the min/max times, and are not indexed.
                     if (0 != l_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nRealTimeProcessFlag)
                     {
-                        if (i == 0)
+                        if (!l_bMinTimeSet)
                         {
-                            // The minimum time is seeded only from the first node, and only if
-                            // that node is flagged. Otherwise it keeps whatever value the previous
-                            // load left.
+                            // The minimum time is seeded from the first flagged node of this
+                            // load.
+                            l_bMinTimeSet = true;
                             m_nMinTime = l_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nLastUpdateTime;
                         }
                         if (TransferType.Initial == f_enumTransferType)
@@ -740,12 +741,12 @@ namespace TickerPlant_CBOT
                                     {
                                         // The stored strike is an integer. Without a multiplier it
                                         // is read as hundredths, for example 12500 gives 125.0000.
-                                        // With a nonzero multiplier m this method multiplies
-                                        // instead, for example 12500 * 2 gives 25000.0000.
+                                        // With a nonzero multiplier m it is divided by 10^m, for
+                                        // example 12500 with m = 2 gives 125.0000.
                                         l_dStrikePrice = Math.Round(l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 100.0, 4);
                                         if (0 != l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier)
                                         {
-                                            l_dStrikePrice = Math.Round(l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1.0, 4) * l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier;
+                                            l_dStrikePrice = Math.Round(l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10, l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier));
                                         }
                                         // The formatted text must match l_strStrikePrice1 exactly,
                                         // so both sides use the same four-decimal format.
@@ -1053,6 +1054,7 @@ namespace TickerPlant_CBOT
             {
                 string l_strScripName = (string)IDE_EXCHNG_SYM_AND_FTCODE.Key;
                 string l_strSymbolCheck = (string)IDE_EXCHNG_SYM_AND_FTCODE.Value;
+                IDE_SYM_AND_FTCODE.Reset();
                 while (IDE_SYM_AND_FTCODE.MoveNext())
                 {
                     int l_nTemFtCode = (int)IDE_SYM_AND_FTCODE.Value;
@@ -1327,9 +1329,10 @@ namespace TickerPlant_CBOT
             while (IDE_Symbol.MoveNext())
             {
                 string l_strScripName = (string)IDE_Symbol.Key;
-                // The code symbol is reset here to the full trimmed input on every pass. So the
-                // split at 1173 has no effect on the FT-code search or on the symbol tests below.
-                l_strCodeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+                // Without an identifier, the code symbol is reset here to the full input on every
+                // pass. With one, the split symbol is kept for the searches below.
+                if (l_strExchangeCheck == "")
+                    l_strCodeSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
                 if (l_strExchangeCheck != "")
                 {
                     // With an identifier present, only an exact symbol match selects the FT code.
@@ -1551,7 +1554,7 @@ namespace TickerPlant_CBOT
                                         string l_strTempSymbol = words[words.Length - 1].ToString();
                                         l_strExchangeSymbol = l_strExchangeSymbol.Substring(l_strExchangeSymbol.LastIndexOf(':') + 1);
                                         int l_nIndex = l_strExchangeSymbol.IndexOf("\\");
-                                        string l_strTempNseEx = "";
+                                        string l_strTempNseEx = l_strExchangeSymbol;
                                         if (l_nIndex != -1)
                                         {
                                             l_strTempNseEx = l_strExchangeSymbol.Substring(0, l_nIndex);
@@ -1738,11 +1741,11 @@ namespace TickerPlant_CBOT
                 {
                     l_objTemp = (Hashtable)m_objCBOTCommodityFilteredHashTable[l_strpKey];
                 }
-                // The first FT code without a matching filtered entry ends the whole call with 0.
-                // Codes not yet visited are never checked.
+                // An FT code without a matching filtered entry is skipped, and the remaining codes
+                // are still checked.
                 if (l_objTemp.Count == 0)
                 {
-                    return 0;
+                    continue;
                 }
                 IDictionaryEnumerator IDE_TemFtCode = l_objTemp.GetEnumerator();
                 while (IDE_TemFtCode.MoveNext())
@@ -1770,7 +1773,7 @@ namespace TickerPlant_CBOT
                                     string l_strTempSymbol = words[words.Length - 1].ToString();
                                     l_strExchangeSymbol = l_strExchangeSymbol.Substring(l_strExchangeSymbol.LastIndexOf(':') + 1);
                                     int l_nIndex = l_strExchangeSymbol.IndexOf("\\");
-                                    string l_strTempNseEx = "";
+                                    string l_strTempNseEx = l_strExchangeSymbol;
                                     if (l_nIndex != -1)
                                     {
                                         l_strTempNseEx = l_strExchangeSymbol.Substring(0, l_nIndex);
@@ -1912,11 +1915,10 @@ namespace TickerPlant_CBOT
                 {
                     l_objTemp = (Hashtable)m_objCBOTCommodityFilteredHashTable[l_strpKey];
                 }
-                // As in the expiry lookup, the first FT code with no filtered entry ends the call
-                // with 0.
+                // As in the expiry lookup, an FT code with no filtered entry is skipped.
                 if (l_objTemp.Count == 0)
                 {
-                    return 0;
+                    continue;
                 }
                 IDictionaryEnumerator IDE_TemFtCode = l_objTemp.GetEnumerator();
                 while (IDE_TemFtCode.MoveNext())
@@ -1932,8 +1934,8 @@ namespace TickerPlant_CBOT
 
                         // The record's strike is formatted in the same style as f_strStrikePrice.
                         // Without a '.', the raw integers are compared. With a '.', the value is
-                        // formatted to four decimals, using the multiplier as a factor when it is
-                        // nonzero. For example, 125 with multiplier 2 gives "250.0000".
+                        // formatted to four decimals, scaled down by 10^multiplier when it is
+                        // nonzero. For example, 12500 with multiplier 2 gives "125.0000".
                         if (!f_strStrikePrice.Contains("."))
                         {
                             l_tstrStrikePrice = l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice.ToString();
@@ -1945,7 +1947,7 @@ namespace TickerPlant_CBOT
                                 l_dStrikePrice = l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice;
                                 if (0 != l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier)
                                 {
-                                    l_dStrikePrice = Math.Round(l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1.0, 4) * l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier;
+                                    l_dStrikePrice = Math.Round(l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10, l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier));
                                 }
                                 l_tstrStrikePrice = l_dStrikePrice.ToString("0.0000");
                             }
