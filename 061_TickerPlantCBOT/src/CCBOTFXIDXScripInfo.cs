@@ -792,6 +792,7 @@ namespace TickerPlant_CBOT
                                         }
                                         else
                                         {
+                                            l_strStrikePrice = "";
                                             if (l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice != 0)
                                             {
                                                 // The raw strike is treated as hundredths. For
@@ -802,13 +803,12 @@ namespace TickerPlant_CBOT
                                                 if (l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier != 0)
                                                 {
                                                     // With a non-zero multiplier, the raw strike is
-                                                    // multiplied by the multiplier here. For example,
-                                                    // 12345 with multiplier 2 gives 24690.0000.
-                                                    l_dbStrikePrice = System.Math.Round((double)l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1, 4) * l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier;
+                                                    // divided by ten to the power of the multiplier. For
+                                                    // example, 12345 with multiplier 2 gives 123.4500.
+                                                    l_dbStrikePrice = System.Math.Round((double)l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1, 4) * (1 / Math.Pow(10, l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier));
                                                 }
-                                                // A record strike of 0 leaves l_strStrikePrice as it
-                                                // was from the previous record, so the text compared
-                                                // below may belong to an earlier record.
+                                                // A record strike of 0 leaves l_strStrikePrice empty,
+                                                // so it matches no request strike.
                                                 l_strStrikePrice = l_dbStrikePrice.ToString("0.0000");
                                             }
                                         }
@@ -1111,8 +1111,9 @@ namespace TickerPlant_CBOT
             {
                 string l_strValue = (string)l_objHashTableCBOTFXIDXExchangeSymbolHashTableEnumerator.Value;
 
-                // This enumerator is created once, before the outer loop, and is not reset inside
-                // it.
+                // This enumerator is created once, before the outer loop, and is reset on each
+                // pass.
+                l_objHashTableCBOTFXIDXSymbolAndFTCodeHashTableEnumerator.Reset();
                 while (l_objHashTableCBOTFXIDXSymbolAndFTCodeHashTableEnumerator.MoveNext())
                 {
                     int l_nCMBCode = (int)l_objHashTableCBOTFXIDXSymbolAndFTCodeHashTableEnumerator.Value;
@@ -1419,10 +1420,8 @@ namespace TickerPlant_CBOT
             while (l_objHashTableCBOTFXIDXSymbolAndFTCodeHashTableEnumerator.MoveNext())
             {
                 string l_strKey = (string)l_objHashTableCBOTFXIDXSymbolAndFTCodeHashTableEnumerator.Key;
-                // The split product code is replaced by the full code symbol on every pass. With a
-                // remainder, the keys are therefore compared against the whole code, such as "AB
-                // CD".
-                l_strSplittedSymbolString1 = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+                // With a remainder, the keys are compared against the split product code, such as
+                // "AB".
                 if (l_strSplittedSymbolString2 != "")
                 {
                     if (l_strKey.Equals(l_strSplittedSymbolString1))
@@ -1783,7 +1782,7 @@ namespace TickerPlant_CBOT
                         }
 
                     }
-                    if (l_strSymbol != f_strSymbol)
+                    if (!l_strSymbol.StartsWith(f_strSymbol))
                     {
                         break;
                     }
@@ -1857,11 +1856,11 @@ namespace TickerPlant_CBOT
                         {
                             l_objHashFiltered = (Hashtable)m_objCBOTFXIDXFilteredHashTable[l_strCBOTFXCMBSymbolFilteredKey];
                         }
-                        // An FTCode without a filtered entry ends the whole call with 0, even if
-                        // other candidate FTCodes are still to be searched.
+                        // An FTCode without a filtered entry is skipped, and the remaining
+                        // candidate FTCodes are still searched.
                         if (l_objHashFiltered.Count == 0)
                         {
-                            return 0;
+                            continue;
                         }
                         IDictionaryEnumerator l_objFilteredEnumerator = l_objHashFiltered.GetEnumerator();
                         while (l_objFilteredEnumerator.MoveNext())
@@ -2038,7 +2037,7 @@ namespace TickerPlant_CBOT
                         }
                         if (l_objHashFiltered.Count == 0)
                         {
-                            return 0;
+                            continue;
                         }
                         IDictionaryEnumerator l_objFilteredEnumerator = l_objHashFiltered.GetEnumerator();
                         while (l_objFilteredEnumerator.MoveNext())
@@ -2216,10 +2215,10 @@ namespace TickerPlant_CBOT
                                     if (f_strStrikePrice != "")
                                     {
                                         l_nQWStrikePrice = Convert.ToDouble(f_strStrikePrice);
+                                        l_dbStrikePrice = 0.0;
                                         if (l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice != 0)
                                         {
-                                            // A record strike of 0 leaves the strike from the
-                                            // previous record in place.
+                                            // A record strike of 0 is compared as 0.
                                             l_dbStrikePrice = l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice;
                                         }
                                         if (l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier != 0)
