@@ -140,10 +140,10 @@ namespace TickerPlant_CBOT
             // stay at their stored values from the additional info.
             if ((f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate) > 0)
             {
-                // A stored 52-week high of zero counts as no history, and then the stored zero is
-                // kept, not today's high. Example: stored 0 and today's high 105 gives 0, while
+                // A stored 52-week high of zero counts as no history, and then today's high is
+                // taken. Example: stored 0 and today's high 105 gives 105, and
                 // stored 100 and today's high 105 gives 105.
-                if ((f_objTickerPlantCBOTAdditional.m_nWeek52HighPrice != 0) && (f_objTickerPlantCBOTAdditional.m_nWeek52HighPrice < (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate)))
+                if ((f_objTickerPlantCBOTAdditional.m_nWeek52HighPrice == 0) || (f_objTickerPlantCBOTAdditional.m_nWeek52HighPrice < (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate)))
                 {
                     f_objTickerPlantCBOTFXIDXTouchline.m_nWeek52HighPrice = f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate;
                 }
@@ -152,9 +152,9 @@ namespace TickerPlant_CBOT
                     f_objTickerPlantCBOTFXIDXTouchline.m_nWeek52HighPrice = f_objTickerPlantCBOTAdditional.m_nWeek52HighPrice;
                 }
 
-                // Same rule as the 52-week high: today's high replaces the lifetime high only when
-                // the stored value is nonzero and lower. A stored zero passes through unchanged.
-                if ((f_objTickerPlantCBOTAdditional.m_nLifeTimeHighPrice != 0) && (f_objTickerPlantCBOTAdditional.m_nLifeTimeHighPrice < (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate)))
+                // Same rule as the 52-week high: today's high replaces the lifetime high when
+                // the stored value is zero or lower.
+                if ((f_objTickerPlantCBOTAdditional.m_nLifeTimeHighPrice == 0) || (f_objTickerPlantCBOTAdditional.m_nLifeTimeHighPrice < (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate)))
                 {
                     f_objTickerPlantCBOTFXIDXTouchline.m_nLifeTimeHighPrice = f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nHighRate;
                 }
@@ -172,10 +172,10 @@ namespace TickerPlant_CBOT
             // never become the new 52-week or lifetime low.
             if ((f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate) > 0)
             {
-                // Today's low replaces the stored 52-week low only when the stored value is
-                // nonzero and higher. Example: stored 90 and today's low 85 gives 85, stored 80
-                // gives 80, and stored 0 stays 0.
-                if ((f_objTickerPlantCBOTAdditional.m_nWeek52LowPrice != 0) && (f_objTickerPlantCBOTAdditional.m_nWeek52LowPrice > (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate)))
+                // Today's low replaces the stored 52-week low when the stored value is
+                // zero or higher. Example: stored 90 and today's low 85 gives 85, stored 80
+                // gives 80, and stored 0 gives 85.
+                if ((f_objTickerPlantCBOTAdditional.m_nWeek52LowPrice == 0) || (f_objTickerPlantCBOTAdditional.m_nWeek52LowPrice > (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate)))
                 {
                     f_objTickerPlantCBOTFXIDXTouchline.m_nWeek52LowPrice = f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate;
                 }
@@ -184,9 +184,9 @@ namespace TickerPlant_CBOT
                     f_objTickerPlantCBOTFXIDXTouchline.m_nWeek52LowPrice = f_objTickerPlantCBOTAdditional.m_nWeek52LowPrice;
                 }
 
-                // Same rule for the lifetime low: the stored value wins when it is zero or already
+                // Same rule for the lifetime low: the stored value wins when it is nonzero and already
                 // at or below today's low.
-                if ((f_objTickerPlantCBOTAdditional.m_nLifeTimeLowPrice != 0) && (f_objTickerPlantCBOTAdditional.m_nLifeTimeLowPrice > (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate)))
+                if ((f_objTickerPlantCBOTAdditional.m_nLifeTimeLowPrice == 0) || (f_objTickerPlantCBOTAdditional.m_nLifeTimeLowPrice > (f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate)))
                 {
                     f_objTickerPlantCBOTFXIDXTouchline.m_nLifeTimeLowPrice = f_objTickerPlantCBOTFXIDXTouchline.m_objTickerPlantCBOTOHLC.m_nLowRate;
                 }
