@@ -107,9 +107,8 @@ namespace TickerPlant_CBOT
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.SegmentId;
-            // Only 11 version bytes are copied here, so the destination's twelfth byte keeps its
-            // previous value.
-            Buffer.BlockCopy(f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            // All 12 version bytes are copied here.
+            Buffer.BlockCopy(f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantCBOTScripDetail.m_nFTCode = f_stInfoFeedCBOTFXIDXScripinfo.ScripDetail.FTCode;
 
