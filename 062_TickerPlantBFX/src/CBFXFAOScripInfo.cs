@@ -1544,9 +1544,9 @@ namespace TickerPlant_BFX
 				{
 					string l_strBFXKey =""; 
 
-					// This key uses the detail class's CreateKey with seven parts, which must
-					// match the key form that GetBFXFAOScripDetail looks up in WriteBFXFAOScrip.
-					if(CBFXFAOScripDetail.CreateKey(l_ClassType.m_objTickerPlantMsgHeader.m_nSegmentId,l_ClassType.m_objTickerPlantMsgHeader.m_nInstrumentType,l_ClassType.m_objBFXFAOScripDetail.m_nFTCode,l_ClassType.m_objBFXFAOScripDetail.m_nUnderlyingUniqueIdentifier,l_ClassType.m_objBFXFAOScripDetail.m_nContractExpiry,l_ClassType.m_objBFXFAOScripDetail.m_nStrikePrice, l_ClassType.m_objBFXFAOScripDetail.m_btOptionType, ref l_strBFXKey)==-1)
+					// This key uses the detail class's CreateKey with seven parts and the fixed
+					// segment 56 and instrument type 1 under which the detail stores its records.
+					if(CBFXFAOScripDetail.CreateKey(56, 1, l_ClassType.m_objBFXFAOScripDetail.m_nFTCode,l_ClassType.m_objBFXFAOScripDetail.m_nUnderlyingUniqueIdentifier,l_ClassType.m_objBFXFAOScripDetail.m_nContractExpiry,l_ClassType.m_objBFXFAOScripDetail.m_nStrikePrice, l_ClassType.m_objBFXFAOScripDetail.m_btOptionType, ref l_strBFXKey)==-1)
 					{
 						CErrorLog.WriteLog("BFXScripInfo.cs","  AddInChangeRecordsHash()","CreateKey() Failed.",41);
 						return -1;
@@ -1583,10 +1583,9 @@ namespace TickerPlant_BFX
 
 					string l_strScripKey = "";
 
-					// The master hashtable key is rebuilt from the record's own segment and
-					// instrument type, while records are stored under the fixed key built with 56
-					// and 1, so a record whose header holds other values is reported as missing.
-					if(CreateKey(l_objBFXFAOInfo.m_objTickerPlantMsgHeader.m_nSegmentId,l_objBFXFAOInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objBFXFAOInfo.m_objBFXFAOScripDetail.m_nFTCode,ref l_strScripKey)==-1)
+					// The master hashtable key is rebuilt with the fixed segment 56 and instrument
+					// type 1 under which records are stored, whatever the record's header holds.
+					if(CreateKey(56, 1, l_objBFXFAOInfo.m_objBFXFAOScripDetail.m_nFTCode,ref l_strScripKey)==-1)
 					{
 						CErrorLog.WriteLog("BFXScripInfo.cs","  WriteBFXFAOScrip()","CreateKey() Failed.",6);
 					}
@@ -1885,7 +1884,7 @@ namespace TickerPlant_BFX
 							&& l_nInstrumentID == l_nInstrumentType 
 							&& f_nExpiryDate == l_objBFXFAO.m_objBFXFAOScripDetail.m_nContractExpiry 
 							&& l_strOptionType == f_strOptionType
-							&& f_nArrayStrikePrice.Contains(l_objBFXFAO.m_objBFXFAOScripDetail.m_nStrikePrice)==false)
+							&& f_nArrayStrikePrice.Contains(l_objBFXFAO.m_objBFXFAOScripDetail.m_nStrikePrice/100)==false)
 						{
 							// The stored strike is in hundredths and integer division drops the
 							// paise, so 150025 is added as 1500.
