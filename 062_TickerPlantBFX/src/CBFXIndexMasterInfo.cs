@@ -179,7 +179,7 @@ namespace TickerPlant_BFX
 					if (f_enumTransferType == TransferType.SNAP_TRANSFER)
 					{
 						objTickerPlantBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nRecordNo = nNodeCount+1;
-						m_nRecordNo++;
+						m_nRecordNo = nNodeCount+1;
 					}
 					else if(f_enumTransferType == TransferType.INIT_TRANSFER)
 					{
