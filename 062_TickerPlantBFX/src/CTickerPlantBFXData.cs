@@ -318,7 +318,7 @@ namespace TickerPlant_BFX
          * The DataCount indicates the names of Number of Structures present in the
          * Packet. */
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
-        public tagInfoFeedBFXFAOAdditionalInfo BFXFAOAdditionalInfo;
+        public tagInfoFeedBFXFAOAdditionalInfo[] BFXFAOAdditionalInfo;
     }
     /* Scrip Master Structure */
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
