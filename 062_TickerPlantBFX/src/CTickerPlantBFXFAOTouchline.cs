@@ -116,8 +116,8 @@ namespace TickerPlant_BFX
                 m_objTickerPlantBFXBestBuySell[i] = new CTickerPlantBFXBestBuySell();
             }
 
-            // These arrays are allocated here but are not touched by CopyFrom. After a copy, they
-            // keep this instance's own contents.
+            // These arrays are allocated here and CopyFrom copies their full lengths: 101, 26, 31
+            // and 11 bytes.
             m_btDescription = new byte[101];
             m_btUnderlyingGroup = new byte[26];
             m_btDisplaySymbol = new byte[31];
@@ -206,6 +206,13 @@ namespace TickerPlant_BFX
             m_nTPPrecision = f_objTickerPlantBFXFAOTouchline.m_nTPPrecision;
             m_nWeek52HighMsgTimeStamp = f_objTickerPlantBFXFAOTouchline.m_nWeek52HighMsgTimeStamp;
             m_nWeek52LowMsgTimeStamp = f_objTickerPlantBFXFAOTouchline.m_nWeek52LowMsgTimeStamp;
+            m_nMarketLot = f_objTickerPlantBFXFAOTouchline.m_nMarketLot;
+            m_nContractType = f_objTickerPlantBFXFAOTouchline.m_nContractType;
+            m_nInstrumentId = f_objTickerPlantBFXFAOTouchline.m_nInstrumentId;
+            System.Buffer.BlockCopy(f_objTickerPlantBFXFAOTouchline.m_btDescription, 0, m_btDescription, 0, 101);
+            System.Buffer.BlockCopy(f_objTickerPlantBFXFAOTouchline.m_btUnderlyingGroup, 0, m_btUnderlyingGroup, 0, 26);
+            System.Buffer.BlockCopy(f_objTickerPlantBFXFAOTouchline.m_btDisplaySymbol, 0, m_btDisplaySymbol, 0, 31);
+            System.Buffer.BlockCopy(f_objTickerPlantBFXFAOTouchline.m_btContractMonth, 0, m_btContractMonth, 0, 11);
         }
         #endregion
     }
