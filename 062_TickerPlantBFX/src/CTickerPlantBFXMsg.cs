@@ -120,6 +120,9 @@ namespace TickerPlant_BFX
             Buffer.BlockCopy(f_objTickerPlantBFXFAOAdditionalInfo.m_btOptionType, 0, m_btOptionType, 0, 3);
             Buffer.BlockCopy(f_objTickerPlantBFXFAOAdditionalInfo.m_btSymbol, 0, m_btSymbol, 0, 16);
             m_nPrevOpenInterest = f_objTickerPlantBFXFAOAdditionalInfo.m_nPrevOpenInterest;
+            m_nPrevClosePrice = f_objTickerPlantBFXFAOAdditionalInfo.m_nPrevClosePrice;
+            m_nPrevSettlementPrice = f_objTickerPlantBFXFAOAdditionalInfo.m_nPrevSettlementPrice;
+            m_nPrevNoOfTrades = f_objTickerPlantBFXFAOAdditionalInfo.m_nPrevNoOfTrades;
             m_nWeek52HighPrice = f_objTickerPlantBFXFAOAdditionalInfo.m_nWeek52HighPrice;
             m_nWeek52LowPrice = f_objTickerPlantBFXFAOAdditionalInfo.m_nWeek52LowPrice;
             m_nLifeTimeHighPrice = f_objTickerPlantBFXFAOAdditionalInfo.m_nLifeTimeHighPrice;
@@ -415,7 +418,7 @@ namespace TickerPlant_BFX
             m_objTickerPlantIndexMaster.m_nInstrumentType = f_objTickerPlantBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nInstrumentType;
             m_objTickerPlantIndexMaster.m_nIndexOrder = f_objTickerPlantBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nIndexOrder;
             m_objTickerPlantIndexMaster.m_nInstrumentId = f_objTickerPlantBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nInstrumentId;
-            m_objTickerPlantIndexMaster.m_nLastUpdateTime = f_objTickerPlantBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nLastUpdateTime;
+            m_objTickerPlantIndexMaster.m_nUpdateFlag = f_objTickerPlantBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nUpdateFlag;
             m_objTickerPlantIndexMaster.m_nRecordNo = f_objTickerPlantBFXIndexMasterInfo.m_objTickerPlantIndexMaster.m_nRecordNo;
         }
     }
