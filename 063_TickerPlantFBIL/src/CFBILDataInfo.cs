@@ -16,13 +16,12 @@ namespace TickerPlant_FBIL
         private CFBILTouchlineInfo m_objFBILTouchlineInfo;
         /// <summary>
         /// The lock object for scrip lookups. It is static, so all instances share the field, and
-        /// every constructor writes to it.
+        /// it is set once here.
         /// </summary>
-        public static object m_objMREFBILScrip;
+        public static object m_objMREFBILScrip = new object();
 
         public CFBILDataInfo()
         {
-            m_objMREFBILScrip = 1;
             m_objFBILScripInfo = new CFBILScripInfo();
             m_objFBILTouchlineInfo = new CFBILTouchlineInfo();                  
         }
