@@ -94,6 +94,7 @@ namespace TickerPlant_NSEL
             // written here lines up with a later read of the same position.
             l_ReadFileNSELSPOT.Seek((f_longPositionInFile - 1) * l_byteArrayNSELScripFromFile.Length, SeekOrigin.Begin);
             l_ReadFileNSELSPOT.Write(l_byteArrayNSELScripFromFile, 0, l_byteArrayNSELScripFromFile.Length);
+            l_ReadFileNSELSPOT.Flush();
             // Frees what StructureToPtr allocated for fields inside the block before the block
             // itself is released.
             Marshal.DestroyStructure(bufferFileScrip, l_objInfoFeedNSELSPOTScrip.GetType());
