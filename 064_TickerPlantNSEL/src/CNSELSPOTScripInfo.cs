@@ -204,8 +204,8 @@ namespace TickerPlant_NSEL
 		}
 
 		/// <summary>
-		/// The return inside the while loop means only the first hashtable entry is ever read, and
-		/// the order of that entry is undefined for a Hashtable.
+		/// Every hashtable entry is read, and the order of the entries is undefined for a
+		/// Hashtable.
 		/// </summary>
 		public Int16 GetNSELSPOTLinkList(ref CLINKLIST f_objLinkListNSELSPOTScripMaster,CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo,CLINKLIST f_objFilteredLinkList,bool f_bExactStatus)
 		{
@@ -229,11 +229,9 @@ namespace TickerPlant_NSEL
 					}
 					Int32 l_nDate  = f_objTickerPlantPortFolioInfo.m_nExpiryDate;
 					f_objFilteredLinkList.AddNode(l_objTickerPlantNSELFutScripInfo);
-					// The node list is emptied inside its own loop, so after the first node the
-					// count drops to zero and the loop ends.
-					l_objLinkListForScrip.DeleteAllNodes();
 				}
-				return 0;
+				// The node list is emptied once all of its nodes have been read.
+				l_objLinkListForScrip.DeleteAllNodes();
 			}
 			return 0;
 		}
@@ -542,16 +540,20 @@ namespace TickerPlant_NSEL
 				if(null != l_objTickerPlantNSELSPOTScripInfo)
 				{
 					string l_strNSELSPOTScripKey = "";
-					if(-1 == CNSELSPOTScripDetail.CreateKey(l_objTickerPlantNSELSPOTScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,l_objTickerPlantNSELSPOTScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_nFTCode,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_nInstrumentIdentifier,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_btInstrumentCode,ref l_strNSELSPOTScripKey))
+					if(-1 == CNSELSPOTScripDetail.CreateKey(40,1,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_nFTCode,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_nInstrumentIdentifier,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_btInstrumentCode,ref l_strNSELSPOTScripKey))
 					{
 						CErrorLog.WriteLog("NSELScripInfo.cs","  AddInChangeRecordsHash()","CreateKey() Failed.",49);
 						return -1;
 					}
-					// The first change for a key is kept, and later changes to the same key in the
-					// same batch are ignored until the change table is written and cleared.
+					// The latest change for a key replaces any earlier change to the same key in
+					// the same batch until the change table is written and cleared.
 					if(false ==m_objUpdatedKeyHashTable.Contains(l_strNSELSPOTScripKey))
 					{
 						m_objUpdatedKeyHashTable.Add(l_strNSELSPOTScripKey,l_objTickerPlantNSELSPOTScripInfo);
+					}
+					else
+					{
+						m_objUpdatedKeyHashTable[l_strNSELSPOTScripKey]=l_objTickerPlantNSELSPOTScripInfo;
 					}
 				}
 			}
@@ -579,7 +581,7 @@ namespace TickerPlant_NSEL
 					// This short segment|type|code key is used for the master table, while the
 					// change table is keyed by the longer CNSELSPOTScripDetail key, so both keys
 					// are needed to reach the slot.
-					if(-1==CreateKey(l_objTickerPlantNSELSPOTScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,l_objTickerPlantNSELSPOTScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_nFTCode,ref l_strNSELSPOTScripKey))
+					if(-1==CreateKey(40,1,l_objTickerPlantNSELSPOTScripInfo.m_objScripDetail.m_nFTCode,ref l_strNSELSPOTScripKey))
 					{
 						CErrorLog.WriteLog("NSELScripInfo.cs","  WriteNSELSPOTScrip()","CreateKey() Failed.",49);
 						continue;
@@ -621,11 +623,10 @@ namespace TickerPlant_NSEL
 					}
 					else
 					{
-						// One changed record with no master entry stops the whole write and leaves
-						// the change table uncleared, so the records already written are written
-						// again on the next call.
+						// A changed record with no master entry is logged and skipped, and the
+						// remaining changed records are still written.
 						CErrorLog.WriteLog("NSELScripInfo.cs","  WriteNSELSPOTScrip()","Key does not exist in Hash",49);
-						return -1;
+						continue;
 					}
 				}
 				// The change table is cleared only after every changed record has been handled;
@@ -752,6 +753,7 @@ namespace TickerPlant_NSEL
 			// CreateNew fails if the file exists, which is why any leftover temp file is deleted
 			// first.
 			FileStream l_objTempScripFileStream = new System.IO.FileStream(l_strTempFilePath,FileMode.CreateNew,FileAccess.Write);
+			bool l_bMasterStreamClosed = false;
 			try
 			{
 				CLINKLIST l_objNSELFutScripMasterList = new CLINKLIST();
@@ -796,17 +798,30 @@ namespace TickerPlant_NSEL
 				// be overwritten, and it is then reopened, so other users of that stream must not
 				// hold the old instance across this call.
 				CGetNSELSPOTScripFromFile.GetObj_CGetNSELSPOTScripFromFile().l_ReadFileNSELSPOT.Dispose();
+				l_bMasterStreamClosed = true;
 
 				System.IO.File.Copy(l_strTempFilePath,l_strWatchFilePath,true);
-				// The stream is reopened with a relative path, so it resolves against the current
-				// directory rather than TERMINAL_APP_STARTUP_PATH used for the copy.
-				CGetNSELSPOTScripFromFile.GetObj_CGetNSELSPOTScripFromFile().l_ReadFileNSELSPOT = new System.IO.FileStream(@"MarketViewTerminalMasters\NSELSPOTScripMaster.dat", FileMode.OpenOrCreate,FileAccess.ReadWrite);
+				// The stream is reopened on the same path under TERMINAL_APP_STARTUP_PATH used for
+				// the copy.
+				CGetNSELSPOTScripFromFile.GetObj_CGetNSELSPOTScripFromFile().l_ReadFileNSELSPOT = new System.IO.FileStream(l_strWatchFilePath, FileMode.OpenOrCreate,FileAccess.ReadWrite);
+				l_bMasterStreamClosed = false;
 				System.IO.File.Delete(l_strTempFilePath);
 				return 0;
 			}
 			catch(Exception e)
 			{
 				l_objTempScripFileStream.Close();
+				if(l_bMasterStreamClosed)
+				{
+					try
+					{
+						CGetNSELSPOTScripFromFile.GetObj_CGetNSELSPOTScripFromFile().l_ReadFileNSELSPOT = new System.IO.FileStream(l_strWatchFilePath, FileMode.OpenOrCreate,FileAccess.ReadWrite);
+					}
+					catch(Exception ex)
+					{
+						CErrorLog.WriteLog("NSELScripInfo.cs","WriteOptimumNSELSPOTScrip()",ex.Message,49);
+					}
+				}
 				System.IO.File.Delete(l_strTempFilePath);
 				CErrorLog.WriteLog("NSELScripInfo.cs","WriteOptimumNSELSPOTScrip()",e.Message,49);
 				return -1;
