@@ -105,7 +105,7 @@ namespace TickerPlant_COMEX
         public Int16 MessageTag;
         public Int32 NoOfRecords;                           //Fix Field 267
         
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCOMEXFAOProfileReq[] COMEXFAOProfileReq; // Max Allowed by Feed
     }
 
@@ -335,7 +335,7 @@ namespace TickerPlant_COMEX
         /// The slot count is fixed at 10, and the array must be allocated with exactly 10 entries
         /// before marshalling out. SettlementPrice follows directly after the last entry.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCOMEXBestBidAsk[] InfoFeedCOMEXBestBidAsk;           // No Message Type, Combined Into various Scrip level Messages
 
         public Int32 SettlementPrice;                       // Fix Field 730
