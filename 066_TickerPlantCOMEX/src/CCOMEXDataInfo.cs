@@ -16,7 +16,7 @@ namespace TickerPlant_COMEX
         /// Static, so every instance locks on the same object. Only the master-list methods below
         /// take this lock; the touchline and additional-detail methods never do.
         /// </summary>
-        public static object m_objMRECOMEXScrip;
+        public static object m_objMRECOMEXScrip = new object();
     
         CCOMEXFAOScripInfo m_objCOMEXFAOScripInfo;
         CCOMEXFAOTouchlineInfo m_objCOMEXFAOTouchlineInfo;
@@ -24,11 +24,6 @@ namespace TickerPlant_COMEX
 
         public CCOMEXDataInfo()
         {
-            // Each constructor call replaces the shared lock object with a new boxed value. A
-            // caller already inside a lock keeps holding the old object, so a later caller locking
-            // on the new one does not wait for it.
-            m_objMRECOMEXScrip = 1;
-
             m_objCOMEXFAOScripInfo = new CCOMEXFAOScripInfo();
             m_objCOMEXFAOTouchlineInfo = new CCOMEXFAOTouchlineInfo();
             m_objCOMEXAdditionalInfo = new CCOMEXAdditionalInfo();
