@@ -650,6 +650,9 @@ namespace TickerPlant_COMEX
             {
                 while (m_objDataReader.Read())
                 {
+                    Array.Clear(f_objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btSymbol, 0, f_objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btSymbol.Length);
+                    Array.Clear(f_objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol, 0, f_objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol.Length);
+                    Array.Clear(f_objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btOptionType, 0, f_objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btOptionType.Length);
                     f_objTickerPlantCOMEXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 5;
                     f_objTickerPlantCOMEXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                     f_objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
