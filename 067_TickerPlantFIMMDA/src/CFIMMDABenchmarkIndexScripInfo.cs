@@ -417,7 +417,7 @@ namespace TickerPlant_FIMMDA
                 if (strMatDate != "0~0")
                 {
                     m_strQueryString = m_strQueryString + "and (nMatdate > " + ToSqlNumber(strArrMatDate[0]) + " and" +
-                        " nMatdate < " + ToSqlNumber(strArrMatDate[1]) + "or" +
+                        " nMatdate < " + ToSqlNumber(strArrMatDate[1]) + " or" +
                         " nMatdate > " + ToSqlNumber(strArrMatSisin[0]) + " and" +
                         " nMatdate < " + ToSqlNumber(strArrMatSisin[1]) + ")";
                 }
@@ -708,12 +708,16 @@ namespace TickerPlant_FIMMDA
                 {
                     while (m_objDataReader.Read())
                     {
+                        if (nRetVal == 0)
+                        {
+                            f_objTickerPlantFIMMDAScripInfo = new CTickerPlantFIMMDAScripInfo();
+                        }
                         f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 26;
                         f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
                         f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nFTCode =
                          m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
-                        // The caller's object is reused on a miss. A shorter value written over an
-                        // older, longer one can leave old bytes after it in these buffers.
+                        // A new object is filled on a miss, so no bytes of an older value remain
+                        // in these buffers.
                         Buffer.BlockCopy(Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSource")).ToString().Trim()), 0,
                             f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSource, 0,
                             m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSource")).ToString().Trim().Length);
@@ -920,10 +924,10 @@ namespace TickerPlant_FIMMDA
                     }
                     objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nCouponRate =
                         m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nCoupnRate"));
-                    // This overload reads nPrcMulti with GetInt16 directly, not with GetInt32 and
-                    // a narrowing conversion as the other loaders do.
+                    // nPrcMulti is read as Int32 and narrowed with Convert.ToInt16, as the other
+                    // loaders do.
                     objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nPriceMultiplier =
-                       m_objDataReader.GetInt16(m_objDataReader.GetOrdinal("nPrcMulti"));
+                       Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nPrcMulti")));
                     objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_nLastUpdateTime =
                          m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nlstupdtim"));
                     f_objLinkListFIMMDABenchmarkIndexScripMaster.AddNode(objTickerPlantFIMMDAScripInfo);
