@@ -301,7 +301,7 @@ namespace SelveLor
                 }
               
                 FormAndProcessRequest();
-                m_TextBoxSrchSymbol.Text = "Search Company";
+                m_TextBoxSrchSymbol.Text = "SEARCH COMPANY";
             }
             catch (Exception ex)
             {
