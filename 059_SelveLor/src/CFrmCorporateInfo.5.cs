@@ -809,9 +809,11 @@ namespace SelveLor
 
             int nSelectedIndex = m_TabControlCorpInfo.SelectedIndex;
 
-            // The hidden text box must hold an integer code. Convert.ToInt32 throws on any other
-            // text.
-            int nFTCode = Convert.ToInt32(m_TxtBoxHiddenFTCode.Text.ToString());
+            // The hidden text box holds the company's code; before a company is chosen it is
+            // empty and nothing is sent.
+            int nFTCode;
+            if (!Int32.TryParse(m_TxtBoxHiddenFTCode.Text.ToString(), out nFTCode))
+                return;
             tagInfoFeedRequestStructure stRequest = new tagInfoFeedRequestStructure();
             this.FormAndProcessRequest(Convert.ToInt16((WebServiceConstant.MsgCode.CORPO_WORK_RESULT_QUATERLY)), ref stRequest, null, nFTCode);
 
@@ -838,7 +840,9 @@ namespace SelveLor
             m_LabelWorkingResultsQuterFull.Text = "Working Results - FullYear";
             int nSelectedIndex = m_TabControlCorpInfo.SelectedIndex;
 
-            int nFTCode = Convert.ToInt32(m_TxtBoxHiddenFTCode.Text.ToString());
+            int nFTCode;
+            if (!Int32.TryParse(m_TxtBoxHiddenFTCode.Text.ToString(), out nFTCode))
+                return;
             tagInfoFeedRequestStructure stRequest = new tagInfoFeedRequestStructure();
             this.FormAndProcessRequest(Convert.ToInt16((WebServiceConstant.MsgCode.CORPO_WORK_RESULT_ANNUAL)), ref stRequest, null, nFTCode);
 
