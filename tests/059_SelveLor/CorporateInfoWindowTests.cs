@@ -61,6 +61,10 @@ namespace Tests.SelveLor
                 objForm.Show();
                 TextBox txtSymbol = FormFields.Get<TextBox>(objForm, "m_TextBoxSrchSymbol");
 
+                // Working results' Quarter picked before a company is chosen asks for nothing.
+                FormFields.Get<ToolStripMenuItem>(objForm, "toolStripMenuItem1").PerformClick();
+                Assert.Empty(objRequests);
+
                 // One letter is too short: no search.
                 txtSymbol.Text = "I";
                 WindowDriver.Click(objForm, "m_BtnGO");
