@@ -84,6 +84,12 @@ namespace Tests.SelveLor
                 Assert.Equal("SENSEX,NIFTY 50", FormFields.Get<RichTextBox>(objForm, "m_RichTextBoxIndexConstituentOf").Text);
                 Assert.Equal("Electronics City, Hosur Road\nBengaluru", FormFields.Get<RichTextBox>(objForm, "m_RichTextBoxRegisteredOffice").Text);
 
+                // Go again without typing: the placeholder put back after the search is no symbol.
+                WindowDriver.Click(objForm, "m_BtnGO");
+                PumpUntil(() => objBoxes.Texts.Count > 1);
+                Assert.Equal("Please Enter Symbol", objBoxes.Texts[1]);
+                Assert.Equal(new[] { "INFY*" }, objSearched.ToArray());
+
                 // The board of directors tab: the directors and their designations only.
                 FormFields.Get<TabControl>(objForm, "m_TabControlCorpInfo").SelectedIndex = 1;
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
