@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_UI;
@@ -24,7 +25,8 @@ namespace Tests.SelveLor
                 new object[] { "WIPRO", 507685, Encoding.ASCII.GetBytes("Bonus issue"), "", 3, 1449400000 });
             Table(objDataSet, "Symbols", new[] { "sFTSymbol", "nFTCode:int", "DateDiff:int" },
                 new object[] { "INFY", 500209, 0 }, new object[] { "TCS", 532540, 0 }, new object[] { "WIPRO", 507685, 3 });
-            Table(objDataSet, "Unused", new[] { "x" });
+            Table(objDataSet, "MeetingDates", new[] { "dtDateTime", "nMeetingTime:int", "nFTCode:int" },
+                new object[] { "06-Dec-2025", 1449400000, 507685 }, new object[] { "20-Dec-2025", 1450600000, 507685 });
             Table(objDataSet, "Dates", new[] { "dtDateTime", "nMeetingTime:int" }, new object[] { "06-Dec-2025", 1449400000 });
             return objDataSet;
         }
@@ -60,6 +62,37 @@ namespace Tests.SelveLor
                 Application.DoEvents();
                 Assert.Equal(1, dgvGrid.Rows.Count);
                 Assert.Equal("Audited results", Cell(dgvGrid, 0, "sPurposeTmp"));
+            }
+        }
+
+        [Fact]
+        public void AForthcomingCompanyPickedAgainListsAllOnceBeforeItsMeetingDates()
+        {
+            using (System.Threading.ManualResetEvent objLoaded = new System.Threading.ManualResetEvent(false))
+            using (global::SelveLor.CFrmBoardMeeting objForm = new global::SelveLor.CFrmBoardMeeting())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    // The reply comes once the window has loaded, as a server's does.
+                    objLoaded.WaitOne(10000);
+                    f_objDataSet = Reply();
+                };
+                objForm.m_eventGetTimeStamp += delegate (ref int f_nTimeStamp) { f_nTimeStamp = 1449100000; };
+                objForm.Show();
+                objLoaded.Set();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count == 2);
+
+                // Forthcoming meetings: WIPRO picked, then All, then WIPRO again.
+                FormFields.Get<ComboBox>(objForm, "m_comboboxSearch").SelectedIndex = 1;
+                ComboBox cboSymbol = FormFields.Get<ComboBox>(objForm, "m_ComboBoxSymbol");
+                ComboBox cboDates = FormFields.Get<ComboBox>(objForm, "m_comboBoxExpDt");
+                cboSymbol.SelectedValue = 507685;
+                cboSymbol.SelectedIndex = 0;
+                cboSymbol.SelectedValue = 507685;
+                Application.DoEvents();
+                Assert.Equal(new[] { "All", "06-Dec-2025", "20-Dec-2025" },
+                    cboDates.Items.Cast<DataRowView>().Select(r => Convert.ToString(r["dtDateTime"])).ToArray());
             }
         }
     }
