@@ -710,7 +710,7 @@ namespace SelveLor
 									}
 								}
 								//Reported date value
-								m_LableReportedDateValue.Text = Convert.ToDateTime(l_strReleaseDate).ToString("dd-MMM-yyyy");
+								if (l_strReleaseDate != "") m_LableReportedDateValue.Text = Convert.ToDateTime(l_strReleaseDate).ToString("dd-MMM-yyyy");
 								// Returns early so the common label code below does not run a
 								// second time for the weekend case.
 								return;
