@@ -959,7 +959,7 @@ namespace SelveLor
                                     // The weekend path sets the reported date and returns early,
                                     // skipping the workspace override and the shared time-stamp
                                     // code below.
-                                    m_LableReportedDateValue.Text = Convert.ToDateTime(ltime).ToString("dd-MMM-yyyy");
+                                    if (ltime != "") m_LableReportedDateValue.Text = Convert.ToDateTime(ltime).ToString("dd-MMM-yyyy");
                                     return;
                                 }
                                 else
