@@ -285,6 +285,7 @@ namespace SelveLor
 
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         private void m_MenuItemSaveColumnProfile_Click(object sender, EventArgs e)
@@ -323,6 +324,7 @@ namespace SelveLor
                 m_objVisualSettings.IntializeNewVisualSettings += m_objVisualSettings_SetNewVisualSettings;
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
