@@ -333,6 +333,7 @@ namespace SelveLor
                 // The dialog is modal, so applying fields, which the event handles, finishes
                 // before this method returns.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception generatedExceptionName)
             {
