@@ -26,7 +26,7 @@ namespace Tests.SelveLor
             Table(objDataSet, "Agencies", new[] { "nAgencyCode:int", "sAgencyName" }, new object[] { 1, "CRISIL" }, new object[] { 2, "ICRA" });
             Table(objDataSet, "RatingMaster", new[] { "nAgencyCode:int", "nRatingId:int", "sRatingCode" }, new object[] { 1, 11, "AA+" }, new object[] { 2, 21, "A1+" });
             Table(objDataSet, "Outlooks", new[] { "nOutLookCode:int", "sOutLookName" }, new object[] { 1, "Stable" });
-            Table(objDataSet, "Actions", new[] { "nActionCode:int", "sActionName" }, new object[] { 1, "Reaffirmed" });
+            Table(objDataSet, "Actions", new[] { "nActionCode:int", "sActionName" }, new object[] { 1, "Reaffirmed" }, new object[] { 2, "Upgrade & Outlook" });
             Table(objDataSet, "Instruments", new[] { "nInstrumentId:int", "sInstrumentName" }, new object[] { 1, "Long Term Loan" });
             Table(objDataSet, "Sectors", new[] { "nSecName" }, new object[] { "Steel" });
             return objDataSet;
@@ -73,6 +73,14 @@ namespace Tests.SelveLor
                 FormFields.Call(objForm, "m_btnApply_Click", null, EventArgs.Empty);
                 PumpUntil(() => objRequests.Count == 2);
                 Assert.Equal(strCode + "|1=1|2=-1|3=01-Nov-2025|4=05-Dec-2025|5=-1|6=-1|7=-1|8=-1|9=-1|10=-1|11=-1|12=-1|13=1|", objRequests[1]);
+
+                // Only the action with an ampersand left checked, as the user unticks the other: asked for by its code.
+                CheckedListBox lstActions = FormFields.Get<CheckedListBox>(FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxAction"), "m_objCheckedListBox");
+                lstActions.SelectedIndex = 1;
+                lstActions.SetItemChecked(1, false);
+                FormFields.Call(objForm, "m_btnApply_Click", null, EventArgs.Empty);
+                PumpUntil(() => objRequests.Count == 3);
+                Assert.Equal(strCode + "|1=1|2=-1|3=01-Nov-2025|4=05-Dec-2025|5=-1|6=-1|7=-1|8=-1|9=-1|10=2|11=-1|12=-1|13=1|", objRequests[2]);
             }
         }
     }
