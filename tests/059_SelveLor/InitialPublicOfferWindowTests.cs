@@ -66,7 +66,8 @@ namespace Tests.SelveLor
                 Assert.Equal("3.87", Convert.ToString(objBiddings[0].Rows[1]["nSubscription"]));
                 Assert.Equal(2, dgvGrid.Rows.Count);
 
-                // The upcoming issues tab.
+                // The upcoming issues tab, after a double click that asks nothing.
+                FormFields.Call(objForm, "m_dgvGridView_CellDoubleClick", dgvGrid, new DataGridViewCellEventArgs(nColumn, 1));
                 FormFields.Get<TabControl>(objForm, "m_TabControlIPO").SelectedIndex = 1;
                 PumpUntil(() => dgvGrid.Rows.Count == 1);
                 Assert.Equal((short)WebServiceConstant.MsgCode.TERMINAL_IPO_FORTHCOMING_ISSUES + ":", objRequests[2]);
