@@ -16,14 +16,14 @@ namespace Tests.SelveLor
     public class MFInvestmentsWindowTests
     {
         private static readonly string[] s_arrColumns = { "sSymbolDescription", "nCurrentIndexValueEQ:double", "nCurrentIndexValueDB:double",
-            "nMonthlyValueEQ:double", "nMonthlyValueDB:double", "nYearlyValueEQ:double", "nYearlyValueDB:double", "nReleaseTimeStamp" };
+            "nMonthlyValueEQ:double", "nMonthlyValueDB:double", "nYearlyValueEQ:double", "nYearlyValueDB:double", "nReleaseTimeStamp", "sFootNotes" };
 
         private static DataSet Reply()
         {
             DataSet objDataSet = new DataSet();
             Table(objDataSet, "Investments", s_arrColumns,
-                new object[] { "Gross Purchases", 210.5, 1430.0, 5210.0, 30480.0, 61100.0, 350000.0, "05-Dec-2025 19:00:00" },
-                new object[] { "Net Investment", -12.25, 80.5, 0.0, 1510.5, 4800.0, 9300.0, "05-Dec-2025 19:00:00" });
+                new object[] { "Gross Purchases", 210.5, 1430.0, 5210.0, 30480.0, 61100.0, 350000.0, "05-Dec-2025 19:00:00", "Rs crore" },
+                new object[] { "Net Investment", -12.25, 80.5, 0.0, 1510.5, 4800.0, 9300.0, "05-Dec-2025 19:00:00", "Rs crore" });
             Table(objDataSet, "Indicator", new[] { "nIndicatorDate", "nReleaseTimeStamp" }, new object[] { "05-Dec-2025", "05-Dec-2025 19:00:00" });
             Table(objDataSet, "Unused", new[] { "x" });
             Table(objDataSet, "Updated", new[] { "nLastUpdatedDate" }, new object[] { "05-Dec-2025" });
@@ -56,6 +56,7 @@ namespace Tests.SelveLor
                 Assert.Equal("", Cell(dgvGrid, 1, "nMonthlyValueEQ"));
                 Assert.Equal("05-Dec-2025Debt", dgvGrid.Columns["nCurrentIndexValueDB"].HeaderText);
                 Assert.Equal("Total-2025Debt", dgvGrid.Columns["nYearlyValueDB"].HeaderText);
+                Assert.StartsWith("Rs crore \nSource : Securities Exchange Board of India", FormFields.Get<RichTextBox>(objForm, "m_RichTextBoxFootNotes").Text);
 
                 // A day after the last data, then a Sunday: the window says so and asks nothing.
                 objCalendar.Dates.Enqueue(new DateTime(2025, 12, 9));
