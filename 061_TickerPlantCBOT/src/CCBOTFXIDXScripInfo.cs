@@ -88,8 +88,8 @@ namespace TickerPlant_CBOT
         /// <returns></returns>
         public int GetFXIDXMinLastUpdateTime()
         {
-            // This is the smallest last-update time seen, seeded from the first list node when
-            // that node is processed.
+            // This is the smallest last-update time seen, seeded from the first flagged list
+            // node of the load.
             return m_nMinTime;
         }
         /// <summary>
@@ -409,6 +409,7 @@ namespace TickerPlant_CBOT
                 //For Start Record Number
                 m_nRecordNo = 0;
             }
+            bool l_bMinTimeSet = false;
             //Iterate thro' the Linklist to get the CBOT FXIDX Scrip Detail Info
             for (int i = 0; i < l_nSize; i++)
             {
@@ -421,9 +422,12 @@ namespace TickerPlant_CBOT
                 // indexed, not numbered and do not affect the time range.
                 if (l_objTickerPlantCBOTFXIDXScripInfo != null && l_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantCBOTScripDetail.m_nRealTimeProcessFlag != 0)
                 {
-                    //Set the Min Time Stamp
-                    if (i == 0)
-                        m_nMinTime = l_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantCBOTScripDetail.m_nLastUpdateTime;                 
+                    //Set the Min Time Stamp from the first flagged node
+                    if (!l_bMinTimeSet)
+                    {
+                        l_bMinTimeSet = true;
+                        m_nMinTime = l_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantCBOTScripDetail.m_nLastUpdateTime;
+                    }
                     if (f_enumTransferType == TransferType.HTTP)
                     {
                         //Set the Record No.
@@ -2063,12 +2067,12 @@ namespace TickerPlant_CBOT
                                     {                                        
                                         // Without a multiplier the raw strike is used unscaled.
                                         // For example, 12345 gives "12345.0000". With a multiplier
-                                        // it is multiplied, so 12345 with multiplier 2 gives
-                                        // "24690.0000".
+                                        // it is scaled down by 10^multiplier, so 12345 with
+                                        // multiplier 2 gives "123.4500".
                                         l_dbStrikePrice = l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice;
                                         if (l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier != 0)
                                         {
-                                            l_dbStrikePrice = System.Math.Round((double)l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1, 4) * l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier;
+                                            l_dbStrikePrice = System.Math.Round((double)l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1, 4) * (1 / Math.Pow(10, l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier));
                                         }
 
                                         l_strStrikePrice = l_dbStrikePrice.ToString("0.0000");
