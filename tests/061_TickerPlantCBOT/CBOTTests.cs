@@ -86,6 +86,19 @@ namespace Tests.CBOT
         }
 
         [Fact]
+        public void ScripMasterWithTwoCodesOfOneSymbolLoadsWhole()
+        {
+            // A file of another name is read and closed at once, so the shared master stays free.
+            string strName = MasterFile("CBOTCommodityScripMasterFTP.dat",
+                Record(501, "CORN", "FZCH6", 20260314, 1), Record(503, "CORN", "FZCK6", 20260514, 1));
+            CCBOTCommodityScripInfo objScripInfo = new CCBOTCommodityScripInfo();
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objScripInfo.GetCBOTCommodityScripMasterFileInfo(strName, objList));
+            Assert.Equal(2, objList.GetNoOfNodes());
+            Assert.Equal(0, objScripInfo.LoadCBOTCommodityScripMasterFileInfo(objList, TransferType.Initial));
+        }
+
+        [Fact]
         public void ScripMasterSizeMustBeWholeRecords()
         {
             CCBOTCommodityScripInfo objScripInfo = new CCBOTCommodityScripInfo();
