@@ -14,11 +14,9 @@ namespace TickerPlant_FIMMDA
     {
         #region MREWs
         /// <summary>
-        /// Static lock object, shared by every instance. Each constructor call replaces it with a
-        /// new boxed object, so a thread still holding the old lock does not block callers that
-        /// lock the new one. Build one instance before any thread calls in.
+        /// Static lock object, shared by every instance and set once here.
         /// </summary>
-        public static object m_objMREFIMMDAScrip;
+        public static object m_objMREFIMMDAScrip = new object();
         #endregion MREWs
         #region Class Object Variables
         private CFIMMDAScripInfo m_objFIMMDAScripInfo = null;
@@ -338,13 +336,8 @@ namespace TickerPlant_FIMMDA
 
         #region Constructor
 
-        /// <summary>
-        /// The lock object must be non-null before any lock statement runs, or lock throws
-        /// ArgumentNullException. Assigning 1 boxes an int to give a fresh object.
-        /// </summary>
         public CFIMMDADataInfo()
         {
-            m_objMREFIMMDAScrip = 1;
             m_objFIMMDAScripInfo = new CFIMMDAScripInfo();
             m_objFIMMDATouchlineInfo = new CFIMMDATouchlineInfo();
         }
