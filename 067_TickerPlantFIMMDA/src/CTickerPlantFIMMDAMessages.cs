@@ -36,8 +36,8 @@ namespace TickerPlant_FIMMDA
 			Buffer.BlockCopy(f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSource, 0, m_objTickerPlantFIMMDAScripDetail.m_btSource, 0, 31);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSymbol, 0, m_objTickerPlantFIMMDAScripDetail.m_btSymbol, 0, 26);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSymbolDescription, 0, m_objTickerPlantFIMMDAScripDetail.m_btSymbolDescription, 0, 101);
-			// Only the first 26 bytes of the 201-byte short description are copied.
-			Buffer.BlockCopy(f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSymbolShortDescription, 0, m_objTickerPlantFIMMDAScripDetail.m_btSymbolShortDescription, 0, 26);
+			// All 201 bytes of the short description are copied.
+			Buffer.BlockCopy(f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btSymbolShortDescription, 0, m_objTickerPlantFIMMDAScripDetail.m_btSymbolShortDescription, 0, 201);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDAScripInfo.m_objTickerPlantFIMMDAScripDetail.m_btTenor, 0, m_objTickerPlantFIMMDAScripDetail.m_btTenor, 0, 11);
 
 		}
@@ -191,8 +191,8 @@ namespace TickerPlant_FIMMDA
 			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btSymbol, 0, m_btSymbol, 0, 26);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btSymbolDescription, 0, m_btSymbolDescription, 0, 101);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btTenor, 0, m_btTenor, 0, 11);
-			// As in the scrip info copy, only 26 of the 201 short description bytes are copied.
-			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btSymbolShortDescription, 0, m_btSymbolShortDescription, 0, 26);
+			// As in the scrip info copy, all 201 short description bytes are copied.
+			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btSymbolShortDescription, 0, m_btSymbolShortDescription, 0, 201);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btISIN, 0, m_btISIN, 0, 51);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btRemarks, 0, m_btRemarks, 0, 151);
 			Buffer.BlockCopy(f_objTickerPlantFIMMDATouchline.m_btRatings, 0, m_btRatings, 0, 21);
