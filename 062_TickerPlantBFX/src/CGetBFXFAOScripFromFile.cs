@@ -113,6 +113,7 @@ namespace TickerPlant_BFX
             // before the record is zero-filled by the file system.
             l_ReadFileBFXFAO.Seek((f_longPositionInFile - 1) * m_arrWriteByteArrayBFXFAO.Length, SeekOrigin.Begin);
             l_ReadFileBFXFAO.Write(m_arrWriteByteArrayBFXFAO, 0, m_arrWriteByteArrayBFXFAO.Length);
+            l_ReadFileBFXFAO.Flush();
 
             Marshal.DestroyStructure(l_WriteIntPtrBFXFAO, m_stInfoFeedBFXFAOScripInfo.GetType());
             Marshal.FreeCoTaskMem(l_WriteIntPtrBFXFAO);
