@@ -1552,10 +1552,9 @@ namespace TickerPlant_BFX
 						return -1;
 					}
 				
-					// The first change recorded for a key is kept; later changes to the same key
-					// before WriteBFXFAOScrip are not added.
-					if(m_objUpdatedKeyHashTable.Contains(l_strBFXKey)==false)
-						m_objUpdatedKeyHashTable.Add(l_strBFXKey,l_ClassType);
+					// The latest change recorded for a key replaces any earlier one before
+					// WriteBFXFAOScrip.
+					m_objUpdatedKeyHashTable[l_strBFXKey]=l_ClassType;
 
 				}
 			}
@@ -1630,10 +1629,10 @@ namespace TickerPlant_BFX
 					}
 					else
 					{
-						// One unknown key aborts the whole write pass, and records later in the
-						// enumeration are not written.
+						// An unknown key is logged and skipped, and the remaining records are still
+						// written.
 						CErrorLog.WriteLog("BFXScripInfo.cs","  WriteBFXFAOScrip()","Key does not exist in Hash",41);
-						return -1;
+						continue;
 					}
 				}
 				// The change set is cleared only after every record has been written; any early
