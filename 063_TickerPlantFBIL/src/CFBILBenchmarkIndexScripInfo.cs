@@ -706,8 +706,7 @@ namespace TickerPlant_FBIL
             else
             {
 
-                // On a miss, the caller's own object is filled and then cached. It must already be
-                // constructed, with byte arrays large enough for the copies.
+                // On a miss, a new object is filled, cached and handed back to the caller.
                 m_strQueryString = "select * from FBILBenchmarkIndexScripMaster where nFTCode = " + f_nFTCode + " and sSymbol = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_btSymbol) + "'";
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 
@@ -715,6 +714,10 @@ namespace TickerPlant_FBIL
                 {
                     while (m_objDataReader.Read())
                     {
+                        if (l_nReturnValue == 0)
+                        {
+                            f_objTickerPlantFBILScripInfo = new CTickerPlantFBILScripInfo();
+                        }
                         f_objTickerPlantFBILScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)ENUM_SEGMENTS.FBIL;
                         f_objTickerPlantFBILScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)ENUM_INSTRUMENTS.FBIL;
 
