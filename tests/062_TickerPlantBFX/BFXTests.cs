@@ -110,6 +110,29 @@ namespace Tests.BFX
         }
 
         [Fact]
+        public void DownloadedOptionRecordIsWrittenBackToItsSlot()
+        {
+            CTickerPlantBFXScripInfo objOption = Future(702, "BRENT", 31, 250228, "Brent Feb option");
+            objOption.m_objTickerPlantMsgHeader.m_nInstrumentType = 2;
+            WriteMaster(objOption);
+            File.WriteAllBytes(MasterFolder() + "BFXFAODownload.dat", File.ReadAllBytes("MarketViewTerminalMasters\\" + FAO_MASTER));
+            WriteMaster(Future(701, "BRENT", 31, 250131, "Brent January"),
+                        Future(702, "BRENT", 31, 250228, "Brent February"));
+
+            CBFXDataInfo objDataInfo = new CBFXDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseBFXScripMasterFileInfo(FAO_MASTER));
+            Assert.Equal(0, objDataInfo.InitialiseBFXScripMasterFTPFileInfo("BFXFAODownload.dat"));
+            Assert.Equal(0, objDataInfo.AddOrUpdateTempToMainBFXFAOScripFileInfo());
+            Assert.Equal(0, objDataInfo.WriteBFXFAOScrip());
+
+            CBFXDataInfo objReread = new CBFXDataInfo();
+            Assert.Equal(0, objReread.InitialiseBFXScripMasterFileInfo(FAO_MASTER));
+            CTickerPlantBFXScripInfo objOut = new CTickerPlantBFXScripInfo();
+            Assert.Equal(0, objReread.GetBFXFAOScripInfo(702, 31, 250228, 0, Bytes("XX", 3), objOut));
+            Assert.Equal("Brent Feb option", CCommonFunctions.RemoveTrailingNullChar(objOut.m_objBFXFAOScripDetail.m_btDescription));
+        }
+
+        [Fact]
         public void MissingMasterGivesNoRecordsAndAPartialRecordFailsTheSizeCheck()
         {
             File.Delete(MasterFolder() + "BFXFAOMissing.dat");
