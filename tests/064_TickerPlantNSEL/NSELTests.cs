@@ -80,6 +80,24 @@ namespace Tests.NSEL
         }
 
         [Fact]
+        public void PortfolioListHoldsEveryScrip()
+        {
+            CGetNSELSPOTScripFromFile l_objFile = CGetNSELSPOTScripFromFile.GetObj_CGetNSELSPOTScripFromFile();
+            l_objFile.l_ReadFileNSELSPOT.SetLength(0);
+            CLINKLIST l_objList = new CLINKLIST();
+            l_objList.AddNode(Scrip(11, 5, "GOLD", 2000));
+            l_objList.AddNode(Scrip(12, 6, "SILVER", 3000));
+            l_objFile.WriteStructureFromFileStream(1, (CTickerPlantNSELScripInfo)l_objList.GetNode(0));
+            l_objFile.WriteStructureFromFileStream(2, (CTickerPlantNSELScripInfo)l_objList.GetNode(1));
+            CNSELScripInfo l_objInfo = new CNSELScripInfo();
+            Assert.Equal(0, l_objInfo.LoadNSELSPOTScripMasterFileInfo(l_objList, TransferType.REBUILD));
+
+            CLINKLIST l_objAll = new CLINKLIST();
+            Assert.Equal(0, l_objInfo.GetNSELSPOTScripInfo(new CTickerPlantPortFolioInfo(), ref l_objAll, false));
+            Assert.Equal(2, l_objAll.GetNoOfNodes());
+        }
+
+        [Fact]
         public void ShortOrMissingScripMaster()
         {
             CNSELScripInfo l_objInfo = new CNSELScripInfo();
