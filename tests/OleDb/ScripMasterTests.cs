@@ -198,6 +198,18 @@ namespace Tests.OleDb
         }
 
         [Fact]
+        public void ScripLookUpsThroughOneObjectKeepEachBondCached()
+        {
+            WriteFimmdaMaster();
+            CFIMMDADataInfo objDataInfo = new CFIMMDADataInfo();
+            CTickerPlantFIMMDAScripInfo objScrip = new CTickerPlantFIMMDAScripInfo();
+            Assert.Equal(0, objDataInfo.GetFIMMDABenchmarkIndexScripInfo(6186, Bytes("GS2033", 26), ref objScrip));
+            Assert.Equal(0, objDataInfo.GetFIMMDABenchmarkIndexScripInfo(6187, Bytes("GS2030", 26), ref objScrip));
+            Assert.Equal(0, objDataInfo.GetFIMMDABenchmarkIndexScripInfo(6186, Bytes("GS2033", 26), ref objScrip));
+            Assert.Equal("IN0020220151", CCommonFunctions.RemoveTrailingNullChar(objScrip.m_objTickerPlantFIMMDAScripDetail.m_btISIN));
+        }
+
+        [Fact]
         public void IncrementalFileReplacesAndAddsRecordsThroughPositionalParametersAndPackKeepsThem()
         {
             WriteFimmdaMaster();
