@@ -115,47 +115,47 @@ namespace TickerPlant_MCX_SE
         /// <summary>
         /// Category locking for MCXSX FAO Scrip.
         /// </summary>
-        public static object m_objMREMCXSXFAOScrip;
+        public static object m_objMREMCXSXFAOScrip = 1;
 
         /// <summary>
         /// Category locking for MCXSE IRD Scrip.
         /// </summary>
-        public static object m_objMREMCXSXIRDScrip;
+        public static object m_objMREMCXSXIRDScrip = 1;
 
         /// <summary>
         /// Category locking for MCXSE DER Scrip.
         /// </summary>
-        public static object m_objMREMCXSXDERScrip;
+        public static object m_objMREMCXSXDERScrip = 1;
 
         /// <summary>
         /// Category locking for MCXSE DER Option Scrip.
         /// </summary>
-        public static object m_objMREMCXSXDEROptionScrip;
+        public static object m_objMREMCXSXDEROptionScrip = 1;
 
         /// <summary>
         /// Category locking for MCXSE EQ Index Master.
         /// </summary>
-        public static object m_objMREMCXSEEQIndexMaster;
+        public static object m_objMREMCXSEEQIndexMaster = 1;
 
         /// <summary>
         /// Category locking for MCXSE EQ Index FTCode Link Master.
         /// </summary>
-        public static object m_objMREMCXSEEQIndexFTCodeLinkMaster;
+        public static object m_objMREMCXSEEQIndexFTCodeLinkMaster = 1;
 
         /// <summary>
         /// Category locking for MCXSE EQ Scrip.
         /// </summary>
-        public static object m_objMREMCXSEEQScrip;
+        public static object m_objMREMCXSEEQScrip = 1;
 
         /// <summary>
         /// Category locking for MCXSE MB.
         /// </summary>
-        public static object m_objMREMCXSEMB;
+        public static object m_objMREMCXSEMB = 1;
 
         /// <summary>
         /// Category locking for MCXSE DEBT Scrip.
         /// </summary>
-        public static object m_objMREMCXSEDEBTScrip;
+        public static object m_objMREMCXSEDEBTScrip = 1;
 
         #endregion
 
@@ -166,20 +166,6 @@ namespace TickerPlant_MCX_SE
         ///</summary>
         public CMCXSE_DataInfo()
         {
-            #region MCXSX Object Locking
-            // Each assignment boxes the integer into a new object, so each of the nine categories
-            // gets its own distinct monitor object. A boxed value is needed because lock only
-            // takes a reference type.
-            m_objMREMCXSXFAOScrip = 1;
-            m_objMREMCXSXIRDScrip = 1;
-            m_objMREMCXSXDERScrip = 1;
-            m_objMREMCXSXDEROptionScrip = 1;
-            m_objMREMCXSEEQIndexMaster = 1;
-            m_objMREMCXSEEQIndexFTCodeLinkMaster = 1;
-            m_objMREMCXSEEQScrip = 1;
-            m_objMREMCXSEMB = 1;
-            m_objMREMCXSEDEBTScrip = 1;
-            #endregion
             // Every store is created here and is never reassigned in this class, so the members
             // are non-null for the life of the instance.
             m_objMCXSEFAOScripInfo = new CMCXSEFAOScripInfo();

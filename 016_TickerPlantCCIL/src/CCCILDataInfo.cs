@@ -79,13 +79,13 @@ namespace TickerPlant_CCIL
         private CLINKLIST m_objLinkListForTempCROMSRecords;
 
         //Critical section object
-        public static object m_objMRECCILCROMS;
-        public static object m_objMRECCILFOREX;
-        public static object m_objMRECCILRBSNDSOM;
-        public static object m_objMRECCILRBSNDSCALLMONEY;
-        public static object m_objMRECCILCALL;
-        public static object m_objMRECCILREPO;
-        public static object m_objMRECCILCBLO;
+        public static object m_objMRECCILCROMS = 1;
+        public static object m_objMRECCILFOREX = 1;
+        public static object m_objMRECCILRBSNDSOM = 1;
+        public static object m_objMRECCILRBSNDSCALLMONEY = 1;
+        public static object m_objMRECCILCALL = 1;
+        public static object m_objMRECCILREPO = 1;
+        public static object m_objMRECCILCBLO = 1;
 
         #endregion Member Variables
 
@@ -136,18 +136,6 @@ namespace TickerPlant_CCIL
             m_objLinkListForTempREPORecords = new CLINKLIST();
 
             m_objLinkListForTempCROMSRecords = new CLINKLIST();
-
-            // Each segment gets its own lock object, so a long query on one segment never blocks
-            // another. The lock objects are static, so every instance of this class shares them.
-            // Each construction assigns the same boxed value again, so code that holds an older
-            // lock object and code that holds a newer one would not exclude each other.
-            m_objMRECCILCROMS = 1;
-            m_objMRECCILFOREX = 1;
-            m_objMRECCILRBSNDSOM = 1;
-            m_objMRECCILRBSNDSCALLMONEY = 1;
-            m_objMRECCILCALL = 1;
-            m_objMRECCILREPO = 1;
-            m_objMRECCILCBLO = 1;
         }
 
         #endregion Construnctor

@@ -29,11 +29,9 @@ namespace TickerPlant_NSECOM
 
         /// <summary>
         /// This is the monitor for every scrip lookup. It is static, so all instances share it.
-        /// Lock on it only after a constructor has run, because lock on a null reference throws
-        /// ArgumentNullException.
         /// </summary>
-        public static Object m_objMRENSECOMFAOScrip;
-        public static Object m_objMRENSECOMSPOTScrip;
+        public static Object m_objMRENSECOMFAOScrip = 1;
+        public static Object m_objMRENSECOMSPOTScrip = 1;
 
 
         //==========================================================
@@ -42,11 +40,6 @@ namespace TickerPlant_NSECOM
 
         public CNSECOMDataInfo()
         {
-            // Each assignment stores a newly boxed int, so every construction replaces both static
-            // lock objects.
-            m_objMRENSECOMFAOScrip = 1;
-            m_objMRENSECOMSPOTScrip = 1;
-
             // These are per-instance stores, so two instances hold separate data even though they
             // share the lock objects.
             m_objNSECOMScrip = new NSECOMScripInfo();//it will help us in get all data about nsecom in terms of scrips...class object R allocated here

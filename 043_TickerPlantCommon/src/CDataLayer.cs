@@ -19,7 +19,7 @@ namespace TickerPlant_Common
         private static CDataLayer m_objDataLayer;
         private string m_strConnectionString;
         private bool m_isDisposed;
-        public static object m_objMREDataLayer;
+        public static object m_objMREDataLayer = 1;
         private OleDbConnection m_objOleDbConnection = null;
         #endregion
 
@@ -85,9 +85,6 @@ namespace TickerPlant_Common
             m_objOleDbConnection.Open();
 
             m_strConnectionString = strConnStr;
-            // m_objMREDataLayer is the shared lock object, and every lock on it fails until this
-            // constructor has run once.
-            m_objMREDataLayer = 1;
         }
         /// <summary>
         /// Logic for finalizing. Will get called when [garbage collector] tries to release object from memory.

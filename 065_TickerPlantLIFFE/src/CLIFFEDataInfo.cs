@@ -31,17 +31,13 @@ namespace TickerPlant_LIFFE
         /// <summary>
         /// mutex for invovling multiple threads 
         /// </summary>
-        public static Object m_objMRELIFFEFAOScrip;
+        public static Object m_objMRELIFFEFAOScrip = 1;
 
         /// <summary>
         /// This function is used to Initializes the CLIFFEDataInfo Class object
         /// </summary>
         public CLIFFEDataInfo()
         {
-            // The lock object is static but is assigned here, in the instance constructor. Every
-            // scrip lookup locks on it, so an instance must be constructed before any of those
-            // methods run. A later construction replaces the object that all instances lock on.
-            m_objMRELIFFEFAOScrip = ((int)1);
             // The scrip cache serves every lookup and master-file call below, including the
             // temporary update times. The second scrip object, the temporary link list and the
             // temporary fields are only created here.
