@@ -125,9 +125,9 @@ namespace TickerPlant_ICE
             f_objTickerPlantICEEuropeCommodityScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantICEEuropeCommodityScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantICEEuropeCommodityScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.SegmentId;
-            // This copies 11 bytes, while the write path copies 12. The last version byte read
-            // from disk is not carried into the class.
-            Buffer.BlockCopy(f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEEuropeCommodityScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            // This copies 12 bytes, the same as the write path, so every version byte read
+            // from disk is carried into the class.
+            Buffer.BlockCopy(f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEEuropeCommodityScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             f_objTickerPlantICEEuropeCommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nCurrencyCode = f_stInfoFeedICEEUROPECommodityScripinfo.ScripDetail.CurrencyCode;
             f_objTickerPlantICEEuropeCommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate = f_stInfoFeedICEEUROPECommodityScripinfo.ScripDetail.ExpiryDate;
