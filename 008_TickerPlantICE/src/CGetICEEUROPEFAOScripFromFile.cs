@@ -125,7 +125,7 @@ namespace TickerPlant_ICE
 			f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength					= f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgLength;
 			f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp				= f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
 			f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId					= f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.SegmentId;
-			Buffer.BlockCopy(f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgVersion,		0,f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion,		0, 11);
+			Buffer.BlockCopy(f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgVersion,		0,f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion,		0, 12);
 										
 			f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nCurrencyCode				= 	f_stInfoFeedICEFuturesScripinfo.ScripDetail.CurrencyCode;
 			f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate				= 	f_stInfoFeedICEFuturesScripinfo.ScripDetail.ExpiryDate;
