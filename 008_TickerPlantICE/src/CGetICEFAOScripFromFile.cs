@@ -127,7 +127,7 @@ namespace TickerPlant_ICE
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedICEFuturesScripInfo.InfoFeedMsgHeader.SegmentId;
             // Buffer.BlockCopy counts bytes. It throws if either array is null or shorter than the
             // count, so the class arrays must be allocated at least this long.
-            Buffer.BlockCopy(f_stInfoFeedICEFuturesScripInfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            Buffer.BlockCopy(f_stInfoFeedICEFuturesScripInfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nCurrencyCode = f_stInfoFeedICEFuturesScripInfo.ScripDetail.CurrencyCode;
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate = f_stInfoFeedICEFuturesScripInfo.ScripDetail.ExpiryDate;
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nFTCode = f_stInfoFeedICEFuturesScripInfo.ScripDetail.FTCode;
