@@ -539,12 +539,11 @@ namespace TickerPlant_ICE
                                             dStrikePrice = objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
                                             if (objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                                             {
-                                                // Here the multiplier is applied as a direct factor,
-                                                // unlike the division by 10^multiplier used in the
-                                                // strike price and symbol lookups. Both this and the
+                                                // Here the strike is divided by 10^multiplier, as in
+                                                // the strike price and symbol lookups. Both this and the
                                                 // expiry-for-strike lookup produce the string
                                                 // compared against the caller's strike.
-                                                dStrikePrice = (Math.Round(objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) * (objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
+                                                dStrikePrice = (Math.Round(objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) * (1 / Math.Pow(10, (objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier))));
                                             }
                                             string3 = dStrikePrice.ToString("0.0000");
 
@@ -906,6 +905,7 @@ namespace TickerPlant_ICE
             while (objICEExchangeSymbolEnumerator.MoveNext())
             {
                 string strExchangeData = (string)objICEExchangeSymbolEnumerator.Value;
+                objICESymbolEnumerator.Reset();
 
                 while (objICESymbolEnumerator.MoveNext())
                 {
@@ -1173,10 +1173,6 @@ namespace TickerPlant_ICE
             while (objICESymbolEnumerator.MoveNext())
             {
                 string triggerKey = (string)objICESymbolEnumerator.Key;
-                // The symbol is reset to the full code symbol, including any contract part, for
-                // each key. This overrides the split made above, so the comparisons below use the
-                // whole text.
-                strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
                 if (strContract != "")
                 {
 
@@ -1415,15 +1411,14 @@ namespace TickerPlant_ICE
                                             // When the key is a "SYMBOL CONTRACT" entry, only
                                             // records whose contract, cut at the backslash, equals
                                             // the key's contract are kept. A record with no
-                                            // backslash gives an empty contract here, so it cannot
-                                            // match a non-empty contract.
+                                            // backslash uses its whole contract here.
                                             if (strExchangeSymbol != strKeyData)
                                             {
                                                 string strTempData = strKeyData;
                                                 string strTempExchSymbol = strTempData.Split(new string[] { " " }, StringSplitOptions.None)[1].ToString();
                                                 strCodeSymbol1 = strCodeSymbol1.Substring((strCodeSymbol1.LastIndexOf(':') + 1));
                                                 int removeWeekIndex = strCodeSymbol1.IndexOf("\\");
-                                                string strContract1 = "";
+                                                string strContract1 = strCodeSymbol1;
                                                 if (removeWeekIndex != -1)
                                                 {
                                                     strContract1 = strCodeSymbol1.Substring(0, removeWeekIndex);
@@ -1688,6 +1683,7 @@ namespace TickerPlant_ICE
         /// </summary>
         public short LoadICECommodityScripMasterFileInfo(CLINKLIST f_objICECommodityScripMasterList, TransferType f_enumTransferType)
         {
+            bool bMinTimeSeeded = false;
 
 
             CTickerPlantICEFutureScripInfo objTickerPlantICEFutureScripInfo = null;
@@ -1715,13 +1711,12 @@ namespace TickerPlant_ICE
                     // in the list and in the file, but no lookup can find them.
                     if (objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nRealTimeProcessFlag != 0)
                     {
-                        // The minimum time is seeded only when the first node is also flagged. If
-                        // the first node is skipped, m_nMinTime keeps its earlier value, which is
-                        // 0 on a new instance, and the comparison in AddOrUpdateICECommodityScrip
-                        // cannot lower it below that.
-                        if (nIndex == 0)
+                        // The minimum time is seeded from the first flagged node, wherever it
+                        // sits in the list.
+                        if (!bMinTimeSeeded)
                         {
                             m_nMinTime = objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nLastUpdateTime;
+                            bMinTimeSeeded = true;
                         }
 
                         if (f_enumTransferType == TransferType.TRANSFER_TYPE_NORMAL)
@@ -2072,11 +2067,11 @@ namespace TickerPlant_ICE
                             objICECommodityFilteredHashTemp = (Hashtable)m_objICECommodityFilteredHashTable[strICECommodityPortfolioKey];
                         }
 
-                        // An FT code whose portfolio group is empty returns SUCCESS at once. FT
-                        // codes not yet visited in hash order are then skipped.
+                        // An FT code whose portfolio group is empty is skipped, and the remaining
+                        // FT codes are still visited.
                         if (objICECommodityFilteredHashTemp.Count == 0)
                         {
-                            return (short)ErrorCodes.ERROR_CODE.SUCCESS;
+                            continue;
                         }
                         else
                         {
@@ -2106,7 +2101,7 @@ namespace TickerPlant_ICE
                                                 string strTempExchSymbol = strTempData.Split(new string[] { " " }, StringSplitOptions.None)[1].ToString();
                                                 strExchangeSymbolData = strExchangeSymbolData.Substring((strExchangeSymbolData.LastIndexOf(':') + 1));
                                                 int removeWeekIndex = strExchangeSymbolData.IndexOf("\\");
-                                                string strContract1 = "";
+                                                string strContract1 = strExchangeSymbolData;
                                                 if (removeWeekIndex != -1)
                                                 {
                                                     strContract1 = strExchangeSymbolData.Substring(0, removeWeekIndex);
@@ -2271,9 +2266,9 @@ namespace TickerPlant_ICE
 
                         if (objICECommodityFilteredShashTemp.Count == 0)
                         {
-                            // As in the expiry lookup, an empty portfolio group ends the call
-                            // early with SUCCESS.
-                            return (short)ErrorCodes.ERROR_CODE.SUCCESS;
+                            // As in the expiry lookup, an FT code with an empty portfolio group
+                            // is skipped.
+                            continue;
                         }
 
                         else
@@ -2298,7 +2293,7 @@ namespace TickerPlant_ICE
                                         dStrikePrice = objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
                                         if (objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                                         {
-                                            dStrikePrice = (Math.Round(objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) * (objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
+                                            dStrikePrice = (Math.Round(objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) * (1 / Math.Pow(10, (objICECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier))));
                                         }
                                         strStrikePriceData = dStrikePrice.ToString("0.0000");
                                     }
@@ -2426,12 +2421,16 @@ namespace TickerPlant_ICE
                         return (short)ErrorCodes.ERROR_CODE.ERROR;
                     }
 
-                    // Only the first change queued for a key is kept until the next write pass. A
-                    // later change to the same contract before WriteICECommodityScrip runs does
-                    // not replace it.
+                    // The latest change queued for a key is kept until the next write pass. A
+                    // later change to the same contract before WriteICECommodityScrip runs
+                    // replaces the earlier one.
                     if (!m_objUpdatedKeyHashTable.Contains(strICECommodityScripKey))
                     {
                         m_objUpdatedKeyHashTable.Add(strICECommodityScripKey, objTickerPlantICEFutureScripInfo);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[strICECommodityScripKey] = objTickerPlantICEFutureScripInfo;
                     }
                 }
             }
@@ -2659,10 +2658,9 @@ namespace TickerPlant_ICE
                 // A failure before this point leaves the existing master untouched.
                 File.Copy(strTempFileName, strFileName, true);
 
-                // The shared stream is reopened on a relative path, which resolves against the
-                // process working directory rather than TERMINAL_APP_STARTUP_PATH. The two refer
-                // to the same file only when those directories match.
-                CICEGetICECommodityScripFromFile.GetObj_CGetICECommodityScripFromFile().l_ReadFileICECommodity = new FileStream("MarketViewTerminalMasters\\ICEFuturesCommodityScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                // The shared stream is reopened on the same master file path that was just
+                // replaced under TERMINAL_APP_STARTUP_PATH.
+                CICEGetICECommodityScripFromFile.GetObj_CGetICECommodityScripFromFile().l_ReadFileICECommodity = new FileStream(strFileName, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 File.Delete(strTempFileName);
 
                 return (short)ErrorCodes.ERROR_CODE.SUCCESS;
