@@ -1037,7 +1037,7 @@ namespace TickerPlant_ICE
             m_objLinkListForTempRecord.CopyList(m_objLinklist);
 
             //For Hash Determination. Time = 0.
-            if (-1 == m_objTempICEFAOScripInfo.ModifyTimeParameterForICEFAOScripMasterFileInfo(m_objLinklist, TransferType.FTP))
+            if (-1 == m_objTempICEEUROPEFAOScripInfo.ModifyTimeParameterForICEEUROPEFAOScripMasterFileInfo(m_objLinklist, TransferType.FTP))
             {
                 CErrorLog.WriteLog("ICEDataInfo.cs", " InitialiseICEFAOScripMasterFTPFileInfo()", "ModifyTimeParameterForICEFAOScripMasterFileInfo() Failed.", 31);
                 return -1;
@@ -1069,7 +1069,7 @@ namespace TickerPlant_ICE
 
         public short WriteICEEUROPEFAOScrip()
         {
-            return m_objICEFAOScripInfo.WriteICEFAOScrip();
+            return m_objICEEUROPEFAOScripInfo.WriteICEEUROPEFAOScrip();
         }
 
         public short WriteOptimumICEEUROPEFAOScripMaster()
@@ -1089,7 +1089,7 @@ namespace TickerPlant_ICE
         //SFF REQ
         public short GetICEEUROPEFAOContractScripInfo(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, ref CLINKLIST f_objLinkListICEFAOScripMaster)
         {
-            if (-1 == m_objICEFAOScripInfo.GetICEFAOContractScripInfo(f_objTickerPlantPortFolioInfo, ref f_objLinkListICEFAOScripMaster))
+            if (-1 == m_objICEEUROPEFAOScripInfo.GetICEFAOContractScripInfo(f_objTickerPlantPortFolioInfo, ref f_objLinkListICEFAOScripMaster))
             {
                 return -1;
             }
@@ -1294,7 +1294,7 @@ namespace TickerPlant_ICE
         //<Cleanup EUROPE COMMODITY>		
         public short CleanupEUROPECommodity()
         {
-            m_objICECommodityTouchlineInfo.CleanUp();
+            m_objICEEUROPECommodityTouchlineInfo.CleanUp();
             m_objICEEUROPECommodityScripInfo.CleanupEUROPECommodity();
             m_objTempICEEUROPECommodityScripInfo.CleanupEUROPECommodity();
             return 0;
