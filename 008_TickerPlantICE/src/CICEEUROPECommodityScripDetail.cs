@@ -254,9 +254,9 @@ namespace TickerPlant_ICE
                                 {
                                     // Scales the raw strike down by 10 to the power of the
                                     // multiplier. For example, 12500 with a multiplier of 2 gives
-                                    // 125.0. The rounding is applied to the raw integer value
-                                    // before scaling, so it has no effect.
-                                    double  l_dblUIStrikePrice = Math.Round(l_objCTickerPlantICEEUROPECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1.0, 4) *(1.0 / Math.Pow(10.0, l_objCTickerPlantICEEUROPECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
+                                    // 125.0. The rounding to 4 decimals is applied after
+                                    // scaling.
+                                    double  l_dblUIStrikePrice = Math.Round(l_objCTickerPlantICEEUROPECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / Math.Pow(10.0, l_objCTickerPlantICEEUROPECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier), 4);
 
                                     if (false == f_objArrayListICEEUROPECommodityScripMaster.Contains(l_dblUIStrikePrice))
                                     {
