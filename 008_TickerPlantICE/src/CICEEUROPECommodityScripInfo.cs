@@ -528,10 +528,10 @@ namespace TickerPlant_ICE
                                             {
                                                 // With a further code present, the part of the
                                                 // record symbol after its last ':' has to start with
-                                                // the full code string, and the requested expiry
+                                                // the further code, and the requested expiry
                                                 // must match unless it is 0.
                                                 if (strTempScripSymbol.StartsWith(strGenKey) &&
-                                                    strNewStrikePrice.StartsWith(strCode) &&
+                                                    strNewStrikePrice.StartsWith(strActualCode) &&
                                                     (nExpiryDate == 0 || nExpiryDate == nTempExpiryDate) &&
                                                     nSessionId ==
                                                     objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.
@@ -967,8 +967,9 @@ namespace TickerPlant_ICE
             {
                 string tempExchangeSymbol = (string)objEnumeratorForSymbol.Value;
                 tempExchangeSymbol = tempExchangeSymbol.ToUpper();
-                // This enumerator is never reset, so the FT codes are walked only during the first
-                // pass of the outer loop. Later outer iterations do no work.
+                // This enumerator is reset, so the FT codes are walked on every pass of the outer
+                // loop.
+                objEnumerator.Reset();
                 while (objEnumerator.MoveNext())
                 {
                     int tempFTCode = (int)objEnumerator.Value;
@@ -1329,9 +1330,6 @@ namespace TickerPlant_ICE
                 string strTemp = (string)objEnumerator.Key;
                 strTemp = strTemp.ToUpper();
 
-                // The prefix is reset to the whole code string on every iteration. With "ABC DEF"
-                // the matching therefore uses the full "ABC DEF", not "ABC".
-                strGenerateKey = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
                 if (strActualCode != "")
                 {
                     if (strTemp.Equals(strGenerateKey))
@@ -1502,14 +1500,13 @@ namespace TickerPlant_ICE
             {
                 str = (string)objEnumeratorForSymbol.Key;
                 str = str.ToUpper();
-                // With the exact flag set, every display symbol starting with the code is taken,
-                // and without it only an exact match. The effect is the opposite of what the flag
-                // name suggests.
-                if (f_objTickerPlantPortFolioInfo.m_bExactStatus)
+                // Without the exact flag, every display symbol starting with the code is taken,
+                // and with it only an exact match.
+                if (!f_objTickerPlantPortFolioInfo.m_bExactStatus)
                 {
                     if (str.StartsWith(strSymbol1))
                     {
-                        if (f_objTickerPlantPortFolioInfo.m_bExactStatus == true)
+                        if (f_objTickerPlantPortFolioInfo.m_bExactStatus == false)
                         {
                             firstdict.Add((string)objEnumeratorForSymbol.Key, (string)objEnumeratorForSymbol.Value);
                         }
@@ -1835,9 +1832,9 @@ namespace TickerPlant_ICE
 
         /// <summary>
         /// Walks every scrip detail and collects distinct expiry dates whose symbol and option type
-        /// start with the given strings. The inner walk stops at the first record whose symbol
-        /// differs from the request. Records are therefore expected to be grouped by symbol within
-        /// one detail.
+        /// start with the given strings. The inner walk stops at the first record without the
+        /// requested prefix that follows matching records. Records are therefore expected to be
+        /// grouped by symbol within one detail.
         /// </summary>
         public short GetICEEUROPECommodityExpiryDates(string f_strSymbol, string f_strOptionType,
                                               ref ArrayList f_ArrayListExpiryDate)
@@ -1856,6 +1853,7 @@ namespace TickerPlant_ICE
                 objLinkListICEEUROPECommodityScripMaster = new CLINKLIST();
                 objICEEUROPECommodityScripMaster.GetICEEUROPECommodityDetailRecords(objLinkListICEEUROPECommodityScripMaster);
 
+                bool bMatched = false;
                 for (int nPos = 0; nPos < objLinkListICEEUROPECommodityScripMaster.GetNoOfNodes(); nPos++)
                 {
                     objTickerPlantScripInfo = new CTickerPlantICEFutureScripInfo();
@@ -1887,9 +1885,13 @@ namespace TickerPlant_ICE
                         }
                     }
 
-                    // The request is compared exactly, whereas the test above only uses a prefix.
-                    // Any prefix-only match ends the walk after the first record.
-                    if (strSymbol != f_strSymbol)
+                    // Once records with the requested prefix have been seen, the first record
+                    // without it ends the walk.
+                    if (strSymbol.StartsWith(f_strSymbol))
+                    {
+                        bMatched = true;
+                    }
+                    else if (bMatched)
                     {
                         break;
                     }
@@ -1901,7 +1903,7 @@ namespace TickerPlant_ICE
         /// <summary>
         /// Copies the file record into the class form. The fixed lengths must match the record
         /// layout: symbol 21, option type 3, exchange symbol 21, display symbol 51, description
-        /// 101, spread month 26 and version 11 bytes. BlockCopy throws if a source array is
+        /// 101, spread month 26 and version 12 bytes. BlockCopy throws if a source array is
         /// shorter.
         /// </summary>
         private short ConvertStructToClassInfo(tagInfoFeedICEFuturesScripInfo f_stInfoFeedICEEUROPECommodityScripinfo,
@@ -1920,11 +1922,10 @@ namespace TickerPlant_ICE
                 f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantICEEURPECommodityScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId =
                 f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.SegmentId;
-            // Eleven version bytes are read here, while twelve are written back in
-            // ConvertClassToStructInfo. The twelfth byte therefore comes from whatever the class
-            // buffer holds.
+            // Twelve version bytes are read here, as many as are written back in
+            // ConvertClassToStructInfo.
             Buffer.BlockCopy(f_stInfoFeedICEEUROPECommodityScripinfo.InfoFeedMsgHeader.MsgVersion, 0,
-                             f_objTickerPlantICEEURPECommodityScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+                             f_objTickerPlantICEEURPECommodityScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             //Scrip Detail
             f_objTickerPlantICEEURPECommodityScripInfo.m_objTickerPlantICEFutureScripDetail.m_nCurrencyCode =
@@ -2404,6 +2405,7 @@ namespace TickerPlant_ICE
                                     else
                                     {
                                         double dbStrikePriceIN = 0;
+                                        dbActualstrikeprice = 0;
 
                                         if (f_strStrikePrice != "")
                                         {
@@ -2411,9 +2413,9 @@ namespace TickerPlant_ICE
                                             if (objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.
                                                     m_nStrikePrice != 0)
                                             {
-                                                // The actual strike keeps its value from an earlier
-                                                // record when the current record's strike is 0,
-                                                // because the variable is declared outside the loop.
+                                                // The actual strike stays 0 when the current
+                                                // record's strike is 0, as it is cleared for each
+                                                // record.
                                                 dbActualstrikeprice =
                                                     objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.
                                                         m_nStrikePrice;
@@ -2545,11 +2547,11 @@ namespace TickerPlant_ICE
                                     (Hashtable) m_objICEEUROPECommodityFilteredHashTable[strPortfolioKey];
                             }
 
-                            // The first FT code whose portfolio bucket is empty ends the whole
-                            // call with 0, so later FT codes are not examined.
+                            // An FT code whose portfolio bucket is empty is skipped, and later FT
+                            // codes are still examined.
                             if (hashTable.Count == 0)
                             {
-                                return(0);
+                                continue;
                             }
                             else
                             {
@@ -2788,8 +2790,7 @@ namespace TickerPlant_ICE
                                     (Hashtable) m_objICEEUROPECommodityFilteredHashTable[strPortfolioKey];
                             }
 
-                            // An empty bucket for any FT code returns 0 at once, as in
-                            // GetExpiryDatesForEUROPECommodity.
+                            // An empty bucket for any FT code returns 0 at once.
                             if (hashTable.Count == 0)
                             {
                                 return (0);
@@ -3211,10 +3212,9 @@ namespace TickerPlant_ICE
 
                 File.Copy(strICECOMMODITYScripMasterPath, strICECOMMODITYMasterFileName, true);
 
-                // The stream is reopened with a relative path, so it resolves against the current
-                // directory, not the startup path used for the copy.
+                // The stream is reopened on the master under the startup path used for the copy.
                 CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile().l_ReadFileICEEUROPECommodity =
-                            new FileStream(@"MarketViewTerminalMasters\ICECommodityEURScripMaster.dat",
+                            new FileStream(strICECOMMODITYMasterFileName,
                                                     FileMode.OpenOrCreate,
                                                     FileAccess.ReadWrite);
 
