@@ -49,7 +49,7 @@ namespace TickerPlant_ICE
         int m_nRecordNo;
         /// <summary>
         /// Smallest and largest LastUpdateTime seen since the last load. The minimum is seeded from
-        /// the first list node only, so it has no meaningful value until a load has run.
+        /// the first accepted list node only, so it has no meaningful value until a load has run.
         /// </summary>
         int m_nMinTime, m_nMaxLastUpdatetime;
         /// <summary>
@@ -617,9 +617,9 @@ namespace TickerPlant_ICE
                                                 {
                                                     // When a multiplier is set, it replaces the
                                                     // divide-by-100 scaling: the raw strike is
-                                                    // multiplied by it. For example 125 with multiplier
-                                                    // 2 gives "250.0000".
-                                                    nNewStrikePrice = (Math.Round((double)(objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1, 4)) * (objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier);
+                                                    // multiplied by 10 to the minus multiplier. For
+                                                    // example 12550 with multiplier 2 gives "125.5000".
+                                                    nNewStrikePrice = (Math.Round((double)(objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1, 4)) * (1 / Math.Pow(10, objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
                                                 }
                                                 nStrikePrice = nNewStrikePrice.ToString("0.0000");
                                             }
@@ -889,6 +889,7 @@ namespace TickerPlant_ICE
             {
                 string strExchSymbol = ((string)local_objExchReader.Value);
                 strExchSymbol = strExchSymbol.ToUpper();
+                local_objReader1.Reset();
 
                 while (local_objReader1.MoveNext())
                 {
@@ -1215,10 +1216,13 @@ namespace TickerPlant_ICE
             {
                 string strSymobl = ((string)local_objSymbolReader.Key);
                 strSymobl = strSymobl.ToUpper();
-                // Symbol is reset to the full untrimmed code symbol on every pass, so the split
-                // part computed above is not what gets compared. With an exchange filter, an FT
-                // code is kept only if its upper-cased symbol equals that full text.
-                Symbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+                // Without an exchange filter, Symbol is reset to the full untrimmed code symbol
+                // on every pass. With an exchange filter, the split part computed above is kept,
+                // and an FT code is kept only if its upper-cased symbol equals it.
+                if (strNewExchangeSymbol == "")
+                {
+                    Symbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+                }
                 if (strNewExchangeSymbol != "")
                 {
                     if (strSymobl.Equals(Symbol))
@@ -1722,11 +1726,11 @@ namespace TickerPlant_ICE
                             objSymbolTable = (Hashtable)m_objICEEUROPEFAOFilteredHashTable[strCBFUTKey];
 
                         }
-                        // The first FT code with no registered exchange symbols ends the whole
-                        // call with SUCCESS. Codes not yet visited are never searched.
+                        // An FT code with no registered exchange symbols is skipped, and the
+                        // search moves on to the next code.
                         if (objSymbolTable.Count == 0)
                         {
-                            return CConstants.SUCCESS;
+                            continue;
                         }
                         IDictionaryEnumerator Enumerator = objSymbolTable.GetEnumerator();
                         while (Enumerator.MoveNext())
@@ -1758,13 +1762,13 @@ namespace TickerPlant_ICE
                                     {
                                         // In this method the default scaling is none: a raw value
                                         // of 12550 formats as "12550.0000". A nonzero multiplier
-                                        // multiplies the raw value, so 125 with multiplier 2 gives
-                                        // "250.0000".
+                                        // scales the raw value by 10 to the minus multiplier, so
+                                        // 12550 with multiplier 2 gives "125.5000".
                                         dbStrikePrice = (double)objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice;
 
                                         if ((objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0))
                                         {
-                                            dbStrikePrice = (Math.Round((double)(objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1, 4)) * (objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier); ;
+                                            dbStrikePrice = (Math.Round((double)(objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice) / 1, 4)) * (1 / Math.Pow(10, objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier)); ;
                                         }
                                         nNewStrikePrice = dbStrikePrice.ToString("0.0000");
                                     }
@@ -1953,6 +1957,7 @@ namespace TickerPlant_ICE
             CTickerPlantICEFutureScripInfo objInfoObject = null;
             int nTotalNode = f_objICEEUROPEFAOScripMasterList.GetNoOfNodes();
 
+            bool bMinTimeSeeded = false;
             // For BINARY loads, numbering restarts. Each record's number is its 1-based position
             // in the list, so the first record in the file is 1.
             if (f_enumTransferType == TransferType.BINARY)
@@ -1971,11 +1976,11 @@ namespace TickerPlant_ICE
                 }
                 if (objInfoObject != null && objInfoObject.m_objTickerPlantICEFutureScripDetail.m_nRealTimeProcessFlag != 0)
                 {
-                    if (nIndex == CConstants.FIRST)
+                    if (false == bMinTimeSeeded)
                     {
-                        // The minimum is seeded only when the very first node is accepted. If the
-                        // first node is skipped, m_nMinTime keeps its previous value.
+                        // The minimum is seeded from the first accepted node.
                         m_nMinTime = objInfoObject.m_objTickerPlantICEFutureScripDetail.m_nLastUpdateTime;
+                        bMinTimeSeeded = true;
                     }
                     if (f_enumTransferType == TransferType.BINARY)
                     {
@@ -2358,11 +2363,11 @@ namespace TickerPlant_ICE
                         {
                             objSymbolTable = (Hashtable)m_objICEEUROPEFAOFilteredHashTable[strCBFUTKey];
                         }
-                        // An FT code with no registered exchange symbols ends the call with
-                        // SUCCESS, leaving the remaining codes unsearched.
+                        // An FT code with no registered exchange symbols is skipped, and the
+                        // remaining codes are still searched.
                         if (objSymbolTable.Count == 0)
                         {
-                            return CConstants.SUCCESS;
+                            continue;
                         }
                         IDictionaryEnumerator Enumerator = objSymbolTable.GetEnumerator();
                         while (Enumerator.MoveNext())
@@ -2754,9 +2759,8 @@ namespace TickerPlant_ICE
                 // File.Copy can overwrite the file.
                 CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO.Dispose();
                 File.Copy(strAppStartUpPathTemp, strAppStartUpPath, true);
-                // The shared stream is reopened on a relative path, which resolves against the
-                // process's current directory rather than the startup path used above.
-                CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO = new FileStream("MarketViewTerminalMasters\\ICEFuturesEURScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                // The shared stream is reopened on the master file at the startup path used above.
+                CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO = new FileStream(strAppStartUpPath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 File.Delete(strAppStartUpPathTemp);
 
                 return CConstants.SUCCESS;
