@@ -477,14 +477,14 @@ namespace TickerPlant_ICE
                                 else if (objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice != 0)
                                 {
                                     // The raw strike is divided by 100 and rounded to 4 places,
-                                    // e.g. 125000 becomes "1250.0000". With a nonzero multiplier
-                                    // the raw strike is multiplied by it instead.
+                                    // e.g. 125000 becomes "1250.0000". With a nonzero multiplier m
+                                    // it is raw × 10^-m instead.
                                     dStrikePrice = Math.Round(((double)objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 100), 4);
                                     //if strikepricemultiplier is not 0, calculation has to be changed
                                     if (objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                                     {
                                         dStrikePrice = Math.Round(((double)objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1), 4) *
-                                            objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;
+                                            (1 / Math.Pow(10, objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
                                     }
                                     strStrikePrice = dStrikePrice.ToString("0.0000");
                                 }
@@ -739,8 +739,8 @@ namespace TickerPlant_ICE
         //ICE FAO
         public short GetICEFAOExchangeSymbol(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo, ref ArrayList f_strArrayListExchangeSymbol)
         {
-            // Both enumerators are created once. The inner FT-code enumerator is not reset, so
-            // after the first outer pass it yields nothing more.
+            // Both enumerators are created once. The inner FT-code enumerator is reset at the
+            // start of every outer pass.
             IDictionaryEnumerator objExchangeSymbolEnumerator = m_objICEFAOExchangeSymbolHashTable.GetEnumerator();
             IDictionaryEnumerator objHashEnumerator = m_objICEFAOSymbolAndFTCodeHashTable.GetEnumerator();
             CTickerPlantICEFutureScripInfo objTickerPlantICEFutureScripinfo;
@@ -760,6 +760,7 @@ namespace TickerPlant_ICE
             while (objExchangeSymbolEnumerator.MoveNext())
             {
                 string strSym2 = (string)objExchangeSymbolEnumerator.Value;
+                objHashEnumerator.Reset();
                 while (objHashEnumerator.MoveNext())
                 {
                     int nFTCode = (int)objHashEnumerator.Value;
@@ -973,9 +974,10 @@ namespace TickerPlant_ICE
             while (objHashEnumerator.MoveNext())
             {
                 string strSymbol2 = (string)objHashEnumerator.Key;
-                // The base symbol is reset to the whole code symbol on every pass. The split-off
-                // base is therefore not used for the FT-code match or the filter below.
-                strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);//SYMBOL
+                // The base symbol is reset to the whole code symbol only when no suffix was split
+                // off. Otherwise the split-off base is used for the FT-code match and the filter below.
+                if (strExchangeSymbol == "")
+                    strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);//SYMBOL
                 if (strExchangeSymbol != "")
                 {
                     if (strSymbol2.Equals(strSymbol))
@@ -1361,7 +1363,7 @@ namespace TickerPlant_ICE
             // The byte counts are the fixed sizes of the file record fields, and the destination
             // arrays must be at least this long.
             Buffer.BlockCopy(f_stInfoFeedICEFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0,
-                                f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+                                f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             #endregion Message Header
 
@@ -1861,11 +1863,11 @@ namespace TickerPlant_ICE
                     objExchSymbolHash = (Hashtable)m_objICEFAOFilteredHashTable[strFAOPortfolioKey];
                 }
 
-                // An FT code with no filtered entries ends the whole search. Dates gathered so far
-                // are kept, and success is returned.
+                // An FT code with no filtered entries is skipped, and the search goes on with the
+                // next FT code.
                 if (objExchSymbolHash.Count == 0)
                 {
-                    return (short)ENUM_ERROR_CODE.ENUM_SUCCESS;
+                    continue;
                 }
 
                 IDictionaryEnumerator objExchSymbolHashEnumerator = objExchSymbolHash.GetEnumerator();
@@ -2050,7 +2052,7 @@ namespace TickerPlant_ICE
 
                 if (objExchSymbolHash.Count == 0)
                 {
-                    return (short)ENUM_ERROR_CODE.ENUM_SUCCESS;
+                    continue;
                 }
 
                 IDictionaryEnumerator objExchSymbolHashEnumerator = objExchSymbolHash.GetEnumerator();
@@ -2071,7 +2073,7 @@ namespace TickerPlant_ICE
                                                     objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol);
 
                         // The strike text is compared as given. A value without '.' is compared
-                        // with the raw integer strike, and any other value with raw × multiplier
+                        // with the raw integer strike, and any other value with raw × 10^-multiplier
                         // formatted to four decimals.
                         if (f_strStrikePrice.Contains(".") == false)
                         {
@@ -2083,7 +2085,7 @@ namespace TickerPlant_ICE
                             if (objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier != 0)
                             {
                                 dPrice = Math.Round((double)objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice / 1, 4) *
-                                                                objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier;
+                                                                (1 / Math.Pow(10, objTickerPlantICEFutureScripinfo.m_objTickerPlantICEFutureScripDetail.m_nStrikePriceMultiplier));
                             }
                             strStrikePrice = dPrice.ToString("0.0000");
                         }
@@ -2377,13 +2379,19 @@ namespace TickerPlant_ICE
 
                 objFileStream.Close();
                 // The shared read/write stream is disposed before the copy because it holds the
-                // master file open. It is then reopened on a path relative to the current
-                // directory, not the startup path used for the copy.
+                // master file open. It is then reopened on the startup path used for the copy,
+                // even if the copy fails.
                 CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO.Dispose();
                 // The temp file is copied over the master file only after every record has been
                 // written. A failure part-way leaves the existing master file untouched.
-                File.Copy(strFileNameTemp, strFilename, true);
-                CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO = new FileStream("MarketViewTerminalMasters\\ICEFuturesScripMaster.dat", FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                try
+                {
+                    File.Copy(strFileNameTemp, strFilename, true);
+                }
+                finally
+                {
+                    CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile().l_ReadFileICEFAO = new FileStream(strFilename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                }
                 File.Delete(strFileNameTemp);
 
                 return (short)ENUM_ERROR_CODE.ENUM_SUCCESS;
