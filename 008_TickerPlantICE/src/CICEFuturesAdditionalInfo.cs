@@ -245,8 +245,8 @@ namespace TickerPlant_ICE
 
 		/// <summary>
 		/// Fills the header and the previous-session and week fields from the feed struct. The
-		/// 52-week, lifetime and month extremes are not taken from the struct; only negative values
-		/// already in the target are clamped to zero.
+		/// 52-week, lifetime and month extremes are also taken from the struct, and negative values
+		/// are clamped to zero.
 		/// </summary>
 		public short ConvertStructToClassInfo (tagInfoFeedICEFuturesAdditionalInfo f_stInfoFeedICEFuturesAdditionlInfo, 
 			CTickerPlantICEFuturesAdditional f_objTickerPlantICEFuturesAdditional)
@@ -284,6 +284,12 @@ namespace TickerPlant_ICE
 			f_objTickerPlantICEFuturesAdditional.m_nWeekLowPrice = f_stInfoFeedICEFuturesAdditionlInfo.WeekLowPrice;
 			f_objTickerPlantICEFuturesAdditional.m_nWeekTotalTradedQty = f_stInfoFeedICEFuturesAdditionlInfo.WeekTotalTradedQty;
 			f_objTickerPlantICEFuturesAdditional.m_nWeekTotalTradeValue = f_stInfoFeedICEFuturesAdditionlInfo.WeekTotalTradeValue;
+			f_objTickerPlantICEFuturesAdditional.m_nWeek52HighPrice = f_stInfoFeedICEFuturesAdditionlInfo.Week52HighPrice;
+			f_objTickerPlantICEFuturesAdditional.m_nWeek52LowPrice = f_stInfoFeedICEFuturesAdditionlInfo.Week52LowPrice;
+			f_objTickerPlantICEFuturesAdditional.m_nLifeTimeHighPrice = f_stInfoFeedICEFuturesAdditionlInfo.LifeTimeHighPrice;
+			f_objTickerPlantICEFuturesAdditional.m_nLifeTimeLowPrice = f_stInfoFeedICEFuturesAdditionlInfo.LifeTimeLowPrice;
+			f_objTickerPlantICEFuturesAdditional.m_nMonthHighPrice = f_stInfoFeedICEFuturesAdditionlInfo.MonthHighPrice;
+			f_objTickerPlantICEFuturesAdditional.m_nMonthLowPrice = f_stInfoFeedICEFuturesAdditionlInfo.MonthLowPrice;
 
 			// Zero is the "unknown" marker the touchline update checks for, so negative values are
 			// forced to it.
