@@ -100,9 +100,8 @@ namespace TickerPlant_ICE
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.SegmentId;
-            // Only 11 of the version bytes are copied on read, while 12 are written back, so the
-            // twelfth byte of the destination array keeps whatever it held before.
-            Buffer.BlockCopy(f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            // All 12 version bytes are copied on read, matching the 12 that are written back.
+            Buffer.BlockCopy(f_stInfoFeedICEFuturesScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nCurrencyCode = f_stInfoFeedICEFuturesScripinfo.ScripDetail.CurrencyCode;
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate = f_stInfoFeedICEFuturesScripinfo.ScripDetail.ExpiryDate;
