@@ -359,6 +359,7 @@ namespace TickerPlant_ICE
             f_objTickerPlantICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nHighRate = f_stInfoFeedICEFutureTouchline.InfoFeedICEFuturesOHLC.HighRate;
             f_objTickerPlantICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nLowRate = f_stInfoFeedICEFutureTouchline.InfoFeedICEFuturesOHLC.LowRate;
             f_objTickerPlantICEFuturesTouchline.m_objTickerPlantICEFuturesOHLC.m_nCloseRate = f_stInfoFeedICEFutureTouchline.InfoFeedICEFuturesOHLC.CloseRate;
+            f_objTickerPlantICEFuturesTouchline.m_nFTCode = f_stInfoFeedICEFutureTouchline.FTCode;
             // There is no null check and no catch here. A missing or short depth array throws out
             // to the caller.
             for (int i = 0; i < 5; i++)
