@@ -250,7 +250,7 @@ namespace TickerPlant_ICE
         /// 6 Structures of 24 Bytes each
         /// </summary>
      
-        [ MarshalAs( UnmanagedType.ByValArray, ArraySubType = UnmanagedType.U1, SizeConst = 6 )]
+        [ MarshalAs( UnmanagedType.ByValArray, ArraySubType = UnmanagedType.Struct, SizeConst = 6 )]
                 
         public tagInfoFeedICEFuturesBestBidAsk[] InfoFeedICEFuturesBestBidAskExtended; 
                 
@@ -897,7 +897,7 @@ namespace TickerPlant_ICE
 		    /// <summary>
         /// Contains profile requests for ICE Futures Products
         /// </summary>
-        [ MarshalAs( UnmanagedType.ByValArray, ArraySubType = UnmanagedType.U1, SizeConst = 50  )   ]        
+        [ MarshalAs( UnmanagedType.ByValArray, ArraySubType = UnmanagedType.Struct, SizeConst = 50  )   ]        
         
         public tagInfoFeedICEFuturesProfileReq[]  
                   ICEFAOProfileReq;
