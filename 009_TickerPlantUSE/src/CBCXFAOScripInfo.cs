@@ -109,6 +109,8 @@ namespace TickerPlant_USE
 
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     CTickerPlantBCXFAOScripInfo objTickerPlantBCXFAOScripInfo = new CTickerPlantBCXFAOScripInfo();
@@ -142,8 +144,12 @@ namespace TickerPlant_USE
                     objTickerPlantBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nLstuptm"));
                     f_objLINKLIST.AddNode(objTickerPlantBCXFAOScripInfo);
                 }
-                m_objDataReader.Close();
-                m_objDataReader.Dispose();
+                }
+                finally
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
             }
             return 0;  
 
@@ -386,7 +392,7 @@ namespace TickerPlant_USE
             {
                 while (m_objDataReader.Read())
                 {
-                    f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 35;
+                    f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 36;
                     f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("sInstty"));
                     f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFtcode"));
                     f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nScripCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nScriCode"));
