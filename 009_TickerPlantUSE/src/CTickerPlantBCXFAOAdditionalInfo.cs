@@ -21,8 +21,7 @@ namespace TickerPlant_USE
         public byte[] m_btMarketType;
 
 		/// <summary>
-		/// Allocated at 7 bytes in the constructor, but CopyFrom never copies it, so after a copy
-		/// it keeps whatever this instance held before.
+		/// Allocated at 7 bytes in the constructor, and CopyFrom copies all 7 bytes.
 		/// </summary>
 		public byte[] m_btInstrumentTypeName;
 
@@ -112,6 +111,7 @@ namespace TickerPlant_USE
 			m_nStrikePrice = f_objTickerPlantBCXFAOAdditionalInfo.m_nStrikePrice;
 			Buffer.BlockCopy(f_objTickerPlantBCXFAOAdditionalInfo.m_btOptionType,0,m_btOptionType,0,3);
 			Buffer.BlockCopy(f_objTickerPlantBCXFAOAdditionalInfo.m_btSymbol,0,m_btSymbol,0,11);
+			Buffer.BlockCopy(f_objTickerPlantBCXFAOAdditionalInfo.m_btInstrumentTypeName,0,m_btInstrumentTypeName,0,7);
             // The market-type array is 2 bytes. The count here must follow the constructor's
             // allocation.
             Buffer.BlockCopy(f_objTickerPlantBCXFAOAdditionalInfo.m_btMarketType, 0, m_btMarketType, 0, 2);
