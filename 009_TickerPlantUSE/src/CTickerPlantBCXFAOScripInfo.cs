@@ -36,7 +36,7 @@ namespace TickerPlant_USE
 			Buffer.BlockCopy(f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion,0,m_objTickerPlantMsgHeader.m_btMsgVersion,0,12);
 			
 			m_objTickerPlantBCXFAOScripDetail.m_nFTCode = f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nFTCode;
-			m_objTickerPlantBCXFAOScripDetail.m_nScripCode = f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nFTCode;
+			m_objTickerPlantBCXFAOScripDetail.m_nScripCode = f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nScripCode;
 			m_objTickerPlantBCXFAOScripDetail.m_nAssetToken = f_objTickerPlantBCXFAOScripInfo.m_objTickerPlantBCXFAOScripDetail.m_nAssetToken;
 			// The byte counts here (7, 11, 3, 2, 27, 2, 2) must match the array sizes the detail
 			// object allocates. A shorter array on either side throws, and a longer one keeps its
