@@ -13,9 +13,9 @@ namespace TickerPlant_USE
     {
         /// <summary>
         /// Shared lock object for every scrip-store access. It is static, so all instances
-        /// serialise on whichever object the most recent constructor assigned.
+        /// serialise on the same object, created once with the type.
         /// </summary>
-        public static Object m_objMREBCXFAOScrip;
+        public static Object m_objMREBCXFAOScrip = new Object();
         private CBCXFAOScripInfo m_objBCXFAOScripInfo;
         private CBCXFAOScripInfo m_objTempBCXFAOScripInfo;
         private CBCXFAOMarketPictureInfo m_objBCXFAOMarketPictureInfo;
@@ -25,10 +25,6 @@ namespace TickerPlant_USE
 
         public CUSEDataInfo()
         {
-            // Boxes a new object each time an instance is built, replacing the shared lock. A
-            // thread already inside lock on the old object does not exclude a thread that locks
-            // the new one.
-            m_objMREBCXFAOScrip = 1;
             m_objBCXFAOScripInfo = new CBCXFAOScripInfo();
             m_objBCXFAOMarketPictureInfo = new CBCXFAOMarketPictureInfo();
             m_objBCXFAOAdditionalInfo = new CBCXFAOAdditionalInfo();
