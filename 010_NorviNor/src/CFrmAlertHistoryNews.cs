@@ -69,7 +69,7 @@ namespace NorviNor
 
         public string GetWindowName()
         {
-            return "CFrmAlertHistory";
+            return TERMINAL_ALERT_HISTORY_NEWS_WINDOW_STRING;
         }
 
         public Rectangle GetWindowRectangle()
