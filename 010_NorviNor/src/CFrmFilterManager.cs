@@ -1020,9 +1020,8 @@ namespace NorviNor
             {
                 return 0;
             }
-            // Contains is a substring test, so deleting "Gold" is refused while "GoldPrices" is
-            // the checked filter.
-            if (m_strCheckedFilter.Contains(m_ListBoxFilter.SelectedItem.ToString().Trim()))
+            // Only a filter whose name equals the checked filter is refused.
+            if (m_strCheckedFilter != null && m_strCheckedFilter.Trim() == f_strFilterName.Trim())
             {
                 CTopMostMessageBox.Show("Filter is already in use", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return -1;
@@ -1262,9 +1261,8 @@ namespace NorviNor
             if (File.Exists(m_strNewsFilterFilePath))
             {
                 GetFiltersName();
-                // m_strFilterName may by now hold a "_predef"-suffixed name set while copying
-                // predefined rows, which never matches a list entry because predefined entries are
-                // shown as "#Name"; in that case the first item is selected instead.
+                // When m_strFilterName does not match a list entry, the first item is selected
+                // instead.
                 if (m_strFilterName != "" && m_ListBoxFilter.Items.Contains(m_strFilterName))
                 {
                     m_ListBoxFilter.SelectedIndex = m_ListBoxFilter.Items.IndexOf(m_strFilterName);
@@ -1461,6 +1459,10 @@ namespace NorviNor
                     {
                         SetDefaultColors();
                     }
+                }
+                else
+                {
+                    DefaultButtonColors();
                 }
                 return 0;
 
@@ -1688,6 +1690,7 @@ namespace NorviNor
 
         public short CheckAndUpdateNewsFilterFile(string f_strNewsSource)
         {
+            string strCallerFilterName = m_strFilterName;
             try
             {
                 XmlDocument objXMLDoc = new XmlDocument();
@@ -1831,12 +1834,10 @@ namespace NorviNor
                                                 strStateCode = (m_objDataSetPredefinedFilter.Tables[0].Rows[nPredefNode]["sStateCode"]).ToString().Trim();
                                             }
                                             strSubCategory = (m_objDataSetPredefinedFilter.Tables[0].Rows[nPredefNode]["sSubCategoryId"]).ToString().Trim();
-                                            // Besides building the XML element name for this row,
-                                            // this overwrites the FilterName property value passed
-                                            // in by the caller; after CheckAndUpdateNewsFilterFile
-                                            // runs, m_strFilterName holds the last processed row's
-                                            // name with "_predef" appended, e.g. "Gainers" becomes
-                                            // "Gainers_predef".
+                                            // Builds the XML element name for this row, e.g.
+                                            // "Gainers" becomes "Gainers_predef"; the caller's
+                                            // FilterName value is restored when
+                                            // CheckAndUpdateNewsFilterFile returns.
                                             m_strFilterName = strFilterName.Trim() + "_predef";
                                             nNewsSourceId = Convert.ToInt32((m_objDataSetPredefinedFilter.Tables[0].Rows[nPredefNode]["nNewsSourceId"]).ToString().Trim());
                                         }
@@ -1853,7 +1854,7 @@ namespace NorviNor
                                             {
                                                 GetNewsSource(nNewsSourceId, ref strNewsSource);
                                                 GetNewsNodeName(nNewsSourceId, ref DSNameNodeName);
-                                                if (objXMLelemNode == null)
+                                                if (DSNameNodeName != "")
                                                 {
                                                     XmlNodeList objNodeList = objXMLelemRoot.GetElementsByTagName(DSNameNodeName);
                                                     if (objNodeList.Count == 0)
@@ -1867,10 +1868,8 @@ namespace NorviNor
                                                 }
 
                                                 objArrNewsSourceNames.Clear();
-                                                // objXMLnodeFolder is resolved only while
-                                                // objXMLelemNode is still null, i.e. for the first
-                                                // copied row; later rows reuse that folder even if
-                                                // their nNewsSourceId maps to another node name.
+                                                // objXMLnodeFolder is resolved above for each row
+                                                // from the node name of its nNewsSourceId.
                                                 foreach (XmlNode objXMLFilterNode in objXMLnodeFolder.ChildNodes)
                                                 {
                                                     objArrNewsSourceNames.Add(objXMLFilterNode.Name);
@@ -2254,8 +2253,9 @@ namespace NorviNor
                                         }
                                     }
                                 }
-                                catch (Exception)
+                                catch (Exception e)
                                 {
+                                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTER_MANAGER, "CheckAndUpdateNewsFilterFile()", e.Message, 3);
                                 }
                             }
                         }
@@ -2267,8 +2267,10 @@ namespace NorviNor
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTER_MANAGER, "CheckAndUpdateNewsFilterFile()", e.Message, 3);
+                    return -1;
                 }
 
                 return 0;
@@ -2276,6 +2278,10 @@ namespace NorviNor
             catch (Exception)
             {
                 return -1;
+            }
+            finally
+            {
+                m_strFilterName = strCallerFilterName;
             }
         }
         #endregion
