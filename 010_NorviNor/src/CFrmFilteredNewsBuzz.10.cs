@@ -33,26 +33,19 @@ namespace NorviNor
                     // Throws if the grid is empty or the cell value is null; the catch then
                     // returns FAILURE.
                     int nCallMode = Convert.ToInt32(((DataGridView)m_DataGridViewNews).Rows[0].Cells["sNewsType"].Value.ToString());
-                    StringFormat oStringFormat = new StringFormat();
                     if (nCallMode == 2)
                     {
-                        SolidBrush objCandleStickRedBrush = new SolidBrush(FlashNewsBackColor);
-                        SolidBrush objCandleStickHighBorderBrush = new SolidBrush(FlashNewsForeColor);
                         ((DataGridView)m_DataGridViewNews).Rows[0].DefaultCellStyle.BackColor = FlashNewsBackColor;
                         ((DataGridView)m_DataGridViewNews).Rows[0].DefaultCellStyle.ForeColor = FlashNewsForeColor;
                     }
                     else if (nCallMode == 3)
                     {
-                        SolidBrush objCandleStickRedBrush = new SolidBrush(SpecialNewsBackColor);
-                        SolidBrush objCandleStickHighBorderBrush = new SolidBrush(SpecialNewsForeColor);
                         ((DataGridView)m_DataGridViewNews).Rows[0].DefaultCellStyle.BackColor = SpecialNewsBackColor;
                         ((DataGridView)m_DataGridViewNews).Rows[0].DefaultCellStyle.ForeColor = SpecialNewsForeColor;
                     }
                     else if (nCallMode == 1)
                     {
 
-                        SolidBrush objCandleStickRedBrush = new SolidBrush(OddRowBackColor);
-                        SolidBrush objCandleStickHighBorderBrush = new SolidBrush(OddRowForeColor);
                         ((DataGridView)m_DataGridViewNews).Rows[0].DefaultCellStyle.BackColor = OddRowBackColor;
                         ((DataGridView)m_DataGridViewNews).Rows[0].DefaultCellStyle.ForeColor = OddRowForeColor;
                     }
@@ -435,6 +428,7 @@ namespace NorviNor
                                     {
                                         return CGlobalVariables.SUCCESS; 
                                     }
+                                    continue;
                                 }
                             }
                             l_nAddFlag = 1;
