@@ -86,6 +86,20 @@ namespace NorviNor
                             string l_strHeadLine = f_DataSet.Tables[0].Rows[f_nFirstIndex + i - 1]["sHeadline"].ToString();
                             string l_strCompany = f_DataSet.Tables[0].Rows[f_nFirstIndex + i - 1]["sCompanyName"].ToString();
                             string l_strCategory = "";
+                            int l_nNoOfAttachment = 0;
+                            if (f_DataSet.Tables[0].Columns.Contains("nNoOfAttachment"))
+                            {
+                                string l_strNoOfAttachment = f_DataSet.Tables[0].Rows[f_nFirstIndex + i - 1]["nNoOfAttachment"].ToString();
+                                if (l_strNoOfAttachment != String.Empty)
+                                    l_nNoOfAttachment = Convert.ToInt32(l_strNoOfAttachment);
+                            }
+
+                            string l_strNewsSourceName = NewsSource;
+                            if (NewsSource == "ALL")
+                            {
+                                int l_nNewsSourceId = Convert.ToInt32(f_DataSet.Tables[0].Rows[f_nFirstIndex + i - 1]["NewsSourceId"]);
+                                GetNewsSource(l_nNewsSourceId, ref l_strNewsSourceName);
+                            }
 
                             if (l_objXmlDocument.DocumentElement != null)
                             {
@@ -176,7 +190,11 @@ namespace NorviNor
                                             l_objDataRow["sHeadline"] = l_strHeadLine;
                                             break;
                                         case "Source":
-                                            l_objDataRow["NewsSourceId"] = NewsSource;
+                                            l_objDataRow["NewsSourceId"] = l_strNewsSourceName;
+                                            break;
+                                        case "Attachment":
+                                            if (l_nNoOfAttachment > 0)
+                                                l_objDataRow["nNoOfAttachment"] = l_nNoOfAttachment;
                                             break;
                                         case "Key":
                                             l_objDataRow["sKey"] = l_strNewsKey;
@@ -338,6 +356,8 @@ namespace NorviNor
             {
                 // Exceptions are logged with their message, and -1 is returned instead of throwing
                 // to the caller.
+                if (FilterName == "ALL")
+                    m_PanelNews.BringToFront();
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, " FillListViewFromDataSet()", ex.Message, eERROR_LEVEL.ERROR_EXCEPTION_LEVEL);
 
                 return -1;
