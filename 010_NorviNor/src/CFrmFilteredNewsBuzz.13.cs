@@ -324,7 +324,7 @@ namespace NorviNor
                             bool l_bKeyBool = false;
                             for (int n = 0; n < m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; n++)
                             {
-                                if (m_objColumnInfo.m_objColumnAttr[n].m_btName == System.Text.Encoding.ASCII.GetBytes("sKey"))
+                                if (m_objColumnInfo.m_objColumnAttr[n].m_btName != null && System.Text.Encoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[n].m_btName) == "sKey")
                                 {
                                     l_bKeyBool = true;
                                 }
@@ -374,8 +374,8 @@ namespace NorviNor
                             }
                             for (i = l_nStartingCountOfTopItem; i < l_nStartingCountOfTopItem + f_nLoopCount; i++)
                             {
-                                // The loop stops once i reaches the table's row count.
-                                if (i >= f_DataSetDJNews.Tables[0].Rows.Count)
+                                // The loop stops once the row read below would pass the table's row count.
+                                if (f_nTopItemIndex + i - 1 >= f_DataSetDJNews.Tables[0].Rows.Count)
                                 {
                                     break;
                                 }
