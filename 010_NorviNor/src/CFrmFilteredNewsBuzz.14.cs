@@ -431,7 +431,7 @@ namespace NorviNor
                 {
                     // The date panel is enabled only for "NA" and the built-in profile names.
                     // Saved filters are forced back to the first period choice, "Current".
-                    if (m_strAppliedFilter.Contains("NA") || m_strAppliedFilter.Equals("COMMODITY") || m_strAppliedFilter.Equals("EQUITY") || m_strAppliedFilter.Equals("BANKERS") || m_strAppliedFilter.Equals("FLASHNEWS"))
+                    if (m_strAppliedFilter.Equals("NA") || m_strAppliedFilter.Equals("COMMODITY") || m_strAppliedFilter.Equals("EQUITY") || m_strAppliedFilter.Equals("BANKERS") || m_strAppliedFilter.Equals("FLASHNEWS"))
                     {
                         m_PanelSelectDate.Enabled = true;
                     }
@@ -484,7 +484,7 @@ namespace NorviNor
                     {
                         if (!QuickSearchCheck)
                         {
-                            if (FilterName.Contains("NA") || FilterName.Equals("COMMODITY") || FilterName.Equals("EQUITY") || FilterName.Equals("BANKERS") || FilterName.Equals("FLASHNEWS"))
+                            if (FilterName.Equals("NA") || FilterName.Equals("COMMODITY") || FilterName.Equals("EQUITY") || FilterName.Equals("BANKERS") || FilterName.Equals("FLASHNEWS"))
                             {
                                 bool bisNAProfile = true;
                                 this.LoadDefaultSettings(ref bisNAProfile);
