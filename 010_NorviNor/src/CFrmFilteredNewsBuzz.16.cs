@@ -153,6 +153,7 @@ namespace NorviNor
                         l_strStory = l_SB.ToString();
                         l_nIndex = l_strStory.IndexOf("</body>", 0);
                         l_SB.Insert(l_nIndex, "</div>");
+                        l_strStory = l_SB.ToString();
                         f_strDetailNews = l_strStory;
                     }
                     else
@@ -209,7 +210,7 @@ namespace NorviNor
                                 System.Drawing.Image l_objImg = null;
                                 l_strFileName = f_DataViewFilteredNews.Tables[1].Rows[i]["sAttachmentName"].ToString();
                                 l_strFilePath = f_DataViewFilteredNews.Tables[1].Rows[i]["sAttachmentPath"].ToString();
-                                string l_strAttachmentExt = l_strFileName.Substring(l_strFileName.LastIndexOf('.'));
+                                string l_strAttachmentExt = Path.GetExtension(l_strFileName);
                                 string l_strRemoteServerFilePath = l_strFilePath.Substring(0, l_strFilePath.LastIndexOf('\\'));
                                 GetAttachentImage(l_strAttachmentExt.ToUpper(), ref l_objImg);
                                 m_ContextMenuAttachments.Items.Add(l_strFileName, l_objImg, new EventHandler(m_ContextMenuAttachments_ItemClicked));
@@ -462,7 +463,7 @@ namespace NorviNor
                                 System.IO.File.Delete(m_strTPClientFilePath);
                             }
                             l_objFstream = new FileStream(m_strTPClientFilePath, FileMode.Create, FileAccess.Write, FileShare.None);
-                            byte[] l_chDataBytes = new byte[Length];
+                            byte[] l_chDataBytes = new byte[Length > 0 ? Length : 0];
                             int nKBSize = 2;
                             if (Length > 1024)
                                 nKBSize = 1024;
@@ -511,12 +512,14 @@ namespace NorviNor
                                 l_nBytesRead = l_objResponseStream.Read(buffer, 0, l_nBytesRead);
                                 fProgress = fProgress + ((l_nBytesRead * 1f) / nKBSize);
                                 f_objNewsForm.BeginInvoke(m_objTheDelegate, ((int)fProgress));
+                                if (nOutputByteCount + l_nBytesRead > l_chDataBytes.Length)
+                                    Array.Resize(ref l_chDataBytes, Math.Max(l_chDataBytes.Length * 2, nOutputByteCount + l_nBytesRead));
                                 System.Buffer.BlockCopy(buffer, 0, l_chDataBytes, nOutputByteCount, l_nBytesRead);
                                 nOutputByteCount += l_nBytesRead;
                             }
                             if (Length != 0)
                             {
-                                l_objFstream.Write(l_chDataBytes, 0, l_chDataBytes.Length);
+                                l_objFstream.Write(l_chDataBytes, 0, nOutputByteCount);
 
                             }
                         }
@@ -527,8 +530,17 @@ namespace NorviNor
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception l_objException)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_NEWSBUZZ, "ProcessRoutine()", l_objException.Message, CErrorLog.LOG_VERB);
+                if (l_objFstream != null)
+                {
+                    l_objFstream.Close();
+                    if (System.IO.File.Exists(m_strTPClientFilePath))
+                    {
+                        System.IO.File.Delete(m_strTPClientFilePath);
+                    }
+                }
             }
             finally
             {
