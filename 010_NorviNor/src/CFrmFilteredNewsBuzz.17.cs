@@ -62,7 +62,7 @@ namespace NorviNor
                     strNews = strNews.Replace("<p>", "</p><p>&nbsp;&nbsp;&nbsp;");
                     strNews = strNews.Replace("?", "&quot;");
 
-                    strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 12pt \"" + "\"><B>" + System.Net.WebUtility.HtmlEncode(strHeadline) + "</b>";
+                    strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 12pt \"" + "><B>" + System.Net.WebUtility.HtmlEncode(strHeadline) + "</b>";
                     strNews = "<div style=\"font-family: Courier New;font-size:9pt\"><BR><p>&nbsp;&nbsp;&nbsp;" + strNews + "</div>";
                     strNews = strHeadline + strNews + "</pre>";
                     f_strDetailNews = strNews;
