@@ -111,7 +111,6 @@ namespace NorviNor
                                 m_objForeColorBrush = new SolidBrush(m_objHighlightFlashNewsBackColor);
                             }
 
-                            Font objFont = new Font(e.CellStyle.Font.FontFamily, e.CellStyle.Font.Size + 1, FontStyle.Bold);
                             // The blink timer is started only while the counter is still zero,
                             // that is, on the first highlighted paint.
                             if (m_nFlashNewsCounter == 0)
@@ -256,6 +255,9 @@ namespace NorviNor
                             }
                             // A blinking top row returns here, so it never gets the grid-line
                             // outline drawn at the end.
+                            stringFormat.Dispose();
+                            m_objNochangeTickBrush.Dispose();
+                            m_objForeColorBrush.Dispose();
                             return;
                         }
                         // The hand cursor is set whenever a selected row's cell is painted.
@@ -380,6 +382,9 @@ namespace NorviNor
                         }
                         // Selected rows return here too, so they are never outlined even when
                         // GridLine is 1.
+                        stringFormat.Dispose();
+                        m_objNochangeTickBrush.Dispose();
+                        m_objForeColorBrush.Dispose();
                         return;
                     }
                     // Unselected rows are coloured by news kind: 2 flash, 3 special, 1 regular
@@ -395,6 +400,8 @@ namespace NorviNor
                         // highlighting on.
                         if (m_bIsLiveFlashNews && e.RowIndex == 0 && m_bIsHighlightFlashNews)
                         {
+                            m_objNochangeTickBrush.Dispose();
+                            m_objForeColorBrush.Dispose();
                             m_objHighlightFlashNewsBackColor = Color.Pink;
                             m_objHighlightFlashNewsForeColor = Color.DarkRed;
                             if (m_nFlashNewsCounter % 2 == 0)
@@ -407,7 +414,6 @@ namespace NorviNor
                                 m_objNochangeTickBrush = new SolidBrush(m_objHighlightFlashNewsForeColor);
                                 m_objForeColorBrush = new SolidBrush(m_objHighlightFlashNewsBackColor);
                             }
-                            Font objFont = new Font(e.CellStyle.Font.FontFamily, e.CellStyle.Font.Size + 1, FontStyle.Bold);
                             if (m_nFlashNewsCounter == 0)
                             {
                                 m_objFlashNewsTimer.Start();
@@ -857,6 +863,12 @@ namespace NorviNor
                             }
                         }
                     }
+                    stringFormat.Dispose();
+                    if (m_objForeColorBrush != null)
+                    {
+                        m_objNochangeTickBrush.Dispose();
+                        m_objForeColorBrush.Dispose();
+                    }
                     // The outline is drawn over the already painted cell, using the even-row text
                     // colour as the line colour.
                     if (GridLine == 1)
@@ -866,6 +878,8 @@ namespace NorviNor
                         // EvenRowForeColor.
                         m_objPenGridline = new Pen(m_objNochangeTickBrush);
                         e.Graphics.DrawRectangle(m_objPenGridline, e.CellBounds);
+                        m_objPenGridline.Dispose();
+                        m_objNochangeTickBrush.Dispose();
                     }
                 }
             }
