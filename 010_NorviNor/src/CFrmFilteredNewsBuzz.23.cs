@@ -405,7 +405,7 @@ namespace NorviNor
                             }
                             else
                             {
-                                m_SplitContainerStaticNews.SplitterDistance = nSplitterDistance;
+                                m_SplitContainerStaticNews.SplitterDistance = m_SplitContainerStaticNews.Height - m_SplitContainerStaticNews.Panel2MinSize - m_SplitContainerStaticNews.SplitterWidth;
                             }
                         }
                         else
@@ -514,7 +514,7 @@ namespace NorviNor
                                 // On other pages the rows are read in reverse and each one is
                                 // inserted at position 0, which keeps the original top-to-bottom
                                 // order in the static table.
-                                for (int nCount = StaticNewsCounter - 1; nCount >= 0; nCount--)
+                                for (int nCount = Math.Min(StaticNewsCounter, nNoOfRecords) - 1; nCount >= 0; nCount--)
                                 {
                                     DataRow objRow = m_objDataTableStaticNews.NewRow();
                                     
