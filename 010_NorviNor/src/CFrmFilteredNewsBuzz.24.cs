@@ -48,7 +48,7 @@ namespace NorviNor
                         strArrayISIN = f_strISIN.Split('|');
                     }
 
-                    for (int nLoopCount = 0; nLoopCount < strArrayISIN.Length; nLoopCount++)
+                    for (int nLoopCount = 0; strArrayISIN != null && nLoopCount < strArrayISIN.Length; nLoopCount++)
                     {
                         // The ISIN comparison ignores case and needs the whole entry to match, so
                         // a code contained inside a longer one does not count.
@@ -70,7 +70,7 @@ namespace NorviNor
                         strArrayNewsID = f_strNewsID.Split(',');
                     }
 
-                    for (int nLoopCount = 0; nLoopCount < strArrayNewsID.Length; nLoopCount++)
+                    for (int nLoopCount = 0; strArrayNewsID != null && nLoopCount < strArrayNewsID.Length; nLoopCount++)
                     {
                         // Entries that are empty or not numeric leave the value at 0 and are
                         // skipped, so a story number of 0 can never match.
