@@ -300,12 +300,14 @@ namespace NorviNor
                         // gives 20800.
                         if (CCommonConstants.LORVADEX_TIME_ZONE_OFFSET != 0)
                         {
-                          // This reads row 0, the first merged row, for the upper bound. If the
-                          // offset is non-zero and nNewsTime is empty, Convert.ToInt32 throws here
-                          // before the empty check below is reached.
+                          // This reads row 0, the first merged row, for the upper bound. An empty
+                          // nNewsTime is left empty so the date and time fallback below is used.
                           sTimeStamp = m_objDataSetNews.Tables[0].Rows[0]["nNewsTime"].ToString();
-                          int tempLongIdForBackup = Convert.ToInt32(sTimeStamp) + CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
-                          sTimeStamp = tempLongIdForBackup.ToString();
+                          if (sTimeStamp != "")
+                          {
+                            int tempLongIdForBackup = Convert.ToInt32(sTimeStamp) + CCommonConstants.LORVADEX_TIME_ZONE_OFFSET;
+                            sTimeStamp = tempLongIdForBackup.ToString();
+                          }
                         }
                         else
                         {
