@@ -214,7 +214,10 @@ namespace NorviNor
                                 if (false == IsLoadFromWorkSpace || WorkSpaceNewsSource != NewsSource)
                                 {
                                     XmlNode objFontNode = objFilterNode.SelectSingleNode(CUIConstants.TERMINAL_VARIABLE_FONT);
-                                    LoadPrefrences();
+                                    if (objFontNode != null)
+                                        ReadFilterXMLNodeFontSetting(objFontNode);
+                                    else
+                                        LoadPrefrences();
                                     if (true == IsvisualSettingApplied)
                                         IsvisualSettingApplied = false;
                                 }
@@ -574,7 +577,7 @@ namespace NorviNor
                                             int noofAttachment = 0;
                                             // The attachment count is read only when the live
                                             // table has that column, and it stays 0 otherwise.
-                                            if (m_objLiveTickDataSet.Tables[0].Columns.Contains("nNoOfAttachment") && m_objLiveTickDataSet.Tables[0].Rows[rowCount]["nNoOfAttachment"] != null && m_objLiveTickDataSet.Tables[0].Rows[rowCount]["nNoOfAttachment"].ToString().Trim() != null)
+                                            if (m_objLiveTickDataSet.Tables[0].Columns.Contains("nNoOfAttachment") && m_objLiveTickDataSet.Tables[0].Rows[rowCount]["nNoOfAttachment"] != null && m_objLiveTickDataSet.Tables[0].Rows[rowCount]["nNoOfAttachment"].ToString().Trim() != "")
                                             {
                                                 noofAttachment = Convert.ToInt32(m_objLiveTickDataSet.Tables[0].Rows[rowCount][TERMINAL_VARIABLE_NOOFATTACHMENT]);
                                             }
@@ -618,9 +621,8 @@ namespace NorviNor
                                             {
                                                 shIsNewsFilterOut = 0;
                                             }
-                                            else
                                             {
-                                                if (KeyWordSearchCheck && ISINSearchText != "")
+                                                if (shIsNewsFilterOut == 1 && KeyWordSearchCheck && ISINSearchText != "")
                                                 {
                                                     shIsNewsFilterOut = 0;
                                                     // The keyword/ISIN check resets the flag to 0 first
@@ -680,6 +682,8 @@ namespace NorviNor
                                             // is more than 25, so the page count goes up by one
                                             // and the record total becomes 51.
                                             int pagenum = iTotalRows % TERMINAL_VARIABLE_NUMBER_OF_NEWS;
+                                            if (pagenum == 0 && iTotalRows > 0)
+                                                pagenum = TERMINAL_VARIABLE_NUMBER_OF_NEWS;
                                             if (pagenum + iNoOfNewNewsRecieve > m_nNewsPerPage)
                                             {
                                                 int totalpagenum = int.Parse(m_objDataSetTemp.Tables[1].Rows[0][CUIConstants.TOTAL_NO_OF_PAGES].ToString());
