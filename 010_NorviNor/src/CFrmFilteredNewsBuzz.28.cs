@@ -301,7 +301,7 @@ namespace NorviNor
 
         private void CFrmFilteredNewsBuzz_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.X > m_TxtBoxQuickSearch.Location.X && e.X <= (m_TxtBoxQuickSearch.Location.Y + m_TxtBoxQuickSearch.Height))
+            if (e.X > m_TxtBoxQuickSearch.Location.X && e.X <= (m_TxtBoxQuickSearch.Location.X + m_TxtBoxQuickSearch.Width))
             {
                 m_TxtBoxQuickSearch.Enabled = true;
             }
