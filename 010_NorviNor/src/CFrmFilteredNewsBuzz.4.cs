@@ -267,7 +267,6 @@ namespace NorviNor
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nColoumnId = 1409;
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_btDisplayName = Encoding.ASCII.GetBytes("Key");
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NEWS_BUZZ_DATE = nLocalColumnIndex;
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nWidth = 80;
                     nLocalColumnIndex++;
                     // The count is raised only together with a column actually added, so it always
@@ -284,7 +283,6 @@ namespace NorviNor
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nColoumnId = 1410;
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_btDisplayName = Encoding.ASCII.GetBytes("NewsType");
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NEWS_BUZZ_DATE = nLocalColumnIndex;
                     m_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nWidth = 80;
 
                     nLocalColumnIndex++;
@@ -799,7 +797,6 @@ namespace NorviNor
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nColoumnId = 1409;
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_btDisplayName = Encoding.ASCII.GetBytes("Key");
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NEWS_BUZZ_DATE = nLocalColumnIndex;
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nWidth = 80;
                 nLocalColumnIndex++;
 
@@ -808,7 +805,6 @@ namespace NorviNor
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nColoumnId = 1410;
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_btDisplayName = Encoding.ASCII.GetBytes("NewsType");
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NEWS_BUZZ_DATE = nLocalColumnIndex;
                 f_objColumnInfo.m_objColumnAttr[nLocalColumnIndex].m_nWidth = 80;
 
                 nLocalColumnIndex++;
