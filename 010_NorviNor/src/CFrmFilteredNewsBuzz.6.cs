@@ -666,6 +666,10 @@ namespace NorviNor
                                                 // DJMappedCategoryID stays as set from NewsType.
                                                 if (strValue.StartsWith('#'.ToString()))
                                                 {
+                                                    // A new list is created for each predefined filter, so the
+                                                    // list stored for the filter holds the codes found for all
+                                                    // of its tokens.
+                                                    m_objDJMappedCategoryArrayList = new ArrayList();
                                                     if (objXmlNodeFilter.Attributes["Category"] != null && objXmlNodeFilter.Attributes["Category"].Value != null)
                                                         strCategory = objXmlNodeFilter.Attributes["Category"].Value;
 
@@ -689,11 +693,6 @@ namespace NorviNor
                                                                         {
                                                                             dataView = m_DataSetAllNewsMappedCategory.Tables[0].DefaultView;
                                                                             dataView.RowFilter = "sSubCategoryID='" + strSubCategoryCode.Replace("'", "''") + "'";
-                                                                            // A new list is created for each subcategory token
-                                                                            // that passes the table checks. The list stored for
-                                                                            // the filter therefore holds only the codes found
-                                                                            // for the last such token.
-                                                                            m_objDJMappedCategoryArrayList = new ArrayList();
                                                                             if (dataView.Count != 0)
                                                                             {
                                                                                 for (int nBDJCategoryID = 0; nBDJCategoryID < dataView.Count; nBDJCategoryID++)
@@ -862,9 +861,11 @@ namespace NorviNor
 
                                         // Reserved and saved filters add to the same '#'-joined
                                         // string that is sent in one request below.
-                                        strDJUserFilterCommodity = strDJUserFilterCommodity + (strDJUserFilterCommodity == "" ? strDJUserFilter : "#" + strDJUserFilter);
+                                        if (strDJUserFilter != "")
+                                            strDJUserFilterCommodity = strDJUserFilterCommodity + (strDJUserFilterCommodity == "" ? strDJUserFilter : "#" + strDJUserFilter);
+                                        strDJUserFilter = "";
                                     }
-                                    if (strDJUserFilterCommodity != null || strDJUserFilterCommodity != "")
+                                    if (strDJUserFilterCommodity != null && strDJUserFilterCommodity != "")
                                     {
                                         CheckUserPrivileges(1, ref strDJUserFilterEquity);
                                         FillNewsRequestStructure(m_strUserId, null, 1, 0, 100, strDJUserFilterEquity, strDJUserFilterCommodity, ref objDataSet);
@@ -1360,7 +1361,7 @@ namespace NorviNor
 
                                                 int intAttachmentCount = 0;
                                                 // A missing attachment column leaves the count at 0.
-                                                if (m_objLiveTickDataSet.Tables[0].Columns.Contains("nNoOfAttachment") && m_objLiveTickDataSet.Tables[0].Rows[noofinserted]["nNoOfAttachment"] != null && m_objLiveTickDataSet.Tables[0].Rows[noofinserted]["nNoOfAttachment"].ToString().Trim() != null)
+                                                if (m_objLiveTickDataSet.Tables[0].Columns.Contains("nNoOfAttachment") && m_objLiveTickDataSet.Tables[0].Rows[noofinserted]["nNoOfAttachment"] != DBNull.Value && m_objLiveTickDataSet.Tables[0].Rows[noofinserted]["nNoOfAttachment"].ToString().Trim() != "")
                                                 {
                                                     intAttachmentCount = Convert.ToInt32(m_objLiveTickDataSet.Tables[0].Rows[noofinserted]["nNoOfAttachment"]);
                                                 }
@@ -1449,12 +1450,12 @@ namespace NorviNor
                                             if (nAddCounter > 0)
                                             {
                                                 int nOldRecords = Int32.Parse(m_objDataSetTemp.Tables[1].Rows[0]["TotalRecords"].ToString());
-                                                // The remainder is taken modulo 50, not modulo
+                                                // The remainder is taken modulo
                                                 // m_nNewsPerPage. For example, with 120 records, 35
                                                 // added ticks and a page size of 50, 120 % 50 is 20,
                                                 // 20 + 35 is 55, which exceeds 50, so one page is
                                                 // added and TotalRecords becomes 155.
-                                                int rem = nOldRecords % 50;
+                                                int rem = nOldRecords % m_nNewsPerPage;
                                                 if (rem + nAddCounter > m_nNewsPerPage)
                                                 {
                                                     int ntotpg = 0;
