@@ -179,7 +179,7 @@ namespace NorviNor
                         }
                     }
                 }
-                else if (!(FilterName.Contains("NA")))
+                else if (!(("|" + FilterName + "|").Contains("|NA|")))
                 {
                     // The list is wrapped in '|' so that each name matches only as a whole entry.
                     // For example, "A" matches "|A|B|" but does not match "|AB|".
@@ -850,11 +850,12 @@ namespace NorviNor
                             if (objNodesTPNFilter != null)
                             {
                                 nMatchFound = 1;
-                                // The attribute is detected by a text search over OuterXml, so an
+                                // The Category attribute is looked up directly. The other
+                                // attributes are detected by a text search over OuterXml, so an
                                 // attribute can be picked up by a name or value found anywhere
-                                // inside the rule, including child nodes. If the attribute itself
-                                // is missing, reading it throws and the whole check returns -1.
-                                if (objNodesTPNFilter.OuterXml.Contains("Category"))
+                                // inside the rule, including child nodes. If such an attribute
+                                // itself is missing, reading it throws and the whole check returns -1.
+                                if (objNodesTPNFilter.Attributes != null && objNodesTPNFilter.Attributes["Category"] != null)
                                 {
                                     strCategory = objNodesTPNFilter.Attributes["Category"].Value;
                                     if (strCategory != "-1")
