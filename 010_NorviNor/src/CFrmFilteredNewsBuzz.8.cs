@@ -293,7 +293,7 @@ namespace NorviNor
                                 // Company, sector, house, scheme and state are each a substring
                                 // match against the story's field. A value of "-1" disables that
                                 // test, and the first failing test skips to the next filter.
-                                if ((objFilterNode2.OuterXml.Contains("Company")))
+                                if ((objFilterNode2.OuterXml.Contains("Company")) && objFilterNode2.Attributes["Company"] != null)
                                 {
                                     string strFTCode = CCommonFunctions.RemoveTrailingNullChar(f_objCommonNorviNorData.m_btFTCode);
                                     string strCompanyFilter = objFilterNode2.Attributes["Company"].Value;
@@ -669,7 +669,7 @@ namespace NorviNor
                                         bool bCategoryFlag = false;
                                         foreach (string strCId in strCategory)
                                         {
-                                            if (f_strCategoryId.Contains(strCId))
+                                            if (strCId != "" && f_strCategoryId.Contains(strCId))
                                             {
                                                 bCategoryFlag = true;
                                                 break;
