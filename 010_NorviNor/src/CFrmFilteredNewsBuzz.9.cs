@@ -472,7 +472,7 @@ namespace NorviNor
                         {
                             if (NewsSource == "ALL" && m_nCurrentPage != 1)
                             {
-                                if (nItemIndex > 0)
+                                if (nItemIndex > 0 || m_objDataSetNews.Tables[0].Rows.Count < nRowCountOldTable)
                                 {
                                     // The timestamps describe the first page. A time at or above
                                     // the newest goes to the top, and anything older goes back to
@@ -500,6 +500,10 @@ namespace NorviNor
                                         if (nItemIndex > 0 && m_bIsLiveFlashNews)
                                             m_bIsLiveFlashNews = false;
                                     }
+                                }
+                                else if (nRecvTimeStamp >= m_nMaxTimeStamp_TW)
+                                {
+                                    m_objDataSetNews.Tables[0].Rows.InsertAt(objNewRow, 0);
                                 }
                             }
                             else if (nItemIndex > 0)
@@ -585,12 +589,12 @@ namespace NorviNor
 
                     // Insert news by descending time.
                     #region Insert News To Temp Table
-                    if (nNewsSource == 2 || nNewsSource == 7)
+                    if (nNewsSource == 2 || nNewsSource == 5 || nNewsSource == 7)
                     {
                         if (f_strActiveFlag.ToUpper().Trim() != "Y" || f_strUpdateFlag.ToUpper().Trim() != "N")
                             return 0;
 
-                        if (f_strCategoryId.Trim().Contains("T/FLR"))
+                        if (nNewsSource != 7 && f_strCategoryId.Trim().Contains("T/FLR"))
                         {
                             if (!f_strCategoryId.Trim().Contains("T/ONE") && !f_strCategoryId.Trim().Contains("P/ONE"))
                             {
@@ -650,7 +654,7 @@ namespace NorviNor
                                 else if (nRecvTimeStamp >= m_nMaxTimeStamp_TW)
                                 {
                                     m_objDataTableStaticNews.Rows.InsertAt(objNewStaticRow, 0);
-                                    if (m_nCurrentPage == 1)
+                                    if (m_nCurrentPage == 1 && m_objDataTableStaticNews.Rows.Count > nStaticCounter)
                                     {
                                         dtnewrow.ItemArray = m_objDataTableStaticNews.Rows[nStaticCounter].ItemArray;
                                         m_objDataTableTemp.Rows.InsertAt(dtnewrow, 0);
@@ -699,13 +703,13 @@ namespace NorviNor
                                 if (nRecvTimeStamp >= m_nMaxTimeStamp_TW && m_nMaxTimeStamp_TW > 0 && nRecvTimeStamp >= m_nMinTimeStamp_TW)
                                     m_objDataTableTemp.Rows.InsertAt(objNewTempRow, 0);
 
-                                if (nRecvTimeStamp <= m_nMaxTimeStamp_TW && m_nMaxTimeStamp_TW > 0 && nRecvTimeStamp >= m_nMinTimeStamp_TW && m_nMinTimeStamp_TW > 0)
+                                else if (nRecvTimeStamp <= m_nMaxTimeStamp_TW && m_nMaxTimeStamp_TW > 0 && nRecvTimeStamp >= m_nMinTimeStamp_TW && m_nMinTimeStamp_TW > 0)
                                 {
                                     m_objDataTableTemp.Rows.InsertAt(objNewTempRow, nTempItemIndex);
                                     if (nStaticNewsItemIndex > 0 && m_bIsLiveFlashNews)
                                         m_bIsLiveFlashNews = false;
                                 }
-                                if (nRecvTimeStamp <= m_nMaxTimeStamp_TW && m_nMaxTimeStamp_TW > 0 && nRecvTimeStamp <= m_nMinTimeStamp_TW && m_nMinTimeStamp_TW > 0)
+                                else if (nRecvTimeStamp <= m_nMaxTimeStamp_TW && m_nMaxTimeStamp_TW > 0 && nRecvTimeStamp <= m_nMinTimeStamp_TW && m_nMinTimeStamp_TW > 0)
                                 {
                                     m_objDataTableTemp.Rows.InsertAt(objNewTempRow, nTempItemIndex);
                                     if (nStaticNewsItemIndex > 0 && m_bIsLiveFlashNews)
