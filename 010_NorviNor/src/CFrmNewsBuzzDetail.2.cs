@@ -327,6 +327,7 @@ namespace NorviNor
 
                             int l_nEndOffset = l_strStory.IndexOf(@"</body>", 0); ;
                             l_objStgBuilder.Insert(l_nEndOffset, "</div>");
+                            l_strStory = l_objStgBuilder.ToString();
 
                             f_strDetailNews = l_strStory;
 
@@ -612,7 +613,7 @@ namespace NorviNor
                             }
                             l_objFileStream = new FileStream(m_strTPClientFilePath, FileMode.Create, FileAccess.Write, FileShare.None);
 
-                            byte[] l_objInByteRes = new byte[l_lLength];
+                            byte[] l_objInByteRes = new byte[l_lLength < 0 ? 0 : l_lLength];
 
                             int l_nStepSize = 2;
                             if (l_lLength > 1024)
@@ -671,7 +672,10 @@ namespace NorviNor
                                 l_fProgressBarValue = l_fProgressBarValue + ((float)l_nBytesSize / l_nStepSize);
 
                                 f_objNewsForm.BeginInvoke(m_objTheDelegate, (int)l_fProgressBarValue);
-                                Buffer.BlockCopy(l_objDownByte, 0, l_objInByteRes, l_nHelloTemp, l_nBytesSize);
+                                if (l_lLength < 0)
+                                    l_objFileStream.Write(l_objDownByte, 0, l_nBytesSize);
+                                else
+                                    Buffer.BlockCopy(l_objDownByte, 0, l_objInByteRes, l_nHelloTemp, l_nBytesSize);
                                 l_nHelloTemp = l_nHelloTemp + l_nBytesSize;
                             }
 
@@ -690,6 +694,14 @@ namespace NorviNor
             catch (Exception ex)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessRoutine()", ex.Message, 3);
+                if (l_objFileStream != null)
+                {
+                    l_objFileStream.Close();
+                    if (File.Exists(m_strTPClientFilePath))
+                    {
+                        File.Delete(m_strTPClientFilePath);
+                    }
+                }
             }
             finally
             {
