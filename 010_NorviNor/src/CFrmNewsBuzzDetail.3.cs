@@ -354,9 +354,11 @@ namespace NorviNor
 
         private void m_ToolFont_Click(object sender, EventArgs e)
         {
-            m_DialogFont.ShowDialog(this);
-
-            m_DialogFont.ShowDialog();
+            if (m_DialogFont.ShowDialog(this) == DialogResult.OK)
+            {
+                m_RichTxtNewsDetail.Font = m_DialogFont.Font;
+                m_objPreFont = m_RichTxtNewsDetail.Font;
+            }
 
 
         }
