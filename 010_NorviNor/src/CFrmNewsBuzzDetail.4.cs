@@ -159,7 +159,7 @@ namespace NorviNor
                 // nonzero limit either size reaching its bound stops it.
                 if (m_nMaxBodySize != 0)
                 {
-                    if (m_nHeaderFontSizeFromPreferanceSetting >= m_nMaxHeaderSize || m_nBodyFontSizeFromPreferanceSetting > m_nMaxBodySize)
+                    if (m_nHeaderFontSizeFromPreferanceSetting >= m_nMaxHeaderSize || m_nBodyFontSizeFromPreferanceSetting >= m_nMaxBodySize)
                         return;
                 }
                 else
@@ -236,9 +236,9 @@ namespace NorviNor
                     else
                         m_nBodyFontSizeFromPreferanceSetting = Convert.ToInt32(l_strCount) + 1;
                     m_strFileText = m_strFileText.Remove((m_strFileText.IndexOf("e", l_nIndex) + 1), m_strFileText.IndexOf(LORVADEX_DETAILNEWS_POINT_STRING, l_nIndex) - (m_strFileText.IndexOf("e", l_nIndex) + 1));
-                    // The number written back here is the header size, not the body size just
-                    // computed into m_nBodyFontSizeFromPreferanceSetting.
-                    m_strFileText = m_strFileText.Insert(m_strFileText.IndexOf("e", l_nIndex) + 1, ":" + m_nHeaderFontSizeFromPreferanceSetting.ToString());
+                    // The number written back here is the body size just computed into
+                    // m_nBodyFontSizeFromPreferanceSetting.
+                    m_strFileText = m_strFileText.Insert(m_strFileText.IndexOf("e", l_nIndex) + 1, ":" + m_nBodyFontSizeFromPreferanceSetting.ToString());
 
                     l_nIndex = m_strFileText.IndexOf(LORVADEX_DETAILNEWS_FONT_SIZE, l_nEndIndex);
                     if (l_nIndex!=-1)
@@ -414,9 +414,8 @@ namespace NorviNor
                     // sizes can be held as the header preference below.
                     l_nCalculateBody = m_nHeaderFontSizeFromPreferanceSetting;
                     m_strFileText = m_strFileText.Remove((m_strFileText.IndexOf("e", l_nIndex) + 1), m_strFileText.IndexOf(LORVADEX_DETAILNEWS_POINT_STRING, l_nIndex) - (m_strFileText.IndexOf("e", l_nIndex) + 1));
-                    // This writes the body preference into the second heading, not the size just
-                    // lowered.
-                    m_strFileText = m_strFileText.Insert(m_strFileText.IndexOf("e", l_nIndex) + 1, ":" + m_nBodyFontSizeFromPreferanceSetting.ToString());
+                    // This writes the size just lowered into the second heading.
+                    m_strFileText = m_strFileText.Insert(m_strFileText.IndexOf("e", l_nIndex) + 1, ":" + m_nHeaderFontSizeFromPreferanceSetting.ToString());
                 }
 
                 // With two heading sizes, say 11 and 9, the header preference keeps 9; with one
