@@ -65,9 +65,9 @@ namespace NorviNor
                         if (nStartIndex != -1)
                         {
 
-                            // The search starts again from the top of the text, so this first body
-                            // rewrite may land on the same marker the header step just changed.
-                            nStartIndex = m_strFileText.IndexOf(LORVADEX_DETAILNEWS_FONT_SIZE);
+                            // The search continues after the header marker, so this first body
+                            // rewrite lands on the marker that follows the header.
+                            nStartIndex = m_strFileText.IndexOf(LORVADEX_DETAILNEWS_FONT_SIZE, nPointIndex);
                             if (nStartIndex == -1)
                                 return m_strFileText;
                             nPointIndex = m_strFileText.IndexOf(LORVADEX_DETAILNEWS_POINT_STRING, nStartIndex);
@@ -226,9 +226,9 @@ namespace NorviNor
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, "CalCulateMinimumFontSizeFromFileForTickerNews()", ex.Message, 3);
             }
 
 
