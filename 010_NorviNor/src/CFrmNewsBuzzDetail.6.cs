@@ -339,7 +339,7 @@ namespace NorviNor
 
                         // Footer placement matches the whole-item export, with one blank row, then
                         // the version line, then the company line.
-                        lastUsedRow = l_objExcelWrkSheet.UsedRange.Rows.Count;
+                        lastUsedRow = l_objExcelWrkSheet.UsedRange.Row + l_objExcelWrkSheet.UsedRange.Rows.Count - 1;
                         checksumCell = "A" + (lastUsedRow + 2).ToString();
                         l_strChecksumCell = "A" + (lastUsedRow + 3).ToString();
 
