@@ -431,7 +431,6 @@ namespace NorviNor
             this.m_BtnAttachment.Size = new System.Drawing.Size(20, 22);
             this.m_BtnAttachment.TabIndex = 27;
             this.m_BtnAttachment.UseVisualStyleBackColor = true;
-            this.m_BtnAttachment.MouseClick += new System.Windows.Forms.MouseEventHandler(this.m_BtnAttachment_MouseClick);
             // 
             // m_btnZoomIn
             // 
