@@ -453,10 +453,10 @@ namespace NorviNor
                                 if (-1 == FillNewsRequestStructure(m_strUserId, null, (short)STNEWS_TRAN_CODE.STNEWS_REQ_NEWSBUZZ_HEADERS, (short)STNEWS_ACTION_CODE.NEWS_ACTION_SUBSCRIBE, (short)STNEWS_INFOTYPE.STNEWS_TYPE_HTML, l_strRequestStr, ref dstResult))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessNewsDetail() :FillNewsRequestStructure", "FillNewsRequestStructure() failed", 3);
-                                    // A failed request returns 0, not -1, so callers cannot tell
-                                    // it apart from success; the window keeps its earlier content
+                                    // A failed request returns -1, so callers can tell it apart
+                                    // from success; the window keeps its earlier content
                                     // and the title set above.
-                                    return 0;
+                                    return -1;
                                 }
                                 DisplayNorviNor(dstResult, ref strMessage);
                                 break;
@@ -467,7 +467,7 @@ namespace NorviNor
                                 if (-1 == FillNewsRequestStructure(m_strUserId, null, NEWSBUZZ_TRANCODE_TPCONTENTS, (short)STNEWS_ACTION_CODE.NEWS_ACTION_SUBSCRIBE, NEWSBUZZ_INFOTYPE_TPCONTENTS, l_strRequestStr, ref dstResult))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessNewsDetail() :FillNewsRequestStructure", "FillNewsRequestStructure() failed", 3);
-                                    return 0;
+                                    return -1;
                                 }
                                 DisplayTPContentsNews(dstResult, ref strMessage);
                                 break;
@@ -479,7 +479,7 @@ namespace NorviNor
                                 {
                                     
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessNewsDetail() :FillNewsRequestStructure", "FillNewsRequestStructure() DowJone failed", 3);
-                                    return 0;
+                                    return -1;
                                 }
                                 DisplayDJNews(dstResult, ref strMessage);
                                 break;
@@ -490,7 +490,7 @@ namespace NorviNor
                                 if (-1 == FillNewsRequestStructure(m_strUserId, null, NEWSBUZZ_TRANCODE_PTI, (short)STNEWS_ACTION_CODE.NEWS_ACTION_SUBSCRIBE, NEWSBUZZ_INFOTYPE_PTI, l_strRequestStr, ref dstResult))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessNewsDetail() :FillNewsRequestStructure", "FillNewsRequestStructure() PTI failed", 3);
-                                    return 0;
+                                    return -1;
                                 }
                                 DisplayPTINews(dstResult, ref strMessage);
                                 break;
@@ -501,7 +501,7 @@ namespace NorviNor
                                 if (-1 == FillNewsRequestStructure(m_strUserId, null, NEWSBUZZ_TRANCODE_AGRIWATCH, (short)STNEWS_ACTION_CODE.NEWS_ACTION_SUBSCRIBE, NEWSBUZZ_INFOTYPE_AGRIWATCH, l_strRequestStr, ref dstResult))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessNewsDetail() :FillNewsRequestStructure", "FillNewsRequestStructure() AgriWatch failed", 3);
-                                    return 0;
+                                    return -1;
                                 }
                                 DisplayAgriWatchNews(dstResult, ref strMessage);
                                 break;
@@ -512,7 +512,7 @@ namespace NorviNor
                                 if (-1 == FillNewsRequestStructure(m_strUserId, null, NEWSBUZZ_TRANCODE_BSE, (short)STNEWS_ACTION_CODE.NEWS_ACTION_SUBSCRIBE, NEWSBUZZ_INFOTYPE_BSE, l_strRequestStr, ref dstResult))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessNewsDetail() :FillNewsRequestStructure", "FillNewsRequestStructure() BSENews failed", 3);
-                                    return 0;
+                                    return -1;
                                 }
                                 DisplayBSENews(dstResult, ref strMessage);
                                 break;
@@ -523,7 +523,7 @@ namespace NorviNor
                                 if (-1 == FillNewsRequestStructure(m_strUserId, null, NEWSBUZZ_TRANCODE_CMOTS, (short)STNEWS_ACTION_CODE.NEWS_ACTION_SUBSCRIBE, NEWSBUZZ_INFOTYPE_CMOTS, l_strRequestStr, ref dstResult))
                                 {
                                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, " ProcessNewsDetail() :FillNewsRequestStructure", "FillNewsRequestStructure() CMOTS failed", 3);
-                                    return 0;
+                                    return -1;
                                 }
                                 DisplayCMOTSNews(dstResult, ref strMessage);
                                 break;
@@ -709,8 +709,7 @@ namespace NorviNor
             }
             catch (Exception ex)
             {
-                // Any exception returns -1, the only path that reports failure; request failures
-                // above return 0.
+                // Any exception returns -1, as do the request failures above.
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_BUZZ_DETAIL, "ProcessNewsDetail()", ex.Message, 3);
                 return -1;
             }
@@ -743,10 +742,9 @@ namespace NorviNor
                 m_DialogPageSetup.PageSettings.Margins = new System.Drawing.Printing.Margins(100, 100, 5, 5);
 
                 //Shows the Dialog
-                m_DialogPageSetup.ShowDialog();
-                // The settings are applied even if the dialog is cancelled, because the result of
-                // ShowDialog is not checked.
-                m_DocumentPrint.DefaultPageSettings = m_DialogPageSetup.PageSettings;
+                // The settings are applied only when the dialog is confirmed.
+                if (m_DialogPageSetup.ShowDialog() == DialogResult.OK)
+                    m_DocumentPrint.DefaultPageSettings = m_DialogPageSetup.PageSettings;
             }
             catch (Exception e1)
             {
