@@ -39,8 +39,7 @@ namespace NorviNor
             // are cleared, so they are not read.
             if (m_RdBtnEnterDate.Checked)
             {
-                // Blank boxes are rejected first, because Convert.ToDateTime on an empty string
-                // would throw instead of showing a message.
+                // Blank boxes are rejected first, with their own message.
                 if (m_TxtBoxFromDate.Text == "" || m_TxtBoxToDate.Text == "")
                 {
                     CTopMostMessageBox.Show("Date can not be blank", Text);
@@ -50,14 +49,19 @@ namespace NorviNor
                 {
                     int nRetVal = 0;
 
-                    // Text that is not a valid date makes Convert.ToDateTime throw
-                    // FormatException, which this method does not catch. Parsing follows the
-                    // current culture's date format.
-                    DateTime dtFromDate = (System.Convert.ToDateTime(m_TxtBoxFromDate.Text));
+                    // Text that is not a valid date is rejected with a message. Parsing follows
+                    // the current culture's date format.
+                    DateTime dtFromDate;
+                    DateTime dtToDate;
+                    if (!DateTime.TryParse(m_TxtBoxFromDate.Text, out dtFromDate) || !DateTime.TryParse(m_TxtBoxToDate.Text, out dtToDate))
+                    {
+                        CTopMostMessageBox.Show("Invalid date", Text);
+                        return;
+                    }
                     // Adding one day turns the inclusive "to" date into an exclusive upper bound
                     // that covers the whole last day. For example, a To date of 10 Mar becomes 11
                     // Mar 00:00.
-                    DateTime dtToDate = (System.Convert.ToDateTime(m_TxtBoxToDate.Text)).AddDays(1);
+                    dtToDate = dtToDate.AddDays(1);
 
 
                     // validation of date
@@ -88,9 +92,9 @@ namespace NorviNor
                 return;
             }
 
-            // This compares the raw text box, not the trimmed name, and the match is exact and
+            // This compares the trimmed name, and the match is exact and
             // case-sensitive. On a match the name box is cleared so the user must type a new one.
-            if (m_TxtBoxFilterName.Text == "ALL" || m_TxtBoxFilterName.Text == "EQUITY" || m_TxtBoxFilterName.Text == "COMMODITY" || m_TxtBoxFilterName.Text == "BANKERS")
+            if (strFilterName == "ALL" || strFilterName == "EQUITY" || strFilterName == "COMMODITY" || strFilterName == "BANKERS")
             {
                 CTopMostMessageBox.Show("This Filter already exists", Text);
                 m_TxtBoxFilterName.Text = "";
@@ -639,8 +643,9 @@ namespace NorviNor
                 m_ComboBoxNewsType.SelectedIndex = 0;
                 #endregion                
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_NEWS_FILTER_TAB, " FillComboTickerWireNewsType()", Ex.Message, 3);
             }
 
             return 0;
