@@ -100,16 +100,14 @@ namespace NorviNor
                                     m_RdBtnSelectPeriod.Checked = true;
                                     m_ComboSelectPeriod.SelectedItem = strSelectPeriod;
                                 }
-                                // The test searches the node's whole serialized markup,
-                                // descendants included, for the text "PopUp". The attribute itself
-                                // is then read by name.
-                                if (AllNewsNodes.OuterXml.Contains("PopUp"))
+                                // The PopUp attribute is read only when the node carries it.
+                                if (AllNewsNodes.Attributes["PopUp"] != null)
                                 {
                                     // Convert.ToBoolean accepts "True" or "False" in any letter
                                     // case. Other text throws and leads to the -1 path.
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(AllNewsNodes.Attributes["PopUp"].Value);
                                 }
-                                if (AllNewsNodes.OuterXml.Contains("Search"))
+                                if (AllNewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = AllNewsNodes.Attributes["Search"].Value;
                                 }
@@ -233,7 +231,7 @@ namespace NorviNor
                                     strCompanyCode = DJNewsNodes.Attributes["CompanyCode"].Value;
                                 }
 
-                                if (DJNewsNodes.OuterXml.Contains("PopUp"))
+                                if (DJNewsNodes.Attributes["PopUp"] != null)
                                 {
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(DJNewsNodes.Attributes["PopUp"].Value);
                                 }
@@ -252,7 +250,7 @@ namespace NorviNor
                                     m_ComboSelectPeriod.SelectedItem = strSelectPeriod;
                                 }
 
-                                if (DJNewsNodes.OuterXml.Contains("Search"))
+                                if (DJNewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = DJNewsNodes.Attributes["Search"].Value;
                                 }
@@ -348,7 +346,7 @@ namespace NorviNor
                                 string strSearch = "";
                                 string strCategory = "";
 
-                                if (PTINewsNodes.OuterXml.Contains("PopUp"))
+                                if (PTINewsNodes.Attributes["PopUp"] != null)
                                 {
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(PTINewsNodes.Attributes["PopUp"].Value);
                                 }
@@ -374,7 +372,7 @@ namespace NorviNor
                                     m_ComboSelectPeriod.SelectedItem = strSelectPeriod;
                                 }
 
-                                if (PTINewsNodes.OuterXml.Contains("Search"))
+                                if (PTINewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = PTINewsNodes.Attributes["Search"].Value;
                                 }
@@ -490,7 +488,7 @@ namespace NorviNor
                                 {
                                     strStateCode = TickerNewsNodes.Attributes["StateCode"].Value;
                                 }
-                                if (TickerNewsNodes.OuterXml.Contains("PopUp"))
+                                if (TickerNewsNodes.Attributes["PopUp"] != null)
                                 {
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(TickerNewsNodes.Attributes["PopUp"].Value);
                                 }
@@ -512,7 +510,7 @@ namespace NorviNor
 
                                 }
 
-                                if (TickerNewsNodes.OuterXml.Contains("Search"))
+                                if (TickerNewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = TickerNewsNodes.Attributes["Search"].Value;
                                 }
@@ -634,7 +632,7 @@ namespace NorviNor
                                     strCategory = TPContentsNewsNodes.Attributes["Category"].Value;
                                 }
 
-                                if (TPContentsNewsNodes.OuterXml.Contains("PopUp"))
+                                if (TPContentsNewsNodes.Attributes["PopUp"] != null)
                                 {
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(TPContentsNewsNodes.Attributes["PopUp"].Value);
                                 }
@@ -653,7 +651,7 @@ namespace NorviNor
                                     m_ComboSelectPeriod.SelectedItem = strSelectPeriod;
                                 }
 
-                                if (TPContentsNewsNodes.OuterXml.Contains("Search"))
+                                if (TPContentsNewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = TPContentsNewsNodes.Attributes["Search"].Value;
                                 }
@@ -742,7 +740,7 @@ namespace NorviNor
                                 {
                                     strSubCategory = AgriWatchNewsNodes.Attributes["SubCategory"].Value;
                                 }
-                                if (AgriWatchNewsNodes.OuterXml.Contains("PopUp"))
+                                if (AgriWatchNewsNodes.Attributes["PopUp"] != null)
                                 {
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(AgriWatchNewsNodes.Attributes["PopUp"].Value);
                                 }
@@ -762,7 +760,7 @@ namespace NorviNor
                                     m_ComboSelectPeriod.SelectedItem = strSelectPeriod;
                                 }
 
-                                if (AgriWatchNewsNodes.OuterXml.Contains("Search"))
+                                if (AgriWatchNewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = AgriWatchNewsNodes.Attributes["Search"].Value;
                                 }
@@ -846,7 +844,7 @@ namespace NorviNor
                                 {
                                     strCategory = BSENewsNodes.Attributes["Category"].Value;
                                 }
-                                if (BSENewsNodes.OuterXml.Contains("PopUp"))
+                                if (BSENewsNodes.Attributes["PopUp"] != null)
                                 {
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(BSENewsNodes.Attributes["PopUp"].Value);
                                 }
@@ -866,7 +864,7 @@ namespace NorviNor
                                     m_ComboSelectPeriod.SelectedItem = strSelectPeriod;
                                 }
 
-                                if (BSENewsNodes.OuterXml.Contains("Search"))
+                                if (BSENewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = BSENewsNodes.Attributes["Search"].Value;
                                 }
@@ -939,7 +937,7 @@ namespace NorviNor
                                 string strSearch = "";
                                 string strCategory = "";
 
-                                if (CMOTSNewsNodes.OuterXml.Contains("PopUp"))
+                                if (CMOTSNewsNodes.Attributes["PopUp"] != null)
                                 {
                                     m_ChkBoxShowPopUp.Checked = Convert.ToBoolean(CMOTSNewsNodes.Attributes["PopUp"].Value);
                                 }
@@ -963,7 +961,7 @@ namespace NorviNor
                                     m_ComboSelectPeriod.SelectedItem = strSelectPeriod;
                                 }
 
-                                if (CMOTSNewsNodes.OuterXml.Contains("Search"))
+                                if (CMOTSNewsNodes.Attributes["Search"] != null)
                                 {
                                     strSearch = CMOTSNewsNodes.Attributes["Search"].Value;
                                 }
