@@ -196,30 +196,34 @@ namespace NorviNor
 
         private void m_BtnSpecialNewsEvenColor_Click(object sender, EventArgs e)
         {
-            // The chosen colour is used whatever the dialog returns, so closing it with Cancel
-            // applies the dialog's current colour; the same holds for every colour button below.
-            m_ColorDialogFilterOption.ShowDialog();
+            // The chosen colour is used only when the dialog returns OK, so closing it with Cancel
+            // keeps the current colour; the same holds for every colour button below.
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorFontSpecialNews_Row = m_ColorDialogFilterOption.Color;
             m_BtnSpecialNewsFontColor.BackColor = m_ColorDialogFilterOption.Color;
         }
 
         private void m_BtnSpecialNewsOddColor_Click(object sender, EventArgs e)
         {
-            m_ColorDialogFilterOption.ShowDialog();
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorBackSpecialNews_Row = m_ColorDialogFilterOption.Color;
             m_BtnSpecialNewsBackColor.BackColor = m_ColorDialogFilterOption.Color;
         }
 
         private void m_BtnFlashNewsEvenColor_Click(object sender, EventArgs e)
         {
-            m_ColorDialogFilterOption.ShowDialog();
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorFontFlashNews_Row = m_ColorDialogFilterOption.Color;
             m_BtnFlashNewsFontColor.BackColor = m_ColorDialogFilterOption.Color;
         }
 
         private void m_BtnFlashNewsOddColor_Click(object sender, EventArgs e)
         {
-            m_ColorDialogFilterOption.ShowDialog();
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorBackFlashNews_Row = m_ColorDialogFilterOption.Color;
             m_BtnFlashNewsBackColor.BackColor = m_ColorDialogFilterOption.Color;
         }
@@ -229,7 +233,8 @@ namespace NorviNor
         /// </summary>
         private void m_BtnNewsBackgroundOddColor_Click(object sender, EventArgs e)
         {
-            m_ColorDialogFilterOption.ShowDialog();
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorNewsBackground_OddRow = m_ColorDialogFilterOption.Color;
             m_BtnNewsBackgroundOddColor.BackColor = m_ColorDialogFilterOption.Color;
         }
@@ -239,7 +244,8 @@ namespace NorviNor
         /// </summary>
         private void m_BtnNewsBackgroundEvenColor_Click(object sender, EventArgs e)
         {
-            m_ColorDialogFilterOption.ShowDialog();
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorNewsBackground_EvenRow = m_ColorDialogFilterOption.Color;
             m_BtnNewsBackgroundEvenColor.BackColor = m_ColorDialogFilterOption.Color;
         }
@@ -249,7 +255,8 @@ namespace NorviNor
         /// </summary>
         private void m_BtnNewsHeadlineOddColor_Click(object sender, EventArgs e)
         {
-            m_ColorDialogFilterOption.ShowDialog();
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorFontNewsHeadline_OddRow = m_ColorDialogFilterOption.Color;
             m_BtnNewsHeadlineOddColor.BackColor = m_ColorDialogFilterOption.Color;
         }
@@ -259,7 +266,8 @@ namespace NorviNor
         /// </summary>
         private void m_BtnNewsHeadlineEvenColor_Click(object sender, EventArgs e)
         {
-            m_ColorDialogFilterOption.ShowDialog();
+            if (m_ColorDialogFilterOption.ShowDialog() != DialogResult.OK)
+                return;
             m_ColorFontNewsHeadline_EvenRow = m_ColorDialogFilterOption.Color;
             m_BtnNewsHeadlineEvenColor.BackColor = m_ColorDialogFilterOption.Color;
         }
@@ -309,9 +317,11 @@ namespace NorviNor
             // categories directly; every other entry needs the component to be initialised.
             if (m_ComboBoxNewsType.SelectedIndex == 0)
             {
-                CFrmTPNewsCategory obj = new CFrmTPNewsCategory();
-                obj.ShowDialog();
-                m_TxtBoxCategoryDetails.Text = obj.checkedCategory;
+                using (CFrmTPNewsCategory obj = new CFrmTPNewsCategory())
+                {
+                    obj.ShowDialog();
+                    m_TxtBoxCategoryDetails.Text = obj.checkedCategory;
+                }
             }
             else
             {
@@ -547,22 +557,23 @@ namespace NorviNor
                 OFontStyle objFontStyleValue = (OFontStyle)oXmlSerialize.Deserialize(oXmlRead);
                 FontFamily objFontFamily = objFontStyleValue.FontFamilyProperty;
 
+                bool bFound = false;
                 for (int i = 0; i < m_ComboFontName.Items.Count; i++)
                 {
 
                     CText objText = (CText)m_ComboFontName.Items[i];
                     // The first font family name is compared with each combo entry's text; the
-                    // loop returns on the first match, so the lines after the loop run only when
-                    // no entry matched.
+                    // loop stops on the first match.
                     if (objText.Text == objFontFamily.GetName(0))
                     {
                         m_ComboFontName.SelectedIndex = i;
-                        return;
+                        bFound = true;
+                        break;
                     }
                 }
                 // With no matching font the first entry is chosen as the fallback, provided the
                 // combo has any entries.
-                if (m_ComboFontName.Items.Count > 0)
+                if (bFound == false && m_ComboFontName.Items.Count > 0)
                     m_ComboFontName.SelectedIndex = 0;
 
                 m_objFont = p_objColorFilter.m_objNewsFont;
