@@ -16,6 +16,7 @@ namespace NorviNor
 
 		public const int TERMINAL_POPUP_NEWS_TIME_OUT = 10000; // 10000 is 10 secs
 		private static CFrmNewsPopUp m_objFrmNewsPopUp;
+		private static SoundPlayer m_objSoundPlayer;
 		public static bool			m_isMsgLabelClick		=	false;
 		public static string		m_strNewsKey;
 		public static string		m_strNewsKeyOnLabelClick;
@@ -33,7 +34,9 @@ namespace NorviNor
 		{
             if (TickerPlant_UI.CUIFunctions.AlertNotifications)
             {
-                System.Media.SoundPlayer lSoundPlayer = new SoundPlayer(NorviNor.Properties.Resources.Alert_Notify);
+                if (m_objSoundPlayer == null)
+                    m_objSoundPlayer = new SoundPlayer(NorviNor.Properties.Resources.Alert_Notify);
+                System.Media.SoundPlayer lSoundPlayer = m_objSoundPlayer;
                 lSoundPlayer.Play();
             }
 			// Only one popup exists at a time. While it is open, a new alert replaces its text and
