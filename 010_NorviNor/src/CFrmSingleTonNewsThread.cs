@@ -105,6 +105,14 @@ namespace NorviNor
                     }
                 }
 
+                public override void Clear()
+                {
+                    lock (root)
+                    {
+                        _q.Clear();
+                    }
+                }
+
                 public override object Dequeue()
                 {
                     lock (root)
@@ -152,6 +160,8 @@ namespace NorviNor
                 // Enqueue sets this event; the worker then drains the whole queue before waiting
                 // again.
                 m_objMRESyncThreadProcess.WaitOne(); // waiting for signal from thread 1
+                // signal for reset event it will block the thread
+                m_objMRESyncThreadProcess.Reset();
                 // When it get signal we do the work mentioned below
                 while (true)
                 {
@@ -173,8 +183,6 @@ namespace NorviNor
                     {
                     }
                 }
-                // signal for reset event it will block the thread
-                m_objMRESyncThreadProcess.Reset();
             }
         }
 
