@@ -146,11 +146,10 @@ namespace NorviNor
                 {
                     string name = "";
                     string[] sep = FilPath.Split('\\');
-                    // The profile name is the file name up to its first dot, so "Tech.Large.pf" is
-                    // listed as "Tech".
+                    // The profile name is the file name without its extension, so "Tech.Large.pf"
+                    // is listed as "Tech.Large".
                     portfolioName = sep[sep.Length - 1];
-                    string[] spt = portfolioName.Split('.');
-                    name = spt[0];
+                    name = Path.GetFileNameWithoutExtension(portfolioName);
                     try
                     {
                         // The same XmlDocument is reused for each file; it is loaded only to prove
