@@ -220,7 +220,7 @@ namespace TickerPlant_DowJonesNews
         // This member variable defines number of records
         public int NoOfRecords;
         // This member variable defines dow jones profile request
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 51, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 51, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedDJNewsProfileReq[] DJNewsProfileReq;
     }
 
