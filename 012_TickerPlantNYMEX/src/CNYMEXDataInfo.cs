@@ -14,16 +14,12 @@ namespace TickerPlant_NYMEX
         /// Shared by every instance because it is static, so all instances of this class take turns
         /// on the contract-master store, not just one.
         /// </summary>
-        public static Object m_objMRENYMEXScrip;
+        public static Object m_objMRENYMEXScrip = new Object();
         private CNYMEXFAOScripInfo m_objNYMEXFAOScripInfo;
         private CNYMEXFAOTouchlineInfo m_objNYMEXFAOTouchlineInfo;
         private CNYMEXAdditionalInfo m_objNYMEXAdditionalInfo;
         public CNYMEXDataInfo()
         {
-            // The lock needs a reference, so the value 1 is boxed into an object. Each new
-            // instance replaces the lock object, so a thread that is already inside a lock may
-            // hold a different object from one that enters later.
-            m_objMRENYMEXScrip = 1;
             m_objNYMEXFAOScripInfo = new CNYMEXFAOScripInfo();
             m_objNYMEXFAOTouchlineInfo = new CNYMEXFAOTouchlineInfo();
             m_objNYMEXAdditionalInfo = new CNYMEXAdditionalInfo();
