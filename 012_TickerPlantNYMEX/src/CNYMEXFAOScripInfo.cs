@@ -103,6 +103,8 @@ namespace TickerPlant_NYMEX
                 objFileStream.Close();
             }
             objFileStream = new FileStream(m_strFileName, FileMode.Open, FileAccess.Read);
+            try
+            {
 
             int nDataSize = Marshal.SizeOf(typeof(tagInfoFeedNYMEXScripInfo));
             byte[] btArray = new byte[nDataSize];
@@ -112,6 +114,8 @@ namespace TickerPlant_NYMEX
                 stTemp = new tagInfoFeedNYMEXScripInfo();
 
                 IntPtr ptrBuf = Marshal.AllocCoTaskMem(Marshal.SizeOf(stTemp));
+                try
+                {
                 Marshal.Copy(btArray, 0, ptrBuf, Marshal.SizeOf(stTemp));
 
                 objInput = Marshal.PtrToStructure(ptrBuf, stTemp.GetType());
@@ -154,9 +158,17 @@ namespace TickerPlant_NYMEX
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
                 }
-                Marshal.FreeCoTaskMem(ptrBuf);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptrBuf);
+                }
             }
-            objFileStream.Close();
+            }
+            finally
+            {
+                objFileStream.Close();
+            }
             return 0;
         }
 
@@ -216,6 +228,8 @@ namespace TickerPlant_NYMEX
                         strScripDescr = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_btExchangeSymbol);
                         strScripDescr = strScripDescr.Substring(strScripDescr.IndexOf(":") + 1);
                         strScripDescr = strScripDescr.Replace("\\", " ");
+                        sExchange = "";
+                        sSessionIndicator = "";
                         if (strScripDescr.Length > 2)
                         {
                             sExchange = strScripDescr.Substring(0, 2);
@@ -314,6 +328,7 @@ namespace TickerPlant_NYMEX
                 {
                     while (m_objDataReader.Read())
                     {
+                        f_objTickerPlantNYMEXScripInfo = new CTickerPlantNYMEXScripInfo();
                         f_objTickerPlantNYMEXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 8;
                         f_objTickerPlantNYMEXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
 
@@ -641,7 +656,7 @@ namespace TickerPlant_NYMEX
             }
             else
             {
-                m_strQueryString = "select distinct(sSymbol)  as symbol from NYMEXScripMaster where sSymbol like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strSymbol) + "%'" +
+                m_strQueryString = "select distinct(sSymbol)  as symbol from NYMEXScripMaster where sSymbol like '" + strSymbol + "%'" +
                                    "and nSesnIndi = " + nSessionIndicator + "and nIsBenCont = " + 1;
             }
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
@@ -1019,7 +1034,7 @@ namespace TickerPlant_NYMEX
                             if (strTempSymbol.Equals(strSymbol))
                             {
                                 nFirstRecord = nFirstRecord + 1;
-                                string strTempStr1 = f_strSymbol.Substring(f_strSymbol.Length - 2);
+                                string strTempStr1 = f_strSymbol.Substring(Math.Max(0, f_strSymbol.Length - 2));
                                 if (strTempExchSymbol.Contains(strTempStr1))
                                 {
                                     if (f_objTickerPlantNYMEXScripInfo.m_objTickerPlantNYMEXScripDetail.m_nFTCode == 0)
