@@ -117,7 +117,7 @@ namespace TickerPlant_PRECIOUSMETAL
 			f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgCategory     = f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgCategory;
 			f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgCode         = f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgCode;
 			f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength       = f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-			f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength       = f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
+			f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgTimeStamp    = f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
 			// The widths 12, 21 and 51 must match the struct's marshalled array sizes. The source
 			// arrays must be at least that long, or BlockCopy throws.
 			f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgVersion      = new byte[12];			
@@ -148,7 +148,7 @@ namespace TickerPlant_PRECIOUSMETAL
 			f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgCategory    = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgCategory;
 			f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgCode        = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgCode;
 			f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength      = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength;
-			f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp   = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength;
+			f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp   = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgTimeStamp;
 			Buffer.BlockCopy(f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
 			f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantPreciousMetalScripDetail.m_nFTCode         = f_stInfoFeedPreciousMetalScripInfo.ScripDetail.FTCode;
