@@ -152,7 +152,7 @@ using TickerPlant_Common;
             f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgCategory = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgCategory ;
             f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgCode = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgCode ;
             f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength;
-            f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength;
+            f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgTimeStamp;
             // The destination arrays must already exist with at least 12, 21 and 51 bytes, or
             // Buffer.BlockCopy throws.
             Buffer.BlockCopy(f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
@@ -617,7 +617,7 @@ using TickerPlant_Common;
                 f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgCode;
             f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength =
                 f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength;
-            f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgLength =
+            f_stInfoFeedPreciousMetalScripInfo.InfoFeedMsgHeader.MsgTimeStamp =
                 f_objTickerPlantPreciousMetalScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
             // Fresh arrays are sized exactly to the field lengths copied below: 12, 21 and 51
             // bytes. Each source array must hold at least that many bytes.
