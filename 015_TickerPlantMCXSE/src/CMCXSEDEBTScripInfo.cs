@@ -93,7 +93,7 @@ namespace TickerPlant_MCX_SE
         /// </summary>
         public Int16 UpdateMCXSEDEBTScripMasterIncrementalFileInfo(String f_strFileName)
         {
-            String strTableName  = "MCXSXDEBTScripMaster";
+            String strTableName  = "MCXSEDEBTScripMaster";
             m_nMaxTempLastUpdatetime = 0;
             m_nMinTempLastUpdatetime = 0;
             FileStream objStream;
@@ -124,6 +124,8 @@ namespace TickerPlant_MCX_SE
                 objStream.Close();
             }
             objStream = new FileStream(strPath, FileMode.Open, FileAccess.Read);
+            try
+            {
 
             Byte[] btReadArray = new Byte[Marshal.SizeOf(typeof(tagInfoFeedMCXSEDEBTScripInfo))];
 
@@ -154,7 +156,7 @@ namespace TickerPlant_MCX_SE
 
                 // Delete the specified record from the table if it already exists
                 strDeleteString = "delete from  " + strTableName + "  where nFTCode = " + objInfoFeedMCXSEDEBTScripInfo.ScripDetail.FTCode +
-                    " AND sInstrumentUniqueIdentifier like " + objInfoFeedMCXSEDEBTScripInfo.ScripDetail.UniqueInstrumentIdentifier +
+                    " AND nUniqueId = " + objInfoFeedMCXSEDEBTScripInfo.ScripDetail.UniqueInstrumentIdentifier +
                     "";
                 m_objDataReader = (OleDbDataReader)(m_objDataLayer.ExecuteQuery(strDeleteString));
                 if (m_objDataReader != null)
@@ -225,7 +227,11 @@ namespace TickerPlant_MCX_SE
                     m_objDataReader.Dispose();
                 }
             }//while
-            objStream.Close();
+            }
+            finally
+            {
+                objStream.Close();
+            }
             return 0;
         }
         #endregion
@@ -413,7 +419,7 @@ namespace TickerPlant_MCX_SE
                     f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nBuySpecialMarginRate = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nBuyMrate"));
                     f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nSellSpecialMarginRate = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nSellMRate"));
                     f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nInstrumentClass = System.Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nInsClass")));
-                    f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nFeedFlag = System.Convert.ToInt16(m_objDataReader.GetOrdinal("nFeedFlag"));
+                    f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nFeedFlag = System.Convert.ToInt16(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("nFeedFlag")));
 
 
                     System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstCode")).ToString().Trim())), 0, f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_btInstrumentCode, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstCode")).ToString().Trim().Length);
@@ -462,6 +468,8 @@ namespace TickerPlant_MCX_SE
                 m_objDataReader = (OleDbDataReader)(m_objDataLayer.ExecuteQuery(m_strQueryString));
                 if (m_objDataReader != null)
                 {
+                    try
+                    {
                     while (m_objDataReader.Read())
                     {
                         // Segment id 34 and instrument type 5 are the same constants used in
@@ -503,7 +511,7 @@ namespace TickerPlant_MCX_SE
                         f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nBuySpecialMarginRate = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nBuyMrate"));
                         f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nSellSpecialMarginRate = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nSellMRate"));
                         f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nInstrumentClass = System.Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nInsClass")));
-                        f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nFeedFlag = System.Convert.ToInt16(m_objDataReader.GetOrdinal("nFeedFlag"));
+                        f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nFeedFlag = System.Convert.ToInt16(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("nFeedFlag")));
 
 
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstCode")).ToString().Trim())), 0, f_objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_btInstrumentCode, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstCode")).ToString().Trim().Length);
@@ -522,8 +530,12 @@ namespace TickerPlant_MCX_SE
                             m_objMCXDEBTScripInfoHashtable.Add(strNSEKey, f_objTickerPlantMCXSEDEBTScripInfo);
                         }
                     }
+                    }
+                    finally
+                    {
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
+                    }
                 }
             }
             if (1 == lIsFound)
@@ -595,7 +607,7 @@ namespace TickerPlant_MCX_SE
                     objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nBuySpecialMarginRate = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nBuyMrate"));
                     objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nSellSpecialMarginRate = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nSellMRate"));
                     objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nInstrumentClass = System.Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nInsClass")));
-                    objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nFeedFlag = System.Convert.ToInt16(m_objDataReader.GetOrdinal("nFeedFlag"));
+                    objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_nFeedFlag = System.Convert.ToInt16(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("nFeedFlag")));
 
 
                     System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes((m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstCode")).ToString().Trim())), 0, objTickerPlantMCXSEDEBTScripInfo.m_objScripDetail.m_btInstrumentCode, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstCode")).ToString().Trim().Length);
