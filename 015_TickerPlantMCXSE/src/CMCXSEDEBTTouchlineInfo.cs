@@ -177,9 +177,9 @@ namespace TickerPlant_MCX_SE
             f_objTickerPlantMCXSEDEBTTouchline.m_nTSQ = f_stInfoFeedMCXSEDEBTTouchline.TSQ;
             f_objTickerPlantMCXSEDEBTTouchline.m_nNumberOfTrades = f_stInfoFeedMCXSEDEBTTouchline.NumberOfTrades;
             Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.InstrumentName, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btInstrumentName, 0, 11);
-            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Series, 0, f_stInfoFeedMCXSEDEBTTouchline.Series, 0, 3);
+            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Series, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btSeries, 0, 3);
             Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Reserved8, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btReserved8, 0, 11);
-            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.ISIN, 0, f_stInfoFeedMCXSEDEBTTouchline.ISIN, 0, 13);
+            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.ISIN, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btISIN, 0, 13);
             f_objTickerPlantMCXSEDEBTTouchline.m_nMatchingType = f_stInfoFeedMCXSEDEBTTouchline.MatchingType;
             // 52-week high: a zero or negative day high means no trade yet, so the stored figure
             // is kept. A stored zero means no history, and then the stored zero is kept too rather
