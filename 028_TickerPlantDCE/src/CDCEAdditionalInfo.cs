@@ -244,8 +244,13 @@ namespace TickerPlant_DCE
             f_objTickerPlantDCEAdditionalInfo.m_nWeekLowPrice = f_stInfoFeedDCEAdditionlInfo.WeekLowPrice;
             f_objTickerPlantDCEAdditionalInfo.m_nWeekTotalTradedQty = f_stInfoFeedDCEAdditionlInfo.WeekTotalTradedQty;
             f_objTickerPlantDCEAdditionalInfo.m_nWeekTotalTradeValue = f_stInfoFeedDCEAdditionlInfo.WeekTotalTradeValue;
-            // The 52-week, lifetime and month figures are not copied from the struct here. Any
-            // negative value already on the object is floored to zero, and zero is what the
+            f_objTickerPlantDCEAdditionalInfo.m_nWeek52HighPrice = f_stInfoFeedDCEAdditionlInfo.Week52HighPrice;
+            f_objTickerPlantDCEAdditionalInfo.m_nWeek52LowPrice = f_stInfoFeedDCEAdditionlInfo.Week52LowPrice;
+            f_objTickerPlantDCEAdditionalInfo.m_nLifeTimeHighPrice = f_stInfoFeedDCEAdditionlInfo.LifeTimeHighPrice;
+            f_objTickerPlantDCEAdditionalInfo.m_nLifeTimeLowPrice = f_stInfoFeedDCEAdditionlInfo.LifeTimeLowPrice;
+            f_objTickerPlantDCEAdditionalInfo.m_nMonthHighPrice = f_stInfoFeedDCEAdditionlInfo.MonthHighPrice;
+            f_objTickerPlantDCEAdditionalInfo.m_nMonthLowPrice = f_stInfoFeedDCEAdditionlInfo.MonthLowPrice;
+            // A negative 52-week, lifetime or month value is floored to zero, and zero is what the
             // touchline update treats as unknown.
             if (f_objTickerPlantDCEAdditionalInfo.m_nWeek52HighPrice < 0)
             {
