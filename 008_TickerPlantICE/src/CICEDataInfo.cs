@@ -910,7 +910,7 @@ namespace TickerPlant_ICE
         }
         public short CleanupEUROPEFAO()
         {
-            m_objICEFAOTouchlineInfo.CleanUp();
+            m_objICEEUROPEFAOTouchlineInfo.CleanUp();
             m_objICEEUROPEFAOScripInfo.Cleanup();
             m_objTempICEEUROPEFAOScripInfo.Cleanup();
             return 0;
