@@ -2167,7 +2167,7 @@ namespace TickerPlant_CBOT
                             // The strike is scaled by 10^-multiplier. For example, 12500 with
                             // multiplier 2 gives 125. Values are kept unique by exact double
                             // comparison.
-                            double l_dStrikePrice = Math.Round(l_objCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1.0, 4) * (1.0 / Math.Pow(10, l_objCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier));
+                            double l_dStrikePrice = Math.Round(l_objCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / Math.Pow(10, l_objCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier), 4);
                             if (!f_nArrayStrikePrices.Contains(l_dStrikePrice))
                             {
                                 f_nArrayStrikePrices.Add(l_dStrikePrice);
