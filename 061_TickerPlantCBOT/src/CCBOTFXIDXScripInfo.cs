@@ -2315,7 +2315,7 @@ namespace TickerPlant_CBOT
                                     // The strike is scaled down by a power of ten. For example,
                                     // 12345 with multiplier 2 gives 123.45. The list stores
                                     // doubles, so the duplicate check uses exact double equality.
-                                    l_nStikePrice = System.Math.Round((double)l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / 1, 4) * (1 / Math.Pow(10, l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier));
+                                    l_nStikePrice = System.Math.Round((double)l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePrice / Math.Pow(10, l_objTickerPlantCBOTScripInfo.m_objTickerPlantCBOTScripDetail.m_nStrikePriceMultiplier), 4);
                                     if (!f_nArrayStrikePrices.Contains(l_nStikePrice))
                                     {
                                         f_nArrayStrikePrices.Add(l_nStikePrice);
