@@ -563,9 +563,8 @@ namespace TickerPlant_LIFFE
 
                     nStrikePrice = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nStkPrice"));
                     // The raw strike is scaled down by ten to the multiplier. For example, 12345
-                    // with multiplier 2 gives 123.45. Dividing by 1.0000 and rounding to 4 places
-                    // does not change an integer.
-                    dDoubleStrikePrice = (Math.Round((double)nStrikePrice / 1.0000, 4)) * (1 / (Math.Pow(10, (double)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nStkPrcMul")))));
+                    // with multiplier 2 gives 123.45, rounded to 4 places after scaling.
+                    dDoubleStrikePrice = Math.Round((double)nStrikePrice / Math.Pow(10, (double)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nStkPrcMul"))), 4);
 
                     // Two raw strikes that scale to the same double keep only the first one, so
                     // the Hashtable Add cannot hit a duplicate key.
