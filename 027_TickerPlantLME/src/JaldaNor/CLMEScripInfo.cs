@@ -2104,7 +2104,7 @@ namespace TickerPlant_LME
                     double Strikeprice = 0;
                     if (nStrikePriceMultiplier != 0)
                     {
-                        Strikeprice = Math.Round(nStrikePrice / (double)1, 4) * (1 / (double)Math.Pow(10, nStrikePriceMultiplier));
+                        Strikeprice = Math.Round(nStrikePrice / (double)Math.Pow(10, nStrikePriceMultiplier), 4);
                     }
                     if (false == f_objArrayListExpiryDate.Contains(Strikeprice))
                     {
