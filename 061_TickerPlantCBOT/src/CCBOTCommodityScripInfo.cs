@@ -1211,9 +1211,9 @@ namespace TickerPlant_CBOT
             f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedCBOTCommodityScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedCBOTCommodityScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCBOTCommodityScripinfo.InfoFeedMsgHeader.SegmentId;
-            // Only 11 version bytes are copied from the struct, while ConvertClassToStructInfo
-            // writes 12. The destination array must already hold at least 11 bytes.
-            System.Buffer.BlockCopy(f_stInfoFeedCBOTCommodityScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            // All 12 version bytes are copied, as ConvertClassToStructInfo writes 12. The
+            // destination array must already hold at least 12 bytes.
+            System.Buffer.BlockCopy(f_stInfoFeedCBOTCommodityScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             //BODY
             f_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nFTCode = f_stInfoFeedCBOTCommodityScripinfo.ScripDetail.FTCode;
