@@ -1295,9 +1295,8 @@ namespace TickerPlant_CBOT
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.SegmentId;
-            // The header version copies 11 bytes, while ConvertClassToStructInfo writes 12. The
-            // last byte of the class field is not filled from the file here.
-            Buffer.BlockCopy(f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            // The header version copies all 12 bytes, as ConvertClassToStructInfo writes 12.
+            Buffer.BlockCopy(f_stInfoFeedCBOTFXIDXScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             //Info
             f_objTickerPlantCBOTFXIDXScripInfo.m_objTickerPlantCBOTScripDetail.m_nFTCode = f_stInfoFeedCBOTFXIDXScripinfo.ScripDetail.FTCode;
