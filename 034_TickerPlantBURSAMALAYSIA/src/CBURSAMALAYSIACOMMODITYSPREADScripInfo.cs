@@ -1229,7 +1229,7 @@ namespace TickerPlant_BURSAMALAYSIA
             f_objTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedBURSAMALAYSIASPREADScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedBURSAMALAYSIASPREADScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedBURSAMALAYSIASPREADScripinfo.InfoFeedMsgHeader.SegmentId;
-            Buffer.BlockCopy(f_stInfoFeedBURSAMALAYSIASPREADScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            Buffer.BlockCopy(f_stInfoFeedBURSAMALAYSIASPREADScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             f_objTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode = f_stInfoFeedBURSAMALAYSIASPREADScripinfo.ScripDetail.FTCode;
             f_objTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSettleDateLast = f_stInfoFeedBURSAMALAYSIASPREADScripinfo.ScripDetail.SettleDateLast;
