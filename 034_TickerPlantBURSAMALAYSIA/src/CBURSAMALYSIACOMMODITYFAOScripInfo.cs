@@ -916,7 +916,7 @@ namespace TickerPlant_BURSAMALAYSIA
             f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedBURSAMALAYSIAFAOScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedBURSAMALAYSIAFAOScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedBURSAMALAYSIAFAOScripinfo.InfoFeedMsgHeader.SegmentId;
-            Buffer.BlockCopy(f_stInfoFeedBURSAMALAYSIAFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            Buffer.BlockCopy(f_stInfoFeedBURSAMALAYSIAFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
             f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode = f_stInfoFeedBURSAMALAYSIAFAOScripinfo.ScripDetail.FTCode;
             f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSettleDateLast = f_stInfoFeedBURSAMALAYSIAFAOScripinfo.ScripDetail.SettleDateLast;
             f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate = f_stInfoFeedBURSAMALAYSIAFAOScripinfo.ScripDetail.ExpiryDate;
