@@ -1282,9 +1282,9 @@ namespace TickerPlant_BURSAMALAYSIA
             f_objTickerPlantBURSAMALAYSIAFINANCIALSPREADScripInfo.m_objTickerPlantMsgHeader.m_nMsgLength = f_stInfoFeedBURSAMALAYSIAFINANCIALSPREADScripinfo.InfoFeedMsgHeader.MsgLength;
             f_objTickerPlantBURSAMALAYSIAFINANCIALSPREADScripInfo.m_objTickerPlantMsgHeader.m_nMsgTimeStamp = f_stInfoFeedBURSAMALAYSIAFINANCIALSPREADScripinfo.InfoFeedMsgHeader.MsgTimeStamp;
             f_objTickerPlantBURSAMALAYSIAFINANCIALSPREADScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedBURSAMALAYSIAFINANCIALSPREADScripinfo.InfoFeedMsgHeader.SegmentId;
-            // Only 11 bytes of the message version are copied here, while ConvertClassToStructInfo
+            // All 12 bytes of the message version are copied here, as ConvertClassToStructInfo
             // writes back 12.
-            Buffer.BlockCopy(f_stInfoFeedBURSAMALAYSIAFINANCIALSPREADScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantBURSAMALAYSIAFINANCIALSPREADScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0,11);
+            Buffer.BlockCopy(f_stInfoFeedBURSAMALAYSIAFINANCIALSPREADScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantBURSAMALAYSIAFINANCIALSPREADScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0,12);
 
             f_objTickerPlantBURSAMALAYSIAFINANCIALSPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode = f_stInfoFeedBURSAMALAYSIAFINANCIALSPREADScripinfo.ScripDetail.FTCode;
             f_objTickerPlantBURSAMALAYSIAFINANCIALSPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSettleDateLast = f_stInfoFeedBURSAMALAYSIAFINANCIALSPREADScripinfo.ScripDetail.SettleDateLast;
