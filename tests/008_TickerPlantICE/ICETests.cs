@@ -176,5 +176,38 @@ namespace Tests.ICE
             Assert.Equal(0, objIn.m_nWeek52LowPrice);
             Assert.Equal("", CCommonFunctions.RemoveTrailingNullChar(objIn.m_btSymbol));
         }
+
+        [Fact]
+        public void AdditionalInfoFromTheFeedGivesTheTouchlineItsYearMonthAndLifetimeRanges()
+        {
+            CICEDataInfo objData = new CICEDataInfo();
+            tagInfoFeedICEFuturesAdditionalInfo st = new tagInfoFeedICEFuturesAdditionalInfo();
+            st.InfoFeedMsgHeader.SegmentId = 46;
+            st.InfoFeedMsgHeader.InstrumentType = 1;
+            st.InfoFeedMsgHeader.MsgVersion = new byte[12];
+            st.FTCode = 101;
+            st.Symbol = Bytes("BRN", 21);
+            st.ExchangeSymbol = Bytes("F:BRN\\Z24", 21);
+            st.OptionType = Bytes("XX", 3);
+            st.Week52HighPrice = 1600;
+            st.Week52LowPrice = 1100;
+            st.LifeTimeHighPrice = 2000;
+            st.LifeTimeLowPrice = 900;
+            st.MonthHighPrice = 1550;
+            st.MonthLowPrice = 1300;
+            CTickerPlantICEFuturesAdditional objAdditional = new CTickerPlantICEFuturesAdditional();
+            Assert.Equal(0, objData.ConvertStructToClassInfo(st, objAdditional));
+            Assert.Equal(0, objData.AddOrUpdateICEAdditionalInfo(objAdditional));
+
+            // The day's high and low lie inside the ranges, so the feed's values are shown.
+            CTickerPlantICEFuturesTouchline objIn = new CTickerPlantICEFuturesTouchline();
+            Assert.Equal(0, objData.ConvertStructToClassInfo(Touchline(1, 1520, 1180), objIn));
+            Assert.Equal(1600, objIn.m_nWeek52HighPrice);
+            Assert.Equal(1100, objIn.m_nWeek52LowPrice);
+            Assert.Equal(2000, objIn.m_nLifeTimeHighPrice);
+            Assert.Equal(900, objIn.m_nLifeTimeLowPrice);
+            Assert.Equal(1550, objIn.m_nMonthHighPrice);
+            Assert.Equal(1300, objIn.m_nMonthLowPrice);
+        }
     }
 }
