@@ -209,5 +209,38 @@ namespace Tests.ICE
             Assert.Equal(1550, objIn.m_nMonthHighPrice);
             Assert.Equal(1300, objIn.m_nMonthLowPrice);
         }
+
+        [Fact]
+        public void EuropeFAODownloadReportsItsUpdateTimesAndIsWrittenIntoTheEuropeMaster()
+        {
+            // The Europe master holds one contract; a download brings a newer copy of it.
+            CTickerPlantICEFutureScripInfo objOld = Scrip(201, "BRN", "F:BRN\\Z24", 1500);
+            objOld.m_objTickerPlantICEFutureScripDetail.m_nLastUpdateTime = 100;
+            WriteMaster(objOld);
+            byte[] btMaster = File.ReadAllBytes(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICEFuturesScripMaster.dat");
+            File.WriteAllBytes(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICEFuturesEURScripMaster.dat", btMaster);
+            FileStream objEurope = CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO;
+            objEurope.SetLength(0);
+            objEurope.Write(btMaster, 0, btMaster.Length);
+            objEurope.Flush();
+            CICEDataInfo objData = new CICEDataInfo();
+            Assert.Equal(0, objData.InitialiseICEEUROPEFAOScripMasterFileInfo("ICEFuturesEURScripMaster.dat"));
+
+            CTickerPlantICEFutureScripInfo objNew = Scrip(201, "BRN", "F:BRN\\Z24", 1600);
+            objNew.m_objTickerPlantICEFutureScripDetail.m_nLastUpdateTime = 7000;
+            WriteMaster(objNew);
+            File.Copy(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\ICEFuturesScripMaster.dat",
+                CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\CurrentDayIncrementalICEFuturesEURScripMaster.dat", true);
+            Assert.Equal(0, objData.InitialiseICEEUROPEFAOScripMasterFTPFileInfo("CurrentDayIncrementalICEFuturesEURScripMaster.dat"));
+            Assert.Equal(7000, objData.GetICEEUROPEFAOTempMaxLastUpdateTime());
+            Assert.Equal(7000, objData.GetICEEUROPEFAOTempMinLastUpdateTime());
+
+            Assert.Equal(0, objData.AddOrUpdateTempToMainICEEUROPEFAOScripFileInfo());
+            Assert.Equal(0, objData.WriteICEEUROPEFAOScrip());
+            CTickerPlantICEFutureScripInfo objRead = new CTickerPlantICEFutureScripInfo();
+            CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().GetStructureFromFileStream(1, ref objRead);
+            Assert.Equal(1600, objRead.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
+            Assert.Equal(7000, objRead.m_objTickerPlantICEFutureScripDetail.m_nLastUpdateTime);
+        }
     }
 }
