@@ -242,5 +242,37 @@ namespace Tests.ICE
             Assert.Equal(1600, objRead.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate);
             Assert.Equal(7000, objRead.m_objTickerPlantICEFutureScripDetail.m_nLastUpdateTime);
         }
+
+        [Fact]
+        public void ScripRecordsKeepAllTwelveVersionBytesThroughEachMasterFile()
+        {
+            Directory.CreateDirectory("MarketViewTerminalMasters");
+            CTickerPlantICEFutureScripInfo objScrip = Scrip(101, "BRN", "F:BRN\\Z24", 1500);
+            objScrip.m_objTickerPlantMsgHeader.m_btMsgVersion = Bytes("VERSION-0012", 12);
+            CTickerPlantICEFutureScripInfo[] objRead = new CTickerPlantICEFutureScripInfo[4];
+            for (int i = 0; i < objRead.Length; i++)
+            {
+                objRead[i] = new CTickerPlantICEFutureScripInfo();
+            }
+
+            CGetICEFAOScripFromFile objFAO = CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile();
+            objFAO.WriteStructureFromFileStream(1, objScrip);
+            objFAO.GetStructureFromFileStream(1, ref objRead[0]);
+            CGetICEEUROPEFAOScripFromFile objEuropeFAO = CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile();
+            objEuropeFAO.WriteStructureFromFileStream(1, objScrip);
+            objEuropeFAO.GetStructureFromFileStream(1, ref objRead[1]);
+            CICEGetICECommodityScripFromFile objCommodity = CICEGetICECommodityScripFromFile.GetObj_CGetICECommodityScripFromFile();
+            objCommodity.WriteStructureFromFileStream(1, objScrip);
+            objCommodity.GetStructureFromFileStream(1, ref objRead[2]);
+            CGetICEEUROPECommodityScripFromFile objEuropeCommodity = CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile();
+            objEuropeCommodity.WriteStructureFromFileStream(1, objScrip);
+            objEuropeCommodity.GetStructureFromFileStream(1, ref objRead[3]);
+
+            foreach (CTickerPlantICEFutureScripInfo obj in objRead)
+            {
+                Assert.Equal("VERSION-0012", Encoding.ASCII.GetString(obj.m_objTickerPlantMsgHeader.m_btMsgVersion));
+                Assert.Equal("F:BRN\\Z24", CCommonFunctions.RemoveTrailingNullChar(obj.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol));
+            }
+        }
     }
 }
