@@ -249,6 +249,8 @@ namespace TickerPlant_COMEX
                         strExchangeSymbol = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantCOMEXScripInfo.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol);
                         strExchangeSymbol = strExchangeSymbol.Substring((strExchangeSymbol.IndexOf(':') + 1));
                         strExchangeSymbol = strExchangeSymbol.Replace("\\", " ");
+                        strShortExpiryMonth = "";
+                        strSessionIndicator = "";
 
                         if (strExchangeSymbol.Length > 2)
                             strShortExpiryMonth = strExchangeSymbol.Substring(0, 2);
@@ -955,7 +957,7 @@ namespace TickerPlant_COMEX
                                     "and nIsBenCont = " + 1;
             }
             else {
-                m_strQueryString = "select distinct(sSymbol)  as symbol from COMEXScripMaster where sSymbol like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strSymbol) + "%' and sExchSymbl like '%" + strExchSymbol + "%'" +
+                m_strQueryString = "select distinct(sSymbol)  as symbol from COMEXScripMaster where sSymbol like '" + strSymbol + "%' and sExchSymbl like '%" + strExchSymbol + "%'" +
                                  " and nSesnIndi = " + nSessionIndicator +
                                  " and nIsBenCont = " + 1;
             }
