@@ -1767,16 +1767,17 @@ namespace NorbeRa
                         // example, "AB:XYZ1" becomes "XYZ1", with root "XY".
                         str5 = str5.Substring(str5.IndexOf(':') + 1);
                         str5 = str5.Replace(@"\", " ");
-                        // The two-character root is updated only when the name is longer than 2.
-                        // Otherwise it keeps the previous row's root, because str7 lives outside
-                        // the loop.
+                        str7 = "";
+                        str4 = "";
+                        // The two-character root is taken only when the name is longer than 2;
+                        // otherwise it stays empty.
                         if (str5.Length > 2)
                         {
                             str7 = str5.Substring(0, 2);
                         }
-                        // Session 1 is labelled RTH and 2 is ETH. Any other value keeps the
-                        // previous row's label, and the first such row falls through the switch
-                        // below without adding anything.
+                        // Session 1 is labelled RTH and 2 is ETH. Any other value leaves the
+                        // label empty, and the row falls through the switch below without adding
+                        // anything.
                         if (info.m_objTickerPlantNYMEXScripDetail.m_nSessionIndicator == 1)
                         {
                             str4 = "RTH";
@@ -1895,6 +1896,8 @@ namespace NorbeRa
                         str5 = CCommonFunctions.RemoveTrailingNullChar(info.m_objTickerPlantCOMEXScripDetail.m_btExchangeSymbol);
                         str5 = str5.Substring(str5.IndexOf(':') + 1);
                         str5 = str5.Replace(@"\", " ");
+                        str7 = "";
+                        str4 = "";
                         if (str5.Length > 2)
                         {
                             str7 = str5.Substring(0, 2);
