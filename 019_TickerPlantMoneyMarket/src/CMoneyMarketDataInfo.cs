@@ -16,16 +16,14 @@ namespace TickerPlant_MoneyMarket
         private CMoneyMarketScripInfo m_objMoneyMarketScripInfo;
         private CMoneyMarketTouchlineInfo m_objMoneyMarketTouchlineInfo;
         /// <summary>
-        /// Static, so every instance shares one lock object; each constructor replaces it. Threads
-        /// that took the old object then no longer exclude threads that take the new one.
+        /// Static, so every instance shares one lock object, set once where it is declared.
         /// </summary>
-        public static Object m_objMREScrip;
+        public static Object m_objMREScrip = 1;
 
         #endregion end
 
         public CMoneyMarketDataInfo()
         {
-            m_objMREScrip = 1;
             m_objMoneyMarketScripInfo = new CMoneyMarketScripInfo();
             m_objMoneyMarketTouchlineInfo = new CMoneyMarketTouchlineInfo();
         }

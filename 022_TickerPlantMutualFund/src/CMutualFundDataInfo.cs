@@ -31,19 +31,13 @@ namespace TickerPlant_MutualFund
 			/// Lock objects are static, so every instance shares them, while the stores they guard
 			/// are per instance.
 			/// </summary>
-			public static object m_objMREMFScrip;
-			public static object m_objMREMFSchemeType;
-			public static object m_objMREMFSchemeCategory;
-			public static object m_objMREMFAUM;
+			public static object m_objMREMFScrip = 1;
+			public static object m_objMREMFSchemeType = 1;
+			public static object m_objMREMFSchemeCategory = 1;
+			public static object m_objMREMFAUM = 1;
 
 		public CMutualFundDataInfo()
 		{
-			// Each constructor call swaps in a new boxed object, so a thread already holding the
-			// old lock does not block a thread taking the new one.
-			m_objMREMFScrip = 1;
-			m_objMREMFSchemeType = 1;
-			m_objMREMFSchemeCategory = 1;
-			m_objMREMFAUM = 1;
 			m_objMutualFundSchemeTypeScripInfo = new CMutualFundSchemeType();
 			m_objMutualFundSchemeCategoryScripInfo = new CMutualFundSchemeCategory();
 			m_objMonthlyFundwiseMFAUM = new CMonthlyFundwiseMFAUM();

@@ -18,19 +18,19 @@ namespace TickerPlant_LME
         /// plastic and steel scrip data, month codes, warehouse grades and warehouse locations each
         /// have their own lock. Work on one category does not block the others.
         /// </summary>
-        public static object m_objMRELMEMetalScrip;
-        public static object m_objMRELMEMetalSpreadsRingKerbScrip;
-        public static object m_objMRELMEMetalSpreadsRingScrip;
-        public static object m_objMRELMEMetalSpreadsKerbScrip;
-        public static object m_objMRELMEMetalSpreadsSelectScrip;
-        public static object m_objMRELMEMetalSpreadsReportScrip;
-        public static object m_objMRELMEMetalSpreadsInterOfficeScrip;
-        public static object m_objMRELMEMetalSpreadsAdministrationScrip;
-        public static object m_objMRELMEPlasticScrip;
-        public static object m_objMRELMESteelScrip;
-        public static object m_objMRELMEMonthCode;
-        public static object m_objMRELMEWharehouseGradeCode;
-        public static object m_objMRELMEWharehouseLocation;
+        public static object m_objMRELMEMetalScrip = 1;
+        public static object m_objMRELMEMetalSpreadsRingKerbScrip = 1;
+        public static object m_objMRELMEMetalSpreadsRingScrip = 1;
+        public static object m_objMRELMEMetalSpreadsKerbScrip = 1;
+        public static object m_objMRELMEMetalSpreadsSelectScrip = 1;
+        public static object m_objMRELMEMetalSpreadsReportScrip = 1;
+        public static object m_objMRELMEMetalSpreadsInterOfficeScrip = 1;
+        public static object m_objMRELMEMetalSpreadsAdministrationScrip = 1;
+        public static object m_objMRELMEPlasticScrip = 1;
+        public static object m_objMRELMESteelScrip = 1;
+        public static object m_objMRELMEMonthCode = 1;
+        public static object m_objMRELMEWharehouseGradeCode = 1;
+        public static object m_objMRELMEWharehouseLocation = 1;
 
 
         private CLMEScripInfo m_objLMEScripInfo;
@@ -39,23 +39,6 @@ namespace TickerPlant_LME
 
         public CLMEDataInfo()
         {
-            // Each assignment of 1 boxes a new object, so every lock field refers to a different
-            // instance. If they all pointed at one object, all categories would wait on each
-            // other. Because the fields are static, each new instance replaces the shared lock
-            // objects.
-            m_objMRELMEMetalScrip = 1;
-            m_objMRELMEMetalSpreadsRingKerbScrip = 1;
-            m_objMRELMEMetalSpreadsRingScrip = 1;
-            m_objMRELMEMetalSpreadsKerbScrip = 1;
-            m_objMRELMEMetalSpreadsInterOfficeScrip = 1;
-            m_objMRELMEMetalSpreadsReportScrip = 1;
-            m_objMRELMEMetalSpreadsSelectScrip = 1;
-            m_objMRELMEMetalSpreadsAdministrationScrip = 1;
-            m_objMRELMEPlasticScrip = 1;
-            m_objMRELMESteelScrip = 1;
-            m_objMRELMEMonthCode = 1;
-            m_objMRELMEWharehouseGradeCode = 1;
-            m_objMRELMEWharehouseLocation = 1;
             // All three stores are created here and owned by this instance. CleanUp releases them
             // in touchline, scrip, additional order.
             m_objLMEScripInfo = new CLMEScripInfo();

@@ -23,29 +23,27 @@ namespace TickerPlant_Tullett
 		/// <summary>
 		/// Lock object for the FOREX forward scrip information.
 		/// </summary>
-		public static object m_objMRETullettWDScrip;
+		public static object m_objMRETullettWDScrip = 1;
 
 		/// <summary>
-		/// Lock object for the FOREX spot scrip information. It stays null until the first instance
-		/// is constructed, and lock on a null reference throws ArgumentNullException.
+		/// Lock object for the FOREX spot scrip information.
 		/// </summary>
-		public static object m_objMRETullettSpotScrip;
+		public static object m_objMRETullettSpotScrip = 1;
 
 		/// <summary>
-		/// Lock object for the money market scrip information. It is null until the constructor
-		/// runs.
+		/// Lock object for the money market scrip information.
 		/// </summary>
-		public static object m_objMRETullettMMScrip;
+		public static object m_objMRETullettMMScrip = 1;
 
 		/// <summary>
-		/// Lock object for the bond scrip information. It is null until the constructor runs.
+		/// Lock object for the bond scrip information.
 		/// </summary>
-		public static object m_objMRETullettBondScrip;
+		public static object m_objMRETullettBondScrip = 1;
 
 		/// <summary>
-		/// Lock object for the FX option scrip information. It is null until the constructor runs.
+		/// Lock object for the FX option scrip information.
 		/// </summary>
-		public static object m_objMRETullettOptionScrip;
+		public static object m_objMRETullettOptionScrip = 1;
 		/// <summary>
 		/// Constructor
 		/// </summary>
@@ -56,15 +54,6 @@ namespace TickerPlant_Tullett
 			// objects.
 			m_objTulletTouchlineInfo = new CTullettTouchlineInfo();	
 			m_objTullettScripInfo = new CTullettScripInfo();
-			// Each assignment boxes the literal into a new object, so the five asset-class locks
-			// are distinct and lookups on one asset class never wait on another. The fields are
-			// static, so every instance shares them, and each new instance replaces them with
-			// fresh objects.
-			m_objMRETullettWDScrip = 1;
-			m_objMRETullettSpotScrip = 1;
-			m_objMRETullettMMScrip = 1;
-			m_objMRETullettBondScrip = 1;
-			m_objMRETullettOptionScrip = 1;
 		}		
 		
 		// Tullett

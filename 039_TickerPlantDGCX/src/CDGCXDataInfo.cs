@@ -31,14 +31,13 @@ namespace TickerPlant_DGCX
 		private CDGCXFNOScripInfo m_objDGCXFNOScripInfo;
 		private CDGCXFNOTouchlineInfo m_objDGCXFNOTouchlineInfo;
 		private CDGCXFNOAdditionalInfo m_objDGCXFNOAdditionalInfo;
-		public static object m_objMREDGCXFNOScrip;
+		// Every FNO scrip-master method below that takes a lock locks on this shared static
+		// object, so those calls are serialised against each other across all instances. Its
+		// boxed value only serves as the lock target.
+		public static object m_objMREDGCXFNOScrip = 1;
 		
 		public CDGCXDataInfo()
 		{
-			// Every FNO scrip-master method below that takes a lock locks on this shared static
-			// object, so those calls are serialised against each other across all instances. Its
-			// boxed value only serves as the lock target.
-			m_objMREDGCXFNOScrip = 1;
 			//CDGCXFAOScripInfo
 			m_objDGCXFAOScripInfo = new CDGCXFAOScripInfo();
 			//CDGCXFAOTouchlineInfo
