@@ -132,7 +132,7 @@ namespace Tests.MCXSE
             {
                 InfoFeedMsgHeader = Header(5), FTCode = 201, UniqueInstrumentIdentifier = 7, Symbol = Text("GS2030", 13),
                 Reserved3 = new byte[3], LTT = new byte[31], PQU = new byte[21], Reserved5 = new byte[21], Reserved6 = new byte[21],
-                InstrumentName = new byte[11], Series = new byte[3], Reserved8 = new byte[11], ISIN = new byte[13],
+                InstrumentName = new byte[11], Series = Text("GS", 3), Reserved8 = new byte[11], ISIN = Text("IN0020200001", 13),
                 InfoFeedMCXSEDEBTBuy = new tagInfoFeedMCXSEDEBTBuy[5], InfoFeedMCXSEDEBTSell = new tagInfoFeedMCXSEDEBTSell[5],
                 LTP = 10100, LTY = 712, PCP = 10050
             };
@@ -149,6 +149,8 @@ namespace Tests.MCXSE
             Assert.Equal(712, objRead.m_nLTY);
             Assert.Equal(715, objRead.m_objInfoFeedMCXSEDEBTBuy[1].m_nBuyYield);
             Assert.Equal("GS2030", CCommonFunctions.RemoveTrailingNullChar(objRead.m_btSymbol));
+            Assert.Equal("GS", CCommonFunctions.RemoveTrailingNullChar(objRead.m_btSeries));
+            Assert.Equal("IN0020200001", CCommonFunctions.RemoveTrailingNullChar(objRead.m_btISIN));
             Assert.Equal(10600, objRead.m_nWeek52HighPrice);
             Assert.Equal(9800, objRead.m_nWeek52LowPrice);
             Assert.Equal(10050, objRead.m_nPrevClosePrice);
@@ -215,6 +217,39 @@ namespace Tests.MCXSE
             Assert.Equal(0L, new FileInfo(strFile).Length);
             Assert.Equal(0, objDataInfo.GetMCXSEDEBTMaxLastUpdateTime());
             File.Delete(strFile);
+        }
+
+        // A bond master file loaded twice: its record is in the table that the look-ups read, once.
+        [Fact]
+        public void BondMasterRecordLoadedTwiceIsFoundOnceByItsISIN()
+        {
+            // The bond master's 50 columns in the order of the load's insert; the look-ups name nUniqueId and sISIN.
+            string strFields = "nInstTyp N 5 0, nFTCode N 10 0";
+            for (int nField = 3; nField <= 50; nField++)
+                strFields += nField == 9 ? ", nUniqueId N 10 0" : nField == 48 ? ", sISIN C 13 0" : ", sField" + nField + " C 20 0";
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            Tests.OleDb.MasterTable.Write("MCXSEDEBTScripMaster", strFields);
+
+            int nDetail = (int)Marshal.OffsetOf(typeof(tagInfoFeedMCXSEDEBTScripInfo), "ScripDetail");
+            byte[] btFile = new byte[Marshal.SizeOf(typeof(tagInfoFeedMCXSEDEBTScripInfo))];
+            System.BitConverter.GetBytes(201).CopyTo(btFile, nDetail + (int)Marshal.OffsetOf(typeof(tagInfoFeedMCXSEDEBTScripDetail), "FTCode"));
+            System.BitConverter.GetBytes(7).CopyTo(btFile, nDetail + (int)Marshal.OffsetOf(typeof(tagInfoFeedMCXSEDEBTScripDetail), "UniqueInstrumentIdentifier"));
+            Text("IN0020200001", 13).CopyTo(btFile, nDetail + (int)Marshal.OffsetOf(typeof(tagInfoFeedMCXSEDEBTScripDetail), "ISINNumber"));
+            File.WriteAllBytes("MarketViewTerminalMasters\\MCXSEDEBTIncrTwice.dat", btFile);
+            try
+            {
+                CMCXSE_DataInfo objDataInfo = new CMCXSE_DataInfo();
+                Assert.Equal(0, objDataInfo.UpdateMCXSEDEBTScripMasterIncrementalFileInfo("MCXSEDEBTIncrTwice.dat"));
+                Assert.Equal(0, objDataInfo.UpdateMCXSEDEBTScripMasterIncrementalFileInfo("MCXSEDEBTIncrTwice.dat"));
+                System.Collections.ArrayList objISIN = new System.Collections.ArrayList();
+                Assert.Equal(0, objDataInfo.GetMCXSEDEBTISIN(ref objISIN));
+                Assert.Equal(new object[] { "IN0020200001" }, objISIN.ToArray());
+            }
+            finally
+            {
+                File.Delete("MarketViewTerminalMasters\\MCXSEDEBTIncrTwice.dat");
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\MCXSEDEBTScripMaster.dbf");
+            }
         }
     }
 }
