@@ -140,5 +140,30 @@ namespace Tests.NYMEX
             Assert.Equal(0, objDataInfo.UpdateScripMasterIncrementalFileInfo(strName));
             Assert.Equal(123456, objDataInfo.GetTempMaxLastUpdateTime());
         }
+
+        // Symbol search at start-up: a contract whose session is neither RTH (1) nor ETH (2) is not listed under the
+        // session of the contract before it.
+        [Fact]
+        public void SymbolSearchListsAContractOfAnUnknownSessionUnderNoSession()
+        {
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            Tests.OleDb.MasterTable.Write("NYMEXScripMaster", "nFTCode N 10 0, sSymbol C 21 0, sExchSymbl C 21 0, nSetDatLst N 10 0, " +
+                "nExpryDate N 10 0, nStrkPrice N 10 0, sOptType C 3 0, nCurrCode N 10 0, nLstUpdTim N 10 0, nStrPrcMul N 10 4, " +
+                "nSesnIndi N 5 0, nFstDelDat N 10 0, nLstDelDat N 10 0, nTPPrecisn N 5 0, nIsBenCont N 5 0",
+                new object[] { 9801, "QQ", "FQQZ6", 0, 1500000000, 0, "XX", 0, 0, 1, 2, 0, 0, 2, 0 },
+                new object[] { 9802, "QQ", "FQQF7", 0, 1500000000, 0, "XX", 0, 0, 1, 0, 0, 0, 2, 0 });
+            try
+            {
+                Assert.Equal(0, new CNYMEXDataInfo().InitializeFAOScripMasterFileInfoForSymbolSearch("NYMEXScripMaster"));
+                System.Collections.SortedList objFound = new System.Collections.SortedList();
+                CCommonFunctions.m_objSymbolDescrAllCommodity.Sort();
+                CCommonFunctions.m_objSymbolDescrAllCommodity.GetFilteredList(true, "FQQ", ref objFound);
+                Assert.Equal(new object[] { "FQQZ6.NYMEX" }, new System.Collections.ArrayList(objFound.Keys).ToArray());
+            }
+            finally
+            {
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\NYMEXScripMaster.dbf");
+            }
+        }
     }
 }
