@@ -1557,7 +1557,7 @@ namespace TickerPlant_ICE
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedICEFAOScripinfo.InfoFeedMsgHeader.SegmentId;
             // These byte counts must match the fixed array sizes in both the struct and the class.
             // BlockCopy throws if either side is shorter.
-            Buffer.BlockCopy(f_stInfoFeedICEFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+            Buffer.BlockCopy(f_stInfoFeedICEFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0, f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
 
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nCurrencyCode = f_stInfoFeedICEFAOScripinfo.ScripDetail.CurrencyCode;
