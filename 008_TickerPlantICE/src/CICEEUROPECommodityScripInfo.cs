@@ -599,16 +599,17 @@ namespace TickerPlant_ICE
                                                     if (objTickerPlantScripInfo.m_objTickerPlantICEFutureScripDetail.
                                                             m_nStrikePriceMultiplier != 0)
                                                     {
-                                                        // Dividing by 1 keeps the strike unchanged. The
-                                                        // result is the strike times the multiplier, rounded
-                                                        // to four places first. A strike of 250 with
-                                                        // multiplier 2 gives "500.0000". A multiplier of 0
+                                                        // The strike is divided by ten to the multiplier,
+                                                        // as in the strike list. A strike of 25000 with
+                                                        // multiplier 2 gives "250.0000". A multiplier of 0
                                                         // leaves the raw strike.
                                                         nTempDivide = Math.Round(((double)objTickerPlantScripInfo.
                                                             m_objTickerPlantICEFutureScripDetail.m_nStrikePrice/1),4)*
-                                                                          objTickerPlantScripInfo.
-                                                                          m_objTickerPlantICEFutureScripDetail.
-                                                                          m_nStrikePriceMultiplier;
+                                                                      (1/
+                                                                       (Math.Pow(10,
+                                                                                 objTickerPlantScripInfo.
+                                                                                     m_objTickerPlantICEFutureScripDetail.
+                                                                                     m_nStrikePriceMultiplier)));
                                                     }
                                                     strBSEStrikePrice = nTempDivide.ToString("0.0000");
                                                 }
@@ -2996,6 +2997,10 @@ namespace TickerPlant_ICE
                     if (false == m_objUpdatedKeyHashTable.Contains(strICEEUROPECommodityScripKey))
                     {
                         m_objUpdatedKeyHashTable.Add(strICEEUROPECommodityScripKey, objTickerPlantICECOMMODITYScripInfo);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[strICEEUROPECommodityScripKey] = objTickerPlantICECOMMODITYScripInfo;
                     }
                 }
             }
