@@ -274,5 +274,126 @@ namespace Tests.ICE
                 Assert.Equal("F:BRN\\Z24", CCommonFunctions.RemoveTrailingNullChar(obj.m_objTickerPlantICEFutureScripDetail.m_btExchangeSymbol));
             }
         }
+
+        // Commodity stores: records read back from their master files.
+
+        private static CTickerPlantICEFutureScripInfo Option(CTickerPlantICEFutureScripInfo f_obj, int f_nStrike)
+        {
+            f_obj.m_objTickerPlantICEFutureScripDetail.m_nInstrumentId = 2;
+            f_obj.m_objTickerPlantICEFutureScripDetail.m_btOptionType = Bytes("C", 3);
+            f_obj.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice = f_nStrike;
+            return f_obj;
+        }
+
+        /// <summary>
+        /// Writes the records through a file class into its shared stream (slots 1, 2 …) and puts
+        /// the same bytes at the startup-path spelling of the given name.
+        /// </summary>
+        private static void WriteFile(FileStream f_objStream, Func<long, CTickerPlantICEFutureScripInfo, short> f_fnWrite, string f_strName, params CTickerPlantICEFutureScripInfo[] f_objScrips)
+        {
+            f_objStream.SetLength(0);
+            for (int i = 0; i < f_objScrips.Length; i++)
+            {
+                f_fnWrite(i + 1, f_objScrips[i]);
+            }
+            f_objStream.Flush();
+            byte[] btFile = new byte[f_objStream.Length];
+            f_objStream.Seek(0, SeekOrigin.Begin);
+            f_objStream.Read(btFile, 0, btFile.Length);
+            Directory.CreateDirectory(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters");
+            File.WriteAllBytes(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\" + f_strName, btFile);
+        }
+
+        private static void WriteCommodityFile(string f_strName, params CTickerPlantICEFutureScripInfo[] f_objScrips)
+        {
+            CICEGetICECommodityScripFromFile objFile = CICEGetICECommodityScripFromFile.GetObj_CGetICECommodityScripFromFile();
+            WriteFile(objFile.l_ReadFileICECommodity, objFile.WriteStructureFromFileStream, f_strName, f_objScrips);
+        }
+
+        /// <summary>
+        /// BRN has a monthly future and a call; WTI a call; BRNX, which starts like BRN, only a call.
+        /// </summary>
+        private static CICEDataInfo LoadCommodity()
+        {
+            WriteCommodityFile("ICEFuturesCommodityScripMaster.dat", Scrip(203, "BRN", "F:BRN:Z24", 1500),
+                Option(Scrip(203, "BRN", "O:BRN:Z24", 1500), 12500), Option(Scrip(202, "WTI", "O:WTI:Z24", 1500), 7000),
+                Option(Scrip(201, "BRNX", "O:BRNX:Z24", 1600), 100));
+            CICEDataInfo objData = new CICEDataInfo();
+            Assert.Equal(0, objData.InitialiseICECommodityScripMasterFileInfo("ICEFuturesCommodityScripMaster.dat"));
+            return objData;
+        }
+
+        private static CTickerPlantPortFolioInfo Portfolio(string f_strCode, string f_strInstrument, double f_dStrike, int f_nContractType)
+        {
+            CTickerPlantPortFolioInfo obj = new CTickerPlantPortFolioInfo();
+            obj.m_btCodeSymbol = Bytes(f_strCode, 513);
+            obj.m_btInstrument = Bytes(f_strInstrument, 7);
+            obj.m_btOptionType = Bytes(f_strInstrument == "OPTION" ? "C" : "", 3);
+            obj.m_nStrikePrice = f_dStrike;
+            obj.m_nSessionIndicator = 1;
+            obj.m_nContractType = f_nContractType;
+            obj.m_bExactStatus = true;
+            return obj;
+        }
+
+        [Fact]
+        public void CommodityOptionIsFoundByTheStrikeItsStrikeListGives()
+        {
+            CICEDataInfo objData = LoadCommodity();
+            System.Collections.ArrayList alStrikes = new System.Collections.ArrayList();
+            Assert.Equal(0, objData.GetICECommodityStrikePrice("BRN Z24", "OPTION", "C", 1, 1500, ref alStrikes));
+            Assert.Equal(new object[] { 125.0 }, alStrikes.ToArray());
+
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objData.GetICECommodityScripInfo(Portfolio("BRN Z24", "OPTION", 125.0, -1), ref objList));
+            Assert.Equal(1, objList.GetNoOfNodes());
+
+            // The contracts of each symbol that has an option at the strike.
+            foreach (object[] objCase in new object[][] { new object[] { "BRN", 125.0 }, new object[] { "WTI", 70.0 } })
+            {
+                System.Collections.ArrayList alContracts = new System.Collections.ArrayList();
+                Assert.Equal(0, objData.GetICECommodityExchangeSymbol(Portfolio((string)objCase[0], "OPTION", (double)objCase[1], -1), ref alContracts));
+                Assert.Equal(new object[] { "Z24" }, alContracts.ToArray());
+            }
+        }
+
+        [Fact]
+        public void CommodityMonthlyContractGivesItsExpiriesAndRecords()
+        {
+            CICEDataInfo objData = LoadCommodity();
+            CTickerPlantPortFolioInfo objContract = Portfolio("BRN Z24", "FUTURE", 0, 0);
+            System.Collections.ArrayList alExpiries = new System.Collections.ArrayList();
+            Assert.Equal(0, objData.GetICECommodityExpiryDates(objContract, "", ref alExpiries));
+            Assert.Equal(new object[] { 1500 }, alExpiries.ToArray());
+
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objData.GetICECommodityScripInfo(objContract, ref objList));
+            Assert.Equal(1, objList.GetNoOfNodes());
+
+            // Exact by contract name; BRNX, found by the prefix too, has no future.
+            alExpiries.Clear();
+            Assert.Equal(0, objData.GetExpiryDates("BRN Z24", 2, "", "FUTURE", 1, true, ref alExpiries));
+            Assert.Equal(new object[] { 1500 }, alExpiries.ToArray());
+        }
+
+        [Fact]
+        public void CommodityContractChangedInTwoDayFilesIsWrittenInItsLatestForm()
+        {
+            for (int nDay = 1; nDay <= 2; nDay++)
+            {
+                CTickerPlantICEFutureScripInfo objChanged = Scrip(203, "BRN", "F:BRN:Z24", 1500);
+                objChanged.m_objTickerPlantICEFutureScripDetail.m_nSettlementPrice = nDay * 100;
+                WriteCommodityFile(nDay + "DayIncrementalICEFuturesCommodityScripMaster.dat", objChanged);
+            }
+            CICEDataInfo objData = LoadCommodity();
+            Assert.Equal(0, objData.InitialiseICECommodityScripMasterFTPFileInfo("1DayIncrementalICEFuturesCommodityScripMaster.dat"));
+            Assert.Equal(0, objData.InitialiseICECommodityScripMasterFTPFileInfo("2DayIncrementalICEFuturesCommodityScripMaster.dat"));
+            Assert.Equal(0, objData.AddOrUpdateTempToMainICECommodityScripFileInfo());
+            Assert.Equal(0, objData.WriteICECommodityScrip());
+
+            CTickerPlantICEFutureScripInfo objOut = new CTickerPlantICEFutureScripInfo();
+            Assert.Equal(0, objData.GetICECommodityScripInfo(203, Bytes("F:BRN:Z24", 21), objOut));
+            Assert.Equal(200, objOut.m_objTickerPlantICEFutureScripDetail.m_nSettlementPrice);
+        }
     }
 }
