@@ -285,6 +285,13 @@ namespace Tests.ICE
             return f_obj;
         }
 
+        private static CTickerPlantICEFutureScripInfo Eur(int f_nFTCode, string f_strSymbol, string f_strDisplay, string f_strExchangeSymbol, int f_nExpiry)
+        {
+            CTickerPlantICEFutureScripInfo obj = Scrip(f_nFTCode, f_strSymbol, f_strExchangeSymbol, f_nExpiry);
+            obj.m_objTickerPlantICEFutureScripDetail.m_btDisplaySymbol = Bytes(f_strDisplay, 51);
+            return obj;
+        }
+
         /// <summary>
         /// Writes the records through a file class into its shared stream (slots 1, 2 …) and puts
         /// the same bytes at the startup-path spelling of the given name.
@@ -394,6 +401,61 @@ namespace Tests.ICE
             CTickerPlantICEFutureScripInfo objOut = new CTickerPlantICEFutureScripInfo();
             Assert.Equal(0, objData.GetICECommodityScripInfo(203, Bytes("F:BRN:Z24", 21), objOut));
             Assert.Equal(200, objOut.m_objTickerPlantICEFutureScripDetail.m_nSettlementPrice);
+        }
+
+        /// <summary>
+        /// Display symbol BRN (trading symbol BRN) has a future and a call; BRNX (trading symbol
+        /// GAS) and BRNY (BRNY), which start like it, only futures.
+        /// </summary>
+        private static CICEDataInfo LoadEuropeCommodity()
+        {
+            CGetICEEUROPECommodityScripFromFile objFile = CGetICEEUROPECommodityScripFromFile.GetObj_CGetICEEUROPECommodityScripFromFile();
+            WriteFile(objFile.l_ReadFileICEEUROPECommodity, objFile.WriteStructureFromFileStream, "ICECommodityEURScripMaster.dat",
+                Eur(301, "BRN", "BRN", "F:BRN\\Z24", 1500), Option(Eur(301, "BRN", "BRN", "O:BRN\\Z24", 1500), 12500),
+                Eur(302, "GAS", "BRNX", "F:GAS\\Z24", 1600), Eur(303, "BRNY", "BRNY", "F:BRNY\\Z24", 1700));
+            CICEDataInfo objData = new CICEDataInfo();
+            Assert.Equal(0, objData.InitialiseICEEUROPECommodityScripMasterFileInfo("ICECommodityEURScripMaster.dat"));
+            return objData;
+        }
+
+        [Fact]
+        public void EuropeCommodityOptionIsFoundByCodeAndByTheStrikeItsStrikeListGives()
+        {
+            CICEDataInfo objData = LoadEuropeCommodity();
+            System.Collections.ArrayList alStrikes = new System.Collections.ArrayList();
+            Assert.Equal(0, objData.GetICEEUROPECommodityStrikePrice("BRN", "OPTION", "C", 1, 1500, ref alStrikes));
+            Assert.Equal(new object[] { 125.0 }, alStrikes.ToArray());
+
+            // "display-symbol prefix, then trading symbol", with any strike and with the listed one.
+            foreach (double dStrike in new double[] { 0, 125.0 })
+            {
+                CLINKLIST objList = new CLINKLIST();
+                Assert.Equal(0, objData.GetICEEUROPECommodityScripInfo(Portfolio("BRN BRN", "OPTION", dStrike, -1), ref objList));
+                Assert.Equal(1, objList.GetNoOfNodes());
+            }
+            System.Collections.ArrayList alExpiries = new System.Collections.ArrayList();
+            Assert.Equal(0, objData.GetICEEUROPECommodityExpiryDates(Portfolio("BRN BRN", "OPTION", 0, -1), "", ref alExpiries));
+            Assert.Equal(new object[] { 1500 }, alExpiries.ToArray());
+
+            // By prefix: BRNY, found too, has no call.
+            alExpiries.Clear();
+            Assert.Equal(0, objData.GetExpiryDates("BRN", 4, "C", "OPTION", 1, false, ref alExpiries));
+            Assert.Equal(new object[] { 1500 }, alExpiries.ToArray());
+        }
+
+        [Fact]
+        public void EuropeCommodityContractSearchTakesOnlyTheExactDisplaySymbolWhenAsked()
+        {
+            CICEDataInfo objData = LoadEuropeCommodity();
+            CTickerPlantPortFolioInfo objContract = Portfolio("BRN", "FUTURE", 0, 0);
+            CLINKLIST objList = new CLINKLIST();
+            Assert.Equal(0, objData.GetICEEUROPECommodityScripInfo(objContract, ref objList));
+            Assert.Equal(1, objList.GetNoOfNodes());
+
+            objContract.m_bExactStatus = false;
+            objList = new CLINKLIST();
+            Assert.Equal(0, objData.GetICEEUROPECommodityScripInfo(objContract, ref objList));
+            Assert.Equal(3, objList.GetNoOfNodes());
         }
     }
 }
