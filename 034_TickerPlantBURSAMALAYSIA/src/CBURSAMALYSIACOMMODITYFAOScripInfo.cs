@@ -560,9 +560,10 @@ namespace TickerPlant_BURSAMALAYSIA
                             num2 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 100.0), 4);
                             if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                             {
-                                // With a multiplier set, the strike is multiplied by it instead.
-                                // For example, 250 with a multiplier of 2 gives 500.
-                                num2 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+                                // With a multiplier set, the strike is divided by 10 to its power
+                                // instead, as in the strike list. For example, 25000 with a
+                                // multiplier of 2 gives 250.
+                                num2 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
                             }
                             text = num2.ToString("0.0000");
                         }
@@ -1418,9 +1419,9 @@ namespace TickerPlant_BURSAMALAYSIA
                     }
                     if (hashtable2.Count == 0)
                     {
-                        // An empty portfolio bucket ends the whole search with success, even if
-                        // other codes remain to be checked.
-                        return 0;
+                        // A code with an empty portfolio bucket is skipped, and the other codes
+                        // are still checked.
+                        continue;
                     }
                     IDictionaryEnumerator enumerator3 = hashtable2.GetEnumerator();
                     while (enumerator3.MoveNext())
@@ -1920,11 +1921,15 @@ namespace TickerPlant_BURSAMALAYSIA
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " AddInChangeRecordsHashBURSAMALAYSIAFAO()", " CreateKey() Failed.", 0x23);
                         return -1;
                     }
-                    // Only the first change for a key is kept. A later change to the same contract
-                    // before the next write is not queued again.
+                    // The latest change for a key is kept. A later change to the same contract
+                    // before the next write replaces the earlier one.
                     if (!this.m_objUpdatedKeyHashTable.Contains(f_strBURSAMALYSIAFAOScripKey))
                     {
                         this.m_objUpdatedKeyHashTable.Add(f_strBURSAMALYSIAFAOScripKey, info);
+                    }
+                    else
+                    {
+                        this.m_objUpdatedKeyHashTable[f_strBURSAMALYSIAFAOScripKey] = info;
                     }
                 }
             }
