@@ -748,7 +748,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                         l_nLocalTickerPlantScripInfoStrikePrice = System.Math.Round(((double)l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 100), 4);
                                         if (l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                                         {
-                                            l_nLocalTickerPlantScripInfoStrikePrice = System.Math.Round(((double)l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1), 4) * (double)l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+                                            l_nLocalTickerPlantScripInfoStrikePrice = System.Math.Round(((double)l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1), 4) * (1 / System.Math.Pow(10, (double)l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
                                         }
 
                                         l_strLocalStrikePriceString = l_nLocalTickerPlantScripInfoStrikePrice.ToString("0.0000");
@@ -1886,7 +1886,7 @@ namespace TickerPlant_BURSAMALAYSIA
                         }
                         if (l_objBURSAMALYSIASPREADFilteredCollection.Count == 0)
                         {
-                            return 0;
+                            continue;
                         }
                         IDictionaryEnumerator l_ienumBURSAMALYSIASPREADFilteredCollection = l_objBURSAMALYSIASPREADFilteredCollection.GetEnumerator();
                         while (l_ienumBURSAMALYSIASPREADFilteredCollection.MoveNext())
@@ -2504,6 +2504,10 @@ namespace TickerPlant_BURSAMALAYSIA
                         if (!m_objUpdatedKeyHashTable.Contains(l_strKey))
                         {
                             m_objUpdatedKeyHashTable.Add(l_strKey, l_objTickerPlantBursaMalaysiaSpreadInfo);
+                        }
+                        else
+                        {
+                            m_objUpdatedKeyHashTable[l_strKey] = l_objTickerPlantBursaMalaysiaSpreadInfo;
                         }
                     }
                 }
