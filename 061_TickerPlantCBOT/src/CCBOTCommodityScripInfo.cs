@@ -2309,17 +2309,21 @@ namespace TickerPlant_CBOT
                     string l_strKey = "";
                     // This key is built by the FX/IDX detail class and includes the exchange
                     // symbol, so each contract gets its own entry. When the same contract changes
-                    // twice before a write, only the first change is kept.
+                    // twice before a write, the latest change is kept.
                     if (-1 == CCBOTFXIDXScripDetail.CreateKey((int)EnumMarketType.COMMODITY, (int)EnumExchangeIdentifier.CBOT_COMMODITY_INSTRUMENT_TYPE, l_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_nFTCode, l_objTickerPlantCBOTCommodityScripInfo.m_objTickerPlantCBOTScripDetail.m_btExchangeSymbol, ref l_strKey))
                     {
                         CErrorLog.WriteLog("CBOTScripInfo.cs", " AddInChangeRecordsHash()", " CreateKey() Failed.", (short)EnumErrorLevel.ERROR);
                         return -1;
                     }
-                    // The change list keeps the first pending version of each contract until
+                    // The change list keeps the latest pending version of each contract until
                     // WriteCBOTCommodityScrip clears it.
                     if (!m_objUpdatedKeyHashTable.Contains(l_strKey))
                     {
                         m_objUpdatedKeyHashTable.Add(l_strKey, l_objTickerPlantCBOTCommodityScripInfo);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[l_strKey] = l_objTickerPlantCBOTCommodityScripInfo;
                     }
                 }
             }
