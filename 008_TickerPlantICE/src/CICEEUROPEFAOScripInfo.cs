@@ -1813,7 +1813,7 @@ namespace TickerPlant_ICE
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = f_stInfoFeedICEFAOScripinfo.InfoFeedMsgHeader.SegmentId;
 
             Buffer.BlockCopy(f_stInfoFeedICEFAOScripinfo.InfoFeedMsgHeader.MsgVersion, 0,
-                            f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 11);
+                            f_objTickerPlantICEFutureScripInfo.m_objTickerPlantMsgHeader.m_btMsgVersion, 0, 12);
 
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nCurrencyCode = f_stInfoFeedICEFAOScripinfo.ScripDetail.CurrencyCode;
             f_objTickerPlantICEFutureScripInfo.m_objTickerPlantICEFutureScripDetail.m_nExpiryDate = f_stInfoFeedICEFAOScripinfo.ScripDetail.ExpiryDate;
@@ -2758,9 +2758,16 @@ namespace TickerPlant_ICE
                 // The shared stream holds the master file open. It has to be disposed before
                 // File.Copy can overwrite the file.
                 CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO.Dispose();
-                File.Copy(strAppStartUpPathTemp, strAppStartUpPath, true);
-                // The shared stream is reopened on the master file at the startup path used above.
-                CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO = new FileStream(strAppStartUpPath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                try
+                {
+                    File.Copy(strAppStartUpPathTemp, strAppStartUpPath, true);
+                }
+                finally
+                {
+                    // The shared stream is reopened on the master file at the startup path used
+                    // above, even if the copy fails.
+                    CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile().l_ReadFileICEEUROPEFAO = new FileStream(strAppStartUpPath, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                }
                 File.Delete(strAppStartUpPathTemp);
 
                 return CConstants.SUCCESS;
