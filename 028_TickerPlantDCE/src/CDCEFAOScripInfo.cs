@@ -501,10 +501,9 @@ namespace TickerPlant_DCE
 
 							if( l_objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePriceMultiplier != 0 ) 
 							{
-								// Here the stored strike is multiplied by the multiplier, while
-								// the quick-watch and strike-list paths divide by 10 to the power
-								// of the multiplier.
-								l_dblStrikePrice = Math.Round(l_objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePrice / 1.0000, 4) * l_objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePriceMultiplier;
+								// As in the quick-watch and strike-list paths, the stored strike is
+								// divided by 10 to the power of the multiplier.
+								l_dblStrikePrice = Math.Round(l_objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePrice / 1.0000, 4) * 1.0000 / Math.Pow( 10 , l_objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePriceMultiplier );
 							}
 							l_strContractStrikePrice = l_dblStrikePrice.ToString("0.0000");
 						}
