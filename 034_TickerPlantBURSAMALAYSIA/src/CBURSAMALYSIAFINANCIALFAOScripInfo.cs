@@ -1739,11 +1739,11 @@ namespace TickerPlant_BURSAMALAYSIA
                         {
                             l_objCTempHashForBURSAMALYSIAFINANCIALFAOScripDetailkey = (Hashtable)m_objBURSAMALYSIAFINANCIALFAOFilteredHashTable[l_strPortfolioKey];
                         }
-                        // An FTCode whose portfolio key holds no symbols ends the whole call with
-                        // SUCCESS, so later FTCodes are not visited.
+                        // An FTCode whose portfolio key holds no symbols is skipped, and later
+                        // FTCodes are still visited.
                         if (l_objCTempHashForBURSAMALYSIAFINANCIALFAOScripDetailkey.Count == 0)
                         {
-                            return CConstants.SUCCESS;
+                            continue;
                         }
                             IDictionaryEnumerator aBURSAMALYSIAFINANCIALFAOScripDetail = l_objCTempHashForBURSAMALYSIAFINANCIALFAOScripDetailkey.GetEnumerator();
 
