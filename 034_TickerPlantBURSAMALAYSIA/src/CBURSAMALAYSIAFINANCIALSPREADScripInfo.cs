@@ -1921,10 +1921,10 @@ namespace TickerPlant_BURSAMALAYSIA
                         {
                             objBurses = (Hashtable)m_objBURSAMALYSIAFINANCIALSPREADFilteredHashTable[strBURSAMALYSIAScripFilteredKey];
                         }
-                        // The first FT code with no bucket under this portfolio key ends the call
-                        // with 0, and any FT codes still unvisited are not searched.
+                        // An FT code with no bucket under this portfolio key is skipped, and the
+                        // FT codes still unvisited are searched.
                         if (objBurses.Count == 0)
-                            return 0;
+                            continue;
                         IDictionaryEnumerator idict2;
                         idict2 = objBurses.GetEnumerator();
                         while (idict2.MoveNext())
