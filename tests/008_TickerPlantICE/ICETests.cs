@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -456,6 +457,116 @@ namespace Tests.ICE
             objList = new CLINKLIST();
             Assert.Equal(0, objData.GetICEEUROPECommodityScripInfo(objContract, ref objList));
             Assert.Equal(3, objList.GetNoOfNodes());
+        }
+
+        // Lookups in the FXIDX-US (FAO) and FXIDX-EUR stores, loaded as the data-info
+        // class loads them, over records written through the file class. BRN futures and a BRN
+        // option of raw strike 12550 with multiplier 2 share FT code 100; BRNA to BRNC (102 to 104,
+        // looked at first) hold options only, of other strikes.
+        private static CLINKLIST FaoRecords(Func<long, CTickerPlantICEFutureScripInfo, short> f_fnWrite)
+        {
+            CLINKLIST objList = new CLINKLIST();
+            objList.AddNode(Scrip(100, "BRN", "F:BRN\\Z24", 1500));
+            objList.AddNode(Scrip(100, "BRN", "F:BRN\\H25", 1600));
+            string[] strSymbols = { "BRN", "BRNA", "BRNB", "BRNC" };
+            int[] nFTCodes = { 100, 102, 103, 104 };
+            for (int i = 0; i < strSymbols.Length; i++)
+            {
+                CTickerPlantICEFutureScripInfo obj = Scrip(nFTCodes[i], strSymbols[i], "O:" + strSymbols[i] + "\\Z24C125", 1600);
+                obj.m_objTickerPlantICEFutureScripDetail.m_nInstrumentId = 2;
+                obj.m_objTickerPlantICEFutureScripDetail.m_btOptionType = Bytes("CE", 3);
+                obj.m_objTickerPlantICEFutureScripDetail.m_nStrikePrice = 12550 + 100 * i;
+                objList.AddNode(obj);
+            }
+            for (int i = 0; i < objList.GetNoOfNodes(); i++)
+            {
+                f_fnWrite(i + 1, (CTickerPlantICEFutureScripInfo)objList.GetNode(i));
+            }
+            return objList;
+        }
+
+        private static CICEFAOScripInfo FaoStore()
+        {
+            CGetICEFAOScripFromFile objFile = CGetICEFAOScripFromFile.GetObj_CGetICEFAOScripFromFile();
+            objFile.l_ReadFileICEFAO.SetLength(0);
+            CICEFAOScripInfo obj = new CICEFAOScripInfo();
+            Assert.Equal(0, obj.LoadICEScripMasterFileInfo(FaoRecords(objFile.WriteStructureFromFileStream), TransferType.LOCALFILE));
+            return obj;
+        }
+
+        private static CICEEUROPEFAOScripInfo EuropeFaoStore()
+        {
+            CGetICEEUROPEFAOScripFromFile objFile = CGetICEEUROPEFAOScripFromFile.GetObj_CGetICEEUROPEFAOScripFromFile();
+            objFile.l_ReadFileICEEUROPEFAO.SetLength(0);
+            CICEEUROPEFAOScripInfo obj = new CICEEUROPEFAOScripInfo();
+            Assert.Equal(0, obj.LoadICEScripMasterFileInfo(FaoRecords(objFile.WriteStructureFromFileStream), TransferType.LOCALFILE));
+            return obj;
+        }
+
+        private static CTickerPlantPortFolioInfo FaoQuery(string f_strCodeSymbol, string f_strInstrument, string f_strOptionType, double f_dStrikePrice)
+        {
+            CTickerPlantPortFolioInfo obj = new CTickerPlantPortFolioInfo();
+            obj.m_btCodeSymbol = Bytes(f_strCodeSymbol, 21);
+            obj.m_btInstrument = Bytes(f_strInstrument, 7);
+            obj.m_btOptionType = Bytes(f_strOptionType, 3);
+            obj.m_nStrikePrice = f_dStrikePrice;
+            obj.m_nSessionIndicator = 1;
+            obj.m_nContractType = -1;
+            return obj;
+        }
+
+        [Fact]
+        public void FaoPortfolioSearchFindsTheOptionByTheStrikeThatTheStrikeListShows()
+        {
+            CICEFAOScripInfo objFao = FaoStore();
+            ArrayList objStrikes = new ArrayList();
+            objFao.GetICEFAOStrikePrice("BRN BRN", "OPTION", "CE", 1, 1600, ref objStrikes);
+            Assert.Equal(new ArrayList { 125.5 }, objStrikes);
+            CLINKLIST objFound = new CLINKLIST();
+            objFao.GetICEFAOScripInfo(FaoQuery("BRN", "OPTION", "CE", 125.5), ref objFound);
+            Assert.Equal(1, objFound.GetNoOfNodes());
+
+            CICEEUROPEFAOScripInfo objEurope = EuropeFaoStore();
+            objStrikes.Clear();
+            objEurope.GetICEEUROPEFAOStrikePrice("BRN FUT", "OPTION", "CE", 1, 1600, ref objStrikes);
+            Assert.Equal(new ArrayList { 125.5 }, objStrikes);
+            objFound = new CLINKLIST();
+            objEurope.GetICEEUROPEFAOScripInfo(FaoQuery("BRN", "OPTION", "CE", 125.5), ref objFound);
+            Assert.Equal(1, objFound.GetNoOfNodes());
+        }
+
+        [Fact]
+        public void FaoExpiryLookupGoesOnPastMatchingFTCodesThatHoldNoFutures()
+        {
+            // BRNA to BRNC start with BRN too but hold no futures: BRN's futures are still listed.
+            CICEFAOScripInfo objFao = FaoStore();
+            ArrayList objExpiries = new ArrayList();
+            objFao.GetExpiryDates("BRN BRN", "", "FUTURE", 1, true, ref objExpiries);
+            objExpiries.Sort();
+            Assert.Equal(new ArrayList { 1500, 1600 }, objExpiries);
+
+            CICEEUROPEFAOScripInfo objEurope = EuropeFaoStore();
+            objExpiries.Clear();
+            objEurope.GetExpiryDates("BRN FUT", "", "FUTURE", 1, true, ref objExpiries);
+            objExpiries.Sort();
+            Assert.Equal(new ArrayList { 1500, 1600 }, objExpiries);
+        }
+
+        [Fact]
+        public void FaoPortfolioExpiryLookupTakesTheSymbolBeforeTheSpace()
+        {
+            // The portfolio names a contract as the symbol lists show it: "BRN BRN", "BRN FUT".
+            CICEFAOScripInfo objFao = FaoStore();
+            ArrayList objExpiries = new ArrayList();
+            objFao.GetExpiryDates(FaoQuery("BRN BRN", "FUTURE", "", 0), "", ref objExpiries);
+            objExpiries.Sort();
+            Assert.Equal(new ArrayList { 1500, 1600 }, objExpiries);
+
+            CICEEUROPEFAOScripInfo objEurope = EuropeFaoStore();
+            objExpiries.Clear();
+            objEurope.GetExpiryDates(FaoQuery("BRN FUT", "FUTURE", "", 0), "", ref objExpiries);
+            objExpiries.Sort();
+            Assert.Equal(new ArrayList { 1500, 1600 }, objExpiries);
         }
     }
 }
