@@ -193,6 +193,7 @@ namespace NorviNor
             l_objFrmNorviNorCategory.Owner = this;
             l_objFrmNorviNorCategory.TopMost = true;
             l_objFrmNorviNorCategory.ShowDialog();
+            l_objFrmNorviNorCategory.Dispose();
         }
 
 
@@ -242,6 +243,7 @@ namespace NorviNor
             l_objFrmNorviNorCategory.TopMost = true;
 
             l_objFrmNorviNorCategory.ShowDialog();
+            l_objFrmNorviNorCategory.Dispose();
         }
 
         private void m_BtnMoneyLifeClear_Click(object sender, EventArgs e)
@@ -335,6 +337,7 @@ namespace NorviNor
             l_objFrmNorviNorCategory.TopMost = true;
 
             l_objFrmNorviNorCategory.ShowDialog();
+            l_objFrmNorviNorCategory.Dispose();
         }
 
         private void m_BtnAllNewsClear_Click(object sender, EventArgs e)
