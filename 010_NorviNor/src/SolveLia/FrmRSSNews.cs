@@ -622,6 +622,7 @@ namespace TickerPlant_UI
                         l_strDesc = l_sb.ToString();
                         int l_nBodyEnd = l_strDesc.IndexOf("</body>", 0);
                         l_sb.Insert(l_nBodyEnd, "</div>");
+                        l_strDesc = l_sb.ToString();
                         f_strDetailNews = l_strDesc;
 
                     }
