@@ -42,6 +42,9 @@ namespace TickerPlant_UI
 				// Blocks until an Enqueue sets the event; the thread idles here while no tasks are
 				// pending.
 				m_objMRESyncThreadProcess.WaitOne();
+				// The event is cleared before the queue is drained, so a task queued while the
+				// queue is being drained sets it again and is run in the next pass.
+				m_objMRESyncThreadProcess.Reset();
 				while (true)
 				{
 					int j=PendingTask.Count;
@@ -61,9 +64,6 @@ namespace TickerPlant_UI
 					{
 					}
 				}
-				// The event is cleared only after the queue has been seen empty, so every task
-				// queued before the empty check is run in this pass.
-				m_objMRESyncThreadProcess.Reset();				
 			}
 		}
 
