@@ -195,5 +195,39 @@ namespace Tests.NorviNor
                 }
             }
         }
+
+        // A filter named with the word Search but saved without search text (the editor then writes no Search
+        // attribute), opened again with the manager's Modify: the editor shows what was saved, its categories too.
+        [Fact]
+        public void AFilterNamedSearchWithoutSearchTextOpensForModify()
+        {
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("FMUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            System.IO.File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\FMUSER\NewsFilter.dat");
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            {
+                global::NorviNor.CFrmNewsFiltersTab objEditor = new global::NorviNor.CFrmNewsFiltersTab(stLogOn, null, 0, "ALL", 0);
+                objEditor.Show();
+                Application.DoEvents();
+                FormFields.Get<TextBox>(objEditor, "m_TxtBoxFilterName").Text = "SearchBanks";
+                FormFields.Get<TextBox>(objEditor, "m_TxtBoxAllNewsCategories").Text = "Banking";
+                FormFields.Get<Button>(objEditor, "m_BtnOk").PerformClick();
+                Application.DoEvents();
+                Assert.Contains("Filter Profile Saved Successfully", objBoxes.Texts);
+
+                global::NorviNor.CFrmNewsFiltersTab objModify = new global::NorviNor.CFrmNewsFiltersTab(stLogOn, "SearchBanks", 1, "ALL", 0);
+                objModify.Show();
+                Application.DoEvents();
+                try
+                {
+                    Assert.Equal("Banking", FormFields.Get<TextBox>(objModify, "m_TxtBoxAllNewsCategories").Text);
+                }
+                finally
+                {
+                    objModify.Close();
+                }
+            }
+        }
     }
 }
