@@ -42,9 +42,9 @@ namespace NorviNor
         // An empty filter name leaves the date panel as it was.
         if (m_strAppliedFilter != "")
         {
-          // Names containing "NA", and the four fixed category filters, keep the period selector
-          // enabled. Any other filter is a saved filter and gets no period choice.
-          if (m_strAppliedFilter.Contains("NA") || m_strAppliedFilter.Equals("COMMODITY") || m_strAppliedFilter.Equals("EQUITY") || m_strAppliedFilter.Equals("BANKERS") || m_strAppliedFilter.Equals("FLASHNEWS"))
+          // "NA" and the four fixed category filters keep the period selector enabled. Any other
+          // filter is a saved filter and gets no period choice.
+          if (m_strAppliedFilter.Equals("NA") || m_strAppliedFilter.Equals("COMMODITY") || m_strAppliedFilter.Equals("EQUITY") || m_strAppliedFilter.Equals("BANKERS") || m_strAppliedFilter.Equals("FLASHNEWS"))
           {
             m_PanelSelectDate.Enabled = true;
           }
@@ -826,10 +826,7 @@ namespace NorviNor
 
               case "AgriWatch":
                 #region "AgriWatch"
-                // AgriWatch rejects any filter name that contains "NA", not just the exact name
-                // "NA". A saved filter whose name contains those letters is therefore treated as a
-                // normal filter here.
-                if (System.IO.File.Exists(m_strNewsFilterFilePath) && FilterName.Contains("NA") == false)
+                if (System.IO.File.Exists(m_strNewsFilterFilePath) && FilterName != "NA")
                 {
                   #region "predefine filter"
                   if (m_objDataSetTemp.Tables.Count > 0)
