@@ -153,7 +153,7 @@ namespace NorviNor
 
                 if (m_ComboFilterProfile.Enabled == true)
                 {
-                    if (FilterName.Contains("NA") ||
+                    if (FilterName.Equals("NA") ||
                         FilterName.Contains("COMMODITY") ||
                         FilterName.Contains("EQUITY") ||
                         FilterName.Contains("BANKERS") ||
@@ -180,7 +180,7 @@ namespace NorviNor
                     }
                 }
 
-                if (FilterName.Contains("NA") ||
+                if (FilterName.Equals("NA") ||
                     FilterName.Contains("COMMODITY") ||
                     FilterName.Contains("EQUITY") ||
                     FilterName.Contains("BANKERS") ||
