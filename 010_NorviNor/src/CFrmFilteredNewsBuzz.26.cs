@@ -186,7 +186,7 @@ namespace NorviNor
                     FilterName = string.Join("|", m_ArrayListCheck.ToArray(typeof(string)) as string[]);
                 }
 
-                if (FilterName.Contains("NA") || FilterName.Contains("COMMODITY") || FilterName.Contains("EQUITY") || FilterName.Contains("BANKERS") || FilterName.Contains("FLASHNEWS"))
+                if (FilterName.Equals("NA") || FilterName.Contains("COMMODITY") || FilterName.Contains("EQUITY") || FilterName.Contains("BANKERS") || FilterName.Contains("FLASHNEWS"))
                 {
                     // Both radio buttons being checked together is the only case in which the
                     // combo text is copied into NumberOfDays here.
