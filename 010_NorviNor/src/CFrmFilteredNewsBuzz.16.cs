@@ -164,7 +164,7 @@ namespace NorviNor
                         l_strStory = l_strStory.Replace("\b", "<br>");
                         l_strStory = l_strStory.Replace(("" + "\r\n" + "\r\n"), "<" + "\r\n" + ">");
                         #endregion
-                        l_strHeadline = "<pre style=\"word-wrap:break-word; width:550px;font-size: 9pt \"\">" + "<B>" + l_strHeadline + "</b>";
+                        l_strHeadline = "<pre style=\"word-wrap:break-word; width:550px;font-size: 9pt \">" + "<B>" + l_strHeadline + "</b>";
                         l_strStory = "<div style=\"font-size:9pt\">" + l_strStory + "</div>";
                         l_strStory = l_strHeadline + l_strStory + "</pre>";
                         f_strDetailNews = l_strStory;
@@ -691,7 +691,7 @@ namespace NorviNor
                     l_strStory = l_strStory.Replace("".PadRight(1, (Char)(10)), "");
                     l_strStory = l_strStory.Replace("".PadRight(1, (Char)(13)), "");
                     l_strStory = l_strStory.Replace("\' '", "\'&#32;");
-                    l_strHeadline = "<div style=\"word-wrap:break-word; width:680px; font-family: Courier New; font-size: 9pt \"\">" + "<b>" + l_strHeadline + "</b>";
+                    l_strHeadline = "<div style=\"word-wrap:break-word; width:680px; font-family: Courier New; font-size: 9pt \">" + "<b>" + l_strHeadline + "</b>";
                     l_strStoryIntro = "<div style=\"color:Olive\">" + "&nbsp;&nbsp;&nbsp;&nbsp;" + l_strStoryIntro + "</div>";
                     l_strStory = "<div>" + l_strStory + "</div>";
                     l_strStory = l_strHeadline + l_strStoryIntro + l_strStory + "</div>";
@@ -739,7 +739,7 @@ namespace NorviNor
                     l_strStory = l_strStory.Replace("".PadRight(1, (Char)(10)), "");
                     l_strStory = l_strStory.Replace("".PadRight(1, (Char)(13)), "");
                     l_strStory = l_strStory.Replace("\' '", "\'&#32;");
-                    l_strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 9pt \"\">" + "<B>" + l_strHeadline + "</b>";
+                    l_strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 9pt \">" + "<B>" + l_strHeadline + "</b>";
                     l_strStory = "<div style=\"font-family: Courier New;font-size:9pt\">" + l_strStory + "</div>";
                     l_strStory = l_strHeadline + l_strStory + "</pre>";
                     f_strDetailNews = l_strStory;
@@ -789,7 +789,7 @@ namespace NorviNor
                     l_strStory = l_strStory.Replace("".PadRight(1, (Char)(13)), "");
                     l_strStory = l_strStory.Replace("<BR>", "");
                     l_strStory = l_strStory.Replace("\' '", "\'&#32;");
-                    l_strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 9pt \"\">" + "<B>" + l_strHeadline + "</b>";
+                    l_strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 9pt \">" + "<B>" + l_strHeadline + "</b>";
                     l_strStory = "<div style=\"font-family: Courier New;font-size:9pt\">" + l_strStory + "</div>";
                     l_strStory = l_strHeadline + l_strStory + "</pre>";
                     f_strDetailNews = l_strStory;
@@ -840,7 +840,7 @@ namespace NorviNor
                     l_strStory = l_strStory.Replace("\' '", "\'&#32;");
                     l_strStory = l_strStory.Replace("; ", ("" + "<br />"));
                     l_strStory = l_strStory.Replace(";", ("" + "<br />"));
-                    l_strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 9pt \"\">" + "<B>" + l_strHeadline + "</b>";
+                    l_strHeadline = "<pre style=\"word-wrap:break-word; width:680px;font-size: 9pt \">" + "<B>" + l_strHeadline + "</b>";
                     l_strStory = "<div style=\"font-family: Courier New;font-size:9pt\">" + "<BR>" + l_strStory + "</div>";
                     l_strStory = l_strHeadline + l_strStory + "</pre>";
                     f_strDetailNews = l_strStory;
