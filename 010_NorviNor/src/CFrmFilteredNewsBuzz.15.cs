@@ -741,7 +741,7 @@ namespace NorviNor
                         strBody = strBody.Replace(((char)29).ToString(), "<p>");
                         strBody = strBody.Replace("\b", "<br>");
                         //p-HeadLine-Format-Start
-                        strHeadline = "<pre style=\"font-size: 9pt \"\"><B>" + System.Net.WebUtility.HtmlEncode(strHeadline) + "</b>";
+                        strHeadline = "<pre style=\"font-size: 9pt \"><B>" + System.Net.WebUtility.HtmlEncode(strHeadline) + "</b>";
                         l_strTimeZoneString = "<div style=\"font-family: Courier New;font-size:9pt\">" + l_strTimeZoneString + "</div>";
                         // p-Issue- Dow Jones Links are not Clickble-24Nov2009-start                        
                         strBody = "<div style=\"word-wrap:break-word; font-family: Courier New;font-size:9pt\">" + strBody + "</div>";
