@@ -633,7 +633,7 @@ namespace TickerPlant_UI
                         l_strDesc = l_strDesc.Replace("\b", "<br>");
                         l_strDesc = l_strDesc.Replace("\r\n\r\n", "\r\n");
 
-                        l_strTitle = "<pre style=\"word-wrap:break-word; width:650px;font-size: 9pt \"\">" + "<B>" + l_strTitle + "</b>";
+                        l_strTitle = "<pre style=\"word-wrap:break-word; width:650px;font-size: 9pt \">" + "<B>" + l_strTitle + "</b>";
                         l_strDesc = "<div style=\"font-size:9pt\">" + l_strDesc + "</div>";
                         l_strDesc = l_strTitle + "<br>" + l_strDesc + "<br>" + " Link : <a href=\'" + l_strLink + "\'>Read More...</a></pre>";
 
