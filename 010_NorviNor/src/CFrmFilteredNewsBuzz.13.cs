@@ -141,6 +141,13 @@ namespace NorviNor
                                 {
                                     strCompanyName = f_DataSetDJNews.Tables[0].Rows[f_nTopItemIndex + i - 1]["sCompanyName"].ToString();
                                 }
+                                int nRowNoOfAttachment = 0;
+                                if (f_DataSetDJNews.Tables[0].Columns.Contains("nNoOfAttachment"))
+                                {
+                                    string strRowNoOfAttachment = f_DataSetDJNews.Tables[0].Rows[f_nTopItemIndex + i - 1]["nNoOfAttachment"].ToString();
+                                    if (strRowNoOfAttachment != string.Empty)
+                                        nRowNoOfAttachment = Convert.ToInt32(strRowNoOfAttachment);
+                                }
                                 // The filter node name in the XML depends on the source: DJNews,
                                 // NorviNor, TPContentsNews, PTINews, AgriWatchNews or BSENews. A
                                 // source that matches no case gets no filtering and no colour
@@ -303,6 +310,10 @@ namespace NorviNor
                                                 break;
                                             case "NewsType":
                                                 l_RowTemp["sNewsType"] = l_nNewsType;
+                                                break;
+                                            case "Attachment":
+                                                if (nRowNoOfAttachment > 0)
+                                                    l_RowTemp["nNoOfAttachment"] = nRowNoOfAttachment;
                                                 break;
                                             case "Company":
                                                 l_RowTemp["sCompanyName"] = strCompanyName;
