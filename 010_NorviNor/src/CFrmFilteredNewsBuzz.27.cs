@@ -977,7 +977,7 @@ namespace NorviNor
                                         string category = Convert.ToString(m_objLiveTickDataSet.Tables[0].Rows[rowCount][CUIConstants.TERMINAL_VARIABLE_CATEGORY]);
 
                                         int noofAttachment = 0;
-                                        if (m_objLiveTickDataSet.Tables[0].Rows[rowCount][TERMINAL_VARIABLE_NOOFATTACHMENT] != null && m_objLiveTickDataSet.Tables[0].Rows[rowCount][TERMINAL_VARIABLE_NOOFATTACHMENT].ToString().Trim() != null)
+                                        if (m_objLiveTickDataSet.Tables[0].Rows[rowCount][TERMINAL_VARIABLE_NOOFATTACHMENT] != null && m_objLiveTickDataSet.Tables[0].Rows[rowCount][TERMINAL_VARIABLE_NOOFATTACHMENT].ToString().Trim() != "")
                                         {
                                             noofAttachment = Convert.ToInt32(m_objLiveTickDataSet.Tables[0].Rows[rowCount][TERMINAL_VARIABLE_NOOFATTACHMENT]);
                                         }
@@ -1067,6 +1067,8 @@ namespace NorviNor
                                         // than 25, so the page count goes up by one and the record
                                         // total becomes 51.
                                         int pagenum = iTotalRows % TERMINAL_VARIABLE_NUMBER_OF_NEWS;
+                                        if (pagenum == 0 && iTotalRows > 0)
+                                            pagenum = TERMINAL_VARIABLE_NUMBER_OF_NEWS;
                                         if (pagenum + iNoOfNewNewsRecieve > m_nNewsPerPage)
                                         {
                                             int totalpagenum = int.Parse(m_objDataSetTemp.Tables[1].Rows[0][CUIConstants.TOTAL_NO_OF_PAGES].ToString());
