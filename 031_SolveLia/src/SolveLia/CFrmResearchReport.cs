@@ -2082,8 +2082,8 @@ namespace TickerPlant_UI
                         //get the response stream
                         l_objResponseStream = l_objHttpWebResponse.GetResponseStream();
 
-                        // ContentLength is -1 when the server sends no length. In that case the
-                        // byte array allocation below throws and the outer catch logs it.
+                        // ContentLength is -1 when the server sends no length. The buffer below
+                        // then grows as the data comes.
                         Int64 l_nStreamLength = l_objHttpWebResponse.ContentLength;
                         Int64 l_nLocalFileLength = 0;
 
@@ -2106,7 +2106,7 @@ namespace TickerPlant_UI
                             l_objFileStream = new FileStream(m_strTPClientFilePath, FileMode.Create, FileAccess.Write, FileShare.None);
                             // The whole attachment is kept in memory and written in a single call
                             // once the stream ends, so memory use equals the attachment size.
-                            byte[] l_objReadBuffer = new byte[l_nStreamLength];
+                            byte[] l_objReadBuffer = new byte[l_nStreamLength > 0 ? l_nStreamLength : 0];
 
                             //create a buffer with 1kb for download attachment
                             int l_nBytesCount = 0;
@@ -2126,14 +2126,15 @@ namespace TickerPlant_UI
                             {
                                 l_nBytesCount = l_objResponseStream.Read(l_objBuffer, 0, l_nBytesCount);
                                 // The copy offset l_nBuffSize grows by each chunk's length. For
-                                // 1024 + 1024 + 300 it ends at 2348, and that total must not
-                                // exceed ContentLength, or BlockCopy throws.
+                                // 1024 + 1024 + 300 it ends at 2348.
+                                if (l_nBuffSize + l_nBytesCount > l_objReadBuffer.Length)
+                                    Array.Resize(ref l_objReadBuffer, Math.Max(l_objReadBuffer.Length * 2, l_nBuffSize + l_nBytesCount));
                                 Buffer.BlockCopy(l_objBuffer, 0, l_objReadBuffer, l_nBuffSize, l_nBytesCount);//to hold read buffers
                                 l_nBuffSize += l_nBytesCount;
                             }
                             if (l_nStreamLength != 0)
                             {
-                                l_objFileStream.Write(l_objReadBuffer, 0, l_objReadBuffer.Length);
+                                l_objFileStream.Write(l_objReadBuffer, 0, l_nBuffSize);
                             }
 
 
