@@ -229,5 +229,69 @@ namespace Tests.NorviNor
                 }
             }
         }
+
+        // A news window of f_strSource for a user with Dow Jones and ticker news,
+        // its saved filters f_strFilters, the news service answered by f_fnReply; shown with its first page listed.
+        private static global::NorviNor.CFrmFilteredNewsBuzz ShownNewsWindow(string f_strSource, string f_strFilters, Func<tagTerminalNewsRequest, DataSet> f_fnReply)
+        {
+            WindowDriver.SetVisualDefaults();
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("NEWSUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 6, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[1] = new tagInfoFeedSegmentAllowed { SegmentId = 11, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 2;
+            Tests.SolveLia.EquityReports.EquityReportsTestData.LogOnWith(6, 1, 11, 1);
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = new global::NorviNor.CFrmFilteredNewsBuzz(stLogOn, new DataSet());
+            objWindow.IndexName = "FrmFilterNewsBuzz";
+            objWindow.NewsSource = f_strSource;
+            objWindow.GetNewsserviceDataEvent += (object w, tagTerminalNewsRequest st, ref DataSet ds) => { ds = f_fnReply(st); };
+            objWindow.m_eventGetCompanyName += (string f_strCodes, ref string f_strName) => { f_strName = ""; };
+            Hashtable objStatus = new Hashtable();
+            objWindow.m_eventReadFromHashTable += (ref Hashtable h) => { h = objStatus; };
+            objWindow.m_eventWriteFromHashTable += (ref Hashtable h) => { objStatus = h; };
+            System.IO.File.WriteAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\NEWSUSER\NewsFilter.dat", f_strFilters);
+            objWindow.Show();
+            WindowDriver.Wait(() => FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews").Rows.Count > 0);
+            return objWindow;
+        }
+
+        // A ticker news story clicked in the list with two attachments, one named without an extension: the story's
+        // attachments menu lists both (the extension was cut at LastIndexOf('.') = -1, which threw before any was listed).
+        [Fact]
+        public void AStorysAttachmentsAreListedAlsoOneWithoutAnExtension()
+        {
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = ShownNewsWindow("TickerNews", "<NewsFilter><NorviNor /></NewsFilter>", st =>
+            {
+                if (!Encoding.ASCII.GetString(st.FilterCriteria ?? new byte[0]).EndsWith("=TP000090"))
+                    return NewsReply(new[] { "TP000090", "Board approves buyback", "04-Jan-2024", "17:45" });
+                DataSet objStory = new DataSet();
+                DataTable objNews = objStory.Tables.Add("News");
+                foreach (string strColumn in new[] { "sHeadline", "xStory", "sIstDate", "sIstTime", "nNoOfAttachment" })
+                    objNews.Columns.Add(strColumn);
+                objNews.Rows.Add("Board approves buyback", "The board approved a buyback.", "04-Jan-2024", "17:45", "2");
+                DataTable objFiles = objStory.Tables.Add("Attachments");
+                objFiles.Columns.Add("sAttachmentName");
+                objFiles.Columns.Add("sAttachmentPath");
+                objFiles.Rows.Add("README", @"\\files\news\README");
+                objFiles.Rows.Add("buyback.pdf", @"\\files\news\buyback.pdf");
+                return objStory;
+            });
+            try
+            {
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews");
+                objGrid.CurrentCell = objGrid.Rows[0].Cells["sHeadline"];
+                objGrid.Rows[0].Selected = true;
+                FormFields.Call(objWindow, "m_DataGridViewNews_Click", objGrid, EventArgs.Empty);
+                List<string> objListed = new List<string>();
+                foreach (ToolStripItem objItem in FormFields.Get<ContextMenuStrip>(objWindow, "m_ContextMenuAttachments").Items)
+                    objListed.Add(objItem.Text);
+                Assert.Equal(new[] { "README", "buyback.pdf" }, objListed);
+            }
+            finally
+            {
+                objWindow.Close();
+            }
+        }
     }
 }
