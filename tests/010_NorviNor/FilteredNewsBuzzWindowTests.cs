@@ -293,5 +293,33 @@ namespace Tests.NorviNor
                 objWindow.Close();
             }
         }
+
+        // A saved Dow Jones filter whose name holds the letters NA ("FINANCE") applied: like any saved filter it has no
+        // period choice (it was taken for the default profile "NA", whose date panel stays enabled).
+        [Fact]
+        public void ASavedFilterNamedWithNAHasNoPeriodChoice()
+        {
+            int nRequests = 0;
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = ShownNewsWindow("DowJones", "<NewsFilter><DJNews><FINANCE Search=\"bank\" /></DJNews></NewsFilter>", st =>
+            {
+                nRequests++;
+                return NewsReply(new[] { "DJ|NW|20240104|000090", "Banks lead the rally", "04-Jan-2024", "17:45" });
+            });
+            try
+            {
+                Panel objDates = FormFields.Get<Panel>(objWindow, "m_PanelSelectDate");
+                Assert.True(objDates.Enabled);
+                int nBefore = nRequests;
+                objWindow.m_ArrayListCheck.Clear();
+                objWindow.m_ArrayListCheck.Add("FINANCE");
+                FormFields.Call(objWindow, "m_BtnApplyFilter_Click", null, EventArgs.Empty);
+                WindowDriver.Wait(() => nRequests > nBefore && !FormFields.Get<PictureBox>(objWindow, "m_PictureBoxLoading").Visible);
+                Assert.False(objDates.Enabled);
+            }
+            finally
+            {
+                objWindow.Close();
+            }
+        }
     }
 }
