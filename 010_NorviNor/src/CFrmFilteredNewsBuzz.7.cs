@@ -850,8 +850,8 @@ namespace NorviNor
                             if (objNodesTPNFilter != null)
                             {
                                 nMatchFound = 1;
-                                // The Category attribute is looked up directly. The other
-                                // attributes are detected by a text search over OuterXml, so an
+                                // The Category and Company attributes are looked up directly.
+                                // The other attributes are detected by a text search over OuterXml, so an
                                 // attribute can be picked up by a name or value found anywhere
                                 // inside the rule, including child nodes. If such an attribute
                                 // itself is missing, reading it throws and the whole check returns -1.
@@ -883,7 +883,7 @@ namespace NorviNor
                                         }
                                     }
                                 }
-                                if (objNodesTPNFilter.OuterXml.Contains("Company"))
+                                if (objNodesTPNFilter.Attributes != null && objNodesTPNFilter.Attributes["Company"] != null)
                                 {
                                     strCompany = objNodesTPNFilter.Attributes["Company"].Value;
                                     if (strCompany != "-1")
