@@ -321,5 +321,61 @@ namespace Tests.NorviNor
                 objWindow.Close();
             }
         }
+
+        // News > All, where the user ticks the filter RBIWATCH (search text "repo") and applies it: a Dow Jones headline off
+        // the feed that the search misses is left out, one that it finds is listed.
+        [Fact]
+        public void AllNewsWithASearchFilterLeavesOutLiveHeadlinesTheSearchMisses()
+        {
+            WindowDriver.SetVisualDefaults();
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("NEWSUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 6, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 1;
+            Tests.SolveLia.EquityReports.EquityReportsTestData.LogOnWith(6, 1);
+            System.IO.File.WriteAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\NEWSUSER\NewsFilter.dat",
+                "<NewsFilter><AllNews><RBIWATCH Category=\"-1\" SelectPeriod=\"Current\" PopUp=\"False\" Search=\"repo\"><FontSettings FontName=\"Tahoma\" FontSize=\"9\""
+                + " Bold=\"False\" HeadlineEvenRow=\"-16777216\" HeadlineOddRow=\"-16777216\" BackgroundEvenRow=\"-1\" BackgroundOddRow=\"-1\" FlashNewsForeColor=\"-65536\""
+                + " FlashNewsBackColor=\"-1\" SpecialNewsForeColor=\"-16776961\" SpecialNewsBackColor=\"-1\" /></RBIWATCH></AllNews></NewsFilter>");
+
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = new global::NorviNor.CFrmFilteredNewsBuzz(stLogOn, new DataSet());
+            objWindow.IndexName = "FrmFilterNewsBuzz";
+            objWindow.NewsSource = "ALL";
+            int nRequests = 0;
+            objWindow.GetNewsserviceDataEvent += (object w, tagTerminalNewsRequest st, ref DataSet ds) =>
+            {
+                nRequests++;
+                ds = NewsReply(new[] { "DJ|NW|20240104|000090", "RBI holds repo rate", "04-Jan-2024", "17:45" });
+            };
+            objWindow.m_eventGetCompanyName += (string f_strCodes, ref string f_strName) => { f_strName = ""; };
+            Hashtable objStatus = new Hashtable();
+            objWindow.m_eventReadFromHashTable += (ref Hashtable h) => { h = objStatus; };
+            objWindow.m_eventWriteFromHashTable += (ref Hashtable h) => { objStatus = h; };
+            objWindow.Show();
+            DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_DataGridViewNews");
+            WindowDriver.Wait(() => objGrid.Rows.Count >= 1);
+            try
+            {
+                // Ticking RBIWATCH in the filter list takes "NA" out of the checked filters; then Apply Filter.
+                objWindow.m_ArrayListCheck.Remove("NA");
+                objWindow.m_ArrayListCheck.Add("RBIWATCH");
+                FormFields.Call(objWindow, "m_BtnApplyFilter_Click", null, EventArgs.Empty);
+                WindowDriver.Wait(() => nRequests >= 2 && objGrid.Rows.Count >= 1);
+
+                objWindow.ProcessMessage(DowJonesHeadline("Gold rises on softer dollar", "000001", ""), 1);
+                objWindow.ProcessMessage(DowJonesHeadline("Banks gain after repo cut", "000002", ""), 1);
+                Application.DoEvents();
+
+                List<string> objShown = new List<string>();
+                foreach (DataGridViewRow objRow in objGrid.Rows)
+                    objShown.Add(Convert.ToString(objRow.Cells["sHeadline"].Value));
+                Assert.Equal(new[] { "Banks gain after repo cut", "RBI holds repo rate" }, objShown);
+            }
+            finally
+            {
+                objWindow.Close();
+            }
+        }
     }
 }
