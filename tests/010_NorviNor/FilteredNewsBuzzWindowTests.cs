@@ -377,5 +377,63 @@ namespace Tests.NorviNor
                 objWindow.Close();
             }
         }
+
+        // The predefined news filters the news service gives (name, where shown, news source id), as the filter manager
+        // copies them into the user's NewsFilter.dat.
+        private static DataSet PredefinedFilters(params string[] f_arrRows)
+        {
+            DataSet objFilters = new DataSet();
+            DataTable objTable = objFilters.Tables.Add();
+            foreach (string strColumn in new[] { "sFilterName", "nDisplayLocation", "nNewsSourceId", "nNoOfDays", "sCategoryId", "sCompanyCode", "sHouseCode", "sIndustryCode",
+                "sNewsSubjectCategory", "sNewsSubjectCode", "sNewsType", "sRegionCode", "sFSNCode", "sSectorCode", "sStateCode", "sStatisticCode", "sSubCategoryId", "sSearchText" })
+                objTable.Columns.Add(strColumn);
+            foreach (string strRow in f_arrRows)
+            {
+                string[] arrRow = strRow.Split(',');
+                objTable.Rows.Add(arrRow[0], arrRow[1], arrRow[2], "1", "-1", "", "", "", "", "", "", "", "", "", "", "", "", "");
+            }
+            return objFilters;
+        }
+
+        // The filters the News Filter Manager lists when opened on f_strSource for user PDUSER (no Preferences.dat yet).
+        private static object[] FilterManagerList(string f_strSource, DataSet f_objPredefined)
+        {
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("PDUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 6, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 1;
+            System.IO.File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\PDUSER\Preferences.dat");
+            global::NorviNor.CFrmFilterManager objManager = new global::NorviNor.CFrmFilterManager(stLogOn, f_strSource, "", f_objPredefined);
+            objManager.Show();
+            Application.DoEvents();
+            try
+            {
+                return new ArrayList(FormFields.Get<ListBox>(objManager, "m_ListBoxFilter").Items).ToArray();
+            }
+            finally
+            {
+                objManager.Close();
+            }
+        }
+
+        // A user who has not saved preferences yet opens the News Filter Manager: the news service's predefined filter is
+        // copied and listed.
+        [Fact]
+        public void FilterManagerListsPredefinedFiltersForAUserWithoutPreferences()
+        {
+            System.IO.File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\PDUSER\NewsFilter.dat");
+            Assert.Equal(new object[] { "#Gainers" }, FilterManagerList("ALL", PredefinedFilters("Gainers,2,5")));
+        }
+
+        // The user's NewsFilter.dat already holds the Dow Jones predefined filter Markets; the news service now also gives
+        // the all-news filter Gainers before it: the manager lists Markets once, not copied again.
+        [Fact]
+        public void FilterManagerDoesNotCopyAPredefinedFilterTheFileHolds()
+        {
+            System.IO.File.WriteAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\PDUSER\NewsFilter.dat",
+                "<PDUSER><DJNews><Markets_predef SelectPeriod=\"Current\" Search=\"\" PopUp=\"False\" /></DJNews></PDUSER>");
+            Assert.Equal(new object[] { "#Markets" }, FilterManagerList("DowJones", PredefinedFilters("Gainers,2,5", "Markets,2,1")));
+        }
     }
 }
