@@ -435,5 +435,53 @@ namespace Tests.NorviNor
                 "<PDUSER><DJNews><Markets_predef SelectPeriod=\"Current\" Search=\"\" PopUp=\"False\" /></DJNews></PDUSER>");
             Assert.Equal(new object[] { "#Markets" }, FilterManagerList("DowJones", PredefinedFilters("Gainers,2,5", "Markets,2,1")));
         }
+
+        // Dow Jones news, where the user ticks the filter RBIWATCH and a filter no longer in the file, and applies them: the
+        // request carries RBIWATCH's criteria once.
+        [Fact]
+        public void DowJonesFiltersAppliedRequestEachFoundFilterOnce()
+        {
+            WindowDriver.SetVisualDefaults();
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes("NEWSUSER");
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stLogOn.UserPrivilegesResponseInfo.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 6, InstrumentType = 1 };
+            stLogOn.UserPrivilegesResponseInfo.nNoOfRecord = 1;
+            Tests.SolveLia.EquityReports.EquityReportsTestData.LogOnWith(6, 1);
+            System.IO.File.WriteAllText(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\NEWSUSER\NewsFilter.dat",
+                "<NewsFilter><DJNews><RBIWATCH SelectPeriod=\"Current\" PopUp=\"False\" Search=\"repo\" NewsType=\"EQUITY\" /></DJNews></NewsFilter>");
+
+            global::NorviNor.CFrmFilteredNewsBuzz objWindow = new global::NorviNor.CFrmFilteredNewsBuzz(stLogOn, new DataSet());
+            objWindow.IndexName = "FrmFilterNewsBuzz";
+            objWindow.NewsSource = "DowJones";
+            List<string> objRequests = new List<string>();
+            objWindow.GetNewsserviceDataEvent += (object w, tagTerminalNewsRequest st, ref DataSet ds) =>
+            {
+                objRequests.Add(Encoding.ASCII.GetString(st.FilterCriteria ?? new byte[0]));
+                ds = NewsReply(new[] { "DJ|NW|20240104|000090", "RBI holds repo rate", "04-Jan-2024", "17:45" });
+            };
+            objWindow.m_eventGetCompanyName += (string f_strCodes, ref string f_strName) => { f_strName = ""; };
+            Hashtable objStatus = new Hashtable();
+            objWindow.m_eventReadFromHashTable += (ref Hashtable h) => { h = objStatus; };
+            objWindow.m_eventWriteFromHashTable += (ref Hashtable h) => { objStatus = h; };
+            objWindow.Show();
+            WindowDriver.Wait(() => objRequests.Count >= 1);
+            try
+            {
+                objWindow.m_ArrayListCheck.Remove("NA");
+                objWindow.m_ArrayListCheck.Add("RBIWATCH");
+                objWindow.m_ArrayListCheck.Add("GONE");
+                FormFields.Call(objWindow, "m_BtnApplyFilter_Click", null, EventArgs.Empty);
+                WindowDriver.Wait(() => objRequests.Count >= 2);
+
+                Assert.Equal(2, objRequests.Count);
+                Assert.Contains("repo", objRequests[1]);
+                Assert.Single(objRequests[1].Split('#'));
+            }
+            finally
+            {
+                objWindow.Close();
+            }
+        }
     }
 }
