@@ -295,11 +295,12 @@ namespace TickerPlant_MCX_SE
                 if (f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate > 0)
                 {
                     // The 52-week high is taken when the stored value is zero or below
-                    // today's high. Unlike the first overload, this branch does not update
-                    // m_nWeek52HighMsgTimeStamp, so that stamp keeps its previous value.
+                    // today's high. As in the first overload, this branch also updates
+                    // m_nWeek52HighMsgTimeStamp.
                     if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate))
                     {
                         f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
+                        f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
                     }
                     else
                     {
@@ -315,8 +316,7 @@ namespace TickerPlant_MCX_SE
                     if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate))
                     {
                         f_objTickerPlantMCXSEDERVTouchline.m_nWeek52LowPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
-                        // The low path does set its time stamp, so after this method the low and
-                        // high time stamps can differ in how recent they are.
+                        // The low path sets its time stamp, as the high path does above.
                         f_objTickerPlantMCXSEDERVTouchline.m_nWeek52LowMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
                     }
                     else
@@ -397,7 +397,7 @@ namespace TickerPlant_MCX_SE
             if (f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate > 0)
             {
                 // The rules are the same as in the feed overloads: a zero stored value is
-                // replaced, and only the low path refreshes its time stamp.
+                // replaced. Here only the low path refreshes its time stamp.
                 if ((0 == f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice) || (f_objTickerPlantMCXSEDERAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate))
                 {
                     f_objTickerPlantMCXSEDERVTouchline.m_nWeek52HighPrice = f_objTickerPlantMCXSEDERVTouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
