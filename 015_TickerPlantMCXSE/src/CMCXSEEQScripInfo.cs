@@ -103,6 +103,8 @@ namespace TickerPlant_MCX_SE
             }
 
             objFileStream = new FileStream(strFilepath, FileMode.Open, FileAccess.Read);
+            try
+            {
             Byte[] tmpBytes = new Byte[Marshal.SizeOf(new tagInfoFeedMCXSEEQScripInfo())];
             tagInfoFeedMCXSEEQScripInfo objInfoFeedMCXSEEQScripInfo = new tagInfoFeedMCXSEEQScripInfo();
 
@@ -110,6 +112,8 @@ namespace TickerPlant_MCX_SE
             {
                 objInfoFeedMCXSEEQScripInfo = new tagInfoFeedMCXSEEQScripInfo();
                 IntPtr bufferPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(objInfoFeedMCXSEEQScripInfo));
+                try
+                {
                 Marshal.Copy(tmpBytes, 0, bufferPtr, Marshal.SizeOf(objInfoFeedMCXSEEQScripInfo));
                 object obj = Marshal.PtrToStructure(bufferPtr, objInfoFeedMCXSEEQScripInfo.GetType());
                 objInfoFeedMCXSEEQScripInfo = (tagInfoFeedMCXSEEQScripInfo)obj;
@@ -130,7 +134,11 @@ namespace TickerPlant_MCX_SE
                 }
 
                 Marshal.DestroyStructure(bufferPtr, objInfoFeedMCXSEEQScripInfo.GetType());
-                Marshal.FreeCoTaskMem(bufferPtr);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(bufferPtr);
+                }
 
                 string strSeries = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objInfoFeedMCXSEEQScripInfo.ScripDetail.InstrumentSeries);
                 if ((strSeries.Contains("EQ"))  || (strSeries.Contains("BE")) || (strSeries.Contains("DR")))
@@ -174,7 +182,11 @@ namespace TickerPlant_MCX_SE
                     m_objDataReader.Dispose();
                 }
             }
-            objFileStream.Close();
+            }
+            finally
+            {
+                objFileStream.Close();
+            }
             return nReturn;
         }
 
