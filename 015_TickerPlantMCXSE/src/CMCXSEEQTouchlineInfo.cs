@@ -51,7 +51,7 @@ namespace TickerPlant_MCX_SE
             f_objTickerPlantMCXSEEQTouchline.m_nIndicativeFlag = f_stInfoFeedMCXSEEQTouchline.IndicativeFlag;
             f_objTickerPlantMCXSEEQTouchline.m_nReserved1 = f_stInfoFeedMCXSEEQTouchline.Reserved1;
             f_objTickerPlantMCXSEEQTouchline.m_nReserved2 = f_stInfoFeedMCXSEEQTouchline.Reserved2;
-            Buffer.BlockCopy(f_stInfoFeedMCXSEEQTouchline.Reserved3, 0, f_stInfoFeedMCXSEEQTouchline.Reserved3, 0, 3);
+            Buffer.BlockCopy(f_stInfoFeedMCXSEEQTouchline.Reserved3, 0, f_objTickerPlantMCXSEEQTouchline.m_btReserved3, 0, 3);
             f_objTickerPlantMCXSEEQTouchline.m_nDecimalLocator = f_stInfoFeedMCXSEEQTouchline.DecimalLocator;
             //(TouchlineBuy[0] - TouchlineBuy[4])
             for (int i = 0; i < 5; i++)
@@ -210,8 +210,8 @@ namespace TickerPlant_MCX_SE
 
             //Touchline
             f_objTickerPlantMCXSEEQTouchline.m_nFTCode = f_objMCXSEEQAdditionalInfo.m_nFTCode;
-            f_objTickerPlantMCXSEEQTouchline.m_nMarketType = f_objTickerPlantMCXSEEQTouchline.m_nMarketType;
-            f_objTickerPlantMCXSEEQTouchline.m_nUniqueIdentifier = f_objTickerPlantMCXSEEQTouchline.m_nUniqueIdentifier;
+            f_objTickerPlantMCXSEEQTouchline.m_nMarketType = f_objMCXSEEQAdditionalInfo.m_nMarketType;
+            f_objTickerPlantMCXSEEQTouchline.m_nUniqueIdentifier = f_objMCXSEEQAdditionalInfo.m_nUniqueIdentifier;
             Buffer.BlockCopy(f_objMCXSEEQAdditionalInfo.m_btSeries, 0, f_objTickerPlantMCXSEEQTouchline.m_btSeries, 0, 3);
             f_objTickerPlantMCXSEEQTouchline.m_nDecimalLocator = f_objMCXSEEQAdditionalInfo.m_nDecimalLocator;
 
@@ -392,7 +392,7 @@ namespace TickerPlant_MCX_SE
                 f_objTickerPlantMCXSEEQTouchline.m_nIndicativeFlag = f_stInfoFeedMCXSEEQTouchline.IndicativeFlag;
                 f_objTickerPlantMCXSEEQTouchline.m_nReserved1 = f_stInfoFeedMCXSEEQTouchline.Reserved1;
                 f_objTickerPlantMCXSEEQTouchline.m_nReserved2 = f_stInfoFeedMCXSEEQTouchline.Reserved2;
-                Buffer.BlockCopy(f_stInfoFeedMCXSEEQTouchline.Reserved3, 0, f_stInfoFeedMCXSEEQTouchline.Reserved3, 0, 3);
+                Buffer.BlockCopy(f_stInfoFeedMCXSEEQTouchline.Reserved3, 0, f_objTickerPlantMCXSEEQTouchline.m_btReserved3, 0, 3);
                 f_objTickerPlantMCXSEEQTouchline.m_nDecimalLocator = f_stInfoFeedMCXSEEQTouchline.DecimalLocator;
                 //(TouchlineBuy[0])
                 f_objTickerPlantMCXSEEQTouchline.m_objTickerPlantMCXSEBestBid[0].m_nBestBidRate = f_stInfoFeedMCXSEEQTouchline.InfoFeedMCXSEEQBuy[0].BuyPrice;
