@@ -939,13 +939,14 @@ namespace TickerPlant_MCX_SE
                     {
                         lock (m_objMREMCXSXFAOScrip)
                         {
-                            // A failure is logged but not returned, and the caller always gets 0.
+                            // A failure is logged and returned as -1.
                             if (-1 == m_objMCXSEFAOScripInfo.GetMCXSEFAOGetQuoteScripDataInfo(f_nInstrumentType, f_nFTCode, f_nIdentifierOfTheUnderlying, f_nExpiryDate,
                                                                f_nStrikePrice, f_btOptionType,
                                                                 ref f_objGetQuoteScripDataInfo))
                             {
                                 CErrorLog.WriteLog("MCXSE_DataInfo.cs", " GetMCXSEFAOGetQuoteScripDataInfo()",
                                     " GetMCXSEFAOGetQuoteScripDataInfo () Failed.", (short)6);
+                                return -1;
                             }
                         }
                         break;
@@ -961,6 +962,7 @@ namespace TickerPlant_MCX_SE
                             {
                                 CErrorLog.WriteLog("MCXSE_DataInfo.cs", " GetMCXSEFAOGetQuoteScripDataInfo()",
                                     " GetMCXSEFAOGetQuoteScripDataInfo () Failed.", (short)6);
+                                return -1;
                             }
                         }
                         break;
@@ -1548,11 +1550,14 @@ namespace TickerPlant_MCX_SE
             }
 
             // The market-breadth series are appended to the same list after the equity series.
-            // This call runs after the equity-scrip lock is released and without the
+            // This call runs after the equity-scrip lock is released and under the
             // market-breadth lock.
-            if (-1 == m_objMarketBreadthMasterInfo.GetSeries(ref f_ArrayListSeries))
+            lock (m_objMREMCXSEMB)
             {
-                return -1;
+                if (-1 == m_objMarketBreadthMasterInfo.GetSeries(ref f_ArrayListSeries))
+                {
+                    return -1;
+                }
             }
 
             // Sorting the Series List
