@@ -221,13 +221,14 @@ namespace TickerPlant_MCX_SE
             byte[] f_btOptionType, int f_nExpiryDate, int f_nStrikePrice, ref string f_strMCXSETouchlineKey)
         {
 
-            // The key has the form segment|instrument type|FT code|underlying|expiry|strike.
-            // Option type is ignored, so contracts that differ only in option type collide on one
-            // key.
+            // The key has the form segment|instrument type|FT code|underlying|option type|expiry|strike.
+            // The option type is included, so contracts that differ only in option type get
+            // separate keys.
             f_strMCXSETouchlineKey = f_nSegmentId.ToString() + '|' +
                 f_nInstrumentType.ToString() + '|' +
                 f_nFTCode.ToString() + '|' +
                 f_nIdentifierOfTheUnderlying.ToString() + '|' +
+                CCommonFunctions.RemoveTrailingNullChar(f_btOptionType) + '|' +
                 f_nExpiryDate.ToString() + '|' +
                 f_nStrikePrice;
             // The method always succeeds and never validates its inputs.
