@@ -127,10 +127,14 @@ namespace TickerPlant_MCX_SE
 
                 if (m_objDataReader != null)
                 {
+                    try
+                    {
                     // If several rows match, each one overwrites the same record and the last
                     // row's values remain.
                     while (m_objDataReader.Read())
                     {
+                        if (snRetVal == 0)
+                            f_objTickerPlantEquityMarketBreadthIndicatorInfo = new CTickerPlantEquityMarketBreadthIndicatorInfo();
                         f_objTickerPlantEquityMarketBreadthIndicatorInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
                         f_objTickerPlantEquityMarketBreadthIndicatorInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3;
                         // BlockCopy copies only the trimmed length into the fixed buffer. Bytes
@@ -153,15 +157,19 @@ namespace TickerPlant_MCX_SE
                         snRetVal = 1;
 
                         // Checked before Add because Hashtable.Add throws on a duplicate key, and
-                        // several rows can yield the same key. The caller's own object is stored,
-                        // so later changes the caller makes are seen by the cache.
+                        // several rows can yield the same key. The record handed back to the caller
+                        // is stored, so later changes the caller makes are seen by the cache.
                         if (!m_objScripInfoHashtable.Contains(strKey))
                         {
                             m_objScripInfoHashtable.Add(strKey, f_objTickerPlantEquityMarketBreadthIndicatorInfo);
                         }
                     }
+                    }
+                    finally
+                    {
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
+                    }
                 }
             }
 
