@@ -65,10 +65,8 @@ namespace TickerPlant_MCX_SE
             return (int)E_MCXSE_IRD_RECORD_CODE.MR_IDR_MCXSE_ADDITIONAL_INFORMATION;
         }
         /// <summary>
-        /// Copies only the header, identity fields, 52-week and lifetime extremes, previous open
-        /// interest and option type. The other previous-session, weekly and monthly fields keep the
-        /// values this instance already had, so a reused instance can mix data from two
-        /// instruments.
+        /// Copies the header, identity fields, previous-session, weekly and monthly statistics,
+        /// 52-week and lifetime extremes, previous open interest and option type.
         /// </summary>
         public void CopyFrom(CTickerPlantMCXSEIRDAdditionalInfo f_objTickerPlantMCXSEIRDAdditionalInfo)
         {
@@ -93,6 +91,24 @@ namespace TickerPlant_MCX_SE
             this.m_nLifeTimeLowPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nLifeTimeLowPrice;
 
             this.m_nPrevOpenInterest = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevOpenInterest;
+            this.m_nPrevLTP = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevLTP;
+            this.m_nPrevOpenPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevOpenPrice;
+            this.m_nPrevHighPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevHighPrice;
+            this.m_nPrevLowPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevLowPrice;
+            this.m_nPrevClosePrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevClosePrice;
+            this.m_nPrevATP = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevATP;
+            this.m_nPrevWAP = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevWAP;
+            this.m_nPrevSettlementPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevSettlementPrice;
+            this.m_nPrevNoOfTrades = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevNoOfTrades;
+            this.m_nPrevTotalTradedQty = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevTotalTradedQty;
+            this.m_nPrevTotalTradeValue = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nPrevTotalTradeValue;
+            this.m_nWeekTotalTradedQty = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeekTotalTradedQty;
+            this.m_nWeekTotalTradeValue = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeekTotalTradeValue;
+            this.m_nWeekClosePrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeekClosePrice;
+            this.m_nWeekHighPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeekHighPrice;
+            this.m_nWeekLowPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeekLowPrice;
+            this.m_nMonthHighPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nMonthHighPrice;
+            this.m_nMonthLowPrice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nMonthLowPrice;
             Buffer.BlockCopy(f_objTickerPlantMCXSEIRDAdditionalInfo.m_btMCXSEOptionType, 0, this.m_btMCXSEOptionType, 0, 3);
 
         }
