@@ -227,6 +227,7 @@ namespace TickerPlant_MCX_SE
             Buffer.BlockCopy(@f_objTickerPlantMCXSETouchline.m_btReserved8, 0, m_btReserved8, 0, 11);
             m_nMatchingType = f_objTickerPlantMCXSETouchline.m_nMatchingType;
             Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btISIN, 0, m_btISIN, 0, 13);
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btDescription, 0, m_btDescription, 0, 26);
 
             // The period figures are grouped by period rather than in declaration order. The order
             // does not matter, because each assignment is independent.
@@ -244,6 +245,8 @@ namespace TickerPlant_MCX_SE
             m_nWeekLowPrice = f_objTickerPlantMCXSETouchline.m_nWeekLowPrice;
             m_nWeekHighYield = f_objTickerPlantMCXSETouchline.m_nWeekHighYield;
             m_nWeekLowYield = f_objTickerPlantMCXSETouchline.m_nWeekLowYield;
+            m_nWeekClosePrice = f_objTickerPlantMCXSETouchline.m_nWeekClosePrice;
+            m_nWeekCloseYield = f_objTickerPlantMCXSETouchline.m_nWeekCloseYield;
 
             m_nLifeTimeHighPrice = f_objTickerPlantMCXSETouchline.m_nLifeTimeHighPrice;
             m_nLifeTimeHighYield = f_objTickerPlantMCXSETouchline.m_nLifeTimeHighYield;
