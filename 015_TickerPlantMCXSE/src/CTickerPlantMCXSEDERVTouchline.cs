@@ -169,6 +169,7 @@ namespace TickerPlant_MCX_SE
             m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate = f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSECloseRate;
            
             m_nFTCode = f_objTickerPlantMCXSETouchline.m_nFTCode;
+            m_nContractType = f_objTickerPlantMCXSETouchline.m_nContractType;
             m_nUniqueIdentifier = f_objTickerPlantMCXSETouchline.m_nUniqueIdentifier;
             m_nUnderlyingUniqueIdentifier = f_objTickerPlantMCXSETouchline.m_nUnderlyingUniqueIdentifier;
             // Copies the full 13 bytes, padding included, so no bytes from an earlier longer
