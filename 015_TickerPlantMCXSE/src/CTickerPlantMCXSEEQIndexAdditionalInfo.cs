@@ -76,7 +76,7 @@ namespace TickerPlant_MCX_SE
 
             m_nFTCode = f_objTickerPlantMCXSEEQIndexAdditionalInfo.m_nFTCode;
             m_nUniqueIdentifier = f_objTickerPlantMCXSEEQIndexAdditionalInfo.m_nUniqueIdentifier;
-            Buffer.BlockCopy(f_objTickerPlantMCXSEEQIndexAdditionalInfo.m_btIndexName, 0, m_btIndexName, 0, 13);
+            Buffer.BlockCopy(f_objTickerPlantMCXSEEQIndexAdditionalInfo.m_btIndexName, 0, m_btIndexName, 0, 21);
             m_nPrevOpenPrice = f_objTickerPlantMCXSEEQIndexAdditionalInfo.m_nPrevOpenPrice;
             m_nPrevHighPrice = f_objTickerPlantMCXSEEQIndexAdditionalInfo.m_nPrevHighPrice;
 
