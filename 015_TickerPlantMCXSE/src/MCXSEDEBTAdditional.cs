@@ -147,6 +147,8 @@ namespace TickerPlant_MCX_SE
             this.m_nMonthLowPrice = f_objTickerPlantMCXSEDEBTAdditional.m_nMonthLowPrice;
             this.m_nMonthHighYield = f_objTickerPlantMCXSEDEBTAdditional.m_nMonthHighYield;
             this.m_nMonthLowYield = f_objTickerPlantMCXSEDEBTAdditional.m_nMonthLowYield;
+            this.m_nWeekClosePrice = f_objTickerPlantMCXSEDEBTAdditional.m_nWeekClosePrice;
+            this.m_nWeekCloseYield = f_objTickerPlantMCXSEDEBTAdditional.m_nWeekCloseYield;
             this.m_nWeekHighPrice = f_objTickerPlantMCXSEDEBTAdditional.m_nWeekHighPrice;
             this.m_nWeekLowPrice = f_objTickerPlantMCXSEDEBTAdditional.m_nWeekLowPrice;
             this.m_nWeekHighYield = f_objTickerPlantMCXSEDEBTAdditional.m_nWeekHighYield;
