@@ -26,7 +26,7 @@ namespace TickerPlant_MCX_SE
         /// of the layout.
         /// </summary>
         public Int32 NoOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedMCXSEDERVIndicatorValues[] MCXSEDERVIndicatorValues;  
     }
     
