@@ -19,7 +19,7 @@ namespace TickerPlant_MCX_SE
         public Int32 Frequency;
         public Int32 ReferenceTimeStamp;
         public Int32 NoOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedMCXSEEQIndicatorValues[] IndicatorValues;        
     }
     
