@@ -117,8 +117,7 @@ namespace TickerPlant_MCX_SE
         }
 
         /// <summary>
-        /// Same mapping as the overload above, but gated by the flag, and with the bid and ask
-        /// levels filled differently.
+        /// Same mapping as the overload above, but gated by the flag.
         /// </summary>
         public short ConvertStructToClassInfo(tagInfoFeedMCXSEIRDTouchline f_stInfoFeedMCXSEIRDTouchline, CTickerPlantMCXSEIRDAdditionalInfo f_objTickerPlantMCXSEIRDAdditionalInfo, CTickerPlantMCXSEIRDTouchline f_objTickerPlantMCXSEIRDTouchline, bool f_bNOMDFlag)
         {
@@ -161,17 +160,15 @@ namespace TickerPlant_MCX_SE
                     f_objTickerPlantMCXSEIRDTouchline.m_nNumberOfTrades = f_stInfoFeedMCXSEIRDTouchline.NumberOfTrades;
                     for (int nCounter = 0; nCounter < 5; nCounter++)
                     {
-                        // Only level zero of the feed's bid book is read here; all five stored bid
-                        // levels are filled with that one price and volume.
-                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[nCounter].m_nBestBidVolume = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid[0].BestBidVolume;
-                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[nCounter].m_nBestBidRate = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid[0].BestBidRate;
+                        // Each stored bid level is copied from the matching level of the feed's bid book.
+                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[nCounter].m_nBestBidVolume = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid[nCounter].BestBidVolume;
+                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestBid[nCounter].m_nBestBidRate = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestBid[nCounter].BestBidRate;
                     }
                     for (int nCounter = 0; nCounter < 5; nCounter++)
                     {
-                        // As with bids, every stored ask level gets the feed's level-zero ask, so
-                        // the five-level book holds one value repeated.
-                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[nCounter].m_nBestAskVolume = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestAsk[0].BestAskVolume;
-                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[nCounter].m_nBestAskRate = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestAsk[0].BestAskRate;
+                        // As with bids, each stored ask level gets the matching level of the feed's ask book.
+                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[nCounter].m_nBestAskVolume = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestAsk[nCounter].BestAskVolume;
+                        f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDBestAsk[nCounter].m_nBestAskRate = f_stInfoFeedMCXSEIRDTouchline.InfoFeedMCXSEIRDBestAsk[nCounter].BestAskRate;
                     }
 
                     System.Buffer.BlockCopy(f_stInfoFeedMCXSEIRDTouchline.MCXSESymbol, 0, f_objTickerPlantMCXSEIRDTouchline.m_btMCXSESymbol, 0, 21);
