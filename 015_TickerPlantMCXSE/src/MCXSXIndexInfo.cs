@@ -114,10 +114,10 @@ namespace TickerPlant_MCX_SE
             //Calculate Week52 high price
             if (f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate > 0)
             {
-                // A zero stored 52-week high is treated as "no history". In that case the stored
-                // zero is kept and today's high is not taken. Example: stored 0 with today 105
-                // gives 0, while stored 100 with today 105 gives 105.
-                if (((f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52HighPrice != 0) && (f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate)))
+                // A zero stored 52-week high is treated as "no history". In that case today's
+                // high is taken. Example: stored 0 with today 105
+                // gives 105, and stored 100 with today 105 gives 105.
+                if (((f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52HighPrice == 0) || (f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate)))
                     f_objTickerPlantMCXSEIndex.m_nWeek52HighPrice = f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
                 else
                     f_objTickerPlantMCXSEIndex.m_nWeek52HighPrice = f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52HighPrice;
@@ -127,9 +127,9 @@ namespace TickerPlant_MCX_SE
             //Calculate Week 52 low price
             if (f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate > 0)
             {
-                // Mirror of the high rule. A stored low of 0 is kept as is; stored 90 with today
+                // Mirror of the high rule. A stored low of 0 takes today's low; stored 90 with today
                 // 85 gives 85, and stored 80 with today 85 stays at 80.
-                if (((f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52LowPrice != 0) && (f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate)))
+                if (((f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52LowPrice == 0) || (f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate)))
                     f_objTickerPlantMCXSEIndex.m_nWeek52LowPrice = f_objTickerPlantMCXSEIndex.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
                 else
                     f_objTickerPlantMCXSEIndex.m_nWeek52LowPrice = f_objTickerPlantMCXSEEQIndexAdditional.m_nWeek52LowPrice;
