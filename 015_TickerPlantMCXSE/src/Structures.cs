@@ -284,6 +284,9 @@ namespace TickerPlant_MCX_SE
             this.m_nPreviousToPreviousDayOI = f_objTickerPlantMCXSETouchline.m_nPreviousToPreviousDayOI;
             this.m_nPreviousToPreviousDayClose = f_objTickerPlantMCXSETouchline.m_nPreviousToPreviousDayClose;
             this.m_nMCXSETickSize = f_objTickerPlantMCXSETouchline.m_nMCXSETickSize;
+            this.m_nContractType = f_objTickerPlantMCXSETouchline.m_nContractType;
+            this.m_nMCXSEMarketLot = f_objTickerPlantMCXSETouchline.m_nMCXSEMarketLot;
+            System.Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btInstrumentName, 0, this.m_btInstrumentName, 0, 7);
 
             this.m_nIndicatorType = f_objTickerPlantMCXSETouchline.m_nIndicatorType;
             this.m_nFrequency = f_objTickerPlantMCXSETouchline.m_nFrequency;
@@ -422,6 +425,16 @@ namespace TickerPlant_MCX_SE
             this.m_nPrevATP = f_objTickerPlantMCXSEAdditional.m_nPrevATP;
             this.m_nPreviousToPreviousDayOI = f_objTickerPlantMCXSEAdditional.m_nPreviousToPreviousDayOI;
             this.m_nPreviousToPreviousDayClose = f_objTickerPlantMCXSEAdditional.m_nPreviousToPreviousDayClose;
+            this.m_nPrevWAP = f_objTickerPlantMCXSEAdditional.m_nPrevWAP;
+            this.m_nPrevSettlementPrice = f_objTickerPlantMCXSEAdditional.m_nPrevSettlementPrice;
+            this.m_nPrevNoOfTrades = f_objTickerPlantMCXSEAdditional.m_nPrevNoOfTrades;
+            this.m_nWeekTotalTradedQty = f_objTickerPlantMCXSEAdditional.m_nWeekTotalTradedQty;
+            this.m_nWeekTotalTradeValue = f_objTickerPlantMCXSEAdditional.m_nWeekTotalTradeValue;
+            this.m_nWeekClosePrice = f_objTickerPlantMCXSEAdditional.m_nWeekClosePrice;
+            this.m_nWeekHighPrice = f_objTickerPlantMCXSEAdditional.m_nWeekHighPrice;
+            this.m_nWeekLowPrice = f_objTickerPlantMCXSEAdditional.m_nWeekLowPrice;
+            this.m_nMonthHighPrice = f_objTickerPlantMCXSEAdditional.m_nMonthHighPrice;
+            this.m_nMonthLowPrice = f_objTickerPlantMCXSEAdditional.m_nMonthLowPrice;
 
             this.m_nIndicatorType = f_objTickerPlantMCXSEAdditional.m_nIndicatorType;
             this.m_nFrequency = f_objTickerPlantMCXSEAdditional.m_nFrequency;
