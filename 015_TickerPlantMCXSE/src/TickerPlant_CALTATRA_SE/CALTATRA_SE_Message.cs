@@ -326,6 +326,11 @@ namespace TickerPlant_MCX_SE
             m_nBookValue = f_objTickerPlantMCXSETouchline.m_nBookValue;
             m_nNetSalesTTM = f_objTickerPlantMCXSETouchline.m_nNetSalesTTM;
             m_nNoOfShare = f_objTickerPlantMCXSETouchline.m_nNoOfShare;
+            m_nFaceValue = f_objTickerPlantMCXSETouchline.m_nFaceValue;
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btISIN, 0, m_btISIN, 0, 13);
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btCompanyName, 0, m_btCompanyName, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btSectorName, 0, m_btSectorName, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btDescription, 0, m_btDescription, 0, 26);
             
             
             m_nLowerCircuitLimit = f_objTickerPlantMCXSETouchline.m_nLowerCircuitLimit;
