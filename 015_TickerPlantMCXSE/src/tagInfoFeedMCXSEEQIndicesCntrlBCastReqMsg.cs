@@ -13,7 +13,7 @@ namespace TickerPlant_MCX_SE
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public Int16 MessageTag;
         public Int32 NoOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedMCXSEEQIndicesProfileReq[] MCXSEEQIndicesProfileReq;
     }
 }
