@@ -40,9 +40,9 @@ namespace TickerPlant_MCX_SE
         /// Exactly five buy levels and five sell levels are always read back to back; the level
         /// structs' own sizes fix where LTP starts.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedMCXSEEQBuy[] InfoFeedMCXSEEQBuy;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedMCXSEEQSell[] InfoFeedMCXSEEQSell;
         public Int32 LTP; 
         public Int32 LTQ;
