@@ -19,7 +19,7 @@ namespace TickerPlant_MCX_SE
         /// <summary>
         /// SizeConst 50 fixes the message length; a longer list has to go in several requests.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedMCXSEFAOProfileReq[] MCXSEFAOProfileReq;
     }
 }
