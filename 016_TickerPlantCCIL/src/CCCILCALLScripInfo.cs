@@ -192,6 +192,8 @@ namespace TickerPlant_CCIL
                 if (m_objDataReader != null)
                 {
 
+                    try
+                    {
                     while (m_objDataReader.Read())
                     {
 
@@ -218,8 +220,12 @@ namespace TickerPlant_CCIL
                             m_objScripInfoHashtable.Add(strCCILCALLScripKey, f_objTickerPlantCCILCALLScripInfo);
                         }
                     }
+                    }
+                    finally
+                    {
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
+                    }
                 }
             }
             if (nReturnValue == 1)
@@ -360,6 +366,11 @@ namespace TickerPlant_CCIL
                 }
                 
 
+                if (5 != objInfoFeedCCILCALLScripInfo.InfoFeedMsgHeader.InstrumentType)
+                {
+                    Marshal.FreeCoTaskMem(ptrRecord);
+                    continue;
+                }
                 // Any row matching this FTCode and symbol marks the record as already present. The
                 // row's contents are not read.
                 m_objDataReader = (OleDbDataReader)(m_objDataLayer.ExecuteQuery(m_strQueryString));
