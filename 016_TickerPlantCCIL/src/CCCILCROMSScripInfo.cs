@@ -447,6 +447,7 @@ namespace TickerPlant_CCIL
 
                         //end of Conversion ------------------
 
+            m_strQueryString = "";
             if (lnInstrument == "ALL" && lnREPOIndicator != "")
             {
                 // With ALL, every symbol of this repo type is returned, whatever the instrument.
@@ -455,7 +456,7 @@ namespace TickerPlant_CCIL
             else if (lnInstrument != "ALL" && lnREPOIndicator != "")
             {
                 // For any other instrument, only SPCL narrows by instrument indicator (value plus
-                // XX). FREE lists the whole repo type, and other repo codes set no new query.
+                // XX). FREE lists the whole repo type, and other repo codes list nothing.
                 if (lnREPOIndicator == "SPCL")
                 {
                 m_strQueryString = "select * from CCILCROMSScripMaster where sREPOIndi ='" + EscapeSingleQuote(lnREPOIndicator) + "' and sInstIndi = '" + EscapeSingleQuote(lnInstrument) + "XX'";
@@ -464,6 +465,10 @@ namespace TickerPlant_CCIL
                 {
                     m_strQueryString = "select * from CCILCROMSScripMaster where sREPOIndi ='" + EscapeSingleQuote(lnREPOIndicator) + "'";
                 }
+            }
+            if (m_strQueryString == "")
+            {
+                return 0;
             }
 
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
@@ -592,6 +597,10 @@ namespace TickerPlant_CCIL
             catch (Exception ex)
             {
                 CErrorLog.WriteLog("CCILScripInfo.cs", "ProcessPortfolioInfo()", "ProcessLMEMetalTouchlineScrip Failed. + Exception : " + ex.Message, (short)enLOGLEVEL.LOGLEVEL_SERIOUS);
+                if (m_objDataReader != null)
+                {
+                    m_objDataReader.Close();
+                }
             }
             return (-1);
         }
@@ -635,6 +644,8 @@ namespace TickerPlant_CCIL
             }
             //Opening File
             objIncrementalFileFs = new FileStream(lstrFileName, FileMode.Open, FileAccess.Read);
+            try
+            {
             // Buffer sized to one marshalled record. This is the same size CheckFileSizeIntegrity
             // requires the file to be a multiple of.
             byte[] lobjReadIncrementalFileCCILCROMSScripInfoByteArray = new byte[Marshal.SizeOf(typeof(tagInfoFeedCCILCROMSScripInfo))];
@@ -645,9 +656,11 @@ namespace TickerPlant_CCIL
             {   
                 lbRecordFoundFlag = false;
                 objIncrementalFileCCILCROMSScripInfo = new tagInfoFeedCCILCROMSScripInfo();
-                // This unmanaged block is freed at the bottom of each pass. An exception in
-                // between skips that free.
+                // This unmanaged block is freed at the end of each pass, including when an
+                // exception is thrown.
                 IntPtr objIncrementalFileCCILCROMSScripInfoIntPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(objIncrementalFileCCILCROMSScripInfo));
+                try
+                {
                 Marshal.Copy(lobjReadIncrementalFileCCILCROMSScripInfoByteArray, 0, objIncrementalFileCCILCROMSScripInfoIntPtr, Marshal.SizeOf(objIncrementalFileCCILCROMSScripInfo));
                 objScripInfoObj1 = Marshal.PtrToStructure(objIncrementalFileCCILCROMSScripInfoIntPtr, objIncrementalFileCCILCROMSScripInfo.GetType());
                 objIncrementalFileCCILCROMSScripInfo = (tagInfoFeedCCILCROMSScripInfo)objScripInfoObj1;
@@ -682,6 +695,10 @@ namespace TickerPlant_CCIL
                             + "' and sREPOIndi = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objIncrementalFileCCILCROMSScripInfo.ScripDetail.REPOIndicator)
                             + "' and sSetIndi = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objIncrementalFileCCILCROMSScripInfo.ScripDetail.SettlementIndicator)
                             + "' and sInstIndi = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objIncrementalFileCCILCROMSScripInfo.ScripDetail.InstrumentIndicator) + "'";
+                }
+                else
+                {
+                    continue;
                 }
 
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
@@ -753,12 +770,19 @@ namespace TickerPlant_CCIL
                     }
 
                 }
+                }
+                finally
+                {
                 //Release the Allocated memory
                 Marshal.FreeCoTaskMem(objIncrementalFileCCILCROMSScripInfoIntPtr);
+                }
             }
-            // The stream is only closed on the normal path, so an exception inside the loop leaves
-            // it open.
+            }
+            finally
+            {
+            // The stream is closed on every path, including an exception inside the loop.
             objIncrementalFileFs.Close();
+            }
 
             return 0;
         }
