@@ -105,11 +105,10 @@ namespace TickerPlant_CCIL
 
         public short CheckFileSizeIntegrity(long f_nFileSize)
         {
-            // The record size used here comes from tagInfoFeedCCILCALLScripInfo, while
-            // UpdateScripMasterIncrementalFileInfo reads records sized by
-            // tagInfoFeedCCILRBINDSCALLMONEYScripInfo; a file passes only when its length is a
-            // whole multiple of the first struct's marshalled size.
-            if (f_nFileSize % Marshal.SizeOf(new tagInfoFeedCCILCALLScripInfo()) == 0)
+            // The record size used here comes from tagInfoFeedCCILRBINDSCALLMONEYScripInfo, the
+            // same struct whose records UpdateScripMasterIncrementalFileInfo reads; a file passes
+            // only when its length is a whole multiple of that struct's marshalled size.
+            if (f_nFileSize % Marshal.SizeOf(new tagInfoFeedCCILRBINDSCALLMONEYScripInfo()) == 0)
             {
                 return 0;
             }
@@ -554,10 +553,9 @@ namespace TickerPlant_CCIL
 
             byte[] byteArray = new byte[Marshal.SizeOf(new tagInfoFeedCCILRBINDSCALLMONEYScripInfo())];
             tagInfoFeedCCILRBINDSCALLMONEYScripInfo objtagInfoFeedCCILRBINDSCALLMONEYScripInfo;
-            // Each pass reads up to one record's worth of bytes; a short final read still leaves
-            // the tail of the previous record in byteArray, so the last partial record is parsed
-            // from mixed bytes.
-            while (objFileStream.Read(byteArray, 0, byteArray.Length) > 0)
+            // Each pass reads one record's worth of bytes; a short final read ends the loop, so
+            // a trailing partial record is not parsed.
+            while (objFileStream.Read(byteArray, 0, byteArray.Length) == byteArray.Length)
             {
                 bExist = false;
 
