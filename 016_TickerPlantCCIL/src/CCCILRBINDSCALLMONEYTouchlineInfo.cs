@@ -123,8 +123,9 @@ namespace TickerPlant_CCIL
 				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nPriceMultiplier = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.PriceMultiplier;
 				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nSettlementDate = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.SettlementDate;
 				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nMaturityDate = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.MaturityDate;
-				// This path sets the total borrow quantity but not the total lend quantity.
+				// This path sets the total borrow quantity and the total lend quantity.
 				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nTotalBorrowQuantity = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.TotalBorrowQuantity;
+				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nTotalLendQuantity = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.TotalLendQuantity;
 				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nLastTradedRate = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.LastTradedRate;
 				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nLastTradedQuantity = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.LastTradedQuantity;
 				f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nTotalTradeQuantity = f_stInfoFeedCCILRBINDSCALLMONEYTouchline.TotalTradeQuantity;
