@@ -411,6 +411,11 @@ namespace TickerPlant_CCIL
                                 tagStructInfoMsg.ScripDetail.FTCode + " and sCCILSymbl = '" +
                             CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(tagStructInfoMsg.ScripDetail.CCILSymbol) + "'";
                 }
+                else
+                {
+                    Marshal.FreeCoTaskMem(ptrInfoFeedMsg);
+                    continue;
+                }
 
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
                 if (m_objDataReader != null)
