@@ -29,7 +29,7 @@ namespace TickerPlant_CCIL
 		/// sent at full length.
 		/// </summary>
 		public Int32 NoOfRecords ;
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
 		public tagInfoFeedCCILREPOProfileReq[] CCILREPOProfileReq;
 	}
 
@@ -62,7 +62,7 @@ namespace TickerPlant_CCIL
 		/// Only the first NumberOfRecords of the 10 fixed slots hold data; the rest are still sent.
 		/// </summary>
 		public Int32 NumberOfRecords ;
-		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.Struct)]
 		public tagInfoFeedCCILREPOScripDetail[] ScripDetail ;
 	}
 
