@@ -144,6 +144,7 @@ namespace TickerPlant_CCIL
             Buffer.BlockCopy(f_objTickerPlantCCILCBLOTouchline.m_objTickerPlantCCILCBLOMarketByYield.m_btLendBorrowIndicator, 0, m_objTickerPlantCCILCBLOMarketByYield.m_btLendBorrowIndicator, 0, 5);
 
             m_nFTCode = f_objTickerPlantCCILCBLOTouchline.m_nFTCode;
+            PriceMultiplier = f_objTickerPlantCCILCBLOTouchline.PriceMultiplier;
             m_nLastTradedTimeStamp = f_objTickerPlantCCILCBLOTouchline.m_nLastTradedTimeStamp;
             m_nLastTradedValue = f_objTickerPlantCCILCBLOTouchline.m_nLastTradedValue;
             m_nLastTradeQuantity = f_objTickerPlantCCILCBLOTouchline.m_nLastTradeQuantity;
