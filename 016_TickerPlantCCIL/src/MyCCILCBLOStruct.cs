@@ -28,6 +28,7 @@ namespace TickerPlant_CCIL
         public TickerPlant_Common.tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public byte MarketType;
         public byte ProductType;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
         public byte[] BookIndicator;
         /// <summary>
         /// SessionType is always 4 bytes on the wire.
