@@ -17,7 +17,7 @@ namespace TickerPlant_CCIL
         /// Always marshalled as exactly 50 slots, whatever NoOfRecords says. The managed array must
         /// hold at least 50 elements before marshalling to unmanaged memory.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBICROMSProfileReq[] CCILRBICROMSProfileReq;
     }
 
@@ -84,7 +84,7 @@ namespace TickerPlant_CCIL
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public short MessageTag;
         public int NoOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBINDSCALLMONEYProfileReq[] CCILRBINDSCALLMONEYProfileReq;
     }
 
@@ -115,7 +115,7 @@ namespace TickerPlant_CCIL
         /// Always five levels on the wire, so the array must hold at least five entries when
         /// marshalled out.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBINDSCALLMONEYBestFive[] InfoFeedCCILRBINDSCALLMONEYBestFive;
         public int RateSerialNumber;
     }
@@ -129,7 +129,7 @@ namespace TickerPlant_CCIL
     {
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public int NumberOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBINDSCALLMONEYScripDetail[] ScripDetail;
     }
 
@@ -321,7 +321,7 @@ namespace TickerPlant_CCIL
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public short MessageTag;
         public int NoOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBINDSOMProfileReq[] CCILRBINDSOMProfileReq;
     }
 
@@ -347,9 +347,9 @@ namespace TickerPlant_CCIL
         /// <summary>
         /// Both level arrays need at least five entries when marshalled to unmanaged memory.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBINDSOMBuyBestFive[] InfoFeedCCILRBINDOMBuyBestFive;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBINDSOMSellBestFive[] InfoFeedCCILRBINDOMSellBestFive;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
         public byte[] MBPType;
@@ -364,7 +364,7 @@ namespace TickerPlant_CCIL
     {
         public tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public int NumberOfRecords;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCCILRBINDSOMScripDetail[] ScripDetail;
     }
 
