@@ -20,6 +20,7 @@ namespace TickerPlant_RemoteChannel
         private bool m_boolSendSuccess = false;
         private byte[] m_strErrorMsg = Encoding.ASCII.GetBytes("Client Already Connected (You can Connect only one client at a time)");
         private object lockObj = 1;
+        private readonly object m_LogFileLock = new object();
         [SecurityPermission(SecurityAction.Demand, Flags = SecurityPermissionFlag.Infrastructure)]
         public override Object InitializeLifetimeService()
         {
@@ -47,11 +48,22 @@ namespace TickerPlant_RemoteChannel
                     try
                     {
                         eDelegate(UserSessionId, ConnectionID, ErrorCode, ErrorMessage);
-                        WriteToLogFileLogOnResponse(UserSessionId, ConnectionID, ErrorCode, ErrorMessage);
                     }
                     catch (Exception ex)
                     {
                         OnTickerRemoteChannelLogOnResponseEvent -= eDelegate;
+                    }
+
+                    try
+                    {
+                        lock (m_LogFileLock)
+                        {
+                            WriteToLogFileLogOnResponse(UserSessionId, ConnectionID, ErrorCode, ErrorMessage);
+                        }
+                    }
+                    catch (Exception logEx)
+                    {
+                        CErrorLog.WriteLog("TickerPlant_FeedPlugIn", "SendTickerPlugInLogOnResponse()", logEx.Message, 36);
                     }
 
                     if (UserSessionId != null)
@@ -117,6 +129,9 @@ namespace TickerPlant_RemoteChannel
                     }
                     catch (Exception ex)
                     {
+                        CErrorLog.WriteLog("TickerPlant_FeedPlugIn", "SendTickerRemoteChannelResponse()", ex.Message, 36);
+                        OnTickerRemoteChannelResponseEvent -= eDelegate;
+                        _HashClientConnectionResponseHandle.Remove(ConnectionID);
                     }
                 }
 
@@ -187,7 +202,17 @@ namespace TickerPlant_RemoteChannel
 
             if (OnClientTickerRemoteChannelQueryRequestStatus != null)
             {
-                WriteToLogFileQueryRequest(UserId, UserSessionId, ConnectionID, RequestStructure, ErrorMessage);
+                try
+                {
+                    lock (m_LogFileLock)
+                    {
+                        WriteToLogFileQueryRequest(UserId, UserSessionId, ConnectionID, RequestStructure, ErrorMessage);
+                    }
+                }
+                catch (Exception logEx)
+                {
+                    CErrorLog.WriteLog("TickerPlant_FeedPlugIn", "QueryRequestStatusToTickerRemoteChannel()", logEx.Message, 36);
+                }
                 OnClientTickerRemoteChannelQueryRequestStatus(UserId, UserSessionId, ConnectionID, RequestStructure);
                 ret = 1;
             }
@@ -485,7 +510,7 @@ namespace TickerPlant_RemoteChannel
             catch (Exception ex)
             {
                 CErrorLog.WriteLog("TickerPlant_FeedPlugIn", "OpenLogFile()", ex.Message, 36);
-                return xmlLog;
+                throw;
             }
 
             return xmlLog;
