@@ -290,6 +290,7 @@ namespace TickerPlant_NCDEX
             //Load Scrip from Database
             m_strQueryString = "select nFTCode,nInstType, sIndxName,nLstUpdTim from NCDEXIndexMaster" +
                                " where sIndxName like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "%'";
+            short nRetVal = -1;
             
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 
@@ -300,17 +301,19 @@ namespace TickerPlant_NCDEX
                     f_objTickerPlantNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 9;
                     f_objTickerPlantNCDEXIndexMasterInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nInstType"));
                     f_objTickerPlantNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
+                    Array.Clear(f_objTickerPlantNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_btNCDEXIndexName, 0, f_objTickerPlantNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_btNCDEXIndexName.Length);
                     Buffer.BlockCopy(Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sIndxName")).ToString().Trim()), 0,
                             f_objTickerPlantNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_btNCDEXIndexName, 0,
                             m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sIndxName")).ToString().Trim().Length);
                     f_objTickerPlantNCDEXIndexMasterInfo.m_objNCDEXIndexMasterRecord.m_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nLstUpdTim"));
 
 
+                    nRetVal = 0;
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
             }
-            return 0;
+            return nRetVal;
         }
 
         public short CheckFileSizeIntegrity(long f_nFileSize)
