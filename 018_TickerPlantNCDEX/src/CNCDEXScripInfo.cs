@@ -113,6 +113,11 @@ namespace TickerPlant_NCDEX
 						+ "  where nFTCode = " + objTagInfoFeedNCDEXScripInfo.ScripDetail.FTCode 
 						+ " and sSymbol = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objTagInfoFeedNCDEXScripInfo.ScripDetail.Symbol) 
 						+ "'";
+				else
+				{
+					Marshal.FreeCoTaskMem(bReadBufferPointer);
+					continue;
+				}
 				m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(strQuery);
 
 				if(m_objDataReader != null)
@@ -403,6 +408,8 @@ namespace TickerPlant_NCDEX
 		{
 			ArrayList objExpiryDatesList = (ArrayList)m_objNCDEXFAOMktEyeExpirtHashTable[f_strSymbol];
 
+			if(objExpiryDatesList == null)
+				return -1;
 			objExpiryDatesList.Sort();
 			return objExpiryDatesList.IndexOf(f_nExpirydate);
 		}
