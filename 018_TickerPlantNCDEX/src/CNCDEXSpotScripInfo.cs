@@ -151,7 +151,7 @@ namespace TickerPlant_NCDEX
         public short GetNCDEXAllInfoLinkList(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo , CLINKLIST f_objFilteredLinkList )
         {
             CTickerPlantNCDEXScripInfo objTickerPlantNCDEXSpotScripInfo;
-            string strSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute (f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+            string strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
             string strExpiryDate = f_objTickerPlantPortFolioInfo.m_nExpiryDate.ToString();
 
             //Case 1 : Equity
@@ -226,6 +226,9 @@ namespace TickerPlant_NCDEX
                     }
                     catch(Exception)
                     {
+                        m_objDataReader.Close();
+                        m_objDataReader.Dispose();
+                        return -1;
                     }
                 }
                 m_objDataReader.Close();
