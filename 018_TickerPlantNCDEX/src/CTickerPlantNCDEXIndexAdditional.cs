@@ -51,9 +51,7 @@ namespace TickerPlant_NCDEX
         }
 
         /// <summary>
-        /// Only the header, index name, code, 52-week, lifetime and previous-to-previous close
-        /// values are copied; open, high, low, weekly, monthly and 52-week timestamp fields keep
-        /// their earlier values.
+        /// The header, index name, code and all price and 52-week timestamp values are copied.
         /// </summary>
         public void CopyFrom(CTickerPlantNCDEXIndexAdditional f_objTickerPlantNCDEXIndexAdditional)
         {
@@ -67,6 +65,16 @@ namespace TickerPlant_NCDEX
             this.m_nLifeTimeHighPrice = f_objTickerPlantNCDEXIndexAdditional.m_nLifeTimeHighPrice;
             this.m_nLifeTimeLowPrice = f_objTickerPlantNCDEXIndexAdditional.m_nLifeTimeLowPrice;
             this.m_nPreviousToPreviousDayClose = f_objTickerPlantNCDEXIndexAdditional.m_nPreviousToPreviousDayClose;
+            this.m_nPrevOpenPrice = f_objTickerPlantNCDEXIndexAdditional.m_nPrevOpenPrice;
+            this.m_nPrevHighPrice = f_objTickerPlantNCDEXIndexAdditional.m_nPrevHighPrice;
+            this.m_nPrevLowPrice = f_objTickerPlantNCDEXIndexAdditional.m_nPrevLowPrice;
+            this.m_nWeekClosePrice = f_objTickerPlantNCDEXIndexAdditional.m_nWeekClosePrice;
+            this.m_nWeekHighPrice = f_objTickerPlantNCDEXIndexAdditional.m_nWeekHighPrice;
+            this.m_nWeekLowPrice = f_objTickerPlantNCDEXIndexAdditional.m_nWeekLowPrice;
+            this.m_nMonthHighPrice = f_objTickerPlantNCDEXIndexAdditional.m_nMonthHighPrice;
+            this.m_nMonthLowPrice = f_objTickerPlantNCDEXIndexAdditional.m_nMonthLowPrice;
+            this.m_nWeek52HighMsgTimeStamp = f_objTickerPlantNCDEXIndexAdditional.m_nWeek52HighMsgTimeStamp;
+            this.m_nWeek52LowMsgTimeStamp = f_objTickerPlantNCDEXIndexAdditional.m_nWeek52LowMsgTimeStamp;
         }
 
         #endregion
