@@ -180,6 +180,7 @@ namespace TickerPlant_MoneyMarket
                     m_nMinTempLastUpdatetime = l_stInfoFeedMoneyMarketsScripInfo.ScripDetail.LastUpdateTime;
 
                 Marshal.DestroyStructure(l_stBufferIntPtr, l_stInfoFeedMoneyMarketsScripInfo.GetType());
+                Marshal.FreeCoTaskMem(l_stBufferIntPtr);
 
                 // Deleting on FTCode plus exchange symbol first turns the insert below into an
                 // upsert for that pair.
