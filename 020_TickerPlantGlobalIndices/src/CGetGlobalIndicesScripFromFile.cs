@@ -172,6 +172,7 @@ namespace TickerPlant_GlobalIndices
             f_stInfoFeedGlobalIndicesScripinfo.ScripDetail.Valoren = f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nValoren;
             f_stInfoFeedGlobalIndicesScripinfo.ScripDetail.FTCode = f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nFTCode;
             f_stInfoFeedGlobalIndicesScripinfo.ScripDetail.IndexCode = f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nIndexCode;
+            f_stInfoFeedGlobalIndicesScripinfo.ScripDetail.LastUpdateTime = f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nLastUpdateTime;
             f_stInfoFeedGlobalIndicesScripinfo.ScripDetail.IndexName = new byte[21];
             Buffer.BlockCopy(f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_btIndexName, 0, f_stInfoFeedGlobalIndicesScripinfo.ScripDetail.IndexName, 0, 21);
             f_stInfoFeedGlobalIndicesScripinfo.ScripDetail.IndexLName = new byte[41];
@@ -200,8 +201,8 @@ namespace TickerPlant_GlobalIndices
             f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nValoren = f_stInfoFeedGlobalIndicesScripInfo.ScripDetail.Valoren;
             f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nFTCode = f_stInfoFeedGlobalIndicesScripInfo.ScripDetail.FTCode;
             f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nIndexCode = f_stInfoFeedGlobalIndicesScripInfo.ScripDetail.IndexCode;
-            // LastUpdateTime is copied from the file into the object. The reverse conversion does
-            // not copy it, so on write it stays at the structure's default value.
+            // LastUpdateTime is copied from the file into the object. The reverse conversion
+            // copies it back, so on write the stored value is kept.
             f_objTickerPlantGlobalIndicesScripInfo.m_objTickerPlantGlobalIndicesScripDetail.m_nLastUpdateTime = f_stInfoFeedGlobalIndicesScripInfo.ScripDetail.LastUpdateTime;
             // The destination byte arrays must already exist on the target object with at least 21
             // and 41 bytes. Only the contents are overwritten.
