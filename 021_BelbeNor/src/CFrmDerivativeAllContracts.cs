@@ -386,6 +386,7 @@ namespace BelbeNor
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
 
         }
 
@@ -504,6 +505,7 @@ namespace BelbeNor
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
@@ -1061,12 +1063,9 @@ namespace BelbeNor
                                 if (m_objDataSet.Tables[0].Columns.Contains("nSegmentId"))
                                 {
                                     m_strSegmentId = m_objDataSet.Tables[0].Rows[i]["nSegmentId"].ToString();
-                                    m_nSegmentID = Convert.ToInt32(m_strSegmentId);
-                                    nSegmentId = Convert.ToInt32(m_strSegmentId);
-                                    // The column is converted to an integer before the text
-                                    // comparisons, so a non-numeric value such as "NSE" throws
-                                    // first. The outer catch then ends key creation for the
-                                    // remaining rows.
+                                    int.TryParse(m_strSegmentId, out nSegmentId);
+                                    // A non-numeric value such as "NSE" parses as 0 and is then
+                                    // matched by the text comparisons below.
                                     if (m_strSegmentId == "BSE" || nSegmentId == 3)
                                     {
                                         nSegmentId = 3;
@@ -1079,6 +1078,7 @@ namespace BelbeNor
                                     {
                                         nSegmentId = 34;
                                     }
+                                    m_nSegmentID = nSegmentId;
                                 }
                                 if (m_objDataSet.Tables[0].Columns.Contains("nFTCode"))
                                 {
@@ -1429,10 +1429,10 @@ namespace BelbeNor
                 // opens. It must not use sender or e.
                 m_ContextMenuStrip_Opening(null, null);
                 DataGridView.HitTestInfo hitTest = m_dgvGridView.HitTest(e.X, e.Y);
-                if (hitTest.RowIndex >= 0)
+                if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                 {
                     // A right click selects the cell under the pointer so the menu actions read
-                    // that row. A header-row click with column -1 would throw here.
+                    // that row. Row header clicks, with column -1, are skipped.
                     m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                 }
             }
@@ -1772,14 +1772,14 @@ namespace BelbeNor
                     }
                     // The timer is restarted only at the end of a callback, and the tick handler
                     // stops it before requesting. This keeps at most one refresh in flight. If an
-                    // exception occurs before this line, the catch skips the restart and periodic
-                    // refresh stops.
+                    // exception occurs before this line, the catch logs it and restarts the timer.
                     m_objRefreshTimer.Start();
         }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CErrorLog.WriteLog("CFrmDerivativeAllContracts", "CallBackOnMainThread()", ex.Message, System.Convert.ToInt16(CCommonConstants.LogTypes.Exception));
+                m_objRefreshTimer.Start();
             }
         }
 
