@@ -1320,6 +1320,7 @@ namespace BelbeNor
                     this.m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception l_objException)
@@ -1643,6 +1644,7 @@ namespace BelbeNor
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 this.m_objFrmUISelectFields.TopMost = true;
                 this.m_objFrmUISelectFields.ShowDialog();
+                this.m_objFrmUISelectFields.Dispose();
             }
             catch (Exception l_objException)
             {
@@ -2007,7 +2009,7 @@ namespace BelbeNor
                 if (m_nCurrentFont <= 20)
                 {
                     m_nCurrentFont = m_nCurrentFont + 2;
-                    m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = new Font(m_dgvGridView.DefaultCellStyle.Font.Name, m_nCurrentFont, m_dgvGridView.DefaultCellStyle.Font.Style);
                 }
 
                 // The new size is also written into the workspace visual settings so that a saved
@@ -2039,7 +2041,7 @@ namespace BelbeNor
                 if (m_nCurrentFont >= 10)
                 {
                     m_nCurrentFont = m_nCurrentFont - 2;
-                    m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = new Font(m_dgvGridView.DefaultCellStyle.Font.Name, m_nCurrentFont, m_dgvGridView.DefaultCellStyle.Font.Style);
                 }
 
                 if (null != m_objVisualSettingWorkSpace)
@@ -3542,10 +3544,10 @@ namespace BelbeNor
                 short l_nReturnValue = 1; 
                 if (m_objDataSetBKP.Tables.Count > 0)
                 {
-                    // The RowFilter on the backup's default view is cleared first. FilterOnExpDate
-                    // may have left one there, and ToTable would otherwise copy only the filtered
-                    // rows.
-                    m_objDataSetBKP.Tables[0].DefaultView.RowFilter = "";
+                    // The RowFilter on the backup's default view is reset to the instrument filter
+                    // first. FilterOnExpDate may have left another one there, and ToTable would
+                    // otherwise copy only those rows.
+                    m_objDataSetBKP.Tables[0].DefaultView.RowFilter = m_objDataSetBKP.Tables[0].Rows.Count != 0 ? "sInstrumentName='" + m_TPInstrumentNameComboBox.Text + "'" : "";
                     l_objDataView = m_objDataSetBKP.Tables[0].DefaultView;
                     l_objDataSetFilter.Tables.Add(l_objDataView.ToTable());
                     l_objDataView = l_objDataSetFilter.Tables[0].DefaultView;
