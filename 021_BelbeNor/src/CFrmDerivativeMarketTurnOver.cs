@@ -273,6 +273,7 @@ namespace BelbeNor
             try
             {
                 m_objDataSet			= new DataSet();
+                m_nLastUpdateTime		= -1;
                 m_strExchangeName	= m_TPComboBoxExchange.Text;
                 m_stFilterCriteria.m_strSegmentName = m_strExchangeName;
                 
