@@ -260,14 +260,13 @@ namespace BelbeNor
                                 // what tell the contracts apart.
                                 l_nInstrumentType = 2;
 
-                                // CreateKey returns -1 on failure. Returning here stops the pass
-                                // at this row, so rows after it keep no Key and no chart series
-                                // text from this refresh.
+                                // CreateKey returns -1 on failure. That row then gets an empty
+                                // Key, and the pass goes on with the rows after it.
                                 if (System.Convert.ToInt32(CNSEFAOTouchlineDetail.CreateKey(l_nSegmentId, l_nInstrumentType, l_nToken,
                                             Encoding.ASCII.GetBytes(l_strInstrument), l_nExpiry, Convert.ToInt32(l_nStrikePrice),
                                             Encoding.ASCII.GetBytes(l_strOptionType), ref l_strKey)) == -1)
                                 {
-                                    return;
+                                    l_strKey = "";
                                 }
                                 m_objDataSet.Tables[0].Rows[lCounter]["Key"] = l_strKey;
 
@@ -393,9 +392,13 @@ namespace BelbeNor
             if (e.KeyCode == Keys.Return)
             {
                 // The text box holds up to 3 digits. Values outside 1..100 are replaced with 15
-                // inside FormAndProcessRequest, but this line stores the typed value before that
-                // check runs. An empty box makes Convert.ToInt32 throw here.
-                m_stFilterCriteria.m_nNoOfRecords = System.Convert.ToInt32(m_TPTextBoxNoOfRecords.Text);
+                // inside FormAndProcessRequest, but the lines below store the typed value before
+                // that check runs. An empty box is left to the fallback there.
+                int l_nNoOfRecords;
+                if (int.TryParse(m_TPTextBoxNoOfRecords.Text, out l_nNoOfRecords))
+                {
+                    m_stFilterCriteria.m_nNoOfRecords = l_nNoOfRecords;
+                }
                 // A last-update time of -1 asks for a full result set instead of the changes since
                 // the previous refresh, so any change to the criteria fetches a complete list.
                 m_nLastUpdateTime = -1;
@@ -1066,6 +1069,7 @@ namespace BelbeNor
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
@@ -1101,6 +1105,8 @@ namespace BelbeNor
             // UpdateColumnProfileInGridView drops the existing binding.
             m_objColumnInfo = f_objColumnInfo;
             UpdateColumnProfileInGridView(m_objColumnInfo);
+            lock (m_objDataSet)
+            {
             if (m_objDataSet.Tables.Count != 0)
             {
                 DataView l_objDataView = m_objDataSet.Tables[0].DefaultView;
@@ -1163,6 +1169,7 @@ namespace BelbeNor
                         }
                     }
                 }
+            }
             }
 
  
@@ -2394,13 +2401,21 @@ namespace BelbeNor
                         // The timer restarts even when no tables came back, so a failed fetch is
                         // retried on the next 90-second tick. It does not restart when the DataSet
                         // is null.
-                        m_objRefreshTimer.Start();
+                        if (this.Visible)
+                        {
+                            m_objRefreshTimer.Start();
+                        }
 
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception l_objException)
             {
+                CErrorLog.WriteLog("CFrmDerivativesUnusualsCrashers", "CallBackOnMainThread()", l_objException.Message, 1);
+                if (this.Visible)
+                {
+                    m_objRefreshTimer.Start();
+                }
             }
         }
 
