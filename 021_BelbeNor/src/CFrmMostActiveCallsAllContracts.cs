@@ -1222,7 +1222,7 @@ namespace BelbeNor
                 m_ContextMenuStrip_Opening(null, null);
                 DataGridView.HitTestInfo l_hitTest = m_dgvGridView.HitTest(e.X, e.Y);
                 // A click on a header or empty area gives a row index of -1 and selects nothing.
-                if (l_hitTest.RowIndex >= 0)
+                if (l_hitTest.RowIndex >= 0 && l_hitTest.ColumnIndex >= 0)
                 {
                     m_dgvGridView[l_hitTest.ColumnIndex, l_hitTest.RowIndex].Selected = true;
                 }
@@ -1660,7 +1660,11 @@ namespace BelbeNor
                 }
                 
             }
-            catch (Exception) { }
+            catch (Exception ee)
+            {
+                CErrorLog.WriteLog("CFrmMostActiveCallsAllContracts", "CallBackOnMainThread()", ee.Message, 1);
+                m_objRefreshTimer.Start();
+            }
         }
 
         #endregion
