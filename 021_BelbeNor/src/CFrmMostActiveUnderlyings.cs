@@ -483,7 +483,7 @@ namespace BelbeNor
 
         public string GetWindowName()
         {
-            return "CFrmUnusualVolumeStocks";
+            return m_strFormName;
         }
 
         /// <summary>
