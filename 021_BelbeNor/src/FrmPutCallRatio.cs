@@ -1213,8 +1213,8 @@ namespace BelbeNor
 
         /// <summary>
         /// Maps the grouping text to operation codes 1, 2 and 3 (Underlying, Expiry Date,
-        /// Instrument), records the filter criteria and requests data again. Unlike the other two
-        /// combo handlers, this one keeps the last event number.
+        /// Instrument), records the filter criteria and requests data again. Like the other two
+        /// combo handlers, it resets the event number to -1 so that a full snapshot is requested.
         /// </summary>
         private void m_ComboBoxExchange_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -1243,6 +1243,7 @@ namespace BelbeNor
                 m_stFilterCriteria.m_strSegmentName = strDetail;
                 m_stFilterCriteria.m_strGroupBy = m_ComboGroupBy.Text;
 
+                m_nLastUpdateTime = -1;
                 FormAndProcessRequest();
             }
             catch (Exception exp)
@@ -1526,11 +1527,12 @@ namespace BelbeNor
         /// </summary>
         private void m_DgvGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            int nPrevOperationCode = m_nOperationCode;
             try
             {
 
                 // Operation code 4 sends FormAndProcessRequest down the detail path, which fills
-                // m_objDataSetPutCallRatioDetail synchronously. The code is set back to 1 after
+                // m_objDataSetPutCallRatioDetail synchronously. The previous code is restored after
                 // the dialog closes so that the timer refreshes go back to the grouped request.
                 m_nOperationCode = 4;
 
@@ -1580,11 +1582,12 @@ namespace BelbeNor
                     }
                 }
 
-                m_nOperationCode = 1;
+                m_nOperationCode = nPrevOperationCode;
 
             }
             catch (Exception exp)
             {
+                m_nOperationCode = nPrevOperationCode;
                 CErrorLog.WriteLog("FrmPutCallRatio", "m_DgvGridView_CellDoubleClick()", exp.Message, 3);
             }
         }
