@@ -367,10 +367,13 @@ namespace BelbeNor
                         if (m_ObjDataSetPutcallRatio.Tables[0].Rows.Count > 0)
                         {
                             /// The total row is drawn bold with a fixed font size of 8.25
-                            if (Convert.ToString(m_ObjDataSetPutcallRatio.Tables[0].Rows[e.RowIndex]["sExpiryDateValue"]) == "TOTAL")
+                            if (Convert.ToString(((DataRowView)m_dgvDataGridView.Rows[e.RowIndex].DataBoundItem)["sExpiryDateValue"]) == "TOTAL")
                             {
-                                m_dgvDataGridView.Rows[e.RowIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.LightBlue;
-                                m_dgvDataGridView.Rows[e.RowIndex].DefaultCellStyle.Font = new System.Drawing.Font(m_dgvDataGridView.Font.FontFamily, 8.25f, m_dgvDataGridView.Font.Style | FontStyle.Bold);
+                                if (m_dgvDataGridView.Rows[e.RowIndex].DefaultCellStyle.ForeColor != System.Drawing.Color.LightBlue)
+                                {
+                                    m_dgvDataGridView.Rows[e.RowIndex].DefaultCellStyle.ForeColor = System.Drawing.Color.LightBlue;
+                                    m_dgvDataGridView.Rows[e.RowIndex].DefaultCellStyle.Font = new System.Drawing.Font(m_dgvDataGridView.Font.FontFamily, 8.25f, m_dgvDataGridView.Font.Style | FontStyle.Bold);
+                                }
                             }
                         }
                     }
