@@ -290,6 +290,12 @@ namespace TickerPlant_MutualFund
             }
             catch (Exception)
             {
+                if (m_objDataReader != null)
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
+                return -1;
             }
             return 0;
         }
@@ -401,6 +407,12 @@ namespace TickerPlant_MutualFund
             }
             catch (Exception)
             {
+                if (m_objDataReader != null)
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
+                return -1;
             }
             return 0;
         }
