@@ -754,6 +754,7 @@ namespace TickerPlant_CSE
         /// <returns>0 on success, -1 on failure</returns>
         public Int16 GetCSEEQScripInfo(Int32 f_nFTCode, byte[] f_btSymbol, ref Int16 f_nExistStatus, CTickerPlantCSEEQScripInfo f_objTickerPlantCSEEQScripInfo)
         {
+            f_nExistStatus = 0;
             string l_strCSEEQScripKey = "";
             CCSEEQScripDetail l_objCSEEQScripDetail = new CCSEEQScripDetail();
 
@@ -769,7 +770,10 @@ namespace TickerPlant_CSE
                 l_objCSEEQScripDetail = (CCSEEQScripDetail)m_objCSEEQScripInfoHashtable[l_strCSEEQScripKey];
                 if (null != l_objCSEEQScripDetail)
                 {
-                    l_objCSEEQScripDetail.GetCSEEQScripDetail(f_nFTCode, f_btSymbol, f_objTickerPlantCSEEQScripInfo);
+                    if (-1 == l_objCSEEQScripDetail.GetCSEEQScripDetail(f_nFTCode, f_btSymbol, f_objTickerPlantCSEEQScripInfo))
+                    {
+                        return -1;
+                    }
                 }
             }
             else
@@ -878,14 +882,13 @@ namespace TickerPlant_CSE
                 l_objCSEEQScripDetail = (CCSEEQScripDetail)myEnumerator.Value;
                 if (-1 == l_objCSEEQScripDetail.GetCSEEQScripDetail(l_nTempCode, Encoding.ASCII.GetBytes(f_strSymbol), f_objTickerPlantCSEEQScripInfo))
                 {
-                    return -1;
+                    continue;
                 }
 
-                // Only the first entry in hashtable order is examined; the loop stops after it.
-                // The symbol is therefore matched against that one detail only.
-                break;
+                // The search stops at the first entry whose detail holds the symbol.
+                return 0;
             }
-            return 0;
+            return -1;
         }
 
         /// <summary>
