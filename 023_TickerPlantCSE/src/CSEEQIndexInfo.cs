@@ -165,11 +165,10 @@ namespace TickerPlant_CSE
             /* 52 week high low */
             if (f_objTickerPlantCSEEQIndexInformation.m_nHighIndex > 0)
             {
-                // A stored 52-week high of zero means none is known yet, and that case falls to
-                // the else branch, which copies the zero across, so the first positive high does
-                // not seed the value. Example: stored 5000, feed high 5200 gives 5200 stamped now;
-                // stored 0, feed high 5200 stays 0.
-                if (f_objTickerPlantCSEEQIndexAdditional.m_nWeek52HighPrice != 0 && f_objTickerPlantCSEEQIndexAdditional.m_nWeek52HighPrice < f_objTickerPlantCSEEQIndexInformation.m_nHighIndex)
+                // A stored 52-week high of zero means none is known yet, so the first positive
+                // high seeds the value. Example: stored 5000, feed high 5200 gives 5200 stamped now;
+                // stored 0, feed high 5200 gives 5200 stamped now.
+                if (f_objTickerPlantCSEEQIndexAdditional.m_nWeek52HighPrice == 0 || f_objTickerPlantCSEEQIndexAdditional.m_nWeek52HighPrice < f_objTickerPlantCSEEQIndexInformation.m_nHighIndex)
                 {
                     f_objTickerPlantCSEEQIndexInformation.m_nWeek52HighPrice = f_objTickerPlantCSEEQIndexInformation.m_nHighIndex;
                     // The stamp is taken from the local clock when the new high is seen, not from
@@ -191,9 +190,9 @@ namespace TickerPlant_CSE
             if (f_objTickerPlantCSEEQIndexInformation.m_nLowIndex > 0)
             {
                 // Mirror of the high rule: a stored 52-week low of zero is treated as unknown and
-                // is never replaced by a lower feed value. Example: stored 4800, feed low 4700
+                // is seeded by the first positive feed low. Example: stored 4800, feed low 4700
                 // gives 4700 stamped now; stored 4800, feed low 4900 keeps 4800 and its old stamp.
-                if (f_objTickerPlantCSEEQIndexAdditional.m_nWeek52LowPrice != 0 && f_objTickerPlantCSEEQIndexAdditional.m_nWeek52LowPrice > f_objTickerPlantCSEEQIndexInformation.m_nLowIndex)
+                if (f_objTickerPlantCSEEQIndexAdditional.m_nWeek52LowPrice == 0 || f_objTickerPlantCSEEQIndexAdditional.m_nWeek52LowPrice > f_objTickerPlantCSEEQIndexInformation.m_nLowIndex)
                 {
                     f_objTickerPlantCSEEQIndexInformation.m_nWeek52LowPrice = f_objTickerPlantCSEEQIndexInformation.m_nLowIndex;
                     f_objTickerPlantCSEEQIndexInformation.m_nWeek52LowMsgTimeStamp = CCommonFunctions.CurrentTimeStamp;
