@@ -42,17 +42,18 @@ namespace TickerPlant_CSE
             // 600-byte record, record 3 starts at byte 1200. A position of 0 would seek to a
             // negative offset and throw.
             l_ReadFileCSEEQ.Seek(((f_longPositionInFile - 1) * (l_bResult.Length)), System.IO.SeekOrigin.Begin);
-            // The byte count Read returns is not checked. Reading at or past the end of the file
-            // leaves the buffer zero-filled or only partly filled, and that is marshalled as if it
-            // were a full record.
-            l_ReadFileCSEEQ.Read(l_bResult, 0, l_bResult.Length);
+            // Reading at or past the end of the file fills less than a full record, so that case
+            // returns -1 instead of marshalling the buffer.
+            int l_nBytesRead = l_ReadFileCSEEQ.Read(l_bResult, 0, l_bResult.Length);
+            if (l_nBytesRead < l_bResult.Length)
+                return -1;
 
             // A new structure is assigned before the size and type are taken again below, so the
             // previous call's field values never leak into this read.
             m_stInfoFeedCSEEQScripInfo = new tagInfoFeedCSEEQScripInfo();
             // Unmanaged memory is used because PtrToStructure needs a pointer to the raw bytes.
-            // This block is not freed here; DestroyStructure releases only what the structure's
-            // fields point to, not the block itself.
+            // DestroyStructure releases only what the structure's fields point to, so the block
+            // itself is freed with FreeCoTaskMem.
             IntPtr l_structPtr = System.Runtime.InteropServices.Marshal.AllocCoTaskMem(System.Runtime.InteropServices.Marshal.SizeOf(m_stInfoFeedCSEEQScripInfo));
             System.Runtime.InteropServices.Marshal.Copy(l_bResult, 0, l_structPtr, System.Runtime.InteropServices.Marshal.SizeOf(m_stInfoFeedCSEEQScripInfo));
 
@@ -62,11 +63,12 @@ namespace TickerPlant_CSE
             l_objCSEEQScrip = System.Runtime.InteropServices.Marshal.PtrToStructure(l_structPtr, m_stInfoFeedCSEEQScripInfo.GetType());
             m_stInfoFeedCSEEQScripInfo = (tagInfoFeedCSEEQScripInfo)l_objCSEEQScrip;
             System.Runtime.InteropServices.Marshal.DestroyStructure(l_structPtr, m_stInfoFeedCSEEQScripInfo.GetType());
+            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(l_structPtr);
 
             // The caller's object is filled in place. The ref on the parameter is never used to
             // replace the object.
             ConvertStructToClassInfo(m_stInfoFeedCSEEQScripInfo, f_objCTickerPlantCSEEQScripInfo);
-            // This always returns 0. A short read or a failed seek raises an exception instead of
+            // A short read returns -1 above. A failed seek raises an exception instead of
             // returning an error code.
             return 0;
         }
@@ -98,8 +100,9 @@ namespace TickerPlant_CSE
             l_ReadFileCSEEQ.Write(l_bResult, 0, l_bResult.Length);
 
             // DestroyStructure frees only memory referenced by the structure's fields. The
-            // AllocCoTaskMem block itself stays allocated.
+            // AllocCoTaskMem block itself is freed with FreeCoTaskMem.
             System.Runtime.InteropServices.Marshal.DestroyStructure(l_structPtr, stInfoFeedCSEEQScripInfo.GetType());
+            System.Runtime.InteropServices.Marshal.FreeCoTaskMem(l_structPtr);
             return 0;
         }
 
