@@ -102,6 +102,15 @@ namespace TickerPlant_CSE
             m_nWeek52LowPrice = f_objTickerPlantCSEEQIndexInformation.m_nWeek52LowPrice;
             m_nWeek52HighMsgTimeStamp = f_objTickerPlantCSEEQIndexInformation.m_nWeek52HighMsgTimeStamp;
             m_nWeek52LowMsgTimeStamp = f_objTickerPlantCSEEQIndexInformation.m_nWeek52LowMsgTimeStamp;
+            m_nPriceMultiplier = f_objTickerPlantCSEEQIndexInformation.m_nPriceMultiplier;
+            m_nPrevClosePrice = f_objTickerPlantCSEEQIndexInformation.m_nPrevClosePrice;
+            m_nWeekClosePrice = f_objTickerPlantCSEEQIndexInformation.m_nWeekClosePrice;
+            m_nWeekHighPrice = f_objTickerPlantCSEEQIndexInformation.m_nWeekHighPrice;
+            m_nWeekLowPrice = f_objTickerPlantCSEEQIndexInformation.m_nWeekLowPrice;
+            m_nMonthHighPrice = f_objTickerPlantCSEEQIndexInformation.m_nMonthHighPrice;
+            m_nMonthLowPrice = f_objTickerPlantCSEEQIndexInformation.m_nMonthLowPrice;
+            m_nLifeTimeHighPrice = f_objTickerPlantCSEEQIndexInformation.m_nLifeTimeHighPrice;
+            m_nLifeTimeLowPrice = f_objTickerPlantCSEEQIndexInformation.m_nLifeTimeLowPrice;
         }
 
     }
