@@ -97,6 +97,7 @@ namespace TickerPlant_CSE
             m_nForeignBuys = f_objTickerPlantCSEEQNOMDTouchline.m_nForeignBuys;
             m_nForeignSales = f_objTickerPlantCSEEQNOMDTouchline.m_nForeignSales;
             m_nFTCode = f_objTickerPlantCSEEQNOMDTouchline.m_nFTCode;
+            Array.Copy(f_objTickerPlantCSEEQNOMDTouchline.m_btSymbol, m_btSymbol, m_btSymbol.Length);
             m_nHighPx = f_objTickerPlantCSEEQNOMDTouchline.m_nHighPx;
             m_nLastTradedTime = f_objTickerPlantCSEEQNOMDTouchline.m_nLastTradedTime;
             m_nLowPx = f_objTickerPlantCSEEQNOMDTouchline.m_nLowPx;
@@ -109,6 +110,8 @@ namespace TickerPlant_CSE
             m_nTotalTradedValue = f_objTickerPlantCSEEQNOMDTouchline.m_nTotalTradedValue;
             m_nTotalTradedVolume = f_objTickerPlantCSEEQNOMDTouchline.m_nTotalTradedVolume;
             m_nTotalTurnover = f_objTickerPlantCSEEQNOMDTouchline.m_nTotalTurnover;
+            m_btTradeValueFlag = f_objTickerPlantCSEEQNOMDTouchline.m_btTradeValueFlag;
+            m_btTrend = f_objTickerPlantCSEEQNOMDTouchline.m_btTrend;
         }
     }
 }
