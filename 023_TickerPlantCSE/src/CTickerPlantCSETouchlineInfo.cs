@@ -167,6 +167,7 @@ namespace TickerPlant_CSE
             m_nNetChange = f_objTickerPlantCSETouchlineInfo.m_nNetChange;
             m_nNoOfTrades = f_objTickerPlantCSETouchlineInfo.m_nNoOfTrades;
             m_nPreviousClosePrice = f_objTickerPlantCSETouchlineInfo.m_nPreviousClosePrice;
+            m_nPriceTicks = f_objTickerPlantCSETouchlineInfo.m_nPriceTicks;
             m_nPriceMultiplier = f_objTickerPlantCSETouchlineInfo.m_nPriceMultiplier;
             m_nTotalBuyQty = f_objTickerPlantCSETouchlineInfo.m_nTotalBuyQty;
             m_nTotalSellQty = f_objTickerPlantCSETouchlineInfo.m_nTotalSellQty;
@@ -179,6 +180,7 @@ namespace TickerPlant_CSE
             m_nPrevOpenPrice = f_objTickerPlantCSETouchlineInfo.m_nPrevOpenPrice;
             m_nPrevHighPrice = f_objTickerPlantCSETouchlineInfo.m_nPrevHighPrice;
             m_nPrevLowPrice = f_objTickerPlantCSETouchlineInfo.m_nPrevLowPrice;
+            m_nPrevClosePrice = f_objTickerPlantCSETouchlineInfo.m_nPrevClosePrice;
             m_nPrevNoOfTrades = f_objTickerPlantCSETouchlineInfo.m_nPrevNoOfTrades;
             m_nPrevTotalTradedQty = f_objTickerPlantCSETouchlineInfo.m_nPrevTotalTradedQty;
             m_nPrevTotalTradeValue = f_objTickerPlantCSETouchlineInfo.m_nPrevTotalTradeValue;
@@ -205,6 +207,10 @@ namespace TickerPlant_CSE
             // The count of 101 equals the array size. If either array were shorter,
             // Buffer.BlockCopy would throw ArgumentException.
             Buffer.BlockCopy(f_objTickerPlantCSETouchlineInfo.m_btSymbolDescription, 0, m_btSymbolDescription, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantCSETouchlineInfo.m_btSymbol, 0, m_btSymbol, 0, 26);
+            Buffer.BlockCopy(f_objTickerPlantCSETouchlineInfo.m_btShortSymbol, 0, m_btShortSymbol, 0, 26);
+            Buffer.BlockCopy(f_objTickerPlantCSETouchlineInfo.m_btISIN, 0, m_btISIN, 0, 51);
+            Buffer.BlockCopy(f_objTickerPlantCSETouchlineInfo.m_btIssueTypeDescription, 0, m_btIssueTypeDescription, 0, 26);
         }
     }
 }
