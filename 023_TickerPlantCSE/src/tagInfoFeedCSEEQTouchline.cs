@@ -33,7 +33,7 @@ namespace TickerPlant_CSE
         /// <summary>
         /// Exactly five best buy and sell entries are marshaled in place.
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.U1)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedCSEEQBestBuySell[] InfofeedCSEEQBestBuySell;
 
         public int PreviousClosePrice;
