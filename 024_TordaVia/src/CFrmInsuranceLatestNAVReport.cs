@@ -768,6 +768,7 @@ namespace TordaVia
             }
             catch (Exception exception)
             {
+                CErrorLog.WriteLog(m_strFormName, "CFrmInsuranceLatestNAVReport_Load()", exception.Message, 3);
             }
         }
 
@@ -1336,6 +1337,7 @@ namespace TordaVia
               {
                   m_nCurrentFont += 2;
                   m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                  m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                   m_strFontNamePainting = "";
                   m_nFontSizePainting = 0;
                   m_strFontNamePainting = m_dgvGridView.Font.Name;
@@ -1365,6 +1367,7 @@ namespace TordaVia
               {
                   m_nCurrentFont -= 2;
                   m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                  m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                   m_strFontNamePainting = "";
                   m_nFontSizePainting = 0;
                   m_strFontNamePainting = m_dgvGridView.Font.Name;
@@ -1693,7 +1696,7 @@ namespace TordaVia
         {
             try
             {
-                if (m_nPageNumber == m_nTotalPageCount)
+                if (m_nPageNumber == m_nTotalPageCount || m_nTotalPageCount < 1)
                 {
                     return;
                 }
@@ -1977,7 +1980,7 @@ namespace TordaVia
 
                     // The chart always uses the NAV cell of the selected row, whichever column was
                     // clicked. A blank NAV value means there is nothing to chart.
-                    if (Convert.ToString(m_dgvGridView["nCurrentIndexValue", l_nRowIndex].Value) == "")
+                    if (m_dgvGridView.Columns.Contains("nCurrentIndexValue") && Convert.ToString(m_dgvGridView["nCurrentIndexValue", l_nRowIndex].Value) == "")
                     {
                         return;
                     }
@@ -2142,6 +2145,8 @@ namespace TordaVia
             }
             catch (Exception Ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", Ex.Message, 3);
+                m_PanelFront.Visible = false;
             }
         }
 
