@@ -116,6 +116,7 @@ namespace TordaVia
             }
             catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName,"CFrmInsuranceTopGainer_Load()",ex.Message,(short)CErrorLog.enumErrorMessageType.EnError);
             }
         }
 
@@ -193,8 +194,9 @@ namespace TordaVia
             //label
             m_TxtBoxLabel.Text = m_strLabel;
             m_ToolStripMenuItemLabel.Checked = m_bIsLabelVisible;
-            // Clearing the flag lets later empty results show the "no data" message.
-            m_bIsFirstTime = false;
+            // The flag stays set while the first request is pending and is cleared once its result
+            // has been handled, so later empty results show the "no data" message.
+            m_bIsFirstTime = (0 == this.ValidationCheck());
         }
 
         /// <summary>
@@ -506,6 +508,7 @@ namespace TordaVia
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
@@ -774,6 +777,7 @@ namespace TordaVia
                 {
                     m_nCurrentFont += 2;
                     m_dgvGridView.Font = new System.Drawing.Font(m_dgvGridView.Font.Name, (float)m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     //for Zooming
                     m_strFontNamePainting = "";
                     m_nFontSizePainting = 0;
@@ -810,6 +814,7 @@ namespace TordaVia
                 {
                     m_nCurrentFont -= 2;
                     m_dgvGridView.Font = new System.Drawing.Font(m_dgvGridView.Font.Name, (float)m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     //for Zooming
                     m_strFontNamePainting = "";
                     m_nFontSizePainting = 0;
@@ -1786,6 +1791,7 @@ namespace TordaVia
                         this.Text = m_strFormType;
                     }
                     this.Tag = m_strFormType;
+                    m_bIsFirstTime = false;
                 }
                 // This hides the base class's front panel after each refresh, whether or not data
                 // arrived.
@@ -1793,6 +1799,8 @@ namespace TordaVia
             }
             catch (Exception ex)
             {
+                m_PanelFront.Visible = false;
+                CErrorLog.WriteLog(m_strFormName,"CallBackOnMainThread()",ex.Message,(short)CErrorLog.enumErrorMessageType.EnError);
             }
         }
 
