@@ -476,7 +476,7 @@ namespace TordaVia
         {
             if (m_objDataSetFilter.Tables.Count > 3)
             {
-                if (m_objDataSetFilter.Tables[3].Columns.Contains("nMaxYear") || m_objDataSetFilter.Tables[3].Columns.Contains("nMinYear"))
+                if (m_objDataSetFilter.Tables[3].Columns.Contains("nMaxYear") && m_objDataSetFilter.Tables[3].Columns.Contains("nMinYear"))
                 {
                     int l_nMaxYear = Convert.ToInt32(m_objDataSetFilter.Tables[3].Rows[0]["nMaxYear"]);
                     int l_nMinYear = Convert.ToInt32(m_objDataSetFilter.Tables[3].Rows[0]["nMinYear"]);
@@ -1699,8 +1699,10 @@ namespace TordaVia
                     m_objRefreshTimer.Start();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message);
+                m_objRefreshTimer.Start();
             }
         }
         #endregion
