@@ -92,6 +92,7 @@ namespace TordaVia
         private string m_strLastUpdateTime = "";
         ArrayList m_objKeyArrayList = new ArrayList();
         private DataSet m_objDataSet = new DataSet();
+        private readonly object m_objDataSetLock = new object();
         private DataSet m_objTempDataSet = new DataSet();
         private string m_strTitle = "Insurance - Portfolio";
         public bool m_bIsComingFromWorkSpace = false;
@@ -201,6 +202,7 @@ namespace TordaVia
             this.m_TxtBoxLabel.TextChanged += new System.EventHandler(this.m_TxtBoxLabel_TextChanged);
             this.m_TxtBoxLabel.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_TxtBoxLabel_KeyDown);
             this.m_TxtBoxLabel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.m_TxtBoxLabel_MouseDown);
+            this.m_TxtBoxLabel.LostFocus += new System.EventHandler(this.m_TxtBoxLabel_LostFocus);
             // 
             // m_PanelBody
             // 
@@ -278,6 +280,7 @@ namespace TordaVia
             this.m_ComboBoxProfiles.TabIndex = 18;
             this.m_ComboBoxProfiles.MouseEnter += new System.EventHandler(this.m_ComboBoxProfiles_MouseEnter);
             this.m_ComboBoxProfiles.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_ComboBoxProfiles_KeyDown);
+            this.m_ComboBoxProfiles.SelectedIndexChanged += new System.EventHandler(this.m_ComboBoxProfiles_SelectedIndexChanged);
             // 
             // m_btnZoomOut
             // 
@@ -737,7 +740,7 @@ namespace TordaVia
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_objDataSetLock)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if (m_objDataSet != null)
@@ -752,14 +755,14 @@ namespace TordaVia
         /// <summary>
         /// Runs on the UI thread after the fetch. It binds table 0, builds the last-update title
         /// from table 1, restarts the timer, records MaxTimeStamp for the next incremental request
-        /// and reapplies any user sort. Exceptions are swallowed, so a failed bind leaves the
-        /// previous view in place.
+        /// and reapplies any user sort. An exception is logged and the timer restarted, so a failed
+        /// bind leaves the previous view in place until the next refresh.
         /// </summary>
         public override void CallBackOnMainThread()
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_objDataSetLock)
                 {
                     if (m_objDataSet.Tables.Count > 0)
                     {
@@ -854,9 +857,10 @@ namespace TordaVia
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-                //logging not needed here
+                CErrorLog.WriteLog("CFrmProfileBasedInsurance", "CallBackOnMainThread()", exp.Message, (short)TTP_LOG_EXCEPTION.ERROR_LOG);
+                m_objRefreshTimer.Start();
             }
         }
 
@@ -1241,12 +1245,15 @@ namespace TordaVia
                 {
                     m_strSortColName = "";
                 }
-                if (m_objDataSet.Tables.Count != 0)
+                lock (m_objDataSetLock)
                 {
-                    // A copied DataSet is bound, so the rebuilt columns bind afresh.
-                    m_objDataSet = m_objDataSet.Copy();
-                    m_dgvGridView.DataSource = null;
-                    m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                    if (m_objDataSet.Tables.Count != 0)
+                    {
+                        // A copied DataSet is bound, so the rebuilt columns bind afresh.
+                        m_objDataSet = m_objDataSet.Copy();
+                        m_dgvGridView.DataSource = null;
+                        m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                    }
                 }
                 if (m_dgvGridView.Columns.Contains("Key"))
                 {
@@ -1875,6 +1882,10 @@ namespace TordaVia
                 if (m_dgvGridView.RowCount == 0 || m_dgvGridView.ColumnCount <= 4)
                 {
                     m_ToolStripMenuItemChart.Enabled = false;
+                }
+                else
+                {
+                    m_ToolStripMenuItemChart.Enabled = true;
                 }
                 if (0 == CUIFunctions.IsUserPrivilegesAllowed((int)WebServiceConstant.Privilege.EXPORT, (int)WebServiceConstant.Privilege.EXPORT_EXCEL))
                 {
