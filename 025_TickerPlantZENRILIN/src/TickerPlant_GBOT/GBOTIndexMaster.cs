@@ -526,6 +526,7 @@ namespace TickerPlant_GBOT
 
 		public short WriteGBOTIndex()
 		{
+			FileStream l_objFileStream = null;
 			try
 			{
 				CTickerPlantGBOTIndexMasterInfo l_objTickerPlantGBOTIndexMasterInfo = new CTickerPlantGBOTIndexMasterInfo();
@@ -533,7 +534,7 @@ namespace TickerPlant_GBOT
 				string l_strPathName = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters\\GBOTIndexMaster.dat";
 				// The file is opened for writing without creating it, so it must already exist
 				// with the slots being overwritten. Writing past the end extends the file.
-				FileStream l_objFileStream = new FileStream(l_strPathName, FileMode.Open, FileAccess.Write);
+				l_objFileStream = new FileStream(l_strPathName, FileMode.Open, FileAccess.Write);
 				CGBOTIndexMaster l_objGBOTIndexMaster;
 				IDictionaryEnumerator l_objEnumerator = m_objUpdatedKeyHashTable.GetEnumerator();
 
@@ -583,14 +584,17 @@ namespace TickerPlant_GBOT
 				}
 				l_objFileStream.Close();
 				// The change set is cleared only after every write succeeds. If anything throws,
-				// the set is kept and the next call writes the same keys again, and the file
-				// stream is not closed.
+				// the set is kept and the next call writes the same keys again.
 				m_objUpdatedKeyHashTable.Clear();
 				return 0;
 
 			}
 			catch (Exception)
 			{
+				if (l_objFileStream != null)
+				{
+					l_objFileStream.Close();
+				}
 				return -1;
 			}
 		}
