@@ -105,6 +105,9 @@ namespace TickerPlant_GBOT
             Buffer.BlockCopy(f_objTickerPlantGBOTFAOAdditionalInfo.m_btOptionType, 0, this.m_btOptionType, 0, 3);
             Buffer.BlockCopy(f_objTickerPlantGBOTFAOAdditionalInfo.m_btSymbol, 0, this.m_btSymbol, 0, 16);
             this.m_nPrevOpenInterest = f_objTickerPlantGBOTFAOAdditionalInfo.m_nPrevOpenInterest;
+            this.m_nPrevClosePrice = f_objTickerPlantGBOTFAOAdditionalInfo.m_nPrevClosePrice;
+            this.m_nPrevSettlementPrice = f_objTickerPlantGBOTFAOAdditionalInfo.m_nPrevSettlementPrice;
+            this.m_nPrevNoOfTrades = f_objTickerPlantGBOTFAOAdditionalInfo.m_nPrevNoOfTrades;
             this.m_nWeek52HighPrice = f_objTickerPlantGBOTFAOAdditionalInfo.m_nWeek52HighPrice;
             this.m_nWeek52LowPrice = f_objTickerPlantGBOTFAOAdditionalInfo.m_nWeek52LowPrice;
             this.m_nLifeTimeHighPrice = f_objTickerPlantGBOTFAOAdditionalInfo.m_nLifeTimeHighPrice;
