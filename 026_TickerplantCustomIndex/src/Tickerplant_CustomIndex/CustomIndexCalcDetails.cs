@@ -46,8 +46,9 @@ namespace Tickerplant_CustomIndex
             // configuration.
             m_objIndexDetailsHashTable.Clear();
 
-            foreach (CustomIndexCalcScripDetails l_objCustomIndexCalcScripDetails in f_objCustomIndexCalcDetails.m_objIndexDetailsHashTable.Values )
+            foreach (KeyValuePair<string, CustomIndexCalcScripDetails> l_objSourceEntry in f_objCustomIndexCalcDetails.m_objIndexDetailsHashTable)
             {
+                CustomIndexCalcScripDetails l_objCustomIndexCalcScripDetails = l_objSourceEntry.Value;
                 CustomIndexCalcScripDetails l_objScripDetails = new CustomIndexCalcScripDetails();
 
                 l_objScripDetails.BaseFreeFloatShareCapital = l_objCustomIndexCalcScripDetails.BaseFreeFloatShareCapital;
@@ -62,15 +63,17 @@ namespace Tickerplant_CustomIndex
                 l_objScripDetails.ScripKey = l_objCustomIndexCalcScripDetails.ScripKey;
                 l_objScripDetails.ScripKeyWithMsgType = l_objCustomIndexCalcScripDetails.ScripKeyWithMsgType;
 
+                // Price updates look constituents up by ScripKey; one without a ScripKey keeps its source key.
+                string l_strScripKey = l_objScripDetails.ScripKey ?? l_objSourceEntry.Key;
                 // Source keys are unique already, so this branch only matters if two entries share
                 // a ScripKey value.
-                if (m_objIndexDetailsHashTable.ContainsKey(l_objScripDetails.ScripKey))
+                if (m_objIndexDetailsHashTable.ContainsKey(l_strScripKey))
                 {
-                    m_objIndexDetailsHashTable[l_objScripDetails.ScripKey] = l_objScripDetails;
+                    m_objIndexDetailsHashTable[l_strScripKey] = l_objScripDetails;
                 }
                 else
                 {
-                    m_objIndexDetailsHashTable.Add(l_objScripDetails.ScripKey, l_objScripDetails);
+                    m_objIndexDetailsHashTable.Add(l_strScripKey, l_objScripDetails);
                 }
             }
         }
