@@ -137,8 +137,8 @@ namespace Tickerplant_CustomIndex
         }
 
         /// <summary>
-        /// Adds or replaces constituents with new objects carrying only CurrentLTP; their share
-        /// capital is 0 and ScripKey is unset, so they add nothing to the market cap sum.
+        /// Updates CurrentLTP of existing constituents; new ones are added as objects carrying only
+        /// CurrentLTP, with share capital 0 and ScripKey unset, so they add nothing to the market cap sum.
         /// </summary>
         public Int16 AddCustomIndexRecord(CustomIndexCalcDetails f_objCustomIndexCalcDetails, List<CustomIndexCalcScripDetails> f_objCustomIndexCalcScripDetails)
         {
@@ -152,7 +152,7 @@ namespace Tickerplant_CustomIndex
 
                 if (m_objCustomIndexCalcDetails.m_objIndexDetailsHashTable.ContainsKey(l_objCustomIndexCalcScripDetails.ScripKey))
                 {
-                    m_objCustomIndexCalcDetails.m_objIndexDetailsHashTable[l_objCustomIndexCalcScripDetails.ScripKey] = l_objScripDetails;
+                    m_objCustomIndexCalcDetails.m_objIndexDetailsHashTable[l_objCustomIndexCalcScripDetails.ScripKey].CurrentLTP = l_objScripDetails.CurrentLTP;
 
                 }
                 else
