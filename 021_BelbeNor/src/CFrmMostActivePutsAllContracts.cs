@@ -1506,7 +1506,7 @@ namespace BelbeNor
                 // or empty space, where the row index is below 0, select nothing.
                 m_ContextMenuStrip_Opening(null, null);
                 DataGridView.HitTestInfo hit = m_dgvGridView.HitTest(e.X, e.Y);
-                if (hit.RowIndex < 0)
+                if (hit.RowIndex < 0 || hit.ColumnIndex < 0)
                 {
                     return;
                 }
@@ -1962,7 +1962,10 @@ namespace BelbeNor
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)CUIConstants.MsgType.eERROR);
+                m_objRefreshTimer.Start();
+            }
 
         }
 
