@@ -1408,8 +1408,11 @@ namespace BelbeNor
                     m_objRefreshTimer.Start();
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception Ex)
+            {
+                CErrorLog.WriteLog("CFrmDerivativeMarketTurnOver", "CallBackOnMainThread()", Ex.Message, 1);
+                m_objRefreshTimer.Start();
+            }
         }     
 #endregion
 
