@@ -1602,13 +1602,16 @@ namespace BelbeNor
                     }
                     // Restarting here, after the grid is rebound, closes the refresh loop that the
                     // tick handler opened. It runs even when the response is empty, so the window
-                    // keeps polling. An exception earlier in this block skips the restart and ends
-                    // the refresh until the window is hidden and shown again.
+                    // keeps polling. An exception earlier in this block is logged and the catch
+                    // restarts the timer.
                     m_objRefreshTimer.Start();
                 }
             }
             catch (Exception Ex)
-            { }
+            {
+                CErrorLog.WriteLog("CFrmMostActiveUnderlyings", "CallBackOnMainThread()", Ex.Message, (short)CCommonConstants.TRACE_ERROR);
+                m_objRefreshTimer.Start();
+            }
         } 
         #endregion
 
