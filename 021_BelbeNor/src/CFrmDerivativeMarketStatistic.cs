@@ -3488,8 +3488,10 @@ namespace BelbeNor
                     }
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception l_objException)
             {
+                CErrorLog.WriteLog("CFrmDerivativeMarketStatistic", "CallBackOnMainThread()", l_objException.Message, 1);
+                m_objRefreshTimer.Start();
             }
         }
         #endregion
