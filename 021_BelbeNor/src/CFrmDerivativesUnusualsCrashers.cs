@@ -2099,9 +2099,9 @@ namespace BelbeNor
                 // in the grid may not pass through the Opening handler in the same order.
                 m_ContextMenuStrip_Opening(null, null);
                 DataGridView.HitTestInfo hitest = m_dgvGridView.HitTest(e.X, e.Y);
-                // Header clicks have row index -1 and are ignored. Otherwise the clicked cell is
-                // selected so the menu actions act on that row.
-                if (hitest.RowIndex >= 0)
+                // Header clicks have row or column index -1 and are ignored. Otherwise the clicked
+                // cell is selected so the menu actions act on that row.
+                if (hitest.RowIndex >= 0 && hitest.ColumnIndex >= 0)
                 {
                     m_dgvGridView[hitest.ColumnIndex, hitest.RowIndex].Selected = true;
                 }
