@@ -73,6 +73,27 @@ namespace Tests.BelbeNor
         }
 
         [Fact]
+        public void KeepsRefreshingAfterAReplyWithoutMaxTimeStamp()
+        {
+            WindowDriver.SetVisualDefaults();
+            LogOnWith(4, 2);   // NSE derivatives
+            using (global::BelbeNor.CFrmDerivativeAllContracts objForm = new global::BelbeNor.CFrmDerivativeAllContracts((short)CCommonConstants.INFOFEED_DERIVATIVE_SEGMENT.NSE))
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Contracts();
+                    f_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"] = "";
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count >= 2);
+                Pump(300);
+                // The reply's empty cell does not stop the 90-second refresh.
+                Assert.True(FormFields.Get<Timer>(objForm, "m_objRefreshTimer").Enabled);
+            }
+        }
+
+        [Fact]
         public void AsksNothingWithoutTheExchangesDerivativesRight()
         {
             WindowDriver.SetVisualDefaults();

@@ -69,5 +69,28 @@ namespace Tests.BelbeNor
                 Assert.EndsWith("|1195=-1|", Encoding.ASCII.GetString(objRequests[objRequests.Count - 1].l_btFilterCriteria));
             }
         }
+
+        [Fact]
+        public void ShowsOnlyTheChosenInstrumentsRowsForAllExpiries()
+        {
+            WindowDriver.SetVisualDefaults();
+            LogOnWith(4, 2);   // NSE derivatives
+            using (global::BelbeNor.CFrmDerivativeMarketStatistic objForm = new global::BelbeNor.CFrmDerivativeMarketStatistic())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply(1765467300, new[] { "sSymbol", "sInstrumentName", "nSegmentId", "nFTCode", "sExpiryDate", "sExpiryDateValue", "nStrikePrice", "sOptionType", "nTradedVolume" },
+                        new[] { "NIFTY", "FUTIDX", "4", "35001", "1450000000", "26MAR2026", "0", "XX", "152340" },
+                        new[] { "RELIANCE", "FUTSTK", "4", "35005", "1450000000", "26MAR2026", "0", "XX", "8120" });
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => Convert.ToString(objForm.Tag).Contains("LUT"));
+                Pump(300);
+                Assert.Equal("ALL", FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExpiry").Text);
+                Assert.Equal(1, dgvGrid.Rows.Count);
+                Assert.Equal("NIFTY", Cell(dgvGrid, 0, "sSymbol"));
+            }
+        }
     }
 }
