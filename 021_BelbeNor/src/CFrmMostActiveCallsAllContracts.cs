@@ -299,6 +299,7 @@ namespace BelbeNor
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
         private void m_MenuItemSaveColumnProfile_Click(object sender, EventArgs e)
         {
@@ -432,6 +433,7 @@ namespace BelbeNor
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
         private void SetVisualSetting(CVisualSettingStructure f_objVisualSettings)
