@@ -356,6 +356,7 @@ namespace BelbeNor
             m_objFrmUISelectFields.TopMost = true;
 
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /*This function get called on click event of menu item MenuItemSaveColumnProfile*/
@@ -506,6 +507,7 @@ namespace BelbeNor
                 m_objVisualSettings.TopMost = true;
 
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
