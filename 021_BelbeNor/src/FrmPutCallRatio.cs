@@ -741,6 +741,7 @@ namespace BelbeNor
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception exp)
@@ -1070,6 +1071,7 @@ namespace BelbeNor
                 m_objFrmUISelectFields.m_eventApplySelectFields+=new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost=true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
 
             }
             catch (Exception exp)
