@@ -95,8 +95,7 @@ namespace TickerPlant_MCX_SE
         /// <summary>
         /// Overwrites this instance field by field and reuses its own buffers and nested objects,
         /// so no references are shared with the source. The source must be fully constructed, since
-        /// a null source or null nested member throws NullReferenceException. Fields not assigned
-        /// here, such as m_nContractType, keep whatever value this instance already had.
+        /// a null source or null nested member throws NullReferenceException.
         /// </summary>
         public void CopyFrom(CTickerPlantMCXSEIRDTouchline f_objTickerPlantMCXSEIRDTouchline)
         {
@@ -128,6 +127,7 @@ namespace TickerPlant_MCX_SE
             this.m_nIdentifierOfTheUnderlying = f_objTickerPlantMCXSEIRDTouchline.m_nIdentifierOfTheUnderlying;
             this.m_nFTCode = f_objTickerPlantMCXSEIRDTouchline.m_nFTCode;
             this.m_nNumberOfTrades = f_objTickerPlantMCXSEIRDTouchline.m_nNumberOfTrades;
+            this.m_nContractType = f_objTickerPlantMCXSEIRDTouchline.m_nContractType;
             this.m_nTotalAskQty = f_objTickerPlantMCXSEIRDTouchline.m_nTotalAskQty;
             this.m_nTotalBidQty = f_objTickerPlantMCXSEIRDTouchline.m_nTotalBidQty;
 
