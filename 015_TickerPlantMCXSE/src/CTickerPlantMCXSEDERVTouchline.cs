@@ -231,6 +231,10 @@ namespace TickerPlant_MCX_SE
             m_nWeek52HighMsgTimeStamp = f_objTickerPlantMCXSETouchline.m_nWeek52HighMsgTimeStamp;
 
             m_nTickSize = f_objTickerPlantMCXSETouchline.m_nTickSize;
+            m_nFaceValue = f_objTickerPlantMCXSETouchline.m_nFaceValue;
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btISIN, 0, m_btISIN, 0, 13);
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btCompanyName, 0, m_btCompanyName, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantMCXSETouchline.m_btSectorName, 0, m_btSectorName, 0, 101);
             
             m_nPreviousOI = f_objTickerPlantMCXSETouchline.m_nPreviousOI;
             m_nProductStartDate = f_objTickerPlantMCXSETouchline.m_nProductStartDate;
