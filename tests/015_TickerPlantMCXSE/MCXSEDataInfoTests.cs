@@ -219,6 +219,28 @@ namespace Tests.MCXSE
             File.Delete(strFile);
         }
 
+        // The interest rate touchline of the flagged (NOMD) path keeps each of the feed's five depth levels.
+        [Fact]
+        public void InterestRateTouchlineOfTheFlaggedPathKeepsEachDepthLevel()
+        {
+            tagInfoFeedMCXSEIRDTouchline st = new tagInfoFeedMCXSEIRDTouchline
+            {
+                InfoFeedMsgHeader = Header(2), FTCode = 301, IdentifierOfTheUnderlying = 9, MCXSESymbol = Text("IRF", 21),
+                MCXSEOptionType = Text("XX", 3), MCXSELastTradedTime = new byte[26], MCXSERateUnit = new byte[21],
+                InfoFeedMCXSEIRDBestBid = new tagInfoFeedMCXSEIRDBestBid[5], InfoFeedMCXSEIRDBestAsk = new tagInfoFeedMCXSEIRDBestAsk[5]
+            };
+            for (int nLevel = 0; nLevel < 5; nLevel++)
+            {
+                st.InfoFeedMCXSEIRDBestBid[nLevel].BestBidRate = 9900 - nLevel;
+                st.InfoFeedMCXSEIRDBestAsk[nLevel].BestAskRate = 9910 + nLevel;
+            }
+            CTickerPlantMCXSEIRDTouchline objTouchline = new CTickerPlantMCXSEIRDTouchline();
+            Assert.Equal(0, new CMCXSE_DataInfo().ConvertStructToClassInfo(st, objTouchline, true));
+            Assert.Equal(9900, objTouchline.m_objTickerPlantMCXSEIRDBestBid[0].m_nBestBidRate);
+            Assert.Equal(9896, objTouchline.m_objTickerPlantMCXSEIRDBestBid[4].m_nBestBidRate);
+            Assert.Equal(9912, objTouchline.m_objTickerPlantMCXSEIRDBestAsk[2].m_nBestAskRate);
+        }
+
         // A bond master file loaded twice: its record is in the table that the look-ups read, once.
         [Fact]
         public void BondMasterRecordLoadedTwiceIsFoundOnceByItsISIN()
