@@ -474,6 +474,8 @@ namespace TickerPlant_CCIL
 			}
 
 			FileStream fp = new FileStream(strFilepath,FileMode.Open,System.IO.FileAccess.Read);
+			try
+			{
 
 			byte[] btBuff = new byte[Marshal.SizeOf(typeof(tagInfoFeedCCILCBLOScripInfo))];
 
@@ -484,13 +486,19 @@ namespace TickerPlant_CCIL
 			{
 				flag = false;
 				tagInfoFeedCCILCBLOScripInfo objCCILScripInfo = new tagInfoFeedCCILCBLOScripInfo();
-				// The unmanaged block is freed only at the end of the loop body, so an exception
-				// thrown by the query calls leaks it for that record.
+				// The unmanaged block is freed when the loop body ends, also when a query call
+				// throws.
 				IntPtr ptr = Marshal.AllocCoTaskMem(Marshal.SizeOf(objCCILScripInfo));
+				try
+				{
 				Marshal.Copy(btBuff, 0, ptr, Marshal.SizeOf(objCCILScripInfo));
 				Object obj = Marshal.PtrToStructure(ptr, objCCILScripInfo.GetType());
 				objCCILScripInfo = (tagInfoFeedCCILCBLOScripInfo)obj;
 				Marshal.DestroyStructure(ptr,objCCILScripInfo.GetType());
+				if(3 != objCCILScripInfo.InfoFeedMsgHeader.InstrumentType)
+				{
+					continue;
+				}
 				
 			
 				if(3 == objCCILScripInfo.InfoFeedMsgHeader.InstrumentType)
@@ -515,9 +523,8 @@ namespace TickerPlant_CCIL
 
 				}
 				
-				// The query text is whatever was last assigned. For a record whose InstrumentType
-				// is not 3, this reruns the previous record's select, and the later delete and
-				// insert also reuse earlier text.
+				// Records whose InstrumentType is not 3 are skipped above, so this runs the
+				// select built for the current record.
 				m_objDataReader =  (System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 				if(m_objDataReader != null)
 				{
@@ -574,9 +581,17 @@ namespace TickerPlant_CCIL
 					}
 
 				}
-				Marshal.FreeCoTaskMem(ptr);
+				}
+				finally
+				{
+					Marshal.FreeCoTaskMem(ptr);
+				}
 			}
-			fp.Close();
+			}
+			finally
+			{
+				fp.Close();
+			}
 			return 0;
 
 		}
