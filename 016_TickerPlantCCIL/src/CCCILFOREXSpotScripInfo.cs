@@ -353,9 +353,13 @@ namespace TickerPlant_CCIL
                     }
                     m_strQueryString = "select * from " + "CCILFOREXSPOTScripMaster" + " where nFTCode = " +  tagInfoFeedCCILFOREXSpotScripInfoStructure.ScripDetail.FTCode + " and sCompSymbl = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute( tagInfoFeedCCILFOREXSpotScripInfoStructure.ScripDetail.CompositeSymbol ) + "'";
                 }
-                // The query string is only rebuilt for instrument type 7; for any other type it
-                // still holds the text from the previous record or the empty string set at the
-                // top, and that is what gets executed here.
+                // The query string is only rebuilt for instrument type 7; records of any other
+                // type are skipped here.
+                if ( 7 != tagInfoFeedCCILFOREXSpotScripInfoStructure.InfoFeedMsgHeader.InstrumentType )
+                {
+                    Marshal.FreeCoTaskMem(ptrSharedata);
+                    continue;
+                }
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
                 if ( m_objDataReader != null  )
                 {
