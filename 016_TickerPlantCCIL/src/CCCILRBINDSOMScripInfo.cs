@@ -373,8 +373,8 @@ namespace TickerPlant_CCIL
             string _strBookIndicatorYY = "";
             // The XX value selects the query variant and YY is the book stored in the table. The
             // WI forms map to the same stored book but switch the market type from CONT to WHIS.
-            // Any other book value leaves both empty, and the chosen branch then builds no new
-            // query.
+            // Any other book value leaves both empty, and the method then returns 0 without
+            // touching the list.
             switch (_strBookIndicator)
             {
                 case "REGULAR":
@@ -393,6 +393,11 @@ namespace TickerPlant_CCIL
                     _strBookIndicatorXX = "WIODDX";
                     _strBookIndicatorYY = "ODDX";
                     break;
+            }
+
+            if (_strBookIndicator != "ALL" && _strBookIndicatorXX == "")
+            {
+                return (0);
             }
 
             // Only the case where both are "ALL" applies the ISIN filter with a leading space.
@@ -1083,7 +1088,7 @@ namespace TickerPlant_CCIL
         }
 
         /// <summary>
-        /// Applies every record of an incremental feed file to CCILRBINDSOMScripMaster, one by one
+        /// Applies every type-1 record of an incremental feed file to CCILRBINDSOMScripMaster, one by one
         /// in file order. Each record replaces the row with the same key, and the method tracks the
         /// smallest and largest LastUpdateTime seen in the file. It always returns 0; failures
         /// surface as exceptions.
@@ -1127,6 +1132,8 @@ namespace TickerPlant_CCIL
             }
 
             objFileStreamIncremental = new FileStream(_strIncrFilename, FileMode.Open, FileAccess.Read);
+            try
+            {
 
             btBuffer = new byte[Marshal.SizeOf(new tagInfoFeedCCILRBINDSOMScripInfo())];
 
@@ -1138,10 +1145,11 @@ namespace TickerPlant_CCIL
                 _bExist = false;
                 objInfoFeedCCILRBINDSOMScripInfo = new tagInfoFeedCCILRBINDSOMScripInfo();
 
-                // Unmanaged memory is allocated on every record and released at the bottom of the
-                // loop body. An exception between the allocation and FreeCoTaskMem leaves that
-                // block allocated, and it also leaves the file stream open.
+                // Unmanaged memory is allocated on every record and released when the loop body
+                // ends, including when an exception leaves it.
                 ptrIntPtr = Marshal.AllocCoTaskMem(Marshal.SizeOf(objInfoFeedCCILRBINDSOMScripInfo));
+                try
+                {
                 Marshal.Copy(btBuffer, 0, ptrIntPtr, Marshal.SizeOf(objInfoFeedCCILRBINDSOMScripInfo));
                 objObject = Marshal.PtrToStructure(ptrIntPtr, objInfoFeedCCILRBINDSOMScripInfo.GetType());
                 objInfoFeedCCILRBINDSOMScripInfo = (tagInfoFeedCCILRBINDSOMScripInfo)objObject;
@@ -1149,6 +1157,12 @@ namespace TickerPlant_CCIL
                 // fields of the layout. The managed copy in objInfoFeedCCILRBINDSOMScripInfo stays
                 // usable afterwards.
                 Marshal.DestroyStructure(ptrIntPtr, objInfoFeedCCILRBINDSOMScripInfo.GetType());
+
+                // Records of any other instrument type are skipped.
+                if (1 != objInfoFeedCCILRBINDSOMScripInfo.InfoFeedMsgHeader.InstrumentType)
+                {
+                    continue;
+                }
 
                 if (1 == objInfoFeedCCILRBINDSOMScripInfo.InfoFeedMsgHeader.InstrumentType)
                 {
@@ -1263,11 +1277,18 @@ namespace TickerPlant_CCIL
                         m_objDataReader.Dispose();
                     }
                 }
-                Marshal.FreeCoTaskMem(ptrIntPtr);
+                }
+                finally
+                {
+                    Marshal.FreeCoTaskMem(ptrIntPtr);
+                }
             }
-            // The stream is closed only on the normal path. An exception inside the loop leaves
-            // the file handle open until finalisation.
-            objFileStreamIncremental.Close();
+            }
+            finally
+            {
+                // The stream is closed on both the normal and the exception path.
+                objFileStreamIncremental.Close();
+            }
 
             return (0);
         }
