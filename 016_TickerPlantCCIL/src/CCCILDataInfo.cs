@@ -620,10 +620,13 @@ namespace TickerPlant_CCIL
         /// </returns>
         public short GetCCILRBINDSOMISINNo(ref ArrayList f_objArrISINNo)
         {
-            // Unlike the scrip queries, this runs without the NDSOM lock.
-            if (-1 == m_objCCILRBINDSOMScripInfo.GetCCILRBINDSOMISINNo( ref f_objArrISINNo))
+            // Like the scrip queries, this runs under the NDSOM lock.
+            lock (m_objMRECCILRBSNDSOM)
             {
-                return -1;
+                if (-1 == m_objCCILRBINDSOMScripInfo.GetCCILRBINDSOMISINNo( ref f_objArrISINNo))
+                {
+                    return -1;
+                }
             }
             return 0;
         }
@@ -637,11 +640,14 @@ namespace TickerPlant_CCIL
         /// </returns>
         public short GetCCILRBINDSOMISINNo(string f_strSettlementIndicator, string f_strBookIndicator, string f_strSymbolType, string f_strSymbol, ref string f_strISINNo)
         {
-            // This overload also runs without the lock. It looks up the ISIN from settlement,
+            // This overload also runs under the lock. It looks up the ISIN from settlement,
             // book, symbol type and symbol, and gives back the ISIN through the ref string.
-            if (-1 == m_objCCILRBINDSOMScripInfo.GetCCILRBINDSOMISINNo(f_strSettlementIndicator, f_strBookIndicator, f_strSymbolType, f_strSymbol, ref f_strISINNo))
+            lock (m_objMRECCILRBSNDSOM)
             {
-                return -1;
+                if (-1 == m_objCCILRBINDSOMScripInfo.GetCCILRBINDSOMISINNo(f_strSettlementIndicator, f_strBookIndicator, f_strSymbolType, f_strSymbol, ref f_strISINNo))
+                {
+                    return -1;
+                }
             }
             return 0;
         }
