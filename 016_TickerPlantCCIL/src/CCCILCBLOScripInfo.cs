@@ -479,10 +479,9 @@ namespace TickerPlant_CCIL
 
 			byte[] btBuff = new byte[Marshal.SizeOf(typeof(tagInfoFeedCCILCBLOScripInfo))];
 
-			// Each read is expected to fill one full record. A short final read still gets
-			// converted, and the bytes left over from the previous record fill the rest of the
-			// buffer; CheckFileSizeIntegrity can reject such files first.
-			while(fp.Read(btBuff,0,btBuff.Length) >0)
+			// Each read is expected to fill one full record. A short final read ends the loop,
+			// so a trailing partial record is not converted.
+			while(fp.Read(btBuff,0,btBuff.Length) == btBuff.Length)
 			{
 				flag = false;
 				tagInfoFeedCCILCBLOScripInfo objCCILScripInfo = new tagInfoFeedCCILCBLOScripInfo();
