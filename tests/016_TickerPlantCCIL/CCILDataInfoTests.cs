@@ -182,5 +182,47 @@ namespace Tests.CCIL
             Assert.Equal(-1, info.GetCCILCROMSScrip(0, Pad("IN0099", 21), Pad("SPCL", 5), Pad("T1XX", 5), Pad("GSXX", 5), ref nExist, ref scrip));
             Assert.Equal(0, nExist);
         }
+
+        // A call master update: a record of another instrument type after a call record is passed
+        // over, not taken as the call record again.
+        [Fact]
+        public void CallMasterUpdate_RecordOfOtherTypeAfterCallRecord_StoredOnce()
+        {
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            Tests.OleDb.MasterTable.Write("CCILCALLScripMaster", "nSegId N 5 0, nMsgCat N 5 0, nInstType N 5 0, nMsgCode N 5 0, " +
+                "nMsgTime N 10 0, sMsgVer C 12 0, nMsgLen N 5 0, nFTCode N 10 0, sCCILSymbl C 5 0, nPrcMulti N 10 0, " +
+                "nLstUpdTim N 10 0, nCreatTim N 10 0");
+            try
+            {
+                int nRecord = Marshal.SizeOf(typeof(tagInfoFeedCCILCALLScripInfo));
+                byte[] btFile = new byte[2 * nRecord];
+                for (int i = 0; i < 2; i++)
+                {
+                    tagInfoFeedCCILCALLScripInfo st = new tagInfoFeedCCILCALLScripInfo();
+                    st.InfoFeedMsgHeader = Header(i == 0 ? 5 : 7, 0);
+                    st.ScripDetail.FTCode = 3101 + i;
+                    st.ScripDetail.CCILSymbol = Pad("CALL", 5);
+                    st.ScripDetail.PriceMultiplier = 1;
+                    st.ScripDetail.LastUpdateTime = 500;
+                    IntPtr ptr = Marshal.AllocCoTaskMem(nRecord);
+                    Marshal.StructureToPtr(st, ptr, false);
+                    Marshal.Copy(ptr, btFile, i * nRecord, nRecord);
+                    Marshal.FreeCoTaskMem(ptr);
+                }
+                System.IO.File.WriteAllBytes(Tests.OleDb.MasterTable.FOLDER + "\\CCILCALLDownload.dat", btFile);
+
+                CCCILDataInfo info = new CCCILDataInfo();
+                Assert.Equal(0, info.UpdateCCILCALLScripMasterIncrementalFileInfo("CCILCALLDownload.dat"));
+                TickerPlant_Common.CTickerPlantPortFolioInfo portfolio = new TickerPlant_Common.CTickerPlantPortFolioInfo();
+                Encoding.ASCII.GetBytes("CALL").CopyTo(portfolio.m_btCodeSymbol, 0);
+                TickerPlant_Common.CLINKLIST list = new TickerPlant_Common.CLINKLIST();
+                Assert.Equal(0, info.GetCCILCALLScripInfo(portfolio, ref list));
+                Assert.Equal(1, list.GetNoOfNodes());
+            }
+            finally
+            {
+                System.IO.File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\CCILCALLScripMaster.dbf");
+            }
+        }
     }
 }
