@@ -224,5 +224,26 @@ namespace Tests.CCIL
                 System.IO.File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\CCILCALLScripMaster.dbf");
             }
         }
+
+        // A call money touchline without depth still carries both totals of the book.
+        [Fact]
+        public void CallMoneyWithoutDepth_TakesTotalLendAndBorrowQuantity()
+        {
+            tagInfoFeedCCILRBINDSCALLMONEYTouchline st = new tagInfoFeedCCILRBINDSCALLMONEYTouchline();
+            st.InfoFeedMsgHeader = Header(6, 6);
+            st.InstrumentIdentity = Pad("CALL", 21);
+            st.InstrumentIndicator = Pad("CALL", 5);
+            st.SettlementIndicator = Pad("T0XX", 5);
+            st.DealIndicator = Pad("", 6);
+            st.InfoFeedCCILRBINDSCALLMONEYMarketByRate.BorrowLendIndicator = Pad("BL", 5);
+            st.InfoFeedCCILRBINDSCALLMONEYMarketByRate.InfoFeedCCILRBINDSCALLMONEYBestFive = new tagInfoFeedCCILRBINDSCALLMONEYBestFive[5];
+            st.TotalLendQuantity = 2500;
+            st.TotalBorrowQuantity = 1500;
+
+            CTickerPlantCCILRBINDSCALLMONEYTouchline tl = new CTickerPlantCCILRBINDSCALLMONEYTouchline();
+            Assert.Equal(0, new CCCILDataInfo().ConvertStructToClassInfo(st, tl, true));
+            Assert.Equal(1500, tl.m_nTotalBorrowQuantity);
+            Assert.Equal(2500, tl.m_nTotalLendQuantity);
+        }
     }
 }
