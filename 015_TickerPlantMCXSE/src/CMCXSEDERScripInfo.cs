@@ -303,8 +303,8 @@ namespace TickerPlant_MCX_SE
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
@@ -432,8 +432,8 @@ namespace TickerPlant_MCX_SE
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                        objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                         objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
@@ -622,8 +622,8 @@ namespace TickerPlant_MCX_SE
                     objTickerPlantScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                    objTickerPlantScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                    objTickerPlantScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    objTickerPlantScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    objTickerPlantScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
@@ -738,8 +738,8 @@ namespace TickerPlant_MCX_SE
                     objTickerPlantScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                    objTickerPlantScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                    objTickerPlantScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    objTickerPlantScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    objTickerPlantScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                     objTickerPlantScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
@@ -867,7 +867,7 @@ namespace TickerPlant_MCX_SE
                                    "'and nExpDate = " + nExpiryDate + "and nStrkPrc = " + f_nStrikePrice + " and nUndUniqId = " + f_nUnderlyingUniqueIdentifier;
 
                 m_objDataReader = ((System.Data.OleDb.OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString));
-                // Any exception while reading rows is swallowed. The method then returns according
+                // Any exception while reading rows is logged and not rethrown. The method then returns according
                 // to whether a row had already set nReturnCode, so the caller's object may be
                 // partly filled.
                 try
@@ -922,8 +922,8 @@ namespace TickerPlant_MCX_SE
                             f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                             f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                             f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                            f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                            f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                            f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                            f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                             f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                             f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                             f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
@@ -959,8 +959,14 @@ namespace TickerPlant_MCX_SE
                         m_objDataReader.Dispose();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    CErrorLog.WriteLog("MCXSE_ScripInfo.cs", " GetMCXSEDERScrip()", ex.Message, CErrorSeverity.MEDIUM_SEVERITY);
+                    if (m_objDataReader != null)
+                    {
+                        m_objDataReader.Close();
+                        m_objDataReader.Dispose();
+                    }
                 }
             }
 
@@ -1067,8 +1073,8 @@ namespace TickerPlant_MCX_SE
                         f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                         f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                         f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                        f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                        f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                        f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                        f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                         f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                         f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                         f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
@@ -1094,6 +1100,11 @@ namespace TickerPlant_MCX_SE
             }
             catch (Exception)
             {
+                if (m_objDataReader != null)
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
             }
             return 0;
         }
@@ -1179,8 +1190,8 @@ namespace TickerPlant_MCX_SE
                     objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                     objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                     objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                    objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                    objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                     objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                     objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                     objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
@@ -1494,9 +1505,9 @@ namespace TickerPlant_MCX_SE
                         f_nArrayStrikePrices.Add(nStrikePrice);
                     }
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
-            m_objDataReader.Close();
-            m_objDataReader.Dispose();
             return 0;
         }
 
@@ -1993,6 +2004,8 @@ namespace TickerPlant_MCX_SE
             }
 
             fsMCXSEDERIncrementalFile = new FileStream(strFileName, System.IO.FileMode.Open, FileAccess.Read);            
+            try
+            {
             object objInfoFeedMCXSEDERScripInfo;
 
             // One read fills exactly one marshaled record. The file must hold whole records, which
@@ -2114,7 +2127,11 @@ namespace TickerPlant_MCX_SE
                 }
             }
 
-            fsMCXSEDERIncrementalFile.Close();
+            }
+            finally
+            {
+                fsMCXSEDERIncrementalFile.Close();
+            }
             return 0;
         }
 
@@ -2218,8 +2235,8 @@ namespace TickerPlant_MCX_SE
                     f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nPriceDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nPrcDenom"));
                     f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenNumtr"));
                     f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nGeneralDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nGenDenom"));
-                    f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
-                    f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotDenominator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotDenom"));
+                    f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nLotNumerator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nLotNumtr"));
                     f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nDecimalLocator = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nDecLoctr"));
                     f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nIssuedCapital = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("nIssuedCap"));
                     f_objTickerPlantMCXSEDERScripInfo.m_objScripDetail.m_nFaceValue = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFaceValue"));
