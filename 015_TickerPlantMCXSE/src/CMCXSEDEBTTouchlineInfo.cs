@@ -139,7 +139,7 @@ namespace TickerPlant_MCX_SE
             f_objTickerPlantMCXSEDEBTTouchline.m_nMaturityDate = f_stInfoFeedMCXSEDEBTTouchline.MaturityDate;
             f_objTickerPlantMCXSEDEBTTouchline.m_nReserved1 = f_stInfoFeedMCXSEDEBTTouchline.Reserved1;
             f_objTickerPlantMCXSEDEBTTouchline.m_nReserved2 = f_stInfoFeedMCXSEDEBTTouchline.Reserved2;
-            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Reserved3, 0, f_stInfoFeedMCXSEDEBTTouchline.Reserved3, 0, 3);
+            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Reserved3, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btReserved3, 0, 3);
             f_objTickerPlantMCXSEDEBTTouchline.m_nDecimalLocator = f_stInfoFeedMCXSEDEBTTouchline.DecimalLocator;
             // Both depth loops read and write exactly C_MCXSE_NUMBER_OF_BEST_LINE levels, so both
             // source and target arrays must hold that many entries.
@@ -170,8 +170,8 @@ namespace TickerPlant_MCX_SE
             f_objTickerPlantMCXSEDEBTTouchline.m_nValue = f_stInfoFeedMCXSEDEBTTouchline.Value;
             Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.PQU, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btPQU, 0, 21);
             f_objTickerPlantMCXSEDEBTTouchline.m_nQL = f_stInfoFeedMCXSEDEBTTouchline.QL;
-            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Reserved5, 0, f_stInfoFeedMCXSEDEBTTouchline.Reserved5, 0, 21);
-            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Reserved6, 0, f_stInfoFeedMCXSEDEBTTouchline.Reserved6, 0, 21);
+            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Reserved5, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btReserved5, 0, 21);
+            Buffer.BlockCopy(f_stInfoFeedMCXSEDEBTTouchline.Reserved6, 0, f_objTickerPlantMCXSEDEBTTouchline.m_btReserved6, 0, 21);
             f_objTickerPlantMCXSEDEBTTouchline.m_nReserved7 = f_stInfoFeedMCXSEDEBTTouchline.Reserved7;
             f_objTickerPlantMCXSEDEBTTouchline.m_nTBQ = f_stInfoFeedMCXSEDEBTTouchline.TBQ;
             f_objTickerPlantMCXSEDEBTTouchline.m_nTSQ = f_stInfoFeedMCXSEDEBTTouchline.TSQ;
