@@ -133,6 +133,8 @@ namespace TickerPlant_MCX_SE
 
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     CTickerPlantMCXSEScripInfo l_objTickerPlantMCXSEScripInfo = new CTickerPlantMCXSEScripInfo();
@@ -227,9 +229,12 @@ namespace TickerPlant_MCX_SE
                     // Results from earlier calls remain.
                     f_objLINKLIST.AddNode(l_objTickerPlantMCXSEScripInfo);
                 }
-
+                }
+                finally
+                {
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
+                }
             }
             return 0;
         }
@@ -307,11 +312,17 @@ namespace TickerPlant_MCX_SE
 
                 if (m_objDataReader != null)
                 {
-                    // Every matching row writes into the same caller object, so the last row read
+                    // Every matching row writes into the same object, so the last row read
                     // wins. The object is cached only once, on the first row, and later rows still
                     // change it because it is the same reference.
                     while (m_objDataReader.Read())
                     {
+                        // The first row fills a new instance, so the object passed in is never
+                        // shared between two cache keys.
+                        if (l_nStatus == 0)
+                        {
+                            f_objTickerPlantMCXSEScripInfo = new CTickerPlantMCXSEScripInfo();
+                        }
 
                         f_objTickerPlantMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 34;
                         f_objTickerPlantMCXSEScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nInstType"));
@@ -986,14 +997,14 @@ namespace TickerPlant_MCX_SE
 
                             // Futures are grouped by display symbol, and each group is a
                             // SortedList keyed by original expiry, so a group's contracts come out
-                            // in ascending expiry order. Here there is no ContainsKey guard, so a
-                            // second row with the same symbol and expiry makes SortedList.Add
-                            // throw ArgumentException.
+                            // in ascending expiry order. A second row with the same symbol and
+                            // expiry is skipped, so the first row read is kept.
                             if (l_objLinkList.Contains(l_strKey))
                             {
                                 l_hstScrips = new SortedList<int, CTickerPlantMCXSEScripInfo>();
                                 l_hstScrips = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objLinkList[l_strKey];
-                                l_hstScrips.Add(l_objTickerPlantMCXSEScripInfo.m_objTickerPlantScripDetail.m_nOriginalExpiryDate, l_objTickerPlantMCXSEScripInfo);
+                                if (!l_hstScrips.ContainsKey(l_objTickerPlantMCXSEScripInfo.m_objTickerPlantScripDetail.m_nOriginalExpiryDate))
+                                    l_hstScrips.Add(l_objTickerPlantMCXSEScripInfo.m_objTickerPlantScripDetail.m_nOriginalExpiryDate, l_objTickerPlantMCXSEScripInfo);
                                 l_objLinkList[l_strKey] = l_hstScrips;
                             }
                             else
@@ -1157,7 +1168,7 @@ namespace TickerPlant_MCX_SE
                                 l_hstScrips = (SortedList<int, CTickerPlantMCXSEScripInfo>)l_objLinkList[l_strKey];
 
 
-                                // Unlike GetContractTypeRecords, a repeated expiry for the same
+                                // As in GetContractTypeRecords, a repeated expiry for the same
                                 // symbol is skipped here, so the first row read for that expiry is
                                 // kept.
                                 if (!l_hstScrips.ContainsKey(l_objTickerPlantMCXSEScripInfo.m_objTickerPlantScripDetail.m_nOriginalExpiryDate))
