@@ -78,6 +78,30 @@ namespace Tests.MCXSE
             Assert.Equal(-1, objDataInfo.DeleteMCXSEAdditionalInfo(34, 1, 101, 5, Text("XX", 3), 1700000000, 0));
         }
 
+        // A call and a put of one interest-rate contract: each touchline takes its own additional info.
+        [Fact]
+        public void InterestRateCallAndPutKeepTheirOwnAdditionalInfo()
+        {
+            CMCXSE_DataInfo objDataInfo = new CMCXSE_DataInfo();
+            foreach (string strOptionType in new[] { "CE", "PE" })
+                objDataInfo.AddOrUpdateMCXSEIRDAdditional(new CTickerPlantMCXSEIRDAdditionalInfo
+                {
+                    m_nFTCode = 301, m_nIdentifierOfTheUnderlying = 9, m_btMCXSEOptionType = Text(strOptionType, 3),
+                    m_nMCXSEExpiryDate = 1700000000, m_nMCXSEStrikePrice = 800, m_nWeek52HighPrice = strOptionType == "CE" ? 150 : 90
+                });
+
+            tagInfoFeedMCXSEIRDTouchline st = new tagInfoFeedMCXSEIRDTouchline
+            {
+                InfoFeedMsgHeader = Header(2), FTCode = 301, IdentifierOfTheUnderlying = 9, MCXSESymbol = Text("GS10", 21),
+                MCXSEOptionType = Text("CE", 3), MCXSELastTradedTime = new byte[26], MCXSERateUnit = new byte[21],
+                MCXSEContractExpiry = 1700000000, MCXSEStrikePrice = 800,
+                InfoFeedMCXSEIRDBestBid = new tagInfoFeedMCXSEIRDBestBid[5], InfoFeedMCXSEIRDBestAsk = new tagInfoFeedMCXSEIRDBestAsk[5]
+            };
+            CTickerPlantMCXSEIRDTouchline objTouchline = new CTickerPlantMCXSEIRDTouchline();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(st, objTouchline));
+            Assert.Equal(150, objTouchline.m_nWeek52Highprice);
+        }
+
         [Fact]
         public void EquityTouchlineTakesItsSymbolFromTheAdditionalInfoAndIsReadBackBySeries()
         {
