@@ -834,12 +834,14 @@ namespace TickerPlant_NCDEX
 		}
 
 		/// <summary>
-		/// This is the only FAO scrip query that takes no lock, so it can run while the FAO master
-		/// is being reloaded.
+		/// Runs under the FAO lock, so it waits while the FAO master is being reloaded.
 		/// </summary>
 		public int GetNCDEXFAOExpiryPositionForMktEye(string f_strSymbol, int f_nExpirydate)
 		{
-			return m_objNCDEXScripInfo.GetNCDEXFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate);
+			lock(m_objMRENCDEXFAOScrip)
+			{
+				return m_objNCDEXScripInfo.GetNCDEXFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate);
+			}
 		}
 
 		/// <summary>
