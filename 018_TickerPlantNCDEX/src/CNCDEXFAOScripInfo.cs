@@ -356,13 +356,11 @@ namespace TickerPlant_NCDEX
 			string strsSymbol =CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strSymbol);
 			string str = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btInstrument);
 			CLINKLIST objFilteredLinkList = new CLINKLIST();
-			// An expiry of 0 means no expiry filter. The query text is only built here when the
-			// instrument is OPTFUT.
+			// An expiry of 0 means no expiry filter. Instruments other than OPTFUT are filtered
+			// on the symbol alone.
 			if (strExpiryDate == "" || strExpiryDate == "0" )
 			{
-				if (str == "OPTFUT")
-				{
-					if(strOptionType != "")
+					if(str == "OPTFUT" && strOptionType != "")
 					{
 						// The comparison "'' like symbol" is true only when the symbol is empty.
 						// An empty symbol therefore drops the symbol filter, and the instrument
@@ -375,7 +373,6 @@ namespace TickerPlant_NCDEX
 					{
 						m_strQueryString =  "select nFTCode, sInstName,nExpryDate,nStrkPrice, sOptType, sSymbol,nNoDelSDat,nNoDelEDat,nTickSize from NCDEXFAOScripMaster where sSymbol like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strSymbol) +"%'";
 					}
-				}	
 			}
 			else
 			{
@@ -653,9 +650,18 @@ namespace TickerPlant_NCDEX
 							nSortedList = new SortedList<int, CTickerPlantNCDEXScripInfo>();
 							nSortedList = (SortedList<int, CTickerPlantNCDEXScripInfo>)m_objScripSortedListHashTable[strTmpSymbol];
 							// SortedList.Add throws ArgumentException when the same expiry appears
-							// twice for one symbol. No exception handler is present in this
-							// method, so that error reaches the caller.
-							nSortedList.Add(objTickerPlantNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate,objTickerPlantNCDEXScripInfo);
+							// twice for one symbol. The reader is closed and that error is passed
+							// on to the caller.
+							try
+							{
+								nSortedList.Add(objTickerPlantNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate,objTickerPlantNCDEXScripInfo);
+							}
+							catch (Exception)
+							{
+								m_objDataReader.Close();
+								m_objDataReader.Dispose();
+								throw;
+							}
 							m_objScripSortedListHashTable[strTmpSymbol] = nSortedList;
 						}
 						else
@@ -697,10 +703,10 @@ namespace TickerPlant_NCDEX
 			else
 			{
 				// AND binds tighter than OR in SQL. A non-empty symbol matches symbols starting
-				// with it and having option type 'XX'. An empty symbol makes the OR true on every
-				// row, so all rows come back whatever their option type.
-				m_strQueryString =  "select nFTCode, sInstName,nExpryDate,nStrkPrice, sOptType, sSymbol,nNoDelSDat,nNoDelEDat,nTickSize from NCDEXFAOScripMaster where sopttype = 'XX' and sSymbol like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "%' or ''  = '" 
-					+ CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) +"' ";
+				// with it and having option type 'XX'. An empty symbol makes the bracketed OR true
+				// on every row, so all rows with option type 'XX' come back.
+				m_strQueryString =  "select nFTCode, sInstName,nExpryDate,nStrkPrice, sOptType, sSymbol,nNoDelSDat,nNoDelEDat,nTickSize from NCDEXFAOScripMaster where sopttype = 'XX' and (sSymbol like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "%' or ''  = '" 
+					+ CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) +"') ";
 			}
 			m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
 			if (m_objDataReader != null)
@@ -738,9 +744,8 @@ namespace TickerPlant_NCDEX
 							{
 								nSortedList = new SortedList<Int32, CTickerPlantNCDEXScripInfo>();
 								nSortedList = (SortedList<Int32, CTickerPlantNCDEXScripInfo>)m_objScripSortedListHashTable[strTmpSymbol];
-								// A repeated expiry for one symbol throws here. The empty catch
-								// below then ends reading, so only the rows read before it are
-								// grouped.
+								// A repeated expiry for one symbol throws here. The catch below
+								// then ends reading and the method returns -1.
 								nSortedList.Add(objTickerPlantNCDEXScripInfo.m_objTickerPlantSCripDetail.m_nExpiryDate,objTickerPlantNCDEXScripInfo);
 								m_objScripSortedListHashTable[strTmpSymbol] = nSortedList;
 							}
@@ -753,7 +758,13 @@ namespace TickerPlant_NCDEX
 						}
 					}
 				}
-				catch (Exception){}
+				catch (Exception ex)
+				{
+					CErrorLog.WriteLog("NCDEXScripInfo.cs"," GetContractTypeRecordsWithSymbol()",ex.Message,7);
+					m_objDataReader.Close();
+					m_objDataReader.Dispose();
+					return -1;
+				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
 				
