@@ -348,9 +348,7 @@ namespace TickerPlant_NCDEX
 		public Int16 GetNCDEXAllInfoLinkList(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo ,CLINKLIST f_objFilteredLinkList)
 		{
 			CTickerPlantNCDEXScripInfo objTickerPlantNCDEXScripInfo;
-			// The symbol is cleaned from the portfolio bytes here and passed through the cleaning
-			// function again when it is put into the query.
-			string strSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
+			string strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
 			string strExpiryDate = f_objTickerPlantPortFolioInfo.m_nExpiryDate.ToString();
 			string strOptionType = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_objTickerPlantPortFolioInfo.m_btOptionType);
 			string strsSymbol =CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(strSymbol);
