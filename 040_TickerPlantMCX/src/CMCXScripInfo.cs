@@ -45,9 +45,9 @@ namespace TickerPlant_MCX
         public int GetMCXFAOExpiryPositionForMktEye(string f_strSymbol,
                                                     int f_nExpirydate)
         {
-            // The hashtable indexer returns null for an unknown key, so the key must exist before
-            // Sort is called.
             ArrayList l_ListExpiry = ((ArrayList)(m_objMCXFAOMktEyeExpirtHashTable[f_strSymbol]));
+            if (l_ListExpiry == null)
+                return -1;
             l_ListExpiry.Sort();
             return l_ListExpiry.IndexOf(f_nExpirydate);
 
