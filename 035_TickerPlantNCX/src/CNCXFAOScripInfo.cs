@@ -387,6 +387,8 @@ namespace TickerPlant_NCX
         {
             int nPosition = 0;
             ArrayList objArrayExpiryDates = (ArrayList)m_objNCXFAOMktEyeExpirtHashTable[f_strSymbol];
+            if (objArrayExpiryDates == null)
+                return -1;
             // Sorts the stored list in place, so its order changes for every later reader.
             // Duplicate dates stay in the list, and IndexOf returns the first of them.
             objArrayExpiryDates.Sort();
