@@ -747,6 +747,8 @@ namespace TickerPlant_NSE
         public Int32 GetNSEFAOExpiryPositionForMktEye(string f_strSymbol, Int32 f_nExpirydate)
         {
             ArrayList objExpiryArraylistFromHash = (ArrayList)m_objNSEFAOMktEyeExpirtHashTable[f_strSymbol];
+            if (objExpiryArraylistFromHash == null)
+                return -1;
             objExpiryArraylistFromHash.Sort();
             return objExpiryArraylistFromHash.IndexOf(f_nExpirydate);
         }
