@@ -492,7 +492,12 @@ namespace TickerPlant_MCX
 		//For Market Eye Page 
 		public int GetMCXFAOExpiryPositionForMktEye(string f_strSymbol, int f_nExpirydate)
 		{
-			return (m_objMCXScripInfo.GetMCXFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate));
+			Monitor.Enter(m_objMREMCXFAOScrip);
+			try
+			{
+				return (m_objMCXScripInfo.GetMCXFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate));
+			}
+			finally { Monitor.Exit(m_objMREMCXFAOScrip); }
 		}
 
 		/*********************** MCX Option Chain *****/
