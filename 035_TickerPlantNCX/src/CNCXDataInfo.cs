@@ -652,12 +652,14 @@ namespace TickerPlant_NCX
         }
 
         /// <summary>
-        /// This call runs without the FAO lock, unlike the other FAO scrip reads, so it can overlap
-        /// a master reload.
+        /// Runs under the FAO lock, like the other FAO scrip reads, so it waits for a master reload.
         /// </summary>
         public int GetNCXFAOExpiryPositionForMktEye(string f_strSymbol, int f_nExpirydate)
         {
-            return m_objNCXScrip.GetNCXFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate);
+            lock (m_objMRENCXFAOScrip)
+            {
+                return m_objNCXScrip.GetNCXFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate);
+            }
         }
 
         /// <summary>
