@@ -881,9 +881,12 @@ namespace TickerPlant_NSE
         {
 
 
-            // The callee's position is returned unchanged, with no lock held and no exception
-            // handling.
-            return m_objNSEScrip.GetNSEFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate);
+            // The callee's position is returned unchanged, under the FAO lock and with no
+            // exception handling.
+            lock (m_objMRENSEFAOScrip)
+            {
+                return m_objNSEScrip.GetNSEFAOExpiryPositionForMktEye(f_strSymbol, f_nExpirydate);
+            }
         }
 
         /// <summary>
