@@ -212,8 +212,6 @@ namespace TickerPlant_MCX
             m_nFTCode = f_objTickerPlantMCXIndexAdditional.m_nFTCode;
             Buffer.BlockCopy(f_objTickerPlantMCXIndexAdditional.m_btIndexName, 0, m_btIndexName, 0, 21);
 
-            // The weekly, monthly, previous close and 52-week timestamp fields are not copied, so
-            // the target keeps its own values for them.
             m_nWeek52HighPrice = f_objTickerPlantMCXIndexAdditional.m_nWeek52HighPrice;
             m_nWeek52LowPrice = f_objTickerPlantMCXIndexAdditional.m_nWeek52LowPrice;
             m_nLifeTimeHighPrice = f_objTickerPlantMCXIndexAdditional.m_nLifeTimeHighPrice;
@@ -223,6 +221,14 @@ namespace TickerPlant_MCX
             m_nPrevLowPrice = f_objTickerPlantMCXIndexAdditional.m_nPrevLowPrice;
             m_nPrevOpenPrice = f_objTickerPlantMCXIndexAdditional.m_nPrevOpenPrice;
             m_nPreviousToPreviousDayClose = f_objTickerPlantMCXIndexAdditional.m_nPreviousToPreviousDayClose;
+            m_nPrevClosePrice = f_objTickerPlantMCXIndexAdditional.m_nPrevClosePrice;
+            m_nWeekClosePrice = f_objTickerPlantMCXIndexAdditional.m_nWeekClosePrice;
+            m_nWeekHighPrice = f_objTickerPlantMCXIndexAdditional.m_nWeekHighPrice;
+            m_nWeekLowPrice = f_objTickerPlantMCXIndexAdditional.m_nWeekLowPrice;
+            m_nMonthHighPrice = f_objTickerPlantMCXIndexAdditional.m_nMonthHighPrice;
+            m_nMonthLowPrice = f_objTickerPlantMCXIndexAdditional.m_nMonthLowPrice;
+            m_nWeek52HighMsgTimeStamp = f_objTickerPlantMCXIndexAdditional.m_nWeek52HighMsgTimeStamp;
+            m_nWeek52LowMsgTimeStamp = f_objTickerPlantMCXIndexAdditional.m_nWeek52LowMsgTimeStamp;
 
             m_nSumOf19Days = f_objTickerPlantMCXIndexAdditional.m_nSumOf19Days;
             m_nSumOf49Days = f_objTickerPlantMCXIndexAdditional.m_nSumOf49Days;
