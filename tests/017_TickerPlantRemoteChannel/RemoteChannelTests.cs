@@ -77,6 +77,13 @@ namespace Tests.RemoteChannel
                     Encoding.ASCII.GetBytes("INFY,1520.50;TCS,3890.00"), 0, Encoding.ASCII.GetBytes(""));
             }
 
+            public string Query;
+
+            public void OnQuery(byte[] UserId, byte[] UserSessionId, int ConnectionID, byte[] RequestStructure)
+            {
+                Query = Encoding.ASCII.GetString(RequestStructure);
+            }
+
             public override object InitializeLifetimeService() { return null; }
         }
 
@@ -157,6 +164,29 @@ namespace Tests.RemoteChannel
             Exception objException = Assert.ThrowsAny<Exception>(() => objTerminal.Remote.SendTickerPlugInLogOnResponse(
                 Encoding.ASCII.GetBytes("x"), objPlugIn.ConnectionId + 1, 1, Encoding.ASCII.GetBytes("")));
             Assert.Equal("invalid connection Id receive from server (Terminal)", objException.Message);
+        }
+
+        [Fact]
+        public void QueryRequestReachesTheTerminalWhenTodaysLogFileIsDamaged()
+        {
+            RemoteChannelClass objPlugInSide = (RemoteChannelClass)Activator.GetObject(typeof(RemoteChannelClass), Url());
+            Terminal objTerminal = new Terminal();
+            objPlugInSide.OnClientTickerRemoteChannelQueryRequestStatus += objTerminal.OnQuery;
+            // a log left half written (e.g. by a crash) is what the channel finds on disk today
+            string strLog = DateTime.Now.ToString("MMMddyyyy") + "PluginInterfaceLog.xml";
+            File.WriteAllText(strLog, "<Log><QUERYREQDATA>");
+            try
+            {
+                byte[] btError;
+                Assert.Equal(1, objPlugInSide.QueryRequestStatusToTickerRemoteChannel(Encoding.ASCII.GetBytes("plugin"), Encoding.ASCII.GetBytes("plugin42"),
+                    7, Encoding.ASCII.GetBytes("STATUS|INFY"), out btError));
+                Assert.Equal("STATUS|INFY", objTerminal.Query);
+            }
+            finally
+            {
+                objPlugInSide.OnClientTickerRemoteChannelQueryRequestStatus -= objTerminal.OnQuery;
+                File.Delete(strLog);
+            }
         }
     }
 }
