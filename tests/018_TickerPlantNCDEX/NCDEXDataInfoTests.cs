@@ -173,5 +173,11 @@ namespace Tests.NCDEX
             Assert.Equal(0, l_objDataInfo.InitializeSpotScripMasterFileInfoForSymbolSearch("NCDEXMissing"));
             Assert.Equal(-1, l_objDataInfo.InitializeNCDEXIndexMasterFileInfoForSymbolSearch("NCDEXMissing"));
         }
+
+        [Fact]
+        public void MarketEyeExpiryPositionOfASymbolWithNoFAOContractsIsNotFound()
+        {
+            Assert.Equal(-1, new CNCDEXDataInfo().GetNCDEXFAOExpiryPositionForMktEye("GUARSEED", 20240131));
+        }
     }
 }
