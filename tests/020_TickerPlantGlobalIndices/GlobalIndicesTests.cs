@@ -98,6 +98,19 @@ namespace Tests.GlobalIndices
         }
 
         [Fact]
+        public void RecordWrittenToTheMasterFileKeepsItsUpdateTime()
+        {
+            File.WriteAllText(MasterFolder() + "GlobalIndicesScripMaster.dat", "");
+            CGetGlobalIndicesScripFromFile objFile = CGetGlobalIndicesScripFromFile.GetObj_CGetGlobalIndicesScripFromFile();
+            objFile.l_ReadFileGlobalIndices.SetLength(0);
+            objFile.WriteStructureFromFileStream(1, Scrip(1, 501, 3, "DJIA", 1234));
+            objFile.l_ReadFileGlobalIndices.Flush();
+            CTickerPlantGlobalIndicesScripInfo objSlot = new CTickerPlantGlobalIndicesScripInfo();
+            objFile.GetStructureFromFileStream(1, ref objSlot);
+            Assert.Equal(1234, objSlot.m_objTickerPlantGlobalIndicesScripDetail.m_nLastUpdateTime);
+        }
+
+        [Fact]
         public void MissingMasterFileGivesNoRecordsAndAPartialRecordFailsTheSizeCheck()
         {
             string strDir = MasterFolder();
