@@ -68,7 +68,11 @@ namespace TickerPlant_TPContributors
             // Record n starts at (n - 1) * size, e.g. with a 300-byte struct record 3 starts at
             // byte 600.
             l_ReadFileTPContributorsCrossCurrency.Seek(((f_longPositionInFile - 1) * l_byTPContributorsFOREXScripInfo.Length), System.IO.SeekOrigin.Begin);
-            l_ReadFileTPContributorsCrossCurrency.Read(l_byTPContributorsFOREXScripInfo, 0, l_byTPContributorsFOREXScripInfo.Length);
+            if (l_ReadFileTPContributorsCrossCurrency.Read(l_byTPContributorsFOREXScripInfo, 0, l_byTPContributorsFOREXScripInfo.Length) < l_byTPContributorsFOREXScripInfo.Length)
+            {
+                l_ReadFileTPContributorsCrossCurrency.Close();
+                return -1;
+            }
 
             m_stInfoFeedTPContributorsCrossCurrencyScripInfo = new tagInfoFeedTPContributorsFOREXScripInfo();
             // Unmanaged scratch buffer used to turn the raw bytes into the struct through
@@ -80,6 +84,7 @@ namespace TickerPlant_TPContributors
             m_stInfoFeedTPContributorsCrossCurrencyScripInfo = (tagInfoFeedTPContributorsFOREXScripInfo)l_objTPContributorsCrossCurrencyScrip;
 
             Marshal.DestroyStructure(pnt, m_stInfoFeedTPContributorsCrossCurrencyScripInfo.GetType());
+            Marshal.FreeCoTaskMem(pnt);
            
 
             ConvertStructToClassInfo(m_stInfoFeedTPContributorsCrossCurrencyScripInfo, f_objCTickerPlantTPContributorsFOREXScripInfo);
@@ -187,6 +192,7 @@ namespace TickerPlant_TPContributors
             l_ReadFileTPContributorsCrossCurrency.Write(l_byTPContributorsFOREXScripInfo, 0, l_byTPContributorsFOREXScripInfo.Length);
 
             Marshal.DestroyStructure(pnt, l_stInfoFeedTPContributorsCrossCurrencyScripInfo.GetType());
+            Marshal.FreeCoTaskMem(pnt);
 
             l_ReadFileTPContributorsCrossCurrency.Close();
             return 0;
