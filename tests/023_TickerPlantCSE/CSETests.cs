@@ -58,6 +58,13 @@ namespace Tests.CSE
             objDataInfo.GetCSESymbolforQuickWatch("ORDINARY", ref objSymbols);
             Assert.Equal(new object[] { "JKH.N0000", "COMB.N0000" }, objSymbols.ToArray());
 
+            // Quick watch finds each symbol, whichever FT code it is stored under.
+            CTickerPlantCSEEQScripInfo objQuick = new CTickerPlantCSEEQScripInfo();
+            Assert.Equal(0, objDataInfo.GetCSEEQScripForQuickWatch("JKH.N0000", objQuick));
+            Assert.Equal(10, objQuick.m_objTickerPlantCSEScripDetail.m_nParValue);
+            Assert.Equal(0, objDataInfo.GetCSEEQScripForQuickWatch("COMB.N0000", objQuick));
+            Assert.Equal(20, objQuick.m_objTickerPlantCSEScripDetail.m_nParValue);
+
             // An unknown code, a known code under another symbol and the code 0 are not found.
             Assert.Equal(-1, objDataInfo.GetCSEEQScrip(303, Bytes("COMB.N0000", 26), ref nExist, new CTickerPlantCSEEQScripInfo()));
             Assert.Equal(-1, objDataInfo.GetCSEEQScrip(302, Bytes("JKH.N0000", 26), ref nExist, new CTickerPlantCSEEQScripInfo()));
@@ -145,6 +152,7 @@ namespace Tests.CSE
             Assert.Equal(1250000, objRead.m_nWeek52HighPrice);
             Assert.Equal(880000, objRead.m_nWeek52LowPrice);
             Assert.Equal(1170000, objRead.m_nPrevHighPrice);
+            Assert.Equal(100, objRead.m_nPriceMultiplier);
 
             Assert.Equal(-1, objDataInfo.GetCSEEQIndexMasterRecord(59, 1, 9002, new CTickerPlantCSEEQIndexInformation()));
             Assert.Equal(0, objDataInfo.DeleteCSEEQIndexAdditionalInfoRecord(59, 1, 9001));
