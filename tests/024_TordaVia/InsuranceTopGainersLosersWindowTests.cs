@@ -44,6 +44,12 @@ namespace Tests.TordaVia
                 Assert.Equal("4.10", Cell(dgvGrid, 0, "nPercChange"));
                 Assert.Equal("", Cell(dgvGrid, 1, "nPercChange"));   // a zero is shown blank
 
+                // Zoom in, pressed twice, grows the cells' font by 2 points each time.
+                float nSize = (int)dgvGrid.DefaultCellStyle.Font.Size;
+                FormFields.Call(objForm, "m_btnZoomIn_Click", null, EventArgs.Empty);
+                FormFields.Call(objForm, "m_btnZoomIn_Click", null, EventArgs.Empty);
+                Assert.Equal(nSize + 4, dgvGrid.DefaultCellStyle.Font.Size);
+
                 // 250 records asked for: put back to 15, and 15 asked for.
                 FormFields.Get<TextBox>(objForm, "m_TxtboxNumberOfRecords").Text = "250";
                 FormFields.Call(objForm, "m_btnApply_Click", null, EventArgs.Empty);
