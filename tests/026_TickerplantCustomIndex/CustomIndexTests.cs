@@ -104,6 +104,20 @@ namespace Tests.CustomIndex
         }
 
         [Fact]
+        public void ADefinitionKeyedByFTCodeAsTheTerminalReadsItIsPricedByScripKey()
+        {
+            // CMDITerminalApp keys each constituent read from the index file by its FT code; ticks come by scrip key.
+            CustomIndexCalcDetails objDetails = Definition(1, 300, 1000);
+            objDetails.m_objIndexDetailsHashTable.Clear();
+            objDetails.m_objIndexDetailsHashTable.Add("1001", Scrip("4|1|1001", 2000000, 1000000));
+            objDetails.m_objIndexDetailsHashTable.Add("500112", Scrip("3|1|500112", 1000000, 500000));
+            CCustomIndexDataInfo objDataInfo = new CCustomIndexDataInfo();
+            Assert.Equal(0, objDataInfo.AddorUpdateCustomIndexCalculationRecord(Encoding.ASCII.GetBytes(INDEX), objDetails));
+            Tick(objDataInfo, "4|1|1001", 100);
+            Assert.Equal(1166.6667, Tick(objDataInfo, "3|1|500112", 150), 4);
+        }
+
+        [Fact]
         public void UnknownOrDeletedIndexIsNotFoundAndCleanUpEmptiesTheStore()
         {
             CCustomIndexDataInfo objDataInfo = new CCustomIndexDataInfo();
