@@ -1082,6 +1082,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont = m_nCurrentFont + 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                     {
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
@@ -1106,6 +1107,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont = m_nCurrentFont - 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                     {
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
