@@ -820,6 +820,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont += 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
 
                     // The new size is mirrored into the workspace settings so that a saved
                     // workspace keeps the zoom.
@@ -849,6 +850,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont -= 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
 
                     if (m_objVisualSettingWorkSpace != null)
                     {
