@@ -1073,6 +1073,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont += 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                 }
                 // The new size is copied into the workspace settings so that saving the workspace
                 // keeps the zoom.
@@ -1096,6 +1097,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont -= 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                 }
                 if (m_objVisualSettingWorkSpace != null)
                 {
