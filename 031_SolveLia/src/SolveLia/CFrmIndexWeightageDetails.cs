@@ -347,12 +347,13 @@ namespace TickerPlant_UI
                 m_nCurrentFont = Convert.ToInt32(m_dgvGridView.DefaultCellStyle.Font.Size);
 
                 // Zoom in is capped: from 20 the size goes to 22, and anything above 20 stays. The
-                // size is read from DefaultCellStyle but written to the grid Font.
+                // size is read from DefaultCellStyle and written to it and to the grid Font.
                 if (m_nCurrentFont <= 20)
                 {
                     m_nCurrentFont += 2;
 
                     m_dgvGridView.Font = new System.Drawing.Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style); ;
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     // The new size is stored in the workspace settings so it survives a reload of
                     // the workspace.
                     if (m_objVisualSettingWorkSpace != null)
@@ -380,6 +381,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont -= 2;
                     m_dgvGridView.Font = new System.Drawing.Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                     {
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
