@@ -509,10 +509,10 @@ namespace TickerPlant_UI
                 if (m_nCurrentFont <= 20)
                 {
                     m_nCurrentFont = m_nCurrentFont + 2;
-                    // Zoom sets the grid's Font, while the size is read from
-                    // DefaultCellStyle.Font. The next step therefore starts from whatever size
-                    // DefaultCellStyle reports.
+                    // Zoom sets the grid's Font and DefaultCellStyle.Font, which the size is read
+                    // from, so the next step starts from the zoomed size.
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                     {
                         // Keeps the workspace font size in step, so a later save or reapply of the
@@ -542,6 +542,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont = m_nCurrentFont - 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                     {
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
