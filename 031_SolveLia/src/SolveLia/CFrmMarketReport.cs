@@ -1385,6 +1385,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont += 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     // The workspace settings copy is kept in step so a saved workspace restores
                     // the zoomed size.
                     if (m_objVisualSettingWorkSpace != null)
@@ -1414,6 +1415,7 @@ namespace TickerPlant_UI
                 {
                     m_nCurrentFont -= 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                     {
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
