@@ -1173,12 +1173,13 @@ namespace SelveLor
             try
             {
                 // Zoom in is allowed up to a size of 20 before adding 2, so the largest size
-                // reached is 22. Only the grid Font changes, not DefaultCellStyle.Font.
+                // reached is 22. The grid Font and DefaultCellStyle.Font change together.
                 m_nCurrentFont = Convert.ToInt32(m_dgvGridView.DefaultCellStyle.Font.Size);
                 if (m_nCurrentFont <= 20)
                 {
                     m_nCurrentFont = m_nCurrentFont + 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
 
@@ -1207,6 +1208,7 @@ namespace SelveLor
                 {
                     m_nCurrentFont = m_nCurrentFont - 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (m_objVisualSettingWorkSpace != null)
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
 
