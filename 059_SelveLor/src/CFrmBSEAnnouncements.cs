@@ -2055,6 +2055,7 @@ namespace SelveLor
                 {
                     m_nCurrentFont = m_nCurrentFont + 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (null != m_objVisualSettingWorkSpace)
                     {
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
@@ -2088,6 +2089,7 @@ namespace SelveLor
                 {
                     m_nCurrentFont = m_nCurrentFont - 2;
                     m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, m_nCurrentFont, m_dgvGridView.Font.Style);
+                    m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
                     if (null != m_objVisualSettingWorkSpace)
                     {
                         m_objVisualSettingWorkSpace.m_nFontSize = m_nCurrentFont;
