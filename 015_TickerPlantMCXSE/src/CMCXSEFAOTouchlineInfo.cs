@@ -182,13 +182,13 @@ namespace TickerPlant_MCX_SE
             Buffer.BlockCopy(f_stInfoFeedMCXSETouchline.MCXSELastTradedTime, 0, f_objTickerPlantMCXSETouchline.m_btMCXSELastTradedTime,
                              0, 26);
 
-            // The 52-week high moves up only when today's high is positive and beats a stored high
-            // that is not zero. For example, a stored 1500 with today's high 1520 gives 1520. A
-            // stored 0 keeps 0 even when today's high is 1520, because zero is treated as no
-            // stored value. A high of 0 or less never replaces the stored one.
+            // The 52-week high moves up only when today's high is positive and beats the stored
+            // high. For example, a stored 1500 with today's high 1520 gives 1520. A stored 0 is
+            // treated as no stored value, so today's high 1520 is taken. A high of 0 or less never
+            // replaces the stored one.
             if (f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate > 0)
             {
-                if (f_objTickerPlantMCXSEAdditional.m_nWeek52HighPrice != 0 && 
+                if (f_objTickerPlantMCXSEAdditional.m_nWeek52HighPrice == 0 || 
                     f_objTickerPlantMCXSEAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate)
                 {
                     f_objTickerPlantMCXSETouchline.m_nWeek52Highprice = f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
@@ -204,12 +204,11 @@ namespace TickerPlant_MCX_SE
             }
             
             // This mirrors the high: the 52-week low moves down only when today's low is positive
-            // and under a stored low that is not zero. For example, a stored 900 with today's low
-            // 880 gives 880. A stored 0 stays 0, and a low of 0 or less is never taken as a new
-            // low.
+            // and under the stored low. For example, a stored 900 with today's low 880 gives 880.
+            // A stored 0 takes today's low, and a low of 0 or less is never taken as a new low.
             if (f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate > 0)
             {
-                if (f_objTickerPlantMCXSEAdditional.m_nWeek52LowPrice != 0 && 
+                if (f_objTickerPlantMCXSEAdditional.m_nWeek52LowPrice == 0 || 
                     f_objTickerPlantMCXSEAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate)
                 {
                     f_objTickerPlantMCXSETouchline.m_nWeek52Lowprice = f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
@@ -377,7 +376,7 @@ namespace TickerPlant_MCX_SE
 
                 if (f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate > 0)
                 {
-                    if (f_objTickerPlantMCXSEAdditional.m_nWeek52HighPrice != 0 &&
+                    if (f_objTickerPlantMCXSEAdditional.m_nWeek52HighPrice == 0 ||
                         f_objTickerPlantMCXSEAdditional.m_nWeek52HighPrice < f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate)
                     {
                         f_objTickerPlantMCXSETouchline.m_nWeek52Highprice = f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSEHighRate;
@@ -394,7 +393,7 @@ namespace TickerPlant_MCX_SE
 
                 if (f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate > 0)
                 {
-                    if (f_objTickerPlantMCXSEAdditional.m_nWeek52LowPrice != 0 &&
+                    if (f_objTickerPlantMCXSEAdditional.m_nWeek52LowPrice == 0 ||
                         f_objTickerPlantMCXSEAdditional.m_nWeek52LowPrice > f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate)
                     {
                         f_objTickerPlantMCXSETouchline.m_nWeek52Lowprice = f_objTickerPlantMCXSETouchline.m_objTickerPlantMCXSEOHLC.m_nMCXSELowRate;
