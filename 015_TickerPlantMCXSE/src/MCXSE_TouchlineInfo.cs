@@ -77,13 +77,12 @@ namespace TickerPlant_MCX_SE
                
              #endregion
 
-                // The 52-week high only moves up when today's high is positive, the stored high is
-                // nonzero and today's high is above it. Example: stored 500, today 520 gives 520;
-                // stored 500, today 480 keeps 500. A stored value of 0 is kept as 0 even if
-                // today's high is positive.
+                // The 52-week high only moves up when today's high is positive and above the stored
+                // high. Example: stored 500, today 520 gives 520; stored 500, today 480 keeps 500. A
+                // stored value of 0 (no history) takes today's high.
                 if (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate > 0)
                 {
-                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice != 0) && (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice < (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate)))
+                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice == 0) || (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice < (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate)))
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Highprice = f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate;
                     else
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Highprice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice;
@@ -91,12 +90,12 @@ namespace TickerPlant_MCX_SE
                 else
                     f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Highprice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice;
 
-                // The 52-week low only moves down when today's low is positive, the stored low is
-                // nonzero and today's low is below it. Example: stored 300, today 290 gives 290;
-                // stored 300, today 310 keeps 300. A stored low of 0 is never replaced.
+                // The 52-week low only moves down when today's low is positive and below the stored
+                // low. Example: stored 300, today 290 gives 290; stored 300, today 310 keeps 300. A
+                // stored low of 0 (no history) takes today's low.
                 if (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate > 0)
                 {
-                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice != 0) && (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice > (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate)))
+                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice == 0) || (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice > (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate)))
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Lowprice = f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate;
                     else
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Lowprice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice;
@@ -179,7 +178,7 @@ namespace TickerPlant_MCX_SE
 
                 if (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate > 0)
                 {
-                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice != 0) && (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice < (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate)))
+                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice == 0) || (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice < (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate)))
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Highprice = f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSEHighRate;
                     else
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Highprice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52HighPrice;
@@ -189,7 +188,7 @@ namespace TickerPlant_MCX_SE
 
                 if (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate > 0)
                 {
-                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice != 0) && (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice > (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate)))
+                    if ((f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice == 0) || (f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice > (f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate)))
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Lowprice = f_objTickerPlantMCXSEIRDTouchline.m_objTickerPlantMCXSEIRDOHLC.m_nMCXSELowRate;
                     else
                         f_objTickerPlantMCXSEIRDTouchline.m_nWeek52Lowprice = f_objTickerPlantMCXSEIRDAdditionalInfo.m_nWeek52LowPrice;
