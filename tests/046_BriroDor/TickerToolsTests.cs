@@ -40,10 +40,15 @@ namespace Tests.BriroDor
                 using (new MessageBoxCatcher())
                 using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
                 {
-                    Form objWindow = ReportWindowFaultTests.Open(objTerminal, "m_MenuItemAudio");
-                    Label objStreaming = FormFields.Get<Label>(objWindow, "lbl_DisplayLabelStream");
-                    ReportWindowFaultTests.PumpUntil(() => objStreaming.Visible && File.Exists(strClip));
-                    Assert.True(objStreaming.Visible, "not streaming");
+                    // STREAMING shows for the clip's length (here a second), until the refresh timer's next poll: it is
+                    // watched for from the click on, as a busy machine's pump can pass that second in one go
+                    Form[] arrBefore = objTerminal.App.MdiChildren;
+                    FormFields.Get<ToolStripMenuItem>(objTerminal.App, "m_MenuItemAudio").PerformClick();
+                    Label objStreaming = FormFields.Get<Label>(objTerminal.App.MdiChildren.Except(arrBefore).Single(), "lbl_DisplayLabelStream");
+                    bool bStreamed = false;
+                    objStreaming.VisibleChanged += (s, e) => bStreamed |= objStreaming.Visible && File.Exists(strClip);
+                    ReportWindowFaultTests.PumpUntil(() => bStreamed);
+                    Assert.True(bStreamed, "not streaming");
                     Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(strClip), 0, 4));
                 }
             }
