@@ -167,8 +167,8 @@ namespace Tests.BriroDor
         {
             Assert.Equal("Weekly Statistical Supplement", Shown("m_MenuItemDebtMoneyRBIReport", w =>
             {
-                DataGridView objGrid = FormFields.Get<DataGridView>(w, "m_dgvGridView");
-                if (objGrid.Rows.Count == 0)
+                // the reply first (the opening week's rows, which a later day finds none of, are not waited for)
+                if (FormFields.Get<System.Data.DataSet>(w, "m_objDataSet").Tables.Count == 0)
                 {
                     return "waiting ";
                 }
