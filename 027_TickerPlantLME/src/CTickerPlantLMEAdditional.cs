@@ -117,6 +117,7 @@ namespace TickerPlant_LME
             m_nPreviousHighRate = f_objTickerPlantLMEAdditional.m_nPreviousHighRate;
             m_nPreviousLowRate = f_objTickerPlantLMEAdditional.m_nPreviousLowRate;
             m_nPrevClosePrice = f_objTickerPlantLMEAdditional.m_nPrevClosePrice;
+            m_nWeekClosePrice = f_objTickerPlantLMEAdditional.m_nWeekClosePrice;
             m_nWeekHighPrice = f_objTickerPlantLMEAdditional.m_nWeekHighPrice;
             m_nWeekLowPrice = f_objTickerPlantLMEAdditional.m_nWeekLowPrice;
             m_nMonthHighPrice = f_objTickerPlantLMEAdditional.m_nMonthHighPrice;
@@ -125,6 +126,7 @@ namespace TickerPlant_LME
             m_nWeek52LowPrice = f_objTickerPlantLMEAdditional.m_nWeek52LowPrice;
             m_nLifeTimeHighPrice = f_objTickerPlantLMEAdditional.m_nLifeTimeHighPrice;
             m_nLifeTimeLowPrice = f_objTickerPlantLMEAdditional.m_nLifeTimeLowPrice;
+            m_nSessionIndicator = f_objTickerPlantLMEAdditional.m_nSessionIndicator;
             Buffer.BlockCopy(f_objTickerPlantLMEAdditional.m_btSymbolDetail, 0, m_btSymbolDetail, 0, 101);
         }
     }
