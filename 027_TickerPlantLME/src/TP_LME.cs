@@ -205,6 +205,9 @@ namespace TickerPlant_LME
             m_nPrevTotalVolumeTraded = f_objTickerPlantLMETouchline.m_nPrevTotalVolumeTraded;//Previous Day's TOTAL VOLUME TRADED
             m_nPrevTotalTradeValue = f_objTickerPlantLMETouchline.m_nPrevTotalTradeValue;//Previous Day's Total Traded Value
             m_nWeekTotalTradedQty = f_objTickerPlantLMETouchline.m_nWeekTotalTradedQty;//Week's Total Traded Quantity
+            m_nWeekTotalTradeValue = f_objTickerPlantLMETouchline.m_nWeekTotalTradeValue;//Week's Total Traded Value
+            m_nLifeTimeHighPrice = f_objTickerPlantLMETouchline.m_nLifeTimeHighPrice;//Lifetime High Price
+            m_nLifeTimeLowPrice = f_objTickerPlantLMETouchline.m_nLifeTimeLowPrice;//Lifetime Low Price
             m_nPrevOpenInterest = f_objTickerPlantLMETouchline.m_nPrevOpenInterest;
             m_nPreviousOpenRate = f_objTickerPlantLMETouchline.m_nPreviousOpenRate;
             m_nPreviousHighRate = f_objTickerPlantLMETouchline.m_nPreviousHighRate;
