@@ -33,10 +33,10 @@ namespace TickerPlant_DCE
         /// <param name="f_objTickerPlantDCEScripInfo">DCE Scrip</param>
         public Int16 GetDCEFAOScrip(CTickerPlantDCEScripInfo f_objTickerPlantDCEScripInfo)
         {
-            // The return code of the file read is ignored; this method always returns 0, even if
-            // the read fails.
+            // A failed file read is reported to the caller with a non-zero return code.
             if (0 != CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile().GetStructureFromFileStream(m_longPositionInFile, ref f_objTickerPlantDCEScripInfo))
             {
+                return -1;
             }
 
             // Narrowing the 64-bit position to Int32 is exact only while the record number fits in
