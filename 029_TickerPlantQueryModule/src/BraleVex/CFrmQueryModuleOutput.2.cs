@@ -35,7 +35,7 @@ namespace TickerPlant_QueryModule
 
                 // Portfolio mode needs a portfolio selection before anything else changes. The
                 // return comes before any list or criteria is touched.
-                if (m_rbPortfolioBased.Checked == true && m_ComboProfile.CheckedIndices.Count < 0)
+                if (m_rbPortfolioBased.Checked == true && m_ComboProfile.CheckedIndices.Count == 0)
                 {
                     CTopMostMessageBox.Show
                     (
