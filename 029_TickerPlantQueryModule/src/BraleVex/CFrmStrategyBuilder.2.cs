@@ -237,8 +237,8 @@ namespace TickerPlant_QueryModule
         {
             InitializeComponent();
             // InitializeComponent runs outside this try, so designer failures still propagate. Any
-            // exception from here on stops the rest of the setup without a message, and the form
-            // opens with only the combos filled up to that point.
+            // exception from here on stops the rest of the setup and is shown in a message box,
+            // and the form opens with only the combos filled up to that point.
             try
             {
                 m_strUserId = f_strUserId;
@@ -1335,9 +1335,6 @@ namespace TickerPlant_QueryModule
 
                     m_ComboBoxAROONMovAvg.Items.Add("Exponential");
 
-                    m_ComboBoxReportIchimokuOHLC.Items.Add("OHLC");
-                    m_ComboBoxReportIchimokuOHLC.SelectedIndex = 0;
-
                     m_ListBoxStudyTypes.Items.Add("Aroon Oscillator");
                     m_ListBoxStudyTypes.Items.Add("Moving Average");
                     m_ListBoxStudyTypes.Items.Add("Bollinger");
@@ -2158,8 +2155,9 @@ namespace TickerPlant_QueryModule
                     m_ListBoxReportStudyTypes.SelectedIndex = 0;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
