@@ -138,7 +138,8 @@ namespace TickerPlant_QueryModule
                 }
 
 
-                if (m_ListBoxReportStudyTypes.SelectedItem.ToString() == "Ichimoku")
+                if (m_ListBoxReportStudyTypes.SelectedItem != null &&
+                    m_ListBoxReportStudyTypes.SelectedItem.ToString() == "Ichimoku")
                 {
                     if (m_ComboBoxReportIchimokuX.Text == "TENKAN_SEN")
                     {
