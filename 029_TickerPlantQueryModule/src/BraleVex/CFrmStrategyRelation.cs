@@ -125,8 +125,10 @@ namespace TickerPlant_QueryModule
                 // it.
                 ReadReportFromFile();
                 AddInRelationListBox();
-                // OR is the default operator. Setting it here also triggers a display refresh.
-                m_RBOr.Checked = true;
+                // OR is the default operator unless the selected relation already set AND. Setting
+                // it here also triggers a display refresh.
+                if (!m_RBAnd.Checked)
+                    m_RBOr.Checked = true;
             }
             catch (Exception ex)
             {
@@ -197,12 +199,10 @@ namespace TickerPlant_QueryModule
                 {
                     // Relation text is split on the keywords, spaces and parentheses, leaving only
                     // the condition codes. A grouped relation such as "G1(R1 AND R2)" yields "G1",
-                    // "R1", "R2", so the leading group name is dropped before the codes are
-                    // checked.
-                    String[] strCondition = m_strRelation.Split(new string[] { "AND", "OR", " ", "(", ")" }, StringSplitOptions.RemoveEmptyEntries);
+                    // "R1", "R2", so only the text after the first '(' is split, leaving the group
+                    // name out before the codes are checked.
+                    String[] strCondition = m_strRelation.Substring(m_strRelation.IndexOf('(') + 1).Split(new string[] { "AND", "OR", " ", "(", ")" }, StringSplitOptions.RemoveEmptyEntries);
                     List<String> array = new List<string>(strCondition);
-                    if (m_strRelation.Contains("("))
-                        array.RemoveAt(0);
                     strCondition = array.ToArray();
                     
                     int iFlag = 0;
@@ -262,11 +262,12 @@ namespace TickerPlant_QueryModule
 
                     // "AND" is tested first, so a relation containing both keywords shows as AND.
                     // A relation with neither leaves both radio buttons as they were.
-                    if (m_strRelation.Contains("AND"))
+                    string strExpression = m_strRelation.Substring(m_strRelation.IndexOf('(') + 1);
+                    if (strExpression.Contains("AND"))
                     {
                         bAnd = true; m_RBAnd.Checked = true;
                     }
-                    else if (m_strRelation.Contains("OR"))
+                    else if (strExpression.Contains("OR"))
                     {
                         bOr = true; m_RBOr.Checked = true;
                     }
