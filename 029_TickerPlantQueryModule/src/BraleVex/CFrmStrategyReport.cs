@@ -552,9 +552,9 @@ namespace TickerPlant_QueryModule
                     // entries reflect the current row count and link state.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    // Clicks on headers or empty space give a negative row index and select
-                    // nothing.
-                    if (hitTestInfo.RowIndex >= 0)
+                    // Clicks on headers or empty space give a negative row or column index and
+                    // select nothing.
+                    if (hitTestInfo.RowIndex >= 0 && hitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
                     }
