@@ -364,13 +364,12 @@ namespace TickerPlant_QueryModule
             try
             {
                 // Apply reruns processing with the segment, instrument type, message type and key
-                // stored from the last accepted instrument. Any exception is swallowed without
-                // logging.
+                // stored from the last accepted instrument. Any exception is logged.
                 BeginProcessing(this.m_nApplySegmentId, this.m_nApplyInstrumentType, this.m_nApplyMsgType, this.m_strApplyKey);
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-
+                CErrorLog.WriteLog("FrmStrategyOptimizer", "m_BtnApply_Click()", exp.Message, 3);
             }
         }
         #endregion
