@@ -492,7 +492,8 @@ namespace TickerPlant_QueryModule
                 CTickerPlantComboBox objComboBox = (CTickerPlantComboBox)sender;
                 // The Graphics object comes from the combo box so measurements use its device
                 // context and font.
-                Graphics objGUI = objComboBox.CreateGraphics();
+                using (Graphics objGUI = objComboBox.CreateGraphics())
+                {
                 System.Drawing.Font objFont = objComboBox.Font;
                 // The drop-down is never narrower than the combo box itself; it only widens when
                 // an entry measures wider.
@@ -511,6 +512,7 @@ namespace TickerPlant_QueryModule
                     // 180 ends at 180.
                     nDropDownWidth = (nDropDownWidth < nScrollBarWidth) ? nScrollBarWidth : nDropDownWidth;
                     objComboBox.DropDownWidth = nDropDownWidth;
+                }
                 }
             }
             catch (Exception ex)
