@@ -693,8 +693,10 @@ namespace TickerPlant_QueryModule
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception objEx)
             {
+                CErrorLog.WriteLog("FrmStrategyOptimizer", "FormCandleCallback()", objEx.Message, (short)ErrLog.DATABASE_LOG);
+                m_objIndicatorFactory.ReleaseAllWaitHandles();
                 m_bIsOptimizationRunning = false;
                 m_PanelFront.SendToBack();
                 m_bIsFromDashBoard = false;
