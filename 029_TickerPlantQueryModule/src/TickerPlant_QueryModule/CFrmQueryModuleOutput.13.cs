@@ -54,6 +54,7 @@ namespace TickerPlant_QueryModule
                                 m_dFilterPercentChangeMoreThan = -1000;
                                 m_strNSEFAOFilterCondition = "";
                                 m_strMCXSEFAOFilterCondition = "";
+                                m_strMCXSEDERFilterCondition = "";
                                 m_strNCXFAOFilterCondition = "";
                                 m_strNCDEXFAOFilterCondition = "";
                                 // The title goes back to the plain tag whenever a filter is
