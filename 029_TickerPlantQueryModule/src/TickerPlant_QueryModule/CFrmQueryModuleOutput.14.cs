@@ -664,6 +664,7 @@ namespace TickerPlant_QueryModule
 
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
         /// <summary>
