@@ -392,6 +392,8 @@ namespace TickerPlant_QueryModule
                 // ShowDialog blocks until the dialog closes, so the hiding below runs after any
                 // apply handled while the dialog was open.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.m_eventApplySelectFields -= new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
+                m_objFrmUISelectFields.Dispose();
 
                 if (m_dgvGridView.Columns.Contains("Color"))
                 {
