@@ -229,11 +229,10 @@ namespace TickerPlant_QueryModule
                         // it. Nothing in this method changes it in between.
                         CQueryModuleConstants.QUERY_MODULE_PREVIOUS_DATAFREQ = 0;
 
-                        // These read from the grid's DataSource by the grid row index. That
-                        // matches only while the grid view is neither sorted nor filtered
-                        // differently from the DataTable's row order.
-                        string strtableName1 = ((DataTable)m_dgvGridView.DataSource).Rows[sInt][TERMINAL_COLUMN_EXPRESSION_CHANGE_NAME].ToString();
-                        m_strStrategy = ((DataTable)m_dgvGridView.DataSource).Rows[sInt]["sStrategy"].ToString();
+                        // These read from the DataTable row bound to the selected grid row, so
+                        // sorting or filtering the grid view does not change which row is read.
+                        string strtableName1 = ((DataRowView)m_dgvGridView.Rows[sInt].DataBoundItem).Row[TERMINAL_COLUMN_EXPRESSION_CHANGE_NAME].ToString();
+                        m_strStrategy = ((DataRowView)m_dgvGridView.Rows[sInt].DataBoundItem).Row["sStrategy"].ToString();
                         int strategyIndex = -1;
                         // This finds the position of the row's strategy by its order in
                         // m_objStrategyExpHash. That position is then used as an index into
@@ -320,10 +319,9 @@ namespace TickerPlant_QueryModule
                                     }
                                     else if (m_objDataSetStrategy[index].Tables[strTableName].Columns.Contains("PERIODX2"))
                                     {
-                                        // This uses += while the other branches assign. In a later
-                                        // loop pass, the value from an earlier condition table can
-                                        // carry over in front of it.
-                                        strMovingAveragePeriod += m_objDataSetStrategy[index].Tables[strTableName].Rows[0]["PERIODX2"].ToString() + ":";
+                                        // This assigns like the other branches, so no value from an
+                                        // earlier condition table carries over in front of it.
+                                        strMovingAveragePeriod = m_objDataSetStrategy[index].Tables[strTableName].Rows[0]["PERIODX2"].ToString() + ":";
                                         if (m_objDataSetStrategy[index].Tables[strTableName].Columns.Contains("PERIODY2"))
                                             strMovingAveragePeriod += m_objDataSetStrategy[index].Tables[strTableName].Rows[0]["PERIODY2"].ToString();
                                     }
@@ -384,9 +382,8 @@ namespace TickerPlant_QueryModule
                                             if (m_objDataSetStrategy[index].Tables[strTableName].Columns.Contains("OFFSET"))
                                             {
                                                 // This branch is entered when the table has an
-                                                // OFFSET column, but it reads OFFSET2. So it throws
-                                                // unless OFFSET2 also exists.
-                                                strOffset = m_objDataSetStrategy[index].Tables[strTableName].Rows[0]["OFFSET2"].ToString();
+                                                // OFFSET column, and it reads that column.
+                                                strOffset = m_objDataSetStrategy[index].Tables[strTableName].Rows[0]["OFFSET"].ToString();
                                             }
                                             else if (m_objDataSetStrategy[index].Tables[strTableName].Columns.Contains("OFFSET2"))
                                             {
