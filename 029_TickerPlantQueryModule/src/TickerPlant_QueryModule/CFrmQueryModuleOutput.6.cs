@@ -127,6 +127,7 @@ namespace TickerPlant_QueryModule
                         strFrequency = "1 Hour";
                         break;
                     case 240:
+                        strFrequency = "4 Hour";
                         break;
                     case 1440:
                         strFrequency = "Daily";
@@ -602,6 +603,10 @@ namespace TickerPlant_QueryModule
                                             // "", "B" } gives "A, B".
                                             sCondition = sCondition + m_strStrategyNames[nCondition] + Convert.ToChar(',');
                                         }
+                                    }
+                                    if (sCondition == "")
+                                    {
+                                        continue;
                                     }
                                     sCondition = sCondition.Substring(0, sCondition.Length - 1);
                                     sCondition = sCondition.Replace(",", TERMINAL_QUERY_MODULE_SEPERATOR_COMMA_SPACE);
