@@ -120,11 +120,9 @@
                                                 bool bCondCheck = true;
                                                 for (int index = 0; index < arExp.Length; index++)
                                                 {
-                                                    // The value passes through a string before
-                                                    // Convert.ToInt16. A name missing from the condition
-                                                    // table gives an empty string, which throws, and the
-                                                    // catch below ends the whole pass.
-                                                    if (Convert.ToInt16(Convert.ToString(objCondHash[arExp[index].Trim()]).Trim()) == 0)
+                                                    // The value goes to Convert.ToInt16 as an object, so
+                                                    // a name missing from the condition table reads as 0.
+                                                    if (Convert.ToInt16(objCondHash[arExp[index].Trim()]) == 0)
                                                     {
                                                         bCondCheck = false;
                                                         break;
@@ -146,7 +144,7 @@
                                                 bool bCondCheck = false;
                                                 for (int index = 0; index < arExp.Length; index++)
                                                 {
-                                                    if (Convert.ToInt16(Convert.ToString(objCondHash[arExp[index].Trim()]).Trim()) == 1)
+                                                    if (Convert.ToInt16(objCondHash[arExp[index].Trim()]) == 1)
                                                     {
                                                         bCondCheck = true;
                                                     }
