@@ -37,9 +37,8 @@ namespace TickerPlant_QueryModule
                                     bool f_bPivotPoint, bool f_bSwing, bool f_bPVT, bool f_bOPM, bool f_bPowerBlaster, bool f_Ichimoku, bool f_Donchian, bool f_CMO,
                                     bool f_CMF, bool f_HV, bool f_PowerTrade)
         {
-            // Shows or hides each backtesting panel from its flag. DEMA, TEMA and Alligator are
-            // always hidden here, whatever was shown before. ATR and AROON are not set here, so
-            // they keep their previous visibility.
+            // Shows or hides each backtesting panel from its flag. DEMA, TEMA, Alligator, ATR and
+            // AROON are always hidden here, whatever was shown before.
             m_PanelMovAvg.Visible = f_bMovAvg;
             m_PanelVolume.Visible = f_bVolume;
             m_PanelOI.Visible = f_bOI;
@@ -65,6 +64,8 @@ namespace TickerPlant_QueryModule
             m_PanelDEMA.Visible = false;
             m_PanelTEMA.Visible = false;
             m_PanelAlligator.Visible = false;
+            m_PanelATR.Visible = false;
+            m_PanelAROON.Visible = false;
             m_PanelDonchian.Visible = f_Donchian;
             m_PanelCMO.Visible = f_CMO;
             m_PanelCMF.Visible = f_CMF;
@@ -83,8 +84,7 @@ namespace TickerPlant_QueryModule
         public void PanelVisibility(bool f_TEMA, bool f_DEMA, bool f_ATR, bool f_Alligator, bool f_Aroon)
         {
             // This overload is the counterpart for the second group. Every panel of the first
-            // group is forced hidden. Donchian, CMO, CMF, HV and PowerTrade are not set here, so
-            // they keep their previous visibility.
+            // group is forced hidden.
             m_PanelMovAvg.Visible = false;
             m_PanelVolume.Visible = false;
             m_PanelOI.Visible = false;
@@ -107,6 +107,11 @@ namespace TickerPlant_QueryModule
             m_PanelOPM.Visible = false;
             m_PanelPowerBlaster.Visible = false;
             m_panelIchimoku.Visible = false;
+            m_PanelDonchian.Visible = false;
+            m_PanelCMO.Visible = false;
+            m_PanelCMF.Visible = false;
+            m_PanelHV.Visible = false;
+            m_PanelPowerTrade.Visible = false;
             m_PanelDEMA.Visible = f_DEMA;
             m_PanelTEMA.Visible = f_TEMA;
             m_PanelATR.Visible = f_ATR;
