@@ -26,10 +26,10 @@ namespace TickerPlant_QueryModule
                     {
                         if (m_ComboBoxIchimokuY.Items.Count > 0 && m_ComboBoxIchimokuX.Items.Count > 0)
                         {
-                            if (null != m_ComboBoxIchimokuX.SelectedItem)
+                            if (null != m_ComboBoxIchimokuX.SelectedItem && null != m_ComboBoxIchimokuY.SelectedItem)
                             {
-                                // The Y combo's SelectedItem is not null-checked here; only X's
-                                // is. TENKAN_SEN as Y drives X's TS1 period and KIJUN_SEN as Y
+                                // Both combos' SelectedItem values are null-checked here.
+                                // TENKAN_SEN as Y drives X's TS1 period and KIJUN_SEN as Y
                                 // drives the X2 period.
                                 if (m_ComboBoxIchimokuX.SelectedItem.ToString() == "SENKOU_SPAN_A" && m_ComboBoxIchimokuY.SelectedItem.ToString() == "TENKAN_SEN")
                                 {
@@ -128,10 +128,11 @@ namespace TickerPlant_QueryModule
                             break;
                     }
 
-                    // All period fields are re-enabled first, and the linking below then disables
+                    // All period fields are re-enabled first, except Y1 while Y is CHIKOU_SPAN_CLOSE,
+                    // and the linking below then disables
                     // only the field that mirrors the other combo. Without this reset, a field
                     // locked by an earlier selection would stay locked.
-                    m_TextBoxIchimokuPeriodY1.Enabled = true;
+                    m_TextBoxIchimokuPeriodY1.Enabled = m_ComboBoxIchimokuY.Text != "CHIKOU_SPAN_CLOSE";
                     m_TextBoxIchimokuPeriodY.Enabled = true;
                     m_TextBoxIchimokuPeriodX.Enabled = true;
                     m_TextBoxIchimokuPeriodX2.Enabled = true;
