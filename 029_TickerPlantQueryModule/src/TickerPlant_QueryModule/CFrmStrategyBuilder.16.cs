@@ -34,13 +34,13 @@ namespace TickerPlant_QueryModule
                 // listed here.
                 if (m_ComboBoxReportIchimokuConditions.Text != "OHLC CrossOver Y by Z%"
                     && m_ComboBoxReportIchimokuConditions.Text != "OHLC CrossUnder Y by Z%"
-                    && m_ComboBoxIchimokuConditions.Text != "OHLC Above Y by Z%"
-                    && m_ComboBoxIchimokuConditions.Text != "OHLC Below Y by Z%")
+                    && m_ComboBoxReportIchimokuConditions.Text != "OHLC Above Y by Z%"
+                    && m_ComboBoxReportIchimokuConditions.Text != "OHLC Below Y by Z%")
                 {
                     // When X is SENKOU_SPAN_A and Y is SENKOU_SPAN_B, the Y period is kept equal
                     // to the X2 period. Both combos must hold items and a selection before their
                     // SelectedItem is read.
-                    if (m_ComboBoxReportIchimokuY.Items.Count > 0 && m_ComboBoxReportIchimokuX.Items.Count > 0 && m_ComboBoxReportIchimokuX.SelectedItem.ToString() == "SENKOU_SPAN_A" && m_ComboBoxReportIchimokuY.SelectedItem.ToString() == "SENKOU_SPAN_B")
+                    if (m_ComboBoxReportIchimokuY.Items.Count > 0 && m_ComboBoxReportIchimokuX.Items.Count > 0 && m_ComboBoxReportIchimokuX.SelectedItem != null && m_ComboBoxReportIchimokuY.SelectedItem != null && m_ComboBoxReportIchimokuX.SelectedItem.ToString() == "SENKOU_SPAN_A" && m_ComboBoxReportIchimokuY.SelectedItem.ToString() == "SENKOU_SPAN_B")
                     {
                         m_TextBoxReportIchimokuPeriodY.Text = m_TextBoxReportIchimokuPeriodX2.Text;
                     }
