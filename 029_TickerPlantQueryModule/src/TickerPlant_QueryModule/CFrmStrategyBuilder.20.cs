@@ -98,7 +98,7 @@ namespace TickerPlant_QueryModule
             m_LabelCMOMovAvgPeriod.Visible = f_bMovAvg;
 
             m_ComboBoxCMOMovAvg.Visible = f_bMovAvg;
-            m_LabelCMOMovAvgPeriod.Visible = f_bMovAvg;
+            m_LabelCMOMovingAvg.Visible = f_bMovAvg;
 
             m_TextBoxCMOOBZone.Visible = f_bOverBought;
             m_TextBoxCMOOSZone.Visible = f_bOverSold;
