@@ -175,10 +175,9 @@ namespace TickerPlant_QueryModule
                         }
                         else
                         {
-                            // The condition is taken out of m_ArrayListConditionList before the
-                            // user is asked, so answering No still leaves it removed from that
-                            // list while its table stays.
-                            m_ArrayListConditionList.Remove(strCondition);
+                            // The condition is taken out of m_ArrayListConditionList only after
+                            // the user answers Yes, so answering No leaves both the list entry
+                            // and its table in place.
 
                             string strConditionDescription = m_DataGridViewReportConditions["Condition Description", m_DataGridViewReportConditions.SelectedRows[0].Index].Value.ToString();
 
@@ -191,6 +190,7 @@ namespace TickerPlant_QueryModule
                                 // description. The exception is caught and logged, and in that
                                 // case the report file is not saved.
                                 m_DataSetReportConditionNames.Tables.Remove(strConditionDescription);
+                                m_ArrayListConditionList.Remove(strCondition);
 
                                 SaveReportInFile();
                             }
@@ -580,6 +580,14 @@ namespace TickerPlant_QueryModule
                         return;
                     }
 
+                    if (strStrategy.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                    {
+                        CTopMostMessageBox.Show("Strategy name contains invalid characters.", "Strategy Builder",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        m_TextBoxStrategy.Focus();
+                        return;
+                    }
+
                     // Two checks of Items.Contains work together here: the 15-strategy cap is
                     // lifted when the trimmed name already exists, and a match also means the save
                     // overwrites that file, so the user must confirm before anything is written.
@@ -635,9 +643,9 @@ namespace TickerPlant_QueryModule
                         m_DataSetStrategyNames.Tables.Add(objDataTable.Copy());
                     }
 
-                    // The strategy name becomes the file name with no checks, so a name containing
-                    // characters not allowed in a path makes WriteXml throw. The error is then
-                    // only logged and the data is not cleared.
+                    // The strategy name becomes the file name; names containing characters not
+                    // allowed in a file name are rejected above. If WriteXml still throws, the
+                    // error is only logged and the data is not cleared.
                     m_DataSetStrategyNames.WriteXml(m_strFolderPath + "\\" + strStrategy + ".dat");
 
                     string strFileName;
