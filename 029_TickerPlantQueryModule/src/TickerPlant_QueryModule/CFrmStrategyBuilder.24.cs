@@ -561,16 +561,16 @@ namespace TickerPlant_QueryModule
             }
             if (f_bValue)
             {
-                if (!ValidateTextBoxDataDouble(m_TextBoxAROONStrongZone.Text, "AROON Period cannot be Blank.", true, 100, "Maximum AROON Value Allowed is 100.",
+                if (!ValidateTextBoxDataDouble(m_TextBoxReportAROONValue.Text, "AROON Period cannot be Blank.", true, 100, "Maximum AROON Value Allowed is 100.",
                     true, 0, "Minimum AROON Value Allowed is 0.", false, ""))
                 {
-                    m_TextBoxAROONStrongZone.Focus();
+                    m_TextBoxReportAROONValue.Focus();
                     return false;
                 }
-                if (Convert.ToString(m_TextBoxAROONStrongZone.Text).Contains("."))
+                if (Convert.ToString(m_TextBoxReportAROONValue.Text).Contains("."))
                 {
                     CTopMostMessageBox.Show("Decimal Value is not allowed.", "Strategy Builder", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    m_TextBoxAROONStrongZone.Focus();
+                    m_TextBoxReportAROONValue.Focus();
                     return false;
                 }
             }
