@@ -344,7 +344,7 @@ namespace TickerPlant_QueryModule
             {
                 CErrorLog.WriteLog("CFrmStrategyBuilder","GetColorFromName ", ex.Message, CConstants.m_nLogLevel_DEBUG);
             }
-            return Color.FromName("A=255, R=255, G=255, B=164");
+            return Color.FromArgb(255, 255, 255, 164);
         }
         /// <summary>
         /// Opens the full colour dialog starting at f_Color. The passed colour is returned
