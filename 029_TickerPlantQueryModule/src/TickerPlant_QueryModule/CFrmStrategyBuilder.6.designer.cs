@@ -441,7 +441,7 @@ namespace TickerPlant_QueryModule
                     && m_ComboBoxReportIchimokuConditions.Text != "OHLC Above Y by Z%" && m_ComboBoxReportIchimokuConditions.Text != "OHLC Below Y by Z%"
                 )
                 {
-                    if (m_ComboBoxReportIchimokuY.Items.Count > 0 && m_ComboBoxReportIchimokuX.Items.Count > 0)
+                    if (m_ComboBoxReportIchimokuY.Items.Count > 0 && m_ComboBoxReportIchimokuX.Items.Count > 0 && m_ComboBoxReportIchimokuY.SelectedItem != null && m_ComboBoxReportIchimokuX.SelectedItem != null)
                     {
                         if (m_ComboBoxReportIchimokuX.SelectedItem.ToString() == "SENKOU_SPAN_A" && m_ComboBoxReportIchimokuY.SelectedItem.ToString() == "TENKAN_SEN")
                         {
@@ -470,7 +470,7 @@ namespace TickerPlant_QueryModule
                     && m_ComboBoxReportIchimokuConditions.Text != "OHLC Above Y by Z%" && m_ComboBoxReportIchimokuConditions.Text != "OHLC Below Y by Z%"
                 )
                 {
-                    if (m_ComboBoxReportIchimokuY.Items.Count > 0 && m_ComboBoxReportIchimokuX.Items.Count > 0)
+                    if (m_ComboBoxReportIchimokuY.Items.Count > 0 && m_ComboBoxReportIchimokuX.Items.Count > 0 && m_ComboBoxReportIchimokuY.SelectedItem != null && m_ComboBoxReportIchimokuX.SelectedItem != null)
                     {
                         if (m_ComboBoxReportIchimokuX.SelectedItem.ToString() == "SENKOU_SPAN_B" && m_ComboBoxReportIchimokuY.SelectedItem.ToString() == "SENKOU_SPAN_A")
                         {
