@@ -177,6 +177,7 @@ namespace TickerPlant_QueryModule
                             m_LabelPriceQueryPeriod.Visible = false;
                             m_TextBoxPriceQueryPeriod.Enabled = true;
                             m_TextBoxPriceQueryPeriod.Text = 8.ToString();
+                            m_TextBoxPriceQueryPeriod.Location = new System.Drawing.Point(84, 86);
                             m_Period2Textbox.Text = 21.ToString();
                             m_LabelPriceQueryPercentage.Text = "Z%".ToString();
                             m_LabelPeriod2.Text = "Period2".ToString();
@@ -214,6 +215,7 @@ namespace TickerPlant_QueryModule
                             m_LabelPriceQueryPeriod.Visible = false;
                             m_TextBoxPriceQueryPeriod.Enabled = true;
                             m_TextBoxPriceQueryPeriod.Text = 5.ToString();
+                            m_TextBoxPriceQueryPeriod.Location = new System.Drawing.Point(84, 86);
                             m_Period2Textbox.Text = 0.ToString();
                             m_LabelApplyOnPriceTracker.Location = new System.Drawing.Point(196, 116);
                             m_ComboBoxPriceTrackerApplyOn.Location = new System.Drawing.Point(248, 109);
