@@ -238,6 +238,7 @@ namespace TickerPlant_QueryModule
 
                             //To be visible
                             ATRVisibilityChanges(true, false, false, false, false, true, false);
+                            m_RBATROpenInBar.Checked = true;
 
                             m_LabelATRPercentage.Location = pointpercentage;
                             m_TextBoxATRPercentageZ.Location = pointpercentage1;
@@ -289,9 +290,10 @@ namespace TickerPlant_QueryModule
             {
                 m_TextBoxATRNoOfBars.Enabled = true;
 
-                // The empty check keeps Convert.ToInt32 from running on a blank box, but any other
-                // non-numeric text still throws here, and this handler has no try/catch around it.
-                if(m_TextBoxATRNoOfBars.Text != "" && Convert.ToInt32(m_TextBoxATRNoOfBars.Text) > 1)
+                // Blank or non-numeric text is treated as "not more than one" and leaves the combo
+                // as it is.
+                int nBars;
+                if(m_TextBoxATRNoOfBars.Text != "" && int.TryParse(m_TextBoxATRNoOfBars.Text, out nBars) && nBars > 1)
                     m_ComboBoxATRBarCond.Enabled = true;
             }
             else
@@ -312,9 +314,10 @@ namespace TickerPlant_QueryModule
         private void m_TextBoxATRNoOfBars_TextChanged(object sender, EventArgs e)
         {
             // The same rule as the OpenInBar handler: the bar condition combo only makes sense
-            // when more than one bar is counted. Blank text is treated as "not more than one";
-            // non-numeric text throws FormatException out of the event.
-            if(m_TextBoxATRNoOfBars.Text != "" && Convert.ToInt32(m_TextBoxATRNoOfBars.Text) > 1)
+            // when more than one bar is counted. Blank or non-numeric text is treated as "not
+            // more than one".
+            int nBars;
+            if(m_TextBoxATRNoOfBars.Text != "" && int.TryParse(m_TextBoxATRNoOfBars.Text, out nBars) && nBars > 1)
             {
                 m_ComboBoxATRBarCond.Enabled = true;
             }
