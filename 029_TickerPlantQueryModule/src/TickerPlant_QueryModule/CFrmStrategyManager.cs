@@ -464,9 +464,8 @@ namespace TickerPlant_QueryModule
                                 m_TreeViewDefaultStrategyList.Nodes.Add(strFileAbsoluteName, strFileAbsoluteName);
                             }
                             TreeNode objTreeNodeReport = new TreeNode();
-                            // Uses the last top-level node, which is expected to be the node for
-                            // the current file's base name.
-                            objTreeNodeReport = m_TreeViewDefaultStrategyList.Nodes[m_TreeViewDefaultStrategyList.Nodes.Count - 1];
+                            // Uses the top-level node keyed by the current file's base name.
+                            objTreeNodeReport = m_TreeViewDefaultStrategyList.Nodes[strFileAbsoluteName];
                             if (objTemp.TableName.StartsWith("E") && Char.IsDigit(objTemp.TableName[1]))
                             {
                                 // Each expression node shows "Name:Message" from the table's first
