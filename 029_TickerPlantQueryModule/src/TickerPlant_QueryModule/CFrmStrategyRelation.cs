@@ -229,6 +229,7 @@ namespace TickerPlant_QueryModule
 
                 for (int iCnt = 0; iCnt < m_DataSetReportConditionNames.Tables.Count; iCnt++)
                 {
+                    datatableReportConditions = null;
                     for (int i = 0; i < m_DataTableReportAddCondition.Rows.Count; i++)
                     {
                         // A condition table is saved under its short condition name, found by
@@ -241,10 +242,9 @@ namespace TickerPlant_QueryModule
                             break;
                         }
                     }
-                    // Tables with no matching description get the table from the previous loop
-                    // pass, or an empty unnamed one on the first pass, so the output can hold
-                    // duplicates that make the Add throw and stop the save.
-                    datasetReport.Tables.Add(datatableReportConditions.Copy());
+                    // Tables with no matching description are not saved.
+                    if (datatableReportConditions != null)
+                        datasetReport.Tables.Add(datatableReportConditions.Copy());
                 }
 
                 int m_NoOfCondition = 1;
