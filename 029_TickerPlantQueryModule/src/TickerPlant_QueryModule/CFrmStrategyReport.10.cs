@@ -20,6 +20,8 @@ namespace TickerPlant_QueryModule
 {
     public partial class CFrmStrategyReport : frmUIBaseAsync
     {
+        private object m_objGridSearchToken;
+
         /****** Function decleration Started ******/
         private void m_TPComboBoxPortfolio_Click(object sender, EventArgs e)
         {
@@ -205,17 +207,20 @@ namespace TickerPlant_QueryModule
             if ((n >= nMinLowerAlpha && n <= nMaxLowerAlpha) || (n >= nMinUpperAlpha && n <= nMaxUpperAlpha))
             {
                 m_TimerCallBackGrid = new System.Threading.TimerCallback(ResetGridSearchValue);
+                m_objGridSearchToken = new object();
                 // The search text resets 1000 ms after the last accepted key; the second argument
                 // is the repeat period.
-                m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, null,
+                m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, m_objGridSearchToken,
                                     1000, TERMINAL_QUERY_MODULE_NUMBER_TEN_THOUSAND);
+                if (string.IsNullOrEmpty(m_strSearchGrid))
+                    m_nIndexCount = 0;
                 m_strSearchGrid += ch;
                 if (m_dgvGridView.Columns.Contains("sDescription"))
                 {
                     if (m_dgvGridView.Columns["sDescription"].Visible)
                     {
-                        // The search starts from the row of the last match rather than the top, so
-                        // with the text unchanged the same row is found again. Matching uses
+                        // A new search starts from the top; while a prefix is typed it goes on from the
+                        // row of the last match. Matching uses
                         // StartsWith, which is case- and culture-sensitive.
                         for (int i = m_nIndexCount; i < m_dgvGridView.Rows.Count; i++)
                         {
@@ -239,10 +244,22 @@ namespace TickerPlant_QueryModule
 
         public void ResetGridSearchValue(Object f_object)
         {
-            m_strSearchGrid = "";
-            // This runs on a thread-pool thread, not the UI thread, and disposes the timer that
-            // raised it.
-            m_TimerGrid.Dispose();
+            // This runs on a thread-pool thread, so the reset and the disposal of the timer that
+            // raised it are handed to the UI thread, and only if no newer timer has replaced it.
+            try
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (f_object == m_objGridSearchToken)
+                    {
+                        m_strSearchGrid = "";
+                        m_TimerGrid.Dispose();
+                    }
+                });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         public void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
