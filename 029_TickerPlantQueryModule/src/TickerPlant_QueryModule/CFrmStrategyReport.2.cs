@@ -433,6 +433,14 @@ namespace TickerPlant_QueryModule
                                 }
 
                             }
+                            if (m_nTotalRelationCount == 0)
+                            {
+                                m_bIsProcessCompleted = true;
+                            }
+                        }
+                        else
+                        {
+                            m_bIsProcessCompleted = true;
                         }
 
                         break;
@@ -444,6 +452,7 @@ namespace TickerPlant_QueryModule
             catch (Exception ex)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_BtnApply_Click()", ex.Message, (short)enumExceptionType.FORM_ERROR);
+                m_bIsProcessCompleted = true;
             }
         }
         /// <summary>
