@@ -21,11 +21,13 @@ namespace TickerPlant_QueryModule
     {
         #region implemented functions and properties of "Base Abstract Class"
 
+        private readonly object m_objRelationStoreLock = new object();
+
         public override void ProcessFunctionAsync()
         {
             // Held while the query runs and its result is stored, so stored tables and the
             // relation count change under one lock.
-            lock (m_objDataSetMain)
+            lock (m_objRelationStoreLock)
             {
                 // The next query result replaces m_objDataSetMain. Only the copy stored below
                 // outlives the next call.
@@ -61,6 +63,10 @@ namespace TickerPlant_QueryModule
                         {
                             m_MREWndHandleSync.Set();
                         }
+                    }
+                    else
+                    {
+                        m_MREWndHandleSync.Set();
                     }
                 }
             }
@@ -312,7 +318,7 @@ namespace TickerPlant_QueryModule
                                 // Under AND a key is kept only if every earlier table also
                                 // produced it, because the snapshot holds only keys that survived
                                 // all earlier steps.
-                                if (arlAccumulatedKeys.Contains(strKey))
+                                if (arlAccumulatedKeys.Contains(strKey) && !arlCommonKeys.Contains(strKey))
                                 {
                                     arlCommonKeys.Add(strKey);
                                 }
