@@ -182,7 +182,7 @@ namespace TickerPlant_QueryModule
                                                     strSeries = strExpirydate;
                                                     if (CNSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nFTCode, System.Text.Encoding.ASCII.GetBytes(strFutureType), nContractExpiryDt, nOptionType, System.Text.Encoding.ASCII.GetBytes(strExpiryDateCash), ref strKey) == -1)
                                                     {
-                                                        return;
+                                                        continue;
                                                     }
                                                 }
                                                 break;
@@ -276,7 +276,7 @@ namespace TickerPlant_QueryModule
                                                     strSeries = strExpirydate;
                                                     if (CMCXFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nFTCode, nIdentifierOftheUnderLying, nContractExpiryDt, nOptionType, System.Text.Encoding.ASCII.GetBytes(strExpiryDateCash), ref strKey) == -1)
                                                     {
-                                                        return;
+                                                        continue;
                                                     }
                                                 }
                                                 break;
@@ -362,7 +362,7 @@ namespace TickerPlant_QueryModule
                                                     strSeries = strExpirydate;
                                                     if (CMCXSEFAOTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nFTCode, nIdentifierOftheUnderLying, System.Text.Encoding.ASCII.GetBytes(strExpiryDateCash), nContractExpiryDt, nOptionType, ref strKey) == -1)
                                                     {
-                                                        return;
+                                                        continue;
                                                     }
                                                 }
                                                 break;
