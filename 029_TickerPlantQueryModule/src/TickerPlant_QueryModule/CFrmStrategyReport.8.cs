@@ -246,13 +246,14 @@ namespace TickerPlant_QueryModule
                         // processed.
                         CQueryModuleConstants.QUERY_MODULE_PREVIOUS_DATAFREQ = 0;
                         string[] conditionarry = null;
-                        // A compound description is split on AND, OR and spaces. Each remaining
-                        // token is stripped of brackets and matched against the Condition column
-                        // of the added-conditions table to find its description.
-                        if (m_strConditionDesc.Contains("AND") || m_strConditionDesc.Contains("OR"))
+                        // A compound description is split on spaces, and whole AND and OR tokens
+                        // are skipped. Each remaining token is stripped of brackets and matched
+                        // against the Condition column of the added-conditions table to find its
+                        // description.
+                        if (m_strConditionDesc.Contains(" AND ") || m_strConditionDesc.Contains(" OR "))
                         {
                             string strsplit = m_strConditionDesc;
-                            string[] delimiters = new string[] { "AND", "OR", " " };
+                            string[] delimiters = new string[] { " " };
                             string[] Arrconditionarry = strsplit.Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
                             // The array is sized to the number of tokens, not the number of
                             // matches. Tokens that match no row leave null slots at the end. A
@@ -267,6 +268,8 @@ namespace TickerPlant_QueryModule
                                 // Brackets are trimmed only at the token ends, so "(C1" and "C2)"
                                 // both match their plain names.
                                 resemb = s.Trim(new char[] { ' ', ')', '(' });
+                                if (resemb == "AND" || resemb == "OR")
+                                    continue;
                                 for (int i = 0; i < m_DataTableReportAddCondition.Rows.Count; i++)
                                 {
                                     if (m_DataTableReportAddCondition.Rows[i]["Condition"].ToString() == resemb)
@@ -320,9 +323,8 @@ namespace TickerPlant_QueryModule
                                 }
                                 else if (m_DataSetReportConditionNames.Tables[conditionName].Columns.Contains("PERIODX2"))
                                 {
-                                    // This branch appends to strPeriod instead of replacing it, so
-                                    // a value left from an earlier condition stays in front.
-                                    strPeriod = strPeriod + m_DataSetReportConditionNames.Tables[conditionName].Rows[0]["PERIODX2"].ToString() + ":";
+                                    // This branch replaces strPeriod with the second period pair.
+                                    strPeriod = m_DataSetReportConditionNames.Tables[conditionName].Rows[0]["PERIODX2"].ToString() + ":";
                                     if (m_DataSetReportConditionNames.Tables[conditionName].Columns.Contains("PERIODY2"))
                                     {
                                         strPeriod = strPeriod + m_DataSetReportConditionNames.Tables[conditionName].Rows[0]["PERIODY2"].ToString();
@@ -366,8 +368,9 @@ namespace TickerPlant_QueryModule
                                     strontheFly = m_DataSetReportConditionNames.Tables[conditionName].Rows[0]["FIELDTYPEX"].ToString();
                                 }
 
-                                // ohlc is never cleared between conditions. Once one condition has
-                                // an OHLC column, every later condition also passes true.
+                                // ohlc is cleared for each condition found and set only when that
+                                // condition has an OHLC column.
+                                ohlc = false;
                                 if (m_DataSetReportConditionNames.Tables[conditionName].Columns.Contains("OHLC"))
                                 {
                                     ohlc = true;
@@ -501,11 +504,10 @@ namespace TickerPlant_QueryModule
                             movingAvg = 0;
                             // Each recognised column of the condition's first row becomes a named
                             // chart input. Unrecognised columns are skipped.
-                            if (m_DataSetReportConditionNames != null && m_DataSetReportConditionNames.Tables.Count > 0)
+                            if (m_DataSetReportConditionNames != null && m_DataSetReportConditionNames.Tables.Count > 0 && m_DataSetReportConditionNames.Tables[conditionName] != null)
                             {
-                                // The guard checks only that the set has tables. It does not check
-                                // that this condition's table exists. A missing table makes this
-                                // line throw.
+                                // The guard checks that the set has tables and that this
+                                // condition's table exists.
                                 for (int k = 0; k < m_DataSetReportConditionNames.Tables[conditionName].Columns.Count; k++)
                                 {
                                     switch (m_DataSetReportConditionNames.Tables[conditionName].Columns[k].ColumnName)
