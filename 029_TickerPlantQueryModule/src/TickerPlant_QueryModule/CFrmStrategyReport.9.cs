@@ -414,15 +414,15 @@ namespace TickerPlant_QueryModule
                                 break;
                         }
                     
-                    // The backup data set is replaced with a new one that holds only the sorted
-                    // copy of the table. The next header click reads its default view, so later
-                    // sorts start from this sorted copy.
-                    m_objDataSetBkp = new DataSet();
+                    // Once the sort is set, the backup data set is replaced with a new one that
+                    // holds only the sorted copy of the table. The next header click reads its
+                    // default view, so later sorts start from this sorted copy.
                     // The view must already be set from the backup table before this point. If the
                     // backup had no tables, m_objDataView keeps whatever view it last held.
                     if (m_nClickCount % 2 != 0)
                     {
                         m_objDataView.Sort = strlDataColumnName + " ASC";
+                        m_objDataSetBkp = new DataSet();
                         // ToTable materialises the rows in the current sort order, so the sort
                         // survives being placed into a fresh data set. Copy detaches the table
                         // from any earlier data set it belonged to.
@@ -435,6 +435,7 @@ namespace TickerPlant_QueryModule
                     else
                     {
                         m_objDataView.Sort = strlDataColumnName + " DESC";
+                        m_objDataSetBkp = new DataSet();
                         m_objDataSetBkp.Tables.Add(m_objDataView.ToTable().Copy());
                         FillGridViewFromDataSet(m_objDataSetBkp);
                         m_dgvGridView.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.Descending;
@@ -592,6 +593,7 @@ namespace TickerPlant_QueryModule
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception exp)
