@@ -198,10 +198,9 @@ namespace TickerPlant_QueryModule
                 {
                     if (m_TextBoxVolume.Text != "")
                     {
-                        // Volume is only checked as a double here. It is converted with
-                        // Convert.ToInt32 later, so a value such as "12.5" passes this check but
-                        // throws there.
-                        if (Convert.ToDouble(m_TextBoxVolume.Text) == 0)
+                        // Volume is checked with the same Convert.ToInt32 used later, so a value
+                        // such as "12.5" is rejected here with the format warning.
+                        if (Convert.ToInt32(m_TextBoxVolume.Text) == 0)
                         { }
                     }
                 }
@@ -258,10 +257,11 @@ namespace TickerPlant_QueryModule
             catch (Exception ex)
             {
                 CErrorLog.WriteLog(m_strFormName, "m_BtnApply_Click()", ex.Message, (short)CErrorType.ERetVal.ERROR_CAUGHT_EXCEPTION);
+                return;
             }
 
             // Validation failures return before this point. An exception caught by the outer
-            // handler is only logged, and execution then reaches this call.
+            // handler is logged and also returns before this call.
             m_EventConfApply(m_objStrategyTrackerConfig);
             this.Close();
         }
