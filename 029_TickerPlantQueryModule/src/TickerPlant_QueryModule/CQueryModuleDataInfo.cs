@@ -419,7 +419,7 @@ namespace TickerPlant_QueryModule
 
                 f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_nFTCode = f_stInfoFeedQMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.FTCode;
                 Buffer.BlockCopy(f_stInfoFeedQMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.Symbol, 0, f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_btSymbol, 0, 13);
-                Buffer.BlockCopy(f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_btInstrument, 0, f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_btInstrument, 0, 11);
+                Buffer.BlockCopy(f_stInfoFeedQMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.Instrument, 0, f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_btInstrument, 0, 11);
                 Buffer.BlockCopy(f_stInfoFeedQMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.OptionType, 0, f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_btOptionType, 0, 3);
                 f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_nContractType = f_stInfoFeedQMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.ContractType;
                 f_objTickerPlantQMMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.m_nExpiryDate = f_stInfoFeedQMCXSEDERInfo.InfoFeedQMMCXSEDERRecordInfo.ExpiryDate;                
