@@ -548,12 +548,13 @@ namespace TickerPlant_QueryModule
                 Stack<bool> processStack = new Stack<bool>();
 
                 // Splits the postfix into tokens. Each occurrence of the start constant begins a
-                // new operand token, and every '&' and '|' becomes its own token. The digits that
+                // new operand token, and every '&', '|' and '^' becomes its own token. The digits that
                 // follow an operand stay attached to it.
-                strPostFixExpression = strPostFixExpression.Replace(strStartConstant, " R").Replace("&", " &").Replace("|", " |");
+                strPostFixExpression = strPostFixExpression.Replace(strStartConstant, " R").Replace("&", " &").Replace("|", " |").Replace("^", " ^");
 
-                // Every token other than '&' or '|' pushes true. The evaluation therefore tests
-                // the structure, not the truth of any condition. Each binary operator needs two
+                // Every token other than '&', '|' or '^' pushes true. The evaluation therefore tests
+                // the structure, not the truth of any condition, so '^' is checked as '&' is (true ^
+                // true would refuse a well-formed expression). Each binary operator needs two
                 // values already on the stack. An operator with too few values makes Pop throw,
                 // which the catch turns into false.
                 foreach (var token in strPostFixExpression.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries))
@@ -562,9 +563,10 @@ namespace TickerPlant_QueryModule
                     {
                         case "&":
                         case "|":
+                        case "^":
                             bool subsequent = (bool)processStack.Pop();
                             bool previous = (bool)processStack.Pop();
-                            processStack.Push(token == "&" ? (previous ? subsequent : false) : (token == "|" ? (previous || subsequent) : false));
+                            processStack.Push(token == "|" ? (previous || subsequent) : (previous ? subsequent : false));
                             break;
                         default:
                             processStack.Push(true);
@@ -801,6 +803,7 @@ namespace TickerPlant_QueryModule
                         break;
                     case (int)ENUM_STUDY_TYPE.eNUM_DEMA:
                         strIndicatorName[i] = "Dema";
+                        nNoOfIndicator = ((int)ENUM_INDICATORS.eNUM_TWO_INDICATOR);//2
                         switch (Convert.ToInt32(f_strCondiotnType))
                         {
                             case (int)ENUM_CONDITION.eNUM_COND_LESS_THAN:
@@ -816,7 +819,6 @@ namespace TickerPlant_QueryModule
                                 nNoOfIndicator = ((int)ENUM_INDICATORS.eNUM_ONE_INDICATOR);//1
                                 break;
                         }
-                        nNoOfIndicator = ((int)ENUM_INDICATORS.eNUM_TWO_INDICATOR);//2
                         isIndicator = true;
                         break;
                     case (int)ENUM_STUDY_TYPE.eNUM_BOLLINGER_BAND:
@@ -1263,7 +1265,7 @@ namespace TickerPlant_QueryModule
                     interval = 6;
                     break;
                 case "1 Hour":
-                    interval = 6;
+                    interval = 3;
                     break;
                 case "45 Min":
                     interval = 4;
