@@ -344,8 +344,9 @@ namespace TickerPlant_QueryModule
                 }
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, 47);
 
             }
             finally
@@ -429,6 +430,7 @@ namespace TickerPlant_QueryModule
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     ((Form)m_objVisualSettings).TopMost = true;
                     ((Form)m_objVisualSettings).ShowDialog();
+                    ((Form)m_objVisualSettings).Dispose();
                 }
             }
             catch (Exception ex)
