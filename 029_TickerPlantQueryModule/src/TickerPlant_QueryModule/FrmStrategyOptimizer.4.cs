@@ -69,6 +69,7 @@ namespace TickerPlant_QueryModule
                 foreach (string items in _ListConditions)
                 {
                     List<string> lstConstants = new List<string>();
+                    bool bPeriodYIsBarCount = true;
 
                     // Tables[items] returns null when no table has this condition's name, and
                     // Rows[0] throws when the table has no rows. Either way the exception is
@@ -467,6 +468,7 @@ namespace TickerPlant_QueryModule
                             break;
                         case (int)CQueryModuleConstants.InfoFeedStudyType.SUPERTREND:
                             {
+                                bPeriodYIsBarCount = false;
                                 // All four supertrend variants read the same columns. The only
                                 // difference between them is which CONDITIONTYPE values are
                                 // accepted; any other value leaves X, Y and the periods unchanged.
@@ -477,11 +479,9 @@ namespace TickerPlant_QueryModule
                                             m_strStudyTypeX = "SUPERTREND_PERIOD";
                                             m_strStudyTypeY = "SUPERTREND_MULTIPLIER";
                                             m_strperiodX = m_DataSetConditionNames.Tables[items].Rows[0]["PERIOD"].ToString();
-                                            // MULTIPLIER becomes Y's period and later goes through
-                                            // Convert.ToInt32. A value that is not a whole number,
-                                            // such as "2.5", throws a FormatException. That
-                                            // exception is caught, and the remaining conditions
-                                            // are skipped.
+                                            // MULTIPLIER becomes Y's period. It is not a bar
+                                            // count, so it is left out of m_nMaxPeriod and may be
+                                            // a fraction such as "2.5".
                                             m_strperiodY = m_DataSetConditionNames.Tables[items].Rows[0]["MULTIPLIER"].ToString();
                                         }
 
@@ -562,22 +562,26 @@ namespace TickerPlant_QueryModule
                                     case 3:
                                         {
                                             m_strperiodY = m_DataSetConditionNames.Tables[items].Rows[0]["OVERBOUGHTSOLD"].ToString();
+                                            bPeriodYIsBarCount = false;
                                         }
 
                                         break;
                                     case 4:
                                         {
                                             m_strperiodY = m_DataSetConditionNames.Tables[items].Rows[0]["OVERBOUGHTSOLD"].ToString();
+                                            bPeriodYIsBarCount = false;
                                         }
                                         break;
                                     case 5:
                                         {
                                             m_strperiodY = m_DataSetConditionNames.Tables[items].Rows[0]["OVERBOUGHTSOLD"].ToString();
+                                            bPeriodYIsBarCount = false;
                                         }
                                         break;
                                     case 6:
                                         {
                                             m_strperiodY = m_DataSetConditionNames.Tables[items].Rows[0]["OVERBOUGHTSOLD"].ToString();
+                                            bPeriodYIsBarCount = false;
                                         }
                                         break;
                                     case 7:
@@ -599,11 +603,13 @@ namespace TickerPlant_QueryModule
                                     case 17:
                                         {
                                             m_strperiodY = m_DataSetConditionNames.Tables[items].Rows[0]["OVERBOUGHTSOLD"].ToString();
+                                            bPeriodYIsBarCount = false;
                                         }
                                         break;
                                     case 18:
                                         {
                                             m_strperiodY = m_DataSetConditionNames.Tables[items].Rows[0]["OVERBOUGHTSOLD"].ToString();
+                                            bPeriodYIsBarCount = false;
                                         }
                                         break;
                                 }
@@ -1558,8 +1564,8 @@ namespace TickerPlant_QueryModule
                             m_Const2ComboBox.Items.Add(m_strStudyTypeY + "-" + m_strperiodY);
 
                             // Y's "period" can be a multiplier or an overbought/oversold level,
-                            // not only a bar count, yet it still counts toward m_nMaxPeriod.
-                            if (Convert.ToInt32(m_strperiodY) > m_nMaxPeriod)
+                            // not only a bar count; only bar counts count toward m_nMaxPeriod.
+                            if (bPeriodYIsBarCount && Convert.ToInt32(m_strperiodY) > m_nMaxPeriod)
                                 m_nMaxPeriod = Convert.ToInt32(m_strperiodY);
                         }
 
