@@ -803,12 +803,7 @@ namespace TickerPlant_QueryModule
 
                 }
 
-                if (m_LongExitComboBox.SelectedItem != null && m_LongExitComboBox.SelectedItem != "")
-                    m_strStrategyExitLong = m_LongExitComboBox.SelectedItem.ToString();
-                else
-                    m_strStrategyExitLong = "";
-
-                if (m_strStrategyEnterLong != "" && (m_strStrategyEnterLong == m_StrategyEnterComboBox.SelectedItem) && m_StrategyEnterComboBox.Items.Contains(m_strStrategyExitLong))
+                if (m_strStrategyExitLong != "" && (m_strStrategyExitLong == m_LongExitComboBox.SelectedItem) && m_LongExitComboBox.Items.Contains(m_strStrategyExitLong))
                 {
                     m_LongExitComboBox.SelectedItem = m_strStrategyExitLong;
                     m_ShortEnterComboBox.SelectedItem = m_strStrategyExitLong;
@@ -820,6 +815,11 @@ namespace TickerPlant_QueryModule
                     m_ParameterExitComboBox_SelectedIndexChanged(null, null);
                     m_ParameterShortEnterComboBox_SelectedIndexChanged(null, null);
                 }
+
+                if (m_LongExitComboBox.SelectedItem != null && m_LongExitComboBox.SelectedItem != "")
+                    m_strStrategyExitLong = m_LongExitComboBox.SelectedItem.ToString();
+                else
+                    m_strStrategyExitLong = "";
             }
             catch (Exception l_eException)
             {
