@@ -155,9 +155,10 @@ namespace TickerPlant_QueryModule
                             {
                                 // The first long trade starts at the first buy point. Later trades
                                 // start at the first buy point after the previous exit, so long
-                                // trades never overlap.
-                                l_nBuyPoint = l_nCurrentSellpoint == 0 ? l_objPair.Value[0] : l_objPair.Value.Find(x => x > l_nCurrentSellpoint);
-                                l_nSellPoint = pair1.Value.Find(x => x > l_nBuyPoint);
+                                // trades never overlap. Bar IDs count back from the newest bar, so
+                                // a later bar has a smaller ID.
+                                l_nBuyPoint = l_nCurrentSellpoint == 0 ? l_objPair.Value[0] : l_objPair.Value.Find(x => x < l_nCurrentSellpoint);
+                                l_nSellPoint = pair1.Value.Find(x => x < l_nBuyPoint);
                                 l_nPrevBuyPoint = l_nBuyPoint;
 
                                 // With any exit rule on, the exit may come before the sell signal.
@@ -463,7 +464,7 @@ namespace TickerPlant_QueryModule
                             }
                             // The next entry is the first signal after the exit row, which keeps
                             // trades from overlapping.
-                            l_nBuyPoint = pair.Value.Find(x => x > l_nSecondPoint);
+                            l_nBuyPoint = pair.Value.Find(x => x < l_nSecondPoint);
                         }
                         else
                         {
@@ -497,7 +498,7 @@ namespace TickerPlant_QueryModule
                                     l_nTotalLoss += l_nProfit;
                                 }
                             }
-                            l_nBuyPoint = pair.Value.Find(x => x > l_nSecondPoint);
+                            l_nBuyPoint = pair.Value.Find(x => x < l_nSecondPoint);
                         }
                     }
 
