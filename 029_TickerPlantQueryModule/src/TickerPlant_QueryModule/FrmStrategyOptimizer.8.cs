@@ -29,6 +29,15 @@ namespace TickerPlant_QueryModule
         private Indicators.CandleData m_objCandleData;
 #endif
 
+        private static double ToDoubleOrZero(object objValue)
+        {
+            if (objValue == DBNull.Value || Convert.ToString(objValue) == "")
+            {
+                return 0;
+            }
+            return Convert.ToDouble(objValue);
+        }
+
         public void CreateCandlefromData()
         {
             // The watch is started here and is not stopped in this method.
@@ -208,18 +217,19 @@ namespace TickerPlant_QueryModule
                                         m_objDataSet.Tables[0].Rows.InsertAt(objDRow, m_objDataSet.Tables[0].Rows.Count);
                                         try
                                         {
-                                            // Fields are copied in order. If one conversion fails,
-                                            // for example when Volume was never set because
-                                            // nVolume was not positive, the catch leaves that
-                                            // field and all later ones holding the previous
-                                            // candle's values, and notify still runs.
+                                            // Fields are copied in order. An empty open interest
+                                            // or a Volume that was never set, because nVolume was
+                                            // not positive, is taken as zero. If another
+                                            // conversion fails, the catch leaves that field and
+                                            // all later ones holding the previous candle's
+                                            // values, and notify still runs.
                                             m_objCandleData.l_nClosingPrice = Convert.ToDouble(objDRow["nClosingPrice"]);
                                             m_objCandleData.l_nHighPrice = Convert.ToDouble(objDRow["nHighPrice"]);
                                             m_objCandleData.l_nOpenPrice = Convert.ToDouble(objDRow["nOpeningPrice"]);
                                             m_objCandleData.l_nLowPrice = Convert.ToDouble(objDRow["nLowPrice"]);
-                                            m_objCandleData.l_nOpenInterest = Convert.ToDouble(objDRow["nOpenInterest"]);
+                                            m_objCandleData.l_nOpenInterest = ToDoubleOrZero(objDRow["nOpenInterest"]);
                                             m_objCandleData.l_nTotalVolume = Convert.ToDouble(objDRow["TotalVolume"]);
-                                            m_objCandleData.l_nVolume = Convert.ToDouble(objDRow["Volume"]);
+                                            m_objCandleData.l_nVolume = ToDoubleOrZero(objDRow["Volume"]);
                                         }
                                         catch (Exception)
                                         { }
@@ -293,9 +303,9 @@ namespace TickerPlant_QueryModule
                                             m_objCandleData.l_nHighPrice = Convert.ToDouble(objDRow["nHighPrice"]);
                                             m_objCandleData.l_nOpenPrice = Convert.ToDouble(objDRow["nOpeningPrice"]);
                                             m_objCandleData.l_nLowPrice = Convert.ToDouble(objDRow["nLowPrice"]);
-                                            m_objCandleData.l_nOpenInterest = Convert.ToDouble(objDRow["nOpenInterest"]);
+                                            m_objCandleData.l_nOpenInterest = ToDoubleOrZero(objDRow["nOpenInterest"]);
                                             m_objCandleData.l_nTotalVolume = Convert.ToDouble(objDRow["TotalVolume"]);
-                                            m_objCandleData.l_nVolume = Convert.ToDouble(objDRow["Volume"]);
+                                            m_objCandleData.l_nVolume = ToDoubleOrZero(objDRow["Volume"]);
                                         }
                                         catch (Exception)
                                         { }
@@ -392,7 +402,7 @@ namespace TickerPlant_QueryModule
                                     m_objCandleData.l_nHighPrice = Convert.ToDouble(objDRow["nHighPrice"]);
                                     m_objCandleData.l_nOpenPrice = Convert.ToDouble(objDRow["nOpeningPrice"]);
                                     m_objCandleData.l_nLowPrice = Convert.ToDouble(objDRow["nLowPrice"]);
-                                    m_objCandleData.l_nOpenInterest = Convert.ToDouble(objDRow["nOpenInterest"]);
+                                    m_objCandleData.l_nOpenInterest = ToDoubleOrZero(objDRow["nOpenInterest"]);
                                     m_objCandleData.l_nTotalVolume = Convert.ToDouble(objDRow["TotalVolume"]);
                                     m_objCandleData.l_nVolume = Convert.ToDouble(objDRow["Volume"]);
                                 }
@@ -427,8 +437,8 @@ namespace TickerPlant_QueryModule
                                 // First Iteration
                                 objDRow = m_objDataSet.Tables[0].NewRow();
                                 // This moves back to Monday. Wednesday (3) gives AddDays(-2).
-                                // Sunday (0) gives AddDays(1), which is the following Monday.
-                                newDateTime = dtUpdatePrice.AddDays((nDayOfWeek * -1) + 1);
+                                // Sunday (0) gives AddDays(-6), which is the preceding Monday.
+                                newDateTime = dtUpdatePrice.AddDays(-((nDayOfWeek + 6) % 7));
                                 string strDate = newDateTime.ToString("dd MMM yyyy");
                                 newDateTime = DateTime.Parse(strDate);
 
@@ -455,7 +465,7 @@ namespace TickerPlant_QueryModule
                                 // any tick before that Monday begins an older week.
                                 if (DateTime.Compare(dtUpdatePrice, newDateTime) < 0)
                                 {
-                                    newDateTime = dtUpdatePrice.AddDays((nDayOfWeek * -1) + 1);
+                                    newDateTime = dtUpdatePrice.AddDays(-((nDayOfWeek + 6) % 7));
                                     string strDate = newDateTime.ToString("dd MMM yyyy");
                                     newDateTime = DateTime.Parse(strDate);
 
@@ -470,7 +480,7 @@ namespace TickerPlant_QueryModule
                                             m_objCandleData.l_nHighPrice = Convert.ToDouble(objDRow["nHighPrice"]);
                                             m_objCandleData.l_nOpenPrice = Convert.ToDouble(objDRow["nOpeningPrice"]);
                                             m_objCandleData.l_nLowPrice = Convert.ToDouble(objDRow["nLowPrice"]);
-                                            m_objCandleData.l_nOpenInterest = Convert.ToDouble(objDRow["nOpenInterest"]);
+                                            m_objCandleData.l_nOpenInterest = ToDoubleOrZero(objDRow["nOpenInterest"]);
                                             m_objCandleData.l_nTotalVolume = Convert.ToDouble(objDRow["TotalVolume"]);
                                             m_objCandleData.l_nVolume = Convert.ToDouble(objDRow["Volume"]);
                                         }
@@ -581,7 +591,7 @@ namespace TickerPlant_QueryModule
                                             m_objCandleData.l_nHighPrice = Convert.ToDouble(objDRow["nHighPrice"]);
                                             m_objCandleData.l_nOpenPrice = Convert.ToDouble(objDRow["nOpeningPrice"]);
                                             m_objCandleData.l_nLowPrice = Convert.ToDouble(objDRow["nLowPrice"]);
-                                            m_objCandleData.l_nOpenInterest = Convert.ToDouble(objDRow["nOpenInterest"]);
+                                            m_objCandleData.l_nOpenInterest = ToDoubleOrZero(objDRow["nOpenInterest"]);
                                             m_objCandleData.l_nTotalVolume = Convert.ToDouble(objDRow["TotalVolume"]);
                                             m_objCandleData.l_nVolume = Convert.ToDouble(objDRow["Volume"]);
                                         }
@@ -661,7 +671,7 @@ namespace TickerPlant_QueryModule
                                     m_objCandleData.l_nHighPrice = Convert.ToDouble(objDRow["nHighPrice"]);
                                     m_objCandleData.l_nOpenPrice = Convert.ToDouble(objDRow["nOpeningPrice"]);
                                     m_objCandleData.l_nLowPrice = Convert.ToDouble(objDRow["nLowPrice"]);
-                                    m_objCandleData.l_nOpenInterest = Convert.ToDouble(objDRow["nOpenInterest"]);
+                                    m_objCandleData.l_nOpenInterest = ToDoubleOrZero(objDRow["nOpenInterest"]);
                                     m_objCandleData.l_nTotalVolume = Convert.ToDouble(objDRow["TotalVolume"]);
                                     m_objCandleData.l_nVolume = Convert.ToDouble(objDRow["Volume"]);
                                 }
