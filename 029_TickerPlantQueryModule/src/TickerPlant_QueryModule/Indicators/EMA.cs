@@ -96,6 +96,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
 
             m_objMA7 = new List<double>(Min);
 
