@@ -39,8 +39,9 @@ namespace TickerPlant_QueryModule.Indicators
             l_objNewRow["dataValue"] = f_nDataValue.l_nClosingPrice;
             m_objCandleData.Rows.Add(l_objNewRow);
 
-            // Throws a NullReferenceException when no indicator has subscribed to Notify.
-            Notify(f_nDataValue);
+            // Nothing is raised when no indicator has subscribed to Notify.
+            notifyData l_objNotify = Notify;
+            if (l_objNotify != null) l_objNotify(f_nDataValue);
             
         }
         /// <summary>
@@ -201,8 +202,9 @@ namespace TickerPlant_QueryModule.Indicators
 
         public void completed()
         {
-            // Throws when no handler is attached to NotifyCompleted.
-            NotifyCompleted();
+            // Nothing is raised when no handler is attached to NotifyCompleted.
+            MethodInvoker l_objCompleted = NotifyCompleted;
+            if (l_objCompleted != null) l_objCompleted();
         }
 
         public WaitHandle[] getWaitHandles()
