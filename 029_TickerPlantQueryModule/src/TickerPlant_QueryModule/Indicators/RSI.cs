@@ -139,6 +139,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
             // Only the capacity is set from Min; this list is not read anywhere in this class.
             m_objMA7 = new List<double>(Min);
             m_objData.Columns.Add(new DataColumn("ID", typeof(int)));
@@ -152,8 +153,8 @@ namespace TickerPlant_QueryModule.Indicators
             m_objData.Constraints.Add(pkUniqueColConstraint);
             // The "MA" column holds the Min period and each added column holds one more period,
             // e.g. Min 14, Max 20, Step 2 adds MA16, MA18 and MA20. Calculate relies on this
-            // order, because it writes by column index from 3 upward. Step is not stored here, so
-            // Step must be set before calculate reaches the end of the stream.
+            // order, because it writes by column index from 3 upward. Step is stored from f_nStep
+            // above and is used when calculate reaches the end of the stream.
             for (int loopVariable = Min + f_nStep; loopVariable <= Max; loopVariable += f_nStep)
             {
                 {
@@ -230,7 +231,7 @@ namespace TickerPlant_QueryModule.Indicators
         /// <summary>
         /// The period loopcount runs from f_nStartPoint to f_nEndPoint, and its results land in
         /// column 3, 4 and onward. For each period, gains and losses are summed over the first
-        /// loopcount-1 price changes, and each sum is divided by loopcount. The first RSI is
+        /// loopcount-1 price changes, and each sum is divided by loopcount-1. The first RSI is
         /// written on row loopcount-1. Later rows use Wilder-style smoothing, e.g. with period 14,
         /// avg = (prev*13 + current)/14. If there are no losses, kdn is 0 and value is infinite,
         /// which gives an RSI of 100. If there are no gains and no losses, 0/0 is NaN. Exceptions
@@ -262,8 +263,8 @@ namespace TickerPlant_QueryModule.Indicators
                                 KUP += (currentValue - previousValue);
                             else if (currentValue < previousValue)
                                 KDN += (previousValue - currentValue);
-                            kup = KUP/loopcount;
-                            kdn = KDN/loopcount;
+                            kup = KUP/(loopcount - 1);
+                            kdn = KDN/(loopcount - 1);
                             double value = (kup / kdn);
                             if (strikeinx == loopcount - 1)
                             {
