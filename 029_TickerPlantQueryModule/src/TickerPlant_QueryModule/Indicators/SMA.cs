@@ -134,6 +134,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
             // Capacity equals Min, and it sizes the ring buffer of the last Min values.
             // FirstLimitMovAvg wraps its index at Capacity - 1.
             m_objMA7 = new List<double>(Min);
@@ -267,8 +268,10 @@ namespace TickerPlant_QueryModule.Indicators
                     }
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                CErrorLog.WriteLog("SMA", "Calculate()", "Message :- " + ex.Message + " Stacktrace :- " + ex.StackTrace, 47);
+            }
         }
 
         public double CalculateMA(double f_nMovAvg, double f_nNextEndValue, int f_nPeriod, int f_nStepValue)
