@@ -144,6 +144,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
             // The capacity argument only sizes the list and adds no elements; a negative Min
             // throws here.
             m_objMA7 = new List<double>(Min);
@@ -160,7 +161,7 @@ namespace TickerPlant_QueryModule.Indicators
             // 15, Step 5 the columns are MA, MA10, MA15.
             for (int l_nCounter = Min + f_nStep; l_nCounter <= Max; l_nCounter += f_nStep)
             {
-                m_objData.Columns.Add("MA"+l_nCounter);
+                m_objData.Columns.Add("MA"+l_nCounter, System.Type.GetType("System.Double"));
             }
             // The thread is created here but not started; whoever owns the indicator has to start
             // it before waiting on ClassHandle.
