@@ -95,6 +95,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
 
             // Min is only the starting capacity of the list; the list itself never limits
             // anything.
@@ -143,7 +144,7 @@ namespace TickerPlant_QueryModule.Indicators
                     {
                         DataView l_objDataView = m_objData.DefaultView;
                         // The averages are worked out over rows in descending ID order, which is
-                        // newest first, and the table is put back in ascending order afterwards.
+                        // oldest first, and the table is put back in ascending order afterwards.
                         l_objDataView.Sort = "ID DESC";
                         m_objData = l_objDataView.ToTable();
                         Calculate(m_objData, Min, Max, Step);
