@@ -46,7 +46,10 @@ namespace TickerPlant_QueryModule
             int l_nDurationInMin = 0;
             DateTime l_objDateTimeNow = DateTime.Now;
             string l_strMarketStartTime = l_objDateTimeNow.ToString("dd MMM yyyy") + " " + m_strStartTime.Substring(0, 2) + ":" + m_strStartTime.Substring(2, 2) + ":" + m_strStartTime.Substring(4, 2);
-            DateTime l_objMarketStartDateTime = DateTime.MinValue;
+            // Minute candles are laid from today's market start. Day and week candles keep the
+            // year-one origin (1 Jan 0001 is a Monday), which lands them on midnight and on Monday,
+            // as CreateCandlefromData stamps them.
+            DateTime l_objMarketStartDateTime = f_strDurationString == MINUTES_STRING ? DateTime.Parse(l_strMarketStartTime) : DateTime.MinValue;
             DateTime l_objMarketFormingCandle = DateTime.MinValue;
             l_objMarketFormingCandle = DateTime.Parse(l_strMarketStartTime);
 
@@ -104,7 +107,10 @@ namespace TickerPlant_QueryModule
             if (m_TPComboBoxDuration.InvokeRequired)
             {
                 f_strErrorMessage = "";
-                return (bool)m_TPComboBoxDuration.Invoke(new Validate(ValidateForm), new object[] { f_strErrorMessage });
+                object[] l_objArgs = new object[] { f_strErrorMessage };
+                bool l_bResult = (bool)m_TPComboBoxDuration.Invoke(new Validate(ValidateForm), l_objArgs);
+                f_strErrorMessage = (string)l_objArgs[0];
+                return l_bResult;
             }
             else
             {
@@ -247,7 +253,7 @@ namespace TickerPlant_QueryModule
                 // because the check above rejects an empty value. The target must be strictly
                 // greater than the minimum profit, so equal values fail.
                 if (m_chkTrailingStopLoss.Checked && m_txtTrailingStopLoss.Text != "")
-                    if (m_chkTargetProfit.Checked && Convert.ToDouble(m_txtTargetProfit.Text) <= Convert.ToDouble(m_txtMinProfit.Text))
+                    if (m_chkTargetProfit.Checked && m_txtMinProfit.Text != "" && Convert.ToDouble(m_txtTargetProfit.Text) <= Convert.ToDouble(m_txtMinProfit.Text))
                     {
                         f_strErrorMessage = "Target profit should be greater than Minimum profit";
                         return false;
