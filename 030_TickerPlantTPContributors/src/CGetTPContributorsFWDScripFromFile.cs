@@ -248,15 +248,20 @@ namespace TickerPlant_TPContributors
             Marshal.Copy(l_PtrToScripInfo, l_btScripInfo, 0, l_btScripInfo.Length);
             // The same 1-based slot arithmetic as the reader is used, so position n overwrites
             // record n. A position past the end extends the file.
-            l_ReadFileTPContributorsFWD.Seek((f_longPositionInFile - 1) * l_btScripInfo.Length, SeekOrigin.Begin);
-            // The stream is left open and not flushed here, unlike the reader, which closes it
-            // after each read.
-            l_ReadFileTPContributorsFWD.Write(l_btScripInfo, 0, l_btScripInfo.Length);
-
-            // Cleanup runs only if nothing above throws. An exception during seek or write leaks
-            // the unmanaged block.
-            Marshal.DestroyStructure(l_PtrToScripInfo, l_stInfoFeedTPContributorsFWDScripInfo.GetType());
-            Marshal.FreeCoTaskMem(l_PtrToScripInfo);
+            try
+            {
+                l_ReadFileTPContributorsFWD.Seek((f_longPositionInFile - 1) * l_btScripInfo.Length, SeekOrigin.Begin);
+                // The stream is left open and not flushed here, unlike the reader, which closes it
+                // after each read.
+                l_ReadFileTPContributorsFWD.Write(l_btScripInfo, 0, l_btScripInfo.Length);
+            }
+            finally
+            {
+                // Cleanup runs even if seek or write throws, so the unmanaged block is always
+                // released.
+                Marshal.DestroyStructure(l_PtrToScripInfo, l_stInfoFeedTPContributorsFWDScripInfo.GetType());
+                Marshal.FreeCoTaskMem(l_PtrToScripInfo);
+            }
 
             return 0;
         }//WriteStructureFromFileStream
