@@ -54,11 +54,13 @@ namespace TickerPlant_TPContributors
                 }
                 else
                 {
-                    // While the file is locked, this waits half a second and tries again by
-                    // calling itself, with no limit on the number of retries. Each retry closes
-                    // the stream again before checking.
-                    Thread.Sleep(500);
-                    GetObj_CGetTPContributorsSpotScripFromFile();
+                    // While the file is locked, this waits half a second at a time and checks
+                    // again in a loop, with no limit on the number of retries, then opens the file.
+                    do
+                    {
+                        Thread.Sleep(500);
+                    } while (true == CCommonFunctions.isFileLocked(f_objFileInfo));
+                    m_objCGetTPContributorsSpotScripFromFile.l_ReadFileTPContributorsSpot = new FileStream(TRADER_CONNECT_SPOT_MASTER_BINARY_FILE, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None);
                 }
             }
 
