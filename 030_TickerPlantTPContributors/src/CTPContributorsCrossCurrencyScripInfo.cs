@@ -658,6 +658,7 @@ namespace TickerPlant_TPContributors
                 System.IO.FileStream objreadFileTPContributorsCrossCurrency 
                     = CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().l_ReadFileTPContributorsCrossCurrency;
                 IDictionaryEnumerator myEnumerator = this.m_objUpdatedKeyHashTable.GetEnumerator();
+                bool bKeyMissing = false;
             
                 while (myEnumerator.MoveNext())
                 {			
@@ -725,28 +726,34 @@ namespace TickerPlant_TPContributors
                     }
                     else
                     {
-                        // One queued record whose key has no master entry stops the whole write
-                        // with -1. Records written earlier in the loop stay written, the change
-                        // hash is not cleared, and the file is not closed here.
+                        // A queued record whose key has no master entry is skipped and logged.
+                        // The other records are still written, and the pass returns -1 at the end.
                         CErrorLog.WriteLog("TPContributorsScripInfo.cs",
                             "  WriteTPContributorsCrossCurrencyScrip()",
                             "Key does not exist in Hash", 14);
-                        return (-1);
+                        bKeyMissing = true;
                     }
 
                 }
 
                 // The change hash is cleared only after every queued record has been handled, so a
-                // failed pass leaves all entries queued for the next call.
+                // pass that throws leaves all entries queued for the next call.
                 m_objUpdatedKeyHashTable.Clear();
                 // The stream closed here is the one taken from the shared reader object, so a
                 // later write through this method needs that object to supply an open stream
                 // again.
                 objreadFileTPContributorsCrossCurrency.Close();
+                if (bKeyMissing)
+                {
+                    return (-1);
+                }
                 return (0);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("TPContributorsScripInfo.cs",
+                    "  WriteTPContributorsCrossCurrencyScrip()",
+                    ex.Message, 14);
                 return (-1);
             }
         }
