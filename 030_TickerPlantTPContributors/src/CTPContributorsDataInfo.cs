@@ -592,14 +592,14 @@ namespace TickerPlant_TPContributors
         //Method to CleanUp
         public void CleanUp()
         {
-            // Clears touchline, scrip and additional data. FOREXTDR scrip info is not among the
-            // clears in this list; it is cleared only by CleanUpFOREXTDRScripInfo.
+            // Clears touchline, scrip and additional data, including FOREXTDR scrip info.
             m_objTPContributorsTouchlineInfo.CleanUp();
             m_objTPContributorsScripInfo.CleanUPCrossCurrency();
             m_objTPContributorsScripInfo.CleanUpFwd();
             m_objTPContributorsScripInfo.CleanUpSpot();
             m_objTPContributorsScripInfo.CleanUpFOREXMIFOR();
             m_objTPContributorsScripInfo.CleanUPFOREXMIOIS();
+            m_objTPContributorsScripInfo.CleanUpFOREXTDR();
             m_objTPContributorsAdditionalInfo.CleanUp();
         }
 
