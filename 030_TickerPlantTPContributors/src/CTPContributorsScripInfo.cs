@@ -675,6 +675,8 @@ namespace TickerPlant_TPContributors
 					{
 						return CErrorCodes.TP_SUCCESS;
 					}
+					try
+					{
 					// read from the binary file
 					l_objFileStream = CGetTPContributorsFOREXMIFORScripFromFile.GetObj_CGetTPContributorsFOREXMIFORScripFromFile().l_ReadFileTPContributorsFOREXMIFOR;			
 					l_objFileStream.Seek(0, SeekOrigin.Begin);
@@ -708,6 +710,21 @@ namespace TickerPlant_TPContributors
 							
 						Marshal.FreeCoTaskMem(l_ptrBuf);					
 					}
+					}
+					catch (Exception l_objError)
+					{	
+						l_objError = null;
+						return CErrorCodes.TP_FAILURE;
+					}
+					finally
+					{
+						if (l_objFileStream != null)
+						{
+							l_objFileStream.Close();
+							l_objFileStream.Dispose();
+							l_objFileStream = null;
+						}
+					}
 				}
 				else if(f_strFileName == "TPContributorsMioisScripMaster.dat")
 				{
@@ -715,6 +732,8 @@ namespace TickerPlant_TPContributors
 					{
 						return CErrorCodes.TP_SUCCESS;
 					}
+					try
+					{
 					// read from the binary file
 					l_objFileStream = CGetTPContributorsFOREXMIOISScripFromFile.GetObj_CGetTPContributorsFOREXMIOISScripFromFile().l_ReadFileTPContributorsFOREXMIOIS;			
 					l_objFileStream.Seek(0, SeekOrigin.Begin);
@@ -743,6 +762,21 @@ namespace TickerPlant_TPContributors
 							
 						Marshal.FreeCoTaskMem(l_ptrBuf);					
 					}
+					}
+					catch (Exception l_objError)
+					{	
+						l_objError = null;
+						return CErrorCodes.TP_FAILURE;
+					}
+					finally
+					{
+						if (l_objFileStream != null)
+						{
+							l_objFileStream.Close();
+							l_objFileStream.Dispose();
+							l_objFileStream = null;
+						}
+					}
 				}
 				else if(f_strFileName == "TPContributorsTDRScripMaster.dat")
 				{
@@ -751,6 +785,8 @@ namespace TickerPlant_TPContributors
 						return CErrorCodes.TP_SUCCESS;
 					}
 
+					try
+					{
 					// read from the binary file
 					l_objFileStream = CGetTPContributorsFOREXTDRScripFromFile.GetObj_CGetTPContributorsFOREXTDRScripFromFile().l_ReadFileTPContributorsFOREXTDR;			
 					l_objFileStream.Seek(0, SeekOrigin.Begin);
@@ -778,6 +814,21 @@ namespace TickerPlant_TPContributors
 						f_objTPContributorsScripMasterList.AddNode(l_objTickerPlantTPContributorsFOREXScripInfo);
 							
 						Marshal.FreeCoTaskMem(l_ptrBuf);					
+					}
+					}
+					catch (Exception l_objError)
+					{	
+						l_objError = null;
+						return CErrorCodes.TP_FAILURE;
+					}
+					finally
+					{
+						if (l_objFileStream != null)
+						{
+							l_objFileStream.Close();
+							l_objFileStream.Dispose();
+							l_objFileStream = null;
+						}
 					}
 
 				}
