@@ -318,8 +318,8 @@ namespace TickerPlant_TPContributors
         }
 
         /// <summary>
-        /// Cleans up the forward, spot, cross-currency, MIFOR and MIOIS stores, skipping any that
-        /// are null.
+        /// Cleans up the forward, spot, cross-currency, MIFOR, MIOIS and TDR stores, skipping any
+        /// that are null.
         /// </summary>
         public void CleanUp()
         {
@@ -333,6 +333,8 @@ namespace TickerPlant_TPContributors
                 m_objTPContributorFOREXMIFORTouchlineInfo.CleanUp();
             if (m_objTPContributorFOREXMIOISTouchlineInfo != null)
                 m_objTPContributorFOREXMIOISTouchlineInfo.CleanUp();
+            if (m_objTPContributorFOREXTDRTouchlineInfo != null)
+                m_objTPContributorFOREXTDRTouchlineInfo.CleanUp();
         }
 
     }
