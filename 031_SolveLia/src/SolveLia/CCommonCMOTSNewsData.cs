@@ -71,9 +71,8 @@ namespace TickerPlant_UI
             Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btSectionName, 0, this.m_btSectionName, 0, 501);
             Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btSubCaption, 0, this.m_btSubCaption, 0, 1025);
             Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btArticleText, 0, this.m_btArticleText, 0, 90001);
-            // Only the first 2 bytes are copied. The rest of the 101-byte buffer keeps its earlier
-            // contents.
-            Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btInstrumentList, 0, this.m_btInstrumentList, 0, 2);
+            // The whole 101-byte buffer is copied.
+            Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btInstrumentList, 0, this.m_btInstrumentList, 0, 101);
             Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btReserved4, 0, this.m_btReserved4, 0, 501);
             Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btReserved5, 0, this.m_btReserved5, 0, 501);
             Buffer.BlockCopy(f_objLorvaDexCMOTSNewsMsg.m_btReserved6, 0, this.m_btReserved6, 0, 501);
