@@ -340,9 +340,9 @@ namespace TickerPlant_UI
             {
                 strOption = CCommonFunctions.RemoveTrailingNullChar(f_objLorvaDexBSECOMMarketPictureInfo.m_btOptionType);
             }
-            // This check reads the strike already held by this record, because this method does
+            // This check reads the strike from the incoming message, because this method does
             // not assign m_nStrikePrice.
-            if (m_nStrikePrice != 0)
+            if (f_objLorvaDexBSECOMMarketPictureInfo.m_nStrikePrice != 0)
             {
                 // The strike is divided by 100, rounded to two places and printed with four
                 // decimals, so 1234550 becomes 12345.5 and is shown as "12345.5000".
