@@ -639,10 +639,10 @@ namespace TickerPlant_UI
             // as the feed prices, with no scaling.
             m_nNetChange            = f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_objTickerPlantBSEEQOHLC.m_nCloseRate - f_objLorvaDexBSEEQMarketPictureInfo.m_objTickerPlantBSEEQMarketPictureDetail.m_nPreviousCloseRate;
             // Percent change in hundredths of a percent: close 10500, previous close 10000 gives
-            // (500 / 10000) * 100 * 100 = 500, shown as 5.00%. The division is done in double, so
-            // a previous close of zero yields infinity or NaN before the cast to int, not an
-            // exception. The result is stored in a long, though it is produced as int.
-            m_nPercentageChange     = (int)((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate * 100 * 100);
+            // (500 / 10000) * 100 * 100 = 500, shown as 5.00%. The division is done in double, and
+            // a previous close of zero gives a change of zero.
+            // The result is stored in a long, though it is produced as int.
+            m_nPercentageChange     = (m_nPreviousCloseRate == 0) ? 0 : (int)((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate * 100 * 100);
 
             // Five depth levels are copied index for index, so the source array must have at least
             // five entries. The destination array always has five, from the constructor.
