@@ -85,6 +85,7 @@ namespace TickerPlant_UI
             // The border uses Height - 1 so its bottom edge stays inside the header bounds and is
             // not clipped.
             e.Graphics.DrawRectangle(m_objColumnSeperatorPen, e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height - 1);
+            stringFormat.Dispose();
 
 
         }
@@ -762,8 +763,8 @@ namespace TickerPlant_UI
                 Size = m_objRestoreSize;
                 Location = m_objLocation;
                 m_bMaximize = false;
-                m_bIsMaximized = true;
-                m_bIsRestored = false;
+                m_bIsMaximized = false;
+                m_bIsRestored = true;
               
             }
         }
@@ -897,6 +898,7 @@ namespace TickerPlant_UI
             {
                 IsSortApply = false;
                 IsAscending = false;
+                m_objTimer.Stop();
                 m_objTestTimer.Stop();
             }
         }
