@@ -356,6 +356,7 @@ namespace TickerPlant_UI
                 }
                 else if (m_TPComboBoxBangladeshReport.Text == "Treasury Bonds Outstanding")
                 {
+                    m_objRefreshTimer.Stop();
                     m_pnlGrid.Visible = true;
                     m_pnlBrowser.Visible = false;
                     panel1.Visible = false;
@@ -382,6 +383,7 @@ namespace TickerPlant_UI
                 else if (m_TPComboBoxBangladeshReport.Text == "T-bill Auction Calendar" || m_TPComboBoxBangladeshReport.Text == "Bond Auction Calender"
                     || m_TPComboBoxBangladeshReport.Text == "T-Bill/Bond Yields")
                 {
+                    m_objRefreshTimer.Stop();
                     m_pnlGrid.Visible = true;
                     m_pnlBrowser.Visible = false;
                     panel1.Visible = false;
@@ -407,6 +409,7 @@ namespace TickerPlant_UI
                 }
                 else if (m_TPComboBoxBangladeshReport.Text == "SDRs per Currency Unit")
                 {
+                    m_objRefreshTimer.Stop();
                     m_pnlGrid.Visible = true;
                     m_pnlBrowser.Visible = false;
                     panel1.Visible = false;
