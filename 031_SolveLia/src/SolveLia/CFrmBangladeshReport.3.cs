@@ -74,8 +74,11 @@ namespace TickerPlant_UI
                          m_TPComboBoxBangladeshReport.Text.Equals("Consumer Price Index") ||
                                                  m_TPComboBoxBangladeshReport.Text.Equals("Money Supply (M2)"))
                      {
-                         m_TPComboboxBDSEMonth.Text = m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_FX_MONTH].ToString();
-                         m_ComboboxBDSEYear.Text = m_objDataSet.Tables[0].Rows[0]["nyear"].ToString();
+                         if (m_objDataSet.Tables[0].Rows.Count > 0)
+                         {
+                             m_TPComboboxBDSEMonth.Text = m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_FX_MONTH].ToString();
+                             m_ComboboxBDSEYear.Text = m_objDataSet.Tables[0].Rows[0]["nyear"].ToString();
+                         }
                          m_dgvGridView.Columns["nCurrentMonth"].HeaderText = m_TPComboboxBDSEMonth.Text + " " + m_ComboboxBDSEYear.Text;
                      }
                      else if (m_TPComboBoxBangladeshReport.Text.Equals("FX New York Close Rates"))
@@ -105,7 +108,10 @@ namespace TickerPlant_UI
                      }
                      else if (m_TPComboBoxBangladeshReport.Text.Equals("FX Reserves"))
                      {
-                         m_cmbFXReseves.Text = m_objDataSet.Tables[0].Rows[0]["nyear"].ToString();
+                         if (m_objDataSet.Tables[0].Rows.Count > 0)
+                         {
+                             m_cmbFXReseves.Text = m_objDataSet.Tables[0].Rows[0]["nyear"].ToString();
+                         }
                      }
                      else if (m_TPComboBoxBangladeshReport.Text.Equals("Treasury Bonds Outstanding"))
                      {
@@ -126,7 +132,7 @@ namespace TickerPlant_UI
                          // The footer is reset first and then rebuilt line by line from the first
                          // row of the second table: bank rate, repo rate and reverse repo rate.
                          m_rtxtFooter.Text = "";
-                         if (m_objDataSet.Tables.Count > 0)
+                         if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Rows.Count > 0)
                          {
                              m_rtxtFooter.Text = Environment.NewLine;
                              m_rtxtFooter.Text = m_rtxtFooter.Text + "   Bank Rate                :   " + m_objDataSet.Tables[1].Rows[0]["sBankRate"].ToString() + Environment.NewLine;
@@ -310,7 +316,7 @@ namespace TickerPlant_UI
              }
              catch (Exception ex)
              {
-
+                 CErrorLog.WriteLog("CFrmBangladeshReport", "ShowColumnsInGridView()", ex.Message, 1);
              }
          }
 
