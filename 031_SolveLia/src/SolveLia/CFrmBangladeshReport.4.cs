@@ -98,8 +98,8 @@ namespace TickerPlant_UI
                 m_cmbSpecSlab.DataSource = f_dtSlabs;
                 m_cmbSpecSlab.DisplayMember = "sSlabName";
                 m_cmbSpecSlab.ValueMember = "nSlabId";
+                m_cmbSpecSlab.SelectedIndex = 0;
             }
-            m_cmbSpecSlab.SelectedIndex = 0;
         }
 
 
@@ -470,17 +470,18 @@ namespace TickerPlant_UI
                 f_nCompany = Convert.ToInt32(m_cmbCompany.SelectedValue);
             }
 
-            // Non-numeric text throws FormatException out of this method, because it has no catch.
-            if (m_txtMinValue.Text != "")
+            // Non-numeric text is ignored and does not count as a filter.
+            int nValue;
+            if (m_txtMinValue.Text != "" && int.TryParse(m_txtMinValue.Text, out nValue))
             {
                 bFilterApplied = true;
-                f_nMinValue = Convert.ToInt32(m_txtMinValue.Text);
+                f_nMinValue = nValue;
             }
 
-            if (m_txtMaxValue.Text != "")
+            if (m_txtMaxValue.Text != "" && int.TryParse(m_txtMaxValue.Text, out nValue))
             {
                 bFilterApplied = true;
-                f_nMaxValue = Convert.ToInt32(m_txtMaxValue.Text);
+                f_nMaxValue = nValue;
             }
             // The special-report combos are read after the housing ones. When both are set, the
             // special sector and bank overwrite f_nSector and f_nCompany, so the order of these
