@@ -19,6 +19,7 @@ namespace TickerPlant_UI
             int nIndex = 0;
             string strMainKey = "", strKeyForIndex = "";
             bool fromSym = false;
+            bool bStatusSent = false;
 
             // Every exit path, including the early returns and any exception, reaches the finally
             // block, so the status delegate is invoked exactly once per call.
@@ -46,6 +47,7 @@ namespace TickerPlant_UI
                 if (nIndex + 1 > m_objDataTable.Rows.Count)
                 {
                     f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strMainKey, strKeyForIndex, fromSym });
+                    bStatusSent = true;
                     return;
                 }
                 string myKeyFromDataTable = Convert.ToString(m_objDataTable.Rows[nIndex]["Key"]);
@@ -56,6 +58,7 @@ namespace TickerPlant_UI
                 if (myKeyFromDataTable != strMainKey || myKeyForIndexFromDataTable != strKeyForIndex)
                 {
                     f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strMainKey, strKeyForIndex, fromSym });//invoke delegate on main thread else error
+                    bStatusSent = true;
                     return;
                 }
                 string[] strKeyForIndexArray = myKeyForIndexFromDataTable.Split('|');
@@ -65,6 +68,7 @@ namespace TickerPlant_UI
                 if (strKeyForIndexArray.Length <= 21)
                 {
                     f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strMainKey, strKeyForIndex, fromSym });//invoke delegate on main thread else error
+                    bStatusSent = true;
                     return;
                 }
                 if (strKeyForIndexArray.Length > 0)
@@ -401,7 +405,7 @@ namespace TickerPlant_UI
                 {
                     if (DateTime.Compare(dtSettlementDate.Date, objSinkCurrentFinal.SinkDate.Date) < 0 && DateTime.Compare(objSinkCurrentFinal.SinkDate.Date, dtNextCouponDate.Date) <= 0)
                     {
-                        m_nAccruedAmt = objSinkCurrentFinal.Multiplier * objSinkCurrentFinal.Balance * nCouponAmt * nBondDays / (nEffectiveDays * 1);
+                        m_nAccruedAmt = objSinkCurrentFinal.Multiplier * (objSinkCurrentFinal.Balance + objSinkCurrentFinal.SinkVal) * nCouponAmt * nBondDays / (nEffectiveDays * 1);
                     }
                     else
                     {
@@ -581,7 +585,7 @@ namespace TickerPlant_UI
                     if (DateTime.Compare(dtSettlementDate.Date, m_dtFirstCouponDateOnCalc.Date) < 0)
                     {
                         nNextCouponNum++;
-                        nTotPricePerBond = objSinkCurrentFinal.Multiplier * nNextCouponAmt * nAytm;
+                        nTotPricePerBond = nNextCouponAmt * nAytm;
                         // An irregular first coupon is reinvested to maturity, and the walk then
                         // advances one date in the schedule.
                         m_nInterest += nTotPricePerBond * (Math.Pow(pow45, (m_nCouponNumber - nNextCouponNum + nBrokenPeriod) * (1 / (((double)nDatesInterval) * 1))) - 1);
@@ -625,7 +629,7 @@ namespace TickerPlant_UI
                                     nDclCouponRate2 = GetDaysDifference(objSinkCurrentFinal.SinkDate, dtCustomSettlementDate, nNP, "D", nDatesInterval) / nDiffDays;
                                     nDclCouponRate3 = GetDaysDifference(dtCustomSettlementDate, nInterestDate, nNP, "D", nDatesInterval) / nDiffDays;
                                     nCashFlow = nCouponAmt * ((objSinkCurrentFinal.SinkVal + objSinkCurrentFinal.Balance) * nDclCouponRate1 + objSinkCurrentFinal.Balance * nDclCouponRate2)
-                                        + fCouponAmt * nDclCouponRate3;
+                                        + fCouponAmt * objSinkCurrentFinal.Balance * nDclCouponRate3;
 
                                 }
                                 else
@@ -649,7 +653,7 @@ namespace TickerPlant_UI
                             // periods use the stepped coupon.
                             nActiveCouponAmt = fCouponAmt;
                         }
-                        else if (DateTime.Compare(dtSettlementDate.Date, objSinkCurrentFinal.SinkDate.Date) < 0 && DateTime.Compare(objSinkCurrentFinal.SinkDate.Date, nInterestDate.Date) <= 0)
+                        else if (DateTime.Compare(nInterestDate1.Date, objSinkCurrentFinal.SinkDate.Date) < 0 && DateTime.Compare(objSinkCurrentFinal.SinkDate.Date, nInterestDate.Date) <= 0)
                         {
                             nDiffDays = GetDaysDifference(nInterestDate1, nInterestDate, nNP, "Y", nDatesInterval);
                             nDclCouponRate1 = GetDaysDifference(nInterestDate1, objSinkCurrentFinal.SinkDate, nNP, "D", nDatesInterval) / nDiffDays;
@@ -702,7 +706,7 @@ namespace TickerPlant_UI
                                     nDclCouponRate2 = GetDaysDifference(objSinkCurrentFinal.SinkDate, dtCustomSettlementDate, nNP, "D", nDatesInterval) / nDiffDays;
                                     nDclCouponRate3 = GetDaysDifference(dtCustomSettlementDate, nInterestDate, nNP, "D", nDatesInterval) / nDiffDays;
                                     nCashFlow = nCouponAmt * ((objSinkCurrentFinal.SinkVal + objSinkCurrentFinal.Balance) * nDclCouponRate1 + objSinkCurrentFinal.Balance * nDclCouponRate2) +
-                                                fCouponAmt * nDclCouponRate3;
+                                                fCouponAmt * objSinkCurrentFinal.Balance * nDclCouponRate3;
                                 }
                                 else
                                 {
@@ -722,7 +726,7 @@ namespace TickerPlant_UI
                                 nCashFlow = objSinkCurrentFinal.Balance * (nDclCouponRate1 * nCouponAmt + nDclCouponRate2 * fCouponAmt);
                             }
                         }
-                        else if (DateTime.Compare(dtSettlementDate.Date, objSinkCurrentFinal.SinkDate.Date) < 0 && DateTime.Compare(objSinkCurrentFinal.SinkDate.Date, dtMaturityDate.Date) <= 0)
+                        else if (DateTime.Compare(nInterestDate1.Date, objSinkCurrentFinal.SinkDate.Date) < 0 && DateTime.Compare(objSinkCurrentFinal.SinkDate.Date, dtMaturityDate.Date) <= 0)
                         {
                             nDiffDays = GetDaysDifference(nInterestDate1, nInterestDate, nNP, "Y", nDatesInterval);
                             nDclCouponRate1 = GetDaysDifference(nInterestDate1, objSinkCurrentFinal.SinkDate, nNP, "D", nDatesInterval) / nDiffDays;
@@ -775,7 +779,7 @@ namespace TickerPlant_UI
                 // logged and leaves the outputs partly filled.
                 TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CalculationForSinkableStepRateBond()", exc.Message, (short)TickerPlant_Common.EErrorCategory.INNER);
             }
-            finally { f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strMainKey, strKeyForIndex, fromSym }); }//invoke delegate on main thread else error
+            finally { if (!bStatusSent) { f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strMainKey, strKeyForIndex, fromSym }); } }//invoke delegate on main thread else error
         }
     }
 }
