@@ -57,8 +57,6 @@ namespace TickerPlant_UI
 				// against the table before any row is read.
 				if(nRowIndex + 1 > m_objDataTable.Rows.Count)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 						
@@ -69,8 +67,6 @@ namespace TickerPlant_UI
 				// and is dropped rather than written into the wrong row.
 				if((strNewKey != strKey)||(strNewKeyForIndex != strKeyForIndex))
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 
@@ -79,8 +75,6 @@ namespace TickerPlant_UI
 				// ignored, which also makes the later length checks always true.
 				if(arrData.Length <= 19)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 				
@@ -422,8 +416,6 @@ namespace TickerPlant_UI
 
 				if(nRowIndex + 1 > m_objDataTable.Rows.Count)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 						
@@ -432,16 +424,12 @@ namespace TickerPlant_UI
 
 				if((strNewKey != strKey)||(strNewKeyForIndex != strKeyForIndex))
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 
 				string[] arrData = strNewKeyForIndex.Split('|');
 				if(arrData.Length <= 19)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 				
@@ -814,8 +802,6 @@ namespace TickerPlant_UI
 
 				if(nRowIndex + 1 > m_objDataTable.Rows.Count)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 						
@@ -824,16 +810,12 @@ namespace TickerPlant_UI
 
 				if((strNewKey != strKey)||(strNewKeyForIndex != strKeyForIndex))
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 
 				string[] arrData = strNewKeyForIndex.Split('|');
 				if(arrData.Length <= 19)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus,
-						new object[]{nRowIndex, strKey, strKeyForIndex, bClick});
 					return;
 				}
 				
