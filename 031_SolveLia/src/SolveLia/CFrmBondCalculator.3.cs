@@ -159,6 +159,10 @@ namespace TickerPlant_UI
                         nRetValPer += nFlowVal;
                         nTime[nCounter] = nFlowVal * nPeriod * (1.0 / (f_nCouponFreq * 1.0));
                         dtLIPDate = dtNIPDate;
+                        if (DateTime.Compare(f_dtStepDate.Date, dtLIPDate.Date) <= 0)
+                        {
+                            nCpnAmt = f_nCpnAmt2;
+                        }
                         // The coupon date list must hold an entry after the current NIP index, or
                         // an index exception is thrown and caught below.
                         dtNIPDate = Convert.ToDateTime(f_objCpnDatesArrList[nNIPIndex + 1]);
