@@ -54,17 +54,14 @@ namespace TickerPlant_UI
                     // is written.
                     if (strKeyFromDataTable != strKey || strKeyForIndexFromDataTable != strKeyForIndex)
                     {
-                        // Every exit reports status through Invoke on the form's thread; the
-                        // finally block below reports again, so the delegate must tolerate being
-                        // called twice for one row.
-                        f_objForm.Invoke(m_objDelProcessStatus, new object[] { nRowNumber, strKey, strKeyForIndex, bIgnoreGridViewUpdation });
+                        // Every exit reports status once, through Invoke on the form's thread in
+                        // the finally block below.
                         return;
                     }
 
                     string[] arrstrKeyForIndex = strKeyForIndex.Split('|');
                     if (arrstrKeyForIndex.Length <= 19)
                     {
-                        f_objForm.Invoke(m_objDelProcessStatus, new object[] { nRowNumber, strKey, strKeyForIndex, bIgnoreGridViewUpdation });
                         return;
                     }
 
@@ -330,7 +327,7 @@ namespace TickerPlant_UI
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_CUR_YLD] = Math.Round(m_nCurrentYield, m_nRoundOffConstant);
 
                     // Annual Equivalent YTM is also based on YTM
-                    m_nAnnualEqYTM = (System.Math.Pow((1 + (nLTY / 100) / 2), 2) - 1) * 100;
+                    m_nAnnualEqYTM = (System.Math.Pow((1 + (nLTY / 100) / nCouponFreq), nCouponFreq) - 1) * 100;
                     m_dgvGridView[TERMINAL_COLUMN_ANN_EQ_YLD, nRowNumber].Value = Math.Round(m_nAnnualEqYTM, m_nRoundOffConstant);
                     m_objDataTable.Rows[nRowNumber][TERMINAL_COLUMN_ANN_EQ_YLD] = Math.Round(m_nAnnualEqYTM, m_nRoundOffConstant);
 
@@ -434,7 +431,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nRowNumber, strKey, strKeyForIndex, bIgnoreGridViewUpdation });
+                    // Status is reported by the finally block below.
                 }
             }
             catch (Exception ex)
