@@ -537,9 +537,10 @@ namespace TickerPlant_UI
                         }
                         else
                         {
-                            nNumerator = f_nRatioCpnRatetoCpnFreq * objSinkCur.Balance;
+                            nNumerator = f_nRatioCpnRatetoCpnFreq * objSinkCur.Balance * f_nRatioLastCpnMattolastCpnNxtCpn;
                         }
 
+                        nNumerator = nNumerator + objSinkCur.PrincipleSink;
                         objSinkCur.PrincipleSink = 0;
 
                         // The final flow is discounted over the extra fraction of a period.
@@ -547,7 +548,7 @@ namespace TickerPlant_UI
                         // compares with a clean price.
                         f_nProduct = cPVPBf *
                             (f_nProduct + (objSinkCur.Multiplier * (objSinkCur.RedemPct +
-                            nNumerator * f_nRatioLastCpnMattolastCpnNxtCpn) /
+                            nNumerator) /
                             (Math.Pow(nProductBase, (m_nCouponNumber - 1 +
                             f_nRatioSettNIPtoCpnDays + f_nRatioLastCpnMattolastCpnNxtCpn)))
                             - f_nRatioAccAmttoFCV));
