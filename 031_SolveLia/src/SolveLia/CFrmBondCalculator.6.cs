@@ -42,13 +42,11 @@ namespace TickerPlant_UI
 				// Check if the grid contains the row
 				if ((l_nCurrentRowIndex + 1) > m_objDataTable.Rows.Count)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus, new object[] { l_nCurrentRowIndex, l_strKey, l_strKeyForIndex, l_bIgnoreUI });
 					return;
 				}
 
 				if ((!(Convert.ToString(m_objDataTable.Rows[l_nCurrentRowIndex]["Key"]) == l_strKey)) || (!(Convert.ToString(m_objDataTable.Rows[l_nCurrentRowIndex]["KeyForIndex"]) == l_strKeyForIndex)))
 				{
-					f_objForm.Invoke(m_objDelProcessStatus, new object[] { l_nCurrentRowIndex, l_strKey, l_strKeyForIndex, l_bIgnoreUI });
 					return;
 				}
 
@@ -61,7 +59,6 @@ namespace TickerPlant_UI
 				// check on the fields always passes.
 				if (l_arrSplittedKey.Length <= 19)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus, new object[] { l_nCurrentRowIndex, l_strKey, l_strKeyForIndex, l_bIgnoreUI });
 					return;
 				}
 
@@ -424,13 +421,11 @@ namespace TickerPlant_UI
 				// Check if the grid contains the row
 				if ((l_nCurrentRowIndex + 1) > m_objDataTable.Rows.Count)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus, new object[] { l_nCurrentRowIndex, l_strKey, l_strKeyForIndex, l_bIgnoreUI });
 					return;
 				}
 
 				if ((!(Convert.ToString(m_objDataTable.Rows[l_nCurrentRowIndex]["Key"]) == l_strKey)) || (!(Convert.ToString(m_objDataTable.Rows[l_nCurrentRowIndex]["KeyForIndex"]) == l_strKeyForIndex)))
 				{
-					f_objForm.Invoke(m_objDelProcessStatus, new object[] { l_nCurrentRowIndex, l_strKey, l_strKeyForIndex, l_bIgnoreUI });
 					return;
 				}
 
@@ -438,7 +433,6 @@ namespace TickerPlant_UI
 
 				if (l_arrSplittedKey.Length <= 19)
 				{
-					f_objForm.Invoke(m_objDelProcessStatus, new object[] { l_nCurrentRowIndex, l_strKey, l_strKeyForIndex, l_bIgnoreUI });
 					return;
 				}
 
