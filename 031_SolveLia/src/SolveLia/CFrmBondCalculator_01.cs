@@ -59,7 +59,6 @@ namespace TickerPlant_UI
 
                 if (nInputRowIndex + 1 > m_objDataTable.Rows.Count)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, nInputRowIndex, objPrevSymContainerKey, strPrevSymKey, isMfFlag);
                     return;
                 }
                 strSymbolFeedKey = Convert.ToString(m_objDataTable.Rows[nInputRowIndex]["Key"]);
@@ -68,14 +67,12 @@ namespace TickerPlant_UI
                 // is reported and nothing is computed.
                 if (strSymbolFeedKey != objPrevSymContainerKey || strSymKey != strPrevSymKey)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, nInputRowIndex ,objPrevSymContainerKey,strPrevSymKey,isMfFlag);
                     return;
                 }
                 string[] arrTemp = strSymKey.Split('|');
                 // At least 22 fields are needed, because the step rate is read from index 21.
                 if (arrTemp.Length <= 21)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, nInputRowIndex, objPrevSymContainerKey, strPrevSymKey, isMfFlag);
                     return;
                 }
 
@@ -544,7 +541,7 @@ namespace TickerPlant_UI
                     {
                         double nPrevNonStep = 0;
                         double nAftNonStep = 0;
-                        nPrevNonStep = GetDaysDifference(dtSettDate, dtStepDate, nDayConvention, "Y", nCouponFreq) / (nDaysInCoupon * 1);
+                        nPrevNonStep = GetDaysDifference(dtSettDate, dtStepDate, nDayConvention, "D", nCouponFreq) / (nDaysInCoupon * 1);
                         nAftNonStep = GetDaysDifference(dtStepDate, dtRedemDate, nDayConvention, "D", nCouponFreq) / (nDaysInCoupon * 1);
                         nInterestAmt = m_nAccruedAmt + ((double)nCpnAmt * (double)nPrevNonStep + (double)nAftNonStep * (double)nStepCpnAmt);
                     }
