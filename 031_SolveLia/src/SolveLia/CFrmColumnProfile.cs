@@ -79,7 +79,7 @@ namespace TickerPlant_UI
                         xSortedOn.Value = "0";
                     }
                     XmlAttribute xFreezed = m_objXMLDocReadFormFile.CreateAttribute("Freezedtill");
-                    if ((m_ListViewSelectedCols.Items[m_nRowCtr].ToString() == m_strFreezedColumn))
+                    if ((m_ListViewSelectedCols.Items[m_nRowCtr].Text == m_strFreezedColumn))
                     {
                         xFreezed.Value = "1";
                     }
@@ -534,7 +534,7 @@ namespace TickerPlant_UI
 
         private void m_ComboProfileName_TextChanged(object sender, EventArgs e)
         {
-            if (m_ComboProfileName.Text != "" && m_ComboProfileName.Text != "NEW")
+            if (m_ComboProfileName.Text.Trim() != "" && m_ComboProfileName.Text != "NEW")
             {
                 string strSymbol = m_ComboProfileName.Text.Trim();
                 // Trim runs before the first character is taken, so text made only of spaces
