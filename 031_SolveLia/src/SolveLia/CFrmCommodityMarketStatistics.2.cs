@@ -450,17 +450,16 @@ namespace TickerPlant_UI
                         (m_dgvGridView.m_dgvGridView).Columns.Add("Key", "Key");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SymbolForChart", "SymbolForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SeriesForChart", "SeriesForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SeriesForChart"].Value = m_strSeriesForChart;
                     }
-                    else
                     {
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
@@ -515,17 +514,16 @@ namespace TickerPlant_UI
                         (m_dgvGridView.m_dgvGridView).Columns.Add("Key", "Key");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SymbolForChart", "SymbolForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SeriesForChart", "SeriesForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SeriesForChart"].Value = m_strSeriesForChart;
                     }
-                    else
                     {
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
@@ -577,17 +575,16 @@ namespace TickerPlant_UI
                         (m_dgvGridView.m_dgvGridView).Columns.Add("Key", "Key");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SymbolForChart", "SymbolForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SeriesForChart", "SeriesForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SeriesForChart"].Value = m_strSeriesForChart;
                     }
-                    else
                     {
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
@@ -637,17 +634,16 @@ namespace TickerPlant_UI
                         (m_dgvGridView.m_dgvGridView).Columns.Add("Key", "Key");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SymbolForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SymbolForChart", "SymbolForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
                     }
-                    else if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
+                    if ((m_dgvGridView.m_dgvGridView).Columns.Contains("SeriesForChart") == false)
                     {
                         (m_dgvGridView.m_dgvGridView).Columns.Add("SeriesForChart", "SeriesForChart");
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SeriesForChart"].Value = m_strSeriesForChart;
                     }
-                    else
                     {
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["Key"].Value = m_strWELNORIXCodeKey;
                         m_dgvGridView.m_dgvGridView.Rows[m_dgvGridView.m_dgvGridView.SelectedCells[0].RowIndex].Cells["SymbolForChart"].Value = m_stSymbol;
