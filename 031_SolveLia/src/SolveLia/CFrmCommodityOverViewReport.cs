@@ -328,7 +328,7 @@ namespace TickerPlant_UI
                                                         // Totals for the summary are accumulated from the
                                                         // computed per-row totals of row x-1, not from the
                                                         // per-contract columns.
-                                                        if (x > 0)
+                                                        if (x > 0 && dtDetailGridView.Rows[x - 1]["Day"].ToString() != TERMINAL_COLUMN_DISPLAY_NAME_CONTRACTUAL)
                                                         {
                                                             if (!string.IsNullOrEmpty(Convert.ToString(dtDetailGridView.Rows[x - 1]["nOpenInterest"])))
                                                             {
@@ -713,10 +713,10 @@ namespace TickerPlant_UI
                                     i++;
                                 }
                                 // After a weekly insert, row i-1 is the new weekly row. That row
-                                // has no contract date, so the contract check is skipped there.
-                                if (!string.IsNullOrEmpty(dtDetailGridView.Rows[i - 1][TERMINAL_COLUMN_FIRST_CONTRACT_DATE].ToString()))
+                                // has no contract date, so the row above it is compared instead.
+                                if (!string.IsNullOrEmpty(dtDetailGridView.Rows[i - 1][TERMINAL_COLUMN_FIRST_CONTRACT_DATE].ToString()) || (Convert.ToString(dtDetailGridView.Rows[i - 1]["Day"]) == TERMINAL_COLUMN_DISPLAY_NAME_WEEKLY && !string.IsNullOrEmpty(Convert.ToString(dtDetailGridView.Rows[i - 2][TERMINAL_COLUMN_FIRST_CONTRACT_DATE]))))
                                 {
-                                    if (Convert.ToString(dtDetailGridView.Rows[i][TERMINAL_COLUMN_FIRST_CONTRACT_DATE]) != TERMINAL_COLUMN_DISPLAY_NAME_WEEKLY)
+                                    if (Convert.ToString(dtDetailGridView.Rows[i - 1]["Day"]) != TERMINAL_COLUMN_DISPLAY_NAME_WEEKLY)
                                     {
                                         // A change in the first contract's date from one row to
                                         // the next is treated as a rollover, and a contractual
@@ -971,13 +971,16 @@ namespace TickerPlant_UI
                         m_objDataSetForExcel.Tables.Add(dtDetailGridView);
                     }
                 }
-                // The loading panel is hidden only when the pass finishes. Any exception above
-                // jumps to the empty catch, which skips this step and shows no message.
+                // The loading panel is hidden when the pass finishes. Any exception above
+                // jumps to the catch, which hides the panel and shows the message.
                 m_PanelFront.SendToBack();
                 m_PanelFront.Visible = false;
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                m_PanelFront.SendToBack();
+                m_PanelFront.Visible = false;
+                MessageBox.Show(ex.Message);
             }
         }
     }
