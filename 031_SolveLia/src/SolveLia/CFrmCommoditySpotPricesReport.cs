@@ -607,6 +607,7 @@ namespace TickerPlant_UI
                 this.m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 this.m_objVisualSettings.TopMost = true;
                 this.m_objVisualSettings.ShowDialog();
+                this.m_objVisualSettings.Dispose();
             }
 
         }
@@ -827,6 +828,7 @@ namespace TickerPlant_UI
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
@@ -980,16 +982,12 @@ namespace TickerPlant_UI
                     }
                 }
 
-                // When the filter matches no rows, the grid is left showing its previous source
-                // instead of being emptied.
+                // When the filter matches no rows, the grid is bound to the empty filtered table.
                 if (strFilter != "")
                 {
                     m_objDataViewSpotPriceReport.RowFilter = strFilter;
-                    if (m_objDataViewSpotPriceReport.Count != 0)
-                    {
-                        m_dgvGridView.TPNoOfRecords = (Int16)50;
-                        m_dgvGridView.TPDataSource = m_objDataViewSpotPriceReport.ToTable();
-                    }
+                    m_dgvGridView.TPNoOfRecords = (Int16)50;
+                    m_dgvGridView.TPDataSource = m_objDataViewSpotPriceReport.ToTable();
                 }
                 else
                 {
