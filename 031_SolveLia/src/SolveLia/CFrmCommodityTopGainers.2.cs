@@ -146,7 +146,7 @@ namespace TickerPlant_UI
                 }
                 // Only when a workspace supplied the column info is the box text copied into the
                 // filter criteria; on a fresh open the criteria keep whatever value they already
-                // hold. CBOT has no branch here, so its count is never copied.
+                // hold. CBOT shares the MCX branch, since both use the update-time panel.
                 if (m_bCheckWorkSpaceLoad == true)
                 {
                     Int16 nTemp =0;
@@ -190,7 +190,7 @@ namespace TickerPlant_UI
                                 m_stFilterCriteria.m_nNoOfRecords = 15;
                         }
                     } 
-                    else if (m_TPComboBoxExchange.Text == "MCX")
+                    else if (m_TPComboBoxExchange.Text == "MCX" || m_TPComboBoxExchange.Text == "CBOT")
                     {
                         if (m_TPTextBoxNoOfRecordsUpdatePanel.Text != "" && m_TPTextBoxNoOfRecordsUpdatePanel.Text != "0" && m_TPTextBoxNoOfRecordsUpdatePanel.Text != "00" && m_TPTextBoxNoOfRecordsUpdatePanel.Text != "000")
                         {
