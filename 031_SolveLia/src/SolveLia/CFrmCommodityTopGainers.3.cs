@@ -136,9 +136,9 @@ namespace TickerPlant_UI
 
 
                                     strSegment = m_objDataSet.Tables[0].Rows[lLoop1]["Segment"].ToString();
-                                    // nakey keeps its value across rows. Once a row has set it to
-                                    // 2, later rows enter this branch whatever their Segment
-                                    // holds.
+                                    // nakey is reset for each row, so it is chosen from this row's
+                                    // Segment.
+                                    nakey = 0;
                                     if (strSegment == "MCX" || nakey == 2)
                                     {
                                         nakey = 2;
@@ -232,7 +232,7 @@ namespace TickerPlant_UI
                                     else if (strSegment == "NCDEX" || nakey == 9)
                                     {
 
-                                        if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                        if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                         {
                                             strSymbol = m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"].ToString();
                                             m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"] = strSymbol;
@@ -246,7 +246,7 @@ namespace TickerPlant_UI
                                     else if (strSegment == "BSECOM" || nakey == 69)
                                     {
 
-                                        if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                        if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                         {
                                             strSymbol = m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"].ToString();
                                             m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"] = strSymbol;
@@ -297,10 +297,9 @@ namespace TickerPlant_UI
 
 
                                 }
-                                // The strike is scaled by 100 after Convert.ToInt32 has rounded
-                                // it, so the fraction is lost. For example, 12.34 becomes 12 and
-                                // then 1200. Convert.ToInt32 rounds halves to even, so 24.5
-                                // becomes 24. A missing column or a DBNull cell gives 0.
+                                // The strike is scaled by 100 before Convert.ToInt32 rounds it, so
+                                // two decimal places are kept. For example, 12.34 becomes 1234.
+                                // A missing column or a DBNull cell gives 0.
                                 if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NSTRIKE_PRICE))
                                 {
                                     if (Convert.IsDBNull(m_objDataSet.Tables[0].Rows[lLoop1][TERMINAL_COLUMN_NSTRIKE_PRICE]))
@@ -311,8 +310,7 @@ namespace TickerPlant_UI
                                     else
                                     {
 
-                                        nStrikePrice = Convert.ToInt32(m_objDataSet.Tables[0].Rows[lLoop1][TERMINAL_COLUMN_NSTRIKE_PRICE]);
-                                        nStrikePrice *= 100;
+                                        nStrikePrice = Convert.ToInt32(Convert.ToDecimal(m_objDataSet.Tables[0].Rows[lLoop1][TERMINAL_COLUMN_NSTRIKE_PRICE]) * 100);
                                     }
 
                                 }
@@ -672,8 +670,7 @@ namespace TickerPlant_UI
 
                                           }
                                           // A key is built only for session 1 or 2. Otherwise
-                                          // stkey still holds the previous row's key, and that is
-                                          // what the following lines store and split.
+                                          // the row gets no key and no label below.
                                           if ((nSessionIndicator1 == 2) || (nSessionIndicator1 == 1))
                                           {
                                               if (-1 == CCOMEXFAOTouchlineDetail.CreateKey(nakey,
@@ -686,6 +683,8 @@ namespace TickerPlant_UI
                                           }
                                       }
 
+                                      if (strInstrumentType == "FAO" && ((nSessionIndicator1 == 2) || (nSessionIndicator1 == 1)))
+                                      {
                                       m_objDataSet.Tables[0].Rows[lLoop1]["Key"] = stkey;
                                       // The label needs a fourth '|' field in the key; fewer
                                       // fields throw IndexOutOfRangeException. For example,
@@ -701,6 +700,7 @@ namespace TickerPlant_UI
                                       stSession = m_TPcomboBoxTradingTypePanelTrading.Text;
                                       strSyombolForChart = "NYMEX " + strSymbol.Trim() + " " + stSegment.Trim() + " " + stSession.Trim();
                                       m_objDataSet.Tables[0].Rows[lLoop1]["SeriesForChart"] = strSyombolForChart;
+                                      }
                                   }
 
                                     else if (nakey == 8)
@@ -732,6 +732,8 @@ namespace TickerPlant_UI
                                                   return;
                                           }
                                       }
+                                        if (strInstrumentType == "FAO" && ((nSessionIndicator1 == 2) || (nSessionIndicator1 == 1)))
+                                        {
                                         m_objDataSet.Tables[0].Rows[lLoop1]["Key"] = stkey;
                                         // The same field-3 rule as above: at least four '|'
                                         // fields, with the text after the last ':' kept.
@@ -741,6 +743,7 @@ namespace TickerPlant_UI
                                         stSession1 = m_TPcomboBoxTradingTypePanelTrading.Text;
                                         strSyombolForChart = "NYMEX " + strSymbol.Trim() + " " + stSegment.Trim() + " " + stSession1.Trim();
                                         m_objDataSet.Tables[0].Rows[lLoop1]["SeriesForChart"] = strSyombolForChart;
+                                        }
                                     }
                                     else if (nakey == 7)
                                     {
