@@ -85,7 +85,7 @@ namespace TickerPlant_UI
         /// <returns>String</returns>
         public string GetWindowName()
         {
-            return "CFrmUnusualVolumeStocks";
+            return "CFrmCommodityTopGainers";
         }
         /// <summary>
         /// This Function Describes about the webservice methods which needs to be called.
