@@ -96,9 +96,14 @@ namespace TickerPlant_UI
                 m_stRequestStructure.l_nInstrumentType = nInstType;
 
                 Int32 nRetValue = -1;
-                // The return value is not checked, so if filter building fails the request is
-                // still sent with whatever filter text was produced.
+                // If filter building fails the request is not sent; the refresh timer, which a
+                // reply would restart, is started again so a later tick tries once more.
                 nRetValue = FillFilterCriteria(strTrendsText, ref strConInstCode);
+                if (nRetValue != 0)
+                {
+                    m_objRefreshTimer.Start();
+                    return;
+                }
                 // The filter is sent as ASCII, so any non-ASCII character in the instrument or
                 // trading type text becomes '?'.
                 m_stRequestStructure.l_btFilterCriteria = Encoding.ASCII.GetBytes(strConInstCode);
