@@ -86,9 +86,9 @@ namespace TickerPlant_UI
                             if (m_objDataSet.Tables[0].Columns.Contains("Segment"))
                             {
                                 strSegmentID = m_objDataSet.Tables[0].Rows[nCtr]["Segment"].ToString();
-                                // nsegment is not reset between rows. Once an earlier row, or the
-                                // nSegmentID column read further down, sets it, that value also
-                                // selects a branch here even when the Segment text differs. The
+                                nsegment = 0;
+                                // nsegment is reset for each row that has a Segment column, so
+                                // only this row's Segment text selects a branch here. The
                                 // branches are tested in order, so the first match wins.
                                 if ((strSegmentID == "MCX") || (nsegment == 2))
                                 {
@@ -174,10 +174,9 @@ namespace TickerPlant_UI
                                 }
                                 else
                                 {
-                                    nStrikePrice = Convert.ToInt32(m_objDataSet.Tables[0].Rows[nCtr][TERMINAL_COLUMN_NSTRIKE_PRICE]);
-                                    // The strike is rounded to an int by Convert.ToInt32 first and
-                                    // then scaled by 100. For example, 250 becomes 25000.
-                                    nStrikePrice = nStrikePrice * 100;
+                                    // The strike is scaled by 100 before it is converted to an
+                                    // int. For example, 250 becomes 25000.
+                                    nStrikePrice = Convert.ToInt32(Convert.ToDecimal(m_objDataSet.Tables[0].Rows[nCtr][TERMINAL_COLUMN_NSTRIKE_PRICE]) * 100);
                                 }
                             }
                             else
@@ -374,6 +373,7 @@ namespace TickerPlant_UI
                             }
                             else if (nsegment == 5)
                             {
+                                strKey = "";
                                 if (strScripName == "FAO")
                                 {
                                     int nSessionIndicator = 0;
@@ -398,8 +398,7 @@ namespace TickerPlant_UI
                                     }
                                 }
                                 // A new key is built only for FAO rows whose session indicator is
-                                // 1 or 2. Otherwise strKey still holds the key from the last row
-                                // that produced one, and that key is written here.
+                                // 1 or 2. Otherwise strKey is empty, and an empty key is written here.
                                 m_objDataSet.Tables[0].Rows[nCtr]["Key"] = strKey;
                                 // The label takes the fourth '|' field of the key, keeps the text
                                 // after its last ':', and replaces backslashes with spaces. For
@@ -407,7 +406,7 @@ namespace TickerPlant_UI
                                 // trading-type combo text is appended, so the label depends on the
                                 // panel state at the time this runs.
                                 string[] strText = strKey.Split('|');
-                                string strExpTemp = strText[3].ToString();
+                                string strExpTemp = (strText.Length > 3) ? strText[3].ToString() : "";
                                 strExpTemp = strExpTemp.Substring(strExpTemp.LastIndexOf(':') + 1).Replace("\\", " ");
                                 string strTradingTypeComboBox = m_TPcomboBoxTradingTypePanelTrading.Text;
                                 strSeriesForChart = "NYMEX " + strSymbol.Trim() + " " + strExpTemp.Trim() + " " + strTradingTypeComboBox.Trim();
