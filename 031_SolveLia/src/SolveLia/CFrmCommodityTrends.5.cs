@@ -707,7 +707,7 @@ namespace TickerPlant_UI
                             case (int)enumMessageCode.MsgCode_MCX.MCX_MESSAGE_CODE:
                                 l_ObjSymbol = m_dgvGridView.Rows[l_nRowIndex].Cells["SymbolForChart"].Value.ToString();
                                 l_objExpiryMonth = l_objKeySplit[4].ToString();
-                                if (l_objExpiryMonth != "" || l_objExpiryMonth != null || l_objExpiryMonth != "0")
+                                if (l_objExpiryMonth != "" && l_objExpiryMonth != null && l_objExpiryMonth != "0")
                                 {
                                     l_nExpiryDate = Convert.ToInt32(l_objExpiryMonth);
                                     // For MCX, key field 4 is read as seconds from 01/01/1970, and
@@ -726,7 +726,7 @@ namespace TickerPlant_UI
                                     l_ObjSymbol = m_dgvGridView.Rows[l_nRowIndex].Cells["SymbolForChart"].Value.ToString();
                                 }
                                 l_objExpiryMonth = l_objKeySplit[4].ToString();
-                                if (l_objExpiryMonth != "" || l_objExpiryMonth != null || l_objExpiryMonth != "0")
+                                if (l_objExpiryMonth != "" && l_objExpiryMonth != null && l_objExpiryMonth != "0")
                                 {
                                     l_nExpiryDate = Convert.ToInt32(l_objExpiryMonth);
                                     // NCDEX counts its expiry seconds from 01/01/1980, not 1970.
@@ -747,7 +747,7 @@ namespace TickerPlant_UI
                                 // BSECOM carries its expiry in key field 6, not field 4. It also
                                 // counts from 1980.
                                 l_objExpiryMonth = l_objKeySplit[6].ToString();
-                                if (l_objExpiryMonth != "" || l_objExpiryMonth != null || l_objExpiryMonth != "0")
+                                if (l_objExpiryMonth != "" && l_objExpiryMonth != null && l_objExpiryMonth != "0")
                                 {
                                     l_nExpiryDate = Convert.ToInt32(l_objExpiryMonth);
                                     DateTime dtDate = Convert.ToDateTime("01/01/1980");
