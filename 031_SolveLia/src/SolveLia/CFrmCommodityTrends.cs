@@ -481,12 +481,11 @@ namespace TickerPlant_UI
                         }
                     case (int)Global.tagSegment.LME:
                         {
-                            // The instrument string fetched here is not used. The combo always
-                            // gets "FUTURE".
+                            // The combo gets the instrument string fetched here.
                             if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)Global.tagSegment.LME, 1))
                             {
                                 CCommonFunctions.GetStringForInstrument((int)Global.tagSegment.LME, 1, ref l_strInstrumentType);
-                                m_TPComboBoxInstrument.Items.Add("FUTURE");
+                                m_TPComboBoxInstrument.Items.Add(l_strInstrumentType);
                             }
                             break;
                         }
