@@ -584,7 +584,7 @@ namespace TickerPlant_UI
 							nCurrRequestedReportType.ToString()+ "|"+
 							Convert.ToString(1144) + "=" +
 							this.m_nTotalNoOfRecords + "|"+
-							Convert.ToString(1015) + " = " + strCOMEXNYMEXInstrumentType ; 
+							Convert.ToString(1015) + "=" + strCOMEXNYMEXInstrumentType ; 
 						break;
                     case "LME":
 						// The LME trading type is written back into the filter criteria here, so
@@ -717,11 +717,11 @@ namespace TickerPlant_UI
 						{
 							nCurrRequestedReportType = this.CommodityUnusualsCrashersReportByCode;					
 						}
-						else
+						else if(m_TPComboBoxCOMEXNYMEXReportType.SelectedItem != null)
 						{
-							// Unlike the other cases, NYMEX reads SelectedItem without a null
-							// check. With no report type selected, the request ends in the catch
-							// below.
+							// As in the other cases, SelectedItem is read only when an item is
+							// selected. With no report type selected, 0 is sent as the report
+							// code.
 							strReportType = this.m_TPComboBoxCOMEXNYMEXReportType.SelectedItem.ToString();
 
 							if(strReportType == "Volume - Unusual")
@@ -755,7 +755,7 @@ namespace TickerPlant_UI
 							nCurrRequestedReportType.ToString()+ "|"+
 							Convert.ToString(1144) + "=" +
 							this.m_nTotalNoOfRecords+ "|"+
-							Convert.ToString(1015) + " = " + strCOMEXNYMEXInstrumentType ; 
+							Convert.ToString(1015) + "=" + strCOMEXNYMEXInstrumentType ; 
 						break;
 				}
 			
