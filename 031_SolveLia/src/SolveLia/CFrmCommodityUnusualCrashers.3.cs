@@ -88,6 +88,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
             // returns only after the dialog closes.
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
 
         }
         catch (Exception ex)
@@ -213,6 +214,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
 
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
         catch (Exception ex)
@@ -312,7 +314,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
             objVisualSettings.m_stColorForeColor = m_dgvGridView.RowsDefaultCellStyle.ForeColor;
             objVisualSettings.m_strFontName = m_dgvGridView.Font.Name;
             // The font size comes from DefaultCellStyle.Font, while the name and style come from
-            // the grid's Font. After a zoom, the two can hold different sizes.
+            // the grid's Font. A zoom sets both to the same size.
             objVisualSettings.m_nFontSize = m_dgvGridView.DefaultCellStyle.Font.Size;
             objVisualSettings.m_nFontStyle = m_dgvGridView.Font.Style;
             objVisualSettings.m_DataGridViewCellBorderStyleGridLines = m_dgvGridView.CellBorderStyle;
@@ -525,9 +527,9 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
         {
             this.BringToFront();
 
-            // The current size is read from DefaultCellStyle.Font and truncated to an int, but the
-            // new size is applied to the grid's Font. For example, 20 becomes 22, and 21 is above
-            // the limit, so nothing changes.
+            // The current size is read from DefaultCellStyle.Font and truncated to an int, and the
+            // new size is applied to the grid's Font and DefaultCellStyle.Font. For example, 20
+            // becomes 22, and 21 is above the limit, so nothing changes.
             m_nCurrentFont = System.Convert.ToInt32(m_dgvGridView.DefaultCellStyle.Font.Size);
 
             if (m_nCurrentFont <= 20)
@@ -535,6 +537,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
                 // Each zoom step is 2 points. The largest size reachable this way is 22.
                 m_nCurrentFont = m_nCurrentFont + 2;
                 m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, Convert.ToInt32(m_nCurrentFont), m_dgvGridView.Font.Style);
+                m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
 
                 if (m_objVisualSettingWorkSpace != null)
                 {
@@ -563,6 +566,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
             {
                 m_nCurrentFont = m_nCurrentFont - 2;
                 m_dgvGridView.Font = new Font(m_dgvGridView.Font.Name, Convert.ToInt32(m_nCurrentFont), m_dgvGridView.Font.Style);
+                m_dgvGridView.DefaultCellStyle.Font = m_dgvGridView.Font;
 
                 if (m_objVisualSettingWorkSpace != null)
                 {
@@ -617,7 +621,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
 
             // This second exchange test runs after the first one, so its result is the one left on
             // the Time and Sales item.
-            if (m_TPExchangeComboBox.Text == "LME")
+            if (m_TPExchangeComboBox.Text == "LME" || m_TPExchangeComboBox.Text == "CBOT")
             {
                 m_ToolStripMenuItemTimeAndSales.Enabled = false;
             }
