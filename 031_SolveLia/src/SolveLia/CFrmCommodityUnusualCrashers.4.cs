@@ -351,12 +351,13 @@ namespace TickerPlant_UI
 
 
                             // Non-MCX segments take their expiry from 1980-01-01. If the column
-                            // holds an empty string, nExpiryDate keeps the previous row's value.
+                            // holds an empty string, nExpiryDate is 0.
                             if (nSegmentId != 2)
                             {
                                 if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_SEXPIRY_DATE_VALUE))
                                 {
                                     strExpiry = m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_SEXPIRY_DATE_VALUE].ToString();
+                                    nExpiryDate = 0;
                                     if ((strExpiry != null) && (strExpiry != ""))
                                     {
                                         DateTime BaseConversionDate = new DateTime(1980, 1, 1);
@@ -432,8 +433,8 @@ namespace TickerPlant_UI
                             {
 
                                 // A COMEX key is made only for FUTURE or OPTION rows in session 1
-                                // or 2. Otherwise strKey keeps the previous row's key, and Key[3]
-                                // below needs at least four '|' fields in it.
+                                // or 2. Otherwise strKey is left empty for the row.
+                                strKey = "";
                                 if (strTradingType == "FUTURE" || strTradingType == "OPTION")
                                 {
                                     if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NSESSIONINDICATOR))
@@ -457,7 +458,7 @@ namespace TickerPlant_UI
 
                                 string[] Key = strKey.Split('|');
 
-                                string strTradestr = Key[3].ToString();
+                                string strTradestr = Key.Length > 3 ? Key[3].ToString() : "";
                                 strTradestr = strTradestr.Substring(strTradestr.LastIndexOf(':') + 1).Replace("\\", " ");
 
                                 // The COMEX and NYMEX labels use the trading-type combo text, such
@@ -471,6 +472,7 @@ namespace TickerPlant_UI
                             }
                             else if (nSegmentId == 8)
                             {
+                                strKey = "";
                                 if (strTradingType == "FUTURE" || strTradingType == "OPTION")
                                 {
                                     // NYMEX reads TERMINAL_COLUMN_SESSIONINDICATOR, but COMEX
@@ -495,7 +497,7 @@ namespace TickerPlant_UI
 
                                 string[] Key = strKey.Split('|');
 
-                                string strTradestr = Key[3].ToString();
+                                string strTradestr = Key.Length > 3 ? Key[3].ToString() : "";
                                 strTradestr = strTradestr.Substring(strTradestr.LastIndexOf(':') + 1).Replace("\\", " ");
 
                                 string strTradingType1 = m_TPTradingTypeComboBox.Text;
