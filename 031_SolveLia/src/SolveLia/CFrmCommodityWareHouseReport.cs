@@ -1879,11 +1879,11 @@ namespace TickerPlant_UI
                             // The symbol cell is always underlined. The font comes from the
                             // workspace settings when they exist and from the painting font fields
                             // otherwise.
-                            m_dgvGridView.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME].Style.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, l_objFontStyle);
+                            SetSymbolCellFont(m_dgvGridView.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME], m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, l_objFontStyle);
                         }
                         else
                         {
-                            m_dgvGridView.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME].Style.Font = new Font(m_strFontNamePainting, m_nFontSizePainting, l_objFontStyle);
+                            SetSymbolCellFont(m_dgvGridView.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME], m_strFontNamePainting, m_nFontSizePainting, l_objFontStyle);
                             m_dgvGridView.Rows[e.RowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME].Style.ForeColor = Color.LightBlue;
 
                         }
@@ -1940,6 +1940,18 @@ namespace TickerPlant_UI
                 CErrorLog.WriteLog(m_strFormName, "m_dgvGridView_CellPainting()", ex.Message, (short)ERROR_TYPE.ERROR);
             }
         }//end of m_dgvGridView_CellPainting
+
+        /// <summary>
+        /// A new font is made only when the wanted one differs from the cell's, so a repaint makes
+        /// none. The replaced font is not disposed here, as the cell being painted may still use it.
+        /// </summary>
+        private void SetSymbolCellFont(DataGridViewCell f_objCell, string f_strFontName, float f_nFontSize, FontStyle f_objFontStyle)
+        {
+            Font l_objOldFont = f_objCell.Style.Font;
+            if (l_objOldFont != null && l_objOldFont.OriginalFontName == f_strFontName && l_objOldFont.Size == f_nFontSize && l_objOldFont.Style == f_objFontStyle)
+                return;
+            f_objCell.Style.Font = new Font(f_strFontName, f_nFontSize, f_objFontStyle);
+        }
         /// <summary>
         /// used to set the attributes of the form depending upon the values set
         /// in the WorkSpace
@@ -3652,7 +3664,7 @@ namespace TickerPlant_UI
                                 // Subscriptions from the previous load are dropped before the new
                                 // key set is checked and subscribed, so only the current rows keep
                                 // receiving broadcasts.
-                                if (m_objDeleteKey.Count != 0)
+                                if (m_objDeleteKey.Count != 0 && SendEventDelBCastRequestEvnt != null)
                                 {
                                     SendEventDelBCastRequestEvnt(m_objDeleteKey, TERMINAL_CONTROL_BCAST_TYPE);
                                 }
@@ -3674,14 +3686,16 @@ namespace TickerPlant_UI
                                 {
                                     m_objDeleteKey.Add(Convert.ToString(m_objKey[nTmp]));
                                 }
-                                this.SendEventBCastRequestEvnt(this, m_objKey, TERMINAL_CONTROL_BCAST_TYPE);
+                                if (this.SendEventBCastRequestEvnt != null)
+                                    this.SendEventBCastRequestEvnt(this, m_objKey, TERMINAL_CONTROL_BCAST_TYPE);
                             }
                         }
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)ERROR_TYPE.ERROR);
             }
         }
 
