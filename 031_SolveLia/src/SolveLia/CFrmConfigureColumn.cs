@@ -86,10 +86,10 @@ namespace TickerPlant_UI
             m_TxtBoxName.Text = f_strDispName;
             m_RichTxtBoxFormula.Text = m_strFormula;
 
-            // Only ids 130 to 300 inclusive get formula editing. Outside that range the formula
-            // text is cleared and the formula controls are hidden, so a save sends "~" plus the
-            // decimals text with no formula before it.
-            if (f_nColId < 130 || f_nColId > 300)
+            // Only ids 130 to 134 and 296 to 300 get formula editing. Outside those ranges the
+            // formula text is cleared and the formula controls are hidden, so a save sends "~"
+            // plus the decimals text with no formula before it.
+            if (f_nColId < 130 || f_nColId > 300 || (f_nColId > 134 && f_nColId < 296))
             {
                 m_RichTxtBoxFormula.Text = "";
                 m_RichTxtBoxFormula.Visible = false;
@@ -335,7 +335,7 @@ namespace TickerPlant_UI
         private void CFrmConfigureColumn_Load(object sender, EventArgs e)
         {
             // Binding takes place at Load, after the constructor has filled the list. The list is
-            // empty for ids outside 130 to 300.
+            // empty for ids outside 130 to 134 and 296 to 300.
             m_ListBoxFormulaCols.DataSource = m_ArrayListFormulaCols;
             // The binding selects the first item; clearing it means ">>" does nothing until the
             // user picks a field.
@@ -541,9 +541,8 @@ namespace TickerPlant_UI
             m_ArrayListColumns.Add("Next CorpType".ToUpper());
             m_ArrayListColumns.Add("Next CorpDate".ToUpper());
             m_ArrayListColumns.Add("NetChgOI".ToUpper());
-            // From here on the names are added without ToUpper. Because Save compares an
-            // upper-cased name, mixed-case entries such as "EPS(Jan-Mar)" can never match and so
-            // do not reserve anything.
+            // From here on the names are added without ToUpper. They are upper-cased at the end
+            // of this method so that they match the upper-cased name compared in Save.
             m_ArrayListColumns.Add("N.Profit In Crs(Jan-Mar)");
             m_ArrayListColumns.Add("N.Profit In Crs(Apr-Jun)");
             m_ArrayListColumns.Add("N.Profit In Crs(Jul-Sep)");
@@ -580,6 +579,8 @@ namespace TickerPlant_UI
             m_ArrayListColumns.Add("TBQ");
             m_ArrayListColumns.Add("TAQ");
             m_ArrayListColumns.Add("Face Val(Rs.)");
+            for (int lIndex = 0; lIndex < m_ArrayListColumns.Count; lIndex++)
+                m_ArrayListColumns[lIndex] = m_ArrayListColumns[lIndex].ToString().ToUpper();
 }
         #endregion
 
@@ -681,7 +682,7 @@ namespace TickerPlant_UI
                     f_strDefaultName = "Inst. Name";
                     break;
                 // Ids 130 to 134 and 296 to 300 are the user-defined columns. They have formula
-                // editing, which is what the constructor's 130..300 range is meant to cover.
+                // editing, which the constructor's range check grants to them only.
                 case 130:
                     f_strDefaultName = "Col1";
                     break;
@@ -956,7 +957,7 @@ namespace TickerPlant_UI
                     f_strDefaultName = "WkOpen";
                     break;
                 case 269:
-                    f_strDefaultName = "WkOpen";
+                    f_strDefaultName = "WkHigh";
                     break;
                 case 270:
                     f_strDefaultName = "WkLow";

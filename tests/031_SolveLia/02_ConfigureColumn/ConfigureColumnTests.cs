@@ -6,8 +6,9 @@ using Xunit;
 
 namespace Tests.SolveLia
 {
-    // Configure Column (from the column profile): renames a column and, for the formula columns (ids 130 to 300),
-    // takes a formula over the market watch's fields; Save hands "formula~decimals" to the profile.
+    // Configure Column (from the column profile): renames a column and, for the formula columns (the user-defined
+    // Col1 to Col10, ids 130 to 134 and 296 to 300), takes a formula over the market watch's fields; Save hands
+    // "formula~decimals" to the profile.
     public class ConfigureColumnTests
     {
         private static void Save(CFrmConfigureColumn f_objConfigure, string f_strName, string f_strFormula)
@@ -35,7 +36,7 @@ namespace Tests.SolveLia
                     Save(objConfigure, "bid qty", null);
                     Save(objConfigure, "Last Price", null);
                 }
-                using (CFrmConfigureColumn objConfigure = new CFrmConfigureColumn(288, "Spread", "LTP-Open~4"))
+                using (CFrmConfigureColumn objConfigure = new CFrmConfigureColumn(296, "Spread", "LTP-Open~4"))
                 {
                     objConfigure.m_eventSaveColumnConfiguration += (nId, strName, strFormula) => arrSaved.Add(nId + "|" + strName + "|" + strFormula);
                     objConfigure.Show();
@@ -45,7 +46,7 @@ namespace Tests.SolveLia
                 }
                 Assert.Equal(new[] { "Name should not be blank.", "The name is already allocated by the application.", "Entered formula is not valid." }, objBoxes.Texts);
             }
-            Assert.Equal(new[] { "111|Last Price|", "288|Spread|(High-Low)/2~4" }, arrSaved);
+            Assert.Equal(new[] { "111|Last Price|", "296|Spread|(High-Low)/2~4" }, arrSaved);
         }
     }
 }
