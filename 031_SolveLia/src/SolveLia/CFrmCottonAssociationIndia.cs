@@ -1114,7 +1114,7 @@ namespace TickerPlant_UI
                     // First response only. The date comes from table 2's last-updated date, and
                     // m_bFirstTime is cleared only when that date is present, so the next response
                     // tries again.
-                    if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"] != DBNull.Value && m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"] != "")
+                    if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0 && m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"] != DBNull.Value && m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"] != "")
                     {
                         m_strLatestDate = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"]).ToString("ddMMMyyyy");
                         strDate = m_strLatestDate;
@@ -1138,16 +1138,18 @@ namespace TickerPlant_UI
                             // On a Saturday or Sunday the picker and the label jump straight to
                             // the release date, and the method returns here. That skips the
                             // workspace override at the end. If table 1 has no release timestamp,
-                            // strDate stays "" and Convert.ToDateTime("") throws, which the catch
-                            // below logs.
+                            // strDate stays "" and the picker and label are left as they are.
                             if (Convert.ToDateTime(m_DTPSelectDate.Value).DayOfWeek == DayOfWeek.Saturday || Convert.ToDateTime(m_DTPSelectDate.Value).DayOfWeek == DayOfWeek.Sunday)
                             {
                                 if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Rows[0]["nReleaseTimeStamp"] != DBNull.Value && m_objDataSet.Tables[1].Rows[0]["nReleaseTimeStamp"] != "")
                                 {
                                     strDate = Convert.ToDateTime(m_objDataSet.Tables[1].Rows[0]["nReleaseTimeStamp"]).ToString("ddMMMyyyy");
                                 }
-                                m_DTPSelectDate.Text = strDate.ToUpper();
-                                m_LableReportedDateValue.Text = Convert.ToDateTime(strDate).ToString("dd-MMM-yyyy").ToUpper();
+                                if (strDate != "")
+                                {
+                                    m_DTPSelectDate.Text = strDate.ToUpper();
+                                    m_LableReportedDateValue.Text = Convert.ToDateTime(strDate).ToString("dd-MMM-yyyy").ToUpper();
+                                }
                                 return;
                             }
                             else
@@ -1202,9 +1204,8 @@ namespace TickerPlant_UI
             {
                 string strDate = "";
 
-                // The latest date comes from table 2, while the guard only checks that more than
-                // one table exists.
-                if (m_objDataSet.Tables.Count > 1)
+                // The latest date comes from table 2, so the guard checks that table 2 exists.
+                if (m_objDataSet.Tables.Count > 2)
                 {
                     strDate = Convert.ToDateTime(m_objDataSet.Tables[2].Rows[0]["nLastUpdatedDate"]).ToString("ddMMMyyyy");
                 }
@@ -2012,9 +2013,9 @@ namespace TickerPlant_UI
                 if (m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0 && m_dgvGridView.SelectedCells.Count > 0)
                 {
                     #region Show Chart for Any Cell
-                    // Only the first selected cell is charted. Its grid row index is used directly
-                    // as the Tables[0] row index.
-                    int nRowIndex = m_dgvGridView.SelectedCells[0].RowIndex;
+                    // Only the first selected cell is charted. Its grid row is mapped back to
+                    // its Tables[0] row.
+                    int nRowIndex = m_objDataSet.Tables[0].Rows.IndexOf(((DataRowView)m_dgvGridView.Rows[m_dgvGridView.SelectedCells[0].RowIndex].DataBoundItem).Row);
                     int nColumnIndex = m_dgvGridView.SelectedCells[0].ColumnIndex;
 
                     // Only the value column and the three percent-change columns open charts. All
