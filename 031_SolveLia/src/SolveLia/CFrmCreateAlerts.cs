@@ -1415,12 +1415,18 @@ namespace TickerPlant_UI
 
             if (strValue.Trim() != "")
             {
-                // Convert.ToInt64 throws on text that is not a plain integer after trimming the
-                // sign and decimals.
-                Int64 nValue = Convert.ToInt64(strValue);
+                // Text that is not a plain integer after trimming the sign and decimals is
+                // rejected and the box cleared.
+                Int64 nValue;
+                if (!Int64.TryParse(strValue, out nValue))
+                {
+                    CTopMostMessageBox.Show(ALERT_MESSAGE_ENTER_VALUE, m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    m_TxtBoxValue.Text = "";
+                    m_TxtBoxValue.Focus();
+                }
                 // 2147483647 is Int32.MaxValue; larger integer parts are rejected and the box
                 // cleared.
-                if (nValue > 2147483647)
+                else if (nValue > 2147483647)
                 {
                     CTopMostMessageBox.Show(ALERT_MESSAGE_MAX_VALUE_LIMIT, m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     m_TxtBoxValue.Text = "";
