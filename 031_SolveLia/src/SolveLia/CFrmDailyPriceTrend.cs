@@ -1400,8 +1400,11 @@ namespace TickerPlant_UI
         private void m_TPComboBoxPortfolio_Click(object sender, EventArgs e)
         {
             // Index 0 is always the "-SELECT-" entry, which means that no portfolio is chosen.
-            m_TPComboBoxPortfolio.SelectedIndex = 0;
             string l_strTemp = m_TPComboBoxPortfolio.Text;
+            if (m_TPComboBoxPortfolio.Items.Count > 0)
+            {
+                m_TPComboBoxPortfolio.SelectedIndex = 0;
+            }
             m_TPComboBoxPortfolio.Items.Clear();
             m_TPComboBoxPortfolio.Items.Add(TERMINAL_SOLVELIA_SELECT);
             m_TPComboBoxPortfolio.SelectedIndex = 0;
@@ -2309,8 +2312,11 @@ namespace TickerPlant_UI
                     m_nSegmentId = 3;
                     m_nInstrumentId = 1;
                     break;
-                // Any exchange other than NSE or BSE, MCX-SX included, returns here and sends no
-                // request.
+                case LORVADEX_EXCHANGE_MCXSE_EQUITY:
+                    m_nSegmentId = 34;
+                    m_nInstrumentId = 3;
+                    break;
+                // Any exchange other than NSE, BSE or MCX-SX returns here and sends no request.
                 default:
                     return;
             }
