@@ -67,6 +67,10 @@ namespace TickerPlant_UI
                 {
                     components.Dispose();
                 }
+                if (m_objwebIndexChart != null)
+                {
+                    m_objwebIndexChart.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
