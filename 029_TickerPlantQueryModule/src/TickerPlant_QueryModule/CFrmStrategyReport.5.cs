@@ -787,6 +787,7 @@ namespace TickerPlant_QueryModule
                 // ShowDialog blocks until the chooser closes. Any apply event fires before
                 // visibility is reapplied below.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
 
                 SetDataGridViewColumnsVisibility();
             }
