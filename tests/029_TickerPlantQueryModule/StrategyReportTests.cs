@@ -114,5 +114,38 @@ namespace Tests.TickerPlant_QueryModule
             l_objTable.Rows.Add("4", "1", "1450000100", "11536", "TCS", "EQ", "11536", "N", "5000", "350000", "340000", "345000", "0", "1.45", "2.94");
             return l_objSet;
         }
+
+        // A price filter pasted with a stray letter makes Apply fail; once the filter is put right, Apply asks again.
+        [Fact]
+        public void ApplyAfterAFailedApplyAsksAgain()
+        {
+            EquityReportsTestData.LogOnWith(4, 1, 3, 1);
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher(DialogResult.OK))
+            {
+                int l_nRequests = 0;
+                CFrmStrategyReport l_objReport = new CFrmStrategyReport(false, true, 21, 1);
+                l_objReport.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    l_nRequests++;
+                    f_objDataSet = Rows();
+                };
+                l_objReport.Show();
+                DataGridView l_dgvGrid = FormFields.Get<DataGridView>(l_objReport, "m_dgvGridView");
+                EquityReportsTestData.PumpUntil(() => l_dgvGrid.Rows.Count > 1);
+                Assert.Equal(1, l_nRequests);
+
+                Control l_objPrice = FormFields.Get<Control>(l_objReport, "m_TextBoxPriceFilter");
+                l_objPrice.Text = "25O0";
+                WindowDriver.Click(l_objReport, "m_BtnApply");
+                EquityReportsTestData.Pump(300);
+                Assert.Equal(1, l_nRequests);
+
+                l_objPrice.Text = "2500";
+                WindowDriver.Click(l_objReport, "m_BtnApply");
+                EquityReportsTestData.PumpUntil(() => l_nRequests == 2);
+                l_objReport.Close();
+            }
+        }
+
     }
 }
