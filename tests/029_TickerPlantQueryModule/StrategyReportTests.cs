@@ -147,5 +147,32 @@ namespace Tests.TickerPlant_QueryModule
             }
         }
 
+        // Typing in the grid selects the first scrip whose name starts with the typed text; after a pause a new search
+        // starts from the top, so a scrip above the one found before is found too.
+        [Fact]
+        public void TypeToSearchAfterAPauseFindsAScripAboveTheLastMatch()
+        {
+            EquityReportsTestData.LogOnWith(4, 1, 3, 1);
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher(DialogResult.OK))
+            {
+                CFrmStrategyReport l_objReport = new CFrmStrategyReport(false, true, 21, 1);
+                l_objReport.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet) { f_objDataSet = Rows(); };
+                l_objReport.Show();
+                DataGridView l_dgvGrid = FormFields.Get<DataGridView>(l_objReport, "m_dgvGridView");
+                EquityReportsTestData.PumpUntil(() => l_dgvGrid.Rows.Count > 1);
+                string l_strTop = EquityReportsTestData.Cell(l_dgvGrid, 0, "sDescription");
+                string l_strBelow = EquityReportsTestData.Cell(l_dgvGrid, 1, "sDescription");
+
+                l_dgvGrid.ClearSelection();
+                FormFields.Call(l_objReport, "m_dgvGridView_KeyPress", l_dgvGrid, new KeyPressEventArgs(l_strBelow[0]));
+                Assert.True(l_dgvGrid["sDescription", 1].Selected);
+                EquityReportsTestData.Pump(1500);
+
+                l_dgvGrid.ClearSelection();
+                FormFields.Call(l_objReport, "m_dgvGridView_KeyPress", l_dgvGrid, new KeyPressEventArgs(l_strTop[0]));
+                Assert.True(l_dgvGrid["sDescription", 0].Selected);
+                l_objReport.Close();
+            }
+        }
     }
 }
