@@ -195,5 +195,24 @@ namespace Tests.TickerPlant_QueryModule
                 l_objTracker.Close();
             }
         }
+
+        // An MCX-SX derivatives query module message, as 046 turns it into the message it pumps to the tracker (its
+        // query module store's conversion), carries the feed's instrument.
+        [Fact]
+        public void McxSxDerivativesMessageCarriesTheFeedsInstrument()
+        {
+            tagInfoFeedQMMCXSEDERInfo l_stInfo = new tagInfoFeedQMMCXSEDERInfo();
+            l_stInfo.InfoFeedQMMCXSEDERRecordInfo.InfoFeedMsgHeader.MsgVersion = new byte[12];
+            l_stInfo.InfoFeedQMMCXSEDERRecordInfo.Symbol = Encoding.ASCII.GetBytes("USDINR\0\0\0\0\0\0\0");
+            l_stInfo.InfoFeedQMMCXSEDERRecordInfo.Instrument = Encoding.ASCII.GetBytes("FUTCUR\0\0\0\0\0");
+            l_stInfo.InfoFeedQMMCXSEDERRecordInfo.OptionType = Encoding.ASCII.GetBytes("XX\0");
+            l_stInfo.InfoFeedQMMCXSEDERRecordInfo.Message = new byte[129];
+            l_stInfo.NoOfRecords = 1;
+            l_stInfo.ConditionMeetArray = new short[] { 1 };
+            CTickerPlantQMMCXSEDERInfo l_objMessage = new CTickerPlantQMMCXSEDERInfo();
+            Assert.Equal(0, new CQueryModuleDataInfo().ConvertStructToClassInfo(l_stInfo, l_objMessage));
+            Assert.Equal("FUTCUR", Encoding.ASCII.GetString(l_objMessage.InfoFeedQMMCXSEDERRecordInfo.m_btInstrument).TrimEnd('\0'));
+            Assert.Equal("USDINR", Encoding.ASCII.GetString(l_objMessage.InfoFeedQMMCXSEDERRecordInfo.m_btSymbol).TrimEnd('\0'));
+        }
     }
 }
