@@ -182,12 +182,13 @@ namespace TickerPlant_QueryModule
             {
                 // A right click first refreshes the context menu. It then selects the cell under
                 // the cursor, so Get Quote and Time & Sales, which read SelectedCells[0], act on
-                // the row that was clicked. A header hit gives RowIndex -1 and is skipped.
+                // the row that was clicked. A header hit gives RowIndex or ColumnIndex -1 and is
+                // skipped.
                 if (e.Button == MouseButtons.Right)
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (hitTestInfo.RowIndex >= 0)
+                    if (hitTestInfo.RowIndex >= 0 && hitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
                     }
