@@ -465,7 +465,12 @@ namespace TickerPlant_QueryModule
                 // instance never add a second subscription.
                 m_objFrmStrategyBuilder.FormClosing += new FormClosingEventHandler(m_objFrmStrategyBuilder_FormClosing);
                 m_objFrmStrategyBuilder.TopMost = true;
-                m_objFrmStrategyBuilder.ShowDialog();
+                CFrmStrategyBuilder objFrmBuilder = m_objFrmStrategyBuilder;
+                objFrmBuilder.ShowDialog();
+                if (m_objFrmStrategyBuilder == null)
+                {
+                    objFrmBuilder.Dispose();
+                }
             }
             else
             {
@@ -523,6 +528,7 @@ namespace TickerPlant_QueryModule
                 m_objFrmStrategyConfiguration.m_EventConfApply += new CFrmStrategyTrackerConfiguration.m_objConfigurationApply(m_objFrmStrategyConfiguration_m_EventConfApply);
                 m_objFrmStrategyConfiguration.TopMost = true;
                 m_objFrmStrategyConfiguration.ShowDialog();
+                m_objFrmStrategyConfiguration.Dispose();
             }
             catch (Exception exp)
             {
