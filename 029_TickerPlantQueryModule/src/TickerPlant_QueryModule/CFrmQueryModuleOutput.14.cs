@@ -507,6 +507,7 @@ namespace TickerPlant_QueryModule
                 m_objFrmStrategyConfiguration.TopMost = true;
                 // The dialog is modal, so this method does not return until the dialog closes.
                 m_objFrmStrategyConfiguration.ShowDialog();
+                m_objFrmStrategyConfiguration.Dispose();
             }
             catch (Exception Ex)
             {
