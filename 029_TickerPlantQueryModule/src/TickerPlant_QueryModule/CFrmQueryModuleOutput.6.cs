@@ -368,6 +368,7 @@ namespace TickerPlant_QueryModule
                 m_objfrmStrategyManager.m_eventStrategyApply += new CFrmStrategyManager.m_objStrategytApply(m_objfrmStrategyManager_m_eventStrategyApply);
                 m_objfrmStrategyManager.TopMost = true;
                 m_objfrmStrategyManager.ShowDialog();
+                m_objfrmStrategyManager.Dispose();
             }
             catch (Exception err)
             {
