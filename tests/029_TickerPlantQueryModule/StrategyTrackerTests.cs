@@ -214,5 +214,21 @@ namespace Tests.TickerPlant_QueryModule
             Assert.Equal("FUTCUR", Encoding.ASCII.GetString(l_objMessage.InfoFeedQMMCXSEDERRecordInfo.m_btInstrument).TrimEnd('\0'));
             Assert.Equal("USDINR", Encoding.ASCII.GetString(l_objMessage.InfoFeedQMMCXSEDERRecordInfo.m_btSymbol).TrimEnd('\0'));
         }
+
+        // Portfolio based, with no portfolio ticked in the portfolio list: Apply asks for one ("Select Portfolio").
+        [Fact]
+        public void PortfolioBasedApplyWithoutAPortfolio_AsksForOne()
+        {
+            CUIFunctions.SetPrivileges(new tagInfoFeedUserLogOnResponse { UserId = Encoding.ASCII.GetBytes(USER + "\0") });
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher())
+            {
+                CFrmQueryModuleOutput l_objTracker = new CFrmQueryModuleOutput(true, false);
+                l_objTracker.Show();
+                FormFields.Get<RadioButton>(l_objTracker, "m_rbPortfolioBased").Checked = true;
+                WindowDriver.Click(l_objTracker, "m_BtnApply");
+                Assert.Equal(new[] { "Select Portfolio" }, l_objBoxes.Texts);
+                l_objTracker.Close();
+            }
+        }
     }
 }
