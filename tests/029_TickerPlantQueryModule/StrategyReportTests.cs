@@ -103,6 +103,46 @@ namespace Tests.TickerPlant_QueryModule
             }
         }
 
+        // The relation window, opened on a saved grouped relation as the report's relation button opens it (user id and
+        // relation), keeps the relation (its group name holds the letters OR), shows its group name and its conditions,
+        // and checks AND. R1 and R2 are saved by the report builder, the relation by the relation window's Add.
+        [Fact]
+        public void RelationWindowOpensASavedGroupedAndRelationAsItWasSaved()
+        {
+            const string USER = "RLTEST";
+            File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + USER + @"\Strategy\Strategy_Report.dat");
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+            {
+                CFrmStrategyBuilder l_objBuilder = new CFrmStrategyBuilder(USER, "", true, true, false);
+                l_objBuilder.Show();
+                FormFields.Get<TabControl>(l_objBuilder, "m_TabControlStrategyModule").SelectedTab = FormFields.Get<TabPage>(l_objBuilder, "m_TabPageReportBuilder");
+                FormFields.Get<ListBox>(l_objBuilder, "m_ListBoxReportStudyTypes").SelectedItem = "Relative Strength Index [RSI]";
+                foreach (string l_strCondition in new[] { "RSI Entering OverBought Zone by Z%", "RSI Entering OverSold Zone by Z%" })
+                {
+                    FormFields.Get<ComboBox>(l_objBuilder, "m_ComboBoxReportRSIConditions").SelectedItem = l_strCondition;
+                    WindowDriver.Click(l_objBuilder, "m_ButtonReportSaveCondition");
+                }
+                l_objBuilder.Close();
+
+                CFrmStrategyRelation l_objRelation = new CFrmStrategyRelation(USER, "");
+                l_objRelation.Show();
+                FormFields.Get<TextBox>(l_objRelation, "m_TextBoxStrategyName").Text = "SORTED";
+                FormFields.Get<TextBox>(l_objRelation, "m_TextBoxRelations").Text = "R1 AND R2";
+                WindowDriver.Click(l_objRelation, "m_ButtonAdd");
+                l_objRelation.Close();
+                Assert.Empty(l_objBoxes.Texts);
+
+                CFrmStrategyRelation l_objReopened = new CFrmStrategyRelation(USER, "SORTED(R1 AND R2)");
+                l_objReopened.Show();
+                Assert.Empty(l_objBoxes.Texts);
+                Assert.Contains("SORTED(R1 AND R2)", FormFields.Get<ListBox>(l_objReopened, "m_ListBoxRelations").Items.Cast<object>());
+                Assert.Equal("SORTED", FormFields.Get<TextBox>(l_objReopened, "m_TextBoxStrategyName").Text);
+                Assert.Equal("R1 AND R2", FormFields.Get<TextBox>(l_objReopened, "m_TextBoxRelations").Text);
+                Assert.True(FormFields.Get<RadioButton>(l_objReopened, "m_RBAnd").Checked);
+                l_objReopened.Close();
+            }
+        }
+
         // The data web service's answer: NSE's equities (segment 4, instrument 1) that passed, prices in paise.
         private static DataSet Rows()
         {
