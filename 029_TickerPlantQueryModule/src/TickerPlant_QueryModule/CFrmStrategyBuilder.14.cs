@@ -626,8 +626,8 @@ namespace TickerPlant_QueryModule
                 if (m_ComboBoxIchimokuConditions.Text != "OHLC CrossOver Y by Z%" && m_ComboBoxIchimokuConditions.Text != "OHLC CrossUnder Y by Z%" &&
                     m_ComboBoxIchimokuConditions.Text != "OHLC Above Y by Z%" && m_ComboBoxIchimokuConditions.Text != "OHLC Below Y by Z%")
                 {
-                    // Both X and Y must have items before SelectedItem is read below.
-                    if (m_ComboBoxIchimokuY.Items.Count > 0 && m_ComboBoxIchimokuX.Items.Count > 0)
+                    // Both X and Y must have items and a selection before SelectedItem is read below.
+                    if (m_ComboBoxIchimokuY.Items.Count > 0 && m_ComboBoxIchimokuX.Items.Count > 0 && m_ComboBoxIchimokuY.SelectedItem != null && m_ComboBoxIchimokuX.SelectedItem != null)
                     {                         
                         if (m_ComboBoxIchimokuY.SelectedItem.ToString() == "SENKOU_SPAN_A" && m_ComboBoxIchimokuX.SelectedItem.ToString() == "TENKAN_SEN")
                         {
