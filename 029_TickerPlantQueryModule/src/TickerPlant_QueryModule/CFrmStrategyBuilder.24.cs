@@ -592,10 +592,10 @@ namespace TickerPlant_QueryModule
             }
             if (f_bZ)
             {
-                if (!ValidateTextBoxDataDouble(m_TextBoxAROONZPer.Text, "Z% cannot be Blank.", true, 500, "Maximum Z% Allowed is 500.",
+                if (!ValidateTextBoxDataDouble(m_TextBoxReportAROONPercentageZ.Text, "Z% cannot be Blank.", true, 500, "Maximum Z% Allowed is 500.",
                     false, 0, "", false, ""))
                 {
-                    m_TextBoxAROONZPer.Focus();
+                    m_TextBoxReportAROONPercentageZ.Focus();
                     return false;
                 }
             }
