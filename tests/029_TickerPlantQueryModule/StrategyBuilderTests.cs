@@ -111,5 +111,24 @@ namespace Tests.TickerPlant_QueryModule
                 Assert.Equal(new[] { "Condition", "Condition Description" }, l_objGrid.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).Take(2).ToArray());
             }
         }
+
+        // The user picks Donchian, then ATR, in the study list: only the ATR editor is shown, Donchian's is hidden.
+        [Fact]
+        public void StudyList_ShowsOnlyThePickedStudysPanel()
+        {
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher())
+            using (CFrmStrategyBuilder l_objBuilder = new CFrmStrategyBuilder(USER, "", true, false, false))
+            {
+                l_objBuilder.Show();
+                ShowTab(l_objBuilder, "m_TabPageConditionBuilder");
+                ListBox l_objStudies = FormFields.Get<ListBox>(l_objBuilder, "m_ListBoxStudyTypes");
+                l_objStudies.SelectedItem = "Donchian";
+                Assert.True(FormFields.Get<Panel>(l_objBuilder, "m_PanelDonchian").Visible);
+                l_objStudies.SelectedItem = "Average True Range [ATR]";
+                Assert.True(FormFields.Get<Panel>(l_objBuilder, "m_PanelATR").Visible);
+                Assert.False(FormFields.Get<Panel>(l_objBuilder, "m_PanelDonchian").Visible);
+            }
+        }
+
     }
 }
