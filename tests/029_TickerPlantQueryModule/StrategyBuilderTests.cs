@@ -130,5 +130,21 @@ namespace Tests.TickerPlant_QueryModule
             }
         }
 
+        // A strategy name that cannot be a file name is refused with a message, not dropped unsaved without a word.
+        [Fact]
+        public void StrategyNameThatIsNoFileName_IsRefusedWithAMessage()
+        {
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+            using (CFrmStrategyBuilder l_objBuilder = new CFrmStrategyBuilder(USER, "", true, false, false))
+            {
+                l_objBuilder.Show();
+                AddCondition(l_objBuilder, "Relative Strength Index [RSI]", "m_ComboBoxRSIConditions", "RSI Above Value",
+                    "m_TextBoxRSIPeriod", "14", "m_TextBoxRSIValue", "70");
+                ShowTab(l_objBuilder, "m_TabPageStrategyBuilder");
+                FormFields.Get<TextBox>(l_objBuilder, "m_TextBoxStrategy").Text = "RSI/MA";
+                WindowDriver.Click(l_objBuilder, "m_ButtonAddStrategy");
+                Assert.Contains("Strategy name contains invalid characters.", l_objBoxes.Texts);
+            }
+        }
     }
 }
