@@ -146,5 +146,22 @@ namespace Tests.TickerPlant_QueryModule
                 Assert.Contains("Strategy name contains invalid characters.", l_objBoxes.Texts);
             }
         }
+
+        // In the Report Builder an Aroon condition whose Z% is left blank is refused; the report's own Z% box is checked.
+        [Fact]
+        public void ReportAroonCondition_WithBlankZ_IsRefused()
+        {
+            using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher())
+            using (CFrmStrategyBuilder l_objBuilder = new CFrmStrategyBuilder(USER, "", true, true, false))
+            {
+                l_objBuilder.Show();
+                ShowTab(l_objBuilder, "m_TabPageReportBuilder");
+                FormFields.Get<ListBox>(l_objBuilder, "m_ListBoxReportStudyTypes").SelectedItem = "Aroon Oscillator";
+                FormFields.Get<ComboBox>(l_objBuilder, "m_ComboBoxReportAROONConditions").SelectedItem = "Aroon Entering Strong Zone by Z%";
+                FormFields.Get<Control>(l_objBuilder, "m_TextBoxReportAROONPercentageZ").Text = "";
+                WindowDriver.Click(l_objBuilder, "m_ButtonReportSaveCondition");
+                Assert.Contains("Z% cannot be Blank.", l_objBoxes.Texts);
+            }
+        }
     }
 }
