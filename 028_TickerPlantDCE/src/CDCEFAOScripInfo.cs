@@ -2051,13 +2051,14 @@ namespace TickerPlant_DCE
                         {
                             if( ( l_strInstrument == "OPTION" ) && l_strExchSym.StartsWith("O") && ( l_strOptionType == l_strOptType ) )
                             {
-                                string l_strSym = f_strSymbol.Split(new string[] { " " }, StringSplitOptions.None)[1].ToString();
+                                string[] l_strSymbolParts = f_strSymbol.Split(new string[] { " " }, StringSplitOptions.None);
+                                string l_strSym = ( l_strSymbolParts.Length > 1 ) ? l_strSymbolParts[1] : "";
                                 string l_strInstExch = l_strExchSym.Substring(l_strExchSym.LastIndexOf(':')+1);
                                 Int32 index = l_strInstExch.IndexOf("\\");	
                                 string l_strUpdatedExchSymbol="";
                                 if(index !=-1)
                                     l_strUpdatedExchSymbol = l_strInstExch.Substring(0,index);
-                                if(l_strUpdatedExchSymbol==l_strSym )
+                                if( l_strSymbolParts.Length == 1 || l_strUpdatedExchSymbol==l_strSym )
                                 {
                                     bool l_bFound = false;
                                     // This is a linear duplicate check over the caller's list,
@@ -2631,6 +2632,7 @@ namespace TickerPlant_DCE
 			}
 
 			FileStream l_WriteScripMasterFile = new FileStream( l_strTempFileName , FileMode.CreateNew, FileAccess.Write );
+			bool l_bSharedStreamDisposed = false ;
 			try
 			{
 				CLINKLIST l_objDCEFAOScripMasterList = new CLINKLIST( );
@@ -2703,14 +2705,14 @@ namespace TickerPlant_DCE
 	
 				//Close the original file and copy the optimum file
 				CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile().l_ReadFileDCE.Dispose( ) ;
+				l_bSharedStreamDisposed = true ;
 				// The shared stream is disposed first because it holds the master file open, and
 				// the copy has to overwrite that file. Once the copy is done the shared stream is
 				// reopened so later reads and in-place writes see the new contents.
 				File.Copy( l_strTempFileName , l_strFileName , true ) ;
-				// The path here is relative to the current directory, while the file above is
-				// built from the startup path. Both name the same file only when the current
-				// directory is the startup path.
-				CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile().l_ReadFileDCE = new FileStream(@"MarketViewTerminalMasters\DCEFAOScripMaster.dat",FileMode.OpenOrCreate,FileAccess.ReadWrite);
+				// The master file is reopened from the same startup-path location used above.
+				CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile().l_ReadFileDCE = new FileStream(l_strFileName,FileMode.OpenOrCreate,FileAccess.ReadWrite);
+				l_bSharedStreamDisposed = false ;
 				File.Delete( l_strTempFileName ) ;
 				return 0 ;
 			}
@@ -2719,6 +2721,10 @@ namespace TickerPlant_DCE
 				// On an error, the temporary file is removed and the original master file is left
 				// as it was.
 				l_WriteScripMasterFile.Close( ) ;
+				if( true == l_bSharedStreamDisposed )
+				{
+					CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile().l_ReadFileDCE = new FileStream( l_strFileName , FileMode.OpenOrCreate , FileAccess.ReadWrite ) ;
+				}
 				File.Delete( l_strTempFileName ) ;
 				CErrorLog.WriteLog( "DCEScripInfo.cs", "WriteOptimumDCEFAOScrip()" , e.Message, CConstants.NSE_CLOSE_FILES ) ;
 				return -1 ;
@@ -3001,7 +3007,7 @@ namespace TickerPlant_DCE
 							// multiplier is 0, it is divided by 1 and the value is unchanged.
 							l_dblStrikePrice = ( ( Math.Round(l_objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePrice / 1.0000, 4) * 1.0000 ) /Math.Pow( 10 , l_objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_nStrikePriceMultiplier ));
 							
-							if( false == f_nArrayStrikePrices.Contains( l_dblStrikePrice ) )
+							if( false == f_nArrayStrikePrices.Contains( l_dblStrikePrice.ToString("0.0000") ) )
 							{
 								// The strike is stored as four-decimal text.
 								f_nArrayStrikePrices.Add( l_dblStrikePrice.ToString("0.0000") ) ;
