@@ -1,3 +1,4 @@
+using System.Collections;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -66,6 +67,35 @@ namespace Tests.DCE
 
             Assert.Equal(-1, objDataInfo.GetDCEFAOScripInfo(53, Bytes("F:JD\\N24", 21), new CTickerPlantDCEScripInfo()));
             Assert.Equal(-1, objDataInfo.GetDCEFAOScripInfo(52, Bytes("F:A\\N24", 21), new CTickerPlantDCEScripInfo()));
+        }
+
+        [Fact]
+        public void StrikeListNamesAStrikeSharedByContractsOfTheMonthOnce()
+        {
+            string strDir = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\MarketViewTerminalMasters";
+            Directory.CreateDirectory(strDir);
+            File.WriteAllText(strDir + "\\DCEFAOScripMaster.dat", "");
+
+            CGetDCEScripFromFile objFile = CGetDCEScripFromFile.GetObj_CGetDCEScripFromFile();
+            objFile.l_ReadFileDCE.SetLength(0);
+            string[] strExchangeSymbols = { "O:M\\N24-C-3000", "O:M\\N24W-C-3000", "O:M\\N24-C-3100" };
+            int[] nStrikes = { 3000, 3000, 3100 };
+            for (int nIndex = 0; nIndex < 3; nIndex++)
+            {
+                CTickerPlantDCEScripInfo objCall = Scrip(61, "SOYMEAL", strExchangeSymbols[nIndex], 1);
+                Encoding.ASCII.GetBytes("CA", 0, 2, objCall.m_objTickerPlantDCEScripDetail.m_btOptionType, 0);
+                objCall.m_objTickerPlantDCEScripDetail.m_nStrikePrice = nStrikes[nIndex];
+                objFile.WriteStructureFromFileStream(nIndex + 1, objCall);
+            }
+            objFile.l_ReadFileDCE.Flush();
+
+            CDCEDataInfo objDataInfo = new CDCEDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseDCEScripMasterFileInfo("DCEFAOScripMaster.dat"));
+
+            ArrayList objStrikes = new ArrayList();
+            Assert.Equal(0, objDataInfo.GetDCEFAOStrikePrice("SOYMEAL", "OPTION", "CA", 1, 1900, ref objStrikes));
+            objStrikes.Sort();
+            Assert.Equal(new object[] { "3000.0000", "3100.0000" }, objStrikes.ToArray());
         }
 
         [Fact]
