@@ -110,7 +110,7 @@ namespace TickerPlant_QueryModule.Indicators
 
             for (int l_nPeriod = Min + f_nStep; l_nPeriod <= Max; l_nPeriod = l_nPeriod + f_nStep)
             {
-                m_objData.Columns.Add("MA" + l_nPeriod);
+                m_objData.Columns.Add("MA" + l_nPeriod, typeof(Double));
             }
             m_nCalculationThread = new Thread(calculate);
             m_nCalculationThread.IsBackground = true;
