@@ -114,7 +114,7 @@ namespace TickerPlant_QueryModule.Indicators
             // column, which is at index 3.
             for (int l_nPeriod = Min + f_nStep; l_nPeriod <= Max; l_nPeriod = l_nPeriod + f_nStep)
             {
-                m_objData.Columns.Add("MA" + l_nPeriod);
+                m_objData.Columns.Add("MA" + l_nPeriod, typeof(Double));
             }
             // The worker starts before any candle arrives; it spins on its queue until
             // Factory_NotifyCompleted sets IsDataFinished.
