@@ -158,7 +158,7 @@ namespace TickerPlant_QueryModule.Indicators
             for (int loopVariable = Min + f_nStep; loopVariable <= Max; loopVariable += f_nStep)
             {
                 {
-                    m_objData.Columns.Add("MA" + loopVariable);
+                    m_objData.Columns.Add("MA" + loopVariable, typeof(double));
                 }
             }
 
