@@ -330,7 +330,7 @@ namespace TickerPlant_QueryModule.Indicators
             // period.
             for (int i = Min + f_nStep; i <= Max; i = i + f_nStep)
             {
-                m_objData.Columns.Add("MA" + i);
+                m_objData.Columns.Add("MA" + i, typeof(double));
             }
 
             // The calculation thread starts only after both factory events are hooked, so no
