@@ -310,6 +310,7 @@ namespace TickerPlant_QueryModule.Indicators
         {
             Min = f_nMin;
             Max = f_nMax;
+            Step = f_nStep;
             // The list is only pre-sized to Min entries; its length stays zero until items are
             // added.
             m_objMA7 = new List<double>(Min);
