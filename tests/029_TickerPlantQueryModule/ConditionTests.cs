@@ -8,7 +8,7 @@ namespace Tests.TickerPlant_QueryModule
     /// <summary>
     /// The optimizer's evaluation of an RSI overbought condition: the RSI study and an OVERBOUGHT level study are built by
     /// the Factory from the same closes as IndicatorTests (oldest to newest 13, 14, 13, 12, 11, 10, so RSI 3 reads 50,
-    /// 28.57, 17.39, 10.96 on bars ID 4, 3, 2, 1), their tables handed to a ConditionResult as the optimizer hands them,
+    /// 33.33, 22.22, 14.81 on bars ID 4, 3, 2, 1), their tables handed to a ConditionResult as the optimizer hands them,
     /// and RSI.CompareEntering picks the overbought comparison. Points are keyed "RSI period-level" and list the bar IDs.
     /// </summary>
     public class ConditionTests
@@ -33,12 +33,12 @@ namespace Tests.TickerPlant_QueryModule
             // levels 20 and 40 (Min 20, Max 40, Step 20)
             ConditionResult l_objAbove = Evaluate(ConditionType.ABOVE);
             Assert.Equal(new[] { "3-20", "3-40" }, l_objAbove.Points.Keys.OrderBy(k => k).ToArray());
-            Assert.Equal(new List<int> { 4, 3 }, l_objAbove.Points["3-20"]);
+            Assert.Equal(new List<int> { 4, 3, 2 }, l_objAbove.Points["3-20"]);
             Assert.Equal(new List<int> { 4 }, l_objAbove.Points["3-40"]);
 
-            // falls through 40 on bar 3 (50 -> 28.57) and through 20 on bar 2 (28.57 -> 17.39)
+            // falls through 40 on bar 3 (50 -> 33.33) and through 20 on bar 1 (22.22 -> 14.81)
             ConditionResult l_objExiting = Evaluate(ConditionType.EXITING);
-            Assert.Equal(new List<int> { 2 }, l_objExiting.Points["3-20"]);
+            Assert.Equal(new List<int> { 1 }, l_objExiting.Points["3-20"]);
             Assert.Equal(new List<int> { 3 }, l_objExiting.Points["3-40"]);
 
             // the RSI only falls: it never enters the zone, whatever the level before it left behind

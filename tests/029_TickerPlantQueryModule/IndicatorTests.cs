@@ -92,14 +92,15 @@ namespace Tests.TickerPlant_QueryModule
         {
             DataTable l_objRSI = Run(Study("RSI", 3, 3, "RSI-3")).getIndicator("RSI-3").getData;
 
-            // changes oldest to newest: +1, -1, -1, -1, -1. First RSI on the 3rd bar: gains 1/3, losses 1/3, RS 1 -> 50.
+            // changes oldest to newest: +1, -1, -1, -1, -1. First RSI on the 3rd bar, from the mean of its two changes:
+            // gains 1/2, losses 1/2, RS 1 -> 50.
             Assert.Equal(50.0, Cell(l_objRSI, 4, "MA").Value, 9);
-            // then avg = (previous*2 + current)/3: gains 2/9, losses 5/9 -> RS 0.4 -> 100 - 100/1.4
-            Assert.Equal(100 - 100 / 1.4, Cell(l_objRSI, 3, "MA").Value, 9);                  // 28.5714
-            // gains 4/27, losses 19/27 -> RS 4/19
-            Assert.Equal(100 - 100 / (1 + 4.0 / 19), Cell(l_objRSI, 2, "MA").Value, 9);       // 17.3913
-            // gains 8/81, losses 65/81 -> RS 8/65
-            Assert.Equal(100 - 100 / (1 + 8.0 / 65), Cell(l_objRSI, 1, "MA").Value, 9);       // 10.9589
+            // then avg = (previous*2 + current)/3: gains 1/3, losses 2/3 -> RS 0.5 -> 100 - 100/1.5
+            Assert.Equal(100 - 100 / 1.5, Cell(l_objRSI, 3, "MA").Value, 9);                  // 33.3333
+            // gains 2/9, losses 7/9 -> RS 2/7
+            Assert.Equal(100 - 100 / (1 + 2.0 / 7), Cell(l_objRSI, 2, "MA").Value, 9);        // 22.2222
+            // gains 4/27, losses 23/27 -> RS 4/23
+            Assert.Equal(100 - 100 / (1 + 4.0 / 23), Cell(l_objRSI, 1, "MA").Value, 9);       // 14.8148
             Assert.Null(Cell(l_objRSI, 5, "MA"));
         }
 
