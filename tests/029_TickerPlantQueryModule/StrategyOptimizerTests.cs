@@ -146,6 +146,73 @@ namespace Tests.TickerPlant_QueryModule
             }
             return l_objSet;
         }
+
+        /// <summary>
+        /// A long trade exits at its target profit when the price reaches it between the buy signal and the next sell
+        /// signal. The same strategy and candles as above: SMA-2 crosses over SMA-4 on 10 Nov (close 12) and under it on
+        /// 14 Nov (close 12); the close reaches 14 on 12 Nov, past the 10% target of 13.2.
+        /// </summary>
+        [Fact]
+        public void OptimizerExitsALongTradeAtItsTargetBeforeTheSellSignal()
+        {
+            tagInfoFeedUserLogOnResponse l_stLogOn = new tagInfoFeedUserLogOnResponse();
+            l_stLogOn.UserId = Encoding.ASCII.GetBytes(USER);
+            CUIFunctions.SetPrivileges(l_stLogOn);
+            try
+            {
+                EquityReportsTestData.LogOnWith(4, 1);
+                File.Delete(CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + USER + @"\Strategy\SMA Cross.dat");
+                using (MessageBoxCatcher l_objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+                {
+                    CFrmStrategyBuilder l_objBuilder = new CFrmStrategyBuilder(USER, "", true, false, false);
+                    l_objBuilder.Show();
+                    StrategyBuilderTestsSteps.AddCondition(l_objBuilder, "Moving Average", "m_ComboBoxMovAvgConditions", "X CrossOver Y by Z%",
+                        "m_ComboBoxMovAvgX", "Simple", "m_ComboBoxMovAvgY", "Simple", "m_TextBoxMovAvgPeriodX", "2", "m_TextBoxMovAvgPeriodY", "4");
+                    StrategyBuilderTestsSteps.AddCondition(l_objBuilder, "Moving Average", "m_ComboBoxMovAvgConditions", "X CrossUnder Y by Z%",
+                        "m_ComboBoxMovAvgX", "Simple", "m_ComboBoxMovAvgY", "Simple", "m_TextBoxMovAvgPeriodX", "2", "m_TextBoxMovAvgPeriodY", "4");
+                    StrategyBuilderTestsSteps.ShowTab(l_objBuilder, "m_TabPageStrategyBuilder");
+                    FormFields.Get<TextBox>(l_objBuilder, "m_TextBoxStrategy").Text = "SMA Cross";
+                    WindowDriver.Click(l_objBuilder, "m_ButtonAddStrategy");
+                    l_objBuilder.Close();
+
+                    FrmStrategyOptimizer l_objOptimizer = new FrmStrategyOptimizer();
+                    l_objOptimizer.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                    {
+                        f_objDataSet = Candles(10, 11, 12, 13, 12, 11, 10, 11, 12, 13, 14, 13, 12);
+                    };
+                    l_objOptimizer.Show();
+                    FormFields.Get<ComboBox>(l_objOptimizer, "m_StrategyEnterComboBox").SelectedItem = "SMA Cross";
+                    FormFields.Get<ComboBox>(l_objOptimizer, "m_LongExitComboBox").SelectedItem = "SMA Cross";
+                    FormFields.Get<ComboBox>(l_objOptimizer, "m_ParameterEnterComboBox").SelectedIndex = 0;
+                    FormFields.Get<ComboBox>(l_objOptimizer, "m_ParameterExitComboBox").SelectedIndex = 1;
+                    FormFields.Get<DateTimePicker>(l_objOptimizer, "m_FromDateTimePicker").Value = new DateTime(2026, 11, 2);
+                    FormFields.Get<DateTimePicker>(l_objOptimizer, "m_ToDateTimePicker").Value = new DateTime(2026, 11, 30);
+                    FormFields.Get<CheckBox>(l_objOptimizer, "m_chkLongSetting").Checked = true;
+                    FormFields.Get<Control>(l_objOptimizer, "m_txtMinEnLngC1").Text = "2";
+                    FormFields.Get<Control>(l_objOptimizer, "m_txtMaxEnLngC1").Text = "2";
+                    FormFields.Get<Control>(l_objOptimizer, "m_txtStepsEnLngC1").Text = "1";
+                    FormFields.Get<Control>(l_objOptimizer, "m_txtMinEnLngC2").Text = "4";
+                    FormFields.Get<Control>(l_objOptimizer, "m_txtMaxEnLngC2").Text = "4";
+                    FormFields.Get<Control>(l_objOptimizer, "m_txtStepsEnLngC2").Text = "1";
+                    FormFields.Get<CheckBox>(l_objOptimizer, "m_chkTargetProfit").Checked = true;
+                    FormFields.Get<Control>(l_objOptimizer, "m_txtTargetProfit").Text = "10";
+
+                    l_objOptimizer.BeginProcessing(4, 1, 1, "4|1|2885|EQ|N");
+                    DataGridView l_dgvGrid = FindGrid(l_objOptimizer);
+                    EquityReportsTestData.PumpUntil(() => l_dgvGrid.Rows.Count > 0);
+
+                    // bought at 12 on 10 Nov, sold at the 13.2 target on 12 Nov
+                    Assert.Equal(1, l_dgvGrid.Rows.Count);
+                    Assert.Equal("1", EquityReportsTestData.Cell(l_dgvGrid, 0, "TotalTrades"));
+                    Assert.Equal(1.2, Convert.ToDouble(EquityReportsTestData.Cell(l_dgvGrid, 0, "NetProfit/Loss")), 4);
+                    l_objOptimizer.Close();
+                }
+            }
+            finally
+            {
+                CUIFunctions.SetPrivileges(new tagInfoFeedUserLogOnResponse());
+            }
+        }
     }
 
     internal static class StrategyBuilderTestsSteps
