@@ -210,8 +210,10 @@ namespace TickerPlant_QueryModule.Indicators
                     l_nCount++;
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                TickerPlant_Common.CErrorLog.WriteLog("EMA", "Calculate()", "Message :- " + ex.Message + " Stacktrace :- " + ex.StackTrace, 47);
+            }
         }
 
         private void Factory_Notify(CandleData f_objCandleData)
