@@ -174,8 +174,8 @@ namespace TickerPlant_QueryModule.Indicators
 
         /// <summary>
         /// Column index starts at 3 ("MA"), and each step moves one column to the right. The table
-        /// needs one column for each period in the loop, or the write throws and the empty catch
-        /// stops all later periods.
+        /// needs one column for each period in the loop, or the write throws and the catch logs it
+        /// and stops all later periods.
         /// </summary>
         public void Calculate(DataTable f_objMovAvg, int f_nStartPoint, int f_nEndPoint, int f_nStepValue)
         {
@@ -224,8 +224,10 @@ namespace TickerPlant_QueryModule.Indicators
                     l_nCount++;
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                TickerPlant_Common.CErrorLog.WriteLog("WMA", "Calculate()", "Message :- " + ex.Message + " Stacktrace :- " + ex.StackTrace, 47);
+            }
         }
 
         /// <summary>
