@@ -235,7 +235,7 @@ namespace TickerPlant_QueryModule.Indicators
         /// written on row loopcount-1. Later rows use Wilder-style smoothing, e.g. with period 14,
         /// avg = (prev*13 + current)/14. If there are no losses, kdn is 0 and value is infinite,
         /// which gives an RSI of 100. If there are no gains and no losses, 0/0 is NaN. Exceptions
-        /// are swallowed, and in that case NotifyCompleted is not raised.
+        /// are logged, and in that case NotifyCompleted is not raised.
         /// </summary>
         public void Calculate(DataTable f_objMovAvg, int f_nStartPoint, int f_nEndPoint, int f_nStepValue)
         {
@@ -301,8 +301,9 @@ namespace TickerPlant_QueryModule.Indicators
                 if (NotifyCompleted != null)
                     NotifyCompleted();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("RSI", "Calculate()", "Message :- " + ex.Message + " Stacktrace :- " + ex.StackTrace, 47);
             }
         }
 
