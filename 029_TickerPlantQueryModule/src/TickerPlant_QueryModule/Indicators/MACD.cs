@@ -489,6 +489,7 @@ namespace TickerPlant_QueryModule.Indicators
             }
             catch (Exception l_objException)
             {
+                CErrorLog.WriteLog("MACD", "Calculate()", "Message :- " + l_objException.Message + " Stacktrace :- " + l_objException.StackTrace, 47);
             }
         }
 
@@ -865,7 +866,7 @@ namespace TickerPlant_QueryModule.Indicators
             }
             catch (Exception ex)
             {
-                // Errors are logged here instead of being discarded, unlike in the other catch
+                // Errors are logged here instead of being discarded, unlike in most other catch
                 // blocks.
                 CErrorLog.WriteLog("StrategyOptimizer", "CompareAboveBelow(object l_objCondition)", "Message :- " + ex.Message + " Stacktrace :- " + ex.StackTrace, 47);
             }
