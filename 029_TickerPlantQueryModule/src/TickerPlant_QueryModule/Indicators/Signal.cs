@@ -296,7 +296,7 @@ namespace TickerPlant_QueryModule.Indicators
             }
             catch (Exception ex)
             {
-
+                TickerPlant_Common.CErrorLog.WriteLog("Signal", "Calculate()", "Message :- " + ex.Message + " Stacktrace :- " + ex.StackTrace, 47);
             }
             #endregion
         }
