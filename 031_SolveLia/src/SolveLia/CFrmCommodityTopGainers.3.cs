@@ -265,7 +265,7 @@ namespace TickerPlant_UI
                                         nakey = 5;
 
 
-                                        if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                        if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                         {
                                             strSymbol = m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"].ToString();
                                             m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"] = strSymbol;
@@ -278,7 +278,7 @@ namespace TickerPlant_UI
                                     {
 
                                         nakey = 8;
-                                        if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                        if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                         {
                                             strSymbol = m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"].ToString();
                                             m_objDataSet.Tables[0].Rows[lLoop1]["sSymbol"] = strSymbol;
