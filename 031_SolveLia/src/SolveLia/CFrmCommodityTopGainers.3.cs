@@ -414,7 +414,8 @@ namespace TickerPlant_UI
 
                                 // The expiry is recomputed here: from 1970 for nakey 2 and from
                                 // 1980 for every other segment. A missing column gives 0. An empty
-                                // cell leaves nExpiryDate at the previous row's value.
+                                // cell gives 0 outside nakey 2, and there leaves nExpiryDate at the
+                                // previous row's value.
                                 if (nakey != 2)
                                 {
 
@@ -422,6 +423,7 @@ namespace TickerPlant_UI
                                     {
 
                                         stExpiryDate = m_objDataSet.Tables[0].Rows[lLoop1]["ExpiryDate"].ToString();
+                                        nExpiryDate = 0;
                                         if (stExpiryDate != null && stExpiryDate != "")
                                         {
                                             DateTime Year2Kformat = new DateTime(1980, 1, 1);
