@@ -118,11 +118,8 @@ namespace TickerPlant_UI
                                 }//NCDEX
                                 else if ((strSegmentID == "NCDEX") || (nsegment == 9))
                                 {
-                                    if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                    if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                     {
-                                        // This branch reads and writes the sSymbol column, while
-                                        // the guard checks for Symbol. Both must exist, or the
-                                        // indexer throws and the outer catch ends the pass.
                                         strSymbol = m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"].ToString();
                                         m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"] = strSymbol;
                                     }
@@ -130,7 +127,7 @@ namespace TickerPlant_UI
                                 }//BSECOM
                                 else if ((strSegmentID == "BSECOM") || (nsegment == 69))
                                 {
-                                    if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                    if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                     {
                                         strSymbol = m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"].ToString();
                                         m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"] = strSymbol;
@@ -143,7 +140,7 @@ namespace TickerPlant_UI
                                 else if ((strSegmentID == "COMEX") || (nsegment == 5))
                                 {
                                     nsegment = 5;
-                                    if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                    if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                     {
                                         strSymbol = m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"].ToString();
                                         m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"] = strSymbol;
@@ -154,7 +151,7 @@ namespace TickerPlant_UI
                                 else if ((strSegmentID == "NYMEX") || (nsegment == 8))
                                 {
                                     nsegment = 8;
-                                    if (m_objDataSet.Tables[0].Columns.Contains("Symbol"))
+                                    if (m_objDataSet.Tables[0].Columns.Contains("sSymbol"))
                                     {
                                         strSymbol = m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"].ToString();
                                         m_objDataSet.Tables[0].Rows[nCtr]["sSymbol"] = strSymbol;
