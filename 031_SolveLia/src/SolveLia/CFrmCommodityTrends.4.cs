@@ -411,6 +411,7 @@ namespace TickerPlant_UI
                             }
                             else if (nsegment == 8)
                             {
+                                strKey = "";
                                 if (strScripName == "FAO")
                                 {
                                     int nSessionIndicator = 0;
@@ -435,7 +436,7 @@ namespace TickerPlant_UI
                                 }
                                 m_objDataSet.Tables[0].Rows[nCtr]["Key"] = strKey;
                                 string[] strText = strKey.Split('|');
-                                string strExpTemp = strText[3].ToString();
+                                string strExpTemp = (strText.Length > 3) ? strText[3].ToString() : "";
                                 strExpTemp = strExpTemp.Substring(strExpTemp.LastIndexOf(':') + 1).Replace("\\", " ");
                                 string strTradingTypeComboBox = m_TPcomboBoxTradingTypePanelTrading.Text;
                                 strSeriesForChart = "NYMEX " + strSymbol.Trim() + " " + strExpTemp.Trim() + " " + strTradingTypeComboBox.Trim();
