@@ -272,6 +272,7 @@ namespace TickerPlant_UI
                                 if (m_objDataSet.Tables[0].Columns.Contains("ExpiryDate"))
                                 {
                                     strExpiryDate = m_objDataSet.Tables[0].Rows[nCtr]["ExpiryDate"].ToString();
+                                    nsExpiryDate = 0;
                                     if (strExpiryDate != null && strExpiryDate != "")
                                     {
                                         // Every segment except 2 measures expiry in seconds from 1
