@@ -258,10 +258,10 @@ namespace TickerPlant_UI
                                 }
                                 else
                                 {
-                                    nStrike = System.Convert.ToInt32(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_NSTRIKE_PRICE]);
-                                    // The strike is scaled by 100 before it goes into the key. For
-                                    // example, a stored 4500 becomes 450000.
-                                    nStrike *= 100;
+                                    // The strike is scaled by 100 before it is converted to an
+                                    // int, so its fraction is kept. For example, a stored 4500.25
+                                    // becomes 450025.
+                                    nStrike = System.Convert.ToInt32(System.Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_NSTRIKE_PRICE]) * 100);
                                 }
                             }
                             else
