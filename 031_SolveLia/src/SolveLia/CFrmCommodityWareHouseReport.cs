@@ -2665,11 +2665,11 @@ namespace TickerPlant_UI
                                         }
                                         if (null != m_objVisualSettingWorkSpace)
                                         {
-                                            m_dgvGridView.Rows[l_nRowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME].Style.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, l_objFontStyle);
+                                            SetSymbolCellFont(m_dgvGridView.Rows[l_nRowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME], m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, l_objFontStyle);
                                         }
                                         else
                                         {
-                                            m_dgvGridView.Rows[l_nRowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME].Style.Font = new Font(m_strFontNamePainting, m_nFontSizePainting, l_objFontStyle);
+                                            SetSymbolCellFont(m_dgvGridView.Rows[l_nRowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME], m_strFontNamePainting, m_nFontSizePainting, l_objFontStyle);
                                             m_dgvGridView.Rows[l_nRowIndex].Cells[TERMINAL_COLUMN_SSCRIP_NAME].Style.ForeColor = Color.LightBlue;
                                         }
                                     }
