@@ -842,6 +842,7 @@ namespace TickerPlant_UI
             // This is modal. Applying in the dialog raises the event handled below before
             // ShowDialog returns.
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         private void m_MenuItemSaveColumnProfile_Click(object sender, System.EventArgs e)
