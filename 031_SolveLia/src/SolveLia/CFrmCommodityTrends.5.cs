@@ -103,6 +103,7 @@ namespace TickerPlant_UI
                 // blocks this form.
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
         private void SetVisualSetting(CVisualSettingStructure p_objVisualSettings)
