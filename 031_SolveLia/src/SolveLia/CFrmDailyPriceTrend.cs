@@ -434,6 +434,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.TopMost = true;
 
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception e1)
@@ -2731,6 +2732,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.TopMost = true;
 
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
 
                 // Columns from the dialog may include the helper columns again, so they are hidden
                 // after it closes.
