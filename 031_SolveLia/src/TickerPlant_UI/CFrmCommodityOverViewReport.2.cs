@@ -194,6 +194,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
@@ -415,6 +416,7 @@ namespace TickerPlant_UI
                 // The dialog is modal. The chosen columns come back through
                 // m_objFrmUISelectFields_m_eventApplySelectFields.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception ex)
             {
