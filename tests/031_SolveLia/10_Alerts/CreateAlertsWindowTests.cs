@@ -63,5 +63,24 @@ namespace Tests.SolveLia.Alerts
                 Assert.Equal("", txtValue.Text);
             }
         }
+
+        [Fact]
+        public void RefusesAValueThatIsNoNumberWhenTheBoxIsLeft()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmCreateAlerts objForm = new CFrmCreateAlerts("3|1|1|500209", true))
+            {
+                objForm.m_eventGetSymbolInfo += delegate (string f_strKey, ref string f_strSymbolInfo) { f_strSymbolInfo = "BSE INFY"; };
+                objForm.Show();
+                Application.DoEvents();
+
+                // A minus typed after the digits: leaving the box says a value is wanted and clears it.
+                TextBox txtValue = FormFields.Get<TextBox>(objForm, "m_TxtBoxValue");
+                txtValue.Text = "1500-";
+                FormFields.Call(objForm, "m_TxtBoxValue_Leave", txtValue, EventArgs.Empty);
+                Assert.Equal(new[] { "Please Enter a value" }, objBoxes.Texts);
+                Assert.Equal("", txtValue.Text);
+            }
+        }
     }
 }
