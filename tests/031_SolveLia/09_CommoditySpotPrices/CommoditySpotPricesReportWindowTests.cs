@@ -92,5 +92,36 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal(1, nAsked);
             }
         }
+
+        [Fact]
+        public void ShowsNoRowsWhenTheChosenSymbolAndGradeMatchNone()
+        {
+            SetDefaultVisualSettings();
+            Hashtable objMaster = new Hashtable();
+            objMaster["29|1|GUAR|PULSES|FAQ|JODHPUR"] = null;
+            objMaster["29|1|GUAR|PULSES|PREMIUM|JODHPUR"] = null;
+            objMaster["29|1|CHANA|PULSES|FAQ|DELHI"] = null;
+            CUIFunctions.SetAgriWatchInfo(objMaster);
+            using (CFrmCommoditySpotPricesReport objForm = new CFrmCommoditySpotPricesReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply();
+                };
+                objForm.Show();
+                global::FennoRel.TickerPlantPagingDataGridView dgvGrid = FormFields.Get<global::FennoRel.TickerPlantPagingDataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.TPDataSource != null && dgvGrid.TPDataSource.Rows.Count == 3);
+
+                ComboBox cmbSymbol = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxSymbol");
+                ComboBox cmbGrade = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxGrade");
+                cmbSymbol.Text = "CHANA";
+                Pump(200);
+                Assert.Equal(new[] { "CHANA FAQ 6100" }, Prices(dgvGrid));
+                // CHANA has no PREMIUM price: the grid is emptied, not left showing CHANA's FAQ row.
+                cmbGrade.Text = "PREMIUM";
+                Pump(200);
+                Assert.Empty(Prices(dgvGrid));
+            }
+        }
     }
 }
