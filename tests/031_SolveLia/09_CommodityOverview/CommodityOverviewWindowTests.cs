@@ -97,5 +97,35 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal(nAsked, objRequests.Count);
             }
         }
+
+        [Fact]
+        public void SumsARolloverWeekOnceIntoItsWeeklyTotals()
+        {
+            WindowDriver.SetVisualDefaults();
+            LogOnWith(2, 1);   // MCX
+            CUIFunctions.m_objExchangeList.Clear();
+            CUIFunctions.m_objExchangeList["2"] = "MCX";
+            // Tuesday's front contract is March's, Monday's and Friday's February's: the front rolled over on Tuesday.
+            string[] arrTuesday = Day("2026-12-08", "Tuesday", "71000", "71500", "70900", "71400", "1200", "5000", "71600", "72000", "71500", "71650", "800", "3000", "72000", "72400", "71900", "72100", "0", "1000");
+            arrTuesday[2] = "05MAR2027";
+            using (CFrmCommodityOverViewReport objForm = new CFrmCommodityOverViewReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply(1765467300, s_arrColumns, arrTuesday,
+                        Day("2026-12-07", "Monday", "70800", "71100", "70600", "71000", "1000", "4800", "71300", "71600", "71100", "71300", "600", "2900", "71700", "72000", "71600", "71900", "0", "900"),
+                        Day("2026-12-04", "Friday", "70500", "70900", "70400", "70800", "900", "4700", "71000", "71400", "70900", "71200", "500", "2800", "71500", "71800", "71400", "71600", "0", "800"));
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                objForm.ShowInfoFromQuickWatch("MCX", "GOLD", "XX", 0, 296, 232001, "FUTCOM", "0", 2);
+                PumpUntil(() => dgvGrid.Rows.Count == 5);
+
+                // The rollover row above Monday sums Tuesday (OI 9000); the week of Monday and Tuesday adds Monday's
+                // 8600 and Tuesday's 9000 once, not the rollover row's total again.
+                Assert.Equal(new[] { "CONTRACTUAL", "9000" }, new[] { Cell(dgvGrid, 1, "Day"), Cell(dgvGrid, 1, "nOpenInterest") });
+                Assert.Equal(new[] { "WEEKLY", "17600", "3600" }, new[] { Cell(dgvGrid, 3, "Day"), Cell(dgvGrid, 3, "nOpenInterest"), Cell(dgvGrid, 3, "CONTRACT_VOLUME") });
+            }
+        }
     }
 }
