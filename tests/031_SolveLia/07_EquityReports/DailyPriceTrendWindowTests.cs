@@ -96,5 +96,39 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal(2, dgvGrid.Rows.Count);
             }
         }
+
+        [Fact]
+        public void RefreshAsksAgainForTheMcxSxTrends()
+        {
+            LogOnWith(34, 3);   // MCX-SX equity
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            using (CFrmDailyPriceTrend objForm = new CFrmDailyPriceTrend())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests)
+                        objRequests.Add(f_stRequest);
+                    DataSet objReply = new DataSet();
+                    DataTable objRows = objReply.Tables.Add("Rows");
+                    objRows.Columns.Add("Key");
+                    objRows.Columns.Add("sSymbol");
+                    objRows.Rows.Add("34|3|1001", "SCRIP0");
+                    DataTable objStamps = objReply.Tables.Add("Stamps");
+                    objStamps.Columns.Add("nMsgTimeStamp");
+                    objStamps.Rows.Add("86400");
+                    f_objDataSet = objReply;
+                };
+                objForm.Show();
+                TextBox txtCounter = FormFields.Get<TextBox>(objForm, "m_TextBoxCounter");
+                PumpUntil(() => objRequests.Count >= 1 && txtCounter.Text != "");
+                Assert.Equal(34, objRequests[0].l_nSegmentId);
+
+                // Refresh from the menu asks again for MCX-SX, as Apply does.
+                int nAsked = objRequests.Count;
+                FormFields.Call(objForm, "m_RefreshToolStripMenuItem_Click", null, EventArgs.Empty);
+                PumpUntil(() => objRequests.Count > nAsked);
+                Assert.Equal(new[] { 34, 3 }, new[] { objRequests[objRequests.Count - 1].l_nSegmentId, objRequests[objRequests.Count - 1].l_nInstrumentType });
+            }
+        }
     }
 }
