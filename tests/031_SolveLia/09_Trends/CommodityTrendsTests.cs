@@ -67,5 +67,39 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal("COPPER", Convert.ToString(dtShown.Rows[0]["SymbolForChart"]));
             }
         }
+
+        [Fact]
+        public void AsksForTheLmeTrendOfItsMetalsUnderTheirFirstInstrumentName()
+        {
+            WindowDriver.SetVisualDefaults();
+            Tests.SolveLia.EquityReports.EquityReportsTestData.LogOnWith(7, 1);   // LME metals
+            CUIFunctions.m_objExchangeList.Clear();
+            CUIFunctions.m_objExchangeList["7"] = "LME";
+            List<tagInfoFeedRequestStructure> lstRequests = new List<tagInfoFeedRequestStructure>();
+            using (CFrmCommodityTrends objForm = new CFrmCommodityTrends())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (lstRequests)
+                    {
+                        lstRequests.Add(f_stRequest);
+                    }
+                    DataSet objReply = new DataSet();
+                    DataTable objRows = objReply.Tables.Add("Trends");
+                    objRows.Columns.Add("Symbol");
+                    objRows.Rows.Add("COPPER");
+                    f_objDataSet = objReply;
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count >= 1);
+
+                // LME's instrument is its metals (instrument type 1), whose first instrument name is asked for.
+                Assert.Equal("METAL", FormFields.Get<ComboBox>(objForm, "m_TPComboBoxInstrument").Text);
+                tagInfoFeedRequestStructure stLast = lstRequests[lstRequests.Count - 1];
+                Assert.Equal(new[] { 7, 1 }, new[] { stLast.l_nSegmentId, stLast.l_nInstrumentType });
+                Assert.StartsWith("|1030=FWD OFFICIAL|", System.Text.Encoding.ASCII.GetString(stLast.l_btFilterCriteria));
+            }
+        }
     }
 }
