@@ -96,6 +96,7 @@ namespace TickerPlant_UI
                 SetUIChartAndMarketWatchProperties(true, true, false, false);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
                 m_objFormSize = Size;
+                StartRefreshTimer();
             }
             catch (Exception ex)
             {
@@ -1815,6 +1816,12 @@ namespace TickerPlant_UI
             }
         }
 
+        private static decimal ToDecimalOrZero(string f_strValue)
+        {
+            // An empty cell text counts as zero; any other text is converted as before.
+            return string.IsNullOrEmpty(f_strValue) ? 0 : Convert.ToDecimal(f_strValue);
+        }
+
         private void CreateChartKey()
         {
             try
@@ -1883,66 +1890,66 @@ namespace TickerPlant_UI
 
 
                         // Zero prices are blanked to DBNull so the grid shows an empty cell rather
-                        // than 0; the Convert.ToDecimal on the string throws for a DBNull or
-                        // non-numeric cell, which drops to the catch and leaves later rows
+                        // than 0; an empty or DBNull cell counts as zero, while a non-numeric
+                        // cell throws, which drops to the catch and leaves later rows
                         // unprocessed.
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_BUY_PRICE].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_BUY_PRICE].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_BUY_PRICE].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_BUY_PRICE].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_BUY_PRICE] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_SELL_PRICE].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_SELL_PRICE].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_SELL_PRICE].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_SELL_PRICE].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_BEST_SELL_PRICE] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i]["LastTradedPrice"].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i]["LastTradedPrice"].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i]["LastTradedPrice"].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i]["LastTradedPrice"].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i]["LastTradedPrice"] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i]["PreviousClosePrice"].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i]["PreviousClosePrice"].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i]["PreviousClosePrice"].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i]["PreviousClosePrice"].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i]["PreviousClosePrice"] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i]["NetChange"].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i]["NetChange"].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i]["NetChange"].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i]["NetChange"].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i]["NetChange"] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i]["PercentChange"].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i]["PercentChange"].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i]["PercentChange"].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i]["PercentChange"].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i]["PercentChange"] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i]["OpenPrice"].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i]["OpenPrice"].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i]["OpenPrice"].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i]["OpenPrice"].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i]["OpenPrice"] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i]["HighPrice"].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i]["HighPrice"].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i]["HighPrice"].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i]["HighPrice"].ToString() == null)
                         {
                             m_objDataSet.Tables[0].Rows[i]["HighPrice"] = DBNull.Value;
                         }
 
-                        if ((Convert.ToDecimal(m_objDataSet.Tables[0].Rows[i]["LowPrice"].ToString())) == (new decimal(0))
+                        if ((ToDecimalOrZero(m_objDataSet.Tables[0].Rows[i]["LowPrice"].ToString())) == (new decimal(0))
                             || ((Convert.ToString(m_objDataSet.Tables[0].Rows[i]["LowPrice"].ToString())) == ("0"))
                             || m_objDataSet.Tables[0].Rows[i]["LowPrice"].ToString() == null)
                         {
@@ -1999,8 +2006,8 @@ namespace TickerPlant_UI
                             {
                                 // First reply: table 0 holds the underlying names and table 1 the
                                 // source names. Table 1 is indexed without checking Tables.Count,
-                                // so a reply with a single table throws into the empty catch and
-                                // the timer is never started.
+                                // so a reply with a single table throws into the catch, which
+                                // logs it and restarts the timer.
                                 if (m_bIsFirstTime == true)
                                 {
                                     //Filling ComboBox values
@@ -2069,8 +2076,8 @@ namespace TickerPlant_UI
                                                     {
                                                         // MaxTimeStamp is kept only when non-empty, but
                                                         // MaxDateTime is parsed regardless; an empty or
-                                                        // missing MaxDateTime throws into the empty catch
-                                                        // before the title and timer are updated.
+                                                        // missing MaxDateTime throws into the catch
+                                                        // before the title is updated.
                                                         if ((Convert.ToString(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"])) != ("") && m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"] != null)
                                                         {
                                                             m_nLastUpdateTime = Convert.ToInt64(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]);
@@ -2109,8 +2116,8 @@ namespace TickerPlant_UI
                             Tag = COMMODITY_BULLION_REPORT + m_strLastUpdateTime;
                         }
                     }
-                    // The timer is restarted only here and after the first fill; an exception
-                    // earlier in this method leaves it stopped.
+                    // The timer is restarted here, after the first fill, and in the catch
+                    // when an exception occurs earlier in this method.
                     m_objRefreshTimer.Start();
                 }
 
@@ -2129,8 +2136,10 @@ namespace TickerPlant_UI
                     m_dgvGridView.Columns["SeriesForChart"].Visible = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)3);
+                m_objRefreshTimer.Start();
             }
         }
 
@@ -2190,12 +2199,11 @@ namespace TickerPlant_UI
             {
                 if (m_dgvGridView.Rows.Count > 0 && e.RowIndex != -1 && e.ColumnIndex != -1)
                 {
-                    // The flag is set for any cell double-click, but a request is sent only for
-                    // the Description column; after a click elsewhere the next timer refresh goes
-                    // out as a detail request.
-                    m_bIsDetailForm = true;
+                    // The flag is set and a request is sent only for a double-click on the
+                    // Description column.
                     if ((m_dgvGridView.Columns[e.ColumnIndex].Name) == ("Description"))
                     {
+                        m_bIsDetailForm = true;
 
                         // Rows are read from table 0 by the grid row index, which only matches
                         // while the grid is unsorted and unfiltered.
