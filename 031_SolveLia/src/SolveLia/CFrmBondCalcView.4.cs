@@ -158,6 +158,10 @@ namespace TickerPlant_UI
                         ynup += nImme;
                         arrDurNum[i] = nImme * Yperiod * (1.0 / (f_nCouponFreq * 1.0));
                         dtLastCouponDate = dtCurrentIPDate;
+                        if (DateTime.Compare(f_dtStepDate.Date, dtLastCouponDate.Date) <= 0)
+                        {
+                            cpnAmt1 = f_nCpnAmt2;
+                        }
                         // Advancing reads the next coupon date at cpnIndex + 1. Running past the
                         // end of the list throws and falls to the catch.
                         dtCurrentIPDate = Convert.ToDateTime(f_objCpnDatesArrList[cpnIndex + 1]);
