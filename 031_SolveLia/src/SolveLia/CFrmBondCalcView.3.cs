@@ -590,6 +590,10 @@ namespace TickerPlant_UI
                         // advances one date in the schedule.
                         m_nInterest += nTotPricePerBond * (Math.Pow(pow45, (m_nCouponNumber - nNextCouponNum + nBrokenPeriod) * (1 / (((double)nDatesInterval) * 1))) - 1);
                         nInterestDate1 = nInterestDate;
+                        if (DateTime.Compare(dtCustomSettlementDate.Date, nInterestDate1.Date) <= 0)
+                        {
+                            nActiveCouponAmt = fCouponAmt;
+                        }
                         nInterestDate = Convert.ToDateTime(myDateArray[(nInterestStrt + 1)]);
                         nInterestStrt++;
                     }
