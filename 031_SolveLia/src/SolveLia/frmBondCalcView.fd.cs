@@ -524,6 +524,10 @@ Where,
                                 l_objSinkCurTemp.PrincipleSink = 0;
                             }
                             l_dtT3 = l_dtT4;
+                            if (DateTime.Compare(f_dtStepDate.Date, l_dtT3.Date) <= 0)
+                            {
+                                l_nCouponRate = f_nRatioStepRatetoCpnFreq;
+                            }
                             // Move to the following coupon date. The date list must hold an entry
                             // after the current index.
                             l_dtT4 = Convert.ToDateTime(f_objCpnDatesArrList[l_nArrayIndex1 + 1]);
