@@ -189,9 +189,8 @@ namespace TickerPlant_UI
             m_nNetChange = m_nCloseRate - f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEPreviousCloseRate;
             // Percentage change is stored scaled by 10000, i.e. hundredths of a percent. For close
             // 10250 and previous close 10000: 250 / 10000 * 100 * 100 = 250, read as 2.50%. A
-            // previous close of 0 gives a division by zero in double, and the cast of infinity or
-            // NaN to int does not throw, so the result is not meaningful.
-            m_nPercentageChange = (int)Math.Round((m_nCloseRate - m_nPreviousCloseRate) / Math.Abs((double)m_nPreviousCloseRate) * 100 * 100);
+            // previous close of 0 gives a change of 0.
+            m_nPercentageChange = (m_nPreviousCloseRate == 0) ? 0 : (int)Math.Round((m_nCloseRate - m_nPreviousCloseRate) / Math.Abs((double)m_nPreviousCloseRate) * 100 * 100);
 
             this.m_nPrevOI = f_objLorvaDexMCXSEIRDTouchline.m_nPreviousOI;
             this.m_btMCXSEDisplaySymbol = f_objLorvaDexMCXSEIRDTouchline.m_btMCXSEDisplaySymbol;
@@ -247,7 +246,7 @@ namespace TickerPlant_UI
             // Same scaling by 10000 as the other feeds, but truncated toward zero instead of
             // rounded. Close 10249 against previous 10000 gives 249, not 249.9. The divisor is not
             // made absolute here, so a negative previous close flips the sign.
-            m_nPercentageChange = (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
+            m_nPercentageChange = (m_nPreviousCloseRate == 0) ? 0 : (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
             String strDisplaySymbol = "";
             String strOptionType = "";
             String strStrikePrice = "";
@@ -319,7 +318,7 @@ namespace TickerPlant_UI
             this.m_nAverageTradedPrice = f_objLorvaDexNSECOMFAOTouchline.m_nAverageTradedPrice;
             this.m_nTotalTurnover = (double)f_objLorvaDexNSECOMFAOTouchline.m_nTotalTurnover / 100d;
             m_nNetChange = m_nCloseRate - f_objLorvaDexNSECOMFAOTouchline.m_nPreviousClosePrice;
-            m_nPercentageChange = (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
+            m_nPercentageChange = (m_nPreviousCloseRate == 0) ? 0 : (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
 
             String strDisplaySymbol = "";
             String strOptionType = "";
