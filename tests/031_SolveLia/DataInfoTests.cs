@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using TickerPlant_Common;
+using TickerPlant_BSE;
 using TickerPlant_NSE;
 using TickerPlant_UI;
 using Xunit;
@@ -126,5 +127,28 @@ namespace Tests.SolveLia
             Assert.Equal(700, Field(objDepth, "m_nTBQ20"));
             Assert.Equal(900, Field(objDepth, "m_nTAQ20"));
         }
+
+        // A BSE equity picture of a scrip with no previous close yet (a first-day listing) goes into the common record
+        // that the chart windows fill (CCommonFeedDataInfo.CopyFrom of the message's type): it shows no percent change.
+        [Fact]
+        public void BSEPictureWithoutPreviousCloseShowsNoPercentChange()
+        {
+            tagInfoFeedBSEEQMarketPictureInfo st = new tagInfoFeedBSEEQMarketPictureInfo();
+            st.InfoFeedMsgHeader = new tagInfoFeedMsgHeader { SegmentId = 3, InstrumentType = 1, MsgCode = 1, MsgVersion = new byte[12] };
+            st.MarketPictureDetail.FTCode = 101;
+            st.MarketPictureDetail.ScripCode = 544001;
+            st.MarketPictureDetail.ScripId = Bytes("NEWLIST", 13);
+            st.MarketPictureDetail.GroupName = Bytes("B", 3);
+            st.MarketPictureDetail.LastTradeRate = 10500;
+            st.MarketPictureDetail.InfoFeedBSEOHLC.CloseRate = 10500;
+            st.MarketPictureDetail.BestBuySell = new tagInfoFeedBSEEQBestBuySell[5];
+            CTickerPlantBSEEQMarketPictureInfo objPicture = new CTickerPlantBSEEQMarketPictureInfo();
+            Assert.Equal(0, new CBSEDataInfo().ConvertStructToClassInfo(st, objPicture));
+
+            CCommonFeedDataInfo objRecord = new CCommonFeedDataInfo();
+            objRecord.CopyFrom(objPicture);
+            Assert.Equal(0L, objRecord.m_nPercentageChange);
+        }
+
     }
 }
