@@ -3,6 +3,7 @@ using System.Collections;
 using System.Text;
 using TickerPlant_Common;
 using TickerPlant_BSE;
+using TickerPlant_BSECOM;
 using TickerPlant_NSE;
 using TickerPlant_UI;
 using Xunit;
@@ -150,5 +151,30 @@ namespace Tests.SolveLia
             Assert.Equal(0L, objRecord.m_nPercentageChange);
         }
 
+        // A BSE commodity option's picture, copied into a fresh common record, is labelled with its strike.
+        [Fact]
+        public void BSECOMOptionPictureIsLabelledWithItsStrike()
+        {
+            tagInfoFeedMsgHeader stHeader = new tagInfoFeedMsgHeader { SegmentId = 69, InstrumentType = 2, MsgCode = 4, MsgVersion = new byte[12] };
+            BSECOMDataInfo objDataInfo = new BSECOMDataInfo();
+            CTickerPlantBSECOMAdditionalInfo objAdditional = new CTickerPlantBSECOMAdditionalInfo();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(new tagInfoFeedBSECOMAdditionalInfo
+            {
+                InfoFeedMsgHeader = stHeader, FTCode = 8, AssetToken = 500124, Symbol = Bytes("GOLD", 13), Instrument = Bytes("OPTFUT", 7),
+                ExpiryDate = 86400, StrikePrice = 6200000, OptionType = Bytes("CE", 3), PrevClosePrice = 6100
+            }, objAdditional));
+            Assert.Equal(0, objDataInfo.AddOrUpdateBSECOMAdditional(objAdditional));
+            CTickerPlantBSECOMMarketPictureDetail objPicture = new CTickerPlantBSECOMMarketPictureDetail();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(new tagInfoFeedBSECOMMarketPictureDetail
+            {
+                InfoFeedMsgHeader = stHeader, ScripCode = 500124, FTCode = 8, InstrumentType = Bytes("OPTFUT", 7), Symbol = Bytes("GOLD", 13),
+                ExpiryDate = 86400, StrikePrice = 6200000, OptionType = Bytes("CE", 3), LastTradeRate = 120,
+                BestBuySell = new tagInfoFeedBSECOMBestBuySell[5]
+            }, objPicture));
+
+            CCommonFeedDataInfo objRecord = new CCommonFeedDataInfo();
+            objRecord.CopyFrom(objPicture);
+            Assert.Equal("GOLD 02JAN1980 62000.0000 CE", Encoding.ASCII.GetString(objRecord.m_btSymbolInfo));
+        }
     }
 }
