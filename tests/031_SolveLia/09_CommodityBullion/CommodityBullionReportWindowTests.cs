@@ -120,5 +120,32 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal("88150", strDetailBid);
             }
         }
+
+        // A report row with no previous close (an empty cell) does not stop the rows after it: their zero prices are
+        // still shown blank and they still get their chart key.
+        [Fact]
+        public void ARowWithAnEmptyPriceLeavesTheNextRowsBlankedAndKeyed()
+        {
+            using (CFrmBullionReport objForm = new CFrmBullionReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    string strFilter = Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria);
+                    f_objDataSet = Answer(strFilter);
+                    if (strFilter.Contains("|1129=1|"))
+                    {
+                        f_objDataSet.Tables[0].Rows[0]["PreviousClosePrice"] = "";
+                        f_objDataSet.Tables[0].Rows[1][frmUIBase.TERMINAL_COLUMN_BEST_SELL_PRICE] = "0";
+                    }
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.DataSource is DataTable && ((DataTable)dgvGrid.DataSource).Rows.Count == 2);
+
+                Assert.Equal("SILVER", Convert.ToString(dgvGrid.Rows[1].Cells["Symbol"].Value));
+                Assert.Equal(DBNull.Value, dgvGrid.Rows[1].Cells[frmUIBase.TERMINAL_COLUMN_BEST_SELL_PRICE].Value);
+                Assert.NotEqual("", Convert.ToString(dgvGrid.Rows[1].Cells["Key"].Value));
+            }
+        }
     }
 }
