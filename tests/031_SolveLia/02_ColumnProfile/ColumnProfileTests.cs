@@ -95,5 +95,40 @@ namespace Tests.SolveLia
                 }
             }
         }
+
+        // A profile name that is left as spaces only (a space typed, then the letter before it deleted) is kept as typed;
+        // a leading digit is still dropped.
+        [Fact]
+        public void ProfileNameOfSpacesIsKept()
+        {
+            string strUserId = "cpf" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
+            stLogOn.UserId = Encoding.ASCII.GetBytes(strUserId);
+            try
+            {
+                using (CFrmColumnProfile objProfile = new CFrmColumnProfile(stLogOn))
+                {
+                    objProfile.PortfolioName = "";
+                    objProfile.ProfileName = "";
+                    objProfile.OnUIPictureChangeEvent += objWindow => { };
+                    objProfile.MDIChildrenZOrderChangeEvent += objWindow => { };
+                    objProfile.m_eventGetColumnInfo += (ref CColumnInfo objInfo) => { };
+                    objProfile.Show();
+
+                    ComboBox cmbName = FormFields.Get<ComboBox>(objProfile, "m_ComboProfileName");
+                    cmbName.Text = " ";
+                    Assert.Equal(" ", cmbName.Text);
+                    cmbName.Text = "1Day";
+                    Assert.Equal("Day", cmbName.Text);
+                }
+            }
+            finally
+            {
+                foreach (string strPath in Directory.GetFileSystemEntries(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "/..", Path.GetFileName(CCommonConstants.TERMINAL_APP_STARTUP_PATH) + "\\" + strUserId + "*"))
+                {
+                    if (Directory.Exists(strPath)) Directory.Delete(strPath, true); else File.Delete(strPath);
+                }
+            }
+        }
     }
 }
