@@ -190,6 +190,7 @@ namespace TickerPlant_UI
                 objFormat.Alignment = eAlign == HorizontalAlignment.Right ? StringAlignment.Far
                     : eAlign == HorizontalAlignment.Center ? StringAlignment.Center : StringAlignment.Near;
                 e.Graphics.DrawString(objSubItems[e.ColumnIndex].text, m_objBigFont ?? m_ListViewControl.Font, objFore, e.Bounds, objFormat);
+                objFormat.Dispose();
             }
             catch (Exception ex)
             {
