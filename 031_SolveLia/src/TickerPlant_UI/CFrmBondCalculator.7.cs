@@ -58,7 +58,6 @@ namespace TickerPlant_UI
 
                 if ((nIndex + 1) > m_objDataTable.Rows.Count)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strKey, strKeyForIndex, bIsFromThread });
                     return;
                 }
 
@@ -67,7 +66,6 @@ namespace TickerPlant_UI
                 // bond.
                 if (Convert.ToString(m_objDataTable.Rows[nIndex]["Key"]) != strKey || Convert.ToString(m_objDataTable.Rows[nIndex]["KeyForIndex"]) != strKeyForIndex)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strKey, strKeyForIndex, bIsFromThread });
                     return;
                 }
 
@@ -77,7 +75,6 @@ namespace TickerPlant_UI
                 // up to 21 always passes.
                 if (arrKeys.Length <= 21)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strKey, strKeyForIndex, bIsFromThread });
                     return;
                 }
 
