@@ -81,7 +81,6 @@ namespace TickerPlant_UI
                 // reports status and returns.
                 if (nFirstIndex + 1 > m_objDataTable.Rows.Count)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nFirstIndex, strRIC, strIndex, frmLoadFromReading });
                     return;
                 }
                 strKeyForIndex = Convert.ToString(m_objDataTable.Rows[nFirstIndex]["Key"]);
@@ -93,7 +92,6 @@ namespace TickerPlant_UI
                 // untouched so results never land on the wrong bond.
                 if (strKeyForIndex != strRIC || strUsageIndic != strIndex)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nFirstIndex, strRIC, strIndex, frmLoadFromReading });
                     return;
                 }
                 // KeyForIndex is a pipe-separated record of the bond's terms. Field 0 is the strip
@@ -108,7 +106,6 @@ namespace TickerPlant_UI
                 // are skipped, so every later Length check always passes.
                 if (arrSplitString.Length <= 19)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nFirstIndex, strRIC, strIndex, frmLoadFromReading });
                     return;
                 }
 
