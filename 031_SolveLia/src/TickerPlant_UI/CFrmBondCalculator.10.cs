@@ -190,7 +190,6 @@ namespace TickerPlant_UI
                 // written to another bond's row.
                 if (iIndexCount + 1 > m_objDataTable.Rows.Count)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, iIndexCount, nCurrentKey, nCurrentIndexKey, bDisableEvent);
                     return;
                 }
 
@@ -198,7 +197,6 @@ namespace TickerPlant_UI
                 string strBondDataTableKeyForIndex = Convert.ToString(m_objDataTable.Rows[iIndexCount]["KeyForIndex"]);
                 if (strBondDataTableKey != nCurrentKey || strBondDataTableKeyForIndex != nCurrentIndexKey)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, iIndexCount, nCurrentKey, nCurrentIndexKey, bDisableEvent); //reflection
                     return;
                 }
 
@@ -209,7 +207,6 @@ namespace TickerPlant_UI
                 // and index 18 (the price/yield flag) are read later on.
                 if (nBondArray.Length <= 19)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, iIndexCount, nCurrentKey, nCurrentIndexKey, bDisableEvent);
                     return;
                 }
 
