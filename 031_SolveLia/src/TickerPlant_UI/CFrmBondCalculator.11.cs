@@ -44,7 +44,6 @@ namespace TickerPlant_UI
                 // case the status is reported and nothing is calculated.
                 if (rowIndex + 1 > m_objDataTable.Rows.Count)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, rowIndex, strMarketType, strInstCode, bIsComingFromWorkSpace);
                     return;
                 }
                 string strKey = Convert.ToString(m_objDataTable.Rows[rowIndex]["Key"]);
@@ -53,7 +52,6 @@ namespace TickerPlant_UI
                 // index now points at a different instrument.
                 if (strKey != strMarketType || strKeyforIndex != strInstCode)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, rowIndex, strMarketType, strInstCode, bIsComingFromWorkSpace);
                     return;
                 }
                 string[] arrData = strKeyforIndex.Split('|');
@@ -61,7 +59,6 @@ namespace TickerPlant_UI
                 // index 18 are read below.
                 if (arrData.Length <= 19)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, rowIndex, strMarketType, strInstCode, bIsComingFromWorkSpace);
                     return;
                 }
                 else
