@@ -69,7 +69,6 @@ namespace TickerPlant_UI
                 // returning, and the finally block reports it a second time.
                 if (1 > m_objDataTable.Rows.Count)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, 0, KeyForRecord, strMessage, blnSetorGet);
                     return;
                 }
                 string strKey = Convert.ToString(m_objDataTable.Rows[0]["Key"]);
@@ -85,7 +84,6 @@ namespace TickerPlant_UI
                 // the row.
                 if ((strKey != KeyForRecord) || (strBrodcastStringTemp != strMessage))
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, 0, KeyForRecord, strMessage, blnSetorGet);
                     return;
                 }
 
@@ -95,7 +93,6 @@ namespace TickerPlant_UI
                 // themselves. In those cases only the outer catch stops an out-of-range index.
                 if (bcastTokens.Length <= 19)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, 0, KeyForRecord, strMessage, blnSetorGet);
                     return;
                 }
 
