@@ -64,7 +64,6 @@ namespace TickerPlant_UI
 
                 if (m_objDataTable.Rows.Count < 1)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, 0, strBcastKey, strKeyForIndex, blIsRefresh);
                     return;
                 }
 
@@ -75,7 +74,6 @@ namespace TickerPlant_UI
                 // bound is reported back unchanged and not priced.
                 if ((Convert.ToString(strKey) != Convert.ToString(strBcastKey) || Convert.ToString(strKeyForIndexFromBinder) != Convert.ToString(strKeyForIndex)))
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, nIndex, strBcastKey, strKeyForIndex, blIsRefresh);
                     return;
                 }
                 strKeyArray = strKeyForIndexFromBinder.Split('|');
@@ -84,7 +82,6 @@ namespace TickerPlant_UI
                 // down.
                 if (strKeyArray.Length <= 19)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, nIndex, strBcastKey, strKeyForIndex, blIsRefresh);
                     return;
                 }
 
