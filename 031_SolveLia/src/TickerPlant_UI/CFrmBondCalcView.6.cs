@@ -61,7 +61,6 @@ namespace TickerPlant_UI
                 // the index is checked before any access.
                 if (nIndex + 1 > m_objDataTable.Rows.Count) //So No need to update 
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strScripName, strExchangeCode, blnIsDurationCall });
                     return;
                 }
 
@@ -71,7 +70,6 @@ namespace TickerPlant_UI
                 // then overwrite the wrong bond.
                 if ((strScripNameInDataTable != strScripName) || (strExchangeCodeInDataTable != strExchangeCode)) //So No need to update 
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strScripName, strExchangeCode, blnIsDurationCall });
                     return;
                 }
 
@@ -81,7 +79,6 @@ namespace TickerPlant_UI
                 string[] strArrKeyParts = strExchangeCodeInDataTable.Split('|');
                 if (strArrKeyParts.Length <= 19)
                 {
-                    f_objForm.Invoke(m_objDelProcessStatus, new object[] { nIndex, strScripName, strExchangeCode, blnIsDurationCall });
                     return;
                 }
 
