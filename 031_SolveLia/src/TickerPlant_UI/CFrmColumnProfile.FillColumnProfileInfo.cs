@@ -38,7 +38,7 @@ namespace TickerPlant_UI
                         l_objAttributes.m_nWidth = CColumnProfileReader.GetDefaultWidth(l_nColumnId);
                     }
                     l_objAttributes.m_nColumnSort = (Int16)(l_nColumnId == m_nSortOnColumn ? 1 : 0);
-                    l_objAttributes.m_nColumnFreezed = (Int16)(l_objItem.ToString() == m_strFreezedColumn ? 1 : 0);
+                    l_objAttributes.m_nColumnFreezed = (Int16)(l_objItem.Text == m_strFreezedColumn ? 1 : 0);
                     l_nSlot++;
                 }
                 l_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns = l_nSlot;
