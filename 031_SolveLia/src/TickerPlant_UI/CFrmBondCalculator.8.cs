@@ -195,6 +195,9 @@ namespace TickerPlant_UI {
                             objSinkCur.PrincipleSink = 0.0;
                         }
                         lIPDate = nextCpnDate;
+                        if (DateTime.Compare(f_dtStepDate.Date, lIPDate.Date) <= 0) {
+                            nCpnRate = f_nRatioStepRatetoCpnFreq;
+                        }
                         // The coupon date list must hold an entry after the current index.
                         // Otherwise the lookup throws, and the product is left at its last value.
                         nextCpnDate = Convert.ToDateTime(f_objCpnDatesArrList[nextCpnDateIndex + 1]);
