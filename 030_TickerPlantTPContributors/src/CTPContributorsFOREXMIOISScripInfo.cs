@@ -158,9 +158,8 @@ namespace TickerPlant_TPContributors
         {
             if (m_objTPContributorsFOREXMIOISSourceHash.Count > 0)
             {
-                // This adds the keys of the symbol index, not the source index. The source count
-                // only decides whether anything is added at all.
-                f_objTPContributorsFOREXMIOISSourceArrayList.AddRange(m_objTPContributorFOREXMIOISSymbolHash.Keys);
+                // This adds the keys of the source index, that is the source names.
+                f_objTPContributorsFOREXMIOISSourceArrayList.AddRange(m_objTPContributorsFOREXMIOISSourceHash.Keys);
             }
 
             return 0;
@@ -505,8 +504,7 @@ namespace TickerPlant_TPContributors
 
                     // The change queue is keyed on the source key, which also covers composite
                     // symbol and source. The same scrip from two sources therefore queues twice,
-                    // while a repeat of the same key keeps the first record queued and ignores
-                    // later ones.
+                    // while a repeat of the same key replaces the record queued earlier.
                     if (-1 == CTPContributorsCrossCurrencyScripDetail.CreateSourceKey(objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId,
                                                                                      objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType,
                                                                                         objTickerPlantTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode,
