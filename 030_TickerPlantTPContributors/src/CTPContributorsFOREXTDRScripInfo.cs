@@ -807,15 +807,14 @@ namespace TickerPlant_TPContributors
                                                                "  WriteTPContributorsFOREXTDRScrip()",
                                                                "Key does not exist in Hash",
                                                                (short)LOG_SEVERITY.CRITICAL_ERROR);
-                        // A queued record whose key is missing from the main hash stops the whole
-                        // write. Records later in the enumeration are not written, and the queue
-                        // is kept.
-                        return -1;
+                        // A queued record whose key is missing from the main hash is skipped.
+                        // Records later in the enumeration are still written.
+                        continue;
                     }
                 }
                 // The change queue is cleared only after every queued record has been handled. An
-                // early return or an exception leaves it in place, so the same records are tried
-                // again on the next call.
+                // exception leaves it in place, so the same records are tried again on the next
+                // call.
                 m_objUpdatedKeyHashTable.Clear();
                 return (short)ERROR_CODE.SUCCESS;
             }
