@@ -67,17 +67,18 @@ namespace TickerPlant_TPContributors
                 }
                 else
                 {
-                    // If the file is locked, the method waits half a second and retries. Nothing
-                    // limits the retries, so a lock that is never released makes the recursion
-                    // continue until the stack overflows.
-                    Thread.Sleep(500);
-                    // The instance returned by the retry is ignored. This works only because the
-                    // retry updates the same static field that is returned below.
-                    GetObj_CGetTPContributorsFWDScripFromFile();
+                    // If the file is locked, the method waits half a second at a time and checks
+                    // again in a loop, with no limit on the number of retries, then opens the file.
+                    do
+                    {
+                        Thread.Sleep(500);
+                    } while (CCommonFunctions.isFileLocked(l_FileInfoTPContributorsFWD));
+                    m_objCGetTPContributorsFWDScripFromFile.l_ReadFileTPContributorsFWD =
+                                new FileStream("MarketViewTerminalMasters\\TPContributorsFWDScripMaster.dat",
+                                                FileMode.OpenOrCreate, FileAccess.ReadWrite);
                 }
             }
 
-            // After a retry this is the stream opened by the innermost successful call.
             return m_objCGetTPContributorsFWDScripFromFile;
         }
 
