@@ -47,10 +47,13 @@ namespace TickerPlant_TPContributors
                 }
                     else 
                 {
-                    // While another process holds the file, it waits half a second and tries
-                    // again, with no limit on the number of tries.
-                    System.Threading.Thread.Sleep(500);
-                    GetObj_CGetTPContributorsCrossCurrencyScripFromFile();
+                    // While another process holds the file, it waits half a second at a time and
+                    // checks again in a loop, with no limit on the number of tries, then opens it.
+                    do
+                    {
+                        System.Threading.Thread.Sleep(500);
+                    } while (CCommonFunctions.isFileLocked(TempFile));
+                    m_objCGetTPContributorsCrossCurrencyScripFromFile.l_ReadFileTPContributorsCrossCurrency = new FileStream("MarketViewTerminalMasters\\TPContributorsCrossCurrencyScripMaster.dat", System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
                 }
             }
             return m_objCGetTPContributorsCrossCurrencyScripFromFile;
