@@ -228,10 +228,16 @@ namespace TickerPlant_TPContributors
             
             // This writes at the same 1-based offset that GetStructureFromFileStream reads from.
             // Writing past the current end of the file extends it.
-            l_ReadFileTPContributorsSpot.Seek((f_longPositionInFile - 1) * (Int64)l_InitialIndicesData.Length, SeekOrigin.Begin);
-            l_ReadFileTPContributorsSpot.Write(l_InitialIndicesData, 0, l_InitialIndicesData.Length);
-            Marshal.DestroyStructure(ptrInitialSpotData, l_stInfoFeedTPContributorsFOREXScripInfo.GetType());
-            Marshal.FreeCoTaskMem(ptrInitialSpotData);
+            try
+            {
+                l_ReadFileTPContributorsSpot.Seek((f_longPositionInFile - 1) * (Int64)l_InitialIndicesData.Length, SeekOrigin.Begin);
+                l_ReadFileTPContributorsSpot.Write(l_InitialIndicesData, 0, l_InitialIndicesData.Length);
+            }
+            finally
+            {
+                Marshal.DestroyStructure(ptrInitialSpotData, l_stInfoFeedTPContributorsFOREXScripInfo.GetType());
+                Marshal.FreeCoTaskMem(ptrInitialSpotData);
+            }
 
             // The stream is closed after each write, for the same reason as after a read: the next
             // access has to reopen it through GetObj_CGetTPContributorsSpotScripFromFile.
