@@ -191,11 +191,16 @@ namespace TickerPlant_TPContributors
             
             // Uses the same (n - 1) * size offset as the read, so a record written at position n
             // is read back at n.
-            l_ReadFileTPContributorsCrossCurrency.Seek(((f_longPositionInFile - 1) * l_byTPContributorsFOREXScripInfo.Length), System.IO.SeekOrigin.Begin);
-            l_ReadFileTPContributorsCrossCurrency.Write(l_byTPContributorsFOREXScripInfo, 0, l_byTPContributorsFOREXScripInfo.Length);
-
-            Marshal.DestroyStructure(pnt, l_stInfoFeedTPContributorsCrossCurrencyScripInfo.GetType());
-            Marshal.FreeCoTaskMem(pnt);
+            try
+            {
+                l_ReadFileTPContributorsCrossCurrency.Seek(((f_longPositionInFile - 1) * l_byTPContributorsFOREXScripInfo.Length), System.IO.SeekOrigin.Begin);
+                l_ReadFileTPContributorsCrossCurrency.Write(l_byTPContributorsFOREXScripInfo, 0, l_byTPContributorsFOREXScripInfo.Length);
+            }
+            finally
+            {
+                Marshal.DestroyStructure(pnt, l_stInfoFeedTPContributorsCrossCurrencyScripInfo.GetType());
+                Marshal.FreeCoTaskMem(pnt);
+            }
 
             l_ReadFileTPContributorsCrossCurrency.Close();
             return 0;
