@@ -551,17 +551,15 @@ namespace TickerPlant_TPContributors
 						}
 						else
 						{
-							// One changed record whose key is missing from the main store stops
-							// the whole write, and records later in the enumeration are not
-							// written.
+							// A changed record whose key is missing from the main store is
+							// skipped; records later in the enumeration are still written.
 							CErrorLog.WriteLog ("TPContributorsScripInfo.cs", "  WriteTPContributorsCrossCurrencyScrip()", "Key does not exist in Hash", 14); 
-							return -1;
+							continue;
 						}
 					}
 				}				
-				// The pending set is cleared only when every entry was handled; an early return or
-				// an exception leaves it filled, so the next call tries all of those records
-				// again.
+				// The pending set is cleared only when every entry was handled; an exception
+				// leaves it filled, so the next call tries all of those records again.
 				m_objUpdatedKeyHashTable.Clear();
 				return 0;
 			}
