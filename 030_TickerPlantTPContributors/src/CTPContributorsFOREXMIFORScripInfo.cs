@@ -563,8 +563,9 @@ namespace TickerPlant_TPContributors
 				m_objUpdatedKeyHashTable.Clear();
 				return 0;
 			}
-			catch(Exception )
+			catch(Exception ex)
 			{
+				CErrorLog.WriteLog ("TPContributorsScripInfo.cs", "  WriteTPContributorsFOREXMIFORScrip()", ex.Message, 14);
 				return -1;
 			}
 		}
