@@ -608,16 +608,14 @@ namespace TickerPlant_TPContributors
                     }
                     else
                     {
-                        // An updated key whose scrip is not in the main index stops the whole
-                        // pass. Records already written stay in the file, but none of the queue is
-                        // cleared.
+                        // An updated key whose scrip is not in the main index is skipped. Records
+                        // later in the enumeration are still written.
                         CErrorLog.WriteLog("TPContributorsScripInfo.cs", "  WriteTPContributorsFOREXMIOISScrip()", "Key does not exist in Hash", (Int16)(enum_Error_Code.ENUM_EINVALIDKEY));
-                        return -1;
+                        continue;
                     }
                 }
-                // The queue is cleared only once every entry has been handled. An early return or
-                // an exception leaves every queued key in place, so the next call writes them all
-                // again.
+                // The queue is cleared only once every entry has been handled. An exception leaves
+                // every queued key in place, so the next call writes them all again.
                 m_objUpdatedKeyHashTable.Clear();
                 return 0;
             }
