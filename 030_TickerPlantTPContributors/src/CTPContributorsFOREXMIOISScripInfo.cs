@@ -619,8 +619,9 @@ namespace TickerPlant_TPContributors
                 m_objUpdatedKeyHashTable.Clear();
                 return 0;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("TPContributorsScripInfo.cs", "  WriteTPContributorsFOREXMIOISScrip()", ex.Message, (Int16)(enum_Error_Code.ENUM_EINVALIDKEY));
                 return -1;
             }
         }
