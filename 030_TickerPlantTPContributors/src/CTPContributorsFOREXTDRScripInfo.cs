@@ -818,10 +818,14 @@ namespace TickerPlant_TPContributors
                 m_objUpdatedKeyHashTable.Clear();
                 return (short)ERROR_CODE.SUCCESS;
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
-                // Any exception, including a failed Seek or Write, is reported only as FAILURE.
-                // Records already written stay on disk, and the queue is not cleared.
+                // Any exception, including a failed Seek or Write, is logged and reported as
+                // FAILURE. Records already written stay on disk, and the queue is not cleared.
+                CErrorLog.WriteLog("TPContributorsScripInfo.cs",
+                                                       "  WriteTPContributorsFOREXTDRScrip()",
+                                                       ex.Message,
+                                                       (short)LOG_SEVERITY.CRITICAL_ERROR);
                 return (short)ERROR_CODE.FAILURE;
             }
         }
