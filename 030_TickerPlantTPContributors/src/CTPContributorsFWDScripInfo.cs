@@ -482,8 +482,8 @@ namespace TickerPlant_TPContributors
 					string l_strTPContributorsFWDScripInfoKey = "";
 					// This key is built from the message header's segment and instrument type,
 					// while the main hash is filled using the fixed values 17 and 2. A record
-					// whose header carries other values is never found and ends the write through
-					// the branch below.
+					// whose header carries other values is never found and is skipped by the
+					// branch below.
 					if(-1 == CTPContributorsFWDScripInfo.CreateKey(l_objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId, l_objTickerPlantTPContributorsFOREXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType, l_objTickerPlantTPContributorsFOREXScripInfo.m_objScripDetail.m_nFTCode, ref l_strTPContributorsFWDScripInfoKey))
 					{
 						CErrorLog.WriteLog("TPContributorsScripInfo.cs","  WriteTPContributorsSpotScrip()", "CreateKey() Failed." , 14);
@@ -529,21 +529,20 @@ namespace TickerPlant_TPContributors
 						else
 						{
 							CErrorLog.WriteLog("TPContributorsScripInfo.cs","  WriteTPContributorsFWDpotScrip()", "Key does not exist in Hash" , 14);
-							// One changed record whose key is missing from the main hash stops the
-							// whole write. Records already written stay written, and the change
-							// queue is not cleared.
-							return -1 ;
+							// A changed record whose key is missing from the main hash is skipped.
+							// Records later in the enumeration are still written.
+							continue;
 						}
 					}
 				}
 				// The change hash is cleared in one call after enumeration, because removing
 				// entries while the enumerator is live throws. It is only reached when every
-				// queued record was handled; an early return or exception leaves the queue intact
-				// for the next call.
+				// queued record was handled; an exception leaves the queue intact for the next
+				// call.
 				m_objUpdatedKeyHashTable.Clear();//if we use remove then getting run time exception as we delete by enumerating
 				// The stream comes from the shared reader object and is disposed here, so later
-				// users of that same stream must not expect it to stay open. On an early return or
-				// exception it is not disposed.
+				// users of that same stream must not expect it to stay open. On an exception it is
+				// not disposed.
 				l_fsTPContributorsFWDScripMasterFile.Dispose();
 				return 0;
 				
