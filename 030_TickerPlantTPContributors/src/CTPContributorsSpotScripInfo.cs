@@ -550,16 +550,14 @@ namespace TickerPlant_TPContributors
                     }
                     else
                     {
-                        // A changed record whose instrument is no longer cached stops the whole
-                        // write. Records already written stay in the file, and the changed-record
-                        // hash is not cleared, so the next call writes them again.
+                        // A changed record whose instrument is no longer cached is skipped. Records
+                        // later in the enumeration are still written.
                         CErrorLog.WriteLog(@"TPContributorsScripInfo.cs", "  WriteTPContributorsSpotScrip()", "Key does not exist in Hash", (Int16)(ERRORLEVEL.ERROR));
-                        return -1;
+                        continue;
                     }
                 } // while Loop End
                 // The stream is closed and the pending changes are cleared only when every entry
-                // succeeds. On an early return or an exception the stream stays open and the hash
-                // keeps its entries.
+                // is handled. On an exception the stream stays open and the hash keeps its entries.
                 l_objFileStream.Close();
                 m_objUpdatedKeyHashTable.Clear();
             }
