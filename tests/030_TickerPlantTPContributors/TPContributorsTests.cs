@@ -224,6 +224,46 @@ namespace Tests.TPContributors
         }
 
         [Fact]
+        public void CrossCurrencyChangeIsWrittenAfterAPassThatMetAChangeWhoseScripLeftTheMaster()
+        {
+            const string CC_MASTER = "TPContributorsCrossCurrencyScripMaster.dat";
+            File.WriteAllText(MasterFolder() + CC_MASTER, "");
+            // Two downloads: the first changes GBPUSD, the second EURUSD.
+            File.WriteAllBytes("MarketViewTerminalMasters\\" + CC_MASTER, new byte[0]);
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(1, Scrip(3, 703, "GBPUSD", "RBI", "Pound dollar changed", 30));
+            File.Copy("MarketViewTerminalMasters\\" + CC_MASTER, MasterFolder() + "TPContributorsCrossCurrencyDownload1.dat", true);
+            File.WriteAllBytes("MarketViewTerminalMasters\\" + CC_MASTER, new byte[0]);
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(1, Scrip(3, 701, "EURUSD", "RBI", "Euro dollar changed", 40));
+            File.Copy("MarketViewTerminalMasters\\" + CC_MASTER, MasterFolder() + "TPContributorsCrossCurrencyDownload2.dat", true);
+            File.WriteAllBytes("MarketViewTerminalMasters\\" + CC_MASTER, new byte[0]);
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(1, Scrip(3, 701, "EURUSD", "RBI", "Euro dollar", 10));
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(2, Scrip(3, 703, "GBPUSD", "RBI", "Pound dollar", 20));
+
+            CTPContributorsDataInfo objDataInfo = new CTPContributorsDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsCrossCurrencyScripMasterFileInfo(CC_MASTER));
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsCrossCurrencyScripMasterFTPFileInfo("TPContributorsCrossCurrencyDownload1.dat"));
+            Assert.Equal(0, objDataInfo.AddOrUpdateTempToMainTPContributorsCrossCurrencyScripFileInfo());
+
+            // A full reload before the write brings a master without GBPUSD: its queued change has
+            // no scrip any more, and the pass says so.
+            objDataInfo.CleanUpCrossCurrencyScripInfo();
+            File.WriteAllBytes("MarketViewTerminalMasters\\" + CC_MASTER, new byte[0]);
+            CGetTPContributorsCrossCurrencyScripFromFile.GetObj_CGetTPContributorsCrossCurrencyScripFromFile().WriteStructureFromFileStream(1, Scrip(3, 701, "EURUSD", "RBI", "Euro dollar", 10));
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsCrossCurrencyScripMasterFileInfo(CC_MASTER));
+            Assert.Equal(-1, objDataInfo.WriteTPContributorsCrossCurrencyScrip());
+
+            // The next download's change is written.
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsCrossCurrencyScripMasterFTPFileInfo("TPContributorsCrossCurrencyDownload2.dat"));
+            Assert.Equal(0, objDataInfo.AddOrUpdateTempToMainTPContributorsCrossCurrencyScripFileInfo());
+            Assert.Equal(0, objDataInfo.WriteTPContributorsCrossCurrencyScrip());
+            CTPContributorsDataInfo objReread = new CTPContributorsDataInfo();
+            Assert.Equal(0, objReread.InitialiseTPContributorsCrossCurrencyScripMasterFileInfo(CC_MASTER));
+            CTickerPlantTPContributorsFOREXScripInfo objOut = new CTickerPlantTPContributorsFOREXScripInfo();
+            Assert.Equal(0, objReread.GetTPContributorsCrossCurrencyScripInfo(701, Bytes("EURUSD", 41), objOut));
+            Assert.Equal("Euro dollar changed", Text(objOut.m_objScripDetail.m_btDescription));
+        }
+
+        [Fact]
         public void MissingOrShortMasterFilesAreReportedAsTheStoreRules()
         {
             // A known master that is absent gives an empty store, not a failure.
