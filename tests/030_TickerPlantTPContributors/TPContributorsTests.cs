@@ -56,6 +56,18 @@ namespace Tests.TPContributors
             objFile.l_ReadFileTPContributorsFWD.Flush();
         }
 
+        /// <summary>
+        /// A master of another segment: its records are written through the forward file class,
+        /// then copied under the master's name, where the store's file class and check look.
+        /// </summary>
+        private static void WriteMasterAs(string f_strName, params CTickerPlantTPContributorsFOREXScripInfo[] f_objScrips)
+        {
+            WriteForwardMaster(f_objScrips);
+            CGetTPContributorsFWDScripFromFile.GetObj_CGetTPContributorsFWDScripFromFile().l_ReadFileTPContributorsFWD.Close();
+            File.Copy("MarketViewTerminalMasters\\" + FWD_MASTER, "MarketViewTerminalMasters\\" + f_strName, true);
+            File.Copy("MarketViewTerminalMasters\\" + FWD_MASTER, MasterFolder() + f_strName, true);
+        }
+
         private static string Text(byte[] f_bt)
         {
             return CCommonFunctions.RemoveTrailingNullChar(f_bt);
@@ -261,6 +273,18 @@ namespace Tests.TPContributors
             CTickerPlantTPContributorsFOREXScripInfo objOut = new CTickerPlantTPContributorsFOREXScripInfo();
             Assert.Equal(0, objReread.GetTPContributorsCrossCurrencyScripInfo(701, Bytes("EURUSD", 41), objOut));
             Assert.Equal("Euro dollar changed", Text(objOut.m_objScripDetail.m_btDescription));
+        }
+
+        [Fact]
+        public void MIOISSourceListHoldsTheSourcesOfTheLoadedMaster()
+        {
+            WriteMasterAs("TPContributorsMioisScripMaster.dat", Scrip(5, 801, "MIOIS1M", "RBI", "MIOIS one month", 100),
+                                                               Scrip(5, 802, "MIOIS3M", "SBI", "MIOIS three months", 200));
+            CTPContributorsDataInfo objDataInfo = new CTPContributorsDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsFOREXMIOISScripMasterFileInfo("TPContributorsMioisScripMaster.dat"));
+            ArrayList objSources = new ArrayList();
+            Assert.Equal(0, objDataInfo.GetTPContributorFOREXMIOISSourceList(ref objSources));
+            Assert.Equal(new[] { "RBI", "SBI" }, ToSortedArray(objSources));
         }
 
         [Fact]
