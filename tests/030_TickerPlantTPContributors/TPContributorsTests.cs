@@ -366,6 +366,24 @@ namespace Tests.TPContributors
         }
 
         [Fact]
+        public void CleanUpEmptiesTheTDRScripAndTouchlineStoresToo()
+        {
+            WriteMasterAs("TPContributorsTDRScripMaster.dat", Scrip(6, 901, "USDINRTDR", "RBI", "Dollar TDR", 100));
+            CTPContributorsDataInfo objDataInfo = new CTPContributorsDataInfo();
+            Assert.Equal(0, objDataInfo.InitialiseTPContributorsFOREXTDRScripMasterFileInfo("TPContributorsTDRScripMaster.dat"));
+            CLorvaDexTPContributorsFOREXTouchline objTDR = new CLorvaDexTPContributorsFOREXTouchline();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(Touchline(6, 901, "USDINRTDR", 8300, 8400), objTDR));
+            Assert.Equal(0, objDataInfo.AddOrUpdateTPContributorTouchlineInfo(objTDR));
+            Assert.Equal(0, objDataInfo.GetTPContributorsFOREXTDRScripInfo(901, Bytes("USDINRTDR", 41), new CTickerPlantTPContributorsFOREXScripInfo()));
+            Assert.Equal(0, objDataInfo.GetTPContributorFOREXTDRTouchlineRecord(901, Bytes("USDINRTDR", 41), new CLorvaDexTPContributorsFOREXTouchline()));
+
+            // The full log-off clears every segment's stores.
+            objDataInfo.CleanUp();
+            Assert.Equal(-1, objDataInfo.GetTPContributorsFOREXTDRScripInfo(901, Bytes("USDINRTDR", 41), new CTickerPlantTPContributorsFOREXScripInfo()));
+            Assert.Equal(-1, objDataInfo.GetTPContributorFOREXTDRTouchlineRecord(901, Bytes("USDINRTDR", 41), new CLorvaDexTPContributorsFOREXTouchline()));
+        }
+
+        [Fact]
         public void StoredSpotTouchlineIsReadBackWithItsLastTradedTime()
         {
             CTPContributorsDataInfo objDataInfo = new CTPContributorsDataInfo();
