@@ -233,7 +233,12 @@ namespace TickerPlant_QueryModule
                 m_objFrmStrategyBuilder.StartPosition = FormStartPosition.CenterScreen;
                 m_objFrmStrategyBuilder.FormClosing += new FormClosingEventHandler(m_objFrmStrategyBuilder_FormClosing);
                 m_objFrmStrategyBuilder.TopMost = true;
-                m_objFrmStrategyBuilder.ShowDialog();
+                CFrmStrategyBuilder objFrmBuilder = m_objFrmStrategyBuilder;
+                objFrmBuilder.ShowDialog();
+                if (m_objFrmStrategyBuilder == null)
+                {
+                    objFrmBuilder.Dispose();
+                }
             }
             else
             {
