@@ -123,13 +123,18 @@ namespace TickerPlant_QueryModule
                 //-2.0.0.56 released on 1/Apr/2015
             }
             m_objFrmStrategyBuilder.TopMost = true;
-            if (m_objFrmStrategyBuilder.ShowDialog() == DialogResult.Cancel)
+            CFrmStrategyBuilder objFrmBuilder = m_objFrmStrategyBuilder;
+            if (objFrmBuilder.ShowDialog() == DialogResult.Cancel)
             {
 
                 m_bIsBuilder = true;
                 ReadStrategyNames();
                 m_bIsBuilder = false;
 
+            }
+            if (m_objFrmStrategyBuilder == null)
+            {
+                objFrmBuilder.Dispose();
             }
         }
 
