@@ -325,6 +325,7 @@ namespace TickerPlant_QueryModule
                 dsTemp.DataSetName = "Strategy_Report";
                 foreach (DataTable dt in m_DataSetReportConditionNames.Tables)
                 {
+                    dtTemp = null;
                     for (int i = 0; i < m_DataTableReportAddCondition.Rows.Count; i++)
                     {
                         if (m_DataTableReportAddCondition.Rows[i]["Condition Description"].ToString() == dt.TableName.ToString())
@@ -335,7 +336,9 @@ namespace TickerPlant_QueryModule
                             break;
                         }
                     }
-                    dsTemp.Tables.Add(dtTemp.Copy());
+                    // Tables with no matching description are not saved.
+                    if (dtTemp != null)
+                        dsTemp.Tables.Add(dtTemp.Copy());
                 }
                 int i1 = 1;
                 foreach (string str in m_ArrayListRelations)
