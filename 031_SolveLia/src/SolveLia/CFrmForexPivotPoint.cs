@@ -90,6 +90,7 @@ namespace TickerPlant_UI
 
         private System.Threading.Timer m_TimerGrid;
         private TimerCallback m_TimerCallBackGrid;
+        private object m_objGridSearchToken;
 
         public string m_strFormName = "CFrmForexPivotPoint";
 
@@ -2385,9 +2386,22 @@ namespace TickerPlant_UI
         private void ResetGridSearchValue(object f_object)
         {
 
-            // This runs on a thread-pool thread and disposes the timer that called it.
-            m_strSearchGrid = "";
-            m_TimerGrid.Dispose();
+            // This runs on a thread-pool thread, so the reset and the disposal of the timer that
+            // called it are handed to the UI thread, and only if no newer timer has replaced it.
+            try
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (f_object == m_objGridSearchToken)
+                    {
+                        m_strSearchGrid = "";
+                        m_TimerGrid.Dispose();
+                    }
+                });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         private void m_dgvGridView_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -2412,7 +2426,8 @@ namespace TickerPlant_UI
                     // Each key press restarts the timer. The prefix is cleared 1 second after the
                     // last key, so keys typed within that second build one prefix. For example,
                     // "EU" typed quickly matches a description starting with "EU".
-                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, null, 1000, 10000);
+                    m_objGridSearchToken = new object();
+                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, m_objGridSearchToken, 1000, 10000);
                     m_strSearchGrid += l_strUpperCase;
                     if (m_dgvGridView.Columns.Contains("sDescription") && m_dgvGridView.Columns["sDescription"].Visible)
                     {
