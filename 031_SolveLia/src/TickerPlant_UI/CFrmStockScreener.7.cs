@@ -30,6 +30,8 @@ namespace TickerPlant_UI
 {
     public partial class CFrmStockScreener : TickerPlant_UI.frmUIBaseAsync
     {
+        private object m_objGridSearchToken;
+
         #region Print Preview Section
 
         /// <summary>
@@ -699,7 +701,8 @@ namespace TickerPlant_UI
                     // then "A" within a second searches "TA". A pause longer than that starts a
                     // new search. The callback disposes the timer, so the 10000 ms period does not
                     // lead to repeated resets.
-                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, null, 1000, 10000);
+                    m_objGridSearchToken = new object();
+                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, m_objGridSearchToken, 1000, 10000);
 
 
                     m_strSearchGrid = m_strSearchGrid + _strKeyPressed;
@@ -736,10 +739,23 @@ namespace TickerPlant_UI
         //to reset grid search string
         public void ResetGridSearchValue(object f_object)
         {
-            // Runs on a thread-pool thread when the timer fires. It clears the search text and
-            // stops further timer calls.
-            m_strSearchGrid = "";
-            m_TimerGrid.Dispose();
+            // Runs on a thread-pool thread when the timer fires, so clearing the search text and
+            // stopping further timer calls are handed to the UI thread, and only if no newer timer
+            // has replaced this one.
+            try
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (f_object == m_objGridSearchToken)
+                    {
+                        m_strSearchGrid = "";
+                        m_TimerGrid.Dispose();
+                    }
+                });
+            }
+            catch (InvalidOperationException)
+            {
+            }
 
         }
 
