@@ -104,6 +104,7 @@ namespace TickerPlant_UI
         string m_strSearchGrid = "";
         System.Threading.Timer m_TimerGrid;
         TimerCallback m_TimerCallBackGrid;
+        object m_objGridSearchToken;
         string m_strReportTitle = "";
         string m_strSelectedExpiry = "";
         string m_strInstrument = "";
@@ -2603,7 +2604,8 @@ namespace TickerPlant_UI
                     // Each accepted key restarts a thread-pool timer that clears the search text
                     // after 1 second. Keys typed within a second of each other therefore build one
                     // prefix.
-                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, null, 1000, 10000);
+                    m_objGridSearchToken = new object();
+                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, m_objGridSearchToken, 1000, 10000);
                     m_strSearchGrid += l_strKeyChar;
                     if (m_dgvGridView.Columns.Contains("sDescription") && m_dgvGridView.Columns["sDescription"].Visible == true)
                     {
@@ -2630,13 +2632,25 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, not the UI thread. It clears the prefix and stops its own
-        /// timer.
+        /// Runs on a thread-pool thread, not the UI thread. It has the UI thread clear the prefix
+        /// and stop its own timer, unless a newer timer has replaced it.
         /// </summary>
         private void ResetGridSearchValue(object f_object)
         {
-            m_strSearchGrid = "";
-            m_TimerGrid.Dispose();
+            try
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (f_object == m_objGridSearchToken)
+                    {
+                        m_strSearchGrid = "";
+                        m_TimerGrid.Dispose();
+                    }
+                });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
         /// <summary>
         /// Apply does nothing until an exchange is selected and a real formula is chosen.
