@@ -14,6 +14,8 @@ namespace TickerPlant_UI
 {	
 	public partial class CFrmEQDeliveryReport : TickerPlant_UI.frmUIBaseAsync
 	{
+		private object m_objGridSearchToken;
+
 		/// <summary>
 		/// Builds the request filter as "|id=value" pairs and ends it with a closing '|'. It
 		/// returns -1 when the portfolio or group list is empty, or when parsing throws. It returns
@@ -539,7 +541,8 @@ namespace TickerPlant_UI
 				m_TimerCallBackGrid = new System.Threading.TimerCallback(this.ResetGridSearchValue);
 				// The timer first fires after 1 s. Its callback disposes the timer, so the 10 s
 				// period never repeats.
-				m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, null, 1000, 10000);
+				m_objGridSearchToken = new object();
+				m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, m_objGridSearchToken, 1000, 10000);
 				
 				m_strSearchGrid=m_strSearchGrid+l_strKeyPress;
 				
@@ -567,13 +570,25 @@ namespace TickerPlant_UI
 		}	
 
 		/// <summary>
-		/// Runs on a thread-pool thread from the search timer. It clears the prefix so the next key
-		/// starts a new search.
+		/// Runs on a thread-pool thread from the search timer. It has the UI thread clear the prefix
+		/// so the next key starts a new search, unless a newer timer has replaced this one.
 		/// </summary>
 		public void ResetGridSearchValue(Object f_object)
 		{                           
-			m_strSearchGrid="";
-			m_TimerGrid.Dispose();
+			try
+			{
+				BeginInvoke((MethodInvoker)delegate
+				{
+					if(f_object == m_objGridSearchToken)
+					{
+						m_strSearchGrid="";
+						m_TimerGrid.Dispose();
+					}
+				});
+			}
+			catch(InvalidOperationException)
+			{
+			}
 		}
 	}
 }
