@@ -14,6 +14,8 @@ namespace TickerPlant_UI
 {
     public partial class CFrmEQPivotPointReport : frmUIBaseAsync
     {
+        private object m_objGridSearchToken;
+
         /// <summary>
         /// Rebuilds the backup table from m_objDataSet on the UI thread, then resets paging to page
         /// 1 and redraws the grid, title and Tag. Rows whose symbol or series is blank are skipped,
@@ -931,7 +933,8 @@ namespace TickerPlant_UI
                     m_TimerCallBackGrid = new System.Threading.TimerCallback(ResetGridSearchValue);
                     // The reset fires first after 1000 ms, and every 10000 ms after that.
                     // ResetGridSearchValue disposes the timer on its first run.
-                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, null, 1000, 10000);
+                    m_objGridSearchToken = new object();
+                    m_TimerGrid = new System.Threading.Timer(m_TimerCallBackGrid, m_objGridSearchToken, 1000, 10000);
                     m_strSearchGrid = m_strSearchGrid + keystr;
                     if (m_dgvGridView.Columns.Contains("sDescription") && m_dgvGridView.Columns["sDescription"].Visible)
                     {
@@ -957,12 +960,25 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread from System.Threading.Timer, not on the UI thread.
+        /// Runs on a thread-pool thread from System.Threading.Timer, not on the UI thread, so the
+        /// reset is handed to the UI thread, and only if no newer timer has replaced this one.
         /// </summary>
         private void ResetGridSearchValue(Object f_object)
         {
-            m_strSearchGrid = "";
-            m_TimerGrid.Dispose();
+            try
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (f_object == m_objGridSearchToken)
+                    {
+                        m_strSearchGrid = "";
+                        m_TimerGrid.Dispose();
+                    }
+                });
+            }
+            catch (InvalidOperationException)
+            {
+            }
         }
 
         /// <summary>
