@@ -588,9 +588,9 @@ namespace TickerPlant_UI
                             m_objDataTable.Rows[nFirstIndex][TERMINAL_COLUMN_CUR_YLD] = Math.Round(m_nCurrentYield, m_nRoundOffConstant);
 
 
-                            // Annual equivalent yield assumes semiannual compounding whatever the
-                            // bond's frequency. For example, 8% gives (1.04^2 - 1) * 100 = 8.16.
-                            m_nAnnualEqYTM = (Math.Pow(1 + (dYield / 100 / 2), 2) - 1) * 100;
+                            // Annual equivalent yield compounds at the bond's coupon frequency
+                            // (nBaseMethod). For example, 8% semiannual gives (1.04^2 - 1) * 100 = 8.16.
+                            m_nAnnualEqYTM = (Math.Pow(1 + (dYield / 100 / nBaseMethod), nBaseMethod) - 1) * 100;
 
 
                             m_dgvGridView[TERMINAL_COLUMN_ANN_EQ_YLD, nFirstIndex].Value = Math.Round(m_nAnnualEqYTM, m_nRoundOffConstant);
