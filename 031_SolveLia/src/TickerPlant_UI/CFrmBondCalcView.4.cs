@@ -351,7 +351,7 @@ namespace TickerPlant_UI
                 m_objDataTable.Rows[0][TERMINAL_COLUMN_CUR_YLD] = Math.Round(m_nCurrentYield, m_nRoundOffConstant);
 
                 //=========== Calculating Annual Equiv Yield =================
-                m_nAnnualEqYTM = Math.Pow((1 + ((nYTM / 100) / 2)), 2) - 1;
+                m_nAnnualEqYTM = Math.Pow((1 + ((nYTM / 100) / nDayBasis)), nDayBasis) - 1;
                 m_nAnnualEqYTM = m_nAnnualEqYTM * 100;
                 if (nYTM > 0)
                 {
