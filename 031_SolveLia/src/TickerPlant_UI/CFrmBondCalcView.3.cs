@@ -632,10 +632,9 @@ namespace TickerPlant_UI
 
                             m_objDataTable.Rows[0][TERMINAL_COLUMN_CUR_YLD] = Math.Round(m_nCurrentYield, m_nRoundOffConstant);
 
-                            // Annual equivalent yield always assumes semi-annual compounding,
-                            // whatever nCouponsPerYear is. Example: 8% gives (1.04² − 1) × 100 =
-                            // 8.16%.
-                            m_nAnnualEqYTM = (Math.Pow(((1) + (nYTM / 100) / 2), 2) - 1) * 100;
+                            // Annual equivalent yield compounds nCouponsPerYear times a year.
+                            // Example: 8% semi-annual gives (1.04² − 1) × 100 = 8.16%.
+                            m_nAnnualEqYTM = (Math.Pow(((1) + (nYTM / 100) / nCouponsPerYear), nCouponsPerYear) - 1) * 100;
                             if (nYTM > 0)
                                 m_TPtextBoxYTMValue.Text = Math.Round(nYTM, m_nRoundOffConstant).ToString("0.0000");
                             else
