@@ -75,6 +75,8 @@ namespace TickerPlant_UI
                         m_nCouponNumber++;
                         f_nProduct = f_nProduct + f_nRatioCpnRatetoCpnFreq * f_nRatioIssueFirstCpntoCpnDays / Math.Pow(nFraction, m_nCouponNumber - 1 + f_nRatioSettNIPtoCpnDays);
                         dtLIPDate = dtNxtCpnDate;
+                        if (DateTime.Compare(f_dtStepDate.Date, dtLIPDate.Date) <= 0)
+                            nStepCpnRate = f_nRatioStepRatetoCpnFreq;
                         dtNxtCpnDate = Convert.ToDateTime(f_objCpnDatesArrList[nNxCpnIndex + 1]);
                         nNxCpnIndex = nNxCpnIndex + 1;
                     }
@@ -227,6 +229,8 @@ namespace TickerPlant_UI
                         nSumWtdPV = nSumWtdPV + nPV;
                         arrWtdPV[nNoOfLoop] = nPV * nCalcLoopIndex * (1 / (f_nCouponFreq * 1.0));
                         dtLIPDate = dtNxtCpnDate;
+                        if (DateTime.Compare(f_dtStepDate.Date, dtLIPDate.Date) <= 0)
+                            nCpnRateToNxtCpnDate = f_nCpnAmt2;
                         dtNxtCpnDate = Convert.ToDateTime(f_objCpnDatesArrList[nNxCpnIndex + 1]);
                         nNoOfLoop++;
                         nNxCpnIndex = nNxCpnIndex + 1;
