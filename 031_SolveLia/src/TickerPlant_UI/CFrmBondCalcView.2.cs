@@ -103,6 +103,8 @@ namespace TickerPlant_UI
 						f_nProduct = f_nProduct + f_nRatioCpnRatetoCpnFreq * f_nRatioIssueFirstCpntoCpnDays /
 								Math.Pow(nInsideBracketVal, (m_nCouponNumber -1 + f_nRatioSettNIPtoCpnDays));
 						dtLIP = dtNIP;
+						if (DateTime.Compare(f_dtStepDate.Date, dtLIP.Date) <= 0)
+							nCpnRatetoCpnFreq = f_nRatioStepRatetoCpnFreq;
 						// Needs a coupon date after index iNIPIndex; a list that ends too early
 						// throws here and the error is only logged.
 						dtNIP = Convert.ToDateTime(f_objCpnDatesArrList[iNIPIndex+1]);
@@ -295,6 +297,8 @@ namespace TickerPlant_UI
 					nPV = nPV + nTempVal;
 					arrNumerator[index] = nTempVal * nspn * (1.00/(f_nCouponFreq * (double) 1.00));
 					dtLIP = dtNIP;
+					if (DateTime.Compare(f_dtStepDate.Date, dtLIP.Date) <= 0)
+						nCpnAmt = f_nCpnAmt2;
 					dtNIP = Convert.ToDateTime(f_objCpnDatesArrList[iNIPIndex+1]);
 					index = index + 1;
 					iNIPIndex = iNIPIndex + 1;
