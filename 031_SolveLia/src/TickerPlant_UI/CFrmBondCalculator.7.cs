@@ -492,7 +492,7 @@ namespace TickerPlant_UI
                 {
                     if (DateTime.Compare(dtSettlementDate.Date, stcTempSinkCurrent.SinkDate.Date) < 0 && DateTime.Compare(stcTempSinkCurrent.SinkDate.Date, dtNextCouponDate.Date) <= 0)
                     {
-                        m_nAccruedAmt = stcTempSinkCurrent.Multiplier * stcTempSinkCurrent.Balance * FirstCouponAmtcal * dLastCouponValuationDifference / (dCouponPeriodDays * 1.0);
+                        m_nAccruedAmt = stcTempSinkCurrent.Multiplier * (stcTempSinkCurrent.Balance + stcTempSinkCurrent.SinkVal) * FirstCouponAmtcal * dLastCouponValuationDifference / (dCouponPeriodDays * 1.0);
                     }
                     else
                     {
@@ -724,7 +724,7 @@ namespace TickerPlant_UI
                     if (DateTime.Compare(dtSettlementDate.Date, m_dtFirstCouponDateOnCalc.Date) < 0)
                     {
                         nCouponCount++;
-                        dTotalCouponAmt = stcTempSinkCurrent.Multiplier * dNextCouponAmt * dValuationDays;
+                        dTotalCouponAmt = dNextCouponAmt * dValuationDays;
 
                         // Each cash flow is reinvested for the periods left to maturity, counted
                         // in years. The exponent (m_nCouponNumber - nCouponCount + dValDays) /
@@ -732,6 +732,10 @@ namespace TickerPlant_UI
                         m_nInterest += dTotalCouponAmt * (Math.Pow(dCumPerCouponAmt, (m_nCouponNumber - nCouponCount + dValDays) * (1 / (nCpnPeriodicity * 1.0))) - 1);
 
                         dtLastCouponDateValue = dtNextCouponDateValue;
+                        if (DateTime.Compare(dtStepDate.Date, dtLastCouponDateValue.Date) <= 0)
+                        {
+                            dCurrentCouponAmt = caltemp;
+                        }
                         // The schedule must hold a date after every coupon before maturity. A
                         // missing date throws, the catch logs it, and the outputs stay partly
                         // filled.
@@ -797,7 +801,7 @@ namespace TickerPlant_UI
 
                             dCurrentCouponAmt = caltemp;
                         }
-                        else if (DateTime.Compare(dtSettlementDate.Date, stcTempSinkCurrent.SinkDate.Date) < 0 && DateTime.Compare(stcTempSinkCurrent.SinkDate.Date, dtNextCouponDateValue.Date) <= 0)
+                        else if (DateTime.Compare(dtLastCouponDateValue.Date, stcTempSinkCurrent.SinkDate.Date) < 0 && DateTime.Compare(stcTempSinkCurrent.SinkDate.Date, dtNextCouponDateValue.Date) <= 0)
                         {
                             dPeriodDays = GetDaysDifference(dtLastCouponDateValue, dtNextCouponDateValue, nTranche, "Y", nCpnPeriodicity);
                             PaymentDaysBet = GetDaysDifference(dtLastCouponDateValue, stcTempSinkCurrent.SinkDate, nTranche, "D", nCpnPeriodicity) / dPeriodDays;
@@ -870,7 +874,7 @@ namespace TickerPlant_UI
                                 dPeriodCoupon = stcTempSinkCurrent.Balance * (PaymentDaysBet * FirstCouponAmtcal + RedemptionDaysBet * caltemp);
                             }
                         }
-                        else if (DateTime.Compare(dtSettlementDate.Date, stcTempSinkCurrent.SinkDate.Date) < 0 && DateTime.Compare(stcTempSinkCurrent.SinkDate.Date, dtMaturityDate.Date) <= 0)
+                        else if (DateTime.Compare(dtLastCouponDateValue.Date, stcTempSinkCurrent.SinkDate.Date) < 0 && DateTime.Compare(stcTempSinkCurrent.SinkDate.Date, dtMaturityDate.Date) <= 0)
                         {
                             dPeriodDays = GetDaysDifference(dtLastCouponDateValue, dtNextCouponDateValue, nTranche, "Y", nCpnPeriodicity);
                             PaymentDaysBet = GetDaysDifference(dtLastCouponDateValue, stcTempSinkCurrent.SinkDate, nTranche, "D", nCpnPeriodicity) / dPeriodDays;
