@@ -151,13 +151,12 @@ namespace TickerPlant_UI
                         nCounter++;
 
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_btName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_NAME_DATE_12);
-                        // This entry repeats id 2066 from the block above and stores its position
-                        // in TERMINAL_COLUMN_DATE_ELEVEN, so that position field ends up holding
-                        // 12, not 11.
-                        m_objColumnInfo.m_objColumnAttr[nCounter].m_nColoumnId = 2066;
+                        // This entry uses id 2067, following 2066 from the block above, and stores
+                        // its position in TERMINAL_COLUMN_DATE_12.
+                        m_objColumnInfo.m_objColumnAttr[nCounter].m_nColoumnId = 2067;
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_btDisplayName = Encoding.ASCII.GetBytes("Date");
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_DATE_ELEVEN = nCounter;
+                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_DATE_12 = nCounter;
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_nWidth = 100;
                         nCounter++;
 
@@ -245,11 +244,9 @@ namespace TickerPlant_UI
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_nColoumnId = 2078;
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_btDisplayName = Encoding.ASCII.GetBytes("Date");
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_Alignment = DataGridViewContentAlignment.MiddleCenter;
-                        // This block stores its position in TERMINAL_COLUMN_DATE_24, and the next
-                        // block writes that same field again with 24. As a result,
-                        // TERMINAL_COLUMN_DATE_24 holds 24 and TERMINAL_COLUMN_DATE_23 is never
-                        // set here.
-                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_DATE_24 = nCounter;
+                        // This block stores its position in TERMINAL_COLUMN_DATE_23, and the next
+                        // block stores its own in TERMINAL_COLUMN_DATE_24.
+                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_DATE_23 = nCounter;
                         m_objColumnInfo.m_objColumnAttr[nCounter].m_nWidth = 100;
                         nCounter++;
 
