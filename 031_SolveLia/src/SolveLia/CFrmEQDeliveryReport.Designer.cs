@@ -235,8 +235,10 @@ namespace TickerPlant_UI
                     m_dgvGridView.DataSource = dvCompanySorted.ToTable();
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception objEx)
             {
+                TickerPlant_Common.CErrorLog.WriteLog(this.m_strFormName, "m_TPComboboxSymbol_SelectedIndexChanged()", objEx.Message,
+                    TickerPlant_Common.CCommonConstants.TP_ERROR_ENUM_TYPE.TP_ERROR_CLIENT_SEVERITY);
             }
         }
         #endregion
