@@ -29,8 +29,9 @@ namespace TickerPlant_UI
                 if(m_dgvGridView.RowCount <= 0)
                     return;
 
-                // This clears a different collection from the one filled below.
+                // This clears the collected key list as well as the key collection.
                 m_objArrayKeyCollection.Clear();
+                m_objKeyArrayList.Clear();
 
                 for(int nIndex = 0; nIndex < m_dgvGridView.Rows.Count; nIndex++)
                 {
@@ -151,6 +152,8 @@ namespace TickerPlant_UI
                             // logs and skips the chart.
                             if(Convert.ToInt32(m_dgvGridView.Rows[nCurrentRow].Cells["Volume"].Value) == 0)
                                 m_nMsgType = 2;
+                            else
+                                m_nMsgType = 1;
                         }
                         else
                             m_nMsgType = 1;
