@@ -420,6 +420,7 @@ namespace TickerPlant_UI
                         else
                         {
                             m_strFilterVolume = TERMINAL_QUERY_MODULE_STRING_ZERO;
+                            m_objEventTrackerConfiguration.m_strVolume = TERMINAL_QUERY_MODULE_STRING_ZERO;
                         }
 
                         if (m_objEventTrackerConfiguration.m_strLTPMoreThan != null && m_objEventTrackerConfiguration.m_strLTPMoreThan != TERMINAL_QUERY_MODULE_PRECISION_TWO && m_objEventTrackerConfiguration.m_strLTPMoreThan != "" && m_objEventTrackerConfiguration.m_strLTPMoreThan != "~")
@@ -434,6 +435,7 @@ namespace TickerPlant_UI
                         else
                         {
                             m_strFilterLTPMoreThan = TERMINAL_QUERY_MODULE_PRECISION_TWO;
+                            m_objEventTrackerConfiguration.m_strLTPMoreThan = TERMINAL_QUERY_MODULE_PRECISION_TWO;
                         }
 
                         if (m_objEventTrackerConfiguration.m_strLTPLessThan != null && m_objEventTrackerConfiguration.m_strLTPLessThan != TERMINAL_QUERY_MODULE_PRECISION_TWO && m_objEventTrackerConfiguration.m_strLTPLessThan != "" && m_objEventTrackerConfiguration.m_strLTPLessThan != "~")
@@ -443,6 +445,7 @@ namespace TickerPlant_UI
                         else
                         {
                             m_strFilterLTPLessThan = TERMINAL_QUERY_MODULE_PRECISION_TWO;
+                            m_objEventTrackerConfiguration.m_strLTPLessThan = TERMINAL_QUERY_MODULE_PRECISION_TWO;
                         }
 
                     }
@@ -1522,12 +1525,11 @@ namespace TickerPlant_UI
                                         l_objDataRow["dtDateTime"] = l_DateTime;
 
                                         // The grid holds at most 100 rows. Once it is full, the
-                                        // row at index 99 is removed before the new row is
-                                        // inserted at the top. The removal happens even when the
-                                        // price filter then rejects the new row.
+                                        // row that was at index 99 is removed after the new row
+                                        // is inserted at the top, and only when the price filter
+                                        // accepts the new row.
                                         if (m_dgvGridView.Rows.Count >= 100)
                                         {
-                                            m_objDataSet.Tables[0].Rows.RemoveAt(99);
 
                                             // Exactly one of the three flags is set by the filter
                                             // setup, or none of them when both limits are zero. In
@@ -1563,6 +1565,10 @@ namespace TickerPlant_UI
                                             {
                                                 m_objDataSet.Tables[0].Rows.InsertAt(l_objDataRow, 0);
                                                 ColorText(l_objLorvaDexEventTrackerEquityIndex);
+                                            }
+                                            if (l_objDataRow.RowState != DataRowState.Detached)
+                                            {
+                                                m_objDataSet.Tables[0].Rows.RemoveAt(100);
                                             }
                                         }
                                         else
