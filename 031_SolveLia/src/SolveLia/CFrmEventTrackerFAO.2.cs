@@ -413,6 +413,7 @@ namespace TickerPlant_UI
                 l_objFrmEventTrackerConfig.m_eventApplyEventTrackerConfig += new CFrmEventTrackerConfig.m_objApplyEventTrackerConfig(l_objFrmEventTrackerConfig_m_eventApplyEventTrackerConfig);
                 l_objFrmEventTrackerConfig.TopMost = true;
                 l_objFrmEventTrackerConfig.ShowDialog();
+                l_objFrmEventTrackerConfig.Dispose();
             }
             catch (Exception l_objException)
             {
@@ -995,6 +996,7 @@ namespace TickerPlant_UI
                 l_objFrmEventTrackerConfig.m_eventApplyEventTrackerConfig += new CFrmEventTrackerConfig.m_objApplyEventTrackerConfig(l_objFrmEventTrackerConfig_m_eventApplyEventTrackerConfig);
                 l_objFrmEventTrackerConfig.TopMost = true;
                 l_objFrmEventTrackerConfig.ShowDialog();
+                l_objFrmEventTrackerConfig.Dispose();
             }
             catch (Exception l_objException)
             {
