@@ -667,6 +667,8 @@ namespace TickerPlant_UI
 		/// </summary>
 		private void m_TPTextBoxVolume_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
+			try
+			{
 			if(e.KeyCode == Keys.Return)
 			{
 
@@ -709,6 +711,11 @@ namespace TickerPlant_UI
 				m_stFilterCriteria.m_strValue = m_TPTextBoxValue.Text;
 			}
 			
+			}
+			catch(Exception objE)
+			{
+				CErrorLog.WriteLog(m_strFormName, "m_TPTextBoxVolume_KeyDown()", objE.Message, 3);
+			}
 		}
 
 		/// <summary>
@@ -716,6 +723,8 @@ namespace TickerPlant_UI
 		/// </summary>
 		private void m_TPTextBoxValue_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
+			try
+			{
 			if(e.KeyCode == Keys.Return)
 			{
 
@@ -756,6 +765,11 @@ namespace TickerPlant_UI
 				
 				m_stFilterCriteria.m_strVolume = m_TPTextBoxVolume.Text;
 				m_stFilterCriteria.m_strValue = m_TPTextBoxValue.Text;
+			}
+			}
+			catch(Exception objE)
+			{
+				CErrorLog.WriteLog(m_strFormName, "m_TPTextBoxValue_KeyDown()", objE.Message, 3);
 			}
 		}
 
@@ -952,7 +966,7 @@ namespace TickerPlant_UI
 				m_objKeyArrayList.Clear();
 				for(int i=0;i<m_dgvGridView.Rows.Count ;i++ )
 				{
-					 if((m_dgvGridView.Rows[i].Cells["Key"].Value != null) && (m_dgvGridView.Rows[i].Cells["Key"].Value != (object)"") && (!m_objKeyArrayList.Contains(m_dgvGridView.Rows[i].Cells["Key"].Value)))
+					 if((m_dgvGridView.Rows[i].Cells["Key"].Value != null) && (m_dgvGridView.Rows[i].Cells["Key"].Value.ToString() != "") && (!m_objKeyArrayList.Contains(m_dgvGridView.Rows[i].Cells["Key"].Value)))
 					 {
 						 m_objKeyArrayList.Add(m_dgvGridView.Rows[i].Cells["Key"].Value);
 					 }
