@@ -195,6 +195,32 @@ namespace TickerPlant_UI
                     l_strBuilder.Append("\n");
                     l_strBuilder.Append("\n");
                     l_strBuilder.Append("\n");
+                    l_strBuilder.Append(l_strIndicativeRateLUT);
+                    l_strBuilder.Append("\n");
+
+                    for (l_nRowCount = 0; l_nRowCount < m_dgvGridViewIndicativeRate.Rows.Count; l_nRowCount++)
+                    {
+                        isFirst = false;
+                        l_strBuilder.Append("\n");
+                        for (l_nColumnCount = 0; l_nColumnCount < m_dgvGridViewIndicativeRate.Columns.Count; l_nColumnCount++)
+                        {
+                            if (m_dgvGridViewIndicativeRate.Columns[l_nColumnCount].Visible == true)
+                            {
+                                if (isFirst) { l_strBuilder.Append("\t"); }
+                                isFirst = true;
+                                if (System.Convert.ToString(m_dgvGridViewIndicativeRate.Rows[l_nRowCount].Cells[l_nColumnCount].Value) != "")
+                                {
+                                    l_strCellContent = m_dgvGridViewIndicativeRate.Rows[l_nRowCount].Cells[l_nColumnCount].Value.ToString();
+                                    l_strBuilder.Append(l_strCellContent);
+                                }
+                            }
+                        }
+                    }//end of for
+
+                    isFirst = false;
+                    l_strBuilder.Append("\n");
+                    l_strBuilder.Append("\n");
+                    l_strBuilder.Append("\n");
                     l_strBuilder.Append(l_strCalculateUSD);
                     l_strBuilder.Append("\n");
 
