@@ -264,7 +264,7 @@ namespace TickerPlant_UI
                         f_objColumnInfo.m_objColumnAttr[i].m_nColoumnId = TI_COLUMN.TERMINAL_COLUMN_FEDAI_REPORT_5YEAR;
                         f_objColumnInfo.m_objColumnAttr[i].m_btDisplayName = Encoding.ASCII.GetBytes("5Year");
                         f_objColumnInfo.m_objColumnAttr[i].m_Alignment = DataGridViewContentAlignment.MiddleLeft;
-                        f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FEDAI_REPORT_2YEAR = i;
+                        f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FEDAI_REPORT_5YEAR = i;
                         f_objColumnInfo.m_objColumnAttr[i].m_nWidth = 100;
                         i++;
                         // As in the other cases, the count is the final index value: 1 heading
