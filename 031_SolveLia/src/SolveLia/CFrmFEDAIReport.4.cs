@@ -161,14 +161,16 @@ namespace TickerPlant_UI
                 {
                     if (ValidateDate(l_SelectedDateFromControl, l_TodayDate, ref iIsDateGreater) == 0)
                     {
-                        // A valid date sends a request with the after-process flag set; the flag
-                        // is then cleared and a second request is always sent, even when the date
-                        // check fails.
+                        // A valid date sends a request with the after-process flag set; otherwise
+                        // the request is sent with the flag cleared.
                         m_bIsAfterProcess = true;
                         FormAndProcessRequest();
                     }
-                    m_bIsAfterProcess = false;
-                    FormAndProcessRequest();
+                    else
+                    {
+                        m_bIsAfterProcess = false;
+                        FormAndProcessRequest();
+                    }
                 }
 
             }
@@ -215,7 +217,7 @@ namespace TickerPlant_UI
 
                     l_strSelectedDate = m_DTPSelectDate.Text;
                     // Assumes the result holds at least three tables and table 2 has a row; if
-                    // not, the exception is swallowed below and the front panel stays visible.
+                    // not, the exception is logged below and the front panel is still hidden.
                     sNmsgtimestamp = m_objDataSet.Tables[2].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString();
                     DateTime Lselected_date = Convert.ToDateTime(l_strSelectedDate);
                     // An empty timestamp leaves the picker untouched and shows no warning.
@@ -250,8 +252,11 @@ namespace TickerPlant_UI
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, 3);
+                this.m_PanelFront.Visible = false;
+                ab.Start();
             }
         }
         #endregion
