@@ -1475,6 +1475,10 @@ namespace TickerPlant_UI
                             {
                                 l_ninstNameCode = 1;
                             }
+                            else
+                            {
+                                l_ninstNameCode = 0;
+                            }
 
                             if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_SEXPIRY_DATE_VALUE))
                             {
@@ -1954,8 +1958,8 @@ namespace TickerPlant_UI
             for (int l_nCount = 0; l_nCount <= m_dgvGridView.Rows.Count - 1; l_nCount++)
             {
                 // This assumes the grid has a "Key" column. If it is missing, the indexer throws,
-                // and nothing in this method catches it.
-                if (!m_objKeyArrayList.Contains(System.Convert.ToString(m_dgvGridView["Key", l_nCount].Value)))
+                // and nothing in this method catches it. A row without a key is left out.
+                if (System.Convert.ToString(m_dgvGridView["Key", l_nCount].Value) != "" && !m_objKeyArrayList.Contains(System.Convert.ToString(m_dgvGridView["Key", l_nCount].Value)))
                 {
                     m_objKeyArrayList.Add(System.Convert.ToString(m_dgvGridView["Key", l_nCount].Value));
                 }
@@ -2180,13 +2184,14 @@ namespace TickerPlant_UI
                 m_bIsFirstTime = false;
                 m_PanelFront.Visible = false;
 
-                // Reaching this point re-arms the refresh. If anything above throws, the empty
-                // catch skips this line, and the window stops refreshing until another request
-                // completes.
+                // Reaching this point re-arms the refresh. If anything above throws, the catch
+                // logs the error and re-arms the refresh.
                 m_objRefreshTimer.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmFOREXFAOMarketStatistic", "CallBackOnMainThread()", ex.Message,1);
+                m_objRefreshTimer.Start();
             }
         }
 
@@ -2324,7 +2329,10 @@ namespace TickerPlant_UI
                         // point m_objDataSet may be the new empty set. If table 0 is missing, the
                         // exception is caught inside CreateChartKey.
                         FormAndProcessRequest();
-                        CreateChartKey();
+                        lock (m_objDataSet)
+                        {
+                            CreateChartKey();
+                        }
                         m_TPInstrumentNameComboBox.Text = InstrumentName;
                         FillSymbolAndExpiryCombo();
                     }
