@@ -491,6 +491,8 @@ namespace TickerPlant_UI
                             m_nLabel7 = 0;
                             if (Art1 == true)
                             {
+                                m_dbLabel18 = m_dbBen1OutBuyOldValue;
+                                m_dbLabel11 = m_dbBen1OutSellOldValue;
                                 // The near date is handled in four ways. After spot it is
                                 // interpolated from the curve; on spot the points are zero; on T1
                                 // date it is one negated curve point; on the current date it is
@@ -788,9 +790,9 @@ namespace TickerPlant_UI
                                         this.m_dgvGridViewForwards.Rows[m_nIndex].Cells["FF1OutrightAsk"].Value = System.Convert.ToDouble(m_dbLabel11).ToString("0.0000");
                                     }
                                 }
-                                // Colouring is done after whichever case ran. If none of the date
-                                // cases matched, m_dbLabel18/11 still hold 0 or values from
-                                // earlier steps.
+                                // Colouring is done after whichever case ran. If no case wrote the
+                                // outrights, m_dbLabel18/11 still hold the values shown before
+                                // this tick.
                                 if (m_strBen1OutBuy != "")
                                 {
                                     if (m_dbBen1OutBuyOldValue < m_dbLabel18)
@@ -831,6 +833,8 @@ namespace TickerPlant_UI
                             m_nLabel7 = 0;
                             if (Art2 == true)
                             {
+                                m_dbBen2OutBuy = m_dbBen2OutBuyOldValue;
+                                m_dbBen2OutSell = m_dbBen2OutSellOldValue;
                                 if (DateTime.Compare(dtinput2.Date, this.m_dtCalculateSpotdate.Date) > 0)
                                 {
                                     if (DateTime.Compare(dtlabel6.Date, this.m_dtCalculateSpotdate.Date) > 0)
@@ -867,11 +871,10 @@ namespace TickerPlant_UI
                                                 if (System.Convert.ToDouble(this.m_dgvGridView.Rows[iLabel7].Cells["Days"].Value) >= m_dbLabel10)
                                                 {
                                                     m_nLabel7 = iLabel7;
-                                                    // Here the lower date starts at the row just before
-                                                    // the first one that reaches the input. The downward
-                                                    // search below replaces it with the nearest quoted
-                                                    // row.
-                                                    m_strLabel1 = this.m_dgvGridView.Rows[iLabel7 - 1].Cells[TERMINAL_COLUMN_SLAST_FORWARD_DATE].Value.ToString();
+                                                    // Here the lower date starts at the spot row 0. The
+                                                    // downward search below replaces it with the nearest
+                                                    // quoted row.
+                                                    m_strLabel1 = this.m_dgvGridView.Rows[0].Cells[TERMINAL_COLUMN_SLAST_FORWARD_DATE].Value.ToString();
                                                     m_strLabel2 = this.m_dgvGridView.Rows[iLabel7].Cells[TERMINAL_COLUMN_SLAST_FORWARD_DATE].Value.ToString();
                                                     for (int iLabel12 = iLabel7 - 1; iLabel12 >= 3; iLabel12--)
                                                     {
