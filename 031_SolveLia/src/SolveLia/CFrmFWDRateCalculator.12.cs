@@ -464,6 +464,8 @@ namespace TickerPlant_UI
 
                             if (bCalculate == true)
                             {
+                                dbFF1OutrightBid = dbPreFF1OutrightBid;
+                                dbFF1OutrightAsk = dbPreFF1OutrightAsk;
                                 // The month key is upper-case "MMM-yyyy". It must match the text
                                 // in TERMINAL_COLUMN_SEXCHANGE_SYMBOL_CAL exactly for the month
                                 // lookups below to find a row.
@@ -514,8 +516,16 @@ namespace TickerPlant_UI
                                         // the negated bid quote, because a date before spot
                                         // subtracts the leg. For example, a row 3 quote of 10/12
                                         // gives FF1 points of -0.1200/-0.1000.
-                                        dbDBuyRate = -blImpliedAsk / 100d;
-                                        dbDSellRate = -blImpliedBid / 100d;
+                                        if (((ComboBox)m_TPComboBoxCurrencyName).Text == "GBPINR" || ((ComboBox)m_TPComboBoxCurrencyName).Text == "JPYINR")
+                                        {
+                                            dbDBuyRate = -blImpliedAsk / 10000d;
+                                            dbDSellRate = -blImpliedBid / 10000d;
+                                        }
+                                        else
+                                        {
+                                            dbDBuyRate = -blImpliedAsk / 100d;
+                                            dbDSellRate = -blImpliedBid / 100d;
+                                        }
 
                                         m_dgvGridViewForwards.Rows[i].Cells["FF1Bid"].Value = System.Convert.ToDouble(dbDBuyRate).ToString("0.0000");
                                         m_dgvGridViewForwards.Rows[i].Cells["FF1Ask"].Value = System.Convert.ToDouble(dbDSellRate).ToString("0.0000");
@@ -569,8 +579,16 @@ namespace TickerPlant_UI
                                         // Both short legs are summed and negated, crossing sides
                                         // as in the T1 case. For example, legs of 10/12 and 5/6
                                         // give points of -0.1800/-0.1500.
-                                        dbDBuyRate = -(dbCashAsk + dbTomAsk) / 100d;
-                                        dbDSellRate = -(dbCashBid + dbTomBid) / 100d;
+                                        if (((ComboBox)m_TPComboBoxCurrencyName).Text == "GBPINR" || ((ComboBox)m_TPComboBoxCurrencyName).Text == "JPYINR")
+                                        {
+                                            dbDBuyRate = -(dbCashAsk + dbTomAsk) / 10000d;
+                                            dbDSellRate = -(dbCashBid + dbTomBid) / 10000d;
+                                        }
+                                        else
+                                        {
+                                            dbDBuyRate = -(dbCashAsk + dbTomAsk) / 100d;
+                                            dbDSellRate = -(dbCashBid + dbTomBid) / 100d;
+                                        }
                                         m_dgvGridViewForwards.Rows[i].Cells["FF1Bid"].Value = System.Convert.ToDouble(dbDBuyRate).ToString("0.0000");
                                         m_dgvGridViewForwards.Rows[i].Cells["FF1Ask"].Value = System.Convert.ToDouble(dbDSellRate).ToString("0.0000");
 
@@ -835,8 +853,8 @@ namespace TickerPlant_UI
                                         }
                                     }
                                 }
-                                // If no branch above produced a new value, dbFF1OutrightBid is
-                                // still 0. The comparison then runs against 0.
+                                // If no branch above produced a new value, dbFF1OutrightBid still
+                                // holds the value shown before this tick, so no change is seen.
                                 if (strFF1OutrightBid != "")
                                 {
                                     if (dbPreFF1OutrightBid < dbFF1OutrightBid)
@@ -878,6 +896,8 @@ namespace TickerPlant_UI
 
                             if (bCalculateNextDate == true)
                             {
+                                dbFF2OutrightBid = dbPreFF2OutrightBid;
+                                dbFF2OutrightAsk = dbPreFF2OutrightAsk;
                                 strSecondMonth = (dtSecondValDate.ToString("MMM-yyyy")).ToUpper();
 
                                 if (DateTime.Compare(dtSecondValDate.Date, m_dtCalculateSpotdate.Date) == 0)
@@ -917,8 +937,8 @@ namespace TickerPlant_UI
                                             blImpliedBid = blImpliedBid * m_nDefaultFormatConverter;
                                             blImpliedAsk = blImpliedAsk * m_nDefaultFormatConverter;
                                         }
-                                        // Unlike the near leg, the far T1 and current-date cases
-                                        // also use the 10000 divisor for GBPINR and JPYINR.
+                                        // As in the near leg, the far T1 and current-date cases
+                                        // use the 10000 divisor for GBPINR and JPYINR.
                                         if (((ComboBox)m_TPComboBoxCurrencyName).Text == "GBPINR" || ((ComboBox)m_TPComboBoxCurrencyName).Text == "JPYINR")
                                         {
                                             dbDBuyRate = -blImpliedAsk / 10000d;
