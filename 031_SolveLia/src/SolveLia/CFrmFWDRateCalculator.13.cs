@@ -630,6 +630,8 @@ namespace TickerPlant_UI
             // The dialog is modal; a chosen layout arrives through the apply event, not through a
             // return value.
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.m_eventApplySelectFields -= new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
+            m_objFrmUISelectFields.Dispose();
         }
 
         #endregion Private Methods
