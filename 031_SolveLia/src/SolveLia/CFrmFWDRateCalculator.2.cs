@@ -141,18 +141,18 @@ namespace TickerPlant_UI
 
 						//EURINR CASH/SPOT
 						case "EURINRCOMP CASH/SPOT":
-
-							//CALCULATED SPOT DATE BASED ON THE CURRENT DATE FOR THE CASH SETTLEMENT EUR
-							DateTime tempCashDate = GetValidDate(m_dtCalculateCurrentDate.AddDays(1), m_strINRHolidayList);
-
-							//CHECK THIS CALCULATED CASH DATE IS A VALID DATE FOR USD HOLIDAYS LIST
-							bValidSPOTdate = GetValidDateCalculate(tempCashDate, m_strUSDHolidayList);
 							nColumnno = 2;
 
 							break;
 
 						//EURINR TOM/SPOT
 						case "EURINRCOMP TOM/SPOT":
+
+							//CALCULATED SPOT DATE BASED ON THE CURRENT DATE FOR THE CASH SETTLEMENT EUR
+							DateTime tempCashDate = GetValidDate(m_dtCalculateCurrentDate.AddDays(1), m_strINRHolidayList);
+
+							//CHECK THIS CALCULATED CASH DATE IS A VALID DATE FOR USD HOLIDAYS LIST
+							bValidSPOTdate = GetValidDateCalculate(tempCashDate, m_strUSDHolidayList);
 							nColumnno = 3;
 
 							break;
@@ -252,12 +252,6 @@ namespace TickerPlant_UI
 						//GBPINR / JPYINR CASH/SPOT
 						case "GBPINRCOMP CASH/SPOT":
 						case "JPYINRCOMP CASH/SPOT":
-
-							//CALCULATED SPOT DATE BASED ON THE CURRENT DATE FOR THE CASH SETTLEMENT GBP
-							DateTime tempCashDate1 = GetValidDate(m_dtCalculateCurrentDate.AddDays(1), m_strINRHolidayList);
-
-							//CHECK THIS CALCULATED CASH DATE IS A VALID DATE FOR USD HOLIDAYS LIST
-							bValidSPOTdate = GetValidDateCalculate(tempCashDate1, m_strUSDHolidayList);
 							nColumnno = 2;
 
 							break;
@@ -265,6 +259,12 @@ namespace TickerPlant_UI
 						//GBPINR / JPYINR TOM/SPOT
 						case "GBPINRCOMP TOM/SPOT":
 						case "JPYINRCOMP TOM/SPOT":
+
+							//CALCULATED SPOT DATE BASED ON THE CURRENT DATE FOR THE CASH SETTLEMENT GBP
+							DateTime tempCashDate1 = GetValidDate(m_dtCalculateCurrentDate.AddDays(1), m_strINRHolidayList);
+
+							//CHECK THIS CALCULATED CASH DATE IS A VALID DATE FOR USD HOLIDAYS LIST
+							bValidSPOTdate = GetValidDateCalculate(tempCashDate1, m_strUSDHolidayList);
 							nColumnno = 3;
 
 							break;
@@ -494,8 +494,8 @@ namespace TickerPlant_UI
 						if (nColumnno != TERMINAL_ROW_INDEX_0)
 						{
 							// Rows 1 and 3 are left untouched when their date check returned true.
-							// Note that a row-2 symbol sets bValidSPOTdate, but row 3 tests it, so
-							// the flag for row 3 is always false here.
+							// A row-3 (TOM/SPOT) symbol sets bValidSPOTdate from the TOM date, and
+							// row 3 tests it, so the flag is checked for the row that computed it.
 							if ((nColumnno == 1 && bValidT1date == true) || (nColumnno == 3 && bValidSPOTdate == true))
 							{
 								//Do nothing
@@ -966,18 +966,18 @@ namespace TickerPlant_UI
 
 						//EURINR CASH/SPOT
 						case "EURINRCOMP CASH/SPOT":
-
-							//CALCULATED SPOT DATE BASED ON THE CURRENT DATE FOR THE CASH SETTLEMENT EUR
-							DateTime tempCashDate = GetValidDate(m_dtCalculateCurrentDate.AddDays(1), m_strINRHolidayList);
-
-							//CHECK THIS CALCULATED CASH DATE IS A VALID DATE FOR USD HOLIDAYS LIST
-							bValidSPOTdate = GetValidDateCalculate(tempCashDate, m_strUSDHolidayList);
 							nColumnno = 2;
 
 							break;
 
 						//EURINR TOM/SPOT
 						case "EURINRCOMP TOM/SPOT":
+
+							//CALCULATED SPOT DATE BASED ON THE CURRENT DATE FOR THE CASH SETTLEMENT EUR
+							DateTime tempCashDate = GetValidDate(m_dtCalculateCurrentDate.AddDays(1), m_strINRHolidayList);
+
+							//CHECK THIS CALCULATED CASH DATE IS A VALID DATE FOR USD HOLIDAYS LIST
+							bValidSPOTdate = GetValidDateCalculate(tempCashDate, m_strUSDHolidayList);
 							nColumnno = 3;
 
 							break;
