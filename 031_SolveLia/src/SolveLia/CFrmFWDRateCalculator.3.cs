@@ -310,7 +310,7 @@ namespace TickerPlant_UI
                             {
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NBID_RATE].Value = Convert.ToDouble((nIntlBidPriceLTP - nSpotRateBidLive)).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NASK_RATE].Value = Convert.ToDouble((nIntlAskPriceLTP - nSpotRateAskLive)).ToString("0.0000");
-                                this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_MID].Value = Convert.ToDouble(nIntlMidRateLIVE).ToString("0.0000");
+                                this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_MID].Value = (((nIntlBidPriceLTP - nSpotRateBidLive) + (nIntlAskPriceLTP - nSpotRateAskLive)) / 2).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NOPEN].Value = Convert.ToDouble(nIntlSpotRateBidPrice).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NHIGH_RATE].Value = Convert.ToDouble(nIntlSpotRateAskPrice).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NLOW_RATE].Value = Convert.ToDouble(nIntlSpotRateMidPrice).ToString("0.0000");
@@ -323,7 +323,7 @@ namespace TickerPlant_UI
                             {
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NBID_RATE].Value = Convert.ToDouble((nIntlBidPriceLTP - nSpotRateBidLive) * m_nDefaultDivisionFactor).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NASK_RATE].Value = Convert.ToDouble((nIntlAskPriceLTP - nSpotRateAskLive) * m_nDefaultDivisionFactor).ToString("0.0000");
-                                this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_MID].Value = Convert.ToDouble(nIntlMidRateLIVE).ToString("0.0000");
+                                this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_MID].Value = ((((nIntlBidPriceLTP - nSpotRateBidLive) + (nIntlAskPriceLTP - nSpotRateAskLive)) / 2) * m_nDefaultDivisionFactor).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NOPEN].Value = Convert.ToDouble(nIntlSpotRateBidPrice).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NHIGH_RATE].Value = Convert.ToDouble(nIntlSpotRateAskPrice).ToString("0.0000");
                                 this.m_dgvGridView.Rows[nDate].Cells[TERMINAL_COLUMN_NLOW_RATE].Value = Convert.ToDouble(nIntlSpotRateMidPrice).ToString("0.0000");
@@ -445,7 +445,7 @@ namespace TickerPlant_UI
                             // decimals and flicker between up and down colours.
                             nIntlForwardBidPointTemp = Convert.ToDouble((nIDMultipleMarker * (nIntlBidPriceLTP - nSpotRateBidLive)).ToString("0.0000"));
                             nIntlForwardAskPointTemp = Convert.ToDouble((nIDMultipleMarker * (nIntlAskPriceLTP - nSpotRateAskLive)).ToString("0.0000"));
-                            nIntlMidRateLiveTempHolder = Convert.ToDouble((nIDMultipleMarker * (nIntlMidRateLive - nSpotRateBidLive)).ToString("0.0000"));
+                            nIntlMidRateLiveTempHolder = (nIntlForwardBidPointTemp + nIntlForwardAskPointTemp) / 2;
 
                             if (nIntlForwardBidPointTemp > nIntlNbidRateLive)
                             {
