@@ -318,6 +318,7 @@ namespace TickerPlant_UI
 	            {
 
                     l_nCalcBidPrice = System.Convert.ToDouble(l_strPrevBidInGridForBid);
+                    if (((Control)m_TPComboBoxFormat).Text == "True Decimal") l_nCalcBidPrice *= m_nDefaultFormatConverter;
                     
                     if (l_nCalculatedBid > l_nCalcBidPrice)
                     {
@@ -342,6 +343,7 @@ namespace TickerPlant_UI
 	            {
                 
                     l_nCalcAskPrice = System.Convert.ToDouble(l_strPrevBidInGridForAsk);
+                    if (((Control)m_TPComboBoxFormat).Text == "True Decimal") l_nCalcAskPrice *= m_nDefaultFormatConverter;
                     
                     if (l_nCalculatedAsk > l_nCalcAskPrice)
                     {
@@ -363,9 +365,10 @@ namespace TickerPlant_UI
 	            {
                 
                     l_nCalcMidPrice = System.Convert.ToDouble(l_strPrevBidInGridForMid);
+                    if (((Control)m_TPComboBoxFormat).Text == "True Decimal") l_nCalcMidPrice *= m_nDefaultFormatConverter;
                     
                     // The mid compares the unconverted calculated mid against the displayed mid
-                    // text.
+                    // text, brought back to points in True Decimal mode.
                     if (l_nPremiumBid > l_nCalcMidPrice)
                     {
                         m_dgvGridView.Rows[f_nMonthWiseRowNo].Cells[TERMINAL_COLUMN_MID].Style.ForeColor = this.m_UpTickColor;
