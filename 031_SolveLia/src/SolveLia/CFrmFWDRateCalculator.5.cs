@@ -209,9 +209,8 @@ namespace TickerPlant_UI
 							
 							if(DateTime.Compare(dtFwdCalculateDate.Date,m_dtCalculateSpotdate.Date) > 0)
 							{
-								string strSpotMonthYear = m_dtCalculateCurrentDate.ToString("MMM-yyyy").ToUpper();
-								// This compares with the month of the current date, not the month
-								// of the spot date.
+								string strSpotMonthYear = m_dtCalculateSpotdate.ToString("MMM-yyyy").ToUpper();
+								// This compares with the month of the spot date.
 								if(strFwdMonthYear == strSpotMonthYear)
 								{
 									dblfwdbuyrate = 0;
@@ -582,10 +581,10 @@ namespace TickerPlant_UI
 										m_dblFwdbuyrate = m_dbBidInt/100;
 									}
 
-									// The swap cells here are divided by 100 for every currency,
-									// unlike the forward calculation just above.
-									m_dgvGridViewCalculator.Rows[0+i].Cells["SWAP_POINT_BID"].Value = Convert.ToDouble(m_dbBidInt/100).ToString("0.0000");
-									m_dgvGridViewCalculator.Rows[0+i].Cells["SWAP_POINT_ASK"].Value = Convert.ToDouble(m_dbAskInt/100).ToString("0.0000");
+									// The swap cells here use the same divisor as the forward
+									// calculation just above.
+									m_dgvGridViewCalculator.Rows[0+i].Cells["SWAP_POINT_BID"].Value = Convert.ToDouble(m_dblFwdbuyrate).ToString("0.0000");
+									m_dgvGridViewCalculator.Rows[0+i].Cells["SWAP_POINT_ASK"].Value = Convert.ToDouble(m_dblFwdsellrate).ToString("0.0000");
 									m_dbFWDBid = 0.0d;
 									m_dbFWDAsk = 0.0d;
 									// T+1 is before spot, so the swap is subtracted with the sides
