@@ -154,7 +154,7 @@ namespace TickerPlant_UI
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nColoumnId = (int)ETerminalColumns.eTERMINAL_COLUMN_NOPEN;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_btDisplayName = Encoding.ASCII.GetBytes("Open");
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NMID_RATE = lnNoOfCols;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NOPEN_PRICE = lnNoOfCols;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nWidth = 70;
                 lnNoOfCols++;
 
@@ -163,7 +163,7 @@ namespace TickerPlant_UI
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nColoumnId = (int)ETerminalColumns.eTERMINAL_COLUMN_NHIGH_RATE;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_btDisplayName = Encoding.ASCII.GetBytes("High");
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NMID_RATE = lnNoOfCols;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NHIGH_RATE = lnNoOfCols;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nWidth = 70;
                 lnNoOfCols++;
 
@@ -172,7 +172,7 @@ namespace TickerPlant_UI
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nColoumnId = (int)ETerminalColumns.eTERMINAL_COLUMN_NLOW_RATE;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_btDisplayName = Encoding.ASCII.GetBytes("Low");
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NMID_RATE = lnNoOfCols;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NLOW_RATE = lnNoOfCols;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nWidth = 70;
                 lnNoOfCols++;
 
@@ -181,7 +181,7 @@ namespace TickerPlant_UI
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nColoumnId = (int)ETerminalColumns.eTERMINAL_COLUMN_NCLOSERATE;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_btDisplayName = Encoding.ASCII.GetBytes("Close");
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NMID_RATE = lnNoOfCols;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NCLOSERATE = lnNoOfCols;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nWidth = 70;
                 lnNoOfCols++;
 
@@ -190,7 +190,7 @@ namespace TickerPlant_UI
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nColoumnId = (int)ETerminalColumns.eTERMINAL_COLUMN_QUOTESOURCE;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_btDisplayName = Encoding.ASCII.GetBytes("Source");
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_Alignment = DataGridViewContentAlignment.MiddleCenter;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SLAST_FORWARD_DATE = lnNoOfCols;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SSOURCE = lnNoOfCols;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nWidth = 90;
                 lnNoOfCols++;
 
@@ -199,7 +199,7 @@ namespace TickerPlant_UI
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nColoumnId = (int)ETerminalColumns.eTERMINAL_COLUMN_TIMESTAMP;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_btDisplayName = Encoding.ASCII.GetBytes("Time");
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_Alignment = DataGridViewContentAlignment.MiddleCenter;
-                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_SLAST_FORWARD_DATE = lnNoOfCols;
+                f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_TIMESTAMP = lnNoOfCols;
                 f_objColumnInfo.m_objColumnAttr[lnNoOfCols].m_nWidth = 90;
                 lnNoOfCols++;
 
