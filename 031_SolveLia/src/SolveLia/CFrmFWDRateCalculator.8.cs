@@ -26,8 +26,8 @@ namespace TickerPlant_UI
         /// calendars, gives every row a settlement date and a day count, and builds one
         /// subscription key per row. It then restores the saved calculator and forward rows when a
         /// workspace is being loaded, and subscribes to the spot key. The whole body runs under a
-        /// catch that swallows every exception, so any failure part-way leaves the tables
-        /// half-changed and the front panel still visible.
+        /// catch that reports every exception and hides the front panel; a failure part-way still
+        /// leaves the tables half-changed.
         /// </summary>
         public override void CallBackOnMainThread()
         {
@@ -84,7 +84,7 @@ namespace TickerPlant_UI
                                     // DataColumnCollection.Add throws when a column of that name
                                     // already exists. This branch therefore expects Tables[1] to
                                     // arrive without a Mid column on each call. A second pass over
-                                    // the same table ends in the swallowing catch.
+                                    // the same table ends in the outer catch.
                                     m_objDataSet.Tables[1].Columns.Add(TERMINAL_COLUMN_MID);
 
                                     DataRow objSpotDataRow = m_objDataSet.Tables[1].NewRow();
@@ -481,8 +481,7 @@ namespace TickerPlant_UI
                                     strUSDDate = "";
                                     // The timestamp comes from Tables[3] here. When that table is
                                     // empty, strUSDDate stays "" and Convert.ToDateTime throws.
-                                    // The method then ends in the catch with keys cleared and the
-                                    // panel still shown.
+                                    // The method then ends in the catch with keys cleared.
                                     if (m_objDataSet.Tables[3].Rows.Count > 0)
                                     {
                                         strUSDDate = m_objDataSet.Tables[3].Rows[0][1].ToString();
@@ -1197,9 +1196,9 @@ namespace TickerPlant_UI
                                 case "Month End Rates":
                                     if (m_objDataSet.Tables.Count > 4)
                                     {
-                                        // This inner try swallows its own failures, so a broken
-                                        // month-end rebuild still goes on to the workspace and
-                                        // subscription steps below, unlike the other branches.
+                                        // This inner try passes its failures on to the outer
+                                        // catch, so a broken month-end rebuild stops before the
+                                        // workspace and subscription steps, like the other branches.
                                         try
                                         {
                                             if (m_objDataSet.Tables[1].Rows.Count != 0
@@ -1336,9 +1335,8 @@ namespace TickerPlant_UI
                                                 {
                                                     // GBPINR and JPYINR rows are matched against their
                                                     // own composite symbol text. Every other cross is
-                                                    // matched against the EURINR texts, so for those
-                                                    // pairs only rows with a maturity get a forward
-                                                    // date.
+                                                    // matched against the composite symbol text built
+                                                    // from its own base currency.
                                                     if (((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text == "GBPINR" || ((CTickerPlantComboBox)m_TPComboBoxCurrencyName).Text == "JPYINR")
                                                     {
                                                         if (Convert.ToInt32(m_objDataSet.Tables[1].Rows[i]["nOrder"]) < 0)
@@ -1397,19 +1395,19 @@ namespace TickerPlant_UI
                                                             m_objDataSet.Tables[1].Rows[i][TERMINAL_COLUMN_SEXCHANGE_SYMBOL_CAL] = strInstrument;
                                                             m_objDataSet.Tables[1].Rows[i]["sMonthSymbol"] = strMonthSymbol;
 
-                                                            if (strSymbol.Contains("EURINRCOMP CASH/TOM"))//Symbols end with COMP means Comp with Terminal
+                                                            if (strSymbol.Contains(strCurrencyProgram + "INRCOMP CASH/TOM"))//Symbols end with COMP means Comp with Terminal
                                                             {
                                                                 m_objDataSet.Tables[1].Rows[i][TERMINAL_COLUMN_SLAST_FORWARD_DATE] = dtTDay.ToString("dd-MMM-yyyy");
                                                             }
-                                                            else if (strSymbol.Contains("EURINRCOMP CASH/SPOT"))
+                                                            else if (strSymbol.Contains(strCurrencyProgram + "INRCOMP CASH/SPOT"))
                                                             {
                                                                 m_objDataSet.Tables[1].Rows[i][TERMINAL_COLUMN_SLAST_FORWARD_DATE] = m_dtCalculateSpotdate.ToString("dd-MMM-yyyy");
                                                             }
-                                                            else if (strSymbol.Contains("EURINRCOMP TOM/SPOT"))
+                                                            else if (strSymbol.Contains(strCurrencyProgram + "INRCOMP TOM/SPOT"))
                                                             {
                                                                 m_objDataSet.Tables[1].Rows[i][TERMINAL_COLUMN_SLAST_FORWARD_DATE] = m_dtCalculateSpotdate.ToString("dd-MMM-yyyy");
                                                             }
-                                                            else if (strSymbol.Equals("EURINRCOMP"))
+                                                            else if (strSymbol.Equals(strCurrencyProgram + "INRCOMP"))
                                                             {
                                                                 m_objDataSet.Tables[1].Rows[i][TERMINAL_COLUMN_SLAST_FORWARD_DATE] = m_dtCalculateSpotdate.ToString("dd-MMM-yyyy");
                                                             }
@@ -1435,6 +1433,7 @@ namespace TickerPlant_UI
                                         }
                                         catch (Exception)
                                         {
+                                            throw;
                                         }
                                     }
                                     break;
@@ -2174,12 +2173,14 @@ namespace TickerPlant_UI
                         m_arrKeys.Clear();
                     }
                 }
-                // The front panel is hidden only when the rebuild reaches the end. An early return
-                // or an exception leaves it visible.
+                // The front panel is hidden when the rebuild reaches the end or fails with an
+                // exception. An early return leaves it visible.
                 m_PanelFront.Visible = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                m_PanelFront.Visible = false;
+                TickerPlant_Common.CTopMostMessageBox.Show(ex.Message, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
