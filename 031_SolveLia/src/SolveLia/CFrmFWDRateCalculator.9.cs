@@ -66,6 +66,10 @@ namespace TickerPlant_UI
             {
                 // A fresh calendar form is created on every click, including clicks on header rows
                 // and on columns that never open it.
+                if (m_objCalender != null)
+                {
+                    m_objCalender.Dispose();
+                }
                 m_objCalender = new CFrmCalender();
                 if (e.RowIndex > -1)
                 {
