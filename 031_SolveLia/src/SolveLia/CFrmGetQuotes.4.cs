@@ -109,9 +109,10 @@ namespace TickerPlant_UI
                     strSymbolInfo = strSymbolInfo.Replace("\\"," ");
                     // Removes everything from just after the first space up to and including the
                     // first ':'. For example "GC\Z5:GOLD" becomes "GC Z5:GOLD" after the backslash
-                    // swap, and then "GC GOLD". Without a space or a colon, IndexOf returns -1 and
-                    // Remove gets a bad index or a bad count.
-                    strSymbolInfo=strSymbolInfo.Remove(strSymbolInfo.IndexOf(" ")+1,strSymbolInfo.IndexOf(":")-strSymbolInfo.IndexOf(" "));
+                    // swap, and then "GC GOLD". If no ':' lies after the first space, nothing is
+                    // removed.
+                    if (strSymbolInfo.IndexOf(":") > strSymbolInfo.IndexOf(" "))
+                        strSymbolInfo=strSymbolInfo.Remove(strSymbolInfo.IndexOf(" ")+1,strSymbolInfo.IndexOf(":")-strSymbolInfo.IndexOf(" "));
 					m_strCmdtyUnderLyingName =strSymbolInfo;
                     // The ETH check runs on the reduced name, so "ETH" in the removed part does
                     // not count.
@@ -135,8 +136,9 @@ namespace TickerPlant_UI
                     string strUnderlyName = CCommonFunctions.RemoveTrailingNullChar(f_objCommonFeedDataInfo.m_btSymbolInfo);
                     strUnderlyName = strUnderlyName.Replace("\\"," ");
                     // Same cut as for COMEX: the text between the first space and the first colon
-                    // is dropped, and a name without both characters breaks Remove.
-                    strUnderlyName=strUnderlyName.Remove(strUnderlyName.IndexOf(" ")+1,strUnderlyName.IndexOf(":")-strUnderlyName.IndexOf(" "));
+                    // is dropped, and a name without a ':' after the first space is kept whole.
+                    if (strUnderlyName.IndexOf(":") > strUnderlyName.IndexOf(" "))
+                        strUnderlyName=strUnderlyName.Remove(strUnderlyName.IndexOf(" ")+1,strUnderlyName.IndexOf(":")-strUnderlyName.IndexOf(" "));
 					m_strCmdtyUnderLyingName =strUnderlyName;
 					// Trading type
 					if(strUnderlyName.Contains("ETH"))
@@ -761,11 +763,10 @@ namespace TickerPlant_UI
 				{
 					char[] strCharQuoteArray=arrQuoteString[1].ToCharArray();
 					int nCharQuoteArrayLength=0;
-					// Throws if the text after the separator is empty or only spaces. The strict >
-					// and < range leaves out 'A', 'Z', 'a' and 'z', so a unit starting with one of
-					// these goes down the digit path.
+					// Throws if the text after the separator is empty or only spaces. A unit
+					// starting with a letter is upper-cased as it is.
 					char chFirstQuoteChar = (char)(arrQuoteString[1].TrimStart().ToCharArray().GetValue(0));
-					if((chFirstQuoteChar > 'A' && chFirstQuoteChar < 'Z') || (chFirstQuoteChar > 'a' && chFirstQuoteChar < 'z'))
+					if((chFirstQuoteChar >= 'A' && chFirstQuoteChar <= 'Z') || (chFirstQuoteChar >= 'a' && chFirstQuoteChar <= 'z'))
 					{
 						strPriceQuoteUnitInfo = arrQuoteString[1].ToUpper();
 					}
@@ -781,9 +782,8 @@ namespace TickerPlant_UI
 								break;
 
 						}
-						// If every character is a digit, this index equals the array length and
-						// the access throws.
-						if (strCharQuoteArray[nCharQuoteArrayLength] != ' ')
+						// If every character is a digit, the unit is kept as it is.
+						if (nCharQuoteArrayLength < strCharQuoteArray.Length && strCharQuoteArray[nCharQuoteArrayLength] != ' ')
 						{
 							string _newQuantityPriceQuotes = arrQuoteString[1].Substring(0, nCharQuoteArrayLength);
 							strPriceQuoteUnitInfo = _newQuantityPriceQuotes + " " + arrQuoteString[1].Substring(nCharQuoteArrayLength);
