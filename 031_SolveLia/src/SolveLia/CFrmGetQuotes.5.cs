@@ -149,7 +149,7 @@ namespace TickerPlant_UI
             m_ListViewGetQuotes.Items["Ask Qty"].SubItems[1].ForeColor = m_ColorEqAskQty;
 
             m_ListViewGetQuotes.Items["Volume"].SubItems.Add(m_strVolume);
-            m_ListViewGetQuotes.Items["Close"].SubItems.Add(m_strEqPrevClose);
+            m_ListViewGetQuotes.Items["Close"].SubItems.Add(m_strPrevClose);
 
             m_ListViewGetQuotes.Items[TERMINAL_COLUMN_DISPLAY_NAME_ATP].SubItems.Add(m_strATP);
             m_ListViewGetQuotes.Items["LTQ"].SubItems.Add(m_strLTQ);
