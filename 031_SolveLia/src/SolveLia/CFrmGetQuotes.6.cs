@@ -863,11 +863,13 @@ namespace TickerPlant_UI
                       #endregion
 
                       // When the list has rows, the label is set again straight from the settings,
-                      // after the rows are painted. No empty-colour fallback is applied here, so
-                      // these values replace any defaults chosen at the top of the method.
-                      m_TxtBoxLabel.BackColor = f_objVisualSettings.m_stLblBackColor;
+                      // after the rows are painted. An empty colour is skipped, so the defaults
+                      // chosen at the top of the method stay in that case.
+                      if (!f_objVisualSettings.m_stLblBackColor.IsEmpty)
+                          m_TxtBoxLabel.BackColor = f_objVisualSettings.m_stLblBackColor;
 
-                      m_TxtBoxLabel.ForeColor = f_objVisualSettings.m_stLblForeColor;
+                      if (!f_objVisualSettings.m_stLblForeColor.IsEmpty)
+                          m_TxtBoxLabel.ForeColor = f_objVisualSettings.m_stLblForeColor;
 
                       // The label font is rebuilt only when a saved name and a non-zero size
                       // exist. Otherwise the font chosen above stays.
