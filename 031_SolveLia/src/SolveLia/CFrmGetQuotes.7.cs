@@ -731,13 +731,12 @@ namespace TickerPlant_UI
             {
                 if (!m_bMaximize)
                 {
-                    // Restoring from minimized while not maximized maximizes the window. This
-                    // mirrors the state the maximize handler leaves.
+                    // Restoring from minimized while not maximized returns the window to its
+                    // previous normal size.
                     if (m_bMinimize)
                     {
                         m_bMinimize = false;
-                        m_bMaximize = true;
-                        Maximise(this);
+                        this.WindowState = FormWindowState.Normal;
                     }
                 }
                 else
