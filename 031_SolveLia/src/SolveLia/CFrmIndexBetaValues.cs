@@ -89,6 +89,8 @@ namespace TickerPlant_UI
         public string m_strFormName = "CFrmIndexBetaValues";
 
         private DataSet m_objDataSet = new DataSet();
+        private readonly object m_objDataSetLock = new object();
+        private string m_strRequestSegment = "";
         private string m_strLastUpdateTime = "";
 
         private string m_strHeaderTextDate = "";
@@ -1088,15 +1090,15 @@ namespace TickerPlant_UI
         private void m_ToolStripMenuItemPrintPreview_Click(object sender, EventArgs e)
         {
             Refresh();
-            // SelectedItem is null when no exchange was listed, which makes this line throw.
-            string m_strDisplayFooterText = Tag.ToString() + " >> " + m_TPComboBoxExchange.SelectedItem.ToString() + "\n";
+            // SelectedItem is null when no exchange was listed, so it is converted to an empty string.
+            string m_strDisplayFooterText = Tag.ToString() + " >> " + Convert.ToString(m_TPComboBoxExchange.SelectedItem) + "\n";
             SetPrinterParameters(m_dgvGridView, Tag.ToString(), m_strDisplayFooterText, m_strFooterText);
             PrintPreview();
         }
 
         private void m_ToolStripMenuItemPint_Click(object sender, EventArgs e)
         {
-            string m_strDisplayFooterText = Tag.ToString() + " >> " + m_TPComboBoxExchange.SelectedItem.ToString() + "\n";
+            string m_strDisplayFooterText = Tag.ToString() + " >> " + Convert.ToString(m_TPComboBoxExchange.SelectedItem) + "\n";
             SetPrinterParameters(m_dgvGridView, Tag.ToString(), m_strDisplayFooterText, m_strFooterText);
             Print();
         }
@@ -1202,6 +1204,7 @@ namespace TickerPlant_UI
                 int m_nSegmentId;
 
                 m_strSegmentName = m_TPComboBoxExchange.Text;
+                m_strRequestSegment = m_strSegmentName;
                 m_nSegmentId = CUIFunctions.GetSegmentIdForString(m_strSegmentName);
 
                 m_stRequestStructure = new tagInfoFeedRequestStructure();
@@ -1572,9 +1575,9 @@ namespace TickerPlant_UI
 
         private void CreateChartKey()
         {
-            // Both the background fetch and this method lock m_objDataSet. They add columns and
+            // Both the background fetch and this method take m_objDataSetLock. They add columns and
             // rewrite cells, so UI reads must not run concurrently.
-            lock (m_objDataSet)
+            lock (m_objDataSetLock)
             {
                 try
                 {
@@ -1619,13 +1622,13 @@ namespace TickerPlant_UI
                                 m_objDataSet.Tables[0].Rows[rowCnt]["SymbolForChart"] = strSymbol;
                             }
                             // Group name and scrip code feed only the BSE combined chart label.
-                            if (m_objDataSet.Tables[0].Columns.Contains("nScripCode") && m_objDataSet.Tables[0].Columns.Contains("sGroupName") && m_TPComboBoxExchange.Text == "BSE")
+                            if (m_objDataSet.Tables[0].Columns.Contains("nScripCode") && m_objDataSet.Tables[0].Columns.Contains("sGroupName") && m_strRequestSegment == "BSE")
                             {
                                 strGroupName = m_objDataSet.Tables[0].Rows[rowCnt]["sGroupName"].ToString();
                                 nScripCode = Convert.ToInt32(m_objDataSet.Tables[0].Rows[rowCnt]["nScripCode"].ToString());
                             }
 
-                            strSegment = m_TPComboBoxExchange.Text;
+                            strSegment = m_strRequestSegment;
                             // Segment ids used here: 3 for BSE and 4 for NSE. FillExchangeComboBox
                             // and FormAndProcessRequest use the same ids.
                             if (strSegment == "BSE")
@@ -2145,11 +2148,15 @@ namespace TickerPlant_UI
                         {
                             l_strSymbol = m_dgvGridView.Rows[l_nSelectedRow].Cells["SymbolForChart"].Value.ToString();
                         }
-                        // Index symbols switch the chart message type to 2. It is never reset, so
-                        // later stock charts also use type 2.
+                        // Index symbols switch the chart message type to 2. Other symbols use
+                        // type 1.
                         if (l_strSymbol == "SENSEX" || l_strSymbol == "S&P CNX NIFTY" || l_strSymbol == "CNX NIFTY" || l_strSymbol == "NIFTY" || l_strSymbol == "NIFTY 50")
                         {
                             m_nMsgType = 2;
+                        }
+                        else
+                        {
+                            m_nMsgType = 1;
                         }
 
                         if (m_dgvGridView.Rows[l_nSelectedRow].Cells["SeriesForChart"].Value != null && Convert.ToString(m_dgvGridView.Rows[l_nSelectedRow].Cells["SeriesForChart"].Value) != "")
@@ -2375,10 +2382,10 @@ namespace TickerPlant_UI
 
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_objDataSetLock)
             {
-                // The fetch runs off the UI thread and replaces m_objDataSet by ref while the lock
-                // is held on the previous instance.
+                // The fetch runs off the UI thread and replaces m_objDataSet by ref while the
+                // shared lock is held.
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if (m_objDataSet != null && m_objDataSet.Tables.Count > 0)
                     CreateChartKey();
@@ -2395,7 +2402,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_objDataSetLock)
                 {
                     if (m_objDataSet.Tables.Count <= 0)
                     {
@@ -2412,13 +2419,14 @@ namespace TickerPlant_UI
 
                     Tag = m_strTitle;
                 }
-                // m_PanelFront is hidden on every path that does not return early or throw. On the
+                // m_PanelFront is hidden on every path that does not return early. On the
                 // empty-result path it stays visible.
                 m_PanelFront.Visible = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, 3);
+                m_PanelFront.Visible = false;
             }
         }
         #endregion
