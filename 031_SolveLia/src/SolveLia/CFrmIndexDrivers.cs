@@ -37,8 +37,7 @@ namespace TickerPlant_UI
         public string m_strFormName = "CFrmIndexDrivers";
 
         /// <summary>
-        /// This holds the index master list bound to the index combo. ProcessFunctionAsync locks on
-        /// it.
+        /// This holds the index master list bound to the index combo. It is not used as a lock.
         /// </summary>
         private DataSet m_objDataSet = new DataSet();
 
@@ -637,6 +636,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception exp)
             {
@@ -1569,7 +1569,7 @@ namespace TickerPlant_UI
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_nLockVar)
             {
                 m_objDataSetReq = new DataSet();
 
@@ -1630,7 +1630,7 @@ namespace TickerPlant_UI
             {
                 if (m_objDataSetReq != null)
                 {
-                    lock (m_objDataSetReq)
+                    lock (m_nLockVar)
                     {
                         if (m_objDataSetReq.Tables.Count > 0)
                         {
