@@ -830,8 +830,9 @@ namespace TickerPlant_UI
                 }
                 CheckWorkSpaceLoad = false;
             }
-            catch (Exception)
+            catch (Exception exp)
             {
+                CErrorLog.WriteLog(m_strFormName, "CFrmInsuranceHistoricalNAVReport_Load()", exp.Message, 3);
             }
         }
         /// <summary>
@@ -1777,7 +1778,7 @@ namespace TickerPlant_UI
             try
             {
                 // Paging buttons send a request only when the page actually changes. If the page
-                // count is 0, before any result or when none arrives, Last sets the page to 0.
+                // count is 0, before any result or when none arrives, Last does nothing.
                 if (m_nPageNumber != 1)
                 {
                     // First resets the page to 1 and reloads.
@@ -1829,7 +1830,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (m_nPageNumber != m_nTotalPageCount)
+                if (m_nTotalPageCount > 0 && m_nPageNumber != m_nTotalPageCount)
                 {
                     // Last jumps to the last page from the latest response.
                     m_nPageNumber = m_nTotalPageCount;
@@ -1936,8 +1937,8 @@ namespace TickerPlant_UI
                 m_objFrmCalenderFrom.Focus();
                 m_objFrmCalenderFrom.StartPosition = FormStartPosition.Manual;
                 // The calendar is placed beside the button in screen terms by adding the form's
-                // and its parent's locations. This requires the form to have a Parent.
-                m_objFrmCalenderFrom.Location = new Point(this.Location.X + m_TPBtnFromDate.Location.X + this.Parent.Location.X, this.Location.Y + m_TPBtnFromDate.Location.Y + this.Parent.Location.Y);
+                // and its parent's locations. A floating form has no Parent, so no parent offset is added then.
+                m_objFrmCalenderFrom.Location = new Point(this.Location.X + m_TPBtnFromDate.Location.X + (this.Parent != null ? this.Parent.Location.X : 0), this.Location.Y + m_TPBtnFromDate.Location.Y + (this.Parent != null ? this.Parent.Location.Y : 0));
                 m_objFrmCalenderFrom.ShowDialog();
 
                 // The chosen date is read from the shared CUIFunctions.CalenderDate after the
@@ -1971,7 +1972,7 @@ namespace TickerPlant_UI
                 m_objFrmCalenderTo.StartPosition = FormStartPosition.Manual;
                 // The To calendar is placed the same way as the From calendar, relative to its own
                 // button.
-                m_objFrmCalenderTo.Location = new Point(this.Location.X + m_TPBtnToDate.Location.X + this.Parent.Location.X, this.Location.Y + m_TPBtnToDate.Location.Y + this.Parent.Location.Y);
+                m_objFrmCalenderTo.Location = new Point(this.Location.X + m_TPBtnToDate.Location.X + (this.Parent != null ? this.Parent.Location.X : 0), this.Location.Y + m_TPBtnToDate.Location.Y + (this.Parent != null ? this.Parent.Location.Y : 0));
                 m_objFrmCalenderTo.ShowDialog();
                 if (CUIFunctions.CalenderDate != null)
                 {
