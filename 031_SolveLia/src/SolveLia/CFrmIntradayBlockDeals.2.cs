@@ -391,7 +391,7 @@ namespace TickerPlant_UI
                                     }
                                     else
                                     {
-                                        objRow["Volume"] = null;
+                                        objRow["Volume"] = System.DBNull.Value;
                                     }
 
                                     // The title changes only when it is visible. Tag is always
