@@ -143,9 +143,8 @@ namespace TickerPlant_UI
                     m_stRequestStructure.l_nInstrumentType = 1;
                     m_stRequestStructure.l_nMsgCode = Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_EQUITY_PRICE_ANALYSIS_INTRADAY_BULK_DEALS);
                     string strFilterCriteria = "";
-                    // This runs after m_stFilterCriteria.m_nTabIndex was copied at the top, so the
-                    // saved criteria keep the previous tab index while the request uses the new
-                    // one.
+                    // m_stFilterCriteria.m_nTabIndex is copied again after this switch, so the
+                    // saved criteria keep the same tab index that the request uses.
                     switch (m_TPComboBoxLTP.Text)
                     {
                         case "High":
@@ -166,6 +165,7 @@ namespace TickerPlant_UI
                             m_nTabIndex = -1;
                             break;
                     }
+                    m_stFilterCriteria.m_nTabIndex = m_nTabIndex;
 
                 // The request is a pipe-delimited list of numeric tag=value pairs, starting and
                 // ending with '|'; segments are joined with '^' from the loop above.
@@ -348,10 +348,9 @@ namespace TickerPlant_UI
                                                          , nJavaTime, nInstrumentId,
                                                          ref strKey)))
                                 {
-                                    // A key failure returns from the whole method, so this row and
-                                    // every later row are left without a key and without the
-                                    // zero-to-null pass below.
-                                    return;
+                                    // A key failure leaves this row with an empty key; this row
+                                    // and later rows still get the zero-to-null pass below.
+                                    strKey = "";
                                 }
 
                                
@@ -371,7 +370,7 @@ namespace TickerPlant_UI
                                    System.Text.Encoding.ASCII.GetBytes(strSeries),
                                     Convert.ToByte(chIsIndex), ref strKey)))
                                 {
-                                    return;
+                                    strKey = "";
                                 }
 
                              
@@ -390,7 +389,7 @@ namespace TickerPlant_UI
                                    System.Text.Encoding.ASCII.GetBytes(strSeries),
                                     2, ref strKey)))
                                 {
-                                    return;
+                                    strKey = "";
                                 }
 
                                 
