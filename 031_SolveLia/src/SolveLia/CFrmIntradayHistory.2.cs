@@ -516,8 +516,9 @@ namespace TickerPlant_UI
 					}
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				TickerPlant_Common.CErrorLog.WriteLog("CFrmIntradayHistory", "ProcessWebRequest()", ex.Message, 3);
 			}
 		}
 
