@@ -310,6 +310,7 @@ namespace TickerPlant_UI
                     string str9 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btCurrencyName);
                     string str10 = "";
                     str2 = "";
+                    str5 = "";
                     str6 = "";
                     str7 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btOptionType);
                     if (str7 == "XX")
@@ -491,6 +492,7 @@ namespace TickerPlant_UI
                     string str10 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btCurrencyName);
                     string str11 = "";
                     str2 = "";
+                    str5 = "";
                     str6 = "";
                     str7 = CCommonFunctions.RemoveTrailingNullChar(info2.m_objScripDetail.m_btOptionType);
                     if (str7 == "XX")
