@@ -25,6 +25,8 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIACOMMODITYFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIACOMMODITYFAOScripInfo.GetNode(i);
+				data4 = "";
+				data5 = "";
 				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				// Both expiry seconds and current-time seconds count from midnight on 1 Jan 1980.
 				// For example, 86400 gives 02JAN1980.
@@ -44,7 +46,7 @@ namespace TickerPlant_UI
 				{
 					data4 = CCommonFunctions.RemoveTrailingNullChar(scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType);
 				}
-				// A strike of 0 leaves the strike column untouched.
+				// A strike of 0 leaves the strike column blank.
 				if (scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
 				{
 					double num2 = Math.Round((double)scripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4);
@@ -118,6 +120,8 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIACOMMODITYSPREADScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIACOMMODITYSPREADScripInfo.GetNode(i);
+				data4 = "";
+				data5 = "";
 				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				DateTime dateTime = new DateTime(1980, 1, 1);
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
@@ -197,6 +201,8 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIAFINANCIALFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIAFINANCIALFAOScripInfo.GetNode(i);
+				data4 = "";
+				data5 = "";
 				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				DateTime dateTime = new DateTime(1980, 1, 1);
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
@@ -276,6 +282,8 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListBURSAMALAYSIAFINANCIALSPREADScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListBURSAMALAYSIAFINANCIALSPREADScripInfo.GetNode(i);
+				data4 = "";
+				data5 = "";
 				CTickerPlantBURSAMALAYSIAScripInfo scripInfo = new CTickerPlantBURSAMALAYSIAScripInfo();
 				DateTime dateTime = new DateTime(1980, 1, 1);
 				DateTime dateTime2 = new DateTime(1980, 1, 1);
@@ -353,6 +361,8 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListICEFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListICEFAOScripInfo.GetNode(i);
+				data4 = "";
+				data5 = "";
 				CTickerPlantICEFutureScripInfo scripInfo = new CTickerPlantICEFutureScripInfo();
 				// This parse of "01/01/1980" gives the same date whether the culture reads
 				// day-first or month-first.
@@ -468,6 +478,8 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListICECommodityScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListICECommodityScripInfo.GetNode(i);
+				data4 = "";
+				data5 = "";
 				CTickerPlantICEFutureScripInfo scripInfo = new CTickerPlantICEFutureScripInfo();
 				DateTime d = Convert.ToDateTime("01/01/1980");
 				DateTime dateTime = Convert.ToDateTime("01/01/1980");
@@ -569,6 +581,8 @@ namespace TickerPlant_UI
 			for (int i = 0; i < f_objLinkListICEEUROPEFAOScripInfo.GetNoOfNodes(); i++)
 			{
 				object node = f_objLinkListICEEUROPEFAOScripInfo.GetNode(i);
+				data4 = "";
+				data5 = "";
 				CTickerPlantICEFutureScripInfo scripInfo = new CTickerPlantICEFutureScripInfo();
 				DateTime d = Convert.ToDateTime("01/01/1980");
 				DateTime dateTime = Convert.ToDateTime("01/01/1980");
