@@ -1478,8 +1478,9 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception f_objException)
             {
+                CErrorLog.WriteLog("CFrmLASReport", "CallBackOnMainThread()", f_objException.Message, CErrorLog._nErrLevel1);
             }
         }
 
