@@ -1795,7 +1795,7 @@ namespace TickerPlant_UI
 
                     if (IsTitleVisible)
                     {
-                        this.Text = "LME Report - Cash Price";
+                        this.Text = "LME Report - Cash Price" + m_strLastUpdateTime;
                     }
                     this.Tag = "LME Report - Cash Price";
                 }
@@ -2417,7 +2417,7 @@ namespace TickerPlant_UI
 
                         // Releases the keys from the previous load before subscribing again, so a
                         // re-request does not leave the same keys counted twice.
-                        if (m_objDeleteKey.Count != 0)
+                        if (m_objDeleteKey.Count != 0 && SendEventDelBCastRequestEvnt != null)
                         {
                             SendEventDelBCastRequestEvnt(m_objDeleteKey, TERMINAL_CONTROL_BCAST_TYPE);
                         }
@@ -2448,8 +2448,10 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)EnumErrorLogLevel.ERROR);
+            }
         }
 
         /// <summary>
