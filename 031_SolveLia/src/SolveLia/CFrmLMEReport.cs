@@ -2310,8 +2310,9 @@ namespace TickerPlant_UI
                     
                 }
             }
-            catch (Exception)
+            catch (Exception f_objexception)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", f_objexception.Message, (short)(enumErrorSeverity.ERRORSEVERITYHIGH));
             }
 
         }
