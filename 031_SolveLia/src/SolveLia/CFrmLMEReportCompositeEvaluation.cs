@@ -843,6 +843,7 @@ namespace TickerPlant_UI
                         l_objCommodityWareHouseDetails.m_objEventProcessRequest += new CFrmCommodityWareHouseDetails.m_objProcessRequest(l_objCommodityWareHouseDetails_m_objEventProcessRequest);
                         l_objCommodityWareHouseDetails.TopMost = true;
                         l_objCommodityWareHouseDetails.ShowDialog();
+                        l_objCommodityWareHouseDetails.Dispose();
                     }
                 }
             }
@@ -2374,6 +2375,10 @@ namespace TickerPlant_UI
             {
                 DateTime l_DateTimeTimeStamp = Convert.ToDateTime(m_TPTextBoxFromDate.Text);
                 DateTime l_InitialTime = DateTime.Parse("01/01/1980");
+                if (null != m_eventGetTimeStamp)
+                {
+                    m_eventGetTimeStamp(ref m_nTimeStamp);
+                }
                 // Rejects a date after the exchange's current day. The exchange time is
                 // m_nTimeStamp seconds from 01/01/1980, and only dates are compared. Example:
                 // exchange day 10 and chosen day 11 are rejected, while the same day is accepted.
@@ -2578,6 +2583,7 @@ namespace TickerPlant_UI
                     {
                         if (m_objDataSet.Tables.Count > 0)
                         {
+                            CreateKey();
                             m_dgvGridView.DataSource = m_objDataSet.Tables[0];
 
                             // Keeps a detached copy of the loaded data. The double-click handler
@@ -2656,7 +2662,7 @@ namespace TickerPlant_UI
                                 }
 
                             }
-                            else if (m_objDataSet.Tables[1].Columns.Contains("MaxDateTime") && m_bIsFirstTime == true)
+                            else if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Rows.Count > 0 && m_objDataSet.Tables[1].Columns.Contains("MaxDateTime") && m_bIsFirstTime == true)
                             {
                                 if (m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString() != "")
                                 {
@@ -2751,7 +2757,7 @@ namespace TickerPlant_UI
             }
             catch (Exception ex)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)(enErrorType.CATCH_EXCEPTION));
             }
         }
 
