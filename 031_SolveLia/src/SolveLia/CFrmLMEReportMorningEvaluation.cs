@@ -1333,6 +1333,7 @@ namespace TickerPlant_UI
         /// <returns></returns>
         public short ProcessMessage(CGeneralMessage f_objGeneralMessage)
         {
+            lock (m_nLockVar)
             try
             {
                 // While the user is viewing a chosen past date, live ticks are dropped so they do
@@ -2227,7 +2228,10 @@ namespace TickerPlant_UI
 
                 if (m_objDataSet.Tables.Count > 0)
                 {
-                    CreateKey();
+                    lock (m_nLockVar)
+                    {
+                        CreateKey();
+                    }
                 }
 
             }
@@ -2364,9 +2368,9 @@ namespace TickerPlant_UI
 
                 }
             }
-            catch (Exception)
+            catch (Exception Ex)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", Ex.Message, 3);
             }
         }
         #endregion
