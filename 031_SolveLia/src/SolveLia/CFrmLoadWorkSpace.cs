@@ -271,9 +271,9 @@ namespace TickerPlant_UI
             {
                 string l_szWorkSpaceName = (string)m_ListBoxWorkSpaceName.SelectedItem;
 
-                // The selection can be null when the click lands on empty space; null differs from
-                // "" and is assigned, which clears the box.
-                if (l_szWorkSpaceName != "")
+                // The selection can be null when the click lands on empty space; null and "" are
+                // skipped so the typed name stays.
+                if (!string.IsNullOrEmpty(l_szWorkSpaceName))
                 {
                     this.m_TextBoxFileName.Text = l_szWorkSpaceName;
                 }
