@@ -40,7 +40,7 @@ namespace TickerPlant_UI
                 m_dgvGridView.ColumnHeadersDefaultCellStyle.ForeColor = f_objVisualSettings.m_objColumnForeColor;
 
                 Font font = new Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
-                m_dgvGridView.DefaultCellStyle.Font = new Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
+                m_dgvGridView.DefaultCellStyle.Font = font;
                 
                 // The source-name column keeps the chosen face and size but always adds Underline.
                 // This requires a column named TERMINAL_COLUMN_MANDI_SOURCE_NAME to exist,
