@@ -165,10 +165,13 @@ namespace TickerPlant_UI
 
                 if (m_dgvGridView.SelectedCells.Count > 0)
                 {
-                    // Uses the row of the first selected cell to index the dataset table directly.
-                    // This relies on grid row order matching Tables[0] row order, so sorting the
-                    // grid would point at a different row.
+                    // Uses the row of the first selected cell. When that grid row is bound to a row
+                    // of Tables[0], that data row's index is used, so a sorted grid still points at
+                    // the right row.
                     int nSelectedRowIndex = m_dgvGridView.SelectedCells[0].RowIndex;
+                    DataRowView drvSelected = m_dgvGridView.Rows[nSelectedRowIndex].DataBoundItem as DataRowView;
+                    if (drvSelected != null && drvSelected.Row.Table == m_objReportDataSet.Tables[0])
+                        nSelectedRowIndex = m_objReportDataSet.Tables[0].Rows.IndexOf(drvSelected.Row);
 
                     if (!string.IsNullOrEmpty(Convert.ToString(m_objReportDataSet.Tables[0].Rows[nSelectedRowIndex]["sSymbol"])))
                     {
@@ -290,17 +293,17 @@ namespace TickerPlant_UI
                                 if (m_objDataSet.Tables[0].Columns.Contains("Segment"))
                                 {
                                     strSegment = m_objDataSet.Tables[0].Rows[i]["Segment"].ToString();
-                                    // Once nSegment holds a survey-index value, later rows stay on
-                                    // that exchange even if their Segment text differs.
-                                    if (strSegment == "BSE" || nSegment == (int)exchangeType.EXCHANGE_BSESURVINDEX)
+                                    // The row's Segment text decides the exchange. Unrecognised
+                                    // text keeps the value left by the previous row.
+                                    if (strSegment == "BSE")
                                     {
                                         nSegment = (int)exchangeType.EXCHANGE_BSESURVINDEX;
                                     }
-                                    else if (strSegment == "NSE" || nSegment == (int)exchangeType.EXCHANGE_NSESURVINDEX)
+                                    else if (strSegment == "NSE")
                                     {
                                         nSegment = (int)exchangeType.EXCHANGE_NSESURVINDEX;
                                     }
-                                    else if (strSegment == "MCX-SX" || nSegment == (int)exchangeType.EXCHANGE_MCX_SXSURVINDEX)
+                                    else if (strSegment == "MCX-SX")
                                     {
                                         nSegment = (int)exchangeType.EXCHANGE_MCX_SXSURVINDEX;
                                     }
