@@ -172,8 +172,9 @@ namespace TickerPlant_UI
                 // just changed its height.
                 m_PanelLabel.Height = m_TxtBoxLabel.Height;
 
-                // The handler is attached again on every call, so each time settings are applied
-                // another double-click subscription is added.
+                // The handler is detached and attached again on every call, so only one
+                // double-click subscription is kept.
+                m_dgvGridView.CellContentDoubleClick -= new DataGridViewCellEventHandler(m_dgvGridView_CellContentDoubleClick);
                 m_dgvGridView.CellContentDoubleClick += new DataGridViewCellEventHandler(m_dgvGridView_CellContentDoubleClick);
             }
             catch (Exception exp)
@@ -187,6 +188,11 @@ namespace TickerPlant_UI
         public string GetWindowName()
         {
             return "CFrmMandiSpotMarketReport";
+        }
+
+        private static bool ListContainsValue(string strList, string strValue)
+        {
+            return ("," + strList.TrimStart('\'') + ",").Contains("," + strValue + ",");
         }
         #endregion
         
@@ -237,7 +243,7 @@ namespace TickerPlant_UI
                         // skipped further down. The list-building code below treats index Length -
                         // 2 as the last real entry, so it expects exactly one empty piece after
                         // it.
-                        m_strInputs = m_strWorkspace.Split('~');  // [~] tilde is for Splitting Watch
+                        m_strInputs = (m_strWorkspace.EndsWith("~") ? m_strWorkspace : m_strWorkspace + "~").Split('~');  // [~] tilde is for Splitting Watch
                         DataTable dataTable = new DataTable();
                         dataTable.Columns.Add("Category", typeof(string));
                         dataTable.Columns.Add("Date", typeof(string));
@@ -304,7 +310,7 @@ namespace TickerPlant_UI
                                             {
                                                 strSplitCategory = strSplitCategory + "," + strValues[2].Substring(7, strValues[2].Length - 8) + "'";
                                             }
-                                            else if (!strSplitCategory.Contains(strValues[2].Substring(7, strValues[2].Length - 8)))
+                                            else if (!ListContainsValue(strSplitCategory, strValues[2].Substring(7, strValues[2].Length - 8)))
                                             {
                                                 strSplitCategory = strSplitCategory + "," + strValues[2].Substring(7, strValues[2].Length - 8);
                                             }
@@ -335,7 +341,7 @@ namespace TickerPlant_UI
                                             {
                                                 strSplitCommodity = strSplitCommodity + "," + strValues[3].Substring(7, strValues[3].Length - 8) + "'";
                                             }
-                                            else if (!strSplitCommodity.Contains(strValues[3].Substring(7, strValues[3].Length - 8)))
+                                            else if (!ListContainsValue(strSplitCommodity, strValues[3].Substring(7, strValues[3].Length - 8)))
                                             {
                                                 strSplitCommodity = strSplitCommodity + "," + strValues[3].Substring(7, strValues[3].Length - 8);
                                             }
@@ -366,7 +372,7 @@ namespace TickerPlant_UI
                                             {
                                                 strSplitVariety = strSplitVariety + "," + strValues[4].Substring(7, strValues[4].Length - 8) + "'";
                                             }
-                                            else if (!strSplitVariety.Contains(strValues[4].Substring(7, strValues[4].Length - 8)))
+                                            else if (!ListContainsValue(strSplitVariety, strValues[4].Substring(7, strValues[4].Length - 8)))
                                             {
                                                 strSplitVariety = strSplitVariety + "," + strValues[4].Substring(7, strValues[4].Length - 8);
                                             }
@@ -397,7 +403,7 @@ namespace TickerPlant_UI
                                             {
                                                 strSplitState = strSplitState + "," + strValues[5].Substring(7, strValues[5].Length - 8) + "'";
                                             }
-                                            else if (!strSplitState.Contains(strValues[5].Substring(7, strValues[5].Length - 8)))
+                                            else if (!ListContainsValue(strSplitState, strValues[5].Substring(7, strValues[5].Length - 8)))
                                             {
                                                 strSplitState = strSplitState + "," + strValues[5].Substring(7, strValues[5].Length - 8);
                                             }
@@ -428,7 +434,7 @@ namespace TickerPlant_UI
                                             {
                                                 strSplitMandiName = strSplitMandiName + "," + strValues[6].Substring(7, strValues[6].Length - 8) + "'";
                                             }
-                                            else if (!strSplitMandiName.Contains(strValues[6].Substring(7, strValues[6].Length - 8)))
+                                            else if (!ListContainsValue(strSplitMandiName, strValues[6].Substring(7, strValues[6].Length - 8)))
                                             {
                                                 strSplitMandiName = strSplitMandiName + "," + strValues[6].Substring(7, strValues[6].Length - 8);
                                             }
@@ -454,9 +460,8 @@ namespace TickerPlant_UI
                                     {
                                         // The mandi source field has a shorter prefix than the
                                         // others: Substring(6, Length - 7) drops 6 leading
-                                        // characters and 1 trailing one. Unlike the other lists,
-                                        // this one is never given an opening quote here, only the
-                                        // closing one.
+                                        // characters and 1 trailing one. Like the other lists,
+                                        // this one is opened and closed with a single quote.
                                         drNewRow[TERMINAL_COLUMN_MANDI_SOURCE_NAME] = strValues[7].Substring(6, strValues[7].Length - 7);
                                         if (!string.IsNullOrEmpty(strSplitMandiSourceName))
                                         {
@@ -464,7 +469,7 @@ namespace TickerPlant_UI
                                             {
                                                 strSplitMandiSourceName = strSplitMandiSourceName + "," + strValues[7].Substring(6, strValues[7].Length - 7) + "'";
                                             }
-                                            else if (!strSplitMandiSourceName.Contains(strValues[7].Substring(6, strValues[7].Length - 7)))
+                                            else if (!ListContainsValue(strSplitMandiSourceName, strValues[7].Substring(6, strValues[7].Length - 7)))
                                             {
                                                 strSplitMandiSourceName = strSplitMandiSourceName + "," + strValues[7].Substring(6, strValues[7].Length - 7);
                                             }
@@ -473,11 +478,11 @@ namespace TickerPlant_UI
                                         {
                                             if (m_strInputs.Length == 3)
                                             {
-                                                strSplitMandiSourceName = strValues[7].Substring(6, strValues[7].Length - 7) + "'";
+                                                strSplitMandiSourceName = "'" + strValues[7].Substring(6, strValues[7].Length - 7) + "'";
                                             }
                                             else
                                             {
-                                                strSplitMandiSourceName = strValues[7].Substring(6, strValues[7].Length - 7);
+                                                strSplitMandiSourceName = "'" + strValues[7].Substring(6, strValues[7].Length - 7);
                                             }
                                         }
                                     }
@@ -497,12 +502,10 @@ namespace TickerPlant_UI
                                     if (m_objReportDataSet.Tables[0].Rows.Count > 0)
                                     {
                                         // This lookup keeps the same combination from being added
-                                        // twice. It repeats the same substring rules without the
-                                        // length guard, so a short field in any of these positions
-                                        // throws here and stops the whole load. Values are put
-                                        // between single quotes, so a value that itself contains a
-                                        // quote breaks the filter expression.
-                                        DataRow[] drFind = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + strValues[7].Substring(6, strValues[7].Length - 7) + "' AND Category = '" + strValues[2].Substring(7, strValues[2].Length - 8) + "' AND CommodityName = '" + strValues[3].Substring(7, strValues[3].Length - 8) + "' AND  Variety ='" + strValues[4].Substring(7, strValues[4].Length - 8) + "' AND State ='" + strValues[5].Substring(7, strValues[5].Length - 8) + "' AND [Mandi Name] ='" + strValues[6].Substring(7, strValues[6].Length - 8) + "'");
+                                        // twice. It compares the values already read into the new
+                                        // row, with any single quote in a value doubled for the
+                                        // filter expression.
+                                        DataRow[] drFind = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + drNewRow[TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString().Replace("'", "''") + "' AND Category = '" + drNewRow["Category"].ToString().Replace("'", "''") + "' AND CommodityName = '" + drNewRow[TERMINAL_COLUMN_COMMODITY_NAME].ToString().Replace("'", "''") + "' AND  Variety ='" + drNewRow["Variety"].ToString().Replace("'", "''") + "' AND State ='" + drNewRow["State"].ToString().Replace("'", "''") + "' AND [Mandi Name] ='" + drNewRow[TERMINAL_COLUMN_MANDI_NAME].ToString().Replace("'", "''") + "'");
                                         if (drFind.Length == 0)
                                         {
                                             if (this.m_dgvGridView.Rows.Count > 0)
@@ -742,6 +745,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception exp)
