@@ -1806,9 +1806,9 @@ namespace TickerPlant_UI
                             }
 
 
-                            // Table 2 is read directly whenever table 0 exists. A response with
-                            // fewer than three tables throws here and ends the update early.
-                            if (m_objDataSet.Tables[2].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP))
+                            // Table 2 is read only when the response holds it. A response with
+                            // fewer than three tables leaves the update time empty.
+                            if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP))
                             {
                                 if (m_objDataSet.Tables[2].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                                 {
@@ -1827,17 +1827,19 @@ namespace TickerPlant_UI
                         }
                         else
                         {
-                            m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                            m_dgvGridView.DataSource = null;
                         }
                     }
                 }
-                // The refresh timer is started only after a successful update and is stopped at
-                // the start of each tick. At most one scheduled refresh is therefore pending, and
+                // The refresh timer is started after each update, including a failed one, and is
+                // stopped at the start of each tick. At most one scheduled refresh is therefore pending, and
                 // requests never overlap on the timer. The interval is 90000 ms, or 90 s.
                 m_objRefreshTimer.Start();
             }
-            catch (Exception)
+            catch (Exception objEx)
             {
+                CErrorLog.WriteLog("CFrmMarketProfile", "CallBackOnMainThread()", objEx.Message, CErrorLog.LOG_LEVEL_ERROR);
+                m_objRefreshTimer.Start();
             }
             finally
             {
