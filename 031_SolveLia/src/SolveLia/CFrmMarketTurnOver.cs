@@ -218,7 +218,7 @@ namespace TickerPlant_UI
                 short l_nSelectedIndex = -1;
                 string l_strAddItem = "";
                 if (1 == CUIFunctions.IsUserPrivilegesAllowed((int)CCommonConstants.SEGMENT_TYPE.NSE_CAPITAL_MARKET, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CAPITAL_MARKET_EQUITY) ||
-                     1 == CUIFunctions.IsUserPrivilegesAllowed((int)CCommonConstants.SEGMENT_TYPE.NSE_CAPITAL_MARKET, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CURRENCY_EQUITY))
+                     1 == CUIFunctions.IsUserPrivilegesAllowed((int)CCommonConstants.SEGMENT_TYPE.NSE_CAPITAL_MARKET, (int)CCommonConstants.INSTRUMENT_TYPE.INSTRUMENT_TYPE_NSE_CAPITAL_MARKET_FNO))
                 {
                     l_strAddItem = CCommonFunctions.GetStringForSegment((int)CCommonConstants.SEGMENT_TYPE.NSE_CAPITAL_MARKET);
                     m_TPComboBoxExchange.Items.Add(l_strAddItem);
