@@ -322,6 +322,8 @@ namespace TickerPlant_UI
                     }
                     // The sector code is passed where ShowCompanyProfileInfo expects its operation
                     // code, so it drives the code-1/code-2 branching there.
+                    // Field 3 of a derivative key is its instrument name (as m_BtnApply_Click reads it),
+                    // so strCompanyName goes in the instrument place; the company comes from Source.
                     ShowCompanyProfileInfo(nSegmentID, nInstrumentType, nFTCode, strInstrument, strCompanyName, nUnderlyingUniqueIdentifier, nExpiryDate, nStrikePrice, btOptionType, strInstrumentForList, nSectorCode, strFormName, f_strKeyInfo, f_nContractype);
                 }
             }
@@ -447,6 +449,7 @@ namespace TickerPlant_UI
                     else if (f_nOprationCode == 2)
                     {
                         m_strKeyInfo = f_strKey;
+                        m_strCompanyName = f_strCompanyName;
                         FormAndProcessRequest(Convert.ToInt16(WebServiceConstant.MsgCode.TERMINAL_MARKET_WATCH_BULK_DEAL), ref m_stRequestStructure, null, f_nSegmentID, f_nInstrumentType, f_nFTCode, f_strCompanyName, f_strInstrument, f_nUnderlyingUniqueIdentifier, f_nExpiryDate, f_nStrikePrice, f_btOptionType, f_strExchangeSymbol, f_nOprationCode, f_strKey);
                     }
                 }
