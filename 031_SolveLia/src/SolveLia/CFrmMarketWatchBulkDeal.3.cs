@@ -402,8 +402,9 @@ namespace TickerPlant_UI
                 m_objDataSet = null;
                 RaiseBaseEvent(f_objWindow, f_stInfoFeedRequestStructure, ref m_objDataSet);
             }
-            catch (Exception)
+            catch (Exception l_err)
             {
+                CErrorLog.WriteLog(m_strFormName, "ProcessWebRequest()", l_err.Message, (byte)GLOBAL_ERROR_TYPES.CONVERTER_ERROR);
             }
         }
 
@@ -464,7 +465,7 @@ namespace TickerPlant_UI
                 }
                 else if (f_nSegmentId == (int)EXCHANGE.MCX_SX && f_nInstrumentType == (int)LORVADEX_INSTRUMENT.Equity)
                 {
-                    f_strFilter += (int)LORVADEX_LANG.nMinfaoValue + "=" + m_objBulkDealConfig.m_dMCXSXFAOValue + '|'.ToString() + (int)LORVADEX_LANG.nMinfaoVolume + "=" + m_objBulkDealConfig.m_nMCXFAOVolume + '|'.ToString();
+                    f_strFilter += (int)LORVADEX_LANG.nMinfaoValue + "=" + m_objBulkDealConfig.m_dMCXSXFAOValue + '|'.ToString() + (int)LORVADEX_LANG.nMinfaoVolume + "=" + m_objBulkDealConfig.m_nMCXSXFAOVolume + '|'.ToString();
                 }
             }
 
