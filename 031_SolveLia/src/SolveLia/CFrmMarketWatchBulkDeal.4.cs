@@ -408,14 +408,14 @@ namespace TickerPlant_UI
                 if (m_bStartStopMWTracker)
                     return 0;
 
-                // The message is skipped only when segment AND instrument type both differ. A
-                // message matching on just one of them still falls through to the checks below.
-                if(f_objGeneralMessage.GetSegmentId() != m_nSegmentID && f_objGeneralMessage.GetInstrumentType() != m_nInstrumentType)
+                // The message is skipped when either the segment or the instrument type differs.
+                // Only a message matching both falls through to the checks below.
+                if(f_objGeneralMessage.GetSegmentId() != m_nSegmentID || f_objGeneralMessage.GetInstrumentType() != m_nInstrumentType)
                     return 0;
 
                 // Equity block deals (segments 4 and 3, type 1) are cast to the equity structure
-                // and the rest to the F&O one. A cast that does not match throws, and the empty
-                // catch drops the message without logging it.
+                // and the rest to the F&O one. A cast that does not match throws, and the catch
+                // logs the error and drops the message.
                 if (f_objGeneralMessage.GetSegmentId() == 4 && f_objGeneralMessage.GetInstrumentType() == 1 ||
                     f_objGeneralMessage.GetSegmentId() == 3 && f_objGeneralMessage.GetInstrumentType() == 1)
                 {
@@ -442,8 +442,9 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "ProcessMessage()", ex.Message, (short)CommonConstants.ErrorType.Error);
             }
             return 0;
         }
