@@ -613,6 +613,7 @@ namespace TickerPlant_UI
                 l_objFrmBulkDealConfig.m_eventApplyBulkDealConfig += new CFrmBulkDealConfig.m_objApplyBulkDealConfig(l_objFrmBulkDealConfig_m_eventApplyBulkDealConfig);
                 l_objFrmBulkDealConfig.TopMost = true;
                 l_objFrmBulkDealConfig.ShowDialog();
+                l_objFrmBulkDealConfig.Dispose();
             }
             catch (System.Exception err)
             {
