@@ -208,9 +208,9 @@ namespace TickerPlant_UI
                         fireEventExportToMarketWatch(m_objKeyArrayList);
 
                 }
-                catch (Exception)
+                catch (Exception objException)
                 {
-                   
+                    CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemExportMarketWatch_Click()", objException.Message, 1);
                 }
             }
         }
