@@ -153,10 +153,10 @@ namespace TickerPlant_UI
                 int nFTCode = Convert.ToInt32(m_ListViewHeadlines.SelectedItems[0].Name);
                 string strKey = Convert.ToString(m_ListViewHeadlines.SelectedItems[0].Tag);
 
-                // General records are looked up by FT code and economic records by string key, so
-                // the general store is checked first; a matching code there removes that entry and
-                // the economic store is not touched.
-                if (CCommonFunctions.m_objHashNewsConfigRecords.Contains(nFTCode))
+                // General records are looked up by FT code and economic records by string key; a
+                // general entry is removed only when both its code and its key match the selected row.
+                if (CCommonFunctions.m_objHashNewsConfigRecords.Contains(nFTCode) &&
+                    ((CNewsHeadLineConfigData)CCommonFunctions.m_objHashNewsConfigRecords[nFTCode]).m_strKey.ToString() == strKey)
                 {
                     CCommonFunctions.m_objHashNewsConfigRecords.Remove(nFTCode);
 
