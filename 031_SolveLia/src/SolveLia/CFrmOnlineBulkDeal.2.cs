@@ -428,6 +428,7 @@ namespace TickerPlant_UI
                 l_objFrmBulkDealConfig.m_eventApplyBulkDealConfig += new CFrmBulkDealConfig.m_objApplyBulkDealConfig(l_objFrmBulkDealConfig_m_eventApplyBulkDealConfig);
                 l_objFrmBulkDealConfig.TopMost = true;
                 l_objFrmBulkDealConfig.ShowDialog();
+                l_objFrmBulkDealConfig.Dispose();
             }
             catch (Exception Ex) { CErrorLog.WriteLog("CFrmOnlineBulkDeal", "m_BtnConfiguration_Click()", Ex.Message, (short)CErrorStatus.MessageStatus.OTHERS); }
         }
@@ -482,7 +483,11 @@ namespace TickerPlant_UI
                         CErrorLog.WriteLog("CFrmOnlineBulkDeal", "AddInBulkDealComboBox()", Ex.Message, (short)CErrorStatus.MessageStatus.ERROR);
                         // A portfolio file that fails to parse is deleted from disk. Market Watch
                         // files below are only skipped, never deleted.
-                        File.Delete(sfile);
+                        if (Ex is XmlException)
+                        {
+                            try { File.Delete(sfile); }
+                            catch (Exception ExDel) { CErrorLog.WriteLog("CFrmOnlineBulkDeal", "AddInBulkDealComboBox()", ExDel.Message, (short)CErrorStatus.MessageStatus.ERROR); }
+                        }
                         bIsFileCorrupt = false;
                     }
 
@@ -1032,6 +1037,8 @@ namespace TickerPlant_UI
             {
                 // A new configuration dialog is created on each click and kept in a field. The
                 // apply handler is attached to each new instance.
+                if (m_objFrmEventTrackerConfiguration != null)
+                    m_objFrmEventTrackerConfiguration.Dispose();
                 m_objFrmEventTrackerConfiguration = new CFrmEventTrackerConfiguration(this, m_objEventTrackerConfiguration);
                 m_objFrmEventTrackerConfiguration.m_EventConfApply += new CFrmEventTrackerConfiguration.m_objConfigurationApply(m_objEventTrackerConfiguration_m_EventConfApply);
                 m_objFrmEventTrackerConfiguration.TopMost = true;
