@@ -467,8 +467,8 @@ namespace TickerPlant_UI
                     m_bDelayForNSEEq = true;
                 }
 
-                // This check tests for a result of 0, while the two above test for 1.
-                if (CCommonFunctions.IsDelayExists(34, 3) == 0)
+                // This check tests for a result of 1, like the two above.
+                if (CCommonFunctions.IsDelayExists(34, 3) == 1)
                 {
                     m_bDelayForMCXSXEQ = true;
                 }
