@@ -761,7 +761,7 @@ namespace TickerPlant_UI
                     return -1;
                 }
 
-                // Volatility follows the same format rules, but zero is also rejected.
+                // Volatility follows the same format rules, but zero and negative values are also rejected.
                 if (m_TxtBoxVolatilityPercent.Text != "")
                 {
                     try
@@ -805,9 +805,8 @@ namespace TickerPlant_UI
                         }
                         double InterestRate = Convert.ToDouble(m_TxtBoxVolatilityPercent.Text);
 
-                        // Zero is rejected for volatility only. Negative values down to -1000
-                        // still pass this check.
-                        if (InterestRate == 0 || InterestRate < -1000 || InterestRate > 1000)
+                        // Zero and negative values are rejected for volatility only.
+                        if (InterestRate <= 0 || InterestRate < -1000 || InterestRate > 1000)
                         {
                             CTopMostMessageBox.Show(INFOFEED_VALIDATE_VOLATILITY, m_strFormTitle, MessageBoxButtons.OK);
                             m_TxtBoxVolatilityPercent.Text = "";
@@ -843,9 +842,9 @@ namespace TickerPlant_UI
                         m_TxtBoxSpotPrice.Focus();
                         return -1;
                     }
-                    // A non-numeric spot price throws here. The outer catch only logs it, and the
-                    // method then returns 0 with no message to the user.
-                    if(Convert.ToDouble(m_TxtBoxSpotPrice.Text) == 0)
+                    // A non-numeric or zero spot price is rejected with a message to the user.
+                    double l_dSpotPrice;
+                    if(!double.TryParse(m_TxtBoxSpotPrice.Text, out l_dSpotPrice) || l_dSpotPrice == 0)
                     {
                         CTopMostMessageBox.Show(INFOFEED_VALIDATE_UNDERLYING, m_strFormTitle, MessageBoxButtons.OK);
                         m_TxtBoxSpotPrice.Focus();
