@@ -118,7 +118,8 @@ namespace TickerPlant_UI
                         if (f_strKeyInfo == (string)objEnum.Value)
                         {
                             nCurrentRow = (int)objEnum.Key;
-                            // The rate, volatility, dividend yield and spot values are reset for
+                            // The rate, volatility, dividend yield, spot, strike, calculation
+                            // date, option type, payoff and moneyness values are reset for
                             // each matching row, so values read from one row never carry over to
                             // the next.
                             dblRstdr = 0;
@@ -128,6 +129,11 @@ namespace TickerPlant_UI
                             dblDvYld = 0;
                             dblDividendYieldPercent = 0;
                             dblSpotPrice = 0;
+                            dblNStrikePrice = 0;
+                            strCalculationDate = "";
+                            strOptionType = "";
+                            dblPayOff = 0;
+                            strAIO = "";
 
                             // The stored row index can be stale after rows are removed; rows past
                             // the end are skipped.
@@ -184,10 +190,9 @@ namespace TickerPlant_UI
                                     // freshly computed days to expiry.
                                     dblDays = Convert.ToDouble(((DataGridView)m_dgvGridView).Rows[nCurrentRow].Cells[TERMINAL_COLUMN_NAME_NDAYS].Value.ToString());
                                 }
-                                // Only this cell is tested for null rather than for empty text. An
-                                // empty settlement cell passes the test and makes
-                                // Convert.ToDateTime throw below.
-                                if (((DataGridView)m_dgvGridView).Rows.Count > 0 && ((DataGridView)m_dgvGridView).Rows[nCurrentRow].Cells[TERMINAL_COLUMN_NAME_SSETTLEMENT_DATE].Value !=null)
+                                // This cell is tested for both null and empty text, so either
+                                // case falls back to the expiry date.
+                                if (((DataGridView)m_dgvGridView).Rows.Count > 0 && ((DataGridView)m_dgvGridView).Rows[nCurrentRow].Cells[TERMINAL_COLUMN_NAME_SSETTLEMENT_DATE].Value !=null && ((DataGridView)m_dgvGridView).Rows[nCurrentRow].Cells[TERMINAL_COLUMN_NAME_SSETTLEMENT_DATE].Value.ToString() != "")
                                 {
                                     strSettlementDate = ((DataGridView)m_dgvGridView).Rows[nCurrentRow].Cells[TERMINAL_COLUMN_NAME_SSETTLEMENT_DATE].Value.ToString();
                                 }
