@@ -487,6 +487,7 @@ namespace TickerPlant_UI
                     , this.Location.Y + m_TPBtnCalDate.Location.Y + this.Parent.Location.Y);
                 m_objFrmCalenderCalculationDate.TopMost = true;
                 m_objFrmCalenderCalculationDate.ShowDialog();
+                m_objFrmCalenderCalculationDate.Dispose();
                 // Rejects a calculation date later than the expiry date already entered. In that
                 // case only the message is shown, and the text box keeps its old value.
                 if (CUIFunctions.CalenderDate != null)
@@ -538,6 +539,7 @@ namespace TickerPlant_UI
                 m_objFrmCalenderExpirationDate.Location = new Point(this.Location.X + m_TPBtnExpDate.Location.X + this.Parent.Location.X, this.Location.Y + m_TPBtnExpDate.Location.Y + this.Parent.Location.Y);
                 m_objFrmCalenderExpirationDate.TopMost = true;
                 m_objFrmCalenderExpirationDate.ShowDialog();
+                m_objFrmCalenderExpirationDate.Dispose();
                 if (CUIFunctions.CalenderDate != null)
                 {
                     this.m_TxtBoxExpDate.Text = CUIFunctions.CalenderDate;
@@ -562,7 +564,7 @@ namespace TickerPlant_UI
                 if (this.m_TxtBoxSpotPrice.Text != "")
                 {
                     float f_SpotPriceAmt = Convert.ToSingle(m_TxtBoxSpotPrice.Text);
-                    if ((f_SpotPriceAmt < 0 && f_SpotPriceAmt >= 100))
+                    if (f_SpotPriceAmt < 0)
                     {
                         CTopMostMessageBox.Show(INFOFEED_VALIDATE_SPOT_PRICE,
                                                 m_strFormTitle,
