@@ -235,11 +235,10 @@ namespace TickerPlant_UI
                 this.m_dcPerChangeOI = new DataColumn(TERMINAL_COLUMN_NAME_NPERCENTCHGOI);
 
 
-                // m_dcOI and m_dcOpenInterest both use the name "nOpenInterest", and
                 // m_dcExpirationDate and m_dcUnderlyingPrice share
                 // TERMINAL_COLUMN_COMMODITY_SPOT_PRICE; a DataTable rejects duplicate column
-                // names, so adding both of a pair to one table throws.
-                this.m_dcOI = new DataColumn("nOpenInterest");
+                // names, so adding both to one table throws.
+                this.m_dcOI = new DataColumn("nOI");
 
                 this.m_dcNetChangeOI = new DataColumn(TERMINAL_COLUMN_NAME_NETCHGOI);
 
@@ -249,13 +248,12 @@ namespace TickerPlant_UI
                 this.m_dcUnderlyingPrice = new DataColumn(TERMINAL_COLUMN_COMMODITY_SPOT_PRICE);
 
 
-                // The same DataColumn instances are passed to four tables; a DataColumn can belong
-                // to only one DataTable, so the second AddRange throws and the catch below
-                // swallows it, leaving only m_dtOptionChain with columns.
+                // The columns are added to m_dtOptionChain, and the other three tables take a copy
+                // of its schema, since a DataColumn can belong to only one DataTable.
                 this.m_dtOptionChain.Columns.AddRange(new DataColumn[] { m_dcStrikePrice, m_dcExpirationDate, m_dcOptionType, m_dcOpenInterest, m_dcDescription, m_dcTheta, m_dcGamma, m_dcDelta, m_dcImpliedVolatility, m_dcBidQuantity, m_dcAskQuantity, m_dcBid, m_dcAsk, m_dcLTP, m_dcVolume, m_dcOI, m_dcNetChangeOI, m_dcPerChangeOI });
-                this.m_dtOptionChainmergCall.Columns.AddRange(new DataColumn[] { m_dcStrikePrice, m_dcExpirationDate, m_dcOptionType, m_dcOpenInterest, m_dcDescription, m_dcTheta, m_dcGamma, m_dcDelta, m_dcImpliedVolatility, m_dcBidQuantity, m_dcAskQuantity, m_dcBid, m_dcAsk, m_dcLTP, m_dcVolume, m_dcOI, m_dcNetChangeOI, m_dcPerChangeOI });
-                this.m_dtOptionChainPut.Columns.AddRange(new DataColumn[] { m_dcStrikePrice, m_dcExpirationDate, m_dcOptionType, m_dcOpenInterest, m_dcDescription, m_dcTheta, m_dcGamma, m_dcDelta, m_dcImpliedVolatility, m_dcBidQuantity, m_dcAskQuantity, m_dcBid, m_dcAsk, m_dcLTP, m_dcVolume, m_dcOI, m_dcNetChangeOI, m_dcPerChangeOI });
-                this.m_dtOptionChainmergPut.Columns.AddRange(new DataColumn[] { m_dcStrikePrice, m_dcExpirationDate, m_dcOptionType, m_dcOpenInterest, m_dcDescription, m_dcTheta, m_dcGamma, m_dcDelta, m_dcImpliedVolatility, m_dcBidQuantity, m_dcAskQuantity, m_dcBid, m_dcAsk, m_dcLTP, m_dcVolume, m_dcOI, m_dcNetChangeOI, m_dcPerChangeOI });
+                this.m_dtOptionChainmergCall = this.m_dtOptionChain.Clone();
+                this.m_dtOptionChainPut = this.m_dtOptionChain.Clone();
+                this.m_dtOptionChainmergPut = this.m_dtOptionChain.Clone();
 
             }
             catch (Exception)
@@ -295,7 +293,7 @@ namespace TickerPlant_UI
             }
             catch (Exception e)
             {
-
+                CErrorLog.WriteLog("CFrmOptionChainReq", "ProcessFunctionAsync()", e.Message, (Int16)CErrorLog.enumerrorType.CATCH_PARAM_EXCEPTION);
             }
         }
         /// <summary>
@@ -516,9 +514,9 @@ namespace TickerPlant_UI
                 m_TPComboBoxSymbol.SelectedIndex = 0;
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                CErrorLog.WriteLog("CFrmOptionChainReq", "FillSymbolComboBox()", e.Message, (Int16)CErrorLog.enumerrorType.CATCH_PARAM_EXCEPTION);
             }
         }
         #endregion FillComboBox
