@@ -55,14 +55,14 @@ namespace TickerPlant_UI
         /// Checks the inputs, cancels the old subscriptions, clears the open-interest caches and
         /// then issues a new chain request. The old future keys and exchange-specific broadcast
         /// keys are cleared before validation, so even a rejected Apply drops them. Any exception
-        /// is swallowed without a log.
+        /// is logged and the loading panel is hidden.
         /// </summary>
         private void m_BtnApply_Click(object sender, EventArgs e)
         {
             try
             {
                 // Expiry is parsed before the symbol check, so non-date text such as the select
-                // placeholder throws here and is caught silently. The message for that case is
+                // placeholder throws here and is caught and logged. The message for that case is
                 // never shown.
                 m_strKeyInfoFUT = Convert.ToDateTime(m_TPComboBoxExpiry.Text);
                 m_nKeyInfoFUTOPT = ConvertDateTimeToMsgTimeStamp(m_strKeyInfoFUT);
@@ -207,8 +207,10 @@ namespace TickerPlant_UI
 
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "m_BtnApply_Click()", ex.Message, 3);
+                m_PanelFront.Visible = false;
 
 
             }
@@ -737,7 +739,7 @@ namespace TickerPlant_UI
                             if (l_nNoOfDays / 30 >= 12)
                             {
                                 // At twelve months or more, only rows of 365 days or more qualify.
-                                // A shorter row stops the scan, so if the first row is under 365
+                                // A shorter row is skipped, so if no row is 365 or more
                                 // the result stays 0.
                                 if (l_nNoOfDaysCount >= 365)
                                 {
@@ -745,7 +747,7 @@ namespace TickerPlant_UI
                                 }
                                 else
                                 {
-                                    break;
+                                    continue;
                                 }
 
                             }
