@@ -439,11 +439,10 @@ namespace TickerPlant_UI
                 for (int i = 0; i < m_objDataSetPutCallValues.Tables[0].Rows.Count; i++)
                 {
 
-                    // The strike is converted through its string form. A DBNull strike becomes ""
-                    // and a fractional strike such as "24500.5" cannot be parsed as an int. Either
-                    // one throws into the empty catch and leaves m_strArrayStrikePrice and
-                    // m_strArrayListKey shorter than the row count.
-                    nStrikePrice1 = Convert.ToInt32(m_objDataSetPutCallValues.Tables[0].Rows[i][TERMINAL_COLUMN_NSTRIKE_PRICE].ToString());
+                    // A DBNull strike is stored as 0, and a fractional strike such as 24500.5 is
+                    // rounded to an int the same way as in the keys above.
+                    object objStrikePrice1 = m_objDataSetPutCallValues.Tables[0].Rows[i][TERMINAL_COLUMN_NSTRIKE_PRICE];
+                    nStrikePrice1 = Convert.IsDBNull(objStrikePrice1) ? 0 : Convert.ToInt32(Convert.ToDouble(objStrikePrice1));
                     m_strArrayStrikePrice.Add(nStrikePrice1);
                     strKey1 = (m_objDataSetPutCallValues.Tables[0].Rows[i]["Key"]).ToString();
                     m_strArrayListKey.Add(strKey1);
