@@ -222,7 +222,10 @@ namespace TickerPlant_UI
                         TimeSpan tsExpirationDateTimeSeconds = dtExpirationDate - dtDayCountFromDate;
                         double nExpirationDateTimeSeconds = tsExpirationDateTimeSeconds.TotalSeconds;
 
-                        nDiff_Value = nExpirationDateTimeSeconds - nExpiryDate;
+                        // The quote's time is taken back to the start of its day, so a contract
+                        // stays live through its expiry day (time to expiry runs to 16:30 below)
+                        // and counts as expired from the next day.
+                        nDiff_Value = nExpirationDateTimeSeconds - (nDayCount - nDayCount % 86400);
                         if (nDiff_Value < 0)
                         {
                             bExpiryFlag = true;
@@ -446,7 +449,8 @@ namespace TickerPlant_UI
                         TimeSpan tsExpirationDateTimeSeconds = dtExpirationDate - dtDayCountFromDate;
                         double nExpirationDateTimeSeconds = tsExpirationDateTimeSeconds.TotalSeconds;
 
-                        nDiff_Value = nExpirationDateTimeSeconds - nExpiryDate1;
+                        // As in the spot branch, measured from the start of the quote's day.
+                        nDiff_Value = nExpirationDateTimeSeconds - (nDayCount - nDayCount % 86400);
                         if (nDiff_Value < 0)
                         {
                             bExpiryFlag = true;
