@@ -193,9 +193,10 @@ namespace TickerPlant_UI
                                 m_dgvGridView_Call.Rows[nIndex].Cells[TERMINAL_COLUMN_NAME_NPERCENTCHGOI].Value = strPerChangeOpenInt;
                             }
                         }
-                        // When current open interest is non-zero, the net change column shows the
-                        // full unscaled difference, for example 500 in the case above.
-                        if (nOpenInterest != 0)
+                        // When the current or the previous close open interest is non-zero, the net
+                        // change column shows the full unscaled difference, for example 500 in the
+                        // case above.
+                        if (nOpenInterest != 0 || nPreClosingOpenInt != 0)
                         {
                             nOpenIntDiff = nOpenInt;
                         }
@@ -259,7 +260,7 @@ namespace TickerPlant_UI
                                 m_dgvGridView_Put.Rows[nIndex].Cells[TERMINAL_COLUMN_NAME_NPERCENTCHGOI].Value = strPerChangeOpenInt;
                             }
                         }
-                        if (nOpenInterest != 0)
+                        if (nOpenInterest != 0 || nPreClosingOpenInt != 0)
                         {
                             nOpenIntDiff = nOpenInt;
                         }
@@ -414,9 +415,9 @@ namespace TickerPlant_UI
                                 m_dgvGridView_Call.Rows[nIndex].Cells[TERMINAL_COLUMN_NAME_NPERCENTCHGOI].Value = strPerChangeOpenInt;
                             }
                         }
-                        // With non-zero current open interest the net change column shows the full
-                        // difference, for example -100 in the case above.
-                        if (nOpenInterest != 0)
+                        // With non-zero current or previous close open interest the net change
+                        // column shows the full difference, for example -100 in the case above.
+                        if (nOpenInterest != 0 || nPreClosingOpenInt != 0)
                         {
                             nOpenIntDiff = nOpenInt;
                         }
@@ -473,7 +474,7 @@ namespace TickerPlant_UI
                                 m_dgvGridView_Put.Rows[nIndex].Cells[TERMINAL_COLUMN_NAME_NPERCENTCHGOI].Value = strPerChangeOpenInt;
                             }
                         }
-                        if (nOpenInterest != 0)
+                        if (nOpenInterest != 0 || nPreClosingOpenInt != 0)
                         {
                             nOpenIntDiff = nOpenInt;
                         }
