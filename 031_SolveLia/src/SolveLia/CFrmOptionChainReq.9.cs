@@ -221,7 +221,7 @@ namespace TickerPlant_UI
             }
             catch (Exception ex)
             {
-                
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionChainReq", "CreateRequestForDataGridView()", ex.Message, 3);
             }
         }
 
