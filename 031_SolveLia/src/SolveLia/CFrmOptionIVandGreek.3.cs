@@ -164,9 +164,9 @@ namespace TickerPlant_UI
                         l_dLastTradelTime = l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                         TimeSpan tradeSecCalendar = expCalendarDate - dEpoch;
                         l_dNDaysCalendarDate = tradeSecCalendar.TotalSeconds;
-                        // l_ndays is never assigned in this method and stays 0. The result is
-                        // therefore the expiry date's seconds since 1980, and it is negative only
-                        // if the expiry falls before the base date.
+                        // l_ndays holds the message time in seconds since 1980, so the result is
+                        // negative once the expiry falls before the message time.
+                        l_ndays = l_ndaystoexpHeader;
                         l_dResult = l_dNDaysCalendarDate - l_ndays;
                         if (l_dResult < 0)
                         {
@@ -176,8 +176,8 @@ namespace TickerPlant_UI
                         {
                             l_bOptionExpire = false;
                         }
-                        // The later of the two times becomes the valuation moment. With l_ndays at
-                        // 0, this is the header time unless that time is also 0.
+                        // The later of the two times becomes the valuation moment. With l_ndays
+                        // set to the header time, this is the header time.
                         if (l_ndays > l_ndaystoexpHeader)
                         {
                             l_dLastTradelTime = l_ndays;
@@ -606,8 +606,9 @@ namespace TickerPlant_UI
                         l_dLastTradelTime = l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                         TimeSpan tradeSecCalendar = expCalendarDate - dEpoch;
                         l_dNDaysCalendarDate = tradeSecCalendar.TotalSeconds;
-                        // l_ndays stays 0 here as well, so the expired flag depends only on the
-                        // expiry date's position relative to 1980.
+                        // l_ndays holds the message time here as well, so the expired flag is set
+                        // once the expiry falls before the message time.
+                        l_ndays = l_ndaystoexpHeader;
                         l_dResult = l_dNDaysCalendarDate - l_ndays;
                         if (l_dResult < 0)
                         {
@@ -645,10 +646,9 @@ namespace TickerPlant_UI
                             l_dIntrestRate = Math.Round((Convert.ToDouble(m_TxtBoxInterestRatePercent.Text) / 100), 4);
                         }
 
-                        // Only the typed price is checked here. Unlike the live-spot branch, a
-                        // closing price of zero does not stop the calculation, and zero is then
-                        // passed to the implied volatility routine as the market price.
-                        if (m_nUnderLyingPriceTextBoxValue != 0)
+                        // Both the typed price and the closing price are checked here. As in the
+                        // live-spot branch, a closing price of zero stops the calculation.
+                        if (m_nUnderLyingPriceTextBoxValue != 0 && l_nStockClosePrice != 0)
                         {
                             l_strDate = dEpoch.AddSeconds(l_objNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp).ToString(TERMINAL_EVENT_TRACKER_DATE_TIME_COL_FORMAT);
                             if (l_bOptionExpire == false)
