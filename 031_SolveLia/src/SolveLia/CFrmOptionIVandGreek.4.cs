@@ -62,7 +62,7 @@ namespace TickerPlant_UI
                     if (InexpiryDate != l_nExpiryDate)
                     {
 
-                        DateTime dt = Convert.ToDateTime(CCommonFunctions.ConvertToDateTime(InexpiryDate, segment.ToString()));
+                        DateTime dt = Convert.ToDateTime(CCommonFunctions.ConvertToDateTime(l_nExpiryDate, segment.ToString()));
                         string dtDate = dt.ToShortDateString();
                         // The first TimeSpan is overwritten right away; the settlement time always
                         // comes from the hour and minutes parsed above.
