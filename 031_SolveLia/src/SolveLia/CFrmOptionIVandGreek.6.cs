@@ -137,9 +137,9 @@ namespace TickerPlant_UI
                     m_eventOptionchainBcast(m_objNSEFAOTouchlineArrayList, 1);
                 }
 
-                // With fewer than four tables, table 1 is treated as the second batch of
-                // contracts. This throws if only one table exists.
-                if (m_objDataSetCopy.Tables.Count < 4)
+                // With two or three tables, table 1 is treated as the second batch of
+                // contracts.
+                if (m_objDataSetCopy.Tables.Count > 1 && m_objDataSetCopy.Tables.Count < 4)
                 {
                     m_objNSEFAOTouchlineArrayList.Clear();
 
@@ -297,6 +297,7 @@ namespace TickerPlant_UI
                 m_objFrmDateTimePickerSettlementdate.Location = new Point(Cursor.Position.X, Cursor.Position.Y);
                 m_objFrmDateTimePickerSettlementdate.TopMost = true;
                 m_objFrmDateTimePickerSettlementdate.ShowDialog();
+                m_objFrmDateTimePickerSettlementdate.Dispose();
 
                 // CalenderDate stays null when the picker was dismissed without a choice, and then
                 // the box is left as it was.
@@ -631,13 +632,15 @@ namespace TickerPlant_UI
                         objbKnownTime = m_dtSessionEndTime;
                     }
 
-                    if (m_TxtBoxInterestRatePercent.Text != "" && System.Convert.ToDouble(m_TxtBoxInterestRatePercent.Text) > 0)
+                    double l_dInterestRate;
+                    double l_dDividendYield;
+                    if (double.TryParse(m_TxtBoxInterestRatePercent.Text, out l_dInterestRate) && l_dInterestRate > 0)
                     {
-                        Interestrate = (System.Convert.ToDouble(m_TxtBoxInterestRatePercent.Text) * 1d / 100d);
+                        Interestrate = (l_dInterestRate * 1d / 100d);
                     }
-                    if (m_TxtboxDividendYieldPercentA.Text != "" && System.Convert.ToDouble(m_TxtboxDividendYieldPercentA.Text) > 0)
+                    if (double.TryParse(m_TxtboxDividendYieldPercentA.Text, out l_dDividendYield) && l_dDividendYield > 0)
                     {
-                        Dividendyield = (System.Convert.ToDouble(m_TxtboxDividendYieldPercentA.Text) * 1d / 100d);
+                        Dividendyield = (l_dDividendYield * 1d / 100d);
                     }
 
                     // The argument order has to match GetEventOptionGreeksEvnt's signature, with the interest rate
