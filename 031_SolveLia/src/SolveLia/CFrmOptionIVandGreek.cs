@@ -503,7 +503,7 @@ namespace TickerPlant_UI
 
                 // The call, put and merged tables use the same column list, so rows can be copied
                 // between them column by column.
-                m_dtOptionChainmergCall.Columns.AddRange(
+                m_dtOptionChainmergCall.Columns.AddRange(CopyColumns(
                     new System.Data.DataColumn[]{
                                                     m_dcStrikePrice,
                                                     m_dcExpirationDate,
@@ -521,9 +521,9 @@ namespace TickerPlant_UI
                                                     m_dcNetChangeOI,
                                             m_dcTime,
                                                     m_dcFRho
-                                                });
+                                                }));
 
-                m_dtOptionChainPut.Columns.AddRange(
+                m_dtOptionChainPut.Columns.AddRange(CopyColumns(
                     new System.Data.DataColumn[]{
                                                     m_dcStrikePrice,
                                                     m_dcExpirationDate,
@@ -541,9 +541,9 @@ namespace TickerPlant_UI
                                                     m_dcNetChangeOI,
                                             m_dcTime,
                                                     m_dcFRho
-                                                });
+                                                }));
 
-                m_dtOptionChainmergPut.Columns.AddRange(
+                m_dtOptionChainmergPut.Columns.AddRange(CopyColumns(
                     new System.Data.DataColumn[]{
                                                     m_dcStrikePrice,
                                                     m_dcExpirationDate,
@@ -561,7 +561,7 @@ namespace TickerPlant_UI
                                                     m_dcNetChangeOI,
                                                     m_dcTime,
                                                     m_dcFRho
-                                                });
+                                                }));
                 #endregion
 
             }
@@ -572,6 +572,14 @@ namespace TickerPlant_UI
 
 
 
+        }
+
+        private static System.Data.DataColumn[] CopyColumns(System.Data.DataColumn[] p_objColumns)
+        {
+            System.Data.DataColumn[] l_objCopy = new System.Data.DataColumn[p_objColumns.Length];
+            for (int i = 0; i < p_objColumns.Length; i++)
+                l_objCopy[i] = new System.Data.DataColumn(p_objColumns[i].ColumnName, p_objColumns[i].DataType);
+            return l_objCopy;
         }
 
 }
