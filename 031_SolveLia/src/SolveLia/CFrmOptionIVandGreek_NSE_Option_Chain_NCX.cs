@@ -89,7 +89,7 @@ namespace TickerPlant_UI
 								if (m_objDataSetCopy.Tables[0].Columns.Contains(TERMINAL_COLUMN_NSEGMENTID))
 								{
 									m_strSegmentId = m_objDataSetCopy.Tables[0].Rows[0][TERMINAL_COLUMN_NSEGMENTID].ToString();
-									nSegmentId = Convert.ToInt32(m_strSegmentId);
+									int.TryParse(m_strSegmentId, out nSegmentId);
 
 									// Maps the segment to the contributor used for the key. Either
 									// the text name or the numeric indices id matches. BSE maps to
@@ -179,7 +179,7 @@ namespace TickerPlant_UI
 									{
 										m_strSegmentId = m_objDataSetCopy.Tables[0].Rows[0][TERMINAL_COLUMN_NSEGMENTID].ToString();
 									}
-									nSegmentId = Convert.ToInt32(m_strSegmentId);
+									int.TryParse(m_strSegmentId, out nSegmentId);
 
 									if (m_strSegmentId == "BSE" || nSegmentId == (int)INDICES_NAME.BSE_INDICES)
 									{
@@ -541,7 +541,7 @@ namespace TickerPlant_UI
 		/// <summary>
 		/// Builds one subscribe request and one matching delete request per contract row and sends
 		/// the batch. Table 0 is always processed. Table 1 is processed only when the data set has
-		/// fewer than three tables.
+		/// exactly two tables.
 		/// </summary>
 		private void SendNSECURBroadCast()
 		{
@@ -625,9 +625,9 @@ namespace TickerPlant_UI
                                      double nStrikePric = Convert.ToDouble(m_objDataSetCopy.Tables[0].Rows[nRowsCount]["Strike Price"]);
 
                                      // The delete request takes the "Strike Price" column scaled
-                                     // by 100 and truncated by the cast; for example, 72.5 becomes
-                                     // 7250.
-                                     m_stInfoFeedNCXFAOProfileReqDeleteBroadcast.StrikePrice = (int)Convert.ToDouble((nStrikePric * 100));
+                                     // by 100 and rounded to the nearest integer; for example, 72.5
+                                     // becomes 7250.
+                                     m_stInfoFeedNCXFAOProfileReqDeleteBroadcast.StrikePrice = (int)Math.Round(nStrikePric * 100);
                                  }
                              }
                          }
@@ -665,12 +665,10 @@ namespace TickerPlant_UI
                     m_eventOptionChainBcastNSECUR((ArrayList)m_objNCXFAOTouchlineArrayList, 1);
 
                 }
-                if (m_objDataSetCopy.Tables.Count < 3)
+                if (m_objDataSetCopy.Tables.Count > 1 && m_objDataSetCopy.Tables.Count < 3)
                 {
                     m_objNCXFAOTouchlineArrayList.Clear();
-                    // This loop reads every request field from table 1, except the delete
-                    // request's scaled strike, which is still read from table 0 at the same row
-                    // index.
+                    // This loop reads every request field from table 1.
                     for (int nRowsCount = 0; nRowsCount < m_objDataSetCopy.Tables[1].Rows.Count; nRowsCount++)
                     {
                         if (m_objDataSetCopy.Tables[1].Columns.Contains(TERMINAL_COLUMN_NFTCODE))
@@ -711,15 +709,15 @@ namespace TickerPlant_UI
 
                         //To calculate the strike price associated with OI depending upon the segment
 
-                        if (m_objDataSetCopy.Tables[0].Columns.Contains("Strike Price"))
+                        if (m_objDataSetCopy.Tables[1].Columns.Contains("Strike Price"))
                         {
-                            if (m_objDataSetCopy.Tables[0].Rows.Count > 0)
+                            if (m_objDataSetCopy.Tables[1].Rows.Count > 0)
                             {
-                                if (!Convert.IsDBNull(m_objDataSetCopy.Tables[0].Rows[nRowsCount]["Strike Price"]))
+                                if (!Convert.IsDBNull(m_objDataSetCopy.Tables[1].Rows[nRowsCount]["Strike Price"]))
                                 {
-                                    double nStrikePric = Convert.ToDouble(m_objDataSetCopy.Tables[0].Rows[nRowsCount]["Strike Price"]);
+                                    double nStrikePric = Convert.ToDouble(m_objDataSetCopy.Tables[1].Rows[nRowsCount]["Strike Price"]);
 
-                                    m_stInfoFeedNCXFAOProfileReqDeleteBroadcast.StrikePrice = (int)Convert.ToDouble((nStrikePric * 100));
+                                    m_stInfoFeedNCXFAOProfileReqDeleteBroadcast.StrikePrice = (int)Math.Round(nStrikePric * 100);
                                 }
                             }
                         }
