@@ -242,7 +242,7 @@ namespace TickerPlant_UI
         /// </summary>
         private void SendFAORequest()
         {
-            // Every exception in this method is swallowed. A bad cell value stops the loop at that
+            // Every exception in this method is logged and not rethrown. A bad cell value stops the loop at that
             // row, and no request goes out for it or for any row after it.
             try
             {
@@ -255,9 +255,9 @@ namespace TickerPlant_UI
                 // object cannot change its rows while the requests are built.
                 lock (m_objDataSetPutCallValues)
                 {
-                    // These are reset once before the loop, not once per row. A row without a
-                    // usable token, strike or expiry therefore passes on the value left from the
-                    // previous row.
+                    // These are reset once before the loop; the strike is also reset for each row.
+                    // A row without a usable token or expiry therefore passes on the value left
+                    // from the previous row.
                     iToken = 0;
                     iStrikePrice = 0;
                     iExpirydate = 0;
@@ -265,6 +265,7 @@ namespace TickerPlant_UI
                     {
                         for (int iCount = 0; iCount < m_objDataSetPutCallValues.Tables[0].Rows.Count; iCount++)
                         {
+                            iStrikePrice = 0;
 
                             // Requests are sent only while the first exchange item is selected.
                             // For any other selection the loop runs over every row but sends
@@ -330,8 +331,9 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionIVandGreek", "SendFAORequest()", ex.Message, 3);
             }
         }
 
@@ -396,6 +398,7 @@ namespace TickerPlant_UI
                     {
                         for (int iCount = 0; iCount < m_objDataSetPutCallValues.Tables[0].Rows.Count; iCount++)
                         {
+                            iStrikePrice = 0;
 
                             if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
                             {
@@ -456,7 +459,7 @@ namespace TickerPlant_UI
                             else if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_THIRD_ITEM_EXCHANGE)
                             {
                                 // This branch builds the fields exactly as the branch above and
-                                // has the same carry-over of token, strike and expiry from the
+                                // has the same carry-over of token and expiry from the
                                 // previous row.
                                 if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(TERMINAL_COLUMN_NFTCODE) == true)
                                 {
@@ -505,8 +508,9 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmOptionIVandGreek", "CreateRequestForDataGridView()", ex.Message, 3);
             }
 
             #endregion
