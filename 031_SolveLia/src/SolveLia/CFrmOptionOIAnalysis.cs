@@ -803,8 +803,8 @@ namespace TickerPlant_UI
                 int l_nInstrumentType = f_objGeneralMessage.GetInstrumentType();
                 int l_nMsgCode = f_objGeneralMessage.GetMsgCode();
                 // Despite the local name, this holds the FT code of the last added contract; a
-                // touchline updates the grid only when its FT code matches it and the price is
-                // non-zero.
+                // touchline with a non-zero price updates every grid row whose FT code matches
+                // the touchline's.
                 int l_nExpiryDate = m_nFTCode;
                 switch (l_nSegmentId)
                 {
@@ -818,7 +818,7 @@ namespace TickerPlant_UI
                                         case 1:
                                             {
                                                 CTickerPlantNSEEQTouchline l_objNSEEQTouchline = (CTickerPlantNSEEQTouchline)f_objGeneralMessage;
-                                                if (l_objNSEEQTouchline.m_nFTCode == l_nExpiryDate && l_objNSEEQTouchline.m_nLastTradedPrice != 0)
+                                                if (l_objNSEEQTouchline.m_nLastTradedPrice != 0)
                                                 {
                                                     for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
                                                     {
@@ -1365,7 +1365,10 @@ namespace TickerPlant_UI
                     // it on '_' and reads parts 0 to 3, so none of these parts may contain an
                     // underscore.
                     string l_strkey = l_strExch+"_"+l_strInst+"_"+l_strSymbol+"_"+l_nExpiryDate;
-                    l_strSymbolList.Add(l_strkey);
+                    if (!l_strSymbolList.Contains(l_strkey))
+                    {
+                        l_strSymbolList.Add(l_strkey);
+                    }
 
                     // The workspace string is the '|'-joined list of keys that is saved and later
                     // split by the Load handler to rebuild the contract list.
@@ -1982,6 +1985,10 @@ namespace TickerPlant_UI
             foreach (string symbollist in l_strSymbolList)
             {
                 string[] l_strSplit = symbollist.ToString().Split('_');
+                if (l_strSplit.Length < 4)
+                {
+                    continue;
+                }
                 string l_strExch = l_strSplit[0];
                 string l_strInst = l_strSplit[1];
                 string l_strSymbol = l_strSplit[2];
@@ -2220,6 +2227,7 @@ namespace TickerPlant_UI
                             }
 
                             m_objDataSetCopy.Tables[0].Rows[0][TERMINAL_COLUMN_PE_KEY] = l_strNSEIdxKey;
+                            SetOptionChainKey(TERMINAL_COLUMN_PE_KEY, l_strNSEIdxKey);
                             // The touchline event is raised after the key is recorded and written
                             // to the row.
                             m_eventOptionchaintouchlineData(this, l_nFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_nMessageType);
@@ -2277,6 +2285,7 @@ namespace TickerPlant_UI
                             }
 
                             m_objDataSetCopy.Tables[0].Rows[0][TERMINAL_COLUMN_CE_KEY] = l_strNSEIdxKey;
+                            SetOptionChainKey(TERMINAL_COLUMN_CE_KEY, l_strNSEIdxKey);
                             m_eventOptionchaintouchlineData(this, l_nFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_nMessageType);
                         }
                     }
@@ -2289,6 +2298,16 @@ namespace TickerPlant_UI
             }
         }
        
+        private void SetOptionChainKey(string f_strColumn, string f_strKey)
+        {
+            DataRow l_drResponse = m_objDataSetCopy.Tables[0].Rows[0];
+            DataRow l_drRow = m_dtOptionChain.Rows.Find(new object[] { l_drResponse[TERMINAL_COLUMN_NFTCODE].ToString(), l_drResponse[TERMINAL_COLUMN_SINSTRUMENT_NAME].ToString(), l_drResponse["sSymbol"].ToString(), CCommonFunctions.ConvertToDateTime(Convert.ToDouble(l_drResponse[TERMINAL_COLUMN_NEXPIRYDATE].ToString()), "4") });
+            if (l_drRow != null)
+            {
+                l_drRow[f_strColumn] = f_strKey;
+            }
+        }
+
         private void SendFAOBroadCast()
         {
             // Future and Broadcast for Option
