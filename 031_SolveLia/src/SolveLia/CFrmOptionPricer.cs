@@ -492,7 +492,7 @@ namespace TickerPlant_UI
 
                 String PriceType = m_TPComboBoxOptionType.Text;
 
-                jSON = "{\"Token\":\"" + dt1.Rows[0][1].ToString() + "\",\"SpotRate\":" + SpotRate + ",\"StrikePrice\":" + StrikePrice + ",\"ExpiryDate\":\"" + ExpiryDate + "\",\"Notional\":" + Notional + ",\"RequestType\":\"" + PriceType + "\",\"data_source\":\"lorvadex\"}";
+                jSON = "{\"Token\":\"" + HttpUtility.JavaScriptStringEncode(dt1.Rows[0][1].ToString()) + "\",\"SpotRate\":" + decimal.Parse(SpotRate).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"StrikePrice\":" + decimal.Parse(StrikePrice).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"ExpiryDate\":\"" + HttpUtility.JavaScriptStringEncode(ExpiryDate) + "\",\"Notional\":" + decimal.Parse(Notional).ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"RequestType\":\"" + HttpUtility.JavaScriptStringEncode(PriceType) + "\",\"data_source\":\"lorvadex\"}";
 
                 httpWebRequest = (HttpWebRequest)WebRequest.Create("http://api.optionpricing.example/user/getData");
                 httpWebRequest.Method = "POST";
