@@ -179,11 +179,12 @@ namespace TickerPlant_UI
                 m_dgvGridView.DefaultCellStyle.Font = new System.Drawing.Font(m_dgvGridView.Font.Name, (System.Single)m_nCurrentFont, this.m_dgvGridView.Font.Style);
 
                 System.Drawing.FontStyle objFontStyle = this.m_dgvGridView.Font.Style | System.Drawing.FontStyle.Underline;
+                System.Drawing.Font objNameFont = new System.Drawing.Font("Verdana", (System.Single)m_nCurrentFont, objFontStyle);
                 for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
                 {
                     // The strategy-name cell is shown underlined in Verdana at the same size.
                     // Every row is styled, because the font is lost on each rebind.
-                    m_dgvGridView.Rows[i].Cells[TERMINAL_COLUMN_STRATEGY_NAME].Style.Font = new System.Drawing.Font("Verdana", (System.Single)m_nCurrentFont, objFontStyle);
+                    m_dgvGridView.Rows[i].Cells[TERMINAL_COLUMN_STRATEGY_NAME].Style.Font = objNameFont;
                 }
 
             }
@@ -561,10 +562,10 @@ namespace TickerPlant_UI
             double nDelta2 = 0;
             double nSpotDiff = 0;
 
-            objDTComplete = m_objDataSet.Tables[1];
-            if (m_objDataSet.Tables[1].Rows.Count > 0)
+            objDTComplete = m_objDataSet.Tables[2];
+            if (m_objDataSet.Tables[2].Rows.Count > 0)
             {
-                nSpotDiff = Convert.ToDouble(m_objDataSet.Tables[1].Rows[0][0]) - Convert.ToDouble(m_objDataSet.Tables[1].Rows[1][0]);
+                nSpotDiff = Convert.ToDouble(m_objDataSet.Tables[2].Rows[0][0]) - Convert.ToDouble(m_objDataSet.Tables[2].Rows[1][0]);
             }
             else
             {
