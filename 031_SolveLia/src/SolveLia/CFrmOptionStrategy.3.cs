@@ -128,9 +128,11 @@ namespace TickerPlant_UI
                                         // it is combined with the two bought puts.
                                         nDeltaHigh = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, nHStrikePrice, 0, nDays, 0, nIVHigh, "PE");
                                     }
-                                    // Two long lower puts plus one short higher put. If arrLPrice
-                                    // has fewer than two fields, the deltas and prices left from
-                                    // the previous pair are reused here.
+                                    else
+                                    {
+                                        continue;
+                                    }
+                                    // Two long lower puts plus one short higher put.
                                     nIMS = 2 * (nDeltaLow) + nDeltaHigh;
                                     objDataRow[TERMINAL_COLUMN_SEXCHANGE] = m_strExchange;
                                     objDataRow[TERMINAL_COLUMN_STRATEGY_NAME] = m_strStrategy;
@@ -224,9 +226,9 @@ namespace TickerPlant_UI
             {
                 for (int i = 0; i < dtbStrikePrice.Rows.Count; i++)
                 {
-                    // The strike is truncated to an int here, while the other methods keep
-                    // doubles. A strike with a fraction will then fail to match the hash keys.
-                    int nStrikePrice = Convert.ToInt32(dtbStrikePrice.Rows[i][0]);
+                    // The strike is kept as a double, as in the other methods, so a strike with a
+                    // fraction still matches the hash keys.
+                    double nStrikePrice = Convert.ToDouble(dtbStrikePrice.Rows[i][0]);
                     nDiff = Math.Abs(nStrikePrice - m_nSpotPrice);
                     if (nDiff <= nStrikeAPrice / 2)
                     {
@@ -404,6 +406,7 @@ namespace TickerPlant_UI
                         arrListStrikePrice.Add(nStrikePrice);
                     }
                 }
+                m_objDataTable.Clear();
                 if (arrListStrikePrice.Count >= 1)
                 {
                     double nATMPrice = Convert.ToDouble(arrListStrikePrice[0]);
@@ -632,9 +635,12 @@ namespace TickerPlant_UI
                                         nIVHigh = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nLPrice, 0, nDays, 0, nSellPrice, "PE");
                                         nDeltaHigh = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, nLPrice, 0, nDays, 0, nIVHigh, "PE");
                                     }
-                                    // If either quote has fewer than two fields, the prices stay 0
-                                    // and the deltas from the previous strike carry over into this
-                                    // row.
+                                    else
+                                    {
+                                        continue;
+                                    }
+                                    // If either quote has fewer than two fields, no row is built
+                                    // for this strike.
                                     nIMS = nDeltaLow + nDeltaHigh;
                                     objDataRow[TERMINAL_COLUMN_SEXCHANGE] = m_strExchange;
                                     objDataRow[TERMINAL_COLUMN_STRATEGY_NAME] = m_strStrategy;
