@@ -12,7 +12,7 @@ namespace TickerPlant_UI
     {
         /// <summary>
         /// Builds the covered-call rows. A near strike is bought and a strike at or above the first
-        /// adjacent strike is sold, one row per candidate. Any exception is written to the console
+        /// adjacent strike is sold, one row per candidate. Any exception is shown in a message box
         /// and the grid keeps whatever it was last bound to.
         /// </summary>
         private void CalculationForCoveredCall()
@@ -36,7 +36,7 @@ namespace TickerPlant_UI
 
                 dtDataTable = m_objDataSet.Tables[1];
 
-                if (m_objDataSet.Tables[1].Rows.Count > 0)
+                if (m_objDataSet.Tables[1].Rows.Count > 1)
                 {
                     // This is the gap between the first two strikes in table 1, i.e. the strike
                     // step, despite the variable name. For example, 18100 - 18050 gives 50. The
@@ -210,7 +210,7 @@ namespace TickerPlant_UI
 
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -238,7 +238,7 @@ namespace TickerPlant_UI
 
                 dtDataTable = m_objDataSet.Tables[1];
 
-                if (m_objDataSet.Tables[1].Rows.Count > 0)
+                if (m_objDataSet.Tables[1].Rows.Count > 1)
                 {
                     // Same strike-step calculation as in the covered call, taken from the first
                     // two rows of table 1.
@@ -320,12 +320,12 @@ namespace TickerPlant_UI
                                             // written to the "profitable below" column.
                                             dProfitableAbove = dDoubleNearStrike + Convert.ToDouble(FurtStrikeCData[0]);
                                         }
-                                        var vNearST = CCommonOptionCalFunctions.CalculateImpliedVolatility(dDoubleNearStrike, 0, 0, dYear, 0, dFurtStrikeCOffer, "CE");
-                                        dNegithD = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, 0, 0, dYear, 0, vNearST, "CE");
-                                        var vBuyFurtST = CCommonOptionCalFunctions.CalculateImpliedVolatility(dDoubleNearStrike, dBuyOrder, 0, dYear, 0, dFurtStrikeCBBid, "CE");
-                                        dNegithG = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, dBuyOrder, 0, dYear, 0, vBuyFurtST, "CE");
-                                        var vSellFurtST = CCommonOptionCalFunctions.CalculateImpliedVolatility(dDoubleNearStrike, dMaximumADjecentStrike, 0, dYear, 0, dFurtStrikeCSellBid, "CE");
-                                        dNegithV = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, dMaximumADjecentStrike, 0, dYear, 0, vSellFurtST, "CE");
+                                        var vNearST = CCommonOptionCalFunctions.CalculateImpliedVolatility(dDoubleNearStrike, 0, 0, dYear, 0, dFurtStrikeCOffer, "PE");
+                                        dNegithD = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, 0, 0, dYear, 0, vNearST, "PE");
+                                        var vBuyFurtST = CCommonOptionCalFunctions.CalculateImpliedVolatility(dDoubleNearStrike, dBuyOrder, 0, dYear, 0, dFurtStrikeCBBid, "PE");
+                                        dNegithG = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, dBuyOrder, 0, dYear, 0, vBuyFurtST, "PE");
+                                        var vSellFurtST = CCommonOptionCalFunctions.CalculateImpliedVolatility(dDoubleNearStrike, dMaximumADjecentStrike, 0, dYear, 0, dFurtStrikeCSellBid, "PE");
+                                        dNegithV = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, dMaximumADjecentStrike, 0, dYear, 0, vSellFurtST, "PE");
                                         dNegithV = dNegithV * -1;
                                     }
                                     // Same weighting as the covered call: the short leg's delta
@@ -373,7 +373,7 @@ namespace TickerPlant_UI
 
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -401,7 +401,7 @@ namespace TickerPlant_UI
 
                 dtDataTable = m_objDataSet.Tables[1];
 
-                if (m_objDataSet.Tables[1].Rows.Count > 0)
+                if (m_objDataSet.Tables[1].Rows.Count > 1)
                 {
                     dProfitableBelow = Convert.ToDouble(m_objDataSet.Tables[1].Rows[0][0]) - Convert.ToDouble(m_objDataSet.Tables[1].Rows[1][0]);
                 }
@@ -538,7 +538,7 @@ namespace TickerPlant_UI
 
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -566,7 +566,7 @@ namespace TickerPlant_UI
 
                 dtDataTable = m_objDataSet.Tables[1];
 
-                if (m_objDataSet.Tables[1].Rows.Count > 0)
+                if (m_objDataSet.Tables[1].Rows.Count > 1)
                 {
                     dProfitableBelow = Convert.ToDouble(m_objDataSet.Tables[1].Rows[0][0]) - Convert.ToDouble(m_objDataSet.Tables[1].Rows[1][0]);
                 }
@@ -710,7 +710,7 @@ namespace TickerPlant_UI
 
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message);
             }
         }
     }
