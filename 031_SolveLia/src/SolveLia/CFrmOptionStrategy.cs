@@ -430,9 +430,7 @@ namespace TickerPlant_UI
                 lock (m_objDataSet)
                 {
                     // At least four tables are needed: spot (0), calls (1), puts (2) and lot size
-                    // (3). Table 4 is also read further down, which throws when only four are
-                    // present; that exception ends in the error log, after the grid has already
-                    // been filled.
+                    // (3). Table 4 is also read further down, but only when it is present.
                     if (m_objDataSet != null && m_objDataSet.Tables.Count > 3)
                     {
                         #region Declaration
@@ -565,7 +563,7 @@ namespace TickerPlant_UI
                         }
 
                         #region Show Title
-                        if (m_objDataSet.Tables[4].Columns.Contains("MaxDateTime"))
+                        if (m_objDataSet.Tables.Count > 4 && m_objDataSet.Tables[4].Columns.Contains("MaxDateTime"))
                         {
                             if (Convert.ToString(m_objDataSet.Tables[4].Rows[0]["MaxDateTime"]) != "" && m_objDataSet.Tables[4].Rows[0]["MaxDateTime"] != null)
                             {
