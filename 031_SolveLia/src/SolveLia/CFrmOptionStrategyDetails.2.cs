@@ -591,9 +591,9 @@ namespace TickerPlant_UI
 
                 // The future price plus the premium received, so the example above gives 104.
                 m_nBreakEven = l_nBuyStrike + l_nSellLtp;
-                // Unlike the covered call, this averages both volatilities, including the one from
-                // the future leg priced at 0.
-                m_nAvgIV = (l_nImpVol + l_nImpVol2) / 2;
+                // As with the covered call, only the put's implied volatility is used, because the
+                // future leg was priced at 0.
+                m_nAvgIV = l_nImpVol2;
 
                 if (DateTime.Now.Hour > 16.5)
                 {
