@@ -860,19 +860,19 @@ namespace TickerPlant_UI
 
                 // The bought leg keeps the pricer's Greek signs; the sold leg below is negated.
                 double nDelta = CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[2]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice1), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 double nGamma = CCommonOptionCalFunctions.CalculateGamma(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[2]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice1), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 double nTheta = CCommonOptionCalFunctions.CalculateTheta(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[2]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice1), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 double nVega = CCommonOptionCalFunctions.CalculateVega(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[2]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice1), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 if (double.IsNaN(nDelta))
@@ -910,19 +910,19 @@ namespace TickerPlant_UI
                     nPutPremium, nMTM1);
                 // Sold leg, so every Greek is negated.
                 double nDelta1 = -1 * CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[3]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice2), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 double nGamma1 = -1 * CCommonOptionCalFunctions.CalculateGamma(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[3]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice2), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 double nTheta1 = -1 * CCommonOptionCalFunctions.CalculateTheta(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[3]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice2), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 double nVega1 = -1 * CCommonOptionCalFunctions.CalculateVega(m_nWhatIfSpot,
-                    Convert.ToDouble(strValues[3]), 0, m_nWhatIfDays,
+                    Convert.ToDouble(strStrikePrice2), 0, m_nWhatIfDays,
                     0, m_nWhatIfIV, strOption);
 
                 if (double.IsNaN(nDelta1))
