@@ -22,9 +22,9 @@ namespace TickerPlant_UI
         private void FillStraddleForWhatIF()
         {
             // All parsing, lookups and grid reads sit inside this try. A missing strike, a short
-            // details string or a non-numeric cell ends up in the log rather than reaching the
-            // caller. The what-if table may then be left empty or holding only the rows added
-            // before the failure.
+            // details string or a non-numeric cell ends up in the log and in a message to the user
+            // rather than reaching the caller. The what-if table may then be left empty or holding
+            // only the rows added before the failure.
             try
             {
                 // The method does nothing unless what-if mode is on, so the table keeps whatever
@@ -200,17 +200,20 @@ namespace TickerPlant_UI
                 // The total net amount adds the two leg values after NaN was replaced. One failed
                 // leg therefore adds 0 instead of making the whole sum NaN.
                 objDataRowTotal[TERMINAL_COLUMN_TOTAL_COST] = (nWhatifNetAmtCall + nWhatifNetAmtPut).ToString("0.00");
-                // These straddle totals round greeks to two decimals. The butterfly totals use
-                // four.
-                objDataRowTotal[TERMINAL_COLUMN_NAME_NDELTA] = (nDeltaCall + nDeltaPut).ToString("0.00");
-                objDataRowTotal[TERMINAL_COLUMN_NAME_NGAMMA] = (nGammaCall + nGammaPut).ToString("0.00");
-                objDataRowTotal[TERMINAL_COLUMN_NAME_NTHETA] = (nThetaCall + nThetaPut).ToString("0.00");
-                objDataRowTotal[TERMINAL_COLUMN_NAME_NVEGA] = (nVegaCall + nVegaPut).ToString("0.00");
+                // These straddle totals round greeks to four decimals, the same as the legs and the
+                // butterfly totals.
+                objDataRowTotal[TERMINAL_COLUMN_NAME_NDELTA] = (nDeltaCall + nDeltaPut).ToString("0.0000");
+                objDataRowTotal[TERMINAL_COLUMN_NAME_NGAMMA] = (nGammaCall + nGammaPut).ToString("0.0000");
+                objDataRowTotal[TERMINAL_COLUMN_NAME_NTHETA] = (nThetaCall + nThetaPut).ToString("0.0000");
+                objDataRowTotal[TERMINAL_COLUMN_NAME_NVEGA] = (nVegaCall + nVegaPut).ToString("0.0000");
 
                 m_objWhatIFDataTable.Rows.Add(objDataRowTotal);
             }
             catch (Exception ex)
-            { CErrorLog.WriteLog(m_strFormName, "FillBullCallSpreadWhatIF()", ex.Message, ExceptionLogLevel.INFO); }
+            {
+                CErrorLog.WriteLog(m_strFormName, "FillBullCallSpreadWhatIF()", ex.Message, ExceptionLogLevel.INFO);
+                CTerminalMessageBox.Show("Unable to calculate what-if values.");
+            }
         }
         #endregion
 
