@@ -35,8 +35,8 @@ namespace TickerPlant_UI
         /// the strike in field 4, both taken from the call quote table. m_strDetails is '|'
         /// separated: field 1 is the underlying, 3 and 4 are strikes, 5 is expiry, 6 is lot size, 7
         /// is break-even, 8 is the quoted price, 11 is the option segment and 12 is the percentage.
-        /// Any parse failure or missing strike in the hash is only logged, which leaves the leg
-        /// table partly filled.
+        /// Any parse failure or missing strike in the hash is logged, and the leg and payoff
+        /// tables are emptied rather than left partly filled.
         /// </summary>
         private void FillBullCallBack()
         {
@@ -194,6 +194,10 @@ namespace TickerPlant_UI
             {
                 // The log tag names a different method, so search the log by that name.
                 CErrorLog.WriteLog(m_strFormName, "FillBullCallSpread()", ex.Message, 3);
+                if (m_objDataTable != null)
+                    m_objDataTable.Clear();
+                if (m_objPayOffDataTable != null)
+                    m_objPayOffDataTable.Clear();
             }
         }
 
@@ -339,6 +343,10 @@ namespace TickerPlant_UI
             catch (Exception ex)
             {
                 CErrorLog.WriteLog(m_strFormName, "FillBullCallSpread()", ex.Message, 3);
+                if (m_objDataTable != null)
+                    m_objDataTable.Clear();
+                if (m_objPayOffDataTable != null)
+                    m_objPayOffDataTable.Clear();
             }
         }
 
@@ -550,6 +558,10 @@ namespace TickerPlant_UI
             catch (Exception ex)
             {
                 CErrorLog.WriteLog(m_strFormName, "FillBullCallSpread()", ex.Message, 3);
+                if (m_objDataTable != null)
+                    m_objDataTable.Clear();
+                if (m_objPayOffDataTable != null)
+                    m_objPayOffDataTable.Clear();
             }
         }
     }
