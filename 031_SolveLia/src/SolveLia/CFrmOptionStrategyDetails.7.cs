@@ -369,10 +369,10 @@ namespace TickerPlant_UI
                         objDataRow[TERMINAL_COLUMN_PREMIUM] = (nPremium1 + nPremium2).ToString(SCREEN_FORMAT_OPT);
                     }
                     objDataRow[TERMINAL_COLUMN_TOTAL_COST] = (nPL1 + nPL2).ToString(SCREEN_FORMAT_OPT);
-                    objDataRow[TERMINAL_COLUMN_NAME_NDELTA] = (nDelta1 + nDelta2).ToString(SCREEN_FORMAT_OPT);
-                    objDataRow[TERMINAL_COLUMN_NAME_NGAMMA] = (nGamma1 + nGamma2).ToString(SCREEN_FORMAT_OPT);
-                    objDataRow[TERMINAL_COLUMN_NAME_NTHETA] = (nTheta1 + nTheta2).ToString(SCREEN_FORMAT_OPT);
-                    objDataRow[TERMINAL_COLUMN_NAME_NVEGA] = (nVega1 + nVega2).ToString(SCREEN_FORMAT_OPT);
+                    objDataRow[TERMINAL_COLUMN_NAME_NDELTA] = (nDelta1 + nDelta2).ToString(SCREEN_FORMAT_FOUR_DECIMAL);
+                    objDataRow[TERMINAL_COLUMN_NAME_NGAMMA] = (nGamma1 + nGamma2).ToString(SCREEN_FORMAT_FOUR_DECIMAL);
+                    objDataRow[TERMINAL_COLUMN_NAME_NTHETA] = (nTheta1 + nTheta2).ToString(SCREEN_FORMAT_FOUR_DECIMAL);
+                    objDataRow[TERMINAL_COLUMN_NAME_NVEGA] = (nVega1 + nVega2).ToString(SCREEN_FORMAT_FOUR_DECIMAL);
                     m_objWhatIFDataTable.Rows.Add(objDataRow);
               
             }
