@@ -356,8 +356,8 @@ namespace TickerPlant_UI
         }
         /// <summary>
         /// Draws the payoff curve, strike against P/L, and puts max profit, max loss and break-even
-        /// points in the title. Any exception is swallowed, so a failure leaves the chart partly
-        /// set up with no error shown.
+        /// points in the title. Any exception is shown to the user in a message box, and the
+        /// chart is left partly set up.
         /// </summary>
         private void LoadPayOffChart()
         {
@@ -475,8 +475,10 @@ namespace TickerPlant_UI
                 m_zedGraphControl.AxisChange();
                 m_zedGraphControl.Invalidate();
             }
-            catch (Exception)
-            {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, m_strStrategy, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #region User Defined Functions
 
