@@ -591,6 +591,7 @@ namespace TickerPlant_UI
             this.m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             this.m_objFrmUISelectFields.TopMost = true;
             this.m_objFrmUISelectFields.ShowDialog();
+            this.m_objFrmUISelectFields.Dispose();
         }
 
         private void m_MenuItemSaveColumnProfile_Click(object sender, EventArgs e)
