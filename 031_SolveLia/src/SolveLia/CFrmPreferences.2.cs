@@ -149,8 +149,7 @@ namespace TickerPlant_UI
         }
         private void m_BtnOK_Click(object sender, EventArgs e)
         {
-            // The empty check must come before the conversion below, because Convert.ToInt32 on an
-            // empty string throws instead of returning zero.
+            // The empty check comes before the conversion below.
             if (m_TxtBoxRotationInterval.Text == "")
             {
                 CTopMostMessageBox.Show("Worksheet Rotation Interval should be in the range of " + ((int)UICommonEnums.INTERVAL.MIN_WORKSHEET_ROTATION_INTERVAL).ToString() + " to " + (int)UICommonEnums.INTERVAL.MAX_WORKSHEET_ROTATION_INTERVAL + " seconds.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -160,36 +159,15 @@ namespace TickerPlant_UI
                 m_TxtBoxRotationInterval.Focus();
                 return;
             }
-            // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException
-            // past the int range; only the empty string is caught above, so other bad text escapes
-            // this handler.
-            int nWorkSheetRotationInterval = Convert.ToInt32(m_TxtBoxRotationInterval.Text);
-            if ((nWorkSheetRotationInterval < (int)UICommonEnums.INTERVAL.MIN_WORKSHEET_ROTATION_INTERVAL) || (nWorkSheetRotationInterval > (int)UICommonEnums.INTERVAL.MAX_WORKSHEET_ROTATION_INTERVAL))
+            // Non-numeric text or text past the int range fails TryParse and gets the range
+            // message below.
+            int nWorkSheetRotationInterval;
+            if (!Int32.TryParse(m_TxtBoxRotationInterval.Text, out nWorkSheetRotationInterval) || (nWorkSheetRotationInterval < (int)UICommonEnums.INTERVAL.MIN_WORKSHEET_ROTATION_INTERVAL) || (nWorkSheetRotationInterval > (int)UICommonEnums.INTERVAL.MAX_WORKSHEET_ROTATION_INTERVAL))
             {
                 m_TabControlPreferences.SelectedIndex = 2;
                 CTopMostMessageBox.Show("Worksheet Rotation Interval should be in the range of " + ((int)UICommonEnums.INTERVAL.MIN_WORKSHEET_ROTATION_INTERVAL).ToString() + " to " + (int)UICommonEnums.INTERVAL.MAX_WORKSHEET_ROTATION_INTERVAL + " seconds.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 m_TxtBoxRotationInterval.Focus();
                 return;
-            }
-            // This reset runs before the remaining validation, so the saved chart defaults file is
-            // deleted and the cached value cleared even if a later check makes OK return without
-            // saving.
-            if (m_bChartDefaultSettings)
-            {
-                CUIFunctions.ChartDefaultSettings = "";
-                string strfile = "";
-                // The defaults file lives in a per-user folder under the startup path; the folder
-                // is created first so the path is valid on first use.
-                string sPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\";
-                if (!System.IO.Directory.Exists(sPath))
-                {
-                    System.IO.Directory.CreateDirectory(sPath);
-                }
-                strfile = sPath + "ChartDefaultSettings.dat";
-                if (System.IO.File.Exists(strfile))
-                {
-                    System.IO.File.Delete(strfile);
-                }
             }
             int nUdpUrl = 0;
             // On failure ValidateTimeEntries reports through nUdpUrl the row that failed, and that
@@ -216,6 +194,26 @@ namespace TickerPlant_UI
             if (-1 == ValidateStartEndTime())
             {
                 return;
+            }
+
+            // This reset runs after all validation, so a failed check leaves the saved chart
+            // defaults file and the cached value untouched.
+            if (m_bChartDefaultSettings)
+            {
+                CUIFunctions.ChartDefaultSettings = "";
+                string strfile = "";
+                // The defaults file lives in a per-user folder under the startup path; the folder
+                // is created first so the path is valid on first use.
+                string sPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserId + "\\";
+                if (!System.IO.Directory.Exists(sPath))
+                {
+                    System.IO.Directory.CreateDirectory(sPath);
+                }
+                strfile = sPath + "ChartDefaultSettings.dat";
+                if (System.IO.File.Exists(strfile))
+                {
+                    System.IO.File.Delete(strfile);
+                }
             }
 
             // Global settings are copied below only after the save succeeds, so a failed save
