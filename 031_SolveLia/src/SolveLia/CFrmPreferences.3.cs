@@ -916,7 +916,7 @@ namespace TickerPlant_UI
                                     }
                                     break;
                                 case "DatedColumnInfo":
-                                    // This inner try swallows every error in this section, so a
+                                    // This inner try logs every error in this section, so a
                                     // bad dated-column entry stops the rest of this section but
                                     // not the whole load and not the return value. Controls
                                     // already set before the error keep their new values.
@@ -1018,11 +1018,12 @@ namespace TickerPlant_UI
                                     }
                                     catch (Exception ex)
                                     {
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREFERENCES, "LoadPreferencesSettings()", ex.Message, CErrorLog.LOGLEVEL.PROD_LOG);
                                     }
                                     break;
                                 case "HistoricalEOD":
                                     // Same pattern as the dated columns: any error here is
-                                    // swallowed and the rest of this section is skipped, without
+                                    // logged and the rest of this section is skipped, without
                                     // affecting the method's result.
                                     try
                                     {
@@ -1087,6 +1088,7 @@ namespace TickerPlant_UI
                                     }
                                     catch (Exception ex)
                                     {
+                                        CErrorLog.WriteLog(TERMINAL_FILE_NAME_PREFERENCES, "LoadPreferencesSettings()", ex.Message, CErrorLog.LOGLEVEL.PROD_LOG);
                                     }
                                     break;
                             }
