@@ -16,7 +16,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Validates the five dated-column settings and writes them under
         /// DatedColumnInfo/DatedColumnInfoSetting in the preferences XML. Returns -1 after showing
-        /// a warning when validation fails, and 0 otherwise.
+        /// a warning when validation or saving fails, and 0 otherwise.
         /// </summary>
         private short SaveColumnInfoPreferences()
         {
@@ -208,7 +208,7 @@ namespace TickerPlant_UI
 
                     xmlNode = xmlDoc.CreateAttribute("DatedColumn1");
                     // SelectedItem must be non-null for all five combos. A null item throws, and
-                    // the catch below turns that into a silent return of 0 without saving.
+                    // the catch below turns that into a warning and a return of -1 without saving.
                     xmlNode.Value = m_comboBox1.SelectedItem.ToString();
                     childNode.Attributes.Append(xmlNode);
 
@@ -265,10 +265,12 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                CTopMostMessageBox.Show("Unable to save dated column settings", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return -1;
             }
 
-            // Any exception while loading or saving XML ends here and is reported as 0. Only
-            // validation failures return -1.
+            // Any exception while loading or saving XML is reported with a warning and -1, like
+            // validation failures.
             return 0;
 
 
@@ -750,10 +752,10 @@ namespace TickerPlant_UI
                         if (m_strFileName != "WorkSpaceInfo.dat")
                         {
                             //Again taking WorkSheet without .XML
-                            string val = m_strFileName.Remove(m_strFileName.IndexOf('.'));
+                            int nDotIndex = m_strFileName.IndexOf('.');
+                            string val = (nDotIndex >= 0) ? m_strFileName.Remove(nDotIndex) : m_strFileName;
                             // The name is cut at the first dot, so "Sheet.v2.xml" is listed as
-                            // "Sheet". A file name without a dot throws here, and the catch ends
-                            // the listing early.
+                            // "Sheet". A file name without a dot is listed whole.
                             m_ComboBoxWorkSheet.Items.Add(val);
                         }
 
