@@ -631,12 +631,11 @@ namespace TickerPlant_UI
                         DateTime value = Convert.ToDateTime(DateTime.Now.ToString());
                         l_nDate = m_DateTimePickerHistoricalDate.Value;
                         m_nHistoricalDateTimeStamp = Convert.ToDateTime(l_nDate);
-                        // The accepted window is measured from the current moment, not from
-                        // midnight: a date on or before now minus 32 days is rejected. For
-                        // example, at 10:00 on the 15th of a 30-day month, the cutoff is 10:00 on
-                        // the 13th of the month before that, so a picker value at or before that
-                        // instant shows the "more than 30 days" message and no request is sent.
-                        DateTime date = value.Subtract(new TimeSpan(32, 0, 0, 0));
+                        // The accepted window is measured in whole days: a date earlier than
+                        // today minus 30 days is rejected. For example, on 31 May the earliest
+                        // accepted date is 1 May, so a picker value on 30 April or before shows
+                        // the "more than 30 days" message and no request is sent.
+                        DateTime date = value.Date.Subtract(new TimeSpan(30, 0, 0, 0));
 
                         // Each rejection returns before any filter field or request state changes,
                         // so the grid keeps showing the previous result.
@@ -645,7 +644,7 @@ namespace TickerPlant_UI
                             CTopMostMessageBox.Show(m_strSelectFutureDate, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return;
                         }
-                        else if (m_nHistoricalDateTimeStamp <= date)
+                        else if (m_nHistoricalDateTimeStamp.Date < date)
                         {
                             CTopMostMessageBox.Show(m_strSelectPrevDate, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             return;
@@ -1321,7 +1320,10 @@ namespace TickerPlant_UI
                     l_strStrkey, l_strExchangeToChart);
                 }
             }
-            catch (Exception) { }
+            catch (Exception f_objException)
+            {
+                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemChart_Click()", f_objException.Message, LOG_ERR_FATAL);
+            }
         }
 
         /// <summary>
@@ -2044,6 +2046,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(this.m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception f_objException)
