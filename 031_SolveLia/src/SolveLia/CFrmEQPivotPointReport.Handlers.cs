@@ -129,7 +129,7 @@ namespace TickerPlant_UI
                         CTopMostMessageBox.Show(m_strSelectFutureDate, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    if (m_nHistoricalDateTimeStamp <= l_dtNow.Subtract(new TimeSpan(32, 0, 0, 0)))
+                    if (m_nHistoricalDateTimeStamp.Date < l_dtNow.Date.Subtract(new TimeSpan(30, 0, 0, 0)))
                     {
                         CTopMostMessageBox.Show(m_strSelectPrevDate, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
