@@ -2667,15 +2667,15 @@ namespace TickerPlant_UI
                     {
                         DateTime m_nCurrentDate = Convert.ToDateTime(DateTime.Now.ToString());
                         m_nHistoricalDateTimeStamp = Convert.ToDateTime(m_dateTimeStampHistorical);
-                        // The cutoff is 32 days before now. A date that falls exactly on the
-                        // cutoff, or earlier, is rejected, as is any date in the future.
-                        DateTime m_nHistoricalDate = m_nCurrentDate.Subtract(new TimeSpan(32, 0, 0, 0));
+                        // The cutoff is today minus 30 days. A date before the cutoff is
+                        // rejected, as is any date in the future.
+                        DateTime m_nHistoricalDate = m_nCurrentDate.Date.Subtract(new TimeSpan(30, 0, 0, 0));
                         if (m_nHistoricalDateTimeStamp > m_nCurrentDate)
                         {
                             CTopMostMessageBox.Show(m_strSelectFutureDate, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
-                        else if (m_nHistoricalDateTimeStamp <= m_nHistoricalDate)
+                        else if (m_nHistoricalDateTimeStamp.Date < m_nHistoricalDate)
                         {
                             CTopMostMessageBox.Show(m_strSelectPrevDate, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
