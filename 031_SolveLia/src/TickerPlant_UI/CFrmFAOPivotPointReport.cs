@@ -2682,9 +2682,9 @@ namespace TickerPlant_UI
 
 
 
-                        // The oldest date allowed lies 32 days before now. A date on or before
-                        // that instant is rejected, as is any date after now.
-                        DateTime l_day30back = l_nHistoricalDateTimeStampupdated.Subtract(new TimeSpan(32, 0, 0, 0));
+                        // The oldest date allowed is today minus 30 days. A date before it is
+                        // rejected, as is any date after now.
+                        DateTime l_day30back = l_nHistoricalDateTimeStampupdated.Date.Subtract(new TimeSpan(30, 0, 0, 0));
 
                         if (m_nHistoricalDateTimeStamp > l_nHistoricalDateTimeStampupdated)
                         {
@@ -2692,7 +2692,7 @@ namespace TickerPlant_UI
                             return;
                         }
 
-                        if (m_nHistoricalDateTimeStamp <= l_day30back)
+                        if (m_nHistoricalDateTimeStamp.Date < l_day30back)
                         {
                             CTopMostMessageBox.Show(m_strSelectPrevDate, "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
