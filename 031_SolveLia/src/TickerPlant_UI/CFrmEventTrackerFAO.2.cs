@@ -690,13 +690,11 @@ namespace TickerPlant_UI
 
                                     }
 
-                                    // Once the grid holds 100 rows, the row at index 99 is removed
-                                    // before filtering, so a row is dropped even when the new
-                                    // alert fails the filters. New alerts are inserted at the top.
+                                    // Once the grid holds 100 rows, the row that was at index 99 is
+                                    // removed after filtering, and only when the new alert passed
+                                    // the filters. New alerts are inserted at the top.
                                     if (m_dgvGridView.Rows.Count >= 100)
                                     {
-                                        m_objDataSet.Tables[0].Rows.RemoveAt(99);
-
                                         //Code Modified for Price and Volume Filters
                                         if (m_bAll == true)
                                         {
@@ -765,6 +763,10 @@ namespace TickerPlant_UI
                                         {
                                             m_objDataSet.Tables[0].Rows.InsertAt(objDataRow, 0);
                                             ColorText(objTickerPlantEventTrackerFAO);
+                                        }
+                                        if (objDataRow.RowState != DataRowState.Detached)
+                                        {
+                                            m_objDataSet.Tables[0].Rows.RemoveAt(100);
                                         }
                                     }
                                     else
