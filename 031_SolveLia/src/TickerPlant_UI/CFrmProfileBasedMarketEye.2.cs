@@ -3502,13 +3502,11 @@ namespace TickerPlant_UI
                                     nVolume = Convert.ToInt32(drowtemp["Volume"]);
                                 }
                                 DataGridView dgvGridView = (DataGridView)m_dgvGridView;
-                                // Once the grid holds 100 rows, the row at index 99 is removed
-                                // before inserting at the top, so the newest event is always first
-                                // and the table stays bounded.
+                                // Once the grid holds 100 rows, the row that was at index 99 is
+                                // removed after a row is inserted at the top, so the newest event
+                                // is always first and the table stays bounded.
                                 if (dgvGridView.Rows.Count >= 100)
                                 {
-                                    m_objDataSet.Tables[0].Rows.RemoveAt(99);
-
                                     // Exactly one filter mode is expected to be set. "All"
                                     // requires volume at or above the minimum and a close within
                                     // both price bounds.
@@ -3581,10 +3579,14 @@ namespace TickerPlant_UI
                                         m_objDataSet.Tables[0].Rows.InsertAt(drowtemp, 0);
                                         ColorText(f_objGeneralMessage);
                                     }
+                                    if (drowtemp.RowState != DataRowState.Detached)
+                                    {
+                                        m_objDataSet.Tables[0].Rows.RemoveAt(100);
+                                    }
                                 }
                                 else
                                 {
-                                    // Same filter rules as above. Here nothing is removed first,
+                                    // Same filter rules as above. Here nothing is removed,
                                     // because the grid has fewer than 100 rows.
                                     if (m_bAll)
                                     {
