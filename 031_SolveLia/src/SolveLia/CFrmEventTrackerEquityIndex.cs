@@ -676,6 +676,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
 
@@ -1983,6 +1984,7 @@ namespace TickerPlant_UI
                 l_objFrmEventTrackerConfig.m_eventApplyEventTrackerConfig += new CFrmEventTrackerConfig.m_objApplyEventTrackerConfig(l_objFrmEventTrackerConfig_m_eventApplyEventTrackerConfig);
                 l_objFrmEventTrackerConfig.TopMost = true;
                 l_objFrmEventTrackerConfig.ShowDialog();
+                l_objFrmEventTrackerConfig.Dispose();
             }
             catch (Exception l_objEx)
             {
@@ -2418,6 +2420,7 @@ namespace TickerPlant_UI
                 l_objFrmEventTrackerConfig.m_eventApplyEventTrackerConfig += new CFrmEventTrackerConfig.m_objApplyEventTrackerConfig(l_objFrmEventTrackerConfig_m_eventApplyEventTrackerConfig);
                 l_objFrmEventTrackerConfig.TopMost = true;
                 l_objFrmEventTrackerConfig.ShowDialog();
+                l_objFrmEventTrackerConfig.Dispose();
             }
             catch (Exception l_objEx)
             {
