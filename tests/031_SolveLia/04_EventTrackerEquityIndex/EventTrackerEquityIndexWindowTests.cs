@@ -116,5 +116,42 @@ namespace Tests.SolveLia.EventTrackerEquityIndex
                 Assert.Equal(new[] { "del 4|1|21", "del 4|1|23" }, objRequests.ToArray());
             }
         }
+
+        // A full grid (100 events) with a price filter: an event below the filter's price is not shown, and no shown
+        // event is dropped for it; one that passes goes on top and the oldest goes.
+        [Fact]
+        public void AFullGridKeepsItsRowsForAnEventThePriceFilterRejects()
+        {
+            LogOn();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmEventTrackerEquityIndex objForm = new CFrmEventTrackerEquityIndex())
+            {
+                objForm.SendEventBCastRequestEvnt += (f_nSegment, f_nInstrument, f_nCode, f_nEvent) => { };
+                objForm.SendEventDelBCastRequestEvnt += (f_nSegment, f_nInstrument, f_nCode, f_nEvent) => { };
+                objForm.Show();
+                Application.DoEvents();
+                CEventTrackerConfig objConfig = new CEventTrackerConfig();
+                objConfig.m_bDayHigh = true;
+                FormFields.Call(objForm, "l_objFrmEventTrackerConfig_m_eventApplyEventTrackerConfig", objConfig, new ArrayList());
+                // The configuration's LTP more than 25000.
+                objForm.m_objEventTrackerConfiguration_m_EventConfApply(new CEventTrackerConfiguration { m_strVolume = "0", m_strLTPMoreThan = "25000.00", m_strLTPLessThan = "0.00" });
+
+                Assert.Equal(0, objForm.ProcessMessage(Nifty(4, 21, "Day High At 25100.00", 2510000)));
+                for (int nEvent = 1; nEvent < 100; nEvent++)
+                    Assert.Equal(0, objForm.ProcessMessage(Nifty(4, 21, "Day High At 25250.50", 2525050)));
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                Assert.Equal(100, dgvGrid.Rows.Count);
+
+                Assert.Equal(0, objForm.ProcessMessage(Nifty(4, 21, "Day High At 24900.00", 2490000)));
+                Assert.Equal(100, dgvGrid.Rows.Count);
+                Assert.Equal("25250.50", Cell(dgvGrid, 0, "nClosePrice"));
+                Assert.Equal("25100.00", Cell(dgvGrid, 99, "nClosePrice"));
+
+                Assert.Equal(0, objForm.ProcessMessage(Nifty(4, 21, "Day High At 25300.00", 2530000)));
+                Assert.Equal(100, dgvGrid.Rows.Count);
+                Assert.Equal("25300.00", Cell(dgvGrid, 0, "nClosePrice"));
+                Assert.Equal("25250.50", Cell(dgvGrid, 99, "nClosePrice"));
+            }
+        }
     }
 }
