@@ -113,5 +113,50 @@ namespace Tests.SolveLia.ForexPivotPoint
                 Assert.Equal(nAsked, objRequests.Count);
             }
         }
+
+        // A historical date 31 days back is more than the 30 days the rule allows: the user is told, and nothing is
+        // asked; 30 days back is asked.
+        [Fact]
+        public void RefusesADateMoreThanThirtyDaysBack()
+        {
+            LogOnWith(35, 1);   // NSE currency futures
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            using (CFrmForexPivotPoint objForm = new CFrmForexPivotPoint())
+            {
+                objForm.m_objEventGetSymbol += delegate (string f_strSegmentId, string f_strInstrumentId, ref ArrayList f_objSymbols)
+                {
+                    f_objSymbols = new ArrayList { "USDINR", "EURINR" };
+                };
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests)
+                        objRequests.Add(f_stRequest);
+                    f_objDataSet = Reply();
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => objRequests.Count >= 1 && dgvGrid.Rows.Count == 2);
+
+                FormFields.Get<CheckBox>(objForm, "m_SelectDateCheckBox").Checked = true;
+                FormFields.Get<DateTimePicker>(objForm, "m_DateTimePickerHistoricalDate").Value = DateTime.Today.AddDays(-31);
+                int nAsked = objRequests.Count;
+                using (MessageBoxCatcher objCatcher = new MessageBoxCatcher())
+                {
+                    FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                    Pump(300);
+                    Assert.Equal(new[] { "Date should not be more than 30 days ago" }, objCatcher.Texts.ToArray());
+                }
+                Assert.Equal(nAsked, objRequests.Count);
+
+                FormFields.Get<DateTimePicker>(objForm, "m_DateTimePickerHistoricalDate").Value = DateTime.Today.AddDays(-30);
+                using (MessageBoxCatcher objCatcher = new MessageBoxCatcher())
+                {
+                    FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                    PumpUntil(() => objRequests.Count > nAsked);
+                    Assert.Empty(objCatcher.Texts);
+                }
+                Assert.Equal(nAsked + 1, objRequests.Count);
+            }
+        }
     }
 }
