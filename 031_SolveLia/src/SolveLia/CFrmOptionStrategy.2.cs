@@ -29,7 +29,7 @@ namespace TickerPlant_UI
             double nDelta2 = 0;
 
             objDTComplete = m_objDataSet.Tables[2];
-            if (m_objDataSet.Tables[2].Rows.Count > 0)
+            if (m_objDataSet.Tables[2].Rows.Count > 1)
             {
                 nSpotDiff = Convert.ToDouble(m_objDataSet.Tables[2].Rows[0][0]) - Convert.ToDouble(m_objDataSet.Tables[2].Rows[1][0]);
             }
@@ -219,7 +219,7 @@ namespace TickerPlant_UI
 
             // Calls are read from table 1, while the bull put spread reads puts from table 2.
             objDTComplete = m_objDataSet.Tables[1];
-            if (m_objDataSet.Tables[1].Rows.Count > 0)
+            if (m_objDataSet.Tables[1].Rows.Count > 1)
             {
                 // Gap between the first and second strike rows, in table order. Half of it is the
                 // tolerance for "at the money" below. With rows 1100 and 1050 the gap is 50, so
@@ -404,7 +404,7 @@ namespace TickerPlant_UI
 
             objDTComplete = m_objDataSet.Tables[1];
 
-            if (m_objDataSet.Tables[1].Rows.Count > 0)
+            if (m_objDataSet.Tables[1].Rows.Count > 1)
             {
                 nSpotDiff = Convert.ToDouble(m_objDataSet.Tables[1].Rows[0][0]) - Convert.ToDouble(m_objDataSet.Tables[1].Rows[1][0]);
             }
@@ -563,7 +563,7 @@ namespace TickerPlant_UI
             double nSpotDiff = 0;
 
             objDTComplete = m_objDataSet.Tables[2];
-            if (m_objDataSet.Tables[2].Rows.Count > 0)
+            if (m_objDataSet.Tables[2].Rows.Count > 1)
             {
                 nSpotDiff = Convert.ToDouble(m_objDataSet.Tables[2].Rows[0][0]) - Convert.ToDouble(m_objDataSet.Tables[2].Rows[1][0]);
             }
