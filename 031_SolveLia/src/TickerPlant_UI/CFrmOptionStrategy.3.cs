@@ -31,7 +31,7 @@ namespace TickerPlant_UI
             double delta = 0.0;
 
             objDTOption = m_objDataSet.Tables[1];
-            if (m_objDataSet.Tables[1].Rows.Count > 0)
+            if (m_objDataSet.Tables[1].Rows.Count > 1)
             {
                 // The strike step is the first strike minus the second. With 18100 then 18000 the
                 // step is 100, so the chain is expected to have at least two rows, highest strike
@@ -190,7 +190,7 @@ namespace TickerPlant_UI
             double delta = 0.0;
 
             objDTOption = m_objDataSet.Tables[1];
-            if (m_objDataSet.Tables[1].Rows.Count > 0)
+            if (m_objDataSet.Tables[1].Rows.Count > 1)
             {
                 nBreakEven = System.Convert.ToDouble(m_objDataSet.Tables[1].Rows[0][0]) - System.Convert.ToDouble(m_objDataSet.Tables[1].Rows[1][0]);
             }
@@ -406,7 +406,7 @@ namespace TickerPlant_UI
             double delta = 0.0;
 
             objDTOption = m_objDataSet.Tables[1];
-            if (m_objDataSet.Tables[1].Rows.Count > 0)
+            if (m_objDataSet.Tables[1].Rows.Count > 1)
             {
                 nBreakEven = System.Convert.ToDouble(m_objDataSet.Tables[1].Rows[0][0]) - System.Convert.ToDouble(m_objDataSet.Tables[1].Rows[1][0]);
             }
