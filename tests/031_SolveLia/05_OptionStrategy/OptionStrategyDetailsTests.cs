@@ -2,8 +2,10 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using TickerPlant_Global;
 using TickerPlant_UI;
 using Xunit;
 
@@ -84,6 +86,67 @@ namespace Tests.SolveLia
             {
                 Assert.Equal(0, ((DataTable)FormFields.Get<DataGridView>(objWindow, "m_dgvStrategy").DataSource).Rows.Count);
                 Assert.Null(FormFields.Get<DataGridView>(objWindow, "m_dgvPayOff").DataSource);
+            }
+        }
+
+        // The strategy window itself (Tools/Strategy/Option Strategy): its reply to the strategy request (270) is the spot,
+        // the calls and the puts by strike (bid, offer) and the lot size; a long straddle is built at the strike nearest
+        // the spot and the strikes one step either side.
+        [Fact]
+        public void ALongStraddleOnQuarterStrikesIsBuiltAroundTheStrikeNearestTheSpot()
+        {
+            SetDefaultVisualSettings();
+            DataSet objReply = new DataSet();
+            objReply.Tables.Add("Spot").Columns.Add("sSymbol");
+            objReply.Tables[0].Columns.Add("nSpotPrice", typeof(double));
+            objReply.Tables[0].Rows.Add("USDINR", 83.30);
+            foreach (string strTable in new[] { "Calls", "Puts" })
+            {
+                DataTable objQuotes = objReply.Tables.Add(strTable);
+                objQuotes.Columns.Add("nStrikePrice", typeof(double));
+                objQuotes.Columns.Add("sOptionType");
+                objQuotes.Columns.Add("nBidPrice", typeof(double));
+                objQuotes.Columns.Add("nAskPrice", typeof(double));
+                objQuotes.Rows.Add(83.50, strTable == "Calls" ? "CE" : "PE", 0.20, 0.22);
+                objQuotes.Rows.Add(83.25, strTable == "Calls" ? "CE" : "PE", 0.30, 0.32);
+                objQuotes.Rows.Add(83.00, strTable == "Calls" ? "CE" : "PE", 0.45, 0.47);
+            }
+            objReply.Tables.Add("LotSize").Columns.Add("nLotSize", typeof(int));
+            objReply.Tables[3].Rows.Add(1000);
+
+            // the user's privilege of NSE-CUR options, as the log-on loads it
+            tagInfoFeedUserPrivilageResponseInfo stPrivileges = new tagInfoFeedUserPrivilageResponseInfo();
+            stPrivileges.SegmentAllowed = new tagInfoFeedSegmentAllowed[500];
+            stPrivileges.SegmentAllowed[0] = new tagInfoFeedSegmentAllowed { SegmentId = 35, InstrumentType = 1 };
+            stPrivileges.nNoOfRecord = 1;
+            CUserPrivilegesInfo objPrivileges = new CUserPrivilegesInfo();
+            Assert.Equal(0, objPrivileges.LoadUserPrivileges(stPrivileges));
+            Hashtable objHash = new Hashtable();
+            objPrivileges.GetUserPrivileges(ref objHash);
+            CUIFunctions.m_objUserPrivilegesHash = objHash;
+
+            using (CFrmOptionStrategy objWindow = new CFrmOptionStrategy())
+            {
+                objWindow.StartPosition = FormStartPosition.CenterScreen;
+                objWindow.Show();
+                Application.DoEvents();
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboTrend").Text = "NEUTRAL";
+                Assert.Equal(CFrmOptionStrategy.NETURAL_LONG_STRADLE, FormFields.Get<ComboBox>(objWindow, "m_TPComboStrategy").Text);
+                // what Apply keeps of the user's choice
+                objWindow.StrExchange = "NSE-CUR";
+                objWindow.StrSymbol = "USDINR";
+                objWindow.StrStrategy = CFrmOptionStrategy.NETURAL_LONG_STRADLE;
+                objWindow.StrExpiry = DateTime.Today.AddDays(30).ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture);
+                objWindow.m_objDataSet = objReply;
+                objWindow.CallBackOnMainThread();
+
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                string[] arrDescriptions = new string[dgvGrid.Rows.Count];
+                for (int i = 0; i < arrDescriptions.Length; i++)
+                {
+                    arrDescriptions[i] = Convert.ToString(dgvGrid.Rows[i].Cells["Description"].Value);
+                }
+                Assert.Equal(new[] { "(BUY)83 - (BUY)83", "(BUY)83.25 - (BUY)83.25", "(BUY)83.5 - (BUY)83.5" }, arrDescriptions.OrderBy(s => s).ToArray());
             }
         }
 
