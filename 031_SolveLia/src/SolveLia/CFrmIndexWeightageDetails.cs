@@ -1243,10 +1243,10 @@ namespace TickerPlant_UI
                 // is selected so the menu acts on it.
                 m_ContextMenuStrip_Opening(null, null);
                 DataGridView.HitTestInfo l_objHitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                if (l_objHitTestInfo.RowIndex >= 0)
+                if (l_objHitTestInfo.RowIndex >= 0 && l_objHitTestInfo.ColumnIndex >= 0)
                 {
-                    // The column index may be -1 on a row header, and the indexer would then throw
-                    // unhandled, because this handler has no try.
+                    // The column index is -1 on a row header, where the indexer would throw
+                    // unhandled, because this handler has no try; so only a cell is selected.
                     m_dgvGridView[l_objHitTestInfo.ColumnIndex, l_objHitTestInfo.RowIndex].Selected = true;
                 }
             }
@@ -1436,8 +1436,10 @@ namespace TickerPlant_UI
                         
 
                         // Table 4 of the index-watch DataSet carries the message time stamp. Row 0
-                        // is read without checking the row count, and any exception here is
-                        // swallowed by the empty catch below.
+                        // is read without checking the row count; an exception here is
+                        // logged so the rest of the load still runs.
+                        try
+                        {
                         if (m_objDatasetIndexWatch.Tables[4].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP))
                         {
                             if (m_objDatasetIndexWatch.Tables[4].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
@@ -1465,6 +1467,11 @@ namespace TickerPlant_UI
                             m_lblLastUpdateTime.Text = m_strLastUpdateTime;
 
 
+                        }
+                        }
+                        catch (Exception f_objException)
+                        {
+                            CErrorLog.WriteLog("CFrmIndexWeightageDetails", "CallBackOnMainThread()", f_objException.Message, 1);
                         }
                         {
                             string strIndexName=m_strIndexName;
