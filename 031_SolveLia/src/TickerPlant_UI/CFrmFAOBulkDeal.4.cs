@@ -836,6 +836,7 @@ namespace TickerPlant_UI
                 m_bVolLTPGreater = false;
                 m_bVolLTPLesser = false;
                 m_bBothLTP = false;
+                m_bVolBothLTP = false;
                 m_bNone = false;
                 m_bBothVolContractTraded = false;
                 m_bOnlyContractTradedGreater = false;
