@@ -86,5 +86,39 @@ namespace Tests.SolveLia.FedaiReport
                 Assert.Equal("FOREX - FEDAI Report   LUT : 11-Dec-2026 16:00:00  IST", objForm.Tag);
             }
         }
+
+        [Fact]
+        public void ApplyOnADateAfterTheDataWarnsAndMovesThePickerBack()
+        {
+            WindowDriver.SetVisualDefaults();
+            CUIFunctions.m_objExchangeList.Clear();
+            CUIFunctions.m_objExchangeList["33"] = "FEDAI";
+            List<string> objRequests = new List<string>();
+            using (CFrmFEDAIReport objForm = new CFrmFEDAIReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests)
+                        objRequests.Add(f_stRequest.l_nMsgCode + "/" + f_stRequest.l_nSegmentId);
+                    f_objDataSet = Reply();
+                };
+                objForm.Show();
+                PumpUntil(() => ((string)objForm.Tag).Contains("LUT"));
+                DateTimePicker dtpDate = FormFields.Get<DateTimePicker>(objForm, "m_DTPSelectDate");
+                dtpDate.Value = System.DateTime.Today;
+                int nAsked = objRequests.Count;
+
+                // Today is after the fixing data of 11 Dec: one request, then the warning, the picker on the data's day.
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                {
+                    FormFields.Call(objForm, "m_BtnApply_Click", null, System.EventArgs.Empty);
+                    PumpUntil(() => objBoxes.Texts.Count > 0);
+                    Pump(300);
+                    Assert.Equal(new[] { "Data only available till 11Dec2026" }, objBoxes.Texts.ToArray());
+                }
+                Assert.Equal(nAsked + 1, objRequests.Count);
+                Assert.Equal(new System.DateTime(2026, 12, 11), dtpDate.Value.Date);
+            }
+        }
     }
 }
