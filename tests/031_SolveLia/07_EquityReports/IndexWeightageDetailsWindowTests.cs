@@ -65,5 +65,34 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal("Index Weightage On Index [ NIFTY BANK ]", FormFields.Get<Label>(objForm, "m_LabelIndexName").Text);
             }
         }
+
+        [Fact]
+        public void OpensWithoutTheWatchsTimeStampRowAndStillAsksForAnotherIndexs()
+        {
+            LogOnWith(4, 1);         // NSE equity
+            List<string> objFilters = new List<string>();
+            DataSet objIndexWatch = IndexWatch();
+            objIndexWatch.Tables["Stamps"].Rows.Clear();
+            DataSet objWeightages = Reply(0, new[] { "sSymbol", "nWeightage" }, new[] { "RELIANCE", "10.25" });
+            using (CFrmIndexWeightageDetails objForm = new CFrmIndexWeightageDetails(objIndexWatch, objWeightages, "NSE", 26, 0, "NIFTY 50"))
+            {
+                objForm.m_objEventProcessRequest += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objFilters)
+                        objFilters.Add(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                    f_objDataSet = Reply(0, new[] { "sSymbol", "nWeightage" }, new[] { "HDFCBANK", "28.40" }, new[] { "ICICIBANK", "24.10" }, new[] { "SBIN", "9.05" });
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.DataSource != null);
+
+                // The load ends as with a stamp: the refresh is armed and another index is fetched.
+                Assert.Equal("RELIANCE", Cell(dgvGrid, 0, "sSymbol"));
+                Assert.True(FormFields.Get<Timer>(objForm, "ab").Enabled);
+                FormFields.Get<ComboBox>(objForm, "m_ComboBoxIndex").Text = "NIFTY BANK";
+                PumpUntil(() => objFilters.Count >= 1 && dgvGrid.Rows.Count == 3);
+                Assert.Equal("1041=1|1151=1|1152=23", objFilters[0]);
+            }
+        }
     }
 }
