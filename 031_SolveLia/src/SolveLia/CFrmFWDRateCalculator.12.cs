@@ -609,9 +609,9 @@ namespace TickerPlant_UI
                                 // after spot are interpolated from the monthly rows.
                                 if (DateTime.Compare(dtFirstValDate.Date, m_dtCalculateSpotdate.Date) > 0)
                                 {
-                                    strMonthCurr = (m_dtCalculateCurrentDate.ToString("MMM-yyyy")).ToUpper();
+                                    strMonthCurr = (m_dtCalculateSpotdate.ToString("MMM-yyyy")).ToUpper();
 
-                                    // When the value date falls in the current month, the curve
+                                    // When the value date falls in the spot month, the curve
                                     // runs from spot to the first monthly quote.
                                     if (strFirstMonth == strMonthCurr)
                                     {
@@ -1023,7 +1023,7 @@ namespace TickerPlant_UI
                                 }
                                 if (DateTime.Compare(dtSecondValDate.Date, m_dtCalculateSpotdate.Date) > 0)
                                 {
-                                    strMonthCurr = (m_dtCalculateCurrentDate.ToString("MMM-yyyy")).ToUpper();
+                                    strMonthCurr = (m_dtCalculateSpotdate.ToString("MMM-yyyy")).ToUpper();
 
                                     if (strSecondMonth == strMonthCurr)
                                     {
