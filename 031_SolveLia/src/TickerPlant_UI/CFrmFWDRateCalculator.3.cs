@@ -625,6 +625,10 @@ namespace TickerPlant_UI
             {
                 // A new calendar form is built on every click, even when the click is outside the
                 // date column.
+                if (m_objCalender != null)
+                {
+                    m_objCalender.Dispose();
+                }
                 m_objCalender = new CFrmCalender();
                 if (e.RowIndex > -1 && e.ColumnIndex == 0)
                 {
