@@ -69,5 +69,39 @@ namespace Tests.BriroDor
                 Assert.Equal(-1, objStored());
             }
         }
+
+        [Fact]
+        // the forwards grid's near leg on CASH/TOM (the T1 date, 14-Dec-2026) is worked from the TOM/SPOT row alone: the
+        // feed's next 1M quote leaves its outright as it was, and the cell is not coloured as a down tick
+        public void AnUnrelatedTenorsQuoteLeavesTheNearLegsOutrightUncoloured()
+        {
+            using (new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                string strTouchlines = Path.Combine(objTerminal.Folder, "touchlines.txt");
+                File.AppendAllLines(strTouchlines, File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/touchlines.txt")))
+                    .Where(l => l.StartsWith("TPCSPOT|") || l.StartsWith("TPCFWD|")));
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "fWDRateCalculatorUSDINRSubItemToolStripMenuItem");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Func<string> objOneMonth = () => objGrid.Rows.Count < 21 ? "" : string.Join(" ",
+                    new[] { "sExchangeSymbolCal", "FORWARD_BID", "FORWARD_ASK" }.Select(c => Convert.ToString(objGrid.Rows[5].Cells[c].Value)));
+                ReportWindowFaultTests.PumpUntil(() => objOneMonth() == "JAN-2027 83.3800 83.4100");
+
+                // CASH/TOM: the spot 83.2400/83.2500 less the TOM/SPOT points 0.25/0.45 paise, sides crossed
+                DataGridView objForwards = FormFields.Get<DataGridView>(objWindow, "m_dgvGridViewForwards");
+                objForwards.CurrentCell = objForwards[0, 0];
+                Assert.True(objForwards.BeginEdit(false));
+                ((ComboBox)objForwards.EditingControl).SelectedItem = "CASH/TOM";
+                Func<string> objForward = () => string.Join(" ", new[] { "BaseDate", "FF1OutrightBid", "FF1OutrightAsk" }.Select(c => Convert.ToString(objForwards.Rows[0].Cells[c].Value)));
+                ReportWindowFaultTests.PumpUntil(() => objForward() == "14-DEC-2026 83.2355 83.2475");
+
+                File.AppendAllText(strTouchlines, "TPCFWD|FTCode=5605|CompositeSymbol=USDINRCOMP Fwd ME 1M|PriceMultiplier=0.0001|BestBuyOrderPrice=150000|BestSellOrderPrice=170000\n");
+                ReportWindowFaultTests.PumpUntil(() => objOneMonth() == "JAN-2027 83.3900 83.4200");
+                Assert.Equal("14-DEC-2026 83.2355 83.2475", objForward());
+                Assert.Equal(FormFields.Get<System.Drawing.Color>(objWindow, "m_DefaultColor"), objForwards.Rows[0].Cells["FF1OutrightBid"].Style.ForeColor);
+                Assert.Equal(FormFields.Get<System.Drawing.Color>(objWindow, "m_DefaultColor"), objForwards.Rows[0].Cells["FF1OutrightAsk"].Style.ForeColor);
+            }
+        }
     }
 }
