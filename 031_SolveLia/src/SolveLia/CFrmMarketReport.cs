@@ -886,6 +886,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception f_objException)
             {
@@ -2405,8 +2406,10 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception f_objException)
             {
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", f_objException.Message, (short)TickerPlant_Common.CENUM_ERRORLOGTYPE.ERRORLOGTYPE_FATAL);
+                m_objRefreshTimer.Start();
             }
         }
 
@@ -2472,6 +2475,7 @@ namespace TickerPlant_UI
                         l_objfrmCommoditySourceList.m_objEventProcessRequest += new CFrmIntlSpotSourceList.m_objProcessRequest(l_objfrmCommoditySourceList_m_objEventProcessRequest);
                         l_objfrmCommoditySourceList.TopMost = true;
                         l_objfrmCommoditySourceList.ShowDialog();
+                        l_objfrmCommoditySourceList.Dispose();
                     }
 
                 }
