@@ -217,9 +217,8 @@ namespace TickerPlant_UI
                               }
                               else
                               {
-                                  // Unlike the other lists, the first source value gets no leading
-                                  // quote here.
-                                  strMandiSource = str[7].Substring(6, str[7].Length - 7);
+                                  // Same opening-quote rule as the category list.
+                                  strMandiSource = "'" + str[7].Substring(6, str[7].Length - 7);
                               }
                           }
                           else
