@@ -54,5 +54,26 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal("1195=-1", Encoding.ASCII.GetString(objRequests[2].l_btFilterCriteria));
             }
         }
+
+        // A user with NSE's F&O rights only is offered NSE, and its F&O turnover is asked for.
+        [Fact]
+        public void OffersNseToAUserWithItsFutureAndOptionRightsOnly()
+        {
+            LogOnWith(4, 2);   // NSE F&O
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            using (CFrmMarketTurnOver objForm = new CFrmMarketTurnOver())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests) objRequests.Add(f_stRequest);
+                    f_objDataSet = Reply(1765467300, new[] { "sHeading", "sDescription", "nTradedVolume", "nTurnOver" }, new[] { "", "Total", "152340", "8712.55" });
+                };
+                objForm.Show();
+                ComboBox cmbExchange = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange");
+                PumpUntil(() => objRequests.Count >= 1);
+                Assert.Equal(new[] { "NSE" }, new[] { Convert.ToString(cmbExchange.Items[0]) });
+                Assert.Equal(new[] { 4, 2 }, new[] { objRequests[0].l_nSegmentId, objRequests[0].l_nInstrumentType });
+            }
+        }
     }
 }

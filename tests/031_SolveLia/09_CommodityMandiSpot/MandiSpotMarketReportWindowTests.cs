@@ -90,5 +90,28 @@ namespace Tests.SolveLia.Commodity
                 Assert.Equal("Bikaner", Convert.ToString(dgvGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_MANDI_NAME].Value));
             }
         }
+
+        // A workspace saved with one mandi row (the layout string the window writes: fields in quotes, the source with its
+        // closing quote only) asks at load for that row with each list quoted, the source as Apply sends it.
+        [Fact]
+        public void WorkspaceLoadAsksForTheSavedMandiSourceQuoted()
+        {
+            List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            using (CFrmMandiSpotMarketReport objForm = new CFrmMandiSpotMarketReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objRequests)
+                        objRequests.Add(f_stRequest);
+                    f_objDataSet = Reply();
+                };
+                objForm.CheckWorkSpaceLoad = true;
+                objForm.m_strWorkspace = "~|1129=2|10048='Pulses'|10049='Chana'|10050='Desi'|10051='Rajasthan'|10052='Bikaner'|10053=AGMARK'|~";
+                objForm.Show();
+                PumpUntil(() => objRequests.Count >= 1);
+                Assert.Equal("|1129=2|10048='Pulses'|10049='Chana'|10050='Desi'|10051='Rajasthan'|10052='Bikaner'|10053='AGMARK'|",
+                    Encoding.ASCII.GetString(objRequests[0].l_btFilterCriteria));
+            }
+        }
     }
 }

@@ -76,5 +76,40 @@ namespace Tests.SolveLia.Commodity
                 Assert.StartsWith("|1127=" + strDay + "|1128=" + strDay + "|1173=AL|", lstFilters[1]);
             }
         }
+
+        // Each loaded row gets its contract's key (as the LME touchline store builds it), which its chart, quote and live
+        // subscription go by.
+        [Fact]
+        public void EachLoadedRowGetsItsContractsKey()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmLMEReportCompositeEvaluation objForm = new CFrmLMEReportCompositeEvaluation())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    DataSet objReply = new DataSet();
+                    DataTable objRows = objReply.Tables.Add("Prices");
+                    foreach (string strColumn in new[] { "sDescription", "nSegmentId", "nInstrumentType", "nFTCode", "sExchangeSymbol", "nClosePrice", "nNetChange" })
+                        objRows.Columns.Add(strColumn);
+                    objRows.Rows.Add("Copper 3M", "27", "1", "4900", @"F2:CA\3M", "9420", "12");
+                    objReply.Tables.Add("Time").Columns.Add("MaxDateTime");
+                    objReply.Tables[1].Rows.Add("2026-12-11 18:00:00");
+                    f_objDataSet = objReply;
+                };
+                objForm.m_eventGetLMESymbol += delegate (TickerPlant_Common.CTickerPlantPortFolioInfo f_objInfo, ref ArrayList f_lstSymbols)
+                {
+                    f_lstSymbols.Add("CU");
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                WindowDriver.Wait(() => dgvGrid.Rows.Count >= 1 && FormFields.Get<TextBox>(objForm, "m_TPTextBoxFromDate").Text != "");
+                string strKey = "";
+                TickerPlant_LME.CLMEMetalTouchlineDetail.CreateKey(27, 1, 4900, Encoding.ASCII.GetBytes(@"F2:CA\3M"), ref strKey);
+                Assert.NotEqual("", strKey);
+                DataTable dtShown = (DataTable)dgvGrid.DataSource;
+                Assert.True(dtShown.Columns.Contains("Key"));
+                Assert.Equal(strKey, Convert.ToString(dtShown.Rows[0]["Key"]));
+            }
+        }
     }
 }
