@@ -123,5 +123,35 @@ namespace Tests.SolveLia.MarketProfile
                 Assert.Equal("100.00-105.00", Convert.ToString(dgvGrid.Rows[0].Cells["Range"].Value));
             }
         }
+
+        // A reply without its last-update table (ranges and quote only) is shown, and the window keeps refreshing.
+        [Fact]
+        public void KeepsRefreshingAfterAReplyWithoutItsLastUpdateTable()
+        {
+            EquityReportsTestData.LogOnWith(4, 1);
+            bool bAnswered = false;
+            using (CFrmMarketProfile objForm = new CFrmMarketProfile(1))
+            {
+                objForm.m_objEventGetChartTitle += delegate (string f_strKey, ref string f_strName)
+                {
+                    f_strName = "RELIANCE EQ";
+                    return 0;
+                };
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    DataSet objReply = Reply(new DateTime(2026, 12, 11, 15, 30, 0));
+                    objReply.Tables.RemoveAt(2);
+                    f_objDataSet = objReply;
+                    bAnswered = true;
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                System.Windows.Forms.Timer objRefresh = FormFields.Get<System.Windows.Forms.Timer>(objForm, "m_objRefreshTimer");
+                objForm.StartProcessing(4, 1, 1, "4|1|2885|EQ|N");
+                PumpUntil(() => bAnswered && dgvGrid.Rows.Count == 2 && objRefresh.Enabled);
+                Assert.Equal("107.35", FormFields.Get<Label>(objForm, "m_labelLTPValue").Text);
+                Assert.True(objRefresh.Enabled);
+            }
+        }
     }
 }
