@@ -350,6 +350,8 @@ namespace TickerPlant_UI
                 GetNoOfNodes(); iLoopCounter++)
             {
                 object objData = f_objLinkListCOMEXFAOScripInfo.GetNode(iLoopCounter);
+                strStrike = "";
+                strOptionType = "";
 
                 // The base date is parsed from text, so the result follows the current culture's
                 // day and month order. In this string both day and month are 1.
@@ -471,6 +473,8 @@ namespace TickerPlant_UI
                 GetNoOfNodes(); iLoopCounter++)
             {
                 object objData = f_objLinkListNYMEXFAOScripInfo.GetNode(iLoopCounter);
+                strStrike = "";
+                strOptionType = "";
 
                 DateTime objDateTime1980Time = Convert.ToDateTime("01/01/1980");
                 DateTime objScripDateTime = Convert.ToDateTime("01/01/1980");
@@ -735,6 +739,7 @@ namespace TickerPlant_UI
                 GetNoOfNodes(); iLoopCounter++)
             {
                 object objData = f_objLinkListMCXSEDERScripInfo.GetNode(iLoopCounter);
+                strStrike = "";
 
                 // This feed counts expiry and reference seconds from 1 Jan 1970, not 1980. For
                 // example, 86400 is 02 JAN 1970.
@@ -846,6 +851,7 @@ namespace TickerPlant_UI
                 GetNoOfNodes(); iLoopCounter++)
             {
                 object objData = f_objLinkListNSEFAOScripInfo.GetNode(iLoopCounter);
+                strStrike = "";
 
                 DateTime objDateTime1980Time = Convert.ToDateTime("01/01/1980");
                 DateTime objScripDateTime = Convert.ToDateTime("01/01/1980");
@@ -1064,6 +1070,7 @@ namespace TickerPlant_UI
                 GetNoOfNodes(); iLoopCounter++)
             {
                 object objData = f_objLinkListNCXFAOScripInfo.GetNode(iLoopCounter);
+                strStrike = "";
 
                 DateTime objDateTime1980Time = Convert.ToDateTime("01/01/1980");
                 DateTime objScripDateTime = Convert.ToDateTime("01/01/1980");
