@@ -45,9 +45,10 @@ namespace TickerPlant_UI
                 // InvalidCastException here, unlike the CSE loop, which skips such nodes.
                 objTickerPlantDCEScripInfo = (TickerPlant_DCE.CTickerPlantDCEScripInfo)f_objNode;
 
-                // Option type, strike and the other strings are declared outside the loop and only
-                // overwritten when set, so a future without an option type or strike carries the
-                // previous node's values into its row.
+                // Option type and strike are cleared for each node and only set when present, so a
+                // future without an option type or strike shows them blank.
+                strOptionType = "";
+                strStrikePrice = "";
                 if (TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btOptionType) != "XX")
                 {
                     strOptionType = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objTickerPlantDCEScripInfo.m_objTickerPlantDCEScripDetail.m_btOptionType);
