@@ -123,5 +123,46 @@ namespace Tests.SolveLia.IntradayBlockDeals
                 Assert.Equal("03-Dec-2025 10:00:00", BulkDealGrid.Cell(dgvGrid, 0, "dtDateTime"));
             }
         }
+
+        // A deal whose message carries no total volume (0) is still shown.
+        [Fact]
+        public void ShowsADealWithoutTotalVolume()
+        {
+            LogOnWithNse();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmIntradayBlockDeals objForm = new CFrmIntradayBlockDeals())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    // The volume typed as the service's schema types its numbers (xs:int).
+                    DataSet objReply = Reply();
+                    DataTable objDeals = objReply.Tables[0].Clone();
+                    objDeals.Columns["Volume"].DataType = typeof(int);
+                    foreach (DataRow objRow in objReply.Tables[0].Rows)
+                        objDeals.ImportRow(objRow);
+                    f_objDataSet = new DataSet();
+                    f_objDataSet.Tables.Add(objDeals);
+                    f_objDataSet.Tables.Add(objReply.Tables[1].Copy());
+                };
+                objForm.SendEventBCastRequestEvnt += nSegment => { };
+                objForm.SendEventDelBCastRequestEvnt += nSegment => { };
+                objForm.Show();
+                Application.DoEvents();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
+                CheckedListBox lstExchange = FormFields.Get<CheckedListBox>(cboExchange, "m_objCheckedListBox");
+                lstExchange.SelectedIndex = 0;
+                cboExchange.SetItemChecked(0, true);
+                WindowDriver.Click(objForm, "m_BtnApply");
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                WindowDriver.Wait(() => dgvGrid.Rows.Count == 1 && !FormFields.Get<Panel>(objForm, "m_PanelFront").Visible);
+
+                CTickerPlantBlockDealInfo objDeal = NseEquityDeal(1594, "INFY", 150000, 20000);
+                objDeal.m_nTotalVolume = 0;
+                Assert.Equal(0, objForm.ProcessMessage(objDeal));
+                Assert.Equal(2, dgvGrid.Rows.Count);
+                Assert.Equal("INFY", BulkDealGrid.Cell(dgvGrid, 0, "sSymbol"));
+                Assert.Equal("3.00", BulkDealGrid.Cell(dgvGrid, 0, "nTradedValue"));
+            }
+        }
     }
 }
