@@ -199,5 +199,53 @@ namespace Tests.SolveLia.IntradayHistory
                 frmUIBase.m_objWorkbook.Close(false, Type.Missing, Type.Missing);
             }
         }
+
+        // A Bursa Malaysia commodity future listed after an option of the same commodity: its row shows no strike and no
+        // option type, not the option's.
+        [Fact]
+        public void ListsAFutureAfterAnOptionWithoutTheOptionsStrike()
+        {
+            LogOn();
+            WriteProfile("Palm", "50|1|1|FCPO");
+            CLINKLIST objList = new CLINKLIST();
+            foreach (string strType in new[] { "C", "XX" })
+            {
+                TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo objScrip = new TickerPlant_BURSAMALAYSIA.CTickerPlantBURSAMALAYSIAScripInfo();
+                objScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nFTCode = strType == "C" ? 8001 : 8002;
+                objScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate = LAST_UPDATE + 100 * 86400;
+                objScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice = strType == "C" ? 400000 : 0;
+                objScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier = 2;
+                Encoding.ASCII.GetBytes(strType).CopyTo(objScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btOptionType, 0);
+                Encoding.ASCII.GetBytes("FCPO " + strType).CopyTo(objScrip.m_objTickerPlantBURSAMALAYSIAScripDetail.m_btDescription, 0);
+                objList.AddNode(objScrip);
+            }
+            using (CFrmIntradayHistory objForm = new CFrmIntradayHistory())
+            {
+                objForm.m_objEventGetProfileData += delegate (ArrayList f_objKeys, CFrmIntradayHistory f_objWindow, ref ArrayList f_objPrivileged)
+                {
+                    foreach (string strKey in f_objKeys)
+                    {
+                        f_objWindow.ProcessProfileSearchInfo(50, 1, strKey, objList);
+                        f_objPrivileged.Add(strKey);
+                    }
+                };
+                objForm.m_eventGetTimeStamp += delegate (ref int f_nTimeStamp) { f_nTimeStamp = LAST_UPDATE; };
+                objForm.m_eventEnableIntraDayHistoryToolStrip += delegate { };
+                objForm.Show();
+                Application.DoEvents();
+
+                ComboBox cboProfile = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxSelectProfile");
+                cboProfile.Items.Add("Palm");
+                cboProfile.SelectedItem = "Palm";
+
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                Assert.Equal(2, dgvGrid.Rows.Count);
+                Assert.Equal("4000.0000", Convert.ToString(dgvGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_N_STRIKE_PRICE].Value));
+                Assert.Equal("C", Convert.ToString(dgvGrid.Rows[0].Cells[frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_SOPTION_TYPE_STRING].Value));
+                Assert.Equal("FCPO XX", Convert.ToString(dgvGrid.Rows[1].Cells["Symbol Info"].Value));
+                Assert.Equal("", Convert.ToString(dgvGrid.Rows[1].Cells[frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_N_STRIKE_PRICE].Value));
+                Assert.Equal("", Convert.ToString(dgvGrid.Rows[1].Cells[frmUIBase.TERMINAL_COLUMN_DISPLAY_NAME_SOPTION_TYPE_STRING].Value));
+            }
+        }
     }
 }
