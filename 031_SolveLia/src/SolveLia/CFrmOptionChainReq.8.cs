@@ -178,9 +178,9 @@ namespace TickerPlant_UI
 						dtInstrumentExpiryDateTime = Convert.ToDateTime(CCommonFunctions.ConvertToDateTime(objtplMCX.m_nMCXContractExpiry, "2"));
 						TimeSpan diffIExpTime = dtInstrumentExpiryDateTime - m_dtDateTime;
 						double dblIDiffExpTime = diffIExpTime.TotalSeconds;
-						// dblBaseTime stays 0 in this method, so the option counts as expired only
-						// when its expiry falls before the 1980 epoch.
-						double dblExpValue = dblIDiffExpTime - dblBaseTime;
+						// The message time is taken back to the start of its day, so the option
+						// stays live through its expiry day and counts as expired from the next day.
+						double dblExpValue = dblIDiffExpTime - (dblTime - dblTime % 86400);
 						if (dblExpValue < 0)
 						{
 							bIsExpiredOption = true;
@@ -1090,9 +1090,8 @@ namespace TickerPlant_UI
 						dtInstrumentExpiryDateTime = Convert.ToDateTime(CCommonFunctions.ConvertToDateTime(objtplMCX.m_nMCXContractExpiry, "2"));
 						TimeSpan diffIExpTime = dtInstrumentExpiryDateTime - m_dtDateTime;
 						double dblIDiffExpTime = diffIExpTime.TotalSeconds;
-						// dblBaseTime is 0 here as well, so an expiry after 1980 always counts as
-						// live.
-						double dblExpValue = dblIDiffExpTime - dblBaseTime;
+						// As above, measured from the start of the message's day.
+						double dblExpValue = dblIDiffExpTime - (dblTime - dblTime % 86400);
 						if (dblExpValue < 0)
 						{
 							bIsExpiredOption = true;
