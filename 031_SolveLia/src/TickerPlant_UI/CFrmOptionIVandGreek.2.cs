@@ -126,9 +126,9 @@ namespace TickerPlant_UI
 
                     TimeSpan diff = dtExpDate - startDate; //Difference between Expiry date date 
                     double m_nDays = diff.TotalSeconds;
-                    // m_nMaturity is never changed from 0 in this method. As a result, the expiry
-                    // test reduces to whether the expiry date is before 1980, and the max() below
-                    // always keeps the message time.
+                    // m_nMaturity holds the message time in seconds since 1980, so the contract
+                    // counts as expired once its expiry falls before the message time.
+                    m_nMaturity = m_nCurrentDateTimeStamp;
                     double m_nDaysforExpiry = m_nDays - m_nMaturity;
                     string m_strDateForEpiry = "";
 
