@@ -24,7 +24,8 @@ namespace TickerPlant_UI
                 {
                     // j, a, nSeriesserNumber and nInstrumentType live outside the row loop. If a
                     // row has no usable value for one of them, it keeps the value from the
-                    // previous row, except j, which is set to 0 when the expiry column is missing.
+                    // previous row, except j, which is set to 0 when the expiry column is missing,
+                    // and a, which is reset to 0 for each row.
                     int j = 0;
                     int a = 0;
                     int nSeriesserNumber = 0;
@@ -37,6 +38,7 @@ namespace TickerPlant_UI
                     {
                         for (sValue = 0; sValue < m_objDataSetPutCallValues.Tables[0].Rows.Count; sValue++)
                         {
+                            a = 0;
                             // The exchange is chosen by the combo's display text. A text that
                             // matches none of the three items sends no request for that row.
                             if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
@@ -69,7 +71,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_objDataSetPutCallValues.Tables[0].Columns.Contains(TERMINAL_COLUMN_NSTRIKE_PRICE))
                                 {
-                                    // A DBNull strike leaves a unchanged from the previous row.
+                                    // A DBNull strike leaves a at 0.
                                     if (!Convert.IsDBNull(m_objDataSetPutCallValues.Tables[0].Rows[sValue][TERMINAL_COLUMN_NSTRIKE_PRICE]))
                                     {
                                         double Prize = Convert.ToDouble(m_objDataSetPutCallValues.Tables[0].Rows[sValue][TERMINAL_COLUMN_NSTRIKE_PRICE]);
