@@ -839,16 +839,15 @@ namespace TickerPlant_UI
                             if (iNoOfDaysToSettlement / 30 >= 12)
                             {
                                 // For a year or more, only tenors of at least 365 days qualify.
-                                // The first shorter row ends the scan, so such rows must come
-                                // first in the table.
+                                // A shorter row is skipped, so if no row is 365 or more the
+                                // result stays 0.
                                 if (dNoOfDays >= 365)
                                 {
                                     dReturnValue =  Convert.ToDouble(f_objdtRates.Rows[iLoop]["nIndexRate"]);
                                 }
                                 else
                                 {
-                                    //no more days required to be checked..
-                                    break;
+                                    continue;
                                 }
                             }
                         }
