@@ -307,11 +307,10 @@ namespace TickerPlant_UI
                         nExpCalBaseForCalculation = l_objTouchlineNSE.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                         TimeSpan nTimeDifference1 = (ExpiaryDateTime - ODateStart);
                         Double nExpiryDateTimeStamp1 = nTimeDifference1.TotalSeconds;
-                        // nExpiryDateTimeStamp keeps its starting value of 0 in this method. So
-                        // this is the expiry's seconds since 1980, and it is negative only for an
-                        // expiry before that date. A negative value sets bFlagTimeStamp, which
-                        // skips the implied-volatility calculation.
-                        Double nTimeToExpiration = nExpiryDateTimeStamp1 - nExpiryDateTimeStamp;
+                        // The expiry is measured from the message time, so this is negative once
+                        // the expiry falls before the message time. A negative value sets
+                        // bFlagTimeStamp, which skips the implied-volatility calculation.
+                        Double nTimeToExpiration = nExpiryDateTimeStamp1 - nMsgTimeStamp;
 
                         if (nTimeToExpiration < 0)
                         {
@@ -624,7 +623,7 @@ namespace TickerPlant_UI
                         nExpCalBaseForCalculation = l_objTouchlineNSE.m_objTickerPlantMsgHeader.m_nMsgTimeStamp;
                         TimeSpan nTimeDifference1 = (ExpiaryDateTime - ODateStart);
                         Double nExpiryDateTimeStamp1 = nTimeDifference1.TotalSeconds;
-                        Double nTimeToExpiration = nExpiryDateTimeStamp1 - nExpiryDateTimeStamp;
+                        Double nTimeToExpiration = nExpiryDateTimeStamp1 - nMsgTimeStamp;
 
                         if (nTimeToExpiration < 0)
                         {
