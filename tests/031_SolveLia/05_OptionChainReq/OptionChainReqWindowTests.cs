@@ -180,5 +180,67 @@ namespace Tests.SolveLia.OptionChainReq
                 Assert.Single(objBoxes.Texts);
             }
         }
+
+        [Fact]
+        public void SolvesTheVolatilityThroughTheExpiryDayAndNotForAContractPastIt()
+        {
+            WindowDriver.SetVisualDefaults();
+            DateTime dtExpiry = new DateTime(2024, 3, 28);
+            DateTime dtBase = new DateTime(1980, 1, 1);
+            int nExpiry = Seconds(dtBase, dtExpiry);
+            MasterTable.Write("NSEOptionsScripMaster", "sSymbol C 10 0, nFTCode N 10 0, sInstName C 6 0, sOptType C 2 0, nStrikePr N 10 0, nExpryDate N 10 0",
+                new object[] { "NIFTY", 26000, "OPTIDX", "CE", 1000000, nExpiry },
+                new object[] { "NIFTY", 26000, "OPTIDX", "PE", 1000000, nExpiry });
+            MasterTable.OpenDataLayer();
+            // The call is quoted at 10:00 of its expiry day, 6.5 hours before the 16:30 close: T = 0.00074201 year, and at
+            // 20 % volatility S = K = 10000 give 10000 (2 N(0.002724) - 1) = 21.73. The put is quoted at 10:00 of the day
+            // after: it has expired, and no volatility is solved for it.
+            CNSEDataInfo objStore = new CNSEDataInfo();
+            Touchline(objStore, 35001, "CE", 1000000, nExpiry, Seconds(dtBase, dtExpiry.AddHours(10)), 2173, 2170, 2175, 4200);
+            Touchline(objStore, 35002, "PE", 1000000, nExpiry, Seconds(dtBase, dtExpiry.AddHours(34)), 2173, 2170, 2175, 3900);
+
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmOptionChainReq objWindow = new CFrmOptionChainReq())
+            {
+                foreach (EventInfo objEvent in typeof(CFrmOptionChainReq).GetEvents(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                {
+                    if (objEvent.Name.StartsWith("m_event") && objEvent.Name != "m_eventOptionchaintouchlineData")
+                    {
+                        ParameterInfo[] arrParameters = objEvent.EventHandlerType.GetMethod("Invoke").GetParameters();
+                        objEvent.AddEventHandler(objWindow, Expression.Lambda(objEvent.EventHandlerType, Expression.Empty(),
+                            Array.ConvertAll(arrParameters, objParameter => Expression.Parameter(objParameter.ParameterType))).Compile());
+                    }
+                }
+                objWindow.m_eventOptionchaintouchlineData += delegate (CFrmOptionChainReq f_objForm, int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+                {
+                    CTickerPlantNSEFAOTouchline objRecord = new CTickerPlantNSEFAOTouchline();
+                    if (objStore.GetNSEFAOTouchlineRecord(f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, objRecord) == 0)
+                    {
+                        f_objForm.ProcessMessage(objRecord, 0);
+                    }
+                };
+                objWindow.GetWebServiceDataEvent += delegate (object f_objForm, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Chain(nExpiry);
+                };
+                objWindow.StartPosition = FormStartPosition.CenterScreen;
+                objWindow.Show();
+                Application.DoEvents();
+
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSymbol").SelectedIndex = 1;
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExpiry").SelectedIndex = 1;
+                FormFields.Get<TextBox>(objWindow, "m_txtGap").Text = "200";
+                FormFields.Get<CheckBox>(objWindow, "m_chkBoxUnderlying").Checked = true;
+                FormFields.Get<TextBox>(objWindow, "m_txtUnderlying").Text = "10000";
+                WindowDriver.Click(objWindow, "m_BtnApply");
+                DataGridView dgvCall = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Call");
+                DataGridView dgvPut = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Put");
+                WindowDriver.Wait(() => dgvCall.Rows.Count == 1 && dgvPut.Rows.Count == 1);
+
+                Assert.InRange(Convert.ToDouble(dgvCall.Rows[0].Cells["NIMPLIED_VOLATILITY"].Value), 0.199, 0.201);
+                Assert.Equal("0", Convert.ToString(dgvPut.Rows[0].Cells["NIMPLIED_VOLATILITY"].Value));
+                Assert.Empty(objBoxes.Texts);
+            }
+        }
     }
 }
