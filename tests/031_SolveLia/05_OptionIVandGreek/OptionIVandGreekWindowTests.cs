@@ -176,5 +176,62 @@ namespace Tests.SolveLia
                 Assert.Single(objBoxes.Texts);
             }
         }
+
+        [Fact]
+        public void SolvesNoVolatilityForAContractQuotedAfterItsExpiry()
+        {
+            SetDefaultVisualSettings();
+            DateTime dtExpiry = new DateTime(2024, 3, 28);
+            int nExpiry = Seconds(new DateTime(1980, 1, 1), dtExpiry);
+            MasterTable.Write("NSEOptionsScripMaster", "sSymbol C 10 0, nFTCode N 10 0, sInstName C 6 0, sOptType C 2 0, nStrikePr N 10 0, nExpryDate N 10 0",
+                new object[] { "NIFTY", 26000, "OPTIDX", "CE", STRIKE, nExpiry },
+                new object[] { "NIFTY", 26000, "OPTIDX", "PE", STRIKE, nExpiry });
+            MasterTable.OpenDataLayer();
+            // The call's quote is stamped a day after its expiry: it has expired, and no volatility is solved for it.
+            CNSEDataInfo objStore = new CNSEDataInfo();
+            Touchline(objStore, NIFTY_CE, "CE", nExpiry, Seconds(new DateTime(1980, 1, 1), dtExpiry.AddDays(1)), 30390);
+
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmOptionIVandGreek objWindow = new CFrmOptionIVandGreek())
+            {
+                objWindow.m_eventOptionchainBcast += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionchainDelcast += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionchainEQBcast += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionchainEQDelcast += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionchainBcastEQIndex += delegate (CIndicesSegment f_objIndex, short f_nType) { };
+                objWindow.m_eventOptionGreeksBcastEQIndex += delegate (CFrmOptionIVandGreek f_objForm, string f_strSymbol, short f_nType) { };
+                objWindow.m_eventOptionchainEQIndicesDelcast += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionGreeksEQTouchlineData += delegate (ArrayList f_objList, short f_nType, CFrmOptionIVandGreek f_objForm, int f_nFTCode, byte[] f_btSeries, byte f_btMarket) { };
+                objWindow.m_eventOptionChainDelBcastNSECUR += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionChainDelBcastNSECURFUT += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionChainBcastNSECUR += delegate (ArrayList f_objList, short f_nType) { };
+                objWindow.m_eventOptionchaintouchlineData += delegate (CFrmOptionIVandGreek f_objForm, int f_nFTCode, byte[] f_btInstrument, int f_nExpiryDate, int f_nStrikePrice, byte[] f_btOptionType, int f_nMessageType)
+                {
+                    CTickerPlantNSEFAOTouchline objRecord = new CTickerPlantNSEFAOTouchline();
+                    if (objStore.GetNSEFAOTouchlineRecord(f_nFTCode, f_btInstrument, f_nExpiryDate, f_nStrikePrice, f_btOptionType, objRecord) == 0)
+                    {
+                        f_objForm.ProcessMessage(objRecord, 0);
+                    }
+                };
+                objWindow.GetWebServiceDataEvent += delegate (object f_objForm, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Chain(nExpiry);
+                };
+                objWindow.StartPosition = FormStartPosition.CenterScreen;
+                objWindow.Show();
+                Application.DoEvents();
+
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxSymbol").SelectedIndex = 1;
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxExpiry").SelectedIndex = 1;
+                FormFields.Get<CheckBox>(objWindow, "m_chkBoxUnderlying").Checked = true;
+                FormFields.Get<TextBox>(objWindow, "m_txtUnderlying").Text = "10000";
+                WindowDriver.Click(objWindow, "m_BtnApply");
+                DataGridView dgvCall = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView_Call");
+                WindowDriver.Wait(() => dgvCall.Rows.Count > 0 && Convert.ToString(dgvCall.Rows[0].Cells["nLTP"].Value) == "303.90");
+
+                Assert.Equal("", Convert.ToString(dgvCall.Rows[0].Cells["NIMPLIED_VOLATILITY"].Value));
+                Assert.Empty(objBoxes.Texts);
+            }
+        }
     }
 }
