@@ -780,7 +780,10 @@ namespace TickerPlant_UI
                 string symbolDetail = l_strExchange + "_" + l_strInstrumentType + "_" + l_strSymbol + "_" + l_nMsgCode;
                 // This list drives RefreshGrid and the Delete handler, while the string below is
                 // what the workspace saves. Both must be kept in step.
-                l_strSymbolList.Add(symbolDetail);
+                if (!l_strSymbolList.Contains(symbolDetail))
+                {
+                    l_strSymbolList.Add(symbolDetail);
+                }
                 if (m_strWorkspaceSymbolList == "")
                 {
                     m_strWorkspaceSymbolList = symbolDetail;
@@ -1367,9 +1370,14 @@ namespace TickerPlant_UI
             short l_nExpiryValid = 1;
             for (int l_nCount = 0; l_nCount < l_strSymbolList.Count; l_nCount++)
             {
-                // Each entry must have at least four "_" parts, and the fourth must parse as an
-                // int; otherwise the loop throws and the remaining entries are not requested.
+                // An entry with fewer than four "_" parts, such as the empty one of an empty
+                // workspace, is skipped; the fourth part must parse as an int, otherwise the loop
+                // throws and the remaining entries are not requested.
                 string[] l_stSplit = l_strSymbolList[l_nCount].ToString().Split('_');
+                if (l_stSplit.Length < 4)
+                {
+                    continue;
+                }
                 string l_strExchange = l_stSplit[0];
                 string l_strInstrumentType = l_stSplit[1];
                 string l_strSymbol = l_stSplit[2];
@@ -1569,9 +1577,10 @@ namespace TickerPlant_UI
                             {
                                 m_objNSEFAODeleteKeyArrayList.Add(l_strFAOScripKey);
                             }
-                            // The key is written to the response copy, not to m_dtOptionChain. The
-                            // grid's key cells come from the response's own key columns.
+                            // The key is written to the response copy and to the grid's row, whose
+                            // key cells the Delete handler reads.
                             m_objDataSetCopy.Tables[0].Rows[0][TERMINAL_COLUMN_PE_KEY] = l_strFAOScripKey;
+                            SetOptionChainKey(TERMINAL_COLUMN_PE_KEY, l_strFAOScripKey);
                             m_eventOptionChgInOIAnalysistouchlineData(this, l_nFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_nInstrumentTypes);
                             if (m_objDataSetCopy.Tables[0].Columns.Contains(TERMINAL_COLUMN_NFTCODE))
                             {
@@ -1618,6 +1627,7 @@ namespace TickerPlant_UI
                                 m_objNSEFAODeleteKeyArrayList.Add(l_strFAOScripKey);
                             }
                             m_objDataSetCopy.Tables[0].Rows[0][TERMINAL_COLUMN_CE_KEY] = l_strFAOScripKey;
+                            SetOptionChainKey(TERMINAL_COLUMN_CE_KEY, l_strFAOScripKey);
                             m_eventOptionChgInOIAnalysistouchlineData(this, l_nFTCode, l_btInstrument, l_nExpiryDate, l_nStrikePrice, l_btOptionType, l_nInstrumentTypes1);
                         }
                     }
@@ -1625,6 +1635,16 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             { }
+        }
+
+        private void SetOptionChainKey(string f_strColumn, string f_strKey)
+        {
+            DataRow l_drResponse = m_objDataSetCopy.Tables[0].Rows[0];
+            DataRow l_drRow = m_dtOptionChain.Rows.Find(new object[] { l_drResponse[TERMINAL_COLUMN_NFTCODE].ToString(), l_drResponse[TERMINAL_COLUMN_SINSTRUMENT_NAME].ToString(), l_drResponse["sSymbol"].ToString(), CCommonFunctions.ConvertToDateTime(Convert.ToDouble(l_drResponse[TERMINAL_COLUMN_NEXPIRYDATE].ToString()), "4") });
+            if (l_drRow != null)
+            {
+                l_drRow[f_strColumn] = f_strKey;
+            }
         }
 
         private void SendFAOBroadCast()
