@@ -710,6 +710,7 @@ namespace TickerPlant_UI
             catch (Exception ex)
             {
                 CErrorLog.WriteLog("CFrmOptionIVandGreek", "SetAttributes()", ex.Message, 3);
+                m_PanelFront.Visible = false;
             }
 
         }
