@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
@@ -81,6 +82,58 @@ namespace Tests.SolveLia.OptionOIAnalysis
                 string strExpiry = CCommonFunctions.ConvertToDateTime(dExpiry, "4");
                 Assert.Equal(new[] { "NIFTY", strExpiry, "25000", "24500", "23500", "" }, Row(dgvGrid, 0));
                 Assert.Equal(new[] { "BANKNIFTY", strExpiry, "53000", "", "51000", "50500" }, Row(dgvGrid, 1));
+            }
+        }
+
+        // Stands for 046's unsubscribe handler: keeps the keys each call releases.
+        private sealed class Released
+        {
+            public readonly List<string[]> Calls = new List<string[]>();
+            public void Record(System.Collections.ArrayList f_objKeys, short f_nType)
+            {
+                Calls.Add((string[])f_objKeys.ToArray(typeof(string)));
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(CFrmOptionOIAnalysis))]
+        [InlineData(typeof(CFrmOptionChgInOIAnalysis))]
+        public void DeletingARowReleasesTheContractsItsAddSubscribed(Type f_objWindowType)
+        {
+            WindowDriver.SetVisualDefaults();
+            Released objReleased = new Released();
+            using (frmUIBase objForm = (frmUIBase)Activator.CreateInstance(f_objWindowType))
+            {
+                foreach (System.Reflection.EventInfo objEvent in f_objWindowType.GetEvents())
+                {
+                    if (objEvent.Name == "m_eventOptionchainDelcast")
+                    {
+                        objEvent.AddEventHandler(objForm, Delegate.CreateDelegate(objEvent.EventHandlerType, objReleased, "Record"));
+                    }
+                    else if (objEvent.Name.StartsWith("m_eventOption"))
+                    {
+                        System.Reflection.ParameterInfo[] arrParameters = objEvent.EventHandlerType.GetMethod("Invoke").GetParameters();
+                        objEvent.AddEventHandler(objForm, System.Linq.Expressions.Expression.Lambda(objEvent.EventHandlerType, System.Linq.Expressions.Expression.Empty(),
+                            Array.ConvertAll(arrParameters, objParameter => System.Linq.Expressions.Expression.Parameter(objParameter.ParameterType))).Compile());
+                    }
+                }
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply(1450000000);
+                };
+                objForm.Show();
+                Application.DoEvents();
+
+                FormFields.Call(objForm, "FormAndProcessRequest", "NSE", "NIFTY", "OPTIDX", 1450000000);
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                WindowDriver.Wait(() => dgvGrid.Rows.Count == 2);
+
+                // The add subscribed the first row's put and call; Delete on that row releases both.
+                dgvGrid.CurrentCell = dgvGrid.Rows[0].Cells["sSymbol"];
+                FormFields.Call(objForm, "m_dgvGridView_KeyDown", dgvGrid, new KeyEventArgs(Keys.Delete));
+                Assert.Single(objReleased.Calls);
+                Assert.Equal(2, objReleased.Calls[0].Length);
+                Assert.Single(dgvGrid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
             }
         }
 
