@@ -143,8 +143,7 @@ namespace TickerPlant_UI
                 {
                     m_bDelayForNSEEq = true;
                 }
-                // Unlike the two checks above, this one sets its flag on a result of 0.
-                if (CCommonFunctions.IsDelayExists(34, 3) == 0)
+                if (CCommonFunctions.IsDelayExists(34, 3) == 1)
                 {
                     m_bDelayForMCXSXEQ = true;
                 }
