@@ -69,7 +69,7 @@ namespace TickerPlant_UI
         private const string INFOFEED_VALIDATE_INTEREST_RATE = "Please enter valid interest rate value within range -1000 to +1000";
         private const string m_strFormTitle = "Option Calculator";
         private const string INFOFEED_VALIDATE_DIVIDEND_YIELD = "Please enter valid dividend yield value within range -1000 to +1000";
-        private const string INFOFEED_VALIDATE_VOLATILITY = "Please enter valid volatility value within range -1000 to +1000, zero is not valid value";
+        private const string INFOFEED_VALIDATE_VOLATILITY = "Please enter valid volatility value within range 0 to +1000, zero is not valid value";
         private const string INFOFEED_VALIDATE_UNDERLYING = "Please enter valid underlying value greater than zero";
         private const string INFOFEED_VALIDATE_SPOT_PRICE = "Please enter correct Spot Price";
         private const string INFOFEED_VALIDATE_MARKET_PRICE = "Please enter correct Market Price";
