@@ -67,6 +67,39 @@ namespace Tests.SolveLia
             }
         }
 
+        [Fact]
+        public void RefusesANegativeVolatilityAndAMistypedUnderlyingPrice()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmOptionCalculator objWindow = new CFrmOptionCalculator())
+            {
+                objWindow.StartPosition = FormStartPosition.CenterScreen;
+                objWindow.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                objWindow.ShowInfoFromQuickWatch("NSE", "RELIANCE", "CE", "30 Jan 2025", 105, 1, FT_CODE, "OPTSTK", "EQ", 0, "105");
+                FormFields.Get<CheckBox>(objWindow, "m_chkBoxUnderlying").Checked = true;
+                FormFields.Get<TextBox>(objWindow, "m_TxtBoxSpotPrice").Text = "100";
+                FormFields.Get<TextBox>(objWindow, "m_TxtBoxVolatilityPercent").Text = "-25";
+                FormFields.Get<TextBox>(objWindow, "m_TxtBoxInterestRatePercent").Text = "7";
+                FormFields.Get<TextBox>(objWindow, "m_TxtboxDividendYieldPercent").Text = "1";
+                WindowDriver.Click(objWindow, "m_BtnAdd");
+                Assert.Equal(1, objBoxes.Texts.Count);
+                Assert.StartsWith("Please enter valid volatility value", objBoxes.Texts[0]);
+                Assert.Equal(0, dgvGrid.RowCount);
+
+                // the price box takes digits and points: "1..5" is no number
+                FormFields.Get<TextBox>(objWindow, "m_TxtBoxVolatilityPercent").Text = "25";
+                FormFields.Get<TextBox>(objWindow, "m_TxtBoxSpotPrice").Text = "1..5";
+                WindowDriver.Click(objWindow, "m_BtnAdd");
+                Assert.Equal(new[] { "Please enter valid underlying value greater than zero" }, objBoxes.Texts.GetRange(1, objBoxes.Texts.Count - 1));
+                Assert.Equal(0, dgvGrid.RowCount);
+
+                FormFields.Get<TextBox>(objWindow, "m_TxtBoxSpotPrice").Text = "100";
+                WindowDriver.Click(objWindow, "m_BtnAdd");
+                Assert.Equal(1, dgvGrid.RowCount);
+            }
+        }
+
         // An NSE F&O touchline of the contract, as the feed's NSE part builds it (prices in paise).
         private static CTickerPlantNSEFAOTouchline Touchline(string f_strOptionType, int f_nStrike, int f_nExpiry, int f_nTime, int f_nClose)
         {
