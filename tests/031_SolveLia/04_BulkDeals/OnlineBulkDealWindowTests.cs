@@ -91,5 +91,27 @@ namespace Tests.SolveLia.BulkDeals
                 Assert.Equal(new[] { "Banks" }, objProfiles.ToArray());
             }
         }
+
+        // The log-on's privileges delay NSE and BSE equity but not MCX-SX: the predefined portfolios stay offered.
+        [Fact]
+        public void OffersThePredefinedPortfoliosWhileMcxSxEquityIsLive()
+        {
+            System.Collections.Hashtable objPrivileges = CCommonFunctions.m_objUserPrivilegesHash;
+            CCommonFunctions.m_objUserPrivilegesHash = new System.Collections.Hashtable { { "3|1", "15" }, { "4|1", "15" }, { "34|3", "0" } };
+            try
+            {
+                using (CFrmOnlineBulkDeal objForm = new CFrmOnlineBulkDeal())
+                {
+                    objForm.Show();
+                    Application.DoEvents();
+                    FormFields.Call(objForm, "m_ContextMenuStrip_Opening", null, new System.ComponentModel.CancelEventArgs());
+                    Assert.True(FormFields.Get<ToolStripMenuItem>(objForm, "m_ToolStripMenuItemPredefinedPortfolio").Enabled);
+                }
+            }
+            finally
+            {
+                CCommonFunctions.m_objUserPrivilegesHash = objPrivileges;
+            }
+        }
     }
 }
