@@ -90,8 +90,8 @@ namespace Tests.SolveLia
             }
         }
 
-        // A new user's dialog, answered message boxes, and the user's Preferences.dat; the user's folders go afterwards.
-        private static void WithNewUser(Action<CFrmPreferences, MessageBoxCatcher, string> f_fnTest)
+        [Fact]
+        public void ChartDefaultsResetThenARefusedTimeKeepsTheSavedChartDefaults()
         {
             string strUserId = "pref" + Guid.NewGuid().ToString("N").Substring(0, 8);
             string strUserPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + strUserId;
@@ -99,12 +99,18 @@ namespace Tests.SolveLia
             Directory.CreateDirectory(strUserPath + "\\Portfolio\\Ticker");
             CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
             CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            // the chart defaults the user saved from a chart
+            File.WriteAllText(strUserPath + "\\ChartDefaultSettings.dat", "saved");
             try
             {
                 using (CFrmPreferences objPreferences = Open(strUserId))
                 using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
                 {
-                    f_fnTest(objPreferences, objBoxes, strUserPath);
+                    FormFields.Call(objPreferences, "m_BtnChartDefaultSettings_Click", null, EventArgs.Empty);
+                    FormFields.Get<TextBox>(objPreferences, "m_TxtBoxChartStartTime").Text = "09.15";
+                    FormFields.Call(objPreferences, "m_BtnOK_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "Time should be in hh:mm format." }, objBoxes.Texts);
+                    Assert.True(File.Exists(strUserPath + "\\ChartDefaultSettings.dat"));
                 }
             }
             finally
@@ -114,21 +120,6 @@ namespace Tests.SolveLia
                     if (Directory.Exists(strPath)) Directory.Delete(strPath, true); else File.Delete(strPath);
                 }
             }
-        }
-
-        [Fact]
-        public void ChartDefaultsResetThenARefusedTimeKeepsTheSavedChartDefaults()
-        {
-            WithNewUser((objPreferences, objBoxes, strUserPath) =>
-            {
-                // the chart defaults the user saved from a chart
-                File.WriteAllText(strUserPath + "\\ChartDefaultSettings.dat", "saved");
-                FormFields.Call(objPreferences, "m_BtnChartDefaultSettings_Click", null, EventArgs.Empty);
-                FormFields.Get<TextBox>(objPreferences, "m_TxtBoxChartStartTime").Text = "09.15";
-                FormFields.Call(objPreferences, "m_BtnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "Time should be in hh:mm format." }, objBoxes.Texts);
-                Assert.True(File.Exists(strUserPath + "\\ChartDefaultSettings.dat"));
-            });
         }
     }
 }
