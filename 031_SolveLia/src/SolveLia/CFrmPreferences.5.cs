@@ -325,8 +325,8 @@ namespace TickerPlant_UI
                     {
                         string l_strdivisor = (string)CUIFunctions.m_objHashTableUserDefinedPreferences["13|1|1|4929"];
                         string[] l_arraystrdivisor = l_strdivisor.Split(':');
-                        l_nDivisor = Convert.ToInt32(l_arraystrdivisor[1]);
-                        l_nPrecision = Convert.ToInt32(l_arraystrdivisor[2]);
+                        l_nDivisor = GetUserDefinedPart(l_arraystrdivisor, 1);
+                        l_nPrecision = GetUserDefinedPart(l_arraystrdivisor, 2);
                     }
                     m_dgvUserDefined.Rows[l_nRow].Cells[1].Value = l_nDivisor;
                     m_dgvUserDefined.Rows[l_nRow].Cells[3].Value = l_nPrecision;
@@ -343,8 +343,8 @@ namespace TickerPlant_UI
                     {
                         string l_strdivisor = (string)CUIFunctions.m_objHashTableUserDefinedPreferences["13|1|1|4907"];
                         string[] l_arraystrdivisor = l_strdivisor.Split(':');
-                        l_nDivisor = Convert.ToInt32(l_arraystrdivisor[1]);
-                        l_nPrecision = Convert.ToInt32(l_arraystrdivisor[2]);
+                        l_nDivisor = GetUserDefinedPart(l_arraystrdivisor, 1);
+                        l_nPrecision = GetUserDefinedPart(l_arraystrdivisor, 2);
                     }
                     m_dgvUserDefined.Rows[l_nRow].Cells[1].Value = l_nDivisor;
                     m_dgvUserDefined.Rows[l_nRow].Cells[3].Value = l_nPrecision;
@@ -363,8 +363,8 @@ namespace TickerPlant_UI
                     {
                         string l_strdivisor = (string)CUIFunctions.m_objHashTableUserDefinedPreferences["5|1|1|4900"];
                         string[] l_arraystrdivisor = l_strdivisor.Split(':');
-                        l_nDivisor = Convert.ToInt32(l_arraystrdivisor[1]);
-                        l_nPrecision = Convert.ToInt32(l_arraystrdivisor[2]);
+                        l_nDivisor = GetUserDefinedPart(l_arraystrdivisor, 1);
+                        l_nPrecision = GetUserDefinedPart(l_arraystrdivisor, 2);
                     }
                     m_dgvUserDefined.Rows[l_nRow].Cells[1].Value = l_nDivisor;
                     m_dgvUserDefined.Rows[l_nRow].Cells[3].Value = l_nPrecision;
@@ -381,8 +381,8 @@ namespace TickerPlant_UI
                     {
                         string l_strdivisor = (string)CUIFunctions.m_objHashTableUserDefinedPreferences["5|1|1|4907"];
                         string[] l_arraystrdivisor = l_strdivisor.Split(':');
-                        l_nDivisor = Convert.ToInt32(l_arraystrdivisor[1]);
-                        l_nPrecision = Convert.ToInt32(l_arraystrdivisor[2]);
+                        l_nDivisor = GetUserDefinedPart(l_arraystrdivisor, 1);
+                        l_nPrecision = GetUserDefinedPart(l_arraystrdivisor, 2);
                     }
                     m_dgvUserDefined.Rows[l_nRow].Cells[1].Value = l_nDivisor;
                     m_dgvUserDefined.Rows[l_nRow].Cells[3].Value = l_nPrecision;
@@ -401,8 +401,8 @@ namespace TickerPlant_UI
                     {
                         string l_strdivisor = (string)CUIFunctions.m_objHashTableUserDefinedPreferences["5|1|1|4900|"];
                         string[] l_arraystrdivisor = l_strdivisor.Split(':');
-                        l_nDivisor = Convert.ToInt32(l_arraystrdivisor[1]);
-                        l_nPrecision = Convert.ToInt32(l_arraystrdivisor[2]);
+                        l_nDivisor = GetUserDefinedPart(l_arraystrdivisor, 1);
+                        l_nPrecision = GetUserDefinedPart(l_arraystrdivisor, 2);
                     }
                     m_dgvUserDefined.Rows[l_nRow].Cells[1].Value = l_nDivisor;
                     m_dgvUserDefined.Rows[l_nRow].Cells[3].Value = l_nPrecision;
@@ -421,8 +421,8 @@ namespace TickerPlant_UI
                     {
                         string l_strdivisor = (string)CUIFunctions.m_objHashTableUserDefinedPreferences["8|1|1|5054"];
                         string[] l_arraystrdivisor = l_strdivisor.Split(':');
-                        l_nDivisor = Convert.ToInt32(l_arraystrdivisor[1]);
-                        l_nPrecision = Convert.ToInt32(l_arraystrdivisor[2]);
+                        l_nDivisor = GetUserDefinedPart(l_arraystrdivisor, 1);
+                        l_nPrecision = GetUserDefinedPart(l_arraystrdivisor, 2);
                     }
                     m_dgvUserDefined.Rows[l_nRow].Cells[1].Value = l_nDivisor;
                     m_dgvUserDefined.Rows[l_nRow].Cells[3].Value = l_nPrecision;
@@ -439,8 +439,8 @@ namespace TickerPlant_UI
                         {
                             string l_strdivisor = (string)CUIFunctions.m_objHashTableUserDefinedPreferences["8|1|1|4904"];
                             string[] l_arraystrdivisor = l_strdivisor.Split(':');
-                            l_nDivisor = Convert.ToInt32(l_arraystrdivisor[1]);
-                            l_nPrecision = Convert.ToInt32(l_arraystrdivisor[2]);
+                            l_nDivisor = GetUserDefinedPart(l_arraystrdivisor, 1);
+                            l_nPrecision = GetUserDefinedPart(l_arraystrdivisor, 2);
                         }
                         m_dgvUserDefined.Rows[l_nRow].Cells[1].Value = l_nDivisor;
                         m_dgvUserDefined.Rows[l_nRow].Cells[3].Value = l_nPrecision;
@@ -452,6 +452,15 @@ namespace TickerPlant_UI
             catch (Exception)
             {
             }
+        }
+        private static int GetUserDefinedPart(string[] f_arrayParts, int f_nIndex)
+        {
+            int l_nValue = 0;
+            if (f_arrayParts.Length > f_nIndex)
+            {
+                int.TryParse(f_arrayParts[f_nIndex], out l_nValue);
+            }
+            return l_nValue;
         }
         //Added to save User Defined Attribute Settings
         public void GetUserDefinedAttributeSettings(ref string f_strUserDefinedAttributeSettings)
@@ -509,8 +518,8 @@ namespace TickerPlant_UI
                 {
                     if (m_dgvUserDefined.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null)
                     {
-                        // Non-numeric or overflowing text throws here and is swallowed, leaving
-                        // the cell as typed.
+                        // Non-numeric or overflowing text throws here; the catch warns and resets
+                        // the cell to "0".
                         switch (Convert.ToInt32(m_dgvUserDefined.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()))
                         {
                             case 0:
@@ -543,6 +552,8 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                CTopMostMessageBox.Show(e.ColumnIndex == 1 ? "Multiplier should be either 10, 100, 1000 or 10000." : "Precision should be between 1 to 4.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                m_dgvUserDefined.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0";
             }
         }
         private void m_dgvUserDefined_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -553,8 +564,9 @@ namespace TickerPlant_UI
                 if (e.Control is TextBox)
                 {
                     m_TxtBoxUserDefined = (TextBox)e.Control;
-                    // The editing TextBox is reused by the grid, so each time editing starts
-                    // another KeyPress handler is attached to it.
+                    // The editing TextBox is reused by the grid, so any earlier KeyPress handler
+                    // is removed before it is attached again.
+                    m_TxtBoxUserDefined.KeyPress -= new KeyPressEventHandler(m_TxtBoxUserDefined_KeyPress);
                     m_TxtBoxUserDefined.KeyPress += new KeyPressEventHandler(m_TxtBoxUserDefined_KeyPress);
                 }
             }
@@ -582,8 +594,9 @@ namespace TickerPlant_UI
                 if (e.Control is TextBox)
                 {
                     m_TxtBoxCell = (TextBox)e.Control;
-                    // As with the user-defined grid, the shared editing TextBox gets another
-                    // handler every time a time cell enters edit.
+                    // As with the user-defined grid, the shared editing TextBox has any earlier
+                    // handler removed before it is attached again.
+                    m_TxtBoxCell.KeyPress -= new KeyPressEventHandler(m_TxtBoxCell_KeyPress);
                     m_TxtBoxCell.KeyPress += new KeyPressEventHandler(m_TxtBoxCell_KeyPress);
                 }
             }
