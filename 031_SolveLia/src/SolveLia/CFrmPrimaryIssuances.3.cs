@@ -36,15 +36,15 @@ namespace TickerPlant_UI
                             // These renames test the stored exchange and instrument fields, while
                             // the traded-volume case below reads the combo box text directly. The
                             // two can differ while a selection is being changed.
+                            string l_strDisplayName = ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btDisplayName);
                             if (this.m_strExchangeName == "CCIL" && this.m_strInstrumentName == "NDSOM")
                             {
-                                // This writes the new header back into the caller's profile
-                                // object, not just the grid. A later save or a second rebuild from
-                                // the same profile keeps the renamed header even after the market
-                                // changes.
-                                f_objColumnInfo.m_objColumnAttr[i].m_btDisplayName = ASCIIEncoding.ASCII.GetBytes("Descr.");
+                                // This changes only the grid header; the caller's profile object
+                                // keeps its own display name, so a rebuild from the same profile
+                                // for another market shows the original header.
+                                l_strDisplayName = "Descr.";
                             } 
-                            this.m_dgvGridView.Columns.Add(ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btName), ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btDisplayName));
+                            this.m_dgvGridView.Columns.Add(ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btName), l_strDisplayName);
                             this.m_dgvGridView.Columns[ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btName)].DataPropertyName = ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btName);
                             this.m_dgvGridView.Columns[ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btName)].Width = f_objColumnInfo.m_objColumnAttr[i].m_nWidth;
                             this.m_dgvGridView.Columns[ASCIIEncoding.ASCII.GetString(f_objColumnInfo.m_objColumnAttr[i].m_btName)].DefaultCellStyle.Alignment = f_objColumnInfo.m_objColumnAttr[i].m_Alignment;
