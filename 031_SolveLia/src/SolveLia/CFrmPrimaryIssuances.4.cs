@@ -110,10 +110,11 @@ namespace TickerPlant_UI
                                         if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_CCIL_MATURITY_DATE_VALUE))
                                         {
                                             // Maturity is read only when the cell is not DBNull.
-                                            // Otherwise the previous row's value, or 0, goes into
-                                            // the key.
+                                            // Otherwise 0 goes into the key.
                                             if (DBNull.Value != m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_CCIL_MATURITY_DATE_VALUE])
                                                 nMaturityDate = Convert.ToInt32(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_CCIL_MATURITY_DATE_VALUE]);
+                                            else
+                                                nMaturityDate = 0;
                                         }
                                         eSeries = 0;
                                         // NSE keys here always use series 0 with the fixed series
@@ -211,8 +212,9 @@ namespace TickerPlant_UI
                                                         }
 
                                                         // The label is set only when the symbol type is "P"
-                                                        // or "Y". For any other value, SeriesForChart keeps
-                                                        // the text from the previous row.
+                                                        // or "Y". For any other value, SeriesForChart is
+                                                        // left empty.
+                                                        SeriesForChart = "";
                                                         if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_CCIL_CSYMBOLTYPE))
                                                         {
                                                             if (Convert.ToString(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_CCIL_CSYMBOLTYPE]) == "P")
@@ -486,7 +488,7 @@ namespace TickerPlant_UI
                                                         if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_CCIL_INSTRUMENT_IDENTIFIER_NAME))
                                                         {
                                                             msZsInstrumentIdentifierName = m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_CCIL_INSTRUMENT_IDENTIFIER_NAME].ToString();
-                                                            m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_CCIL_INSTRUMENT_IDENTIFIER_NAME] = msZsInstrumentIdentifierName;
+                                                            m_objDataSet.Tables[0].Rows[i]["SymbolForChart"] = msZsInstrumentIdentifierName;
                                                         }
                                                         if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NFTCODE))
                                                         {
@@ -534,8 +536,8 @@ namespace TickerPlant_UI
 
 
                                                         // Only "SPCL" and "FREE" build a label. Any other
-                                                        // repo indicator leaves SeriesForChart holding the
-                                                        // previous row's text.
+                                                        // repo indicator leaves SeriesForChart empty.
+                                                        SeriesForChart = "";
                                                         if (msZsRepoIndicatorName == "SPCL")
                                                         {
                                                             // Two spaces follow the instrument type.
@@ -572,12 +574,9 @@ namespace TickerPlant_UI
                                         {
                                             eMarketSegmentId = (int)BSE_CONSTANTS.BSE_SES;
                                             eInstrType = (int)enumBSEEQMarketInstrType.CASH_EQUITY_BSE_PW_PNF;
-                                            // The presence check is on the instrument name column,
-                                            // but the value is read from the scrip id column. That
-                                            // column must exist whenever the checked one does, or
-                                            // the indexer throws and the outer catch ends the
-                                            // pass.
-                                            if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_CCIL_INSTRUMENT_NAME))
+                                            // The presence check is on the scrip id column, from
+                                            // which the value is read.
+                                            if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_SSCRIPID))
                                             {
                                                 SymbolForChart = m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_SSCRIPID].ToString();
                                                 m_objDataSet.Tables[0].Rows[i]["SymbolForChart"] = SymbolForChart;
