@@ -560,7 +560,7 @@ namespace TickerPlant_UI
                     if (objHitTestInfo.RowIndex >= 0)
                     {
                         //Select cell on which right mouse button was pressed
-                        m_dgvGridView[objHitTestInfo.ColumnIndex, objHitTestInfo.RowIndex].Selected = true;
+                        m_dgvGridView[Math.Max(objHitTestInfo.ColumnIndex, 0), objHitTestInfo.RowIndex].Selected = true;
                     }
 
                     
