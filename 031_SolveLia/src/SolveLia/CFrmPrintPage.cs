@@ -118,29 +118,29 @@ namespace TickerPlant_UI
                 m_strPrintText = m_strPrintText.Replace("BACKGROUND-COLOR: #ffffff", "");
                 // Alt3, Alt4 and Alt5 below include a trailing space in the search text, so they
                 // only match when another attribute follows.
-                m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt1", "style= \"font-size=12px;COLOR: #000000; TEXT-INDENT: 2px;BACKGROUND-COLOR: #dcdcdc;\"");
-                m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt2", "style= \"font-size=12px;COLOR: #000000; TEXT-INDENT: 2px;BACKGROUND-COLOR: #f0f8ff;\"");
+                m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt1", "style= \"font-size:12px;COLOR: #000000; TEXT-INDENT: 2px;BACKGROUND-COLOR: #dcdcdc;\"");
+                m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt2", "style= \"font-size:12px;COLOR: #000000; TEXT-INDENT: 2px;BACKGROUND-COLOR: #f0f8ff;\"");
                 m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt3 ", "style=\"BORDER-RIGHT:#989990 1px solid;BORDER-bottom: #989990 1px solid;FONT-WEIGHT: normal;FONT-SIZE: 8pt;COLOR: #000000;TEXT-INDENT: 2px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 21px;BACKGROUND-COLOR: #fafbed;TEXT-DECORATION: none\"");
                 m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt4 ", "style=\"BORDER-RIGHT: #989990 1px solid;BORDER-bottom: #989990 1px solid;FONT-WEIGHT: normal;FONT-SIZE: 8pt;COLOR: #000000;TEXT-INDENT: 2px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 21px;BACKGROUND-COLOR: #dfe1de;TEXT-DECORATION: none\"");
                 m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt5 ", "style=\"BORDER-RIGHT: #989990 1px solid;BORDER-bottom: #989990 1px solid;FONT-WEIGHT: normal;FONT-SIZE: 8pt;COLOR: #000000;TEXT-INDENT: 2px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 15px;BACKGROUND-COLOR: #dcdcdc;TEXT-DECORATION: none\"");
                 m_strPrintText = m_strPrintText.Replace("class=TableBodyAlt6", "style=\"BORDER-RIGHT: #989990 1px solid;BORDER-bottom: #989990 1px solid;FONT-WEIGHT: normal;FONT-SIZE: 8pt;COLOR: #000000;TEXT-INDENT: 2px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 15px;BACKGROUND-COLOR: #f0f8ff;TEXT-DECORATION: none\"");
                 m_strPrintText = m_strPrintText.Replace("class=mhead1", "style=\"BORDER-RIGHT: #939393 1px solid;FONT-SIZE: 8pt;COLOR: #AE1E1C;BORDER-BOTTOM: #939393 1px solid;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 20px;BACKGROUND-COLOR: white;TEXT-DECORATION: none;\"");
                 m_strPrintText = m_strPrintText.Replace("class=market6", "style=\"BORDER-RIGHT: #7d7d7d 1px solid;FONT-SIZE: 10pt;COLOR: #ffff00;BORDER-BOTTOM: #7d7d7d 1px solid;FONT-FAMILY: Tahoma;BACKGROUND-COLOR: #454545;ForeColor=#FFFF80;TEXT-DECORATION: none\"");
-                m_strPrintText = m_strPrintText.Replace("class=TableHeadersDetails", "BORDER-RIGHT: 1px;BORDER-TOP: 1px;FONT-WEIGHT: normal;FONT-SIZE: 8pt;BORDER-LEFT: 1px;TEXT-INDENT: 2px;BORDER-BOTTOM: 1px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 18px;TEXT-DECORATION: none");
+                m_strPrintText = m_strPrintText.Replace("class=TableHeadersDetails", "style=\"BORDER-RIGHT: 1px;BORDER-TOP: 1px;FONT-WEIGHT: normal;FONT-SIZE: 8pt;BORDER-LEFT: 1px;TEXT-INDENT: 2px;BORDER-BOTTOM: 1px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 18px;TEXT-DECORATION: none\"");
                 // Must run after TableHeadersDetails, because "class=TableHeaders" is a prefix of
                 // that name and would replace part of it first.
-                m_strPrintText = m_strPrintText.Replace("class=TableHeaders", "bgColor=#BD1D25 style= \"font-size=12px ; color:white\"");
+                m_strPrintText = m_strPrintText.Replace("class=TableHeaders", "bgColor=#BD1D25 style= \"font-size:12px ; color:white\"");
                 // Must run after both TableHeaders replacements, because "class=TableHead" is a
                 // prefix of both names.
-                m_strPrintText = m_strPrintText.Replace("class=TableHead", "bgColor=#FFE0AA style= \"font-size=13px ; color:black\"");
+                m_strPrintText = m_strPrintText.Replace("class=TableHead", "bgColor=#FFE0AA style= \"font-size:13px ; color:black\"");
                 m_strPrintText = m_strPrintText.Replace("class=TableSubHeaders", "style=\"BORDER-RIGHT: 1px;BORDER-TOP: 1px;FONT-WEIGHT: bold;FONT-SIZE: 8pt;BORDER-LEFT: 1px;COLOR: #000000;TEXT-INDENT: 2px;BORDER-BOTTOM: 1px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 18px;BACKGROUND-COLOR: #dfe1de;TEXT-DECORATION: none\"");
                 m_strPrintText = m_strPrintText.Replace("class=link2", "style=\"FONT-SIZE: 8pt;COLOR: #000000;FONT-FAMILY: Tahoma, Verdana, Arial;\"");
                 m_strPrintText = m_strPrintText.Replace("class=link1", "style=\"FONT-SIZE: 8pt;COLOR: #000000;FONT-FAMILY: Tahoma, Verdana, Arial;\"");
+                m_strPrintText = m_strPrintText.Replace("class=tdHeads", "style=\"FONT-WEIGHT: normal;FONT-SIZE: 16px;FONT-FAMILY: Arial, Helvetica, sans-serif;TEXT-DECORATION: none\"");
                 m_strPrintText = m_strPrintText.Replace("class=td", "style=\"FONT-SIZE: 8pt;COLOR: #000000;FONT-FAMILY: Tahoma, Verdana, Arial;TEXT-DECORATION: none;\"");
                 m_strPrintText = m_strPrintText.Replace("class=tableHeaderGetQuotes", "style=\"FONT-SIZE: 10px;COLOR: #435472;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 15px;background-color:#dcdcdc;border-bottom: gray 1px solid;border-right: gray 1px solid;TEXT-DECORATION: bold;\"");
                 m_strPrintText = m_strPrintText.Replace("class=TableBodyGetQuotes", "style=\"FONT-SIZE: 10px;COLOR: #435472;TEXT-INDENT: 2px;FONT-FAMILY: Tahoma, Verdana, Arial;HEIGHT: 15px;BACKGROUND-COLOR: #f0f8ff;border-bottom: gray 1px solid; border-right: gray 1px solid;TEXT-DECORATION: none\"");
                 m_strPrintText = m_strPrintText.Replace("class=HeaderMain", "style=\"color:#00324a;font-size:8pt;font-weight:bold;font-family:Tahoma, Verdana, Arial;\"");
-                m_strPrintText = m_strPrintText.Replace("class=tdHeads", "style=\"FONT-WEIGHT: normal;FONT-SIZE: 16px;FONT-FAMILY: Arial, Helvetica, sans-serif;TEXT-DECORATION: none\"");
                 // Removes every "href=" so links in the printed copy can no longer be followed.
                 m_strPrintText = Regex.Replace(m_strPrintText, "href=", "", RegexOptions.IgnoreCase);
 
@@ -270,6 +270,12 @@ namespace TickerPlant_UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (m_WebBrowserNewsDetail != null))
+            {
+                m_WebBrowserNewsDetail.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(m_WebBrowserNewsDetail_DocumentCompleted);
+                m_WebBrowserNewsDetail.Dispose();
+                m_WebBrowserNewsDetail = null;
             }
             base.Dispose(disposing);
         }
