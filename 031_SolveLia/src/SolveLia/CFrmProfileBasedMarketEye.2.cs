@@ -419,7 +419,7 @@ namespace TickerPlant_UI
                                 l_strExpirymonth = dtDate.Date.ToString("ddMMMyyyy").ToUpper();
                                 // The SSYMBOL cell is split on single spaces. With more than two
                                 // parts, part 2 is read as the strike and part 3 as the option
-                                // type. Exactly three parts would fail on the part 3 read.
+                                // type. With exactly three parts the option type is left empty.
                                 string l_strStrikeOptionType = m_dgvGridView.Rows[l_nSelectedRowIndex].Cells[(int)CMarketEye_Col.SSYMBOL].Value.ToString();
                                 string[] l_strStriekeOptionType = l_strStrikeOptionType.Split(new Char[] { ' ' });
                                 if (l_strStriekeOptionType.Length > 2)
@@ -429,7 +429,7 @@ namespace TickerPlant_UI
                                     // precision format is "0.00".
                                     double dbl_StrikePrice = Convert.ToDouble(l_strStriekeOptionType[2]);
                                     l_strStrike = dbl_StrikePrice.ToString(TERMINAL_QUERY_MODULE_PRECISION_TWO);
-                                    l_strOptionType = l_strStriekeOptionType[3];
+                                    l_strOptionType = l_strStriekeOptionType.Length > 3 ? l_strStriekeOptionType[3] : "";
                                     l_symbolForChart = l_strSeries + " " + l_strSymbol.Trim() + " " + l_strExpirymonth.Trim() + " " + l_strStrike + " " + l_strOptionType;
                                 }
                                 else
@@ -457,7 +457,7 @@ namespace TickerPlant_UI
                                 {
                                     double dbl_StrikePrice = Convert.ToDouble(l_strMCXStriekeOptionType[2]);
                                     l_strMCXStrike = dbl_StrikePrice.ToString(TERMINAL_QUERY_MODULE_PRECISION_TWO);
-                                    l_strMCXOptionType = l_strMCXStriekeOptionType[3];
+                                    l_strMCXOptionType = l_strMCXStriekeOptionType.Length > 3 ? l_strMCXStriekeOptionType[3] : "";
                                     l_symbolForChart = l_strSeries + " " + l_strSymbol.Trim() + " " + l_strExpirymonth.Trim() + " " + l_strMCXStrike + " " + l_strMCXOptionType;
                                 }
                                 else
