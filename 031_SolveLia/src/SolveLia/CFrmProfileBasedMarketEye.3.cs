@@ -114,6 +114,7 @@ namespace TickerPlant_UI
                 l_objFrmProfileBasedMarketEyeConfig.m_eventApplyEventTrackerConfig += new CFrmProfileBasedMarketEyeConfig.m_objApplyEventTrackerConfig(l_objFrmProfileBasedMarketEyeConfig_m_eventApplyEventTrackerConfig);
                 l_objFrmProfileBasedMarketEyeConfig.TopMost = true;
                 l_objFrmProfileBasedMarketEyeConfig.ShowDialog();
+                l_objFrmProfileBasedMarketEyeConfig.Dispose();
             }
             catch (Exception l_objException)
             {
