@@ -221,8 +221,8 @@ namespace TickerPlant_UI
                             int nTickWatchNo = 0;
                             // Descr holds "[N@@]key::value". The part after "::" is the
                             // seconds-or-volume argument and the part before it is the key. If
-                            // either part is missing or not numeric, the empty catch below drops
-                            // the whole restore and the rest of SetAttributes still runs.
+                            // either part is missing or not numeric, the catch below logs the
+                            // error and drops the whole restore, and the rest of SetAttributes still runs.
                             int nSecondOrVolume = Convert.ToInt32(Descr.Split(new string[] { "::" }, StringSplitOptions.None)[1]);
                             string strActualKeyInfo;
                             strActualKeyInfo = Convert.ToString(Descr.Split(new string[] { "::" }, StringSplitOptions.None)[0]).Trim();
@@ -264,8 +264,9 @@ namespace TickerPlant_UI
                                 StartProcessing(nBCastGroup, Convert.ToInt32(strActualKeyInfo.Split('|')[1]), nSecondOrVolume, strActualKeyInfo);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception exp)
                         {
+                            CErrorLog.WriteLog("CFrmScripWatch", "SetAttributes() restore subscription", exp.Message, (short)3);
                         }
                     }
 
@@ -536,6 +537,8 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.IntializeNewVisualSettings -= new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception exp)
