@@ -835,7 +835,7 @@ namespace TickerPlant_UI
 
                                     if (ds.Tables[0].Columns.Contains(TERMINAL_COLUMN_NBID_RATE))
                                     {
-                                        if (String.IsNullOrEmpty(Convert.ToString(ds.Tables[0].Rows[i][TERMINAL_COLUMN_TOTALVOLUME])))
+                                        if (String.IsNullOrEmpty(Convert.ToString(ds.Tables[0].Rows[i][TERMINAL_COLUMN_NBID_RATE])))
                                         {
                                             dr[TERMINAL_COLUMN_NBID_RATE] = DBNull.Value;
                                             dr[TERMINAL_COLUMN_NASK_RATE] = DBNull.Value;
@@ -953,7 +953,7 @@ namespace TickerPlant_UI
 
                                     // A day is kept when it has volume, when its segment is INDEX,
                                     // AUCTION or CURRENCY, or, with no volume value at all, when
-                                    // its segment is 3 or 4. Other zero-volume days are dropped.
+                                    // its segment is 3, 4, INDEX or AUCTION. Other zero-volume days are dropped.
                                     if (ds.Tables[0].Rows[i][TERMINAL_COLUMN_TOTALVOLUME] != DBNull.Value)
                                     {
                                         if (m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.INDEX, null) || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.AUCTION, null) || Convert.ToDouble(ds.Tables[0].Rows[i][TERMINAL_COLUMN_TOTALVOLUME]) > 0)     //  Add condition to add Index and Auction Records with 0 value.
@@ -966,7 +966,7 @@ namespace TickerPlant_UI
                                             m_objDataSet.Tables[0].Rows.InsertAt(dr, m_objDataSet.Tables[0].Rows.Count);
                                         }
                                     }
-                                    else if (m_nSegmentId == 3 || m_nSegmentId == 4)
+                                    else if (m_nSegmentId == 3 || m_nSegmentId == 4 || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.INDEX, null) || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.AUCTION, null))
                                     {
                                         //Condition to display Forex Records even when dr["Volume"] value is null.
                                         m_objDataSet.Tables[0].Rows.InsertAt(dr, m_objDataSet.Tables[0].Rows.Count);
@@ -992,7 +992,7 @@ namespace TickerPlant_UI
                                     // DayOfWeek runs Sunday = 0 to Saturday = 6, so subtracting it
                                     // and adding 1 lands on the Monday of that week. Example: a
                                     // Wednesday (3) moves back 2 days. A Sunday (0) moves forward
-                                    // one day to the following Monday, so Sunday rows open the
+                                    // one day to the following Monday, so Sunday rows join the
                                     // next week's bar.
                                     int nWeek = ((int)dtCurrent.DayOfWeek);
                                     // The weekly and monthly modes seed the first bar on i == 0.
@@ -1150,7 +1150,7 @@ namespace TickerPlant_UI
 
 
                                     }
-                                    else if (DateTime.Compare(dtCurrent, dtNow) < 0)
+                                    else if (DateTime.Compare(dtCurrent.AddDays(-1 * nWeek + 1).Date, dtNow) < 0)
                                     {
                                         dtNow = dtCurrent.AddDays(-1 * nWeek + 1);
                                         string strTime = dtNow.ToString("dd MMM yyyy");
@@ -1887,7 +1887,7 @@ namespace TickerPlant_UI
                                 {
                                     if (dr["Volume"] != DBNull.Value || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.INDEX, null) || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.AUCTION, null)) //  Add condition to add Index and Auction Records with 0 value.
                                     {
-                                        if (Convert.ToDouble(dr["Volume"]) > 0 || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.INDEX, null) || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.AUCTION, null))
+                                        if (m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.INDEX, null) || m_nSegmentId == Convert.ToInt32(CGlobalVariables.Segment.AUCTION, null) || Convert.ToDouble(dr["Volume"]) > 0)
                                         {
                                             m_objDataSet.Tables[0].Rows.InsertAt(dr, m_objDataSet.Tables[0].Rows.Count);
                                         }
