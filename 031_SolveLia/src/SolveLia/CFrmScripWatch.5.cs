@@ -315,6 +315,7 @@ namespace TickerPlant_UI
 
                     string l_strActiveScripInfo = "";
                     int l_randomNumber = 0;
+                    int l_nFormulaIndex = 0;
 
                     // This picks a sheet id in 1..998, since Random.Next excludes its upper bound,
                     // that is not already held by this form. The id keeps custom property names
@@ -368,16 +369,16 @@ namespace TickerPlant_UI
                                     // The date format is applied to the whole column holding the
                                     // date, so rows filled later by the RTD array also display as
                                     // date and time.
-                                    Excel.Range l_objRange = (Excel.Range)m_objWorkSheet.Cells[3, l_nColCount + 1];
+                                    Excel.Range l_objRange = (Excel.Range)m_objWorkSheet.Cells[3, l_nFormulaIndex + 1];
                                     l_objRange.EntireColumn.NumberFormat = "dd MMM yyyy hh:mm:ss";
                                     break;
                             }
 
 
-                            // The array index is the grid column index, not a count of visible
-                            // columns. The array is sized by visible columns, so a hidden column
-                            // before a visible one shifts the index past the array's bounds.
-                            FormulaArray.SetValue(l_strTemplate + "#S#" + f_dgvGridView.Columns[l_nColCount].Name + "\")", 0, l_nColCount);
+                            // The array index counts visible columns only, matching the array,
+                            // which is sized by visible columns, so hidden columns leave no gaps.
+                            FormulaArray.SetValue(l_strTemplate + "#S#" + f_dgvGridView.Columns[l_nColCount].Name + "\")", 0, l_nFormulaIndex);
+                            l_nFormulaIndex = l_nFormulaIndex + 1;
                         }
                     }
 
@@ -447,7 +448,7 @@ namespace TickerPlant_UI
                             switch (f_dgvGridView.Columns[l_nColCount].Name)
                             {
                                 case "dtDateTime":
-                                    Excel.Range l_objRange = (Excel.Range)m_objWorkSheet.Cells[3, l_nColCount + 1];
+                                    Excel.Range l_objRange = (Excel.Range)m_objWorkSheet.Cells[3, l_nColIndex];
                                     l_objRange.EntireColumn.NumberFormat = "dd MMM yyyy hh:mm:ss";
                                     break;
                             }
