@@ -190,6 +190,7 @@ namespace TickerPlant_UI
                 int nExpIndex = 0;
                 int nExpiryEpoch = 0;
 
+                if (m_RadioBtnContinuousData.Checked)
                 switch (m_nSegmentId)
                 {
                     case (int)eMarketSegmentId.MCXCOMM:
