@@ -1387,7 +1387,7 @@ namespace TickerPlant_UI
                             // previous m_nLastUpdateTime and the previous LUT text.
                             if ((m_objDataSet.Tables[0].Rows.Count > 0) && (m_objDataSet.Tables.Count > 1))
                             {
-                                if ((m_objDataSet.Tables[1].Columns.Contains("MaxTimeStamp")) && (Convert.ToString(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]) != "") && (m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"] != null))
+                                if ((m_objDataSet.Tables[1].Rows.Count > 0) && (m_objDataSet.Tables[1].Columns.Contains("MaxTimeStamp")) && (Convert.ToString(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]) != "") && (m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"] != null))
                                 {
                                     // MaxTimeStamp becomes the value sent back as the last-update
                                     // field on the next request. -1 means a full reload.
