@@ -1315,8 +1315,8 @@ namespace TickerPlant_UI
                                     this.Text = "Equity - Sector Losers" + m_strLastUpdateTime;
                                 }
                                 this.Tag = "Equity - Sector Losers" + m_strLastUpdateTime;
-                                // The timer is started only here, after a response has been
-                                // handled. The tick handler stops it before sending, so at most
+                                // The timer is started here after a response has been handled,
+                                // or in the catch below when handling fails. The tick handler stops it before sending, so at most
                                 // one request is waiting at a time.
                                 m_objRefreshTimer.Start();
                             }
@@ -1324,6 +1324,8 @@ namespace TickerPlant_UI
                 }
                 catch (Exception error)
                 {
+                    CErrorLog.WriteLog("CFrmSectorLosers", "CallBackOnMainThread()", error.Message, 1);
+                    m_objRefreshTimer.Start();
                 }
             }
             finally
