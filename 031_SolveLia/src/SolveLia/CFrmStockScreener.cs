@@ -320,6 +320,7 @@ namespace TickerPlant_UI
             // terminal until it is closed.
             l_objStockScreenerConfig.TopMost = true;
             l_objStockScreenerConfig.ShowDialog();
+            l_objStockScreenerConfig.Dispose();
         }
 
         private void m_dgvGridView_DataSourceChanged(object sender, EventArgs e)
