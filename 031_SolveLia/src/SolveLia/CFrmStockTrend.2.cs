@@ -253,7 +253,7 @@ namespace TickerPlant_UI
 				}
 				// A leading row with an empty index name is removed before the "ALL" row is
 				// prepended. Otherwise the list would show a blank entry beside "ALL".
-				if(Convert.ToString(m_objDataSet.Tables[0].Rows[0]["IndexName"]) == "")
+				if(m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0 && Convert.ToString(m_objDataSet.Tables[0].Rows[0]["IndexName"]) == "")
 				{
 					m_objDataSet.Tables[0].Rows.RemoveAt(0);
 				}
