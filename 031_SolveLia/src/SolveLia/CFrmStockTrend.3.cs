@@ -365,15 +365,17 @@ namespace TickerPlant_UI
                                 }
                                 // The scrip code comes from the FT code column when it exists, and
                                 // otherwise from WELNORIXCode. If neither exists, the code from the
-                                // previous row is reused. A value that cannot be converted throws
-                                // an exception, and the outer catch ends the whole pass silently.
+                                // previous row is reused. A row whose code cannot be converted gets
+                                // no Key, and the pass goes on with the next row.
                                 if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_FTCODE))
                                 {
-                                    nScripCode = (Convert.ToInt32(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_FTCODE]));
+                                    if (!int.TryParse(Convert.ToString(m_objDataSet.Tables[0].Rows[i][TERMINAL_COLUMN_FTCODE]), out nScripCode))
+                                        continue;
                                 }
                                 else if (m_objDataSet.Tables[0].Columns.Contains("WELNORIXCode"))
                                 {
-                                    nScripCode = (Convert.ToInt32(m_objDataSet.Tables[0].Rows[i]["WELNORIXCode"]));
+                                    if (!int.TryParse(Convert.ToString(m_objDataSet.Tables[0].Rows[i]["WELNORIXCode"]), out nScripCode))
+                                        continue;
                                 }
                                 if (m_objDataSet.Tables[0].Columns.Contains("Instrument"))
                                 {
@@ -463,8 +465,9 @@ namespace TickerPlant_UI
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    CErrorLog.WriteLog("CFrmStockTrend", "CreateChartKey()", ex.Message, 1);
                 }
             }
         }
