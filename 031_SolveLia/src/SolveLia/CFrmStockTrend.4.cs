@@ -370,7 +370,7 @@ namespace TickerPlant_UI
                         {
                             if (m_objDataSet.Tables[1].Columns.Contains("MaxTimeStamp") && m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"] != System.DBNull.Value && Convert.ToString(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]) != "")
                             {
-                                m_nLastUpdateTime = Convert.ToInt32(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]);
+                                m_nLastUpdateTime = Convert.ToInt64(m_objDataSet.Tables[1].Rows[0]["MaxTimeStamp"]);
                             }
 
                         }
@@ -423,9 +423,10 @@ namespace TickerPlant_UI
                 }
 
             }   
-            catch (Exception )
+            catch (Exception objException)
             {
-
+                CErrorLog.WriteLog("CFrmStockTrend", "CallBackOnMainThread()", objException.Message, 1);
+                ab.Start();
             }  
         }
                
