@@ -120,9 +120,9 @@ namespace TickerPlant_UI
             }
             else
             {
-                // The list is already filled and a workspace is loading, so the saved Range text
-                // is shown as the operator.
-                m_ComboBoxRange.Text = Range;
+                // The list is already filled and a workspace is loading, so the saved Range code
+                // is shown as its operator.
+                m_ComboBoxRange.Text = Range == "1" ? ">" : Range == "3" ? "=" : Range == "4" ? "Between" : ">=";
             }
             return 0;
         }
