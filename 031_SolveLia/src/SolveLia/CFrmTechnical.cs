@@ -1458,12 +1458,12 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_TPComboBoxPortfolio_Click(object sender, EventArgs e)
         {
-            // Index 0 is selected before reading Text. When the combo is not empty,
-            // strPreferredPortfolio is therefore the first item, so a previous choice is not
-            // restored by the code below.
-            m_TPComboBoxPortfolio.SelectedIndex = 0;
-
+            // Text is read before index 0 is selected, so strPreferredPortfolio holds the
+            // previous choice and the code below can restore it.
             string strPreferredPortfolio = m_TPComboBoxPortfolio.Text;
+
+            if (m_TPComboBoxPortfolio.Items.Count > 0)
+                m_TPComboBoxPortfolio.SelectedIndex = 0;
 
             m_TPComboBoxPortfolio.Items.Clear();
             this.m_TPComboBoxPortfolio.Items.Add(TERMINAL_SOLVELIA_SELECT);
@@ -2119,6 +2119,10 @@ namespace TickerPlant_UI
                             this.m_dgvGridView.Columns["PSAR"].SortMode = DataGridViewColumnSortMode.Programmatic;
                             strColName = "PSAR";
                             break;
+                        default:
+                            this.m_dgvGridView.Columns[e.ColumnIndex].SortMode = DataGridViewColumnSortMode.Programmatic;
+                            strColName = this.m_dgvGridView.Columns[e.ColumnIndex].Name;
+                            break;
                     }
                     // The sorted view is materialized into a new DataSet that replaces
                     // m_objDataSetMain. Later paging and export therefore use the sorted order
@@ -2304,8 +2308,8 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Manual refresh reloads the portfolio keys when a filter is applied, then resends the
-        /// request. Only NSE and BSE set ids here. For any other exchange name, the method returns
-        /// without sending a request.
+        /// request. NSE, BSE and MCX-SX set ids here. For any other exchange name, the method
+        /// returns without sending a request.
         /// </summary>
         private void m_RefreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -2323,6 +2327,10 @@ namespace TickerPlant_UI
                 case LORVADEX_EXCHANGE_BSE_EQUITY:
                     m_nSegmentId = TERMINAL_COLUMN_EXCHANGE_INDICATOR_SEGMENT_BSE_EQ;
                     m_nInstrumentId = TERMINAL_COLUMN_INSTRUMENT_ID_EQ_CM;
+                    break;
+                case LORVADEX_EXCHANGE_MCXSE_EQUITY:
+                    m_nSegmentId = TERMINAL_COLUMN_EXCHANGE_INDICATOR_SEGMENT_MCXSX_EQ;
+                    m_nInstrumentId = TERMINAL_COLUMN_INSTRUMENT_ID_MCX_SX_EQ;
                     break;
                 default:
                     return;
