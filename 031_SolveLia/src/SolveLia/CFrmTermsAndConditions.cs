@@ -312,11 +312,9 @@ namespace TickerPlant_UI
             if (m_CheckBoxIAgree.Checked == true)
             {
                 //Save Terms And Conditions Process Info
-                TermsAndConditionsProcessInfo();
-                // isAgree is set to true whatever the service call did. The -1 or 0 it returns is
-                // ignored here, and the form has already been closed inside that call when the
-                // call succeeded.
-                isAgree = true;
+                // isAgree is set to true only when the service call returned 0. The form has
+                // already been closed inside that call when the call succeeded.
+                isAgree = TermsAndConditionsProcessInfo() == 0;
             }
             else
             {
