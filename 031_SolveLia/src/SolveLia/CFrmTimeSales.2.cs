@@ -292,8 +292,8 @@ namespace TickerPlant_UI
 
         public void OpenExcel(string f_strTitle, DataGridView f_dgvGridView)
         {
-            // Any failure while building the sheet is caught here and ends the export silently,
-            // with no message or log entry.
+            // Any failure while building the sheet is caught here, ends the export and is written
+            // to the error log.
             try
             {
                 // A return of -1 means no worksheet was obtained, so nothing is written.
@@ -334,7 +334,7 @@ namespace TickerPlant_UI
                     {
                         if (f_dgvGridView.Columns[iCol].Name == TERMINAL_COLUMN_NMSG_TIME_STAMP)
                         {
-                            ((Excel.Range)m_objWorkSheet.Cells[3, iCol + 1]).EntireColumn.NumberFormat = "dd-mmmm-yyyy hh:mm:ss";
+                            ((Excel.Range)m_objWorkSheet.Cells[3, j]).EntireColumn.NumberFormat = "dd-mmmm-yyyy hh:mm:ss";
                         }
                         ((Excel.Range)m_objWorkSheet.Cells[3, j]).Value2 = f_dgvGridView.Columns[iCol].HeaderText;
                         ((Excel.Range)m_objWorkSheet.Cells[3, j]).ColumnWidth = 20;
@@ -382,8 +382,9 @@ namespace TickerPlant_UI
                 ((Excel.Range)m_objWorkSheet.Cells[strOutputString.Split('\n').Length + 5, 1]).Value2 = strVersion;
                 ((Excel.Range)m_objWorkSheet.Cells[strOutputString.Split('\n').Length + 6, 1]).Value2 = "LorvaDex Ltd";
             }
-            catch (Exception)
+            catch (Exception objEx)
             {
+                CErrorLog.WriteLog("CFrmTimeSales", "OpenExcel()", objEx.Message, 1);
             }
         }
 
@@ -840,9 +841,15 @@ namespace TickerPlant_UI
         {
             if (m_TxtBoxTickVolumeValue.Text != "" && m_ChkBoxOnTickVolume.Checked == true)
             {
-                // Convert.ToInt32 throws on non-numeric or out-of-range text, and that exception
-                // is not caught here.
-                m_nTickVolumeValue = Convert.ToInt32(m_TxtBoxTickVolumeValue.Text);
+                // Non-numeric or out-of-range text is rejected with a message and no request is
+                // made.
+                int nTickVolumeValue;
+                if (!int.TryParse(m_TxtBoxTickVolumeValue.Text, out nTickVolumeValue))
+                {
+                    MessageBox.Show("Tick volume must be a whole number.");
+                    return;
+                }
+                m_nTickVolumeValue = nTickVolumeValue;
                 FormAndProcessRequest(m_strKeyInfo);
             }
             else
