@@ -230,7 +230,7 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        if (m_objfrmUIBase.Name != "CFrmMutualFundSchemeCompare" && m_objfrmUIBase.Name != "CFrmInsuranceComparePolicies" && m_objfrmUIBase.Name != "CFrmDebtMoneyLIBORReport" && m_objFrm.Name != "CFrmDebtMoneyLIBORReport")
+                        if (m_objfrmUIBase.Name != "CFrmMutualFundSchemeCompare" && m_objfrmUIBase.Name != "CFrmInsuranceComparePolicies" && m_objfrmUIBase.Name != "CFrmDebtMoneyLIBORReport" && (m_objFrm == null || m_objFrm.Name != "CFrmDebtMoneyLIBORReport"))
                         {
                             m_ListViewColumns.AddItem("Series", "Series");
                             m_ListViewColumns.Items["Series"].Checked = true;
