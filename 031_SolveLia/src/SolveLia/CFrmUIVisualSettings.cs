@@ -559,9 +559,13 @@ namespace TickerPlant_UI
                 if(Convert.ToString(Owner.Tag).Contains("Get Quote"))
                 {
                 FontName = Convert.ToString(m_ComboFontName.SelectedItem);
-                // The up-down is read-only and holds only 8 to 22. Text must still parse as a
-                // number, or float.Parse throws FormatException.
-                FontSize = float.Parse(m_DomainUpDownFontSize.Text);
+                // The up-down is read-only and holds only 8 to 22. When Text does not parse, such
+                // as when nothing is selected, the current size is kept.
+                float fFontSize;
+                if (float.TryParse(m_DomainUpDownFontSize.Text, out fFontSize))
+                {
+                    FontSize = fFontSize;
+                }
                 objVisualSettings.m_strFontName = FontName;
                 objVisualSettings.m_nFontSize = FontSize;
                 // Only Bold or Regular can come back from this window. Other styles, such as
@@ -641,6 +645,17 @@ namespace TickerPlant_UI
             m_BtnForeColor.BackColor = Forecolor;
             m_BtnGridColor.BackColor = Gridcolor;
             m_BtnFont.Text = FontName;
+            m_ButtonLabelFont.Text = LblFontName;
+            m_BtnLblBackColor.BackColor = LblBackcolor;
+            m_BtnLblForeColor.BackColor = LblForecolor;
+            if (m_BtnColBackColor.Enabled)
+            {
+                m_BtnColBackColor.BackColor = ColBackColor;
+            }
+            if (m_BtnColForeHeader.Enabled)
+            {
+                m_BtnColForeHeader.BackColor = ColForeColor;
+            }
             if (GridLines == DataGridViewCellBorderStyle.None)
             {
                 m_ChkBoxShowGrid.Checked = false;
