@@ -396,15 +396,18 @@ namespace TickerPlant_UI
             FontDialog l_objFont = new FontDialog();
             // The dialog starts from the owner's saved font, not from a choice already made in
             // this session. A cancelled dialog leaves ButtonFont unchanged.
-            l_objFont.Font = new Font(m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjFont.Name.ToString(),
+            Font l_objSeedFont = new Font(m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjFont.Name.ToString(),
                                       m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjFont.Size,
                                       m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjFont.Style);
+            l_objFont.Font = l_objSeedFont;
             DialogResult l_objDialogResult = l_objFont.ShowDialog(this);
             if (l_objDialogResult == DialogResult.OK)
             {
                 m_BtnFont.Text = l_objFont.Font.Name;
                 ButtonFont = l_objFont.Font;
             }
+            l_objFont.Dispose();
+            l_objSeedFont.Dispose();
         }
 
         private void m_BtnBackColor_Click(object sender, EventArgs e)
@@ -676,15 +679,18 @@ namespace TickerPlant_UI
         private void m_BtnLblFont_Click(object sender, EventArgs e)
         {
             FontDialog l_objFont = new FontDialog();
-            l_objFont.Font = new Font(m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjLblFont.Name.ToString(),
+            Font l_objSeedFont = new Font(m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjLblFont.Name.ToString(),
                                       m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjLblFont.Size,
                                       m_objFrmArbtrageWatch.m_stLocalMarketWatchProperties.m_ObjLblFont.Style);
+            l_objFont.Font = l_objSeedFont;
             DialogResult l_objDialogResult = l_objFont.ShowDialog(this);
             if (l_objDialogResult == DialogResult.OK)
             {
                 m_BtnLblFont.Text = l_objFont.Font.Name;
                 LblButtonFont = l_objFont.Font;
             }
+            l_objFont.Dispose();
+            l_objSeedFont.Dispose();
         }
 
         private void m_BtnEvenRow_Click(object sender, EventArgs e)
@@ -791,6 +797,7 @@ namespace TickerPlant_UI
             m_frmColor.FontColor6 = SymbolForeColor6;
             m_frmColor.m_eventSymbolSettings += SetSymbolColors;
             m_frmColor.ShowDialog(this);
+            m_frmColor.Dispose();
         }
 
         /// <summary>
