@@ -20,6 +20,7 @@ namespace TickerPlant_UI
         private tagInfoFeedRequestStructure m_stRequestStructure;
         public string m_strFormName = "CFrmWorldCurrenciesInINR";
         private DataSet m_objDataSet = new DataSet();
+        private readonly object m_objDataSetLock = new object();
         private String m_strLastUpdateTime = "";
         private String m_strSegmentId = "";
         private int m_nCurrentFont;
@@ -317,6 +318,8 @@ namespace TickerPlant_UI
                 UpdateColumnProfileInGridView(m_objColumnInfo);
                 // The data is bound again only when there are rows. With an empty table the grid
                 // keeps the new columns and no data.
+                lock (m_objDataSetLock)
+                {
                 if (m_objDataSet.Tables.Count > 0)
                 {
                     if (m_objDataSet.Tables[0].Rows.Count > 0)
@@ -335,6 +338,7 @@ namespace TickerPlant_UI
                             m_dgvGridView.Columns[TERMINAL_COLUMN_SERIESATCHART].Visible = false;
                         }
                     }
+                }
                 }
             }
             catch (Exception objEx)
@@ -865,7 +869,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_objDataSetLock)
                 {
                     int nSegmentID = 0;
                     int nInstrumentType = 0, nNftCode = 0;
@@ -1338,7 +1342,7 @@ namespace TickerPlant_UI
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_objDataSetLock)
             {
                 DataSet objDataSet = new DataSet();
 
@@ -1410,7 +1414,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_objDataSetLock)
                 {
                     if (m_objDataSet.Tables.Count > 0)
                     {
@@ -1473,12 +1477,14 @@ namespace TickerPlant_UI
                 }
                 this.m_PanelFront.Visible = false;
                 // The timer is restarted only here, after each reply has been shown, so at most
-                // one request is in flight. If anything above throws, the empty catch skips this
-                // line and the refresh stops.
+                // one request is in flight. If anything above throws, the catch logs it and
+                // starts the timer.
                 m_objRefreshTimer.Start();
             }
-            catch(Exception)
+            catch(Exception objEx)
             { 
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", objEx.Message, 3);
+                m_objRefreshTimer.Start();
             }
         }
         #endregion
