@@ -341,10 +341,11 @@ namespace TickerPlant_UI
                 // The grid is unbound while its columns are rebuilt and is then rebound to the
                 // same table. After rebinding, the helper columns are hidden again because they
                 // come back visible.
+                object objBoundSource = m_dgvGridView.DataSource;
                 m_dgvGridView.DataSource = null;
                 m_objColumnInfo = f_objColumnInfo;
                 UpdateColumnProfileInGridView(m_objColumnInfo);
-                m_dgvGridView.DataSource = m_objDataTable;
+                m_dgvGridView.DataSource = objBoundSource;
                 if (m_dgvGridView.Columns.Contains("Key"))
                 {
                     m_dgvGridView.Columns["Key"].Visible = false;
@@ -1039,10 +1040,9 @@ namespace TickerPlant_UI
                                         }
                                         if (CINTL_FOREXSpotTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nAssetCode, Encoding.ASCII.GetBytes(symbol), ref strKey) == ((int)enumOPTR_INTL_FOREX_KeyCreateionValues.ERROR_IN_KEY_CREATION))
                                         {
-                                            // When key creation fails, the whole method returns.
-                                            // Any rows after this one are left without a key for
-                                            // this refresh.
-                                            return;
+                                            // When key creation fails, this row is left without a
+                                            // key and the loop moves on to the next row.
+                                            continue;
                                         }
                                         m_objDataSet.Tables[0].Rows[i]["Key"] = strKey;
                                     }
@@ -1550,10 +1550,21 @@ namespace TickerPlant_UI
                                         dv.RowFilter = "DisplayName like '%INR%'";
                                     }
                                     break;
+                                default:
+                                    {
+                                        dv = m_objDataSet.Tables[0].DefaultView;
+                                        dv.RowFilter = "DisplayName like '%" + strDisplayName.Replace("'", "''") + "%'";
+                                    }
+                                    break;
 
                             }
 
                             nCount = 0;
+                            strOneMonth = "";
+                            strTwoMonth = "";
+                            strThreeMonth = "";
+                            strSixMonth = "";
+                            strOneYear = "";
 
                             // Every currency except INR tags its tenors in the symbol with a
                             // backslash suffix such as \01M, \02M, \03M, \06M or \01Y. INR uses
@@ -1680,7 +1691,7 @@ namespace TickerPlant_UI
                         // The LUT is updated only when table 0 has rows and a second table with a
                         // row exists. When either is missing, the title and Tag keep the plain
                         // text set in ProcessWebRequest.
-                        if (m_objDataSet.Tables[0].Rows.Count > 0 && m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Rows.Count > 0)
+                        if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[0].Rows.Count > 0 && m_objDataSet.Tables[1].Rows.Count > 0)
                         {
                             if (m_objDataSet.Tables[1].Columns.Contains("MaxDateTime") && m_objDataSet.Tables[1].Rows[0]["MaxDateTime"] != null && m_objDataSet.Tables[1].Rows[0]["MaxDateTime"].ToString() != "")
                             {
@@ -1715,8 +1726,12 @@ namespace TickerPlant_UI
 
 
             }
-            catch (Exception)
+            catch (Exception err)
             {
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", err.Message,
+                                                      (System.Int16)Lorvadex_CommonExceptionLevel.ERROR);
+                m_PanelFront.Visible = false;
+                m_objRefreshTimer.Start();
             }
         }
 
