@@ -40,6 +40,7 @@ namespace TickerPlant_UI
         private CUIVisualSettings m_objUIVisualSettings;
         private CFrmUISelectFields m_objFrmUISelectFields;
         private DataSet m_objDataSet = new DataSet();
+        private readonly object m_objDataSetLock = new object();
         public string m_strFormName = "CFrmWorldIndices";
         private int m_nCurrentFont = 0;
         Size l_ObjRestoreSize;
@@ -494,9 +495,12 @@ namespace TickerPlant_UI
                 {
                     // Rebinding a copy gives the grid a new table instance, so the rebuilt columns
                     // get fresh data.
-                    m_objDataSet = m_objDataSet.Copy();
-                    m_dgvGridView.DataSource = null;
-                    m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                    lock (m_objDataSetLock)
+                    {
+                        m_objDataSet = m_objDataSet.Copy();
+                        m_dgvGridView.DataSource = null;
+                        m_dgvGridView.DataSource = m_objDataSet.Tables[0];
+                    }
 
                     if (m_dgvGridView.Columns.Contains("Key"))
                     {
@@ -1286,7 +1290,7 @@ namespace TickerPlant_UI
         /// </summary>
         private void CreateChartKey()
         {
-            lock (m_objDataSet)
+            lock (m_objDataSetLock)
             {
                 try
                 {
@@ -1550,10 +1554,10 @@ namespace TickerPlant_UI
         /// </summary>
         public override void ProcessFunctionAsync()
         {         
-            // The same object is locked in CreateChartKey and CallBackOnMainThread. RaiseBaseEvent
-            // takes m_objDataSet by ref and may replace it, so later locks can fall on a different
-            // instance.
-            lock (m_objDataSet)
+            // The same lock object is taken in CreateChartKey, CallBackOnMainThread and when
+            // select fields are applied. RaiseBaseEvent takes m_objDataSet by ref and may replace
+            // it, so the lock is held on a separate object.
+            lock (m_objDataSetLock)
             {
                 m_objKeyValueHash.Clear();
                 if (m_objDataSet.Tables.Count != 0)
@@ -1600,7 +1604,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_objDataSetLock)
                 {
                     if (this.m_objDataSet != null)
                     {
@@ -1669,7 +1673,7 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_dgvGridView_CellClick(Object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex > -1 && e.RowIndex == -1)
+            if (m_bIsSortingAllowed && e.ColumnIndex > -1 && e.RowIndex == -1)
             {
                 m_objSortDirection = ListSortDirection.Ascending;
                 if (m_strSortColName != m_dgvGridView.Columns[e.ColumnIndex].Name)
@@ -1689,7 +1693,8 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// When the form becomes visible again, data is fetched at once and the timer restarts.
+        /// When the form becomes visible again, data is fetched at once and the timer restarts
+        /// after the response is handled.
         /// When it is hidden, the timer stops. The z flag skips this on the first visibility change
         /// after Load, because selecting the combo item already sent a request.
         /// </summary>
@@ -1700,7 +1705,8 @@ namespace TickerPlant_UI
                 if (!z)
                 {                    
                     FormAndProcessRequest();
-                    m_objRefreshTimer.Start();
+                    // CallBackOnMainThread starts the timer once the response is handled.
+                    m_objRefreshTimer.Stop();
                 }
             }
             else
