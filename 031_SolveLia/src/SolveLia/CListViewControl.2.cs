@@ -794,16 +794,19 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// The preview text is built from the first dragged row's cells before any check runs, so
-        /// m_objDragItemData must already hold at least one row when the drag enters.
+        /// The preview text is built from the first dragged row's cells before any check runs. It
+        /// stays empty when m_objDragItemData holds no row as the drag enters.
         /// </summary>
         protected override void OnDragEnter(DragEventArgs drgevent)
         {
-            ListViewItem temp = (ListViewItem)m_objDragItemData.DragItems[0];
             m_strDragItemPicture = "";
-            foreach (ListViewItem.ListViewSubItem subitem in temp.SubItems)
+            if (m_objDragItemData != null && m_objDragItemData.DragItems.Count > 0)
             {
-                m_strDragItemPicture += subitem.Text + "      ";
+                ListViewItem temp = (ListViewItem)m_objDragItemData.DragItems[0];
+                foreach (ListViewItem.ListViewSubItem subitem in temp.SubItems)
+                {
+                    m_strDragItemPicture += subitem.Text + "      ";
+                }
             }
 
             if (!m_bAllowRowReorder)
