@@ -37,6 +37,23 @@ namespace TickerPlant_UI
                     nCounter++;
                 }
             }
+            else if (m_strParentType == CfrmArbitrageWatch.GetArbitrageWatchString())
+            {
+                foreach (int nIndex in this.SelectedIndices)
+                {
+                    ListViewItem objItem = (ListViewItem)((CfrmArbitrageWatch)this.FindForm()).m_objMarketPictureHashforVirtualMode[nIndex];
+                    m_stSubitem[] m_stOwnerDrawarray = (m_stSubitem[])((CfrmArbitrageWatch)this.FindForm()).m_objMarketPictureHashforOwnerDraw[objItem.Name];
+                    for (int nTargetIndex = 0; nTargetIndex < m_nNoOfColumnsInListView; nTargetIndex++)
+                    {
+                        objItem.SubItems[nTargetIndex].Text = m_stOwnerDrawarray[nTargetIndex].text;
+                    }
+                    objDragItemData.DragItems.Add(objItem.Clone());
+                    ListViewItem objCloneItem = (ListViewItem)objDragItemData.DragItems[nCounter];
+                    objCloneItem.Name = objItem.Name;
+                    objCloneItem.Text = objItem.Text;
+                    nCounter++;
+                }
+            }
             else
             {
                 // Non-virtual lists hold real items, so the selected rows are copied as they are.
