@@ -222,11 +222,12 @@ namespace TickerPlant_UI
                         break;
 
                 }
-                base.WndProc(ref m);
             }
             catch (Exception ex)
             {
+                System.Diagnostics.Trace.WriteLine(ex.ToString());
             }
+            base.WndProc(ref m);
         }
 
         #region Properties
