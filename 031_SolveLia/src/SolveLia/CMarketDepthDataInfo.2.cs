@@ -181,7 +181,7 @@ namespace TickerPlant_UI
             m_nLastTradedQty = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradeQuantity);
             m_nTotalTradeQuantity = f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradeQuantity;
             m_nTotalTradedCount = f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedCount;
-            m_nTotalTradedValue = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedValue);
+            m_nTotalTradedValue = Convert.ToInt64(f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedValue);
             m_nWeighttedAverageTradePrice = f_objLorvaDexCCILRBINDSOMTouchline.m_nWeighttedAverageTradePrice;
             m_nWeightedAvgYieldRate = f_objLorvaDexCCILRBINDSOMTouchline.m_nWeightAverageTradeYieldRate;
             m_nLastTradedTimeStamp = f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradedTimeStamp;
