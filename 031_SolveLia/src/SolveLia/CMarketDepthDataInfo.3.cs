@@ -46,17 +46,19 @@ namespace TickerPlant_UI
             // yield, so a zero value would give infinity or NaN.
             if (this.m_nPreviousDayWeightAverageYieldRate != 0.0)
             {
-                // Scaled by the multiplier carried in the message, not by the substituted 0.0001.
-                this.m_nCCILCallNetChange = (f_objLorvaDexCCILCALLTouchline.m_nNetChange * f_objLorvaDexCCILCALLTouchline.m_nPriceMultiplier);
+                // Scaled by the effective multiplier, which is 0.0001 when the message carries zero.
+                this.m_nCCILCallNetChange = (f_objLorvaDexCCILCALLTouchline.m_nNetChange * this.m_nPriceMultiplier);
                 // The multiplier appears on both sides of the division and cancels out, so the
                 // result is netChange / prevWeightedAvg * 100. Example: net 50 and previous 500
                 // give 10.0.
-                this.m_nCCILCallPercentageChange = (((f_objLorvaDexCCILCALLTouchline.m_nNetChange * f_objLorvaDexCCILCALLTouchline.m_nPriceMultiplier) / (f_objLorvaDexCCILCALLTouchline.m_nPreviousDayWeightAverageYieldRate * f_objLorvaDexCCILCALLTouchline.m_nPriceMultiplier)) * 100.0);
+                this.m_nCCILCallPercentageChange = (((f_objLorvaDexCCILCALLTouchline.m_nNetChange * this.m_nPriceMultiplier) / (f_objLorvaDexCCILCALLTouchline.m_nPreviousDayWeightAverageYieldRate * this.m_nPriceMultiplier)) * 100.0);
             }
             else
             {
                 this.m_nNetChange = 0;
                 this.m_nPercentageChange = 0;
+                this.m_nCCILCallNetChange = 0;
+                this.m_nCCILCallPercentageChange = 0;
             }
             this.m_nTradedVolume_CCIL = f_objLorvaDexCCILCALLTouchline.m_nVolume;
             this.m_nLastTradePrice = f_objLorvaDexCCILCALLTouchline.m_objTickerPlantCCILCALLOHLC.m_nCloseYieldRate;
