@@ -64,6 +64,10 @@ namespace TickerPlant_UI
             this.m_nTAQ20 = f_objLorvaDexNSEEQTouchline.m_nTAQ20;
             this.m_nWABP = f_objLorvaDexNSEEQTouchline.m_nWABP20;
             this.m_nWASP = f_objLorvaDexNSEEQTouchline.m_nWASP20;
+            if (m_btDPRRating.Length < 24)
+            {
+                m_btDPRRating = new byte[24];
+            }
             Buffer.BlockCopy(f_objLorvaDexNSEEQTouchline.m_btDPRRating, 0, m_btDPRRating, 0, 24);
             #region DPR
             String l_astrRatingFullForm = "";
