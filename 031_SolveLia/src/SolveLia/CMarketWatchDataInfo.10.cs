@@ -72,11 +72,10 @@ namespace TickerPlant_UI
                 if (f_objLorvaDexFIMMDATouchline.m_nResidualDaysToMaturity != 0)
                 {
                     btTemp = Encoding.ASCII.GetBytes(f_objLorvaDexFIMMDATouchline.m_nResidualDaysToMaturity.ToString());
-                    // The tenor buffer is reallocated one byte longer than the digits, so the text
+                    // The tenor buffer is cleared before the digits are written, so the text
                     // stays null-terminated. For example, 91 days gives the bytes '9','1',0. This
-                    // replaces the array reference instead of writing into the old buffer, so its
-                    // length now follows the number of digits.
-                    m_btTenor = new byte[btTemp.Length + 1];
+                    // writes into the existing buffer, so its length stays the same.
+                    Array.Clear(m_btTenor, 0, m_btTenor.Length);
                     Buffer.BlockCopy(btTemp, 0, m_btTenor, 0, btTemp.Length);
                 }
             }
@@ -169,7 +168,7 @@ namespace TickerPlant_UI
                 if (f_objLorvaDexFBILTouchline.m_nResidualDaysToMaturity != 0)
                 {
                     btTemp = Encoding.ASCII.GetBytes(f_objLorvaDexFBILTouchline.m_nResidualDaysToMaturity.ToString());
-                    m_btTenor = new byte[btTemp.Length + 1];
+                    Array.Clear(m_btTenor, 0, m_btTenor.Length);
                     Buffer.BlockCopy(btTemp, 0, m_btTenor, 0, btTemp.Length);
                 }
             }
