@@ -354,7 +354,7 @@ namespace TickerPlant_UI
             m_nPrevOpen = f_objLorvaDexCBOTTouchline.m_nPreviousOpenRate;
             m_nPrevHigh = f_objLorvaDexCBOTTouchline.m_nPreviousHighRate;
             m_nPrevLow = f_objLorvaDexCBOTTouchline.m_nPreviousLowRate;
-
+            m_nPreviousClosePrice = f_objLorvaDexCBOTTouchline.m_nPreviousCloseRate;
             m_nWeekClosePrice = f_objLorvaDexCBOTTouchline.m_nWeekClosePrice;
             m_nWeekHighPrice = f_objLorvaDexCBOTTouchline.m_nWeekHighPrice;
             m_nWeekLowPrice = f_objLorvaDexCBOTTouchline.m_nWeekLowPrice;
