@@ -58,12 +58,13 @@ namespace TickerPlant_UI
             // A last-traded time of zero is treated as "no trade", and the time buffer is then
             // left untouched. Otherwise the decimal digits of the number are written as ASCII at
             // the start of m_btLastTradedTime, and that buffer must be at least as long as the
-            // digit string. Bytes beyond the new digits are not cleared, so a shorter value leaves
-            // the tail of an older one in place.
+            // digit string. The buffer is cleared first, so a shorter value leaves no tail of an
+            // older one in place.
             if (f_objLorvaDexBURSAMALAYSIATouchline.m_nLastTradedTime != 0)
             {
                 Byte[] l_btLastTradedTime_l;
                 l_btLastTradedTime_l = System.Text.Encoding.ASCII.GetBytes(f_objLorvaDexBURSAMALAYSIATouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 System.Buffer.BlockCopy(l_btLastTradedTime_l, 0, m_btLastTradedTime, 0, l_btLastTradedTime_l.Length);
             }
 
@@ -183,11 +184,12 @@ namespace TickerPlant_UI
             this.m_nPrevWAP = f_objLorvaDexLIFFETouchline.m_nPrevWAP;
             this.m_nPrevSettlementPrice = f_objLorvaDexLIFFETouchline.m_nPrevSettlementPrice;
             // This is the same rule as for the Bursa Malaysia message: zero skips the update, and
-            // otherwise the ASCII digits overwrite only the leading bytes of m_btLastTradedTime.
+            // otherwise the buffer is cleared and the ASCII digits are written at its start.
             if (f_objLorvaDexLIFFETouchline.m_nLastTradedTime != 0)
             {
                 Byte[] l_btLastTradedTime_l;
                 l_btLastTradedTime_l = System.Text.Encoding.ASCII.GetBytes(f_objLorvaDexLIFFETouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 System.Buffer.BlockCopy(l_btLastTradedTime_l, 0, m_btLastTradedTime, 0, l_btLastTradedTime_l.Length);
             }
         }
@@ -334,9 +336,9 @@ namespace TickerPlant_UI
             
             this.m_nMsgType = (int)TP_UI_MESSAGE_TYPES.TOUCHLINE;
             System.Buffer.BlockCopy(f_objLorvaDexDGCXFAOTouchline.m_btDisplaySymbol, 0, this.m_btSymbol, 0, 31);
-            // This copy writes into the array already held in m_btInstrument and needs it to be at
-            // least 7 bytes long; the copy is then superseded by the trimmed array assigned
-            // further down.
+            // This copy writes into a new 7-byte array held in m_btInstrument; the copy is then
+            // superseded by the trimmed array assigned further down.
+            this.m_btInstrument = new byte[7];
             System.Buffer.BlockCopy(f_objLorvaDexDGCXFAOTouchline.m_btInstrumentName, 0, this.m_btInstrument, 0, 7);
             System.Buffer.BlockCopy(f_objLorvaDexDGCXFAOTouchline.m_btLTT, 0, this.m_btLastTradedTime, 0, 21);
             System.Buffer.BlockCopy(f_objLorvaDexDGCXFAOTouchline.m_btOptionType, 0, this.m_btOptionType, 0, 3);
