@@ -318,7 +318,7 @@ namespace TickerPlant_UI
 					if(l_Symbol.EndsWith("P"))
 					{
 						//To remove the Month's appended to Symbols Eg.-USDINR0M
-						if(l_Symbol.Length > 3)
+						if(l_Symbol.Length > 5)
 							l_sMonthSymbol = l_Symbol.Trim().Substring(l_Symbol.Length-6,3);
 					}
 					else
