@@ -225,7 +225,7 @@ namespace TickerPlant_UI
 		/// <param name="f_objLorvaDexMCXSEDEBTTouchline">Debt touchline</param>
 		public void CopyFrom(CTickerPlantMCXSEDEBTTouchline f_objLorvaDexMCXSEDEBTTouchline)
 		{
-			// Any exception during the copy is swallowed, so the row can end up partly updated.
+			// Any exception during the copy is passed on to the caller, and the row can end up partly updated.
 			try
 			{
 				m_objLorvaDexMsgHeader.CopyFrom(f_objLorvaDexMCXSEDEBTTouchline.m_objTickerPlantMsgHeader);
@@ -308,6 +308,7 @@ namespace TickerPlant_UI
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 
