@@ -421,8 +421,8 @@ namespace TickerPlant_UI
         /// <param name="l_objLorvaDexBSECOMMarketPictureDetail"></param>
         public void CopyFrom(CTickerPlantBSECOMMarketPictureDetail l_objLorvaDexBSECOMMarketPictureDetail)
         {
-            // Fills this row from a commodity market picture; any exception inside is swallowed
-            // and leaves the row partly filled.
+            // Fills this row from a commodity market picture; any exception inside is passed on
+            // to the caller.
             try
             {
                 m_objLorvaDexMsgHeader.CopyFrom(l_objLorvaDexBSECOMMarketPictureDetail.m_objTickerPlantMsgHeader);
@@ -508,6 +508,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
