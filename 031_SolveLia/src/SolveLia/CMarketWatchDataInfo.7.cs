@@ -388,7 +388,7 @@ namespace TickerPlant_UI
 
             lstrSymbol = strSymbolDetailInfo;
             // When detail text is present, it becomes the symbol info and the raw 201 bytes are
-            // copied. When it is empty, the detail buffer is replaced with a zero-length array.
+            // copied. When it is empty, the detail buffer is cleared and keeps its length.
             if (strSymbolDetailInfo != "")
             {
                 this.m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(lstrSymbol);
@@ -396,7 +396,7 @@ namespace TickerPlant_UI
             }
             else
             {
-                this.m_btSymbolDetailInfo = System.Text.Encoding.ASCII.GetBytes(lstrSymbol);
+                Array.Clear(this.m_btSymbolDetailInfo, 0, this.m_btSymbolDetailInfo.Length);
             }
             // The whole source instrument array is copied, so m_btInstrument must be at least as
             // long as it.
