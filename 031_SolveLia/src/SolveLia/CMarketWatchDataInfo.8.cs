@@ -132,7 +132,7 @@ namespace TickerPlant_UI
             m_nContractExpiry = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEContractExpiry;
             m_nIdentifierOfTheUnderlying = f_objLorvaDexMCXSEIRDTouchline.m_nIdentifierOfTheUnderlying;
             m_nInstrumentIdentifier = f_objLorvaDexMCXSEIRDTouchline.m_nInstrumentIdentifier;
-            m_nLastTradeQty = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSETotalVolumeTraded;
+            m_nLastTradeQty = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSELastTradedVolume;
             m_nMarketLot = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEQuotationSize;
             m_nStrikePrice = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEStrikePrice;
             m_nWeightedAverage = f_objLorvaDexMCXSEIRDTouchline.m_nMCXSEAverageTradedRate;
@@ -289,7 +289,7 @@ namespace TickerPlant_UI
             m_nLastTradePrice = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradePrice);
             m_nLastTradeYieldRate = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradeYieldRate);
             m_nLastTradedQty = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradeQuantity);
-            m_nTotalTradeQuantity = Convert.ToInt64(f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradeQuantity);
+            m_nTotalTradeQuantity = Convert.ToInt64(f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradeQuantity);
             m_nTotalTradedCount = f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedCount;
             m_nTotalTradedValue = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedValue);
             // This value is replaced a few lines below by the same product, computed from the
