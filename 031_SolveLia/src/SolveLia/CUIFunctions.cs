@@ -3410,7 +3410,7 @@ namespace TickerPlant_UI
                                     f_nMsgCode = (int)CNSEConstants.TerminalNSEMsgCodes.TER_NSEMC_TICK;
                                     break;
                                 case (int)CNSEConstants.TerminalNSEMsgTypes.TICKER_INDEX:
-                                    f_nMsgCode = (int)CNSEConstants.TerminalNSEMsgCodes.TER_NSEMC_TICK;
+                                    f_nMsgCode = (int)CNSEConstants.TerminalNSEMsgCodes.TER_NSEMC_FO_TICKERINDEX;
                                     break;
                             }
                             break;
@@ -4885,8 +4885,6 @@ namespace TickerPlant_UI
                         case (int)CCommonConstants.TerminalMessageSegment.TER_MSGSEGMENT_NMCE:
                             if (nMsgCode == (int)CNMCEConstants.TerminalNMCEMsgCodes.TER_NMCEMC_FUT_OI)
                             {
-                                strSplitedKeys[4] = strContractType;
-                                strSplitedKeys[3] = strContractType;
                                 strSplitedKeys[6] = strContractType;
                             }
                             break;
