@@ -411,9 +411,9 @@ namespace TickerPlant_UI
                 
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_ARBITRAGE_WATCH, "m_ToolStripMenuItemChart_Click()", ex.Message, 1);
             }
         }
         
@@ -823,12 +823,12 @@ namespace TickerPlant_UI
             // 0 when no edge reaches it.
             for (int nCIndex = 1; nCIndex < m_ListViewControl.Columns.Count; nCIndex++)
             {
-                if (nLeft >= subItemHit.Bounds.Location.X)
+                nLeft += m_ListViewControl.Columns[nCIndex - 1].Width;
+                if (nLeft + m_ListViewControl.Columns[nCIndex].Width > subItemHit.Bounds.Location.X)
                 {
                     nColumnIndex = nCIndex;
                     break;
                 }
-                nLeft += m_ListViewControl.Columns[nCIndex].Width;
             }
 
             int[] nColumnOrder = m_ListViewControl.GetColumnOrder();
