@@ -217,6 +217,10 @@ namespace TickerPlant_UI
                         // SC_SIZE + 1 through SC_SIZE + 8 are listed one by one instead of
                         // matching SC_SIZE alone.
                         int Wmsg = (int)m.WParam;
+                        if ((Wmsg & 0xFFF0) == SC_RESTORE)
+                        {
+                            Wmsg = SC_RESTORE;
+                        }
                         switch (Wmsg)
                         {
                             case SC_SIZE + 1:
