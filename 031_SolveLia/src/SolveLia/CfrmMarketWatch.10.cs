@@ -1017,7 +1017,7 @@ namespace TickerPlant_UI
                 // The pen colour comes from the window's properties.
                 if (m_stLocalMarketWatchProperties.m_bGridAllowed)
                 {
-                    e.Graphics.DrawRectangle(new Pen(m_stLocalMarketWatchProperties.m_objGridColor), e.Bounds);
+                    using (Pen objGridPen = new Pen(m_stLocalMarketWatchProperties.m_objGridColor)) e.Graphics.DrawRectangle(objGridPen, e.Bounds);
                 }
                 // The row border is drawn last, so no cell fill can cover it.
                 if (e.Item.Selected)
@@ -1055,7 +1055,7 @@ namespace TickerPlant_UI
             {
                 // This fallback grid uses CUIFunctions.GridcolorVS, not the colour from the
                 // window's properties.
-                e.Graphics.DrawRectangle(new Pen(CUIFunctions.GridcolorVS), e.Bounds);
+                using (Pen objGridPen = new Pen(CUIFunctions.GridcolorVS)) e.Graphics.DrawRectangle(objGridPen, e.Bounds);
             }
             // The border outlines the whole row, as in the main path.
             if (e.Item.Selected)
