@@ -53,8 +53,10 @@ namespace TickerPlant_UI
         public void SetVisualSettings(CFrmVisualSettings f_objFrmVisualSettings)
         {
             #region Setting graphical parameters
+            Font l_objOldBigFont = (m_objBigFont != m_ListViewControl.Font) ? m_objBigFont : null;
             m_ListViewControl.Font = f_objFrmVisualSettings.ButtonFont;
             m_ListViewControl.BackColor = f_objFrmVisualSettings.Backcolor;
+            ReleaseGdiObject(m_ObjForeColorBrush);
             m_ObjForeColorBrush = new SolidBrush(f_objFrmVisualSettings.Forecolor);
             m_ListViewControl.ForeColor = f_objFrmVisualSettings.Forecolor;
             
@@ -96,6 +98,7 @@ namespace TickerPlant_UI
             // font by 1.33, for example 9pt to about 12pt. Spacing of 3 to 5 scales it by 1.15,
             // and 0 to 2 keeps the size but makes it bold. It must be built after the list font is
             // set at the top.
+            ReleaseGdiObject(l_objOldBigFont);
             if (ZoomSelectedRow == true)
             {
                 if (m_stLocalMarketWatchProperties.m_nExtraSpace > 5)
@@ -167,6 +170,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_ObjDownTickColor != f_objFrmVisualSettings.DownTick)
             {
                 m_stLocalMarketWatchProperties.m_ObjDownTickColor = f_objFrmVisualSettings.DownTick;//Down tick color
+                ReleaseGdiObject(m_ObjDownTickBrush);
                 m_ObjDownTickBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_ObjDownTickColor);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -197,6 +201,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_ObjUpTickColor != f_objFrmVisualSettings.Uptick)
             {
                 m_stLocalMarketWatchProperties.m_ObjUpTickColor = f_objFrmVisualSettings.Uptick;//Uptick color
+                ReleaseGdiObject(m_ObjUpTickBrush);
                 m_ObjUpTickBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_ObjUpTickColor);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -227,6 +232,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_ObjBackColor != f_objFrmVisualSettings.Backcolor)
             {
                 m_stLocalMarketWatchProperties.m_ObjBackColor = f_objFrmVisualSettings.Backcolor;//Backcolor
+                ReleaseGdiObject(m_ObjNochangeTickBrush);
                 m_ObjNochangeTickBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_ObjBackColor);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -247,6 +253,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objEvenRowColor != f_objFrmVisualSettings.EvenRow)
             {
                 m_stLocalMarketWatchProperties.m_objEvenRowColor = f_objFrmVisualSettings.EvenRow;
+                ReleaseGdiObject(m_objEvenRowBrush);
                 m_objEvenRowBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_objEvenRowColor);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -269,6 +276,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objOddRowColor != f_objFrmVisualSettings.OddRow)
             {
                 m_stLocalMarketWatchProperties.m_objOddRowColor = f_objFrmVisualSettings.OddRow;
+                ReleaseGdiObject(m_objOddRowBrush);
                 m_objOddRowBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_objOddRowColor);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -288,6 +296,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objColumnBackColor != f_objFrmVisualSettings.ColBackColor)
             {
                 m_stLocalMarketWatchProperties.m_objColumnBackColor = f_objFrmVisualSettings.ColBackColor;
+                ReleaseGdiObject(m_objColumnBackColorBrush);
                 m_objColumnBackColorBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_objColumnBackColor);
                 m_ListViewControl.Refresh();
             }
@@ -295,6 +304,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objColumnForeColor != f_objFrmVisualSettings.ColForeColor)
             {
                 m_stLocalMarketWatchProperties.m_objColumnForeColor = f_objFrmVisualSettings.ColForeColor;
+                ReleaseGdiObject(m_objColumnForeColorBrush);
                 m_objColumnForeColorBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_objColumnForeColor);
                 m_ListViewControl.Refresh();
             }
@@ -302,6 +312,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objSymbolForeColor != f_objFrmVisualSettings.SymbolForeColor)
             {
                 m_stLocalMarketWatchProperties.m_objSymbolForeColor = f_objFrmVisualSettings.SymbolForeColor;
+                ReleaseGdiObject(m_objSymbolForeBrush);
                 m_objSymbolForeBrush = new SolidBrush(m_stLocalMarketWatchProperties.m_objSymbolForeColor);
                 m_ListViewControl.Refresh();
             }
@@ -319,6 +330,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objSymbolForeColor1 != f_objFrmVisualSettings.SymbolForeColor1)
             {
                 m_stLocalMarketWatchProperties.m_objSymbolForeColor1 = f_objFrmVisualSettings.SymbolForeColor1;
+                ReleaseGdiObject(m_objSymbolForeBrush1);
                 m_objSymbolForeBrush1 = new SolidBrush(m_stLocalMarketWatchProperties.m_objSymbolForeColor1);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -339,6 +351,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objSymbolForeColor2 != f_objFrmVisualSettings.SymbolForeColor2)
             {
                 m_stLocalMarketWatchProperties.m_objSymbolForeColor2 = f_objFrmVisualSettings.SymbolForeColor2;
+                ReleaseGdiObject(m_objSymbolForeBrush2);
                 m_objSymbolForeBrush2 = new SolidBrush(m_stLocalMarketWatchProperties.m_objSymbolForeColor2);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -358,6 +371,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objSymbolForeColor3 != f_objFrmVisualSettings.SymbolForeColor3)
             {
                 m_stLocalMarketWatchProperties.m_objSymbolForeColor3 = f_objFrmVisualSettings.SymbolForeColor3;
+                ReleaseGdiObject(m_objSymbolForeBrush3);
                 m_objSymbolForeBrush3 = new SolidBrush(m_stLocalMarketWatchProperties.m_objSymbolForeColor3);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -378,6 +392,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objSymbolForeColor4 != f_objFrmVisualSettings.SymbolForeColor4)
             {
                 m_stLocalMarketWatchProperties.m_objSymbolForeColor4 = f_objFrmVisualSettings.SymbolForeColor4;
+                ReleaseGdiObject(m_objSymbolForeBrush4);
                 m_objSymbolForeBrush4 = new SolidBrush(m_stLocalMarketWatchProperties.m_objSymbolForeColor4);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -397,6 +412,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objSymbolForeColor5 != f_objFrmVisualSettings.SymbolForeColor5)
             {
                 m_stLocalMarketWatchProperties.m_objSymbolForeColor5 = f_objFrmVisualSettings.SymbolForeColor5;
+                ReleaseGdiObject(m_objSymbolForeBrush5);
                 m_objSymbolForeBrush5 = new SolidBrush(m_stLocalMarketWatchProperties.m_objSymbolForeColor5);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -414,6 +430,7 @@ namespace TickerPlant_UI
             if (m_stLocalMarketWatchProperties.m_objSymbolForeColor6 != f_objFrmVisualSettings.SymbolForeColor6)
             {
                 m_stLocalMarketWatchProperties.m_objSymbolForeColor6 = f_objFrmVisualSettings.SymbolForeColor6;
+                ReleaseGdiObject(m_objSymbolForeBrush6);
                 m_objSymbolForeBrush6 = new SolidBrush(m_stLocalMarketWatchProperties.m_objSymbolForeColor6);
 
                 IDictionaryEnumerator CEnum1 = m_objMarketPictureHashforOwnerDraw.GetEnumerator();
@@ -597,6 +614,13 @@ namespace TickerPlant_UI
                 }
             }
             return 0;
+        }
+
+        //Releases a brush or font that is about to be replaced
+        private static void ReleaseGdiObject(IDisposable f_objOld)
+        {
+            if (f_objOld != null)
+                f_objOld.Dispose();
         }
         #endregion
     }
