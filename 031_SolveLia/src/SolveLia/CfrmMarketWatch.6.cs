@@ -256,7 +256,7 @@ namespace TickerPlant_UI
                         (selectFields.m_objColumnAttr[nSelectedCol]).m_Alignment = HorizontalAlignment.Right;
                         (selectFields.m_objColumnAttr[nSelectedCol]).m_nType = 0;
                         (selectFields.m_objColumnAttr[nSelectedCol]).m_nColoumnId = 290;
-                        (selectFields.m_objColumnAttr[nSelectedCol]).m_btName = Encoding.ASCII.GetBytes("HighestCE Stk Price");
+                        (selectFields.m_objColumnAttr[nSelectedCol]).m_btName = Encoding.ASCII.GetBytes("Second HighestCE OI");
                         selectFields.m_objColumnPos.MARKETWATCH_SECOND_HIGHEST_CE_OPEN_INTEREST_POS = nSelectedCol + 1;
                         break;
                     case 291:
