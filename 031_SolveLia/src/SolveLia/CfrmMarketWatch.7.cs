@@ -848,8 +848,8 @@ namespace TickerPlant_UI
                     else if (nVectorId == 2)
                     {
                         // Vector 2 needs a sixth key field equal to 0. A key with fewer than six
-                        // fields throws here.
-                        if (nSegment == 1 && nStatus != 2 && 0 == Convert.ToInt32(m_strSelectedItemKey.Split('|')[5]))
+                        // fields is treated as 0, as in the second pass.
+                        if (nSegment == 1 && nStatus != 2 && (m_strSelectedItemKey.Split('|').Length <= 5 || 0 == Convert.ToInt32(m_strSelectedItemKey.Split('|')[5])))
                         {
                             int dela = CCommonFunctions.GetDelay(nVectorId, nSegment);
 
