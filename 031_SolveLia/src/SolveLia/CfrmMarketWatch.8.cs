@@ -71,6 +71,8 @@ namespace TickerPlant_UI
 			// least one row is selected.
 			l_strReceivedKey	= m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
 			l_strCopiedKey		= m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
+			if(l_strReceivedKey.StartsWith("Blank"))
+				return "";
 			int l_nContractType	= 0;
 			int l_nIndexOfItem	= 0;
 			int l_nMsgCode		= 0;
