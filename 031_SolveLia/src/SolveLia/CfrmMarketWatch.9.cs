@@ -155,6 +155,11 @@ namespace TickerPlant_UI
                 strKeyTemp = key;
                 // The Tag is "<value>:<contract type>"; only when a second ':' field exists is the
                 // key prefixed with "<contract type>@@", the form InsertMsgCode splits on.
+                if (m_ListViewControl.Items[key] == null || m_ListViewControl.Items[key].Tag == null)
+                {
+                    m_ArrayKeyTemp.Add(strKeyTemp);
+                    continue;
+                }
                 int length = m_ListViewControl.Items[key].Tag.ToString().Split(new char[] { ':' }).Length;
                 if (length > 1)
                 {
