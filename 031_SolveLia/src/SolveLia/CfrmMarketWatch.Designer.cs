@@ -59,6 +59,7 @@ namespace TickerPlant_UI
             }
             //Draw Bottom and right columns, to match it with excell sheet
             e.Graphics.DrawRectangle(m_objColumnSeperatorPen, e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height - 1);
+            _objStringFormat.Dispose();
         }
 
         /// <summary>
@@ -118,8 +119,9 @@ namespace TickerPlant_UI
             {
                 e.Item = (ListViewItem)m_objMarketPictureHashforVirtualMode[e.ItemIndex];
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_MARKET_WATCH, "m_ListViewControl_RetrieveVirtualItem()", ex.Message, 3);
             }
         }
 
@@ -674,14 +676,14 @@ namespace TickerPlant_UI
                 int _nIterateXPos;
                 _objIterateRect = m_ListViewControl.GetItemRect(0); // An square area covered by each row in the listview
                 _nIterateXPos = _objIterateRect.Left;
-                for (int _nIterIdx = 1; _nIterIdx < m_ListViewControl.Columns.Count; _nIterIdx++)
+                for (int _nIterIdx = 0; _nIterIdx < m_ListViewControl.Columns.Count; _nIterIdx++)
                 {
-                    if (_nIterateXPos >= _SelectedSubItem.Bounds.Location.X)
+                    _nIterateXPos += m_ListViewControl.Columns[m_ListViewControl.GetColumnOrder()[_nIterIdx]].Width;
+                    if (_nIterateXPos > _SelectedSubItem.Bounds.Location.X)
                     {
                         _nColumnPos = _nIterIdx;
                         break;
                     }
-                    _nIterateXPos += m_ListViewControl.Columns[_nIterIdx].Width;
                 }
                 int[] _arrColOrd = m_ListViewControl.GetColumnOrder();
                 int _nColIndx = _arrColOrd[_nColumnPos];
@@ -759,7 +761,7 @@ namespace TickerPlant_UI
                         _nSubIndex = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(':')[1].ToString());
                     }
                     string _strSymbol = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Text;
-                    string _Symbolinfo = m_ListViewControl.Items[_strMarketPictureHashKey].SubItems[m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_INFO_POS].Text;
+                    string _Symbolinfo = m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_INFO_POS != -1 ? m_ListViewControl.Items[_strMarketPictureHashKey].SubItems[m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_INFO_POS].Text : "";
                     string _strSymbolInfo = _strSymbol + " " + _Symbolinfo;
                     int _nMsgType = ((CMarketWatchDataInfo)m_objMarketPictureHash[_strMarketPictureHashKey]).m_nMsgType;
                     od(_strMarketPictureHashKey, _nSubIndex, _nMsgType, _strSymbolInfo, "NormalChart");
