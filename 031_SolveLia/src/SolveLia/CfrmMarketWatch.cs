@@ -1052,7 +1052,8 @@ namespace TickerPlant_UI
                     {
                         if (CCommonFunctions.m_tool.Active == false)
                         {
-                            m_tip = new ExToolTip();
+                            if (m_tip == null)
+                                m_tip = new ExToolTip();
                             // The tooltip is started asynchronously through the shared handler
                             // with the window text, 3000, and the MDI parent. The result is never
                             // collected.
@@ -1067,14 +1068,15 @@ namespace TickerPlant_UI
                         // On leaving the non-client area, the tooltip is shut down only if the
                         // shared tool is still active. The order is: deactivate, clear entries,
                         // reset the shared flag, then dispose this window's tip.
-                        if (CCommonFunctions.m_tool.Active == true)
+                        if (CCommonFunctions.m_tool.Active == true && m_tip != null)
                         {
-                            // m_tip is set only in the mouse-move branch above, so this relies on
-                            // the shared tool being active only after that branch has run.
+                            // m_tip is null once disposed here, until the mouse-move branch above
+                            // creates the next one.
                             m_tip.Active = false;
                             CCommonFunctions.m_tool.RemoveAll();
                             CCommonFunctions.m_tool.Active = false;
                             m_tip.Dispose();
+                            m_tip = null;
                         }
                     }
                 }
