@@ -629,10 +629,11 @@ namespace TickerPlant_UI
                                         }
                                         m_ComboInstrument.Items.Clear();
                                         m_ComboInstrument.Items.AddRange(nInstrument.ToArray());
-                                        // SelectedIndex = 0 throws if the lookup succeeded but
-                                        // gave back no instruments, because there is no row 0 to
-                                        // select.
-                                        m_ComboInstrument.SelectedIndex = 0;
+                                        // Index 0 is selected only when the lookup gave back at
+                                        // least one instrument, because otherwise there is no
+                                        // row 0 to select.
+                                        if (m_ComboInstrument.Items.Count > 0)
+                                            m_ComboInstrument.SelectedIndex = 0;
                                         FillContractType();
                                         break;
                                     }
@@ -662,9 +663,10 @@ namespace TickerPlant_UI
                                         }
                                         m_ComboInstrument.Items.Clear();
                                         m_ComboInstrument.Items.AddRange(nInstrument.ToArray());
-                                        // Selecting index 0 throws on an empty instrument list,
-                                        // just as in the NSECOM branch.
-                                        m_ComboInstrument.SelectedIndex = 0;
+                                        // Index 0 is selected only for a non-empty instrument
+                                        // list, just as in the NSECOM branch.
+                                        if (m_ComboInstrument.Items.Count > 0)
+                                            m_ComboInstrument.SelectedIndex = 0;
                                         FillContractType();
                                         break;
                                     }
