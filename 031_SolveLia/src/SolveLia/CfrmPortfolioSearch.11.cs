@@ -34,10 +34,12 @@ namespace TickerPlant_UI
                     string strInstrumentType = m_ComboInstrumentType.Text;
                     m_ComboSettlementDealType.Enabled = true;
                     FillSettlementDealType(m_objLorvaDexPortFolioInfo, strInstrumentType);
-                    // Index 0 is set without checking the count, so if FillSettlementDealType adds
-                    // no items this assignment throws ArgumentOutOfRangeException. The NDS CALL
-                    // MONEY and TREPS branches guard this with a count check.
-                    m_ComboSettlementDealType.SelectedIndex = 0;
+                    // Index 0 is set only when FillSettlementDealType added items, as in the NDS
+                    // CALL MONEY and TREPS branches.
+                    if (m_ComboSettlementDealType.Items.Count > 0)
+                    {
+                        m_ComboSettlementDealType.SelectedIndex = 0;
+                    }
                 }
                 else
                 {
@@ -97,9 +99,12 @@ namespace TickerPlant_UI
                     string strInstrumentType = m_ComboInstrumentType.Text;
                     m_ComboSettlementDealType.Enabled = true;
                     FillSettlementDealType(m_objLorvaDexPortFolioInfo, strInstrumentType);
-                    // As in the NDSOM branch, this assumes FillSettlementDealType returned at
-                    // least one item.
-                    m_ComboSettlementDealType.SelectedIndex = 0;
+                    // As in the NDSOM branch, index 0 is set only when FillSettlementDealType
+                    // returned at least one item.
+                    if (m_ComboSettlementDealType.Items.Count > 0)
+                    {
+                        m_ComboSettlementDealType.SelectedIndex = 0;
+                    }
                 }
                 else
                 {
