@@ -399,7 +399,7 @@ namespace TickerPlant_UI
 
             // "ALL" is left out only when the instrument is OPTSTK and the exchange is NSE at the
             // same time; any other pairing gets it.
-            if (m_ComboInstrument.Text != "OPTSTK" && m_ComboExchange.Text != "NSE")
+            if (m_ComboInstrument.Text != "OPTSTK" || m_ComboExchange.Text != "NSE")
             {
                 // Items are added without clearing first, so the caller must clear
                 // m_ComboExpiryDates beforehand or old dates and a second "ALL" remain.
