@@ -277,9 +277,10 @@ namespace TickerPlant_UI
                 if (m_eventCCILGetSymbol != null)
                     m_eventCCILGetSymbol(f_objTempLorvaDexPortFolioInfo, ref f_arlDescription); //Time Consuming Operation
 
+				m_ComboSymbol.Items.Clear();
 				m_ComboSymbol.Items.Add(" -SELECT- ");
 				// When the returned list holds empty strings, only the non-empty entries are
-				// added, after the placeholder. The existing items are not cleared on this path.
+				// added, after the placeholder. The existing items are cleared first on this path too.
 				if(f_arlDescription.Contains(""))
 				{
 					for(int i=0; i<f_arlDescription.Count;i++)
