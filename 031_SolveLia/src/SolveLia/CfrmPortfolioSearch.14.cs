@@ -111,10 +111,12 @@ namespace TickerPlant_UI
                     // document is then reloaded so DATA children can be appended under it. The
                     // element name comes from m_strProfileName, so a profile name that is not a
                     // valid XML name throws here.
-                    XmlTextWriter m_objTxtWrt = new XmlTextWriter(f_strPortfolioFilePath, null);
-                    m_objTxtWrt.WriteStartElement(m_strProfileName);
-                    m_objTxtWrt.WriteEndElement();
-                    m_objTxtWrt.Close();
+                    using (XmlTextWriter m_objTxtWrt = new XmlTextWriter(f_strPortfolioFilePath, null))
+                    {
+                        m_objTxtWrt.WriteStartElement(m_strProfileName);
+                        m_objTxtWrt.WriteEndElement();
+                        m_objTxtWrt.Close();
+                    }
 
                     l_objDoc.LoadXml(File.ReadAllText(f_strPortfolioFilePath));
                     XmlNodeList l_nodeListProfilesCollection = l_objDoc.GetElementsByTagName(m_strProfileName);
