@@ -343,7 +343,7 @@ namespace TickerPlant_UI
                     switch (f_nInstrumentType)
                     {
                         #region Forward
-                        case (short)eINTL_FOREXInstrumentType.SPOT:
+                        case (short)eINTL_FOREXInstrumentType.FOWARD:
                             if(ViewType == "Search")
                                 DisplayINTL_FOREXFwdScripInfo(f_objPortfolioInfo, m_ListViewPortfolio);
                             else
@@ -352,7 +352,7 @@ namespace TickerPlant_UI
                         #endregion Forward
 
                         #region Spot
-                        case (short)eINTL_FOREXInstrumentType.FOWARD:
+                        case (short)eINTL_FOREXInstrumentType.SPOT:
                             if(ViewType == "Search")
                                 DisplayINTL_FOREXSpotScripInfo(f_objPortfolioInfo, m_ListViewPortfolio);
                             else
@@ -1086,7 +1086,10 @@ namespace TickerPlant_UI
                     switch (f_nInstrumentType)
                     {
                         case (short)eCustomIndexSymbolInstrumentType.CUSTOMINDEXSYMBOL:
-                            DisplayCustomIndexSymbolInfo(f_objPortfolioInfo, m_ListViewCreatePortfolio);
+                            if (ViewType == "Search")
+                                DisplayCustomIndexSymbolInfo(f_objPortfolioInfo, m_ListViewPortfolio);
+                            else
+                                DisplayCustomIndexSymbolInfo(f_objPortfolioInfo, m_ListViewCreatePortfolio);
                             break;
                     }
                     break;
