@@ -362,8 +362,8 @@ namespace TickerPlant_UI
             }
             int nRecentRowIndex = f_objListView.Items.Count;
             string strScripSearch = f_objListView.Name;
-            // These display strings are declared outside the loop, so a scrip with a zero strike
-            // or an "XX" option type shows the previous scrip's values.
+            // These display strings are declared outside the loop; the strike and option type are
+            // cleared for each scrip so a zero strike or an "XX" option type shows blank.
             string p_strCommdtyGrup = "";
             string p_strDisplayStrikePrice = "";
             string p_strDisplayOptionType = "";
@@ -384,6 +384,8 @@ namespace TickerPlant_UI
                     int p_nCurrentTimeStamp = 0;
                     string p_strPreCurrentDateNTime = "";
                     double p_dStrikePrice = 0;
+                    p_strDisplayStrikePrice = "";
+                    p_strDisplayOptionType = "";
                     if (m_eventGetTimeStamp != null)
                     {
                         m_eventGetTimeStamp(ref p_nCurrentTimeStamp);
