@@ -30,7 +30,7 @@ namespace TickerPlant_UI
             string l_strListViewName = f_objListView.Name;
 
             // These four strings are declared outside the loop and are only assigned under
-            // conditions, so a node with no strike, an "XX" option type or an unmapped instrument
+            // conditions, so a node with an unmapped instrument
             // id shows the value left over from the previous node.
             string l_strInstrumentType = "";
             string l_strStrikePrice = "";
@@ -96,6 +96,7 @@ namespace TickerPlant_UI
                         DateTime l_objOnlyServerDate = l_objServerTime.Date;
                         l_timeStampstr = l_objOnlyServerDate.ToString();
 
+                        l_strStrikePrice = "";
                         if (l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_nStrikePrice != 0)
                         {
                             // The strike arrives scaled by 100 and is shown with four decimals,
@@ -105,8 +106,9 @@ namespace TickerPlant_UI
                             l_strStrikePrice = l_nStrikePrice.ToString("0.0000");
                         }
 
-                        // "XX" is never shown as an option type; in that case the previous node's
-                        // option type stays in the column.
+                        // "XX" is never shown as an option type; in that case the column is
+                        // left blank.
+                        l_strOptionType = "";
                         if (CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_btOptionType) != "XX")
                         {
                             l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexSMXScrip.m_objSMXFAOScripDetail.m_btOptionType);
@@ -300,15 +302,17 @@ namespace TickerPlant_UI
                         DateTime l_objOnlyServerDate = l_objServerTime.Date;
                         l_timeStampstr = l_objOnlyServerDate.ToString();
 
+                        l_strStrikePrice = "";
                         if (l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nStrikePrice != 0)
                         {
                             // The strike is divided by 100 and shown with four decimals; a zero
-                            // strike keeps the previous node's text.
+                            // strike is shown blank.
                             l_nStrikePrice = (double)l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_nStrikePrice / 100;
                             l_nStrikePrice = Math.Round(l_nStrikePrice, 4);
                             l_strStrikePrice = l_nStrikePrice.ToString("0.0000");
                         }
 
+                        l_strOptionType = "";
                         if (CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_btOptionType) != "XX")
                         {
                             l_strOptionType = CCommonFunctions.RemoveTrailingNullChar(l_objLorvaDexGBOTScrip.m_objGBOTFAOScripDetail.m_btOptionType);
