@@ -74,7 +74,7 @@ namespace TickerPlant_UI
                 //displays the value in percentage with 0 as blank
                 string strTemp;
                 // A zero value shows no label.
-                if (Convert.ToInt32(formattedValue) == 0)
+                if (Convert.ToDecimal(formattedValue) == 0)
                 {
                     strTemp = "";
                 }
