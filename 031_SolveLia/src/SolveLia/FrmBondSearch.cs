@@ -272,6 +272,7 @@ namespace TickerPlant_UI
             m_dtTable.Clear();
             // Ticks from earlier results are cleared together with the results.
             m_objKeyList.Clear();
+            m_nCount = 0;
             // The subscriber fills the table through ref and may replace it. The grid binds to
             // whatever m_dtTable refers to afterwards.
             m_evtSymbolSearchForBond(strFilters, ref m_dtTable);
