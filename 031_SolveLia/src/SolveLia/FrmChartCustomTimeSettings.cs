@@ -169,10 +169,16 @@ namespace TickerPlant_UI
 
                 string[] l_strTimeArr = l_strTime.Split(':');
 
-                // Convert.ToInt32 throws on non-digit parts such as "1a:00"; the key handlers
-                // allow only digits and one ':' to be typed, but pasted text is not filtered here.
-                Int32 l_iHH = Convert.ToInt32(l_strTimeArr[0]);
-                Int32 l_iMM = Convert.ToInt32(l_strTimeArr[1]);
+                // Non-digit parts such as "1a:00" fail to parse and get the format warning; the key
+                // handlers allow only digits and one ':' to be typed, but pasted text is not filtered.
+                Int32 l_iHH;
+                Int32 l_iMM;
+                if (!Int32.TryParse(l_strTimeArr[0], out l_iHH) || !Int32.TryParse(l_strTimeArr[1], out l_iMM))
+                {
+                    CTopMostMessageBox.Show("Time should be in hh:mm format.", this.Text,
+                                                    MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return -1;
+                }
 
                 // Negative values cannot arise, since '-' is not accepted as input, so only the
                 // upper bounds are checked.
@@ -409,10 +415,9 @@ namespace TickerPlant_UI
                 // same string.
                 if (m_bChartCustomTimingsUseDefaults == true)
                 {
-                    m_strChartDaysIgnoredString = CUIFunctions.ChartDaysIgnoredSetting;
                     m_chkboxUseDefaults.Checked = true;                    
                 }
-                setChartTimingSettings(m_strChartDaysIgnoredString);                
+                setChartTimingSettings(m_bChartCustomTimingsUseDefaults ? CUIFunctions.ChartDaysIgnoredSetting : m_strChartDaysIgnoredString);                
                 
             }
             catch(Exception)
