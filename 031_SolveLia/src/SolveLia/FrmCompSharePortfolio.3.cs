@@ -217,7 +217,7 @@ namespace TickerPlant_UI
 			}
 			if(m_ComboExchange.Items.Count>0 && m_ComboExchange.Text!="")
 			{
-				string strSegment = m_ComboExchange.SelectedItem.ToString();
+				string strSegment = m_ComboExchange.Text;
 			}
 			// With no exchange chosen, there are no index entries to keep.
 			if(false==m_ComboIndex.Enabled || m_ComboExchange.Text=="")
@@ -433,9 +433,15 @@ namespace TickerPlant_UI
 				XmlWriter xmlPortfolioData = new XmlTextWriter(f_strPortfolioFilePath,null);
 				// The root element is named after the profile, so the profile name must be a valid
 				// XML element name. Otherwise the writer throws, and the catch returns -1.
-				xmlPortfolioData.WriteStartElement(m_strProfileName);
-				xmlPortfolioData.WriteEndElement();
-				xmlPortfolioData.Close();
+				try
+				{
+					xmlPortfolioData.WriteStartElement(m_strProfileName);
+					xmlPortfolioData.WriteEndElement();
+				}
+				finally
+				{
+					xmlPortfolioData.Close();
+				}
 				//Load created xml file
 				xmlProfileDoc.LoadXml(File.ReadAllText(f_strPortfolioFilePath));
 				XmlNodeList xmlNdelstProfileElement = xmlProfileDoc.GetElementsByTagName(m_strProfileName);
