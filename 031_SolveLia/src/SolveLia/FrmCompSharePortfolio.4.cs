@@ -104,6 +104,14 @@ namespace TickerPlant_UI {
 				this.Invoke(new MethodInvoker(DisplayData));
 			} catch (Exception e) {
 				CErrorLog.WriteLog("FrmCompSharePortfolio", "CallBackAsync", e.Message, 1);
+				try {
+					this.BeginInvoke(new MethodInvoker(delegate {
+						EnableDisableControl((int)WELNORIXEnableDisableControlFlag.DEF_LOADING_INDICATOR_STOP);
+						m_picBoxLoading.Visible = false;
+					}));
+				} catch (InvalidOperationException ex) {
+					CErrorLog.WriteLog("FrmCompSharePortfolio", "CallBackAsync", ex.Message, 1);
+				}
 			}
 		}
 
@@ -240,9 +248,9 @@ namespace TickerPlant_UI {
 			string strFile;
 			foreach (string path in strpath) {
 				strFile = m_strPortfolioName + ".pf";
-				// This is a substring match on the full path, so "A.pf" also matches "BA.pf" and
-				// triggers the overwrite prompt.
-				if (path.Contains(strFile)) {
+				// Only a file whose name equals the profile file name triggers the overwrite
+				// prompt.
+				if (path.EndsWith(@"\" + strFile, StringComparison.OrdinalIgnoreCase)) {
 					m_bcheck = true;
 				}
 			}
@@ -269,9 +277,11 @@ namespace TickerPlant_UI {
 				}
 				str_PF_MW_Path = str_PF_MW_Path + m_strPortfolioName + ".pf";
 
-				// A failed save is only logged, and the export button is still disabled below.
+				// A failed save is logged and reported, and the export button stays enabled.
 				if (-1 == CUIFunctions.SaveProfileData(m_strPortfolioName, str_PF_MW_Path, m_strDefaultColumnProfile, m_AryToken)) {
 					CErrorLog.WriteLog(TERMINAL_PORTFOLIO_FILENAME, "m_butMarketWatchPortfolio_Click()", "SaveProfileData() Failed.", 3);
+					CTopMostMessageBox.Show("Unable to save Portfolio!", "PortFolio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
 				}
 
 				// After a confirmed export the button stays disabled, which prevents a second
