@@ -24,11 +24,11 @@ namespace TickerPlant_UI
             int nLength = 0;
             try
             {
-                // The increment is a plain read-modify-write on a field. The count must reach
+                // The increment is atomic, and its result is kept for the test below. The count must reach
                 // exactly the column total once for the indicators to start, since the test below
                 // uses == and not >=. A second round of candle creation needs this counter set
                 // back to zero, or the equality will never hold again.
-                m_nCandleProcessCount++;
+                int nCount = System.Threading.Interlocked.Increment(ref m_nCandleProcessCount);
                 // Every delegate is built again on each callback, including calls that go on to do
                 // nothing. The BeginInvoke calls below pass these same fields as the AsyncState,
                 // so CallBackAsync can get back the delegate that did the work. The field and its
@@ -67,7 +67,7 @@ namespace TickerPlant_UI
                 nLength = m_dgvGridView.ColumnCount - 1;
                 // This gate makes sure every instrument has its candles before any indicator reads
                 // them.
-                if (m_nCandleProcessCount == nLength)
+                if (nCount == nLength)
                 {
                     // Cleared before the indicator jobs are queued, so anything they check sees
                     // the new value.
