@@ -97,11 +97,11 @@ namespace TickerPlant_UI
                             {
                                 dAvgUp = dAvgUp + (dUp / nMaOfEMA);
                                 dAvgDown = dAvgDown + (dDown / nMaOfEMA);
-                                // When no loss has been seen, dRS stays 0 and dRSI evaluates to 0.
+                                // When no loss has been seen, dRSI is set to 100.
                                 // The guard keeps this from becoming a division by zero.
                                 if (dAvgDown != 0)
                                     dRS = dAvgUp * 1 / dAvgDown;
-                                dRSI = 100 - (100 / (1 + dRS));
+                                dRSI = (dAvgDown != 0) ? 100 - (100 / (1 + dRS)) : 100;
                                 parrRSI.Add(dRSI);
                             }
                             else
@@ -118,7 +118,7 @@ namespace TickerPlant_UI
                                 dAvgDown = ((dAvgDown * (nMaOfEMA - 1)) + dDown) * 1 / nMaOfEMA;
                                 if (dAvgDown != 0)
                                     dRS = dAvgUp * 1 / dAvgDown;
-                                dRSI = 100 - (100 / (1 + dRS));
+                                dRSI = (dAvgDown != 0) ? 100 - (100 / (1 + dRS)) : 100;
                                 parrRSI.Add(dRSI);
                             }
                         }
@@ -399,6 +399,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("Exception" + f_nDuration, "CalculateRSIResults", (f_objDataRow != null ? f_objDataRow.Index.ToString() : string.Empty), 1);
             }
         }
 
@@ -728,6 +729,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("Exception" + f_nDuration, "CalculateMACDResults", (f_objDataRowHistogram != null ? f_objDataRowHistogram.Index.ToString() : string.Empty), 1);
             }
         }
 
@@ -769,8 +771,9 @@ namespace TickerPlant_UI
                     nLowPrice = Convert.ToDouble(dr["nLowPrice"]);
 
                     HighLow = System.Math.Abs(nHighPrice - nLowPrice);
-                    // yClose starts at 0, so on the first candle these terms are the full high and
-                    // low, and TR equals that candle's high.
+                    // The first candle has no previous close, so its own close stands in for it.
+                    if (i == 0)
+                        yClose = dclosePrice;
                     HighYClose = System.Math.Abs(nHighPrice - yClose);
                     LowYClose = System.Math.Abs(yClose - nLowPrice);
 
