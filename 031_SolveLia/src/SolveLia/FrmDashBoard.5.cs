@@ -54,6 +54,11 @@ namespace TickerPlant_UI
                 for (int i = 0; i <= loc120; i++)
                 {
                     int tempCanID = pickcandleID - 1;
+                    if (pickcandleID == 0)
+                    {
+                        pickcandleID = pickcandleID + 1;
+                        continue;
+                    }
                     // With fewer than 150 rows the start index is negative and no candle passes
                     // this test. The lists then stay empty, so every period falls into the zero
                     // branch further down.
@@ -104,9 +109,8 @@ namespace TickerPlant_UI
 
 
                 ArrayList pdm14List = new ArrayList();
-                // mdmempty is not reset for each period. Each period's ADX smoothing starts from
-                // the rounded final value left by the previous period, so period p depends on
-                // every period below it.
+                // mdmempty is reset for each period, so each period's ADX smoothing starts from 0
+                // and does not depend on the periods below it.
                 double mdmempty = 0;
                 // Builds one reading per period from 1 to 40. List index p - 1 holds period p,
                 // which is why the readings are fetched later with f_nMovingAvg2 - 1.
@@ -131,6 +135,7 @@ namespace TickerPlant_UI
                         // Example: p = 14 gives a14 of about 0.0714, and the old value keeps about
                         // 0.9286.
                         double a14 = 1.0 / p;
+                        mdmempty = 0;
                         double x14atrT = 0;
                         double u14atrT = 0;
                         double m14atrT = 0;
@@ -200,8 +205,7 @@ namespace TickerPlant_UI
                             dmminus.Add(Math.Round(100 * u14atr / m14atr, 4));
                         }
 
-                        // Rounding here also changes the value that the next period starts its ADX
-                        // smoothing from.
+                        // The stored ADX value is rounded to 4 places.
                         mdmempty = Math.Round(mdmempty, 4);
                         pdm14List.Add(mdmempty);
                     }
@@ -421,6 +425,11 @@ namespace TickerPlant_UI
                 for (int i = 0; i <= loc120; i++)
                 {
                     int tempCanID = pickcandleID - 1;
+                    if (pickcandleID == 0)
+                    {
+                        pickcandleID = pickcandleID + 1;
+                        continue;
+                    }
                     if (pickcandleID >= 0 && tempCandleCount >= loc120)
                     {
                         Candledata curData = new Candledata();
@@ -766,6 +775,11 @@ namespace TickerPlant_UI
                 for (int i = 0; i <= loc120; i++)
                 {
                     int tempCanID = pickcandleID - 1;
+                    if (pickcandleID == 0)
+                    {
+                        pickcandleID = pickcandleID + 1;
+                        continue;
+                    }
                     // With fewer than 150 rows nothing is collected, and all readings end up 0.
                     if (pickcandleID >= 0 && tempCandleCount >= loc120)
                     {
