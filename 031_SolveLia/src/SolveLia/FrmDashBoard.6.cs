@@ -295,8 +295,7 @@ namespace TickerPlant_UI
         public void CheckSegmentIDForDashBoard(int f_nSegmentId, int f_nInstrumentType, int f_nMsgType, ref bool f_bIsDisableDashBoard)
         {
             // The caller's flag is only written on the paths below. For BSE derivatives and MCXSX,
-            // a non-futures instrument returns without touching it, so the caller's initial value
-            // decides the outcome.
+            // a non-futures instrument sets the flag to true and returns.
             int lnSegmentId = f_nSegmentId;
             int lnInstrumentType = f_nInstrumentType;
             int lnMsgType = f_nMsgType;
@@ -341,6 +340,7 @@ namespace TickerPlant_UI
                     case (int)G_Segment.BSEDERIVATIVES:
                         if (lnInstrumentType != (int)BSEDERIVATIVES_TX_InstrumentTypeExtended.BSEDERIVATIVES_FUTIDX_INSTRUMENT && lnInstrumentType != (int)BSEDERIVATIVES_TX_InstrumentTypeExtended.BSEDERIVATIVES_FUTSTK_INSTRUMENT)//Index & Stock
                         {
+                            f_bIsDisableDashBoard = true;
                             return;
                         }
                         break;
@@ -348,6 +348,7 @@ namespace TickerPlant_UI
                     case (int)G_Segment.MCXSX:
                         if (lnInstrumentType != (int)MCXSX_TX_InstrumentTypeExtended.MCXSX_FUTIDX_INSTRUMENT && lnInstrumentType != (int)MCXSX_TX_InstrumentTypeExtended.MCXSX_FUTSTK_INSTRUMENT)//Index & Stock
                         {
+                            f_bIsDisableDashBoard = true;
                             return;
                         }
                         break;
@@ -668,14 +669,15 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_dgvGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
             {
                 if (m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag != null)
                 {
                     if ((m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag).GetType() == typeof(string))
                     {
                         f_frmDashBoardConfig.Text = (string)m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag;
-                        // The handler is added on every double-click.
+                        // The handler is removed and re-added on every double-click, so it stays attached once.
+                        f_frmDashBoardConfig.FillStructureEvent -= new FrmDashBoardConfig.FillStructureDeligate(fillStructure);
                         f_frmDashBoardConfig.FillStructureEvent += new FrmDashBoardConfig.FillStructureDeligate(fillStructure);
                         l_DashBoardIndicators.Reset();
                         if (m_objHashForIndicators.ContainsKey(f_frmDashBoardConfig.Text))
