@@ -79,7 +79,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Shows an up or down arrow in the period column. When the averages are equal, no arrow is
-        /// set; only the column's null display is cleared.
+        /// set; the cell's value and null display are cleared.
         /// </summary>
         public void SetImage(string f_strPeriod, DataGridViewRow f_DataRow, bool f_bIsBullish, bool f_bisEqual)
         {
@@ -96,7 +96,8 @@ namespace TickerPlant_UI
             }
             else
             {
-                m_dgvGridView.Columns[f_strPeriod].DefaultCellStyle.NullValue = null;
+                f_DataRow.Cells[f_strPeriod].Style.NullValue = null;
+                f_DataRow.Cells[f_strPeriod].Value = null;
             }
         }
         /// <summary>
@@ -586,9 +587,10 @@ namespace TickerPlant_UI
                                 // Rows within the same bucket overwrite the open price, and on the
                                 // next line they widen the high and low.
                                 f_drCandleRow[TERMINAL_COLUMN_NOPENING_PRICE] = Convert.ToString(m_objDataSet.Tables[l_numer].Rows[f_nRowCount][TERMINAL_COLUMN_NOPENING_PRICE]);
-                                // l_dHighPrice and l_dLowPrice are locals reset to 0 on every
-                                // call, so these comparisons use 0 and not the candle's stored
-                                // extremes.
+                                // l_dHighPrice and l_dLowPrice are loaded from the candle's stored
+                                // extremes before these comparisons.
+                                l_dHighPrice = Convert.ToDouble(f_drCandleRow["nHighPrice"]);
+                                l_dLowPrice = Convert.ToDouble(f_drCandleRow["nLowPrice"]);
                                 if (Convert.ToDouble(m_objDataSet.Tables[l_numer].Rows[f_nRowCount]["nHighPrice"]) > l_dHighPrice)
                                 {
                                     l_dHighPrice = Convert.ToDouble(m_objDataSet.Tables[l_numer].Rows[f_nRowCount]["nHighPrice"]);
@@ -604,7 +606,7 @@ namespace TickerPlant_UI
                     }
                     catch (Exception ex)
                     {
-
+                        CErrorLog.WriteLog("FrmDashBoard", "CreateCandleRowWise()", ex.Message, 1);
                     }
                 }
             }
