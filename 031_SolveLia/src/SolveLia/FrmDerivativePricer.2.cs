@@ -283,6 +283,8 @@ namespace TickerPlant_UI
                                 {
                                     strErrorMsg.Append(m_dtError.Rows[row][0].ToString() + Environment.NewLine);
                                 }
+                                m_bIsComputeSuccess = false;
+                                m_btnSave.Enabled = false;
                                 DataTableClear();
                                 m_lbCurveRecCurrencyValue.Text = "";
                                 m_lbCurveReceivingExchRateValue.Text = "";
@@ -574,6 +576,11 @@ namespace TickerPlant_UI
                     {
                         m_btnSave.Enabled = false;
                         CTopMostMessageBox.Show(l_sFilePath, "Derivative Pricer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                    else
+                    {
+                        CTopMostMessageBox.Show("Unable to write output to file.", "Derivative Pricer", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return -1;
                     }
                 }
                 else
