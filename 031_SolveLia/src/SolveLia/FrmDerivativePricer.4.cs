@@ -53,6 +53,7 @@ namespace TickerPlant_UI
                 m_objFrmCalenderRefDate.Location = new System.Drawing.Point(Control.MousePosition.X, Control.MousePosition.Y);
                 m_objFrmCalenderRefDate.TopMost = true;
                 m_objFrmCalenderRefDate.ShowDialog();
+                m_objFrmCalenderRefDate.Dispose();
                 string sCalenderDate = CUIFunctions.CalenderDate;
                 // Dates go to the engine as whole seconds since 1 Jan 1980. The int cast holds
                 // about 68 years, so dates past early 2048 overflow it.
@@ -121,6 +122,7 @@ namespace TickerPlant_UI
                 m_objFrmCalenderIssueDate.Location = new System.Drawing.Point(Control.MousePosition.X, Control.MousePosition.Y);
                 m_objFrmCalenderIssueDate.TopMost = true;
                 m_objFrmCalenderIssueDate.ShowDialog();
+                m_objFrmCalenderIssueDate.Dispose();
                 string sCalenderDate = CUIFunctions.CalenderDate;
                 DateTime dtStartDate = new DateTime(1980, 1, 1);
                 m_txtIssueDate.Text = CUIFunctions.CalenderDate;
@@ -147,6 +149,7 @@ namespace TickerPlant_UI
                 m_objFrmCalenderMaturityDate.Location = new System.Drawing.Point(Control.MousePosition.X, Control.MousePosition.Y);
                 m_objFrmCalenderMaturityDate.TopMost = true;
                 m_objFrmCalenderMaturityDate.ShowDialog();
+                m_objFrmCalenderMaturityDate.Dispose();
                 string sCalenderDate = CUIFunctions.CalenderDate;
                 DateTime dtStartDate = new DateTime(1980, 1, 1);
                 sMaturityDate = CUIFunctions.CalenderDate;
@@ -442,9 +445,9 @@ namespace TickerPlant_UI
                     ProcessRequestSend();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "GetExchangeRate()", ex.Message, 3);
             }
         }
 
