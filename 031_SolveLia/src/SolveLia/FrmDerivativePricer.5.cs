@@ -338,7 +338,15 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        m_nReceivingNotionalPrincipalAmt = Convert.ToDouble(m_txtReceivingNotionalAmt.Text);
+                        double nAmt;
+                        if (!double.TryParse(m_txtReceivingNotionalAmt.Text, out nAmt))
+                        {
+                            CTopMostMessageBox.Show("Receiving Notional Amount is not a valid number",
+                                    "Derivative Pricer", MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning);
+                            return;
+                        }
+                        m_nReceivingNotionalPrincipalAmt = nAmt;
                     }
                     if (m_txtPayingNotionalAmt.Text == "")
                     {
@@ -346,7 +354,15 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        m_nPayingNotionalPrincipalAmt = Convert.ToDouble(m_txtPayingNotionalAmt.Text);
+                        double nAmt;
+                        if (!double.TryParse(m_txtPayingNotionalAmt.Text, out nAmt))
+                        {
+                            CTopMostMessageBox.Show("Paying Notional Amount is not a valid number",
+                                    "Derivative Pricer", MessageBoxButtons.OK,
+                                    MessageBoxIcon.Warning);
+                            return;
+                        }
+                        m_nPayingNotionalPrincipalAmt = nAmt;
                     }
                     // The dialog is loaded with the reference date, deal id, both notionals and
                     // the maturity date before it is shown modally, so it sees the values parsed
@@ -376,10 +392,12 @@ namespace TickerPlant_UI
                     // A blank paying rate counts as 0, so any non-zero receiving rate is copied
                     // over it.
                     double nPayngCurr = 0;
-                    double nReceiveingCurr = Convert.ToDouble(m_txtReceivingCurrExchRate.Text.ToString());
+                    double nReceiveingCurr;
+                    if (!double.TryParse(m_txtReceivingCurrExchRate.Text, out nReceiveingCurr))
+                        return;
                     if (!string.IsNullOrEmpty(m_txtPayingCurrExchRate.Text))
                     {
-                        nPayngCurr = Convert.ToDouble(m_txtPayingCurrExchRate.Text.ToString());
+                        double.TryParse(m_txtPayingCurrExchRate.Text, out nPayngCurr);
                     }
                     // The text is only copied when the numbers differ. Receiving "1.0" against
                     // paying "1" is equal, so "1" is kept.
