@@ -288,7 +288,10 @@ namespace TickerPlant_UI
                 m_bIsValidationSuccess = true;
             }
             catch (Exception)
-            { }
+            {
+                CTopMostMessageBox.Show("Please Enter Valid Numeric Values", "Derivative Pricer",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         #endregion
         #region Reset...
@@ -449,8 +452,10 @@ namespace TickerPlant_UI
             if (m_bIsComputeSuccess)
             {
                 // DealInfoValidation re-reads the form into the deal properties before writing.
-                // Its result is not checked, so the write goes ahead even when a check fails.
+                // The write goes ahead only when every check passes.
                 DealInfoValidation();
+                if (!m_bIsValidationSuccess)
+                    return;
                 WriteDataToFile();
                 // The file is read back right after writing, so the file-based deal list includes
                 // the deal just saved.
