@@ -127,9 +127,9 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        // 394 is the fixed window height. The panel takes whatever the label strip
-                        // does not use.
-                        m_PanelHeader.Size = new System.Drawing.Size(399, 394 - m_PanelLabel.Height);
+                        // With the label hidden, the panel also takes the label strip's height,
+                        // as the label menu toggle does.
+                        m_PanelHeader.Size = new System.Drawing.Size(399, 339 + m_PanelLabel.Height);
                     }
                     this.m_nContractTypeInsrument = this.ContractTypeInstrument;
                     this.m_nContractTypeSecurity = this.ContractTypeSecurity;
@@ -699,24 +699,23 @@ namespace TickerPlant_UI
 
                     DateTime dt1 = Convert.ToDateTime(m_strSelectedBaseDate);
                     TimeSpan ts1 = dt1.Subtract(dt);
-                    m_nBaseDate = (int)ts1.TotalSeconds;
                     l_dtTodaysDate = System.DateTime.Now;
 
                     ts = l_dtTodaysDate - m_dtBaseDate;
 
                     Double nNumberOfDaysForCorrelation = ts.TotalDays;
-                    // A future date only triggers a warning. The date is still accepted when under
-                    // the day limit.
+                    // A future date triggers a warning and is not accepted.
                     if (m_dtBaseDate > l_dtTodaysDate)
                     {
                         MessageBox.Show("Base date can not be greter than current date !");
                     }
 
                     // The date is only taken into the box when it lies fewer than 430 days before
-                    // now. Otherwise the previous text stays. m_nBaseDate has already been updated
-                    // either way.
-                    if (nNumberOfDaysForCorrelation < 430)
+                    // now. Otherwise the previous text stays. m_nBaseDate is only updated for an
+                    // accepted date.
+                    else if (nNumberOfDaysForCorrelation < 430)
                     {
+                    m_nBaseDate = (int)ts1.TotalSeconds;
                     m_txtBoxBaseDate.Text = m_strSelectedBaseDate;
                     m_strBaseDateText = m_txtBoxBaseDate.Text;
                     }
@@ -1033,20 +1032,22 @@ namespace TickerPlant_UI
                     case 2: m_nExpiryDateSecurity = Convert.ToInt32(f_nArrayExpiryDatesSecurity[2]); m_strExpiryDateSecurity = dt.AddSeconds(m_nExpiryDateSecurity).ToString("dd MMM yyyy").ToUpper(); m_strBaseSecurityString = m_strBaseSecurityString + m_strExpiryDateSecurity; m_txtBaseSecurity.Text = m_strBaseSecurityString; break;
                     case 3: m_nExpiryDateSecurity = Convert.ToInt32(f_nArrayExpiryDatesSecurity[3]); m_strExpiryDateSecurity = dt.AddSeconds(m_nExpiryDateSecurity).ToString("dd MMM yyyy").ToUpper(); m_strBaseSecurityString = m_strBaseSecurityString + m_strExpiryDateSecurity; m_txtBaseSecurity.Text = m_strBaseSecurityString; break;
                     default: {
-                        foreach (int item in f_nArrayExpiryDatesSecurity)
+                        bool l_bFound = false;
+                        foreach (object item in f_nArrayExpiryDatesSecurity)
                         {
-                            if (m_nExpiryDateSecurity == Convert.ToInt32(f_nArrayExpiryDatesSecurity[item]))
+                            if (l_bFound == false && m_nExpiryDateSecurity == Convert.ToInt32(item))
                             {
-                                m_nExpiryDateSecurity = Convert.ToInt32(f_nArrayExpiryDatesSecurity[item]);
+                                l_bFound = true;
+                                m_nExpiryDateSecurity = Convert.ToInt32(item);
                                 m_strExpiryDateSecurity = dt.AddSeconds(m_nExpiryDateSecurity).ToString("dd MMM yyyy").ToUpper();
                                 m_strBaseSecurityString = m_strBaseSecurityString + m_strExpiryDateSecurity;
                                 m_txtBaseSecurity.Text = m_strBaseSecurityString;
                             }
-                            else
-                            {
-                                m_nExpiryDateSecurity = 0;
-                                m_strBaseSecurityString = "";
-                            }
+                        }
+                        if (l_bFound == false)
+                        {
+                            m_nExpiryDateSecurity = 0;
+                            m_strBaseSecurityString = "";
                         }
                     }
                     break;
@@ -1074,20 +1075,22 @@ namespace TickerPlant_UI
                     case 2: m_nExpiryDateInstrument = Convert.ToInt32(f_nArrayExpiryDatesInstrument[2]); m_strExpiryDateInstrument = dt.AddSeconds(m_nExpiryDateInstrument).ToString("dd MMM yyyy").ToUpper(); m_strBaseInstrumentString = m_strBaseInstrumentString + m_strExpiryDateInstrument; m_txtBaseInstrument.Text = m_strBaseInstrumentString; break;
                     case 3: m_nExpiryDateInstrument = Convert.ToInt32(f_nArrayExpiryDatesInstrument[3]); m_strExpiryDateInstrument = dt.AddSeconds(m_nExpiryDateInstrument).ToString("dd MMM yyyy").ToUpper(); m_strBaseInstrumentString = m_strBaseInstrumentString + m_strExpiryDateInstrument; m_txtBaseInstrument.Text = m_strBaseInstrumentString; break;
                     default: {
-                        foreach (int item in f_nArrayExpiryDatesSecurity)
+                        bool l_bFound = false;
+                        foreach (object item in f_nArrayExpiryDatesInstrument)
                         {
-                            if (m_nExpiryDateInstrument == Convert.ToInt32(f_nArrayExpiryDatesInstrument[item]))
+                            if (l_bFound == false && m_nExpiryDateInstrument == Convert.ToInt32(item))
                             {
-                                m_nExpiryDateInstrument = Convert.ToInt32(f_nArrayExpiryDatesInstrument[item]);
+                                l_bFound = true;
+                                m_nExpiryDateInstrument = Convert.ToInt32(item);
                                 m_strExpiryDateInstrument = dt.AddSeconds(m_nExpiryDateInstrument).ToString("dd MMM yyyy").ToUpper();
                                 m_strBaseInstrumentString = m_strBaseInstrumentString + m_strExpiryDateInstrument;
                                 m_txtBaseInstrument.Text = m_strBaseInstrumentString;
                             }
-                            else
-                            {
-                                m_nExpiryDateInstrument = 0;
-                                m_strBaseInstrumentString = "";
-                            }
+                        }
+                        if (l_bFound == false)
+                        {
+                            m_nExpiryDateInstrument = 0;
+                            m_strBaseInstrumentString = "";
                         }
                     }
                     break;
@@ -1441,7 +1444,7 @@ namespace TickerPlant_UI
                         // division. For example, a sum of 1,001 over 4 rows gives 250, not 250.25.
                         // Each average divides by its own table's full row count, not by the
                         // shortened pair count.
-                        m_nAverageX = Convert.ToInt64(m_nTotalsumX) / m_nRowCountX;
+                        m_nAverageX = Convert.ToInt64(m_nTotalsumX) / l_DataTableFinYear.Rows.Count;
 
                         m_nTotalsumY = l_DataTableFinYear1.Compute("Sum(nLastTradedPrice)", "");
                         m_nAverageY = Convert.ToInt64(m_nTotalsumY) / m_nRowCountY;
@@ -1486,16 +1489,16 @@ namespace TickerPlant_UI
                         // That throws here and ends up in the catch below. Example: squared
                         // deviations summing to 900 over 10 rows give 900 / 9 = 100.
                         m_nVarianceX = (Convert.ToInt64(m_nSumVarienceX)) / (m_nRowCountX - 1);
-                        m_nVarianceY = (Convert.ToInt64(m_nSumVarianceY)) / (m_nRowCountY - 1);
+                        m_nVarianceY = (Convert.ToInt64(m_nSumVarianceY)) / (m_nRowCountX - 1);
 
                         // Standard deviations are rounded to whole numbers. A variance of 100
                         // gives 10; a variance of 120 gives 11, since √120 ≈ 10.95 rounds to 11.
                         m_nSanderedDavationX =Convert.ToInt64(Math.Sqrt(m_nVarianceX));
                         m_nSanderedDavationY = Convert.ToInt64(Math.Sqrt(m_nVarianceY));
 
-                        // Covariance divides by the Y row count minus one, the same divisor used
-                        // for Y's variance.
-                        m_nCoVariance = (Convert.ToInt64(m_nSumCoVarianceXY)) / (m_nRowCountY - 1);
+                        // Covariance divides by the paired row count minus one, the same divisor
+                        // used for both variances.
+                        m_nCoVariance = (Convert.ToInt64(m_nSumCoVarianceXY)) / (m_nRowCountX - 1);
 
 
                         m_nTempMulValue = m_nSanderedDavationX * m_nSanderedDavationY;
@@ -1606,6 +1609,8 @@ namespace TickerPlant_UI
                         }
                         else
                         {
+                            m_bRequstType = false;
+                            m_bSetFlage = false;
                             MessageBox.Show("You are exceeding maximum number of days limit !");
                         } 
 
@@ -1616,6 +1621,12 @@ namespace TickerPlant_UI
             catch (Exception ex)
             {
                 CErrorLog.WriteLog("CFrmScripWatch", "Callback Exception", ex.Message, 3);
+                m_bRequstType = false;
+                m_bSetFlage = false;
+                m_nSumVarienceX = 0;
+                m_nSumVarianceY = 0;
+                m_nSumCoVarianceXY = 0;
+                MessageBox.Show(ex.Message);
 
             }
         }
@@ -2122,10 +2133,10 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The loop runs for i = 0 and 1, so the security key is added twice.
+                // The loop runs for i = 0 and 1, adding the security key, then the instrument key.
                 for (int i = 0; i <= 1; i++)
                 {
-                    f_strArrLstKeyColl.Add(BaseSecurity);
+                    f_strArrLstKeyColl.Add(i == 0 ? BaseSecurity : BaseInstrument);
                 }
             }
             catch (Exception ex)
