@@ -923,7 +923,7 @@ namespace TickerPlant_UI
             try
             {
                 // The grid and stats are rebuilt only when the first table has rows. An empty
-                // response leaves the previous dt_Stats in place, and DrawGraph still runs.
+                // response leaves the previous dt_Stats and chart in place.
                 if (this.m_objDataSet != null)
                 {
                     lock (this.m_objDataSet)
@@ -1017,7 +1017,10 @@ namespace TickerPlant_UI
                         }
                     }
                 }
-                DrawGraph(zg1);
+                if (this.m_objDataSet != null && m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0)
+                {
+                    DrawGraph(zg1);
+                }
             }
             catch (Exception ex)
             {
@@ -1606,6 +1609,7 @@ namespace TickerPlant_UI
                 }
                 myPane.AddBar(TERMINAL_COLUMN_DISPLAY_NAME_SORTINO_RATIO, list2, Color.Gray);
             }
+            zgc.PointValueEvent -= new ZedGraphControl.PointValueHandler(zgc_PointValueEvent);
             zgc.PointValueEvent += new ZedGraphControl.PointValueHandler(zgc_PointValueEvent);
 
 
