@@ -37,7 +37,7 @@ namespace TickerPlant_UI
             }
             // MaxLength 10 and CharacterCasing.Upper on the text box mean the symbol has 2 to 10
             // upper-case characters.
-            if (m_TextBoxSrchSymbol.Text.Length < 2)
+            if (m_TextBoxSrchSymbol.Text.Trim().Length < 2)
             {
                 CTopMostMessageBox.Show("Symbol Length Can Not be Less Than 2 Characters", "Corporate Info", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 m_TextBoxSrchSymbol.Focus();
