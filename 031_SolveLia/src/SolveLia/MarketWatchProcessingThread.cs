@@ -85,6 +85,14 @@ namespace TickerPlant_UI
                     }
                 }
 
+                public override void Clear()
+                {
+                    lock (this.root)
+                    {
+                        this._q.Clear();
+                    }
+                }
+
                 public override object Dequeue()
                 {
                     lock (this.root)
@@ -213,8 +221,10 @@ namespace TickerPlant_UI
                     }
                 }
                 // A task enqueued between the last Count check and this Reset has its signal
-                // cleared and waits until the next Enqueue wakes the worker.
+                // cleared, so the queue is checked again and the event set if it is not empty.
                 m_objMRESyncThreadProcess.Reset();
+                if (PendingTask.Count > 0)
+                    m_objMRESyncThreadProcess.Set();
             }
         }
 
