@@ -183,10 +183,11 @@ namespace TickerPlant_UI
                         return;
                     }
 
-                    this.StartAsyncProcess();
+                    this.BeginInvoke(new CrossThreadDeleGate(this.StartAsyncProcess));
                 }
                 else
                 {
+                    l_nCnt = 0;
                     // Marshals the control update onto the UI thread. Controls must not be touched
                     // from this background thread.
                     this.BeginInvoke(m_DelegateSetCrossThreadCommunication);
