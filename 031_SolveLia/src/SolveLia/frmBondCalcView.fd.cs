@@ -486,10 +486,10 @@ Where,
                                 / l_nDaysPeriod;
                             l_nRatioDaysNipLipToSinkdate = GetDaysDifference(l_objSinkCurTemp.SinkDate,
                                 l_dtT4, f_nDayConv, "D", f_nCouponFreq) / l_nDaysPeriod;
-                            //Addition factor is multiplied by ratio of Sett DateTime-Coupon DateTime and
-                            // Coupon DateTime - Next Coupon DateTime.
+                            // The two day ratios together already cover Sett DateTime to the
+                            // Next Coupon DateTime.
                             //coupon rate is divided by the no of coupons within a year.
-                            l_nRatioCouponRateValues = f_nRatioSettNIPtoCpnDays * l_nCouponRate *
+                            l_nRatioCouponRateValues = l_nCouponRate *
                                                        (l_objSinkCurTemp.Balance * l_nRatioDaysNipLipToSinkdate + (l_objSinkCurTemp.Balance + l_objSinkCurTemp.SinkVal) * l_nRatioDaysNipLipToPaydate);
                         }
                         else
@@ -788,14 +788,15 @@ Where,
                                     l_nRatioCouponRateValues = l_nCouponRate * l_objSinkCurTemp.Balance;
                                 }
 
-                                // Sinking principal is cleared here and is not added into this
-                                // final flow.
+                                // Sinking principal is added once into this final flow and is
+                                // then cleared.
+                                double l_nPrincipleSinkLast = l_objSinkCurTemp.PrincipleSink;
                                 l_objSinkCurTemp.PrincipleSink = 0;
                          
                                 // cPVPBf scales the whole discounted sum. Accrued interest as a
                                 // share of face value is then subtracted, so the result is
                                 // comparable to the traded price.
-                                f_nProduct = cPVPBf * (f_nProduct + l_objSinkCurTemp.Multiplier * (l_objSinkCurTemp.RedemPct + l_nRatioCouponRateValues * f_nRatioLastCpnMattolastCpnNxtCpn) 
+                                f_nProduct = cPVPBf * (f_nProduct + l_objSinkCurTemp.Multiplier * (l_objSinkCurTemp.RedemPct + l_nRatioCouponRateValues * f_nRatioLastCpnMattolastCpnNxtCpn + l_nPrincipleSinkLast) 
                              / Math.Pow(l_nPVPBFactor, m_nCouponNumber - 1 + f_nRatioSettNIPtoCpnDays + f_nRatioLastCpnMattolastCpnNxtCpn) - f_nRatioAccAmttoFCV);
                             }
                             /******************************** if redemption falls exactly on Set.DateTime , tenor fallswithin set.DateTime and red.DateTime, tenor fallswithin prev. set and red.DateTime***********/
