@@ -385,7 +385,7 @@ namespace TickerPlant_UI
                         else
                         {
                             // With no tables, only the internal key and chart columns are hidden.
-                            // The Tables[0] reads below then throw, which ends the method before
+                            // The title and tag below then fall back to the plain caption before
                             // tmrTimer.Start.
                             if (m_dgvGridView.m_dgvGridView.Columns.Contains("Key"))
                             {
@@ -407,7 +407,7 @@ namespace TickerPlant_UI
 
                         if (IsTitleVisible)
                         {
-                            if (m_objDataSet.Tables[0].Rows.Count > 0)
+                            if (m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0)
                             {
                                 this.Text = "Commodity - Market Statistics" + m_strLastUpdateTime;
                             }
@@ -416,7 +416,7 @@ namespace TickerPlant_UI
                                 this.Text = "Commodity - Market Statistics";
                             }
                         }
-                        if (m_objDataSet.Tables[0].Rows.Count > 0)
+                        if (m_objDataSet.Tables.Count > 0 && m_objDataSet.Tables[0].Rows.Count > 0)
                         {
                             // Tag carries the same caption even when the title bar is hidden, so
                             // it is set whatever IsTitleVisible is.
