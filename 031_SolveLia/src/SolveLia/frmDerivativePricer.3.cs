@@ -68,7 +68,7 @@ namespace TickerPlant_UI
                     {
                         m_dtCurve.Columns.Add("Date", typeof(System.DateTime));
                         m_dtCurve.Columns.Add("Source");
-                        m_dtCurve.Columns.Add(TERMINAL_COLUMN_DISPLAY_NAME_MATURITY);
+                        m_dtCurve.Columns.Add(TERMINAL_COLUMN_DISPLAY_NAME_MATURITY, typeof(double));
                         m_dtCurve.Columns.Add(TERMINAL_COLUMN_DISPLAY_NAME_YIELD);
                     }
 
@@ -183,9 +183,9 @@ namespace TickerPlant_UI
                         // from the form's table.
                         m_dtAmortizationPricer = frm_Amortization.m_dtAmmortization;
                         // A last row whose redemption date prints as the default DateTime value is
-                        // dropped. The match is on the printed text, so it depends on the current
-                        // culture's date format.
-                        if (m_dtAmortizationPricer.Rows[m_dtAmortizationPricer.Rows.Count - 1]["dRedemptionDate"].ToString() == "1/1/0001 12:00:00 AM")
+                        // dropped. The match is on the printed text, compared with the default
+                        // DateTime value printed in the current culture's date format.
+                        if (m_dtAmortizationPricer.Rows[m_dtAmortizationPricer.Rows.Count - 1]["dRedemptionDate"].ToString() == DateTime.MinValue.ToString())
                         {
                             m_dtAmortizationPricer.Rows.RemoveAt(m_dtAmortizationPricer.Rows.Count - 1);
                         }
@@ -304,7 +304,8 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
-
+                m_dtReceiveCashFlow.Clear();
+                m_dtPayingCashFlow.Clear();
             }
         }
 
@@ -349,8 +350,8 @@ namespace TickerPlant_UI
 
                     
                     DataRow dtRow = null;
-                    // A tenor that appears in several source rows adds the same pair once for each
-                    // of those rows.
+                    // A tenor that appears in several source rows adds one pair for each of those
+                    // rows, each with its own price.
                     for (int i = 0; i < tempdatatable_Source.Rows.Count; i++)
                     {
                         DataRow[] drPrice=null,drZCYC=null ;
@@ -376,11 +377,11 @@ namespace TickerPlant_UI
                         }
 
                         dtRow = m_dtReceiveCurve.NewRow();
-                        // Only the first match on each side is used. If no ZCYC row has the tenor,
+                        // Only the first ZCYC match is used. If no ZCYC row has the tenor,
                         // indexing [0] throws, and the catch ends the whole method, leaving the
-                        // curve tables partly filled.
+                        // curve tables empty.
                         dtRow[TERMINAL_COLUMN_DISPLAY_NAME_STENOR] = drZCYC[0]["sTenor"].ToString();
-                        dtRow["Price"] = Convert.ToDouble(drPrice[0]["nClosePrice"].ToString()).ToString("0.0000");
+                        dtRow["Price"] = Convert.ToDouble(tempdatatable_Source.Rows[i]["nClosePrice"].ToString()).ToString("0.0000");
                         dtRow["ZCYC"] = Convert.ToDouble(drZCYC[0]["nClosePrice"].ToString()).ToString("0.0000");
 
                             m_dtReceiveCurve.Rows.Add(dtRow);
@@ -430,7 +431,7 @@ namespace TickerPlant_UI
 
                         dtRow_1 = m_dtPayingCurve.NewRow();
                         dtRow_1[TERMINAL_COLUMN_DISPLAY_NAME_STENOR] = drZCYC_1[0]["sTenor"].ToString();
-                        dtRow_1["Price"] = Convert.ToDouble(drPrice_1[0]["nClosePrice"].ToString()).ToString("0.0000");
+                        dtRow_1["Price"] = Convert.ToDouble(tempdatatable_Source_1.Rows[i]["nClosePrice"].ToString()).ToString("0.0000");
                         dtRow_1["ZCYC"] = Convert.ToDouble(drZCYC_1[0]["nClosePrice"].ToString()).ToString("0.0000");
 
                         m_dtPayingCurve.Rows.Add(dtRow_1);
@@ -445,7 +446,8 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
-
+                m_dtReceiveCurve.Clear();
+                m_dtPayingCurve.Clear();
             }
         }
 
