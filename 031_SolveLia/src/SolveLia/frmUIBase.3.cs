@@ -85,6 +85,9 @@ namespace TickerPlant_UI
         /// </summary>
         private static void FillExcelSheetRows(DataGridViewRow[] f_objDataGridViewRowCollection, DataGridViewColumn[] f_objDataGridViewColumnCollection)
         {
+            int nStartRowIndex = m_nExcelRowIndex;
+            bool bRetried = false;
+        RetryExport:
             try
             {
                 // Keeps the starting row index so that m_nExcelRowIndex - nNoOfRows gives the
@@ -451,13 +454,15 @@ namespace TickerPlant_UI
             }
             catch (System.Exception ex)
             {
-                // Only this COM error code triggers a retry. Any other exception is swallowed, and
+                // Only this COM error code triggers a retry, once. Any other exception is swallowed, and
                 // no message is shown.
-                if (((ExternalException)ex).ErrorCode == -2146777998)// Excel busy: retry the export
+                if (ex is ExternalException && ((ExternalException)ex).ErrorCode == -2146777998 && !bRetried)// Excel busy: retry the export
                 {
-                    // The retry reads m_nExcelRowIndex as it stands after the failure, so it
-                    // starts from that row, not from the original start row.
-                    FillExcelSheetRows(f_objDataGridViewRowCollection, f_objDataGridViewColumnCollection);
+                    bRetried = true;
+                    // The retry restores m_nExcelRowIndex to the original start row, so the
+                    // rows are written again from the same place.
+                    m_nExcelRowIndex = nStartRowIndex;
+                    goto RetryExport;
                 }
             }
         }
