@@ -120,6 +120,8 @@ namespace TickerPlant_UI
                     m_bExcelOpen = false;
                 }
 
+                lock (m_objExcelDataCollection)
+                {
                 // Starts at once only when nothing is queued and either no export is flagged as
                 // running or Excel has no open workbooks. The request goes through the queue and
                 // is taken straight back out, so the queue stays empty afterwards.
@@ -131,23 +133,23 @@ namespace TickerPlant_UI
                     using (CExcelData lobjExcelData = m_objExcelDataCollection.Dequeue())
                     {
                         m_objDelegateOpenExcelFWDCalc.BeginInvoke(lobjExcelData.Title, lobjExcelData.Header, lobjExcelData.ExcelColumnCollection, lobjExcelData.ExcelRowCollection, lobjExcelData.ExcelColumnCollectionFWDCalc, lobjExcelData.ExcelRowCollectionFWDCalc, new AsyncCallback(GetCallBackFWDCalc), 0);
-                        // This is set after BeginInvoke, so the background call can already be
-                        // running while the flag still reads false.
+                        // This is set after BeginInvoke; the callback waits on the lock until
+                        // it is set.
                         m_bIsExcelInProcess = true;
                     }
                 }
                 else
                 {
-                    // A request that arrives when the queue is not empty and no export is flagged
-                    // as running matches neither branch and is not queued.
                     if (m_bIsExcelInProcess == true)
                     {
                         m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, f_objDataGridViewColumnCollection, f_objDataGridViewRowCollection, f_objDataGridViewColumnCollectionFWDCalc, f_objDataGridViewRowCollectionFWDCalc));
                     }
                 }
+                }
             }
-            catch (Exception)
+            catch (Exception Exp)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetExcelDataForProcessFWDCalc()", Exp.Message, (short)(CSeverity.SEVERITY_FAIL));
             }
         }
         /// <summary>
@@ -157,6 +159,8 @@ namespace TickerPlant_UI
         /// </summary>
         public void GetCallBackFWDCalc(IAsyncResult f_objCallBackResult)
         {
+            lock (m_objExcelDataCollection)
+            {
             if (f_objCallBackResult.IsCompleted && m_objExcelDataCollection.Count > 0)
             {
                 using (CExcelData lobjExcelData = m_objExcelDataCollection.Dequeue())
@@ -167,6 +171,7 @@ namespace TickerPlant_UI
             else if (f_objCallBackResult.IsCompleted && m_objExcelDataCollection.Count == 0)
             {
                 m_bIsExcelInProcess = false;
+            }
             }
         }
         
@@ -448,7 +453,7 @@ namespace TickerPlant_UI
                 // When the COM error carries this code, the whole header pass is run again from
                 // the start with the same arguments, rewriting any cells already set. Any other
                 // exception is swallowed here.
-                if (((ExternalException)ex).ErrorCode == -2146777998)
+                if (ex is ExternalException && ((ExternalException)ex).ErrorCode == -2146777998)
                 {
                     FillExcelSheetColumnsFWDCalc(f_objDataGridViewColumnCollection);
                 }
