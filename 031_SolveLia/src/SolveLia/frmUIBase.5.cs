@@ -62,6 +62,9 @@ namespace TickerPlant_UI
 	public partial class frmUIBase : System.Windows.Forms.Form
     {
 
+        // Set while the single busy-retry of FillExcelSheetRowsFWDCalc is running.
+        private static bool m_bIsRetryingFillFWDCalc = false;
+
         #region private static void FillExcelSheetRowsFWDCalc
         /// <summary>
         /// Copies the visible cells of the given grid rows into m_objWorkSheet, starting at the
@@ -71,6 +74,7 @@ namespace TickerPlant_UI
         /// </summary>
         private static void FillExcelSheetRowsFWDCalc(DataGridViewRow[] f_objDataGridViewRowCollection,DataGridViewColumn[] f_objDataGridViewColumnCollection)
         {
+            int l_nStartRowIndex = m_nExcelRowIndex;
             try
             {
                 // This is the first grid column index to copy: 0 copies every column, 1 skips the
@@ -409,9 +413,9 @@ namespace TickerPlant_UI
                     {
                         l_strVersionNo = "Version  9.0.1.0";
                         // The start row here is the cursor minus 10, plus the grid row count
-                        // below. With the cursor at 11 and 3 grid rows, the first note lands on
-                        // row 4.
-                        int l_nRowIndexCnt2 = m_nExcelRowIndex - 10;
+                        // below, but never above the cursor. With the cursor at 11 and 3 grid
+                        // rows, the first note lands on row 11.
+                        int l_nRowIndexCnt2 = Math.Max(m_nExcelRowIndex - 10, m_nExcelRowIndex - f_objDataGridViewRowCollection.Length);
 
                         int l_nExcelSheetNotesCnt=0;
 
@@ -498,13 +502,21 @@ namespace TickerPlant_UI
             catch (Exception l_error)
             {
                 // Only an ExternalException with this exact error code causes the whole export to
-                // run again; every other exception, including an index error from a short footnote
+                // run again, once; every other exception, including an index error from a short footnote
                 // split, is swallowed. Cells already written before the failure stay on the sheet.
-                if(l_error is System.Runtime.InteropServices.ExternalException && ((System.Runtime.InteropServices.ExternalException)l_error).ErrorCode == -2146777998)
+                if(l_error is System.Runtime.InteropServices.ExternalException && ((System.Runtime.InteropServices.ExternalException)l_error).ErrorCode == -2146777998 && m_bIsRetryingFillFWDCalc == false)
                 {
-                    // The retry starts from whatever m_nExcelRowIndex held when the failure
-                    // happened, because the cursor is static state and is not rewound here.
-                    FillExcelSheetRowsFWDCalc(f_objDataGridViewRowCollection, f_objDataGridViewColumnCollection);
+                    // The retry starts from the row m_nExcelRowIndex held when this call began.
+                    m_nExcelRowIndex = l_nStartRowIndex;
+                    m_bIsRetryingFillFWDCalc = true;
+                    try
+                    {
+                        FillExcelSheetRowsFWDCalc(f_objDataGridViewRowCollection, f_objDataGridViewColumnCollection);
+                    }
+                    finally
+                    {
+                        m_bIsRetryingFillFWDCalc = false;
+                    }
                 }
             }
         }
