@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using System.Drawing;
 using TickerPlant_Common;
@@ -26,7 +27,7 @@ namespace TickerPlant_UI
         #endregion Cls_GlobalVariables
         /// <summary>
         /// Takes a snapshot of four grids and either starts the Excel export at once or queues it
-        /// behind a running one. All exceptions are swallowed.
+        /// behind a running one. All exceptions are logged.
         /// </summary>
         public void SetExcelDataForProcessForFourDataGridView(DataGridView f_dgvFirstDataGridViewToExport, DataGridView f_dgvSecondDataGridViewToExport, DataGridView f_dgvThirdDataGridViewToExport, DataGridView f_dgvFourthDataGridViewToExport, string f_strExcelTitle, string f_strHeader)
         {
@@ -84,12 +85,14 @@ namespace TickerPlant_UI
                     m_objDelegateOpenExcelForFourgridViews = new DelegateOpenExcelForFourgridViews(OpenExcel);
                     m_bExcelOpen = false;
                 }
+                lock (m_objExcelDataCollection)
+                {
                 if (m_objExcelDataCollection.Count == 0)
                 {
-                    // Start at once only when nothing is queued and either no export is running or
-                    // Excel has no open workbooks. Otherwise the request goes to the queue below,
+                    // Start at once only when nothing is queued and no export is running.
+                    // Otherwise the request goes to the queue below,
                     // so exports stay in arrival order.
-                    if (!m_bIsExcelInProcess || m_objExcelApplication.Workbooks.Count == 0)
+                    if (!m_bIsExcelInProcess)
                     {
                         // The request is queued and then dequeued straight away, so the immediate
                         // path and the callback path both start from a CExcelData instance.
@@ -127,9 +130,11 @@ namespace TickerPlant_UI
                                                                  objThirdDataGridViewExcelColumnCollection, objThirdDataGridViewRowCollection,
                                                                  objFourthDataGridViewExcelColumnCollection, objFourthDataGridViewRowCollection));
                 }
+                }
             }
             catch (Exception e)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetExcelDataForProcessForFourDataGridView()", e.Message, CGlobalVariables.enumLogPriority.Critical);
             }
         }
 
@@ -138,6 +143,9 @@ namespace TickerPlant_UI
         /// </summary>
         public void GetCallBackForFourGridViews(IAsyncResult f_objCallBackResult)
         {
+            ((DelegateOpenExcelForFourgridViews)((AsyncResult)f_objCallBackResult).AsyncDelegate).EndInvoke(f_objCallBackResult);
+            lock (m_objExcelDataCollection)
+            {
             // This runs on the worker thread. Each completed export starts the next queued one and
             // names this same method as its callback, so queued sheets are written one after
             // another and never in parallel.
@@ -158,6 +166,7 @@ namespace TickerPlant_UI
                 // The busy flag is cleared only once the queue is empty. A later request can then
                 // start at once instead of being queued.
                 m_bIsExcelInProcess = false;
+            }
             }
         }
         /// <summary>
@@ -347,11 +356,11 @@ namespace TickerPlant_UI
         /// </summary>
         private static void FillExcelSheetRowsForFourGridViews(DataGridViewRow[] f_objDataGridViewRowCollection, DataGridViewColumn[] f_objDataGridViewColumnCollection)
         {
+            int nFirstRowIndex = m_nExcelRowIndex;
             try
             {
                 int nArrayIndex = 0;              
                 // write the row values
-                int nFirstRowIndex = m_nExcelRowIndex;
                 // m_nExcelRowIndex serves as both the sheet row and, minus nFirstRowIndex, the
                 // index into the row array. It stops after Length rows.
                 while (m_nExcelRowIndex < (f_objDataGridViewRowCollection.Length + nFirstRowIndex))
@@ -374,10 +383,16 @@ namespace TickerPlant_UI
             catch (Exception objException)
             {
                 // On this specific COM error code, the rows are written again through
-                // FillExcelSheetRowsFWDCalc. Other errors are dropped.
+                // FillExcelSheetRowsFWDCalc. Other errors are logged and the row index is moved
+                // past this table.
                 if (((ExternalException)objException).ErrorCode == -2146777998)
                 {
                     FillExcelSheetRowsFWDCalc(f_objDataGridViewRowCollection, f_objDataGridViewColumnCollection);
+                }
+                else
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "FillExcelSheetRowsForFourGridViews()", objException.Message, CGlobalVariables.enumLogPriority.Critical);
+                    m_nExcelRowIndex = nFirstRowIndex + f_objDataGridViewRowCollection.Length + 2;
                 }
             }
         }
@@ -614,6 +629,7 @@ namespace TickerPlant_UI
             }
             catch (Exception e)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetExcelDataForProcessForSixDataGridView()", e.Message, CGlobalVariables.enumLogPriority.Critical);
             }
         }
     }
