@@ -123,11 +123,9 @@ namespace TickerPlant_UI
 
                 AddExcelProperties();
 
-                // The sheet name is built from the hour, minute, second and millisecond with no
-                // separators or padding. At 9:05:07.040 it becomes "95740", so two different times
-                // can produce the same name, for example 1:23:45.6 and 12:3:45.6 both give "12345"
-                // with the parts joined differently.
-                m_objWorkSheet.Name = System.DateTime.Now.TimeOfDay.Hours.ToString() + System.DateTime.Now.TimeOfDay.Minutes + System.DateTime.Now.TimeOfDay.Seconds + System.DateTime.Now.TimeOfDay.Milliseconds;
+                // The sheet name is built from the hour, minute, second and millisecond, each
+                // zero-padded to a fixed width. At 9:05:07.040 it becomes "090507040".
+                m_objWorkSheet.Name = System.DateTime.Now.ToString("HHmmssfff");
                 
                 
                 SetExcelTitle("", f_strExcelTitle);
@@ -170,8 +168,8 @@ namespace TickerPlant_UI
                     (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).Font.Size = 10;
                     (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
                     m_nExcelRowIndex++;
-                    // Only the first two sections write a column-caption row. The third, fourth
-                    // and sixth sections go straight from their header line to data.
+                    // Each section writes a column-caption row before its data.
+                    FillExcelSheetColumnsForSixGridViews(f_objThirdDataGridViewExcelColumnCollection);
                     FillExcelSheetRowsForSixGridViews(f_objThirdDataGridViewRowCollection, f_objThirdDataGridViewExcelColumnCollection);
                 }
 
@@ -182,11 +180,22 @@ namespace TickerPlant_UI
                     (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).Font.Size = 10;
                     (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
                     m_nExcelRowIndex++;
+                    FillExcelSheetColumnsForSixGridViews(f_objFourthDataGridViewExcelColumnCollection);
                     FillExcelSheetRowsForSixGridViews(f_objFourthDataGridViewRowCollection, f_objFourthDataGridViewExcelColumnCollection);
                 }
 
-                // The sixth section is tested on its row count rather than its column count. The
-                // fifth section's arguments are never written.
+                if ((f_objFifthDataGridViewRowCollection != null) && (f_objFifthDataGridViewExcelColumnCollection != null) && (f_objFifthDataGridViewExcelColumnCollection.Length > 0))
+                {
+                    (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).Value2 = "" + f_strHeaderForFifthGridView;
+                    (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).Font.Bold = false;
+                    (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).Font.Size = 10;
+                    (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
+                    m_nExcelRowIndex++;
+                    FillExcelSheetColumnsForSixGridViews(f_objFifthDataGridViewExcelColumnCollection);
+                    FillExcelSheetRowsForSixGridViews(f_objFifthDataGridViewRowCollection, f_objFifthDataGridViewExcelColumnCollection);
+                }
+
+                // The sixth section is tested on its row count rather than its column count.
                 if ((f_objSixthDataGridViewRowCollection != null) && (f_objSixthDataGridViewRowCollection.Length > 0))
                 {
                     (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).Value2 = "" + f_strHeaderForSixthGridView;
@@ -194,6 +203,7 @@ namespace TickerPlant_UI
                     (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).Font.Size = 10;
                     (m_objWorkSheet.Cells[m_nExcelRowIndex, nColumnIndex] as Excel.Range).EntireRow.Interior.Color = ColorTranslator.ToOle(Color.White);
                     m_nExcelRowIndex++;
+                    FillExcelSheetColumnsForSixGridViews(f_objSixthDataGridViewExcelColumnCollection);
                     FillExcelSheetRowsForSixGridViews(f_objSixthDataGridViewRowCollection, f_objSixthDataGridViewExcelColumnCollection);
                 }
                 (m_objWorkSheet.Cells[1, 1] as Excel.Range).EntireColumn.Interior.Color = ColorTranslator.ToOle(Color.LightYellow);
@@ -271,12 +281,12 @@ namespace TickerPlant_UI
         /// <param name="f_objDataGridViewColumnCollection"></param>
         private static void FillExcelSheetRowsForSixGridViews(DataGridViewRow[] f_objDataGridViewRowCollection, DataGridViewColumn[] f_objDataGridViewColumnCollection)
         {
+            int nInitialRowIndex = m_nExcelRowIndex;
             try
             {
                 int nColumnIndexCurrentGrid;
 
                 int nColumnIndexForHiddenDataGrid;
-                int nInitialRowIndex;
 
                 // Saved so that each sheet row can be mapped back to its grid row: grid row =
                 // sheet row - start row.
@@ -307,9 +317,9 @@ namespace TickerPlant_UI
                 // while cellsaving all cells must be unlocked, if not it throws Exception
                 if (((ExternalException)f_objException).ErrorCode == -2146777998)
                 {
-                    // On retry the index has already moved past any rows written before the error.
-                    // Because the start row is taken again, those rows are not written a second
-                    // time, but the rows that follow go to a shifted place.
+                    // On retry the index is moved back to the section's start row, so every row is
+                    // written again in its own place.
+                    m_nExcelRowIndex = nInitialRowIndex;
                     FillExcelSheetRowsForSixGridViews(f_objDataGridViewRowCollection , f_objDataGridViewColumnCollection);
                 }
             }
@@ -568,8 +578,9 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                return -1;
             }
-            // Always returns 0; errors are swallowed, so callers cannot tell that a save failed.
+            // Returns 0 on success and -1 when the save fails.
             return 0;
         }
 
