@@ -901,11 +901,13 @@ namespace TickerPlant_UI
                 // was last set to from outside this method. If it was never set, it is the default
                 // Point at 0,0.
                 m_objDockSize = this.Size;
-                m_eventFloatWindow(this);
+                if (m_eventFloatWindow != null)
+                    m_eventFloatWindow(this);
             }
             else
             {
-                m_eventUnFloatWindow(this);
+                if (m_eventUnFloatWindow != null)
+                    m_eventUnFloatWindow(this);
                 // Restoring after the unfloat event makes these values the last ones applied.
                 // Moving these two lines above the event would let the handler's own layout win.
                 Location = m_objDockLocation;
