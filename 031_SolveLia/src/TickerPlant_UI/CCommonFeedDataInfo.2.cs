@@ -32,7 +32,10 @@ namespace TickerPlant_UI
             m_nStrikePrice = Math.Round((f_objTickerPlantNCXFAOOpenInterest.m_nStrikePrice / 100.0), 2);
             // Open-interest values from this source are always scaled by a fixed 0.0001.
             m_nPriceMultiplier = 0.0001;
-            m_nPercentageChange = (int)((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate * 100 * 100);
+            if (m_nPreviousCloseRate != 0)
+            {
+                m_nPercentageChange = (int)((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate * 100 * 100);
+            }
             string l_btSymbolInfo = "";
             string l_strRight = "";
             string l_strStrikePrice = "";
@@ -81,7 +84,10 @@ namespace TickerPlant_UI
             m_nContractExpiry = m_nExpiryDate;
             // Strike arrives in hundredths and is rounded to two places: 250050 becomes 2500.50.
             m_nStrikePrice = Math.Round((f_objTickerPlantNSECOMFAOOpenInterest.m_nStrikePrice / 100.0), 2); ;
-            m_nPercentageChange = (int)((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate * 100 * 100);
+            if (m_nPreviousCloseRate != 0)
+            {
+                m_nPercentageChange = (int)((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate * 100 * 100);
+            }
             string l_btSymbolInfo = "";
             string l_strRight = "";
             string l_strStrikePrice = "";
