@@ -122,7 +122,7 @@ namespace TickerPlant_UI
             m_nLastTradedQty = f_objTickerPlantSMXFAOTouchline.m_nLTQ;
             // This is the percentage change in hundredths of a percent. A close of 10250 over a
             // previous close of 10000 gives 0.025 * 100 * 100 = 250, read as 2.50%.
-            m_nPercentageChange = (Int32)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
+            m_nPercentageChange = m_nPreviousCloseRate != 0 ? (Int32)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100) : 0;
             m_nPriceMultiplier = 1.0F / Math.Pow(10, f_objTickerPlantSMXFAOTouchline.m_nPriceMultiplier);
             // Five depth levels are copied. The source array must hold at least five entries, or
             // indexing throws.
@@ -203,7 +203,7 @@ namespace TickerPlant_UI
             m_nLastTradedQty = f_objTickerPlantDGCXTouchline.m_nLTQ;
             // This uses the same hundredths-of-a-percent scale as the SMX overload. For example,
             // 9900 against 10000 gives -100, read as -1.00%.
-            m_nPercentageChange =(Int32)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
+            m_nPercentageChange = m_nPreviousCloseRate != 0 ? (Int32)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100) : 0;
             // This replaces the raw exponent stored a few lines earlier, so m_nPriceMultiplier
             // ends as a scale factor. An exponent of 2 gives 0.01. Moving this above the first
             // assignment would leave the raw exponent in place.
@@ -390,7 +390,7 @@ namespace TickerPlant_UI
             // never becomes a divisor. In that case the field keeps its earlier value.
             if (f_objTickerPlantINSURANCETouchline.m_nPreviousDayNAV != 0)
             {
-                this.m_nPercentageChange = Convert.ToInt64((f_objTickerPlantINSURANCETouchline.m_nCurrentNAV - f_objTickerPlantINSURANCETouchline.m_nPreviousDayNAV) / f_objTickerPlantINSURANCETouchline.m_nPreviousDayNAV);
+                this.m_nPercentageChange = Convert.ToInt64(((double)(f_objTickerPlantINSURANCETouchline.m_nCurrentNAV - f_objTickerPlantINSURANCETouchline.m_nPreviousDayNAV) / (double)f_objTickerPlantINSURANCETouchline.m_nPreviousDayNAV) * 100 * 100);
             }
         }
 
