@@ -44,9 +44,8 @@ namespace TickerPlant_UI
             // The percentage change is kept in hundredths of a percent, so it depends on
             // m_nCloseRate and m_nPreviousCloseRate being set above first. For example, a close of
             // 10500 against a previous close of 10000 gives 0.05 * 100 * 100 = 500, which means
-            // 5.00%. A previous close of zero makes the double division infinite or NaN, and
-            // casting that to int gives an unspecified value.
-            m_nPercentageChange = (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
+            // 5.00%. A previous close of zero gives a percentage change of zero.
+            m_nPercentageChange = m_nPreviousCloseRate == 0 ? 0 : (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
             // The feed sends a decimal-place count, which becomes a scale factor. For example, 2
             // gives 1 / 10^2 = 0.01, so a raw 12345 displays as 123.45.
             m_nPriceMultiplier = 1.0 / Math.Pow(10, f_objTickerPlantGBOTFAOTouchline.m_nPriceMultiplier);//Done
@@ -122,8 +121,8 @@ namespace TickerPlant_UI
             // The formula matches the one in the other touchline overload, so the percentage
             // change is in hundredths of a percent here too. For example, a close of 9900 against
             // 10000 gives -100, which means -1.00%. It reads the close and previous close set
-            // above, and a previous close of zero gives an unspecified int.
-            m_nPercentageChange = (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
+            // above, and a previous close of zero gives zero.
+            m_nPercentageChange = m_nPreviousCloseRate == 0 ? 0 : (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100d * 100d);
             m_nPriceMultiplier = 1.0 / Math.Pow(10, f_objTickerPlantBFXFAOTouchline.m_nPriceMultiplier);//Done
             // The loop needs at least five levels on both sides. Order counts per level keep their
             // earlier values.
