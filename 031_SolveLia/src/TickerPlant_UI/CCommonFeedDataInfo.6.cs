@@ -338,8 +338,8 @@ namespace TickerPlant_UI
             // This is percentage times 100, so two implied decimals: close 105, previous close 100
             // gives (5/100)*100*100 = 500, meaning 5.00%. It reads m_nCloseRate and
             // m_nPreviousCloseRate, so it must stay after both are assigned. With a previous close
-            // of 0 the double division yields infinity or NaN before the int cast.
-            m_nPercentageChange							= (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / m_nPreviousCloseRate) * 100 * 100);
+            // of 0 the percentage change is stored as 0.
+            m_nPercentageChange							= (m_nPreviousCloseRate != 0) ? (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / m_nPreviousCloseRate) * 100 * 100) : 0;
             m_nContractExpiry							= f_objTickerPlantACETouchline.m_nACEContractExpiry;
             // ACE provides five depth levels on each side; the source arrays and m_objBestBuySell
             // must each have at least five entries.
