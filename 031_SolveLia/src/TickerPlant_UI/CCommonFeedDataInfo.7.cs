@@ -220,10 +220,9 @@ namespace TickerPlant_UI
             }
             if (m_nStrikePrice != 0)
             {
-                // In this message the strike is printed as its raw value with no scaling by 10000,
-                // so the same contract can get a different name here than in the market picture
-                // path.
-                strStrikePrice = f_objTickerPlantBSEINXOpenInterestInfo.m_nStrikePrice.ToString();
+                // The strike is scaled by 10000 and printed with four decimals, as in the market
+                // picture path, so the same contract gets the same strike text in both.
+                strStrikePrice = (Math.Round((f_objTickerPlantBSEINXOpenInterestInfo.m_nStrikePrice) / 10000d, 4)).ToString("0.0000");
             }
             strSymbol = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantBSEINXOpenInterestInfo.m_btAssetSymbol) + " " + dt.AddSeconds(f_objTickerPlantBSEINXOpenInterestInfo.m_nExpiryDate).ToString("ddMMMyyyy").ToUpper() + " " + strStrikePrice + " " + strOptionType;
            
