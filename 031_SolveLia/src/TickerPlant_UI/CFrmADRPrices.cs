@@ -1253,14 +1253,15 @@ namespace TickerPlant_UI
                                 }
                                 this.Tag = "Equity - ADR Prices" + " " + m_strLastUpdateTime;
                             }
-                            // This is the only restart after a tick. It is reached only when the
+                            // This is the normal restart after a tick. It is reached only when the
                             // reply holds at least one table, whether or not that table has rows.
                             m_objRefreshTimer.Start();
                         }
                     }
-                    catch (Exception)
+                    catch (Exception l_objException)
                     {
-
+                        CErrorLog.WriteLog("CFrmADRPrices", "CallBackOnMainThread()", l_objException.Message);
+                        m_objRefreshTimer.Start();
                     }
                 }
             }
