@@ -60,6 +60,9 @@ namespace TickerPlant_UI
                 m_objFrmAdminMessageDisplay.Show();
 
                 m_objFrmAdminMessageDisplay.DisplayMessage(f_strMessage);
+                // Re-anchor to the right bottom of the screen after any resize
+                m_objFrmAdminMessageDisplay.Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - m_objFrmAdminMessageDisplay.Width,
+                    Screen.PrimaryScreen.WorkingArea.Bottom - m_objFrmAdminMessageDisplay.Height);
             }
             else
             {
