@@ -78,6 +78,7 @@ namespace TickerPlant_UI
             m_LabelTime.Text = "Time : " + f_strTime;
             m_objTimerMessage.Interval = TERMINAL_ALERT_MESSAGE_TIME_OUT;
             m_objTimerMessage.Start();
+            m_objTimerMessage.Tick -= new EventHandler(m_objTimerMessage_Tick);
             m_objTimerMessage.Tick += new EventHandler(m_objTimerMessage_Tick);
         }
         private void m_objTimerMessage_Tick(object sender, EventArgs e)
