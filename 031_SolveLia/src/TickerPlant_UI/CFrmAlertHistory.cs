@@ -259,7 +259,7 @@ namespace TickerPlant_UI
 
                         // In this branch the HitDate cell gets an invariant-culture string, for
                         // example "03-05-2024 14:30:00". The filtered branch and AddItemInListView
-                        // store m_objMatchedTime as it is.
+                        // store the same string.
                         string l_SortTime = Convert.ToDateTime(objAlertHistoryInfo.m_objMatchedTime).ToString("MM-dd-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                         // Values are positional and must follow the column order set in
                         // InitializeGridViewColumns: exchange, symbol, time, criteria, matched
@@ -290,7 +290,7 @@ namespace TickerPlant_UI
                            objAlertHistoryInfo.m_strMatchedValue,
                            objAlertHistoryInfo.m_strMessage,
                            objAlertHistoryInfo.m_strPlacedTime,
-                             objAlertHistoryInfo.m_objMatchedTime,
+                             Convert.ToDateTime(objAlertHistoryInfo.m_objMatchedTime).ToString("MM-dd-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
                            objAlertHistoryInfo.m_strIsContinous);
                         nCntRow = nCntRow + 1;
                     }
@@ -479,8 +479,8 @@ namespace TickerPlant_UI
             // gives index 1, and after the remove and insert it becomes [All, MCX, MCX-SX, BSE].
             if (this.m_ComboBoxExchange.Items.Contains("MCX-SX") && this.m_ComboBoxExchange.Items.Contains("MCX"))
             {
-                int index = this.m_ComboBoxExchange.Items.IndexOf("MCX");
                 this.m_ComboBoxExchange.Items.Remove("MCX-SX");
+                int index = this.m_ComboBoxExchange.Items.IndexOf("MCX");
                 this.m_ComboBoxExchange.Items.Insert(index + 1, "MCX-SX");
             }
 
@@ -518,7 +518,7 @@ namespace TickerPlant_UI
                      f_objAlertHistoryInfo.m_strMatchedValue,
                      f_objAlertHistoryInfo.m_strMessage,
                      f_objAlertHistoryInfo.m_strPlacedTime,
-                      f_objAlertHistoryInfo.m_objMatchedTime,
+                      Convert.ToDateTime(f_objAlertHistoryInfo.m_objMatchedTime).ToString("MM-dd-yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture),
                      f_objAlertHistoryInfo.m_strIsContinous);                    
 			}
 			return (0);
