@@ -29,6 +29,11 @@ namespace TickerPlant_UI
         /// are currently open
         /// </summary>
         public static int m_nInstanceCount;
+
+        /// <summary>
+        /// True when this instance was added to m_nInstanceCount
+        /// </summary>
+        private bool m_bCounted;
         #endregion
 
         #region constructors
@@ -42,8 +47,9 @@ namespace TickerPlant_UI
             // Restrict the instances to maximum of 3
             if (m_nInstanceCount < 3)
             {
-                // The count stops rising at 3, while FormClosing always decrements it.
+                // The count stops rising at 3; FormClosing decrements only for counted instances.
                 m_nInstanceCount++;
+                m_bCounted = true;
             }
 
             // This window appears always on the Top(focus)
@@ -108,7 +114,13 @@ namespace TickerPlant_UI
         // CFrmAlertPopUp Form Closing Method 
         private void CFrmAlertPopUp_FormClosing(object f_objSender, FormClosingEventArgs f_objEventArgs)
         {
-            m_nInstanceCount--;
+            m_objTimerMessage.Stop();
+            m_objTimerMessage.Dispose();
+            if (m_bCounted)
+            {
+                m_nInstanceCount--;
+                m_bCounted = false;
+            }
             // Removing this window before the loop lets the remaining popups close the gap it
             // leaves.
             CUIFunctions.AlertPopUpWindows.Remove(this);
