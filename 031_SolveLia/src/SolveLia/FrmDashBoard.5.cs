@@ -469,8 +469,7 @@ namespace TickerPlant_UI
                 }
 
                 ArrayList pdm14List = new ArrayList();
-                // This carries over from one period to the next, so each period's ADX starts from
-                // the previous period's rounded result.
+                // Reset for each period, so each period's ADX starts from 0.
                 double mdmempty = 0;
                 for (int p = 1; p < 41; p++)
                 {
@@ -490,6 +489,7 @@ namespace TickerPlant_UI
                         // Smoothing weight 1/p. For p = 14 the newest value counts about 7
                         // percent.
                         double a14 = 1.0 / p;
+                        mdmempty = 0;
                         double x14atrT = 0;
                         double u14atrT = 0;
                         double m14atrT = 0;
@@ -551,7 +551,7 @@ namespace TickerPlant_UI
                             dmminus.Add(Math.Round(100 * u14atr / m14atr, 4));
                         }
 
-                        // The rounded value is also the starting point for the next period.
+                        // The stored ADX value is rounded to 4 places.
                         mdmempty = Math.Round(mdmempty, 4);
                         pdm14List.Add(mdmempty);
                     }
@@ -820,8 +820,7 @@ namespace TickerPlant_UI
                 }
 
                 ArrayList pdm14List = new ArrayList();
-                // This is shared across periods, so a period's ADX starts from the prior period's
-                // rounded value.
+                // Reset for each period, so a period's ADX starts from 0.
                 double mdmempty = 0;
                 for (int p = 1; p < 41; p++)
                 {
@@ -841,6 +840,7 @@ namespace TickerPlant_UI
 
                         // Weight 1/p on each new value, for example about 0.0714 for p = 14.
                         double a14 = 1.0 / p;
+                        mdmempty = 0;
                         double x14atrT = 0;
                         double u14atrT = 0;
                         double m14atrT = 0;
@@ -903,7 +903,7 @@ namespace TickerPlant_UI
                             dmminus.Add(Math.Round(100 * u14atr / m14atr, 4));
                         }
 
-                        // This rounded value feeds the next period's smoothing.
+                        // The stored ADX value is rounded to 4 places.
                         mdmempty = Math.Round(mdmempty, 4);
                         pdm14List.Add(mdmempty);
                     }
