@@ -93,6 +93,11 @@ namespace Tests.SolveLia
                 FormFields.Get<TextBox>(objWindow, "m_txtDealID").Text = "IRS9";
                 FormFields.Get<ComboBox>(objWindow, "m_comboDealType").SelectedItem = "IRS";
                 FormFields.Get<ComboBox>(objWindow, "m_ComboPayingCurrencyCode").SelectedItem = "INR";
+                // a USD rate typed as ".5" goes to both IRS legs
+                FormFields.Get<ComboBox>(objWindow, "m_ComboReceivingCurrencyCode").SelectedItem = "USD";
+                FormFields.Get<TextBox>(objWindow, "m_txtReceivingCurrExchRate").Text = ".";
+                FormFields.Get<TextBox>(objWindow, "m_txtReceivingCurrExchRate").Text = ".5";
+                Assert.Equal(".5", FormFields.Get<TextBox>(objWindow, "m_txtPayingCurrExchRate").Text);
                 FormFields.Get<ComboBox>(objWindow, "m_ComboReceivingCurrencyCode").SelectedItem = "INR";
                 objPicker.Dates.Enqueue(dtDay);
                 WindowDriver.Click(objWindow, "m_TickerbtnIssueDate");
