@@ -34,6 +34,7 @@ namespace Tests.SolveLia
         public void ShowsTheHedgeRatioOfTheTwoPriceSeriesAndTheContractsThatHedgeTheQuantity()
         {
             List<string> lstFilters = new List<string>();
+            int[] arrInstrumentPrices = { 200, 204, 196, 204, 196 };
             using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
             using (CalendarPicker objPicker = new CalendarPicker())
             using (FrmHedgeRatioCalculator objWindow = new FrmHedgeRatioCalculator())
@@ -44,7 +45,7 @@ namespace Tests.SolveLia
                     string strFilter = Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria);
                     lstFilters.Add(strFilter);
                     // the security's prices, then the instrument's: twice the security's, so perfectly correlated
-                    f_objDataSet = strFilter.Contains("=NIFTY|") ? Prices(200, 204, 196, 204, 196) : Prices(100, 102, 98, 102, 98);
+                    f_objDataSet = strFilter.Contains("=NIFTY|") ? Prices(arrInstrumentPrices) : Prices(100, 102, 98, 102, 98);
                 };
                 objWindow.Show();
 
@@ -73,6 +74,13 @@ namespace Tests.SolveLia
                 // -0.5 x (1000 x 100 x 1 x 1) / (50 x 200 x 1) = -5
                 Assert.Equal("5", FormFields.Get<TextBox>(objWindow, "txt_NoOfDays").Text);
                 Assert.Equal("1", FormFields.Get<TextBox>(objWindow, "m_txtCorrelation").Text);
+                Assert.Equal("0.5", FormFields.Get<TextBox>(objWindow, "m_txtHedgeRatio").Text);
+                Assert.Equal("-5", txtContracts.Text);
+
+                // an instrument history with one older day more: the same five days are paired, the same hedge shown
+                arrInstrumentPrices = new[] { 200, 204, 196, 204, 196, 200 };
+                WindowDriver.Click(objWindow, "m_btnApply");
+                WindowDriver.Wait(() => txtContracts.Text != "");
                 Assert.Equal("0.5", FormFields.Get<TextBox>(objWindow, "m_txtHedgeRatio").Text);
                 Assert.Equal("-5", txtContracts.Text);
             }
