@@ -419,11 +419,12 @@ namespace TickerPlant_UI
             strTemp = s + " " + strExpiry + " " + strSessionIndicator;
             m_btSymbolInfo = Encoding.ASCII.GetBytes(strTemp);
             // A zero time leaves the previous last traded time bytes untouched. Otherwise the
-            // decimal digits are copied from offset 0 without clearing, so a shorter value leaves
-            // bytes from a longer earlier value behind it. The buffer must fit all the digits.
+            // buffer is cleared and the decimal digits are copied from offset 0. The buffer must
+            // fit all the digits.
             if (f_objLorvaDexSGXTouchline.m_nLastTradedTime != 0)
             {
                 byte[] btTemp1 = Encoding.ASCII.GetBytes(f_objLorvaDexSGXTouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 Buffer.BlockCopy(btTemp1, 0, m_btLastTradedTime, 0, btTemp1.Length);
             }
 

@@ -96,12 +96,12 @@ namespace TickerPlant_UI
             // The label is encoded as ASCII, so any non-ASCII character becomes '?'.
             m_btSymbolInfo = System.Text.Encoding.ASCII.GetBytes(lstrSymbolInfo);
 
-            // A zero time leaves the previous bytes in place. Only as many bytes as the decimal
-            // digits are written, and nothing after them is cleared. If a shorter value follows a
-            // longer one, the tail of the older value stays in the buffer.
+            // A zero time leaves the previous bytes in place. Otherwise the buffer is cleared and
+            // the decimal digits are written at its start.
             if (f_objLorvaDexICEFuturesTouchline.m_nLastTradedTime != 0)
             {
                 byte[] lbtTempLastTradedTime = System.Text.Encoding.ASCII.GetBytes(f_objLorvaDexICEFuturesTouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 Buffer.BlockCopy(lbtTempLastTradedTime, 0, m_btLastTradedTime, 0, lbtTempLastTradedTime.Length);
             }
 
@@ -318,6 +318,7 @@ namespace TickerPlant_UI
             if (f_objLorvaDexCBOTTouchline.m_nLastTradedTime != 0)
             {
                 byte[] lbtTempLastTradedTime = System.Text.Encoding.ASCII.GetBytes(f_objLorvaDexCBOTTouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 Buffer.BlockCopy(lbtTempLastTradedTime, 0, m_btLastTradedTime, 0, lbtTempLastTradedTime.Length);
             }
 
@@ -438,6 +439,7 @@ namespace TickerPlant_UI
             if (f_objLorvaDexCMETouchline.m_nLastTradedTime != 0)
             {
                 byte[] lbtTempLastTradedTime = System.Text.Encoding.ASCII.GetBytes(f_objLorvaDexCMETouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 Buffer.BlockCopy(lbtTempLastTradedTime, 0, m_btLastTradedTime, 0, lbtTempLastTradedTime.Length);
             }
 

@@ -348,12 +348,12 @@ namespace TickerPlant_UI
 				this.m_btInstrument = Encoding.ASCII.GetBytes("OPTION");
 			}
 			// A zero time is treated as "no trade yet", and the previous bytes are left in place.
-			// Otherwise the time's decimal text is written from offset 0. That text must fit in
-			// m_btLastTradedTime or BlockCopy throws, and shorter text leaves older trailing bytes
-			// untouched.
+			// Otherwise m_btLastTradedTime is cleared and the time's decimal text is written from
+			// offset 0. That text must fit in m_btLastTradedTime or BlockCopy throws.
 			if (f_objLorvaDexDCETouchline.m_nLastTradedTime != 0)
 			{
 				Byte[] l_btLastTradedTime = Encoding.ASCII.GetBytes(f_objLorvaDexDCETouchline.m_nLastTradedTime.ToString().ToUpper());
+				Array.Clear(this.m_btLastTradedTime, 0, this.m_btLastTradedTime.Length);
 				Buffer.BlockCopy(l_btLastTradedTime, 0, this.m_btLastTradedTime, 0, l_btLastTradedTime.Length);
 			}
 			Buffer.BlockCopy(f_objLorvaDexDCETouchline.m_btExchangeSymbol, 0, this.m_btExchangeSymbol, 0, 21);

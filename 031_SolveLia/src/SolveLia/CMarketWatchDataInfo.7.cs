@@ -406,6 +406,7 @@ namespace TickerPlant_UI
             if (f_objLorvaDexLMETouchline.m_nLastTradedTime != 0)
             {
                 byte[] LastTradedTime = System.Text.Encoding.ASCII.GetBytes((f_objLorvaDexLMETouchline.m_nLastTradedTime.ToString()).ToUpper());
+                Array.Clear(this.m_btLastTradedTime, 0, this.m_btLastTradedTime.Length);
                 Buffer.BlockCopy(LastTradedTime, 0, this.m_btLastTradedTime, 0, LastTradedTime.Length);
             }
             this.m_nPrevHigh = f_objLorvaDexLMETouchline.m_nPreviousHighRate;

@@ -288,8 +288,8 @@ namespace TickerPlant_UI
                 // The timestamp is seconds since 1 Jan 1980, formatted with DateTime.ToString(),
                 // so the text follows the current culture. Zero leaves the earlier time in place.
                 byte[] l_Buffer = System.Text.Encoding.ASCII.GetBytes(l_objRefernceTime.AddSeconds(f_objTickerPlantNCDEXSpotTouchline.m_nSpotPriceUpdateTimeStamp).ToString().ToUpper());
-                // The time is copied over the start of the field without clearing it, so a shorter
-                // text leaves old trailing bytes.
+                // The field is cleared and the time is copied over its start.
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 Buffer.BlockCopy(l_Buffer, 0, m_btLastTradedTime, 0, l_Buffer.Length);
             }
             m_nMsgType = 1;
@@ -440,6 +440,7 @@ namespace TickerPlant_UI
                 // The last traded time is shown as its raw number, not as a formatted date, and it
                 // is not cleared when zero.
                 byte[] l_Buffer = System.Text.Encoding.ASCII.GetBytes(f_objTickerPlantCOMEXTouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 Buffer.BlockCopy(l_Buffer, 0, m_btLastTradedTime, 0, l_Buffer.Length);
             }
             Buffer.BlockCopy(f_objTickerPlantCOMEXTouchline.m_btExchangeSymbol, 0, m_btExchangeSymbol, 0, 21);
@@ -519,6 +520,7 @@ namespace TickerPlant_UI
             if (f_objTickerPlantNYMEXTouchline.m_nLastTradedTime != 0)
             {
                 byte[] l_Buffer = System.Text.Encoding.ASCII.GetBytes(f_objTickerPlantNYMEXTouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(m_btLastTradedTime, 0, m_btLastTradedTime.Length);
                 Buffer.BlockCopy(l_Buffer, 0, m_btLastTradedTime, 0, l_Buffer.Length);
             }
 

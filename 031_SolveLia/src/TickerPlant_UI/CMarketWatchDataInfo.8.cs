@@ -101,6 +101,7 @@ namespace TickerPlant_UI
             if (f_objTickerPlantCSETouchline.m_nLastTradedTime != 0)
             {
                 byte[] l_sDate = System.Text.ASCIIEncoding.ASCII.GetBytes(f_objTickerPlantCSETouchline.m_nLastTradedTime.ToString().ToUpper());
+                Array.Clear(this.m_btLastTradedTime, 0, this.m_btLastTradedTime.Length);
                 Buffer.BlockCopy(l_sDate, 0, this.m_btLastTradedTime, 0, l_sDate.Length);
             }
 
