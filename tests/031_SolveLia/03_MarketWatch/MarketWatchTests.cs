@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
+using TickerPlant_DGCX;
 using TickerPlant_Global;
 using TickerPlant_SGX;
 using TickerPlant_UI;
@@ -47,6 +48,20 @@ namespace Tests.SolveLia.MarketWatch
                 Assert.Equal(0, objForm.ProcessMessage(SgxTouchline(103, "TW", 500000, 490000, 499000, 501000), BROADCAST));
                 Assert.Equal(2, objForm.GetNoOfItemsInMarketWatch());
                 Assert.False(objForm.m_objMarketPictureHash.ContainsKey("45|1|103|TW"));
+            }
+        }
+
+        // A DGCX contract's second touchline updates its row as the first one filled it.
+        [Fact]
+        public void ShowsTheUpdatesOfADgcxContract()
+        {
+            using (CfrmMarketWatch objForm = NewWatch())
+            {
+                objForm.Show();
+                Assert.Equal(0, objForm.ProcessMessage(DgcxTouchline(350000), 0));
+                Assert.Equal(0, objForm.ProcessMessage(DgcxTouchline(351000), BROADCAST));
+                string strKey = CFrmTimeSales.GetKeyInfoForWindowMessages(DgcxTouchline(0));
+                Assert.Equal("3510.00", Cell(objForm, strKey, objForm.m_objColumnInfo.m_objColumnPos.MARKETWATCH_LAST_TRADED_PRICE_POS));
             }
         }
 
@@ -155,6 +170,23 @@ namespace Tests.SolveLia.MarketWatch
             objTouchline.m_nBidVolume = 10;
             objTouchline.m_nAskRate = f_nAsk;
             objTouchline.m_nAskVolume = 12;
+            return objTouchline;
+        }
+
+        // A DGCX futures touchline (segment 10, instrument type 1, message code 1) of the FUTCOM contract GOLD, prices
+        // in hundredths.
+        private static CGeneralMessage DgcxTouchline(int f_nLTP)
+        {
+            CTickerPlantDGCXTouchline objTouchline = new CTickerPlantDGCXTouchline();
+            objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 10;
+            objTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+            objTouchline.m_objTickerPlantMsgHeader.m_nMsgCode = 1;
+            objTouchline.m_nFTCode = 201;
+            objTouchline.m_nIdentifierOfTheUnderlying = 7;
+            objTouchline.m_nPriceMultiplier = 2;
+            Encoding.ASCII.GetBytes("GOLD").CopyTo(objTouchline.m_btDisplaySymbol, 0);
+            Encoding.ASCII.GetBytes("FUTCOM").CopyTo(objTouchline.m_btInstrumentName, 0);
+            objTouchline.m_objTickerPlantDGCXOHLC.m_nCloseRate = f_nLTP;
             return objTouchline;
         }
 
