@@ -67,6 +67,10 @@ namespace Tests.SolveLia.EquityReports
                 PumpUntil(() => objRequests.Count > nAsked && dgvGrid.Rows.Count == 2);
                 Assert.Equal(new[] { "#NIFTY IT.N" }, objPortfolios.ToArray());
                 Assert.Equal(new[] { "TCS", "INFY" }, new[] { Cell(dgvGrid, 0, "sSymbol"), Cell(dgvGrid, 1, "sSymbol") });
+
+                // A click on the symbol's header sorts the rows by it.
+                FormFields.Call(objForm, "m_dgvGridView_CellClick", dgvGrid, new DataGridViewCellEventArgs(dgvGrid.Columns["sSymbol"].Index, -1));
+                Assert.Equal(new[] { "INFY", "TCS" }, new[] { Cell(dgvGrid, 0, "sSymbol"), Cell(dgvGrid, 1, "sSymbol") });
             }
         }
 
