@@ -19,7 +19,7 @@ namespace Tests.SolveLia.WorldCurrencyForwards
             "CURRENCYNAME", frmUIBase.TERMINAL_COLUMN_BEST_BUY_PRICE, frmUIBase.TERMINAL_COLUMN_BEST_SELL_PRICE, "Segment", "Instrument",
             "c10", "c11", "c12", "c13", "c14", "c15", "c16", "c17" };
 
-        private static DataSet Reply()
+        private static DataSet Reply(bool f_bWithoutINR6M = false)
         {
             DataSet objReply = new DataSet();
             DataTable objRows = objReply.Tables.Add("Rows");
@@ -36,7 +36,8 @@ namespace Tests.SolveLia.WorldCurrencyForwards
             fnRow("USDINR 0M", "INR", "83.41", "83.44");
             fnRow("USDINR 1M", "INR", "83.55", "83.59");
             fnRow("USDINR 2M", "INR", "83.70", "83.75");
-            fnRow("USDINR 5M", "INR", "84.12", "84.18");
+            if (!f_bWithoutINR6M)
+                fnRow("USDINR 5M", "INR", "84.12", "84.18");
             fnRow("USDINR 11M", "INR", "84.95", "85.03");
             DataTable objStamp = objReply.Tables.Add("Stamp");
             objStamp.Columns.Add("MaxDateTime");
@@ -57,13 +58,14 @@ namespace Tests.SolveLia.WorldCurrencyForwards
         public void FoldsEachCurrencysTenorsIntoOneRowOfBidAskQuotes()
         {
             List<tagInfoFeedRequestStructure> objRequests = new List<tagInfoFeedRequestStructure>();
+            bool bWithoutINR6M = false;
             using (CFrmWorldCurrencyForwards objForm = new CFrmWorldCurrencyForwards())
             {
                 objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
                 {
                     lock (objRequests)
                         objRequests.Add(f_stRequest);
-                    f_objDataSet = Reply();
+                    f_objDataSet = Reply(bWithoutINR6M);
                 };
                 // It shows the columns of its built-in column profile.
                 objForm.Show();
@@ -75,6 +77,12 @@ namespace Tests.SolveLia.WorldCurrencyForwards
                 Assert.Equal(new[] { "EUR", "1.0852/1.0855", "1.0861/1.0865", "1.0871/1.0875", "1.0902/1.0907", "1.0950/1.0956" }, Row(dgvGrid, 0));
                 Assert.Equal(new[] { "INR", "83.41/83.44", "83.55/83.59", "83.70/83.75", "84.12/84.18", "84.95/85.03" }, Row(dgvGrid, 1));
                 Assert.Equal("Forex - World Currency Forwards   LUT : 11-December-2026 16:05 IST", objForm.Tag);
+
+                // A currency without a 6M quote shows that column empty, not the previous currency's quote.
+                bWithoutINR6M = true;
+                objForm.FormAndProcessRequest();
+                PumpUntil(() => objRequests.Count >= 2 && dgvGrid.Rows.Count == 2 && Cell(dgvGrid, 1, frmUIBase.TERMINAL_COLUMN_SIXMONTHS_BIDASK) != "84.12/84.18");
+                Assert.Equal(new[] { "INR", "83.41/83.44", "83.55/83.59", "83.70/83.75", "", "84.95/85.03" }, Row(dgvGrid, 1));
             }
         }
     }
