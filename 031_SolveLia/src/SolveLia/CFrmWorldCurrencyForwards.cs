@@ -1150,8 +1150,8 @@ namespace TickerPlant_UI
         {
             // The label colors return to the workspace settings after the highlight colors that
             // were set on MouseDown.
-            m_TxtBoxLabel.BackColor = this.m_objVisualSettingWorkSpace.m_stLblBackColor;
-            m_TxtBoxLabel.ForeColor = this.m_objVisualSettingWorkSpace.m_stLblForeColor;
+            m_TxtBoxLabel.BackColor = this.m_objVisualSettingWorkSpace.m_stLblBackColor != Color.Empty ? this.m_objVisualSettingWorkSpace.m_stLblBackColor : CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            m_TxtBoxLabel.ForeColor = this.m_objVisualSettingWorkSpace.m_stLblForeColor != Color.Empty ? this.m_objVisualSettingWorkSpace.m_stLblForeColor : CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
         }
 
 
