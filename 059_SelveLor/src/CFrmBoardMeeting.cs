@@ -692,8 +692,8 @@ namespace SelveLor
             try
             {
                 // Restores the saved label colours after the editing colours set on mouse down.
-                this.m_TxtBoxHeading.BackColor = this.m_objVisualSettingWorkSpace.m_stLblBackColor;
-                this.m_TxtBoxHeading.ForeColor = this.m_objVisualSettingWorkSpace.m_stLblForeColor;
+                this.m_TxtBoxHeading.BackColor = this.m_objVisualSettingWorkSpace.m_stLblBackColor != Color.Empty ? this.m_objVisualSettingWorkSpace.m_stLblBackColor : CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+                this.m_TxtBoxHeading.ForeColor = this.m_objVisualSettingWorkSpace.m_stLblForeColor != Color.Empty ? this.m_objVisualSettingWorkSpace.m_stLblForeColor : CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
             }
             catch (Exception Ex)
             {
