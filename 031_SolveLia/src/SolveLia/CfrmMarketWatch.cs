@@ -1024,6 +1024,7 @@ namespace TickerPlant_UI
                             // Like SC_MAXIMIZE, the default handling is skipped.
                             return;
 
+                        case SC_RESTORE_CAPTION:
                         case SC_RESTORE:
                             {
                                 // A restore while maximized under the form's own flag is dropped,
