@@ -408,6 +408,7 @@ namespace TickerPlant_UI
                         // A restore is swallowed while maximized. Otherwise it clears the
                         // minimized flag and reapplies the saved normal bounds before the base
                         // handler runs.
+                        case SC_RESTORE_CAPTION:
                         case SC_RESTORE:
                             if (m_bMaximize == true)
                             {
