@@ -384,6 +384,7 @@ namespace TickerPlant_UI
                 const int SC_MAXIMIZE = 0xF030;
                 const int SC_MAXIMIZE_CAPTION = 0xF032;
                 const int SC_RESTORE = 0xF120;
+                const int SC_RESTORE_CAPTION = 0xF122;
 
                 if (m.Msg == WM_SYSCOMMAND)
                 {
@@ -461,6 +462,7 @@ namespace TickerPlant_UI
 
                         // Restore is ignored while maximized, so only the SC_MAXIMIZE toggle
                         // leaves that state.
+                        case SC_RESTORE_CAPTION:
                         case SC_RESTORE:
                             if (m_bMaximize)
                             {
