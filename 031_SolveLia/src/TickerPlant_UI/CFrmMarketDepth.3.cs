@@ -432,14 +432,15 @@ namespace TickerPlant_UI
                     if (m.Msg == WM_NCMOUSEMOVE)
                     {
                         // When the caption of a minimized child is hovered and the shared tooltip
-                        // is inactive, a fresh ExToolTip shows the window text for 3000 ms. It is
+                        // is inactive, an ExToolTip (made anew once disposed) shows the window text for 3000 ms. It is
                         // started asynchronously through BeginInvoke so the message loop is not
                         // held up.
                         if (m.WParam == new IntPtr(HTCAPTION))
                         {
                             if (this.WindowState == FormWindowState.Minimized && ((ToolTip)TickerPlant_Common.CCommonFunctions.m_tool).Active == false)
                             {
-                                m_tip = new ExToolTip();
+                                if (m_tip == null)
+                                    m_tip = new ExToolTip();
                                 TickerPlant_Common.CCommonFunctions.m_Tooltiphandler.BeginInvoke(this.Text, 3000, this.MdiParent, m_tip, null, null);
 
                             }
@@ -451,12 +452,13 @@ namespace TickerPlant_UI
                         {
                             // Leaving the caption of a minimized child turns off both tooltips and
                             // disposes the one created on hover.
-                            if (this.WindowState == FormWindowState.Minimized && ((ToolTip)TickerPlant_Common.CCommonFunctions.m_tool).Active == true)
+                            if (this.WindowState == FormWindowState.Minimized && ((ToolTip)TickerPlant_Common.CCommonFunctions.m_tool).Active == true && m_tip != null)
                             {
                                 m_tip.Active = false;
                                 ((ToolTip)TickerPlant_Common.CCommonFunctions.m_tool).RemoveAll();
                                 ((ToolTip)TickerPlant_Common.CCommonFunctions.m_tool).Active = false;
                                 m_tip.Dispose();
+                                m_tip = null;
                             }
                         }
                         else
