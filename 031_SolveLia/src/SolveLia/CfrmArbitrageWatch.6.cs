@@ -818,20 +818,20 @@ namespace TickerPlant_UI
             Rectangle firstSubItemRect = m_ListViewControl.GetItemRect(0);
 
             int nLeft = firstSubItemRect.Left;
+            int[] nColumnOrder = m_ListViewControl.GetColumnOrder();
             // Column widths are summed from the left edge until they reach the clicked subitem's
             // X. The loop starts at 1, so the first column is never returned, and the result stays
             // 0 when no edge reaches it.
             for (int nCIndex = 1; nCIndex < m_ListViewControl.Columns.Count; nCIndex++)
             {
-                nLeft += m_ListViewControl.Columns[nCIndex - 1].Width;
-                if (nLeft + m_ListViewControl.Columns[nCIndex].Width > subItemHit.Bounds.Location.X)
+                nLeft += m_ListViewControl.Columns[nColumnOrder[nCIndex - 1]].Width;
+                if (nLeft + m_ListViewControl.Columns[nColumnOrder[nCIndex]].Width > subItemHit.Bounds.Location.X)
                 {
                     nColumnIndex = nCIndex;
                     break;
                 }
             }
 
-            int[] nColumnOrder = m_ListViewControl.GetColumnOrder();
             // The column order maps the display position to the column's real index, so the lookup
             // still works after the user reorders columns by dragging.
             int nCurrentColumnIndex = nColumnOrder[nColumnIndex];
