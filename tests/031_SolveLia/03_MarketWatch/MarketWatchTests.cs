@@ -94,17 +94,43 @@ namespace Tests.SolveLia.MarketWatch
             }
         }
 
+        // Chart > Normal Chart on a selected row hands 046 the row's key to chart, also under a saved column profile
+        // that leaves out the Descr. column.
+        [Fact]
+        public void NormalChartHandsOnTheSelectedScrip()
+        {
+            string strPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\mw03\\COLUMNPROFILE\\NoDescr.pf";
+            File.WriteAllText(strPath, "<ColumnProfile><ColumnInfo ColID=\"103\" Width=\"80\"/><ColumnInfo ColID=\"111\" Width=\"80\"/></ColumnProfile>");
+            try
+            {
+                using (CfrmMarketWatch objForm = NewWatch("NoDescr"))
+                {
+                    string strKey = null;
+                    objForm.m_eventCallSelectChart += (k, c, t, title, v) => strKey = k;
+                    objForm.Show();
+                    objForm.ProcessMessage(SgxTouchline(101, "NK", 1850000, 1800000, 1849500, 1850500), 0);
+                    objForm.MarketWatchListView.Items[0].Selected = true;
+                    FormFields.Call(objForm, "m_MenuItemNormalChart_Click", null, EventArgs.Empty);
+                    Assert.Equal("45|1|101|NK", strKey);
+                }
+            }
+            finally
+            {
+                File.Delete(strPath);
+            }
+        }
+
         // The flag of the main window's broadcast to every window.
         private const short BROADCAST = (short)TickerPlant_UI.CGlobalVariables.enMessageDestination.ACTIVE_WINDOW;
 
         // As 046's menu handler builds it: the default column profile of the user, the portfolio's attribute and the
         // visual settings of its preferences.
-        private static CfrmMarketWatch NewWatch()
+        private static CfrmMarketWatch NewWatch(string f_strColumnProfile = "")
         {
             tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
             stLogOn.UserId = Encoding.ASCII.GetBytes("mw03\0\0\0\0");
             CColumnInfo objColumnInfo = new CColumnInfo();
-            new CColumnProfileReader(stLogOn, "").GetColumnInfo("", ref objColumnInfo);
+            new CColumnProfileReader(stLogOn, "").GetColumnInfo(f_strColumnProfile, ref objColumnInfo);
             CMarketWatchAttribute objAttribute = new CMarketWatchAttribute();
             objAttribute.ColumnProfileName = "";
             objAttribute.PortFolioName = "MW03";
