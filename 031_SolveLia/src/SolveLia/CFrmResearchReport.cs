@@ -609,7 +609,7 @@ namespace TickerPlant_UI
                         m_dgvTempGridView.Columns[ASCIIEncoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[i].m_btName)].DefaultCellStyle.Alignment = m_objColumnInfo.m_objColumnAttr[i].m_Alignment;
                         m_dgvTempGridView.Columns[ASCIIEncoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[i].m_btName)].HeaderCell.Style.Alignment = m_objColumnInfo.m_objColumnAttr[i].m_Alignment;
                         //this line is added to avoid selection of any column during printing
-                        m_dgvTempGridView.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+                        m_dgvTempGridView.Columns[ASCIIEncoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[i].m_btName)].SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                 }
 
@@ -668,7 +668,7 @@ namespace TickerPlant_UI
                         m_dgvTempGridView.Columns[ASCIIEncoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[i].m_btName)].DefaultCellStyle.Alignment = m_objColumnInfo.m_objColumnAttr[i].m_Alignment;
                         m_dgvTempGridView.Columns[ASCIIEncoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[i].m_btName)].HeaderCell.Style.Alignment = m_objColumnInfo.m_objColumnAttr[i].m_Alignment;
                         //this line is added to avoid selection of any column during printing
-                        m_dgvTempGridView.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+                        m_dgvTempGridView.Columns[ASCIIEncoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[i].m_btName)].SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                 }
 
@@ -1848,6 +1848,8 @@ namespace TickerPlant_UI
                 {
                     m_dgvGridView[e.ColumnIndex, e.RowIndex].ContextMenuStrip = m_ContextMenuAttachments;
                     //create viewand dataset on click of attachment image
+                    lock (m_objDataSet)
+                    {
                     DataView l_objDefView = m_objDataSet.Tables[0].DefaultView;
 
                     //this is need to be declared as local variable from m_objDataTable else it will get cleared in multithread environment
@@ -1889,6 +1891,7 @@ namespace TickerPlant_UI
                         }
                         //set the menu location
                         m_ContextMenuAttachments.Show(System.Windows.Forms.Control.MousePosition.X, System.Windows.Forms.Control.MousePosition.Y);
+                    }
                     }
                 }
 
