@@ -33,6 +33,8 @@ namespace TickerPlant_UI
 
         private static void FillExcelSheetColumns(DataGridViewColumn[]    f_objDataGridViewColumnCollection)
         {
+            bool bRetried = false;
+        RetryExport:
             try
             {
                 // The header goes in row 3 by default. The listed reports put it in row 5. The
@@ -104,13 +106,12 @@ namespace TickerPlant_UI
             }
             catch (System.Exception ex)
             {
-                // The cast assumes every caught exception is an ExternalException; any other type
-                // throws InvalidCastException out of this handler. On that error code the whole
-                // header write is retried from the start with no limit, so a persistent failure
-                // recurses until the stack is exhausted.
-                if(((ExternalException)ex).ErrorCode == -2146777998)
+                // Any other exception is swallowed. On that error code the whole header write is
+                // retried from the start, once.
+                if(ex is ExternalException && ((ExternalException)ex).ErrorCode == -2146777998 && !bRetried)
                 {
-                    FillExcelSheetColumns(f_objDataGridViewColumnCollection);
+                    bRetried = true;
+                    goto RetryExport;
                 }
             }
         }
