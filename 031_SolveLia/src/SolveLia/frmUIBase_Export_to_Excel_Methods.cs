@@ -312,6 +312,8 @@ namespace TickerPlant_UI
         /// <param name="f_objDataColumnCollection"></param>
         private static void FillExcelSheetColumns(DataColumnCollection f_objDataColumnCollection)
         {
+            bool bRetried = false;
+        RetryExport:
             try
             {
                 // Column names always go on row 3, starting from column A, one cell per column.
@@ -333,11 +335,12 @@ namespace TickerPlant_UI
             catch (Exception l_objException)
             {
                 // When the failure carries this particular COM error code, the whole header fill
-                // is retried from the first column by calling this method again; any other error,
-                // or an exception that is not an ExternalException, ends the fill here.
-                if (((ExternalException)l_objException).ErrorCode == -2146777998)
+                // is retried from the first column, once; any other error, or an exception that is
+                // not an ExternalException, ends the fill here.
+                if (l_objException is ExternalException && ((ExternalException)l_objException).ErrorCode == -2146777998 && !bRetried)
                 {
-                    FillExcelSheetColumns(f_objDataColumnCollection);
+                    bRetried = true;
+                    goto RetryExport;
                 }
             }
         }
@@ -348,6 +351,8 @@ namespace TickerPlant_UI
         /// <param name="f_objDataColumnCollection"></param>
         private static void FillExcelSheetRows(DataRowCollection f_objDataRowCollection, DataColumnCollection f_objDataColumnCollection)
         {
+            bool bRetried = false;
+        RetryExport:
             try
             {
                 int l_nRowCounter, l_nColCounter;
@@ -399,11 +404,12 @@ namespace TickerPlant_UI
             }
             catch (Exception l_objException)
             {
-                // For this COM error code the method calls itself again; the loop resumes from the
+                // For this COM error code the fill runs again, once; the loop resumes from the
                 // current m_nExcelRowIndex, so rows already written are not written again.
-                if (((ExternalException)l_objException).ErrorCode == -2146777998)
+                if (l_objException is ExternalException && ((ExternalException)l_objException).ErrorCode == -2146777998 && !bRetried)
                 {
-                    FillExcelSheetRows(f_objDataRowCollection, f_objDataColumnCollection);
+                    bRetried = true;
+                    goto RetryExport;
                 }
             }
         }
