@@ -259,6 +259,8 @@ namespace TickerPlant_UI
         /// </summary>
         private static void FillExcelSheetColumnsFWDCalc(DataGridViewColumn[] f_objDataGridViewColumnCollection)
         {
+            bool bRetried = false;
+        RetryExport:
             try
             {
                 int lnbegin = 0;
@@ -451,11 +453,12 @@ namespace TickerPlant_UI
             catch (System.Exception ex)
             {
                 // When the COM error carries this code, the whole header pass is run again from
-                // the start with the same arguments, rewriting any cells already set. Any other
+                // the start, once, rewriting any cells already set. Any other
                 // exception is swallowed here.
-                if (ex is ExternalException && ((ExternalException)ex).ErrorCode == -2146777998)
+                if (ex is ExternalException && ((ExternalException)ex).ErrorCode == -2146777998 && !bRetried)
                 {
-                    FillExcelSheetColumnsFWDCalc(f_objDataGridViewColumnCollection);
+                    bRetried = true;
+                    goto RetryExport;
                 }
             }
         }
