@@ -340,10 +340,10 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                // The caught exception is treated as a COM error. On this specific error code, the
+                // On this specific COM error code, the
                 // header row is written again through FillExcelSheetColumnsFWDCalc. Other errors
                 // are dropped.
-                if (((ExternalException)objException).ErrorCode == -2146777998)
+                if (objException is ExternalException && ((ExternalException)objException).ErrorCode == -2146777998)
                 {
                     FillExcelSheetColumnsFWDCalc(f_objDataGridViewColumnCollection);
                 }
@@ -382,11 +382,12 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                // On this specific COM error code, the rows are written again through
-                // FillExcelSheetRowsFWDCalc. Other errors are logged and the row index is moved
+                // On this specific COM error code, the rows are written again from the table's
+                // first row through FillExcelSheetRowsFWDCalc. Other errors are logged and the row index is moved
                 // past this table.
-                if (((ExternalException)objException).ErrorCode == -2146777998)
+                if (objException is ExternalException && ((ExternalException)objException).ErrorCode == -2146777998)
                 {
+                    m_nExcelRowIndex = nFirstRowIndex;
                     FillExcelSheetRowsFWDCalc(f_objDataGridViewRowCollection, f_objDataGridViewColumnCollection);
                 }
                 else
@@ -430,7 +431,7 @@ namespace TickerPlant_UI
             {
                 // On this specific COM error code, the headers are written again with
                 // FillExcelSheetColumns.
-                if (((ExternalException)objException).ErrorCode == -2146777998)
+                if (objException is ExternalException && ((ExternalException)objException).ErrorCode == -2146777998)
                 {
                     FillExcelSheetColumns(f_objDataGridViewColumnCollection);
 
@@ -470,10 +471,11 @@ namespace TickerPlant_UI
             }
             catch (Exception objException)
             {
-                // On this specific COM error code, the rows are written again with
-                // FillExcelSheetRows.
-                if (((ExternalException)objException).ErrorCode == -2146777998)
+                // On this specific COM error code, the rows are written again from the first row
+                // with FillExcelSheetRows.
+                if (objException is ExternalException && ((ExternalException)objException).ErrorCode == -2146777998)
                 {
+                    m_nExcelRowIndex = 5;
                     FillExcelSheetRows(f_objDataGridViewRowCollection, f_objDataGridViewColumnCollection);
                 }
             }
