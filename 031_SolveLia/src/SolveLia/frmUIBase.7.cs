@@ -234,6 +234,8 @@ namespace TickerPlant_UI
         /// <param name="f_objDataGridViewColumnCollection"></param>
         private static void FillExcelSheetColumnsForSixGridViews(DataGridViewColumn[] f_objDataGridViewColumnCollection)
         {
+            bool bRetried = false;
+        RetryExport:
             try
             {
                 int nColumnIndex = 0;
@@ -261,11 +263,11 @@ namespace TickerPlant_UI
             catch (Exception f_objException)
             {
                 // while cellsaving all cells must be unlocked, if not it throws Exception
-                if (((ExternalException)f_objException).ErrorCode == -2146777998)
+                if (f_objException is ExternalException && ((ExternalException)f_objException).ErrorCode == -2146777998 && !bRetried)
                 {
-                    // On this error code the whole caption row is written again with no retry
-                    // limit, so a lasting error of this kind keeps recursing.
-                    FillExcelSheetColumnsForSixGridViews(f_objDataGridViewColumnCollection);
+                    // On this error code the whole caption row is written again, once.
+                    bRetried = true;
+                    goto RetryExport;
                 }
             }
         }
@@ -282,6 +284,8 @@ namespace TickerPlant_UI
         private static void FillExcelSheetRowsForSixGridViews(DataGridViewRow[] f_objDataGridViewRowCollection, DataGridViewColumn[] f_objDataGridViewColumnCollection)
         {
             int nInitialRowIndex = m_nExcelRowIndex;
+            bool bRetried = false;
+        RetryExport:
             try
             {
                 int nColumnIndexCurrentGrid;
@@ -315,12 +319,13 @@ namespace TickerPlant_UI
             catch (Exception f_objException)
             {
                 // while cellsaving all cells must be unlocked, if not it throws Exception
-                if (((ExternalException)f_objException).ErrorCode == -2146777998)
+                if (f_objException is ExternalException && ((ExternalException)f_objException).ErrorCode == -2146777998 && !bRetried)
                 {
-                    // On retry the index is moved back to the section's start row, so every row is
+                    // On the one retry the index is moved back to the section's start row, so every row is
                     // written again in its own place.
+                    bRetried = true;
                     m_nExcelRowIndex = nInitialRowIndex;
-                    FillExcelSheetRowsForSixGridViews(f_objDataGridViewRowCollection , f_objDataGridViewColumnCollection);
+                    goto RetryExport;
                 }
             }
 
