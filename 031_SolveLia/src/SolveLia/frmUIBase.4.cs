@@ -122,10 +122,10 @@ namespace TickerPlant_UI
 
                 lock (m_objExcelDataCollection)
                 {
-                // Starts at once only when nothing is queued and either no export is flagged as
-                // running or Excel has no open workbooks. The request goes through the queue and
+                // Starts at once only when nothing is queued and no export is flagged as
+                // running. The request goes through the queue and
                 // is taken straight back out, so the queue stays empty afterwards.
-                if (m_objExcelDataCollection.Count == 0 && (m_bIsExcelInProcess == false || m_objExcelApplication.Workbooks.Count == 0))
+                if (m_objExcelDataCollection.Count == 0 && m_bIsExcelInProcess == false)
                 {
                     m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, f_objDataGridViewColumnCollection, f_objDataGridViewRowCollection, f_objDataGridViewColumnCollectionFWDCalc, f_objDataGridViewRowCollectionFWDCalc));
                     // The using block disposes the CExcelData as soon as BeginInvoke returns. Only
@@ -159,6 +159,7 @@ namespace TickerPlant_UI
         /// </summary>
         public void GetCallBackFWDCalc(IAsyncResult f_objCallBackResult)
         {
+            ((DelegateOpenExcelFWDCalc)((System.Runtime.Remoting.Messaging.AsyncResult)f_objCallBackResult).AsyncDelegate).EndInvoke(f_objCallBackResult);
             lock (m_objExcelDataCollection)
             {
             if (f_objCallBackResult.IsCompleted && m_objExcelDataCollection.Count > 0)
