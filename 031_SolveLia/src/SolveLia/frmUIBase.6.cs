@@ -569,11 +569,13 @@ namespace TickerPlant_UI
                     m_objDelegateOpenExcelForSixgridViews = new DelegateOpenExcelForSixgridViews(OpenExcel);
                     m_bExcelOpen = false;
                 }
+                lock (m_objExcelDataCollection)
+                {
                 if (m_objExcelDataCollection.Count == 0)
                 {
                     // The conditions for starting immediately are the same as in the four-grid
                     // path.
-                    if (!m_bIsExcelInProcess || m_objExcelApplication.Workbooks.Count == 0)
+                    if (!m_bIsExcelInProcess)
                     {
                         m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle,
                                                                        f_strHeaderForFirstGridView,
@@ -627,6 +629,7 @@ namespace TickerPlant_UI
                                                                    objFourthDataGridViewExcelColumnCollection, objFourthDataGridViewRowCollection,                                                                   
                                                                    objFifthDataGridViewExcelColumnCollection, objFifthDataGridViewRowCollection,
                                                                    objSixthDataGridViewExcelColumnCollection, objSixthDataGridViewRowCollection));
+                }
                 }
             }
             catch (Exception e)
