@@ -52,8 +52,9 @@ namespace TickerPlant_UI
         /// <param name="f_objCallBackResult"></param>
         public void GetCallBackForSixGridViews(IAsyncResult f_objCallBackResult)
         {
-            // The completion check and the count check are read separately; an item enqueued after
-            // the count reads zero is not picked up by this callback.
+            ((DelegateOpenExcelForSixgridViews)((System.Runtime.Remoting.Messaging.AsyncResult)f_objCallBackResult).AsyncDelegate).EndInvoke(f_objCallBackResult);
+            lock (m_objExcelDataCollection)
+            {
             if (f_objCallBackResult.IsCompleted && (m_objExcelDataCollection.Count > 0))
             {
                 // The queued item is disposed once BeginInvoke returns, while the export it
@@ -74,6 +75,7 @@ namespace TickerPlant_UI
                 // The flag is cleared only when a callback completes with nothing left in the
                 // queue, so a caller that sees it false can start a fresh export chain.
                 m_bIsExcelInProcess = false;
+            }
             }
         }
 
