@@ -440,12 +440,14 @@ namespace TickerPlant_UI
                     m_objDelegateOpenExcel = OpenExcel;
                     m_bExcelOpen = false;
                 }
+                lock (m_objExcelDataCollection)
+                {
                 if (m_objExcelDataCollection.Count == 0)
                 {
-                    // A new export starts at once only when nothing is waiting and either no
-                    // export is running or Excel has no open workbooks. If an export is flagged as
+                    // A new export starts at once only when nothing is waiting and no export is
+                    // running. If an export is flagged as
                     // running, the request is queued below instead.
-                    if (!m_bIsExcelInProcess || m_objExcelApplication.Workbooks.Count == 0)
+                    if (!m_bIsExcelInProcess)
                     {
                         m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, l_arrColumnCollection, l_arrRowCollection));
 
@@ -464,15 +466,15 @@ namespace TickerPlant_UI
                         }
                     }
                 }
-                // If the queue is not empty but nothing is in process, the request is neither
-                // started nor queued.
                 if (m_bIsExcelInProcess)
                 {
                     m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, l_arrColumnCollection, l_arrRowCollection));
                 }
+                }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetExcelDataForProcess()", e.Message, (short)EErrorCode.E_ERROR);
             }
         }
 
@@ -698,12 +700,13 @@ namespace TickerPlant_UI
                     m_bExcelOpen = false;
                 }
                
+                lock (m_objExcelDataCollection)
+                {
                 if (m_objExcelDataCollection.Count == 0)
                 {
                     // The same start rule applies as in the overload without a footer: start now
-                    // only when the queue is empty and no export is running, or when Excel has no
-                    // workbooks.
-                    if (!m_bIsExcelInProcess || m_objExcelApplication.Workbooks.Count == 0)
+                    // only when the queue is empty and no export is running.
+                    if (!m_bIsExcelInProcess)
                     {
                         m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, f_strFooter, l_arrColumnCollection, l_arrRowCollection));
 
@@ -722,9 +725,11 @@ namespace TickerPlant_UI
                 {
                     m_objExcelDataCollection.Enqueue(new CExcelData(f_strExcelTitle, f_strHeader, l_arrColumnCollection, l_arrRowCollection));
                 }
+                }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_UI_FUNCTIONS, "SetExcelDataForProcess()", e.Message, (short)EErrorCode.E_ERROR);
             }
         }
         /// <summary>
@@ -734,6 +739,17 @@ namespace TickerPlant_UI
         /// <param name="f_objCallBackResult"></param>
         public void GetCallBack(IAsyncResult f_objCallBackResult)
         {
+            object l_objAsyncDelegate = ((System.Runtime.Remoting.Messaging.AsyncResult)f_objCallBackResult).AsyncDelegate;
+            if (l_objAsyncDelegate is DelegateOpenExcelWithFooter)
+            {
+                ((DelegateOpenExcelWithFooter)l_objAsyncDelegate).EndInvoke(f_objCallBackResult);
+            }
+            else
+            {
+                ((DelegateOpenExcel)l_objAsyncDelegate).EndInvoke(f_objCallBackResult);
+            }
+            lock (m_objExcelDataCollection)
+            {
             // Each completed export starts the next queued one, so exports run one after another
             // on pool threads and never at the same time.
             if (f_objCallBackResult.IsCompleted && m_objExcelDataCollection.Count > 0)
@@ -749,6 +765,7 @@ namespace TickerPlant_UI
                 // Clearing the flag lets the next SetExcelDataForProcess call start at once
                 // instead of queuing.
                 m_bIsExcelInProcess = false;
+            }
             }
         }
         /// <summary>
