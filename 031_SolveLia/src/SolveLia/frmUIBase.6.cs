@@ -188,10 +188,9 @@ namespace TickerPlant_UI
                     return;
                 }
                 AddExcelProperties();
-                // The sheet name joins hours, minutes, seconds and milliseconds with no padding or
-                // separator. For example, 9:05:07.042 becomes "95742". Two exports can therefore
-                // produce the same name.
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                // The sheet name joins hours, minutes, seconds and milliseconds, each zero-padded
+                // to a fixed width. For example, 9:05:07.042 becomes "090507042".
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                 SetExcelTitle(f_strHeader, f_strExcelTitle);
                 // Rows 1 to 3 are left for the title that SetExcelTitle writes. The first section
                 // heading goes on row 4.
