@@ -60,8 +60,8 @@ namespace TickerPlant_UI
                 }
                 AddExcelProperties();
                 // The sheet is named from the current time, for example 14:05:09.123 gives
-                // "1459123". Parts are not zero-padded.
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                // "140509123". Parts are zero-padded.
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
          
                 // Name of Headings 
                 l_sbResult.Append(f_strHeader);
@@ -231,7 +231,7 @@ namespace TickerPlant_UI
                         return;
                     }
                     AddExcelProperties();
-                    m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                    m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                     
                 }
                 catch (System.Exception e)
@@ -561,7 +561,7 @@ namespace TickerPlant_UI
                     return;
                 }
                 AddExcelProperties();
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                 // Name of Headings 
                 l_sbResult.Append(f_strHeader);
 
@@ -872,7 +872,7 @@ namespace TickerPlant_UI
                     return;
                 }
                 AddExcelProperties();
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                 if (f_objDataGridViewRowCollection != null && f_objDataGridViewRowCollection.Length > 0)
                 {
                     SetExcelTitle(f_strHeader, f_strExcelTitle);
@@ -927,7 +927,7 @@ namespace TickerPlant_UI
                     return;
                 }
                 AddExcelProperties();
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                 if (f_objDataGridViewRowCollection != null && f_objDataGridViewRowCollection.Length > 0)
                 {
                     SetExcelTitle(f_strHeader, f_strExcelTitle);
