@@ -436,9 +436,9 @@ namespace TickerPlant_UI
                 m_objWorkSheet.Cells.Interior.Color = ColorTranslator.ToOle(Color.White);
                 m_objWorkSheet.Cells.Font.Color = ColorTranslator.ToOle(Color.Black);
                 m_objWorkSheet.Cells.Borders.Color = ColorTranslator.ToOle(Color.Gray);
-                // The sheet name is built from the time parts with no padding; for example
-                // 14:05:09.123 gives "1459123".
-                m_objWorkSheet.Name = System.DateTime.Now.TimeOfDay.Hours.ToString() + System.DateTime.Now.TimeOfDay.Minutes + System.DateTime.Now.TimeOfDay.Seconds + System.DateTime.Now.TimeOfDay.Milliseconds;
+                // The sheet name is built from the zero-padded time parts; for example
+                // 14:05:09.123 gives "140509123".
+                m_objWorkSheet.Name = System.DateTime.Now.ToString("HHmmssfff");
                 ((Excel.Range)m_objWorkSheet.Cells[1, 1]).Value2 = " FOREX" + ">>" + f_strTitle;
                 ((Excel.Range)m_objWorkSheet.Cells[1, 1]).Font.Bold = false;
                 ((Excel.Range)m_objWorkSheet.Cells[1, 1]).Font.Size = 10;
