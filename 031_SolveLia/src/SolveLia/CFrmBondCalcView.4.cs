@@ -127,9 +127,9 @@ namespace TickerPlant_UI
                         dblSDiffDaysCpnPeriodSD = GetDaysDifference(dtSettDate, f_objSinkCurent.SinkDate, f_nDayConv, "D", f_nCouponFreq) / dblYperiodCPD;
                         dblRedDiffCpnPeriodRD = GetDaysDifference(f_objSinkCurent.SinkDate, dtNextIPDate, f_nDayConv, "D", f_nCouponFreq) / dblYperiodCPD;
                         // This is a sink inside the current period with no step. The two fractions
-                        // are taken of the full period and then scaled again by the
-                        // settlement-to-next-coupon ratio.
-                        cpnValue = (cpnAmt1) * (f_nRatioSettNIPtoCpnDays) * ((f_objSinkCurent.Balance) * dblRedDiffCpnPeriodRD + (f_objSinkCurent.Balance + f_objSinkCurent.SinkVal) * dblSDiffDaysCpnPeriodSD);
+                        // are taken of the full period, so together they already cover settlement to
+                        // the next coupon.
+                        cpnValue = (cpnAmt1) * ((f_objSinkCurent.Balance) * dblRedDiffCpnPeriodRD + (f_objSinkCurent.Balance + f_objSinkCurent.SinkVal) * dblSDiffDaysCpnPeriodSD);
                     }
                     else
                     {
