@@ -124,7 +124,7 @@ namespace TickerPlant_UI
                         nNIPDays = GetDaysDifference(f_dtLIPDate, dtNIPDate, f_nDayConv, "Y", f_nCouponFreq);
                         nRatioSettNIPtoNIPDays = GetDaysDifference(dtSettDate, objSinkCur.SinkDate, f_nDayConv, "D", f_nCouponFreq) / nNIPDays;
                         nRatioNIPSinktoNIPDays = GetDaysDifference(objSinkCur.SinkDate, dtNIPDate, f_nDayConv, "D", f_nCouponFreq) / nNIPDays;
-                        nAmtThisCoupon = nCpnAmt * f_nRatioSettNIPtoCpnDays * (objSinkCur.Balance * nRatioNIPSinktoNIPDays + (objSinkCur.Balance + objSinkCur.SinkVal) * nRatioSettNIPtoNIPDays);
+                        nAmtThisCoupon = nCpnAmt * (objSinkCur.Balance * nRatioNIPSinktoNIPDays + (objSinkCur.Balance + objSinkCur.SinkVal) * nRatioSettNIPtoNIPDays);
                     }
                     else
                     {
