@@ -693,7 +693,7 @@ namespace TickerPlant_UI
                             (GetDaysDifference(objSinkCur.SinkDate, dtNIPDate, f_nDayConv, "D",
                             f_nCouponFreq)) / nDaysIPBtwLIPDateAndSinkDate;
 
-                        nNumerator = m_nNextCouponAmt * f_nRatioSettNIPtoCpnDays * ((objSinkCur.Balance * nNumOfInterestPaymentsBtwLIPNIP) + ((objSinkCur.Balance + objSinkCur.SinkVal) * nDaysIPBtwSinkDateAndNIPDate));
+                        nNumerator = m_nNextCouponAmt * ((objSinkCur.Balance * nNumOfInterestPaymentsBtwLIPNIP) + ((objSinkCur.Balance + objSinkCur.SinkVal) * nDaysIPBtwSinkDateAndNIPDate));
                     }
                     else
                     {
