@@ -79,7 +79,7 @@ namespace TickerPlant_UI
                         nCouponDaysdiff = GetDaysDifference(f_nLIPDate, dtNextIP, f_nDayConv, "Y", f_nCouponFreq);
                         nSinkTilSett = GetDaysDifference(f_dtSettDate, objSinkCurrent.SinkDate, f_nDayConv, "D", f_nCouponFreq) / nCouponDaysdiff;
                         nSinkToClose = GetDaysDifference(objSinkCurrent.SinkDate, dtNextIP, f_nDayConv, "D", f_nCouponFreq) / nCouponDaysdiff;
-                        nPrincipleDueBeforSink = f_nRatioSettNIPtoCpnDays * f_nRatioCpnRatetoCpnFreq * (objSinkCurrent.Balance * nSinkToClose + (objSinkCurrent.Balance + objSinkCurrent.SinkVal) * nSinkTilSett);
+                        nPrincipleDueBeforSink = f_nRatioCpnRatetoCpnFreq * (objSinkCurrent.Balance * nSinkToClose + (objSinkCurrent.Balance + objSinkCurrent.SinkVal) * nSinkTilSett);
                     }
                     else
                     {
@@ -226,10 +226,11 @@ namespace TickerPlant_UI
                             nPrincipleDueBeforSink = f_nRatioCpnRatetoCpnFreq * objSinkCurrent.Balance;
                         }
 
+                        nPrincipleDueBeforSink = nPrincipleDueBeforSink * f_nRatioLastCpnMattolastCpnNxtCpn + objSinkCurrent.PrincipleSink;
                         objSinkCurrent.PrincipleSink = 0;
                         // Accrued interest as a fraction of face is subtracted only here, once all
                         // periods are summed, and cPVPBf scales the entire total at this point.
-                        f_nProduct = cPVPBf * (f_nProduct + objSinkCurrent.Multiplier * (objSinkCurrent.RedemPct + nPrincipleDueBeforSink * f_nRatioLastCpnMattolastCpnNxtCpn) / (System.Math.Pow(n, (m_nCouponNumber - 1 + f_nRatioSettNIPtoCpnDays + f_nRatioLastCpnMattolastCpnNxtCpn))) - f_nRatioAccAmttoFCV);
+                        f_nProduct = cPVPBf * (f_nProduct + objSinkCurrent.Multiplier * (objSinkCurrent.RedemPct + nPrincipleDueBeforSink) / (System.Math.Pow(n, (m_nCouponNumber - 1 + f_nRatioSettNIPtoCpnDays + f_nRatioLastCpnMattolastCpnNxtCpn))) - f_nRatioAccAmttoFCV);
                     }
                     else
                     {
@@ -310,7 +311,7 @@ namespace TickerPlant_UI
                         nCouponDaysdiff = GetDaysDifference(dtLastIP, dtNextIP, f_nDayConv, "Y", f_nCouponFreq);
                         nSinkTilSett = GetDaysDifference(f_dtSettDate, objSinkCurrent.SinkDate, f_nDayConv, "D", f_nCouponFreq) / nCouponDaysdiff;
                         nSinkToClose = GetDaysDifference(objSinkCurrent.SinkDate, dtNextIP, f_nDayConv, "D", f_nCouponFreq) / nCouponDaysdiff;
-                        nTempCpnProdCalc = m_nNextCouponAmt * f_nRatioSettNIPtoCpnDays * (objSinkCurrent.Balance * nSinkToClose + (objSinkCurrent.Balance + objSinkCurrent.SinkVal) * nSinkTilSett);
+                        nTempCpnProdCalc = m_nNextCouponAmt * (objSinkCurrent.Balance * nSinkToClose + (objSinkCurrent.Balance + objSinkCurrent.SinkVal) * nSinkTilSett);
                     }
                     else
                     {
