@@ -177,7 +177,7 @@ namespace TickerPlant_UI {
                         nPeriodDays = this.GetDaysDifference(f_dtLIPDate, nextCpnDate, f_nDayConv, "Y", f_nCouponFreq);
                         nFraction1 = this.GetDaysDifference(settDate, objSinkCur.SinkDate, f_nDayConv, "D", f_nCouponFreq) / nPeriodDays;
                         nFraction2 = this.GetDaysDifference(objSinkCur.SinkDate, nextCpnDate, f_nDayConv, "D", f_nCouponFreq) / nPeriodDays;
-                        nCashFlow = (f_nRatioSettNIPtoCpnDays * nCpnRate) * ((objSinkCur.Balance * nFraction2) + ((objSinkCur.Balance + objSinkCur.SinkVal) * nFraction1));
+                        nCashFlow = nCpnRate * ((objSinkCur.Balance * nFraction2) + ((objSinkCur.Balance + objSinkCur.SinkVal) * nFraction1));
                     } else {
                         nCashFlow = f_nRatioSettNIPtoCpnDays * nCpnRate * objSinkCur.Balance;
                     }
@@ -330,11 +330,12 @@ namespace TickerPlant_UI {
                         } else {
                             nCashFlow = nCpnRate * objSinkCur.Balance;
                         }
+                        nCashFlow = nCashFlow * f_nRatioLastCpnMattolastCpnNxtCpn + objSinkCur.PrincipleSink;
                         objSinkCur.PrincipleSink = 0.0;
                         // Adds the last flow, discounted over the stub as well, then subtracts the
                         // accrued ratio and scales by 0.01. This gives the price per 100 that the
                         // yield search compares with the traded price.
-                        f_nProduct = 0.01 * (f_nProduct + (((objSinkCur.Multiplier * (objSinkCur.RedemPct + (nCashFlow * f_nRatioLastCpnMattolastCpnNxtCpn))) / Math.Pow(nDiscountBase, ((double)(this.m_nCouponNumber - 1)) + f_nRatioSettNIPtoCpnDays + f_nRatioLastCpnMattolastCpnNxtCpn)) - f_nRatioAccAmttoFCV));
+                        f_nProduct = 0.01 * (f_nProduct + (((objSinkCur.Multiplier * (objSinkCur.RedemPct + nCashFlow)) / Math.Pow(nDiscountBase, ((double)(this.m_nCouponNumber - 1)) + f_nRatioSettNIPtoCpnDays + f_nRatioLastCpnMattolastCpnNxtCpn)) - f_nRatioAccAmttoFCV));
                     } else {
                         nCashFlow = objSinkCur.PrincipleSink;
                         objSinkCur.PrincipleSink = 0.0;
