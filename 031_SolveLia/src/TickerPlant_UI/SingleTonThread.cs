@@ -297,6 +297,14 @@ namespace TickerPlant_UI
 						return null;
 					}										
 				}
+
+				public override void Clear()
+				{
+					lock(root)
+					{
+						_q.Clear();
+					}
+				}
 			}
 		}
 
