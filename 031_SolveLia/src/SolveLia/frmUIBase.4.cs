@@ -192,9 +192,9 @@ namespace TickerPlant_UI
                     return;
                 }
                 AddExcelProperties();
-                // The sheet name joins hours, minutes, seconds and milliseconds with no padding or
-                // separators. For example, 9:05:07.042 gives "95742".
-                m_objWorkSheet.Name = (DateTime.Now.TimeOfDay.Hours).ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                // The sheet name is built from the hour, minute, second and millisecond, each
+                // zero-padded to a fixed width. At 9:05:07.040 it becomes "090507040".
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                 SetExcelTitle(f_strHeader, f_strExcelTitle);
                 // This flag marks the first pass. While it is true, FillExcelSheetColumnsFWDCalc
                 // resets the header row to 3 or 5 and starts from column 0 of the grid.
