@@ -44,12 +44,9 @@ namespace TickerPlant_UI
                 m_objWorkSheet.Cells.Font.Color = ColorTranslator.ToOle(Color.Black);
                 m_objWorkSheet.Cells.Borders.Color = ColorTranslator.ToOle(Color.Gray);
 
-                // The sheet name joins hour, minute, second and millisecond with no separators and
-                // no zero padding, so 09:05:07.042 becomes "95742". Two exports can end up with
-                // the same name, for example 1:23:4.5 and 12:3:4.5 both give "12345".
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes +
-                                         DateTime.Now.TimeOfDay.Seconds +
-                                         DateTime.Now.TimeOfDay.Milliseconds;
+                // The sheet name is built from the hour, minute, second and millisecond, each
+                // zero-padded to a fixed width. At 9:05:07.040 it becomes "090507040".
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                 ((Excel.Range)m_objWorkSheet.Cells[1, 1]).Value2 = f_strTitle;
                 ((Excel.Range)m_objWorkSheet.Cells[1, 1]).Font.Bold = false;
                 ((Excel.Range)m_objWorkSheet.Cells[1, 1]).Font.Size = 10;
