@@ -306,13 +306,9 @@ namespace TickerPlant_UI
                 m_objWorkSheet.Cells.Font.Color = ColorTranslator.ToOle(Color.Black);
                 m_objWorkSheet.Cells.Borders.Color = ColorTranslator.ToOle(Color.Gray);
 
-                // The sheet name joins hours, minutes, seconds and milliseconds with no
-                // separators. For example, 9:05:07.042 gives "95742", so two different times can
-                // produce the same name.
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() +
-                             DateTime.Now.TimeOfDay.Minutes +
-                             DateTime.Now.TimeOfDay.Seconds +
-                             DateTime.Now.TimeOfDay.Milliseconds;
+                // The sheet name is built from the hour, minute, second and millisecond, each
+                // zero-padded to a fixed width. At 9:05:07.040 it becomes "090507040".
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
 
                 // The pickers' display text is used both for the title and for the request. Its
                 // format therefore follows the pickers' format settings.
