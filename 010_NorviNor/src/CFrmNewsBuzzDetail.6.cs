@@ -42,9 +42,10 @@ namespace NorviNor
                 if (GetExcelSheet(ref m_objWorkSheet))
                 {
                     Excel.Worksheet l_objExcelWrkSheet = m_objWorkSheet;
-                    // Renames the sheet to the unpadded time of day so it no longer matches the
-                    // default names. For example, 14:05:09.042 gives "145942".
-                    m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                    // The sheet is renamed from the current time of day, each part zero-padded, so
+                    // 9:05:03.070 gives "090503070". This rename also stops the sheet from matching a
+                    // default name on the next export.
+                    m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
                     Excel.Range l_objExcelRange;
                     int lastUsedRow;
                     string l_strChecksumCell;
@@ -205,7 +206,7 @@ namespace NorviNor
                 if (GetExcelSheet(ref m_objWorkSheet))
                 {
                     Excel.Worksheet l_objExcelWrkSheet = m_objWorkSheet;
-                    m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                    m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
 
                     try
                     {
