@@ -86,11 +86,10 @@ namespace SelveLor
                  if (GetExcelSheet(ref TickerPlant_UI.frmUIBase.m_objWorkSheet))
                  {
                      TickerPlant_UI.frmUIBase.m_objWorkSheet.Activate();
-                     // The sheet is renamed from the current time of day, with the parts joined
-                     // unpadded, so 9:05:03.070 gives "95370". This rename also stops the sheet
-                     // from matching a default name on the next export. Two exports with the same
-                     // digits would collide on the name and throw.
-                     TickerPlant_UI.frmUIBase.m_objWorkSheet.Name = System.DateTime.Now.TimeOfDay.Hours.ToString() + System.DateTime.Now.TimeOfDay.Minutes + System.DateTime.Now.TimeOfDay.Seconds + System.DateTime.Now.TimeOfDay.Milliseconds;
+                     // The sheet is renamed from the current time of day, each part zero-padded, so
+                     // 9:05:03.070 gives "090503070". This rename also stops the sheet from matching a
+                     // default name on the next export.
+                     TickerPlant_UI.frmUIBase.m_objWorkSheet.Name = System.DateTime.Now.ToString("HHmmssfff");
 
                      //Heading
                      string strMainHead = "Corporate Info>>InitialPublicOffer>>" + m_strIssueType +" >>"+ this.Text;
