@@ -271,7 +271,7 @@ namespace TickerPlant_UI
 
             // Nothing happens unless a string payload is present and a source list with at least
             // one dragged row has been recorded.
-            if (!drgevent.Data.GetDataPresent(typeof(string).ToString()) || m_objDragItemData.ListView == null || m_objDragItemData.DragItems.Count == 0)
+            if (!drgevent.Data.GetDataPresent(typeof(string).ToString()) || m_objDragItemData == null || m_objDragItemData.ListView == null || m_objDragItemData.DragItems.Count == 0)
             {
                 return;
             }
