@@ -291,7 +291,7 @@ namespace TickerPlant_UI
             m_nLastTradedQty = Convert.ToDouble(f_objLorvaDexCCILRBINDSOMTouchline.m_nLastTradeQuantity);
             m_nTotalTradeQuantity = Convert.ToInt64(f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradeQuantity);
             m_nTotalTradedCount = f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedCount;
-            m_nTotalTradedValue = Convert.ToInt32(f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedValue);
+            m_nTotalTradedValue = Convert.ToInt64(f_objLorvaDexCCILRBINDSOMTouchline.m_nTotalTradedValue);
             // This value is replaced a few lines below by the same product, computed from the
             // message field directly.
             m_nTotalTurnover = m_nTotalTradedValue * 10.0;
