@@ -82,7 +82,7 @@ namespace TickerPlant_UI
 			m_nLastTradedYieldRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSOMTouchline.m_nLastTradeYieldRate);
 			m_nLastTradedQty = Convert.ToDouble(f_objTickerPlantCCILRBINDSOMTouchline.m_nLastTradeQuantity);
 			m_nTotalTradedCount = f_objTickerPlantCCILRBINDSOMTouchline.m_nTotalTradedCount;
-			m_nTotalTradedValue = Convert.ToInt32(f_objTickerPlantCCILRBINDSOMTouchline.m_nTotalTradedValue);
+			m_nTotalTradedValue = Convert.ToInt64(f_objTickerPlantCCILRBINDSOMTouchline.m_nTotalTradedValue);
 			m_nWeighttedAverageTradePrice = f_objTickerPlantCCILRBINDSOMTouchline.m_nWeighttedAverageTradePrice;
 			m_nWeightedAvgYieldRate = f_objTickerPlantCCILRBINDSOMTouchline.m_nWeightAverageTradeYieldRate;
 			m_nLastTradedTimeStamp = f_objTickerPlantCCILRBINDSOMTouchline.m_nLastTradedTimeStamp;
