@@ -297,8 +297,8 @@ namespace TickerPlant_UI
             // 0.3846.
             if (m_nPreviousDayWeightAverageYieldRate != 0.0)
             {
-                m_nNetChange = f_objTickerPlantCCILCALLTouchline.m_nNetChange * f_objTickerPlantCCILCALLTouchline.m_nPriceMultiplier;
-                m_nPercentNetChange = (f_objTickerPlantCCILCALLTouchline.m_nNetChange * f_objTickerPlantCCILCALLTouchline.m_nPriceMultiplier / (f_objTickerPlantCCILCALLTouchline.m_nPreviousDayWeightAverageYieldRate * f_objTickerPlantCCILCALLTouchline.m_nPriceMultiplier)) * 100;
+                m_nNetChange = f_objTickerPlantCCILCALLTouchline.m_nNetChange * m_nPriceMultiplier;
+                m_nPercentNetChange = (f_objTickerPlantCCILCALLTouchline.m_nNetChange * m_nPriceMultiplier / (f_objTickerPlantCCILCALLTouchline.m_nPreviousDayWeightAverageYieldRate * m_nPriceMultiplier)) * 100;
             }
             else
             {
