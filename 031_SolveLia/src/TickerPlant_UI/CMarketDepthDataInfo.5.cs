@@ -62,8 +62,8 @@ namespace TickerPlant_UI
 
             // Scaled by 100 twice, so the result is a percentage kept with two implied decimals:
             // close 10500, previous close 10000 gives 0.05 * 10000 = 500, read as 5.00%. A zero
-            // previous close makes the double division yield Infinity or NaN before the int cast.
-            m_nPercentageChange = (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
+            // previous close gives zero.
+            m_nPercentageChange = m_nPreviousCloseRate == 0 ? 0 : (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
 
             // The book always has five levels. Both the source and the target arrays must have at
             // least five entries.
@@ -153,9 +153,8 @@ namespace TickerPlant_UI
             m_nInstrumentID = f_objTickerPlantGBOTFAOTouchline.m_nInstrumentId;
 
             // Same two-decimal percentage as the DGCX overload: close 10500 over previous close
-            // 10000 gives 500, that is 5.00%. A zero previous close gives Infinity or NaN before
-            // the int cast.
-            m_nPercentageChange = (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
+            // 10000 gives 500, that is 5.00%. A zero previous close gives zero.
+            m_nPercentageChange = m_nPreviousCloseRate == 0 ? 0 : (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
 
             for (int nLoopCounter = 0; nLoopCounter < 5; nLoopCounter++)
             {
@@ -213,9 +212,8 @@ namespace TickerPlant_UI
             m_nInstrumentID = f_objTickerPlantBFXFAOTouchline.m_nInstrumentId;
 
             // Same two-decimal percentage as the other overloads: close 10500 over previous close
-            // 10000 gives 500, that is 5.00%. A zero previous close gives Infinity or NaN before
-            // the int cast.
-            m_nPercentageChange = (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
+            // 10000 gives 500, that is 5.00%. A zero previous close gives zero.
+            m_nPercentageChange = m_nPreviousCloseRate == 0 ? 0 : (int)(((double)(m_nCloseRate - m_nPreviousCloseRate) / (double)m_nPreviousCloseRate) * 100 * 100);
 
             for (int nLoopCounter = 0; nLoopCounter < 5; nLoopCounter++)
             {
