@@ -113,7 +113,10 @@ namespace Tests.SolveLia
                 CTickerPlantNSEEQTouchline objTouchline = new CTickerPlantNSEEQTouchline();
                 Assert.Equal(0, objNSEDataInfo.ConvertStructToClassInfo(st, objTouchline));
                 Assert.Equal(0, objNSEDataInfo.AddOrUpdateNSEEQTouchlineInfo(objTouchline));
-                typDepth.GetMethod("CopyFrom", new Type[] { typeof(CTickerPlantNSEEQTouchline) }).Invoke(objDepth, new object[] { Stored(objNSEDataInfo, 1594) });
+                CTickerPlantNSEEQTouchline objStored = Stored(objNSEDataInfo, 1594);
+                // The scrip's price band (DPR) comes with its additional info, as text shorter than its 24 bytes.
+                Buffer.BlockCopy(Bytes("1450.00-1780.00", 24), 0, objStored.m_btDPRRating, 0, 24);
+                typDepth.GetMethod("CopyFrom", new Type[] { typeof(CTickerPlantNSEEQTouchline) }).Invoke(objDepth, new object[] { objStored });
             }
 
             // Level 0 is the best bid/ask, levels 1 to 19 the extended ones, all from the second update.
@@ -127,6 +130,7 @@ namespace Tests.SolveLia
             Assert.Equal(5000, Field(objDepth, "m_nTradedVolume"));
             Assert.Equal(700, Field(objDepth, "m_nTBQ20"));
             Assert.Equal(900, Field(objDepth, "m_nTAQ20"));
+            Assert.Equal("1450.00-1780.00", Encoding.ASCII.GetString((byte[])Field(objDepth, "m_btDPRRating")));
         }
 
         // A BSE equity picture of a scrip with no previous close yet (a first-day listing) goes into the common record
