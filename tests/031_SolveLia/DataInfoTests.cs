@@ -4,6 +4,7 @@ using System.Text;
 using TickerPlant_Common;
 using TickerPlant_BSE;
 using TickerPlant_BSECOM;
+using TickerPlant_CCIL;
 using TickerPlant_NSE;
 using TickerPlant_UI;
 using Xunit;
@@ -131,6 +132,17 @@ namespace Tests.SolveLia
             Assert.Equal(700, Field(objDepth, "m_nTBQ20"));
             Assert.Equal(900, Field(objDepth, "m_nTAQ20"));
             Assert.Equal("1450.00-1780.00", Encoding.ASCII.GetString((byte[])Field(objDepth, "m_btDPRRating")));
+        }
+
+        // A government bond's touchline (CCIL NDS-OM) carries the day's traded value in rupees, far past 2^31.
+        [Fact]
+        public void BondTouchlineWithLargeTradedValueFillsTheDepthRow()
+        {
+            Type typDepth = typeof(CMarketWatchDataInfo).Assembly.GetType("TickerPlant_UI.CMarketDepthDataInfo");
+            object objDepth = Activator.CreateInstance(typDepth);
+            CTickerPlantCCILRBINDSOMTouchline objTouchline = new CTickerPlantCCILRBINDSOMTouchline { m_nTotalTradedValue = 52500000000d };
+            typDepth.GetMethod("CopyFrom", new Type[] { typeof(CTickerPlantCCILRBINDSOMTouchline) }).Invoke(objDepth, new object[] { objTouchline });
+            Assert.Equal(52500000000d, Field(objDepth, "m_nTotalTradedValue"));
         }
 
         // A BSE equity picture of a scrip with no previous close yet (a first-day listing) goes into the common record
