@@ -1425,15 +1425,16 @@ namespace TickerPlant_UI
                         // Tag keeps the title with the LUT text even when the title bar is hidden.
                         // Print and print preview use Tag as their heading.
                         this.Tag = "Equity - Sector Gainers" + m_strLastUpdateTime;
-                        // This is the only place that restarts the timer after a tick. If the lock
-                        // or binding throws before this line, the empty catch leaves refreshing
-                        // stopped until the window is shown again or the exchange changes.
+                        // This restarts the timer after a tick; if the lock or binding throws
+                        // before this line, the catch below restarts it.
                         m_objRefreshTimer.Start();
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception objException)
             {
+                CErrorLog.WriteLog("CFrmSectorGainers", "CallBackOnMainThread()", objException.Message, 1);
+                m_objRefreshTimer.Start();
             }
             finally
             {
