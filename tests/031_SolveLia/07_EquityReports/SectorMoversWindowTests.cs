@@ -23,6 +23,7 @@ namespace Tests.SolveLia.EquityReports
             List<string> objFilters = new List<string>();
             List<short> objCodes = new List<short>();
             List<int> objOpened = new List<int>();
+            bool bStampless = false;
             Form objForm;
             if (f_strWindow == "CFrmSectorGainers")
             {
@@ -47,6 +48,8 @@ namespace Tests.SolveLia.EquityReports
                     }
                     f_objDataSet = Reply(1765467200, new[] { "SECTOR_NAME", "nPercChange", "SecCode" },
                         new[] { "Banking", "2.35", "17" }, new[] { "Cement", "0.00", "" });
+                    if (bStampless)
+                        f_objDataSet.Tables[1].Rows.Clear();   // a reply without its time stamps
                 };
                 objForm.Show();
                 DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
@@ -55,6 +58,13 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal(f_strExchange, FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").Text);
                 Assert.Equal(f_strFilter, objFilters[0]);
                 Assert.Equal((short)f_enMsgCode, objCodes[0]);
+
+                // The timer's refresh answered without time stamps: the window still refreshes on.
+                Timer objTimer = FormFields.Get<Timer>(objForm, "m_objRefreshTimer");
+                bStampless = true;
+                FormFields.Call(objForm, "m_objRefreshTimer_Tick", objTimer, EventArgs.Empty);
+                PumpUntil(() => objFilters.Count >= 2 && objTimer.Enabled);
+                bStampless = false;
 
                 // Under the window's built-in columns; the refresh (the window's timer) asks only for
                 // what changed since the reply's newest time stamp and shows it under them.
