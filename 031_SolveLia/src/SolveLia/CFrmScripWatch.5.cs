@@ -84,10 +84,9 @@ namespace TickerPlant_UI
                 m_objWorkSheet.Cells.Font.Color = ColorTranslator.ToOle(Color.Black);
                 m_objWorkSheet.Cells.Borders.Color = ColorTranslator.ToOle(Color.Gray);
 
-                // The sheet name is built from the current time parts concatenated without
-                // separators, so 9:05:07.042 gives "95742". Two exports within the same
-                // millisecond could produce the same name.
-                m_objWorkSheet.Name = DateTime.Now.TimeOfDay.Hours.ToString() + DateTime.Now.TimeOfDay.Minutes + DateTime.Now.TimeOfDay.Seconds + DateTime.Now.TimeOfDay.Milliseconds;
+                // The sheet name is built from the hour, minute, second and millisecond, each
+                // zero-padded to a fixed width. At 9:05:07.040 it becomes "090507040".
+                m_objWorkSheet.Name = DateTime.Now.ToString("HHmmssfff");
 
                 // Rows 1 to 3 hold the title, the formula row or headers, and a spacer, so the
                 // record count must fit in the remaining rows. A count that does not fit is reset
