@@ -272,6 +272,7 @@ namespace TickerPlant_UI
             m_dtTable.Clear();
             // Earlier selections are dropped because their rows may not appear in the new results.
             m_objKeyList.Clear();
+            m_nCount = 0;
             // The host must subscribe to m_GetEventSybolSearchForBond before any search runs. The
             // table is passed by ref, so the handler may fill it or replace it, and the grid binds
             // to whatever comes back.
