@@ -338,7 +338,7 @@ namespace TickerPlant_UI
 
             if ((m_ComboExchange.Items.Count > 0) && (m_ComboExchange.Text != ""))
             {
-                string strPreferredExchange = m_ComboExchange.SelectedItem.ToString();
+                string strPreferredExchange = m_ComboExchange.Text;
             }
 
 			if(-1 == FillProfileCombo())
