@@ -60,6 +60,16 @@ namespace Tests.SolveLia.PortfolioSearch
                 Assert.Equal(2, lvwPortfolio.Items.Count);
                 Assert.Equal("4|1|1|553|EQ|N", lvwPortfolio.Items[1].Name);
                 Assert.Equal("RELINFRA", lvwPortfolio.Items[1].SubItems[2].Text);
+
+                // A domestic forex spot rate that the main program finds is listed as a spot rate.
+                CLINKLIST objSpot = new CLINKLIST();
+                TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo objRate = new TickerPlant_INTL_FOREX.CTickerPlantIntlFOREXScripInfo();
+                objRate.m_objTickerPlantIntlFOREXScripDetail.m_nFTCode = 5001;
+                Encoding.ASCII.GetBytes("USDINR").CopyTo(objRate.m_objTickerPlantIntlFOREXScripDetail.m_btSymbol, 0);
+                Encoding.ASCII.GetBytes("USDINR").CopyTo(objRate.m_objTickerPlantIntlFOREXScripDetail.m_btExchangeSymbol, 0);
+                objSpot.AddNode(objRate);
+                objForm.ProcessProfileSearchInfo((int)ENUM_TICKERPLANT_SEGMENT_ID.DOMESTICFOREX, 2, objSpot);   // 2: spot
+                Assert.Equal(new[] { "FOREX", "SPOT", "USDINR" }, RowTexts(lvwFound.Items[0], 3));
             }
         }
 
