@@ -31,6 +31,12 @@ namespace Tests.SolveLia
                 Assert.Equal(new[] { "Start Time must be less than End Time." }, objBoxes.Texts);
                 Assert.Empty(arrApplied);
 
+                // A pasted end with a letter: the user is told the format, nothing is handed on.
+                objEnd.Text = "1a:00";
+                FormFields.Call(objSettings, "m_BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal("Time should be in hh:mm format.", objBoxes.Texts[1]);
+                Assert.Empty(arrApplied);
+
                 // Ends at 16:00 and Monday ignored too.
                 objEnd.Text = "16:00";
                 global::FennoRel.CTickerPlantCheckComboBoxMVT objDays = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objSettings, "m_CkhListBoxDaysToIgnor");
