@@ -244,7 +244,7 @@ namespace TickerPlant_UI {
 
 			// GetFiles throws if the Market Watch folder does not exist, and nothing here catches
 			// that.
-			string[] strpath = Directory.GetFiles(str_PF_MW_Path);
+			string[] strpath = Directory.GetFiles(Path.GetDirectoryName(str_PF_MW_Path.TrimEnd('\\')), Path.GetFileName(str_PF_MW_Path.TrimEnd('\\')) + "\\*");
 			string strFile;
 			foreach (string path in strpath) {
 				strFile = m_strPortfolioName + ".pf";
