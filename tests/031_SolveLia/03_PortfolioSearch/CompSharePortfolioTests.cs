@@ -78,6 +78,11 @@ namespace Tests.SolveLia.PortfolioSearch
                 Assert.Equal(1, lvwIndex.Items.Count);
                 Assert.Equal("INFIBEAM", lvwIndex.Items[0].Text);
                 Assert.Equal("4|1|1|8485|EQ|N", lvwIndex.Items[0].Name);
+
+                // MW Portfolio: the index's scrips are offered as a new market watch portfolio.
+                FormFields.Get<ComboBox>(objForm, "m_ComboProfile").Text = "CS03PF";
+                FormFields.Call(objForm, "m_butMarketWatchPortfolio_Click", null, EventArgs.Empty);
+                Assert.Equal("Do You Want To Save Portfolio ?", objBoxes.Texts[objBoxes.Texts.Count - 1]);
             }
         }
 
