@@ -121,10 +121,10 @@ namespace TickerPlant_UI
 						break;
 					case 13 :	m_nOperationCode=(int)CTPStreamOperationTypeConstant.ENUM_BD_DS;
 						l_Result=ShowMonthName(m_TPComboboxBDSEMonth.Text);
-						// The year is parsed before the sort check, so an empty or non-numeric
-						// year throws even when no month or year filter would be added. That skips
-						// the request and only writes a log entry.
-						l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
+						// The year is parsed only when sorting applies; a non-numeric year then
+						// throws, which skips the request and only writes a log entry.
+						if(m_bIsSortApply)
+							l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
 						varFilterStr=CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +""+CTPStreamFilterConstant.ENUM_FILTER_OPERATION_TYPE+"="+m_nOperationCode+CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +"" ;
 						
 						if(m_bIsSortApply)
@@ -135,9 +135,10 @@ namespace TickerPlant_UI
 
 					case 8 :	m_nOperationCode=(int)CTPStreamOperationTypeConstant.ENUM_BD_SECTOR_WISE;
 						l_Result=ShowMonthName(m_TPComboboxBDSEMonth.Text);
-						// Year is parsed whether or not sorting applies; a non-numeric year aborts
+						// Year is parsed only when sorting applies; a non-numeric year then aborts
 						// the request through the catch.
-						l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
+						if(m_bIsSortApply)
+							l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
 						varFilterStr=CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +""+CTPStreamFilterConstant.ENUM_FILTER_OPERATION_TYPE+"="+m_nOperationCode+CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +"" ;
 						
 						if(m_bIsSortApply)
@@ -148,9 +149,10 @@ namespace TickerPlant_UI
 
 					case 4 :	m_nOperationCode=(int)CTPStreamOperationTypeConstant.ENUM_BD_SECTOR_FINANCING;
 						l_Result=ShowMonthName(m_TPComboboxBDSEMonth.Text);
-						// Year is parsed whether or not sorting applies; a non-numeric year aborts
+						// Year is parsed only when sorting applies; a non-numeric year then aborts
 						// the request through the catch.
-						l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
+						if(m_bIsSortApply)
+							l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
 						varFilterStr=CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +""+CTPStreamFilterConstant.ENUM_FILTER_OPERATION_TYPE+"="+m_nOperationCode+CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +"" ;
 						
 						if(m_bIsSortApply)
@@ -161,9 +163,10 @@ namespace TickerPlant_UI
 
 					case 9 :	m_nOperationCode=(int)CTPStreamOperationTypeConstant.ENUM_BD_IIP;
 						l_Result=ShowMonthName(m_TPComboboxBDSEMonth.Text);
-						// Year is parsed whether or not sorting applies; a non-numeric year aborts
+						// Year is parsed only when sorting applies; a non-numeric year then aborts
 						// the request through the catch.
-						l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
+						if(m_bIsSortApply)
+							l_iYearVal=Convert.ToInt32(m_ComboboxBDSEYear.Text);
 						varFilterStr=CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +""+CTPStreamFilterConstant.ENUM_FILTER_OPERATION_TYPE+"="+m_nOperationCode+CTPStreamOperationTypeConstant.ENUM_FILTER_CRITERIA_DELIMITER +"" ;
 						
 						if(m_bIsSortApply)
