@@ -21,11 +21,10 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The Infinity and NaN checks compare the text form of the double, upper-cased, so
-                // they depend on how the double formats as a string. The cell gets the
-                // m_strRoundOffConstant format string, while the label is rounded to
-                // m_nRoundOffConstant places.
-                if (m_nCurrentYield != 0 && Convert.ToString(m_nCurrentYield).ToUpper() != "INFINITY" && Convert.ToString(m_nCurrentYield).ToUpper() != "-INFINITY" && Convert.ToString(m_nCurrentYield).ToUpper() != "NAN")
+                // The Infinity and NaN checks test the double itself, whatever the culture's
+                // symbols. The cell gets the m_strRoundOffConstant format string, while the label
+                // is rounded to m_nRoundOffConstant places.
+                if (m_nCurrentYield != 0 && !double.IsInfinity(m_nCurrentYield) && !double.IsNaN(m_nCurrentYield))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_CUR_YLD] = m_nCurrentYield.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -33,7 +32,7 @@ namespace TickerPlant_UI
                         m_LabelCurrentYield.Text = (Math.Round(m_nCurrentYield, m_nRoundOffConstant)).ToString();
                     }
                 }
-                if (m_nAnnualEqYTM != 0 && Convert.ToString(m_nAnnualEqYTM).ToUpper() != "INFINITY" && Convert.ToString(m_nAnnualEqYTM).ToUpper() != "-INFINITY" && Convert.ToString(m_nAnnualEqYTM).ToUpper() != "NAN")
+                if (m_nAnnualEqYTM != 0 && !double.IsInfinity(m_nAnnualEqYTM) && !double.IsNaN(m_nAnnualEqYTM))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_ANN_EQ_YLD] = m_nAnnualEqYTM.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -41,7 +40,7 @@ namespace TickerPlant_UI
                         m_LabelAnnualEqYield.Text = (Math.Round(m_nAnnualEqYTM, m_nRoundOffConstant)).ToString();
                     }
                 }
-                if (m_nDuration != 0 && Convert.ToString(m_nDuration).ToUpper() != "INFINITY" && Convert.ToString(m_nDuration).ToUpper() != "-INFINITY" && Convert.ToString(m_nDuration).ToUpper() != "NAN")
+                if (m_nDuration != 0 && !double.IsInfinity(m_nDuration) && !double.IsNaN(m_nDuration))
                 {
                     if (!f_bISComingFromWorkSpace)
                     {
@@ -49,7 +48,7 @@ namespace TickerPlant_UI
                     }
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_DURATION] = m_nDuration.ToString(m_strRoundOffConstant);
                 }
-                if (m_nMDuration != 0 && Convert.ToString(m_nMDuration).ToUpper() != "INFINITY" && Convert.ToString(m_nMDuration).ToUpper() != "-INFINITY" && Convert.ToString(m_nMDuration).ToUpper() != "NAN")
+                if (m_nMDuration != 0 && !double.IsInfinity(m_nMDuration) && !double.IsNaN(m_nMDuration))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_M_DURATION] = m_nMDuration.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -57,7 +56,7 @@ namespace TickerPlant_UI
                         m_LabelModDuration.Text = (Math.Round(m_nMDuration, m_nRoundOffConstant)).ToString();
                     }
                 }
-                if (m_nConvexity != 0 && Convert.ToString(m_nConvexity).ToUpper() != "INFINITY" && Convert.ToString(m_nConvexity).ToUpper() != "-INFINITY" && Convert.ToString(m_nConvexity).ToUpper() != "NAN")
+                if (m_nConvexity != 0 && !double.IsInfinity(m_nConvexity) && !double.IsNaN(m_nConvexity))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_CONVEXITY] = m_nConvexity.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -67,12 +66,12 @@ namespace TickerPlant_UI
                 }
                 // Risk goes only into the table row. No label is updated for it, even when the
                 // call does not come from a workspace.
-                if (m_nRisk != 0 && Convert.ToString(m_nRisk).ToUpper() != "INFINITY" && Convert.ToString(m_nRisk).ToUpper() != "-INFINITY" && Convert.ToString(m_nRisk).ToUpper() != "NAN")
+                if (m_nRisk != 0 && !double.IsInfinity(m_nRisk) && !double.IsNaN(m_nRisk))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_RISK] = m_nRisk.ToString(m_strRoundOffConstant);
 
                 }
-                if (m_nPVPB != 0 && Convert.ToString(m_nPVPB).ToUpper() != "INFINITY" && Convert.ToString(m_nPVPB).ToUpper() != "-INFINITY" && Convert.ToString(m_nPVPB).ToUpper() != "NAN")
+                if (m_nPVPB != 0 && !double.IsInfinity(m_nPVPB) && !double.IsNaN(m_nPVPB))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_PVPB] = m_nPVPB.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -80,7 +79,7 @@ namespace TickerPlant_UI
                         m_LabelPVBP.Text = (Math.Round(m_nPVPB, m_nRoundOffConstant)).ToString();
                     }
                 }
-                if (m_nPVPBup != 0 && Convert.ToString(m_nPVPBup).ToUpper() != "INFINITY" && Convert.ToString(m_nPVPBup).ToUpper() != "-INFINITY" && Convert.ToString(m_nPVPBup).ToUpper() != "NAN")
+                if (m_nPVPBup != 0 && !double.IsInfinity(m_nPVPBup) && !double.IsNaN(m_nPVPBup))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_PVPB_UP] = m_nPVPBup.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -91,7 +90,7 @@ namespace TickerPlant_UI
                         m_LabelPVBPUp.Text = (Math.Round(m_nPVPBup, m_nRoundOffConstant)).ToString("0.0000");
                     }
                 }
-                if (m_nPVPBdn != 0 && Convert.ToString(m_nPVPBdn).ToUpper() != "INFINITY" && Convert.ToString(m_nPVPBdn).ToUpper() != "-INFINITY" && Convert.ToString(m_nPVPBdn).ToUpper() != "NAN")
+                if (m_nPVPBdn != 0 && !double.IsInfinity(m_nPVPBdn) && !double.IsNaN(m_nPVPBdn))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_PVPB_DN] = m_nPVPBdn.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -99,7 +98,7 @@ namespace TickerPlant_UI
                         m_LabelPVBPDown.Text = (Math.Round(m_nPVPBdn, m_nRoundOffConstant)).ToString("0.0000");
                     }
                 }
-                if (m_nAccrueddays != 0 && Convert.ToString(m_nAccrueddays).ToUpper() != "INFINITY" && Convert.ToString(m_nAccrueddays).ToUpper() != "-INFINITY" && Convert.ToString(m_nAccrueddays).ToUpper() != "NAN")
+                if (m_nAccrueddays != 0 && !double.IsInfinity(m_nAccrueddays) && !double.IsNaN(m_nAccrueddays))
                 {
                     // Accrued days are stored unformatted, not through the round-off format string
                     // used by the other results.
@@ -110,7 +109,7 @@ namespace TickerPlant_UI
                     }
 
                 }
-                if (m_nAccruedAmt != 0 && Convert.ToString(m_nAccruedAmt).ToUpper() != "INFINITY" && Convert.ToString(m_nAccruedAmt).ToUpper() != "-INFINITY" && Convert.ToString(m_nAccruedAmt).ToUpper() != "NAN")
+                if (m_nAccruedAmt != 0 && !double.IsInfinity(m_nAccruedAmt) && !double.IsNaN(m_nAccruedAmt))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_ACC_AMT] = m_nAccruedAmt.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
@@ -119,7 +118,7 @@ namespace TickerPlant_UI
                     }
 
                 }
-                if (m_nTotalPrincipal != 0 && Convert.ToString(m_nTotalPrincipal).ToUpper() != "INFINITY" && Convert.ToString(m_nTotalPrincipal).ToUpper() != "-INFINITY" && Convert.ToString(m_nTotalPrincipal).ToUpper() != "NAN")
+                if (m_nTotalPrincipal != 0 && !double.IsInfinity(m_nTotalPrincipal) && !double.IsNaN(m_nTotalPrincipal))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_TOT_PRINCIPAL] = m_nTotalPrincipal.ToString(m_strRoundOffConstant);
                     if (!f_bISComingFromWorkSpace)
