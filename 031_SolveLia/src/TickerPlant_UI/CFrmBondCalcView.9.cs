@@ -91,7 +91,7 @@ namespace TickerPlant_UI
                                             if (!m_objNSEWDMPriceMultiplierHashTable.ContainsKey(l_strKey))
                                                 m_objNSEWDMPriceMultiplierHashTable[l_strKey] = l_objNSEWDMTBLine.m_nPriceMultiplier;
                                         }
-                                        else
+                                        else if (m_objNSEWDMPriceMultiplierHashTable.ContainsKey(l_strKey))
                                         {
                                             l_objNSEWDMTBLine.m_nPriceMultiplier = Convert.ToDouble(m_objNSEWDMPriceMultiplierHashTable[l_strKey]);
                                         }
