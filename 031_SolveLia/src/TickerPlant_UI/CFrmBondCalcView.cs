@@ -281,7 +281,7 @@ namespace TickerPlant_UI
                                 {
                                     m_strOptionType = Convert.ToString(m_objDataSet.Tables[0].Rows[0]["sOptionType"]).Trim();
                                 }
-                                if (m_objDataSet.Tables[0].Columns.Contains("FirstAccruedDate"))
+                                if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NTPNTCODE))
                                 {
                                     string l_strValue = Convert.ToString(m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_NTPNTCODE]).Trim();
                                     if (l_strValue != "")
@@ -829,7 +829,7 @@ namespace TickerPlant_UI
 
                     // For the first coupon period, accrual starts at the issue date when issue
                     // falls after the derived previous date.
-                    if (DateTime.Compare(m_dtNextIPDate.Date, m_dtFirstCouponDate.Date) == 0 && DateTime.Compare(m_dtLastIPDate.Date, m_dtIssueDate.Date) > 0)
+                    if (DateTime.Compare(m_dtNextIPDate.Date, m_dtFirstCouponDate.Date) == 0 && DateTime.Compare(m_dtLastIPDate.Date, m_dtIssueDate.Date) < 0)
                     {
                         m_dtLastIPDate = m_dtIssueDate;
                     }
