@@ -330,6 +330,7 @@ namespace TickerPlant_UI
             // The dialog is modal. Apply runs through the event while it is still open, before
             // ShowDialog returns.
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /*Save column profile click event*/
