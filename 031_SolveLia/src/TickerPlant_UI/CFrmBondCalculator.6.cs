@@ -73,7 +73,7 @@ namespace TickerPlant_UI
                     if (DateTime.Compare(dtSettDate.Date, m_dtFirstCouponDateOnCalc.Date) < 0)
                     {
                         m_nCouponNumber++;
-                        f_nProduct = f_nProduct + f_nRatioCpnRatetoCpnFreq * f_nRatioIssueFirstCpntoCpnDays / Math.Pow(nFraction, m_nCouponNumber - 1 + f_nRatioSettNIPtoCpnDays);
+                        f_nProduct = f_nProduct + nStepCpnRate * f_nRatioIssueFirstCpntoCpnDays / Math.Pow(nFraction, m_nCouponNumber - 1 + f_nRatioSettNIPtoCpnDays);
                         dtLIPDate = dtNxtCpnDate;
                         if (DateTime.Compare(f_dtStepDate.Date, dtLIPDate.Date) <= 0)
                             nStepCpnRate = f_nRatioStepRatetoCpnFreq;
