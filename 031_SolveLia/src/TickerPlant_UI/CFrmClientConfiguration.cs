@@ -462,7 +462,14 @@ namespace TickerPlant_UI
             catch
             {
                 CErrorLog.WriteLog("CMDITerminalApp", "WriteToXML()", "WriteToXML() Failed <WriteToXML> .", 3);
-                File.Delete(m_strConfigFilePath);
+                if (objSender == m_BtnOk)
+                {
+                    File.Delete(m_strConfigFilePath);
+                }
+                else
+                {
+                    File.Delete(m_strLocalClientConfigFilePath);
+                }
                 m_bFileCorrupted = true;
 
                 if (objSender == m_BtnOk)
@@ -474,6 +481,10 @@ namespace TickerPlant_UI
                 {
                     m_BtnProxyOk_Click(null, null);
                     m_bFileCorrupted = false;
+                }
+                if (m_bFileCorrupted)
+                {
+                    return -1;
                 }
             }
 
@@ -575,6 +586,19 @@ namespace TickerPlant_UI
                     m_stProxyRegistryValuesStructure.ProxyRemoteAddressRegistryValue = strProxyIPAddress + ':' + i32ProxyPort + ':' + 0;
                     m_stRegistryValuesStructure.UDPRemoteAddressRegistryValue = strProxyIPAddress + ':' + i32ProxyPort + ':' + 0;
 
+                    if ( strUserName != "" && strPassword == "" )
+                    {
+                        CTopMostMessageBox.Show("Please Enter Password", "Network - Settings", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 
+                        m_TxtBoxPassword.Focus();  
+                        return;
+                    }
+                    else if (strUserName == "" && strPassword != "")
+                    {
+                        CTopMostMessageBox.Show("Please Enter User Name.","Network - Settings", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        m_TxtBoxUserName.Focus();
+                        return;
+                    }
+
                     WriteToXML(m_BtnProxyOk);
 
                     if (m_bFileCorrupted == false)
@@ -584,18 +608,6 @@ namespace TickerPlant_UI
                             this.m_eventActivateMenuBar(true , e);
                         }
                         
-                        if ( strUserName != "" && strPassword == "" )
-                        {
-                            CTopMostMessageBox.Show("Please Enter Password", "Network - Settings", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 
-                            m_TxtBoxPassword.Focus();  
-                            return;
-                        }
-                        else if (strUserName == "" && strPassword != "")
-                        {
-                            CTopMostMessageBox.Show("Please Enter User Name.","Network - Settings", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            m_TxtBoxUserName.Focus();
-                            return;
-                        }
                         this.Close();
                         CTopMostMessageBox.Show("Network - Settings Updated Successfully", "Network - Settings", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
@@ -901,7 +913,7 @@ namespace TickerPlant_UI
             bool i32CheckUseProxy = Convert.ToBoolean(m_stProxyRegistryValuesStructure.Proxy);
             if (strValue == "" || strValue == null)
             {
-                return;
+                // No server address stored; proxy settings are still shown below.
             }
             else
             {
@@ -1104,6 +1116,7 @@ namespace TickerPlant_UI
             if (-1 == WriteToXML(m_btnOkSettings))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_CLIENT_CONFIGURATION, "m_btnOkSettings_Click()", "WriteToXML() Failed.", 3);
+                return;
             }
             this.Close();
             CTopMostMessageBox.Show("Network - Settings Updated Successfully", "Network - Settings", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -1191,6 +1204,7 @@ namespace TickerPlant_UI
             if (-1 == WriteToXML(m_btnOkVersionSettings))
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_CLIENT_CONFIGURATION, "m_btnOkSettings_Click()", "WriteToXML() Failed.", 3);
+                return;
             }
             this.Close();
 
@@ -1370,8 +1384,10 @@ namespace TickerPlant_UI
                 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_CLIENT_CONFIGURATION, "m_BtnOKLeaseLic_Click()", ex.Message, 3);
+                CTopMostMessageBox.Show("Network - Settings could not be Updated", "Network - Settings", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
