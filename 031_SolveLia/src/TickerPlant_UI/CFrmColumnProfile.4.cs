@@ -192,9 +192,15 @@ namespace TickerPlant_UI
             // document. The profile name must be a valid XML element name, or WriteStartElement
             // throws.
             XmlTextWriter objXmlWriter = new XmlTextWriter(strPath, null);
-            objXmlWriter.WriteStartElement(m_strProfileName);
-            objXmlWriter.WriteEndElement();
-            objXmlWriter.Close();
+            try
+            {
+                objXmlWriter.WriteStartElement(m_strProfileName);
+                objXmlWriter.WriteEndElement();
+            }
+            finally
+            {
+                objXmlWriter.Close();
+            }
             //load in in xmldoc.. (through a stream: the path names the file the writer above made, which
             // Load(string) would take as a URL)
             using (FileStream objStream = new FileStream(strPath, FileMode.Open, FileAccess.Read))
