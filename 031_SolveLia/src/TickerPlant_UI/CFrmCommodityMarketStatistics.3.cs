@@ -348,6 +348,10 @@ namespace TickerPlant_UI
                                     System.DateTime expTime = System.Convert.ToDateTime(f_strExpiry_Date_);
                                     f_nExpiry_Date = (int)((expTime - etTime).TotalSeconds);
                                 }
+                                else
+                                {
+                                    f_nExpiry_Date = 0;
+                                }
                             }
 
 
@@ -464,6 +468,7 @@ namespace TickerPlant_UI
                             {
                                 f_strExpiry_Date_ = System.Convert.ToString(m_objDataSet.Tables[0].Rows[nRowIndex][TERMINAL_COLUMN_SEXPIRY_DATE_]);
 
+                                f_nExpiry_Date = 0;
                                 if (f_strExpiry_Date_ != null && f_strExpiry_Date_ != "")
                                 {
                                     System.DateTime etTime = new System.DateTime(1980, 1, 1, 0, 0, 0, 0);
@@ -517,6 +522,7 @@ namespace TickerPlant_UI
                             // catch ends the pass.
                             f_strExpiry_Date_ = System.Convert.ToString(m_objDataSet.Tables[0].Rows[nRowIndex][TERMINAL_COLUMN_SEXPIRY_DATE_]);
 
+                            f_nExpiry_Date = 0;
                             if (f_strExpiry_Date_ != null && f_strExpiry_Date_ != "")
                             {
                                 System.DateTime etTime = new System.DateTime(1980, 1, 1, 0, 0, 0, 0);
@@ -565,6 +571,7 @@ namespace TickerPlant_UI
                             // boxed int. Null or any other numeric type throws, and the outer
                             // catch then ends the pass.
                             f_nMUniqueIdentifier = (int)m_objDataSet.Tables[0].Rows[nRowIndex]["nScripCode"];
+                            f_nExpiry_Date = 0;
                             if (f_strExpiry_Date_ != null && f_strExpiry_Date_ != "")
                             {
                                 System.DateTime etTime = new System.DateTime(1980, 1, 1, 0, 0, 0, 0);
@@ -721,10 +728,10 @@ namespace TickerPlant_UI
 
                             if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_SSYMBOLCODE) && m_objDataSet.Tables[0].Rows[nRowIndex][TERMINAL_COLUMN_SSYMBOLCODE] != System.DBNull.Value)
                             {
-                                if (!m_TPComboBoxSymbol.Items.Contains(System.Convert.ToString(m_objDataSet.Tables[0].Rows[nRowIndex][TERMINAL_COLUMN_SSYMBOLCODE])))
+                                if (!m_TPComboBoxSymbol.Items.Contains(System.Convert.ToString(m_objDataSet.Tables[0].Rows[nRowIndex][TERMINAL_COLUMN_SSYMBOLCODE]).Trim()))
                                 {
                                     // NYMEX adds the trimmed symbol code. The Contains check above
-                                    // compares the untrimmed text.
+                                    // compares the trimmed text as well.
                                     m_TPComboBoxSymbol.Items.Add(System.Convert.ToString(m_objDataSet.Tables[0].Rows[nRowIndex][TERMINAL_COLUMN_SSYMBOLCODE]).Trim());
                                 }
                             }
@@ -737,6 +744,7 @@ namespace TickerPlant_UI
                             if (m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_SEXPIRY_DATE_))
                             {
                                 f_strExpiry_Date_ = System.Convert.ToString(m_objDataSet.Tables[0].Rows[nRowIndex][TERMINAL_COLUMN_SEXPIRY_DATE_]);
+                                f_nExpiry_Date = 0;
                                 if (f_strExpiry_Date_ != null && f_strExpiry_Date_ != "")
                                 {
                                     System.DateTime etTime = new System.DateTime(1980, 1, 1, 0, 0, 0, 0);
