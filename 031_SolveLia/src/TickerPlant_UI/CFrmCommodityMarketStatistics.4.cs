@@ -94,10 +94,9 @@ namespace TickerPlant_UI
                         sComexSymbol = sComexSymbol.Replace(@"\", " ");
                         sComexSymbol = sComexSymbol.Replace(":", " ");
                         // The expiry is blanked out of the series text so it does not appear twice
-                        // in the chart name. String.Replace throws when the expiry is an empty
-                        // string, which means an empty expiry cell also ends in the log instead of
-                        // a chart.
-                        sComexSymbol = sComexSymbol.Replace(sComexExpiryDate, " ");
+                        // in the chart name. An empty expiry cell leaves the series text as it is.
+                        if (!String.IsNullOrEmpty(sComexExpiryDate))
+                            sComexSymbol = sComexSymbol.Replace(sComexExpiryDate, " ");
                         string sIndicator1 = "";
 
                         if ((m_dgvGridView.m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_SINDICATOR) && !(m_dgvGridView.m_dgvGridView.Rows[nSelectedRow].Cells[TERMINAL_COLUMN_SINDICATOR].Value == null) &
@@ -111,7 +110,7 @@ namespace TickerPlant_UI
                         }
                         else
                         {
-                            sComexSymbol = sComexSymbol + "ETH";
+                            sComexSymbol = sComexSymbol + "RTH";
                         }
                         strChartName = "COMEX  " + sContractCode.Trim() + sComexSymbol + "";
                         #endregion COMEX
@@ -124,8 +123,9 @@ namespace TickerPlant_UI
                         sComexSymbol = sComexSymbol.Substring(sComexSymbol.IndexOf(':'));
                         sComexSymbol = sComexSymbol.Replace(@"\", " ");
                         sComexSymbol = sComexSymbol.Replace(":", " ");
-                        // An empty expiry makes Replace throw, just as in the COMEX branch.
-                        sComexSymbol = sComexSymbol.Replace(sComexExpiryDate, " ");
+                        // An empty expiry leaves the series text as it is, just as in the COMEX branch.
+                        if (!String.IsNullOrEmpty(sComexExpiryDate))
+                            sComexSymbol = sComexSymbol.Replace(sComexExpiryDate, " ");
                         string sIndicator = "";
 
                         if ((m_dgvGridView.m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_SINDICATOR) && !(m_dgvGridView.m_dgvGridView.Rows[nSelectedRow].Cells[TERMINAL_COLUMN_SINDICATOR].Value == null) &
