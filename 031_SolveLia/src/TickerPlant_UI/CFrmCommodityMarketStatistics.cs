@@ -100,7 +100,7 @@ namespace TickerPlant_UI
             // 
             this.m_labelInstrumentName.AutoSize = true;
             this.m_labelInstrumentName.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.m_labelInstrumentName.Location = new System.Drawing.Point(544, 10);
+            this.m_labelInstrumentName.Location = new System.Drawing.Point(584, 10);
             this.m_labelInstrumentName.Name = "m_labelInstrumentName";
             this.m_labelInstrumentName.Size = new System.Drawing.Size(60, 13);
             this.m_labelInstrumentName.TabIndex = 24;
@@ -112,7 +112,7 @@ namespace TickerPlant_UI
             this.m_TPComboBoxInstrument.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.m_TPComboBoxInstrument.ForeColor = System.Drawing.SystemColors.WindowText;
             this.m_TPComboBoxInstrument.FormattingEnabled = true;
-            this.m_TPComboBoxInstrument.Location = new System.Drawing.Point(610, 6);
+            this.m_TPComboBoxInstrument.Location = new System.Drawing.Point(644, 6);
             this.m_TPComboBoxInstrument.Name = "m_TPComboBoxInstrument";
             this.m_TPComboBoxInstrument.Size = new System.Drawing.Size(101, 21);
             this.m_TPComboBoxInstrument.TabIndex = 25;
