@@ -229,9 +229,9 @@ namespace TickerPlant_UI
                     }
                 }
 
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    CErrorLog.WriteLog("CFrmCommodityOverViewReport", "FillKeyInArrayList()", ex.Message, 1);
                 }
 
             }
@@ -729,17 +729,19 @@ namespace TickerPlant_UI
 
                 if (m_dgvGridView.SelectedCells.Count > 0)
                 {
-                    // The grid row index is used directly on Tables[0], so grid rows must stay in
-                    // the data set's row order.
+                    // The data row bound to the selected grid row is used when it belongs to
+                    // Tables[0], so a sorted grid still maps to the right row.
                     int iRow = m_dgvGridView.SelectedCells[0].RowIndex;
-                    if (!string.IsNullOrEmpty(Convert.ToString(m_objReportDataSet.Tables[0].Rows[iRow]["sSymbol"])))
+                    DataRowView objRowView = m_dgvGridView.Rows[iRow].DataBoundItem as DataRowView;
+                    DataRow objRow = (objRowView != null && objRowView.Row.Table == m_objReportDataSet.Tables[0]) ? objRowView.Row : m_objReportDataSet.Tables[0].Rows[iRow];
+                    if (!string.IsNullOrEmpty(Convert.ToString(objRow["sSymbol"])))
                     {
-                        strSymbol = Convert.ToString(m_objReportDataSet.Tables[0].Rows[iRow]["sSymbol"]);
+                        strSymbol = Convert.ToString(objRow["sSymbol"]);
                     }
 
-                    if (!string.IsNullOrEmpty(Convert.ToString(m_objReportDataSet.Tables[0].Rows[iRow]["sDescription"])))
+                    if (!string.IsNullOrEmpty(Convert.ToString(objRow["sDescription"])))
                     {
-                        displaySymbol = Convert.ToString(m_objReportDataSet.Tables[0].Rows[iRow]["sDescription"]);
+                        displaySymbol = Convert.ToString(objRow["sDescription"]);
                     }
 
                     // The chart request is fixed fields plus the symbol. For symbol "ABC" it is
