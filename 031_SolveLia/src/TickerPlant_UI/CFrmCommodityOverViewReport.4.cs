@@ -284,17 +284,15 @@ namespace TickerPlant_UI
                 // cell is null, an exception is thrown and quietly swallowed.
                 if (m_dvgFirstContractView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_WEEKLY)
                 {
-                    DataGridViewRow dgRow = m_dvgFirstContractView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    // Every pass creates a new Font for the row, and the Font object it replaces
-                    // is never disposed here.
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    // The style is applied to the cell being painted, using one shared bold Font
+                    // that is recreated only when the workspace font settings change.
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
                 if (m_dvgFirstContractView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_CONTRACTUAL)
                 {
-                    DataGridViewRow dgRow = m_dvgFirstContractView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
 
             }
@@ -303,21 +301,37 @@ namespace TickerPlant_UI
             }
         }
 
+        private Font m_fntSummaryBold;
+
+        private Font GetSummaryBoldFont()
+        {
+            if (m_fntSummaryBold == null
+                || m_fntSummaryBold.OriginalFontName != m_objVisualSettingWorkSpace.m_strFontName
+                || m_fntSummaryBold.Size != m_objVisualSettingWorkSpace.m_nFontSize)
+            {
+                Font fntOld = m_fntSummaryBold;
+                m_fntSummaryBold = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                if (fntOld != null)
+                {
+                    fntOld.Dispose();
+                }
+            }
+            return m_fntSummaryBold;
+        }
+
         private void m_dgvSecondContractView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             try
             {
                 if (m_dgvSecondContractView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_WEEKLY)
                 {
-                    DataGridViewRow dgRow = m_dgvSecondContractView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
                 if (m_dgvSecondContractView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_CONTRACTUAL)
                 {
-                    DataGridViewRow dgRow = m_dgvSecondContractView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
 
             }
@@ -332,15 +346,13 @@ namespace TickerPlant_UI
             {
                 if (m_dgvThirdContractView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_WEEKLY)
                 {
-                    DataGridViewRow dgRow = m_dgvThirdContractView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
                 if (m_dgvThirdContractView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_CONTRACTUAL)
                 {
-                    DataGridViewRow dgRow = m_dgvThirdContractView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
 
             }
@@ -355,15 +367,13 @@ namespace TickerPlant_UI
             {
                 if (m_dgvGridView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_WEEKLY)
                 {
-                    DataGridViewRow dgRow = m_dgvGridView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
                 if (m_dgvGridView.Rows[e.RowIndex].Cells["Day"].Value.ToString() == TERMINAL_COLUMN_DISPLAY_NAME_CONTRACTUAL)
                 {
-                    DataGridViewRow dgRow = m_dgvGridView.Rows[e.RowIndex];
-                    dgRow.DefaultCellStyle.ForeColor = Color.Khaki;
-                    dgRow.DefaultCellStyle.Font = new Font(m_objVisualSettingWorkSpace.m_strFontName, m_objVisualSettingWorkSpace.m_nFontSize, FontStyle.Bold);
+                    e.CellStyle.ForeColor = Color.Khaki;
+                    e.CellStyle.Font = GetSummaryBoldFont();
                 }
 
             }
@@ -380,6 +390,10 @@ namespace TickerPlant_UI
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing && (m_fntSummaryBold != null)) {
+                m_fntSummaryBold.Dispose();
+                m_fntSummaryBold = null;
             }
             base.Dispose(disposing);
         }
