@@ -657,8 +657,10 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (int)(CErrorLog.TICKERPLANT_ERROR_LOG.ERROR));
+                m_objRefreshTimer.Start();
             }
         }
 
