@@ -295,10 +295,10 @@ namespace TickerPlant_UI
                     strValue = this.m_TPTextBoxNoOfRecordsUpdatePanel.Text;
                     if (strValue != "")
                     {
-                        // A count of 0 or above 100 is written back to the text box as 15, so the
+                        // A count below 1 or above 100 is written back to the text box as 15, so the
                         // request and the box agree. Non-numeric text makes Convert.ToInt32 throw;
                         // the catch below then returns -1 and no filter is produced.
-                        if (Convert.ToInt32(strValue) == 0 || Convert.ToInt32(strValue) > 100)
+                        if (Convert.ToInt32(strValue) <= 0 || Convert.ToInt32(strValue) > 100)
                             this.m_TPTextBoxNoOfRecordsUpdatePanel.Text = Convert.ToInt32(15).ToString();
                     }
                     else
@@ -317,7 +317,7 @@ namespace TickerPlant_UI
                     strValue = this.m_TPtextBoxNoOfRecordsPanelInst.Text;
                     if (strValue != "")
                     {
-                        if (Convert.ToInt32(strValue) == 0 || Convert.ToInt32(strValue) > 100)
+                        if (Convert.ToInt32(strValue) <= 0 || Convert.ToInt32(strValue) > 100)
                             this.m_TPtextBoxNoOfRecordsPanelInst.Text = Convert.ToInt32(15).ToString();
                     }
                     else
@@ -340,7 +340,7 @@ namespace TickerPlant_UI
                     strValue = this.m_TPtextBoxNoOfRecordsPanelTrading.Text;
                     if (strValue != "")
                     {
-                        if (Convert.ToInt32(strValue) == 0 || Convert.ToInt32(strValue) > 100)
+                        if (Convert.ToInt32(strValue) <= 0 || Convert.ToInt32(strValue) > 100)
                             this.m_TPtextBoxNoOfRecordsPanelTrading.Text = Convert.ToInt32(15).ToString();
                     }
                     else
@@ -370,7 +370,7 @@ namespace TickerPlant_UI
                     strValue = this.m_TPtextBoxNoOfRecordsPanelTrading.Text;
                     if (strValue != "")
                     {
-                        if (Convert.ToInt32(strValue) == 0 || Convert.ToInt32(strValue) > 100)
+                        if (Convert.ToInt32(strValue) <= 0 || Convert.ToInt32(strValue) > 100)
                             this.m_TPtextBoxNoOfRecordsPanelTrading.Text = Convert.ToInt32(15).ToString();
                     }
                     else
@@ -583,9 +583,8 @@ namespace TickerPlant_UI
 
                 for (int i = 0; i < objColumnInfo1.ColumnProperites.m_nNoOfSelectedColumns; i++)
                 {
-                    // Only MCX and NCDEX are swapped here, while the grid build also covers NMCE,
-                    // CBOT and BSECOM.
-                    if (m_TPComboBoxExchange.Text == "MCX" || m_TPComboBoxExchange.Text == "NCDEX")
+                    // The same exchanges are swapped here as in the grid build.
+                    if (m_TPComboBoxExchange.Text == "MCX" || m_TPComboBoxExchange.Text == "NCDEX" || m_TPComboBoxExchange.Text == "NMCE" || m_TPComboBoxExchange.Text == "CBOT" || m_TPComboBoxExchange.Text == "BSECOM")
                     {
                         if (Encoding.ASCII.GetString(objColumnInfo1.m_objColumnAttr[i].m_btDisplayName) == TERMINAL_COLUMN_DISPLAY_NAME_INSTRUMENT)
                         {
@@ -605,7 +604,7 @@ namespace TickerPlant_UI
 
                 for (int i = 0; i < m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns; i++)
                 {
-                    if (m_TPComboBoxExchange.Text == "MCX" || m_TPComboBoxExchange.Text == "NCDEX")
+                    if (m_TPComboBoxExchange.Text == "MCX" || m_TPComboBoxExchange.Text == "NCDEX" || m_TPComboBoxExchange.Text == "NMCE" || m_TPComboBoxExchange.Text == "CBOT" || m_TPComboBoxExchange.Text == "BSECOM")
                     {
                         if (Encoding.ASCII.GetString(m_objColumnInfo.m_objColumnAttr[i].m_btDisplayName) == TERMINAL_COLUMN_DISPLAY_NAME_INSTRUMENT)
                         {
