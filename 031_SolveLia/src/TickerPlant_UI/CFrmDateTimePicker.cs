@@ -152,7 +152,7 @@ namespace TickerPlant_UI
             this.Name = "CFrmDateTimePicker";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Calender";
-            this.m_ToolTip.SetToolTip(this, "Close");
+            this.m_ToolTip.SetToolTip(this.m_btnClose, "Close");
             this.Load += new System.EventHandler(this.CFrmDateTimePicker_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CFrmDateTimePicker_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.CFrmDateTimePicker_KeyDown);
