@@ -347,7 +347,7 @@ namespace TickerPlant_UI
                 // An empty grid exports nothing.
                 if (m_dgvGridView.RowCount <= 0) return;
 
-                m_objArrayKeyCollection.Clear();
+                m_objKeyArrayList.Clear();
                 for (int nCount = 0; nCount < m_dgvGridView.Rows.Count; nCount++)
                 {
                     // Each key is added once, so duplicate rows do not produce duplicate
@@ -454,6 +454,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(this.m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost                     = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
@@ -516,9 +517,9 @@ namespace TickerPlant_UI
                 objVisualSetting.m_stColorEvenColor                              = m_dgvGridView.RowsDefaultCellStyle.BackColor;
                 objVisualSetting.m_stColorOddColor                               = m_dgvGridView.AlternatingRowsDefaultCellStyle.BackColor;
                 objVisualSetting.m_stColorForeColor                              = m_dgvGridView.RowsDefaultCellStyle.ForeColor;
-                objVisualSetting.m_strFontName                                   = m_dgvGridView.Font.Name;
+                objVisualSetting.m_strFontName                                   = m_dgvGridView.DefaultCellStyle.Font.Name;
                 objVisualSetting.m_nFontSize                                     = m_dgvGridView.DefaultCellStyle.Font.Size;
-                objVisualSetting.m_nFontStyle                                    = m_dgvGridView.Font.Style; 
+                objVisualSetting.m_nFontStyle                                    = m_dgvGridView.DefaultCellStyle.Font.Style; 
                 objVisualSetting.m_DataGridViewCellBorderStyleGridLines          = m_dgvGridView.CellBorderStyle;
                 objVisualSetting.m_stGridColor                                   = m_dgvGridView.GridColor;
                 objVisualSetting.m_objColumnForeColor                            = m_dgvGridView.ColumnHeadersDefaultCellStyle.ForeColor;
