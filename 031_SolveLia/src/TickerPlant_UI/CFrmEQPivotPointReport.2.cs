@@ -132,11 +132,11 @@ namespace TickerPlant_UI
                 objVsGlobalSettings.m_stColorEvenColor = m_dgvGridView.RowsDefaultCellStyle.BackColor;
                 objVsGlobalSettings.m_stColorOddColor = m_dgvGridView.AlternatingRowsDefaultCellStyle.BackColor;
                 objVsGlobalSettings.m_stColorForeColor = m_dgvGridView.RowsDefaultCellStyle.ForeColor;
-                objVsGlobalSettings.m_strFontName = m_dgvGridView.Font.Name;
+                objVsGlobalSettings.m_strFontName = m_dgvGridView.DefaultCellStyle.Font.Name;
                 // The font size comes from DefaultCellStyle.Font, because the dialog path writes
-                // the size there. The name and style come from the grid Font.
+                // the size there. The name and style come from it as well.
                 objVsGlobalSettings.m_nFontSize = m_dgvGridView.DefaultCellStyle.Font.Size;
-                objVsGlobalSettings.m_nFontStyle = m_dgvGridView.Font.Style;
+                objVsGlobalSettings.m_nFontStyle = m_dgvGridView.DefaultCellStyle.Font.Style;
                 objVsGlobalSettings.m_DataGridViewCellBorderStyleGridLines = m_dgvGridView.CellBorderStyle;
                 objVsGlobalSettings.m_stGridColor = m_dgvGridView.GridColor;
 
@@ -192,7 +192,7 @@ namespace TickerPlant_UI
                 Font font = new Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
                 // Cell and header fonts are set as separate Font instances, so the two styles do
                 // not share one object.
-                this.m_dgvGridView.DefaultCellStyle.Font = new Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
+                this.m_dgvGridView.DefaultCellStyle.Font = font;
                 m_dgvGridView.ColumnHeadersDefaultCellStyle.Font = new Font(f_objVisualSettings.m_strFontName, f_objVisualSettings.m_nFontSize, f_objVisualSettings.m_nFontStyle);
 
                 //Setting label back ground color
@@ -614,9 +614,9 @@ namespace TickerPlant_UI
                 i = m_dgvGridView.SelectedCells[0].RowIndex;
                 if (m_dgvGridView.Columns.Contains("Key"))
                 {
-                    // Only the first selected cell's row is used. Its Volume and Key cells must
-                    // hold non-null values, or ToString throws, and this handler has no catch.
-                    if (string.IsNullOrEmpty(m_dgvGridView.Rows[i].Cells["Volume"].Value.ToString()))
+                    // Only the first selected cell's row is used. A missing or empty Volume skips
+                    // the row; otherwise its Key cell must hold a non-null value, as this handler has no catch.
+                    if (!m_dgvGridView.Columns.Contains("Volume") || string.IsNullOrEmpty(Convert.ToString(m_dgvGridView.Rows[i].Cells["Volume"].Value)))
                     {
                         sSymbol = "";
                     }
@@ -652,7 +652,7 @@ namespace TickerPlant_UI
                 i = m_dgvGridView.SelectedCells[0].RowIndex;
                 if (m_dgvGridView.Columns.Contains("Key"))
                 {
-                    if (string.IsNullOrEmpty(m_dgvGridView.Rows[i].Cells["Volume"].Value.ToString()))
+                    if (!m_dgvGridView.Columns.Contains("Volume") || string.IsNullOrEmpty(Convert.ToString(m_dgvGridView.Rows[i].Cells["Volume"].Value)))
                     {
                         sSymbol = "";
                     }
