@@ -500,11 +500,11 @@ namespace TickerPlant_UI
                     // restart the timer.
                     if (IsNormal == false)
                     {
-                        // Send Request
-                        FormAndProcessRequest();
-
                         // start refresh timer
                         m_TimerRefresh.Start();
+
+                        // Send Request
+                        FormAndProcessRequest();
                     }
                 }
                 else
@@ -514,8 +514,9 @@ namespace TickerPlant_UI
                 }
                 IsNormal = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog("CFrmEQPivotPointReport", "CFrmEQPivotPointReport_VisibleChanged()", ex.Message, 1);
             }
         }
 
