@@ -325,6 +325,8 @@ namespace TickerPlant_UI
                     m_TextBoxContractTrdLessThan.Focus();
                     return;
                 }
+                if (m_TextBoxContractTrdLessThan.Text != "")
+                    Convert.ToInt32(m_TextBoxContractTrdLessThan.Text);
             }
             catch (Exception)
             {
@@ -334,12 +336,12 @@ namespace TickerPlant_UI
             }
         }
 
-        // Volume is only parsed here to catch bad text; a value that parses as a double but not as
-        // Int32 (e.g. "1.5") fails later at the Int32 conversion.
+        // Volume is only parsed here to catch bad text; a value that does not parse as
+        // Int32 (e.g. "1.5") gets the format message.
         try
         {
             if (m_TextBoxVolume.Text != "")
-                Convert.ToDouble(m_TextBoxVolume.Text);
+                Convert.ToInt32(m_TextBoxVolume.Text);
         }
         catch (Exception)
         {
@@ -380,18 +382,18 @@ namespace TickerPlant_UI
                 m_TextBoxContractTrdLessThan.Focus();
                 return;
             }
-            // The contracts value is stored as an integer string; decimal text throws here and
-            // ends in the outer catch.
+            // The contracts value is stored as an integer string; decimal text is rejected
+            // during validation above.
             m_objEventTrackerConfiguration.m_nFilterContractPriceMoreThan = Convert.ToInt32((m_TextBoxContractTrdLessThan.Text == "") ? "0" : m_TextBoxContractTrdLessThan.Text).ToString();
 
         }
       }
       catch (Exception ex)
       {
-        // Any exception after validation is logged only; execution still reaches sa and Close, so
-        // the subscribers receive the configuration with whatever fields were set before the
-        // failure.
+        // Any exception after validation is logged and the form stays open without notifying
+        // the subscribers.
         CErrorLog.WriteLog(m_strFormName, "m_BtnApply_Click()", ex.Message, 47);
+        return;
       }
        
       // The same configuration object is passed on and mutated in place, so the caller sees the
