@@ -319,7 +319,7 @@ namespace TickerPlant_UI
                                 string strValue = m_dgvGridView.Rows[iRowIndex].Cells[2].Value.ToString();
                                 string[] strMessageCode = strValue.Split(' ');
 
-                                if (strMessageCode.Length > 2)
+                                if (strMessageCode.Length > 3)
                                 {
                                     // The strike is reformatted with
                                     // TERMINAL_QUERY_MODULE_PRECISION_TWO, so "1250.5" and
@@ -349,7 +349,7 @@ namespace TickerPlant_UI
                                 string strValue_MCX = m_dgvGridView.Rows[iRowIndex].Cells[2].Value.ToString();
                                 string[] strMessageCode_MCX = strValue_MCX.Split(' ');
 
-                                if (strMessageCode_MCX.Length > 2)
+                                if (strMessageCode_MCX.Length > 3)
                                 {
                                     Double dbStrikePrice_MCX = Convert.ToDouble(strMessageCode_MCX[2]);
                                     strStrikePrice_MCX = dbStrikePrice_MCX.ToString(TERMINAL_QUERY_MODULE_PRECISION_TWO);
@@ -411,7 +411,7 @@ namespace TickerPlant_UI
                         // export a single symbol.
                         if (m_dgvGridView.Rows[i].Cells["Key"].Value != null)
                         {
-                            if (m_dgvGridView.Rows[i].Cells["Key"].Value != (object)"")
+                            if (m_dgvGridView.Rows[i].Cells["Key"].Value.ToString() != "")
                             {
                                 if (!m_objKeyArrayList.Contains(m_dgvGridView.Rows[i].Cells["Key"].Value))
                                 {
