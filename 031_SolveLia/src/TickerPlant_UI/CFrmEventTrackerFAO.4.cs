@@ -220,6 +220,7 @@ namespace TickerPlant_UI
             }
             catch (Exception err)
             {
+                CErrorLog.WriteLog(m_strFormName, "SetGridColor()", err.Message, (short)CErrorLogCodes.ApplicationAction);
             }
         }
 
@@ -364,6 +365,11 @@ namespace TickerPlant_UI
         {
             try
             {
+                if (m_objFrmEventTrackerConfiguration != null)
+                {
+                    m_objFrmEventTrackerConfiguration.m_EventConfApply -= new CFrmEventTrackerConfiguration.m_objConfigurationApply(m_objEventTrackerConfiguration_m_EventConfApply);
+                    m_objFrmEventTrackerConfiguration.Dispose();
+                }
                 m_objFrmEventTrackerConfiguration = new CFrmEventTrackerConfiguration(this, m_objEventTrackerConfiguration);
                 // A new configuration form is built on every click and its apply event feeds the
                 // new thresholds back to this window.
