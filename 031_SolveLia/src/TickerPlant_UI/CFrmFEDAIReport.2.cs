@@ -707,10 +707,9 @@ namespace TickerPlant_UI
                             }
                             string l_strLastUpdateTimecalculation="";
                             m_LabelCalculationForUSDLUT.Text = "FOR CALCULATION OF NET OPEN POSITION";
-                            // Rows[0] of table 4 is read without a row-count check. An empty table
-                            // 4 that still has the time-stamp column throws, and that ends the
-                            // bind.
-                            if (m_objDataSet.Tables.Count > 4 && m_objDataSet.Tables[4].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[4].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
+                            // Rows[0] of table 4 is read only when table 4 has rows and the
+                            // time-stamp column.
+                            if (m_objDataSet.Tables.Count > 4 && m_objDataSet.Tables[4].Rows.Count > 0 && m_objDataSet.Tables[4].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[4].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                             {
                                 l_strLastUpdateTimecalculation = m_objDataSet.Tables[4].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() + "  IST";
                             }
@@ -776,9 +775,9 @@ namespace TickerPlant_UI
                                 }
                                 string l_strLastUpdateTimefedai = "";
                                 m_LabelFEDAIFixingRateLUT.Text = "FEDAI FIXING RATE";
-                                // This is the same unguarded Rows[0] read, here on table 1, which
-                                // holds the fixing update time.
-                                if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
+                                // This is the same row-checked Rows[0] read, here on table 1,
+                                // which holds the fixing update time.
+                                if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Rows.Count > 0 && m_objDataSet.Tables[1].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                                 {
                                     l_strLastUpdateTimefedai = m_objDataSet.Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() + "  IST";
                                 }
@@ -855,8 +854,8 @@ namespace TickerPlant_UI
                                 string l_strLastUpdateTimeindicative = "";
                                 m_LabelIndicativeRateLUT.Text = "INDICATIVE RATE";
                                 // Rows[0] of table 2, which holds the indicative update time, is
-                                // likewise read without a row-count check.
-                                if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[2].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
+                                // likewise read only when table 2 has rows.
+                                if (m_objDataSet.Tables.Count > 2 && m_objDataSet.Tables[2].Rows.Count > 0 && m_objDataSet.Tables[2].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[2].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                                 {
                                     l_strLastUpdateTimeindicative = m_objDataSet.Tables[2].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() + "  IST";
                                 }
@@ -924,8 +923,8 @@ namespace TickerPlant_UI
                                 string l_strLastUpdateTimevr = "";
                                 m_LabelVaRRateLUT.Text = "VaR RATES FOR USD 1 MIO.";
                                 // Rows[0] of table 3, which holds the VaR update time, is read
-                                // without a row-count check.
-                                if (m_objDataSet.Tables.Count > 3 && m_objDataSet.Tables[3].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[3].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
+                                // only when table 3 has rows.
+                                if (m_objDataSet.Tables.Count > 3 && m_objDataSet.Tables[3].Rows.Count > 0 && m_objDataSet.Tables[3].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && m_objDataSet.Tables[3].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                                 {
                                     l_strLastUpdateTimevr = m_objDataSet.Tables[3].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() + "  IST";
                                 }
@@ -962,12 +961,12 @@ namespace TickerPlant_UI
                         if (((DataSet)m_objDataSet).Tables.Count > 6 && ((DataSet)m_objDataSet).Tables[6].Rows.Count > 0 && ((DataSet)m_objDataSet).Tables[6].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && ((DataSet)m_objDataSet).Tables[6].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP] != null && ((DataSet)m_objDataSet).Tables[6].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                         {
                             m_strLastUpdateTime = Convert.ToString(((DataSet)m_objDataSet).Tables[6].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP]) + "  IST";
-                            if (m_bIsGetLUT == false)
+                            if (m_bIsGetLUT == false && ((DataSet)m_objDataSet).Tables[1].Rows.Count > 0 && ((DataSet)m_objDataSet).Tables[1].Columns.Contains(TERMINAL_COLUMN_NMSG_TIME_STAMP) && ((DataSet)m_objDataSet).Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP].ToString() != "")
                             {
-                                // This runs only on the first bind that has a table 6 time,
-                                // because m_bIsGetLUT stops it afterwards. It takes the date from
-                                // table 1 and not table 6, and moves the date picker to the last
-                                // traded date. If table 1 is empty or its stamp is not a parseable
+                                // This runs only on the first bind that has a table 6 time and a
+                                // table 1 time, because m_bIsGetLUT stops it afterwards. It takes
+                                // the date from table 1 and not table 6, and moves the date picker
+                                // to the last traded date. If the table 1 stamp is not a parseable
                                 // date, it throws into the catch.
                                 m_strLastTradedDate = (Convert.ToDateTime((((DataSet)m_objDataSet).Tables[1].Rows[0][TERMINAL_COLUMN_NMSG_TIME_STAMP]))).ToString("ddMMMyyy");
                                 ((DateTimePicker)m_DTPSelectDate).Value = Convert.ToDateTime(m_strLastTradedDate);
