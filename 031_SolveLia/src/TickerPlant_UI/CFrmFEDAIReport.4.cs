@@ -283,7 +283,12 @@ namespace TickerPlant_UI
                 {
                     // Convert.ToDateTime throws on text that is not a date; the catch below logs
                     // it and no request is sent.
-                    m_objFrmCalenderSelectedDate = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxSelectedDate.Text));
+                    CFrmCalender f_objFrmCalender = new CFrmCalender(Convert.ToDateTime(m_TPTextBoxSelectedDate.Text));
+                    if (m_objFrmCalenderSelectedDate != null)
+                    {
+                        m_objFrmCalenderSelectedDate.Dispose();
+                    }
+                    m_objFrmCalenderSelectedDate = f_objFrmCalender;
                 }
                 if (m_objFrmCalenderSelectedDate != null)
                 {
@@ -398,12 +403,12 @@ namespace TickerPlant_UI
                 if (m_PanelFEDAIFixingInicativeRates.Visible)
                 {
                     m_PanelFEDAIFixingInicativeRates.Visible = false;
-                    m_stFilterCriteria.m_bIsLeftCollapsed = false;
+                    m_stFilterCriteria.m_bIsLeftCollapsed = true;
                 }
                 else if (!m_PanelFEDAIFixingInicativeRates.Visible)
                 {
                     m_PanelFEDAIFixingInicativeRates.Visible = true;
-                    m_stFilterCriteria.m_bIsRightCollapsed = true;
+                    m_stFilterCriteria.m_bIsLeftCollapsed = false;
                 }
 
                 // A handler is attached on every click and never removed, so after n clicks each
@@ -422,11 +427,11 @@ namespace TickerPlant_UI
             {
                 if (!m_PanelFEDAIFixingInicativeRates.Visible)
                 {
-                    m_stFilterCriteria.m_bIsRightCollapsed = true;
+                    m_stFilterCriteria.m_bIsLeftCollapsed = true;
                 }
                 else
                 {
-                    m_stFilterCriteria.m_bIsRightCollapsed = false;
+                    m_stFilterCriteria.m_bIsLeftCollapsed = false;
                 }
             }
             catch (Exception f_objException)
@@ -441,12 +446,12 @@ namespace TickerPlant_UI
                 if (m_PanelVarRatesCalcUSD.Visible)
                 {
                     m_PanelVarRatesCalcUSD.Visible = false;
-                    m_stFilterCriteria.m_bIsRightCollapsed = false;
+                    m_stFilterCriteria.m_bIsRightCollapsed = true;
                 }
                 else if (!m_PanelVarRatesCalcUSD.Visible)
                 {
                     m_PanelVarRatesCalcUSD.Visible = true;
-                    m_stFilterCriteria.m_bIsRightCollapsed = true;
+                    m_stFilterCriteria.m_bIsRightCollapsed = false;
                 }
 
                 m_PanelVarRatesCalcUSD.VisibleChanged += new EventHandler(m_PanelVarRatesCalcUSD_VisibleChanged);
