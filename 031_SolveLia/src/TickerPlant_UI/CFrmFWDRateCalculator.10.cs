@@ -47,6 +47,8 @@ namespace TickerPlant_UI
                 double l_dHighrate = 0.0;
                 double l_dLowrate = 0.0;
                 double l_dClosingrate = 0.0;
+                // Previous bid/ask/mid cells hold display text, so they are scaled back to raw points for the tick colours; the new mid, rounded when shown, is taken from its shown text the same way.
+                double l_dFormatScale = (m_TPComboBoxFormat.Text == "True Decimal") ? (double)m_nDefaultFormatConverter : 1.0;
 
                 // Grid row 0 must always hold the spot quote. double.Parse throws on an empty or
                 // non-numeric cell, so before spot is filled every update ends in the catch block
@@ -180,7 +182,7 @@ namespace TickerPlant_UI
                             // on the first fill, leaves the colour as it was.
                             if (l_strPreviousBuy != "")
                             {
-                                l_dBuyMidB = System.Convert.ToDouble(l_strPreviousBuy);
+                                l_dBuyMidB = System.Math.Round(System.Convert.ToDouble(l_strPreviousBuy) * l_dFormatScale, 4);
                                 if (l_dBID > l_dBuyMidB)
                                 {
                                     m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_NBID_RATE].Style.ForeColor = m_UpTickColor;
@@ -197,7 +199,7 @@ namespace TickerPlant_UI
 
                             if (l_strPreviousSell != "")
                             {
-                                l_dSellMidA = System.Convert.ToDouble(l_strPreviousSell);
+                                l_dSellMidA = System.Math.Round(System.Convert.ToDouble(l_strPreviousSell) * l_dFormatScale, 4);
                                 if (l_dASK > l_dSellMidA)
                                 {
                                     m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_NASK_RATE].Style.ForeColor = m_UpTickColor;
@@ -216,7 +218,8 @@ namespace TickerPlant_UI
                             // all present.
                             if (l_strPreviousMid != "" && l_strPreviousSell != "" && l_strPreviousBuy != "")
                             {
-                                l_dSTFrac = System.Convert.ToDouble(l_strPreviousMid);
+                                l_dSTFrac = System.Math.Round(System.Convert.ToDouble(l_strPreviousMid) * l_dFormatScale, 4);
+                                l_dMID = System.Math.Round(System.Convert.ToDouble(m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_MID].Value) * l_dFormatScale, 4);
                                 if (l_dMID > l_dSTFrac)
                                 {
                                     m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_MID].Style.ForeColor = m_UpTickColor;
@@ -412,16 +415,13 @@ namespace TickerPlant_UI
                                 // bid for row 1's forward bid.
                                 l_dForwardBuyRate = l_dForwardBuyRate + l_dBuyRate;
                                 l_dForwardSellRate = l_dForwardSellRate + l_dSellRate;
-                                l_dForwardBuyRateFrac = l_dSpotBuy - l_dForwardBuyRate;
-                                l_dForwardSellRateFrac = l_dSpotSell - l_dForwardSellRate;
-
-                                m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_FORWARD_BID].Value = l_dForwardBuyRateFrac.ToString("0.0000");
-                                m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_FORWARD_ASK].Value = l_dForwardSellRateFrac.ToString("0.0000");
+                                m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_FORWARD_BID].Value = (l_dSpotBuy - l_dForwardBuyRate).ToString("0.0000");
+                                m_dgvGridView.Rows[1].Cells[TERMINAL_COLUMN_FORWARD_ASK].Value = (l_dSpotSell - l_dForwardSellRate).ToString("0.0000");
                             }
 
                             if (l_strPreviousBuy != "")
                             {
-                                l_dBuyMidB = System.Convert.ToDouble(l_strPreviousBuy);
+                                l_dBuyMidB = System.Math.Round(System.Convert.ToDouble(l_strPreviousBuy) * l_dFormatScale, 4);
                                 if (l_dBID > l_dBuyMidB)
                                 {
                                     m_dgvGridView.Rows[2].Cells[TERMINAL_COLUMN_NBID_RATE].Style.ForeColor = m_UpTickColor;
@@ -438,7 +438,7 @@ namespace TickerPlant_UI
 
                             if (l_strPreviousSell != "")
                             {
-                                l_dSellMidA = System.Convert.ToDouble(l_strPreviousSell);
+                                l_dSellMidA = System.Math.Round(System.Convert.ToDouble(l_strPreviousSell) * l_dFormatScale, 4);
                                 if (l_dASK > l_dSellMidA)
                                 {
                                     m_dgvGridView.Rows[2].Cells[TERMINAL_COLUMN_NASK_RATE].Style.ForeColor = m_UpTickColor;
@@ -457,7 +457,8 @@ namespace TickerPlant_UI
                             // is present.
                             if (l_strPreviousMid != "")
                             {
-                                l_dSTFrac = System.Convert.ToDouble(l_strPreviousMid);
+                                l_dSTFrac = System.Math.Round(System.Convert.ToDouble(l_strPreviousMid) * l_dFormatScale, 4);
+                                l_dMID = System.Math.Round(System.Convert.ToDouble(m_dgvGridView.Rows[2].Cells[TERMINAL_COLUMN_MID].Value) * l_dFormatScale, 4);
                                 if (l_dMID > l_dSTFrac)
                                 {
                                     m_dgvGridView.Rows[2].Cells[TERMINAL_COLUMN_MID].Style.ForeColor = m_UpTickColor;
