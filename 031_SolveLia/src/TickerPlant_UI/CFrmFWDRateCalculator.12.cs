@@ -585,7 +585,7 @@ namespace TickerPlant_UI
                             }
                             else if (DateTime.Compare(lv_dtCDATE.Date, m_dtCalculateCurrentDate.Date) >= 0)
                             {
-                                return;
+                                continue;
                             }
                         }
                     }
