@@ -577,11 +577,11 @@ namespace TickerPlant_UI
                 // are both 01, the result is the same in day-first and month-first cultures.
                 objdate = DateTime.Parse(strdate);
                 dblsec = Convert.ToDouble(f_dblSeconds);
-                // For example, 86400 seconds on a 1980 segment gives "02-January-1980 12:00:00
-                // IST". The hh format is a 12-hour clock with no AM/PM marker, so the morning and
-                // the evening of the same hour read alike. IST is appended as text and no
+                // For example, 86400 seconds on a 1980 segment gives "02-January-1980 00:00:00
+                // IST". The HH format is a 24-hour clock, so the morning and the evening of the
+                // same hour read differently. IST is appended as text and no
                 // time-zone conversion is done.
-                strretdate = objdate.AddSeconds(dblsec).ToString("dd-MMMM-yyyy hh:mm:ss") + " IST";
+                strretdate = objdate.AddSeconds(dblsec).ToString("dd-MMMM-yyyy HH:mm:ss") + " IST";
                 convertedDateTime = strretdate.Trim();
             }
             catch (Exception exp)
