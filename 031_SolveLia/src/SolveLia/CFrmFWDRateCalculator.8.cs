@@ -33,11 +33,11 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The dataset is locked for the whole rebuild because rows are inserted and
-                // columns added to its tables here. Any other code that reads or writes
+                // The request's lock is held for the whole rebuild because rows are inserted and
+                // columns added to the dataset's tables here. A request that would replace
                 // m_objDataSet under the same lock waits until the grid data and keys are
                 // consistent.
-                lock (m_objDataSet)
+                lock (m_objProcessFunctionLock)
                 {
                     // With no selected columns there is nothing to show. The method returns before
                     // m_arrKeys is cleared, so the keys from the previous run stay in place and

@@ -84,7 +84,7 @@ namespace TickerPlant_UI
                 {
                     DataGridView.HitTestInfo hitTestInfo;
                     hitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (m_dgvGridView.Rows.Count > 0 && hitTestInfo.RowIndex >= 0 && hitTestInfo.RowIndex < m_dgvGridView.Rows.Count)
+                    if (m_dgvGridView.Rows.Count > 0 && hitTestInfo.RowIndex >= 0 && hitTestInfo.RowIndex < m_dgvGridView.Rows.Count && hitTestInfo.ColumnIndex >= 0)
                     {
                         // This fixed value always goes last in the drag payload, after a
                         // semicolon.
@@ -240,11 +240,13 @@ namespace TickerPlant_UI
         /*****************************************************
         * Process the request
         ******************************************************/
+        private readonly object m_objProcessFunctionLock = new object();
+
         public override void ProcessFunctionAsync()
         {
-            // The lock is taken on the dataset held when the method starts. The field is then
+            // The lock is taken on a dedicated object that never changes. The field is then
             // replaced inside the lock.
-            lock (m_objDataSet)
+            lock (m_objProcessFunctionLock)
             {
                 // A fresh dataset is created for each request. RaiseBaseEvent receives it by ref,
                 // so the field holds whatever the handler leaves there.
