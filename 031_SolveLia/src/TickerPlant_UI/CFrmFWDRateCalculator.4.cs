@@ -635,7 +635,7 @@ namespace TickerPlant_UI
                                         // keeps only the part after the dash (the year). These
                                         // rows therefore match on that part alone. At i of 16 the
                                         // bracket is moved one row down, to 16 and 17.
-                                        if (i >= 16)
+                                        if (i >= 16 && i < m_dgvGridView.Rows.Count)
                                         {
 
                                             string[] strPartsMonth = _Terminal_strMonthEndDateCalculateExchange.Split('-');
@@ -1068,9 +1068,9 @@ namespace TickerPlant_UI
                         if (DateTime.Compare(dtEnterdate.Date, dtResultDateGrid.Date) <= 0)
                         {
 
-                            // If both sides of row 14 or both sides of row 15 are empty, the step
+                            // If either side of row 14 or either side of row 15 is empty, the step
                             // cannot be formed, and "Data Not Available" is shown.
-                            if ((m_dgvGridView.Rows[14].Cells[TERMINAL_COLUMN_NBID_RATE].Value.ToString() == "" && m_dgvGridView.Rows[14].Cells[TERMINAL_COLUMN_NASK_RATE].Value.ToString() == "") || (m_dgvGridView.Rows[15].Cells[TERMINAL_COLUMN_NBID_RATE].Value.ToString() == "" && m_dgvGridView.Rows[15].Cells[TERMINAL_COLUMN_NASK_RATE].Value.ToString() == ""))
+                            if ((m_dgvGridView.Rows[14].Cells[TERMINAL_COLUMN_NBID_RATE].Value.ToString() == "" || m_dgvGridView.Rows[14].Cells[TERMINAL_COLUMN_NASK_RATE].Value.ToString() == "") || (m_dgvGridView.Rows[15].Cells[TERMINAL_COLUMN_NBID_RATE].Value.ToString() == "" || m_dgvGridView.Rows[15].Cells[TERMINAL_COLUMN_NASK_RATE].Value.ToString() == ""))
                             {
                                 CTopMostMessageBox.Show("Data Not Available", "Ticker MVT™", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
