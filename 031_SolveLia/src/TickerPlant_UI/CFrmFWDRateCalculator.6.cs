@@ -38,6 +38,8 @@ namespace TickerPlant_UI
                     // ShowDialog blocks until m_objVisualSettings_SetNewVisualSettings closes the
                     // dialog or the user dismisses it.
                     m_objVisualSettings.ShowDialog();             
+                    m_objVisualSettings.IntializeNewVisualSettings -= new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
