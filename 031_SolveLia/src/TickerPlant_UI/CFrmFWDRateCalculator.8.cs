@@ -592,12 +592,12 @@ namespace TickerPlant_UI
                                         value4 = m_dgvGridView.Rows[2].Cells[TERMINAL_COLUMN_NBID_RATE].Value.ToString();
                                         value5 = m_dgvGridView.Rows[2].Cells[TERMINAL_COLUMN_NASK_RATE].Value.ToString();
                                         // In True Decimal mode, row 2 already holds values divided
-                                        // by the converter. They are taken as stored here and
-                                        // scaled back up together with the ON part below.
+                                        // by the converter. They are divided by the division factor
+                                        // here and scaled back up together with the ON part below.
                                         if (m_TPComboBoxFormat.Text == "True Decimal")
                                         {
-                                            num127 = Convert.ToDouble(value5);
-                                            num128 = Convert.ToDouble(value4);
+                                            num127 = Convert.ToDouble(value5) / m_nDefaultDivisionFactor;
+                                            num128 = Convert.ToDouble(value4) / m_nDefaultDivisionFactor;
                                         }
                                         else
                                         {
@@ -1363,8 +1363,8 @@ namespace TickerPlant_UI
                                         value16 = m_dgvGridView.Rows[2].Cells[TERMINAL_COLUMN_NASK_RATE].Value.ToString();
                                         if (m_TPComboBoxFormat.Text == "True Decimal")
                                         {
-                                            num129 = Convert.ToDouble(value16);
-                                            num130 = Convert.ToDouble(value15);
+                                            num129 = Convert.ToDouble(value16) / m_nDefaultDivisionFactor;
+                                            num130 = Convert.ToDouble(value15) / m_nDefaultDivisionFactor;
                                         }
                                         else
                                         {
