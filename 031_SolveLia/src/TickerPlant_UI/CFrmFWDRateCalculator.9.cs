@@ -343,16 +343,17 @@ namespace TickerPlant_UI
                                 }
                                 else
                                 {
-                                    // An empty row is seeded with the incoming values before its
-                                    // previous values are read. The parse then cannot fail on
-                                    // empty text, and the first tick on a row compares equal and
-                                    // shows the default colour.
+                                    // An empty row is seeded with the incoming values, in the
+                                    // units displayed, before its previous values are read. The
+                                    // parse then cannot fail on empty text, and the first tick on a
+                                    // row compares equal and shows the default colour.
                                     if (m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Value.ToString() == ""
                                         && m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NASK_RATE].Value.ToString() == "")
                                     {
-                                        m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Value = Convert.ToDouble(dbBuyRate).ToString("0.0000");
-                                        m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NASK_RATE].Value = Convert.ToDouble(dbSellRate).ToString("0.0000");
-                                        m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_MID].Value = Convert.ToDouble(dbmidrate).ToString("0.0000");
+                                        double dseedfactor = (m_TPComboBoxFormat.Text == "True Decimal") ? m_nDefaultFormatConverter : 1;
+                                        m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Value = Convert.ToDouble(dbBuyRate / dseedfactor).ToString("0.0000");
+                                        m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NASK_RATE].Value = Convert.ToDouble(dbSellRate / dseedfactor).ToString("0.0000");
+                                        m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_MID].Value = Convert.ToDouble((dbBuyRate / dseedfactor + dbSellRate / dseedfactor) / 2).ToString("0.0000");
                                     }
 
                                     strpreviousbid = m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Value.ToString();
@@ -590,43 +591,45 @@ namespace TickerPlant_UI
                                             }
                                         }
                                     }
-                                    // Tick colours compare the raw incoming bid, ask and mid
-                                    // against the previously displayed text. In "True Decimal"
-                                    // format the displayed value is scaled, so the two sides are
-                                    // in different units.
-                                    if (dbBuyRate > dprevbid)
+                                    // Tick colours compare the bid, ask and mid now displayed
+                                    // against the previously displayed text, so both sides are in
+                                    // the same units and precision in either format.
+                                    double dcurbid = Convert.ToDouble(m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Value);
+                                    double dcurask = Convert.ToDouble(m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NASK_RATE].Value);
+                                    double dcurmid = Convert.ToDouble(m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_MID].Value);
+                                    if (dcurbid > dprevbid)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Style.ForeColor = m_UpTickColor;
                                     }
-                                    if (dbBuyRate < dprevbid)
+                                    if (dcurbid < dprevbid)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Style.ForeColor = m_DownTickColor;
                                     }
-                                    if (dbBuyRate == dprevbid)
+                                    if (dcurbid == dprevbid)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NBID_RATE].Style.ForeColor = m_DefaultColor;
                                     }
-                                    if (dbSellRate > dprevask)
+                                    if (dcurask > dprevask)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NASK_RATE].Style.ForeColor = m_UpTickColor;
                                     }
-                                    if (dbSellRate < dprevask)
+                                    if (dcurask < dprevask)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NASK_RATE].Style.ForeColor = m_DownTickColor;
                                     }
-                                    if (dbSellRate == dprevask)
+                                    if (dcurask == dprevask)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_NASK_RATE].Style.ForeColor = m_DefaultColor;
                                     }
-                                    if (dbmidrate > dprevmid)
+                                    if (dcurmid > dprevmid)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_MID].Style.ForeColor = m_UpTickColor;
                                     }
-                                    if (dbmidrate < dprevmid)
+                                    if (dcurmid < dprevmid)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_MID].Style.ForeColor = m_DownTickColor;
                                     }
-                                    if (dbmidrate == dprevmid)
+                                    if (dcurmid == dprevmid)
                                     {
                                         m_dgvGridView.Rows[ddays].Cells[TERMINAL_COLUMN_MID].Style.ForeColor = m_DefaultColor;
                                     }
