@@ -899,6 +899,7 @@ namespace TickerPlant_UI
                 m_objFrmCalenderSettlementDate.Size = new Size(182, 212);
                 m_objFrmCalenderSettlementDate.TopMost = true;
                 m_objFrmCalenderSettlementDate.ShowDialog();
+                m_objFrmCalenderSettlementDate.Dispose();
               
 				// The picked date is shared through CUIFunctions.CalenderDate. Null means nothing
 				// was picked, and everything is left as it was.
@@ -913,6 +914,7 @@ namespace TickerPlant_UI
 						if (dtSettlementDate <   dtTradeDate)
 						{
                             CTopMostMessageBox.Show(INFOFEED_CALCULATION_DATE_VALIDATE, m_strFormTitle, MessageBoxButtons.OK);
+                            return;
 							
 						}
 						else
@@ -1506,6 +1508,7 @@ namespace TickerPlant_UI
                 m_objFrmCalenderTradeDate.Size = new Size(182, 212);
                 m_objFrmCalenderTradeDate.TopMost = true;
                 m_objFrmCalenderTradeDate.ShowDialog();
+                m_objFrmCalenderTradeDate.Dispose();
 
                 // Uses the same shared CalenderDate handoff as the settlement picker.
                 if (CUIFunctions.CalenderDate != null)
@@ -1518,6 +1521,7 @@ namespace TickerPlant_UI
                         if (dtSettlementDate > dtTradeDate)
                         {
                             CTopMostMessageBox.Show(INFOFEED_CALCULATION_DATE_VALIDATE, m_strFormTitle, MessageBoxButtons.OK);
+                            return;
 
                         }
                         else
