@@ -184,13 +184,14 @@ namespace TickerPlant_UI
                 if (m_eventGetDEBENTUREIndexNames != null)
                 {
                     ArrayList l_ArrayListDEBENTUREIndexMaster = new ArrayList();
+                    l_blnNSEMasterLoaded = false;
                     if (m_strViewType == "Predefined Bulk Deal" || m_strViewType == "Predefined Market Eye")
                     {
                         if (1 == CCommonFunctions.IsDelayExists(4, 1))
                         {
                             // This reuses the NSE flag, and the MCX and NCDEX blocks below set the
-                            // same flag. Once any check sets it, every later exchange's fetch is
-                            // skipped too, even if its own check would not have set it.
+                            // same flag. Each block clears it first, so only its own check decides
+                            // whether its fetch is skipped.
                             l_blnNSEMasterLoaded = true;
                         }
                     }
@@ -208,6 +209,7 @@ namespace TickerPlant_UI
                 if (m_eventGetMCXSEIndexNames != null)
                 {
                     ArrayList l_ArrayListMCXSEEQIndexMaster = new ArrayList();
+                    l_blnNSEMasterLoaded = false;
                     if (m_strViewType == "Predefined Bulk Deal" || m_strViewType == "Predefined Market Eye")
                     {
                         if (1 == CCommonFunctions.IsDelayExists(34, 3))
@@ -238,6 +240,7 @@ namespace TickerPlant_UI
                 if (m_eventGetMCXIndexNames != null)
                 {
                     ArrayList l_ArrayListMCXEQIndexMaster = new ArrayList();
+                    l_blnNSEMasterLoaded = false;
                     if (m_strViewType == "Predefined Bulk Deal" || m_strViewType == "Predefined Market Eye")
                     {
                         if (1 == CCommonFunctions.IsDelayExists(2, 1))
@@ -262,6 +265,7 @@ namespace TickerPlant_UI
                 if (m_eventGetNCDEXIndexNames != null)
                 {
                     ArrayList l_ArrayListNCDEXIndexMaster = new ArrayList();
+                    l_blnNSEMasterLoaded = false;
                     if (m_strViewType == "Predefined Bulk Deal" || m_strViewType == "Predefined Market Eye")
                     {
                         if (1 == CCommonFunctions.IsDelayExists(9, 1))
@@ -319,6 +323,10 @@ namespace TickerPlant_UI
             {
                 return 0;
             }
+            if (m_strPortFolioFolderPath == CCommonConstants.TERMINAL_APP_STARTUP_PATH)
+            {
+                return 0;
+            }
             foreach (string FileName1 in Directory.GetFiles(Path.GetDirectoryName(m_strPortFolioFolderPath), Path.GetFileName(m_strPortFolioFolderPath) + "\\*"))
             {
                 // Splitting on '.' keeps only the text before the first dot, so "Top.Gainers.xml"
@@ -333,12 +341,17 @@ namespace TickerPlant_UI
                     xmlDocPort.LoadXml(File.ReadAllText(FileName1));
                     Valid = true;
                 }
-                catch (Exception e)
+                catch (XmlException e)
                 {
                     CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_MARKET_WATCH, "LoadListBox()", e.Message, 3);
                     // A file that fails to parse as XML is deleted from disk, not just left out,
                     // so it never appears in the list again.
                     File.Delete(FileName1);
+                    Valid = false;
+                }
+                catch (Exception e)
+                {
+                    CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_MARKET_WATCH, "LoadListBox()", e.Message, 3);
                     Valid = false;
                 }
                 if (Valid)
@@ -405,7 +418,7 @@ namespace TickerPlant_UI
                             xmlDocPort.LoadXml(File.ReadAllText(FileName1));
                             l_blnProfileFound = true;
                         }
-                        catch (Exception ex)
+                        catch (XmlException ex)
                         {
                             CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_MARKET_WATCH, "m_BtnOK_Click()", ex.Message, 3);
                             // A corrupt profile is deleted when Apply is pressed, not only when
@@ -426,6 +439,11 @@ namespace TickerPlant_UI
                                 CTopMostMessageBox.Show("The Profile is corrupted and it is been Deleted !", "Excel Watch Profile", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             }
                             m_ListBoxProfileName.Items.Remove(FileName);
+                            l_blnProfileFound = false;
+                        }
+                        catch (Exception ex)
+                        {
+                            CErrorLog.WriteLog(TERMINAL_FILE_NAME_FILTERED_MARKET_WATCH, "m_BtnOK_Click()", ex.Message, 3);
                             l_blnProfileFound = false;
                         }
                     }
