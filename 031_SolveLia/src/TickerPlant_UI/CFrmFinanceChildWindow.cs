@@ -38,6 +38,10 @@ namespace TickerPlant_UI
                 {
                     components.Dispose();
                 }
+                if (m_objwebFinanceBreakupInfo != null)
+                {
+                    m_objwebFinanceBreakupInfo.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
