@@ -179,8 +179,10 @@ namespace TickerPlant_UI
                 CheckWorkSpaceLoad = false;
               
             }
-            catch (Exception)
+            catch (Exception l_objException)
             {
+                CheckWorkSpaceLoad = false;
+                CErrorLog.WriteLog("CFrmForexSourceList", "CFrmSourceList_Load()", l_objException.Message, (short)CStaticEnumerationClass.ErrorHandling.CRITICLE_ERROR);
             }
         }
         private short FillSourceComboBox()
@@ -446,6 +448,7 @@ namespace TickerPlant_UI
             m_objFrmUISelectFields.m_eventApplySelectFields+=new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
 
         }
         private void m_MenuItemSaveColumnProfile_Click(object sender, EventArgs e)
@@ -490,6 +493,7 @@ namespace TickerPlant_UI
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
         private void SetVisualSetting(CVisualSettingStructure f_objVisualSettings)
@@ -807,8 +811,10 @@ namespace TickerPlant_UI
                     m_objRefreshTimer.Start();
                 }
             }
-            catch (Exception)
+            catch (Exception l_objException)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", l_objException.Message, (short)CStaticEnumerationClass.ErrorHandling.WARNING);
+                m_objRefreshTimer.Start();
             }
         }
         #endregion
@@ -834,11 +840,13 @@ namespace TickerPlant_UI
                     }
                     else
                     {
-                        // IndexOf returns -1 for a saved source no longer in the list, and
-                        // SetItemChecked then throws, which stops the restore of the remaining
-                        // items.
+                        // IndexOf returns -1 for a saved source no longer in the list; such an
+                        // entry is skipped and the remaining items are still restored.
                         l_index = m_TPComboBoxSelectScheme.Items.IndexOf(l_strItem);
-                        m_TPComboBoxSelectScheme.SetItemChecked(l_index, true);
+                        if (l_index >= 0)
+                        {
+                            m_TPComboBoxSelectScheme.SetItemChecked(l_index, true);
+                        }
                     }
                 }
             }
