@@ -496,7 +496,7 @@ namespace TickerPlant_UI
             try
             {
                 // The first entry of the group array names the header row; an empty array throws
-                // here, the catch below swallows it, and no rows are added.
+                // here, the catch below passes it on, and no rows are added.
                 string strForexGroupName = m_strArrayForexGroupInfo[0].ToString();
 
                 ListViewItem objForexListViewItem = new ListViewItem();
@@ -542,6 +542,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -702,6 +703,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                throw;
             }
         }        
     }
