@@ -303,9 +303,9 @@ namespace TickerPlant_UI
                 tultettItem.Name = strXmlKey;
                 tultettItem.Text = strXmlKey;
                 m_ListViewGetQuotes.Items.Add(tultettItem);
-                // With a one-entry group array the loop adds nothing, so this last row stays at
-                // the default back color; otherwise it is always painted black.
-                if (m_strArrayTULLETTGroup.Length - 1 != 0)
+                // The last row follows the same alternation as the loop: it is painted black only
+                // when its index is odd.
+                if ((m_strArrayTULLETTGroup.Length - 1) % 2 != 0)
                 {
                     m_ListViewGetQuotes.Items[strXmlKey].BackColor = Color.Black;
                 }
@@ -609,6 +609,7 @@ namespace TickerPlant_UI
             m_objVisualSettings.TopMost = true;
             // SHOW WINDOW
             m_objVisualSettings.ShowDialog();
+            m_objVisualSettings.Dispose();
         }
         #endregion
     }
