@@ -36,8 +36,8 @@ namespace TickerPlant_UI
                 lock (m_objDataSet)
                 {
                     // Only row 0 is read, with columns 0, 1 and 2 as open, high and low; a table
-                    // with no rows or a non-numeric value throws, and the empty catch leaves the
-                    // list view unchanged.
+                    // with no rows or a non-numeric value throws, and the catch logs it and leaves
+                    // the list view unchanged.
                     if (m_objDataSet != null && m_objDataSet.Tables.Count > 0)
                     {
                         m_strOIOpen = m_objDataSet.Tables[0].Rows[0][0].ToString();
@@ -78,6 +78,7 @@ namespace TickerPlant_UI
             }
             catch (Exception ex)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_GET_QUOTE, "CallBackOnMainThread()", ex.Message, 3);
             }
         }
 
