@@ -265,6 +265,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
 
             }
@@ -1298,6 +1299,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
                 
                 SetDataGridViewColumnsVisibility();
             }
@@ -1916,20 +1918,22 @@ namespace TickerPlant_UI
                     // Replaces the main DataSet with the sorted table. Later paging, select-field
                     // refresh and further sorts all read this sorted copy instead of the server
                     // result.
-                    m_objDataSetMain = new DataSet();
+                    DataSet objDataSetSorted = new DataSet();
                     if (m_nClickCount % 2 != 0)
                     {
                         m_objDataView.Sort = strDefaultColName + " ASC";
                         // ToTable materialises the view in sort order. Copy detaches it so it can
                         // be added to the new DataSet.
-                        m_objDataSetMain.Tables.Add(m_objDataView.ToTable().Copy());
+                        objDataSetSorted.Tables.Add(m_objDataView.ToTable().Copy());
+                        m_objDataSetMain = objDataSetSorted;
                         FillGridViewFromDataSet(m_objDataSetMain);
                         m_dgvGridView.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.Ascending;
                     }
                     else
                     {
                         m_objDataView.Sort = strDefaultColName + " DESC";
-                        m_objDataSetMain.Tables.Add(m_objDataView.ToTable().Copy());
+                        objDataSetSorted.Tables.Add(m_objDataView.ToTable().Copy());
+                        m_objDataSetMain = objDataSetSorted;
                         FillGridViewFromDataSet(m_objDataSetMain);
                         m_dgvGridView.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.Descending;
                     }
