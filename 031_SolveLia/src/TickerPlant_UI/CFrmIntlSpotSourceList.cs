@@ -110,6 +110,7 @@ namespace TickerPlant_UI
             }
             catch (Exception ex)
             {
+                TickerPlant_Common.CErrorLog.WriteLog("CFrmIntlSpotSourceList", "CFrmCommoditySourceList_Load()", ex.Message, 1);
                 
             }
         }
@@ -383,6 +384,7 @@ namespace TickerPlant_UI
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
 
         }
         private void m_ToolStripMenuItemSaveColumnProfile_Click(object sender, EventArgs e)
@@ -423,6 +425,7 @@ namespace TickerPlant_UI
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
         private void SetVisualSetting(CVisualSettingStructure f_objVisualSettings)
