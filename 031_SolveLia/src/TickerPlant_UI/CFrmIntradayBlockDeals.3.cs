@@ -162,12 +162,12 @@ namespace TickerPlant_UI
                 {
                     CheckedListBox objCheckedListBoxExchange = (CheckedListBox)sender;
 
-                    if (objCheckedListBoxExchange.SelectedItem != null)
+                    if (objCheckedListBoxExchange.Items[e.Index] != null)
                     {
-                        // The item comes from SelectedItem, not from e.Index, so this acts on the
-                        // highlighted item. The cast throws if the list holds any other type, and
+                        // The item comes from e.Index, so this acts on the item being toggled.
+                        // The cast throws if the list holds any other type, and
                         // the catch logs it.
-                        CTPCheckComboBoxItemMVT objLocal = (CTPCheckComboBoxItemMVT)objCheckedListBoxExchange.SelectedItem;
+                        CTPCheckComboBoxItemMVT objLocal = (CTPCheckComboBoxItemMVT)objCheckedListBoxExchange.Items[e.Index];
 
                         if (e.NewValue == CheckState.Checked)
                         {
@@ -212,6 +212,10 @@ namespace TickerPlant_UI
             {
                 // A new configuration form is created on each click and shown modally. Its apply
                 // event is wired to the handler below, which rebuilds the filter modes.
+                if (m_objFrmEventTrackerConfiguration != null)
+                {
+                    m_objFrmEventTrackerConfiguration.Dispose();
+                }
                 m_objFrmEventTrackerConfiguration = new CFrmEventTrackerConfiguration(this, m_objEventTrackerConfiguration);
                 m_objFrmEventTrackerConfiguration.m_EventConfApply += new CFrmEventTrackerConfiguration.m_objConfigurationApply(m_objEventTrackerConfiguration_m_EventConfApply);
                 // TopMost keeps the dialog above other terminal windows while it is open.

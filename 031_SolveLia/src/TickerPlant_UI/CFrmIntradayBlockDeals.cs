@@ -687,7 +687,6 @@ namespace TickerPlant_UI
                                 if (m_strExchangeName == objCheckComboBoxItemBSE.Name)
                                 {
                                     this.m_TPComboBoxExchange.SetItemChecked(objCheckComboBoxItemBSE.Value, true);
-                                    m_ArrayListCheck.Add(objCheckComboBoxItemBSE.Tag);
                                     break;
                                 }
                             }
@@ -703,7 +702,6 @@ namespace TickerPlant_UI
                             if (this.ExchangeName == objCheckComboBoxItemBSE.Name)
                             {
                                 this.m_TPComboBoxExchange.SetItemChecked(objCheckComboBoxItemBSE.Value, true);
-                                m_ArrayListCheck.Add(objCheckComboBoxItemBSE.Tag);
                                 break;
                             }
                         }
@@ -721,7 +719,6 @@ namespace TickerPlant_UI
                             if (m_strPreferredExchange == objCheckComboBoxItemBSE.Name)
                             {
                                 this.m_TPComboBoxExchange.SetItemChecked(objCheckComboBoxItemBSE.Value, true);
-                                m_ArrayListCheck.Add(objCheckComboBoxItemBSE.Tag);
                                 break;
                             }
                         }
