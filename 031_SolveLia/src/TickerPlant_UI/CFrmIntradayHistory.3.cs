@@ -291,6 +291,8 @@ namespace TickerPlant_UI
                         v_strOptionType = "XX";
                     }
 
+                    v_strStrikePrice = "";
+
                     if (v_objTickerPlantMCXSEScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice != 0)
                     {
                         v_strStrikePrice = Math.Round(v_objTickerPlantMCXSEScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice / 10000.0, 4).ToString("0.00");
