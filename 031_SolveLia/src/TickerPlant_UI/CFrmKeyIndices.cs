@@ -1806,9 +1806,8 @@ namespace TickerPlant_UI
                             }
                             m_dgvGridView.DataSource = null;
 
-                            // Hashtable.Add throws on a duplicate Key, and this throw is swallowed
-                            // by the empty catch below, which also skips restarting the refresh
-                            // timer.
+                            // Hashtable.Add throws on a duplicate Key; the catch below logs it and
+                            // still restarts the refresh timer.
                             for (int nCount = 0; nCount < m_objDataSet.Tables[0].Rows.Count; nCount++)
                             {
                                 m_objKeyValueHashTemp.Add(m_objDataSet.Tables[0].Rows[nCount]["Key"], m_objDataSet.Tables[0].Rows[nCount]);
@@ -1832,6 +1831,13 @@ namespace TickerPlant_UI
                             // otherwise the server's row order is kept.
                             if (m_objDataTableTemp.Rows.Count > 0)
                             {
+                                foreach (DataRow objRow in m_objDataSet.Tables[0].Rows)
+                                {
+                                    if (!m_objArrayKeyCollectionTemp.Contains(Convert.ToString(objRow["Key"])))
+                                    {
+                                        m_objDataTableTemp.ImportRow(objRow);
+                                    }
+                                }
                                 m_objDataSet.Tables[0].Clear();
                             }
                             for (int nCount = 0; nCount < m_objDataTableTemp.Rows.Count; nCount++)
@@ -1873,13 +1879,22 @@ namespace TickerPlant_UI
                 // The timer restarts only after each response, so requests never overlap. The tick
                 // handler stops the timer before sending the next request.
                 m_PanelFront.Visible = false;
-                m_objRefreshTimer.Start();
+                if (this.Visible && !this.IsDisposed)
+                {
+                    m_objRefreshTimer.Start();
+                }
                 // The flag is cleared after the first response, so the combo box fill and the
                 // saved-order restore each happen once.
                 l_bFirstTime = false;
             }
-            catch (Exception)
+            catch (Exception objException)
             {
+                CErrorLog.WriteLog("CFrmKeyIndices", "CallBackOnMainThread()", objException.Message, 1);
+                if (this.Visible && !this.IsDisposed)
+                {
+                    m_objRefreshTimer.Start();
+                }
+                l_bFirstTime = false;
                 
             }
         }
@@ -1952,8 +1967,8 @@ namespace TickerPlant_UI
                         m_dgvGridView.Sort(m_dgvGridView.Columns[e.ColumnIndex], m_objSortDirection);
                         m_bIsSortApply = true;
 
-                        // Hashtable.Add throws on a duplicate Key, and the empty catch then
-                        // silently aborts the rest of the sort bookkeeping.
+                        // Hashtable.Add throws on a duplicate Key, and the catch then logs the
+                        // error and aborts the rest of the sort bookkeeping.
                         for (int nCount = 0; nCount < m_objDataSet.Tables[0].Rows.Count; nCount++)
                         {
                             m_objKeyValueHashTemp.Add(m_objDataSet.Tables[0].Rows[nCount]["Key"], m_objDataSet.Tables[0].Rows[nCount]);
@@ -1984,24 +1999,29 @@ namespace TickerPlant_UI
                         // This rebuilds the keys in sorted order into m_strKeyTemp as
                         // "@key1@key2...". Saved as the report type, it lets CallBackOnMainThread
                         // restore this order after the next refresh.
+                        DataRow[] objSortedRows = new DataRow[m_objTempDataView.Count];
+                        for (int nIndex = 0; nIndex < objSortedRows.Length; nIndex++)
+                        {
+                            objSortedRows[nIndex] = m_objTempDataView[nIndex].Row;
+                        }
                         for (int nRowCount = 0; nRowCount < m_objTempDataView.Count; nRowCount++)
                         {
                             if (m_objTempDataView.Table.Columns.Contains("IndexName"))
                             {
-                                strIndicesName = m_objTempDataView.Table.Rows[nRowCount]["IndexName"].ToString();
-                                m_objTempDataView.Table.Rows[nRowCount]["SymbolForChart"] = strIndicesName;
+                                strIndicesName = objSortedRows[nRowCount]["IndexName"].ToString();
+                                objSortedRows[nRowCount]["SymbolForChart"] = strIndicesName;
                             }
                             if (m_objTempDataView.Table.Columns.Contains(TERMINAL_COLUMN_NFTCODE))
                             {
-                                nNFTICodeForTickerPlant = Convert.ToInt32(m_objTempDataView.Table.Rows[nRowCount][TERMINAL_COLUMN_NFTCODE]);
+                                nNFTICodeForTickerPlant = Convert.ToInt32(objSortedRows[nRowCount][TERMINAL_COLUMN_NFTCODE]);
                             }
                             if (m_objTempDataView.Table.Columns.Contains(TERMINAL_COLUMN_REGION_CODE))
                             {
-                                nRegionCode = Convert.ToInt32(m_objTempDataView.Table.Rows[nRowCount][TERMINAL_COLUMN_REGION_CODE]);
+                                nRegionCode = Convert.ToInt32(objSortedRows[nRowCount][TERMINAL_COLUMN_REGION_CODE]);
                             }
                             if (m_objTempDataView.Table.Columns.Contains(TERMINAL_COLUMN_SINDEX_SYMBOL))
                             {
-                                strIndexSymbol = Convert.ToString(m_objTempDataView.Table.Rows[nRowCount][TERMINAL_COLUMN_SINDEX_SYMBOL]);
+                                strIndexSymbol = Convert.ToString(objSortedRows[nRowCount][TERMINAL_COLUMN_SINDEX_SYMBOL]);
                             }
 
 
@@ -2010,16 +2030,16 @@ namespace TickerPlant_UI
                                                  + Convert.ToString(nRegionCode) + Convert.ToString('|')
                                                  + Convert.ToString(nNFTICodeForTickerPlant) + Convert.ToString('|')
                                                  + Convert.ToString(strIndexSymbol);
-                            m_objTempDataView.Table.Rows[nRowCount]["Key"] = strSymbolForChartKey;
+                            objSortedRows[nRowCount]["Key"] = strSymbolForChartKey;
                             m_objArrayKeyCollectionTemp.Add(strSymbolForChartKey);
                             m_strKeyTemp = m_strKeyTemp + "@" + strSymbolForChartKey;
                             for (int nCol = 0; nCol < m_objTempDataView.Table.Columns.Count; nCol++)
                             {
                                 try
                                 {
-                                    if (Convert.ToDecimal(m_objTempDataView.Table.Rows[nRowCount][nCol]) == 0)
+                                    if (Convert.ToDecimal(objSortedRows[nRowCount][nCol]) == 0)
                                     {
-                                        m_objTempDataView.Table.Rows[nRowCount][nCol] = System.DBNull.Value;
+                                        objSortedRows[nRowCount][nCol] = System.DBNull.Value;
                                     }
                                 }
                                 catch (Exception)
@@ -2035,8 +2055,9 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception objException)
             {
+                CErrorLog.WriteLog("CFrmKeyIndices", "m_dgvGridView_CellClick()", objException.Message, 1);
 
             }
         }
@@ -2128,25 +2149,28 @@ namespace TickerPlant_UI
 
                     // m_nRowIndex is the row selected when the drag started. It must still match
                     // the same row in the chosen table, or the wrong row moves.
-                    DataRow moveRow = m_objDataTableDragDrop.Rows[m_nRowIndex];
-                    moveRow.BeginEdit();
-                    // The values are cloned before RemoveAt. Removing the row detaches it, and the
-                    // clone is written back so the reinserted row keeps its data.
-                    object[] temp = (object[])moveRow.ItemArray.Clone();
-                    m_objDataTableDragDrop.Rows.RemoveAt(m_nRowIndex);
-
-                    moveRow.ItemArray = temp;
-                    DataRow dr1 = m_objDataTableDragDrop.NewRow();
-                    dr1 = moveRow;
-                    if (m_bIsSortApply)
+                    lock (m_objDataSet)
                     {
-                        dr1.BeginEdit();
-                    }
-                    m_objDataTableDragDrop.Rows.InsertAt(dr1, nDisplayIndex);
+                        DataRow moveRow = m_objDataTableDragDrop.Rows[m_nRowIndex];
+                        moveRow.BeginEdit();
+                        // The values are cloned before RemoveAt. Removing the row detaches it, and the
+                        // clone is written back so the reinserted row keeps its data.
+                        object[] temp = (object[])moveRow.ItemArray.Clone();
+                        m_objDataTableDragDrop.Rows.RemoveAt(m_nRowIndex);
 
-                    // The grid binds to a copy. This copy also becomes the source for the next
-                    // drag, so successive moves build on each other.
-                    m_objDatatableDragDropTemp = m_objDataTableDragDrop.Copy();
+                        moveRow.ItemArray = temp;
+                        DataRow dr1 = m_objDataTableDragDrop.NewRow();
+                        dr1 = moveRow;
+                        if (m_bIsSortApply)
+                        {
+                            dr1.BeginEdit();
+                        }
+                        m_objDataTableDragDrop.Rows.InsertAt(dr1, nDisplayIndex);
+
+                        // The grid binds to a copy. This copy also becomes the source for the next
+                        // drag, so successive moves build on each other.
+                        m_objDatatableDragDropTemp = m_objDataTableDragDrop.Copy();
+                    }
                     m_dgvGridView.DataSource = m_objDatatableDragDropTemp;
 
 
