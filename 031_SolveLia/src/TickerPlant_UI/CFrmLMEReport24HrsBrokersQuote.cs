@@ -2762,8 +2762,9 @@ namespace TickerPlant_UI
           SendEventBCastRequestEvnt(this, m_objKey, TERMINAL_CONTROL_BCAST_TYPE);
         }
       }
-      catch (Exception)
+      catch (Exception exp)
       {
+        CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", exp.Message, TPErrLvl.TP_CRITICAL);
       }
     }
 
