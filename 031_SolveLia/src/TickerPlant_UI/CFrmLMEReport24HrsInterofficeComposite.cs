@@ -301,8 +301,8 @@ namespace TickerPlant_UI
                 m_TxtBoxLabel.ForeColor = f_objVisualSettings.m_stLblForeColor;
                 m_TxtBoxLabel.Font = new Font(f_objVisualSettings.m_strLblFontName, f_objVisualSettings.m_nLblFontSize, f_objVisualSettings.m_nLblFontStyle);
                 m_PanelLabel.Height = m_TxtBoxLabel.Height;
-                // The grid is recoloured before the dialog is closed and before painting is
-                // re-enabled, so existing ticks keep their meaning in the new colours.
+                // The grid is recoloured before the dialog is closed, so existing ticks keep their
+                // meaning in the new colours.
                 GridColorChange();
                 //Save the instance of visual settings
                 m_objVisualSettingWorkSpace = f_objVisualSettings;
@@ -310,8 +310,8 @@ namespace TickerPlant_UI
                 // Close the visual settings window once the settings are applied.
                 m_objVisualSettings.Close();
 
-                // This lets the next cell paint recolour every row once.
-                m_bIsCellPaintingAllowed = true;
+                // GridColorChange has already recoloured every row, so no cell paint pass is requested.
+                m_bIsCellPaintingAllowed = false;
                 if (f_bSave == true)
                 {
                     //write the visual setting in XML and exit from form of visual setting.
@@ -1814,8 +1814,8 @@ namespace TickerPlant_UI
 
         private void m_dgvGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            // Painting work is done once, on the first painted cell of column 0, after new visual
-            // settings allow it. The flag is cleared at the end so later paints do nothing here.
+            // Painting work is done once, on the first painted cell of column 0, while the flag is
+            // set (new visual settings no longer set it). The flag is cleared at the end.
             try
             {
                 //This condition is used to paint entire grid once. 
@@ -2264,9 +2264,9 @@ namespace TickerPlant_UI
                     SendEventBCastRequestEvnt(this, m_objKey, 1);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, 3);
             }
         }
 
