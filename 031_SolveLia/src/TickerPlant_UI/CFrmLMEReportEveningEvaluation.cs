@@ -1297,8 +1297,8 @@ namespace TickerPlant_UI
             {
                 m_ToolStripMenuItemExportExcel.Enabled = true;
             }
-            // Every time the menu opens, the size goes back to the size recorded at load.
-            this.Size = l_ObjRestoreSize;
+            // Every time the menu opens, the current size is recorded as the restore size.
+            l_ObjRestoreSize = this.Size;
         }
 
         // Function to update column width for grid view.
@@ -2651,15 +2651,15 @@ namespace TickerPlant_UI
         #endregion
 
         /// <summary>
-        /// This runs off the UI thread. The dataset lock keeps CallBackOnMainThread from binding
+        /// This runs off the UI thread. The lock keeps CallBackOnMainThread from binding
         /// the table while it is being filled and keyed.
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_nLockVar)
             {
                 // The data set is passed by ref, so the base call may replace it. The lock is
-                // still held on the object that was locked on entry.
+                // held on a separate object that is never replaced.
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if (m_objDataSet.Tables.Count > 0)
                 {
@@ -2671,7 +2671,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_nLockVar)
                 {
                     // The grid is unbound before rebinding so that a replaced table or new helper
                     // columns are picked up.
@@ -2786,8 +2786,9 @@ namespace TickerPlant_UI
                     m_PanelFront.Visible = false;
                 }
             }//try
-            catch (Exception)
+            catch (Exception GeneralException)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", GeneralException.Message, (short)TICKERPLANT_ERRORTYPES.ERROR_EXCEPTION);
             }//catch
         }
     }//Class
