@@ -112,6 +112,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (System.Exception f)
@@ -318,6 +319,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (System.Exception exp)
             {
@@ -1486,6 +1488,10 @@ namespace TickerPlant_UI
             }
             catch (Exception ex)
             {
+                m_bIsFirstTime = false;
+                m_bShowCurrentMonth = false;
+                m_bApplyClicked = false;
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, 3);
             }
         }
         #endregion
