@@ -710,6 +710,8 @@ namespace TickerPlant_UI
                 m_dgvGridView.RowsDefaultCellStyle.ForeColor = f_objVisualSettings.m_stColorForeColor;
                 m_dgvGridView.AlternatingRowsDefaultCellStyle.ForeColor = f_objVisualSettings.m_stColorForeColor;
                 m_dgvGridView.GridColor = f_objVisualSettings.m_stGridColor;                
+                m_UpTickOldColor = m_UpTickColor;
+                m_DownTickOldColor = m_DownTickColor;
                 m_UpTickColor = f_objVisualSettings.m_stColorUpTick;
                 m_DownTickColor = f_objVisualSettings.m_stColorDownTick;
                 m_RowBackColor = f_objVisualSettings.m_stColorEvenColor;
@@ -1306,13 +1308,13 @@ namespace TickerPlant_UI
 
                         if (m_dgvGridView.Columns.Contains("nLastTradedPrice"))
                         {
-                            if (m_dgvGridView["nLastTradedPrice", l_nRowId].Value != System.DBNull.Value)
+                            if (m_dgvGridView["nLastTradedPrice", i].Value != System.DBNull.Value)
                             {
-                                if (l_nLPT < System.Convert.ToDouble(m_dgvGridView["nLastTradedPrice", l_nRowId].Value))
+                                if (l_nLPT < System.Convert.ToDouble(m_dgvGridView["nLastTradedPrice", i].Value))
                                 {
                                     m_dgvGridView["nLastTradedPrice", i].Style.ForeColor = m_UpTickColor;
                                 }
-                                else if (l_nLPT > System.Convert.ToDouble(m_dgvGridView["nLastTradedPrice", l_nRowId].Value))
+                                else if (l_nLPT > System.Convert.ToDouble(m_dgvGridView["nLastTradedPrice", i].Value))
                                 {
                                     m_dgvGridView["nLastTradedPrice", i].Style.ForeColor = m_DownTickColor;
                                 }
@@ -1654,6 +1656,8 @@ namespace TickerPlant_UI
         {
             try
             {
+                lock (m_objDataSet)
+                {
                 if (m_bIsApplyButton)
                 {
                     return 0;
@@ -1882,6 +1886,7 @@ namespace TickerPlant_UI
                         // preview build their heading from Tag.
                         this.Tag = "LME Report - Prompt Dates" + m_strLastUpdateTime;
                     }
+                }
                 }
             }
             catch (Exception ex)
@@ -2181,8 +2186,15 @@ namespace TickerPlant_UI
                     m_PanelFront.Visible = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", ex.Message, (short)3);
+                if (IsTitleVisible)
+                {
+                    this.Text = "LME Report - Prompt Dates" + m_strLastUpdateTime;
+                }
+                this.Tag = "LME Report - Prompt Dates" + m_strLastUpdateTime;
+                m_PanelFront.Visible = false;
             }
         }
 
