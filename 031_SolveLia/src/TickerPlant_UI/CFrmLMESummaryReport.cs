@@ -2883,13 +2883,14 @@ namespace TickerPlant_UI
                         }
 
                         // This is raised without a null check, so an owner must attach the handler
-                        // before data arrives, or the exception is swallowed by the empty catch.
+                        // before data arrives, or the exception is caught and logged below.
                         this.SendEventBCastRequestEvnt(this, m_objKey, TERMINAL_CONTROL_BCAST_TYPE);
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception objException)
             {
+                TickerPlant_Common.CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", objException.Message, TickerPlant_Common.CErrorLog.ERRLOG_DETAILED);
             }
         }
 
