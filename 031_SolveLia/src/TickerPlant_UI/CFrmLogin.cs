@@ -922,6 +922,9 @@ namespace TickerPlant_UI
                 m_ChkDownload.Checked = m_objtagTerminalLoginInfo.DownloadMasters;
                 m_ChKRememberMe.Checked = m_objtagTerminalLoginInfo.RememberMe;
                 File.Delete(m_strTempLoginInfoFilePath);
+                m_ChkBoxAutoLogin.Checked = CUIFunctions.AutoLoginEnabled;
+                m_bFormShown = true;
+                FillTimeZoneCombo();
                 return;
             }
             else if (File.Exists(m_strLoginInfoFilePath))
