@@ -61,12 +61,12 @@ namespace TickerPlant_UI
                                     // overwrites the same row and does not add a new one. The
                                     // values are spliced straight into the filter text inside
                                     // single quotes.
-                                    DataRow[] drData = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + m_objDataSet.Tables[0].Rows[nRows][TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString() + "'" +
-                                                                                          " AND Category = '" + m_objDataSet.Tables[0].Rows[nRows]["Category"].ToString() + "'" +
-                                                                                          " AND CommodityName = '" + m_objDataSet.Tables[0].Rows[nRows][TERMINAL_COLUMN_COMMODITY_NAME].ToString() + "'" +
-                                                                                          " AND  Variety ='" + m_objDataSet.Tables[0].Rows[nRows]["Variety"].ToString() + "'" +
-                                                                                          " AND  [Mandi Name] ='" + m_objDataSet.Tables[0].Rows[nRows][TERMINAL_COLUMN_MANDI_NAME].ToString() + "'" +
-                                                                                           " AND State ='" + m_objDataSet.Tables[0].Rows[nRows]["State"].ToString() + "'");
+                                    DataRow[] drData = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + m_objDataSet.Tables[0].Rows[nRows][TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND Category = '" + m_objDataSet.Tables[0].Rows[nRows]["Category"].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND CommodityName = '" + m_objDataSet.Tables[0].Rows[nRows][TERMINAL_COLUMN_COMMODITY_NAME].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND  Variety ='" + m_objDataSet.Tables[0].Rows[nRows]["Variety"].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND  [Mandi Name] ='" + m_objDataSet.Tables[0].Rows[nRows][TERMINAL_COLUMN_MANDI_NAME].ToString().Replace("'", "''") + "'" +
+                                                                                           " AND State ='" + m_objDataSet.Tables[0].Rows[nRows]["State"].ToString().Replace("'", "''") + "'");
                                     // Take Care of Mandi spot Src, Category, Date, Commodity, Variety, Mandi, State
                                     if (drData.Length > 0)
                                     {
@@ -195,12 +195,12 @@ namespace TickerPlant_UI
 
                                 // The same six-column key as the bulk merge decides between
                                 // inserting a new row and updating an existing one.
-                                DataRow[] result = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString() + "'" +
-                                                                                          " AND Category = '" + m_objDataSet.Tables[0].Rows[0]["Category"].ToString() + "'" +
-                                                                                          " AND CommodityName = '" + m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_COMMODITY_NAME].ToString() + "'" +
-                                                                                          " AND  Variety ='" + m_objDataSet.Tables[0].Rows[0]["Variety"].ToString() + "'" +
-                                                                                          " AND  [Mandi Name] ='" + m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_MANDI_NAME].ToString() + "'" +
-                                                                                           " AND State ='" + m_objDataSet.Tables[0].Rows[0]["State"].ToString() + "'");
+                                DataRow[] result = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND Category = '" + m_objDataSet.Tables[0].Rows[0]["Category"].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND CommodityName = '" + m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_COMMODITY_NAME].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND  Variety ='" + m_objDataSet.Tables[0].Rows[0]["Variety"].ToString().Replace("'", "''") + "'" +
+                                                                                          " AND  [Mandi Name] ='" + m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_MANDI_NAME].ToString().Replace("'", "''") + "'" +
+                                                                                           " AND State ='" + m_objDataSet.Tables[0].Rows[0]["State"].ToString().Replace("'", "''") + "'");
 
                                 // No existing row matches the key, so a new report row is built
                                 // from the incoming record.
@@ -331,7 +331,7 @@ namespace TickerPlant_UI
                                     {
                                         if (m_dgvGridView.SelectedRows.Count == 1)
                                         {
-                                            m_objReportDataSet.Tables[0].Rows.InsertAt(drNew, m_dgvGridView.SelectedRows[0].Index);
+                                            m_objReportDataSet.Tables[0].Rows.InsertAt(drNew, GetSelectedReportRowIndex());
                                         }
                                         else
                                         {
@@ -486,8 +486,8 @@ namespace TickerPlant_UI
                                 // From here on the grid shows dtDistinctRows, so grid row indexes
                                 // count rows of the projection, not rows of m_objReportDataSet.
                                 // The insert positions taken from SelectedRows elsewhere in this
-                                // method are grid indexes used as report-table positions, and they
-                                // line up only while the projection removes no rows.
+                                // method are looked up in the report table by the key of the
+                                // selected grid row.
                                 m_dgvGridView.DataSource = dtDistinctRows;
                                 DataSet dt_tmp = new DataSet();
                                 // Adding dtDistinctRows to this new DataSet makes the new DataSet
@@ -538,12 +538,12 @@ namespace TickerPlant_UI
                                         // The key comes from the combo box texts, not from
                                         // incoming data, so picking the same six values again does
                                         // not add a second blank row.
-                                        DataRow[] data = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + m_ComboBoxMandiSource.Text + "'" +
-                                                                                  " AND [Mandi Name] = '" + m_ComboBoxMandi.Text + "'" +
-                                                                                  " AND Category = '" + m_ComboBoxCategory.Text + "'" +
-                                                                                  " AND CommodityName = '" + m_ComboBoxCommodity.Text + "'" +
-                                                                                  " AND  Variety ='" + m_ComboBoxVariety.Text + "'" +
-                                                                                  " AND State ='" + m_ComboBoxState.Text + "'");
+                                        DataRow[] data = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + m_ComboBoxMandiSource.Text.Replace("'", "''") + "'" +
+                                                                                  " AND [Mandi Name] = '" + m_ComboBoxMandi.Text.Replace("'", "''") + "'" +
+                                                                                  " AND Category = '" + m_ComboBoxCategory.Text.Replace("'", "''") + "'" +
+                                                                                  " AND CommodityName = '" + m_ComboBoxCommodity.Text.Replace("'", "''") + "'" +
+                                                                                  " AND  Variety ='" + m_ComboBoxVariety.Text.Replace("'", "''") + "'" +
+                                                                                  " AND State ='" + m_ComboBoxState.Text.Replace("'", "''") + "'");
                                         // The row is inserted only when no row has the same key.
                                         // In both cases the grid is rebound to a fresh distinct
                                         // projection below.
@@ -553,7 +553,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_dgvGridView.SelectedRows.Count == 1)
                                                 {
-                                                    m_objReportDataSet.Tables[0].Rows.InsertAt(drNew, m_dgvGridView.SelectedRows[0].Index);
+                                                    m_objReportDataSet.Tables[0].Rows.InsertAt(drNew, GetSelectedReportRowIndex());
                                                 }
                                                 else
                                                 {
@@ -602,7 +602,7 @@ namespace TickerPlant_UI
                                     {
                                         if (m_dgvGridView.SelectedRows.Count == 1)
                                         {
-                                            m_objReportDataSet.Tables[0].Rows.InsertAt(drNew, m_dgvGridView.SelectedRows[0].Index);
+                                            m_objReportDataSet.Tables[0].Rows.InsertAt(drNew, GetSelectedReportRowIndex());
                                         }
                                         else
                                         {
@@ -811,6 +811,25 @@ namespace TickerPlant_UI
             }
         }
         #endregion CallBackOnMainThread
+
+        private int GetSelectedReportRowIndex()
+        {
+            DataRowView drvSelected = (DataRowView)m_dgvGridView.SelectedRows[0].DataBoundItem;
+            for (int nRow = 0; nRow < m_objReportDataSet.Tables[0].Rows.Count; nRow++)
+            {
+                DataRow drReport = m_objReportDataSet.Tables[0].Rows[nRow];
+                if (drReport["Category"].ToString() == drvSelected["Category"].ToString() &&
+                    drReport[TERMINAL_COLUMN_COMMODITY_NAME].ToString() == drvSelected[TERMINAL_COLUMN_COMMODITY_NAME].ToString() &&
+                    drReport["Variety"].ToString() == drvSelected["Variety"].ToString() &&
+                    drReport["State"].ToString() == drvSelected["State"].ToString() &&
+                    drReport[TERMINAL_COLUMN_MANDI_NAME].ToString() == drvSelected[TERMINAL_COLUMN_MANDI_NAME].ToString() &&
+                    drReport[TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString() == drvSelected[TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString())
+                {
+                    return nRow;
+                }
+            }
+            return 0;
+        }
 
         #endregion Overridden Implementation
     }
