@@ -79,13 +79,12 @@ namespace TickerPlant_UI
                               {
                                   // The entry at index Length - 2 is appended without the
                                   // duplicate check. Other entries are skipped when the list
-                                  // already contains the text. Contains matches substrings, so a
-                                  // value that is part of an earlier one is also skipped.
+                                  // already contains the text as a whole comma-separated value.
                                   if (i == m_strInputs.Length - 2)
                                   {
                                       strCategories = strCategories + "," + str[2].Substring(7, str[2].Length - 8);
                                   }
-                                  else if (strCategories.Contains(str[2].Substring(7, str[2].Length - 8)) == false)
+                                  else if (ListContainsValue(strCategories, str[2].Substring(7, str[2].Length - 8)) == false)
                                   {
                                       strCategories = strCategories + "," + str[2].Substring(7, str[2].Length - 8);
                                   }                            
@@ -110,7 +109,7 @@ namespace TickerPlant_UI
                                   {
                                       strCommodityNames = strCommodityNames + "," + str[3].Substring(7, str[3].Length - 8);
                                   }
-                                  else if (strCommodityNames.Contains(str[3].Substring(7, str[3].Length - 8)) == false)
+                                  else if (ListContainsValue(strCommodityNames, str[3].Substring(7, str[3].Length - 8)) == false)
                                   {
                                       strCommodityNames = strCommodityNames + "," + str[3].Substring(7, str[3].Length - 8);
                                   }
@@ -134,7 +133,7 @@ namespace TickerPlant_UI
                                   {
                                       strVariety = strVariety + "," + str[4].Substring(7, str[4].Length - 8);
                                   }
-                                  else if (strVariety.Contains(str[4].Substring(7, str[4].Length - 8)) == false)
+                                  else if (ListContainsValue(strVariety, str[4].Substring(7, str[4].Length - 8)) == false)
                                   {
                                       strVariety = strVariety + "," + str[4].Substring(7, str[4].Length - 8);
                                   }
@@ -158,7 +157,7 @@ namespace TickerPlant_UI
                                   {
                                       strState = strState + "," + str[5].Substring(7, str[5].Length - 8);
                                   }
-                                  else if (strState.Contains(str[5].Substring(7, str[5].Length - 8)) == false)
+                                  else if (ListContainsValue(strState, str[5].Substring(7, str[5].Length - 8)) == false)
                                   {
                                       strState = strState + "," + str[5].Substring(7, str[5].Length - 8);
                                   }
@@ -182,7 +181,7 @@ namespace TickerPlant_UI
                                 {
                                     strMandis = strMandis + "," + str[6].Substring(7, str[6].Length - 8);
                                 }
-                                else if(strMandis.Contains(str[6].Substring(7, str[6].Length - 8)) == false)
+                                else if(ListContainsValue(strMandis, str[6].Substring(7, str[6].Length - 8)) == false)
                                 {
                                     strMandis = strMandis + "," + str[6].Substring(7, str[6].Length - 8);
                                 }
@@ -210,7 +209,7 @@ namespace TickerPlant_UI
                                   {
                                       strMandiSource = strMandiSource + "," + str[7].Substring(6, str[7].Length - 7);
                                   }
-                                  else if (strMandiSource.Contains(str[7].Substring(6, str[7].Length - 7)) == false)
+                                  else if (ListContainsValue(strMandiSource, str[7].Substring(6, str[7].Length - 7)) == false)
                                   {
                                       strMandiSource = strMandiSource + "," + str[7].Substring(6, str[7].Length - 7);
                                   }
@@ -231,10 +230,9 @@ namespace TickerPlant_UI
                           // the check.
                           if (m_objReportDataSet.Tables[0].Rows.Count > 0)
                           {
-                              // This filter cuts every field with Substring without the length
-                              // checks above. Each of fields 2 to 6 must be at least 8 characters
-                              // and field 7 at least 7, or Substring throws.
-                              DataRow[] objMandiSourceRows = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + EscapeFilterValue(str[7].Substring(6, str[7].Length - 7)) + "' AND Category = '" + EscapeFilterValue(str[2].Substring(7, str[2].Length - 8)) + "' AND CommodityName = '" + EscapeFilterValue(str[3].Substring(7, str[3].Length - 8)) + "' AND  Variety ='" + EscapeFilterValue(str[4].Substring(7, str[4].Length - 8)) + "' AND State ='" + EscapeFilterValue(str[5].Substring(7, str[5].Length - 8)) + "' AND [Mandi Name] ='" + EscapeFilterValue(str[6].Substring(7, str[6].Length - 8)) + "'");
+                              // This filter uses the values already set on the new row, so short
+                              // or empty fields match as empty.
+                              DataRow[] objMandiSourceRows = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + EscapeFilterValue(dr[TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString()) + "' AND Category = '" + EscapeFilterValue(dr["Category"].ToString()) + "' AND CommodityName = '" + EscapeFilterValue(dr[TERMINAL_COLUMN_COMMODITY_NAME].ToString()) + "' AND  Variety ='" + EscapeFilterValue(dr["Variety"].ToString()) + "' AND State ='" + EscapeFilterValue(dr["State"].ToString()) + "' AND [Mandi Name] ='" + EscapeFilterValue(dr[TERMINAL_COLUMN_MANDI_NAME].ToString()) + "'");
                               if (objMandiSourceRows.Length == 0)
                               {                                 
                                   // The new row goes in at the single selected grid row's index.
@@ -312,7 +310,7 @@ namespace TickerPlant_UI
       {
           // RowIndex -1 is the header row, so header double-clicks are ignored. Only cells in the
           // source-name column, matched case-insensitively, open details.
-          if (e.RowIndex != -1 && m_dgvGridView.Rows.Count > 0 && m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_MANDI_SOURCE_NAME)
+          if (e.RowIndex != -1 && e.ColumnIndex >= 0 && m_dgvGridView.Rows.Count > 0 && m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_MANDI_SOURCE_NAME)
               && m_dgvGridView.Columns[e.ColumnIndex].Name.ToUpper() == TERMINAL_COLUMN_MANDI_SOURCE_NAME.ToUpper())
           {
               string strMandiSourceName = m_dgvGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString().Trim();
