@@ -406,8 +406,8 @@ namespace TickerPlant_UI
                 {
                     UTorDT=false;
                 }
-                // This check runs last, so UTorDT finally depends on the down-tick colour alone.
-                // The up-tick result and the flags set while parsing are overwritten here.
+                // This check runs last, so UTorDT ends true when either tick colour is set.
+                // The flags set while parsing are overwritten here.
                 if (!m_stMarketDepthVisualSetting.m_objDownTick.IsEmpty && m_stMarketDepthVisualSetting.m_objDownTick.ToArgb() != 0)
                 {
                     UTorDT = true;
@@ -415,7 +415,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    UTorDT = false;
+                    UTorDT = !m_stMarketDepthVisualSetting.m_objUpTick.IsEmpty && m_stMarketDepthVisualSetting.m_objUpTick.ToArgb() != 0;
                 }
                 if (m_stMarketDepthVisualSetting.m_nLblFontSize != 0 && m_stMarketDepthVisualSetting.m_strLblFontName != null)
                 {
