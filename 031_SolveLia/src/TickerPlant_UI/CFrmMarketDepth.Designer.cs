@@ -40,6 +40,12 @@ namespace TickerPlant_UI
 				}
 				else if (l_nInstrumentType == 4 && l_nBoardLotQty == 2)
 				{
+					m_LabelLifeTimeHigh.Visible=false;
+					m_LabelLifeTimeLow.Visible=false;
+
+					m_LabelLifeTimeHighValue.Visible = false;
+					m_LabelLifeTimeLowValue.Visible = false;
+
 					m_LabelTrendOrOIText.Text=TERMINAL_LABEL_OI;
 					m_LabelDPROrNetChgOIText.Text=TERMINAL_LABEL_NetChgInOI;
 					m_LabelWAPOrPerChgInOI.Text=TERMINAL_LABEL_PerChgInOI;
@@ -101,6 +107,7 @@ namespace TickerPlant_UI
 
 				lvi.Text =f_strText;
 
+				((CFrmMarketDepth)this.FindForm()).m_objMarketDepthAskHashforVirtualMode.Add(m_ListViewAsk.VirtualListSize, lvi);
 				m_ListViewAsk.VirtualListSize= m_ListViewAsk.VirtualListSize + 1;
 				m_ListViewAsk.Invalidate();
 
