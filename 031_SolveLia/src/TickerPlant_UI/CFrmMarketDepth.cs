@@ -132,6 +132,7 @@ namespace TickerPlant_UI
 
                 // Storing the segment id here means a later AddColumnsInListView call with this
                 // same id returns at once without rebuilding columns.
+                AddColumnsInListView(nSegmentId);
                 m_nSegmentId = nSegmentId;
             }
 
