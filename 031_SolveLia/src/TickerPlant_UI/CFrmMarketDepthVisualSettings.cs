@@ -372,9 +372,9 @@ namespace TickerPlant_UI
             {
                 this.BidAskFontSize = m_objfrmMarketDepth.m_stMarketDepthVisualSetting.m_nBidAskFontSize;
             }
-            // A style of 0 is FontStyle.Regular, so a stored Regular style cannot be told apart
-            // from an unset one and comes back as Bold.
-            if (m_objfrmMarketDepth.m_stMarketDepthVisualSetting.m_nBidAskFontStyle == 0)
+            // A style of 0 is FontStyle.Regular, so an unset style is recognised by its size of 0,
+            // since both are stored together, and only then comes back as Bold.
+            if (m_objfrmMarketDepth.m_stMarketDepthVisualSetting.m_nBidAskFontSize == 0)
             {
                 this.BidAskFontStyle = FontStyle.Bold;
             }
@@ -478,14 +478,14 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// The tick tooltips are added only when the checkbox is ticked at the moment this method
-        /// runs. Ticking the box later does not add them.
+        /// The tick tooltips are added only when the checkbox is ticked or the owner's stored tick
+        /// flag is on at the moment this method runs. Ticking the box later does not add them.
         /// </summary>
         private void SetToolTipSetting()
         {
             this.m_ToolTipVisualSettings.SetToolTip(this.m_BtnBuyForeColor, " Click here to change the Forecolor of Buy Side");
             this.m_ToolTipVisualSettings.SetToolTip(this.m_BtnSellForeColor, " Click here to change the ForeColor of Sell Side");
-            if (CheckUpDownTick == true)
+            if (CheckUpDownTick == true || m_objfrmMarketDepth.m_stMarketDepthVisualSetting.m_bCheckUpTickDownTick == true)
             {
                 this.m_ToolTipVisualSettings.SetToolTip(this.m_BtnUptick, " Click here to change the Uptick Color");
                 this.m_ToolTipVisualSettings.SetToolTip(this.m_BtnDownTick, " Click here to change the Downtick Color");
@@ -652,8 +652,8 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Cancel does not restore anything. The tick flag already written to the owner by the
-        /// CheckedChanged handler stays as it is.
+        /// Cancel does not restore anything. The owner's tick flag is left as it was, since only
+        /// OK writes it.
         /// </summary>
         private void m_BtnCancel_Click(System.Object sender, System.EventArgs e)
         {
@@ -662,13 +662,13 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// This handler runs both when the user clicks the box and when Load ticks it. Either way
-        /// it writes the tick flag straight into the owner's settings, even before OK is clicked.
+        /// it records the tick flag in this form only; the owner's settings get it when OK is clicked.
         /// </summary>
         private void m_ChkBoxUpTickDownTick_CheckedChanged(System.Object sender, System.EventArgs e)
         {
             if (m_ChkBoxUpTickDownTick.Checked == true)
             {
-                this.m_objfrmMarketDepth.m_stMarketDepthVisualSetting.m_bCheckUpTickDownTick = true;
+                this.m_bCheckUpDownTick = true;
                 this.m_BtnDownTick.Enabled = true;
                 this.m_BtnUptick.Enabled = true;
                 // An ARGB value of 0, which covers both Color.Empty and transparent black, means
@@ -697,7 +697,7 @@ namespace TickerPlant_UI
             {
                 // Unticking only blanks the swatches. The UpTick and DownTick properties keep
                 // their colours, so ticking the box again brings them back.
-                this.m_objfrmMarketDepth.m_stMarketDepthVisualSetting.m_bCheckUpTickDownTick = false;
+                this.m_bCheckUpDownTick = false;
                 this.m_BtnDownTick.Enabled = false;
                 this.m_BtnUptick.Enabled = false;
                 this.m_RadioBtnFont.Checked = false;
