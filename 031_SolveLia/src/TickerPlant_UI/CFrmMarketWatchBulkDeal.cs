@@ -658,6 +658,8 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += m_objVisualSettings_SetNewVisualSettings;
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.IntializeNewVisualSettings -= m_objVisualSettings_SetNewVisualSettings;
+                    m_objVisualSettings.Dispose();
 
                 }
             }
