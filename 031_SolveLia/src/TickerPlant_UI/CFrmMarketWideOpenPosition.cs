@@ -68,6 +68,7 @@ namespace TickerPlant_UI
         private bool m_bIsPortfolioApplied;
         private DataGridViewColumn m_strSortColumnName;
         private SortOrder m_strSortMode;
+        private readonly object m_objDataSetLock = new object();
         #endregion " Members "
 
         #region " Windows Form Designer generated code "
@@ -617,7 +618,7 @@ namespace TickerPlant_UI
             // Tables[0] is the display table and Tables[1] the series table. They are matched by
             // row index, so row i of one must describe the same contract as row i of the other. If
             // Tables[1] has more rows than Tables[0], the indexing below throws.
-            if (m_objDataSet.Tables[1].Rows.Count > 0)
+            if (m_objDataSet.Tables.Count > 1 && m_objDataSet.Tables[1].Rows.Count > 0)
             {
                 // The chart helper columns are added only when they are missing. This method runs
                 // on every refresh, and adding a column that already exists would throw.
@@ -666,14 +667,14 @@ namespace TickerPlant_UI
         {
             // This takes the same lock as ProcessFunctionAsync, so the grid never binds to a
             // dataset that is being filled. Line 691 then replaces m_objDataSet inside the lock,
-            // so later locks are taken on the new object.
-            lock (this.m_objDataSet)
+            // which does not affect the lock because it is a separate object.
+            lock (this.m_objDataSetLock)
             {
                 // The grid is unbound first, so the old table is not shown while it is being
                 // replaced. If a portfolio is applied but has no keys, the grid stays empty.
                 m_dgvGridView.DataSource = null;
                 
-                if (m_bIsPortfolioApplied)
+                if (m_bIsPortfolioApplied && m_objDataSet.Tables.Count > 1)
                 {
                     DataSet objDataSetCopy;
                     DataView objDataViewQuote;
@@ -742,7 +743,7 @@ namespace TickerPlant_UI
                         }
                     }                          
                 }
-                else
+                else if (!m_bIsPortfolioApplied)
                 {
                     if (this.m_objDataSet.Tables.Count != 0)
                     {
@@ -845,7 +846,7 @@ namespace TickerPlant_UI
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (this.m_objDataSet)
+            lock (this.m_objDataSetLock)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
             }
@@ -1422,9 +1423,9 @@ namespace TickerPlant_UI
                             objSortColumn = ListSortDirection.Descending;
                         }
 
-                        if (m_dgvGridView.Columns.Contains(m_strSortColumnName))
+                        if (m_dgvGridView.Columns.Contains(m_strSortColumnName.Name))
                         {
-                            m_dgvGridView.Sort(m_strSortColumnName, objSortColumn);
+                            m_dgvGridView.Sort(m_dgvGridView.Columns[m_strSortColumnName.Name], objSortColumn);
                         }
                     }
 
