@@ -422,9 +422,8 @@ namespace TickerPlant_UI
                 l_objStructure.m_stColorOddColor = m_dgvGridView.AlternatingRowsDefaultCellStyle.BackColor;
                 l_objStructure.m_stColorForeColor = m_dgvGridView.RowsDefaultCellStyle.ForeColor;
                 l_objStructure.m_strFontName = m_dgvGridView.Font.Name;
-                // The font size is read from DefaultCellStyle.Font, while the name and style come
-                // from the grid's Font. These can differ if a cell style font was set on its own.
-                l_objStructure.m_nFontSize = m_dgvGridView.DefaultCellStyle.Font.Size;
+                // The font name, size and style all come from the grid's Font.
+                l_objStructure.m_nFontSize = m_dgvGridView.Font.Size;
                 l_objStructure.m_nFontStyle = m_dgvGridView.Font.Style;
                 l_objStructure.m_DataGridViewCellBorderStyleGridLines = m_dgvGridView.CellBorderStyle;
                 l_objStructure.m_stGridColor = m_dgvGridView.GridColor;
