@@ -88,6 +88,30 @@ namespace Tests.SolveLia.FedaiReport
         }
 
         [Fact]
+        // A reply whose fixing time table comes with its column but no row: the rates and the report's time still show.
+        public void ShowsTheDaysRatesWhenTheFixingTimeIsMissing()
+        {
+            WindowDriver.SetVisualDefaults();
+            CUIFunctions.m_objExchangeList.Clear();
+            CUIFunctions.m_objExchangeList["33"] = "FEDAI";
+            using (CFrmFEDAIReport objForm = new CFrmFEDAIReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply();
+                    f_objDataSet.Tables[1].Rows.Clear();
+                };
+                objForm.Show();
+                PumpUntil(() => ((string)objForm.Tag).Contains("LUT"));
+
+                Assert.Equal(new[] { "USD 83.2100 83.2300", "EUR 90.1000 90.1500", "JPY", "GBP" }, Rows(objForm, "m_dgvGridViewFEDAIFixingRate"));
+                Assert.Equal(new[] { "USD 83.2000 83.3000", "EUR", "JPY", "GBP 105.4000 105.5200" }, Rows(objForm, "m_dgvGridViewIndicativeRate"));
+                Assert.Equal(new[] { "1Month 0.45", "3Month", "6Month 1.12" }, Rows(objForm, "m_dgvGridViewVarRateRate"));
+                Assert.Equal("FOREX - FEDAI Report   LUT : 11-Dec-2026 16:00:00  IST", objForm.Tag);
+            }
+        }
+
+        [Fact]
         public void ApplyOnADateAfterTheDataWarnsAndMovesThePickerBack()
         {
             WindowDriver.SetVisualDefaults();
