@@ -71,6 +71,34 @@ namespace Tests.BriroDor
         }
 
         [Fact]
+        // shown in True Decimal (the 1M tenor's 14/16 paise as 0.1400/0.1600), a 1M quote whose bid is unchanged leaves
+        // the bid uncoloured; only its ask, up, is coloured so
+        public void ATrueDecimalQuoteColoursOnlyWhatMoved()
+        {
+            using (new MessageBoxCatcher())
+            using (ShippedMastersTests.Masters objMasters = new ShippedMastersTests.Masters())
+            using (PlugInMailTests.Terminal objTerminal = ReportWindowFaultTests.LogOn())
+            {
+                string strTouchlines = Path.Combine(objTerminal.Folder, "touchlines.txt");
+                File.AppendAllLines(strTouchlines, File.ReadAllLines(Path.GetFullPath(Path.Combine(Application.StartupPath, "../../../046_BriroDor/FeedData/touchlines.txt")))
+                    .Where(l => l.StartsWith("TPCSPOT|") || l.StartsWith("TPCFWD|")));
+                Form objWindow = ReportWindowFaultTests.Open(objTerminal, "fWDRateCalculatorUSDINRSubItemToolStripMenuItem");
+                DataGridView objGrid = FormFields.Get<DataGridView>(objWindow, "m_dgvGridView");
+                Func<string> objOneMonth = () => objGrid.Rows.Count < 21 ? "" : string.Join(" ",
+                    new[] { "sExchangeSymbolCal", "nBidRate", "nAskRate" }.Select(c => Convert.ToString(objGrid.Rows[5].Cells[c].Value)));
+                ReportWindowFaultTests.PumpUntil(() => objOneMonth() == "JAN-2027 14.0000 16.0000");
+
+                FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxFormat").SelectedItem = "True Decimal";
+                File.AppendAllText(strTouchlines, "TPCFWD|FTCode=5605|CompositeSymbol=USDINRCOMP Fwd ME 1M|PriceMultiplier=0.0001|BestBuyOrderPrice=140000|BestSellOrderPrice=160000\n");
+                ReportWindowFaultTests.PumpUntil(() => objOneMonth() == "JAN-2027 0.1400 0.1600");
+                File.AppendAllText(strTouchlines, "TPCFWD|FTCode=5605|CompositeSymbol=USDINRCOMP Fwd ME 1M|PriceMultiplier=0.0001|BestBuyOrderPrice=140000|BestSellOrderPrice=170000\n");
+                ReportWindowFaultTests.PumpUntil(() => objOneMonth() == "JAN-2027 0.1400 0.1700");
+                Assert.Equal(FormFields.Get<System.Drawing.Color>(objWindow, "m_DefaultColor"), objGrid.Rows[5].Cells["nBidRate"].Style.ForeColor);
+                Assert.Equal(FormFields.Get<System.Drawing.Color>(objWindow, "m_UpTickColor"), objGrid.Rows[5].Cells["nAskRate"].Style.ForeColor);
+            }
+        }
+
+        [Fact]
         // the forwards grid's near leg on CASH/TOM (the T1 date, 14-Dec-2026) is worked from the TOM/SPOT row alone: the
         // feed's next 1M quote leaves its outright as it was, and the cell is not coloured as a down tick
         public void AnUnrelatedTenorsQuoteLeavesTheNearLegsOutrightUncoloured()
