@@ -65,8 +65,7 @@ namespace TickerPlant_UI
                 DateTime dtLastPaymentDate = DateTime.MinValue;
                 DateTime dtFirstCouponDate = DateTime.MinValue;//Next Coupon Payment
 
-                // With no row there is nothing to value. The status is still reported before
-                // returning, and the finally block reports it a second time.
+                // With no row there is nothing to value. The finally block reports the status.
                 if (1 > m_objDataTable.Rows.Count)
                 {
                     return;
@@ -89,7 +88,7 @@ namespace TickerPlant_UI
 
                 string[] bcastTokens = strBrodcastStringTemp.Split('|');
                 // Token 19 (the annual divisor) is read further down, so a record needs at least
-                // 20 tokens. Some later reads of tokens 10, 16 and 28 do not check the length
+                // 20 tokens. Some later reads of tokens 10 and 16 do not check the length
                 // themselves. In those cases only the outer catch stops an out-of-range index.
                 if (bcastTokens.Length <= 19)
                 {
@@ -234,6 +233,11 @@ namespace TickerPlant_UI
                 // days leaves the text empty, so the count stays 0.
                 if (nCouponsPerYear == 0)
                 {
+                    if (bcastTokens.Length <= 28)
+                    {
+                        Array.Resize(ref bcastTokens, 29);
+                        bcastTokens[28] = "";
+                    }
                     if (string.IsNullOrEmpty(bcastTokens[28]))
                     {
                         //From NextIPDate and LastIPDate.
@@ -342,17 +346,19 @@ namespace TickerPlant_UI
                 ArrayList dateList = new ArrayList();
                 ArrayList DateListCopy = new ArrayList();
 
-                // Builds the coupon schedule from the first coupon date. An empty schedule ends
-                // the calculation here, and the finally block still reports status.
+                // Builds the coupon schedule from the first coupon date. An empty schedule or a
+                // zero coupon count ends the calculation here, and the finally block still
+                // reports status.
                 GetNIPIndex(nBondAnnualDivisor, dtFirstCouponDate, ref  dateList);
 
-                if (dateList.Count == 0) return;
+                if (dateList.Count == 0 || nCouponsPerYear == 0) return;
 
-                // Only dates strictly after today are kept as remaining cash flows. The comparison
-                // uses the machine clock, not the settlement date.
+                // Only dates strictly after today and after the settlement date are kept as
+                // remaining cash flows. The comparison uses the later of the machine clock and
+                // the settlement date.
                 for (int i = 0; i < dateList.Count; i++)
                 {
-                    if (Convert.ToDateTime(dateList[i].ToString()) > Convert.ToDateTime(DateTime.Now.Date))
+                    if (Convert.ToDateTime(dateList[i].ToString()) > (dtSettlementDate.Date > DateTime.Now.Date ? dtSettlementDate.Date : DateTime.Now.Date))
                         DateListCopy.Add(dateList[i].ToString());
                 }
 
@@ -391,14 +397,16 @@ namespace TickerPlant_UI
 
                     // Solves yield from price by matching the dirty price (accrued interest plus
                     // clean price) to the discounted cash flows. It starts with a bisection
-                    // between the coupon rate and 0. Once the two bounds meet to 2 decimals, it
-                    // switches to fixed steps of 0.0001.
+                    // between the coupon rate and 0, doubling the upper bound until it lies above
+                    // the yield. Once the two bounds meet to 2 decimals, it switches to fixed
+                    // steps of 0.0001.
                     if (nYTM == 0)
                     {
                         double SumYield1 = m_nAccruedAmt + nPrice;
                         double sumfirst1 = nCouponRates;
                         double sumlast1 = 0.0;
                         bool check1 = false;
+                        bool upperFound1 = false;
 
                         // The loop has no iteration cap. It ends only when the price match or the
                         // bracket width test below succeeds.
@@ -476,10 +484,13 @@ namespace TickerPlant_UI
                             if (Math.Round(SumYield1, 6) > Math.Round(SumTR1, 6))
                             {
                                 sumfirst1 = Y1;
+                                upperFound1 = true;
                             }
                             else
                             {
                                 sumlast1 = Y1;
+                                if (!upperFound1)
+                                    sumfirst1 = sumfirst1 * 2;
                             }
 
 
@@ -494,8 +505,9 @@ namespace TickerPlant_UI
                         nYTM = Y1;
                     }
 
-                    // Writing to the table and the controls is retried up to 100 times, with any
-                    // exception swallowed. After the 100th failure the loop exits without output.
+                    // Writing to the table and the controls is retried up to 100 times, with earlier
+                    // exceptions swallowed. After the 100th failure the error is logged and the loop
+                    // exits without output.
                     int nRetry = 0;
                     while (true)//for handling data corruption 
                     {
@@ -514,10 +526,11 @@ namespace TickerPlant_UI
 
                             else
                             {
-                                // These sums add on top of SumTR1, YYpr and YYmi from the solver.
-                                // That is correct only when the solver did not run in this call,
-                                // so the sums start from 0. A retry after an exception adds to
-                                // them again.
+                                // These sums start from 0, so values from the solver or from an
+                                // earlier retry are not added to.
+                                SumTR1 = 0.0;
+                                YYpr = 0.0;
+                                YYmi = 0.0;
                                 for (int i = 0; i < DateListCopy.Count; i++)
                                 {
                                     if (i < DateListCopy.Count - 1)
@@ -568,6 +581,8 @@ namespace TickerPlant_UI
                             List<BondCalculation> lstBondCalcilatories = new List<BondCalculation>();
 
                             m_nPrincipal = 0;
+                            m_nDuration = 0;
+                            nConvexity = 0;
                             for (int i = 0; i < DateListCopy.Count; i++)
                             {
 
@@ -603,12 +618,11 @@ namespace TickerPlant_UI
                                     lstBondCalcilatories[i].Weight = lstBondCalcilatories[i].PriceValue / m_nPrincipal;
                                     lstBondCalcilatories[i].WeightPrice = lstBondCalcilatories[i].Period * lstBondCalcilatories[i].Weight;
                                     lstBondCalcilatories[i].Duration = lstBondCalcilatories[i].Weight * lstBondCalcilatories[i].AdjustedPeriod;
-                                    lstBondCalcilatories[i].Convexity = (lstBondCalcilatories[i].AdjustedPeriod * (1 + lstBondCalcilatories[i].AdjustedPeriod) * lstBondCalcilatories[i].Weight) / Math.Pow((1 + nYTM / 100 / nCouponsPerYear), (double)nCouponsPerYear);
+                                    lstBondCalcilatories[i].Convexity = (lstBondCalcilatories[i].AdjustedPeriod * (1 + lstBondCalcilatories[i].AdjustedPeriod) * lstBondCalcilatories[i].Weight) / Math.Pow((1 + nYTM / 100 / nCouponsPerYear), 2);
                                     nConvexity += lstBondCalcilatories[i].Convexity;
 
-                                    // m_nDuration is not reset in this method, so it keeps adding
-                                    // to the value already in the field. A retry adds the terms
-                                    // again.
+                                    // m_nDuration is reset before the schedule loop, so a retry
+                                    // starts again from 0.
                                     m_nDuration += lstBondCalcilatories[i].Duration;
                                 }
                                 m_nDuration = m_nDuration / nCouponsPerYear;
@@ -617,7 +631,7 @@ namespace TickerPlant_UI
                                 // yield).
                                 m_nMDuration = m_nDuration * nPVFactor;
 
-                                nConvexity = nConvexity / (nCouponsPerYear * 2);
+                                nConvexity = nConvexity / (nCouponsPerYear * nCouponsPerYear);
                             }
                             if (nPrice > 0)
                                 m_TPTextBoxLTP.Text = Math.Round(nPrice, m_nRoundOffConstant).ToString();
@@ -760,10 +774,13 @@ namespace TickerPlant_UI
 
                             break;
                         }
-                        catch
+                        catch (Exception exRetry)
                         {
                             if (nRetry == 100)
-                            { break; }
+                            {
+                                CErrorLog.WriteLog(m_strFormName, "CalculationForFixRateBulletBond()", exRetry.StackTrace, ENUM_ERROR_SEVERITY.ERROR_CONTINUE);
+                                break;
+                            }
                         }
 
                     }
