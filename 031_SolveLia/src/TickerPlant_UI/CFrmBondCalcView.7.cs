@@ -223,10 +223,10 @@ namespace TickerPlant_UI
                         }
                         else
                         {
-                            nPrincipleDueBeforSink = f_nRatioCpnRatetoCpnFreq * objSinkCurrent.Balance;
+                            nPrincipleDueBeforSink = f_nRatioCpnRatetoCpnFreq * objSinkCurrent.Balance * f_nRatioLastCpnMattolastCpnNxtCpn;
                         }
 
-                        nPrincipleDueBeforSink = nPrincipleDueBeforSink * f_nRatioLastCpnMattolastCpnNxtCpn + objSinkCurrent.PrincipleSink;
+                        nPrincipleDueBeforSink = nPrincipleDueBeforSink + objSinkCurrent.PrincipleSink;
                         objSinkCurrent.PrincipleSink = 0;
                         // Accrued interest as a fraction of face is subtracted only here, once all
                         // periods are summed, and cPVPBf scales the entire total at this point.
