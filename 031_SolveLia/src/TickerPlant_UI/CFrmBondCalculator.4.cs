@@ -127,11 +127,8 @@ namespace TickerPlant_UI
                                 {
                                     this.m_strOptionType = Convert.ToString(this.m_objDataSet.Tables[0].Rows[0]["sOptionType"]).Trim();
                                 }
-                                if (this.m_objDataSet.Tables[0].Columns.Contains("FirstAccruedDate"))
+                                if (this.m_objDataSet.Tables[0].Columns.Contains(TERMINAL_COLUMN_NTPNTCODE))
                                 {
-                                    // The code value is read only when the FirstAccruedDate column
-                                    // exists. Otherwise m_nTPNTCode keeps the value it had from an
-                                    // earlier response.
                                     str3 = Convert.ToString(this.m_objDataSet.Tables[0].Rows[0][TERMINAL_COLUMN_NTPNTCODE]).Trim();
                                     if (str3 != "")
                                     {
@@ -721,10 +718,10 @@ namespace TickerPlant_UI
                             }
                         }
                     }
-                    // If the computed previous coupon date is after the issue date while the next
+                    // If the computed previous coupon date is before the issue date while the next
                     // coupon is the first coupon, the issue date is used as the start of this
                     // period.
-                    if ((DateTime.Compare(this.m_dtNextIPDate.Date, this.m_dtFirstCouponDate.Date) == 0) && (DateTime.Compare(this.m_dtLastIPDate.Date, this.m_dtIssueDate.Date) > 0))
+                    if ((DateTime.Compare(this.m_dtNextIPDate.Date, this.m_dtFirstCouponDate.Date) == 0) && (DateTime.Compare(this.m_dtLastIPDate.Date, this.m_dtIssueDate.Date) < 0))
                     {
                         this.m_dtLastIPDate = this.m_dtIssueDate;
                     }
