@@ -550,7 +550,7 @@ namespace TickerPlant_UI
                                         if (!m_objNSEWDMPriceMultiplierHashTable.ContainsKey(sKey))
                                             m_objNSEWDMPriceMultiplierHashTable[sKey] = objTickerPlantNSEWDMTouchline.m_nPriceMultiplier;
                                     }
-                                    else
+                                    else if (m_objNSEWDMPriceMultiplierHashTable.ContainsKey(sKey))
                                     {
                                         objTickerPlantNSEWDMTouchline.m_nPriceMultiplier = Convert.ToDouble(m_objNSEWDMPriceMultiplierHashTable[sKey]);
                                     }
