@@ -785,7 +785,7 @@ Where,
                                 }
                                 else
                                 {
-                                    l_nRatioCouponRateValues = l_nCouponRate * l_objSinkCurTemp.Balance;
+                                    l_nRatioCouponRateValues = l_nCouponRate * l_objSinkCurTemp.Balance * f_nRatioLastCpnMattolastCpnNxtCpn;
                                 }
 
                                 // Sinking principal is added once into this final flow and is
@@ -796,7 +796,7 @@ Where,
                                 // cPVPBf scales the whole discounted sum. Accrued interest as a
                                 // share of face value is then subtracted, so the result is
                                 // comparable to the traded price.
-                                f_nProduct = cPVPBf * (f_nProduct + l_objSinkCurTemp.Multiplier * (l_objSinkCurTemp.RedemPct + l_nRatioCouponRateValues * f_nRatioLastCpnMattolastCpnNxtCpn + l_nPrincipleSinkLast) 
+                                f_nProduct = cPVPBf * (f_nProduct + l_objSinkCurTemp.Multiplier * (l_objSinkCurTemp.RedemPct + l_nRatioCouponRateValues + l_nPrincipleSinkLast) 
                              / Math.Pow(l_nPVPBFactor, m_nCouponNumber - 1 + f_nRatioSettNIPtoCpnDays + f_nRatioLastCpnMattolastCpnNxtCpn) - f_nRatioAccAmttoFCV);
                             }
                             /******************************** if redemption falls exactly on Set.DateTime , tenor fallswithin set.DateTime and red.DateTime, tenor fallswithin prev. set and red.DateTime***********/
