@@ -370,10 +370,8 @@ namespace TickerPlant_UI
                     if (lnLTPDummy != 0)
                     {
                         nLTP = lnLTPDummy * 100.0;
-                        // An infinite or NaN price is not written to the grid. The string form is
-                        // compared because those values print as "Infinity" and "NaN".
-                        if (nLTP != 0 && Convert.ToString(nLTP).ToUpper() != "INFINITY" && Convert.ToString(nLTP).ToUpper() != "-INFINITY" &&
-                            Convert.ToString(nLTP).ToUpper() != "NAN")
+                        // An infinite or NaN price is not written to the grid.
+                        if (nLTP != 0 && !double.IsInfinity(nLTP) && !double.IsNaN(nLTP))
                         {
                             m_objDataTable.Rows[nIndex][TERMINAL_COLUMN_NPRICE] = nLTP.ToString(m_strRoundOffConstant);
                             if (!blnIsDurationCall)
@@ -421,8 +419,7 @@ namespace TickerPlant_UI
                         nRatioAccAmttoFCV, nRatioIssueFirstCpntoCpnDays, dtSettDate, dtRedemDate, objWSinkData, nSinkDateCurrentIndex, objSinkCurrent);
 
                     double nYTMtobeSaved = m_nYTM * 100;
-                    if (Convert.ToString(nYTMtobeSaved).ToUpper() != "INFINITY" && Convert.ToString(nYTMtobeSaved).ToUpper() != "-INFINITY" &&
-                        Convert.ToString(nYTMtobeSaved).ToUpper() != "NAN")
+                    if (!double.IsInfinity(nYTMtobeSaved) && !double.IsNaN(nYTMtobeSaved))
                     {
                         m_objDataTable.Rows[nIndex][TERMINAL_COLUMN_NYTM] = nYTMtobeSaved.ToString(m_strRoundOffConstant);
                         if (!blnIsDurationCall)
