@@ -443,7 +443,7 @@ namespace TickerPlant_UI
                     if (fDirtyPrice != 0)
                     {
                         nLTP = fDirtyPrice * 100;
-                        if (nLTP != 0 && Convert.ToString(nLTP).ToUpper() != "INFINITY" && Convert.ToString(nLTP).ToUpper() != "-INFINITY" && Convert.ToString(nLTP).ToUpper() != "NAN")
+                        if (nLTP != 0 && !double.IsInfinity(nLTP) && !double.IsNaN(nLTP))
                         {
                             m_objDataTable.Rows[nIndex][TERMINAL_COLUMN_NPRICE] = nLTP.ToString(m_strRoundOffConstant);
                             if (!fromSym) { m_TPTextBoxLTP.Text = (Math.Round(nLTP, m_nRoundOffConstant)).ToString(); }
@@ -480,7 +480,7 @@ namespace TickerPlant_UI
                     CalcSinkableStepRateBondYield(nLTP, nDatesInterval, nNP, dtLastCouponDate, dtNextCouponDate, nFirstCouponPeriod, myDateArray, myKeyFromDataTable, nAnnualCouponRate, nFractionToNextCoupon, nRedemptionValue, ref nBrokenPeriod,
                                                   rs, nAytm, dtSettlementDate, dtMaturityDate, nCouponAmt, fCouponAmt, dtCustomSettlementDate, fAnnualCouponRate, myScheduleDataSet, nTotalNumberOfRows, objSinkCurrentRate);
                     double nYield = m_nYTM * 100;
-                    if (Convert.ToString(nYield).ToUpper() != "INFINITY" && Convert.ToString(nYield).ToUpper() != "-INFINITY" && Convert.ToString(nYield).ToUpper() != "NAN")
+                    if (!double.IsInfinity(nYield) && !double.IsNaN(nYield))
                     {
                         m_objDataTable.Rows[nIndex][TERMINAL_COLUMN_NYTM] = nYield.ToString(m_strRoundOffConstant);
                         if (!fromSym) { m_TPtextBoxYTMValue.Text = (Math.Round(nYield, m_nRoundOffConstant)).ToString(); }
