@@ -262,9 +262,9 @@ namespace TickerPlant_UI
 					m_nYTM = nYTMorNPXValue / 100;
 					nLTPORYiledValue = (double) (m_nRedemAmt * 100) / ((double) (nRiskValue) * (double)(1 + (nValue1 * m_nYTM / (nBase * 1))));
 					// Division by a zero face value or a zero denominator yields Infinity or NaN;
-					// the string checks keep such values out of the grid and the text box, but the
+					// the checks keep such values out of the grid and the text box, but the
 					// calculation below still runs with them.
-					if((Convert.ToString(nLTPORYiledValue).ToUpper() != "INFINITY") && (Convert.ToString(nLTPORYiledValue).ToUpper() != "-INFINITY") && (Convert.ToString(nLTPORYiledValue).ToUpper() != "NAN"))
+					if(!double.IsInfinity(nLTPORYiledValue) && !double.IsNaN(nLTPORYiledValue))
 					{
 						m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NPRICE] = nLTPORYiledValue.ToString(m_strRoundOffConstant);;
 						
@@ -299,7 +299,7 @@ namespace TickerPlant_UI
 					m_nYTM = ((m_nRedemAmt - m_nLTPAmt) * (nBase  / nValue1)) / m_nLTPAmt;
 					double nYTMorNPXValueLocal = m_nYTM * 100;
 
-					if((nYTMorNPXValueLocal != 0) && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "INFINITY") && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "-INFINITY") && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "NAN")) 
+					if((nYTMorNPXValueLocal != 0) && !double.IsInfinity(nYTMorNPXValueLocal) && !double.IsNaN(nYTMorNPXValueLocal)) 
 					{
 						m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NYTM] = nYTMorNPXValueLocal.ToString(m_strRoundOffConstant);
 
@@ -670,7 +670,7 @@ namespace TickerPlant_UI
 					// fraction times face), so the price stays a percentage of what is still
 					// outstanding.
 					nLTPORYiledValue = (double) (m_nRedemAmt * 100) / ((double) (nMaxRedemPercentage * nRiskValue) * (double)(1 + (nValue1 * m_nYTM / (nBase * 1))));
-					if((Convert.ToString(nLTPORYiledValue).ToUpper() != "INFINITY") && (Convert.ToString(nLTPORYiledValue).ToUpper() != "-INFINITY") && (Convert.ToString(nLTPORYiledValue).ToUpper() != "NAN"))
+					if(!double.IsInfinity(nLTPORYiledValue) && !double.IsNaN(nLTPORYiledValue))
 					{
 						m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NPRICE] = nLTPORYiledValue.ToString(m_strRoundOffConstant);
 						
@@ -699,7 +699,7 @@ namespace TickerPlant_UI
 					m_nYTM = ((m_nRedemAmt - m_nLTPAmt) * (nBase  / nValue1)) / m_nLTPAmt;
 					double nYTMorNPXValueLocal = m_nYTM * 100;
 
-					if((nYTMorNPXValueLocal != 0) && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "INFINITY") && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "-INFINITY") && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "NAN")) 
+					if((nYTMorNPXValueLocal != 0) && !double.IsInfinity(nYTMorNPXValueLocal) && !double.IsNaN(nYTMorNPXValueLocal)) 
 					{
 						m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NYTM] = nYTMorNPXValueLocal.ToString(m_strRoundOffConstant);
 
@@ -981,7 +981,7 @@ namespace TickerPlant_UI
 					m_nYTM = nYTMorNPXValue / 100;
 					nLTPORYiledValue = (double) (m_nRedemAmt * 100) / ((double) (nRiskValue) * (double)(1 + (nValue1 * m_nYTM / (nBase * 1))));
 					// Unlike the zero-coupon paths, a zero price is also kept off the screen here.
-					if((nLTPORYiledValue != 0) && (Convert.ToString(nLTPORYiledValue).ToUpper() != "INFINITY") && (Convert.ToString(nLTPORYiledValue).ToUpper() != "-INFINITY") && (Convert.ToString(nLTPORYiledValue).ToUpper() != "NAN"))
+					if((nLTPORYiledValue != 0) && !double.IsInfinity(nLTPORYiledValue) && !double.IsNaN(nLTPORYiledValue))
 					{
 						m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NPRICE] = nLTPORYiledValue.ToString(m_strRoundOffConstant);
 						
@@ -1012,7 +1012,7 @@ namespace TickerPlant_UI
 					double nYTMorNPXValueLocal = m_nYTM * 100;
 
 					// Unlike the zero-coupon paths, a yield of exactly zero is shown here.
-					if((Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "INFINITY") && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "-INFINITY") && (Convert.ToString(nYTMorNPXValueLocal).ToUpper() != "NAN")) 
+					if(!double.IsInfinity(nYTMorNPXValueLocal) && !double.IsNaN(nYTMorNPXValueLocal)) 
 					{
 						m_objDataTable.Rows[nRowIndex][TERMINAL_COLUMN_NYTM] = nYTMorNPXValueLocal.ToString(m_strRoundOffConstant);
 
