@@ -286,7 +286,7 @@ namespace TickerPlant_UI
 
 					// An infinite or NaN price, as from a zero basis or a zero rate, is not
 					// written to the row or the grid.
-					if (!(Convert.ToString(l_nPrice).ToUpper() == "INFINITY" || Convert.ToString(l_nPrice).ToUpper() == "-INFINITY" || Convert.ToString(l_nPrice).ToUpper() == "NAN"))
+					if (!(double.IsInfinity(l_nPrice) || double.IsNaN(l_nPrice)))
 					{
 						m_objDataTable.Rows[l_nCurrentRowIndex][TERMINAL_COLUMN_NPRICE] = l_nPrice.ToString(m_strRoundOffConstant);
 
@@ -321,7 +321,7 @@ namespace TickerPlant_UI
 
 					// A yield of exactly zero is also left unwritten, along with infinite and NaN
 					// values.
-					if (!((l_nYTM == 0.0d) || (Convert.ToString(l_nYTM).ToUpper() == "INFINITY" || Convert.ToString(l_nYTM).ToUpper() == "-INFINITY" || Convert.ToString(l_nYTM).ToUpper() == "NAN")))
+					if (!((l_nYTM == 0.0d) || (double.IsInfinity(l_nYTM) || double.IsNaN(l_nYTM))))
 					{
 						m_objDataTable.Rows[l_nCurrentRowIndex][TERMINAL_COLUMN_NYTM] = l_nYTM.ToString(m_strRoundOffConstant);
 
@@ -728,7 +728,7 @@ namespace TickerPlant_UI
 					// remaining principal.
 					l_nPrice = 100 * m_nRedemAmt / (l_nPercentRedeemPerc * l_nCouponRate * (1 + ((l_nLTPDays * m_nYTM) / (l_nDiffDays * 1))));
 
-					if (!(Convert.ToString(l_nPrice).ToUpper() == "INFINITY" || Convert.ToString(l_nPrice).ToUpper() == "-INFINITY" || Convert.ToString(l_nPrice).ToUpper() == "NAN"))
+					if (!(double.IsInfinity(l_nPrice) || double.IsNaN(l_nPrice)))
 					{
 						m_objDataTable.Rows[l_nCurrentRowIndex][TERMINAL_COLUMN_NPRICE] = l_nPrice.ToString(m_strRoundOffConstant);
 
@@ -759,7 +759,7 @@ namespace TickerPlant_UI
 
 					// As with the bullet case, a yield that is zero, infinite or NaN is not
 					// written.
-					if (!((l_nYTM == 0.0d) || (Convert.ToString(l_nYTM).ToUpper() == "INFINITY" || Convert.ToString(l_nYTM).ToUpper() == "-INFINITY" || Convert.ToString(l_nYTM).ToUpper() == "NAN")))
+					if (!((l_nYTM == 0.0d) || (double.IsInfinity(l_nYTM) || double.IsNaN(l_nYTM))))
 					{
 						m_objDataTable.Rows[l_nCurrentRowIndex][TERMINAL_COLUMN_NYTM] = l_nYTM.ToString(m_strRoundOffConstant);
 
