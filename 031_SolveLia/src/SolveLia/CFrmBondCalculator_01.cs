@@ -407,9 +407,9 @@ namespace TickerPlant_UI
                     if (nYieldSum != 0)
                     {
                         dPrice = nYieldSum * 100;
-                        // Infinite or NaN results are detected by their string form and are not
+                        // Infinite or NaN results are detected as such and are not
                         // written to the grid.
-                        if (dPrice != 0 && Convert.ToString(dPrice).ToUpper() != "INFINITY" && Convert.ToString(dPrice).ToUpper() != "-INFINITY" && Convert.ToString(dPrice).ToUpper() != "NAN")
+                        if (dPrice != 0 && !double.IsInfinity(dPrice) && !double.IsNaN(dPrice))
                         {
                             m_objDataTable.Rows[nInputRowIndex][TERMINAL_COLUMN_NPRICE] = dPrice.ToString(m_strRoundOffConstant);
                             if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_NPRICE) && !isMfFlag)
@@ -471,7 +471,7 @@ namespace TickerPlant_UI
                     dtSettDate, dtRedemDate, nCpnAmt, nStepCpnAmt, dtStepDate, nRatioStepRatetoCpnFreq);
 
                     nBondYield = m_nYTM * 100;
-                    if (Convert.ToString(nBondYield).ToUpper() != "INFINITY" && Convert.ToString(nBondYield).ToUpper() != "-INFINITY" && Convert.ToString(nBondYield).ToUpper() != "NAN")
+                    if (!double.IsInfinity(nBondYield) && !double.IsNaN(nBondYield))
                     {
                         m_objDataTable.Rows[nInputRowIndex][TERMINAL_COLUMN_NYTM] = nBondYield.ToString(m_strRoundOffConstant);
                         if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_NYTM) && !isMfFlag)
