@@ -120,5 +120,42 @@ namespace Tests.SolveLia.RateCalculators
                 }
             }
         }
+
+        [Fact]
+        // The same bond with a fixed 6% coupon, issued on 15-Sep-2027 with a short first coupon on 15-Jan-2028: settled on
+        // 15-Oct-2027, it accrues from its issue, 30 days (30/360), so 6 x 30/360 = 0.5, not from 15-Jul-2027, a period
+        // before its first coupon and before it was issued.
+        public void AccruesABondInItsShortFirstCouponPeriodFromItsIssue()
+        {
+            using (CFrmBondCalcView objForm = new CFrmBondCalcView("4|5|1001|STEP29"))
+            {
+                objForm.m_strSymbol = "STEP29";
+                objForm.m_bIsBondFromOtherWindow = true;
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = StepBond(1);
+                    DataRow objBond = f_objDataSet.Tables[0].Rows[0];
+                    objBond["CPN_TYPE"] = "FIXED";
+                    objBond["ISS_DT"] = objBond["FirstAccruedDate"] = "15-Sep-2027";
+                    objBond["FirstCouponDate"] = "15-Jan-2028";
+                };
+                objForm.GetEventBondScheduleInfoEvnt += delegate (int f_nTPNTCode, ref DataSet f_objSchedule) { if (f_nTPNTCode == 77) f_objSchedule = Schedule(); };
+                objForm.m_eventGetTimeStamp += delegate (ref int f_nTime) { f_nTime = QuoteTime(); };
+                objForm.GetEventBCastRequestEvnt += delegate { return new ArrayList { 500, 0, new Hashtable() }; };
+                objForm.SendEventBCastRequestEvnt += delegate { };
+                objForm.SendEventDelBCastRequestEvnt += delegate { };
+                objForm.Show();
+                PumpUntil(() => objForm.Text == "NSE - STEP 2029/BULLET/FIXED/HALF-YEARLY");
+
+                FormFields.Get<CheckBox>(objForm, "m_CheckBoxAutoUpdate").Checked = false;
+                FormFields.Get<TextBox>(objForm, "m_TPTextBoxLTP").Text = "";
+                FormFields.Get<TextBox>(objForm, "m_TPtextBoxYTMValue").Text = "7";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                Label objAccrued = FormFields.Get<Label>(objForm, "m_LabelAccruedAmt");
+                PumpUntil(() => objAccrued.Text != "");
+
+                Assert.Equal("0.5000", objAccrued.Text);
+            }
+        }
     }
 }
