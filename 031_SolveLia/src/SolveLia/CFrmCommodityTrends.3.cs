@@ -249,10 +249,9 @@ namespace TickerPlant_UI
 
                 m_stFilterCriteria.m_nSectorCode = nSectorCode;
 
-                // The record count is reset to 15 when the box is empty, 0, or over 100, and the
-                // reset value is written back to the text box so the user sees the count actually
-                // requested. Negative values pass through unchanged, and non-numeric text throws,
-                // which logs the error and returns -1.
+                // The record count is reset to 15 when the box is empty, below 1, or over 100, and
+                // the reset value is written back to the text box so the user sees the count actually
+                // requested. Non-numeric text throws, which logs the error and returns -1.
                 if (m_TPComboBoxExchange.Text == "MCX" ||
                      m_TPComboBoxExchange.Text == "NCDEX" ||
                     m_TPComboBoxExchange.Text == "BSECOM")
@@ -260,7 +259,7 @@ namespace TickerPlant_UI
                     strNoOfRecords = m_TPTextBoxNoOfRecordsUpdatePanel.Text;
                     if (strNoOfRecords != "")
                     {
-                        if (Convert.ToInt32(strNoOfRecords) == 0 || Convert.ToInt32(strNoOfRecords) > 100)
+                        if (Convert.ToInt32(strNoOfRecords) <= 0 || Convert.ToInt32(strNoOfRecords) > 100)
                             m_TPTextBoxNoOfRecordsUpdatePanel.Text = 15.ToString();
                     }
                     else
@@ -279,7 +278,7 @@ namespace TickerPlant_UI
                     strNoOfRecords = m_TPtextBoxNoOfRecordsPanelInst.Text;
                     if (strNoOfRecords != "")
                     {
-                        if (Convert.ToInt32(strNoOfRecords) == 0 || Convert.ToInt32(strNoOfRecords) > 100)
+                        if (Convert.ToInt32(strNoOfRecords) <= 0 || Convert.ToInt32(strNoOfRecords) > 100)
                             m_TPtextBoxNoOfRecordsPanelInst.Text = 15.ToString();
                     }
                     else
@@ -303,7 +302,7 @@ namespace TickerPlant_UI
                     strNoOfRecords = m_TPtextBoxNoOfRecordsPanelTrading.Text;
                     if (strNoOfRecords != "")
                     {
-                        if (Convert.ToInt32(strNoOfRecords) == 0 || Convert.ToInt32(strNoOfRecords) > 100)
+                        if (Convert.ToInt32(strNoOfRecords) <= 0 || Convert.ToInt32(strNoOfRecords) > 100)
                             m_TPtextBoxNoOfRecordsPanelTrading.Text = 15.ToString();
                     }
                     else
@@ -337,7 +336,7 @@ namespace TickerPlant_UI
                     strNoOfRecords = m_TPtextBoxNoOfRecordsPanelTrading.Text;
                     if (strNoOfRecords != "")
                     {
-                        if (Convert.ToInt32(strNoOfRecords) == 0 || Convert.ToInt32(strNoOfRecords) > 100)
+                        if (Convert.ToInt32(strNoOfRecords) <= 0 || Convert.ToInt32(strNoOfRecords) > 100)
                             m_TPtextBoxNoOfRecordsPanelTrading.Text = 15.ToString();
                     }
                     else
