@@ -61,6 +61,27 @@ namespace Tests.SolveLia.Commodity
         }
 
         [Fact]
+        public void KeysARowWithoutExpiryWithNoExpiryNotThePreviousRows()
+        {
+            WindowDriver.SetVisualDefaults();
+            LogOnWith(2, 1);   // MCX
+            using (CFrmCommodityMarketStatistics objForm = new CFrmCommodityMarketStatistics())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply(1765467300, s_arrColumns, new[] { "GOLD", "GOLD", "FUTCOM", "05-Feb-2027", "232001", "71250", "1520", "0" },
+                                                                   new[] { "MCXMETLDEX", "MCXMETLDEX", "FUTIDX", "", "232003", "15120", "40", "0" });
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<global::FennoRel.TickerPlantPagingDataGridView>(objForm, "m_dgvGridView").m_dgvGridView;
+                PumpUntil(() => dgvGrid.Rows.Count == 2 && Cell(dgvGrid, 1, "Key") != "");
+
+                // The key's fifth field is the expiry: none for the index row, not GOLD's of the row before.
+                Assert.Equal("0", Cell(dgvGrid, 1, "Key").Split('|')[4]);
+            }
+        }
+
+        [Fact]
         public void ListsNoExchangeAndNamesNoSegmentWithoutACommodityPrivilege()
         {
             WindowDriver.SetVisualDefaults();
