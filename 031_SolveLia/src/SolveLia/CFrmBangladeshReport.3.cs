@@ -540,9 +540,11 @@ namespace TickerPlant_UI
                     FillYear(m_ComboboxBDSEYear, m_dtManu2Year);
                     break;
             }  
-            // Setting index 0 assumes that FillYear added at least one year. An empty list does
-            // not accept index 0.
-            m_ComboboxBDSEYear.SelectedIndex = 0;
+            // The first year is selected when FillYear added any; an empty list stays empty.
+            if (m_ComboboxBDSEYear.Items.Count > 0)
+            {
+                m_ComboboxBDSEYear.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
