@@ -96,6 +96,21 @@ namespace Tests.SolveLia.EquityReports
         }
 
         [Fact]
+        public void AsksForAMonthlyReportWhoseYearListIsEmpty()
+        {
+            List<string> objFilters = new List<string>();
+            using (CFrmBangladeshReport objForm = Open(objFilters))
+            {
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count == 2);
+
+                // Money Supply (M2) with no years in the lists: the report is still asked for, without a month or year.
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxBangladeshReport").Text = "Money Supply (M2)";
+                PumpUntil(() => objFilters[objFilters.Count - 1] == "|1=5|");
+            }
+        }
+
+        [Fact]
         public void SendsTheDateRangeOnlyWhenBothDatesAreFilled()
         {
             List<string> objFilters = new List<string>();
