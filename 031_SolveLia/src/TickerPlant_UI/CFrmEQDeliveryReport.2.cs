@@ -445,9 +445,9 @@ namespace TickerPlant_UI
 								m_TPComboboxSymbol.SelectedIndex = 0;
 							}
 						}
-						// The picker always holds at least the placeholder, so an item is always
-						// selected at this point.
-						if (m_TPComboboxSymbol.SelectedItem.ToString().Equals(null)==false &&  m_TPComboboxSymbol.SelectedItem.ToString().Equals("")==false)
+						// The picker always holds at least the placeholder, but it may have no
+						// selection when the flag was already cleared.
+						if (m_TPComboboxSymbol.SelectedItem != null && m_TPComboboxSymbol.SelectedItem.ToString().Equals(null)==false &&  m_TPComboboxSymbol.SelectedItem.ToString().Equals("")==false)
 						{
 							m_strSymbol = m_TPComboboxSymbol.SelectedItem.ToString();
 							m_stFilterCriteria.m_strSymbol = m_strSymbol;																	
@@ -497,7 +497,7 @@ namespace TickerPlant_UI
 								m_TPComboboxSymbol.SelectedIndex = 0;
 							}
 						}
-						if (m_TPComboboxSymbol.SelectedItem.ToString().Equals(null)==false && m_TPComboboxSymbol.SelectedItem.ToString().Equals("")==false)
+						if (m_TPComboboxSymbol.SelectedItem != null && m_TPComboboxSymbol.SelectedItem.ToString().Equals(null)==false && m_TPComboboxSymbol.SelectedItem.ToString().Equals("")==false)
 						{
 							m_strSymbol = m_TPComboboxSymbol.SelectedItem.ToString();
 							m_stFilterCriteria.m_strSymbol = m_strSymbol;						
