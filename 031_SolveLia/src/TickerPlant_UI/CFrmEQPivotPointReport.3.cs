@@ -55,9 +55,7 @@ namespace TickerPlant_UI
                         m_nSegmentId = Convert.ToInt32(objDR[TERMINAL_COLUMN_NSEGMENTID]);
                         m_nInstrumentId = Convert.ToInt32(objDR["nInstrumentType"]);
                         // Only NSEFO/NSEFUTSTK, BSECM/BSEEQUITY and MCXSX/MCXSX_EQ_FUT rows set
-                        // strKey and strSymbol. Any other segment or instrument keeps the values
-                        // left by the previous row, because these locals are declared outside the
-                        // loop.
+                        // strKey and strSymbol. Any other segment or instrument is skipped.
                         switch (m_nSegmentId)
                         {
                             #region NSE
@@ -66,20 +64,17 @@ namespace TickerPlant_UI
                                 {
                                     case (int)CCommonConstants.TICKERPLANT_INSTRUMENT_TYPE.NSEFUTSTK:
                                         {
-                                            // A conversion failure in this block is swallowed. The
-                                            // row then continues with whatever key, symbol and
-                                            // description values were set before the failure.
+                                            // A conversion failure in this block skips the row.
                                             try
                                             {
-                                                strSymbol = ""; strSeries = "";
+                                                strSymbol = ""; strSeries = ""; nScripCode = 0;
                                                 nToken = Convert.ToInt32(objDR[TERMINAL_COLUMN_NFTCODE]);
                                                 strSymbol = Convert.ToString(objDR["sSymbol"]);
                                                 strSeries = Convert.ToString(objDR[TERMINAL_COLUMN_SSERIES]);
 
                                                 // nScripCode is assigned only when the column is
-                                                // non-empty. Otherwise it keeps the previous row's
-                                                // value, and the S&P/volume test below depends on
-                                                // that value.
+                                                // non-empty. Otherwise it stays 0, and the S&P/volume
+                                                // test below depends on that value.
                                                 if (Convert.ToString(objDR["nScripCode"]) != "")
                                                 {
                                                     nScripCode = Convert.ToInt32(objDR["nScripCode"]);
@@ -113,15 +108,18 @@ namespace TickerPlant_UI
 
                                                     // The first character of the market-type text is
                                                     // passed as the engine byte. An empty value throws
-                                                    // here and is swallowed by the catch above.
+                                                    // here and the catch below skips the row.
                                                     CNSEEQTouchlineDetail.CreateKey(m_nSegmentId, m_nInstrumentId, nToken, Encoding.ASCII.GetBytes(strSeries), Convert.ToByte(strEngineCode[0]), ref strKey);
                                                 }
                                             }
                                             catch (Exception)
                                             {
+                                                continue;
                                             }
                                         }
                                         break;
+                                    default:
+                                        continue;
                                 }
                                 break;
                             #endregion
@@ -134,7 +132,7 @@ namespace TickerPlant_UI
                                         {
                                             try
                                             {
-                                                strSymbol = ""; strDisplayGroup = "";
+                                                strSymbol = ""; strDisplayGroup = ""; nScripCode = 0;
                                                 nToken = Convert.ToInt32(objDR[TERMINAL_COLUMN_NFTCODE]);
                                                 strSymbol = Convert.ToString(objDR["sSymbol"]);
                                                 if (Convert.ToString(objDR["nScripCode"]) != "")
@@ -168,9 +166,12 @@ namespace TickerPlant_UI
                                             }
                                             catch (Exception)
                                             {
+                                                continue;
                                             }
                                         }
                                         break;
+                                    default:
+                                        continue;
                                 }
                                 break;
                             #endregion
@@ -184,7 +185,7 @@ namespace TickerPlant_UI
                                             // This branch has no try/catch. A conversion failure
                                             // here goes to the outer handler, which logs it and
                                             // shows only the rows already built.
-                                            strSymbol = ""; strSeries = "";
+                                            strSymbol = ""; strSeries = ""; nScripCode = 0; volume = "";
                                             nToken = Convert.ToInt32(objDR[TERMINAL_COLUMN_NFTCODE]);
                                             strSymbol = Convert.ToString(objDR["sSymbol"]);
                                             strSeries = Convert.ToString(objDR[TERMINAL_COLUMN_SSERIES]);
@@ -200,9 +201,13 @@ namespace TickerPlant_UI
                                             }
                                         }
                                         break;
+                                    default:
+                                        continue;
                                 }
                                 break;
                             #endregion
+                            default:
+                                continue;
                         }
 
                         // With a portfolio applied, only rows whose key is in the profile
@@ -257,10 +262,10 @@ namespace TickerPlant_UI
                         {
                             if (m_TPComboBoxPeriod.Text == "Weekly")
                             {
-                                // In Weekly mode a zero volume also falls back to the bare symbol.
-                                // A non-numeric volume throws and ends the whole rebuild through
-                                // the outer catch.
-                                if (Convert.ToInt32(volume) == 0)
+                                // In Weekly mode a zero or empty volume also falls back to the bare
+                                // symbol. A non-numeric volume throws and ends the whole rebuild
+                                // through the outer catch.
+                                if (string.IsNullOrEmpty(volume) || Convert.ToInt32(volume) == 0)
                                 {
                                     objDRBkp["sDescription"] = strSymbol;
                                     m_nMsgType = 2;
