@@ -353,11 +353,10 @@ namespace TickerPlant_UI
                                 {
                                     upsidegap = m_dOpenGap;
                                 }
-                                // A row is built when there is no gap at all, or when either gap
-                                // reaches its configured threshold. Because thresholds are
-                                // compared against 0 for the unset side, a zero threshold admits
-                                // every gapped message.
-                                if (m_dOpenGap == 0 || ((upsidegap >= m_objEventTrackerConfig.m_nUpSideGapValue) || (downsidegap >= m_objEventTrackerConfig.m_nDownSideGapValue)))
+                                // A row is built when there is no gap at all, or when the gap on
+                                // the side named in the message reaches its configured threshold;
+                                // the unset side is not compared.
+                                if (m_dOpenGap == 0 || ((upsidegap != 0 && upsidegap >= m_objEventTrackerConfig.m_nUpSideGapValue) || (downsidegap != 0 && downsidegap >= m_objEventTrackerConfig.m_nDownSideGapValue)))
                                 {
                                     // The hidden Key, SymbolForChart and SeriesForChart columns
                                     // are added the first time a row is built, since the table
@@ -499,11 +498,9 @@ namespace TickerPlant_UI
                                     }
                                     if (objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgCode == (ushort)ENUM_MsgCodes.EMC_CLOSE_HIGH && m_objEventTrackerConfig.m_bDayHigh == true && m_objEventTrackerConfig.m_bWeekHigh == false)
                                     {
-                                        // The start index comes from the first "/" but the length
-                                        // from the last one. When the text has more than one
-                                        // slash, the slice can run past the end of the string and
-                                        // throw, sending the message to the catch.
-                                        strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                        // Both the start index and the length are taken from the
+                                        // last "/".
+                                        strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                             strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                     }
 
@@ -543,7 +540,7 @@ namespace TickerPlant_UI
                                     }
                                     if (objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgCode == (ushort)ENUM_MsgCodes.EMC_CLOSE_LOW && m_objEventTrackerConfig.m_bDayLow == true && m_objEventTrackerConfig.m_bWeekLow == false)
                                     {
-                                        strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                        strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                             strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                     }
 
@@ -764,7 +761,7 @@ namespace TickerPlant_UI
                                             m_objDataSet.Tables[0].Rows.InsertAt(objDataRow, 0);
                                             ColorText(objTickerPlantEventTrackerFAO);
                                         }
-                                        if (objDataRow.RowState != DataRowState.Detached)
+                                        if (objDataRow.RowState != DataRowState.Detached && m_objDataSet.Tables[0].Rows.Count > 100)
                                         {
                                             m_objDataSet.Tables[0].Rows.RemoveAt(100);
                                         }
