@@ -72,7 +72,8 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hit = m_dgvGridView.HitTest(e.X, e.Y);
                     if (hit.RowIndex >= 0)
                     {
-                        m_dgvGridView[hit.ColumnIndex, hit.RowIndex].Selected = true;
+                        int l_nColumnIndex = hit.ColumnIndex >= 0 ? hit.ColumnIndex : m_dgvGridView.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+                        m_dgvGridView[l_nColumnIndex, hit.RowIndex].Selected = true;
                     }
                 }
             }
@@ -797,6 +798,7 @@ namespace TickerPlant_UI
                 m_objFrmEventTrackerConfiguration.m_EventConfApply += new CFrmEventTrackerConfiguration.m_objConfigurationApply(m_objEventTrackerConfiguration_m_EventConfApply);
                 m_objFrmEventTrackerConfiguration.TopMost = true;
                 m_objFrmEventTrackerConfiguration.ShowDialog();
+                m_objFrmEventTrackerConfiguration.Dispose();
             }
             catch (Exception ex)
             {
