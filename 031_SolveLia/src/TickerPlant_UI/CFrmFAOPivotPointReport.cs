@@ -504,8 +504,8 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_TPComboBoxPortfolio_Click(object sender, EventArgs e)
         {
-            this.m_TPComboBoxPortfolio.SelectedIndex = 0;
             string strTempString = this.m_TPComboBoxPortfolio.Text;
+            this.m_TPComboBoxPortfolio.SelectedIndex = 0;
             this.m_TPComboBoxPortfolio.Items.Clear();
             this.m_TPComboBoxPortfolio.Items.Add(TERMINAL_PIVOT_POINT_SELECT);
             this.m_TPComboBoxPortfolio.SelectedIndex = 0;
@@ -1531,7 +1531,11 @@ namespace TickerPlant_UI
                         }
                       }
                     
-                    catch (Exception) { }
+                    catch (Exception objException)
+                    {
+                        CErrorLog.WriteLog("CFrmFAOPivotPointReport", "m_ToolStripMenuItemChart_Click()", objException.Message, (Int16)ERRORLEVEL.FATAL);
+                        return;
+                    }
                     // The exchange prefix follows the segment of the last row read from the
                     // response, not the exchange combo.
                     switch (m_nSegmentId)
