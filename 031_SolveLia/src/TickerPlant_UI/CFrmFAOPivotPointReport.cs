@@ -1433,7 +1433,7 @@ namespace TickerPlant_UI
                 }
                 // Keys are collected once each from all grid rows, which means only the current
                 // page. The list is cleared after the event so the next export starts empty.
-                m_objArrayKeyCollection.Clear();
+                m_objKeyArrayList.Clear();
                 for (int nCurRows = 0; nCurRows < m_dgvGridView.Rows.Count; nCurRows++)
                 {
                     if (!m_objKeyArrayList.Contains(m_dgvGridView.Rows[nCurRows].Cells["Key"].Value))
