@@ -1967,7 +1967,7 @@ namespace TickerPlant_UI
             try
             {
                 if ((m_dgvGridView.RowCount <= 0)) return;
-                m_objArrayKeyCollection.Clear();
+                m_objKeyArrayList.Clear();
                 for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
                 {
                     // Duplicate keys are dropped before export. The list is cleared after the
