@@ -3323,7 +3323,7 @@ namespace TickerPlant_UI
                 // The rows' keys are collected in m_objKeyArrayList with duplicates skipped.
                 // InsertMsgCode then changes the list by reference before the event is raised. The
                 // list is cleared afterwards, so each export starts empty.
-                m_objArrayKeyCollection.Clear();
+                m_objKeyArrayList.Clear();
                 for (int nRowCount = 0; nRowCount < m_dgvGridView.Rows.Count; nRowCount++)
                 {
                     // Contains compares the boxed cell values, so identical key strings are sent
