@@ -2227,7 +2227,7 @@ namespace TickerPlant_UI
 
                 // Keys are deduplicated before export. The list is cleared afterwards so a later
                 // export does not repeat old keys.
-                m_objArrayKeyCollection.Clear();
+                m_objKeyArrayList.Clear();
 
                 for (int i = CUIConstants.TERMINAL_FAO_PIVOT_POINT_REPORT_COLUMN_INDEX_ZERO; i < m_dgvGridView.Rows.Count; i++)
                 {
