@@ -542,9 +542,9 @@ namespace TickerPlant_UI
                 if (m_dgvGridView.RowCount <= 0)
                     return;
 
-                // This clears m_objArrayKeyCollection. The keys are gathered in m_objKeyArrayList,
-                // which is emptied only after the event has been raised.
-                m_objArrayKeyCollection.Clear();
+                // The keys are gathered in m_objKeyArrayList, which is emptied before they are
+                // gathered and again after the event has been raised.
+                m_objKeyArrayList.Clear();
 
                 for (int i = 0; i < m_dgvGridView.Rows.Count; i++)
                 {
