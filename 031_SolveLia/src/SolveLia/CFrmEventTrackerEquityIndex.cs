@@ -1381,11 +1381,11 @@ namespace TickerPlant_UI
                                     }
 
                                     // A row is kept when there is no gap at all, or when the gap
-                                    // in its direction reaches the configured threshold. Take an
-                                    // up-gap threshold of 1.5: an up gap of 2.50 passes, and 1.20
-                                    // is dropped. Day, 52-week and lifetime messages carry a zero
-                                    // gap, so they always pass this test.
-                                    if (m_dOpenGap == 0 || l_dIncreaseGap >= m_objEventTrackerConfig.m_nUpSideGapValue || l_dDecreaseGap >= m_objEventTrackerConfig.m_nDownSideGapValue)
+                                    // in its direction reaches the configured threshold; the unset
+                                    // side is not compared. Take an up-gap threshold of 1.5: an up
+                                    // gap of 2.50 passes, and 1.20 is dropped. Day, 52-week and
+                                    // lifetime messages carry a zero gap, so they always pass this test.
+                                    if (m_dOpenGap == 0 || (l_dIncreaseGap != 0 && l_dIncreaseGap >= m_objEventTrackerConfig.m_nUpSideGapValue) || (l_dDecreaseGap != 0 && l_dDecreaseGap >= m_objEventTrackerConfig.m_nDownSideGapValue))
                                     {
                                         //Check if Column/ if not add columns.
                                         if (!m_objDataSet.Tables[0].Columns.Contains("Key"))
