@@ -3253,6 +3253,7 @@ namespace TickerPlant_UI
                 m_objFrmEventTrackerConfiguration.m_EventConfApply += new CFrmEventTrackerConfiguration.m_objConfigurationApply(m_objEventTrackerConfiguration_m_EventConfApply);
                 m_objFrmEventTrackerConfiguration.TopMost = true;
                 m_objFrmEventTrackerConfiguration.ShowDialog();
+                m_objFrmEventTrackerConfiguration.Dispose();
             }
             catch (Exception l_objEx)
             {
