@@ -2629,7 +2629,7 @@ namespace TickerPlant_UI
                         // CR : 29035: Client side: Event Tracker: Export TO MarketWatch Does not work- Null value and 
                         // no column prsent for key was handled: Start.
                         if (m_dgvGridView.Rows[l_nCounter].Cells["Key"].Value != null &&
-                            m_dgvGridView.Rows[l_nCounter].Cells["Key"].Value != (object)"" &&
+                            m_dgvGridView.Rows[l_nCounter].Cells["Key"].Value.ToString() != "" &&
                             !m_objKeyArrayList.Contains(m_dgvGridView.Rows[l_nCounter].Cells["Key"].Value))
                         // CR : 29035: Client side: Event Tracker: Export TO MarketWatch Does not work- Null value and 
                         // no column prsent for key was handled: End.
