@@ -92,5 +92,45 @@ namespace Tests.SolveLia.EquityReports
                 Assert.Equal(nAsked, objRequests.Count);
             }
         }
+
+        // EQ > Pivot Point, BSE, Weekly: a scrip that has a scrip code but no volume in the reply is shown by its bare
+        // symbol, and the scrips after it still show.
+        [Fact]
+        public void WeeklyBseReplyShowsAScripWithNoVolume()
+        {
+            LogOnWith(4, 1, 3, 1, 34, 3);
+            DataSet objReply = Reply();
+            objReply.Tables[0].Columns.Add(frmUIBase.TERMINAL_COLUMN_GROUP_NAME);
+            objReply.Tables[0].Rows.Clear();
+            object[] objNoVolume = Row("ITC", 1660, "500875", 460, 440, 450);
+            objNoVolume[0] = "3";
+            objNoVolume[7] = "";
+            objReply.Tables[0].Rows.Add(objNoVolume)[frmUIBase.TERMINAL_COLUMN_GROUP_NAME] = "A";
+            object[] objWithVolume = Row("RELIANCE", 2885, "500325", 120, 95, 110);
+            objWithVolume[0] = "3";
+            objReply.Tables[0].Rows.Add(objWithVolume)[frmUIBase.TERMINAL_COLUMN_GROUP_NAME] = "A";
+            int nAsked = 0;
+            using (CFrmEQPivotPointReport objForm = new CFrmEQPivotPointReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    nAsked++;
+                    f_objDataSet = objReply.Copy();
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => nAsked >= 1);
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").Text = "BSE";
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxPeriod").Text = "Weekly";
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxFormula").Text = "Avg(P.High + P.Low + P.Close)";
+                int nBefore = nAsked;
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                PumpUntil(() => nAsked > nBefore);
+                Pump(500);
+                Assert.Equal(new[] { "RELIANCE A", "ITC" }, new[] { Cell(dgvGrid, 0, "sDescription"), Cell(dgvGrid, 1, "sDescription") });
+                Assert.Equal("450.00", Cell(dgvGrid, 1, "PP"));
+            }
+        }
+
     }
 }
