@@ -132,5 +132,43 @@ namespace Tests.SolveLia.EquityReports
             }
         }
 
+        // EQ > Pivot Point with the Volume field taken off in Select Fields: Get Quote and Time and Sales on a row leave
+        // the window up (the handlers have no catch).
+        [Fact]
+        public void GetQuoteAndTimeAndSalesWithTheVolumeFieldTakenOff()
+        {
+            LogOnWith(4, 1, 3, 1, 34, 3);
+            int nAsked = 0;
+            using (CFrmEQPivotPointReport objForm = new CFrmEQPivotPointReport())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    nAsked++;
+                    f_objDataSet = Reply();
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => nAsked >= 1);
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxExchange").Text = "NSE";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                PumpUntil(() => dgvGrid.Rows.Count == 2 && Cell(dgvGrid, 0, "sDescription") == "INFY EQ");
+
+                // The fields shown but Volume, as the Select Fields dialog hands them back.
+                CUIColumnInfo objShown = FormFields.Get<CUIColumnInfo>(objForm, "m_objColumnInfo");
+                CUIColumnInfo objChosen = new CUIColumnInfo();
+                int nChosen = 0;
+                for (int i = 0; i < objShown.ColumnProperites.m_nNoOfSelectedColumns; i++)
+                    if (Encoding.ASCII.GetString(objShown.m_objColumnAttr[i].m_btName).TrimEnd('\0') != "Volume")
+                        objChosen.m_objColumnAttr[nChosen++] = objShown.m_objColumnAttr[i];
+                objChosen.ColumnProperites.m_nNoOfSelectedColumns = nChosen;
+                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", objChosen);
+                Assert.False(dgvGrid.Columns.Contains("Volume"));
+
+                dgvGrid.CurrentCell = dgvGrid.Rows[0].Cells["sDescription"];
+                FormFields.Call(objForm, "m_ToolStripMenuItemGetQuote_Click", null, EventArgs.Empty);
+                FormFields.Call(objForm, "m_ToolStripMenuItemTimeAndSales_Click", null, EventArgs.Empty);
+                Assert.True(objForm.Visible);
+            }
+        }
     }
 }
