@@ -77,5 +77,32 @@ namespace Tests.SolveLia.EventTrackerConfiguration
                 Assert.Equal("2500.00", BulkDealGrid.Cell(dgvGrid, 0, "nLastTradedPrice"));
             }
         }
+
+        // A contracts traded value with decimals is refused with the format message and the dialog stays open, as the
+        // window keeps the contracts as a whole number.
+        [Fact]
+        public void RefusesADecimalContractsTradedValue()
+        {
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmOnlineBulkDeal objForm = new CFrmOnlineBulkDeal())
+            {
+                objForm.Show();
+                Application.DoEvents();
+                bool bOpenAfterRefusal = false;
+                using (ModalDialog<CFrmEventTrackerConfiguration> objDialog = new ModalDialog<CFrmEventTrackerConfiguration>(f_objDialog =>
+                {
+                    FormFields.Get<TextBox>(f_objDialog, "m_TextBoxContractTrdLessThan").Text = "1.5";
+                    FormFields.Get<Button>(f_objDialog, "m_BtnApply").PerformClick();
+                    WindowDriver.Wait(() => objBoxes.Texts.Count > 0);
+                    bOpenAfterRefusal = f_objDialog.Visible;
+                }))
+                {
+                    FormFields.Call(objForm, "m_BtnConfig_Click", null, System.EventArgs.Empty);
+                    objDialog.Rethrow();
+                }
+                Assert.True(bOpenAfterRefusal);
+                Assert.Equal(new[] { "Contract Traded is not in Correct Format" }, objBoxes.Texts.ToArray());
+            }
+        }
     }
 }
