@@ -108,5 +108,32 @@ namespace Tests.SolveLia.FAOPivotPointReport
                 Assert.Equal(nAsked, objRequests.Count);
             }
         }
+
+        // A predefined portfolio picked in the Portfolio box stays picked when the user clicks the box again, which
+        // lists the portfolios afresh.
+        [Fact]
+        public void KeepsThePickedPortfolioWhenThePortfolioBoxIsClickedAgain()
+        {
+            LogOnWith(4, 2);   // NSE F&O
+            using (CFrmFAOPivotPointReport objForm = new CFrmFAOPivotPointReport())
+            {
+                objForm.m_objEventGetExpiryDates += delegate (string f_strExchange, string f_strInstrumentId, string f_strInstrument, ref ArrayList f_objExpiries)
+                {
+                    f_objExpiries = new ArrayList { "26 DEC 2025", "29 JAN 2026" };
+                };
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply();
+                };
+                objForm.Show();
+                Pump(300);
+                FormFields.Get<ToolStripMenuItem>(objForm, "m_MenuItemPreDefined").Checked = true;
+                ComboBox cboPortfolio = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxPortfolio");
+                FormFields.Call(objForm, "m_TPComboBoxPortfolio_Click", cboPortfolio, EventArgs.Empty);
+                cboPortfolio.SelectedItem = "#NSE FUT NEXT.N";
+                FormFields.Call(objForm, "m_TPComboBoxPortfolio_Click", cboPortfolio, EventArgs.Empty);
+                Assert.Equal("#NSE FUT NEXT.N", cboPortfolio.Text);
+            }
+        }
     }
 }
