@@ -698,8 +698,8 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Applies settings chosen in the visual settings dialog, closes the dialog, and re-enables
-        /// the one-time tick recolouring. The settings are written to XML only when f_bSave is set.
+        /// Applies settings chosen in the visual settings dialog, recolours the ticks through
+        /// GridColorChange and closes the dialog. The settings are written to XML only when f_bSave is set.
         /// </summary>
         public void m_objVisualSettings_SetNewVisualSettings(CVisualSettingStructure f_objVisualSettings, bool f_bSave)
         {
@@ -736,7 +736,8 @@ namespace TickerPlant_UI
                 GridColorChange();                
                 m_objVisualSettingWorkSpace = f_objVisualSettings;                              
                 m_objVisualSettings.Close();
-                m_bIsCellPaintingAllowed = true;                
+                // GridColorChange has already recoloured every row, so no cell paint pass is requested.
+                m_bIsCellPaintingAllowed = false;
                 if (f_bSave)
                 {
                     WriteXMLVisualSettings(this.Name, f_objVisualSettings);
