@@ -829,8 +829,8 @@ namespace TickerPlant_UI
                 GridColorChange();
                 m_objVisualSettingWorkSpace = f_objVisualSettings;
                 m_objVisualSettings.Close();
-                // This arms a single recolouring pass in CellPainting for the next paint.
-                m_bIsCellPaintingAllowed = true;
+                // GridColorChange has already recoloured every row, so no cell paint pass is requested.
+                m_bIsCellPaintingAllowed = false;
                 if (f_bSave)
                 {
                     WriteXMLVisualSettings(this.Name, f_objVisualSettings);
