@@ -110,8 +110,8 @@ namespace TickerPlant_UI
     private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCopyObject;
     private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
     /// <summary>
-    /// Set only after new visual settings are applied, so CellPainting recolours ticks once and
-    /// then clears it.
+    /// Not set by new visual settings, which GridColorChange recolours. When set, CellPainting
+    /// recolours ticks once and then clears it.
     /// </summary>
     private bool m_bIsCellPaintingAllowed = false;
     private Size l_ObjRestoreSize;
@@ -817,8 +817,8 @@ namespace TickerPlant_UI
 
         m_objVisualSettingWorkSpace = f_objVisualSettings;
         m_objVisualSettings.Close();
-        // Lets the next CellPainting pass recompute tick colours once with the new colours.
-        m_bIsCellPaintingAllowed = true;
+        // GridColorChange has already recoloured every row, so no cell paint pass is requested.
+        m_bIsCellPaintingAllowed = false;
         if (f_bSave == true)
         {
           WriteXMLVisualSettings(this.Name, f_objVisualSettings);
