@@ -663,8 +663,8 @@ namespace TickerPlant_UI
                 this.GridColorChange();
                 base.m_objVisualSettingWorkSpace = f_objVisualSettings;
                 m_objVisualSettings.Close();
-                // This lets the next CellPainting run recolour all rows once with the new colours.
-                this.m_bIsCellPaintingAllowed = true;
+                // GridColorChange has already recoloured every row, so no cell paint pass is requested.
+                this.m_bIsCellPaintingAllowed = false;
                 if (f_bSave)
                 {
                     this.WriteXMLVisualSettings(base.Name, f_objVisualSettings);
@@ -2074,7 +2074,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Runs once after new visual settings are applied (m_bIsCellPaintingAllowed). It is
+        /// Runs once while m_bIsCellPaintingAllowed is set, which new visual settings no longer do. It is
         /// triggered by painting any data cell in column 0, and then recolours every row against
         /// the stored baseline values. The flag is cleared at the end so later paints do nothing. A
         /// row whose Key is not in the hashtable makes report null, and the exception stops the
