@@ -357,8 +357,8 @@ namespace TickerPlant_UI
                 m_objVisualSettings.Close();
 
 
-                // The next cell paint recolours every price cell against the cached values.
-                m_bIsCellPaintingAllowed = true;
+                // GridColorChange has already recoloured every row, so no cell paint pass is requested.
+                m_bIsCellPaintingAllowed = false;
                 if (f_bSave)
                 {
                     WriteXMLVisualSettings(Name, f_objVisualSettings);
@@ -1865,8 +1865,8 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Recolours the price cells against the cache once after new visual settings are applied.
-        /// m_bIsCellPaintingAllowed is set by m_objVisualSettings_SetNewVisualSettings and cleared
+        /// Recolours the price cells against the cache once while m_bIsCellPaintingAllowed is set;
+        /// new visual settings no longer set it, as GridColorChange recolours the grid. It is cleared
         /// here. The check on column 0 limits the work to one paint of a data row.
         /// </summary>
         private void m_dgvGridView_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
