@@ -77,7 +77,8 @@ namespace TickerPlant_UI
         public event SendEventDelBCastRequest SendEventDelBCastRequestEvnt;
         public event GetWareHouseBCastRequest GetWareHouseBCastRequestEvnt;
         /// <summary>
-        /// Set by new visual settings. It makes the next first-column paint recolour all rows once.
+        /// Not set by new visual settings, which GridColorChange recolours. When set, the next
+        /// first-column paint recolours all rows once.
         /// </summary>
         private bool m_bIsCellPaintingAllowed = false;
         private Object m_nLockVar = new Object();
@@ -363,8 +364,8 @@ namespace TickerPlant_UI
                 GridColorChange();
                 m_objVisualSettingWorkSpace = f_objVisualSettings;
                 this.m_objVisualSettings.Close();
-                // Arms the one-time recolour in m_dgvGridView_CellPainting.
-                m_bIsCellPaintingAllowed = true;
+                // GridColorChange has already recoloured every row, so no cell paint pass is requested.
+                m_bIsCellPaintingAllowed = false;
                 if (f_bSave == true)
                 {
                     WriteXMLVisualSettings(this.Name, f_objVisualSettings);
