@@ -2398,7 +2398,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Runs on the UI thread after ProcessFunctionAsync. It rebinds the grid, sets the
         /// last-update text, drops the previous live subscription, checks the limit and then
-        /// subscribes to the keys CreateKey gathered. Any exception here is swallowed, so a failure
+        /// subscribes to the keys CreateKey gathered. Any exception here is logged; a failure
         /// part way can leave the grid bound but the subscription unchanged.
         /// </summary>
         public override void CallBackOnMainThread()
@@ -2498,8 +2498,9 @@ namespace TickerPlant_UI
                     this.SendEventBCastRequestEvnt(this, this.m_objKey, 1);
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                CErrorLog.WriteLog(this.m_strFormName, "CallBackOnMainThread()", exception.Message, 3);
             }
             finally
             {
