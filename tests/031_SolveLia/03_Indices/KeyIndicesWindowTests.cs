@@ -91,5 +91,29 @@ namespace Tests.SolveLia.Indices
                 Assert.Equal("Select Options", cboIndices.Text);
             }
         }
+
+        // A saved row order (the workspace's report type) that names only some indices: the indices it does not name are
+        // still shown, after the saved ones.
+        [Fact]
+        public void KeepsTheIndicesThatTheSavedOrderDoesNotName()
+        {
+            using (CFrmKeyIndices objForm = new CFrmKeyIndices())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = Reply(1765467100,
+                        new object[] { "S&P BSE SENSEX", "81250.75", "-120.5", "5", "3", "SENSEX" },
+                        new object[] { "NIFTY 50", "24810.2", "0", "6", "3", "NIFTY" });
+                };
+                objForm.ReportType = "@3~1~3~6~NIFTY";
+                objForm.Show();
+
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.DataSource != null && dgvGrid.Rows.Count > 0);
+
+                Assert.Equal(new[] { "NIFTY 50", "S&P BSE SENSEX" },
+                    dgvGrid.Rows.Cast<DataGridViewRow>().Select(objRow => Convert.ToString(objRow.Cells["IndexName"].Value)).ToArray());
+            }
+        }
     }
 }
