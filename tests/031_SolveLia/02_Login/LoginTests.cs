@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using TickerPlant_Common;
@@ -54,6 +55,31 @@ namespace Tests.SolveLia
                 Assert.Equal(new[] { "Password Should Be Greater Than 6 Characters.", "Only AlphaNumeric Characters are Allowed",
                                      "New Password And Confirm Password Should Be Same." }, objBoxes.Texts);
                 Assert.Equal(2, arrLogins.Count);
+            }
+        }
+
+        // After an update the main program restarts with the login kept in TempLoginInfo.dat: the dialog takes it and
+        // still offers its time zones.
+        [Fact]
+        public void LoginKeptOverARestartStillOffersTheTimeZones()
+        {
+            tagTerminalLoginInfo stLogin = new tagTerminalLoginInfo();
+            stLogin.UserId = new byte[101];
+            Encoding.ASCII.GetBytes("trader01").CopyTo(stLogin.UserId, 0);
+            stLogin.Password = new byte[101];
+            Encoding.ASCII.GetBytes("secret99").CopyTo(stLogin.Password, 0);
+            stLogin.NewPassword = new byte[101];
+            stLogin.ConfrmPassword = new byte[101];
+            byte[] arrBytes = new byte[System.Runtime.InteropServices.Marshal.SizeOf(stLogin)];
+            System.Runtime.InteropServices.GCHandle objPin = System.Runtime.InteropServices.GCHandle.Alloc(arrBytes, System.Runtime.InteropServices.GCHandleType.Pinned);
+            System.Runtime.InteropServices.Marshal.StructureToPtr(stLogin, objPin.AddrOfPinnedObject(), false);
+            objPin.Free();
+            File.WriteAllBytes(CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\TempLoginInfo.dat", arrBytes);
+            using (CFrmLogin objLogin = new CFrmLogin())
+            {
+                objLogin.Show();
+                Assert.Equal("trader01", FormFields.Get<TextBox>(objLogin, "m_TxtBoxUserId").Text);
+                Assert.Contains("(GMT +05:30) Chennai, Kolkata, Mumbai, New Delhi", FormFields.Get<ComboBox>(objLogin, "m_ComboboxTimeZone").Items.Cast<string>());
             }
         }
     }
