@@ -96,6 +96,39 @@ namespace Tests.SolveLia.Commodity
             }
         }
 
+        // A touchline that raises a row's last price colours it as an up tick; new visual settings then give it the new
+        // up-tick colour, which the next paint keeps (046: COMDTY > LME Report > 24 Hours > Composite, Visual Settings).
+        [Fact]
+        public void AnUpTickTakesTheNewUpTickColourOfNewVisualSettings()
+        {
+            WindowDriver.SetVisualDefaults();
+            using (Form objForm = Open(typeof(CFrmLMEReport24HrsInterofficeComposite), new List<tagInfoFeedRequestStructure>(), new ArrayList(), 0))
+            {
+                CFrmLMEReport24HrsInterofficeComposite objWindow = (CFrmLMEReport24HrsInterofficeComposite)objForm;
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                WindowDriver.Wait(() => dgvGrid.Rows.Count >= 2 && Convert.ToString(dgvGrid.Rows[0].Cells["Key"].Value) == "7|1|1001|AL");
+                TickerPlant_LME.CTickerPlantLMETouchline objTouchline = new TickerPlant_LME.CTickerPlantLMETouchline();
+                objTouchline.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
+                objTouchline.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
+                objTouchline.m_nFTCode = 1001;
+                Encoding.ASCII.GetBytes("AL").CopyTo(objTouchline.m_btExchangeSymbol, 0);
+                objTouchline.m_nPriceMultiplier = 4;
+                objTouchline.m_objTickerPlantLMEOHLC.m_nCloseRate = 22600000;
+                objWindow.ProcessMessage(objTouchline);
+                Assert.Equal("2260.0000", Convert.ToString(dgvGrid.Rows[0].Cells["nLastTradedPrice"].Value));
+
+                CVisualSettingStructure objSettings = (CVisualSettingStructure)FormFields.Call(objForm, "FillSettingStructure");
+                objSettings.m_stColorUpTick = System.Drawing.Color.Orange;
+                typeof(CFrmLMEReport24HrsInterofficeComposite).GetField("m_objVisualSettings", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(objForm, new CFrmUIVisualSettings());
+                objWindow.m_objVisualSettings_SetNewVisualSettings(objSettings, false);
+                dgvGrid.Refresh();
+                Application.DoEvents();
+
+                Assert.Equal(System.Drawing.Color.Orange, dgvGrid.Rows[0].Cells["nLastTradedPrice"].Style.ForeColor);
+            }
+        }
+
         // The LME windows that list the metals the main program holds (sorted), ask for the first one's report as
         // they load and again for the metal the user picks, and show its rows (046: COMDTY > LME Report > Ring,
         // > 24 Hours > Brokers Quote, > Prompt Dates, > Evaluation > Daily Official Prices and
