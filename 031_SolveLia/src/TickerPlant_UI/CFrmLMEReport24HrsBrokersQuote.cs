@@ -2645,12 +2645,12 @@ namespace TickerPlant_UI
     #endregion Copy and Move Object
 
     /// <summary>
-    /// Runs off the UI thread. The lock on the data set keeps CallBackOnMainThread from binding it
-    /// while it is being refilled and keyed.
+    /// Runs off the UI thread. The lock, on an object that is never replaced, keeps
+    /// CallBackOnMainThread from binding the data set while it is being refilled and keyed.
     /// </summary>
     public override void ProcessFunctionAsync()
     {
-      lock (m_objDataSet)
+      lock (m_nLockVar)
       {
         RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
         if (m_objDataSet.Tables.Count > 0)
@@ -2669,7 +2669,7 @@ namespace TickerPlant_UI
       try
       {
         int nIndexCount;
-        lock (m_objDataSet)
+        lock (m_nLockVar)
         {
           m_dgvGridView.DataSource = null;
           if (m_objDataSet.Tables.Count > 0)
