@@ -2150,8 +2150,8 @@ namespace TickerPlant_UI
         public override void ProcessFunctionAsync()
         {
             // The data set is fetched and keyed under a lock, and CallBackOnMainThread binds it
-            // under the same lock.
-            lock (m_objDataSet)
+            // under the same lock, on an object that is never replaced.
+            lock (m_nLockVar)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if (m_objDataSet.Tables.Count > 0)
@@ -2165,7 +2165,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_nLockVar)
                 {
                     // The grid is unbound before rebinding so the new table's columns replace the
                     // old ones.
