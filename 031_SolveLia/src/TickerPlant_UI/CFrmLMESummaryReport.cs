@@ -2752,9 +2752,9 @@ namespace TickerPlant_UI
 
         public override void ProcessFunctionAsync()
         {
-            // Runs off the UI thread. The lock on the data set pairs with CallBackOnMainThread, so
-            // the grid never binds a table that is still being filled.
-            lock (this.m_objDataSet)
+            // Runs off the UI thread. The lock, on an object that is never replaced, pairs with
+            // CallBackOnMainThread, so the grid never binds a table that is still being filled.
+            lock (this.m_nLockVar)
             {
                 this.RaiseBaseEvent(this,
                                      this.m_stRequestStructure,
@@ -2774,7 +2774,7 @@ namespace TickerPlant_UI
             {
                 if (this.m_objDataSet != null)
                 {
-                    lock (this.m_objDataSet)
+                    lock (this.m_nLockVar)
                     {
                         if (this.m_objDataSet.Tables.Count > 0)
                         {
