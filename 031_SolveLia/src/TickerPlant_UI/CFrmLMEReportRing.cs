@@ -2370,13 +2370,11 @@ namespace TickerPlant_UI
 
         public override void ProcessFunctionAsync()
         {
-            DataSet set;
-            // The lock is taken on the DataSet object held at entry, and that same reference is
-            // released in finally. RaiseBaseEvent takes the field by ref and may replace it, so
-            // releasing through the field could hit a different object. CallBackOnMainThread locks
-            // the field the same way, which keeps the worker fill and the grid rebind from
-            // overlapping.
-            Monitor.Enter(set = this.m_objDataSet);
+            object set;
+            // The lock is taken on m_nLockVar, which is never replaced, while RaiseBaseEvent takes
+            // m_objDataSet by ref and may replace it. CallBackOnMainThread locks the same object,
+            // which keeps the worker fill and the grid rebind from overlapping.
+            Monitor.Enter(set = this.m_nLockVar);
             try
             {
                 // This fills or replaces m_objDataSet off the UI thread. CreateKey then runs under
@@ -2403,8 +2401,8 @@ namespace TickerPlant_UI
         /// </summary>
         public override void CallBackOnMainThread()
         {
-            DataSet set;
-            Monitor.Enter(set = this.m_objDataSet);
+            object set;
+            Monitor.Enter(set = this.m_nLockVar);
             try
             {
                 // The DataSource is cleared before rebinding so the grid rebuilds its rows from
