@@ -1168,8 +1168,8 @@ namespace TickerPlant_UI
         public override void ProcessFunctionAsync()
         {
             // The same lock is taken in CallBackOnMainThread, so binding and averaging do not both
-            // touch the data set at once.
-            lock (m_objDataSet)
+            // touch the data set at once. It is taken on an object that is never replaced.
+            lock (m_nLockVar)
             {
                 // The request fills m_objDataSet before anything below reads it. Table 0 holds the
                 // daily rates, and the callback also reads table 1 (MaxDateTime) and table 2
@@ -1435,7 +1435,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_nLockVar)
                 {
                     // The grid is detached first so it never keeps showing a previous symbol's
                     // table when the new result is empty.
