@@ -2188,7 +2188,7 @@ namespace TickerPlant_UI
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_nLockVar)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                
@@ -2209,7 +2209,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_nLockVar)
                 {
                     // The data source is cleared first so the grid drops columns and rows from the
                     // previous table before the new one is bound.
