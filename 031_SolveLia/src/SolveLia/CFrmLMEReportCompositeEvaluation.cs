@@ -2560,8 +2560,9 @@ namespace TickerPlant_UI
         public override void ProcessFunctionAsync()
         {
             // The background request fills m_objDataSet while it is locked. CallBackOnMainThread
-            // takes the same lock, so the grid is never bound to a half-filled DataSet.
-            lock (m_objDataSet)
+            // takes the same lock, on an object that is never replaced, so the grid is never bound
+            // to a half-filled DataSet.
+            lock (m_nLockVar)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 int l_nCount = m_objDataSet.Tables.Count;
@@ -2579,7 +2580,7 @@ namespace TickerPlant_UI
             {
                 if (m_objDataSet != null)
                 {
-                    lock (m_objDataSet)
+                    lock (m_nLockVar)
                     {
                         if (m_objDataSet.Tables.Count > 0)
                         {
