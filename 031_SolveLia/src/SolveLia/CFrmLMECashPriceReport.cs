@@ -2340,12 +2340,12 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Fetches the snapshot through the base request event and builds the broadcast keys. The
-        /// lock on m_objDataSet stops CallBackOnMainThread from binding the table while it is still
+        /// lock on m_nLockVar stops CallBackOnMainThread from binding the table while it is still
         /// being filled.
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            lock (m_objDataSet)
+            lock (m_nLockVar)
             {
                 RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                 if(m_objDataSet.Tables.Count>0)
@@ -2364,7 +2364,7 @@ namespace TickerPlant_UI
             {
                 if (m_objDataSet != null)
                 {
-                    lock (m_objDataSet)
+                    lock (m_nLockVar)
                     {
                         if (m_objDataSet.Tables.Count > 0)
                         {
