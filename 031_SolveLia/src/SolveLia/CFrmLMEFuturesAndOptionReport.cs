@@ -41,6 +41,7 @@ namespace TickerPlant_UI
         bool m_bZoomSelectedRow = false;
         public Font m_objBigFont;
         private DataSet m_objDataSet = new DataSet();
+        private object m_nLockVar = new object();
         /// <summary>
         /// The request is kept in a field because the asynchronous worker in ProcessFunctionAsync
         /// reads it after FormAndProcessRequest returns.
@@ -945,9 +946,9 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The data set is locked while the worker fills it, so CallBackOnMainThread on the
+                // A lock is held while the worker fills the data set, so CallBackOnMainThread on the
                 // UI thread does not read it mid-fill.
-                lock (m_objDataSet)
+                lock (m_nLockVar)
                 {
                     RaiseBaseEvent(this, m_stRequestStructure, ref m_objDataSet);
                     if (m_objDataSet != null)
@@ -972,7 +973,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_nLockVar)
                 {
                     if (m_objDataSet.Tables.Count > 0)
                     {
