@@ -3517,9 +3517,9 @@ namespace TickerPlant_UI
         /// </summary>
         public override void ProcessFunctionAsync()
         {
-            // The data set is locked while the background request fills it and the row keys are
+            // A lock is held while the background request fills the data set and the row keys are
             // built, so CallBackOnMainThread never binds or copies a half-filled table.
-            lock (m_objDataSet)
+            lock (m_nLockVar)
             {
                 // RaiseBaseEvent fills m_objDataSet in place through the ref parameter. The
                 // request it sends is the one FormAndProcessRequest stored last in
@@ -3550,7 +3550,7 @@ namespace TickerPlant_UI
                     {
                         // This uses the same lock object as ProcessFunctionAsync, so binding waits
                         // until any background fill that is still running has finished.
-                        lock (m_objDataSet)
+                        lock (m_nLockVar)
                         {
                             if (m_objDataSet.Tables.Count > 0)
                             {
