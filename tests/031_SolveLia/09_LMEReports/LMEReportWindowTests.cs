@@ -129,6 +129,26 @@ namespace Tests.SolveLia.Commodity
             }
         }
 
+        // The user widens the window, then right-clicks its grid: the window keeps the size the user gave it
+        // (046: COMDTY > LME Report > Evaluation > Daily Unofficial Prices).
+        [Fact]
+        public void OpeningTheMenuKeepsTheSizeTheUserGave()
+        {
+            using (Form objForm = Open(typeof(CFrmLMEReportEveningEvaluation), new List<tagInfoFeedRequestStructure>(), new ArrayList(), 0))
+            {
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                WindowDriver.Wait(() => dgvGrid.DataSource != null);
+                objForm.Size = new System.Drawing.Size(objForm.Width + 120, objForm.Height + 60);
+                System.Drawing.Size objSize = objForm.Size;
+                ContextMenuStrip cmsMenu = FormFields.Get<ContextMenuStrip>(objForm, "m_ContextMenuStrip");
+                cmsMenu.Show(dgvGrid, new System.Drawing.Point(10, 40));
+                Application.DoEvents();
+                cmsMenu.Close();
+
+                Assert.Equal(objSize, objForm.Size);
+            }
+        }
+
         // The LME windows that list the metals the main program holds (sorted), ask for the first one's report as
         // they load and again for the metal the user picks, and show its rows (046: COMDTY > LME Report > Ring,
         // > 24 Hours > Brokers Quote, > Prompt Dates, > Evaluation > Daily Official Prices and
