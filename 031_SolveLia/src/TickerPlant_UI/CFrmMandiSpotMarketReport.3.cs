@@ -235,14 +235,14 @@ namespace TickerPlant_UI
                               DataRow[] objMandiSourceRows = m_objReportDataSet.Tables[0].Select("sMandiSourceName = '" + EscapeFilterValue(dr[TERMINAL_COLUMN_MANDI_SOURCE_NAME].ToString()) + "' AND Category = '" + EscapeFilterValue(dr["Category"].ToString()) + "' AND CommodityName = '" + EscapeFilterValue(dr[TERMINAL_COLUMN_COMMODITY_NAME].ToString()) + "' AND  Variety ='" + EscapeFilterValue(dr["Variety"].ToString()) + "' AND State ='" + EscapeFilterValue(dr["State"].ToString()) + "' AND [Mandi Name] ='" + EscapeFilterValue(dr[TERMINAL_COLUMN_MANDI_NAME].ToString()) + "'");
                               if (objMandiSourceRows.Length == 0)
                               {                                 
-                                  // The new row goes in at the single selected grid row's index.
+                                  // The new row goes in at the report row of the single selected grid row.
                                   // Otherwise it goes at the top, including when the grid is empty
                                   // or several rows are selected.
                                   if (m_dgvGridView.Rows.Count > 0)
                                   {
                                       if (m_dgvGridView.SelectedRows.Count == 1)
                                       {
-                                          m_objReportDataSet.Tables[0].Rows.InsertAt(dr, m_dgvGridView.SelectedRows[0].Index);
+                                          m_objReportDataSet.Tables[0].Rows.InsertAt(dr, GetSelectedReportRowIndex());
                                       }
                                       else
                                       {
@@ -263,7 +263,7 @@ namespace TickerPlant_UI
                               {
                                   if (m_dgvGridView.SelectedRows.Count == 1)
                                   {
-                                      m_objReportDataSet.Tables[0].Rows.InsertAt(dr, m_dgvGridView.SelectedRows[0].Index);
+                                      m_objReportDataSet.Tables[0].Rows.InsertAt(dr, GetSelectedReportRowIndex());
                                   }
                                   else
                                   {
