@@ -331,6 +331,7 @@ namespace TickerPlant_UI
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     this.m_objVisualSettings.TopMost = true;
                     this.m_objVisualSettings.ShowDialog();
+                    this.m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
