@@ -1608,6 +1608,7 @@ namespace TickerPlant_UI
                     (m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
 
             }
         }
