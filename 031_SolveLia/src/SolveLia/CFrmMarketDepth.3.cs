@@ -38,6 +38,7 @@ namespace TickerPlant_UI
                 ObjCFrmMarketDepthVisualSetting.StartPosition = FormStartPosition.CenterParent;
                 ObjCFrmMarketDepthVisualSetting.TopMost = true;
                 ObjCFrmMarketDepthVisualSetting.ShowDialog();
+                ObjCFrmMarketDepthVisualSetting.Dispose();
                 // Scrolling is turned on only while fonts and column widths are applied, then
                 // turned off again below. Outside this handler the depth lists show no scrollbars.
                 m_ListViewBid.Scrollable = true;
