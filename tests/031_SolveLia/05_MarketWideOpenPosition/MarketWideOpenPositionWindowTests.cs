@@ -103,5 +103,28 @@ namespace Tests.SolveLia.MarketWideOpenPosition
                 Assert.Equal("95.00", Convert.ToString(dgvGrid.Rows[1].Cells["nPercentOfLimit"].Value));
             }
         }
+
+        // A fetch the service answers with nothing (046 hands the window an empty data set) leaves the grid empty
+        // and the refresh running: the next minute's tick asks again.
+        [Fact]
+        public void AnEmptyReplyKeepsTheRefreshRunning()
+        {
+            WindowDriver.SetVisualDefaults();
+            List<string> objFilters = new List<string>();
+            using (CFrmMarketWideOpenPosition objForm = new CFrmMarketWideOpenPosition())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objFilters)
+                        objFilters.Add(f_stRequest.l_nMsgCode + " " + Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                    f_objDataSet = new DataSet();
+                };
+                objForm.Show();
+
+                Timer objRefreshTimer = FormFields.Get<Timer>(objForm, "m_objRefreshTimer");
+                WindowDriver.Wait(() => objFilters.Count >= 1 && objRefreshTimer.Enabled);
+                Assert.Equal(0, FormFields.Get<DataGridView>(objForm, "m_dgvGridView").Rows.Count);
+            }
+        }
     }
 }
