@@ -225,6 +225,7 @@ namespace TorveZo
                 // The dialog is modal, so control returns here only after the callback has closed
                 // it or the user has dismissed it.
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
