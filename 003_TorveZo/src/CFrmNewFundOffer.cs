@@ -298,6 +298,7 @@ namespace TorveZo
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 ((System.Windows.Forms.Form)m_objVisualSettings).TopMost = true;
                 ((System.Windows.Forms.Form)m_objVisualSettings).ShowDialog();
+                m_objVisualSettings.Dispose();
 
             }
         }
