@@ -1064,6 +1064,7 @@ namespace TorveZo
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception Ex)
