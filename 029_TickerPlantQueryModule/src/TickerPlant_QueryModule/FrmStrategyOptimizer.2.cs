@@ -430,6 +430,7 @@ namespace TickerPlant_QueryModule
                     m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                     ((Form)m_objVisualSettings).TopMost = true;
                     ((Form)m_objVisualSettings).ShowDialog();
+                    m_objVisualSettings.Dispose();
                     ((Form)m_objVisualSettings).Dispose();
                 }
             }
