@@ -928,6 +928,7 @@ namespace TickerPlant_UI
                     // bring to top
                     m_objVisualSettings.TopMost = true;
                     m_objVisualSettings.ShowDialog();
+                    m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
