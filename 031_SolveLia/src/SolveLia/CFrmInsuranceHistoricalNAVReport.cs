@@ -1268,6 +1268,7 @@ namespace TickerPlant_UI
                 m_objVisualSettings.SetVisualSettings(FillSettingStructure());
                 m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_SetNewVisualSettings);
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
