@@ -454,6 +454,7 @@ namespace TickerPlant_UI
                     this.m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(this.m_objVisualSettings_SetNewVisualSettings);
                     this.m_objVisualSettings.TopMost = true;
                     this.m_objVisualSettings.ShowDialog();
+                    this.m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception ex)
