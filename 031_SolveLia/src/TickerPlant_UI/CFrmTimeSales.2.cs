@@ -421,6 +421,7 @@ namespace TickerPlant_UI
 
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
         }
 
