@@ -354,6 +354,7 @@ namespace TickerPlant_UI
                     // Shown modally and topmost so it stays above a floating dashboard.
                     this.m_objVisualSettings.TopMost = true;
                     this.m_objVisualSettings.ShowDialog();
+                    this.m_objVisualSettings.Dispose();
                 }
             }
             catch (Exception exp)
