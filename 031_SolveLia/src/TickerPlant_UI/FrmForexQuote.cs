@@ -1542,6 +1542,7 @@ namespace TickerPlant_UI
             m_objVisualSettings.IntializeNewVisualSettings += new CFrmUIVisualSettings.ApplyNewVisualSettings(m_objVisualSettings_IntializeNewVisualSettings);
             m_objVisualSettings.TopMost = true;
             m_objVisualSettings.ShowDialog();
+            m_objVisualSettings.Dispose();
         }
 
         private void SetVisualSetting(CVisualSettingStructure f_objVisualSettings)
