@@ -175,6 +175,7 @@ namespace BriroDor
                 //added for show visual settings dialog box top of the screen always.
                 m_objVisualSettings.TopMost = true;
                 m_objVisualSettings.ShowDialog();
+                m_objVisualSettings.Dispose();
             }
             catch (System.Exception l_systemException) 
             {
