@@ -58,5 +58,35 @@ namespace Tests.SolveLia.Indices
                 Assert.Equal("-0.4", Cell(dgvGrid, 1, "nChange1Week"));
             }
         }
+
+        // A click on the header of a column the window does not sort (the index name) leaves its data in place:
+        // choosing the fields again still shows the indices.
+        [Fact]
+        public void KeepsTheIndicesWhenAHeaderThatDoesNotSortIsClicked()
+        {
+            LogOnWith(4, 1, 3, 1);
+            using (CFrmIndexTrend objForm = new CFrmIndexTrend())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    DataSet objReply = new DataSet();
+                    DataTable objRows = objReply.Tables.Add("Rows");
+                    foreach (string strColumn in new[] { "sIndexName", "nClose" })
+                        objRows.Columns.Add(strColumn);
+                    objRows.Rows.Add("NIFTY 50", "26100.5");
+                    objRows.Rows.Add("NIFTY BANK", "59010");
+                    f_objDataSet = objReply;
+                };
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                PumpUntil(() => dgvGrid.Rows.Count == 2);
+
+                FormFields.Call(objForm, "m_dgvGridView_CellClick", dgvGrid, new DataGridViewCellEventArgs(dgvGrid.Columns["sIndexName"].Index, -1));
+                FormFields.Call(objForm, "m_objFrmUISelectFields_m_eventApplySelectFields", objForm.m_objColumnInfo);
+                Pump(200);
+                Assert.Equal(2, dgvGrid.Rows.Count);
+                Assert.Equal("NIFTY BANK", Cell(dgvGrid, 1, "sIndexName"));
+            }
+        }
     }
 }
