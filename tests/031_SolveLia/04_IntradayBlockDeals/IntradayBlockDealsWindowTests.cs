@@ -164,5 +164,35 @@ namespace Tests.SolveLia.IntradayBlockDeals
                 Assert.Equal("3.00", BulkDealGrid.Cell(dgvGrid, 0, "nTradedValue"));
             }
         }
+
+        // An exchange ticked while no exchange is highlighted is the one asked for.
+        [Fact]
+        public void AsksForTheExchangeTickedWhileNoneIsHighlighted()
+        {
+            LogOnWithNse();
+            List<string> objFilters = new List<string>();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmIntradayBlockDeals objForm = new CFrmIntradayBlockDeals())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objFilters)
+                        objFilters.Add(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                    f_objDataSet = Reply();
+                };
+                objForm.SendEventBCastRequestEvnt += nSegment => { };
+                objForm.SendEventDelBCastRequestEvnt += nSegment => { };
+                objForm.Show();
+                Application.DoEvents();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
+                Assert.Equal(-1, FormFields.Get<CheckedListBox>(cboExchange, "m_objCheckedListBox").SelectedIndex);
+                cboExchange.SetItemChecked(0, true);
+                WindowDriver.Click(objForm, "m_BtnApply");
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                WindowDriver.Wait(() => objBoxes.Texts.Count > 0 || dgvGrid.Rows.Count == 1);
+                Assert.Empty(objBoxes.Texts);
+                Assert.StartsWith("|1182=4|", objFilters[0]);
+            }
+        }
     }
 }
