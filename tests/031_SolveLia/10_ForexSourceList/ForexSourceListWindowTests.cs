@@ -77,5 +77,31 @@ namespace Tests.SolveLia.ForexSourceList
                 Assert.Equal(new[] { "CITI 83.2400/83.2600", "SBI 83.2300/83.2700" }, Sources(dgvGrid));
             }
         }
+
+        // A workspace saved with a source that the list no longer holds: the other saved sources are ticked and
+        // asked for.
+        [Fact]
+        public void RestoresTheSavedSourcesStillListed()
+        {
+            WindowDriver.SetVisualDefaults();
+            CUIFunctions.SetTPContributorSpotSourceList(new ArrayList { "SBI", "CITI", "HDFC" });
+            List<string> objFilters = new List<string>();
+            using (CFrmForexSourceList objForm = new CFrmForexSourceList("SPOT", "USDINRCOMP"))
+            {
+                objForm.m_objEventProcessRequest += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objFilters)
+                        objFilters.Add(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                    f_objDataSet = Reply("CITI", "SBI");
+                };
+                objForm.CheckWorkSpaceLoad = true;
+                objForm.ItemCheck = "CITI|BOA|SBI|";
+                objForm.Show();
+                DataGridView dgvGrid = FormFields.Get<global::FennoRel.TickerPlantPagingDataGridView>(objForm, "m_dgvGridView").m_dgvGridView;
+                PumpUntil(() => dgvGrid.Rows.Count == 2);
+                Assert.Equal("|1=USDINRCOMP|2=CITI~SBI|", objFilters[0]);
+                Assert.Equal(new[] { "CITI 83.2400/83.2600", "SBI 83.2300/83.2700" }, Sources(dgvGrid));
+            }
+        }
     }
 }
