@@ -479,7 +479,8 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hit = m_dgvGridView.HitTest(e.X, e.Y);
                     if (hit.RowIndex >= 0)
                     {
-                        m_dgvGridView[hit.ColumnIndex, hit.RowIndex].Selected = true;
+                        int l_nColumnIndex = hit.ColumnIndex >= 0 ? hit.ColumnIndex : m_dgvGridView.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+                        m_dgvGridView[l_nColumnIndex, hit.RowIndex].Selected = true;
                     }
                 }
             }
