@@ -100,7 +100,7 @@ namespace TickerPlant_UI
 						//In case a bond is such that it has huge front end stubs and hence Sett date is less than the first coupon date,
 						//these cashflows shal be incorporated to the product formula.
 						m_nCouponNumber = m_nCouponNumber + 1;
-						f_nProduct = f_nProduct + f_nRatioCpnRatetoCpnFreq * f_nRatioIssueFirstCpntoCpnDays /
+						f_nProduct = f_nProduct + nCpnRatetoCpnFreq * f_nRatioIssueFirstCpntoCpnDays /
 								Math.Pow(nInsideBracketVal, (m_nCouponNumber -1 + f_nRatioSettNIPtoCpnDays));
 						dtLIP = dtNIP;
 						if (DateTime.Compare(f_dtStepDate.Date, dtLIP.Date) <= 0)
