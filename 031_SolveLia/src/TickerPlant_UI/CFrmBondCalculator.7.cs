@@ -433,7 +433,7 @@ namespace TickerPlant_UI
                     PaymentDaysBet = GetDaysDifference(dtLastCouponDate, dtStepDate, nTranche, "D", nCpnPeriodicity) / dPeriodDays;
                     RedemptionDaysBet = GetDaysDifference(dtStepDate, stcTempSinkCurrent.SinkDate, nTranche, "D", nCpnPeriodicity) / dPeriodDays;
                     RedemptionDaysBetSett = GetDaysDifference(stcTempSinkCurrent.SinkDate, dtNextCouponDate, nTranche, "D", nCpnPeriodicity) / dPeriodDays;
-                    dNextCouponAmt = stcTempSinkCurrent.Multiplier * (caltemp * ((stcTempSinkCurrent.Balance + stcTempSinkCurrent.SinkVal) * RedemptionDaysBet + stcTempSinkCurrent.Balance * RedemptionDaysBetSett) + FirstCouponAmtcal * (stcTempSinkCurrent.Balance * PaymentDaysBet));
+                    dNextCouponAmt = stcTempSinkCurrent.Multiplier * (caltemp * ((stcTempSinkCurrent.Balance + stcTempSinkCurrent.SinkVal) * RedemptionDaysBet + stcTempSinkCurrent.Balance * RedemptionDaysBetSett) + FirstCouponAmtcal * ((stcTempSinkCurrent.Balance + stcTempSinkCurrent.SinkVal) * PaymentDaysBet));
                 }
                 else
                 {
