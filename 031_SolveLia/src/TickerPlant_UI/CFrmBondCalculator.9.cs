@@ -451,13 +451,16 @@ namespace TickerPlant_UI
                     }
 
                     // Writes all outputs, retrying the whole block when any step throws, such as a
-                    // grid cell being unavailable mid-update. It gives up silently after 100
-                    // attempts. Sums that add into fields are not reset between attempts.
+                    // grid cell being unavailable mid-update. It logs and gives up after 100
+                    // attempts. Sums that add into fields are reset at the start of each attempt.
                     while (true)
                     {
                         try
                         {
                             nRetryCount++;
+                            m_nPrincipal = 0;
+                            m_nDuration = 0;
+                            dConvexityCalc = 0;
 
                             m_dgvGridView[TERMINAL_COLUMN_NYTM, nFirstIndex].Value = Math.Round(dYield, m_nRoundOffConstant);
 
@@ -693,10 +696,13 @@ namespace TickerPlant_UI
 
                             break;
                         }
-                        catch
+                        catch (Exception objRetryEx)
                         {
                             if (nRetryCount == 100)
+                            {
+                                CErrorLog.WriteLog(m_strFormName, "CalculationForFixRateBulletBond()", objRetryEx.StackTrace, 3);
                                 break;
+                            }
                         }
                     }
                 }
