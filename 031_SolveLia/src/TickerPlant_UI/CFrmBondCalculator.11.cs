@@ -302,14 +302,14 @@ namespace TickerPlant_UI
             }
             catch (Exception ex)
             {
-                // Only the message is logged. Fields already computed keep their values, and the
+                // Only the message is logged. Output fields are cleared, and the
                 // status call in finally still runs.
                 CErrorLog.WriteLog(m_strFormName, "CalculationForTBillBondBullet()", ex.Message, ErrorLogger.LogLevel.Exception);
+                ClearOutputParameters();
             }
             finally
             {
-                // Runs on every exit, including exceptions and the early returns above, which have
-                // already invoked the status delegate themselves.
+                // Runs on every exit, including exceptions and the early returns above.
                 f_objForm.Invoke(m_objDelProcessStatus, rowIndex, strMarketType, strInstCode, bIsComingFromWorkSpace);
             }
         }
