@@ -737,8 +737,7 @@ namespace TickerPlant_UI
                             dCurrentCouponAmt = caltemp;
                         }
                         // The schedule must hold a date after every coupon before maturity. A
-                        // missing date throws, the catch logs it, and the outputs stay partly
-                        // filled.
+                        // missing date throws, and the catch logs it and clears the outputs.
                         dtNextCouponDateValue = Convert.ToDateTime(arlalScheduleDate[nScheduleIndex + 1]);
                         nScheduleIndex++;
                     }
@@ -936,6 +935,7 @@ namespace TickerPlant_UI
             catch (Exception objException)
             {
                 CErrorLog.WriteLog(m_strFormName, "CalculationForSinkableStepRateBond()", objException.Message, (short)CEConstants.eErrorType.Severe);
+                ClearOutputParameters();
             }
             finally
             {
