@@ -712,6 +712,7 @@ namespace TickerPlant_UI
                 // Errors are logged by stack trace only. The finally block always reports status,
                 // even after the early returns above.
                 CErrorLog.WriteLog(m_strFormName, "CalculationForFixRateBulletBond()", objEx.StackTrace, 3);
+                ClearOutputParameters();
             }
             finally
             {
