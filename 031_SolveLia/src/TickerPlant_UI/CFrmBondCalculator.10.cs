@@ -817,6 +817,7 @@ namespace TickerPlant_UI
             catch (Exception e)
             {
                 CErrorLog.WriteLog(m_strFormName, "CalculationForFixRateSinkableBond()", e.Message, EnumSeverity.EXCEPTION);
+                ClearOutputParameters();
             }
             finally
             {
