@@ -439,6 +439,7 @@ namespace TickerPlant_UI
                 // Any error is only logged; values already written for this row stay in the grid
                 // and the table.
                 CErrorLog.WriteLog(m_strFormName, "CalculationForFixRateBulletBond()", ex.Message, 3);
+                ClearOutputParameters();
             }
             finally
             {
