@@ -377,6 +377,7 @@ namespace TickerPlant_UI
 			{
 				// Exceptions are handled here
 				CErrorLog.WriteLog(m_strFormName, "CalculationForZeroCouponBondBullet()", ex.Message, 3);
+				ClearOutputParameters();
 			}
 			finally
 			{
@@ -808,6 +809,7 @@ namespace TickerPlant_UI
 			{
 				// Exceptions are handled here
 				CErrorLog.WriteLog(m_strFormName, "CalculationForZeroCouponBondSinkable()", ex.Message, 3);
+				ClearOutputParameters();
 			}
 			finally
 			{
