@@ -662,6 +662,7 @@ namespace TickerPlant_UI
             catch (Exception clsGenException)
             {
                 CErrorLog.WriteLog(m_strFormName, "CalculationForStepRateBond()", clsGenException.Message, (short)3);
+                ClearOutputParameters();
             }
             finally
             {
