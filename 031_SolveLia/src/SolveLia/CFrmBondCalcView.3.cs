@@ -351,7 +351,7 @@ namespace TickerPlant_UI
                     nDclCouponRate2 = GetDaysDifference(dtCustomSettlementDate, objSinkCurrentFinal.SinkDate, nNP, "D", nDatesInterval) / nDiffDays;
                     nDclCouponRate3 = GetDaysDifference(objSinkCurrentFinal.SinkDate, dtNextCouponDate, nNP, "D", nDatesInterval) / nDiffDays;
                     nNextCouponAmt = objSinkCurrentFinal.Multiplier * (fCouponAmt * ((objSinkCurrentFinal.Balance + objSinkCurrentFinal.SinkVal) * nDclCouponRate2 + objSinkCurrentFinal.Balance * nDclCouponRate3) +
-                                     nCouponAmt * (objSinkCurrentFinal.Balance * nDclCouponRate1));
+                                     nCouponAmt * ((objSinkCurrentFinal.Balance + objSinkCurrentFinal.SinkVal) * nDclCouponRate1));
                 }
                 else
                 {
