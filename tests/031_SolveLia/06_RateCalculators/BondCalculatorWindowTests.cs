@@ -80,5 +80,52 @@ namespace Tests.SolveLia.RateCalculators
                 Assert.Equal(2, dgvGrid.Rows.Count);
             }
         }
+
+        [Fact]
+        // The step-up bond issued on 15-Jul-2027, its first coupon on 15-Jan-2028, stepped to 8% on its issue day: settled on
+        // 15-Oct-2027, before its first coupon, every coupon pays 4, so at 7% its price is 4/1.035^0.5 + 4/1.035^1.5
+        // + 4/1.035^2.5 + 104/1.035^3.5 - 2 accrued (4 x 90/180) = 101.6034, and that price typed shows a yield of 7%.
+        public void SolvesTheYieldOfABondSteppedBeforeItsFirstCoupon()
+        {
+            CUIFunctions.EvenRowVS = CUIConstants.Terminal_frmUIBase_EvenRowColor;
+            CUIFunctions.OddRowVS = CUIConstants.Terminal_frmUIBase_OddRowColor;
+            CUIFunctions.ForecolorVS = CUIConstants.Terminal_MarketWatch_Default_ForeColor;
+            CUIFunctions.ButtonFontVS = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular);
+            CUIFunctions.GridcolorVS = CUIConstants.Terminal_frmUIBase_GridColor;
+            CUIFunctions.LblBackcolorVS = CUIConstants.Terminal_MarketWatch_Default_LblBackColor;
+            CUIFunctions.LblForecolorVS = CUIConstants.Terminal_MarketWatch_Default_LblForeColor;
+            CUIFunctions.LblButtonFontVS = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+
+            using (CFrmBondCalculator objForm = new CFrmBondCalculator(""))
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    f_objDataSet = BondCalcViewWindowTests.StepBond(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria ?? new byte[0]).Contains("STEP29") ? 1 : 0);
+                    DataRow objBond = f_objDataSet.Tables[0].Rows[0];
+                    objBond["ISS_DT"] = objBond["FirstAccruedDate"] = objBond["STEP_DATE"] = "15-Jul-2027";
+                    objBond["FirstCouponDate"] = "15-Jan-2028";
+                };
+                objForm.GetEventBondScheduleInfoEvnt += delegate (int f_nTPNTCode, ref DataSet f_objSchedule) { if (f_nTPNTCode == 77) f_objSchedule = BondCalcViewWindowTests.Schedule(); };
+                objForm.m_eventGetTimeStamp += delegate (ref int f_nTime) { f_nTime = BondCalcViewWindowTests.QuoteTime(); };
+                objForm.GetEventBCastRequestEvnt += delegate { return new ArrayList { 500, 0, new Hashtable() }; };
+                objForm.SendEventBCastRequestEvnt += delegate { };
+                objForm.SendEventDelBCastRequestEvnt += delegate { };
+                objForm.m_eventGetBondSearchWindow += delegate (int f_nCount, ref ArrayList f_objKeys) { f_objKeys = new ArrayList { "4|5|1001|STEP29" }; };
+                objForm.Show();
+                ComboBox objConventions = FormFields.Get<ComboBox>(objForm, "m_TPComboBoxDayConvention");
+                BondCalcViewWindowTests.PumpUntil(() => objConventions.Items.Count > 0);
+                FormFields.Call(objForm, "m_btnSearch_Click", null, EventArgs.Empty);
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                BondCalcViewWindowTests.PumpUntil(() => dgvGrid.Rows.Count == 1);
+
+                FormFields.Get<CheckBox>(objForm, "m_CheckBoxAutoUpdate").Checked = false;
+                FormFields.Get<TextBox>(objForm, "m_TPTextBoxLTP").Text = "101.6034";
+                FormFields.Call(objForm, "m_BtnApply_Click", null, EventArgs.Empty);
+                BondCalcViewWindowTests.PumpUntil(() => dgvGrid.Rows.Count == 2 && Convert.ToString(Cell(dgvGrid, 1, "ACC_AMT")) != "");
+
+                Assert.Equal(2.0, Convert.ToDouble(Cell(dgvGrid, 1, "ACC_AMT")), 4);
+                Assert.Equal(7.0, Convert.ToDouble(Cell(dgvGrid, 1, "nYTM")), 3);
+            }
+        }
     }
 }
