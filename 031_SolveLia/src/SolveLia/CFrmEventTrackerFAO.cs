@@ -608,7 +608,6 @@ namespace TickerPlant_UI
                                 if (l_strExchange == _objCTPCheckComboBoxItem.Tag.ToString())
                                 {
                                     m_TPComboBoxExchange.SetItemChecked(_objCTPCheckComboBoxItem.Value, true);
-                                    m_ArrayListCheck.Add(_objCTPCheckComboBoxItem.Tag);
                                     break;
                                 }
                             }
@@ -627,7 +626,6 @@ namespace TickerPlant_UI
                             if (ExchangeName == _objCTPCheckComboBoxItem.Tag.ToString())
                             {
                                 m_TPComboBoxExchange.SetItemChecked(_objCTPCheckComboBoxItem.Value, true);
-                                m_ArrayListCheck.Add(_objCTPCheckComboBoxItem.Tag);
                                 break;
                             }
                         }
@@ -649,7 +647,6 @@ namespace TickerPlant_UI
                         {
                             if (_objCTPCheckComboBoxItem.Name.ToUpper() == m_strPreferredExchange.ToUpper())
                             {
-                                m_ArrayListCheck.Add(_objCTPCheckComboBoxItem.Tag);
                                 m_TPComboBoxExchange.SetItemChecked(_objCTPCheckComboBoxItem.Value, true);
                             }
                         }

@@ -874,12 +874,12 @@ namespace TickerPlant_UI
                 if (sender != null)
                 {
                     CheckedListBox objCheckedListBox1 = (CheckedListBox)sender;
-                    if (objCheckedListBox1.SelectedItem != null)
+                    if (objCheckedListBox1.Items[e.Index] != null)
                     {
-                        CTPCheckComboBoxItemMVT objCheckComboBoxItemMvt = (CTPCheckComboBoxItemMVT)objCheckedListBox1.SelectedItem;
+                        CTPCheckComboBoxItemMVT objCheckComboBoxItemMvt = (CTPCheckComboBoxItemMVT)objCheckedListBox1.Items[e.Index];
                         // ItemCheck fires before the check state changes, so e.NewValue is used
                         // instead of the item's current state. The exchange tag is read from
-                        // SelectedItem, not from e.Index. Removing a tag that is not in the list
+                        // e.Index, the item being toggled. Removing a tag that is not in the list
                         // does nothing.
                         switch (e.NewValue)
                         {
