@@ -161,12 +161,6 @@ namespace TickerPlant_UI
                                 if (strExchange == item2.Name)
                                 {
                                     m_TPComboBoxExchange.SetItemChecked(item2.Value, true);
-                                   
-                                    // strExchange is already known to equal a combo item's name
-                                    // here, so the ID is added only once its item has been found
-                                    // and checked.
-                                    if (strExchange != "")
-                                        m_ArrayListCheck.Add(value);
                                     break;
                                 }
                             }
@@ -185,15 +179,6 @@ namespace TickerPlant_UI
                             if (ExchangeName == item1.Name)
                             {
                                 m_TPComboBoxExchange.SetItemChecked(item1.Value, true);
-                                int nValue1 = -1;
-                                nValue1 = GetExchangeIDForString(ExchangeName);
-
-                                // An exchange name that GetExchangeIDForString does not know stays
-                                // checked in the combo but is not requested.
-                                if (nValue1 == -1)
-                                    break;
-                                m_ArrayListCheck.Add(nValue1);
-                              
                                 break;
                             }
                         }
@@ -215,12 +200,6 @@ namespace TickerPlant_UI
                             if (m_strPreferredExchange == item1.Name)
                             {
                                 m_TPComboBoxExchange.SetItemChecked(item1.Value, true);
-                                int nValue1 = -1;
-                                nValue1 = GetExchangeIDForString(m_strPreferredExchange);
-
-                                if (nValue1 == -1)
-                                    break;
-                                m_ArrayListCheck.Add(nValue1);
                                 break;
                             }
                         }

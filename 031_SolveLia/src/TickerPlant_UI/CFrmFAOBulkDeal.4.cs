@@ -500,9 +500,9 @@ namespace TickerPlant_UI
                 if (sender != null)
                 {
                     CheckedListBox l_objCheckedListBox = (CheckedListBox)sender;
-                    if (l_objCheckedListBox.SelectedItem != null)
+                    if (l_objCheckedListBox.Items[e.Index] != null)
                     {
-                        CTPCheckComboBoxItemMVT l_objItem = (CTPCheckComboBoxItemMVT)l_objCheckedListBox.SelectedItem;
+                        CTPCheckComboBoxItemMVT l_objItem = (CTPCheckComboBoxItemMVT)l_objCheckedListBox.Items[e.Index];
                         string Exchange = l_objItem.Name;
                         int nExchangeIndex = -1;
                         switch (Exchange)
