@@ -142,5 +142,34 @@ namespace Tests.SolveLia.BulkDeals
                 Assert.Empty(objSubscribed);
             }
         }
+
+        // An exchange ticked while no exchange is highlighted is the one asked for.
+        [Fact]
+        public void AsksForTheExchangeTickedWhileNoneIsHighlighted()
+        {
+            LogOnWithNseAndMcx();
+            List<string> objFilters = new List<string>();
+            using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+            using (CFrmFAOBulkDeal objForm = new CFrmFAOBulkDeal())
+            {
+                objForm.GetWebServiceDataEvent += delegate (object f_objWindow, tagInfoFeedRequestStructure f_stRequest, ref DataSet f_objDataSet)
+                {
+                    lock (objFilters)
+                        objFilters.Add(Encoding.ASCII.GetString(f_stRequest.l_btFilterCriteria));
+                    f_objDataSet = Reply();
+                };
+                objForm.SendEventBCastRequestEvnt += (nSegment, nInstrument, nEvent) => { };
+                objForm.SendEventDelBCastRequestEvnt += (nSegment, nInstrument, nEvent) => { };
+                objForm.Show();
+                Application.DoEvents();
+                global::FennoRel.CTickerPlantCheckComboBoxMVT cboExchange = FormFields.Get<global::FennoRel.CTickerPlantCheckComboBoxMVT>(objForm, "m_TPComboBoxExchange");
+                Assert.Equal(-1, FormFields.Get<CheckedListBox>(cboExchange, "m_objCheckedListBox").SelectedIndex);
+                cboExchange.SetItemChecked(1, true);                // MCX
+                WindowDriver.Click(objForm, "m_BtnApply");
+                WindowDriver.Wait(() => objBoxes.Texts.Count > 0 || objFilters.Count > 0);
+                Assert.Empty(objBoxes.Texts);
+                Assert.StartsWith("|1182=2|", objFilters[0]);
+            }
+        }
     }
 }
