@@ -557,7 +557,7 @@ namespace TickerPlant_UI
 
                         // The price goes to the grid only when it is finite and nonzero. Otherwise
                         // the grid keeps its previous price.
-                        if (dLTP != 0 && Convert.ToString(dLTP).ToUpper() != "INFINITY" && Convert.ToString(dLTP).ToUpper() != "-INFINITY" && Convert.ToString(dLTP).ToUpper() != "NAN")
+                        if (dLTP != 0 && !double.IsInfinity(dLTP) && !double.IsNaN(dLTP))
                         {
                             m_objDataTable.Rows[nIndex][TERMINAL_COLUMN_NPRICE] = dLTP.ToString(m_strRoundOffConstant);
 
@@ -602,7 +602,7 @@ namespace TickerPlant_UI
                     CalcSinkableStepRateBondYield(dLTP, nCpnPeriodicity, nTranche, dtLastCouponDate, dtNextCouponDate, nNipIndex, arlalScheduleDate, strKey, dCouponAmt, dAccrualDays, dAmortizedYield, ref dValDays, AccIntSingleUnit, dValuationDays, dtSettlementDate, dtMaturityDate, FirstCouponAmtcal, caltemp, dtStepDate, RedemCouponal, dsNIPInfo, nSinkingCount, stcSinkCurrent);
 
                     double dYTMValue = m_nYTM * 100;
-                    if (Convert.ToString(dYTMValue).ToUpper() != "INFINITY" && Convert.ToString(dYTMValue).ToUpper() != "-INFINITY" && Convert.ToString(dYTMValue).ToUpper() != "NAN")
+                    if (!double.IsInfinity(dYTMValue) && !double.IsNaN(dYTMValue))
                     {
                         m_objDataTable.Rows[nIndex][TERMINAL_COLUMN_NYTM] = dYTMValue.ToString(m_strRoundOffConstant);
 
