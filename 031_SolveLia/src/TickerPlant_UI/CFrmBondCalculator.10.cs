@@ -548,7 +548,7 @@ namespace TickerPlant_UI
                     {
                         nNormalPrice = nYtmForChange * 100;
                         // Set Price in additional column.
-                        if (nNormalPrice != 0 && Convert.ToString(nNormalPrice).ToUpper() != "INFINITY" && Convert.ToString(nNormalPrice).ToUpper() != "-INFINITY" && Convert.ToString(nNormalPrice).ToUpper() != "NAN")
+                        if (nNormalPrice != 0 && !double.IsInfinity(nNormalPrice) && !double.IsNaN(nNormalPrice))
                         {
                             m_objDataTable.Rows[iIndexCount][TERMINAL_COLUMN_NPRICE] = ((double)nNormalPrice).ToString(m_strRoundOffConstant);
                             if (((DataGridView)m_dgvGridView).Columns.Contains(TERMINAL_COLUMN_NPRICE) && !bDisableEvent)
@@ -588,7 +588,7 @@ namespace TickerPlant_UI
                     CalcFixRateSinkableBondYield(nNormalPrice, nLastCouponFreq, nCouponFreq, nLIPDate, nNIPDate, nIndex, arrayBaseDates, strBondDataTableKey, nCouponInterestPerPeriod, nCurrBaseRatio, nIntialFaceValue, ref nRtLCpnNxtCpn, nAccruedAmountInPercent, nRatioIP2Base, nInterestAccrualDate, nRedemptionDate, objScheduledInfo, nSinkScheduleIndex, objSinkBase);
                     // Set YTM in additional column.
                     double nXYTM = m_nYTM * 100;
-                    if (Convert.ToString(nXYTM).ToUpper() != "INFINITY" && Convert.ToString(nXYTM).ToUpper() != "-INFINITY" && Convert.ToString(nXYTM).ToUpper() != "NAN")
+                    if (!double.IsInfinity(nXYTM) && !double.IsNaN(nXYTM))
                     {
                         m_objDataTable.Rows[iIndexCount][TERMINAL_COLUMN_NYTM] = ((double)nXYTM).ToString(m_strRoundOffConstant);
                         if (((DataGridView)m_dgvGridView).Columns.Contains(TERMINAL_COLUMN_NYTM) && !bDisableEvent)
