@@ -187,8 +187,8 @@ namespace TickerPlant_UI
                     double nMaturityDays = 0;
 
                     // Any basis code other than 1 to 5 leaves this at 0. The divisions below then
-                    // give Infinity or NaN rather than an exception, and the string checks on each
-                    // write skip those values.
+                    // give Infinity or NaN rather than an exception, and the checks on each write
+                    // skip those values.
                     switch (nSettDays)
                     {
                         case 1:
@@ -212,9 +212,9 @@ namespace TickerPlant_UI
                         // nYTMToDateCalc 100 (so m_nRedemAmt equals nRedempValue), 7% yield, 91
                         // days, 365 basis: 100 / (1 + 91*0.07/365) = 100 / 1.017452, about 98.285.
                         nPriceForYield = 100 * m_nRedemAmt / (nRedempValue * (1 + ((nYearDaysTemp * m_nYTM) / (nMaturityDays * 1))));
-                        // Infinity and NaN are detected by their string form. A price of exactly 0
+                        // Infinity and NaN are detected on the double itself. A price of exactly 0
                         // is not written either.
-                        if (nPriceForYield != 0 && Convert.ToString(nPriceForYield).ToUpper() != "INFINITY" && Convert.ToString(nPriceForYield).ToUpper() != "-INFINITY" && Convert.ToString(nPriceForYield).ToUpper() != "NAN")
+                        if (nPriceForYield != 0 && !double.IsInfinity(nPriceForYield) && !double.IsNaN(nPriceForYield))
                         {
                             m_objDataTable.Rows[rowIndex][TERMINAL_COLUMN_NPRICE] = nPriceForYield.ToString(m_strRoundOffConstant);
                             if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_NPRICE) && !bIsComingFromWorkSpace)
@@ -246,7 +246,7 @@ namespace TickerPlant_UI
                         // skipped.
                         m_nYTM = ((m_nRedemAmt - m_nLTPAmt) * (nMaturityDays / nYearDaysTemp)) / m_nLTPAmt;
                         double nNewValue = m_nYTM * 100;
-                        if (Convert.ToString(nNewValue).ToUpper() != "INFINITY" && Convert.ToString(nNewValue).ToUpper() != "-INFINITY" && Convert.ToString(nNewValue).ToUpper() != "NAN")
+                        if (!double.IsInfinity(nNewValue) && !double.IsNaN(nNewValue))
                         {
                             m_objDataTable.Rows[rowIndex][TERMINAL_COLUMN_NYTM] = nNewValue.ToString(m_strRoundOffConstant);
                             if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_NYTM) && !bIsComingFromWorkSpace)
@@ -326,7 +326,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (m_nCurrentYield != 0 && Convert.ToString(m_nCurrentYield).ToUpper() != "INFINITY" && Convert.ToString(m_nCurrentYield).ToUpper() != "-INFINITY" && Convert.ToString(m_nCurrentYield).ToUpper() != "NAN")
+                if (m_nCurrentYield != 0 && !double.IsInfinity(m_nCurrentYield) && !double.IsNaN(m_nCurrentYield))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_CUR_YLD] = m_nCurrentYield.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_CUR_YLD) && !f_bISComingFromWorkSpace)
@@ -334,7 +334,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_CUR_YLD, f_nRowNumber].Value = Math.Round(m_nCurrentYield, m_nRoundOffConstant);
                     }
                 }
-                if (m_nAnnualEqYTM != 0 && Convert.ToString(m_nAnnualEqYTM).ToUpper() != "INFINITY" && Convert.ToString(m_nAnnualEqYTM).ToUpper() != "-INFINITY" && Convert.ToString(m_nAnnualEqYTM).ToUpper() != "NAN")
+                if (m_nAnnualEqYTM != 0 && !double.IsInfinity(m_nAnnualEqYTM) && !double.IsNaN(m_nAnnualEqYTM))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_ANN_EQ_YLD] = m_nAnnualEqYTM.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_ANN_EQ_YLD) && !f_bISComingFromWorkSpace)
@@ -342,7 +342,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_ANN_EQ_YLD, f_nRowNumber].Value = Math.Round(m_nAnnualEqYTM, m_nRoundOffConstant);
                     }
                 }
-                if (m_nDuration != 0 && Convert.ToString(m_nDuration).ToUpper() != "INFINITY" && Convert.ToString(m_nDuration).ToUpper() != "-INFINITY" && Convert.ToString(m_nDuration).ToUpper() != "NAN")
+                if (m_nDuration != 0 && !double.IsInfinity(m_nDuration) && !double.IsNaN(m_nDuration))
                 {
                     // Unlike the other fields, the grid is updated before the table here. The
                     // final state is the same.
@@ -352,7 +352,7 @@ namespace TickerPlant_UI
                     }
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_DURATION] = m_nDuration.ToString(m_strRoundOffConstant);
                 }
-                if (m_nMDuration != 0 && Convert.ToString(m_nMDuration).ToUpper() != "INFINITY" && Convert.ToString(m_nMDuration).ToUpper() != "-INFINITY" && Convert.ToString(m_nMDuration).ToUpper() != "NAN")
+                if (m_nMDuration != 0 && !double.IsInfinity(m_nMDuration) && !double.IsNaN(m_nMDuration))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_M_DURATION] = m_nMDuration.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_M_DURATION) && !f_bISComingFromWorkSpace)
@@ -360,7 +360,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_M_DURATION, f_nRowNumber].Value = Math.Round(m_nMDuration, m_nRoundOffConstant);
                     }
                 }
-                if (m_nConvexity != 0 && Convert.ToString(m_nConvexity).ToUpper() != "INFINITY" && Convert.ToString(m_nConvexity).ToUpper() != "-INFINITY" && Convert.ToString(m_nConvexity).ToUpper() != "NAN")
+                if (m_nConvexity != 0 && !double.IsInfinity(m_nConvexity) && !double.IsNaN(m_nConvexity))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_CONVEXITY] = m_nConvexity.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_CONVEXITY) && !f_bISComingFromWorkSpace)
@@ -368,7 +368,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_CONVEXITY, f_nRowNumber].Value = Math.Round(m_nConvexity, m_nRoundOffConstant);
                     }
                 }
-                if (m_nRisk != 0 && Convert.ToString(m_nRisk).ToUpper() != "INFINITY" && Convert.ToString(m_nRisk).ToUpper() != "-INFINITY" && Convert.ToString(m_nRisk).ToUpper() != "NAN")
+                if (m_nRisk != 0 && !double.IsInfinity(m_nRisk) && !double.IsNaN(m_nRisk))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_RISK] = m_nRisk.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_RISK) && !f_bISComingFromWorkSpace)
@@ -376,7 +376,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_RISK, f_nRowNumber].Value = Math.Round(m_nRisk, m_nRoundOffConstant);
                     }
                 }
-                if (m_nPVPB != 0 && Convert.ToString(m_nPVPB).ToUpper() != "INFINITY" && Convert.ToString(m_nPVPB).ToUpper() != "-INFINITY" && Convert.ToString(m_nPVPB).ToUpper() != "NAN")
+                if (m_nPVPB != 0 && !double.IsInfinity(m_nPVPB) && !double.IsNaN(m_nPVPB))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_PVPB] = m_nPVPB.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_PVPB) && !f_bISComingFromWorkSpace)
@@ -384,7 +384,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_PVPB, f_nRowNumber].Value = Math.Round(m_nPVPB, m_nRoundOffConstant);
                     }
                 }
-                if (m_nPVPBup != 0 && Convert.ToString(m_nPVPBup).ToUpper() != "INFINITY" && Convert.ToString(m_nPVPBup).ToUpper() != "-INFINITY" && Convert.ToString(m_nPVPBup).ToUpper() != "NAN")
+                if (m_nPVPBup != 0 && !double.IsInfinity(m_nPVPBup) && !double.IsNaN(m_nPVPBup))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_PVPB_UP] = m_nPVPBup.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_PVPB_UP) && !f_bISComingFromWorkSpace)
@@ -392,7 +392,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_PVPB_UP, f_nRowNumber].Value = Math.Round(m_nPVPBup, m_nRoundOffConstant);
                     }
                 }
-                if (m_nPVPBdn != 0 && Convert.ToString(m_nPVPBdn).ToUpper() != "INFINITY" && Convert.ToString(m_nPVPBdn).ToUpper() != "-INFINITY" && Convert.ToString(m_nPVPBdn).ToUpper() != "NAN")
+                if (m_nPVPBdn != 0 && !double.IsInfinity(m_nPVPBdn) && !double.IsNaN(m_nPVPBdn))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_PVPB_DN] = m_nPVPBdn.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_PVPB_DN) && !f_bISComingFromWorkSpace)
@@ -400,7 +400,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_PVPB_DN, f_nRowNumber].Value = Math.Round(m_nPVPBdn, m_nRoundOffConstant);
                     }
                 }
-                if (m_nAccrueddays != 0 && Convert.ToString(m_nAccrueddays).ToUpper() != "INFINITY" && Convert.ToString(m_nAccrueddays).ToUpper() != "-INFINITY" && Convert.ToString(m_nAccrueddays).ToUpper() != "NAN")
+                if (m_nAccrueddays != 0 && !double.IsInfinity(m_nAccrueddays) && !double.IsNaN(m_nAccrueddays))
                 {
                     // Accrued days are stored unformatted, unlike the other values.
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_ACC_DAYS] = m_nAccrueddays;
@@ -409,7 +409,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_ACC_DAYS, f_nRowNumber].Value = m_nAccrueddays;
                     }
                 }
-                if (m_nAccruedAmt != 0 && Convert.ToString(m_nAccruedAmt).ToUpper() != "INFINITY" && Convert.ToString(m_nAccruedAmt).ToUpper() != "-INFINITY" && Convert.ToString(m_nAccruedAmt).ToUpper() != "NAN")
+                if (m_nAccruedAmt != 0 && !double.IsInfinity(m_nAccruedAmt) && !double.IsNaN(m_nAccruedAmt))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_ACC_AMT] = m_nAccruedAmt.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_ACC_AMT) && !f_bISComingFromWorkSpace)
@@ -417,7 +417,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_ACC_AMT, f_nRowNumber].Value = Math.Round(m_nAccruedAmt, m_nRoundOffConstant);
                     }
                 }
-                if (m_nPrincipal != 0 && Convert.ToString(m_nPrincipal).ToUpper() != "INFINITY" && Convert.ToString(m_nPrincipal).ToUpper() != "-INFINITY" && Convert.ToString(m_nPrincipal).ToUpper() != "NAN")
+                if (m_nPrincipal != 0 && !double.IsInfinity(m_nPrincipal) && !double.IsNaN(m_nPrincipal))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_PRINCIPAL] = m_nPrincipal.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_PRINCIPAL) && !f_bISComingFromWorkSpace)
@@ -425,7 +425,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_PRINCIPAL, f_nRowNumber].Value = Math.Round(m_nPrincipal, m_nRoundOffConstant);
                     }
                 }
-                if (m_nTotalPrincipal != 0 && Convert.ToString(m_nTotalPrincipal).ToUpper() != "INFINITY" && Convert.ToString(m_nTotalPrincipal).ToUpper() != "-INFINITY" && Convert.ToString(m_nTotalPrincipal).ToUpper() != "NAN")
+                if (m_nTotalPrincipal != 0 && !double.IsInfinity(m_nTotalPrincipal) && !double.IsNaN(m_nTotalPrincipal))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_TOT_PRINCIPAL] = m_nTotalPrincipal.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_TOT_PRINCIPAL) && !f_bISComingFromWorkSpace)
@@ -433,7 +433,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_TOT_PRINCIPAL, f_nRowNumber].Value = Math.Round(m_nTotalPrincipal, m_nRoundOffConstant);
                     }
                 }
-                if (m_nNextCouponAmt != 0 && Convert.ToString(m_nNextCouponAmt).ToUpper() != "INFINITY" && Convert.ToString(m_nNextCouponAmt).ToUpper() != "-INFINITY" && Convert.ToString(m_nNextCouponAmt).ToUpper() != "NAN")
+                if (m_nNextCouponAmt != 0 && !double.IsInfinity(m_nNextCouponAmt) && !double.IsNaN(m_nNextCouponAmt))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_NXT_CPN_PAY] = m_nNextCouponAmt.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_NXT_CPN_PAY) && !f_bISComingFromWorkSpace)
@@ -441,7 +441,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_NXT_CPN_PAY, f_nRowNumber].Value = Math.Round(m_nNextCouponAmt, m_nRoundOffConstant);
                     }
                 }
-                if (m_nTotalCouponAmt != 0 && Convert.ToString(m_nTotalCouponAmt).ToUpper() != "INFINITY" && Convert.ToString(m_nTotalCouponAmt).ToUpper() != "-INFINITY" && Convert.ToString(m_nTotalCouponAmt).ToUpper() != "NAN")
+                if (m_nTotalCouponAmt != 0 && !double.IsInfinity(m_nTotalCouponAmt) && !double.IsNaN(m_nTotalCouponAmt))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_TOT_CPN_PAY] = m_nTotalCouponAmt.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_TOT_CPN_PAY) && !f_bISComingFromWorkSpace)
@@ -449,7 +449,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_TOT_CPN_PAY, f_nRowNumber].Value = Math.Round(m_nTotalCouponAmt, m_nRoundOffConstant);
                     }
                 }
-                if (m_nRedemAmt != 0 && Convert.ToString(m_nRedemAmt).ToUpper() != "INFINITY" && Convert.ToString(m_nRedemAmt).ToUpper() != "-INFINITY" && Convert.ToString(m_nRedemAmt).ToUpper() != "NAN")
+                if (m_nRedemAmt != 0 && !double.IsInfinity(m_nRedemAmt) && !double.IsNaN(m_nRedemAmt))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_REDEM_AMT] = m_nRedemAmt.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_REDEM_AMT) && !f_bISComingFromWorkSpace)
@@ -457,7 +457,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_REDEM_AMT, f_nRowNumber].Value = Math.Round(m_nRedemAmt, m_nRoundOffConstant);
                     }
                 }
-                if (m_nGrossTotal != 0 && Convert.ToString(m_nGrossTotal).ToUpper() != "INFINITY" && Convert.ToString(m_nGrossTotal).ToUpper() != "-INFINITY" && Convert.ToString(m_nGrossTotal).ToUpper() != "NAN")
+                if (m_nGrossTotal != 0 && !double.IsInfinity(m_nGrossTotal) && !double.IsNaN(m_nGrossTotal))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_TOT_RECEV] = m_nGrossTotal.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_TOT_RECEV) && !f_bISComingFromWorkSpace)
@@ -465,7 +465,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_TOT_RECEV, f_nRowNumber].Value = Math.Round(m_nGrossTotal, m_nRoundOffConstant);
                     }
                 }
-                if (m_nProfit != 0 && Convert.ToString(m_nProfit).ToUpper() != "INFINITY" && Convert.ToString(m_nProfit).ToUpper() != "-INFINITY" && Convert.ToString(m_nProfit).ToUpper() != "NAN")
+                if (m_nProfit != 0 && !double.IsInfinity(m_nProfit) && !double.IsNaN(m_nProfit))
                 {
                     m_objDataTable.Rows[f_nRowNumber][TERMINAL_COLUMN_INCOME] = m_nProfit.ToString(m_strRoundOffConstant);
                     if (m_dgvGridView.Columns.Contains(TERMINAL_COLUMN_INCOME) && !f_bISComingFromWorkSpace)
@@ -473,7 +473,7 @@ namespace TickerPlant_UI
                         m_dgvGridView[TERMINAL_COLUMN_INCOME, f_nRowNumber].Value = Math.Round(m_nProfit, m_nRoundOffConstant);
                     }
                 }
-                if (m_nInterest != 0 && Convert.ToString(m_nInterest).ToUpper() != "INFINITY" && Convert.ToString(m_nInterest).ToUpper() != "-INFINITY" && Convert.ToString(m_nInterest).ToUpper() != "NAN")
+                if (m_nInterest != 0 && !double.IsInfinity(m_nInterest) && !double.IsNaN(m_nInterest))
                 {
                     // This column is addressed by its literal header text rather than a constant,
                     // so renaming the column breaks this write.
