@@ -328,9 +328,9 @@ namespace TickerPlant_UI {
                             nFraction2 = this.GetDaysDifference(objSinkCur.SinkDate, redemDate, f_nDayConv, "D", f_nCouponFreq) / nPeriodDays;
                             nCashFlow = nCpnRate * ((objSinkCur.Balance * nFraction2) + ((objSinkCur.Balance + objSinkCur.SinkVal) * nFraction1));
                         } else {
-                            nCashFlow = nCpnRate * objSinkCur.Balance;
+                            nCashFlow = nCpnRate * objSinkCur.Balance * f_nRatioLastCpnMattolastCpnNxtCpn;
                         }
-                        nCashFlow = nCashFlow * f_nRatioLastCpnMattolastCpnNxtCpn + objSinkCur.PrincipleSink;
+                        nCashFlow = nCashFlow + objSinkCur.PrincipleSink;
                         objSinkCur.PrincipleSink = 0.0;
                         // Adds the last flow, discounted over the stub as well, then subtracts the
                         // accrued ratio and scales by 0.01. This gives the price per 100 that the
