@@ -309,11 +309,12 @@ namespace TickerPlant_UI
                     return;
                 }
 
-                // Only coupon dates strictly after today's date count as remaining cash flows. The
-                // count of these sets the number of periods discounted below.
+                // Only coupon dates strictly after today and after the settlement date (field 9,
+                // held in dtIssueDate) count as remaining cash flows. The count of these sets the
+                // number of periods discounted below.
                 for (nFcnt = 0; nFcnt < arrlists.Count; nFcnt++)
                 {
-                    if (Convert.ToDateTime(arrlists[nFcnt].ToString()) > DateTime.Now.Date)
+                    if (Convert.ToDateTime(arrlists[nFcnt].ToString()) > (dtIssueDate.Date > DateTime.Now.Date ? dtIssueDate.Date : DateTime.Now.Date))
                     {
                         arrlistnipsdates.Add(arrlists[nFcnt].ToString());
                     }
@@ -351,12 +352,14 @@ namespace TickerPlant_UI
                     {
                         dPriceTemp = m_nAccruedAmt + dPrice;
                         dPrice3 = dEffCoupon;
+                        bool bUpperFound = false;
 
                         // Bisection between dPrice3 and dPrice4. It starts with bounds of the
                         // effective coupon and 0, so the first guess is half the coupon. A guess
                         // whose model price is below the target becomes the new upper yield bound,
-                        // otherwise the lower. When the bounds match to 4 decimals, it switches to
-                        // steps of 0.0001 toward the target.
+                        // otherwise the lower, and the upper bound doubles until it lies above the
+                        // yield. When the bounds match to 4 decimals, it switches to steps of
+                        // 0.0001 toward the target.
                         while (Math.Round(dPriceTemp, 6) != Math.Round(dPrice2, 6))
                         {
                             nCount++;
@@ -433,10 +436,13 @@ namespace TickerPlant_UI
                             if (Math.Round(dPriceTemp, 6) > Math.Round(dPrice2, 6))
                             {
                                 dPrice3 = dTempYield;
+                                bUpperFound = true;
                             }
                             else
                             {
                                 dPrice4 = dTempYield;
+                                if (!bUpperFound)
+                                    dPrice3 = dPrice3 * 2;
                             }
 
                             // Stops when the model price is within 0.0009 of the target or the
@@ -567,7 +573,7 @@ namespace TickerPlant_UI
                                     lstBondCalculations[x].Weight = lstBondCalculations[x].PriceValue / m_nPrincipal;
                                     lstBondCalculations[x].WeightPrice = lstBondCalculations[x].Period * lstBondCalculations[x].Weight;
                                     lstBondCalculations[x].Duration = lstBondCalculations[x].Weight * lstBondCalculations[x].AdjustedPeriod;
-                                    lstBondCalculations[x].Convexity = (lstBondCalculations[x].AdjustedPeriod * (1 + lstBondCalculations[x].AdjustedPeriod) * lstBondCalculations[x].Weight) / Math.Pow((1 + (dYield / 100) / nBaseMethod), nBaseMethod);
+                                    lstBondCalculations[x].Convexity = (lstBondCalculations[x].AdjustedPeriod * (1 + lstBondCalculations[x].AdjustedPeriod) * lstBondCalculations[x].Weight) / Math.Pow((1 + (dYield / 100) / nBaseMethod), 2);
 
                                     dConvexityCalc += lstBondCalculations[x].Convexity;
 
@@ -583,7 +589,7 @@ namespace TickerPlant_UI
 
                                 m_nMDuration = m_nDuration * tmpm_nMDuration;
 
-                                dConvexityCalc /= nBaseMethod * 2;
+                                dConvexityCalc /= nBaseMethod * nBaseMethod;
                             }
 
                             m_dgvGridView[TERMINAL_COLUMN_CUR_YLD, nFirstIndex].Value = Math.Round(m_nCurrentYield, m_nRoundOffConstant);
