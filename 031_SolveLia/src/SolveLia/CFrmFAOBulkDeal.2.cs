@@ -823,8 +823,15 @@ namespace TickerPlant_UI
 
 		private void m_TxtBoxLabel_LostFocus(object sender, System.EventArgs e)
 		{
-			m_TxtBoxLabel.BackColor = m_objVisualSettingWorkSpace.m_stLblBackColor; 
-			m_TxtBoxLabel.ForeColor = m_objVisualSettingWorkSpace.m_stLblForeColor; 
+			try
+			{
+				m_TxtBoxLabel.BackColor = m_objVisualSettingWorkSpace.m_stLblBackColor; 
+				m_TxtBoxLabel.ForeColor = m_objVisualSettingWorkSpace.m_stLblForeColor; 
+			}
+			catch(Exception objE)
+			{
+				CErrorLog.WriteLog(m_strFormName, "m_TxtBoxLabel_LostFocus()", objE.Message, 3);
+			}
 		}
 
 		/// <summary>
