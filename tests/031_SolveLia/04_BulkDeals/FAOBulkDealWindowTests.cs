@@ -171,5 +171,37 @@ namespace Tests.SolveLia.BulkDeals
                 Assert.StartsWith("|1182=2|", objFilters[0]);
             }
         }
+
+        // A window reopened with its workspace (046 restores it with CheckWorkSpaceLoad set and no visual settings saved)
+        // throws nothing when its heading label loses the focus.
+        [Fact]
+        public void RestoredWindowsHeadingLosingTheFocusThrowsNothing()
+        {
+            LogOnWithNseAndMcx();
+            List<Exception> objThrown = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler objCatch = (f_objSender, f_objArgs) => objThrown.Add(f_objArgs.Exception);
+            Application.ThreadException += objCatch;
+            try
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher())
+                using (CFrmFAOBulkDeal objForm = new CFrmFAOBulkDeal())
+                {
+                    objForm.SendEventBCastRequestEvnt += (nSegment, nInstrument, nEvent) => { };
+                    objForm.SendEventDelBCastRequestEvnt += (nSegment, nInstrument, nEvent) => { };
+                    objForm.CheckWorkSpaceLoad = true;
+                    objForm.Show();
+                    Application.DoEvents();
+                    TextBox txtLabel = FormFields.Get<TextBox>(objForm, "m_TxtBoxLabel");
+                    typeof(Control).GetMethod("OnLostFocus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(txtLabel, new object[] { EventArgs.Empty });
+                    Application.DoEvents();
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= objCatch;
+            }
+            Assert.Empty(objThrown);
+        }
     }
 }
