@@ -353,7 +353,7 @@ namespace TickerPlant_UI
                                                         nReqVolume = m_objBulkDealConfig.m_nMCXSXFAOVolume;
                                                         dReqValue = m_objBulkDealConfig.m_dMCXSXFAOValue;
                                                         nLastBlockDealQty = Convert.ToInt32(objMCXSEFAO.m_nLastBlockDealQty);
-                                                        fValue = Convert.ToDouble((objMCXSEFAO.m_nClosePrice/nBy)*(objMCXSEFAO.m_nLastBlockDealQty * nDo));
+                                                        fValue = Convert.ToDouble(((double)objMCXSEFAO.m_nClosePrice/nBy)*(objMCXSEFAO.m_nLastBlockDealQty * nDo));
                                                         nInstrumentType = objMCXSEFAO.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                                         nFTCode = objMCXSEFAO.m_nFTCode;
                                                         nIdentifierOfUnderlying = Convert.ToInt32(objMCXSEFAO.m_nIdentifierOfTheUnderlying);
@@ -367,7 +367,7 @@ namespace TickerPlant_UI
                                                         nFilter = 1;
                                                         if (nStrikePrice != 0)
                                                         {
-                                                            fValue = Convert.ToDouble((((objMCXSEFAO.m_nClosePrice / nBy) + (objMCXSEFAO.m_nStrikePrice / nBy)) * (objMCXSEFAO.m_nLastBlockDealQty * nDo)));
+                                                            fValue = Convert.ToDouble(((((double)objMCXSEFAO.m_nClosePrice / nBy) + ((double)objMCXSEFAO.m_nStrikePrice / nBy)) * (objMCXSEFAO.m_nLastBlockDealQty * nDo)));
                                                         }
                                                         if (CMCXSEFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nFTCode, nIdentifierOfUnderlying, arrfifthcol, nExpiryDate, nStrikePrice, ref strKey) == -1)
                                                         return -1;
@@ -391,7 +391,7 @@ namespace TickerPlant_UI
                                     nReqVolume = m_objBulkDealConfig.m_nNSECURFAOVolume;
                                     dReqValue = m_objBulkDealConfig.m_dNSECURFAOValue;
                                     nLastBlockDealQty = Convert.ToInt32(objNCXFAO.m_nLastBlockDealQty);
-                                    fValue = Convert.ToDouble((objNCXFAO.m_nClosePrice/nBy)*(objNCXFAO.m_nLastBlockDealQty * nDo));
+                                    fValue = Convert.ToDouble(((double)objNCXFAO.m_nClosePrice/nBy)*(objNCXFAO.m_nLastBlockDealQty * nDo));
                                     nInstrumentType = objNCXFAO.m_objTickerPlantMsgHeader.m_nInstrumentType;
                                     nFTCode = objNCXFAO.m_nFTCode;
                                     arrsixthcol = objNCXFAO.m_btInstrument ;
@@ -405,7 +405,7 @@ namespace TickerPlant_UI
                                     nFilter = 1;
                                     if (nStrikePrice != 0)
                                     {
-                                        fValue = Convert.ToDouble((((objNCXFAO.m_nClosePrice / nBy) + (objNCXFAO.m_nStrikePrice / nBy)) * (objNCXFAO.m_nLastBlockDealQty * nDo)));
+                                        fValue = Convert.ToDouble(((((double)objNCXFAO.m_nClosePrice / nBy) + ((double)objNCXFAO.m_nStrikePrice / nBy)) * (objNCXFAO.m_nLastBlockDealQty * nDo)));
                                     }
                                     if (CNCXFAOTouchlineDetail.CreateKey(nSegmentID, nInstrumentType, nFTCode, arrsixthcol, nExpiryDate, nStrikePrice, arrfifthcol, ref strKey) == -1)
                                     return -1;
@@ -574,7 +574,7 @@ namespace TickerPlant_UI
                             }
                             else
                             {
-                                objNewDataRow["Volume"] = null;
+                                objNewDataRow["Volume"] = System.DBNull.Value;
                             }
                             m_strLastUpdateTime = ConvertToDate(((CTickerPlantBlockDealInfo)f_objGeneralMessage).m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                         }
@@ -590,14 +590,14 @@ namespace TickerPlant_UI
 
                             // The derivative label is symbol, expiry as ddMMMyyyy in upper case,
                             // and option type with any "XX" removed. Options also get the strike
-                            // divided by 100 appended.
+                            // divided by the price scale (nBy) appended.
                             if (Convert.ToInt32(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_nStrikePrice) == 0)
                             {
                                 objNewDataRow[TERMINAL_COLUMN_SSYMBOL_INFO] = Encoding.ASCII.GetString(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper() + " " + (Encoding.ASCII.GetString(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_btOptionType).Trim('\0').Trim()).Replace("XX", "");
                             }
                             else
                             {
-                                objNewDataRow[TERMINAL_COLUMN_SSYMBOL_INFO] = Encoding.ASCII.GetString(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper() + " " + (Encoding.ASCII.GetString(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_btOptionType).Trim('\0').Trim()).Replace("XX", "") + " " + Convert.ToInt32(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_nStrikePrice / 100);
+                                objNewDataRow[TERMINAL_COLUMN_SSYMBOL_INFO] = Encoding.ASCII.GetString(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper() + " " + (Encoding.ASCII.GetString(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_btOptionType).Trim('\0').Trim()).Replace("XX", "") + " " + Convert.ToDouble(((CTickerPlantFAOBlockDealInfo)f_objGeneralMessage).m_nStrikePrice) / nBy;
                             }
                             objNewDataRow["Key"] = strKey.ToString();
                             objNewDataRow["SymbolForChart"] = strSymbol.ToString();
@@ -672,7 +672,7 @@ namespace TickerPlant_UI
                                 }
                                 else
                                 {
-                                    objNewDataRow["Volume"] = null;
+                                    objNewDataRow["Volume"] = System.DBNull.Value;
                                 }
 
                             // NSE and NCDEX show the contracts-traded count from the message. MCX,
@@ -759,7 +759,7 @@ namespace TickerPlant_UI
                         // key is never added twice.
                         if(m_objKeyArrayList.Count >100)
                         {
-                            m_objKeyArrayList.RemoveAt(99);
+                            m_objKeyArrayList.RemoveAt(0);
                             if(!m_objKeyArrayList.Contains(strKey))
                                 m_objKeyArrayList.Add(strKey);
                         }
@@ -822,12 +822,12 @@ namespace TickerPlant_UI
                                 nOpenInterest = Convert.ToInt32(objNewDataRow["nContractsTraded"]);
                         }
                         
-                        // Once the grid holds 100 rows, the row at index 99 is removed before the
-                        // new row may be inserted at the top. This keeps the newest deals first
+                        // Once the grid holds 100 rows, the oldest row is removed after a new
+                        // row has been inserted at the top. This keeps the newest deals first
                         // and caps the table near 100.
                         if(m_dgvGridView.Rows.Count >=100 )
                         {
-                            m_objDataSet.Tables[0].Rows.RemoveAt(99);
+                            int nRowCount = m_objDataSet.Tables[0].Rows.Count;
                             if (m_bAll == true)
                             {
                                 // In this full branch the "all" filter also requires contracts
@@ -943,6 +943,8 @@ namespace TickerPlant_UI
                             {
                                 m_objDataSet.Tables[0].Rows.InsertAt(objNewDataRow, 0);
                             }
+                            if (m_objDataSet.Tables[0].Rows.Count > nRowCount)
+                                m_objDataSet.Tables[0].Rows.RemoveAt(100);
                             if (m_dgvGridView.Rows.Count > 0)
                             {
                                 // Row 0 is the newest deal. Buy ("B") is painted in the up-tick
