@@ -15,8 +15,8 @@ namespace TickerPlant_UI
         public void m_objEventTrackerConfiguration_m_EventConfApply(CEventTrackerConfiguration f_objEventTrackerConfiguration)
         {
             // Any failure here is logged rather than shown. If a limit cannot be parsed, the
-            // limits read before it are already updated, but the mode flags keep their previous
-            // values because they are reset only after all four conversions.
+            // previous limits and mode flags are all kept, because no limit is stored until all
+            // four conversions have succeeded.
             try
             {
                 
@@ -30,10 +30,14 @@ namespace TickerPlant_UI
                 l_strFilter = "";
                 // A value of zero for any limit means that filter is off. Convert returns 0 for a
                 // null string and throws FormatException for text that is not a number.
-                m_nFilterVolume = Convert.ToInt32(f_objEventTrackerConfiguration.m_strVolume);
-                m_dFilterLTPMoreThan = Convert.ToDouble(f_objEventTrackerConfiguration.m_strLTPMoreThan);
-                m_dFilterLTPLessThan = Convert.ToDouble(f_objEventTrackerConfiguration.m_strLTPLessThan);
-                m_nFilterContractPrice = Convert.ToInt32(f_objEventTrackerConfiguration.m_nFilterContractPriceMoreThan);
+                int l_nVolume = Convert.ToInt32(f_objEventTrackerConfiguration.m_strVolume);
+                double l_dLTPMoreThan = Convert.ToDouble(f_objEventTrackerConfiguration.m_strLTPMoreThan);
+                double l_dLTPLessThan = Convert.ToDouble(f_objEventTrackerConfiguration.m_strLTPLessThan);
+                int l_nContractPrice = Convert.ToInt32(f_objEventTrackerConfiguration.m_nFilterContractPriceMoreThan);
+                m_nFilterVolume = l_nVolume;
+                m_dFilterLTPMoreThan = l_dLTPMoreThan;
+                m_dFilterLTPLessThan = l_dLTPLessThan;
+                m_nFilterContractPrice = l_nContractPrice;
              
 
                 // Every mode flag is cleared before one is chosen. The chain below sets at most
