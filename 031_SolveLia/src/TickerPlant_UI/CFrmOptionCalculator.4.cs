@@ -416,10 +416,9 @@ namespace TickerPlant_UI
                                     return;
                                 }
                             }
-                            // The MCX option key scales strike after truncating to an integer
-                            // (Convert.ToInt32 rounds to even first), so 101.5 becomes 102 * 100 =
-                            // 10200. NSE and NCDEX scale before converting, giving 10150.
-                            int nCreateKeyFAO = CMCXFAOTouchlineDetail.CreateKey(2, 1, FTCode, nIdentifierOF_Underlying, nExpiryDate, System.Convert.ToInt32(this.StrikePrice) * 100, btOptionType, ref strFAOKey);
+                            // The MCX option key scales strike to hundredths before converting,
+                            // as NSE and NCDEX do, so 101.5 becomes 10150.
+                            int nCreateKeyFAO = CMCXFAOTouchlineDetail.CreateKey(2, 1, FTCode, nIdentifierOF_Underlying, nExpiryDate, System.Convert.ToInt32(this.StrikePrice * 100), btOptionType, ref strFAOKey);
                             if (-1 == nCreateKeyFAO)
                             {
                                CErrorLog.WriteLog("CFrmOptionCalculator", "m_BtnAdd_Click()", "CMCXFAOTouchlineDetail.CreateKey() Failed", 1);
