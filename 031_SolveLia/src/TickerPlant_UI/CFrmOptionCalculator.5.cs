@@ -50,7 +50,7 @@ namespace TickerPlant_UI
                         if (strCalSpec.Contains("True"))
                             strCalSpec = strCalSpec.Replace("True", "TRUE");
                         else if (strCalSpec.StartsWith("1|"))
-                            strCalSpec = strCalSpec.Replace("1|", "TRUE|");
+                            strCalSpec = "TRUE|" + strCalSpec.Substring(2);
                         if (!(strCalSpec.Contains("TRUE") || strCalSpec.Contains("FALSE")))
                             strCalSpec = "FALSE|0";
                         var strScripDetail = strActDesc.Split(new[] { '|' });
