@@ -73,11 +73,13 @@ namespace TickerPlant_UI
                 // 1. Modify the KeyColl Values from the workspace then send it to all methods
                 foreach( string strKeyColl in f_objArrLstKeyColl )
                     {
+                    try
+                    {
                     // Each workspace entry is '~'-separated: [0] a number, [1] the key header
                     // ('|'-separated), [2] the key map ('|'-separated), [3] the grid settings
                     // ('|'-separated), an optional [5] holding the future flag and underlying
-                    // price, and a description at [4] or [6]. A malformed entry throws and aborts
-                    // every entry after it, since the catch wraps the whole loop.
+                    // price, and a description at [4] or [6]. A malformed entry is logged and
+                    // skipped, and the entries after it are still restored.
                     string[] arrStrKeyHeaderSplit = strKeyColl.Split( '~' );
                     int nFTCode = 0;
                     int nSegment = 0;
@@ -238,8 +240,9 @@ namespace TickerPlant_UI
                         Description = strKeyColl.Split( '~' )[ 4 ];
                         }
                     // Only the text before the first space is kept. A description with no space
-                    // makes IndexOf return -1 and Remove throw.
-                    Description = Description.Remove( Description.IndexOf( " " ) );
+                    // is kept whole.
+                    if( Description.IndexOf( " " ) >= 0 )
+                        Description = Description.Remove( Description.IndexOf( " " ) );
                     if( arrStrKeyGrid[ nGridStartIndex ] != "" )
                         {
                         m_strVolatilityPercentForKey = arrStrKeyGrid[ nGridStartIndex ].ToString();
@@ -273,9 +276,9 @@ namespace TickerPlant_UI
                         }
                     OptionType = strOptionType;
                     FTCode = nFTCode;
-                    // Key map position 1 picks the instrument kind within segment 34. It is read
-                    // without the blank-key guard, so a blank key map throws here.
-                    int nExchangeInstrumentID = Convert.ToInt32( arrStrKeyMap[ 1 ] );
+                    // Key map position 1 picks the instrument kind within segment 34. A blank or
+                    // short key map leaves it at 0.
+                    int nExchangeInstrumentID = ( arrStrKeyStr != " " && arrStrKeyMap.Length > 1 && arrStrKeyMap[ 1 ] != "" ) ? Convert.ToInt32( arrStrKeyMap[ 1 ] ) : 0;
                     switch( nSegment )
                         {
                         //NSE Option
@@ -356,7 +359,8 @@ namespace TickerPlant_UI
                                         {
                                         MessageCode = 1;
                                         Instrument = "OPTSTK";
-                                        Series = arrStrKeyHeader[ 4 ].ToString();
+                                        if( arrStrKeyHeader.Length > 4 )
+                                            Series = arrStrKeyHeader[ 4 ].ToString();
                                         }
                                     else
                                         {
@@ -444,6 +448,11 @@ namespace TickerPlant_UI
                             }
                         }
 
+                    }
+                    catch( Exception exEntry )
+                        {
+                        CErrorLog.WriteLog( "CFrmOptionCalculator", "ProcessFromWorkSpace()", exEntry.Message, 3 );
+                        }
                     }
                 // After the loop, the per-contract state is reset and the model returns to
                 // Black-Scholes so later manual entries do not inherit the last restored contract.
