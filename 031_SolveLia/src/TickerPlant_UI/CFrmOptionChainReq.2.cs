@@ -122,12 +122,12 @@ namespace TickerPlant_UI
                         m_dStrikePrice = System.Convert.ToDouble(objTickerPlantNSEFAOTouchline.m_nStrikePrice) / 100;
                         DateTime             dtStartDate = new DateTime(DATE_VALUENINETEENEIGHTY, DATE_VALUE_ONE, DATE_VALUE_ONE);
 
-                        // An empty converted timestamp leaves the creation time at zero. The
-                        // valuation instant then falls back to the other second count.
+                        // An empty converted timestamp makes the creation time fall back to the
+                        // current local time.
                         String strMsgTimeStamp = ConvertToDate(objTickerPlantNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                         if (strMsgTimeStamp == "")
                         {
-                            m_dCreatedOn = 0;
+                            m_dCreatedOn = (DateTime.Now - dtStartDate).TotalSeconds;
                         }
                         else
                         {
@@ -145,9 +145,11 @@ namespace TickerPlant_UI
                         TimeSpan oExpirdateTimeSpan = nExpiryDateTime - dtStartDate;
                         Double dExpireDate = oExpirdateTimeSpan.TotalSeconds;
 
-                        // A negative difference marks the expiry as passed. When it is passed,
-                        // implied volatility stays zero, and so do the greeks derived from it.
-                        Double dExpirDateDiff = dExpireDate - m_dExpireDateInDouble;
+                        // A negative difference marks the expiry as passed. The message time is
+                        // taken back to the start of its day, so a contract stays live through its
+                        // expiry day. When it is passed, implied volatility stays zero, and so do
+                        // the greeks derived from it.
+                        Double dExpirDateDiff = dExpireDate - (m_dCreatedOn - m_dCreatedOn % 86400);
 
                         if (dExpirDateDiff < 0)
                         {
@@ -1048,11 +1050,11 @@ namespace TickerPlant_UI
                         m_strOptionMkt = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNSEFAOTouchline.m_btOptionType);
                         m_dStrikePrice = System.Convert.ToDouble(objTickerPlantNSEFAOTouchline.m_nStrikePrice) / 100;
                         DateTime dtStartDate = new DateTime(DATE_VALUENINETEENEIGHTY, DATE_VALUE_ONE, DATE_VALUE_ONE);
-                        // An empty timestamp string gives a creation time of zero.
+                        // An empty timestamp string gives a creation time of the current local time.
                         String strMsgTimeStamp = ConvertToDate(objTickerPlantNSEFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                         if (strMsgTimeStamp == "")
                         {
-                            m_dCreatedOn = 0;
+                            m_dCreatedOn = (DateTime.Now - dtStartDate).TotalSeconds;
                         }
                         else
                         {
@@ -1066,9 +1068,9 @@ namespace TickerPlant_UI
                         TimeSpan oExpirdateTimeSpan = nExpiryDateTime - dtStartDate;
                         Double dExpireDate = oExpirdateTimeSpan.TotalSeconds;
 
-                        // A negative difference marks the expiry as passed. That leaves implied
-                        // volatility at zero for this update.
-                        Double dExpirDateDiff = dExpireDate - m_dExpireDateInDouble;
+                        // A negative difference marks the expiry as passed, from the day after
+                        // expiry on. That leaves implied volatility at zero for this update.
+                        Double dExpirDateDiff = dExpireDate - (m_dCreatedOn - m_dCreatedOn % 86400);
 
                         if (dExpirDateDiff < 0)
                         {
