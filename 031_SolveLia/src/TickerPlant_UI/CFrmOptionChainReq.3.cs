@@ -109,10 +109,9 @@ namespace TickerPlant_UI
                         // Throws if the expiry cannot be converted. The catch below logs it, and
                         // the row is left partly updated.
                         DateTime l_dtExpiryDate = Convert.ToDateTime(ConvertToDate(l_objTouchline.m_nExpiryDate));
-                        // l_nLastTradeSeconds is never assigned and stays 0. So this is simply the
-                        // expiry's seconds since the base date, and the expired test compares
-                        // expiry against 1980, not against now.
-                        double l_nSecondsToExpiry = (l_dtExpiryDate - l_dtBaseDate).TotalSeconds - l_nLastTradeSeconds;
+                        // l_nLastTradeSeconds is never assigned and stays 0, so the expired test
+                        // compares the 17:00 expiry against the later of it and the message time.
+                        double l_nSecondsToExpiry = (l_dtExpiryDate.Date.AddHours(17) - l_dtBaseDate).TotalSeconds - Math.Max(l_nLastTradeSeconds, l_nMsgTimeSeconds);
                         l_bExpired = l_nSecondsToExpiry < 0;
                         // Uses the later of the last-trade time and the message time as the
                         // valuation moment.
@@ -143,9 +142,9 @@ namespace TickerPlant_UI
                                 l_nVolatility = l_nImpliedVolatility;
                             }
                         }
-                        // With no spot, every greek and the volatility column are forced to 0,
-                        // which shows as blank below.
-                        if (f_nSpotPrice != 0)
+                        // With no spot, or for an expired contract, every greek and the volatility
+                        // column are forced to 0, which shows as blank below.
+                        if (f_nSpotPrice != 0 && !l_bExpired)
                         {
                             l_nDelta = Math.Round(CalculateDelta(f_nSpotPrice, l_nStkPrc, l_nDividendYield, l_nTimeToExpiry, l_nInterestRate, l_nVolatility, l_strOptionType), 8);
                             l_nGamma = Math.Round(CalculateGamma(f_nSpotPrice, l_nStkPrc, l_nDividendYield, l_nTimeToExpiry, l_nInterestRate, l_nVolatility, l_strOptionType), 8);
@@ -552,7 +551,7 @@ namespace TickerPlant_UI
                             l_nMsgTimeSeconds = (Convert.ToDateTime(l_strMsgTime) - l_dtBaseDate).TotalSeconds;
                         }
                         DateTime l_dtExpiryDate = Convert.ToDateTime(ConvertToDate(l_objTouchline.m_nExpiryDate));
-                        double l_nSecondsToExpiry = (l_dtExpiryDate - l_dtBaseDate).TotalSeconds - l_nLastTradeSeconds;
+                        double l_nSecondsToExpiry = (l_dtExpiryDate.Date.AddHours(17) - l_dtBaseDate).TotalSeconds - Math.Max(l_nLastTradeSeconds, l_nMsgTimeSeconds);
                         l_bExpired = l_nSecondsToExpiry < 0;
                         l_nTradeSeconds = l_nLastTradeSeconds > l_nMsgTimeSeconds ? l_nLastTradeSeconds : l_nMsgTimeSeconds;
                         DateTime l_dtTradeTime = l_dtBaseDate.AddSeconds(l_nTradeSeconds);
@@ -573,8 +572,9 @@ namespace TickerPlant_UI
                                 l_nVolatility = l_nImpliedVolatility;
                             }
                         }
-                        // An entered price of 0 blanks all greeks, just as a zero live spot does.
-                        if (m_nUnderLyingPriceTextBoxValue != 0)
+                        // An entered price of 0, or an expired contract, blanks all greeks, just as
+                        // a zero live spot does.
+                        if (m_nUnderLyingPriceTextBoxValue != 0 && !l_bExpired)
                         {
                             l_nDelta = Math.Round(CalculateDelta(m_nUnderLyingPriceTextBoxValue, l_nStkPrc, l_nDividendYield, l_nTimeToExpiry, l_nInterestRate, l_nVolatility, l_strOptionType), 8);
                             l_nGamma = Math.Round(CalculateGamma(m_nUnderLyingPriceTextBoxValue, l_nStkPrc, l_nDividendYield, l_nTimeToExpiry, l_nInterestRate, l_nVolatility, l_strOptionType), 8);
