@@ -361,7 +361,7 @@ namespace TickerPlant_UI
                                                         string m;
                                                         if (m_txtUnderlying.Text == "")
                                                         {
-                                                            m = m_strNCX + " " + ":" + " " + ((Double)CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]).ToString("0.0000");
+                                                            m = m_strNCX + " " + ":" + " " + Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]).ToString("0.0000");
                                                         }
                                                         else
                                                         {
@@ -383,9 +383,9 @@ namespace TickerPlant_UI
                                                             // The title shows the symbol with the stored spot
                                                             // price, or the symbol alone while that price is
                                                             // zero.
-                                                            if ((Double)CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey] != 0)
+                                                            if (Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]) != 0)
                                                             {
-                                                                Double v = (Double)CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey];
+                                                                Double v = Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]);
                                                                 m_tpLableTitle.Text = CCommonFunctions.RemoveTrailingNullChar(l_ObjTickerPlantNCXFAOTouchline.m_btSymbol) + " : " + v.ToString("0.0000");
                                                             }
                                                             else
@@ -409,7 +409,7 @@ namespace TickerPlant_UI
                                                         if (m_txtUnderlying.Text == "")
                                                         {
                                                             string m;
-                                                            m = m_strNCX + " " + ":" + " " + ((Double)CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]).ToString("0.0000");
+                                                            m = m_strNCX + " " + ":" + " " + Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]).ToString("0.0000");
                                                             m_TPLabelCurrentValueNCX.Text = m;
                                                         }
                                                         else
@@ -420,7 +420,7 @@ namespace TickerPlant_UI
                                                         // A gap of "0" leaves the option rows untouched
                                                         // while the labels still update.
                                                         if (m_txtGap.Text != "0")
-                                                            UpdateRecordsInGridViewForNSECUR(f_objGeneralMessage, f_nOnlineFlag, l_sKeyTL, (Double)CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]);
+                                                            UpdateRecordsInGridViewForNSECUR(f_objGeneralMessage, f_nOnlineFlag, l_sKeyTL, Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceNSECUR[l_str_FUTKey]));
                                                     }
 
 
@@ -537,7 +537,7 @@ namespace TickerPlant_UI
                                                         string m;
                                                         if (m_txtUnderlying.Text == "")
                                                         {
-                                                            m = m_strNCX + " " + ":" + " " + ((Double)CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]).ToString("0.00");
+                                                            m = m_strNCX + " " + ":" + " " + Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]).ToString("0.00");
                                                         }
                                                         else
                                                         {
@@ -560,9 +560,9 @@ namespace TickerPlant_UI
                                                             // symbol alone.
                                                             if (CCommonFunctions.m_objHashTableSpotPriceMCX.Count > 0)
                                                             {
-                                                                if ((Double)CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey] != 0)
+                                                                if (Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]) != 0)
                                                                 {
-                                                                    Double v = (Double)CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey];
+                                                                    Double v = Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]);
                                                                     m_tpLableTitle.Text = CCommonFunctions.RemoveTrailingNullChar(l_ObjTickerPlantMCXFAOTouchline.m_btMCXSymbol) + " : " + v.ToString("0.00");
                                                                 }
                                                                 else
@@ -591,7 +591,7 @@ namespace TickerPlant_UI
                                                         if (m_txtUnderlying.Text == "")
                                                         {
                                                             string m;
-                                                            m = m_strNCX + " " + ":" + " " + ((Double)CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]).ToString("0.00");
+                                                            m = m_strNCX + " " + ":" + " " + Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]).ToString("0.00");
                                                             m_TPLabelCurrentValueNCX.Text = m;
                                                         }
                                                         else
@@ -604,7 +604,7 @@ namespace TickerPlant_UI
                                                             if (m_txtUnderlying.Text != "")
                                                                 UpdateRecordsInGridViewForMCX(f_objGeneralMessage, f_nOnlineFlag, l_strMCXFOKey, Convert.ToDouble(m_txtUnderlying.Text));
                                                             else
-                                                                UpdateRecordsInGridViewForMCX(f_objGeneralMessage, f_nOnlineFlag, l_strMCXFOKey, (Double)CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]);
+                                                                UpdateRecordsInGridViewForMCX(f_objGeneralMessage, f_nOnlineFlag, l_strMCXFOKey, Convert.ToDouble(CCommonFunctions.m_objHashTableSpotPriceMCX[l_str_FUTKey]));
                                                         }
                                                     }
 
