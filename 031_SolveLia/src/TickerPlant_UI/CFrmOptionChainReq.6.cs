@@ -267,6 +267,7 @@ namespace TickerPlant_UI
             m_objFrmUISelectFields.TopMost = true;
             // The dialog is modal, and the apply event fires while it is open.
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
         /// <summary>
         /// This function is creates  the Grid View Put Side as well as 
