@@ -50,12 +50,11 @@ namespace TickerPlant_UI
           sScript = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCXFAOTouchline.m_btOptionType);
           dr["sOptionType"] = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCXFAOTouchline.m_btOptionType);
           double nClosePrice = objTickerPlantNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice;
-          // Despite its name, this value is strike price / 10000 and is what gets passed as the
-          // strike-like second argument to the calculation helpers. The typed-price branch divides
-          // by 100 instead, so the same quote yields different inputs in the two modes. If
-          // m_nStrikePrice is an integer type the division truncates: 1234567 / 10000 gives 123,
-          // not 123.4567.
-          double nTimeToExpiration = objTickerPlantNCXFAOTouchline.m_nStrikePrice / 10000;
+          // Despite its name, this value is strike price / 10000, in the spot's units, and is what
+          // gets passed as the strike-like second argument to the calculation helpers. The
+          // typed-price branch divides by 10000 as well, so the same quote yields the same inputs
+          // in the two modes: 832500 gives 83.25.
+          double nTimeToExpiration = objTickerPlantNCXFAOTouchline.m_nStrikePrice / 10000.0;
 
           //AR_1620 Starts
 
@@ -119,8 +118,9 @@ namespace TickerPlant_UI
 
           TimeSpan tsCommonTime = dtExDate - dtNETimeStart;
           double dblCommonExDt = tsCommonTime.TotalSeconds;
-          //Find the remaining time before expiration
-          double dblRegainTime = dblCommonExDt - nCalExpiry;
+          //Find the remaining time before expiration, from the start of the quote's day, so a
+          //contract stays live through its expiry day
+          double dblRegainTime = dblCommonExDt - (nCalTime - nCalTime % 86400);
 
           //If the expiration date is less to the relevant current date or time then
 
@@ -239,8 +239,8 @@ namespace TickerPlant_UI
           sScript = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCXFAOTouchline.m_btOptionType);
           dr["sOptionType"] = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantNCXFAOTouchline.m_btOptionType);
           double nClosePrice = objTickerPlantNCXFAOTouchline.m_objTickerPlantNCXFAOOHLC.m_nClosingPrice;
-          // Strike price / 100 here, while the spot-price branch divides by 10000.
-          double nTimeToExpiration = objTickerPlantNCXFAOTouchline.m_nStrikePrice / 100;
+          // Strike price / 10000 here, as in the spot-price branch.
+          double nTimeToExpiration = objTickerPlantNCXFAOTouchline.m_nStrikePrice / 10000.0;
 
           //AR_1620 Starts
 
@@ -291,8 +291,9 @@ namespace TickerPlant_UI
 
           TimeSpan tsCommonTime = dtExDate - dtNETimeStart;
           double dblCommonExDt = tsCommonTime.TotalSeconds;
-          //Find the remaining time before expiration
-          double dblRegainTime = dblCommonExDt - nCalExpiry;
+          //Find the remaining time before expiration, from the start of the quote's day, so a
+          //contract stays live through its expiry day
+          double dblRegainTime = dblCommonExDt - (nCalTime - nCalTime % 86400);
 
           //If the expiration date is less to the relevant current date or time then
 
@@ -407,8 +408,8 @@ namespace TickerPlant_UI
           sScript = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantMCXTouchline.m_btMCXOptionType);
           dr["sOptionType"] = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantMCXTouchline.m_btMCXOptionType);
           double nClosePrice = objTickerPlantMCXTouchline.m_objTickerPlantMCXOHLC.m_nMCXCloseRate;
-          // Strike price / 10000 in the spot branch, but / 100 in the typed-price branch below.
-          double nTimeToExpiration = objTickerPlantMCXTouchline.m_nMCXStrikePrice / 10000;
+          // Strike price / 100 in the spot branch, as in the typed-price branch below.
+          double nTimeToExpiration = objTickerPlantMCXTouchline.m_nMCXStrikePrice / 100.0;
           //AR_1620 Starts
           string strikeprice = objTickerPlantMCXTouchline.m_nMCXStrikePrice.ToString();
           int instrementtype = Convert.ToInt32(m_objStrikepriceKeyValue[strikeprice]);
@@ -459,8 +460,9 @@ namespace TickerPlant_UI
 
           TimeSpan tsCommonTime = dtExDate - dtNETimeStart;
           double dblCommonExDt = tsCommonTime.TotalSeconds;
-          //Find the remaining time before expiration
-          double dblRegainTime = dblCommonExDt - nCalExpiry;
+          //Find the remaining time before expiration, from the start of the quote's day, so a
+          //contract stays live through its expiry day
+          double dblRegainTime = dblCommonExDt - (nCalTime - nCalTime % 86400);
 
           //If the expiration date is less to the relevant current date or time then
 
@@ -563,8 +565,8 @@ namespace TickerPlant_UI
           sScript = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantMCXTouchline.m_btMCXOptionType);
           dr["sOptionType"] = CCommonFunctions.RemoveTrailingNullChar(objTickerPlantMCXTouchline.m_btMCXOptionType);
           double nClosePrice = objTickerPlantMCXTouchline.m_objTickerPlantMCXOHLC.m_nMCXCloseRate;
-          // Strike price / 100 here, against / 10000 in the MCX spot branch.
-          double nTimeToExpiration = objTickerPlantMCXTouchline.m_nMCXStrikePrice / 100;
+          // Strike price / 100 here, as in the MCX spot branch.
+          double nTimeToExpiration = objTickerPlantMCXTouchline.m_nMCXStrikePrice / 100.0;
   
           //AR_1620 Starts
           string strikeprice = objTickerPlantMCXTouchline.m_nMCXStrikePrice.ToString();
@@ -611,8 +613,9 @@ namespace TickerPlant_UI
 
           TimeSpan tsCommonTime = dtExDate - dtNETimeStart;
           double dblCommonExDt = tsCommonTime.TotalSeconds;
-          //Find the remaining time before expiration
-          double dblRegainTime = dblCommonExDt - nCalExpiry;
+          //Find the remaining time before expiration, from the start of the quote's day, so a
+          //contract stays live through its expiry day
+          double dblRegainTime = dblCommonExDt - (nCalTime - nCalTime % 86400);
 
           //If the expiration date is less to the relevant current date or time then
 
