@@ -118,7 +118,7 @@ namespace TickerPlant_UI
                             // centre strike itself never forms a pair.
                             if (nCEStrikePrice < nMaxProfit)
                             {
-                                if (m_objHashForPE.ContainsKey(nCEStrikePrice))
+                                if (m_objHashForCE.ContainsKey(nCEStrikePrice))
                                 {
                                     strDescriptionPE = (String)m_objHashForCE[(nCEStrikePrice)];
 
@@ -141,7 +141,7 @@ namespace TickerPlant_UI
 
                                             if (nStrikePrice > nMaxProfit)
                                             {
-                                                if (m_objHashForCE.ContainsKey(nStrikePrice))
+                                                if (m_objHashForPE.ContainsKey(nStrikePrice))
                                                 {
                                                     String strDescriptionCEGuts = (String)m_objHashForPE[(nStrikePrice)];
                                                     string[] strKeyValude = strDescriptionCEGuts.Split('|');
@@ -183,10 +183,10 @@ namespace TickerPlant_UI
                                                             }
                                                         }
                                                         //For PE Delta
-                                                        nPEImpliedVolatility = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nStrikePrice, 0, nDays, 0, nShortPrice, "PE");
+                                                        nPEImpliedVolatility = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nStrikePrice, 0, nDays, 0, nLongPrice, "PE");
                                                         nPEDeltaValue = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, nStrikePrice, 0, nDays, 0, nPEImpliedVolatility, "PE");
                                                         //For CE Delta
-                                                        nCEImpliedVolatility = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nCEStrikePrice, 0, nDays, 0, nLongPrice, "CE");
+                                                        nCEImpliedVolatility = CCommonOptionCalFunctions.CalculateImpliedVolatility(m_nSpotPrice, nCEStrikePrice, 0, nDays, 0, nShortPrice, "CE");
                                                         nCEDeltaValue = CCommonOptionCalFunctions.CalculateDelta(m_nSpotPrice, nCEStrikePrice, 0, nDays, 0, nCEImpliedVolatility, "CE");
 
                                                         //To difff for Short-Guts
@@ -447,16 +447,15 @@ namespace TickerPlant_UI
                     CTopMostMessageBox.Show("Delta cannot be less than 0 for BULLISH trend.", "Option Strategy");
                     return false;
                 }
-                // This bearish check reads the lower delta box even though it is guarded on the
-                // upper box being filled.
-                if (m_TPDelta2.Text != "" && m_TPComboTrend.Text == "BEARISH" && m_TPComboStrategy.Text != BEARISH_PUT_BACK_SPREAD && Convert.ToDouble(m_TPDelta1.Text) > 0.00)
+                // This bearish check reads the upper delta box, and is guarded on that box being
+                // filled.
+                if (m_TPDelta2.Text != "" && m_TPComboTrend.Text == "BEARISH" && m_TPComboStrategy.Text != BEARISH_PUT_BACK_SPREAD && Convert.ToDouble(m_TPDelta2.Text) > 0.00)
                 {
                     CTopMostMessageBox.Show("Delta cannot be more than 0 for BEARISH trend.", "Option Strategy");
                     return false;
                 }
-                // Runs whenever the lower delta box is filled. An empty upper box makes this
-                // conversion throw.
-                if (Convert.ToDouble(m_TPDelta1.Text) > Convert.ToDouble(m_TPDelta2.Text))
+                // Runs only when the upper delta box is filled as well as the lower one.
+                if (m_TPDelta2.Text != "" && Convert.ToDouble(m_TPDelta1.Text) > Convert.ToDouble(m_TPDelta2.Text))
                 {
                     CTopMostMessageBox.Show("Invalid entry for Delta.", "Option Strategy");
                     return false;
@@ -485,7 +484,7 @@ namespace TickerPlant_UI
         /// </summary>
         private DateTime GetValidDscDate(DateTime f_objDate, StringBuilder f_strHolidayList)
         {
-            bool bIsHoliday = false;
+            bool bIsHoliday = f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday;
             try
             {
                 string[] strDateArr;
@@ -498,8 +497,8 @@ namespace TickerPlant_UI
                     if (strDateArr[iHoliday].Trim() != "")
                     {
                         objDate = DateTime.Parse(strDateArr[iHoliday]);
-                        // The weekend test sits inside the loop, so with an empty or blank holiday
-                        // list a Saturday or Sunday is returned unchanged.
+                        // The weekend test is also made before the loop, so with an empty or blank
+                        // holiday list a Saturday or Sunday is still skipped.
                         if ((DateTime.Compare(f_objDate.Date, objDate.Date) == 0) || f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday)
                         {
                             bIsHoliday = true;
@@ -538,11 +537,11 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Mirror of GetValidDscDate that moves forward to the next day that is neither a holiday
-        /// nor a weekend, with the same empty-list and parse-failure behaviour.
+        /// nor a weekend, with the same parse-failure behaviour.
         /// </summary>
         private DateTime GetValidDate(DateTime f_objDate, StringBuilder f_strHolidayList)
         {
-            bool bIsHoliday = false;
+            bool bIsHoliday = f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday;
             try
             {
                 string[] strDateArr;
@@ -580,12 +579,11 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Reports only whether the given date is a holiday or weekend, without moving it. The
-        /// weekend test likewise needs at least one non-blank list entry.
+        /// Reports only whether the given date is a holiday or weekend, without moving it.
         /// </summary>
         private bool GetValidDateCalculate(DateTime f_objDateCalculate, StringBuilder f_strHolidayList)
         {
-            bool bIsHoliday = false;
+            bool bIsHoliday = f_objDateCalculate.DayOfWeek == DayOfWeek.Sunday || f_objDateCalculate.DayOfWeek == DayOfWeek.Saturday;
             try
             {
                 string[] strDateArr;
