@@ -309,11 +309,11 @@ namespace TickerPlant_UI
 
 
 
-                // Put Greeks are negated before summing with the futures delta in the TOTAL row.
-                double Delta3 = (-1.0) * CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
-                double Gamma3 = (-1.0) * CCommonOptionCalFunctions.CalculateGamma(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
-                double Theta3 = (-1.0) * CCommonOptionCalFunctions.CalculateTheta(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
-                double Vega3 = (-1.0) * CCommonOptionCalFunctions.CalculateVega(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
+                // Put Greeks are summed with the futures delta in the TOTAL row.
+                double Delta3 = CCommonOptionCalFunctions.CalculateDelta(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
+                double Gamma3 = CCommonOptionCalFunctions.CalculateGamma(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
+                double Theta3 = CCommonOptionCalFunctions.CalculateTheta(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
+                double Vega3 = CCommonOptionCalFunctions.CalculateVega(m_nWhatIfSpot, Convert.ToDouble(strarrCurrentValues[3]), 0.0, m_nWhatIfDays, 0, m_nWhatIfIV, strPEType);
 
                 if (double.IsNaN(Delta3))
                     Delta3 = 0.0;
