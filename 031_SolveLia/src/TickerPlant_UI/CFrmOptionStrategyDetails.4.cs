@@ -710,6 +710,8 @@ namespace TickerPlant_UI
             m_objFrmUISelectFields.m_eventApplySelectFields += m_objFrmUISelectFields_m_eventApplySelectFields;
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.m_eventApplySelectFields -= m_objFrmUISelectFields_m_eventApplySelectFields;
+            m_objFrmUISelectFields.Dispose();
         }
 
         void m_objFrmUISelectFields_m_eventApplySelectFields(CUIColumnInfo f_objColumnInfo)
