@@ -199,11 +199,13 @@ namespace TickerPlant_UI
         #region Events
 
         #region ProcessFunctionAsync
+        private readonly object m_objDataSetLock = new object();
+
         public override void ProcessFunctionAsync()
         {
-            // The lock on the dataset keeps this fill from overlapping CallBackOnMainThread, which
+            // The lock keeps this fill from overlapping CallBackOnMainThread, which
             // reads the same dataset under the same lock.
-            lock (m_objDataSet)
+            lock (m_objDataSetLock)
             {
                 // The dataset is passed by ref, so the handler can replace the whole object with
                 // the response.
@@ -219,7 +221,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                lock (m_objDataSet)
+                lock (m_objDataSetLock)
                 {
                     if (m_objDataSet != null)
                     {
