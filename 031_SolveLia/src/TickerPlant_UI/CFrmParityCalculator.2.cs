@@ -608,10 +608,10 @@ namespace TickerPlant_UI
                     else
                     {
                         if (m_bIsCOMEXPrivilegeAllowed == true)
-                        {
                             m_TPComboBoxFuture.Items.Add("COMEX");
+
+                        if (m_bIsLMEMetalPrivilegeAllowed == true)
                             m_TPComboBoxFuture.Items.Add("LME");
-                        }
                     }
                 }
                 else if (m_TPComboBoxSymbol.Text == "PLATINUM")
