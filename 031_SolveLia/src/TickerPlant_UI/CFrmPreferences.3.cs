@@ -605,9 +605,11 @@ namespace TickerPlant_UI
 							m_bIsAllSelected = true;
 						}
 
-						// This runs unconditionally, so the flag always ends up false after ALL is
-						// unchecked, even when it was set to true just above.
-						m_bIsAllSelected = false;
+						// Otherwise ALL stays unchecked, so the flag is cleared.
+						else
+						{
+							m_bIsAllSelected = false;
+						}
 					}
 					return;
 				case "Equity":
@@ -1106,12 +1108,12 @@ namespace TickerPlant_UI
 		#region Chart Setting
 
 		/// <summary>
-		/// The dialog opens on ColBackColor, not the current buy colour. The fore and back colours
+		/// The dialog opens on the current buy colour. The fore and back colours
 		/// of the button are both set, so the button shows as a solid swatch.
 		/// </summary>
 		private void m_butChartBuyColor_Click(object sender, System.EventArgs e)
 		{
-			l_objColorDialog.Color = ColBackColor;
+			l_objColorDialog.Color = ChartBuyColor;
 			DialogResult lDlgResult = l_objColorDialog.ShowDialog(this);
 			if( lDlgResult == DialogResult.OK )
 			{
