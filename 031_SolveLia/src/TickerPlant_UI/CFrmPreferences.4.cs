@@ -12,8 +12,8 @@ namespace TickerPlant_UI
 
         private void m_butChartSellColor_Click(object sender, EventArgs e)
         {
-            // The dialog is seeded with ColBackColor before it opens.
-            l_objColorDialog.Color = ColBackColor;  
+            // The dialog opens on the current colour, so pressing OK without a change keeps it.
+            l_objColorDialog.Color = ChartSellColor;  
 
             DialogResult l_drResult = l_objColorDialog.ShowDialog(this);
             if (l_drResult == DialogResult.OK)
