@@ -12,7 +12,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Runs on the UI thread after a data fetch. Rebuilds the grid from either the wholesale
         /// debt dataset or the primary issuance dataset, then sets the title and Tag to the title
-        /// plus the last update time. Any exception is swallowed, so a bad row leaves the grid
+        /// plus the last update time. Any exception is logged, so a bad row leaves the grid
         /// partly updated.
         /// </summary>
         public override void CallBackOnMainThread()
@@ -79,11 +79,10 @@ namespace TickerPlant_UI
                                             lTradedVolume = lTradedVolume + Convert.ToDouble(m_objGlobalDSForNSEWDM.Tables[0].Rows[nRWIndex]["nTradedVolume"]);
                                         }
                                     }
+                                    // Written as a fixed four-place string, e.g. 1250.5 becomes
+                                    // "1250.5000". Skipped when nTradedVolume is absent.
+                                    dr["nTradedVolume"] = Convert.ToDouble(lTradedVolume).ToString("0.0000");
                                 }
-                                // Written as a fixed four-place string, e.g. 1250.5 becomes
-                                // "1250.5000". If nTradedVolume is absent, this line throws
-                                // because the column does not exist.
-                                dr["nTradedVolume"] = Convert.ToDouble(lTradedVolume).ToString("0.0000");
                                 m_objGlobalDSForNSEWDM.Tables[0].Rows.Add(dr);
                                 ((DataGridView)m_dgvGridView).DataSource = null;
                                 ((DataGridView)m_dgvGridView).DataSource = m_objGlobalDSForNSEWDM.Tables[0].Copy();
@@ -189,9 +188,11 @@ namespace TickerPlant_UI
                 // Restarts m_objRefreshTimer after both paths.
                 m_objRefreshTimer.Start();
             }
-            catch (Exception)
+            catch (Exception exp)
             {
-
+                CErrorLog.WriteLog(m_strFormName, "CallBackOnMainThread()", exp.Message, 1);
+                m_picBoxLoading1.Visible = false;
+                m_objRefreshTimer.Start();
             }
         }
 
