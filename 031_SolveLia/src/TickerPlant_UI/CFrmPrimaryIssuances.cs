@@ -228,7 +228,7 @@ namespace TickerPlant_UI
 				f_objColumnInfo.m_objColumnAttr[nCnt].m_nColoumnId = 2043;
 				f_objColumnInfo.m_objColumnAttr[nCnt].m_btDisplayName=System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_BUYERS);
 				f_objColumnInfo.m_objColumnAttr[nCnt].m_Alignment=System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-				f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_LONG_TERM_RATING=nCnt;
+				f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_BUYERS=nCnt;
 				f_objColumnInfo.m_objColumnAttr[nCnt].m_nWidth=80;
 				nCnt++;
 								

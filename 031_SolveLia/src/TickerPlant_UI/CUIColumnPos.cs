@@ -485,6 +485,7 @@ namespace TickerPlant_UI
 
         public int TERMINAL_COLUMN_LONG_TERM_RATING = -1;
         public int TERMINAL_COLUMN_SHORT_TERM_RATING = -1;
+        public int TERMINAL_COLUMN_BUYERS = -1;
 
 
         public int TERMINAL_COLUMN_COMMODITY_SPOT_SYMBOL = -1;
