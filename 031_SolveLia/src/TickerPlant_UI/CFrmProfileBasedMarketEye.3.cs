@@ -540,7 +540,7 @@ namespace TickerPlant_UI
 					l_nSegmentID = Convert.ToInt32(l_strArr[0]);
 					l_nTokenNumber = Convert.ToInt32(l_strArr[1]);
 					l_nInstrumentType = Convert.ToInt32(l_strArr[2]);
-					m_objHashTable.Remove(l_strString);
+					m_objHashTable.Remove(l_strKey);
 					SendEventDelBCastRequestEvnt(l_nSegmentID, l_nTokenNumber, l_nInstrumentType, (int)CUIEnums.eBCastRequestType.UNSUBSCRIBE);
 				}
 			}
