@@ -615,8 +615,9 @@ namespace TickerPlant_UI
                     #endregion
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "m_ToolStripMenuItemPredefinedPortfolio_Click()", ex.Message, 1);
             }
         }
 
@@ -816,6 +817,7 @@ namespace TickerPlant_UI
                 // TopMost keeps the dialog above this window while it is open.
                 m_objFrmEventTrackerConfiguration.TopMost = true;
                 m_objFrmEventTrackerConfiguration.ShowDialog();
+                m_objFrmEventTrackerConfiguration.Dispose();
             }
             catch (Exception ex)
             {
