@@ -118,7 +118,7 @@ namespace TickerPlant_UI
 
         private void m_ComboBoxProfileName_TextChanged(object sender, System.EventArgs e)
         {
-            if (m_ComboBoxProfileName.Text != "" && m_ComboBoxProfileName.Text != "NEW")
+            if (m_ComboBoxProfileName.Text.Trim() != "" && m_ComboBoxProfileName.Text != "NEW")
             {
                 string f_strProfileName = m_ComboBoxProfileName.Text.Trim();
                 // The first character is taken after trimming. Setting Text raises TextChanged
