@@ -157,11 +157,13 @@ namespace TickerPlant_UI
 					{
 						File.Delete(l_strFile);	
 					}
-					FileStream l_fileStream = new FileStream(l_strFile,FileMode.Create,FileAccess.Write);
-					BinaryWriter l_BWELTP = new BinaryWriter(l_fileStream,System.Text.Encoding.UTF8);
-					l_BWELTP.Write(l_btData);
-					l_BWELTP.Close();
-					l_fileStream.Close();
+					using(FileStream l_fileStream = new FileStream(l_strFile,FileMode.Create,FileAccess.Write))
+					using(BinaryWriter l_BWELTP = new BinaryWriter(l_fileStream,System.Text.Encoding.UTF8))
+					{
+						l_BWELTP.Write(l_btData);
+						l_BWELTP.Close();
+						l_fileStream.Close();
+					}
 				}
 
 				if(File.Exists(l_strFile))
@@ -172,8 +174,9 @@ namespace TickerPlant_UI
 					}
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				CErrorLog.WriteLog(TERMINAL_FILE_NAME_RELEASE_NOTE,"DownloadReleaseNoteFile()",ex.Message,3);
 			}
 		}
 		#endregion
