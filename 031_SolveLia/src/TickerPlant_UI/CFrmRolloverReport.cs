@@ -2178,19 +2178,19 @@ namespace TickerPlant_UI
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
-                    // Row 3 is the stock header only when exactly two index rows, NIFTY and
-                    // BANKNIFTY, were found. With a different count the styling lands on no row or
-                    // on the wrong row.
-                    if (m_dgvGridView.Rows[3].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
+                    // The stock header row follows the "Indices" header and the index rows that
+                    // were found.
+                    if (m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
                     {
 
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(this.Name.ToString(), "m_ButtonDate1_Click()", ex.Message, 1);
             }
         }
 
@@ -2243,16 +2243,17 @@ namespace TickerPlant_UI
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
-                    if (m_dgvGridView.Rows[3].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
+                    if (m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
                     {
 
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(this.Name.ToString(), "m_ButtonDate2_Click()", ex.Message, 1);
             }
         }
 
@@ -2306,16 +2307,17 @@ namespace TickerPlant_UI
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
-                    if (m_dgvGridView.Rows[3].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
+                    if (m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
                     {
 
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(this.Name.ToString(), "m_ButtonDate3_Click()", ex.Message, 1);
             }
         }
 
@@ -2368,16 +2370,17 @@ namespace TickerPlant_UI
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
-                    if (m_dgvGridView.Rows[3].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
+                    if (m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
                     {
 
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(this.Name.ToString(), "m_ButtonDate4_Click()", ex.Message, 1);
             }
         }
 
@@ -2429,16 +2432,17 @@ namespace TickerPlant_UI
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
                         m_dgvGridView.Rows[0].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
-                    if (m_dgvGridView.Rows[3].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
+                    if (m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Value == (object)TERMINAL_COLUMN_DISPLAY_NAME_CONTRACT_STOCKS)
                     {
 
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
-                        m_dgvGridView.Rows[3].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.Font = new System.Drawing.Font("Calibri", 10, FontStyle.Bold);
+                        m_dgvGridView.Rows[l_drFutIndices.Length + 1].Cells["sSymbol"].Style.ForeColor = Color.Khaki;
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(this.Name.ToString(), "m_ButtonDate5_Click()", ex.Message, 1);
             }
         }
 
