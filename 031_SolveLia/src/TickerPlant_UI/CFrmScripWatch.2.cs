@@ -116,6 +116,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception exp)
             {
@@ -797,11 +798,11 @@ namespace TickerPlant_UI
                     // a right click. The handler ignores its arguments.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo info = m_dgvGridView.HitTest(e.X, e.Y);
-                    // A right click on a header or empty space gives RowIndex -1; only clicks on a
-                    // data row select a cell.
+                    // A right click on a header or empty space gives RowIndex -1; a click on a
+                    // data row, its row header included, selects that row.
                     if (info.RowIndex >= 0)
                     {
-                        m_dgvGridView[info.ColumnIndex, info.RowIndex].Selected = true;
+                        m_dgvGridView.Rows[info.RowIndex].Selected = true;
                     }
                 }
             }
