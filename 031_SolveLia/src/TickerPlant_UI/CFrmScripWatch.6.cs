@@ -200,7 +200,7 @@ namespace TickerPlant_UI
             f_objColumnInfo.m_objColumnAttr[nCount].m_nColoumnId = 1192;
             f_objColumnInfo.m_objColumnAttr[nCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_BIDPRICE);
             f_objColumnInfo.m_objColumnAttr[nCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-            f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NCLOSING_PRICE = nCount;
+            f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FOREX_BID_PRICE = nCount;
             f_objColumnInfo.m_objColumnAttr[nCount].m_nWidth = 80;
             ++nCount;
 
@@ -208,7 +208,7 @@ namespace TickerPlant_UI
             f_objColumnInfo.m_objColumnAttr[nCount].m_nColoumnId = 1193; // nBestSellPrice
             f_objColumnInfo.m_objColumnAttr[nCount].m_btDisplayName = System.Text.Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_ASKPRICE);
             f_objColumnInfo.m_objColumnAttr[nCount].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-            f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NCLOSING_PRICE = nCount;
+            f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_FOREX_ASK_PRICE = nCount;
             f_objColumnInfo.m_objColumnAttr[nCount].m_nWidth = 80;
             ++nCount;
 
