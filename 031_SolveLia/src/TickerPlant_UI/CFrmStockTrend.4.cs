@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using FennoRel;
 using TickerPlant_Common;
@@ -116,7 +117,7 @@ namespace TickerPlant_UI
                                 sub_string = txt_String.Substring(0, index_Dot).ToString();
                             }
                             //For at the pointers decimal divider and when cursor is placed at prior partin of the number.
-                            if ((txt_String != ".") && (txt_String != "") && (Convert.ToDouble(txt_String) > STOCK_TRENDS_MAX_NO_OF_RECORDS))
+                            if ((txt_String != ".") && (txt_String != "") && (Convert.ToDouble(txt_String, CultureInfo.InvariantCulture) > STOCK_TRENDS_MAX_NO_OF_RECORDS))
                             {
                                 CTopMostMessageBox.Show("Maximum Range Exceeded , Range Should be Less Than 1000", "Tickerplant", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 m_TxtBoxDefault.Text = "";
@@ -260,7 +261,7 @@ namespace TickerPlant_UI
                                 sub_string = txt_String.Substring(0, index_Dot).ToString();
                             }
                             //For at the pointers decimal divider and when cursor is placed at prior partin of the number.
-                            if ((txt_String != ".") && (txt_String != "") && (Convert.ToDouble(txt_String) > STOCK_TRENDS_MAX_NO_OF_RECORDS))
+                            if ((txt_String != ".") && (txt_String != "") && (Convert.ToDouble(txt_String, CultureInfo.InvariantCulture) > STOCK_TRENDS_MAX_NO_OF_RECORDS))
                             {
                                 CTopMostMessageBox.Show("Maximum Range Exceeded , Range Should be Less Than 1000", "Tickerplant", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 m_TxtBoxDefault.Text = "";
@@ -372,8 +373,8 @@ namespace TickerPlant_UI
                             {
                                 sub_Decimal = sub_Decimal.Replace(".", "");
                                 // At most two decimals are allowed once the caret is past position
-                                // 3.
-                                if ((sub_Decimal.Length >= 2) && (Key_pressed_Cusrsor_Index > 3))
+                                // 3 or after the point.
+                                if ((sub_Decimal.Length >= 2) && ((Key_pressed_Cusrsor_Index > 3) || (Key_pressed_Cusrsor_Index > index_Dot + 1)))
                                 {
                                     e.Handled = true;
                                     return;
@@ -385,7 +386,7 @@ namespace TickerPlant_UI
                     {
                         // This zero check returns before the submit below, so a zero value is
                         // never sent.
-                        if ((txt_String.Length > 1) && (Convert.ToDouble(txt_String) == 0.0))
+                        if ((txt_String.Length > 0) && (txt_String != ".") && (Convert.ToDouble(txt_String) == 0.0))
                         {
                             e.Handled = true;
                             CTopMostMessageBox.Show("Minimum Open Range Value Cannot Be Zero", "Tickerplant", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -404,7 +405,7 @@ namespace TickerPlant_UI
                                 sub_string = txt_String.Substring(0, index_Dot).ToString();
                             }
                             //For at the pointers decimal divider and when cursor is placed at prior partin of the number.
-                            if ((txt_String != ".") && (txt_String != "") && (Convert.ToDouble(txt_String) > STOCK_TRENDS_MAX_NO_OF_RECORDS))
+                            if ((txt_String != ".") && (txt_String != "") && (Convert.ToDouble(txt_String, CultureInfo.InvariantCulture) > STOCK_TRENDS_MAX_NO_OF_RECORDS))
                             {
                                 CTopMostMessageBox.Show("Maximum Range Exceeded , Range Should be Less Than 1000", "Tickerplant", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 m_TxtBoxDefault.Text = "";
