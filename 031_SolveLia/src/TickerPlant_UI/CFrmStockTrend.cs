@@ -99,6 +99,7 @@ namespace TickerPlant_UI
                         // width.
                         f_objColumnInfo.m_objColumnAttr[f_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns].m_nWidth = 100;
                         f_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns++;
+                        nColIndex++;
                         m_dgvGridView.Columns.Add("ScripCode", "ScripCode");
                         m_dgvGridView.Columns["ScripCode"].DataPropertyName = "ScripCode";
                         m_dgvGridView.Columns["ScripCode"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -115,8 +116,8 @@ namespace TickerPlant_UI
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_nColoumnId = TPColumn.TODAYS_LOW_BY_X;
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_TODAY_LOW_BY_X);
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                        // The stored position is the selected count, not nColIndex.
-                        f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_TODAY_LOW_BY_X = f_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns;
+                        // The stored position is nColIndex, the slot of this entry.
+                        f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_TODAY_LOW_BY_X = nColIndex;
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 140;
                         nColIndex++;
                     }
@@ -128,7 +129,7 @@ namespace TickerPlant_UI
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_nColoumnId = TPColumn.TODAYS_HIGH_BY_X;
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_TODAY_HIGH_BY_X);
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                        f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_TODAY_HIGH_BY_X = f_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns;
+                        f_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_TODAY_HIGH_BY_X = nColIndex;
                         f_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 120;
                         nColIndex++;
                     }
@@ -144,8 +145,8 @@ namespace TickerPlant_UI
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_OPEN_GAP);
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
                     // The position map lets cell formatting code find this column by index, so the
-                    // position must be set before nColIndex moves on.
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NOPEN_GAP = nColIndex;
+                    // position must be set before the grid column is added.
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NOPEN_GAP = m_dgvGridView.Columns.Count;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 80;
                     nColIndex++;
                     m_dgvGridView.Columns.Add(TERMINAL_COLUMN_NOPEN_GAP, TERMINAL_COLUMN_DISPLAY_NAME_OPEN_GAP);
@@ -169,7 +170,7 @@ namespace TickerPlant_UI
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nColoumnId = TPColumn.OPEN_PRICE;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes("OpenPrice");
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_OPEN_PRICE = nColIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_OPEN_PRICE = m_dgvGridView.Columns.Count;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 80;
                     nColIndex++;
                     m_dgvGridView.Columns.Add("OpenPrice", "OpenPrice");
@@ -192,7 +193,7 @@ namespace TickerPlant_UI
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nColoumnId = TPColumn.PREVIOUS_CLOSE;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_PREV_CLOSE);
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CLOSE_PRICE = nColIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_CLOSE_PRICE = m_dgvGridView.Columns.Count;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 80;
                     nColIndex++;
                     m_dgvGridView.Columns.Add(TERMINAL_COLUMN_CLOSE_PRICE, TERMINAL_COLUMN_DISPLAY_NAME_PREV_CLOSE);
@@ -214,7 +215,7 @@ namespace TickerPlant_UI
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
                     // The upper circuit position goes to TERMINAL_COLUMN_NUPPER_CIRCUIT, a
                     // different name from the column constant.
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NUPPER_CIRCUIT = nColIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NUPPER_CIRCUIT = m_dgvGridView.Columns.Count;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 120;
                     nColIndex++;
                     m_dgvGridView.Columns.Add(TERMINAL_COLUMN_NAME_UPPER_CIRCUIT_LIMIT, TERMINAL_COLUMN_DISPLAY_NAME_UPPER_CIRCUIT_LIMIT);
@@ -235,7 +236,7 @@ namespace TickerPlant_UI
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_DISPLAY_NAME_LOWER_CIRCUIT_LIMIT);
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
                     // The lower circuit position goes to TERMINAL_COLUMN_NLOWER_CIRCUIT.
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NLOWER_CIRCUIT = nColIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_NLOWER_CIRCUIT = m_dgvGridView.Columns.Count;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 120;
                     nColIndex++;
                     m_dgvGridView.Columns.Add(TERMINAL_COLUMN_NAME_LOWER_CIRCUIT_LIMIT, TERMINAL_COLUMN_DISPLAY_NAME_LOWER_CIRCUIT_LIMIT);
@@ -259,7 +260,7 @@ namespace TickerPlant_UI
                         m_objColumnInfo.m_objColumnAttr[nColIndex].m_nColoumnId = TPColumn.VOLUME;
                         m_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes("Volume");
                         m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_VOLUME = nColIndex;
+                        m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_VOLUME = m_dgvGridView.Columns.Count;
                         m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 80;
                         nColIndex++;
                         m_dgvGridView.Columns.Add("Volume", "Volume");
@@ -301,7 +302,7 @@ namespace TickerPlant_UI
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nColoumnId = TPColumn.PREVIOUS_HIGH;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_PREVIOUS_HIGH);
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_PREVIOUS_HIGH = nColIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_PREVIOUS_HIGH = m_dgvGridView.Columns.Count;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 80;
                     nColIndex++;
                     m_dgvGridView.Columns.Add(TERMINAL_COLUMN_PREVIOUS_HIGH, TERMINAL_COLUMN_PREVIOUS_HIGH);
@@ -320,7 +321,7 @@ namespace TickerPlant_UI
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nColoumnId = TPColumn.PREVIOUS_LOW;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_btDisplayName = Encoding.ASCII.GetBytes(TERMINAL_COLUMN_PREVIOUS_LOW);
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_Alignment = DataGridViewContentAlignment.MiddleRight;
-                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_PREVIOUS_LOW = nColIndex;
+                    m_objColumnInfo.m_objColumnPos.TERMINAL_COLUMN_PREVIOUS_LOW = m_dgvGridView.Columns.Count;
                     m_objColumnInfo.m_objColumnAttr[nColIndex].m_nWidth = 80;
                     nColIndex++;
                     m_dgvGridView.Columns.Add(TERMINAL_COLUMN_PREVIOUS_LOW, TERMINAL_COLUMN_PREVIOUS_LOW);
@@ -340,7 +341,7 @@ namespace TickerPlant_UI
                     m_dgvGridView.Columns[TERMINAL_COLUMN_N_DATE_TIME].Visible = false;
                 }
                 // The final count covers the loop's columns plus every fixed column recorded at
-                // nColIndex. It leaves out the timestamp column and the ScripCode slot.
+                // nColIndex. It leaves out the timestamp column.
                 m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns = nColIndex;
             }
 
