@@ -147,9 +147,9 @@ namespace TickerPlant_UI
         {
             CTickerPlantPortFolioInfo l_objTickerPlantMarketDepthInfo = new CTickerPlantPortFolioInfo();
 
-            // This check tests the raw text while FillMarketDepthInfo trims it. Text made only of
-            // spaces passes here, then matches the numeric regex as empty and is never converted.
-            if (m_TxtBoxSymbol.Text == "")
+            // This check tests the trimmed text, as FillMarketDepthInfo does, so text made only of
+            // spaces is rejected here.
+            if (m_TxtBoxSymbol.Text.Trim() == "")
             {
                 CTopMostMessageBox.Show("Please Enter Symbol or Scrip Code", "Symbol Lookup", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 m_TxtBoxSymbol.Focus();
@@ -303,8 +303,8 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Enter always uses the market-depth path, even when the parent is "Get Quote". Only a
-        /// double-click or Apply sends to Get Quote.
+        /// Enter uses the Get Quote path when the parent is "Get Quote", and the market-depth
+        /// path otherwise.
         /// </summary>
         private void m_objListViewSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -313,7 +313,14 @@ namespace TickerPlant_UI
             {
                 if (l_eventSender.SelectedIndices.Count != 0)
                 {
-                    if (-1 == PopulateMarketDepth())
+                    if (m_strParentForm == "Get Quote")
+                    {
+                        if (-1 == PopulateGetQuote())
+                        {
+                            CErrorLog.WriteLog("CFrmSymbolLookup", "m_objListViewSearch_KeyPress()", "PopulateGetQuote() Failed.", (short)ErrorLevels.ERROR_LEVEL_HIGH);
+                        }
+                    }
+                    else if (-1 == PopulateMarketDepth())
                     {
                         CErrorLog.WriteLog("CFrmSymbolLookup", "m_objListViewSearch_KeyPress()", "PopulateMarketDepth() Failed.", (short)ErrorLevels.ERROR_LEVEL_HIGH);
                     }
