@@ -114,7 +114,7 @@ namespace TickerPlant_UI
                                 {
                                     if (m_stRequestStructure.l_nSegmentId != 7)
                                     {
-                                        m_objDataSet.Tables[0].Rows[l - 1].Delete();
+                                        ((DataRowView)m_dgvGridView.Rows[l - 1].DataBoundItem).Row.Delete();
                                     }
                                 }
                                 else
@@ -185,11 +185,15 @@ namespace TickerPlant_UI
                 // view with its current filter.
                 m_dgvGridView.DataSource = null;
                 DataView dv = m_objDataSet.Tables[0].DefaultView;
-                // A threshold of 0 or less sets no filter, so every remaining tick is shown.
+                // A threshold of 0 or less clears the filter, so every remaining tick is shown.
                 if (m_nTickVolumeValue > 0)
                 {
                     String strVolumeValue = "nDiffInVolume >=" + m_nTickVolumeValue;
                     dv.RowFilter = strVolumeValue;
+                }
+                else
+                {
+                    dv.RowFilter = "";
                 }
                 m_dgvGridView.DataSource = dv;
                 // Holds a copy of only the rows that passed the volume filter.
