@@ -745,9 +745,9 @@ namespace TickerPlant_UI
 			ButtonFont = new Font("Tahoma", Convert.ToSingle("8.25"), (FontStyle)Convert.ToInt32("0"));
 			this.m_ChkBoxShowGrid.Checked = false ;
 			GridLines = false;
-			// Sets the spinner text, not SelectedItem. The field is set directly on the next line
+			// Sets SelectedItem so OK reads "1". The field is also set directly on the next line
 			// so ExtraSpacing is 1 even if OK finds no selected item.
-			this.m_DmnUpDownES.Text = "1";
+			this.m_DmnUpDownES.SelectedItem = "1";
 			
 			this.m_nExtraSpacing = Convert.ToInt32("1");
 			this.m_BtnEvenRow.BackColor= CUIConstants.Terminal_MarketWatch_Default_EvenRowColor;
@@ -928,6 +928,7 @@ namespace TickerPlant_UI
             // new instance only.
             this.m_frmColor.m_eventSymbolSettings += new FrmSymbolColor.m_objFrmSymbolSettings(this.SetSymbolColors);
             this.m_frmColor.ShowDialog(this);
+            this.m_frmColor.Dispose();
         }
         /// <summary>
         /// Callback from FrmSymbolColor. It copies all six colours and five min/max pairs into the
