@@ -449,7 +449,10 @@ namespace TickerPlant_UI
                 }
                 // The trailing '|' added by the loop is removed, so the list ends with the last
                 // sheet name.
-                objCheckedNodes = objCheckedNodes.Remove((objCheckedNodes.ToString().LastIndexOf('|')),1);
+                if (nCheckCount > 0)
+                {
+                    objCheckedNodes = objCheckedNodes.Remove((objCheckedNodes.ToString().LastIndexOf('|')),1);
+                }
                 m_eventWorkSpaceApply(strCheckedNode, objCheckedNodes);
 
                 // This static flag stays set across instances of the form until something else
@@ -800,9 +803,9 @@ namespace TickerPlant_UI
                         strSplitPath = arrSplitPath[arrSplitPath.Length - 1];
                         string[] arrDoc;
                         arrDoc = strSplitPath.Split('.');
-                        // The sheet name is the text before the first dot. A file named "a.b.wsp"
-                        // therefore shows as "a", and any extension is treated as a sheet.
-                        strWorkSheetName = arrDoc[0];
+                        // The sheet name is the file name without its last extension. A file named
+                        // "a.b.wsp" therefore shows as "a.b", and any extension is treated as a sheet.
+                        strWorkSheetName = Path.GetFileNameWithoutExtension(strSplitPath);
 
                         objAryLstWorkSheetNames.Add(strWorkSheetName);
                         // This list is consumed as sheets are placed. Whatever is left afterwards
@@ -915,8 +918,9 @@ namespace TickerPlant_UI
                 // User workspaces with no sheets are dropped from the tree and the table. The
                 // removal goes through m_objTreeViewWorkSpace, so it only takes effect when the
                 // user tree is the current one.
-                foreach (TreeNode objNodeCol in m_TreeViewUserWorkSpaceList.Nodes)
+                for (int nNodeIndex = m_TreeViewUserWorkSpaceList.Nodes.Count - 1; nNodeIndex >= 0; nNodeIndex--)
                 {
+                    TreeNode objNodeCol = m_TreeViewUserWorkSpaceList.Nodes[nNodeIndex];
                     if (objNodeCol.GetNodeCount(true) == 0)
                     {
                         m_objTreeViewWorkSpace.Nodes.Remove(objNodeCol);
@@ -1005,12 +1009,12 @@ namespace TickerPlant_UI
                 File.Close();
                 StreamWriter xmlWriter = new StreamWriter(strUserInfoFilePath);
                 // The file is truncated and then seeded with an empty root element named after the
-                // workspace, so the workspace name must be a valid XML element name. A name with
-                // spaces or a leading digit makes Load throw, and the method then returns -1.
-                xmlWriter.Write("<" + strDestWorkSpace + "></" + strDestWorkSpace + ">");
+                // workspace, encoded so that a name with spaces or a leading digit still gives a
+                // valid XML element name.
+                xmlWriter.Write("<" + XmlConvert.EncodeLocalName(strDestWorkSpace) + "></" + XmlConvert.EncodeLocalName(strDestWorkSpace) + ">");
                 xmlWriter.Close();
                 objXmlDoc.LoadXml(System.IO.File.ReadAllText(strUserInfoFilePath));
-                XmlNodeList workSheetInfo = objXmlDoc.GetElementsByTagName(strDestWorkSpace);
+                XmlNodeList workSheetInfo = objXmlDoc.GetElementsByTagName(XmlConvert.EncodeLocalName(strDestWorkSpace));
                 XmlNode nodeUserInfo = workSheetInfo.Item(0);
 
                 XmlNode nodeWorkSheetOrder = objXmlDoc.CreateNode(XmlNodeType.Element, "WORKSHEETORDER", "");
@@ -1071,6 +1075,7 @@ namespace TickerPlant_UI
                         else
                         {
                             objPasteNode.Nodes.Remove(objDestNode);
+                            break;
                         }
                     }
                 }
