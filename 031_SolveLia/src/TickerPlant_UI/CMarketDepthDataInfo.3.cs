@@ -148,7 +148,7 @@ namespace TickerPlant_UI
                 l_Strike = System.Math.Round((f_objTickerPlantICEXTouchline.m_nStrikePrice / 100.0), 2).ToString("0.00");
                 // This overwrites the raw strike that was stored above, so from here on the field
                 // no longer holds the feed's hundredths value.
-                m_nStrikePrice = System.Convert.ToInt32(l_Strike);
+                m_nStrikePrice = System.Convert.ToInt32(System.Convert.ToDouble(l_Strike));
             }
 
             // If the symbol is empty, the label stays empty even when an expiry is present.
