@@ -335,8 +335,8 @@ namespace TickerPlant_UI
 
             m_nFTCode = f_objTickerPlantCCILREPOTouchline.m_nFTCode;
 
-            // A zero multiplier is replaced by 0.0001 for the stored field only. The raw message
-            // multiplier, which may be zero, is still used in the products below.
+            // A zero multiplier is replaced by 0.0001. The net change, last trade price and the
+            // CCIL net change fields use that field.
             if (f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier == 0)
             {
                 m_nPriceMultiplier = 0.0001d;
@@ -354,7 +354,7 @@ namespace TickerPlant_UI
             // The double product is rounded to the nearest integer by Convert.ToInt32, and a value
             // that lands exactly halfway rounds to the even one. Scaled net changes below 0.5
             // therefore store as 0.
-            m_nNetChange = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nNetChange * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier);
+            m_nNetChange = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nNetChange * m_nPriceMultiplier);
             m_nPreviousCloseRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayCloseYieldRate);
             m_nPreviousDayCloseYieldRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayCloseYieldRate);
             m_nPreviousDayVolume = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayVolume);
@@ -362,7 +362,7 @@ namespace TickerPlant_UI
             m_nTradedVolume_CCIL = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nVolume);
             // The scaled last yield is rounded to a whole number. For example, 65,000 × 0.0001 =
             // 6.5 stores as 6.
-            m_nLastTradePrice = Convert.ToInt64(f_objTickerPlantCCILREPOTouchline.m_nLastYieldRate * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier);
+            m_nLastTradePrice = Convert.ToInt64(f_objTickerPlantCCILREPOTouchline.m_nLastYieldRate * m_nPriceMultiplier);
             m_nWeightedAvgYieldRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nWeightAverageYieldRate);
             System.Buffer.BlockCopy(f_objTickerPlantCCILREPOTouchline.m_btCCILSymbol, 0, m_btCCILSymbol, 0, 5);
             m_nCloseRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_objTickerPlantCCILREPOOHLC.m_nCloseYieldRatep);
@@ -374,12 +374,12 @@ namespace TickerPlant_UI
             // zero. In that case both the CCIL net change fields keep their earlier values.
             if (f_objTickerPlantCCILREPOTouchline.m_nPreviousDayWeightAverageYieldRate != 0)
             {
-                m_nNetChange_CCIL = f_objTickerPlantCCILREPOTouchline.m_nNetChange * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier;
+                m_nNetChange_CCIL = f_objTickerPlantCCILREPOTouchline.m_nNetChange * m_nPriceMultiplier;
                 
                 // The multiplier appears above and below the division, so it cancels out. For
                 // example, a net change of 500 on a previous average of 40,000 gives 500 / 40,000
                 // × 100 = 1.25 percent.
-                m_nPercentNetChange_CCIL = (f_objTickerPlantCCILREPOTouchline.m_nNetChange * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier) / (f_objTickerPlantCCILREPOTouchline.m_nPreviousDayWeightAverageYieldRate * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier) * 100;
+                m_nPercentNetChange_CCIL = (f_objTickerPlantCCILREPOTouchline.m_nNetChange * m_nPriceMultiplier) / (f_objTickerPlantCCILREPOTouchline.m_nPreviousDayWeightAverageYieldRate * m_nPriceMultiplier) * 100;
             
             }
 
