@@ -220,9 +220,11 @@ namespace TickerPlant_UI
             {
                 string symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantCOMEXTouchline.m_btSymbol);
                 symbol = symbol + " " + Symbol1;
-                // This assigns a new array sized to the text, so the buffer no longer has the
-                // fixed 21-byte length after this point.
-                this.m_btSymbol = ASCIIEncoding.ASCII.GetBytes(symbol);
+                // This assigns a new array at least as long as the old buffer, with the text at
+                // its start and nulls after it.
+                byte[] btSymbolText = ASCIIEncoding.ASCII.GetBytes(symbol);
+                this.m_btSymbol = new byte[Math.Max(this.m_btSymbol.Length, btSymbolText.Length)];
+                Buffer.BlockCopy(btSymbolText, 0, this.m_btSymbol, 0, btSymbolText.Length);
             }
 
 
@@ -337,7 +339,9 @@ namespace TickerPlant_UI
             {
                 string symbol = TickerPlant_Common.CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantNYMEXTouchline.m_btSymbol);
                 symbol = symbol + " " + Symbol1;
-                this.m_btSymbol = ASCIIEncoding.ASCII.GetBytes(symbol);
+                byte[] btSymbolText = ASCIIEncoding.ASCII.GetBytes(symbol);
+                this.m_btSymbol = new byte[Math.Max(this.m_btSymbol.Length, btSymbolText.Length)];
+                Buffer.BlockCopy(btSymbolText, 0, this.m_btSymbol, 0, btSymbolText.Length);
             }
 
 
