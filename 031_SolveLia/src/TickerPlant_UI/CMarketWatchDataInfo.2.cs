@@ -370,6 +370,7 @@ namespace TickerPlant_UI
             m_nWeightedAverage = f_objTickerPlantICEXTouchline.m_nVWAP;
             m_nAverageTradedPrice = f_objTickerPlantICEXTouchline.m_nVWAP;
             m_nOpenRate = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXOpenRate;
+            m_nLastTradeRate = f_objTickerPlantICEXTouchline.m_nLTP;
             Buffer.BlockCopy(f_objTickerPlantICEXTouchline.m_btLTT, 0, m_btLastTradedTime, 0, 31);
             Buffer.BlockCopy(f_objTickerPlantICEXTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
             m_nContractExpiry = f_objTickerPlantICEXTouchline.m_nExpiryDate;
