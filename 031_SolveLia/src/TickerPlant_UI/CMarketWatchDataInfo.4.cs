@@ -379,9 +379,8 @@ namespace TickerPlant_UI
 
             if (f_objTickerPlantNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nHighPrice > 0)
             {
-                // Unlike the week high, a zero month high is kept rather than replaced by today's
-                // high, and is shown as 0.
-                if (f_objTickerPlantNSEEQTouchline.m_nMonthHighPrice != 0 && f_objTickerPlantNSEEQTouchline.m_nMonthHighPrice < f_objTickerPlantNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nHighPrice)
+                // As with the week high, a zero month high is replaced by today's high.
+                if (f_objTickerPlantNSEEQTouchline.m_nMonthHighPrice < f_objTickerPlantNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nHighPrice)
                 {
                     m_nMonthHighPrice = f_objTickerPlantNSEEQTouchline.m_objTickerPlantNSEEQOHLC.m_nHighPrice;
                 }
