@@ -104,7 +104,7 @@ namespace TickerPlant_UI
             this.m_nContractExpiry = f_objTickerPlantMCXSETouchline.m_nMCXSEContractExpiry;
             this.m_nIdentifierOfTheUnderlying = f_objTickerPlantMCXSETouchline.m_nIdentifierOfTheUnderlying;
             this.m_nInstrumentIdentifier = f_objTickerPlantMCXSETouchline.m_nInstrumentIdentifier;
-            this.m_nLastTradeQty = f_objTickerPlantMCXSETouchline.m_nMCXSETotalVolumeTraded;
+            this.m_nLastTradeQty = f_objTickerPlantMCXSETouchline.m_nMCXSELastTradedVolume;
             this.m_nStrikePrice = f_objTickerPlantMCXSETouchline.m_nMCXSEStrikePrice;
             this.m_nWeightedAverage = f_objTickerPlantMCXSETouchline.m_nMCXSEAverageTradedRate;
             this.m_nTradedValue = Convert.ToInt64(f_objTickerPlantMCXSETouchline.m_nMCXSEValue);
