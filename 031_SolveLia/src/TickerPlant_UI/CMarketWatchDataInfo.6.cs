@@ -80,10 +80,10 @@ namespace TickerPlant_UI
             Buffer.BlockCopy(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_btBorrowLendIndicator, 0, m_btBorrowLendIndicator, 0, 5);
             for (int index = 0; index < 5; index++)
             {
-                m_objBestBuySell[index].m_nBuyQty_CCIL = Convert.ToDouble(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowQuantity);
-                m_objBestBuySell[index].m_nBuyRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestBorrowRate);
-                m_objBestBuySell[index].m_nSellQty_CCIL = Convert.ToDouble(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestLendQuantity);
-                m_objBestBuySell[index].m_nSellRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[0].m_nBestLendRate);
+                m_objBestBuySell[index].m_nBuyQty_CCIL = Convert.ToDouble(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[index].m_nBestBorrowQuantity);
+                m_objBestBuySell[index].m_nBuyRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[index].m_nBestBorrowRate);
+                m_objBestBuySell[index].m_nSellQty_CCIL = Convert.ToDouble(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[index].m_nBestLendQuantity);
+                m_objBestBuySell[index].m_nSellRate = Convert.ToInt32(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_objTickerPlantCCILRBINDSCALLMONEYMarketByRate.m_objTickerPlantCCILRBINDSCALLMONEYBestFive[index].m_nBestLendRate);
             }
             m_nWAY = Convert.ToInt32(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nWeightAverageTradeRate);
             m_nNoOfTrades = Convert.ToInt32(f_objTickerPlantCCILRBINDSCALLMONEYTouchline.m_nTotalTradeCount);
@@ -194,7 +194,7 @@ namespace TickerPlant_UI
             m_nBorrowingImpactCost = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nBorrowingImpactCost);
             m_nLandingImpactCost = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nLandingImpactCost);
             m_nLastYieldRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nLastYieldRate);
-            m_nPreviousCloseRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nLastYieldRate);
+            m_nPreviousCloseRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayCloseYieldRate);
             m_nPreviousDayCloseYieldRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayCloseYieldRate);
             m_nPreviousDayVolume = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayVolume);
             m_nPreviousDayWeightAverageYieldRate = Convert.ToInt32(f_objTickerPlantCCILREPOTouchline.m_nPreviousDayWeightAverageYieldRate);
@@ -211,13 +211,18 @@ namespace TickerPlant_UI
             // The guard keeps the percentage from dividing by zero. The multiplier appears on both
             // sides of the ratio, so it cancels. For example, with net change 250, previous-day
             // average 65000 and multiplier 0.0001: net change = 0.025 and percent = 0.025 / 6.5 *
-            // 100 ≈ 0.3846. When the previous-day average is zero, this overload leaves both
-            // change fields at whatever values the row already held.
+            // 100 ≈ 0.3846. When the previous-day average is zero, this overload resets both
+            // change fields to zero.
             if (f_objTickerPlantCCILREPOTouchline.m_nPreviousDayWeightAverageYieldRate != 0.0)
             {
                 m_nNetChange = f_objTickerPlantCCILREPOTouchline.m_nNetChange * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier;
                 m_nPercentNetChange = ((f_objTickerPlantCCILREPOTouchline.m_nNetChange * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier) / (f_objTickerPlantCCILREPOTouchline.m_nPreviousDayWeightAverageYieldRate * f_objTickerPlantCCILREPOTouchline.m_nPriceMultiplier) * 100);
 
+            }
+            else
+            {
+                m_nNetChange = 0.0;
+                m_nPercentNetChange = 0.0;
             }
             string strSymbol = "";
             // Trailing nulls are trimmed before encoding so the padding of the fixed-width field
@@ -291,7 +296,7 @@ namespace TickerPlant_UI
             m_nPreviousDayVolume = f_objTickerPlantCCILCALLTouchline.m_nPreviousDayVolume;
             m_nPreviousCloseRate = Convert.ToInt32(f_objTickerPlantCCILCALLTouchline.m_nPreviousDayCloseYieldRate);
             m_nPreviousDayWeightAverageYieldRate = f_objTickerPlantCCILCALLTouchline.m_nPreviousDayWeightAverageYieldRate;
-            // Same zero guard as the repo overload, but here both change fields are explicitly
+            // Same zero guard as the repo overload; both change fields are explicitly
             // reset to 0.0 when the previous-day weighted average yield is zero. The multiplier
             // cancels in the percentage. For example, 250 * 0.0001 / (65000 * 0.0001) * 100 ≈
             // 0.3846.
