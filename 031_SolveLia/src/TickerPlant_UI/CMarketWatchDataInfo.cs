@@ -281,25 +281,25 @@ namespace TickerPlant_UI
 
                 }
             }
-            // The divisor is the row's field, not the local computed in this call. If no volume
-            // indicator arrived, or its difference was not positive, the divisor is the volume
-            // kept from an earlier snapshot. In the same way, a missing value indicator leaves the
+            // The divisor is the local volume computed in this call. If no volume indicator
+            // arrived, or its difference was not positive, no average is computed and the earlier
+            // one is kept. In the same way, a missing value indicator leaves the
             // amount at 0, and the resulting 0 average is not stored. For example, an amount of
             // 7500000 over 30000 shares gives 250.00.
-            if (m_nLast30MinVol != 0)
+            if (nLast30MinVol > 0)
             {
                 // A zero volume is excluded by the check above, so this division cannot produce
                 // infinity or NaN.
-                nLast30ATP = nTotalAmtLast30MinTrades / m_nLast30MinVol;
+                nLast30ATP = nTotalAmtLast30MinTrades / nLast30MinVol;
                 if (nLast30ATP > 0)
                     this.m_nLast30MinATP = Math.Round(nLast30ATP, 2);
             }
 
-            // The same divisor rule as the 30-minute average: the row's one-hour volume field may
-            // come from an earlier call.
-            if (m_nLastOneHourVol != 0)
+            // The same divisor rule as the 30-minute average, using the one-hour volume computed
+            // in this call.
+            if (nLastOneHourVol > 0)
             {
-                nLastOneHourATP = nTotalAmtLastOneHourTrades / m_nLastOneHourVol;
+                nLastOneHourATP = nTotalAmtLastOneHourTrades / nLastOneHourVol;
                 if (nLastOneHourATP > 0)
                     this.m_nLastOneHourATP = Math.Round(nLastOneHourATP, 2);
             }
