@@ -34,11 +34,10 @@ namespace TickerPlant_UI
                 {
                     if (f_objX.ToString().Trim() != "")
                     {
-                        // The argument is a string here, so this test never passes and both values
-                        // stay 0, making all time cells compare equal.
-                        if(f_objX is DateTime)
+                        // Text that does not parse as a date leaves the value at 0.
+                        System.DateTime DateTimeX;
+                        if (DateTime.TryParse(f_objX.ToString().Trim(), out DateTimeX))
                         {
-                        System.DateTime DateTimeX = Convert.ToDateTime(f_objX.ToString().Trim());
                         TimeSpan TimeSpanX = DateTimeX.Subtract(new DateTime(1980, 1, 1));
                         dblFirstNumber = TimeSpanX.TotalSeconds;
                         }
@@ -46,9 +45,9 @@ namespace TickerPlant_UI
 
                     if (f_objY.ToString().Trim() != "")
                     {
-                        if (f_objY is DateTime)
+                        System.DateTime DateTimeY;
+                        if (DateTime.TryParse(f_objY.ToString().Trim(), out DateTimeY))
                         {
-                        System.DateTime DateTimeY = Convert.ToDateTime(f_objY.ToString().Trim());
                         TimeSpan TimeSpanY = DateTimeY.Subtract(new DateTime(1980, 1, 1));
                         dblSecondNumber = TimeSpanY.TotalSeconds;
                         }
@@ -106,7 +105,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// True when the text holds only digits and dots, or always while one of the sort flags is
+        /// True when the text holds only digits and dots and parses as a number, or always while one of the sort flags is
         /// set.
         /// </summary>
         private bool IsWholeNumber(string f_strNumber)
@@ -125,7 +124,8 @@ namespace TickerPlant_UI
 
             // Signs, commas and spaces fail this test, so "-5" or "1,000" sort as text.
             System.Text.RegularExpressions.Regex notWholePattern = new System.Text.RegularExpressions.Regex("[^0-9.]");
-            return !notWholePattern.IsMatch(f_strNumber);
+            double dblValue;
+            return !notWholePattern.IsMatch(f_strNumber) && double.TryParse(f_strNumber, out dblValue);
         }
     }
 }
