@@ -791,7 +791,7 @@ namespace TickerPlant_UI
 
         public int TERMINAL_COLUMN_NEWS_BUZZ_ATTACHMENT = -1;
         public int TERMINAL_COLUMN_NEWS_BUZZ_STATUS = -1;
-        public int TERMINAL_COLUMN_NEWS_BUZZ_ATTACHMENTID = 1; 
+        public int TERMINAL_COLUMN_NEWS_BUZZ_ATTACHMENTID = -1; 
 
         //MVP
         public int TERMINAL_COLUMN_SINSURERNAME = -1;
