@@ -454,8 +454,8 @@ namespace TickerPlant_UI
                             }
 
                             // This first pass only notes whether any key is exchange 17 / type 2.
-                            // After the loop, strKeyInfo holds the last key, which is what the
-                            // removals below use.
+                            // After the loop, strKeyInfo holds the last key; the removals below
+                            // use the row name.
                             objArr2BcastKeyInfos.Add(strKeyInfo);
                             values = Convert.ToString(objArr2BcastKeyInfos[nA]).Split('|');
                             if ((Convert.ToInt32(values[0]) == 17) && (Convert.ToInt32(values[1]) == 2))
@@ -467,17 +467,17 @@ namespace TickerPlant_UI
 
                         if (m_strSelectedConfiguration == "MCX FAO/MCX FAO" || m_strSelectedConfiguration == "MCX FAO/NCDEX FAO" || m_strSelectedConfiguration == "NCDEX FAO/NCDEX FAO" || m_strSelectedConfiguration == "NCDEX FAO/MCX FAO")
                         {
-                            m_objFTCodeAnd1MHash.Remove(strKeyInfo);
-                            m_objFTCodeAnd2MHash.Remove(strKeyInfo);
-                            m_objFTCodeAndSeries.Remove(strKeyInfo);
+                            m_objFTCodeAnd1MHash.Remove(objFocusedItem.Name.ToString().Trim());
+                            m_objFTCodeAnd2MHash.Remove(objFocusedItem.Name.ToString().Trim());
+                            m_objFTCodeAndSeries.Remove(objFocusedItem.Name.ToString().Trim());
                         }
                         else if (m_strSelectedConfiguration == "NSE/BSE" || m_strSelectedConfiguration == "BSE/NSE" || m_strSelectedConfiguration == "NSE/NSE FAO" || m_strSelectedConfiguration == "BSE/NSE FAO" || m_strSelectedConfiguration == "NSE FAO/NSE" || m_strSelectedConfiguration == "NSE FAO/BSE" || m_strSelectedConfiguration == "NSE FAO/NSE FAO")
                         {
-                            // In these configurations the per-row maps are keyed by an int, so the
-                            // key must parse as a number or Convert.ToInt32 throws.
-                            m_objFTCodeAnd1MHash.Remove(Convert.ToInt32(strKeyInfo));
-                            m_objFTCodeAnd2MHash.Remove(Convert.ToInt32(strKeyInfo));
-                            m_objFTCodeAndSeries.Remove(Convert.ToInt32(strKeyInfo));
+                            // In these configurations the per-row maps are keyed by the int FT code
+                            // that names the row.
+                            m_objFTCodeAnd1MHash.Remove(Convert.ToInt32(objFocusedItem.Name.ToString().Trim()));
+                            m_objFTCodeAnd2MHash.Remove(Convert.ToInt32(objFocusedItem.Name.ToString().Trim()));
+                            m_objFTCodeAndSeries.Remove(Convert.ToInt32(objFocusedItem.Name.ToString().Trim()));
                         }
 
                         for (int nA = 0; nA < objArrList.Count; nA++)
@@ -498,11 +498,10 @@ namespace TickerPlant_UI
                             int consValues2 = Convert.ToInt32(values1[1]);
                             if (consValues1 == 2 && consValues2 == 1)
                             {
-                                // The cut is taken from the raw list entry, so a "type@@" prefix,
-                                // if present, stays in the freed key. Compare the first loop,
-                                // which strips the prefix first.
-                                int pos = Convert.ToString(objArrList[nA]).LastIndexOf('|');
-                                String tempKey = Convert.ToString(objArrList[nA]).Substring(0, pos);
+                                // The cut is taken from the key after any "type@@" prefix has
+                                // been stripped, as in the first loop.
+                                int pos = strKeyInfo.LastIndexOf('|');
+                                String tempKey = strKeyInfo.Substring(0, pos);
                                 objArrFreeKeys[nA] = tempKey;
                             }
                             else
@@ -531,9 +530,9 @@ namespace TickerPlant_UI
                         // closing the window will ask to save.
                         m_bPortfolioChanged = true;
                         m_ToolstripMenuSavePortfolio.Enabled = true;
-                        // strKeyInfo now holds the last feed key, not the row name, so this
-                        // removes the entry keyed by that value.
-                        m_objFTCodeAndBroadCastKeyHash.Remove(strKeyInfo);
+                        // strKeyInfo now holds the last feed key, so the entry is removed by
+                        // the row name.
+                        m_objFTCodeAndBroadCastKeyHash.Remove(objFocusedItem.Name.ToString().Trim());
                     }
                 }
             }
