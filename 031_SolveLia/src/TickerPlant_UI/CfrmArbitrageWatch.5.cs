@@ -56,9 +56,11 @@ namespace TickerPlant_UI
                 m_objFrmProfileDetails.FormClosed += new FormClosedEventHandler(m_objFrmProfileDetails_FormClosed);
                 m_objFrmProfileDetails.TopMost = true;
                 m_objFrmProfileDetails.ShowDialog();
+                bool bProfileSaved = m_objFrmProfileDetails.m_bProfileSaved;
+                m_objFrmProfileDetails.Dispose();
                 // If the dialog closed without saving, nothing is written and the call counts as
                 // done (0), not as failed.
-                if (m_objFrmProfileDetails.m_bProfileSaved == false)
+                if (bProfileSaved == false)
                     return 0;
 
                 // The dialog reported a save but no name came back, so PortfolioName is left
@@ -388,7 +390,7 @@ namespace TickerPlant_UI
             // already had a name is overwritten without this prompt.
             foreach (string strKey in objMarketWatchData)
             {
-                if (strUserEnterTitle == strKey)
+                if (strUserEnterTitle == strKey || File.Exists(strFile))
                 {
                     DialogResult dres = CTopMostMessageBox.Show("Do You Want to Overwrite Portfolio Profile?", "PortFolio", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (dres == DialogResult.No)
