@@ -361,7 +361,9 @@ namespace TickerPlant_UI
                 // The dialog is modal. m_strProfileName is filled through the save event before
                 // ShowDialog returns.
                 m_objFrmProfileDetails.ShowDialog();
-                if (m_objFrmProfileDetails.m_bProfileSaved == false)
+                bool l_bProfileSaved = m_objFrmProfileDetails.m_bProfileSaved;
+                m_objFrmProfileDetails.Dispose();
+                if (l_bProfileSaved == false)
                 {
                     return CConstants.SUCCESS;
                 }
