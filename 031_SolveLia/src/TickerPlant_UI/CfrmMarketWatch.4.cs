@@ -145,7 +145,7 @@ namespace TickerPlant_UI
            foreach (string strTemp in arrProfileList)
            {
 
-               if (tempName == strTemp)
+               if (string.Equals(tempName, strTemp, StringComparison.OrdinalIgnoreCase))
                {
                    res = CTopMostMessageBox.Show("Do You Want to Overwrite Portfolio Profile?", "PortFolio", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                    // Any answer other than No, including closing the box, counts as consent to
