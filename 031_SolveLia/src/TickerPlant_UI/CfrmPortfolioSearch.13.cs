@@ -497,7 +497,7 @@ namespace TickerPlant_UI
                     }
                     if (objTickerPlantBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nStrikePrice != 0)
                     {
-                        dStrikePrice = (objTickerPlantBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nStrikePrice) / 10000;
+                        dStrikePrice = (double)(objTickerPlantBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nStrikePrice) / 10000;
                         m_StrikePrice = dStrikePrice.ToString();
                     }
                     if (objTickerPlantBSEINXScripInfo.m_objTickerPlantBSEINXScripDetail.m_nFTCode != 0)
