@@ -333,8 +333,8 @@ namespace TickerPlant_UI
             }
             // The letter rule applies only when the key would become the first character: the box
             // is empty, or a selection begins at position 0.
-            if ((m_ComboProfile.SelectionLength > 0 && m_ComboProfile.SelectionStart == 0)
-                || m_ComboProfile.Text.Length == 0)
+            if (((m_ComboProfile.SelectionLength > 0 && m_ComboProfile.SelectionStart == 0)
+                || m_ComboProfile.Text.Length == 0) && !char.IsControl(e.KeyChar))
             {
                 if ((asciiValue >= CUIConstants.VAL_ASCII_a) && (asciiValue <= CUIConstants.VAL_ASCII_z)
                     || ((asciiValue >= CUIConstants.VAL_ASCII_A) && (asciiValue <= CUIConstants.VAL_ASCII_Z)))
@@ -523,20 +523,17 @@ namespace TickerPlant_UI
                                         for (int k = 0; k < n.ChildNodes.Count; k++)
                                         {
                                             // Each child must carry both the market-watch and
-                                            // ticker attributes, or the lookup throws. Only the
-                                            // first match in one child is reset, so a profile used
-                                            // by both views keeps its ticker reference.
+                                            // ticker attributes, or the lookup throws. Every
+                                            // matching attribute in every child is reset.
                                             if (n.ChildNodes.Item(k).Attributes[CUIConstants.MARKET_WATCH].Value == strSelectedProfile)
                                             {
                                                 n.ChildNodes.Item(k).Attributes[CUIConstants.MARKET_WATCH].Value = CCommonConstants.NONE; // Set the Value to NONE.
                                                 objXmlDoc.Save(strPreferencePath);
-                                                break;
                                             }
-                                            else if (n.ChildNodes.Item(k).Attributes[CUIConstants.TICKER].Value == strSelectedProfile)
+                                            if (n.ChildNodes.Item(k).Attributes[CUIConstants.TICKER].Value == strSelectedProfile)
                                             {
                                                 n.ChildNodes.Item(k).Attributes[CUIConstants.TICKER].Value = CCommonConstants.NONE; // Set the Value to NONE.
                                                 objXmlDoc.Save(strPreferencePath);
-                                                break;
                                             }
                                         }
                                         break;
@@ -548,11 +545,11 @@ namespace TickerPlant_UI
                         // used to build the path.
                         m_ComboProfile.Items.Remove((string)m_ComboProfile.SelectedItem);
                     }
+                    // Going back to index 0 ("NEW") fires SelectedIndexChanged, which clears the
+                    // controls.
+                    m_ComboProfile.SelectedIndex = 0;
+                    m_ListViewCreatePortfolio.Items.Clear();
                 }
-                // Going back to index 0 ("NEW") fires SelectedIndexChanged, which clears the
-                // controls, and this happens even when the user answered No.
-                m_ComboProfile.SelectedIndex = 0;
-                m_ListViewCreatePortfolio.Items.Clear();
             }
             else
             {
@@ -839,6 +836,7 @@ namespace TickerPlant_UI
                             CTopMostMessageBox.Show(CUIConstants.STR_PLEASE_ENTER_PROFILE_NAME, 
                                 CUIConstants.STR_PORTFOLIO);
                             m_ComboProfile.Focus();
+                            m_nPortfolioCheck = 1;
                             return;
                         }
                         // An extra backslash is inserted here even though the folder may already
