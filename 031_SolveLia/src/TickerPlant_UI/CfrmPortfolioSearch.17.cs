@@ -860,8 +860,8 @@ namespace TickerPlant_UI
             m_ComboExchange.Enabled = true;
             m_ComboInstrumentType.Enabled = true;
             m_ComboInstrument.Enabled = true;
-            // The instrument codes are appended to whatever the combo already holds. This method
-            // does not clear it.
+            // The instrument list is cleared first so that the codes are not appended again.
+            m_ComboInstrument.Items.Clear();
             m_ComboInstrument.Items.Add("FUTIDX");
             m_ComboInstrument.Items.Add("FUTSTK");
             if (f_bWithOptions)
@@ -985,7 +985,7 @@ namespace TickerPlant_UI
             m_ComboExchange.Enabled = true;
             m_ComboInstrumentType.Enabled = true;
             m_ComboInstrument.Enabled = true;
-            // "F&O" is appended without clearing, the same as in the index derivative layout.
+            // "F&O" is appended without clearing.
             m_ComboInstrument.Items.Add("F&O");
             if (f_bInterestRate)
                 m_ComboOptionType.Items.Clear();
