@@ -116,10 +116,10 @@ namespace TickerPlant_UI
                     lstrOptType = "XX";
                 }
                 // A strike of 0 leaves the strike column empty. The feed value is scaled by 10000,
-                // so 1234500 becomes 123.45, rounded to two places, and shows as "123.4500".
+                // so 1234500 becomes 123.45, rounded to four places, and shows as "123.4500".
                 if (lobjTickerPlantNSECOMScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice != 0)
                 {
-                    ldPrice = Math.Round((Convert.ToDouble(lobjTickerPlantNSECOMScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice) / 10000), 2);
+                    ldPrice = Math.Round((Convert.ToDouble(lobjTickerPlantNSECOMScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice) / 10000), 4);
                     lstrStrPrice = ldPrice.ToString("0.0000");
                 }
                 lstrSymbol = CCommonFunctions.RemoveTrailingNullChar(lobjTickerPlantNSECOMScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
