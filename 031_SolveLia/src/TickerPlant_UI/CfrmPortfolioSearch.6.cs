@@ -140,7 +140,7 @@ namespace TickerPlant_UI
                 }
                 // Alert buttons are only embedded when filling the create-portfolio list in the
                 // "Alerts" profile. Other lists and other profile types get plain rows.
-                if (l_strObjName == "m_ListViewCreatePortfolio")
+                if (l_strObjName == "m_ListViewCreatePortfolio" && p_nNoListItems < f_objListView.Items.Count)
                 {
                     if (m_strProfileType == "Alerts")
                     {
@@ -165,9 +165,9 @@ namespace TickerPlant_UI
                         m_ListViewCreatePortfolio.AddEmbeddedControl(l_BtnAdd, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, p_nNoListItems, DockStyle.None);
                     }
                 }
-                // The counter moves once per node so that it stays the index of the next appended
-                // row.
-                p_nNoListItems++;
+                // The counter is resynced to the row count so that it stays the index of the next
+                // appended row.
+                p_nNoListItems = f_objListView.Items.Count;
             }
             return 0;
         }
@@ -250,7 +250,7 @@ namespace TickerPlant_UI
                 }
                 // The alert button is attached only for the create-portfolio list under the
                 // "Alerts" profile. It reuses the row key as its AccessibleName.
-                if (l_strObjName == "m_ListViewCreatePortfolio")
+                if (l_strObjName == "m_ListViewCreatePortfolio" && p_nNoListItems < f_objListView.Items.Count)
                 {
                     if (m_strProfileType == "Alerts")
                     {
@@ -269,7 +269,7 @@ namespace TickerPlant_UI
                         m_ListViewCreatePortfolio.AddEmbeddedControl(l_BtnAdd, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, p_nNoListItems, DockStyle.None);
                     }
                 }
-                p_nNoListItems++;
+                p_nNoListItems = f_objListView.Items.Count;
             }
             return 0;
         }
@@ -348,7 +348,7 @@ namespace TickerPlant_UI
                         f_objListView.Items[p_nNoListItems].Name = a_objGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId.ToString() + "|" + a_objGeneralFeedScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType.ToString() + "|" + (1).ToString() + "|" + a_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_nFTCode.ToString() + "|" + CCommonFunctions.RemoveTrailingNullChar(a_objGeneralFeedScripInfo.m_objTickerPlantScripDetail.m_btSymbol);
                     }
                 }
-                if (l_strObjName == "m_ListViewCreatePortfolio")
+                if (l_strObjName == "m_ListViewCreatePortfolio" && p_nNoListItems < f_objListView.Items.Count)
                 {
                     if (m_strProfileType == "Alerts")
                     {
@@ -369,8 +369,8 @@ namespace TickerPlant_UI
                         m_ListViewCreatePortfolio.AddEmbeddedControl(l_BtnAdd, m_objColumnInfo.m_objColumnPos.MARKETWATCH_CLOSE_POS, p_nNoListItems, DockStyle.None);
                     }
                 }
-                // The counter advances once per node, keeping it aligned with the next row index.
-                p_nNoListItems++;
+                // The counter is resynced to the row count, keeping it aligned with the next row index.
+                p_nNoListItems = f_objListView.Items.Count;
             }
             return 0;
         }
