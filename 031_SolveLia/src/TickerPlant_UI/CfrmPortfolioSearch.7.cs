@@ -157,6 +157,7 @@ namespace TickerPlant_UI
                     }
 
 
+                    int l_nItemsBeforeSwitch = l_nTotalNoOfItems;
                     switch (l_strInstrumentname)
                     {
                         case "FWD OFFICIAL":
@@ -247,18 +248,16 @@ namespace TickerPlant_UI
                                 DateTime l_dtscripdate = System.Convert.ToDateTime(l_strexpirydate);
                                 DateTime l_dttoday = l_dtTime.Date;
                                 l_strtodaydate = l_dttoday.ToString();
-                                // Here the full current time is compared with midnight of the
-                                // expiry date. On the expiry day itself, any time after midnight
-                                // gives a result above 0, so the option is dropped on its last
-                                // day.
-                                l_nCompareResult = l_dtTime.CompareTo(l_dtscripdate);
+                                // Only the dates are compared, so an option stays listed through
+                                // its expiry day and is dropped from the next day.
+                                l_nCompareResult = l_dtTime.Date.CompareTo(l_dtscripdate.Date);
                                 DateTime l_dtConvertTodaystr = System.Convert.ToDateTime(l_strtodaydate);
                             }
 
                             if (l_nCompareResult > 0)
                             {
-                                // This break leaves the switch only. The alert block below still
-                                // runs for this node.
+                                // This break leaves the switch only. The alert block below adds
+                                // no button for this node, as no row was added.
                                 break;
                             }
                             l_strScripname = CCommonFunctions.RemoveTrailingNullChar(l_objTPScripInfo.m_objScripDetail.m_btSymbolDetailInfo);
@@ -375,7 +374,7 @@ namespace TickerPlant_UI
                     #region AlertSymbolSearch
                     // Alert buttons appear only in the create-portfolio list and only when the
                     // profile is "Alerts".
-                    if (Name == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts")
+                    if (Name == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts" && l_nTotalNoOfItems > l_nItemsBeforeSwitch)
                     {
 
 
