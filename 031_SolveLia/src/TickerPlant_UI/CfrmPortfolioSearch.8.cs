@@ -87,6 +87,7 @@ namespace TickerPlant_UI
                     if (lOptionType == "XX")
                         lOptionType = "";
 
+                    int lRowBeforeNode = lListViewRow;
                     switch(lInstrumentName)
                     {
                         case "FWD OFFICIAL":
@@ -196,10 +197,9 @@ namespace TickerPlant_UI
                                     DateTime ExFormatted = Convert.ToDateTime(ExpiryFormated);
                                     DateTime UcurTime = lCurrentTime.Date;
                                     CurrentTime = UcurTime.ToString();
-                                    // This compares the full current time against midnight of the
-                                    // expiry date. Any moment after 00:00 on the expiry day gives
-                                    // 1, so an option disappears at the start of its expiry day.
-                                    compresult = lCurrentTime.CompareTo(ExFormatted);
+                                    // This compares dates only, so an option stays listed through
+                                    // the whole of its expiry day and is hidden from the next day on.
+                                    compresult = UcurTime.CompareTo(ExFormatted.Date);
                                     CurrentTime = Convert.ToDateTime(CurrentTime).ToString();
                                 }
                                 // Do not display expired instruments
@@ -328,7 +328,7 @@ namespace TickerPlant_UI
                     }
 
                     // Adding Set button for Portfolio Search
-                    if (l_strListViewName == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts")
+                    if (l_strListViewName == "m_ListViewCreatePortfolio" && m_strProfileType == "Alerts" && lListViewRow > lRowBeforeNode)
                     {
                         Button l_BtnSet = new Button();
 
