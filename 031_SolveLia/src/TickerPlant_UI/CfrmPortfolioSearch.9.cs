@@ -85,6 +85,7 @@ namespace TickerPlant_UI
                 // HasPass must be reset for each node. Otherwise a previous node's expiry result
                 // would leak into a contract whose m_nExpiryDate is 0.
                 HasPass = 0;
+                int nRowsBefore = m_uintIndex;
 
                 // Nodes with an FTCode of 0 are skipped entirely, with no row and no alert button.
                 if (m_objTickerPlantScripInfo.m_objScripDetail.m_nFTCode != 0)
@@ -397,7 +398,7 @@ namespace TickerPlant_UI
 
                     // Alert buttons are added only for the create-portfolio list in Alerts mode,
                     // and in this method only there.
-                    if (m_strName == "m_ListViewCreatePortfolio")
+                    if (m_strName == "m_ListViewCreatePortfolio" && m_uintIndex > nRowsBefore)
                     {
                         if (m_strProfileType == "Alerts")
                         {
