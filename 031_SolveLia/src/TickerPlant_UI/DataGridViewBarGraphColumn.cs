@@ -25,9 +25,9 @@ namespace TickerPlant_UI
 
         public long CalcMaxValue()
         {
-            // DisplayIndex is used as the cell index, so the scan reads the wrong cells once
-            // columns are reordered.
-            Int32 nColIndex = DisplayIndex;
+            // Index is the column's position in each row's Cells collection, whatever the
+            // display order.
+            Int32 nColIndex = Index;
 
             for (int i = 0; i < DataGridView.Rows.Count; i++)
             {
