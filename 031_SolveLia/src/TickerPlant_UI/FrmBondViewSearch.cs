@@ -162,6 +162,7 @@ namespace TickerPlant_UI
             }
             catch (Exception ex)
             {
+                CErrorLog.WriteLog("FrmBondViewSearch", "m_dgvGridView_CellClick()", ex.Message, 3);
             }
         }
 
