@@ -327,9 +327,9 @@ namespace TickerPlant_UI
 
             try
             {
-                if (!Directory.Exists(m_strPortFolioFilePath))
+                if (!Directory.Exists(Path.GetDirectoryName(strFile)))
                 {
-                    Directory.CreateDirectory(m_strPortFolioFilePath);
+                    Directory.CreateDirectory(Path.GetDirectoryName(strFile));
                 }
 
                 int nListViewCount = m_ListViewCreatePortfolio.Items.Count;
@@ -363,9 +363,9 @@ namespace TickerPlant_UI
                     int nCounter = 0;
                     decimal nMCapSum = 0;
                     objScriptXmlNode = objXML.CreateNode(XmlNodeType.Element, "KEYS", "");
-                    // The loop stops at the shorter of the list view and the returned rows. Each
+                    // The loop runs over every list view item. Each
                     // list item is then matched to a row by FT code, not by position.
-                    for (; nCounter < nListViewCount && nCounter < m_objDataSet.Tables[0].Rows.Count; nCounter++)
+                    for (; nCounter < nListViewCount; nCounter++)
                     {
                         obj = m_ListViewCreatePortfolio.Items[nCounter];
                         strKey = "";
