@@ -401,8 +401,9 @@ namespace TickerPlant_UI
                 m_panelForHeader.Height = 70;
                 m_bIsFilterCollapsed = true;
             }
-            catch(Exception)
+            catch(Exception Ex)
             {
+                CErrorLog.WriteLog(m_strFormName, "CFrmTimeSales_Load()", Ex.Message, 3);
             }
         }
 
@@ -682,6 +683,7 @@ namespace TickerPlant_UI
            
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
