@@ -5,6 +5,7 @@ using TickerPlant_Common;
 using TickerPlant_BSE;
 using TickerPlant_BSECOM;
 using TickerPlant_CCIL;
+using TickerPlant_COMEX;
 using TickerPlant_NSE;
 using TickerPlant_UI;
 using Xunit;
@@ -143,6 +144,23 @@ namespace Tests.SolveLia
             CTickerPlantCCILRBINDSOMTouchline objTouchline = new CTickerPlantCCILRBINDSOMTouchline { m_nTotalTradedValue = 52500000000d };
             typDepth.GetMethod("CopyFrom", new Type[] { typeof(CTickerPlantCCILRBINDSOMTouchline) }).Invoke(objDepth, new object[] { objTouchline });
             Assert.Equal(52500000000d, Field(objDepth, "m_nTotalTradedValue"));
+        }
+
+        // A COMEX future's depth window copies each touchline of its scrip into its one depth row: the second one too.
+        [Fact]
+        public void COMEXDepthRowTakesEachTouchlineOfItsScrip()
+        {
+            Type typDepth = typeof(CMarketWatchDataInfo).Assembly.GetType("TickerPlant_UI.CMarketDepthDataInfo");
+            object objDepth = Activator.CreateInstance(typDepth);
+            foreach (int nLTP in new int[] { 195000, 195500 })
+            {
+                CTickerPlantCOMEXTouchline objTouchline = new CTickerPlantCOMEXTouchline { m_nLastTradedRate = nLTP };
+                Encoding.ASCII.GetBytes("GC").CopyTo(objTouchline.m_btSymbol, 0);
+                Encoding.ASCII.GetBytes("F:GC\\Z6").CopyTo(objTouchline.m_btExchangeSymbol, 0);
+                typDepth.GetMethod("CopyFrom", new Type[] { typeof(CTickerPlantCOMEXTouchline) }).Invoke(objDepth, new object[] { objTouchline });
+            }
+            Assert.Equal(195500, Field(objDepth, "m_nLastTradeRate"));
+            Assert.Equal("GC GC", CCommonFunctions.RemoveTrailingNullChar((byte[])Field(objDepth, "m_btSymbol")));
         }
 
         // A BSE equity picture of a scrip with no previous close yet (a first-day listing) goes into the common record
