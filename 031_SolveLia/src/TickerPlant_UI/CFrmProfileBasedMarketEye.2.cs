@@ -363,7 +363,7 @@ namespace TickerPlant_UI
                                 {
                                     if (m_objEventTrackerConfigEQ.m_bDayHigh && (!m_objEventTrackerConfigEQ.m_bWeekHigh))
                                     {
-                                        strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                        strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                             strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                     }
                                 }
@@ -393,7 +393,7 @@ namespace TickerPlant_UI
                                 {
                                     if (m_objEventTrackerConfigEQ.m_bWeekLow && (!m_objEventTrackerConfigEQ.m_bMonthLow))
                                     {
-                                        strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
+                                        strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
                                             strMessage.Length - (strMessage.IndexOf("/") + 2));
                                     }
                                     else if (m_objEventTrackerConfigEQ.m_bDayLow && (!m_objEventTrackerConfigEQ.m_bMonthLow))
@@ -406,7 +406,7 @@ namespace TickerPlant_UI
                                 {
                                     if (m_objEventTrackerConfigEQ.m_bDayLow && (!m_objEventTrackerConfigEQ.m_bWeekLow))
                                     {
-                                        strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                        strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                             strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                     }
                                 }
@@ -938,7 +938,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigEQ.m_bDayHigh && (!m_objEventTrackerConfigEQ.m_bWeekHigh))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                                 }
                                             }
@@ -968,7 +968,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigEQ.m_bWeekLow && (!m_objEventTrackerConfigEQ.m_bMonthLow))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.IndexOf("/") + 2));
                                                 }
                                                 else if (m_objEventTrackerConfigEQ.m_bDayLow && (!m_objEventTrackerConfigEQ.m_bMonthLow))
@@ -981,7 +981,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigEQ.m_bDayLow && (!m_objEventTrackerConfigEQ.m_bWeekLow))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                                 }
                                             }
@@ -1425,7 +1425,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigFAO.m_bDayHigh && (!m_objEventTrackerConfigFAO.m_bWeekHigh))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                                 }
                                             }
@@ -1455,7 +1455,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigFAO.m_bWeekLow && (!m_objEventTrackerConfigFAO.m_bMonthLow))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.IndexOf("/") + 2));
                                                 }
                                                 else if (m_objEventTrackerConfigFAO.m_bDayLow && (!m_objEventTrackerConfigFAO.m_bMonthLow))
@@ -1468,7 +1468,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigFAO.m_bDayLow && (!m_objEventTrackerConfigFAO.m_bWeekLow))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                                 }
                                             }
@@ -1777,6 +1777,7 @@ namespace TickerPlant_UI
                                             btSeries = l_MCXSEEQTouchline.m_btSeries;
                                             CCommonFunctions.RemoveTrailingNullChar(btSeries);
                                             sSymbolForChart = strSymbol;
+                                            nCurrentVolume = l_MCXSEEQTouchline.m_nCurrentVolume;
 
                                             // The MCX-SX equity key is built with a fixed market
                                             // type of 2.
@@ -1840,7 +1841,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigEQ.m_bDayHigh && (!m_objEventTrackerConfigEQ.m_bWeekHigh))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                                 }
                                             }
@@ -1870,7 +1871,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigEQ.m_bWeekLow && (!m_objEventTrackerConfigEQ.m_bMonthLow))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.IndexOf("/") + 2));
                                                 }
                                                 else if (m_objEventTrackerConfigEQ.m_bDayLow && (!m_objEventTrackerConfigEQ.m_bMonthLow))
@@ -1883,7 +1884,7 @@ namespace TickerPlant_UI
                                             {
                                                 if (m_objEventTrackerConfigEQ.m_bDayLow && (!m_objEventTrackerConfigEQ.m_bWeekLow))
                                                 {
-                                                    strMessage = "At " + strMessage.Substring(strMessage.IndexOf("/") + 2,
+                                                    strMessage = "At " + strMessage.Substring(strMessage.LastIndexOf("/") + 2,
                                                         strMessage.Length - (strMessage.LastIndexOf("/") + 2));
                                                 }
                                             }
@@ -2222,6 +2223,7 @@ namespace TickerPlant_UI
                                             nExpiryDate = l_objAoinfo.m_nExpiryDate;
                                             nStrikePrice = l_objAoinfo.m_nStrikePrice;
                                             btOptionType = l_objAoinfo.m_btOptionType;
+                                            nCurrentVolume = l_objAoinfo.m_nCurrentVolume;
 
                                             // The MCX-SX derivative key orders its parts as
                                             // underlying id, option type, expiry, then strike.
@@ -2477,6 +2479,7 @@ namespace TickerPlant_UI
                                             btOptionType = l_objAoinfo.m_btOptionType;
                                             nExpiryDate = l_objAoinfo.m_nExpiryDate;
                                             nStrikePrice = l_objAoinfo.m_nStrikePrice;
+                                            nCurrentVolume = l_objAoinfo.m_nCurrentVolume;
                                             if (CMCXSEFAOTouchlineDetail.CreateKey((Int32)CGlobalVariables.Segments.MCX_SX, iInstrumentType,
                                                 iToken, nIdentifierOfTheUnderlying, btOptionType,
                                                 nExpiryDate, nStrikePrice, ref p_strKeyArray) == -1) return -1;
@@ -3380,10 +3383,10 @@ namespace TickerPlant_UI
                             if (m_dOpenGap == 0 || nOpenGap >= nUpSideGapValue || nPrevGap >= nDownSideGapValue)
                             {
                                 // Keeps the index key list near 100 entries. Once it passes 100,
-                                // one entry is removed for each new one.
+                                // the oldest entry is removed for each new one.
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!(m_objKeyArrayList.Contains(p_strIndex)))
                                     {
                                         m_objKeyArrayList.Add(p_strIndex);
