@@ -1236,11 +1236,11 @@ namespace TickerPlant_UI
                                     }
                                    
                                     // The key list is capped near 100 entries. Beyond that, the
-                                    // entry at index 99 is discarded before a new key is appended.
+                                    // oldest entry is discarded before a new key is appended.
                                     // Keys already present are never added twice.
                                     if (m_objKeyArrayList.Count > 100)
                                     {
-                                        m_objKeyArrayList.RemoveAt(99);
+                                        m_objKeyArrayList.RemoveAt(0);
                                         if (!m_objKeyArrayList.Contains(l_strKeyCode))
                                         {
                                             m_objKeyArrayList.Add(l_strKeyCode);
@@ -1276,7 +1276,7 @@ namespace TickerPlant_UI
                                     }
                                     if (m_objKeyArrayList.Count > 100)
                                     {
-                                        m_objKeyArrayList.RemoveAt(99);
+                                        m_objKeyArrayList.RemoveAt(0);
                                         if (!m_objKeyArrayList.Contains(l_strKeyCode))
                                         {
                                             m_objKeyArrayList.Add(l_strKeyCode);
@@ -1313,7 +1313,7 @@ namespace TickerPlant_UI
 
                                     if (m_objKeyArrayList.Count > 100)
                                     {
-                                        m_objKeyArrayList.RemoveAt(99);
+                                        m_objKeyArrayList.RemoveAt(0);
                                         if (!m_objKeyArrayList.Contains(l_strKeyCode))
                                         {
                                             m_objKeyArrayList.Add(l_strKeyCode);
