@@ -105,12 +105,12 @@ namespace TickerPlant_UI
                                     try
                                     {
                                         // The key list holds at most about a hundred entries. Once
-                                        // it has more than 100, the entry at index 99 is removed
+                                        // it has more than 100, the oldest entry is removed
                                         // before the new key is added. A key already in the list
                                         // is not added a second time.
                                         if (m_objKeyArrayList.Count > 100)
                                         {
-                                            m_objKeyArrayList.RemoveAt(99);
+                                            m_objKeyArrayList.RemoveAt(0);
                                             if (!m_objKeyArrayList.Contains(chartKey))
                                             {
                                                 m_objKeyArrayList.Add(chartKey);
@@ -164,7 +164,7 @@ namespace TickerPlant_UI
                                     {
                                         if (m_objKeyArrayList.Count > 100)
                                         {
-                                            m_objKeyArrayList.RemoveAt(99);
+                                            m_objKeyArrayList.RemoveAt(0);
                                             if (!m_objKeyArrayList.Contains(chartKey))
                                             {
                                                 m_objKeyArrayList.Add(chartKey);
@@ -217,7 +217,7 @@ namespace TickerPlant_UI
                                     {
                                         if (m_objKeyArrayList.Count > 100)
                                         {
-                                            m_objKeyArrayList.RemoveAt(99);
+                                            m_objKeyArrayList.RemoveAt(0);
                                             if (!m_objKeyArrayList.Contains(chartKey))
                                             {
                                                 m_objKeyArrayList.Add(chartKey);
