@@ -2451,11 +2451,11 @@ namespace TickerPlant_UI
                         {
                             return 0;
                         }
-                        // Keeps the key list near 100. Past 100 entries, the entry at index 99 is
+                        // Keeps the key list near 100. Past 100 entries, the oldest entry is
                         // removed before the new key is added.
                         if (m_objKeyArrayList.Count > 100)
                         {
-                            m_objKeyArrayList.RemoveAt(99);
+                            m_objKeyArrayList.RemoveAt(0);
                             if (m_objKeyArrayList.Contains(l_strKeyValues) == false)
                             {
                                 m_objKeyArrayList.Add(l_strKeyValues);
@@ -2490,7 +2490,7 @@ namespace TickerPlant_UI
                         }
                         if (m_objKeyArrayList.Count > 100)
                         {
-                            m_objKeyArrayList.RemoveAt(99);
+                            m_objKeyArrayList.RemoveAt(0);
                             if (m_objKeyArrayList.Contains(l_strKeyValues) == false)
                             {
                                 m_objKeyArrayList.Add(l_strKeyValues);
@@ -2524,7 +2524,7 @@ namespace TickerPlant_UI
                         }
                         if (m_objKeyArrayList.Count > 100)
                         {
-                            m_objKeyArrayList.RemoveAt(99);
+                            m_objKeyArrayList.RemoveAt(0);
                             if (m_objKeyArrayList.Contains(l_strKeyValues) == false)
                             {
                                 m_objKeyArrayList.Add(l_strKeyValues);
