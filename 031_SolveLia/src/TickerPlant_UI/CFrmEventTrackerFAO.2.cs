@@ -116,11 +116,11 @@ namespace TickerPlant_UI
                                 // list unchanged.
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    // When the list already holds more than 100 keys, the entry at
-                                    // index 99 is dropped before the new key is appended to the
+                                    // When the list already holds more than 100 keys, the oldest
+                                    // entry is dropped before the new key is appended to the
                                     // end, so the list stays near 100 entries instead of growing
                                     // without limit.
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strMessage))
                                         m_objKeyArrayList.Add(strMessage);
                                 }
@@ -167,7 +167,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strMessage))
                                         m_objKeyArrayList.Add(strMessage);
                                 }
@@ -216,7 +216,7 @@ namespace TickerPlant_UI
                                     }
                                     if (m_objKeyArrayList.Count > 100)
                                     {
-                                        m_objKeyArrayList.RemoveAt(99);
+                                        m_objKeyArrayList.RemoveAt(0);
                                         if (!m_objKeyArrayList.Contains(strMessage))
                                             m_objKeyArrayList.Add(strMessage);
                                     }
@@ -262,7 +262,7 @@ namespace TickerPlant_UI
 
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strMessage))
                                         m_objKeyArrayList.Add(strMessage);
                                 }
@@ -308,7 +308,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strMessage))
                                         m_objKeyArrayList.Add(strMessage);
                                 }
