@@ -176,11 +176,11 @@ namespace TickerPlant_UI
                                     return (-1);
                                 }
                                 // The key list is capped at roughly 100 entries. Once it holds
-                                // more than 100, the entry at index 99 is removed before a new key
+                                // more than 100, the oldest entry is removed before a new key
                                 // is added. A key already in the list is never added twice.
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strKey))
                                         m_objKeyArrayList.Add(strKey);
                                 }
@@ -214,7 +214,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strKey))
                                         m_objKeyArrayList.Add(strKey);
                                 }
@@ -249,7 +249,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strKey))
                                         m_objKeyArrayList.Add(strKey);
                                 }
@@ -296,7 +296,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strKey))
                                         m_objKeyArrayList.Add(strKey);
                                 }
@@ -330,7 +330,7 @@ namespace TickerPlant_UI
                                 }
                                 if (m_objKeyArrayList.Count > 100)
                                 {
-                                    m_objKeyArrayList.RemoveAt(99);
+                                    m_objKeyArrayList.RemoveAt(0);
                                     if (!m_objKeyArrayList.Contains(strKey))
                                         m_objKeyArrayList.Add(strKey);
                                 }
