@@ -651,12 +651,12 @@ namespace BriroDor
                 l_objFileStream.Close();
                 StreamWriter l_objStreamWriter;
                 l_objStreamWriter = new StreamWriter(l_FileNameToSave);
-                // The root element is named after the workspace, so the workspace name must also
-                // be a valid XML element name or the Load below throws.
-                l_objStreamWriter.Write("<" + f_strWorkSpaceFileName + "></" + f_strWorkSpaceFileName + ">");//Write wp element
+                // The root element is named after the workspace, encoded so that a name with
+                // spaces or a leading digit still gives a valid XML element name.
+                l_objStreamWriter.Write("<" + XmlConvert.EncodeName(f_strWorkSpaceFileName) + "></" + XmlConvert.EncodeName(f_strWorkSpaceFileName) + ">");//Write wp element
                 l_objStreamWriter.Close();
                 l_objWorkSheetOrderXmlDoc.LoadXml(File.ReadAllText(l_FileNameToSave));
-                XmlNodeList l_objWorkSheetOrderXmlNodeList = l_objWorkSheetOrderXmlDoc.GetElementsByTagName(f_strWorkSpaceFileName);
+                XmlNodeList l_objWorkSheetOrderXmlNodeList = l_objWorkSheetOrderXmlDoc.GetElementsByTagName(XmlConvert.EncodeName(f_strWorkSpaceFileName));
                 XmlNode l_objWorkSheetOrderXmlNode = l_objWorkSheetOrderXmlNodeList.Item(0);
 
                 XmlNode l_objWorkSheetXmlNode = l_objWorkSheetOrderXmlDoc.CreateNode(XmlNodeType.Element, "WORKSHEETORDER", "");
