@@ -136,6 +136,10 @@ namespace Tests.SolveLia.ProfileBasedMarketEye
                 Assert.Equal("1530.50", Cell(dgvGrid, 1, "nClosePrice"));
                 Assert.Equal("2.03", Cell(dgvGrid, 1, "PercentChange"));   // (1530.50 - 1500) / 1500
                 Assert.Equal("2500", Cell(dgvGrid, 1, "Volume"));
+
+                // A day's high that also tops the month's and the week's: the text after the last "/" is shown.
+                Assert.Equal(0, objForm.ProcessMessage(InfyEvent(37, "Month High / Week High / 1531.00")));
+                Assert.Equal("At 1531.00", Cell(dgvGrid, 0, frmUIBase.TERMINAL_COLUMN_SMESSAGE));
             }
         }
     }
