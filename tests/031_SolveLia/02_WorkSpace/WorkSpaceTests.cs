@@ -52,6 +52,9 @@ namespace Tests.SolveLia
                 File.WriteAllText(strFolder + "\\Equity\\Sheet1.wsp", "");
                 Directory.CreateDirectory(strFolder + "\\TPDefault1");
                 File.WriteAllText(strFolder + "\\TPDefault1\\Markets.wsp", "");
+                // A sheet whose name holds a dot.
+                Directory.CreateDirectory(strFolder + "\\Bonds");
+                File.WriteAllText(strFolder + "\\Bonds\\Gilts.Dec.wsp", "");
 
                 tagInfoFeedUserLogOnResponse stLogOn = new tagInfoFeedUserLogOnResponse();
                 stLogOn.UserId = Encoding.ASCII.GetBytes(strUserId);
@@ -77,7 +80,7 @@ namespace Tests.SolveLia
                         }
                         objShown.Add(objWorkSpace.Text, string.Join(",", arrSheets));
                     }
-                    Assert.Equal(new[] { "Equity=Sheet1", "Intraday=Metals*,Banks" }, Describe(objShown));
+                    Assert.Equal(new[] { "Bonds=Gilts.Dec", "Equity=Sheet1", "Intraday=Metals*,Banks" }, Describe(objShown));
                     Assert.Equal("TPDefault1", objDefault.Nodes[0].Text);
                     Assert.Equal("Markets", objDefault.Nodes[0].Nodes[0].Text);
 
