@@ -132,9 +132,9 @@ namespace TickerPlant_UI
                         ++i;
                     }
                     // A space is put between the count and the unit only when one is not already
-                    // there: "10KGS" becomes "10 KGS", then "10 KG" below. "10 KGS" is kept as it
-                    // is.
-                    if (l_objSz[i] != ' ')
+                    // there: "10KGS" becomes "10 KGS", then "10 KG" below. "10 KGS", and a count
+                    // alone such as "10", are kept as they are.
+                    if ((i < l_objSz.Length) && (l_objSz[i] != ' '))
                     {
                         String l_strFirstValue = l_objPriceUnit[1].Substring(0, i);
                         l_strPriceQuotationUnit = l_strFirstValue + " " + l_objPriceUnit[1].Substring(i);
@@ -321,7 +321,7 @@ namespace TickerPlant_UI
                     {
                         ++i;
                     }
-                    if (l_objSz[i] != ' ')
+                    if ((i < l_objSz.Length) && (l_objSz[i] != ' '))
                     {
                         String l_strFirstValue = l_objPriceUnit[1].Substring(0, i);
                         l_strPriceQuotationUnit = l_strFirstValue + " " + l_objPriceUnit[1].Substring(i);
