@@ -96,8 +96,8 @@ namespace TickerPlant_UI
 
             #region Time
             // A zero time leaves m_btLastTradedTime as it was. A non-zero time is written as
-            // decimal digits at the start of the buffer, and any bytes after those digits keep
-            // their old contents.
+            // decimal digits at the start of the buffer, and any bytes after those digits are
+            // cleared.
             if (f_objTickerPlantCSETouchline.m_nLastTradedTime != 0)
             {
                 byte[] l_sDate = System.Text.ASCIIEncoding.ASCII.GetBytes(f_objTickerPlantCSETouchline.m_nLastTradedTime.ToString().ToUpper());
