@@ -229,7 +229,7 @@ namespace TickerPlant_UI
 
             int lnPriceTick = m_nPriceTick;
 
-            if (m_nLast30MinVol > 0 && lnTempTurnDateIndicator > 0)
+            if (lnTempPriceDateIndicator > 0 && lnTempTurnDateIndicator > 0)
             {
                 // Average price over the recent interval is the turnover since the snapshot
                 // divided by the volume since the snapshot. Both are only trusted when positive,
@@ -262,7 +262,7 @@ namespace TickerPlant_UI
             }
 
 
-            if (m_nLastOneHourVol > 0 && lnTempTurnTimeIndicator >0)
+            if (lnTempPriceTimeIndicator > 0 && lnTempTurnTimeIndicator >0)
             {
                 // Same tick snapping as the interval ATP above, applied to the other interval.
                 m_nLastOneHourATP = lnTempTurnTimeIndicator / m_nLastOneHourVol;
