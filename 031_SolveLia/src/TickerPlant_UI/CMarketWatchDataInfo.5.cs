@@ -281,9 +281,9 @@ namespace TickerPlant_UI
             int lTickSize = f_objTickerPlantMCXSETouchline.m_nMCXSETickSize;
 
             // The average price is derived only when both the window volume and the window value
-            // are positive. m_nLast30MinVol may still hold a figure from an earlier message if
-            // this message's volume difference was not positive.
-            if (this.m_nLast30MinVol > 0 && lLast30MinValue > 0)
+            // this message gives are positive, so a volume from an earlier message is never the
+            // divisor.
+            if (lLast30MinVol > 0 && lLast30MinValue > 0)
             {
                 this.m_nLast30MinATP = lLast30MinValue / this.m_nLast30MinVol;
                 // The average is first cut to four decimals, which matches the feed scale, before
@@ -308,7 +308,7 @@ namespace TickerPlant_UI
                 }
             }
 
-            if (this.m_nLastOneHourVol > 0 && lLastOneHourValue > 0)
+            if (lLastOneHourVol > 0 && lLastOneHourValue > 0)
             {
                 this.m_nLastOneHourATP = lLastOneHourValue / this.m_nLastOneHourVol;
                 double lATP = Convert.ToDouble(this.m_nLastOneHourATP.ToString("0.0000"));
@@ -497,7 +497,7 @@ namespace TickerPlant_UI
 
             int lTickSize = f_objTickerPlantMCXSETouchline.m_nTickSize;
 
-            if (this.m_nLast30MinVol > 0 && lLast30MinValue > 0)
+            if (lLast30MinVol > 0 && lLast30MinValue > 0)
             {
                 this.m_nLast30MinATP = lLast30MinValue / this.m_nLast30MinVol;
                 // Here the average is cut to two decimals, to match the scale of 100 used by the
@@ -515,7 +515,7 @@ namespace TickerPlant_UI
                 }
             }
 
-            if (this.m_nLastOneHourVol > 0 && lLastOneHourValue > 0)
+            if (lLastOneHourVol > 0 && lLastOneHourValue > 0)
             {
                 this.m_nLastOneHourATP = lLastOneHourValue / this.m_nLastOneHourVol;
                 double lATP = Convert.ToDouble(this.m_nLastOneHourATP.ToString("0.00"));
