@@ -170,7 +170,7 @@ namespace TickerPlant_UI
 			int l_nPriceTick = f_objLorvaDexMCXSEEQTouchline.m_nPriceTick;
 			// The average is only worked out when both volume and value are positive. Otherwise
 			// the field keeps whatever value it already had.
-			if (m_nLast30MinVol > 0.0 && l_dLast30MinValue > 0.0)
+			if (l_dLast30MinVolume > 0.0 && l_dLast30MinValue > 0.0)
 			{
 				m_nLast30MinATP = l_dLast30MinValue / m_nLast30MinVol;
 				// The value goes to text with two decimals and back, which rounds it to
@@ -201,7 +201,7 @@ namespace TickerPlant_UI
 					m_nLast30MinATP = l_dLast30MinATP;
 				}
 			}
-			if (m_nLastOneHourVol > 0.0 && l_dLastOneHourValue > 0.0)
+			if (l_dLastOneHourVolume > 0.0 && l_dLastOneHourValue > 0.0)
 			{
 				m_nLastOneHourATP = l_dLastOneHourValue / m_nLastOneHourVol;
 				string l_strLastOneHourATP = m_nLastOneHourATP.ToString("0.00");
