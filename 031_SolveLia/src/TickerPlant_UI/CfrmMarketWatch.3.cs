@@ -397,7 +397,7 @@ namespace TickerPlant_UI
             // shown. Answering No leaves the file as it is.
             foreach (string l_strProfile in l_arrProfileList)
             {
-                if (ColumnProfile == l_strProfile)
+                if (string.Equals(ColumnProfile, l_strProfile, StringComparison.OrdinalIgnoreCase))
                 {
                     l_nDialogResult = CTopMostMessageBox.Show("Do You Want to Overwrite Column Profile?", "Column Profile", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                     if (l_nDialogResult != DialogResult.No)
