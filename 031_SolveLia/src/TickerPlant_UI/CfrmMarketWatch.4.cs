@@ -103,6 +103,7 @@ namespace TickerPlant_UI
                m_objFrmProfileDetails.FormClosed += new FormClosedEventHandler(m_objFrmProfileDetails_FormClosed);
                m_objFrmProfileDetails.TopMost = true;
                m_objFrmProfileDetails.ShowDialog();
+               m_objFrmProfileDetails.Dispose();
 
                // Cancelling the name dialog returns 0, the same as a successful save, and leaves
                // PortfolioName unchanged.
