@@ -856,6 +856,7 @@ namespace TickerPlant_UI
             m_objFrmProfileDetails.FormClosed += new FormClosedEventHandler(m_objFrmProfileDetails_FormClosed);
             m_objFrmProfileDetails.TopMost = true;
             m_objFrmProfileDetails.ShowDialog();
+            m_objFrmProfileDetails.Dispose();
 
             // m_strProfileName is set through the dialog's save event. Closing without saving
             // leaves everything unchanged.
