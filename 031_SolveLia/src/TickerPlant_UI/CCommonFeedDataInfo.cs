@@ -24,6 +24,7 @@ namespace TickerPlant_UI
            m_nLowRate = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXLowRate;
            m_nCloseRate = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXCloseRate;
            m_nOpenRate = f_objTickerPlantICEXTouchline.m_objTickerPlantICEXOHLC.m_nICEXOpenRate;
+           m_nLastTradeRate = f_objTickerPlantICEXTouchline.m_nLTP;
            m_nPreviousCloseRate = f_objTickerPlantICEXTouchline.m_nPCP;
            Buffer.BlockCopy(f_objTickerPlantICEXTouchline.m_btLTT, 0, m_btLastTradedTime, 0, 31);
            Buffer.BlockCopy(f_objTickerPlantICEXTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
