@@ -77,6 +77,8 @@ namespace Tests.SolveLia
             Assert.Equal(152500, objRead.m_nCloseRate);
             Assert.Equal(150000, objRead.m_nPreviousCloseRate);
             Assert.Equal(153000, objRead.m_nHighRate);
+            // No month high is carried into the month's first session: today's high is the month's.
+            Assert.Equal(153000, objRead.m_nMonthHighPrice);
             Assert.Equal(152495, objRead.m_objBestBuySell[0].m_nBuyRate);
             Assert.Equal(20, objRead.m_objBestBuySell[0].m_nSellQty);
             Assert.Equal(9876.0, objRead.m_nTotalTurnover);

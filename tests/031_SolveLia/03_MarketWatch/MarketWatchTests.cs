@@ -167,6 +167,24 @@ namespace Tests.SolveLia.MarketWatch
             }
         }
 
+        // The rows' sort (a click on a column header): on a time column (Last Traded Time) by the time the cells show;
+        // on another column a cell of digits and dots that is no number sorts as text.
+        [Fact]
+        public void SortsATimeColumnByTimeAndADottedCellAsText()
+        {
+            CNumberCaseInsensitiveComparer objComparer = new CNumberCaseInsensitiveComparer();
+            CListViewControl.m_bIsTimeColumnUnderSorting = true;
+            try
+            {
+                Assert.True(objComparer.Compare("18 Dec 2026 10:15:00", "18 Dec 2026 09:30:00") > 0);
+            }
+            finally
+            {
+                CListViewControl.m_bIsTimeColumnUnderSorting = false;
+            }
+            Assert.True(objComparer.Compare("1.2.3", "4") < 0);
+        }
+
         private static void Pump(int f_nMilliseconds)
         {
             DateTime dtEnd = DateTime.Now.AddMilliseconds(f_nMilliseconds);
