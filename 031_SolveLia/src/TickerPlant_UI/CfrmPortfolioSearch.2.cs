@@ -693,12 +693,12 @@ namespace TickerPlant_UI
                     m_strOptionType = "XX";
                 }
 
-                // The strike is stored in ten-thousandths and rounded to 2 places, then shown with
-                // 4 places: 1234567 becomes 123.4567, is rounded to 123.46, and is shown as
-                // "123.4600". A strike of 0 leaves the column empty.
+                // The strike is stored in ten-thousandths and rounded to 4 places, then shown with
+                // 4 places: 1234567 becomes 123.4567 and is shown as "123.4567". A strike of 0
+                // leaves the column empty.
                 if ((objBSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice != 0))
                 {
-                    nNewStrikePrice = System.Math.Round((objBSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice / 10000.0), 2);
+                    nNewStrikePrice = System.Math.Round((objBSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_nStrikePrice / 10000.0), 4);
                     m_strNewStrikePrice = nNewStrikePrice.ToString("0.0000");
                 }
                 string m_strSymbol;
