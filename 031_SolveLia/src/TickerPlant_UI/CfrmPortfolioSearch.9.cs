@@ -69,8 +69,7 @@ namespace TickerPlant_UI
               m_eventGetTimeStamp(ref ClockTime);
             }
 
-            // This keeps the time of day, so the OPTION and TAPO checks compare a full timestamp
-            // against an expiry at midnight.
+            // This keeps the time of day. The OPTION and TAPO checks compare its date only.
             date2015 = date2015.AddSeconds(ClockTime);
 
             int HasPass = 0;
@@ -240,10 +239,10 @@ namespace TickerPlant_UI
 
                                 DateTime nowdate = Convert.ToDateTime(strDateTime);
 
-                                // A full clock timestamp is compared with midnight. Any moment on
-                                // the expiry day itself already counts as passed, so HasPass >= 0
-                                // drops the row.
-                                HasPass = date2015.CompareTo(expDate);
+                                // Only the dates are compared, against the day after expiry, so
+                                // an option stays listed through its expiry day and HasPass >= 0
+                                // drops it from the next day.
+                                HasPass = date2015.Date.CompareTo(expDate.AddDays(1));
                             }
 
                             if (HasPass >= 0)
@@ -301,7 +300,7 @@ namespace TickerPlant_UI
 
                                  DateTime nowdate = Convert.ToDateTime(strDateTime);
 
-                                HasPass = date2015.CompareTo(expDate);
+                                HasPass = date2015.Date.CompareTo(expDate.AddDays(1));
                             }
 
                             if (HasPass >= 0)
