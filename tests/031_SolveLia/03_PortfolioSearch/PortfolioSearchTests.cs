@@ -168,6 +168,79 @@ namespace Tests.SolveLia.PortfolioSearch
             }
         }
 
+        // An LME option searched on its expiry day, in Set Alert's portfolio: listed with its alert button on its row, for
+        // metals, plastics and steel alike (it was left out after midnight of that day, and the alert button then looked
+        // for the row before it, none in an empty list, and the window failed).
+        [Fact]
+        public void LmeOptionIsListedWithItsAlertButtonOnItsExpiryDay()
+        {
+            int nExpiry = (int)(new DateTime(2026, 12, 18) - new DateTime(1980, 1, 1)).TotalSeconds;
+            for (short nInstrumentType = 1; nInstrumentType <= 3; nInstrumentType++)   // metal, plastic, steel
+            {
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                using (CfrmPortfolioSearch objForm = NewSearch("LME", 0, "Alerts", new List<string>()))
+                {
+                    objForm.m_eventGetTimeStamp += delegate (ref int f_nSeconds) { f_nSeconds = nExpiry + 12 * 3600; };
+                    objForm.Show();
+                    Application.DoEvents();
+                    TickerPlant_LME.CTickerPlantLMEScripInfo objOption = new TickerPlant_LME.CTickerPlantLMEScripInfo();
+                    objOption.m_objTickerPlantMsgHeader.m_nSegmentId = 7;
+                    objOption.m_objTickerPlantMsgHeader.m_nInstrumentType = nInstrumentType;
+                    objOption.m_objScripDetail.m_nFTCode = 7001;
+                    objOption.m_objScripDetail.m_nExpiryDate = nExpiry;
+                    Encoding.ASCII.GetBytes("OPTION").CopyTo(objOption.m_objScripDetail.m_btInstrumentName, 0);
+                    Encoding.ASCII.GetBytes("CA DEC26 2000").CopyTo(objOption.m_objScripDetail.m_btSymbolDetailInfo, 0);
+                    Encoding.ASCII.GetBytes("CADC262000").CopyTo(objOption.m_objScripDetail.m_btExchangeSymbol, 0);
+                    CLINKLIST objFound = new CLINKLIST();
+                    objFound.AddNode(objOption);
+                    objForm.ProcessProfileSearchInfo(7, nInstrumentType, objFound);
+
+                    ListView lvwPortfolio = FormFields.Get<ListView>(objForm, "m_ListViewCreatePortfolio");
+                    Assert.Equal(1, lvwPortfolio.Items.Count);
+                    Assert.Equal("18 DEC 2026", lvwPortfolio.Items[0].SubItems[4].Text);
+                    List<string> objKeys = new List<string>();
+                    foreach (Control objControl in lvwPortfolio.Controls)
+                        if (objControl is Button)
+                            objKeys.Add(objControl.AccessibleName);
+                    Assert.Equal(new[] { "7|" + nInstrumentType + "|1|7001|CADC262000" }, objKeys.ToArray());
+                }
+            }
+        }
+
+        // A portfolio being built is kept when the user stops short: Remove answered No leaves it as it is (it was
+        // cleared), and Close answered Yes with no name asks for one, and closed again asks again (it closed at once).
+        [Fact]
+        public void UnsavedPortfolioIsKeptWhenRemoveOrCloseStopsShort()
+        {
+            using (CfrmPortfolioSearch objForm = NewSearch("", 1, "Market Watch", new List<string>()))
+            {
+                objForm.Show();
+                Application.DoEvents();
+                FormFields.Get<ComboBox>(objForm, "m_ComboExchange").SelectedItem = "NSE";
+                Application.DoEvents();
+                FormFields.Get<TextBox>(objForm, "m_TxtBoxSymbol").Text = "RELIANCE";
+                FormFields.Get<Button>(objForm, "m_BtnPortFolioSearch").PerformClick();
+                FormFields.Get<Button>(objForm, "m_BtnAddAll").PerformClick();
+                ListView lvwPortfolio = FormFields.Get<ListView>(objForm, "m_ListViewCreatePortfolio");
+                ComboBox cmbProfile = FormFields.Get<ComboBox>(objForm, "m_ComboProfile");
+
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.No))
+                {
+                    cmbProfile.Text = "MYWATCH";
+                    FormFields.Get<Button>(objForm, "m_BtnProfileRemove").PerformClick();
+                    Assert.Equal(1, lvwPortfolio.Items.Count);
+                }
+                using (MessageBoxCatcher objBoxes = new MessageBoxCatcher(DialogResult.Yes))
+                {
+                    cmbProfile.Text = "";
+                    FormFields.Get<Button>(objForm, "m_BtnClose").PerformClick();
+                    FormFields.Get<Button>(objForm, "m_BtnClose").PerformClick();
+                    Assert.Equal(2, objBoxes.Texts.FindAll(t => t.StartsWith("Portfolio is Changed")).Count);
+                    Assert.True(objForm.Visible);
+                }
+            }
+        }
+
         private static CTickerPlantNSEEQScripInfo NseScrip(string f_strSymbol, int f_nFTCode)
         {
             CTickerPlantNSEEQScripInfo objScrip = new CTickerPlantNSEEQScripInfo();
