@@ -468,13 +468,13 @@ namespace TickerPlant_UI
                                     {
                                         nVolume = Convert.ToInt32(objRow["Volume"]);
                                     }
-                                    // When the grid already shows 100 or more rows, the row at
-                                    // index 99 is removed before any insert. This happens even if
-                                    // the new deal then fails the filter.
+                                    // When the grid already shows 100 or more rows, the oldest
+                                    // row is removed once the new deal has been inserted. A deal
+                                    // that fails the filter removes nothing.
                                     if (m_dgvGridView.Rows.Count >= 100)
                                     {
 
-                                        m_objDataSet.Tables[0].Rows.RemoveAt(99);
+                                        int nRowCount = m_objDataSet.Tables[0].Rows.Count;
                                         // Filter modes: all three bounds, price band only, volume
                                         // with a lower price bound, volume with an upper price
                                         // bound, volume only, lower price bound only, or upper
@@ -549,6 +549,8 @@ namespace TickerPlant_UI
 
                                             m_objDataSet.Tables[0].Rows.InsertAt(objRow, 0);
                                         }
+                                        if (m_objDataSet.Tables[0].Rows.Count > nRowCount)
+                                            m_objDataSet.Tables[0].Rows.RemoveAt(100);
                                         // A "0.00" change on the top row is blanked so that an
                                         // unchanged price shows as empty.
                                         if (m_dgvGridView.Rows.Count > 0 && m_dgvGridView.Columns.Contains("%Change"))
@@ -558,7 +560,7 @@ namespace TickerPlant_UI
                                     else
                                     {
                                         // These are the same filter rules as the full-grid branch
-                                        // above, but no row is removed first.
+                                        // above, but no row is removed.
                                         if (m_bAll)
                                         {
                                             {
