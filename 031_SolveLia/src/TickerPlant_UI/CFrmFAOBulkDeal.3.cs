@@ -387,17 +387,16 @@ namespace TickerPlant_UI
                         }
                         else
                         {
-                            // The divisions here are integer divisions, done before the conversion
-                            // to double. With nMultConv 100, a close of 12399 gives 123 rather
-                            // than 123.99. For an option, strike is added to premium: (12399/100 +
-                            // 1500000/100) × 50 = (123 + 15000) × 50 = 756150.
+                            // The divisions keep the fraction. With nMultConv 100, a close of 12399
+                            // gives 123.99. For an option, strike is added to premium: (12399/100 +
+                            // 1500000/100) × 50 = (123.99 + 15000) × 50 = 756199.5.
                             if (nStrikePrice != 0)
                             {
-                                dblClosePriceForValueTraded = Convert.ToDouble((objBlockDealInfo.m_nClosePrice / nMultConv + objBlockDealInfo.m_nStrikePrice / nMultConv) * (objBlockDealInfo.m_nLastBlockDealQty * nMultConvValueTraded));
+                                dblClosePriceForValueTraded = Convert.ToDouble(((double)objBlockDealInfo.m_nClosePrice / nMultConv + (double)objBlockDealInfo.m_nStrikePrice / nMultConv) * (objBlockDealInfo.m_nLastBlockDealQty * nMultConvValueTraded));
                             }
                             else
                             {
-                                dblClosePriceForValueTraded = Convert.ToDouble((objBlockDealInfo.m_nClosePrice / nMultConv) * (objBlockDealInfo.m_nLastBlockDealQty * nMultConvValueTraded));
+                                dblClosePriceForValueTraded = Convert.ToDouble(((double)objBlockDealInfo.m_nClosePrice / nMultConv) * (objBlockDealInfo.m_nLastBlockDealQty * nMultConvValueTraded));
                             }
                         }
 
@@ -474,15 +473,15 @@ namespace TickerPlant_UI
                             dr["sSymbol"] = Encoding.ASCII.GetString(objBlockDealInfo.m_btSymbol).Trim('\0').Trim();
                             // The description line reads symbol, expiry date as e.g. 28MAR2024,
                             // and option type with any "XX" placeholder removed. A non-zero strike
-                            // adds the strike with two implied decimals, truncated to an integer,
-                            // so 1500000 shows as 15000.
+                            // adds the strike scaled by the segment's price divisor, so 1500000
+                            // shows as 15000.
                             if (Convert.ToInt32(objBlockDealInfo.m_nStrikePrice) == 0)
                             {
                                 dr[TERMINAL_COLUMN_SSYMBOL_INFO] = Encoding.ASCII.GetString(objBlockDealInfo.m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(objBlockDealInfo.m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper() + " " + Encoding.ASCII.GetString(objBlockDealInfo.m_btOptionType).Trim('\0').Trim().Replace("XX", "");
                             }
                             else
                             {
-                                dr[TERMINAL_COLUMN_SSYMBOL_INFO] = Encoding.ASCII.GetString(objBlockDealInfo.m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(objBlockDealInfo.m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper() + " " + Encoding.ASCII.GetString(objBlockDealInfo.m_btOptionType).Trim('\0').Trim().Replace("XX", "") + " " + Convert.ToInt32(objBlockDealInfo.m_nStrikePrice / 100);
+                                dr[TERMINAL_COLUMN_SSYMBOL_INFO] = Encoding.ASCII.GetString(objBlockDealInfo.m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(objBlockDealInfo.m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper() + " " + Encoding.ASCII.GetString(objBlockDealInfo.m_btOptionType).Trim('\0').Trim().Replace("XX", "") + " " + Convert.ToDouble(objBlockDealInfo.m_nStrikePrice) / nMultConv;
                             }
                             dr["Key"] = strKey.ToString();
                             dr["SymbolForChart"] = strSymbolForChart.ToString();
@@ -552,11 +551,11 @@ namespace TickerPlant_UI
 
                             int nTotalVolume = objBlockDealInfo.m_nTotalVolume;
                             // A total volume of zero leaves the Volume cell empty rather than
-                            // showing 0. Setting a DataRow cell to null stores DBNull.
+                            // showing 0.
                             if (objBlockDealInfo.m_nTotalVolume != 0)
                                 dr["Volume"] = nTotalVolume;
                             else
-                                dr["Volume"] = null;
+                                dr["Volume"] = System.DBNull.Value;
                             dr[TERMINAL_COLUMN_NDIFF_VOLUME] = Convert.ToInt32(objBlockDealInfo.m_nLastBlockDealQty);
                             // Display prices use floating-point division, unlike the filter value
                             // computed above, so decimals are kept here. Raw 12399 with a divisor
