@@ -614,13 +614,12 @@ namespace TickerPlant_UI
 
 
                                     int nVolume = objTickerPlantEventTrackerFAO.m_nCurrentVolume;
-                                    // Zero volume is stored as null, which the DataRow turns into
-                                    // DBNull; the check below then treats it as volume 0 for the
-                                    // filters.
+                                    // Zero volume is stored as DBNull; the check below then treats
+                                    // it as volume 0 for the filters.
                                     if (objTickerPlantEventTrackerFAO.m_nCurrentVolume != 0)
                                         objDataRow["Volume"] = nVolume;
                                     else
-                                        objDataRow["Volume"] = null;
+                                        objDataRow["Volume"] = System.DBNull.Value;
 
                                     m_strLastUpdateTime = ConvertToDateTime(objTickerPlantEventTrackerFAO.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                                     m_strLastUpdateTime = Convert.ToDateTime(m_strLastUpdateTime).ToString("dd-MMMM-yyyy HH:mm");
