@@ -216,10 +216,10 @@ namespace TickerPlant_UI
                         }
                         else
                         {
-                            // If these fields are integers, the division truncates before the
-                            // multiply. For example, a close of 12345 with a conversion rate of
-                            // 100 gives 123, not 123.45, so 10 lots value at 1230.
-                            nValue = Convert.ToDouble((f_objLorvaDexFAOBlockDealInfo.m_nClosePrice / nPriceConversionRate) * (f_objLorvaDexFAOBlockDealInfo.m_nLastBlockDealQty * nVolumeConversionRate));
+                            // The division keeps the fraction. For example, a close of 12345
+                            // with a conversion rate of 100 gives 123.45, so 10 lots value at
+                            // 1234.5.
+                            nValue = Convert.ToDouble(((double)f_objLorvaDexFAOBlockDealInfo.m_nClosePrice / nPriceConversionRate) * (f_objLorvaDexFAOBlockDealInfo.m_nLastBlockDealQty * nVolumeConversionRate));
                         }
 
                         if (m_objBulkDealConfig != null)
@@ -287,15 +287,15 @@ namespace TickerPlant_UI
                             DataRow drow = m_objDataSet.Tables[0].NewRow();
                             drow["sSymbol"] = System.Text.Encoding.ASCII.GetString(f_objLorvaDexFAOBlockDealInfo.m_btSymbol).Trim('\0').Trim();
                             // A strike of 0 is shown without a strike, as for futures. Otherwise
-                            // the strike is divided by 100 before display, so 1850000 shows as
-                            // 18500. The literal "XX" is stripped from the option type.
+                            // the strike is divided by the price conversion rate before display,
+                            // so 1850000 shows as 18500. The literal "XX" is stripped from the option type.
                             if (Convert.ToInt32(f_objLorvaDexFAOBlockDealInfo.m_nStrikePrice) == 0)
                             {
                                 drow[TERMINAL_COLUMN_SSYMBOL_INFO] = System.Text.Encoding.ASCII.GetString(f_objLorvaDexFAOBlockDealInfo.m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper().Trim() + " " + System.Text.Encoding.ASCII.GetString(f_objLorvaDexFAOBlockDealInfo.m_btOptionType).Trim('\0').Trim().Replace("XX", "");
                             }
                             else
                             {
-                                drow[TERMINAL_COLUMN_SSYMBOL_INFO] = System.Text.Encoding.ASCII.GetString(f_objLorvaDexFAOBlockDealInfo.m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper().Trim() + " " + System.Text.Encoding.ASCII.GetString(f_objLorvaDexFAOBlockDealInfo.m_btOptionType).Trim('\0').Trim().Replace("XX", "") + " " + Convert.ToInt32(f_objLorvaDexFAOBlockDealInfo.m_nStrikePrice / 100);
+                                drow[TERMINAL_COLUMN_SSYMBOL_INFO] = System.Text.Encoding.ASCII.GetString(f_objLorvaDexFAOBlockDealInfo.m_btSymbol).Trim('\0').Trim() + " " + Convert.ToDateTime(ConvertToDate(Convert.ToInt32(f_objLorvaDexFAOBlockDealInfo.m_nExpiryDate))).ToString("ddMMMyyyy").ToUpper().Trim() + " " + System.Text.Encoding.ASCII.GetString(f_objLorvaDexFAOBlockDealInfo.m_btOptionType).Trim('\0').Trim().Replace("XX", "") + " " + Convert.ToDouble(f_objLorvaDexFAOBlockDealInfo.m_nStrikePrice) / nPriceConversionRate;
                             }
 
                             drow["Key"] = strKey.ToString();
