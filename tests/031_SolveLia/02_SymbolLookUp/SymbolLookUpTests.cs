@@ -55,12 +55,15 @@ namespace Tests.SolveLia
                 objList.Items[1].Selected = true;
                 FormFields.Call(objLookUp, "m_BtnApply_Click", null, EventArgs.Empty);
 
-                // What the look-up refuses or reports: a one-letter search, a search that found nothing.
+                // What the look-up refuses or reports: a search of spaces only, a one-letter search, a search that found
+                // nothing.
                 objList.Items[1].Selected = false;
+                FormFields.Get<TextBox>(objLookUp, "m_TxtBoxSymbol").Text = "   ";
+                FormFields.Call(objLookUp, "m_BtnApply_Click", null, EventArgs.Empty);
                 FormFields.Get<TextBox>(objLookUp, "m_TxtBoxSymbol").Text = "I";
                 FormFields.Call(objLookUp, "m_BtnApply_Click", null, EventArgs.Empty);
                 objLookUp.DisplaySymbolLookupInfo(new CLINKLIST(), new byte[0][]);
-                Assert.Equal(new[] { "Symbol Length Can Not be Less Than 2 Characters", "No Record(s) Found" }, objBoxes.Texts);
+                Assert.Equal(new[] { "Please Enter Symbol or Scrip Code", "Symbol Length Can Not be Less Than 2 Characters", "No Record(s) Found" }, objBoxes.Texts);
                 Assert.Equal(0, objList.Items.Count);
             }
             Assert.Equal(new[] { "2 INF True False 3 Market Depth", "1 INFIBEAM True True 3 Market Depth" }, arrSearches);

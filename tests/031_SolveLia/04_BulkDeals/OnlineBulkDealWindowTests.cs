@@ -92,6 +92,35 @@ namespace Tests.SolveLia.BulkDeals
             }
         }
 
+        // The grid holds the 100 newest deals: once full, a deal outside the configured LTP range takes no row away; a
+        // deal inside it goes on top and the oldest row goes.
+        [Fact]
+        public void AFullGridKeepsItsRowsWhenADealFailsTheFilter()
+        {
+            using (CFrmOnlineBulkDeal objForm = new CFrmOnlineBulkDeal())
+            {
+                objForm.Show();
+                Application.DoEvents();
+                string strKey = "";
+                TickerPlant_NSE.CNSEEQTouchlineDetail.CreateKey(4, 1, 2885, Encoding.ASCII.GetBytes("EQ"), (byte)'N', ref strKey);
+                objForm.m_objEventBCastHash.Add(strKey, "4|1|1|2885|EQ");
+                objForm.m_objEventTrackerConfiguration_m_EventConfApply(new CEventTrackerConfiguration { m_strLTPMoreThan = "2000", m_strLTPLessThan = "3000" });
+                for (int nDeal = 0; nDeal < 100; nDeal++)
+                    Assert.Equal(0, objForm.ProcessMessage(NseEquityDeal(2885, "RELIANCE", 250000 + nDeal * 100, 1000, 'B')));
+                DataGridView dgvGrid = FormFields.Get<DataGridView>(objForm, "m_dgvGridView");
+                Assert.Equal(100, dgvGrid.Rows.Count);
+
+                Assert.Equal(0, objForm.ProcessMessage(NseEquityDeal(2885, "RELIANCE", 150000, 1000, 'S')));
+                Assert.Equal(100, dgvGrid.Rows.Count);
+                Assert.Equal("2500.00", BulkDealGrid.Cell(dgvGrid, 99, "nLastTradedPrice"));
+
+                Assert.Equal(0, objForm.ProcessMessage(NseEquityDeal(2885, "RELIANCE", 260000, 1000, 'B')));
+                Assert.Equal(100, dgvGrid.Rows.Count);
+                Assert.Equal("2600.00", BulkDealGrid.Cell(dgvGrid, 0, "nLastTradedPrice"));
+                Assert.Equal("2501.00", BulkDealGrid.Cell(dgvGrid, 99, "nLastTradedPrice"));
+            }
+        }
+
         // The log-on's privileges delay NSE and BSE equity but not MCX-SX: the predefined portfolios stay offered.
         [Fact]
         public void OffersThePredefinedPortfoliosWhileMcxSxEquityIsLive()
