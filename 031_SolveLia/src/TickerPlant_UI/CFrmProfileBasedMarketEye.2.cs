@@ -3430,15 +3430,15 @@ namespace TickerPlant_UI
                                 drowtemp["Key"] = p_strKeyArray;
                                 drowtemp["SymbolForChart"] = sSymbolForChart;
                                 drowtemp[TERMINAL_COLUMN_IS_INDEX_COLUMN] = bIsIndexRow;
-                                // Zero volume is stored as null so the cell shows empty. DataRow
-                                // stores null as DBNull, which the check below treats as volume 0.
+                                // Zero volume is stored as DBNull so the cell shows empty, which the
+                                // check below treats as volume 0.
                                 if (nCurrentVolume != 0)
                                 {
                                     drowtemp["Volume"] = nCurrentVolume;
                                 }
                                 else
                                 {
-                                    drowtemp["Volume"] = null;
+                                    drowtemp["Volume"] = System.DBNull.Value;
                                 }
 
                                 // The chart series label is the segment name plus the symbol. NSE
