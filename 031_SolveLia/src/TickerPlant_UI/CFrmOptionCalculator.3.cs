@@ -134,8 +134,8 @@ namespace TickerPlant_UI
                 // to volatility pushes it outside that range.
                 p = (System.Math.Exp((f_nInterestRate - f_nDividendYield) * T) - d)/(u - d);
 				q = 1.0 - p;
-                // Each backward step is divided by this carry factor, R = exp((r - q)T), the same
-                // factor used in p.
+                // The node prices step back through this carry factor, R = exp((r - q)T), the same
+                // factor used in p; the payoffs are discounted at the interest rate only.
                 R = System.Math.Exp((f_nInterestRate - f_nDividendYield) * T);
                 RInverce = 1.0 / R;
                                
@@ -157,7 +157,7 @@ namespace TickerPlant_UI
 						    // This overwrites fValue[k] in place. That works because k + 1 is read
 						    // before it is overwritten in a later pass of the same j loop.
 						    fValue[k] = (p*fValue[k]+ q*fValue[k + 1])*RInverce;
-						    fPayoff[k] = (p*fPayoff[k] + q*fPayoff[k + 1])*RInverce;
+						    fPayoff[k] = (p*fPayoff[k] + q*fPayoff[k + 1])*System.Math.Exp(-f_nInterestRate*T);
 						    // Taking the max with immediate exercise at every node is what makes
 						    // this an American price.
 						    fPayoff[k] = System.Math.Max(fPayoff[k], fValue[k] - f_nStrikePrice);
@@ -181,7 +181,7 @@ namespace TickerPlant_UI
 					    for(int k = 0;k < j;k++)
                         {
 						    fValue[k] = (p*fValue[k] + q*fValue[k + 1])*RInverce;
-						    fPayoffPut[k] = (p*fPayoffPut[k] + q*fPayoffPut[k + 1])*RInverce;
+						    fPayoffPut[k] = (p*fPayoffPut[k] + q*fPayoffPut[k + 1])*System.Math.Exp(-f_nInterestRate*T);
 						    fPayoffPut[k] = System.Math.Max(fPayoffPut[k],f_nStrikePrice - fValue[k]);
 					    } // end for k
 				    } // end for j
@@ -266,7 +266,7 @@ namespace TickerPlant_UI
                     nDerivativeOne = CalculateDerivativeOne(f_nSpotPrice,f_nStrikePrice,f_nDividendYield,f_nExpirationTime,f_nInterestRate,f_nVolatility);
 
                     // This is the call delta, exp(-qT)*N(d1). The put value below is derived from
-                    // it by subtracting 1.
+                    // it by subtracting exp(-qT).
                     nNormsDistDerOne = System.Math.Exp(-f_nDividendYield * f_nExpirationTime)*NormsDIST(nDerivativeOne);  
 
                     if ( f_strOptionType.StartsWith("C"))
@@ -275,7 +275,7 @@ namespace TickerPlant_UI
                     }
                     else
                     {// if it is a put option..
-                        nNormsDistDerOne = nNormsDistDerOne - 1;     
+                        nNormsDistDerOne = nNormsDistDerOne - System.Math.Exp(-f_nDividendYield * f_nExpirationTime);     
                         return nNormsDistDerOne;    
                     } 
                  }
@@ -466,9 +466,9 @@ namespace TickerPlant_UI
         {
             try
             {
-                // This returns the normal density exp(-x²/2) divided by the square root of the
-                // literal 6.285714286. Theta, vega and gamma all depend on this constant.
-                return System.Math.Exp(-1 * f_nValue *f_nValue * 0.5)/System.Math.Sqrt(6.285714286);
+                // This returns the normal density exp(-x²/2) divided by the square root of
+                // 2π. Theta, vega and gamma all depend on this constant.
+                return System.Math.Exp(-1 * f_nValue *f_nValue * 0.5)/System.Math.Sqrt(2 * System.Math.PI);
             }
             catch(Exception exExceptionObj)
             {
