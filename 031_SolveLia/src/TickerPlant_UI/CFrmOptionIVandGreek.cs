@@ -231,7 +231,7 @@ namespace TickerPlant_UI
                         int l_nClosingPrice = l_objTouchlineNSE.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
                         // sigma receives the strike scaled down by 100 and is passed to every
                         // pricing call in this position.
-                        sigma = (l_objTouchlineNSE.m_nStrikePrice / 100);
+                        sigma = (Convert.ToDouble(l_objTouchlineNSE.m_nStrikePrice) / 100);
                         string l_strStrikePriceTokenUDList = l_objTouchlineNSE.m_nStrikePrice.ToString();
                         int nStrikePriceIndexKeyCheckList = Convert.ToInt32(this.m_objStrikepriceKeyValue[l_strStrikePriceTokenUDList]);
                         // Prices arrive as integers in hundredths. Converting to double before
@@ -566,7 +566,7 @@ namespace TickerPlant_UI
                         objOptionChainRow["sDescription"] = CCommonFunctions.RemoveTrailingNullChar(l_objTouchlineNSE.m_btFTDescription);
 
                         int nQssClosingPrice = l_objTouchlineNSE.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
-                        sigma = (l_objTouchlineNSE.m_nStrikePrice / 100);
+                        sigma = (Convert.ToDouble(l_objTouchlineNSE.m_nStrikePrice) / 100);
                         string strStrikePriceTokenUDList = l_objTouchlineNSE.m_nStrikePrice.ToString();
                         int nStrikePriceIndexKeyCheckList = Convert.ToInt32(this.m_objStrikepriceKeyValue[strStrikePriceTokenUDList]);
                         QssOpenPrice = Convert.ToDouble(l_objTouchlineNSE.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice) / 100;
