@@ -715,7 +715,7 @@ namespace TickerPlant_UI
                         }
                         else if (strPreclose1.StartsWith("1|"))
                         {
-                            strPreclose1 = strPreclose1.Replace("1|", "TRUE|");
+                            strPreclose1 = "TRUE|" + strPreclose1.Substring(2);
                         }
 
                         if ((strPreclose1.Contains("TRUE") == false) && (strPreclose1.Contains("FALSE") == false))
