@@ -387,11 +387,10 @@ namespace TickerPlant_UI
                                                                 var settelmentTime = timeSpan1.TotalSeconds;
 
 
-                                                                // lastTradeTime is still 0 here. The difference is
-                                                                // therefore the settlement time since the base date,
-                                                                // and expireFlag is set only when settlement falls
-                                                                // before that date.
-                                                                var diff = settelmentTime - lastTradeTime;
+                                                                // The difference is the settlement time less the later
+                                                                // of the last trade time and the broadcast time, and
+                                                                // expireFlag is set once settlement has passed.
+                                                                var diff = settelmentTime - Math.Max(lastTradeTime, broadCastTime);
                                                                 if (diff < 0)
                                                                 {
                                                                     expireFlag = true;
@@ -860,7 +859,8 @@ namespace TickerPlant_UI
                 // and u.
                 p = (Math.Exp((f_nInterestRate - f_nDividendYield) * dt) - d) / (u - d);
                 q = 1 - p;
-                // Each step back is discounted by e^((r−q)dt).
+                // Stock prices step back by e^((r−q)dt); option values are discounted at the
+                // risk-free rate.
                 expRT = Math.Exp((f_nInterestRate - f_nDividendYield) * dt);
                 invExpRT = 1 / expRT;
 
@@ -879,7 +879,7 @@ namespace TickerPlant_UI
                             // Stock prices are rolled back through the tree as well, so each node
                             // can be compared for early exercise at that node.
                             STOCK[j] = (p * STOCK[j] + q * STOCK[j + 1]) * invExpRT;
-                            OPTION[j] = (p * OPTION[j] + q * OPTION[j + 1]) * invExpRT;
+                            OPTION[j] = (p * OPTION[j] + q * OPTION[j + 1]) * Math.Exp(-1 * f_nInterestRate * dt);
 
                             // Taking the maximum with intrinsic value allows exercise at any step.
                             OPTION[j] = Math.Max(OPTION[j], (STOCK[j] - f_nStrikePrice));
@@ -901,7 +901,7 @@ namespace TickerPlant_UI
                         for (j = 0; j < i; j++)
                         {
                             STOCK[j] = (p * STOCK[j] + q * STOCK[j + 1]) * invExpRT;
-                            FinalOption[j] = (p * FinalOption[j] + q * FinalOption[j + 1]) * invExpRT;
+                            FinalOption[j] = (p * FinalOption[j] + q * FinalOption[j + 1]) * Math.Exp(-1 * f_nInterestRate * dt);
 
                             // The early-exercise check for puts uses K − S at each node.
                             FinalOption[j] = Math.Max(FinalOption[j], (f_nStrikePrice - STOCK[j]));
