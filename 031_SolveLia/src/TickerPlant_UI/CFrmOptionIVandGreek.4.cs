@@ -599,11 +599,6 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The expiry text must parse as a date. The placeholder or any other non-date text
-                // throws here, before the validation messages below, and the error is only logged.
-                m_strKeyInfoFUT = Convert.ToDateTime(m_TPComboBoxExpiry.Text);
-                m_nKeyInfoFUTOPT = ConvertDateTimeToMsgTimeStamp(m_strKeyInfoFUT);
-
                 m_objNCXFUTUREHashTable.Clear();
 
                 if (m_TPComboBoxExchange.Text == LORVADEX_OPTION_CHAIN_ORDER_BY_COMBO_FIRST_ITEM_EXCHANGE)
@@ -627,6 +622,9 @@ namespace TickerPlant_UI
                     CTopMostMessageBox.Show("Please Select Expiry", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
+                // The expiry text must parse as a date; the placeholder is refused above.
+                m_strKeyInfoFUT = Convert.ToDateTime(m_TPComboBoxExpiry.Text);
+                m_nKeyInfoFUTOPT = ConvertDateTimeToMsgTimeStamp(m_strKeyInfoFUT);
                 m_PanelFront.BringToFront();
                 m_PanelFront.Visible = true;
                 // The grids and merged tables are cleared before the old subscriptions are removed
@@ -690,7 +688,8 @@ namespace TickerPlant_UI
 
                 if (m_bUnderLyingPriceTextBoxValue)
                 {
-                    if (m_bUnderLyingPriceTextBoxValue && m_txtUnderlying.Text == "")
+                    double l_dUnderlyingPrice;
+                    if (m_bUnderLyingPriceTextBoxValue && (m_txtUnderlying.Text == "" || !double.TryParse(m_txtUnderlying.Text, out l_dUnderlyingPrice)))
                     {
                         CTopMostMessageBox.Show("Please Enter Underlying Price", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         m_PanelFront.Visible = false;
