@@ -1389,8 +1389,8 @@ namespace TickerPlant_UI
                     double l_nSessionEndTime = 0;
                     l_nSessionEndTime = CCommonFunctions.ConvertDateTimeToSeconds(DateTime.Now, "4");
                     // On workspace load, a saved expiry that has already passed is replaced by the
-                    // earliest expiry, in ascending order, that CheckForExpiry still accepts. If
-                    // none is accepted, the stale value is requested.
+                    // earliest expiry, in ascending order, that CheckForExpiry still accepts, and
+                    // the saved entry takes it too. If none is accepted, the stale value is requested.
                     if (l_nSessionEndTime > l_nExpiryDateSelected)
                     {
                         l_nArrayExpiryDates.Clear();
@@ -1407,6 +1407,8 @@ namespace TickerPlant_UI
                                 break;
                             }
                         }
+                        l_strSymbolList[l_nCount] = l_strExchange + "_" + l_strInstrumentType + "_" + l_strSymbol + "_" + ConvertDateTimeToMsgTimeStamp(new DateTime(1980, 1, 1).AddSeconds(l_nExpiryDateSelected));
+                        m_strWorkspaceSymbolList = string.Join("|", (string[])l_strSymbolList.ToArray(typeof(string)));
                     }
                 }
                 //Processing the Request
@@ -1843,10 +1845,14 @@ namespace TickerPlant_UI
             for (int l_nRowCount = 0; l_nRowCount < m_dgvGridView.Rows.Count; l_nRowCount++)
             {
                 // Rebuilds the FTCode_expiry key for each row. A row with no entry in
-                // m_dicOIAnalysis throws from UpdateGrid, so its later rows are not redrawn.
+                // m_dicOIAnalysis yet is skipped.
                 int nDifferenceFTCode = Convert.ToInt32(m_dgvGridView.Rows[l_nRowCount].Cells[TERMINAL_COLUMN_NFTCODE].Value);
                 double nExpiryDateDifference = CCommonFunctions.ConvertDateTimeToSeconds(Convert.ToDateTime(m_dgvGridView.Rows[l_nRowCount].Cells[TERMINAL_COLUMN_NEXPIRYDATE].Value.ToString()), "4");
                 l_strKey = nDifferenceFTCode + "_" + nExpiryDateDifference;
+                if (!m_dicOIAnalysis.ContainsKey(l_strKey))
+                {
+                    continue;
+                }
                 UpdateGrid(l_nRowCount, l_strKey);
             }
             // During workspace load the saved Output value is restored, not overwritten by the
