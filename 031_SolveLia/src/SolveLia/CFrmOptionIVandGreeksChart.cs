@@ -1855,7 +1855,7 @@ namespace TickerPlant_UI
                             // The underlying price is rolled back one level so that early exercise
                             // can be compared at each node.
                             stockPriceArray[i] = (p * stockPriceArray[i] + q * stockPriceArray[i + 1]) * disc;
-                            optionValue[i] = (p * optionValue[i] + q * optionValue[i + 1]) * disc;
+                            optionValue[i] = (p * optionValue[i] + q * optionValue[i + 1]) * System.Math.Exp(-f_nInterestRate * dt);
                             // The option value at each node is the greater of holding the option
                             // or exercising it now. This gives the American-style early-exercise
                             // value.
@@ -1881,7 +1881,7 @@ namespace TickerPlant_UI
                         for (i = 0; i < k; i++)
                         {
                             stockPriceArray[i] = (p * stockPriceArray[i] + q * stockPriceArray[i + 1]) * disc;
-                            optionValue_Put[i] = (p * optionValue_Put[i] + q * optionValue_Put[i + 1]) * disc;
+                            optionValue_Put[i] = (p * optionValue_Put[i] + q * optionValue_Put[i + 1]) * System.Math.Exp(-f_nInterestRate * dt);
                             // The put version of the early-exercise check is max(hold value, K -
                             // S).
                             optionValue_Put[i] = System.Math.Max(optionValue_Put[i], f_nStrikePrice - stockPriceArray[i]);
