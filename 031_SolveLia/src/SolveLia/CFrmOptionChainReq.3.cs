@@ -61,11 +61,6 @@ namespace TickerPlant_UI
         {
             try
             {
-                // Expiry is parsed before the symbol check, so non-date text such as the select
-                // placeholder throws here and is caught and logged. The message for that case is
-                // never shown.
-                m_strKeyInfoFUT = Convert.ToDateTime(m_TPComboBoxExpiry.Text);
-                m_nKeyInfoFUTOPT = ConvertDateTimeToMsgTimeStamp(m_strKeyInfoFUT);
                 //to delete the future broadcast key,if already exists.
                 m_objNCXFUTUREHashTable.Clear();
                 m_objMCXFUTUREHashTable.Clear();
@@ -98,6 +93,9 @@ namespace TickerPlant_UI
                     TickerPlant_Common.CTopMostMessageBox.Show("Please Select Expiry", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
+                // The expiry text must parse as a date; the placeholder is refused above.
+                m_strKeyInfoFUT = Convert.ToDateTime(m_TPComboBoxExpiry.Text);
+                m_nKeyInfoFUTOPT = ConvertDateTimeToMsgTimeStamp(m_strKeyInfoFUT);
                 // Only a literal "0" is rejected. Inputs like "0.0" pass through, and an empty gap
                 // is defaulted further down.
                 if (m_txtGap.Text == "0")
