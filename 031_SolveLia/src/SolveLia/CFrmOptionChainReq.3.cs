@@ -190,7 +190,8 @@ namespace TickerPlant_UI
                 {
                     // When the manual underlying box is enabled and left empty, the user is warned
                     // and the loading panel is hidden again. The request is not sent.
-                    if(m_bUnderLyingPriceTextBoxValue && m_txtUnderlying.Text == "")
+                    double l_dUnderlyingPrice;
+                    if(m_bUnderLyingPriceTextBoxValue && (m_txtUnderlying.Text == "" || !double.TryParse(m_txtUnderlying.Text, out l_dUnderlyingPrice)))
                     {
 
                         TickerPlant_Common.CTopMostMessageBox.Show("Please Enter Underlying Price", m_strFormTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
