@@ -1982,8 +1982,9 @@ namespace TickerPlant_UI
         {
             double l_nsec=0;
             short flag=1;
-            foreach (string symbollist in l_strSymbolList)
+            for (int l_nIndex = 0; l_nIndex < l_strSymbolList.Count; l_nIndex++)
             {
+                string symbollist = l_strSymbolList[l_nIndex].ToString();
                 string[] l_strSplit = symbollist.ToString().Split('_');
                 if (l_strSplit.Length < 4)
                 {
@@ -1997,7 +1998,7 @@ namespace TickerPlant_UI
                 {
                     // On workspace load a saved expiry already past now is replaced by the first
                     // listed expiry the check flags as live, so reopening after expiry shows the
-                    // next contract.
+                    // next contract, and the saved entry takes it too.
                     l_nsec = CCommonFunctions.ConvertDateTimeToSeconds(System.DateTime.Now, "4");
                 if(l_nsec > l_nExpiryDate)
                 {
@@ -2022,6 +2023,8 @@ namespace TickerPlant_UI
                             break;
                         }
                     }
+                    l_strSymbolList[l_nIndex] = l_strExch + "_" + l_strInst + "_" + l_strSymbol + "_" + ConvertDateTimeToMsgTimeStamp(new DateTime(1980, 1, 1).AddSeconds(l_nExpiryDate));
+                    m_strWorkspaceSymbolList = string.Join("|", (string[])l_strSymbolList.ToArray(typeof(string)));
                 }
                 }
 
