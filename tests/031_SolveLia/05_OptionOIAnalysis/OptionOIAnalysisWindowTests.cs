@@ -82,6 +82,10 @@ namespace Tests.SolveLia.OptionOIAnalysis
                 string strExpiry = CCommonFunctions.ConvertToDateTime(dExpiry, "4");
                 Assert.Equal(new[] { "NIFTY", strExpiry, "25000", "24500", "23500", "" }, Row(dgvGrid, 0));
                 Assert.Equal(new[] { "BANKNIFTY", strExpiry, "53000", "", "51000", "50500" }, Row(dgvGrid, 1));
+
+                // Another output chosen before any row's broadcast came: the rows stay as served.
+                FormFields.Get<ComboBox>(objForm, "m_TPComboBoxOutput").SelectedIndex = 1;
+                Assert.Equal(new[] { "NIFTY", strExpiry, "25000", "24500", "23500", "" }, Row(dgvGrid, 0));
             }
         }
 
