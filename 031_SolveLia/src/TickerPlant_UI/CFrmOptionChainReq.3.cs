@@ -96,11 +96,10 @@ namespace TickerPlant_UI
                         // be compared.
                         DateTime l_dtBaseDate = new DateTime(1980, 1, 1);
                         string l_strMsgTime = ConvertToDate(l_objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
-                        // An empty converted timestamp counts as 0 seconds. The trade time then
-                        // falls back to the base date unless last-trade seconds is larger.
+                        // An empty converted timestamp counts as the current local time.
                         if (l_strMsgTime == "")
                         {
-                            l_nMsgTimeSeconds = 0;
+                            l_nMsgTimeSeconds = (DateTime.Now - l_dtBaseDate).TotalSeconds;
                         }
                         else
                         {
@@ -544,7 +543,7 @@ namespace TickerPlant_UI
                         string l_strMsgTime = ConvertToDate(l_objTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
                         if (l_strMsgTime == "")
                         {
-                            l_nMsgTimeSeconds = 0;
+                            l_nMsgTimeSeconds = (DateTime.Now - l_dtBaseDate).TotalSeconds;
                         }
                         else
                         {
