@@ -96,11 +96,10 @@ namespace TickerPlant_UI
      
           DateTime dtNETimeStart = new DateTime(1980, 01, 01);
 
-          // An empty date string leaves nCalTime at 0, which means the current time falls back to
-          // nCalExpiry in the comparison below.
+          // An empty date string makes nCalTime the current local time.
           string strCurrentDate = ConvertToDate(objTickerPlantNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
           if (strCurrentDate == "")
-            nCalTime = 0;
+            nCalTime = (DateTime.Now - dtNETimeStart).TotalSeconds;
           else
           {
             // Convert.ToDateTime parses with the current culture, so the string from ConvertToDate
@@ -274,11 +273,10 @@ namespace TickerPlant_UI
 
           DateTime dtNETimeStart = new DateTime(1980, 01, 01);
 
-          // An empty date string leaves nCalTime at 0, so the reference time falls back to
-          // nCalExpiry.
+          // An empty date string makes nCalTime the current local time.
           string strCurrentDate = ConvertToDate(objTickerPlantNCXFAOTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
           if (strCurrentDate == "")
-            nCalTime = 0;
+            nCalTime = (DateTime.Now - dtNETimeStart).TotalSeconds;
           else
           {
             DateTime dtCurrentDate = Convert.ToDateTime(strCurrentDate);
@@ -445,7 +443,7 @@ namespace TickerPlant_UI
 
           string strCurrentDate = ConvertToDate(objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
           if (strCurrentDate == "")
-            nCalTime = 0;
+            nCalTime = (DateTime.Now - dtNETimeStart).TotalSeconds;
           else
           {
             DateTime dtCurrentDate = Convert.ToDateTime(strCurrentDate);
@@ -599,7 +597,7 @@ namespace TickerPlant_UI
 
           string strCurrentDate = ConvertToDate(objTickerPlantMCXTouchline.m_objTickerPlantMsgHeader.m_nMsgTimeStamp);
           if (strCurrentDate == "")
-            nCalTime = 0;
+            nCalTime = (DateTime.Now - dtNETimeStart).TotalSeconds;
           else
           {
             DateTime dtCurrentDate = Convert.ToDateTime(strCurrentDate);
