@@ -582,7 +582,7 @@ namespace TickerPlant_UI
 
         private DateTime GetValidDscDate(DateTime f_objDate, StringBuilder f_strHolidayList)
         {
-            bool bIsHoliday = false;
+            bool bIsHoliday = f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday;
 
             try
             {
@@ -631,7 +631,7 @@ namespace TickerPlant_UI
 
         private DateTime GetValidDate(DateTime f_objDate, StringBuilder f_strHolidayList)
         {
-            bool bIsHoliday = false;
+            bool bIsHoliday = f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday;
 
             try
             {
@@ -646,9 +646,8 @@ namespace TickerPlant_UI
                     if (l_arrHolidayList[nIndex].Trim() != "")
                     {
                         dtHoliday = DateTime.Parse(l_arrHolidayList[nIndex]);
-                        // The weekend test sits inside the loop over non-empty holiday entries.
-                        // With an empty holiday list the date is returned unchanged, even on a
-                        // Saturday or Sunday.
+                        // The weekend test is also made before the loop, so with an empty
+                        // holiday list a Saturday or Sunday is still skipped.
                         if ((DateTime.Compare(f_objDate.Date, dtHoliday.Date) == 0) || f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday)
                         {
                             bIsHoliday = true;
@@ -675,11 +674,11 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Applies the same holiday and weekend test, but only reports the result and never moves
-        /// the date. An empty list or a parse failure reports false.
+        /// the date. A parse failure reports false unless the date is a weekend day.
         /// </summary>
         private bool GetValidDateCalculate(DateTime f_objDateCalculate, StringBuilder f_strHolidayList)
         {
-            bool bIsHoliday = false;
+            bool bIsHoliday = f_objDateCalculate.DayOfWeek == DayOfWeek.Sunday || f_objDateCalculate.DayOfWeek == DayOfWeek.Saturday;
 
             try
             {
