@@ -463,12 +463,12 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Walks backward one day at a time until the date is not a Saturday, not a Sunday and not
-        /// in the holiday list. Each step is one recursive call. If the list is empty, the loop
-        /// never runs, so weekends are not skipped either.
+        /// in the holiday list. Each step is one recursive call. Weekends are skipped even when
+        /// the list is empty.
         /// </summary>
         private DateTime GetValidDscDate(DateTime f_objDate, StringBuilder f_strHolidayList)
         {
-            bool flag = false;
+            bool flag = f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday;
             try
             {
                 string[] strArray = f_strHolidayList.ToString().Split(new char[] { '|' });
@@ -478,8 +478,8 @@ namespace TickerPlant_UI
                     if (strArray[i].Trim() != "")
                     {
                         time = DateTime.Parse(strArray[i]);
-                        // The weekend tests sit inside the loop over holidays, so they take effect
-                        // only when the list has at least one non-empty entry.
+                        // The weekend tests are also made before the loop, so they take effect
+                        // when the list is empty too.
                         if (((DateTime.Compare(f_objDate.Date, time.Date) == 0) || (f_objDate.DayOfWeek == DayOfWeek.Sunday)) || (f_objDate.DayOfWeek == DayOfWeek.Saturday))
                         {
                             flag = true;
@@ -514,7 +514,7 @@ namespace TickerPlant_UI
         /// </summary>
         private DateTime GetValidDate(DateTime f_objDate, StringBuilder f_strHolidayList)
         {
-            bool flag = false;
+            bool flag = f_objDate.DayOfWeek == DayOfWeek.Sunday || f_objDate.DayOfWeek == DayOfWeek.Saturday;
             try
             {
                 string[] strArray = f_strHolidayList.ToString().Split(new char[] { '|' });
@@ -550,7 +550,7 @@ namespace TickerPlant_UI
         /// </summary>
         private bool GetValidDateCalculate(DateTime f_objDateCalculate, StringBuilder f_strHolidayList)
         {
-            bool flag = false;
+            bool flag = f_objDateCalculate.DayOfWeek == DayOfWeek.Sunday || f_objDateCalculate.DayOfWeek == DayOfWeek.Saturday;
             try
             {
                 string[] strArray = f_strHolidayList.ToString().Split(new char[] { '|' });
