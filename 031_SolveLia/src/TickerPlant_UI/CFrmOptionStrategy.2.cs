@@ -581,7 +581,7 @@ namespace TickerPlant_UI
             m_objFrmUISelectFields.TopMost = true;
             // Modal, so the grid cannot change while fields are being chosen.
             m_objFrmUISelectFields.ShowDialog();
-
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
