@@ -353,9 +353,11 @@ namespace TickerPlant_UI
                 // e^((r-q)dt) <= u.
                 l_qu = (Math.Exp((f_nInterestRate - f_nDividendYield) * l_nDelT) - l_nD) / (l_nU - l_nD);
                 l_qd = 1.00 - l_qu;
-                // Each step is discounted by e^(-(r-q)dt), the same growth factor used for qu.
+                // Spots are rolled back by e^(-(r-q)dt), the same growth factor used for qu.
+                // Option values are discounted by e^(-r*dt) at each step.
                 l_nANT = Math.Exp((f_nInterestRate - f_nDividendYield) * l_nDelT);
                 l_nANTD = 1.00 / l_nANT;
+                double l_nRateDisc = Math.Exp((-1) * f_nInterestRate * l_nDelT);
 
                 if (f_strOptionType.StartsWith("C"))
                 {
@@ -372,11 +374,11 @@ namespace TickerPlant_UI
                     {
                         for (l_nCheckConditionTwo = 0; l_nCheckConditionTwo < l_nCheckConditionOne; l_nCheckConditionTwo++)
                         {
-                            // The spot is rolled back with the same weights and discount. Because
+                            // The spot is rolled back with the same weights and the (r-q) factor. Because
                             // qu*u + qd*d = e^((r-q)dt), this recovers the earlier level's spot,
                             // S*u^(n-j)*d^j, up to rounding.
                             l_nspots[l_nCheckConditionTwo] = (l_qu * l_nspots[l_nCheckConditionTwo] + l_qd * l_nspots[l_nCheckConditionTwo + 1]) * l_nANTD;
-                            l_nDCT[l_nCheckConditionTwo] = (l_qu * l_nDCT[l_nCheckConditionTwo] + l_qd * l_nDCT[l_nCheckConditionTwo + 1]) * l_nANTD;
+                            l_nDCT[l_nCheckConditionTwo] = (l_qu * l_nDCT[l_nCheckConditionTwo] + l_qd * l_nDCT[l_nCheckConditionTwo + 1]) * l_nRateDisc;
                             // The early exercise check uses the rolled-back spot, which is why
                             // spots are carried through the backward pass.
                             l_nDCT[l_nCheckConditionTwo] = Math.Max(l_nDCT[l_nCheckConditionTwo], l_nspots[l_nCheckConditionTwo] - f_nStrikePrice);
@@ -399,7 +401,7 @@ namespace TickerPlant_UI
                         for (l_nCheckConditionTwo = 0; l_nCheckConditionTwo < l_nCheckConditionOne; l_nCheckConditionTwo++)
                         {
                             l_nspots[l_nCheckConditionTwo] = (l_qu * l_nspots[l_nCheckConditionTwo] + l_qd * l_nspots[l_nCheckConditionTwo + 1]) * l_nANTD;
-                            l_nCT[l_nCheckConditionTwo] = (l_qu * l_nCT[l_nCheckConditionTwo] + l_qd * l_nCT[l_nCheckConditionTwo + 1]) * l_nANTD;
+                            l_nCT[l_nCheckConditionTwo] = (l_qu * l_nCT[l_nCheckConditionTwo] + l_qd * l_nCT[l_nCheckConditionTwo + 1]) * l_nRateDisc;
                             // Put branch: the exercise value is K - spot, otherwise the same as
                             // the call.
                             l_nCT[l_nCheckConditionTwo] = Math.Max(l_nCT[l_nCheckConditionTwo], f_nStrikePrice - l_nspots[l_nCheckConditionTwo]);
