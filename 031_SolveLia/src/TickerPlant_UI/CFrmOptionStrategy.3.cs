@@ -225,10 +225,12 @@ namespace TickerPlant_UI
                         }
                     }
                     m_objDataTable.Clear();
-                    // The body quote is looked up without a key check, so the at-the-money strike
-                    // must have a call entry.
+                    // The body quote is looked up without a key check; when the at-the-money strike
+                    // has no call entry, no rows are built.
                     string desc2 = (string)m_objHashForCE[System.Convert.ToDouble(temp)];
-                    string[] CEArr1 = desc2.Split('|');
+                    if (desc2 == null)
+                        objArr.Clear();
+                    string[] CEArr1 = (desc2 ?? "").Split('|');
                     for (int x = 0; x < objArr.Count; x++)
                     {
                         double lowStrike = System.Convert.ToDouble(objArr[x]);
@@ -442,7 +444,9 @@ namespace TickerPlant_UI
                     // Put quotes take the place of call quotes here. The array names keep a CE
                     // prefix but hold put data.
                     string desc2 = (string)m_objHashForPE[System.Convert.ToDouble(temp)];
-                    string[] CEArr1 = desc2.Split('|');
+                    if (desc2 == null)
+                        objArr.Clear();
+                    string[] CEArr1 = (desc2 ?? "").Split('|');
                     for (int x = 0; x < objArr.Count; x++)
                     {
                         double lowStrike = System.Convert.ToDouble(objArr[x]);
