@@ -160,7 +160,7 @@ namespace TickerPlant_UI
                         nPreviousClose = objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
                         // The feed sends prices in hundredths, so 1250000 becomes a strike of
                         // 12500. This scaled strike is the one passed to the pricing calls.
-                        nStrikePrice1 = objLorvaDexBSEFAOTouchline.m_nStrikePrice / 100;
+                        nStrikePrice1 = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nStrikePrice) / 100;
 
                         strPriceVal = objLorvaDexBSEFAOTouchline.m_nStrikePrice.ToString();
                         // The Hashtable indexer returns null for an unknown key, and
@@ -396,7 +396,7 @@ namespace TickerPlant_UI
                         nPreviousClose = objLorvaDexBSEFAOTouchline.m_objTickerPlantNSEFAOOHLC.m_nClosingPrice;
                         // The feed's hundredths scaling applies here too, so 1250000 becomes
                         // 12500.
-                        nStrikePrice1 = objLorvaDexBSEFAOTouchline.m_nStrikePrice / 100;
+                        nStrikePrice1 = Convert.ToDouble(objLorvaDexBSEFAOTouchline.m_nStrikePrice) / 100;
 
                         strPriceVal = objLorvaDexBSEFAOTouchline.m_nStrikePrice.ToString();
                         Int32 nIndex = Convert.ToInt32(m_objStrikepriceKeyValue[strPriceVal]);
