@@ -140,6 +140,7 @@ namespace TorveZo
             m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(CFrmMutualFundScreener_m_objApplySelectFields);
             m_objFrmUISelectFields.TopMost = true;
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
         #endregion
 
