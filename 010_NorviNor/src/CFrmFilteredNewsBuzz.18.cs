@@ -49,6 +49,7 @@ namespace NorviNor
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
                 // These columns hold internal data, key, type and attachment count, and must stay
                 // hidden whatever the chosen profile turns them on.
                 if (m_DataGridViewNews.Columns.Contains(CCommonConstants.TAG_SKEY))
