@@ -1187,6 +1187,7 @@ namespace TordaVia
 
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
 
 
             }
