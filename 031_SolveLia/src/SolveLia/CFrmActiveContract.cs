@@ -1475,6 +1475,7 @@ namespace TickerPlant_UI
                 
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception objException)
             {
