@@ -836,6 +836,7 @@ namespace TickerPlant_UI
                 // Show the form
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception ex)
             {
