@@ -675,6 +675,7 @@ namespace TickerPlant_UI
                 // This is shown modally. Applying the choice raises the event handled below before
                 // the dialog closes.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception ex)
             {
