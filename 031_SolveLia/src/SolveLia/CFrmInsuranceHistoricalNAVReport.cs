@@ -1203,6 +1203,7 @@ namespace TickerPlant_UI
             // The Select Fields dialog is modal. Its apply event rebuilds the columns through
             // m_objFrmUISelectFields_m_eventApplySelectFields.
             m_objFrmUISelectFields.ShowDialog();
+            m_objFrmUISelectFields.Dispose();
         }
 
         /// <summary>
