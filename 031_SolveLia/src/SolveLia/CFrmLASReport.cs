@@ -437,6 +437,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.m_eventApplySelectFieldsWithSetAsDefault += new CFrmUISelectFields.m_objApplySelectFieldsWithSetAsDefault(m_objFrmUISelectFields_m_eventApplySelectFields);
                    m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception f_objException)
             {
