@@ -456,6 +456,7 @@ namespace TickerPlant_UI
                 //to make the UISelctFields form to be on top of UI terminal form
                 m_objFrmUISelectFields.TopMost = true; 
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception ex)
             {
