@@ -706,6 +706,7 @@ namespace TickerPlant_UI
                 // ShowDialog blocks until the dialog is closed, so the apply handler runs while
                 // this method is still on the stack.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception objException)
             {
