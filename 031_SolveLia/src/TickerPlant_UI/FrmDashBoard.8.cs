@@ -1131,6 +1131,7 @@ namespace TickerPlant_UI
                 m_objFrmUISelectFields.m_eventApplySelectFields += new CFrmUISelectFields.m_objApplySelectFields(m_objFrmUISelectFields_m_eventApplySelectFields);
                 m_objFrmUISelectFields.TopMost = true;
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
                 if (!m_boolFlgIsAcceptChanges)
                 {
                     AddBollishBearishColumns(ref objColumns, m_objColumnInfo);
