@@ -209,6 +209,7 @@ namespace MeldaNor
                 // ShowDialog blocks until the picker closes. The apply event therefore runs while
                 // this method is still waiting here.
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
             }
             catch (Exception ex)
             {
