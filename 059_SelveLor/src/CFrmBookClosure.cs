@@ -1145,6 +1145,7 @@ namespace SelveLor
                 m_objFrmUISelectFields.TopMost = true;
 
                 m_objFrmUISelectFields.ShowDialog();
+                m_objFrmUISelectFields.Dispose();
 
             }
             catch (Exception ex)
