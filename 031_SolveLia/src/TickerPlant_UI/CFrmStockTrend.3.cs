@@ -275,10 +275,13 @@ namespace TickerPlant_UI
 					}
 				}
 					
+				if (i == m_objColumnInfo.ColumnProperites.m_nNoOfSelectedColumns)
+				{
+					continue;
+				}
 				// The matching entry is stored at the column's on-screen position, so the saved
 				// profile follows the order the user dragged columns into, not the order they were
-				// created. If no name matched, i equals the selected-column count after the loop
-				// and that slot is read instead.
+				// created. Columns with no matching entry are skipped.
 				f_objColumnInfo.m_objColumnAttr[f_dgvColumn.DisplayIndex] = m_objColumnInfo.m_objColumnAttr[i];
 				f_objColumnInfo.m_objColumnAttr[f_dgvColumn.DisplayIndex].m_nWidth = f_dgvColumn.Width;
 				f_objColumnInfo.m_objColumnAttr[f_dgvColumn.DisplayIndex].m_Alignment = m_objColumnInfo.m_objColumnAttr[i].m_Alignment;
