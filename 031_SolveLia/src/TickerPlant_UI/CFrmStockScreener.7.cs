@@ -650,7 +650,7 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hitinfo = this.m_dgvGridView.m_dgvGridView.HitTest(e.X, e.Y);
                     // A negative row index means the click landed on the column header area, so
                     // nothing is selected.
-                    if (hitinfo.RowIndex >= 0)
+                    if (hitinfo.RowIndex >= 0 && hitinfo.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView.m_dgvGridView[hitinfo.ColumnIndex, hitinfo.RowIndex].Selected = true;
                     }
@@ -779,7 +779,7 @@ namespace TickerPlant_UI
             }
             catch (System.Exception Ex)
             {
-
+                CErrorLog.WriteLog("CFrmStockScreener", "CFrmStockScreener_VisibleChanged()", Ex.Message, 1);
             }
         }
         #region LinkUnlinkProcedure
