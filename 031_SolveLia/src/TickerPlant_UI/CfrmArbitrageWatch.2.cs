@@ -2147,7 +2147,7 @@ namespace TickerPlant_UI
 													if (CCommonFunctions.RemoveTrailingNullChar(objTickerPlantTPContributorsFOREXTouchline.m_btDescription) == "")
 													{
 														if (CCommonFunctions.RemoveTrailingNullChar(objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol) != "")
-															Buffer.BlockCopy(objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol, 0, objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol, 0, 21);
+															Buffer.BlockCopy(objTickerPlantTPContributorsFOREXTouchline.m_btCompositeSymbol, 0, objTickerPlantTPContributorsFOREXTouchline.m_btDescription, 0, 21);
 														else
 															return 0;
 													}
