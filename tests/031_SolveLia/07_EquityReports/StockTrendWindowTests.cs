@@ -82,6 +82,24 @@ namespace Tests.SolveLia.EquityReports
                     Assert.Equal(new[] { "Maximum Range Value Can Not Be Less Than Minimum Range Value" }, objCatcher.Texts.ToArray());
                 }
                 Assert.Equal(nAsked, objFilters.Count);
+
+                // The X of "LTP > Today's Low By X %": a third decimal typed right after the point is refused, and a
+                // single zero is refused on Enter with nothing asked.
+                TextBox txtX = FormFields.Get<TextBox>(objForm, "m_TPTextBoxX");
+                txtX.Text = "1.23";
+                txtX.SelectionStart = 2;
+                KeyPressEventArgs objDigit = new KeyPressEventArgs('4');
+                FormFields.Call(objForm, "m_TPTextBoxX_KeyPress", txtX, objDigit);
+                Assert.True(objDigit.Handled);
+                txtX.Text = "0";
+                nAsked = objFilters.Count;
+                using (MessageBoxCatcher objCatcher = new MessageBoxCatcher())
+                {
+                    FormFields.Call(objForm, "m_TPTextBoxX_KeyPress", txtX, new KeyPressEventArgs('\r'));
+                    Pump(300);
+                    Assert.Equal(new[] { "Minimum Open Range Value Cannot Be Zero" }, objCatcher.Texts.ToArray());
+                }
+                Assert.Equal(nAsked, objFilters.Count);
             }
         }
     }
