@@ -132,6 +132,16 @@ namespace Tests.SolveLia.ArbitrageWatch
                 Assert.Equal("-1.50", Cell(objWatch, "2885", "NSE LTP-BSE LTP"));
                 Assert.Null(Cell(objWatch, "500", "NSE LTP"));
                 Assert.Equal(2, objWatch.GetNoOfItemsInArbitrageWatch());
+
+                // The user deletes RELIANCE's row: it goes, and both its legs are released.
+                string[] arrReleased = null;
+                objWatch.BcastDeleteRequestevent += delegate (string[] f_arrKeys, short f_nType) { arrReleased = f_arrKeys; };
+                objWatch.MarketWatchListView.FocusedItem = objWatch.MarketWatchListView.Items[0];
+                Assert.Equal("2885", objWatch.MarketWatchListView.FocusedItem.Name);
+                FormFields.Call(objWatch, "m_ListViewControl_KeyDown", null, new KeyEventArgs(Keys.Delete));
+                Assert.Equal(1, objWatch.GetNoOfItemsInArbitrageWatch());
+                Assert.Null(Cell(objWatch, "2885", "NSE LTP"));
+                Assert.Equal(2, arrReleased.Length);
             }
         }
 
