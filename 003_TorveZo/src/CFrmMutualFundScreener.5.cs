@@ -672,9 +672,9 @@ namespace TorveZo
                     // the coordinates belong.
                     DataGridView.HitTestInfo hit = m_dgvGridView.m_dgvGridView.HitTest(e.X, e.Y);
 
-                    // Header rows return -1 and select nothing. The column index is not checked,
-                    // so a click on the row header throws and is logged.
-                    if (hit.RowIndex >= 0)
+                    // Header rows return -1 and select nothing, and so does a click on the row
+                    // header (column -1).
+                    if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0)
                     {
                         m_dgvGridView.m_dgvGridView[hit.ColumnIndex, hit.RowIndex].Selected = true;
                     }
