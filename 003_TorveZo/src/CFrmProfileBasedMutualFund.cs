@@ -1307,7 +1307,7 @@ namespace TorveZo
                     DataGridView.HitTestInfo info = m_dgvGridView.HitTest(e.X, e.Y);
                     // Clicks on headers or empty space give a negative row index, and the
                     // selection is left as it is.
-                    if (info.RowIndex >= 0)
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                     {
                         m_dgvGridView[info.ColumnIndex, info.RowIndex].Selected = true;
                     }
