@@ -2582,7 +2582,7 @@ namespace DalvaRix
 
                     DataGridView.HitTestInfo hit = m_dgvGridView.HitTest(e.X, e.Y);
 
-                    if (hit.RowIndex >= 0)
+                    if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hit.ColumnIndex, hit.RowIndex].Selected = true; 
                         
