@@ -246,9 +246,8 @@ namespace DalvaRix
                     DataGridView.HitTestInfo hitTestInfo;
                     hitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
                     // Header clicks give a row index of -1 and select nothing. Clicks on the
-                    // row-header column give a column index of -1, which makes the indexer throw,
-                    // and the exception is logged.
-                    if (hitTestInfo.RowIndex >= 0)
+                    // row-header column give a column index of -1 and select nothing too.
+                    if (hitTestInfo.RowIndex >= 0 && hitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
                     }
@@ -718,7 +717,7 @@ namespace DalvaRix
 
                     DataGridView.HitTestInfo hitTestInfo;
                     hitTestInfo = m_dgvGridViewLiborMatrix.HitTest(e.X, e.Y);
-                    if (hitTestInfo.RowIndex >= 0)
+                    if (hitTestInfo.RowIndex >= 0 && hitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridViewLiborMatrix[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
                     }
