@@ -183,7 +183,7 @@ namespace DalvaRix
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo h = m_dgvGridView.HitTest(e.X, e.Y);
                     // The row-header or column-header area has index -1, so it selects nothing.
-                    if (h.RowIndex >= 0)
+                    if (h.RowIndex >= 0 && h.ColumnIndex >= 0)
                     {
                         m_dgvGridView[h.ColumnIndex, h.RowIndex].Selected = true;
                     }
