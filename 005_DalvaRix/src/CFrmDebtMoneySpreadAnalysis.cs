@@ -920,7 +920,7 @@ namespace DalvaRix
                 m_ContextMenuStrip_Opening(null, null);
 
                 DataGridView.HitTestInfo l_ObjHittestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                if (l_ObjHittestInfo.RowIndex >= 0)
+                if (l_ObjHittestInfo.RowIndex >= 0 && l_ObjHittestInfo.ColumnIndex >= 0)
                 {
                     // A right click on a row selects that cell, so the context menu acts on the
                     // clicked row rather than on the earlier selection.
