@@ -1914,7 +1914,7 @@ namespace DalvaRix
                 DataGridView.HitTestInfo hit = m_dgvGridView.HitTest(e.X, e.Y);
                 // A click on a header or empty area gives RowIndex -1. The selection is left alone
                 // in that case.
-                if (hit.RowIndex >= 0)
+                if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0)
                 {
                     m_dgvGridView[hit.ColumnIndex, hit.RowIndex].Selected = true;
                 }
