@@ -2591,7 +2591,7 @@ namespace DalvaRix
                 m_ContextMenuStrip_Opening(null, null);
                 DataGridView.HitTestInfo hittestinfo;
                 hittestinfo = m_dgvGridView.HitTest(e.X, e.Y);
-                if (hittestinfo.RowIndex >= 0)
+                if (hittestinfo.RowIndex >= 0 && hittestinfo.ColumnIndex >= 0)
                 {
                     m_dgvGridView[hittestinfo.ColumnIndex, hittestinfo.RowIndex].Selected = true;
                 }
