@@ -1871,7 +1871,7 @@ namespace DalvaRix
 
                 DataGridView.HitTestInfo hitTest = m_dgvGridView.HitTest(e.X, e.Y);
 
-                if (hitTest.RowIndex >= 0)
+                if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                 {
                     m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                 }
