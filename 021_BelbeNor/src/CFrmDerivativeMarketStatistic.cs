@@ -2810,7 +2810,7 @@ namespace BelbeNor
                     // neither.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objHitInformation = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_objHitInformation.RowIndex >= 0)
+                    if (l_objHitInformation.RowIndex >= 0 && l_objHitInformation.ColumnIndex >= 0)
                     {
                         // Right click also selects the cell under the pointer, because Chart, Get
                         // Quote and Time & Sales act on SelectedCells[0].
