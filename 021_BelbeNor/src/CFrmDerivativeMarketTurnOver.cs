@@ -1194,7 +1194,7 @@ namespace BelbeNor
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo info = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (info.RowIndex >= 0)
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                     {
                         m_dgvGridView[info.ColumnIndex, info.RowIndex].Selected = true;
                     }
