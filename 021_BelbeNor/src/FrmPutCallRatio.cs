@@ -1364,9 +1364,9 @@ namespace BelbeNor
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hitTest = m_DgvGridView.HitTest(e.X, e.Y);
-                    // Column headers report row -1 and are skipped. Any exception, for example
-                    // from a column index of -1, is swallowed.
-                    if (hitTest.RowIndex >= 0)
+                    // Column headers report row -1 and row headers column -1; both are skipped.
+                    // Any exception is swallowed.
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                         m_DgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                 }
             }
