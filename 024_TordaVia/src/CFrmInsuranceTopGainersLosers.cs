@@ -1615,7 +1615,7 @@ namespace TordaVia
                     // Clicks on headers or empty space disable it.
                     m_bIsChartToolStripEnable = true;
                     DataGridView.HitTestInfo hit = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (hit.RowIndex >= 0)
+                    if (hit.RowIndex >= 0 && hit.ColumnIndex >= 0)
                     {
                         // The cell under a right click is selected so that Chart acts on the
                         // clicked row and not on the earlier selection.
