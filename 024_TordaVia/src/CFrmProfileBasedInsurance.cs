@@ -1625,7 +1625,7 @@ namespace TordaVia
                     DataGridView.HitTestInfo l_objHitTestInfo;
                     l_objHitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
 
-                    if (l_objHitTestInfo.RowIndex >= 0)
+                    if (l_objHitTestInfo.RowIndex >= 0 && l_objHitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objHitTestInfo.ColumnIndex, l_objHitTestInfo.RowIndex].Selected = true;
                     }
