@@ -3410,7 +3410,7 @@ namespace TickerPlant_UI
                     // A right click on a row selects the cell under the cursor, so chart, quote
                     // and time-and-sales act on that row. A click on the header row (index -1)
                     // leaves the selection unchanged.
-                    if (hitTestInfo.RowIndex >= 0)
+                    if (hitTestInfo.RowIndex >= 0 && hitTestInfo.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
                     }
