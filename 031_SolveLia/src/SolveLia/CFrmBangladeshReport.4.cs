@@ -611,7 +611,7 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hitTest = this.m_dgvGridView.HitTest(e.X, e.Y);
                     // Clicks on headers or empty space give a negative row index and select
                     // nothing.
-                    if (hitTest.RowIndex >= 0)
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                         m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                 }
             }
