@@ -2100,7 +2100,7 @@ namespace TickerPlant_UI
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo info = m_dgvGridViewVirginMetals.HitTest(e.X, e.Y);
-                    if (info.RowIndex >= 0)
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                     {
                         m_dgvGridViewVirginMetals[info.ColumnIndex, info.RowIndex].Selected = true;
                     }
@@ -2424,7 +2424,7 @@ namespace TickerPlant_UI
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo info = m_dgvGridViewScrapMetals.HitTest(e.X, e.Y);
-                    if (info.RowIndex >= 0)
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                     {
                         m_dgvGridViewScrapMetals[info.ColumnIndex, info.RowIndex].Selected = true;
                     }
