@@ -1462,10 +1462,9 @@ namespace TickerPlant_UI
 
                     DataGridView.HitTestInfo l_iHitTestInformation = m_dgvGridView.HitTest(e.X, e.Y);
 
-                    if (l_iHitTestInformation.RowIndex >= 0)
+                    if (l_iHitTestInformation.RowIndex >= 0 && l_iHitTestInformation.ColumnIndex >= 0)
                     {
-                        // A row hit on the header column has ColumnIndex -1, which throws in the
-                        // indexer and lands in the catch.
+                        // A row hit on the header column has ColumnIndex -1 and selects nothing.
                         m_dgvGridView[l_iHitTestInformation.ColumnIndex, l_iHitTestInformation.RowIndex].Selected = true;
                     }
                 }
