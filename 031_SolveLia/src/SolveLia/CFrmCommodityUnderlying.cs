@@ -1499,9 +1499,9 @@ namespace TickerPlant_UI
 
                     DataGridView.HitTestInfo l_objHittest = m_dgvGridView.HitTest(e.X, e.Y);
 
-                    // Header clicks give RowIndex -1 and are ignored. Row-header clicks give
-                    // ColumnIndex -1, and the indexer throws there into the catch.
-                    if (l_objHittest.RowIndex >= 0)
+                    // Header clicks give RowIndex -1 and are ignored, and so are row-header clicks
+                    // (ColumnIndex -1).
+                    if (l_objHittest.RowIndex >= 0 && l_objHittest.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objHittest.ColumnIndex, l_objHittest.RowIndex].Selected = true;
                     }
