@@ -936,9 +936,9 @@ namespace TickerPlant_UI
                     // selected.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hitTest = m_dgvGridView.HitTest(e.X, e.Y);
-                    // A header hit returns -1 and is ignored. A row-header click has column -1,
-                    // and the indexer then throws into the catch.
-                    if (hitTest.RowIndex >= 0)
+                    // A header hit returns -1 and is ignored, and so is a row-header click
+                    // (column -1).
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     }
