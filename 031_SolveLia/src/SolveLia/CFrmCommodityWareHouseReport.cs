@@ -2911,7 +2911,7 @@ namespace TickerPlant_UI
                     // selected first, so Chart and Get Quote act on the clicked row.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objHitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_objHitTestInfo.RowIndex >= 0)
+                    if (l_objHitTestInfo.RowIndex >= 0 && l_objHitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objHitTestInfo.ColumnIndex, l_objHitTestInfo.RowIndex].Selected = true;
                     }
