@@ -1725,7 +1725,7 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hitTest = m_dgvGridView.HitTest(e.X, e.Y);
                     // Right-clicking a cell selects it, so the Chart item and F6 act on the cell
                     // under the mouse rather than on the previous selection.
-                    if (hitTest.RowIndex >= 0)
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     }
