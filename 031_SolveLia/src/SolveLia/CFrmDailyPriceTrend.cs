@@ -627,7 +627,7 @@ namespace TickerPlant_UI
 
                     // RowIndex is -1 on headers and blank space, so only a click on a data cell
                     // selects that cell for the menu actions.
-                    if (l_objInfo.RowIndex >= 0)
+                    if (l_objInfo.RowIndex >= 0 && l_objInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objInfo.ColumnIndex, l_objInfo.RowIndex].Selected = true;
                     }
