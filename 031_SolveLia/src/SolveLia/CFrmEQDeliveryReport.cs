@@ -795,7 +795,7 @@ namespace TickerPlant_UI
                     System.Windows.Forms.DataGridView.HitTestInfo ht = this.m_dgvGridView.HitTest(e.X, e.Y);
                     // Header rows return a negative row index and are skipped, so only data cells
                     // are selected on a right-click.
-                    if (ht.RowIndex >= 0)
+                    if (ht.RowIndex >= 0 && ht.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView[ht.ColumnIndex, ht.RowIndex].Selected = true;
                     }
