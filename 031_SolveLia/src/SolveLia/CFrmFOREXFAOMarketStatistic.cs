@@ -1694,11 +1694,10 @@ namespace TickerPlant_UI
                     m_ContextMenuStrip_Opening(null, null);
 
                     DataGridView.HitTestInfo l_objHitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_objHitTestInfo.RowIndex >= 0)
+                    if (l_objHitTestInfo.RowIndex >= 0 && l_objHitTestInfo.ColumnIndex >= 0)
                     {
                         // A right click selects the cell under the cursor so that menu actions use
-                        // that row. A row-header hit gives column -1, and the indexer throws
-                        // there.
+                        // that row. A row-header hit gives column -1 and selects nothing.
                         m_dgvGridView[l_objHitTestInfo.ColumnIndex, l_objHitTestInfo.RowIndex].Selected = true;
                     }
                 }
