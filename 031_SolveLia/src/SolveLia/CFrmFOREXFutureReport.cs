@@ -2393,7 +2393,7 @@ namespace TickerPlant_UI
 					// menu actions use the clicked row.
 					m_ContextMenuStrip_Opening(null,null);
 					DataGridView.HitTestInfo l_stHitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-					if (l_stHitTestInfo.RowIndex >= 0)
+					if (l_stHitTestInfo.RowIndex >= 0 && l_stHitTestInfo.ColumnIndex >= 0)
 					{
 						m_dgvGridView[l_stHitTestInfo.ColumnIndex, l_stHitTestInfo.RowIndex].Selected = true;
 					}
