@@ -2229,7 +2229,7 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo l_objHitTest = this.m_dgvGridView.HitTest(e.X, e.Y);
                     // A right click on a row selects the cell under the pointer before the menu
                     // opens, so the menu actions act on that row.
-                    if (l_objHitTest.RowIndex >= 0)
+                    if (l_objHitTest.RowIndex >= 0 && l_objHitTest.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView[l_objHitTest.ColumnIndex, l_objHitTest.RowIndex].Selected = true;
                     }
