@@ -1741,7 +1741,7 @@ namespace TickerPlant_UI
           DataGridView.HitTestInfo l_objHitTestInfo;
           l_objHitTestInfo = this.m_dgvGridView.HitTest(e.X, e.Y);
 
-          if (l_objHitTestInfo.RowIndex >= 0)
+          if (l_objHitTestInfo.RowIndex >= 0 && l_objHitTestInfo.ColumnIndex >= 0)
           {
             this.m_dgvGridView[l_objHitTestInfo.ColumnIndex, l_objHitTestInfo.RowIndex].Selected = true;
           }
