@@ -2187,7 +2187,7 @@ namespace TickerPlant_UI
                     // selected, so they reflect the previous selection.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objHitTest = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_objHitTest.RowIndex >= 0)
+                    if (l_objHitTest.RowIndex >= 0 && l_objHitTest.ColumnIndex >= 0)
                         m_dgvGridView[l_objHitTest.ColumnIndex, l_objHitTest.RowIndex].Selected = true;
                 }
             }
