@@ -985,7 +985,7 @@ namespace TickerPlant_UI
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo m_DataGridHittestInfo = m_dgvGridView.HitTest(e.X, e.Y);
                     // Header clicks give a row index of -1 and select nothing.
-                    if (m_DataGridHittestInfo.RowIndex >= 0)
+                    if (m_DataGridHittestInfo.RowIndex >= 0 && m_DataGridHittestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[m_DataGridHittestInfo.ColumnIndex, m_DataGridHittestInfo.RowIndex].Selected = true;
                     }
