@@ -1987,7 +1987,7 @@ namespace TickerPlant_UI
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo info = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (info.RowIndex >= 0)      // Just a double check to make sure it's not the header        
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)      // Just a double check to make sure it's not the header        
                         m_dgvGridView[info.ColumnIndex, info.RowIndex].Selected = true;
                 }
             }
