@@ -1805,7 +1805,7 @@ namespace TickerPlant_UI
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_Hits = this.m_dgvGridView.HitTest(e.X, e.Y);
                     // Negative row indexes, which are headers, are skipped.
-                    if (l_Hits.RowIndex >= 0)
+                    if (l_Hits.RowIndex >= 0 && l_Hits.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView[l_Hits.ColumnIndex, l_Hits.RowIndex].Selected = true;
                     }
