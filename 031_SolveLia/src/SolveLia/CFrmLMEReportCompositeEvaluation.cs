@@ -2032,7 +2032,7 @@ namespace TickerPlant_UI
                     // by a right-click on the grid.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objHitTest = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_objHitTest.RowIndex >= 0)
+                    if (l_objHitTest.RowIndex >= 0 && l_objHitTest.ColumnIndex >= 0)
                     {
                         // Selects the clicked cell so that chart and quote actions use the row
                         // under the mouse.
