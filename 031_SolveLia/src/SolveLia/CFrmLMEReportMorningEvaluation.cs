@@ -1753,7 +1753,7 @@ namespace TickerPlant_UI
 
                     // A right-click on a data row selects that cell, so Chart and Get Quote act on
                     // the row under the mouse.
-                    if (l_objMousePoints.RowIndex >= 0)
+                    if (l_objMousePoints.RowIndex >= 0 && l_objMousePoints.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objMousePoints.ColumnIndex, l_objMousePoints.RowIndex].Selected = true;
                     }
