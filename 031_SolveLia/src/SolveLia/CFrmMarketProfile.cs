@@ -1268,7 +1268,7 @@ namespace TickerPlant_UI
                     // nothing.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo test = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (test.RowIndex >= 0)
+                    if (test.RowIndex >= 0 && test.ColumnIndex >= 0)
                     {
                         m_dgvGridView[test.ColumnIndex, test.RowIndex].Selected = true;
                     }
