@@ -2006,7 +2006,7 @@ namespace TickerPlant_UI
                     m_ContextMenuStrip_Opening(null, null);
 
                     DataGridView.HitTestInfo info = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (info.RowIndex >= 0)
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                     {
                         // This line selects the cell which the user right clicked on.
                         m_dgvGridView[info.ColumnIndex, info.RowIndex].Selected = true;
