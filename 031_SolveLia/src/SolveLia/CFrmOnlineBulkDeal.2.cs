@@ -229,9 +229,8 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hti = m_dgvGridView.HitTest(e.X, e.Y);
 
                     // A header or empty area gives a negative row index, and the selection is left
-                    // as it was. A row header hit gives column -1, and the indexer throws; the
-                    // catch logs it.
-                    if (hti.RowIndex >= 0)
+                    // as it was, and so is it for a row header hit (column -1).
+                    if (hti.RowIndex >= 0 && hti.ColumnIndex >= 0)
                         m_dgvGridView[hti.ColumnIndex, hti.RowIndex].Selected = true;
                 }
             }
