@@ -698,7 +698,7 @@ namespace TickerPlant_UI
                     m_ContextMenuStrip_Opening(null, null);
 
                     DataGridView.HitTestInfo htInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (htInfo.RowIndex >= 0)
+                    if (htInfo.RowIndex >= 0 && htInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[htInfo.ColumnIndex, htInfo.RowIndex].Selected = true;
                     }
