@@ -550,7 +550,7 @@ namespace TickerPlant_UI
 					DataGridView.HitTestInfo l_IHit = m_dgvGridView.HitTest(e.X,e.Y);
 					// A click on a header or empty area has a row index below zero and changes no
 					// selection.
-					if(l_IHit.RowIndex >= 0)
+					if(l_IHit.RowIndex >= 0 && l_IHit.ColumnIndex >= 0)
 					{
 						m_dgvGridView[l_IHit.ColumnIndex,l_IHit.RowIndex].Selected=true;
 					}
