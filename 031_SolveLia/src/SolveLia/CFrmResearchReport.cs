@@ -1143,10 +1143,9 @@ namespace TickerPlant_UI
                 }
 
                 DataGridView.HitTestInfo info = m_dgvGridView.HitTest(e.X, e.Y);
-                if (info.RowIndex >= 0)
+                if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                 {
-                    // A column index of -1, from clicking a row header, makes this indexer throw,
-                    // and the catch logs it.
+                    // A column index of -1, from clicking a row header, selects nothing.
                     m_dgvGridView[info.ColumnIndex, info.RowIndex].Selected = true;
                 }
 
