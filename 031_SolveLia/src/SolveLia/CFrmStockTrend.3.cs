@@ -696,7 +696,7 @@ namespace TickerPlant_UI
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo Hit = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (Hit.RowIndex >= 0)
+                    if (Hit.RowIndex >= 0 && Hit.ColumnIndex >= 0)
                     {
                         m_dgvGridView[Hit.ColumnIndex, Hit.RowIndex].Selected = true;
                     }
