@@ -1269,7 +1269,7 @@ namespace TickerPlant_UI
                     // current before the menu shows.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hitTest = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (hitTest.RowIndex >= 0)
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                     {
                         // Right-click selects the cell under the pointer, so Chart uses the row
                         // that was clicked rather than an earlier selection.
