@@ -1878,7 +1878,7 @@ namespace TickerPlant_UI
                     this.m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objHittest = m_dgvGridView.HitTest(e.X, e.Y);
                     // A header hit has a row index of -1 and is ignored.
-                    if (l_objHittest.RowIndex >= 0)
+                    if (l_objHittest.RowIndex >= 0 && l_objHittest.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView[l_objHittest.ColumnIndex, l_objHittest.RowIndex].Selected = true;
                     }
