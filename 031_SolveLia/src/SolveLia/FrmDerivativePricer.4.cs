@@ -670,7 +670,7 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo htInfo;
                     htInfo = m_dgvGridView.HitTest(e.X, e.Y);
                     // Only real rows are selected; header clicks give a row index of -1.
-                    if (htInfo.RowIndex >= 0)
+                    if (htInfo.RowIndex >= 0 && htInfo.ColumnIndex >= 0)
                         m_dgvGridView[htInfo.ColumnIndex, htInfo.RowIndex].Selected = true;
                 }
             }
