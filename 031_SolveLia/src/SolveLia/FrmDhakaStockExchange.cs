@@ -1282,7 +1282,7 @@ namespace TickerPlant_UI
                     // select the row 
                     DataGridView.HitTestInfo l_nHittest;
                     l_nHittest = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_nHittest.RowIndex >= 0)
+                    if (l_nHittest.RowIndex >= 0 && l_nHittest.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView[l_nHittest.ColumnIndex, l_nHittest.RowIndex].Selected = true;
                     }
