@@ -1004,7 +1004,7 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hiTest = m_dgvGridView.m_dgvGridView.HitTest(e.X, e.Y);
                     // Header clicks give RowIndex -1 and select nothing. A data cell under the
                     // cursor is selected, so the menu acts on that cell.
-                    if (hiTest.RowIndex >= 0)
+                    if (hiTest.RowIndex >= 0 && hiTest.ColumnIndex >= 0)
                     {
                         m_dgvGridView.m_dgvGridView[hiTest.ColumnIndex, hiTest.RowIndex].Selected = true;
                     }
