@@ -276,7 +276,7 @@ namespace TickerPlant_UI
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo some = m_dgvGridView.HitTest(e.X, e.Y);
 
-                    if (some.RowIndex >= 0)
+                    if (some.RowIndex >= 0 && some.ColumnIndex >= 0)
                     {
                         // Selecting the clicked cell makes the later menu actions act on the row
                         // under the pointer.
