@@ -788,7 +788,7 @@ namespace TickerPlant_UI
                     DataGridView.HitTestInfo hitTest;
                     hitTest = m_dgvGridView.HitTest(e.X, e.Y);
                     // Header rows give a negative index and are ignored.
-                    if (hitTest.RowIndex >= 0)
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
                     }
