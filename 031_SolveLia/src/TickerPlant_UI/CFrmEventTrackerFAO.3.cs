@@ -534,7 +534,7 @@ namespace TickerPlant_UI
                     // or more, which excludes the column header row.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo objHitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (objHitTestInfo.RowIndex >= 0)
+                    if (objHitTestInfo.RowIndex >= 0 && objHitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[objHitTestInfo.ColumnIndex, objHitTestInfo.RowIndex].Selected = true;
                     }
