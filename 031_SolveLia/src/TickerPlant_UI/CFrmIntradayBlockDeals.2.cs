@@ -769,7 +769,7 @@ namespace TickerPlant_UI
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hiHitTest = m_dgvGridView.HitTest(e.X, e.Y);
                     // A header hit gives a negative row, and then the selection is left as it is.
-                    if (hiHitTest.RowIndex >= 0)
+                    if (hiHitTest.RowIndex >= 0 && hiHitTest.ColumnIndex >= 0)
                     {
                         //for selecting a cell if we right click on cell 
                         m_dgvGridView[hiHitTest.ColumnIndex, hiHitTest.RowIndex].Selected = true;
