@@ -1581,7 +1581,7 @@ namespace TickerPlant_UI
 
                     DataGridView.HitTestInfo objHitTest = m_dgvGridView.HitTest(e.X, e.Y);
 
-                    if (objHitTest.RowIndex >= 0)
+                    if (objHitTest.RowIndex >= 0 && objHitTest.ColumnIndex >= 0)
                     {
                         m_dgvGridView[objHitTest.ColumnIndex, objHitTest.RowIndex].Selected = true;
                     }
