@@ -2210,7 +2210,7 @@ namespace TickerPlant_UI
           m_ContextMenuStrip_Opening(null, null);
           DataGridView.HitTestInfo hitTest = m_dgvGridView.HitTest(e.X, e.Y);
 
-          if (hitTest.RowIndex >= 0)
+          if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)
             m_dgvGridView[hitTest.ColumnIndex, hitTest.RowIndex].Selected = true;
         }
       }
