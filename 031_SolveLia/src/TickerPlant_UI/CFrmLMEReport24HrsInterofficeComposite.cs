@@ -1769,7 +1769,7 @@ namespace TickerPlant_UI
                     // A right-click selects the cell under the pointer, so Chart and Get Quote act
                     // on that row. Clicks on headers (row index -1) select nothing.
                     DataGridView.HitTestInfo hInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (hInfo.RowIndex >= 0)
+                    if (hInfo.RowIndex >= 0 && hInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hInfo.ColumnIndex, hInfo.RowIndex].Selected = true;
                     }
