@@ -2154,7 +2154,7 @@ namespace TickerPlant_UI
                     // cell is selected so that chart and quote act on that row.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo htInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (htInfo.RowIndex >= 0)
+                    if (htInfo.RowIndex >= 0 && htInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[htInfo.ColumnIndex, htInfo.RowIndex].Selected = true;
 
