@@ -2017,7 +2017,7 @@ namespace TickerPlant_UI
                     // Chart and Get Quote act on the first selected cell.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objHitInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_objHitInfo.RowIndex >= 0)
+                    if (l_objHitInfo.RowIndex >= 0 && l_objHitInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objHitInfo.ColumnIndex, l_objHitInfo.RowIndex].Selected = true;
                     }
