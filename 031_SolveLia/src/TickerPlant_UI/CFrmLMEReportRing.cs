@@ -1967,7 +1967,7 @@ namespace TickerPlant_UI
                 {
                     this.m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo info = this.m_dgvGridView.HitTest(e.X, e.Y);
-                    if (info.RowIndex >= 0)
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                     {
                         this.m_dgvGridView[info.ColumnIndex, info.RowIndex].Selected = true;
                     }
