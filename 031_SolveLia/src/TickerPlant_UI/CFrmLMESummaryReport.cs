@@ -2251,7 +2251,7 @@ namespace TickerPlant_UI
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo hitTest = this.m_dgvGridView.HitTest(e.X, e.Y);
-                    if (hitTest.RowIndex >= 0)   // user right-clicked below the last row it will be -1
+                    if (hitTest.RowIndex >= 0 && hitTest.ColumnIndex >= 0)   // user right-clicked below the last row it will be -1
                     {
                        // HitTest returns -1 below the last row, so only real rows are selected
                        // before the menu opens.
