@@ -1042,7 +1042,7 @@ namespace SelveLor
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     System.Windows.Forms.DataGridView.HitTestInfo hitTestInfo = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (hitTestInfo.RowIndex >= 0)
+                    if (hitTestInfo.RowIndex >= 0 && hitTestInfo.ColumnIndex >= 0)
                     {
                         m_dgvGridView[hitTestInfo.ColumnIndex, hitTestInfo.RowIndex].Selected = true;
                     }
