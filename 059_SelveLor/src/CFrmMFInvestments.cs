@@ -1818,7 +1818,7 @@ namespace SelveLor
                     // handler reads neither.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo info = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (info.RowIndex >= 0)
+                    if (info.RowIndex >= 0 && info.ColumnIndex >= 0)
                     {
                         // Selecting the cell under the pointer makes the later Chart menu command
                         // act on that cell. A click on the column header has RowIndex -1 and is
