@@ -1379,9 +1379,9 @@ namespace TickerPlant_UI
                     // state before the menu shows.
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objTest = m_dgvGridView.HitTest(e.X, e.Y);
-                    // A header click gives RowIndex -1 and is ignored. ColumnIndex can still be -1
-                    // on a row header, and then the indexer throws into the catch.
-                    if (l_objTest.RowIndex >= 0)
+                    // A header click gives RowIndex -1 and is ignored, and so is a row-header click
+                    // (column -1).
+                    if (l_objTest.RowIndex >= 0 && l_objTest.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objTest.ColumnIndex, l_objTest.RowIndex].Selected = true;
                     }
@@ -2496,7 +2496,7 @@ namespace TickerPlant_UI
                 {
                     m_ContextMenuStrip_Opening(null, null);
                     DataGridView.HitTestInfo l_objTest = m_dgvGridView.HitTest(e.X, e.Y);
-                    if (l_objTest.RowIndex >= 0)
+                    if (l_objTest.RowIndex >= 0 && l_objTest.ColumnIndex >= 0)
                     {
                         m_dgvGridView[l_objTest.ColumnIndex, l_objTest.RowIndex].Selected = true;
                     }
