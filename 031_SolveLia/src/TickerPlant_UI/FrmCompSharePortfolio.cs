@@ -57,8 +57,8 @@ namespace TickerPlant_UI
             CPortfolioWatchControl.FormCloseInMonitor = true;
             // A prompt appears only when the create list holds more than
             // PortfolioMsgFields.nFirstRecord rows and the form is in edit mode. Answering Yes
-            // cancels this close and starts a save. Because the save runs on its own thread, the
-            // form stays open and the user has to close it again.
+            // cancels this close and runs a save, so the form stays open and the user has to
+            // close it again.
             if (m_ListViewCreatePortfolio.Items.Count > PortfolioMsgFields.nFirstRecord && m_PortfolioMode == EPortfolioModes.MODE_EDIT)
             {
                 this.Activate();
@@ -105,7 +105,7 @@ namespace TickerPlant_UI
                 // m_bIsFormLoaded is cleared around the programmatic text change so that handlers
                 // checking it do nothing here. It is set back before the search runs.
                 m_bIsFormLoaded = false;
-                m_ComboIndex.SelectedText = strString;
+                m_ComboIndex.Text = strString;
                 m_bIsFormLoaded = true;
                 // The search runs after the scope text is placed, so it uses the new scope.
                 OnSearchClick();
@@ -246,10 +246,10 @@ namespace TickerPlant_UI
                                                                                                                         ECommonMessageFields.cmfCompanyName,
                                 }; 
                                 objMessageContract1.m_RecordData.SetMessageLength(true);
-                                // The key is claimed with a null value before the contract is
+                                // The key is claimed with the contract before the contract is
                                 // filled in. The code therefore counts as present in ContainsKey
                                 // even if a later step exits early.
-                                m_dicCheckedOutCreateData[active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text] = null;
+                                m_dicCheckedOutCreateData[active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text] = objMessageContract1;
                                 m_PortfolioMode = EPortfolioModes.MODE_EDIT;
                                 string key = active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text;
                                 // In bhavcopy mode the loop stops after claiming the key and
@@ -292,11 +292,9 @@ namespace TickerPlant_UI
                                 m_ListViewCreatePortfolio.Items[count].SubItems.Add(active.Items[i].SubItems[PortfolioMsgFields.nGroupSeriesMFSCode].Text);
                                 m_ListViewCreatePortfolio.Items[count].SubItems.Add(active.Items[i].SubItems[PortfolioMsgFields.nCompanyNameMFSCode].Text);
 
-                                // The same contract is stored under both the formatted record
-                                // scrip code and m_QResultScripCode, so it can be looked up by
-                                // either key.
-                                m_dicCheckedOutCreateData[objMessageContract1.m_RecordData.ItemValue(EMessageReceiveTypes.MRT_ALLDATA, ECommonMessageFields.cmfScripCode, EItemValueFlags.IVF_NONE)] = objMessageContract1;
-                                m_dicCheckedOutCreateData[objMessageContract1.m_QResultScripCode] = objMessageContract1;
+                                // The contract is stored under the row's scrip code, the same key
+                                // that RemoveData removes.
+                                m_dicCheckedOutCreateData[key] = objMessageContract1;
 
                                 //Updating Recent Viewd ScripList
 
@@ -326,7 +324,7 @@ namespace TickerPlant_UI
                                     //Symbol is Blank so not able to subscribe
                                     if (refDataEntry.m_RecordData.ItemValue(ECommonMessageFields.cmfSymbol) == "")
                                     {
-                                        return;
+                                        continue;
                                     }
                                 }
                                 catch (Exception ex)
@@ -406,14 +404,17 @@ namespace TickerPlant_UI
                             }
 
                             objMessageContract1.m_nUniqueId = objMessageContract1.m_nMarketSegmentID + (objMessageContract1.m_nLayerNo * 100);
-                            // Only the scrip code key is removed here. The second key that AddData
-                            // stored under m_QResultScripCode is not touched.
+                            // The scrip code key, the only key AddData stores, is removed here.
                             m_dicCheckedOutCreateData.Remove(active.Items[i].SubItems[PortfolioMsgFields.nScripMFSCode].Text);
 
                             m_PortfolioMode = EPortfolioModes.MODE_EDIT;
                             // Removing by index shifts every row after it up by one. The indexes
-                            // in nIndexes were taken before any removal.
-                            m_ListViewCreatePortfolio.Items.RemoveAt(i);
+                            // in nIndexes were taken before any removal. An index from the search
+                            // list is not a create-list position, so that row is found by its code.
+                            if (object.ReferenceEquals(active, m_ListViewCreatePortfolio))
+                                m_ListViewCreatePortfolio.Items.RemoveAt(i);
+                            else
+                                RemoveCreateRowByCode(key);
                         }
                     }
                 }
@@ -430,6 +431,18 @@ namespace TickerPlant_UI
                 // The log tag is "AddData()", so failures in this method are logged under that
                 // name.
                 ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("AddData()", ex);
+            }
+        }
+
+        private void RemoveCreateRowByCode(string strCode)
+        {
+            for (int n = 0; n < m_ListViewCreatePortfolio.Items.Count; n++)
+            {
+                if (m_ListViewCreatePortfolio.Items[n].Name == strCode || m_ListViewCreatePortfolio.Items[n].SubItems[PortfolioMsgFields.nScripMFSCode].Text == strCode)
+                {
+                    m_ListViewCreatePortfolio.Items.RemoveAt(n);
+                    return;
+                }
             }
         }
 
@@ -797,10 +810,10 @@ namespace TickerPlant_UI
         {
             if (e.KeyCode == Keys.Escape)
             {
-                // Close runs before the flag is set, so FormClosing does not see m_CloseFrmClicked
+                // The flag is set before Close runs, so FormClosing sees m_CloseFrmClicked
                 // set by this key.
-                this.Close();
                 m_CloseFrmClicked = true;
+                this.Close();
             }
             else
             if (e.KeyCode == Keys.Enter)
@@ -886,9 +899,9 @@ namespace TickerPlant_UI
         {
             if (e.KeyCode == Keys.Escape)
             {
-                // As in the symbol box, the flag is set only after Close has run.
-                this.Close();
+                // As in the symbol box, the flag is set before Close runs.
                 m_CloseFrmClicked = true;
+                this.Close();
             }
             else
             if (e.KeyCode == Keys.Enter)
@@ -918,8 +931,8 @@ namespace TickerPlant_UI
         {
             if (e.KeyCode == Keys.Escape)
             {
-                this.Close();
                 m_CloseFrmClicked = true;
+                this.Close();
             }
         }
 
@@ -931,8 +944,8 @@ namespace TickerPlant_UI
         {
             if (e.KeyCode == Keys.Escape)
             {
-                this.Close();
                 m_CloseFrmClicked = true;
+                this.Close();
             }
         }
 
@@ -1009,6 +1022,7 @@ namespace TickerPlant_UI
                                    m_ComboBoxTargetExchange.Visible = false;
                                    m_TxtBoxSymbol.Clear();
 
+                                   bool bAlreadyAdded = false;
                                    foreach (KeyValuePair<int, TickerPlant_UI.CListView.CListViewItem> item in m_ListViewCreatePortfolio.m_dictListViewItem)
                                    {
                                                string[] strValue = null;
@@ -1022,18 +1036,22 @@ namespace TickerPlant_UI
                                                        ++index;
                                                }
 
-                                               // Only the first create-list entry is compared
-                                               // before the break, so the duplicate check covers
-                                               // that entry alone. An empty map adds nothing.
-                                               if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text != strValue[0])
+                                               // Every create-list entry is compared, and the
+                                               // loop stops at the first match. An empty map adds
+                                               // nothing.
+                                               if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == strValue[0])
                                                {
-                                                       AddFromDoubleClick();
+                                                       bAlreadyAdded = true;
+                                                       break;
                                                }
-                                               else if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == strValue[0])
-                                               {
-                                                      MessageBox.Show("Already added the item in create list");
-                                               }
-                                               break;
+                                   }
+                                   if (bAlreadyAdded)
+                                   {
+                                          MessageBox.Show("Already added the item in create list");
+                                   }
+                                   else if (m_ListViewCreatePortfolio.m_dictListViewItem.Count > 0)
+                                   {
+                                          AddFromDoubleClick();
                                    }
                                       
                              }
@@ -1062,27 +1080,20 @@ namespace TickerPlant_UI
 
                                  string Code1 = m_ListViewPortfolio.Items[m_ListViewPortfolio.BaseIndex].Text;
                                  int count7 = m_ListViewCreatePortfolio.m_dictListViewItem.Count;
-                                 // IndexToBeChecked is two below the map count. For example, 5
-                                 // entries give 3, so an add can only happen when the fourth entry
-                                 // differs from the selected code.
-                                 int IndexToBeChecked = count7 - 2;
-
-                                 int Intvalue7 = 0;
-
-                                 // The inner foreach advances Intvalue7 once per entry, so the
-                                 // outer while ends after one full pass. An empty map leaves the
-                                 // while test at 0 <= -1, which is false.
-                                 while (Intvalue7 <= count7 - 1)
-                                                foreach (KeyValuePair<int, TickerPlant_UI.CListView.CListViewItem> item in m_ListViewCreatePortfolio.m_dictListViewItem)
-                                                {
-                                                            if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == Code1)
-                                                            {
-                                                            }
-                                                            else if (Intvalue7 == IndexToBeChecked)
-                                                            {
-                                                                    AddFromDoubleClick();
-                                                            }
-                                                            Intvalue7 = Intvalue7 + 1;
+                                 // The selected code is added only when no entry of a non-empty
+                                 // map already holds it.
+                                 bool bAlreadyAdded = false;
+                                 foreach (KeyValuePair<int, TickerPlant_UI.CListView.CListViewItem> item in m_ListViewCreatePortfolio.m_dictListViewItem)
+                                 {
+                                            if (item.Value.SubItems[PortfolioMsgFields.nScripMFSCode].Text == Code1)
+                                            {
+                                                    bAlreadyAdded = true;
+                                                    break;
+                                            }
+                                 }
+                                 if (!bAlreadyAdded && count7 > 0)
+                                 {
+                                            AddFromDoubleClick();
                                   
                                             
                                          }
@@ -1353,8 +1364,10 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ObjGlobalVariables.m_refComFunc.m_RefFuncWriteXmlException("m_BtnProfileRemove_Click()", ex);
+                MessageBox.Show("Profile could not be removed.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -1777,10 +1790,9 @@ namespace TickerPlant_UI
 
         private void m_BtnSave_Click(object sender, EventArgs e)
         {
-            // The save runs on a new thread each click, so the click returns at once. Overlapping
-            // saves are serialized by the locks in SaveProfile.
-            Thread SaveProfileThread = new Thread(SaveProfile);
-            SaveProfileThread.Start();
+            // The save runs on the UI thread, because SaveProfile reads controls and shows
+            // messages. Saves are serialized by the locks in SaveProfile.
+            SaveProfile();
             
         }
 
