@@ -384,10 +384,10 @@ namespace TickerPlant_UI
                         m_nDownArrowCount = 0;
                         m_nUpArrowCount = 0;
                         m_DelFormCandle = new FormCandle(CandleCreation);
-                        // BeginInvoke with no callback runs CandleCreation on a thread-pool thread
-                        // and does not wait for it, so the refresh timer below can start while
-                        // that work is still running.
-                        m_DelFormCandle.BeginInvoke(null, null);
+                        // BeginInvoke runs CandleCreation on a thread-pool thread and does not
+                        // wait for it, so the refresh timer below can start while that work is
+                        // still running; EndFormCandle completes the call when it ends.
+                        m_DelFormCandle.BeginInvoke(EndFormCandle, m_DelFormCandle);
                     }
                     else
                     {
@@ -404,12 +404,11 @@ namespace TickerPlant_UI
                 if (m_TPChkAutoRefresh.Checked)
                     m_objRefreshTimer.Start();
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 // Runs whether or not the body threw, so the title is still updated after a failed
-                // load. The body catches and drops every exception, so that failure is never
-                // reported.
+                // load. The body catches every exception and shows its message.
                 l_strActual = m_strActualKeyInfo;
                 if (m_strActualKeyInfo != "")
                 {
@@ -439,6 +438,18 @@ namespace TickerPlant_UI
                         this.Tag = l_strTitle;
                     }
                 }
+            }
+        }
+        private void EndFormCandle(IAsyncResult f_objResult)
+        {
+            try
+            {
+                ((FormCandle)f_objResult.AsyncState).EndInvoke(f_objResult);
+            }
+            catch (Exception ex)
+            {
+                if (IsHandleCreated && !IsDisposed)
+                    BeginInvoke(new MethodInvoker(() => MessageBox.Show(ex.Message)));
             }
         }
     }
