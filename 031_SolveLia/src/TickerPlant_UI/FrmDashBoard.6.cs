@@ -311,14 +311,14 @@ namespace TickerPlant_UI
                             {
                                 nU2 = nU2 + (nU / n_RSIValue);
                                 nD2 = nD2 + (nD / n_RSIValue);
-                                // nRS stays 0 while the average loss is 0, so the RSI is 0 in that
-                                // case and there is no division by zero.
+                                // nRS stays 0 while the average loss is 0, so there is no division
+                                // by zero. With gains and no losses the RSI is set to 100.
                                 if (nD2 != 0 && nD2 != 0)
                                     nRS = nU2 * ((1 / nD2));
 
                                 // RSI = 100 - 100 / (1 + RS). For example, RS = 1 gives 50 and RS
                                 // = 3 gives 75.
-                                nRSI = 100.00 - (100.00 / (1 + nRS));
+                                nRSI = (nD2 == 0 && nU2 != 0) ? 100.00 : 100.00 - (100.00 / (1 + nRS));
                             }
                             else
                             {
@@ -329,25 +329,25 @@ namespace TickerPlant_UI
                                 if (nD2 != 0 && nD2 != 0)
                                     nRS = nU2 * ((1 / nD2));
 
-                                nRSI = 100.00 - (100.00 / (1 + nRS));
+                                nRSI = (nD2 == 0 && nU2 != 0) ? 100.00 : 100.00 - (100.00 / (1 + nRS));
                             }
 
-                            // For indexes n_RSIValue+1 through nTotalCount, each RSI adds
+                            // For indexes n_RSIValue through nTotalCount - 1, each RSI adds
                             // RSI/n_EMAValue to build a simple average that seeds the exponential
                             // one.
-                            if (nIndex >= n_RSIValue + 1 && nIndex < nTotalCount + 1)
+                            if (nIndex >= n_RSIValue && nIndex < nTotalCount)
                             {
                                 nSMA_RSI += (nRSI / n_EMAValue);
 
                                 // At index n_EMAValue + n_RSIValue - 1 the exponential average is
-                                // first set. It blends the current RSI with the partial simple sum
+                                // first set. It blends the current RSI with the completed simple sum
                                 // using nWeight.
                                 if (nIndex == n_EMAValue + n_RSIValue - 1)
                                 {
                                     nSMARSI = ((nRSI * nWeight) + (nSMA_RSI * (1 - nWeight)));
                                 }
                             }
-                            else if (nIndex >= (n_EMAValue + n_RSIValue + 1))
+                            else if (nIndex >= (n_EMAValue + n_RSIValue))
                             {
                                 nSMARSI = ((nRSI * nWeight) + (nSMARSI * (1 - nWeight)));
                             }
@@ -505,7 +505,9 @@ namespace TickerPlant_UI
             }
 
             catch (Exception e)
-            { }
+            {
+                Common.CErrorLog.WriteLog("Exception" + f_nDuration + " " + e.Message, "CalculateRSIResultsForMovingAverage", f_objDataRow.Index + "", 1);
+            }
         }
 
         /// <summary>
@@ -757,7 +759,9 @@ namespace TickerPlant_UI
                 m_nDownArrowCount = m_nDownArrowCount + nDownArrowCount;
             }
             catch (Exception e)
-            { }
+            {
+                Common.CErrorLog.WriteLog("Exception" + f_nDuration + " " + e.Message, "CalculateCCIResultsForMovingAverage", f_objDataRow.Index + "", 1);
+            }
         }
 
         /// <summary>
@@ -784,9 +788,7 @@ namespace TickerPlant_UI
                     int rows = f_dtCandle.Rows.Count;
                     double PreviousOBV = 0;
                     // Arrow counts, grid images and the shared totals are updated inside this
-                    // loop, once for every candle after the first. The image that stays in the
-                    // cell is the one from the last candle. m_nUpArrowCount and m_nDownArrowCount
-                    // receive the running local total on each pass.
+                    // loop, once, for the newest candle only.
                     for (int rowIndex = 0; rowIndex < rows; rowIndex++)
                     {
                         // The first candle has no previous close to compare against, so it only
@@ -819,6 +821,10 @@ namespace TickerPlant_UI
                         m_nDiffYesterdayOBV = nOnBalanceVolume - PreviousOBV;
 
                         PreviousOBV = nOnBalanceVolume;
+
+                        // Only the newest candle sets the image and the counters.
+                        if (rowIndex < rows - 1)
+                            continue;
 
                         m_objDataTablePeriodCount.NewRow();
                         switch (f_nDuration)
@@ -960,9 +966,8 @@ namespace TickerPlant_UI
                                 }
                                 break;
                         }
-                        // These lines run on every candle. With three candles that are all below
-                        // f_nValue2, nUpArrowCount goes 1, 2, 3, so m_nUpArrowCount grows by 1 + 2
-                        // + 3 = 6.
+                        // These lines run once, for the newest candle, so each total grows by at
+                        // most 1.
                         m_nUpArrowCount = m_nUpArrowCount + nUpArrowCount;
                         m_nDownArrowCount = m_nDownArrowCount + nDownArrowCount;
                         // After the loop this holds the OBV of the newest candle.
@@ -971,7 +976,9 @@ namespace TickerPlant_UI
                 }
             }
             catch (Exception e)
-            { }
+            {
+                Common.CErrorLog.WriteLog("Exception" + f_nDuration + " " + e.Message, "CalculateCalculateOnBalanceVolumeResults", f_objDataRow.Index + "", 1);
+            }
         }
     }
 }
