@@ -533,6 +533,11 @@ namespace TickerPlant_UI
 
                 for (int ini = 0; ini <= nArraySize; ini++)
                 {
+                    if (curIndex == 0)
+                    {
+                        curIndex++;
+                        continue;
+                    }
                     oldIndex = curIndex - 1;
                     // A pass is skipped when curIndex is still negative, so with fewer than 150
                     // rows the arrays come out shorter than 150 and curIndex only starts advancing
