@@ -75,13 +75,18 @@ namespace TickerPlant_UI
                 for (int i = 0; i <= nPeriod; i++)
                 {
                     // Each candle is compared with the row just before it. The first pass, with
-                    // nCandleCount at 0 and nCurrentCount at -1, throws on Rows[-1] and sends
-                    // control to the catch, so at least 151 rows are needed.
+                    // nCandleCount at 0 and nCurrentCount at -1, has no previous row and is
+                    // skipped, so 150 rows give 149 entries.
                     int nCurrentCount = nCandleCount - 1;
                     // This guard compares the row count with nPeriod (149), not with 150, so it
                     // does not by itself ensure that the previous row exists.
                     if (nCandleCount >= 0 && nTotalCandleRows >= nPeriod)
                     {
+                        if (nCurrentCount < 0)
+                        {
+                            nCandleCount++;
+                            continue;
+                        }
 
                         Candledata objCandleData1, objCandleData2;
                         objCandleData1 = new Candledata();
@@ -145,15 +150,15 @@ namespace TickerPlant_UI
                     // Wilder-style smoothing uses factor 1/j. For j = 14 the factor is about
                     // 0.0714, so each new value carries about 7% weight.
                     double nFactorAdx = (double)1 / j;
+                    nAdxValue = 0;
                     double nSumPostDM = 0;
                     double nSumNegDM = 0;
                     double nSumTR = 0;
                     int nPeriodCount = nCalculatedListSize;
                     int nPeriodCountForward = 0;
-                    int nPeriodCountBack = 0;
+                    int nPeriodCountBack = j;
                     // The seed is the simple mean of the first j entries. The loop below then
-                    // starts again from index 0, so those same j entries are folded into the
-                    // smoothing a second time.
+                    // continues from index j, so each entry is folded into the smoothing once.
                     for (int i = 1; i <= j; i++)
                     {
                         nSumPostDM = nSumPostDM + Convert.ToDouble(arrDMPlus[nPeriodCountForward]);
@@ -164,7 +169,7 @@ namespace TickerPlant_UI
                     double nSmoothDMPlus = nSumPostDM / j;
                     double nSmoothDMMinus = nSumNegDM / j;
                     double nSmoothTR = nSumTR / j;
-                    for (int i = 1; i <= nPeriodCount; i++)
+                    for (int i = j + 1; i <= nPeriodCount; i++)
                     {
                         nSmoothDMPlus = nFactorAdx * Convert.ToDouble(arrDMPlus[nPeriodCountBack]) + (1 - nFactorAdx) * nSmoothDMPlus;
                         nSmoothDMMinus = nFactorAdx * Convert.ToDouble(arrDMMinus[nPeriodCountBack]) + (1 - nFactorAdx) * nSmoothDMMinus;
@@ -183,8 +188,8 @@ namespace TickerPlant_UI
                         {
                             nDIDiff = (((Math.Abs((nSmoothDMPlus / nSmoothTR) - (nSmoothDMMinus / nSmoothTR))) / ((nSmoothDMPlus / nSmoothTR) + (nSmoothDMMinus / nSmoothTR)))) * 100;
                         }
-                        // nAdxValue is not reset between values of j, so each length's ADX carries
-                        // on from the one computed for the previous length.
+                        // nAdxValue is reset for each value of j, so each length's ADX starts
+                        // from zero.
                         nAdxValue = nFactorAdx * nDIDiff + (1 - nFactorAdx) * nAdxValue;
                         // Comparing with NaN using == is always false, so this branch never runs.
                         if (nAdxValue == double.NaN)
@@ -406,8 +411,8 @@ namespace TickerPlant_UI
 
         #region MOVING AVERAGE CALCULATION
         /// <summary>
-        /// This returns an empty list when there are fewer values than the window. When an
-        /// exception occurs, it returns the input list itself, not averages.
+        /// This returns an empty list when there are fewer values than the window, and also when
+        /// an exception occurs.
         /// </summary>
         public ArrayList MovingAveragePriceCalculate(ArrayList f_ListMedianVector, int f_nMovAvg)
         {
@@ -426,7 +431,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
-                return f_ListMedianVector;
+                return new ArrayList();
             }
         }
         public ArrayList MovingAverageofTypicalPriceCalculate(ArrayList f_ListMedianVector, int f_nMovAvg)
@@ -508,7 +513,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
-                return f_ListMedianVector;
+                return new ArrayList();
             }
         }
         #endregion
@@ -719,7 +724,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// This computes a stochastic signal: a smoothed %K is built for each of the last
         /// f_nDPeriod candles, and %D is their mean. The newest smoothed %K above %D means up,
-        /// below means down, and equal means neutral. Every error is swallowed, leaving the row
+        /// below means down, and equal means neutral. Every error is logged, leaving the row
         /// without an image.
         /// </summary>
         public void CalculateStochsticsResults(ref DataGridViewRow f_objDataRow, DataTable f_dtCandle, int f_nDuration, int f_nKPeriod, int f_nKSmoothPeriod, int f_nDPeriod)
@@ -755,9 +760,9 @@ namespace TickerPlant_UI
                         {
                             nHigh = objCandleData.High;
                         }
-                        // The first row of the window always seeds the low. After that, zero lows
+                        // The first non-zero low of the window seeds the low, and zero lows
                         // are ignored so that missing data does not pull the minimum to 0.
-                        if (((objCandleData.Low < nLow) && (objCandleData.Low != 0)) || (i == (l_nNumber - f_nKPeriod)))
+                        if ((objCandleData.Low != 0) && ((objCandleData.Low < nLow) || (nLow == 0)))
                         {
                             nLow = objCandleData.Low;
                         }
@@ -818,7 +823,7 @@ namespace TickerPlant_UI
                             {
                                 FrmDashBoard.Candledata objCandleData3 = new FrmDashBoard.Candledata();
                                 getCandledata(f_dtCandle.Rows[i], ref objCandleData3);
-                                if ((objCandleData3.Low < nLow) && (objCandleData3.Low != 0))
+                                if ((objCandleData3.Low != 0) && ((objCandleData3.Low < nLow) || (nLow == 0)))
                                 {
                                     nLow = objCandleData3.Low;
                                 }
@@ -1021,6 +1026,7 @@ namespace TickerPlant_UI
             }
             catch (Exception)
             {
+                CErrorLog.WriteLog("Exception" + f_nDuration, "CalculateStochsticsResults", f_objDataRow.Index.ToString(), (short)1);
             }
         }
 
