@@ -249,9 +249,12 @@ namespace TickerPlant_UI
                     {
                         lnRSIPrice = 1;
                     }
-                    // Unlike the other methods, nothing here stops the timeframe calculations when
-                    // the indicator is not checked. The calculations below always run, using the
-                    // mode chosen above.
+                    // As in the other methods, the timeframe calculations are skipped when the
+                    // indicator is not checked. Otherwise they run, using the mode chosen above.
+                    if (!m_ArrayListCheck.Contains(f_strIndicator))
+                    {
+                        return;
+                    }
                     System.Threading.Thread.Sleep(150);
                     CalculateRSIResults(ref f_DataRow, m_dt5MinsCandle, 5, f_nRSIValue, f_nLine1, f_nLine2, f_nMidLine, lnRSIPrice);
                     CalculateRSIResults(ref f_DataRow, m_dt10MinsCandle, 10, f_nRSIValue, f_nLine1, f_nLine2, f_nMidLine, lnRSIPrice);
