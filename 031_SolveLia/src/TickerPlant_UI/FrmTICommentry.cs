@@ -275,7 +275,8 @@ namespace TickerPlant_UI
         private void cTickerPlantButton1_Click(object sender, EventArgs e)
         {
             // The saved font is applied again after the request is started.
-            FormAndProcessRequest(1);
+            if (m_TICommentryExpertComboBox.Text != "" && m_TICommentryExpertComboBox.Text != "SELECT")
+                FormAndProcessRequest(1);
             m_dataGridViewCommentryNews.Font=FontSetting;
         }
  
@@ -874,6 +875,7 @@ namespace TickerPlant_UI
                     sHeadLine = Convert.ToString(m_dataGridViewCommentryNews.SelectedRows[0].Cells[TERMINAL_COLUMN_STITLE].Value);
 
                     if( m_objDataSet != null )
+                        lock (m_objDataSet)
                             if( m_objDataSet.Tables.Count > 1 )
                                     if (m_objDataSet.Tables[1].Rows.Count != 0)
                                     {

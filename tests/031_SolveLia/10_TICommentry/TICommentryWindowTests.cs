@@ -68,6 +68,11 @@ namespace Tests.SolveLia.TICommentry
                 Assert.Equal(new[] { "324|1005=0|" }, objFilters);
                 Assert.Equal(new[] { "SELECT", "Anil Rao", "Meera Shah" }, new[] { cmbExperts.GetItemText(cmbExperts.Items[0]), cmbExperts.GetItemText(cmbExperts.Items[1]), cmbExperts.GetItemText(cmbExperts.Items[2]) });
 
+                // Submit while "SELECT" is still chosen asks for nothing.
+                WindowDriver.Click(objForm, "cTickerPlantButton1");
+                Pump(200);
+                Assert.Equal(new[] { "324|1005=0|" }, objFilters);
+
                 cmbExperts.SelectedIndex = 2;
                 WindowDriver.Click(objForm, "cTickerPlantButton1");
                 PumpUntil(() => dgvGrid.Rows.Count == 2);
