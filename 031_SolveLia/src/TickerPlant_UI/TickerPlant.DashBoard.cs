@@ -8,6 +8,16 @@ namespace TickerPlant_UI
 {
     public partial class FrmDashBoard : frmUIBaseAsync
     {
+        // Returns the stored settings for the given indicator key, or empty values when the
+        // settings table holds no entry for it.
+        private FrmDashBoardConfig.DashBoardIndicators GetIndicatorSettings(string p_strKey)
+        {
+            if (m_objHashForIndicators[p_strKey] != null)
+                return (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators[p_strKey];
+            l_DashBoardIndicators.Reset();
+            return l_DashBoardIndicators;
+        }
+
         /// <summary>
         /// Rebuilds the indicator grid from the ticked names in m_ArrayListCheck, in a fixed order,
         /// and appends each ticked indicator to the two save strings. Each ticked indicator is
@@ -51,7 +61,7 @@ namespace TickerPlant_UI
                     drSMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["SMA-21"];
+                    l_DashBoardIndicators = GetIndicatorSettings("SMA-21");
 
                     // The four parameters are joined with "~" and are only saved, not shown. With
                     // parameter values 5, 20, 0 and 0, the suffix is "~5~20~0~0".
@@ -106,7 +116,7 @@ namespace TickerPlant_UI
                     dr10_20SMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["10-20 SMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("10-20 SMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -146,7 +156,7 @@ namespace TickerPlant_UI
                     dr20_50SMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["20-50 SMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("20-50 SMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -185,7 +195,7 @@ namespace TickerPlant_UI
                     dr50_200SMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["50-200 SMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("50-200 SMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -225,7 +235,7 @@ namespace TickerPlant_UI
                     drEMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["EMA-21"];
+                    l_DashBoardIndicators = GetIndicatorSettings("EMA-21");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -263,7 +273,7 @@ namespace TickerPlant_UI
                     drEMA_22 = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["EMA-22"];
+                    l_DashBoardIndicators = GetIndicatorSettings("EMA-22");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -301,7 +311,7 @@ namespace TickerPlant_UI
                     drEMA_30 = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["EMA-30"];
+                    l_DashBoardIndicators = GetIndicatorSettings("EMA-30");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -337,7 +347,7 @@ namespace TickerPlant_UI
                     drEMA_50 = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["EMA-50"];
+                    l_DashBoardIndicators = GetIndicatorSettings("EMA-50");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -377,7 +387,7 @@ namespace TickerPlant_UI
                     dr2_22EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["2-22 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("2-22 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -413,7 +423,7 @@ namespace TickerPlant_UI
                     dr5_13EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["5-13 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("5-13 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -449,7 +459,7 @@ namespace TickerPlant_UI
                     dr5_20EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["5-20 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("5-20 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -485,7 +495,7 @@ namespace TickerPlant_UI
                     dr5_50EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["5-50 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("5-50 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -521,7 +531,7 @@ namespace TickerPlant_UI
                     dr9_18EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["9-18 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("9-18 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -557,7 +567,7 @@ namespace TickerPlant_UI
                     dr10_20EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["10-20 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("10-20 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -592,7 +602,7 @@ namespace TickerPlant_UI
                     dr13_20EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["13-20 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("13-20 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -629,7 +639,7 @@ namespace TickerPlant_UI
                     dr13_21EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["13-21 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("13-21 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -666,7 +676,7 @@ namespace TickerPlant_UI
                     dr13_50EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["13-50 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("13-50 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -703,7 +713,7 @@ namespace TickerPlant_UI
                     dr20_50EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["20-50 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("20-50 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -739,7 +749,7 @@ namespace TickerPlant_UI
                     dr52_200EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["52-200 EMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("52-200 EMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -780,7 +790,7 @@ namespace TickerPlant_UI
                     dr20_5_SMA_EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["5 EMA-20 SMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("5 EMA-20 SMA CROSS");
 
 
 
@@ -822,7 +832,7 @@ namespace TickerPlant_UI
                     dr14_9_SMA_EMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["9 EMA-14 SMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("9 EMA-14 SMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -862,7 +872,7 @@ namespace TickerPlant_UI
                     dr5_13WMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["5-13 WMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("5-13 WMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -899,7 +909,7 @@ namespace TickerPlant_UI
                     dr8_13WMA = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["8-13 WMA CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("8-13 WMA CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -938,7 +948,7 @@ namespace TickerPlant_UI
                     // The RSI blocks read the row back at i straight after adding it, the same way
                     // the commented blocks do.
                     dr_RSI = m_dgvGridView.Rows[i];
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["Relative Strength Index"];
+                    l_DashBoardIndicators = GetIndicatorSettings("Relative Strength Index");
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
                     if (m_objHashForIndicators["Relative Strength Index"] != null && (l_DashBoardIndicators.l_indicatorName != null))
@@ -970,7 +980,7 @@ namespace TickerPlant_UI
                     dr_RSI_Conditional.CreateCells(m_dgvGridView);
                     m_dgvGridView.Rows.Add(dr_RSI_Conditional);
                     dr_RSI_Conditional = m_dgvGridView.Rows[i];
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["RSI 14 (30-50) Upwards / (50-70) Downwards"];
+                    l_DashBoardIndicators = GetIndicatorSettings("RSI 14 (30-50) Upwards / (50-70) Downwards");
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
                     if (m_objHashForIndicators["RSI 14 (30-50) Upwards / (50-70) Downwards"] != null && (l_DashBoardIndicators.l_indicatorName != null))
@@ -1002,7 +1012,7 @@ namespace TickerPlant_UI
                     dr_14RSI_9EMA.CreateCells(m_dgvGridView);
                     m_dgvGridView.Rows.Add(dr_14RSI_9EMA);
                     dr_14RSI_9EMA = m_dgvGridView.Rows[i];
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["RSI 14 - EMA 9 CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("RSI 14 - EMA 9 CROSS");
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
                     if (m_objHashForIndicators["RSI 14 - EMA 9 CROSS"] != null && (l_DashBoardIndicators.l_indicatorName != null))
@@ -1044,7 +1054,7 @@ namespace TickerPlant_UI
                     dr_MACD_12_26_9 = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["MACD 12-26-9"];
+                    l_DashBoardIndicators = GetIndicatorSettings("MACD 12-26-9");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1081,7 +1091,7 @@ namespace TickerPlant_UI
                     dr_MACD_12_26_12 = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["MACD 12-26-12"];
+                    l_DashBoardIndicators = GetIndicatorSettings("MACD 12-26-12");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1116,7 +1126,7 @@ namespace TickerPlant_UI
                     dr_SuperTrend.CreateCells(m_dgvGridView);
                     m_dgvGridView.Rows.Add(dr_SuperTrend);
                     dr_SuperTrend = m_dgvGridView.Rows[i];
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["SuperTrend (3,10)"];
+                    l_DashBoardIndicators = GetIndicatorSettings("SuperTrend (3,10)");
                     // For SuperTrend the first slot of the suffix is l_multiplier instead of
                     // l_movAvg1, and slots two to four stay l_movAvg2 to l_movAvg4. A reader of
                     // the saved string must take slot one as the multiplier for this indicator.
@@ -1160,7 +1170,7 @@ namespace TickerPlant_UI
                     drSMA_OHLC = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["SMA-21 (O+H+L+C)/4"];
+                    l_DashBoardIndicators = GetIndicatorSettings("SMA-21 (O+H+L+C)/4");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1196,7 +1206,7 @@ namespace TickerPlant_UI
                     drEMA_OHLC = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["EMA-21 (O+H+L+C)/4"];
+                    l_DashBoardIndicators = GetIndicatorSettings("EMA-21 (O+H+L+C)/4");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1234,7 +1244,7 @@ namespace TickerPlant_UI
                     dr10_20SMA_OHLC = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["10-20 SMA CROSS (O+H+L+C)/4"];
+                    l_DashBoardIndicators = GetIndicatorSettings("10-20 SMA CROSS (O+H+L+C)/4");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1270,7 +1280,7 @@ namespace TickerPlant_UI
                     dr10_20EMA_OHLC = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["10-20 EMA CROSS (O+H+L+C)/4"];
+                    l_DashBoardIndicators = GetIndicatorSettings("10-20 EMA CROSS (O+H+L+C)/4");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1312,7 +1322,7 @@ namespace TickerPlant_UI
                     drPLDI_CROSS_MIDI = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["(+DI)-14 CROSS (-DI)-14"];
+                    l_DashBoardIndicators = GetIndicatorSettings("(+DI)-14 CROSS (-DI)-14");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1350,7 +1360,7 @@ namespace TickerPlant_UI
                     drPLDI_CROSS_ADX = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["(+DI)-14 CROSS ADX-14"];
+                    l_DashBoardIndicators = GetIndicatorSettings("(+DI)-14 CROSS ADX-14");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1388,7 +1398,7 @@ namespace TickerPlant_UI
                     drMIDI_CROSS_ADX = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["(-DI)-14 CROSS ADX-14"];
+                    l_DashBoardIndicators = GetIndicatorSettings("(-DI)-14 CROSS ADX-14");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1428,7 +1438,7 @@ namespace TickerPlant_UI
                     drADX_CROSS_PLDI = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["ADX-14 CROSS (+DI)-14"];
+                    l_DashBoardIndicators = GetIndicatorSettings("ADX-14 CROSS (+DI)-14");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1466,7 +1476,7 @@ namespace TickerPlant_UI
                     drADX_CROSS_MIDI = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["ADX-14 CROSS (-DI)-14"];
+                    l_DashBoardIndicators = GetIndicatorSettings("ADX-14 CROSS (-DI)-14");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1505,7 +1515,7 @@ namespace TickerPlant_UI
                     drSTOCH_CROSS_STOCHD = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["STOCHASTIC 14-3-5 K% D% CROSS"];
+                    l_DashBoardIndicators = GetIndicatorSettings("STOCHASTIC 14-3-5 K% D% CROSS");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1544,7 +1554,7 @@ namespace TickerPlant_UI
                     drCCI_20_CROSSOVER = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["CCI-20 CROSS EMA-20"];
+                    l_DashBoardIndicators = GetIndicatorSettings("CCI-20 CROSS EMA-20");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1583,7 +1593,7 @@ namespace TickerPlant_UI
                     drOnBalanceVolume = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["On Balance Volume Cross Horizontal Line"];
+                    l_DashBoardIndicators = GetIndicatorSettings("On Balance Volume Cross Horizontal Line");
 
                     l_Indicators = "~" + l_DashBoardIndicators.l_movAvg1 + "~" + l_DashBoardIndicators.l_movAvg2 + "~" + l_DashBoardIndicators.l_movAvg3 + "~" + l_DashBoardIndicators.l_movAvg4;
 
@@ -1621,7 +1631,7 @@ namespace TickerPlant_UI
                     drAWESOME_OSC = m_dgvGridView.Rows[i];
 
                     //To store the parameter values in the label of each row
-                    l_DashBoardIndicators = (FrmDashBoardConfig.DashBoardIndicators)m_objHashForIndicators["Awesome Oscillator Cross Horizontal Line(5,34)(0)"];
+                    l_DashBoardIndicators = GetIndicatorSettings("Awesome Oscillator Cross Horizontal Line(5,34)(0)");
 
                     // For Awesome Oscillator the third slot of the suffix is l_multiplier instead
                     // of l_movAvg3. With values 5, 34 and 0 in the first three slots, the suffix
