@@ -226,7 +226,7 @@ namespace TickerPlant_UI
                         l_strFilterCriteria = "|1048=" + l_strInstrumentCode +
                                               "|1063=" + f_strKey.Split('|')[3] +
                                               "|1053=" + f_strKey.Split('|')[4] +
-                                              " |1054=" + f_strKey.Split('|')[5] +
+                                              "|1054=" + f_strKey.Split('|')[5] +
                                               "|1050=" + f_strKey.Split('|')[6] +
                                               "|1051=" + f_strKey.Split('|')[7] +
                                               "|1052=" + f_strKey.Split('|')[8] +
