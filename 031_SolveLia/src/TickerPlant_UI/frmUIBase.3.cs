@@ -187,10 +187,9 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Writes only the six EventTracker flags, joined by '|'. The readers below expect at least
-        /// nineteen fields, taking the gap values from 6 and 7 and the lifetime flags from 15 to
-        /// 18. A record written here therefore makes those reads throw, and the swallowed exception
-        /// leaves the config partly set.
+        /// Writes the nineteen EventTracker fields, joined by '|', in the order the readers below
+        /// take them: the six flags, the gap values at 6 and 7, the crossover, month and week
+        /// fields from 8 to 14, and the near and lifetime flags from 15 to 18.
         /// </summary>
         public Int16 WriteEventTrackerXmlUISettings(String f_strFormName, CEventTrackerConfig f_objEventTrackerConfig)
         {
@@ -226,7 +225,14 @@ namespace TickerPlant_UI
                 xmlEventTrackerNode.InnerText = f_objEventTrackerConfig.m_bUpSideGap.ToString()
                                                 + '|' + f_objEventTrackerConfig.m_bDownSideGap.ToString() + '|' + f_objEventTrackerConfig.m_bDayHigh.ToString()
                                                 + '|'+ f_objEventTrackerConfig.m_bDayLow.ToString() + '|' + f_objEventTrackerConfig.m_bWeek52High.ToString()
-                                                + '|'+ f_objEventTrackerConfig.m_bWeek52Low.ToString();
+                                                + '|'+ f_objEventTrackerConfig.m_bWeek52Low.ToString()
+                                                + '|' + f_objEventTrackerConfig.m_nUpSideGapValue.ToString() + '|' + f_objEventTrackerConfig.m_nDownSideGapValue.ToString()
+                                                + '|' + f_objEventTrackerConfig.m_bVolumeCrossOver.ToString() + '|' + f_objEventTrackerConfig.m_bOICrossOver.ToString()
+                                                + '|' + f_objEventTrackerConfig.m_bMonthHigh.ToString() + '|' + f_objEventTrackerConfig.m_bMonthLow.ToString()
+                                                + '|' + f_objEventTrackerConfig.m_bWeekHigh.ToString() + '|' + f_objEventTrackerConfig.m_bWeekLow.ToString()
+                                                + '|' + f_objEventTrackerConfig.m_bWeekVolumeCrossOver.ToString()
+                                                + '|' + f_objEventTrackerConfig.m_bNear52WeekHigh.ToString() + '|' + f_objEventTrackerConfig.m_bNear52WeekLow.ToString()
+                                                + '|' + f_objEventTrackerConfig.m_bLifetimeHigh.ToString() + '|' + f_objEventTrackerConfig.m_bLifetimeLow.ToString();
                 xmlUINode.AppendChild(xmlEventTrackerNode);
                 doc.DocumentElement.AppendChild(xmlUINode);
                 doc.Save(m_strColumSettingFilePath);
