@@ -361,7 +361,10 @@ namespace VelviNor
                                 // is already showing.
                                 if (!CCommonFunctions.m_tool.Active)
                                 {
-                                    m_tip = new ExToolTip();
+                                    if (m_tip == null)
+                                    {
+                                        m_tip = new ExToolTip();
+                                    }
                                     // BeginInvoke runs the shared tooltip handler asynchronously,
                                     // so the window procedure does not wait on it; 1000 is passed
                                     // as the handler's time argument.
@@ -378,12 +381,19 @@ namespace VelviNor
                         {
                             if (CCommonFunctions.m_tool.Active)
                             {
-                                // m_tip was created by the caption hover. This branch runs only
-                                // when the shared tool is active, which implies a tip was made.
-                                m_tip.Active = false;
+                                // m_tip was created by the caption hover; it is null when the
+                                // shared tool was turned on by another window's tip.
+                                if (m_tip != null)
+                                {
+                                    m_tip.Active = false;
+                                }
                                 CCommonFunctions.m_tool.RemoveAll();
                                 CCommonFunctions.m_tool.Active = false;
-                                m_tip.Dispose();
+                                if (m_tip != null)
+                                {
+                                    m_tip.Dispose();
+                                    m_tip = null;
+                                }
                             }
                         }
 
@@ -557,8 +567,9 @@ namespace VelviNor
                         this.Text = "Custom Chart: Please configure formula to view chart";
                         this.Tag = "Custom Chart: Please configure formula to view chart";
                         InitializeChartComponent();
-                        // This return leaves the form without the icon set at the end of the
+                        // The icon is set here because this return skips the end of the
                         // constructor.
+                        Icon = CCommonFunctions.GetIcon();
                         return;
                     }
                     else
