@@ -264,8 +264,8 @@ namespace VelviNor
                     if (l_strTitle.EndsWith("#Yes"))
                     {
                         // "Yes" means the symbol set is replaced, so the old details are dropped
-                        // first. With "No", a symbol already present makes the Add below throw,
-                        // because Hashtable.Add rejects duplicate keys.
+                        // first. With "No", a symbol already present has its details replaced
+                        // below.
                         m_objScripDetailsHashTable.Clear();
                     }
                     l_objNewKeys.AddRange(l_strTitle.Split('#'));
@@ -356,7 +356,7 @@ namespace VelviNor
                         l_objScripDetails.m_nTypeOfData = l_nContractType;//0-EOD,1-Intraday,2-Line
                         m_objArrayListNew.Add(l_objScripDetails);//
 
-                        m_objScripDetailsHashTable.Add(l_strSymbol, l_objScripDetails);
+                        m_objScripDetailsHashTable[l_strSymbol] = l_objScripDetails;
                     }
                     #region   Preciousmetal check only to prevent crash dont delete
                     // The joined key, title and star strings, and the formula, are copied into
@@ -796,7 +796,7 @@ namespace VelviNor
             }
             #endregion
             // The page address is logged when it is missing. Initialization continues anyway.
-            if (null == m_objWebBrowserChart.Document.Url)
+            if (m_objWebBrowserChart.Document == null || null == m_objWebBrowserChart.Document.Url)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_CUSTOM_CHART, "InitializeChartComponent()", "TickerNormalChart.URL NULL Found .", 3);
             }
