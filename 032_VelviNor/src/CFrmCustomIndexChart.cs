@@ -32,7 +32,8 @@ namespace VelviNor
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CFrmCustomIndexChart));
-            this.m_ShortcuttoolTip = new System.Windows.Forms.ToolTip();
+            this.components = new System.ComponentModel.Container();
+            this.m_ShortcuttoolTip = new System.Windows.Forms.ToolTip(this.components);
             this.m_panelForChart = new System.Windows.Forms.Panel();
             this.m_btnMaximize = new System.Windows.Forms.Button();
             this.m_btnMinimize = new System.Windows.Forms.Button();
