@@ -387,6 +387,10 @@ namespace VelviNor
                                 {
                                     strTrimmedKey = strKeyPart.Substring(0, strKeyPart.IndexOf('<') + 2);
                                 }
+                                else
+                                {
+                                    strTrimmedKey = strKeyPart;
+                                }
                                 lstTrimmed.Add(strTrimmedKey);
                             }
                         }
@@ -700,7 +704,7 @@ namespace VelviNor
                         {
                             if (m_objChartTypeHashTable.Contains(Key))
                             {
-                                if (m_objChartTitleHashTable.Contains(Key))
+                                if (!m_objChartTitleHashTable.Contains(Key))
                                 {
                                     if (m_objTempHashForTitle.Contains(Key))
                                     {
@@ -717,7 +721,7 @@ namespace VelviNor
                                     }
 
                                 }
-                                if (m_objContractTypeHashTable.Contains(Key))
+                                if (!m_objContractTypeHashTable.Contains(Key))
                                 {
                                     if (m_objTempHashForContractType.Contains(Key))
                                     {
@@ -734,7 +738,7 @@ namespace VelviNor
                                     m_objSentAddReqForChartEvent(this, Key, "");
                                 }
                             }
-                            if (m_objChartTypeHashTable.Contains(Key))
+                            if (!m_objChartTypeHashTable.Contains(Key))
                             {
                                 ArrayList lstTemp = new ArrayList();
                                 lstTemp.Add(strTemp);
