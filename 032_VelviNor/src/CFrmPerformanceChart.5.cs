@@ -262,7 +262,9 @@ namespace VelviNor
             dataChoser.StartPosition = FormStartPosition.CenterParent;
             // Nothing changes unless the user confirms the data chooser; cancelling returns 0 at
             // once.
-            if (DialogResult.OK != dataChoser.ShowDialog(this))
+            DialogResult dlgResult = dataChoser.ShowDialog(this);
+            dataChoser.Dispose();
+            if (DialogResult.OK != dlgResult)
             {
                 return 0;//No code on form close
             }
@@ -461,7 +463,9 @@ namespace VelviNor
             CFrmDataChoser dataChoser;
             dataChoser = new CFrmDataChoser();
             dataChoser.StartPosition = FormStartPosition.CenterParent;
-            if (DialogResult.OK != dataChoser.ShowDialog(this))
+            DialogResult dlgResult = dataChoser.ShowDialog(this);
+            dataChoser.Dispose();
+            if (DialogResult.OK != dlgResult)
             {
                 return 0;//No code on form close
             }
