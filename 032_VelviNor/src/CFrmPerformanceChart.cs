@@ -456,13 +456,13 @@ namespace VelviNor
 
                     else if ((int)m.WParam == (int)WindowsMessages.SC_CLOSE)
                     {
-                        // While maximized, the close command does not reach base.WndProc, so the
-                        // window stays open. In any other state the window is put back at its
+                        // While maximized, the maximized flag is cleared and the close command
+                        // passes on to base.WndProc. In any other state the window is put back at its
                         // restore bounds before closing, so the closing size and location are the
                         // normal ones.
                         if (m_bMaximize)
                         {
-                            return;
+                            m_bMaximize = false;
                         }
                         else
                         {
@@ -481,7 +481,10 @@ namespace VelviNor
                     // stacking several tips.
                     if (m.WParam == new IntPtr(2) && WindowState == FormWindowState.Minimized && CCommonFunctions.m_tool.Active == false)
                     {
-                        m_tip = new ExToolTip();
+                        if (m_tip == null)
+                        {
+                            m_tip = new ExToolTip();
+                        }
                         // BeginInvoke runs the tooltip handler asynchronously, so the message loop
                         // is not blocked while the tip is shown.
                         CCommonFunctions.m_Tooltiphandler.BeginInvoke(Text, 3000, MdiParent, m_tip, null, null);
@@ -495,10 +498,17 @@ namespace VelviNor
                     // first.
                     if (WindowState == FormWindowState.Minimized && CCommonFunctions.m_tool.Active == true)
                     {
-                        m_tip.Active = false;
+                        if (m_tip != null)
+                        {
+                            m_tip.Active = false;
+                        }
                         CCommonFunctions.m_tool.RemoveAll();
                         CCommonFunctions.m_tool.Active = false;
-                        m_tip.Dispose();
+                        if (m_tip != null)
+                        {
+                            m_tip.Dispose();
+                            m_tip = null;
+                        }
                     }
                 }
                 else if (m.Msg == (int)WindowsMessages.WM_SIZE)
@@ -672,8 +682,8 @@ namespace VelviNor
             this.Tag = "Performance Chart";
 
             // When the default-load setting is 0, the chart is initialised right away, using the
-            // same rules as InitializeWorksheetChart. If the key info is empty, the early return
-            // also skips setting the basic-security flag and the window icon.
+            // same rules as InitializeWorksheetChart. The basic-security flag and the window icon
+            // are set in every case.
             if (CCommonFunctions.IsDefaultChartLoadConfig == 0)
             {
                 m_bWindowLoadCheckForPrev = true;
@@ -682,10 +692,12 @@ namespace VelviNor
                     this.Text = "Performance Chart";
                     this.Tag = "Performance Chart";
                     InitializeChartComponent();
-                    return;
                 }
-                m_nInstanceCount++;
-                InitializeChartComponent();
+                else
+                {
+                    m_nInstanceCount++;
+                    InitializeChartComponent();
+                }
             }
             #region Added For  BasicSecurity Ticker
             m_bIsBasicSecurity = true;
