@@ -169,6 +169,7 @@ namespace VelviNor
                         m_stInfoFeedLogOnResponse.UserPrivilegesResponseInfo.nNoOfRecord);
                         InitializeChartComponent();
                         m_PanelSymbolSearch.Visible = false;
+                        this.Icon = CCommonFunctions.GetIcon();
                         return;
                     }
                     // Counted only for windows that open with a scrip, never for the empty
