@@ -78,7 +78,7 @@ namespace VelviNor
                             }
                             if (l_strtickscan.Trim() == "0")
                             {
-                                l_strtickscan1 = "1";
+                                l_strtickscan = "1";
                             }
                             // When the primary indicator is one of these panel types, the moving
                             // averages come from NO_MOVAVG rather than the passed period. "1" adds
@@ -634,6 +634,7 @@ namespace VelviNor
                             // inserted.
                             l_strHAtempTemplate = l_strHAIndicator.Trim() + "" + l_strHAtempTemplate.Trim();
                             l_charttemplate = l_charttemplate.Insert(l_charttemplate.IndexOf("**INDICATOR**"), l_strHAtempTemplate.Trim());
+                            l_strHAIndicator = "";
                         }
 					}
                     // for study indicator
