@@ -918,8 +918,10 @@ namespace VelviNor
                 }
 
             }
-            catch (Exception)
+            catch (Exception objEx)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_SELECT_CHART, "SaveTrendLines()", objEx.Message, 1);
+                return -1;
             }
 
             return 0;
@@ -973,8 +975,10 @@ namespace VelviNor
                 }
 
             }
-            catch (Exception)
+            catch (Exception objEx)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_SELECT_CHART, "ClearTrendLines()", objEx.Message, 1);
+                return -1;
             }
 
             return 0;
