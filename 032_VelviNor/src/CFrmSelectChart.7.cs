@@ -17,7 +17,10 @@ namespace VelviNor
                 // Asks the chart page script for weekly bars over a one-year range. The order and
                 // types of these arguments must match what setDataMenuToApp expects.
                 object[] args = { "Weekly", "1Year", 1, 0 };
-                m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("setDataMenuToApp", args);
+                if (m_objWebBrowserChart.Document != null && m_objWebBrowserChart.Document.GetElementById("Chart") != null)
+                {
+                    m_objWebBrowserChart.Document.GetElementById("Chart").InvokeMember("setDataMenuToApp", args);
+                }
             }
         }
 
