@@ -607,8 +607,7 @@ namespace VelviNor
                             {
                                 // m_objRestoreSize and m_objLocation hold the bounds taken at the
                                 // start of the last drag or resize while the window was neither
-                                // maximized nor minimized. They start empty until such a drag
-                                // happens.
+                                // maximized nor minimized. The form's Load sets them first.
                                 this.Size = m_objRestoreSize;
                                 this.Location = m_objLocation;
                                 m_bMaximize = false;
@@ -747,7 +746,7 @@ namespace VelviNor
                             }
                         }
 
-                        else if ((int)m.WParam == SC_RESTORE)
+                        else if ((int)m.WParam == SC_RESTORE || (int)m.WParam == SC_RESTORE_CAPTION)
                         {
                             if (m_bMaximize)
                                 return;
