@@ -187,10 +187,14 @@ namespace VelviNor
                 l_objFrmConfig.m_eventProcessSpreadFormula += l_objFrmConfig_m_eventProcessSpreadFormula;
                 l_objFrmConfig.TopMost = true;
                 l_objFrmConfig.ShowDialog();
+                l_objFrmConfig.Dispose();
                 EnableDisableButtons();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREAD_CONFIG, "CreateSpreadFormula()", ex.Message,
+                                              45);
+                CTopMostMessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -318,7 +322,9 @@ namespace VelviNor
                 CFrmDataChoser l_objFrmPopUp = new CFrmDataChoser("CFrmSpreadConfig");
                 l_objFrmPopUp.StartPosition = FormStartPosition.CenterParent;
                 l_objFrmPopUp.TopMost = true;
-                if (DialogResult.OK != l_objFrmPopUp.ShowDialog())
+                DialogResult l_objPopUpResult = l_objFrmPopUp.ShowDialog();
+                l_objFrmPopUp.Dispose();
+                if (DialogResult.OK != l_objPopUpResult)
                 {
                     return 0;
                 }
@@ -573,6 +579,7 @@ namespace VelviNor
                     // three cases the form is cleared and the name is not added to the list.
                     if (WriteSpreadFileXML(l_strSymName) == -1)
                     {
+                        m_objScripDetailsHashTable.Clear();
                         Clear();
                         return;
                     }
@@ -585,8 +592,11 @@ namespace VelviNor
                 m_TxtBoxSymbolName.Text = "";
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                CErrorLog.WriteLog(TERMINAL_FILE_NAME_SPREAD_CONFIG, "m_BtnSave_Click()", ex.Message,
+                                              45);
+                CTopMostMessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -640,10 +650,10 @@ namespace VelviNor
                 XmlElement ELEMENT_FETCH;
                 // The writer only creates the file with an empty root element named after the
                 // symbol; it is closed and reloaded as an XmlDocument so the children can be
-                // appended. The symbol name must therefore be a valid XML element name, or the
-                // write throws and the catch below deletes the file.
+                // appended. The symbol name is encoded so that it always forms a valid XML element
+                // name.
                 XmlWriter xmlw = new XmlTextWriter(l_strFile, null);
-                xmlw.WriteStartElement(f_strSymbolName);
+                xmlw.WriteStartElement(XmlConvert.EncodeName(f_strSymbolName));
 
                 xmlw.Close();
                 l_xmlDoc.LoadXml(File.ReadAllText(l_strFile));
@@ -750,9 +760,9 @@ namespace VelviNor
                     {
                         string[] l_arrColFilenames = l_strFilename.Split('\\');
                         string l_strFileArr = l_arrColFilenames[l_arrColFilenames.Length - 1];
-                        // The name is cut at the first '.', so a file named "A.B.sp" is listed as
-                        // "A". Loading "A" would then look for "A.sp".
-                        string l_strFileWithoutExt = l_strFileArr.Remove(l_strFileArr.IndexOf('.'));
+                        // The name is cut at the last '.', so a file named "A.B.sp" is listed as
+                        // "A.B". Loading "A.B" then looks for "A.B.sp".
+                        string l_strFileWithoutExt = l_strFileArr.Remove(l_strFileArr.LastIndexOf('.'));
                         if (!m_ListBoxSymbols.Items.Contains(l_strFileWithoutExt) &&
                             m_ListBoxSymbols.Items.Count < 50)
                         {
@@ -1076,6 +1086,7 @@ namespace VelviNor
         {
             if (disposing)
             {
+                m_objToolTip.Dispose();
                 if (m_components != null)
                 {
                     m_components.Dispose();
