@@ -1215,12 +1215,18 @@ namespace TickerPlant_Tullett
         /// <returns>0</returns>
         public Int16 UpdateScripMasterIncrementalFileInfo(string f_strFileName)
         {
-            // The forward and spot ranges restart from zero for each file, so their getters
-            // describe the last file loaded.
+            // Every type's range restarts from zero for each file, so the getters describe the
+            // last file loaded.
             m_nMaxWDTempLastUpdatetime = 0;
             m_nMinWDTempLastUpdatetime = 0;
             m_nMaxSpotTempLastUpdatetime = 0;
             m_nMinSpotTempLastUpdatetime = 0;
+            m_nMaxMMTempLastUpdatetime = 0;
+            m_nMinMMTempLastUpdatetime = 0;
+            m_nMaxBondTempLastUpdatetime = 0;
+            m_nMinBondTempLastUpdatetime = 0;
+            m_nMaxFXOptionTempLastUpdatetime = 0;
+            m_nMinFXOptionTempLastUpdatetime = 0;
             bool f_bSymbol = false;
             m_strQueryString = "";
             FileStream l_objFileStream;
@@ -1253,6 +1259,8 @@ namespace TickerPlant_Tullett
                 l_objFileStream.Close();
             }
             l_objFileStream = new FileStream(l_strFileName, FileMode.Open, FileAccess.Read);
+            try
+            {
             byte[] l_byTemp = new byte[Marshal.SizeOf(typeof(tagInfoFeedTullettScripInfo))];
             // Each pass reads one fixed-size record into the same buffer. The file only lines up
             // record by record when its length is a whole multiple of the record size, which is
@@ -1264,6 +1272,8 @@ namespace TickerPlant_Tullett
                 // Unmanaged scratch memory for one record. It is released at the end of the same
                 // pass, so every path through the loop body has to reach that free.
                 IntPtr lptTrade = Marshal.AllocCoTaskMem(Marshal.SizeOf(l_objScripInfo));
+                try
+                {
                 Marshal.Copy(l_byTemp, 0, lptTrade, Marshal.SizeOf(l_objScripInfo));
                 // Turns the raw bytes into the structure using its marshalling layout. The buffer
                 // size comes from Marshal.SizeOf, so the layout and the file's record size must
@@ -1512,13 +1522,21 @@ namespace TickerPlant_Tullett
                         m_objDataReader.Dispose();
                     }
                 }
+                }
+                finally
+                {
                 // Frees the record's unmanaged block. This must stay after the last use of
                 // lptTrade in this pass.
                 Marshal.FreeCoTaskMem(lptTrade);
+                }
+            }
+            }
+            finally
+            {
+            l_objFileStream.Close();
             }
 
             // Returns 0 whatever happened to the individual records.
-            l_objFileStream.Close();
             return 0;
         }
      }
