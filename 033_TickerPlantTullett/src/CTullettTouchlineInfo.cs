@@ -458,6 +458,10 @@ namespace TickerPlant_Tullett
             {
                 m_objTullettFOREXFwdTouchlineInfo.CleanUp();
             }
+            if (m_objTullettFOREXSpotTouchlineInfo != null)
+            {
+                m_objTullettFOREXSpotTouchlineInfo.CleanUp();
+            }
             if (m_objTullettFXOptionTouchlineInfo != null)
             {
                 m_objTullettFXOptionTouchlineInfo.CleanUp();
