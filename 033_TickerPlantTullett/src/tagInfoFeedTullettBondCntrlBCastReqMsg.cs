@@ -23,7 +23,7 @@ namespace TickerPlant_Tullett
         /// The fixed capacity of 50 sets the message size. Changing SizeConst alters the byte
         /// layout the feed expects.
         /// </summary>
-        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedTullettBondProfileReq[] InfoFeedTullettBondProfileReq;
     }
 }
