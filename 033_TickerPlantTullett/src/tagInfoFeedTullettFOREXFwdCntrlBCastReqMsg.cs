@@ -20,7 +20,7 @@ namespace TickerPlant_Tullett
         /// All 50 slots are always present on the wire. Unused entries still have to be allocated
         /// so the message keeps its full size.
         /// </summary>
-        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedTullettFOREXFwdProfileReq[] InfoFeedTullettFOREXFwdProfileReq;
     }
 }
