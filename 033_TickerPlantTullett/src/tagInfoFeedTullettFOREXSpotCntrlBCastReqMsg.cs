@@ -19,7 +19,7 @@ namespace TickerPlant_Tullett
         /// The size is fixed at 50 entries. A request with more profiles has to be split across
         /// several messages of this type.
         /// </summary>
-        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedTullettFOREXSpotProfileReq[] InfoFeedTullettFOREXSpotProfileReq;
     }
 }
