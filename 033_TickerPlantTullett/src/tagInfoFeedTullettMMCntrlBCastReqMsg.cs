@@ -15,7 +15,7 @@ namespace TickerPlant_Tullett
 
         public System.Int32 NoOfRecords;
 
-        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.U1)]
+        [MarshalAsAttribute(UnmanagedType.ByValArray, SizeConst = 50, ArraySubType = UnmanagedType.Struct)]
         public tagInfoFeedTullettMMProfileReq[] InfoFeedTullettMMProfileReq;
     }
 }
