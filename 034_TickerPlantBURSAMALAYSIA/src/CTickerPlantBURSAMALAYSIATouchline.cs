@@ -121,7 +121,7 @@ namespace TickerPlant_BURSAMALAYSIA
             m_objTickerPlantBURSAMALAYSIAOHLC = new CTickerPlantBURSAMALAYSIAOHLC();
             m_objTickerPlantMsgHeader = new CTickerPlantMsgHeader();
             // Each text buffer is one byte longer than its stated width, e.g. 20 + 1 = 21.
-            // CopyFrom copies exactly these full lengths (21, 3), so any size change here must be
+            // CopyFrom copies exactly these full lengths (21, 3, 101), so any size change here must be
             // matched there, or Buffer.BlockCopy throws ArgumentException.
             m_btExchangeSymbol = new Byte[20 + 1];
             m_btOptionType = new Byte[2 + 1];
@@ -152,6 +152,8 @@ namespace TickerPlant_BURSAMALAYSIA
             Buffer.BlockCopy(f_objTickerPlantBURSAMALAYSIATouchline.m_btSymbol, 0, this.m_btSymbol, 0, 21);
             Buffer.BlockCopy(f_objTickerPlantBURSAMALAYSIATouchline.m_btExchangeSymbol, 0, this.m_btExchangeSymbol, 0, 21);
             Buffer.BlockCopy(f_objTickerPlantBURSAMALAYSIATouchline.m_btOptionType, 0, this.m_btOptionType, 0, 3);
+            Buffer.BlockCopy(f_objTickerPlantBURSAMALAYSIATouchline.m_btSymbolDescription, 0, this.m_btSymbolDescription, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantBURSAMALAYSIATouchline.m_btISIN, 0, this.m_btISIN, 0, 21);
             this.m_nPriceMultiplier = f_objTickerPlantBURSAMALAYSIATouchline.m_nPriceMultiplier;
             this.m_nStrikePriceMultiplier = f_objTickerPlantBURSAMALAYSIATouchline.m_nStrikePriceMultiplier;
             this.m_nContractExpiry = f_objTickerPlantBURSAMALAYSIATouchline.m_nContractExpiry;
