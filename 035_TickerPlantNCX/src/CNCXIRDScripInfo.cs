@@ -569,7 +569,10 @@ namespace TickerPlant_NCX
                         {
                             objTempsortedListForOption = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
                             objTempsortedListForOption = (SortedList<int, CTickerPlantNCXFAOScripInfo>)objtempSortedListCE[strSymbol];
-                            objTempsortedListForOption.Add(objTickerPlantNCXIRDScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate, objTickerPlantNCXIRDScripInfo);
+                            if (!objTempsortedListForOption.ContainsKey(objTickerPlantNCXIRDScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate))
+                            {
+                                objTempsortedListForOption.Add(objTickerPlantNCXIRDScripInfo.m_objTickerPlantScripDetail.m_nExpiryDate, objTickerPlantNCXIRDScripInfo);
+                            }
                             objtempSortedListCE[strSymbol] = objTempsortedListForOption;
                         }
                         else
@@ -673,6 +676,11 @@ namespace TickerPlant_NCX
             catch (Exception e)
             {
                 CErrorLog.WriteLog("NCXScripInfo.cs", " GetContractTypeRecordsWithSymbol()", e.Message, enErrorHandler.enEH_ER_ERROR);
+                if (m_objDataReader != null && !m_objDataReader.IsClosed)
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
                 return (Int16)(-1);
             }
             return 0;
