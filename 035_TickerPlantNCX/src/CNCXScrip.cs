@@ -435,12 +435,11 @@ namespace TickerPlant_NCX
 
             //Open the File
             l_objFileStream = new FileStream(f_strFilePath, FileMode.Open, FileAccess.Read);
-            // The record size is the struct's marshalled size. A short final read still gets
-            // processed, with bytes left over from the previous record in the unfilled part of the
-            // buffer.
+            // The record size is the struct's marshalled size. A short final read ends the loop
+            // and is not processed.
             byte[] l_btBuffer = new byte[Marshal.SizeOf(new tagInfoFeedNCXFAOScripInfo())];
 
-            while (l_objFileStream.Read(l_btBuffer, 0, l_btBuffer.Length) > 0)
+            while (l_objFileStream.Read(l_btBuffer, 0, l_btBuffer.Length) == l_btBuffer.Length)
             {
                 //fill the Metadata Structure
                 tagInfoFeedNCXFAOScripInfo objtagInfoFeedNCXFAOScripInfo1 = new tagInfoFeedNCXFAOScripInfo();
@@ -484,10 +483,14 @@ namespace TickerPlant_NCX
                     m_strQueryString = "delete  from " + l_strIRDTableName + " where nFTCode = " + objtagInfoFeedNCXFAOScripInfo1.ScripDetail.FTCode + " and sSymbol = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objtagInfoFeedNCXFAOScripInfo1.ScripDetail.Symbol) + "'" + " and  nExpDate = " + objtagInfoFeedNCXFAOScripInfo1.ScripDetail.ExpiryDate + "and nStkPrice = " + objtagInfoFeedNCXFAOScripInfo1.ScripDetail.StrikePrice + "  and sOptType = '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objtagInfoFeedNCXFAOScripInfo1.ScripDetail.OptionType) + "'";
 
                 }
+                else
+                {
+                    Marshal.FreeCoTaskMem(ptr);
+                    continue;
+                }
 
-                // If the record is neither FUTIDX nor FUTIRD, the query string keeps the previous
-                // record's statement (or is empty on the first record), and that statement runs
-                // again here.
+                // A record that is neither FUTIDX nor FUTIRD is skipped above, so only its own
+                // delete statement runs here.
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
                 if (m_objDataReader != null)
                 {
@@ -634,8 +637,7 @@ namespace TickerPlant_NCX
 
             string l_strExpiryDay = "";
 
-            // These buffers are reused across rows and never cleared, so a shorter value leaves
-            // the tail of a longer earlier value in the bytes passed to CreateKey.
+            // These buffers are reused across rows and are cleared before each row is copied in.
             byte[] btInstrumnetName = new byte[7];
             byte[] btOptionType = new byte[3];
             object l_objInsType = 35;
@@ -665,6 +667,8 @@ namespace TickerPlant_NCX
                     {
                         l_nToken = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
                         l_strInstrumentName = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstName")).ToString().Trim();
+                        Array.Clear(btInstrumnetName, 0, btInstrumnetName.Length);
+                        Array.Clear(btOptionType, 0, btOptionType.Length);
                         Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstName")).ToString().Trim()), 0, btInstrumnetName, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstName")).ToString().Trim().Length);
                         Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sOptType")).ToString().Trim()), 0, btOptionType, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sOptType")).ToString().Trim().Length);
 
@@ -721,6 +725,8 @@ namespace TickerPlant_NCX
                         if (-1 == CNCXFAOScripInfo.CreateKey(CSEGMENT_NCXFAO, NCX_FUTIDX, l_nToken, btInstrumnetName, (int)l_nExpiryDate, l_nStrikePrice, btOptionType, ref l_strKey))
                         {
                             CErrorLog.WriteLog("NCXScripInfo.cs", " InitializeScripMasterFileInfoForSymbolSearch()", "CNCXFAOTouchlineDetail.CreateKey() Failed.", LOG_ERROR);
+                            m_objDataReader.Close();
+                            m_objDataReader.Dispose();
                             return (ERROR);
                         }
 
@@ -785,6 +791,8 @@ namespace TickerPlant_NCX
                         }
                     }
                 }
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
 
             return (SUCCESS);
