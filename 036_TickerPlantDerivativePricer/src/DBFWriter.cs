@@ -120,7 +120,7 @@ namespace TickerPlant_DerivativePricer
                         l_strSelctQuery = "select * from DealInfo where sDealID = ?";
 
                         l_objOleDbReadAdapter = new OleDbDataAdapter(l_strSelctQuery, m_objOleDbConnection);
-                        l_objOleDbReadAdapter.SelectCommand.Parameters.AddWithValue("@sDealID", f_objDealInfo.DealID.ToString());
+                        l_objOleDbReadAdapter.SelectCommand.Parameters.AddWithValue("@sDealID", f_objDealInfo.DealID ?? String.Empty);
 
                         l_objReadDataSet = new DataSet();
 
@@ -169,7 +169,7 @@ namespace TickerPlant_DerivativePricer
                         }
                         else
                         {
-                            f_strMessage = "Deal ID " + f_objDealInfo.DealID.ToString() + " already exits in File";
+                            f_strMessage = "Deal ID " + f_objDealInfo.DealID + " already exits in File";
                         }
                     }
                 }
@@ -181,6 +181,7 @@ namespace TickerPlant_DerivativePricer
             {
                 // Any failure, including an open or a query error, is logged and reported as -1.
                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DBFWRITER, " WriteDataToFile()", ex.Message, (short)51);
+                CloseConnection();
 
                 return -1;
             }
@@ -265,6 +266,7 @@ namespace TickerPlant_DerivativePricer
             }
             catch (Exception objException)
             {
+                CloseConnection();
                 return -1;
             }
         }
@@ -337,6 +339,7 @@ namespace TickerPlant_DerivativePricer
             catch (Exception ex)
             {
                 TickerPlant_Common.CErrorLog.WriteLog(TERMINAL_FILE_NAME_DBFWRITER, "ReadDataFromFile()", ex.Message, (short)51);
+                CloseConnection();
                 return -1;
             }
         }
@@ -379,16 +382,15 @@ namespace TickerPlant_DerivativePricer
 
                 if (File.Exists(l_strFileName))
                 {
-                    strQueryString = "select * from " + sDealID + "_DealMarketValue where sDealID = ?";
+                    strQueryString = "select * from " + sDealID + "_DealMarketValue";
 
                     objDBFAdapter = new OleDbDataAdapter(strQueryString, m_objOleDbConnection);
-                    objDBFAdapter.SelectCommand.Parameters.AddWithValue("@sDealID", sDealID ?? String.Empty);
 
                     DataSet l_objDataSet = new DataSet();
 
                     objDBFAdapter.Fill(l_objDataSet);
 
-                    if (l_objDataSet.Tables[0].Rows.Count == 0)
+                    if (l_objDataSet.Tables[0].Rows.Count > 0)
                     {
                         f_dtMarketValue = l_objDataSet.Tables[0];
                     }
@@ -398,6 +400,7 @@ namespace TickerPlant_DerivativePricer
             }
             catch (Exception objException)
             {
+                CloseConnection();
                 return -1;
             }
         }
