@@ -233,7 +233,7 @@ namespace TickerPlant_BSECOM
             // When the flag is false, the target is left untouched, yet 0 is still returned.
             if (f_bNoMDFlag == true)
             {
-                // Every exception inside this block is swallowed and the method still returns 0.
+                // Every exception inside this block is caught and the method then returns -1.
                 // If a copy throws part way, for example a Buffer.BlockCopy on a short or null
                 // array, the target keeps the fields set before the failure and older values in
                 // the rest.
@@ -342,9 +342,10 @@ namespace TickerPlant_BSECOM
                 }
                 catch (Exception)
                 {
+                    return (-1);
                 }
             }
-            // Reached with 0 both on success and after a swallowed exception.
+            // Reached with 0 on success, or when the flag is false.
             return 0;
         }
         /// <summary>
