@@ -71,11 +71,11 @@ namespace TickerPlant_NSECOM
             // figure is passed through unchanged.
             if (f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice > 0)
             {
-                // The 52-week high only moves up when a stored high exists. With a stored 1500 and
-                // today's high 1620, the result is 1620. With a stored 1700, it stays 1700. With a
-                // stored 0, it stays 0 even though today's high is positive, so a contract with no
-                // history keeps a zero high.
-                if ((0 != (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice)) && (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice))
+                // The 52-week high only moves up, or takes today's high when no stored high exists.
+                // With a stored 1500 and today's high 1620, the result is 1620. With a stored 1700,
+                // it stays 1700. With a stored 0, today's high is taken, so a contract with no
+                // history gets today's high.
+                if ((0 == (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice)) || (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice))
                 {
                     f_objTickerPlantNSECOMFAOTouchline.m_nWeek52HighPrice = f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice;
                 }
@@ -94,9 +94,9 @@ namespace TickerPlant_NSECOM
             if (f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice > 0)
             {
                 // The 52-week low mirrors the high. With a stored 900 and today's low 850, the
-                // result is 850. With a stored 800, it stays 800. A stored 0 is kept as 0 and is
-                // never replaced by today's low.
-                if ((0 != (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice)) && (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice))
+                // result is 850. With a stored 800, it stays 800. A stored 0 is replaced by
+                // today's low.
+                if ((0 == (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice)) || (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice))
                 {
                     f_objTickerPlantNSECOMFAOTouchline.m_nWeek52LowPrice = f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice;
                 }
@@ -178,7 +178,7 @@ namespace TickerPlant_NSECOM
                     Buffer.BlockCopy(f_stInfoFeedNSECOMFAOTouchline.Symbol, 0, f_objTickerPlantNSECOMFAOTouchline.m_btSymbol, 0, 11);
                     if (f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice > 0)
                     {
-                        if ((0 != (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice)) && (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice))
+                        if ((0 == (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice)) || (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice < f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice))
                         {
                             f_objTickerPlantNSECOMFAOTouchline.m_nWeek52HighPrice = f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nHighPrice;
                         }
@@ -194,7 +194,7 @@ namespace TickerPlant_NSECOM
 
                     if (f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice > 0)
                     {
-                        if ((0 != (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice)) && (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice))
+                        if ((0 == (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice)) || (f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice > f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice))
                         {
                             f_objTickerPlantNSECOMFAOTouchline.m_nWeek52LowPrice = f_objTickerPlantNSECOMFAOTouchline.m_objTickerPlantNSECOMFAOOHLC.m_nLowPrice;
                         }

@@ -41,6 +41,10 @@ namespace Tests.NSECOM
         public void TouchlineWidensTheStoredYearRangeAndIsReadBackByContract()
         {
             CNSECOMDataInfo objDataInfo = new CNSECOMDataInfo();
+            // a contract with no stored year range yet takes today's high and low
+            CTickerPlantNSECOMFAOTouchline objNoHistory = new CTickerPlantNSECOMFAOTouchline();
+            Assert.Equal(0, objDataInfo.ConvertStructToClassInfo(Touchline(6320, 6350), objNoHistory, true));
+            Assert.Equal(new[] { 6350, 5950 }, new[] { objNoHistory.m_nWeek52HighPrice, objNoHistory.m_nWeek52LowPrice });
             tagInfoFeedNSECOMFAOAdditionalInfo stAdditional = new tagInfoFeedNSECOMFAOAdditionalInfo
             {
                 InfoFeedMsgHeader = Header(), FTCode = 21, Instrument = Bytes("FUTCOM", 7), Symbol = Bytes("GOLDM", 11),
