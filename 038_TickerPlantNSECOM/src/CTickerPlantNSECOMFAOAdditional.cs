@@ -107,9 +107,8 @@ namespace TickerPlant_NSECOM
         }
         /// <summary>
         /// Deep copy into existing buffers and entries; the source must come from this constructor
-        /// or have buffers at least as large, or BlockCopy throws. m_nWeekTotalTradedQty,
-        /// m_nWeekHighPrice and the other week, month and WAP fields are not copied and keep their
-        /// old values.
+        /// or have buffers at least as large, or BlockCopy throws. The week, month and WAP fields
+        /// are copied as well.
         /// </summary>
         public void CopyFrom(CTickerPlantNSECOMFAOAdditional f_objTickerPlantNSECOMFAOAdditional)
         {
@@ -132,6 +131,16 @@ namespace TickerPlant_NSECOM
             Buffer.BlockCopy(f_objTickerPlantNSECOMFAOAdditional.m_btSymbol, 0, m_btSymbol, 0, NSECOMConstants.INFOFEED_NSECOMFAO_SYMBOL_LENGTH + 1);
             Buffer.BlockCopy(f_objTickerPlantNSECOMFAOAdditional.m_btCommSpecs, 0, m_btCommSpecs, 0, NSECOMConstants.INFOFEED_NSECOM_FAO_COMSPECS_TYPE + 1);
             m_nPrevOpenInterest = f_objTickerPlantNSECOMFAOAdditional.m_nPrevOpenInterest;
+            m_nPrevWAP = f_objTickerPlantNSECOMFAOAdditional.m_nPrevWAP;
+            m_nPrevSettlementPrice = f_objTickerPlantNSECOMFAOAdditional.m_nPrevSettlementPrice;
+            m_nPrevNoOfTrades = f_objTickerPlantNSECOMFAOAdditional.m_nPrevNoOfTrades;
+            m_nWeekTotalTradedQty = f_objTickerPlantNSECOMFAOAdditional.m_nWeekTotalTradedQty;
+            m_nWeekTotalTradeValue = f_objTickerPlantNSECOMFAOAdditional.m_nWeekTotalTradeValue;
+            m_nWeekClosePrice = f_objTickerPlantNSECOMFAOAdditional.m_nWeekClosePrice;
+            m_nWeekHighPrice = f_objTickerPlantNSECOMFAOAdditional.m_nWeekHighPrice;
+            m_nWeekLowPrice = f_objTickerPlantNSECOMFAOAdditional.m_nWeekLowPrice;
+            m_nMonthHighPrice = f_objTickerPlantNSECOMFAOAdditional.m_nMonthHighPrice;
+            m_nMonthLowPrice = f_objTickerPlantNSECOMFAOAdditional.m_nMonthLowPrice;
             m_nWeek52HighPrice = f_objTickerPlantNSECOMFAOAdditional.m_nWeek52HighPrice;
             m_nWeek52LowPrice = f_objTickerPlantNSECOMFAOAdditional.m_nWeek52LowPrice;
             m_nPrevHighPrice = f_objTickerPlantNSECOMFAOAdditional.m_nPrevHighPrice;
