@@ -12,6 +12,7 @@ namespace TickerPlant_NSECOM
         public byte[] m_btMessageString;
         public CTickerPlantNSECOMFAOMarketMessageInfo()
         {
+            m_objTickerPlantMsgHeader = new CTickerPlantMsgHeader();
             // One byte beyond the 240-byte maximum message length, 241 in all.
             m_btMessageString = new byte[NSECOMConstants.INFOFEED_NSECOMFAO_MARKET_MESSAGE_INFO_MAX_MESSAGE_STRING_LEN + 1];
         }
