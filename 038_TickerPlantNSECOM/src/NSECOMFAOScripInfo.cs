@@ -333,9 +333,8 @@ namespace TickerPlant_NSECOM
                 l_strOptionType = "XX";
             }
 
-            // This overload reads NCXFAOScripMaster and selects the multiplier and rate-unit
-            // columns. It is not the NSECOMInfoMaster table that the other lookups use.
-            m_strQueryString = "select ninsttype,nftcode, ntoken, nasstoken, sinstname, ssymbol, nexpdate, nstrkprice, sopttype,markettype,nPrcMulti, nConMulti, sRateUnit,  ticksize,freezeq, baseprice, localtime from NCXFAOScripMaster" +
+            // This overload reads NSECOMInfoMaster, the same table that the other lookups use.
+            m_strQueryString = "select ninsttype,nftcode, ntoken, nasstoken, sinstname, ssymbol, nexpdate, nstrkprice, sopttype,markettype, ticksize,freezeq, baseprice, localtime from NSECOMInfoMaster" +
                         " where ssymbol like '" + l_strSymbol +
                         "' and ( nexpdate = " + l_nExpiryDate + " or 0 = " + l_nExpiryDate +
                         ")  and (sopttype like '" + l_strOptionType + "' or '' = '" + l_strOptionType +
@@ -368,9 +367,8 @@ namespace TickerPlant_NSECOM
                           m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sopttype")).ToString().Trim().Length);
 
                     l_objTickerPlantNSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_nTickSize = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ticksize"));
-                    // Here freezeq is read with GetInt32, while the other loaders read it with
-                    // GetDouble.
-                    l_objTickerPlantNSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_nFreezeQuantity = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("freezeq"));
+                    // Here freezeq is read with GetDouble, as in the other loaders.
+                    l_objTickerPlantNSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_nFreezeQuantity = m_objDataReader.GetDouble(m_objDataReader.GetOrdinal("freezeq"));
                     l_objTickerPlantNSECOMFAOScripInfo.m_objTickerPlantScripDetail.m_nBasePrice = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("baseprice"));
 
                     // Every matching row is added, whatever its instrument type, with no grouping
@@ -771,6 +769,8 @@ namespace TickerPlant_NSECOM
                         AddUpdateExpiryHashForMktEye(l_strSymbol, l_nExpiryDate);
                     }
                 }
+                l_objReader.Close();
+                l_objReader.Dispose();
             }
 
             return 0;
@@ -1171,6 +1171,8 @@ namespace TickerPlant_NSECOM
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)
             {
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     f_objGetQuoteScripDataInfo.m_nTickSize = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ticksize"));
@@ -1189,16 +1191,19 @@ namespace TickerPlant_NSECOM
                         // unit is "KG". A shorter value throws out of this method, because nothing
                         // here catches it.
                         l_strCommQuoteUnit = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("comspecs")).ToString().Trim();
-                        // The copy length comes from the trimmed field, but the bytes come from
-                        // the untrimmed one. With " KG ", the copy takes 2 bytes, which gives "
-                        // K".
-                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(l_strCommQuoteUnit.Split(';')[3]), 0, f_objGetQuoteScripDataInfo.m_btPriceQuoteUnit, 0,
+                        // The field is trimmed both for the bytes and for the copy length, so
+                        // " KG " gives "KG".
+                        Buffer.BlockCopy(Encoding.ASCII.GetBytes(l_strCommQuoteUnit.Split(';')[3].Trim()), 0, f_objGetQuoteScripDataInfo.m_btPriceQuoteUnit, 0,
                          l_strCommQuoteUnit.Split(';')[3].ToString().Trim().Length);
                      
                       f_objGetQuoteScripDataInfo.m_nMarketLot =Convert.ToInt32 (l_strCommQuoteUnit.Split(';')[1]);      
                 }
-                m_objDataReader.Close();
-                m_objDataReader.Dispose();
+                }
+                finally
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
             }
             return 0;
         }
@@ -1257,7 +1262,7 @@ namespace TickerPlant_NSECOM
                          "and nstrkprice = " + f_nStrikePrice +
                          " and  nexpdate = " + f_nExpiryDate +
                           "  and (sopttype like '" + l_strOptionType + "' or '' = '" + l_strOptionType +
-                         "') and sinstname like '" + l_strInstrument + "'";
+                         "') and sinstname like '" + l_strInstrument + "' and ssymbol= '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) + "'";
 
                 l_objReader = (OleDbDataReader)l_objDataLayer.ExecuteQuery(l_strQuery);
 

@@ -118,6 +118,29 @@ namespace Tests.OleDb
             }
         }
 
+        // An NSE commodity portfolio scrip is looked up in the NSE commodity master.
+        [Fact]
+        public void NseCommodityPortfolioScripIsFoundInItsOwnMaster()
+        {
+            MasterTable.OpenDataLayer();
+            MasterTable.Write("NSECOMInfoMaster", "ninsttype N 5 0, nftcode N 10 0, ntoken N 10 0, nasstoken N 10 0, sinstname C 6 0, ssymbol C 10 0, " +
+                "nexpdate N 10 0, nstrkprice N 10 0, sopttype C 2 0, markettype C 1 0, ticksize N 10 0, freezeq N 10 0, baseprice N 10 0, localtime N 10 0",
+                new object[] { 1, 21, 21, 20, "FUTCOM", "GOLDM", 1800, 0, "XX", "N", 100, 5000, 6300, 1000 });
+            try
+            {
+                CTickerPlantPortFolioInfo objPortfolio = new CTickerPlantPortFolioInfo
+                    { m_btCodeSymbol = Bytes("GOLDM", 11), m_btInstrument = Bytes("FUTCOM", 7), m_btOptionType = Bytes("XX", 3), m_nExpiryDate = 1800 };
+                CLINKLIST lstScrips = null;
+                Assert.Equal(0, new TickerPlant_NSECOM.NSECOMFAOScripInfo().GetNSECOMFAOScrip(objPortfolio, ref lstScrips));
+                Assert.Equal(1, lstScrips.GetNoOfNodes());
+                Assert.Equal(21, ((TickerPlant_NSECOM.CTickerPlantNSECOMFAOScripInfo)lstScrips.GetNode(0)).m_objTickerPlantScripDetail.m_nFTCode);
+            }
+            finally
+            {
+                File.Delete(MasterTable.FOLDER + "\\NSECOMInfoMaster.dbf");
+            }
+        }
+
         // The quick watch's NSE WDM issues: an issuer chosen with the issuer type ALL keeps its issuer filter.
         [Fact]
         public void WdmIssuesOfAnIssuerWithTheIssuerTypeAllAreThatIssuersOnly()
