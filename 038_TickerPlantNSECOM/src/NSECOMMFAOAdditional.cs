@@ -99,7 +99,7 @@ namespace TickerPlant_NSECOM
 		}
 		public static short CreateKey (int f_nSegmentId ,int f_nInstrumentType ,int f_nFTCode  ,byte[] f_btInstrument ,byte[] f_btSymbol , int f_nExpiryDate, int f_nStrikePrice,byte f_btMarketType ,byte[] f_btoptionType,ref string f_strNSECOMFAOScripKey )
 		{
-			f_strNSECOMFAOScripKey = f_nSegmentId + "|" + f_nInstrumentType + "|" + f_nFTCode + "|" + CCommonFunctions.RemoveTrailingNullChar(f_btInstrument) + "|" + CCommonFunctions.RemoveTrailingNullChar(f_btSymbol) + "|" + f_nExpiryDate + "|" + f_nStrikePrice + "|" + CCommonFunctions.RemoveTrailingNullChar(f_btoptionType);
+			f_strNSECOMFAOScripKey = f_nSegmentId + "|" + f_nInstrumentType + "|" + f_nFTCode + "|" + CCommonFunctions.RemoveTrailingNullChar(f_btInstrument) + "|" + CCommonFunctions.RemoveTrailingNullChar(f_btSymbol) + "|" + f_nExpiryDate + "|" + f_nStrikePrice + "|" + f_btMarketType + "|" + CCommonFunctions.RemoveTrailingNullChar(f_btoptionType);
 			return 0;
 		}
 		private short IsKeyExist(string f_strNSECOMFAOScripKey)
