@@ -194,6 +194,8 @@ namespace TickerPlant_NSECOM
 			m_objDataReader =(OleDbDataReader) m_objDataLayer.ExecuteQuery (m_strQueryString);
 			if (m_objDataReader != null )
 			{
+				try
+				{
 				while (m_objDataReader.Read())
 				{
 					CTickerPlantNSECOMFAOScripInfo l_objTickerPlantNSECOMFAOScripInfo = new CTickerPlantNSECOMFAOScripInfo ();
@@ -214,9 +216,12 @@ namespace TickerPlant_NSECOM
 
 					f_objFilteredLinkList.AddNode (l_objTickerPlantNSECOMFAOScripInfo);
 				}
-
+				}
+				finally
+				{
 				m_objDataReader.Close();
                 m_objDataReader.Dispose();
+				}
 			}
 			return 0;
 		}
