@@ -95,7 +95,7 @@ namespace TickerPlant_DGCX
         public int m_nLifeTimeLowPrice;
         
         /// <summary>
-        /// Allocated in the constructor, but CopyFrom does not copy it.
+        /// Allocated in the constructor and filled by CopyFrom.
         /// </summary>
         public byte[] m_btCommodityGroup;//char(27)
         public int m_nContractType;
@@ -193,9 +193,7 @@ namespace TickerPlant_DGCX
 
 
 
-            // Only these seven byte arrays are copied. m_btCommodityGroup, m_btDescription,
-            // m_btUnderlyingGroup and m_btDisplaySymbol keep their earlier contents, as do
-            // m_nTPPrecision and m_nMarketLot.
+            // These byte arrays are copied, together with m_nTPPrecision and m_nMarketLot.
             Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btSymbol, 0, m_btSymbol, 0, 11);
             Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btOptionType, 0, m_btOptionType, 0, 3);
             Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btLTT, 0, m_btLTT, 0, 21);
@@ -206,6 +204,12 @@ namespace TickerPlant_DGCX
             Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btUnderlyingContract, 0, m_btUnderlyingContract, 0, 21);
             Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btInstrumentName, 0, m_btInstrumentName, 0, 7);
             Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btSeries, 0, m_btSeries, 0, 3);
+            Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btCommodityGroup, 0, m_btCommodityGroup, 0, 27);
+            Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btDescription, 0, m_btDescription, 0, 101);
+            Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btUnderlyingGroup, 0, m_btUnderlyingGroup, 0, 27);
+            Buffer.BlockCopy(f_objTickerPlantDGCXTouchline.m_btDisplaySymbol, 0, m_btDisplaySymbol, 0, 31);
+            m_nTPPrecision = f_objTickerPlantDGCXTouchline.m_nTPPrecision;
+            m_nMarketLot = f_objTickerPlantDGCXTouchline.m_nMarketLot;
            
             // Both sides must hold 5 entries. The constructor allocates exactly 5, so a source
             // whose array was replaced by a shorter one throws IndexOutOfRangeException here.
@@ -466,8 +470,7 @@ namespace TickerPlant_DGCX
             m_btInstrumentName=new byte[7];
             m_btSeries=new byte[3];
             m_objTickerPlantDGCXBestBuySell=new CTickerPlantDGCXBestBuySell ();
-            // m_btDescription is allocated but CopyFrom does not copy it, and m_nContractType is
-            // not copied either.
+            // m_btDescription is allocated here and CopyFrom copies it, along with m_nContractType.
             m_btDescription = new byte[101];
         }
 
@@ -492,6 +495,8 @@ namespace TickerPlant_DGCX
             Buffer.BlockCopy(f_objTickerPlantDGCXFAONOMDTouchline.m_btSeries, 0, m_btSeries, 0, 3);
             Buffer.BlockCopy(f_objTickerPlantDGCXFAONOMDTouchline.m_btSymbol, 0, m_btSymbol, 0, 11);
             Buffer.BlockCopy(f_objTickerPlantDGCXFAONOMDTouchline.m_btUnderlyingContract, 0, m_btUnderlyingContract, 0, 21);
+            Buffer.BlockCopy(f_objTickerPlantDGCXFAONOMDTouchline.m_btDescription, 0, m_btDescription, 0, 101);
+            m_nContractType = f_objTickerPlantDGCXFAONOMDTouchline.m_nContractType;
 
             m_nATP = f_objTickerPlantDGCXFAONOMDTouchline.m_nATP;
             m_nExpiryDate = f_objTickerPlantDGCXFAONOMDTouchline.m_nExpiryDate;
