@@ -597,7 +597,7 @@ namespace TickerPlant_DGCX
     {
         public TickerPlant_Common.tagInfoFeedMsgHeader InfoFeedMsgHeader;
         public int NumberOfRecords;
-        tagInfoFeedDGCXScripDetail ScripDetail;
+        public tagInfoFeedDGCXScripDetail ScripDetail;
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
