@@ -1389,11 +1389,16 @@ namespace TickerPlant_MCX
 			{
 				case "OPTFUT":
 					{
-						if (-1 == m_objMCXScripInfo.GetMCXFAOStrikePriceForExpiryDate(f_strSymbol, f_strInstrument, f_strOptionType, f_nExpiryDate, ref f_ArrayListStrikePrice))
+						Monitor.Enter(m_objMREMCXFAOScrip);
+						try
 						{
-							CErrorLog.WriteLog("MCXDataInfo.cs", " GetMCXFAOStrikePrice()", "m_objMCXFAOScripInfo.GetMCXFAOStrikePrice() Failed.", (short)ENUM_ERROR_LOG_SEVERITY.ERRORLOG);
-							return -1;
+							if (-1 == m_objMCXScripInfo.GetMCXFAOStrikePriceForExpiryDate(f_strSymbol, f_strInstrument, f_strOptionType, f_nExpiryDate, ref f_ArrayListStrikePrice))
+							{
+								CErrorLog.WriteLog("MCXDataInfo.cs", " GetMCXFAOStrikePrice()", "m_objMCXFAOScripInfo.GetMCXFAOStrikePrice() Failed.", (short)ENUM_ERROR_LOG_SEVERITY.ERRORLOG);
+								return -1;
+							}
 						}
+						finally { Monitor.Exit(m_objMREMCXFAOScrip); }
 						break;
 					}
 			}
