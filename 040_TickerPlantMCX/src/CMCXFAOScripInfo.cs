@@ -218,6 +218,12 @@ namespace TickerPlant_MCX
                 {
                     while (m_objDataReader.Read())
                     {
+                        // Each table read fills a new object, so an entry already cached under
+                        // another key is never written over.
+                        if (lt_nResult == 0)
+                        {
+                            f_objTickerPlantMCXScripInfo = new CTickerPlantMCXScripInfo();
+                        }
                         f_objTickerPlantMCXScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 2;
                         f_objTickerPlantMCXScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 1;
                         f_objTickerPlantMCXScripInfo.m_objScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
@@ -276,9 +282,9 @@ namespace TickerPlant_MCX
                         // Without the check, Hashtable.Add would throw on the second row.
                         if (!m_objMCXFAOScripInfoHashtable.Contains(l_strMCXFAOScripKey))
                         {
-                            // Stores the instance the caller passed in, not a new one. The cache
-                            // and the caller share one object, and the key holds only the first
-                            // row read for it.
+                            // Stores the instance filled for this key, which the caller now holds
+                            // too. The cache and the caller share one object, and the key holds
+                            // only the first row read for it.
                             m_objMCXFAOScripInfoHashtable.Add(l_strMCXFAOScripKey, f_objTickerPlantMCXScripInfo);
                         }
                     }
@@ -834,6 +840,7 @@ namespace TickerPlant_MCX
                     lt_objTargetRefference.m_objScripDetail.m_nDeliveryStartDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nDelvStDt"));
                     lt_objTargetRefference.m_objScripDetail.m_nDeliveryEndDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nDelvEndDt"));
                     lt_objTargetRefference.m_objScripDetail.m_nIndexFlag = (short)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nIndexFlg"));
+                    lt_objTargetRefference.m_objScripDetail.m_nLastModifiedDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nLstModDt"));
                     Buffer.BlockCopy(ASCIIEncoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstInfo")).ToString().Trim()), 0, lt_objTargetRefference.m_objScripDetail.m_btInstrumentInfo, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sInstInfo")).ToString().Trim().Length);
                     lt_objTargetRefference.m_objScripDetail.m_nMinimumLot = (short)m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nMinLot"));
                     lt_objTargetRefference.m_objScripDetail.m_nTenderPeriodStartDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nTendStDt"));
@@ -881,7 +888,10 @@ namespace TickerPlant_MCX
                             lt_SortedListexpiry = new SortedList<int, CTickerPlantMCXScripInfo>();
                             lt_SortedListexpiry = (SortedList<int, CTickerPlantMCXScripInfo>)lt_ObjHashtable[lt_strSymbol];
                             //expiryDate is the key
-                            lt_SortedListexpiry.Add(lt_objTargetRefference.m_objScripDetail.m_nOriginalExpiryDate, lt_objTargetRefference);
+                            if (!lt_SortedListexpiry.ContainsKey(lt_objTargetRefference.m_objScripDetail.m_nOriginalExpiryDate))
+                            {
+                                lt_SortedListexpiry.Add(lt_objTargetRefference.m_objScripDetail.m_nOriginalExpiryDate, lt_objTargetRefference);
+                            }
                             lt_ObjHashtable[lt_strSymbol] = lt_SortedListexpiry;
 
                         }
@@ -1662,11 +1672,10 @@ namespace TickerPlant_MCX
             // An empty strike means 0, so the query then looks for rows with strike 0.
             if (f_strStrikePrice.Trim() != "")
             {
-                f_nStrikePrice = Convert.ToDouble(f_strStrikePrice) * 100;
+                f_nStrikePrice = Math.Round(Convert.ToDouble(f_strStrikePrice) * 100);
             }
-            // The double is placed in the SQL with its default formatting. A whole value such as
-            // 1250 prints as "1250", while a result like 1250.0000000001 from binary rounding
-            // would print its fraction and then match no row.
+            // The double is placed in the SQL with its default formatting. The scaled value is
+            // rounded to a whole number above, so a value such as 1250 prints as "1250".
             m_strQueryString = "select nSegmentId,nMsgCatgry,nInstType,nMsgCode,nMsgTimeSt,sMsgVerson,nMsgLength ,nFTCode ,nInstIdnt ,sInstCode ,nMCXInst ,nPerTrd ,nConStDt ,nLstTrdDt ,nLotSize ,nTickSize ,sInstDesc ,nDelvStDt , nDelvEndDt ,nIndexFlg ,nDafltInx ,nGrpIndex ,nFeedFlg ,nLstModDt ,sInstDel ,sInstInfo ,nMinLot ,nTendStDt ,nTendEndDt ,sCommGrp ,sNmUndComm ,nIdntUnder ,sInstName ,nOrgExDt ,nStkPrice ,sOptType,nCALevel,sPrcQUnit,nPrcQQty ,nTermsDPR ,nDPR ,nTnderInd ,nSettMeth ,nTermsMrg ,nMrgRate ,nBasePrice ,nMaxSTQty ,nMaxSTVal ,nNearID ,nFarId ,sTradUnit,nTrdUFact ,sDelUnit,nPrcNum ,sSpeci,nPrcDenom ,nGnrNumer ,nGnrDenom ,nLstUTm ,sContMoth from MCXFAOScripMaster  where sInstCode = '" + EscapeSingleQuote(f_strSymbol) + "' and nOrgExDt = " + f_nExpiryDate + " and nStkPrice = " + f_nStrikePrice + " and sOptType = '" + EscapeSingleQuote(f_sOptionType) + "'";
             m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
             if (m_objDataReader != null)

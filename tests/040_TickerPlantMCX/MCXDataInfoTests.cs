@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text;
 using TickerPlant_Common;
 using TickerPlant_MCX;
@@ -85,6 +86,27 @@ namespace Tests.MCX
             Assert.Equal(5090, objRead.m_objTickerPlantMCXBestBid[2].m_nBestBidRate);
             Assert.Equal(40, objRead.m_objTickerPlantMCXBestAsk[2].m_nBestAskVolume);
             Assert.Equal(-1, objDataInfo.GetMCXSpotTouchlineRecord(11, 78, new CTickerPlantMCXTouchline()));
+        }
+
+        [Fact]
+        public void LookingUpAnotherContractWithTheSameObjectLeavesTheFirstCached()
+        {
+            // the shipped MCX futures master: GOLD of 31 JAN and 28 FEB 2027; the second lookup
+            // reuses the object that the first one got from the cache
+            string strMaster = Path.GetFullPath(Path.Combine(System.Windows.Forms.Application.StartupPath, "../../../046_BriroDor/start/MarketViewTerminalMasters/MCXFAOScripMaster.dbf"));
+            Directory.CreateDirectory(Tests.OleDb.MasterTable.FOLDER);
+            File.Copy(strMaster, Tests.OleDb.MasterTable.FOLDER + "\\MCXFAOScripMaster.dbf", true);
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            CMCXDataInfo objDataInfo = new CMCXDataInfo();
+            byte[] btXX = Encoding.ASCII.GetBytes("XX");
+
+            CTickerPlantMCXScripInfo objScrip = new CTickerPlantMCXScripInfo();
+            Assert.Equal(0, objDataInfo.GetMCXFAOScripInfo(234230, 114, btXX, 1801353600, 0, ref objScrip));
+            Assert.Equal(0, objDataInfo.GetMCXFAOScripInfo(234230, 114, btXX, 1803772800, 0, ref objScrip));
+            CTickerPlantMCXScripInfo objJanuary = new CTickerPlantMCXScripInfo();
+            Assert.Equal(0, objDataInfo.GetMCXFAOScripInfo(234230, 114, btXX, 1801353600, 0, ref objJanuary));
+            Assert.Equal(1801353600, objJanuary.m_objScripDetail.m_nOriginalExpiryDate);
+            Assert.Equal(1803772800, objScrip.m_objScripDetail.m_nOriginalExpiryDate);
         }
     }
 }
