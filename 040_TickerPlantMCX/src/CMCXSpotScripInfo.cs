@@ -111,6 +111,8 @@ namespace TickerPlant_MCX
                        // If more than one row matches, each row overwrites the same fields, so the
                        // caller sees the last row's values. The cache, however, gets its entry
                        // only on the first row, because of the Contains check below.
+                       try
+                       {
                        while (m_objDataReader.Read())
                        {
 
@@ -391,10 +393,13 @@ namespace TickerPlant_MCX
 
                        }//while(m_objDataReader.Read())
 
-                       // The reader is closed after the loop. Every row must have been read
-                       // without error for this line to run.
+                       }
+                       finally
+                       {
+                       // The reader is closed after the loop, also when a row read throws.
                        m_objDataReader.Close();
                        m_objDataReader.Dispose();
+                       }
 
                    }//if(dr!=null)
 
@@ -474,6 +479,8 @@ namespace TickerPlant_MCX
 
            if (null != m_objDataReader)
            {
+               try
+               {
                while (m_objDataReader.Read())
                {
                    // A new record per row keeps every list node separate. Reusing one object would
@@ -722,9 +729,13 @@ namespace TickerPlant_MCX
 
                }// while(m_objDataReader.Read())
 
-               // The reader is closed only after all rows have been read without error.
+               }
+               finally
+               {
+               // The reader is closed after the rows are read, also when a read throws.
                m_objDataReader.Close();
                m_objDataReader.Dispose();
+               }
 
            }// if(dr!=null)
 
@@ -785,6 +796,8 @@ namespace TickerPlant_MCX
            if (null != m_objDataReader)
            {
                // Each row overwrites every field of the same record.
+               try
+               {
                while (m_objDataReader.Read())
                {
 
@@ -1032,9 +1045,13 @@ namespace TickerPlant_MCX
 
                }//while (m_objDataReader.Read()) 
 
-               // The reader is closed here only when every row was read without throwing.
+               }
+               finally
+               {
+               // The reader is closed here whether or not a row read throws.
                m_objDataReader.Close();
                m_objDataReader.Dispose();
+               }
 
            }//if (m_objDataReader != null) 
 
