@@ -267,9 +267,8 @@ namespace TickerPlant_MCX
 			// still get copied; any other BlockCopy failure leaves the object half copied.
 			try
 			{
-				// The description buffer takes the 21 symbol bytes, and bytes 21 to 100 keep
-				// whatever they held before.
-				System.Buffer.BlockCopy(f_objTickerPlantMCXTouchline.m_btMCXSymbol, 0, m_btFTDescription, 0, 21);
+				// The description buffer takes all 101 description bytes of the source.
+				System.Buffer.BlockCopy(f_objTickerPlantMCXTouchline.m_btFTDescription, 0, m_btFTDescription, 0, 101);
 			}
 			catch (Exception)
 			{
