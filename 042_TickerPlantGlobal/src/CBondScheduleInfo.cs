@@ -106,6 +106,7 @@ namespace TickerPlant_Global
                     m_nMinTempLastUpdatetime = objTagTerminalBondScheduleInfo.LastUpdateTime;
                 
                 System.Runtime.InteropServices.Marshal.DestroyStructure(p, objTagTerminalBondScheduleInfo.GetType());
+                System.Runtime.InteropServices.Marshal.FreeCoTaskMem(p);
                 
                 m_strQueryString = "delete from  BondScheduleInfo where nTPNTCode = " + (objTagTerminalBondScheduleInfo.TPNTCode) +
                                    " AND sSchdulTyp = '" + (CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objTagTerminalBondScheduleInfo.ScheduleType)) +
@@ -183,7 +184,8 @@ namespace TickerPlant_Global
                     objCurrentRow["nLastUpdateTime"] = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nLstUpdTim"));
                     f_objScheduleInfoDataSet.Tables[0].Rows.Add(objCurrentRow);
                 }
-
+                m_objDataReader.Close();
+                m_objDataReader.Dispose();
             }
             return 0;
         }
