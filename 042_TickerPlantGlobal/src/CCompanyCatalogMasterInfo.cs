@@ -56,7 +56,8 @@ namespace TickerPlant_Global
 			{
 				while(m_objDataReader.Read())
 				{
-					l_nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+					if(!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+						l_nMinLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
 				}
 				m_objDataReader.Close();
 				m_objDataReader.Dispose();
@@ -238,7 +239,7 @@ namespace TickerPlant_Global
 						0,l_objTickerPlantFTMasterRecord.m_btISINCode,0,(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sISINCode")).ToString().Trim()).Length);
 					
 					l_objTickerPlantFTMasterRecord.m_nFTCatalogCode = System.Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCatCode")));
-					l_objTickerPlantFTMasterRecord.m_nUpdateFlag = System.Convert.ToInt16(m_objDataReader.GetInt16(m_objDataReader.GetOrdinal("nUpdateFlg")));
+					l_objTickerPlantFTMasterRecord.m_nUpdateFlag = System.Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nUpdateFlg")));
 					l_objTickerPlantFTMasterRecord.m_nStatus = System.Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nStatus")));
 					l_objTickerPlantFTMasterRecord.m_nCreationTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nCreatTim"));
 					l_objTickerPlantFTMasterRecord.m_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nLstUpdTim"));
@@ -316,6 +317,11 @@ namespace TickerPlant_Global
 					}
 
 					m_strQueryString = "select * from CompanyCatalogMasterData where nFTCode = " + l_stInfoFeedFTMasterRecord.FTCode;
+				}
+				else
+				{
+					Marshal.FreeCoTaskMem(ptr);
+					continue;
 				}
 		
 				m_objDataReader = (OleDbDataReader) m_objDataLayer.ExecuteQuery(m_strQueryString);

@@ -352,5 +352,45 @@ namespace Tests.Global
                 File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\SectorMaster.dbf");
             }
         }
+
+        [Fact]
+        public void CompanyCatalogIncrementalFileStoresOnlyItsInstrumentType1Records()
+        {
+            Tests.OleDb.MasterTable.Write("CompanyCatalogMasterData", "nSegmentId N 5 0, nInstType N 5 0, nFTCode N 10 0, sFTSymbol C 20 0, " +
+                "sFTDescr C 60 0, sISINCode C 20 0, nFTCatCode N 5 0, nUpdateFlg N 5 0, nStatus N 5 0, nCreatTim N 10 0, nLstUpdTim N 10 0");
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            string strFile = Tests.OleDb.MasterTable.FOLDER + "\\CatalogIncr.dat";
+            MemoryStream objFile = new MemoryStream();
+            foreach (int nInstrument in new[] { 1, 2 })
+            {
+                tagInfoFeedFTMasterRecord st = new tagInfoFeedFTMasterRecord();
+                st.InfoFeedMsgHeader.SegmentId = 1;
+                st.InfoFeedMsgHeader.InstrumentType = nInstrument;
+                st.InfoFeedMsgHeader.MsgVersion = new byte[12];
+                st.FTCode = 500 + nInstrument;
+                st.FTSymbol = Bytes("SYM" + nInstrument, 21);
+                st.FTDescription = Bytes("", 101);
+                st.Aliases = Bytes("", 513);
+                st.ISINCode = Bytes("", 21);
+                st.LastUpdateTime = 800;
+                byte[] bt = Record(st);
+                objFile.Write(bt, 0, bt.Length);
+            }
+            File.WriteAllBytes(strFile, objFile.ToArray());
+            try
+            {
+                CCompanyCatalogMasterInfo objCatalog = new CCompanyCatalogMasterInfo();
+                Assert.Equal(0, objCatalog.UpdateScripMasterIncrementalFileInfo("CatalogIncr.dat"));
+                CLINKLIST objRows = new CLINKLIST();
+                objCatalog.GetCompanyCatalogInfo(objRows);
+                Assert.Equal(1, objRows.GetNoOfNodes());
+                Assert.Equal(501, ((CTickerPlantFTMasterRecord)objRows.GetNode(0)).m_nFTCode);
+            }
+            finally
+            {
+                File.Delete(strFile);
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\CompanyCatalogMasterData.dbf");
+            }
+        }
     }
 }
