@@ -37,7 +37,10 @@ namespace TickerPlant_Global
             byte[] l_byReadFileBuffer = new byte[Marshal.SizeOf(m_stInfoFeedFTMasterRecord)];
 
             l_ReadFileCompanyCatalog.Seek(((f_longPositionInFile - 1) * l_byReadFileBuffer.Length), SeekOrigin.Begin);
-            l_ReadFileCompanyCatalog.Read(l_byReadFileBuffer, 0, l_byReadFileBuffer.Length);
+            if (l_ReadFileCompanyCatalog.Read(l_byReadFileBuffer, 0, l_byReadFileBuffer.Length) != l_byReadFileBuffer.Length)
+            {
+                return -1;
+            }
 
             m_stInfoFeedFTMasterRecord = new tagInfoFeedFTMasterRecord();
 
