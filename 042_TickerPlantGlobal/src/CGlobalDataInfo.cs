@@ -746,8 +746,11 @@ namespace TickerPlant_Global
                 {
                     return -1;
                 }
-                // Hashtable.Add throws if the key already exists.
-                this.m_objHashTableFTCodeCompanyName.Add(f_nFTCode.ToString(), f_strCompanyName);
+                // Writers are serialised on the table, and an existing key is overwritten.
+                lock (this.m_objHashTableFTCodeCompanyName)
+                {
+                    this.m_objHashTableFTCodeCompanyName[f_nFTCode.ToString()] = f_strCompanyName;
+                }
             }
             return 0;
         }
@@ -914,7 +917,7 @@ namespace TickerPlant_Global
         public short GetSectorCode(int f_nFTCode, ref int f_nSectorCode)
         {
             object objectLock;
-            Monitor.Enter(objectLock = m_objMRESectorMaster);
+            Monitor.Enter(objectLock = m_objMRECompanyMaster);
             try
             {
                 if (-1 == this.m_objCompanyMasterInfo.GetSectorCode(f_nFTCode, ref f_nSectorCode))
