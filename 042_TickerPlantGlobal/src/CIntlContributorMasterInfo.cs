@@ -77,9 +77,9 @@ namespace TickerPlant_Global
             BinaryReader objBinaryReader = new BinaryReader(objIntlContributorMasterFileStream);
 
             byte[] btBuffer = new byte[Marshal.SizeOf(stContributorMaster)];
-            // Each pass reads one fixed-size record; a short final read still gets marshalled,
-            // with the rest of the buffer left over from the previous record.
-            while (objIntlContributorMasterFileStream.Read(btBuffer, 0, btBuffer.Length) > 0)
+            // Each pass reads one fixed-size record; a short final read ends the loop without
+            // being marshalled.
+            while (objIntlContributorMasterFileStream.Read(btBuffer, 0, btBuffer.Length) == btBuffer.Length)
             {
                 stContributorMaster = new tagTerminalIntlContributorScripInfo();
                 objIntlContributorMasterInfo = new CTickerPlantIntlContributorScripInfo();
