@@ -779,7 +779,7 @@ namespace VelviNor
                 }
             }
             // A missing URL is only logged, and setup carries on.
-            if (null == m_objWebBrowserChart.Document.Url)
+            if (m_objWebBrowserChart.Document == null || null == m_objWebBrowserChart.Document.Url)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_SELECT_CHART, "InitializeChartComponent()", "TickerNormalChart.URL NULL Found .", 3);
             }
