@@ -129,7 +129,7 @@ namespace VelviNor
                     Application.DoEvents();
                 }
             }
-            if (null == m_objWebBrowserChart.Document.Url)
+            if (m_objWebBrowserChart.Document == null || null == m_objWebBrowserChart.Document.Url)
             {
                 CErrorLog.WriteLog(TERMINAL_FILE_NAME_SELECT_CHART, "InitializeChartComponent()", "TickerNormalChart.URL NULL Found .", 3);
             }
