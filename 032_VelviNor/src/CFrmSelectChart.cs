@@ -768,9 +768,12 @@ namespace VelviNor
                                 // while one is already showing.
                                 if (!((ToolTip)(CCommonFunctions.m_tool)).Active)
                                 {
-                                    // m_tip is replaced on each new hover. The leave branch below
-                                    // disposes the instance created here.
-                                    m_tip = new ExToolTip();
+                                    // m_tip is made on the first hover and kept until the leave
+                                    // branch below disposes it.
+                                    if (m_tip == null)
+                                    {
+                                        m_tip = new ExToolTip();
+                                    }
                                     // BeginInvoke queues the tooltip display without waiting for
                                     // it, so mouse-move processing is not held up. The text, 3000
                                     // and the MDI parent are handed on to the handler as they are.
@@ -789,10 +792,17 @@ namespace VelviNor
                             // without a prior hover does nothing.
                             if (((ToolTip)(CCommonFunctions.m_tool)).Active)
                             {
-                                ((ExToolTip)m_tip).Active = false;
+                                if (m_tip != null)
+                                {
+                                    ((ExToolTip)m_tip).Active = false;
+                                }
                                 ((ToolTip)(CCommonFunctions.m_tool)).RemoveAll();
                                 ((ToolTip)(CCommonFunctions.m_tool)).Active = false;
-                                m_tip.Dispose();
+                                if (m_tip != null)
+                                {
+                                    m_tip.Dispose();
+                                    m_tip = null;
+                                }
                             }
                         }
                         break;
