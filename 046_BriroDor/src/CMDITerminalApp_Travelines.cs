@@ -1002,16 +1002,15 @@ namespace BriroDor
 
                     if (xmlDoc.HasChildNodes == true)
                     {
-                        // The element being read has the spread symbol itself as its tag name, so
-                        // the symbol must also be a valid XML name to be found. Only the first
-                        // match is used.
-                        XmlNodeList xmlTagSpread = xmlDoc.GetElementsByTagName(f_strSpreadSymbol);
+                        // The element being read has the spread symbol itself as its tag name,
+                        // encoded as the spread window writes it. Only the first match is used.
+                        XmlNodeList xmlTagSpread = xmlDoc.GetElementsByTagName(XmlConvert.EncodeName(f_strSpreadSymbol));
 
                         if (xmlTagSpread.Count > 0)
                         {
                             XmlNode xmlNode1 = xmlTagSpread.Item(0);
 
-                            if (f_strSpreadSymbol == xmlNode1.Name && xmlNode1.HasChildNodes == true)
+                            if (XmlConvert.EncodeName(f_strSpreadSymbol) == xmlNode1.Name && xmlNode1.HasChildNodes == true)
                             {
                                 foreach (XmlNode xmlNode2 in xmlNode1)
                                 {
