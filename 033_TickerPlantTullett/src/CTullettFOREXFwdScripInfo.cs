@@ -195,6 +195,8 @@ namespace TickerPlant_Tullett
 
                 if (m_objDataReader != null)
                 {
+                    try
+                    {
                     // When several rows match, each row overwrites the same target fields. The
                     // caller ends up with the values of the last row read.
                     while (m_objDataReader.Read())
@@ -261,8 +263,12 @@ namespace TickerPlant_Tullett
                             m_objScripInfoHashtable.Add(l_strTickerPlantScripKey, f_objTickerPlantTulletScripInfo);
                         }
                     } //end while
-                    m_objDataReader.Close();
-                    m_objDataReader.Dispose();
+                    }
+                    finally
+                    {
+                        m_objDataReader.Close();
+                        m_objDataReader.Dispose();
+                    }
                 }
             }
 
@@ -758,8 +764,8 @@ namespace TickerPlant_Tullett
 		/// <returns></returns>
 		public short  GetTullettForexFWDForQuickWatch (string f_strSymbol ,string f_strSymbolDescription, ref CTickerPlantTullettScripInfo f_objTickerPlantTulletScripInfo)
 		{
-			// Every exception in this block is absorbed and 0 is still returned. The caller may
-			// receive a partly filled object with no signal that anything failed.
+			// Every exception in this block is absorbed; the reader is closed and -1 is returned.
+			// The caller's object may be partly filled in that case.
 			try
 			{
 				// Despite its name, f_strSymbol is matched against the country description column.
@@ -818,7 +824,12 @@ namespace TickerPlant_Tullett
 			}
 			catch(Exception )
 			{
-				
+				if (m_objDataReader != null)
+				{
+					m_objDataReader.Close();
+					m_objDataReader.Dispose();
+				}
+				return -1;
 			}
 			return 0;
 		}
