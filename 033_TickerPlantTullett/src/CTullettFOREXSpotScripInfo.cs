@@ -156,6 +156,8 @@ namespace TickerPlant_Tullett
 				{
 					// Every matching row is written into the same target object, so when more than
 					// one row matches, the last row read wins.
+					try
+					{
 					while(m_objDataReader.Read())
 					{
 						// Segment 41 and instrument type 2 are written into the header here rather
@@ -253,10 +255,14 @@ namespace TickerPlant_Tullett
 
 					}
 
-					// The reader is closed only on this normal path. An exception thrown while
-					// reading a row leaves the reader open and propagates to the caller.
+					}
+					finally
+					{
+					// The reader is closed on every path; an exception thrown while reading a
+					// row still propagates to the caller.
 					m_objDataReader.Close();
 					m_objDataReader.Dispose();
+					}
 
 				}
 	        }			
@@ -1042,10 +1048,17 @@ namespace TickerPlant_Tullett
                 }
             }
             catch (Exception) { }
+            finally
+            {
+                if (m_objDataReader != null && !m_objDataReader.IsClosed)
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
+            }
 			
             // Every exception is caught above without logging, so 0 is returned even when the
-            // query or a field copy failed. The object may then be only partly filled, and the
-            // reader may still be open.
+            // query or a field copy failed. The object may then be only partly filled.
             return 0;
         }
 	}
