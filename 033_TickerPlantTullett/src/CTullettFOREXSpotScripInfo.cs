@@ -1047,7 +1047,7 @@ namespace TickerPlant_Tullett
 
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return -1; }
             finally
             {
                 if (m_objDataReader != null && !m_objDataReader.IsClosed)
@@ -1057,8 +1057,8 @@ namespace TickerPlant_Tullett
                 }
             }
 			
-            // Every exception is caught above without logging, so 0 is returned even when the
-            // query or a field copy failed. The object may then be only partly filled.
+            // Every exception is caught above without logging, and -1 is returned when the query
+            // or a field copy failed. The object may then be only partly filled.
             return 0;
         }
 	}
