@@ -201,6 +201,7 @@ namespace TickerPlant_Tullett
 			// A null reader is treated like an empty result, and the method still returns 0.
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					objTickerPlantTulletScripInfo = new CTickerPlantTullettScripInfo();
@@ -321,6 +322,7 @@ namespace TickerPlant_Tullett
 				{
 					// With several matching rows, each row overwrites the same object, so the last
 					// row read supplies the field values.
+					using(m_objDataReader)
 					while(m_objDataReader.Read())
 					{
 						
@@ -409,6 +411,7 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					lstrSymbolDescription = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("Symbol")).ToString().Trim(); 
@@ -449,6 +452,7 @@ namespace TickerPlant_Tullett
 			{
 				// With several matching rows, the last one read wins. With none, the caller's
 				// object is left untouched yet 0 is still returned.
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					// Unlike the broadcast record, these fields are replaced by new arrays exactly
@@ -505,6 +509,7 @@ namespace TickerPlant_Tullett
 			{
 				// Several matches overwrite the same object, so the last row read is the one
 				// returned. The result is not cached.
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{					
 					// The caller's object must already have its byte fields allocated, since
@@ -570,6 +575,7 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					lstrSymbolDescription = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("Symbol")).ToString().Trim(); 
@@ -598,6 +604,7 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					lstrSymbolDescription = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("ExSymbol")).ToString().Trim(); 
@@ -628,6 +635,7 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					lstrCountryCode = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("CountryCodeDescr")).ToString().Trim();
@@ -660,6 +668,7 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					lstrProductCode = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("ProductCode")).ToString().Trim();
@@ -691,6 +700,7 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					lstrInstrumentCodeDescription = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("InstCodDesc")).ToString().Trim();
@@ -725,6 +735,7 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				using(m_objDataReader)
 				while(m_objDataReader.Read())
 				{
 					lstrSymbolDescription = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("LongDescr")).ToString().Trim(); 
