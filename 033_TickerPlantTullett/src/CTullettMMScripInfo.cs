@@ -152,8 +152,16 @@ namespace TickerPlant_Tullett
 				{
 					// Every matching row is written into the same object, so when several rows
 					// match, the fields of the last row remain.
+					try
+					{
 					while(m_objDataReader.Read())
 					{
+						// The first row gets a new object, so an object already held in the
+						// cache under another key is never refilled.
+						if ( 0 == nRetVal )
+						{
+							f_objTickerPlantTulletScripInfo = new CTickerPlantTullettScripInfo ();
+						}
 						// The header is stamped here because the table holds no segment or
 						// instrument-type column. The values match those used in the cache key.
 						f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 41; // TULLETT
@@ -164,8 +172,8 @@ namespace TickerPlant_Tullett
 						// with the character count used as the byte count. ASCII encoding gives
 						// exactly one byte per character, and anything outside ASCII becomes '?',
 						// so the counts always agree. A value longer than the target array makes
-						// Buffer.BlockCopy throw. Bytes past the copied length are left as they
-						// were, so a reused object can keep the tail of an older, longer value.
+						// Buffer.BlockCopy throw. The object is new on a miss, so no tail of an
+						// older, longer value is left past the copied length.
 						Buffer.BlockCopy ( Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_btSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length );
 						Buffer.BlockCopy ( Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim()), 0, f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_btExchangeSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim().Length );
 						Buffer.BlockCopy ( Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sMrktGrp")).ToString().Trim()), 0, f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_btMarketGroup, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sMrktGrp")).ToString().Trim().Length );
@@ -217,9 +225,12 @@ namespace TickerPlant_Tullett
 							m_objScripInfoHashtable.Add ( strKey, f_objTickerPlantTulletScripInfo );
 						}
 					}
-
-					m_objDataReader.Close();
-					m_objDataReader.Dispose();
+					}
+					finally
+					{
+						m_objDataReader.Close();
+						m_objDataReader.Dispose();
+					}
 				}
 			}
 			
@@ -285,6 +296,8 @@ namespace TickerPlant_Tullett
 
 			if(m_objDataReader != null)
 			{
+				try
+				{
 				while(m_objDataReader.Read())
 				{
 					// A fresh object per row is required because the list keeps references;
@@ -332,9 +345,12 @@ namespace TickerPlant_Tullett
 					// being added.
 					f_objLinkListTulletMMScripMaster.AddNode ( objTickerPlantTullettScripInfo );
 				}
-
-				m_objDataReader.Close();
-				m_objDataReader.Dispose();
+				}
+				finally
+				{
+					m_objDataReader.Close();
+					m_objDataReader.Dispose();
+				}
 			}
 
 			return 0;
@@ -384,10 +400,13 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				try
+				{
 				while(m_objDataReader.Read())
 				{
-					// The fixed-array copies below keep stale bytes past each new value's length
-					// if the object was filled before.
+					// A new detail is filled for each row, so no bytes of an older, longer value
+					// remain past each new value's length.
+					f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail = new CTickerPlantTullettScripDetail ();
 					f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 41; // TULLETT
 					f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = 3; // MONEY MARKET
 					
@@ -425,9 +444,12 @@ namespace TickerPlant_Tullett
 					f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_nUpdateFlag = Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nUpdFlag")));
 					f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_nRealTimeProcessFlag = Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nRTProFlag")));
 				}
-
-				m_objDataReader.Close();
-				m_objDataReader.Dispose();
+				}
+				finally
+				{
+					m_objDataReader.Close();
+					m_objDataReader.Dispose();
+				}
 			}
 
 			return 0;
@@ -446,6 +468,8 @@ namespace TickerPlant_Tullett
 
 			if(m_objDataReader != null)
 			{
+				try
+				{
 				while(m_objDataReader.Read())
 				{
 					objTickerPlantTullettScripInfo = new CTickerPlantTullettScripInfo ();
@@ -489,9 +513,12 @@ namespace TickerPlant_Tullett
 
 					f_objLinkListTulletMMScripMaster.AddNode ( objTickerPlantTullettScripInfo );
 				}
-
-				m_objDataReader.Close();
-				m_objDataReader.Dispose();
+				}
+				finally
+				{
+					m_objDataReader.Close();
+					m_objDataReader.Dispose();
+				}
 			}
 
 			return 0;
@@ -755,6 +782,8 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				try
+				{
 				while(m_objDataReader.Read())
 				{
 					// The symbol column, short description, stub fields beyond these, the
@@ -781,9 +810,12 @@ namespace TickerPlant_Tullett
 					f_objGetQuoteScripDataInfo.m_nMaturityDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nMatDate"));
 					f_objGetQuoteScripDataInfo.m_nListingDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nListDate"));
 				}
-
-				m_objDataReader.Close();
-				m_objDataReader.Dispose();
+				}
+				finally
+				{
+					m_objDataReader.Close();
+					m_objDataReader.Dispose();
+				}
 			}
 
 			return 0;
@@ -806,6 +838,8 @@ namespace TickerPlant_Tullett
 				
 			if(m_objDataReader != null)
 			{
+				try
+				{
 				while(m_objDataReader.Read())
 				{
 					f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 41; // TULLETT
@@ -845,9 +879,12 @@ namespace TickerPlant_Tullett
 					f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_nUpdateFlag = Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nUpdFlag")));
 					f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_nRealTimeProcessFlag = Convert.ToInt16(m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nRTProFlag")));
 				}
-
-				m_objDataReader.Close();
-				m_objDataReader.Dispose();
+				}
+				finally
+				{
+					m_objDataReader.Close();
+					m_objDataReader.Dispose();
+				}
 			}
 
 			return 0;
