@@ -201,6 +201,12 @@ namespace TickerPlant_Tullett
                     // caller ends up with the values of the last row read.
                     while (m_objDataReader.Read())
                     {
+                        // The first row gets a new object, so an object already held in the
+                        // cache under another key is never refilled.
+                        if (0 == l_nScripFound)
+                        {
+                            f_objTickerPlantTulletScripInfo = new CTickerPlantTullettScripInfo();
+                        }
                         // These header constants are written for every matching row and match the
                         // key built above.
                         f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 41;
@@ -212,8 +218,7 @@ namespace TickerPlant_Tullett
                         // the ASCII encoding writes one byte per character; a non-ASCII character
                         // becomes '?'. A value longer than the buffer makes BlockCopy throw
                         // ArgumentException. Bytes beyond the copied length are left as they were,
-                        // so a target reused after a longer value keeps its old tail. For example,
-                        // "ABCDEF" followed by "XY" leaves "XYCDEF".
+                        // which on the new object of a miss are zero.
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim()), 0, f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_btSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sSymbol")).ToString().Trim().Length);
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim()), 0, f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_btExchangeSymbol, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sExSymbol")).ToString().Trim().Length);
                         System.Buffer.BlockCopy(System.Text.Encoding.ASCII.GetBytes(m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sMrktGrp")).ToString().Trim()), 0, f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_btMarketGroup, 0, m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sMrktGrp")).ToString().Trim().Length);
