@@ -160,6 +160,12 @@ namespace TickerPlant_Tullett
 					{
 					while(m_objDataReader.Read())
 					{
+						// The first row gets a new object, so an object already held in the
+						// cache under another key is never refilled.
+						if (0 == nRetValue)
+						{
+							f_objTickerPlantTulletScripInfo = new CTickerPlantTullettScripInfo();
+						}
 						// Segment 41 and instrument type 2 are written into the header here rather
 						// than read from the table. They must match the first two parts of the key
 						// built above.
