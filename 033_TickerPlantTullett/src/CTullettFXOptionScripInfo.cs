@@ -325,9 +325,13 @@ namespace TickerPlant_Tullett
 					using(m_objDataReader)
 					while(m_objDataReader.Read())
 					{
+						// The first row gets a new object, so an object already held in the
+						// cache under another key is never refilled.
+						if (0 == lnRetVal)
+						{
+							f_objTickerPlantTulletScripInfo = new CTickerPlantTullettScripInfo();
+						}
 						
-						// On a miss, the caller must pass a non-null object with its byte fields
-						// already allocated; the fields are written in place, not replaced.
 						f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = (int)EnumInformationMessageSegmentID.TULLETT_FX_OPTION_SCRIP_INFORMATION;
 						f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = (int)EnumInformationMessageInstrumentType.TULLETT_FX_OPTION;
 						f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_nFTCode = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
