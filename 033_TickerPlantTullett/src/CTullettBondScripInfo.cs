@@ -177,6 +177,12 @@ namespace TickerPlant_Tullett
 					// first row.
 					while(m_objDataReader.Read()) 
 					{
+						// The first row gets a new object, so an object already held in the
+						// cache under another key is never refilled.
+						if (0 == l_nRetVal)
+						{
+							f_objTickerPlantTulletScripInfo = new CTickerPlantTullettScripInfo();
+						}
 						f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId										= (int)EnumSegment.NSE;
 						f_objTickerPlantTulletScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType									= (int)EnumInstrumentType.BOND;
 						f_objTickerPlantTulletScripInfo.m_objTickerPlantTullettScripDetail.m_nFTCode					= m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nFTCode"));
