@@ -379,7 +379,9 @@ namespace TickerPlant_DGCX
             if (m_objDataReader != null)
             {
                 // Unlike the quick-watch version there is no per-row catch, so one bad row throws
-                // out of the method with the reader still open.
+                // out of the method. The finally block still closes the reader.
+                try
+                {
                 while (m_objDataReader.Read())
                 {
                     objTickerPlantDGCXScripInfo = new CTickerPlantDGCXFNOScripInfo();
@@ -487,8 +489,12 @@ namespace TickerPlant_DGCX
 
                     f_objFilteredLinkList.AddNode(objTickerPlantDGCXScripInfo);
                 }
-                m_objDataReader.Close();
-                m_objDataReader.Dispose();
+                }
+                finally
+                {
+                    m_objDataReader.Close();
+                    m_objDataReader.Dispose();
+                }
             }
             return 0;
         }
