@@ -603,6 +603,8 @@ namespace TickerPlant_MCX
                 l_objfileStreamTo1.Close();
             }
             FileStream l_objfileStreamTo = new FileStream(l_strFileToName, FileMode.Open, FileAccess.Read);
+            try
+            {
 
             // The buffer holds exactly one marshalled record. Each Read is expected to yield one
             // whole record; CheckFileSizeIntegrity is the check that the file length is a whole
@@ -616,6 +618,8 @@ namespace TickerPlant_MCX
                // reads from a pointer. This block is released by FreeCoTaskMem at the end of the
                // same iteration, so each record owns its own allocation.
                IntPtr l_lnResult = Marshal.AllocCoTaskMem(Marshal.SizeOf(l_objInfoFeedMCXScripInfo));
+               try
+               {
 
                       Marshal.Copy(lByte, 0, l_lnResult, Marshal.SizeOf(l_objInfoFeedMCXScripInfo));
 
@@ -807,13 +811,19 @@ namespace TickerPlant_MCX
                                     m_objDataReader.Dispose();
                                 }
 
-               // The unmanaged block is freed once per record, after both statements have run.
+               }
+               finally
+               {
+               // The unmanaged block is freed once per record, even when a statement throws.
                Marshal.FreeCoTaskMem(l_lnResult);
+               }
             }
-
-            // The stream is closed only after the loop finishes. An exception thrown inside the
-            // loop leaves this line unreached.
+            }
+            finally
+            {
+            // The stream is closed once the loop finishes or an exception leaves it.
             l_objfileStreamTo.Close();
+            }
 
             return ExceptionCodes.NO_EXCEPTION;
         }
@@ -935,7 +945,10 @@ namespace TickerPlant_MCX
              else
              {
                  ArrayList l_ListExpiry = ((ArrayList)(m_objMCXFAOMktEyeExpirtHashTable[f_strSymbol]));
-                 l_ListExpiry.Add(f_nExpiryDate);
+                 if (!l_ListExpiry.Contains(f_nExpiryDate))
+                 {
+                     l_ListExpiry.Add(f_nExpiryDate);
+                 }
              }
         }
 
@@ -1057,7 +1070,7 @@ namespace TickerPlant_MCX
             }
             else
             {
-                l_strQuery = "select Distinct(nOrgExDt) as nOrgExDt from MCXFAOScripMaster" +
+                l_strQuery = "select Distinct(nOrgExDt) as nOrgExDt,nDelvStDt as nDelvStDt from MCXFAOScripMaster" +
                            " where " +
                            " sInstCode Like '" + CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(f_strSymbol) +
                            "%' and sOptType = 'XX'";
