@@ -856,9 +856,8 @@ namespace TickerPlant_NCX
                         // trimmed database value. That value is the grouping key.
                         sSymbol = CCommonFunctions.RemoveTrailingNullCharAndHandleSingleQoute(objNSEFASOScripMaster.m_objTickerPlantScripDetail.m_btSymbol);
                         // Rows are grouped by symbol into a SortedList keyed by expiry, so each
-                        // group comes out in ascending expiry order. SortedList.Add throws when
-                        // the same symbol has two rows with the same expiry, so each symbol/expiry
-                        // pair must be unique for this instrument.
+                        // group comes out in ascending expiry order. A later row of the same
+                        // symbol and expiry is not added, as SortedList.Add would throw on it.
                         if (objHashtable.Contains(sSymbol))
                         {
                             objSortedList = new SortedList<int, CTickerPlantNCXFAOScripInfo>();
@@ -866,7 +865,10 @@ namespace TickerPlant_NCX
                             // already stored in the Hashtable is the list that receives the new
                             // row.
                             objSortedList = (SortedList<int, CTickerPlantNCXFAOScripInfo>)objHashtable[sSymbol];
-                            objSortedList.Add(objNSEFASOScripMaster.m_objTickerPlantScripDetail.m_nExpiryDate, objNSEFASOScripMaster);
+                            if (!objSortedList.ContainsKey(objNSEFASOScripMaster.m_objTickerPlantScripDetail.m_nExpiryDate))
+                            {
+                                objSortedList.Add(objNSEFASOScripMaster.m_objTickerPlantScripDetail.m_nExpiryDate, objNSEFASOScripMaster);
+                            }
                             objHashtable[sSymbol] = objSortedList;
                         }
                         else
