@@ -756,7 +756,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                 }
                                 if (l_strTempCodeSymbol != "")
                                 {
-                                    if ((l_strLocalExchangeSymbol.StartsWith(l_strCurrentCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "COMMODITYSPREAD" && l_strLocalExchangeSymbol1.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString) && ((l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0)))
+                                    if ((l_strLocalExchangeSymbol.StartsWith(l_strCurrentCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "OPTION" && l_strLocalExchangeSymbol1.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString) && ((l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0)))
                                     {
                                         // Add Link List
                                         f_objLinkListBURSAMALYSIASPREADScripMaster.AddNode(l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo);
@@ -767,7 +767,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                 {
                                     if (l_strLocalExchangeSymbol.StartsWith(l_strCurrentCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)
                                     {
-                                        if ((l_strInstrument == "COMMODITYSPREAD" && l_strLocalExchangeSymbol1.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString))
+                                        if ((l_strInstrument == "OPTION" && l_strLocalExchangeSymbol1.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString))
                                         {
                                             if ((l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0))
                                             {
@@ -934,7 +934,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                         {
                                             if (l_strInstrument == "FUTURE")
                                             {
-                                                if (!f_strArrayListSymbol.Contains(l_strAddsymbol))
+                                                if (!f_strArrayListSymbol.Contains(l_strAddsymbol.ToUpper()))
                                                 {
                                                     f_strArrayListSymbol.Add(l_strAddsymbol.ToUpper());
                                                 }
@@ -993,7 +993,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                 }
                                 if (l_strspecificCodeSymbol != "")
                                 {
-                                    if (l_strLocalTickerPlantScripInfoCodeSymbol.Equals(l_strCodeSymbol) && l_strAddsymbol.StartsWith(l_strspecificCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "COMMODITYSPREAD") && (l_strLocalExchangeSymbol.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString) && (l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0) && (!f_strArrayListSymbol.Contains(l_strAddsymbol)))
+                                    if (l_strLocalTickerPlantScripInfoCodeSymbol.Equals(l_strCodeSymbol) && l_strAddsymbol.StartsWith(l_strspecificCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "OPTION") && (l_strLocalExchangeSymbol.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString) && (l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0) && (!f_strArrayListSymbol.Contains(l_strAddsymbol)))
                                     {
                                         f_strArrayListSymbol.Add(l_strAddsymbol.ToUpper());
                                     }
@@ -1057,6 +1057,7 @@ namespace TickerPlant_BURSAMALAYSIA
             {
                 String l_strTickerPlantBURSAMALYSIASPREADExchangeSymbolKey = (String)l_objIEnumLocalExchangeSymbolHashTable.Key;
                 String l_strTickerPlantBURSAMALYSIASPREADExchangeSymbolValue = (String)l_objIEnumLocalExchangeSymbolHashTable.Value;
+                l_objIEnumLocalFilteredHashTable = m_objBURSAMALYSIACommoditySpreadSymbolAndFTCodeHashTable.GetEnumerator();
                 while (l_objIEnumLocalFilteredHashTable.MoveNext())
                 {
 
@@ -1180,7 +1181,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                     }
                                     if (l_strTempCodeSymbol != "")
                                     {
-                                        if (l_strTickerPlantBURSAMALYSIASPREADExchangeSymbolValue.Equals(l_strCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "COMMODITYSPREAD") && (l_strLocalExchangeSymbol.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString) && (l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0))
+                                        if (l_strTickerPlantBURSAMALYSIASPREADExchangeSymbolValue.Equals(l_strCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "OPTION") && (l_strLocalExchangeSymbol.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString) && (l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0))
                                         {
                                             if (!f_strArrayListExchangeSymbol.Contains(l_strAddSymbol))
                                             {
@@ -1191,7 +1192,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                     }
                                     else
                                     {
-                                        if (l_strTickerPlantBURSAMALYSIASPREADExchangeSymbolValue.Equals(l_strCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "COMMODITYSPREAD") && (l_strLocalExchangeSymbol.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString))
+                                        if (l_strTickerPlantBURSAMALYSIASPREADExchangeSymbolValue.Equals(l_strCodeSymbol) && l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "OPTION") && (l_strLocalExchangeSymbol.StartsWith("O")) && (l_CurrentStrikePriceString == l_strLocalStrikePriceString))
                                         {
                                             if ((l_nLocalTickerPlantScripInfoExpiryDate == l_nScripExpiryDate || l_nLocalTickerPlantScripInfoExpiryDate == 0))
                                             {
@@ -2039,7 +2040,7 @@ namespace TickerPlant_BURSAMALAYSIA
                 l_strOptionType = "XX";
             }
 
-            String l_strInstrument = "COMMODITYSPREAD";
+            String l_strInstrument = "OPTION";
 
             while (l_objIEnumLocalFilteredHashTable.MoveNext())
             {
@@ -2100,7 +2101,7 @@ namespace TickerPlant_BURSAMALAYSIA
                         }
                         if (l_objBURSAMALYSIASPREADFilteredCollection.Count == 0)
                         {
-                            return 0;
+                            continue;
                         }
                         IDictionaryEnumerator l_ienumBURSAMALYSIASPREADFilteredCollection = l_objBURSAMALYSIASPREADFilteredCollection.GetEnumerator();
                         while (l_ienumBURSAMALYSIASPREADFilteredCollection.MoveNext())
@@ -2136,7 +2137,7 @@ namespace TickerPlant_BURSAMALAYSIA
 
 
 
-                                if (l_strLocalTickerPlantScripInfoCodeSymbol.Equals(l_strmatchExchgSymbol) && (f_strStrikePrice == l_nLocalTickerPlantScripInfoStrikePrice) && (l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "COMMODITYSPREAD") && (l_strLocalExchangeSymbol.StartsWith("O")) && l_strOptionType.Equals(l_strLocalTickerPlantScripInfoOptionType))
+                                if (l_strLocalTickerPlantScripInfoCodeSymbol.Equals(l_strmatchExchgSymbol) && (f_strStrikePrice == l_nLocalTickerPlantScripInfoStrikePrice) && (l_nLocalTickerPlantScripInfoSessionIndicator == l_objLocalTickerPlantBURSAMALYSIASPREADScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (l_strInstrument == "OPTION") && (l_strLocalExchangeSymbol.StartsWith("O")) && l_strOptionType.Equals(l_strLocalTickerPlantScripInfoOptionType))
                                 {
                                     String expirymon = f_strSymbol.Substring(f_strSymbol.Length - 2);
                                     if (l_strLocalExchangeSymbol.Contains(expirymon))
