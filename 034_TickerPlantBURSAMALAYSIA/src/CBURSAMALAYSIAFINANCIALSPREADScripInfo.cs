@@ -1039,14 +1039,14 @@ namespace TickerPlant_BURSAMALAYSIA
                                         {
                                             // Without a suffix, this branch needs instrument
                                             // "OPTION" and a display symbol starting with "O", and
-                                            // it adds only when the list already holds that
-                                            // symbol.
+                                            // it adds that symbol only when the list does not
+                                            // hold it yet.
                                             if (strTempSymbol.StartsWith(strSymbol) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && strInstrument == "OPTION" && strTempSymbol1.StartsWith("O") && strChkPrice == (strStrikePrice))
                                             {
                                                 if (((iExpiry == 0) || (iExpiry == iExpiryDate)))
                                                 {
 
-                                                    if (f_strArrayListSymbol.Contains(strTempSymbol1.ToUpper()))
+                                                    if (!(f_strArrayListSymbol.Contains(strTempSymbol1.ToUpper())))
                                                     {
                                                         f_strArrayListSymbol.Add(strTempSymbol1.ToUpper());
 
@@ -1246,7 +1246,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                                          {
                                                              if (((iExpiry == (iExpiryDate) || iExpiry == 0)))
                                                              {
-                                                                 if (f_strArrayListExchangeSymbol.Contains(strDepth))
+                                                                 if (!(f_strArrayListExchangeSymbol.Contains(strDepth)))
                                                                  {
                                                              f_strArrayListExchangeSymbol.Add(strDepth);
                                                                  }
@@ -2585,11 +2585,15 @@ namespace TickerPlant_BURSAMALAYSIA
                         CErrorLog.WriteLog("BURSAMALAYSIAScripInfo.cs", " AddInChangeRecordsHashBURSAMALAYSIAFINANCIALSPREAD()", " CreateKey() Failed.", (short)CERROR_LOG_LEVELS.LEVEL_2);
                         return -1;
                     }
-                    // The first queued copy of a contract is kept until the next write. Later
-                    // changes to the same key are ignored until then.
+                    // The latest queued copy of a contract is kept until the next write. Later
+                    // changes to the same key replace the earlier copy.
                     if (!(m_objUpdatedKeyHashTable.Contains(strBURSAMALYSIAFINANCIALSPREADKey)))
                     {
                         m_objUpdatedKeyHashTable.Add(strBURSAMALYSIAFINANCIALSPREADKey, objtTickerPlantBURSAMALAYSIAScripinfo);
+                    }
+                    else
+                    {
+                        m_objUpdatedKeyHashTable[strBURSAMALYSIAFINANCIALSPREADKey] = objtTickerPlantBURSAMALAYSIAScripinfo;
                     }
 
                 }
