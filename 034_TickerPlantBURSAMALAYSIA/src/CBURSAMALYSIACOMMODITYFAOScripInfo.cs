@@ -574,7 +574,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                 f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
                             }
                         }
-                        else if (((str7.StartsWith(str6) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((text2 == "COMMODITYFAO") && str9.StartsWith("O"))) && (str4 == text))
+                        else if (((str7.StartsWith(str6) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((text2 == "OPTION") && str9.StartsWith("O"))) && (str4 == text))
                         {
                             if ((num5 == nExpiryDate) || (num5 == 0))
                             {
@@ -720,7 +720,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                     }
                                     continue;
                                 }
-                                if (((text2 == "FUTURE") && ((str2 == "ALL") || (str2 == str8))) && !f_strArrayListSymbol.Contains(item))
+                                if (((text2 == "OPTION") && ((str2 == "ALL") || (str2 == str8))) && !f_strArrayListSymbol.Contains(item))
                                 {
                                     f_strArrayListSymbol.Add(item);
                                 }
@@ -797,8 +797,9 @@ namespace TickerPlant_BURSAMALAYSIA
             {
                 string text3 = (string) enumerator.Key;
                 string text4 = (string) enumerator.Value;
-                // The inner enumerator is not reset, so it runs through the code table only once,
-                // during the first outer pass.
+                // The inner enumerator is taken afresh, so it runs through the code table on every
+                // outer pass.
+                enumerator2 = this.m_objBURSAMALYSIAFAOSymbolAndFTCodeHashTable.GetEnumerator();
                 while (enumerator2.MoveNext())
                 {
                     int num5 = (int) enumerator2.Value;
@@ -1343,9 +1344,9 @@ namespace TickerPlant_BURSAMALAYSIA
                             f_ArrayListExpiryDate.Add(info.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nExpiryDate);
                         }
                     }
-                    // The inner loop stops at the first record whose symbol differs from the
+                    // The inner loop stops at the first record whose symbol does not start with the
                     // request, so each store is scanned only while its leading records match.
-                    if (str != f_strSymbol)
+                    if (!str.StartsWith(f_strSymbol))
                     {
                         break;
                     }
@@ -1516,7 +1517,7 @@ namespace TickerPlant_BURSAMALAYSIA
             {
                 str2 = "XX";
             }
-            string str = "COMMODITYFAO";
+            string str = "OPTION";
             while (enumerator.MoveNext())
             {
                 string text3 = (string) enumerator.Key;
@@ -1568,7 +1569,7 @@ namespace TickerPlant_BURSAMALAYSIA
                 }
                 if (hashtable2.Count == 0)
                 {
-                    return 0;
+                    continue;
                 }
                 IDictionaryEnumerator enumerator3 = hashtable2.GetEnumerator();
                 while (enumerator3.MoveNext())
@@ -1592,14 +1593,14 @@ namespace TickerPlant_BURSAMALAYSIA
                         num3 = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
                         if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                         {
-                            // With a multiplier set, the stored strike is multiplied by it before
-                            // being compared as "0.0000" text. A strike of 25 with a multiplier of
-                            // 2 gives "50.0000".
-                            num3 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+                            // With a multiplier set, the stored strike is divided by 10 to the power
+                            // of it before being compared as "0.0000" text. A strike of 250000 with a
+                            // multiplier of 4 gives "25.0000".
+                            num3 = Math.Round((double) (((double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / ((double) 1)), 4) * (((double) 1) / Math.Pow((double) 10.0, (double) f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier));
                         }
                         text = num3.ToString("0.0000");
                     }
-                    if ((((str3 == text2) && (f_strStrikePrice == text)) && ((num2 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && ((str == "COMMODITYFAO") && text6.StartsWith("O")))) && (str2 == str4))
+                    if ((((str3 == text2) && (f_strStrikePrice == text)) && ((num2 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && ((str == "OPTION") && text6.StartsWith("O")))) && (str2 == str4))
                     {
                         // Only the last two characters of the requested name are looked for in the
                         // exchange symbol. Input shorter than two characters throws here.
@@ -1711,8 +1712,8 @@ namespace TickerPlant_BURSAMALAYSIA
                         // The entered strike is scaled up to the stored integer form. "25.5" with
                         // a multiplier of 4 becomes 255000. Text that is not a number throws.
                         num6 = Convert.ToDouble(f_strStrikePrice);
-                        // A zero stored strike leaves the value from the previous record in place
-                        // for the comparison.
+                        // A zero stored strike is compared as zero.
+                        num3 = 0.0;
                         if (f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice != 0)
                         {
                             num3 = f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
