@@ -916,10 +916,9 @@ namespace TickerPlant_BURSAMALAYSIA
                                             {
                                                 if (l_strInstrument=="FUTURE")
                                                 {
-                                                    // The check looks for the symbol as stored, but the
-                                                    // add uses the upper-cased text. A mixed-case symbol
-                                                    // can therefore be added more than once.
-                                                    if (!f_strArrayListSymbol.Contains(l_strScripSym))
+                                                    // Both the check and the add use the upper-cased
+                                                    // text, so each display symbol appears once.
+                                                    if (!f_strArrayListSymbol.Contains(l_strScripSym.ToUpper()))
                                                     {
                                                         f_strArrayListSymbol.Add(l_strScripSym.ToUpper());
                                                     }
@@ -1013,8 +1012,7 @@ namespace TickerPlant_BURSAMALAYSIA
 		public short GetBURSAMALAYSIAFINANCIALFAOExchangeSymbol(CTickerPlantPortFolioInfo f_objTickerPlantPortFolioInfo,ref ArrayList f_strArrayListExchangeSymbol)																												
 		{
 			IDictionaryEnumerator l_objIDExge=m_objBURSAMALYSIAFINANCIALFAOExchangeSymbolHashTable.GetEnumerator();
-			// The symbol enumerator is created once and is not reset inside the outer loop, so it
-			// is used up during the first outer pass.
+			// The symbol enumerator is created once and is reset at the start of each outer pass.
 			IDictionaryEnumerator l_objIDSymbol= m_objBURSAMALYSIAFINANCIALFAOSymbolAndFTCodeHashTable.GetEnumerator();
 			CTickerPlantBURSAMALAYSIAScripInfo l_objBURSAMALYSIAFINANCIALFAOScripInfo;
 			string l_strPortfolio = CCommonFunctions.RemoveTrailingNullChar(f_objTickerPlantPortFolioInfo.m_btCodeSymbol);
@@ -1034,6 +1032,7 @@ namespace TickerPlant_BURSAMALAYSIA
 			{
 				string l_strValue=(string)l_objIDExge.Value;
 			
+				l_objIDSymbol.Reset();
 				while(l_objIDSymbol.MoveNext())
 				{
 					int l_nTempFTCode=(int)l_objIDSymbol.Value;
@@ -1872,7 +1871,7 @@ namespace TickerPlant_BURSAMALAYSIA
 				l_strOptioType="XX";
 			
 			string l_strKey="";
-			string l_strInstrument = "FINANCIALFAO";
+			string l_strInstrument = "OPTION";
 
 			while(l_objIDSymbol.MoveNext())
 			{
@@ -1925,11 +1924,11 @@ namespace TickerPlant_BURSAMALAYSIA
 						{
 							l_objCTempHashForBURSAMALYSIAFINANCIALFAOScripDetailkey=(Hashtable)m_objBURSAMALYSIAFINANCIALFAOFilteredHashTable[l_strPortfolioKey];
 						}
-						// An FTCode with no symbols under its portfolio key ends the call with
-						// SUCCESS, and later FTCodes are skipped.
+						// An FTCode with no symbols under its portfolio key is skipped, and later
+						// FTCodes are still visited.
 						if(l_objCTempHashForBURSAMALYSIAFINANCIALFAOScripDetailkey.Count==0)
 						{
-							return CConstants.SUCCESS;
+							continue;
 						}
                         IDictionaryEnumerator aBURSAMALYSIAFINANCIALFAOScripDetail = l_objCTempHashForBURSAMALYSIAFINANCIALFAOScripDetailkey.GetEnumerator();
 
@@ -1958,16 +1957,16 @@ namespace TickerPlant_BURSAMALAYSIA
                                     l_nStrikePrice = (double)l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice;
                                     if (l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier != 0)
                                     {
-                                        // Example: a raw strike of 25 with multiplier 2 gives 50,
-                                        // formatted as "50.0000". With no multiplier, 25 gives
+                                        // Example: a raw strike of 25000 with multiplier 2 gives 250,
+                                        // formatted as "250.0000". With no multiplier, 25 gives
                                         // "25.0000".
-                                        l_nStrikePrice = Math.Round((double)l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1, 4) * (l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier);
+                                        l_nStrikePrice = Math.Round((double)l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1, 4) * (1 / (Math.Pow(10, l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)));
                                     }
 
                                     l_strStrikePrice = l_nStrikePrice.ToString("0.0000");
                                 }
 
-                                if (l_strScripID == CodeSymbol && l_strStrikePrice == f_strStrikePrice && l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "FINANCIALFAO") && l_strComSymbol.StartsWith("O") && l_strOptioType == l_strOptionType)
+                                if (l_strScripID == CodeSymbol && l_strStrikePrice == f_strStrikePrice && l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && (l_strInstrument == "OPTION") && l_strComSymbol.StartsWith("O") && l_strOptioType == l_strOptionType)
                                 {
                                     // The last two characters of the given symbol must appear
                                     // inside the exchange symbol. A symbol shorter than two
