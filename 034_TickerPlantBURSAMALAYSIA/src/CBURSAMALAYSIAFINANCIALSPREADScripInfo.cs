@@ -762,10 +762,10 @@ namespace TickerPlant_BURSAMALAYSIA
                                                 if (0 != objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)
                                                 {
                                                     // With a nonzero multiplier the raw strike is
-                                                    // multiplied by it. For example, 25 with multiplier
-                                                    // 2 gives "50.0000". The symbol methods below divide
-                                                    // by 10 to the power of the multiplier instead.
-                                                    dbStrikePrice = (Math.Round((objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 1d, 4)) * (objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier);
+                                                    // divided by 10 to the power of it, as in the symbol
+                                                    // methods below. For example, 25000 with multiplier
+                                                    // 2 gives "250.0000".
+                                                    dbStrikePrice = (Math.Round((objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 1d, 4)) * (1 / (Math.Pow(10, (objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier))));
                                                 }
                                                 strStrikePrice = dbStrikePrice.ToString("0.0000");
                                             }
@@ -773,7 +773,7 @@ namespace TickerPlant_BURSAMALAYSIA
 
                                         if (strText != "")
                                         {
-                                            if (strTempSymbol.StartsWith(strSymbol) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && strInstrument == "FINANCIALSPREAD" && strExchangeSymbol.StartsWith("O") && strChkPrice == (strStrikePrice) && (iExpiry == (iExpiryDate) || iExpiry == 0))
+                                            if (strTempSymbol.StartsWith(strSymbol) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && strInstrument == "OPTION" && strExchangeSymbol.StartsWith("O") && strChkPrice == (strStrikePrice) && (iExpiry == (iExpiryDate) || iExpiry == 0))
                                             {
                                                 f_objLinkListBURSAMALYSIAFINANCIALSPREADScripMaster.AddNode(objTickerPlantBURSAMALAYSIAScripInfo1);
                                             }
@@ -782,9 +782,8 @@ namespace TickerPlant_BURSAMALAYSIA
                                         {
 
                                             // The strike branch only accepts instrument
-                                            // "FINANCIALSPREAD" with an O exchange symbol, so it
-                                            // must be called with that instrument text.
-                                            if (strTempSymbol.StartsWith(strSymbol) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && strInstrument == "FINANCIALSPREAD" && strExchangeSymbol.StartsWith("O") && strChkPrice == (strStrikePrice))
+                                            // "OPTION" with an O exchange symbol.
+                                            if (strTempSymbol.StartsWith(strSymbol) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator && strInstrument == "OPTION" && strExchangeSymbol.StartsWith("O") && strChkPrice == (strStrikePrice))
                                             {
                                                 if (((iExpiry == (iExpiryDate) || iExpiry == 0)))
                                                 {
@@ -1025,11 +1024,11 @@ namespace TickerPlant_BURSAMALAYSIA
                                             // exactly and the display symbol must start with the
                                             // suffix.
                                             if ((strSymbol.Equals (strTempSymbol)) && strTempSymbol1.StartsWith(strTemp2) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator
-                                                && strInstrument == "FINANCIALSPREAD" && strExchangeSymbol.StartsWith("O")
+                                                && strInstrument == "OPTION" && strExchangeSymbol.StartsWith("O")
                                                 && strChkPrice == (strStrikePrice) && (strOption == (strTempOption) || strOption == ("ALL")) &&
                                                 (iExpiry == (iExpiryDate) || iExpiry == 0) )
                                                 {
-                                                    if (!(f_strArrayListSymbol.Contains(strTempSymbol1)))
+                                                    if (!(f_strArrayListSymbol.Contains(strTempSymbol1.ToUpper())))
                                                     {
                                                         f_strArrayListSymbol.Add(strTempSymbol1.ToUpper());
                                                     }
@@ -1230,10 +1229,10 @@ namespace TickerPlant_BURSAMALAYSIA
 
                                                          // In the strike branch the exchange symbol table's
                                                          // symbol must equal the code symbol, and the result
-                                                         // is appended only if it is already present.
+                                                         // is appended only if it is not present yet.
                                                          if ((strExchType.Equals (strSymbol)) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator
-    && strInstrument == "FINANCIALSPREAD" && strExchangeSymbol.StartsWith("O")
-    && strChkPrice == (strStrikePrice) && (iExpiry == (iExpiryDate) || iExpiry == 0) && (f_strArrayListExchangeSymbol.Contains(strDepth)))
+    && strInstrument == "OPTION" && strExchangeSymbol.StartsWith("O")
+    && strChkPrice == (strStrikePrice) && (iExpiry == (iExpiryDate) || iExpiry == 0) && !(f_strArrayListExchangeSymbol.Contains(strDepth)))
                                                          {
                                                              f_strArrayListExchangeSymbol.Add(strDepth);
                                                          }
@@ -1241,7 +1240,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                                      else
                                                      {
                                                          if ((strExchType.Equals(strSymbol)) && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator
-                                                             && strInstrument == "FINANCIALSPREAD" && strExchangeSymbol.StartsWith("O")
+                                                             && strInstrument == "OPTION" && strExchangeSymbol.StartsWith("O")
                                                              && strChkPrice == (strStrikePrice))
                                                          {
                                                              if (((iExpiry == (iExpiryDate) || iExpiry == 0)))
@@ -2067,10 +2066,10 @@ namespace TickerPlant_BURSAMALAYSIA
             string strTempSymbol = "";
             if (strOption == "")
                 strOption = "XX";
-            // The instrument is fixed, so only buckets loaded under the instrument
-            // "FINANCIALSPREAD" can match. At load the instrument part is SPREAD, FUTURE, OPTION
+            // The instrument is fixed to OPTION, the instrument part under which option
+            // buckets are loaded. At load the instrument part is SPREAD, FUTURE, OPTION
             // or empty.
-            string strInstrument = "FINANCIALSPREAD";
+            string strInstrument = "OPTION";
 
             while (objIDictionaryEnumerator.MoveNext())
             {
@@ -2154,13 +2153,13 @@ namespace TickerPlant_BURSAMALAYSIA
                                 {
                                     if (0 != objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice)
                                     {
-                                        // Example: a raw strike of 25 with multiplier 100 gives
-                                        // "2500.0000". With multiplier 0 the raw value is used, so
+                                        // Example: a raw strike of 25000 with multiplier 2 gives
+                                        // "250.0000". With multiplier 0 the raw value is used, so
                                         // 25 gives "25.0000".
                                         dbTempStrikePrice = (objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice);
                                         if (0 != objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)
                                         {
-                                            dbTempStrikePrice = (Math.Round((objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 1d, 4)) * (objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier);
+                                            dbTempStrikePrice = (Math.Round((objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice) / 1d, 4)) * (1 / (Math.Pow(10, (objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier))));
                                         }
                                         strTempStrikePrice = (dbTempStrikePrice.ToString("0.0000"));
                                     }
@@ -2169,7 +2168,7 @@ namespace TickerPlant_BURSAMALAYSIA
 
 
                                 if (strTempSymbol1 == strTempSymbol && f_strStrikePrice == strTempStrikePrice && iSession == objTickerPlantBURSAMALAYSIAScripInfo1.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator
-                                    && strInstrument == "FINANCIALSPREAD" && strExchangeSymbol.StartsWith("O") && strOption == (strTempOption))
+                                    && strInstrument == "OPTION" && strExchangeSymbol.StartsWith("O") && strOption == (strTempOption))
                                 {
                                     // f_strSymbol must be at least two characters long, or
                                     // Substring throws.
