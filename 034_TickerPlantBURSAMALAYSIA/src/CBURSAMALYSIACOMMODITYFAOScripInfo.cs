@@ -569,7 +569,7 @@ namespace TickerPlant_BURSAMALAYSIA
                         }
                         if (text3 != "")
                         {
-                            if (((str7.StartsWith(str6) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((text2 == "COMMODITYFAO") && str9.StartsWith("O"))) && ((str4 == text) && ((num5 == nExpiryDate) || (num5 == 0))))
+                            if (((str7.StartsWith(str6) && (num6 == f_objTickerPlantBURSAMALYSIAFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator)) && ((text2 == "OPTION") && str9.StartsWith("O"))) && ((str4 == text) && ((num5 == nExpiryDate) || (num5 == 0))))
                             {
                                 f_objLinkListBURSAMALYSIAFAOScripMaster.AddNode(f_objTickerPlantBURSAMALYSIAFAOScripInfo);
                             }
@@ -712,10 +712,10 @@ namespace TickerPlant_BURSAMALAYSIA
                             {
                                 if (text2 == "FUTURE")
                                 {
-                                    if (!f_strArrayListSymbol.Contains(item))
+                                    if (!f_strArrayListSymbol.Contains(item.ToUpper()))
                                     {
-                                        // Display names are added in upper case, while the
-                                        // duplicate test checks the unconverted name.
+                                        // Display names are added and looked for in upper
+                                        // case, so each appears once.
                                         f_strArrayListSymbol.Add(item.ToUpper());
                                     }
                                     continue;
@@ -760,7 +760,7 @@ namespace TickerPlant_BURSAMALAYSIA
                     }
                     if (text3 != "")
                     {
-                        if ((((str7.Equals(str) && item.StartsWith(text3)) && ((num5 == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (text2 == "COMMODITYFAO"))) && ((str10.StartsWith("O") && (str4 == str3)) && ((num4 == nExpiryDate) || (num4 == 0)))) && !f_strArrayListSymbol.Contains(item))
+                        if ((((str7.Equals(str) && item.StartsWith(text3)) && ((num5 == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (text2 == "OPTION"))) && ((str10.StartsWith("O") && (str4 == str3)) && ((num4 == nExpiryDate) || (num4 == 0)))) && !f_strArrayListSymbol.Contains(item))
                         {
                             f_strArrayListSymbol.Add(item.ToUpper());
                         }
@@ -894,13 +894,13 @@ namespace TickerPlant_BURSAMALAYSIA
                         }
                         if (text != "")
                         {
-                            if (((text4.Equals(str2) && ((num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (str3 == "COMMODITYFAO"))) && ((text6.StartsWith("O") && (str5 == text2)) && ((num4 == nExpiryDate) || (num4 == 0)))) && !f_strArrayListExchangeSymbol.Contains(text7))
+                            if (((text4.Equals(str2) && ((num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (str3 == "OPTION"))) && ((text6.StartsWith("O") && (str5 == text2)) && ((num4 == nExpiryDate) || (num4 == 0)))) && !f_strArrayListExchangeSymbol.Contains(text7))
                             {
                                 f_strArrayListExchangeSymbol.Add(text7);
                             }
                             continue;
                         }
-                        if ((text4.Equals(str2) && ((num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (str3 == "COMMODITYFAO"))) && (((text6.StartsWith("O") && (str5 == text2)) && ((num4 == nExpiryDate) || (num4 == 0))) && !f_strArrayListExchangeSymbol.Contains(text7)))
+                        if ((text4.Equals(str2) && ((num == info2.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && (str3 == "OPTION"))) && (((text6.StartsWith("O") && (str5 == text2)) && ((num4 == nExpiryDate) || (num4 == 0))) && !f_strArrayListExchangeSymbol.Contains(text7)))
                         {
                             f_strArrayListExchangeSymbol.Add(text7);
                         }
