@@ -760,20 +760,20 @@ namespace TickerPlant_BURSAMALAYSIA
 											l_dStrikePrice=Math.Round((double)l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 100.0, 4);
 											if(l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier !=0)
 											{
-												// With a multiplier, the raw strike is multiplied
-												// rather than divided. Example: a raw strike of 25
-												// with multiplier 2 gives 50, formatted as
-												// "50.0000".
-												l_dStrikePrice = Math.Round((double)l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier;
+												// With a multiplier, the raw strike is divided by
+												// 10 to its power. Example: a raw strike of 25000
+												// with multiplier 2 gives 250, formatted as
+												// "250.0000".
+												l_dStrikePrice = Math.Round((double)l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePrice / 1.0, 4) * (1 / (Math.Pow(10, l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nStrikePriceMultiplier)));
 											}
 											l_strCompStrikePrice=l_dStrikePrice.ToString("0.0000");
 										}
 											
                                         // The strike path only accepts the instrument word
-                                        // "FINANCIALFAO" and option exchange symbols. The strings
+                                        // "OPTION" and option exchange symbols. The strings
                                         // are compared after both sides are formatted to four
                                         // decimals.
-                                        if (l_strCodeSym.StartsWith(CodeSymbol) &&(l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && l_strInstrument == "FINANCIALFAO" && exchangeSymbol.StartsWith("O") && l_strStrikePrice == l_strCompStrikePrice)	
+                                        if (l_strCodeSym.StartsWith(CodeSymbol) &&(l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && l_strInstrument == "OPTION" && exchangeSymbol.StartsWith("O") && l_strStrikePrice == l_strCompStrikePrice)	
 										{
 											if(l_nExpiryDate==l_nLastTradedDte || l_nExpiryDate==0)
 											{
@@ -973,7 +973,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                             // With a second word, the symbol must equal the code
                                             // symbol exactly and the display symbol must start
                                             // with the second word.
-                                            if (l_strScripName.Equals(CodeSymbol) && l_strExpSymName.StartsWith(l_strSymbolWithoutType) && (l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && l_strInstrument == "FINANCIALFAO" && l_strScripSym.StartsWith("O") && l_strStrikePrice == l_strCompStrikePrice && (l_nExpiryDate == l_nLastTradedDte || l_nExpiryDate == 0)&& !f_strArrayListSymbol.Contains(l_strExpSymName))
+                                            if (l_strScripName.Equals(CodeSymbol) && l_strExpSymName.StartsWith(l_strSymbolWithoutType) && (l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && l_strInstrument == "OPTION" && l_strScripSym.StartsWith("O") && l_strStrikePrice == l_strCompStrikePrice && (l_nExpiryDate == l_nLastTradedDte || l_nExpiryDate == 0)&& !f_strArrayListSymbol.Contains(l_strExpSymName))
 											{
 												f_strArrayListSymbol.Add(l_strExpSymName.ToUpper());
 											}
@@ -1118,7 +1118,7 @@ namespace TickerPlant_BURSAMALAYSIA
                                             // The strike path compares the mapped symbol from the
                                             // exchange symbol hash with the portfolio code, not
                                             // the record's own symbol.
-                                            if (l_strValue.Equals(l_strPortfolio) && (l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && l_strInstrument == "FINANCIALFAO" && l_strComSymbol.StartsWith("O") && l_strStrikePrice == l_strCompStrikePrice)	
+                                            if (l_strValue.Equals(l_strPortfolio) && (l_nSessionIndicator == l_objBURSAMALYSIAFINANCIALFAOScripInfo.m_objTickerPlantBURSAMALAYSIAScripDetail.m_nSessionIndicator) && l_strInstrument == "OPTION" && l_strComSymbol.StartsWith("O") && l_strStrikePrice == l_strCompStrikePrice)	
 											{
 												if(l_nExpiryDate==l_nLastTradedDte || l_nExpiryDate==0)
 												{
