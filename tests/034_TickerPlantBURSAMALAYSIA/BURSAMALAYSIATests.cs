@@ -23,7 +23,7 @@ namespace Tests.BURSAMALAYSIA
         /// <summary>
         /// One commodity futures scrip master record as the feed and the master file hold it.
         /// </summary>
-        internal static byte[] Record(int f_nFTCode, string f_strSymbol, string f_strExchangeSymbol, int f_nExpiry, int f_nSettlementPrice)
+        internal static byte[] Record(int f_nFTCode, string f_strSymbol, string f_strExchangeSymbol, int f_nExpiry, int f_nSettlementPrice, string f_strOptionType = "XX", int f_nStrikePrice = 0)
         {
             tagInfoFeedBURSAMALAYSIAScripInfo st = new tagInfoFeedBURSAMALAYSIAScripInfo();
             st.InfoFeedMsgHeader.SegmentId = 50;
@@ -33,7 +33,8 @@ namespace Tests.BURSAMALAYSIA
             st.ScripDetail.FTCode = f_nFTCode;
             st.ScripDetail.Symbol = Bytes(f_strSymbol, 21);
             st.ScripDetail.ExchangeSymbol = Bytes(f_strExchangeSymbol, 21);
-            st.ScripDetail.OptionType = Bytes("XX", 3);
+            st.ScripDetail.OptionType = Bytes(f_strOptionType, 3);
+            st.ScripDetail.StrikePrice = f_nStrikePrice;
             st.ScripDetail.Description = Bytes("Crude palm oil", 101);
             st.ScripDetail.ShortSymbol = new byte[11];
             st.ScripDetail.UniqueSymbol = new byte[26];
@@ -112,6 +113,17 @@ namespace Tests.BURSAMALAYSIA
             // An unknown code and a known code under another exchange symbol are not found.
             Assert.Equal(-1, objData.GetBURSAMALYSIACommodityFAOScripInfo(799, Bytes("FCPO\\G25", 21), new CTickerPlantBURSAMALAYSIAScripInfo()));
             Assert.Equal(-1, objData.GetBURSAMALYSIACommodityFAOScripInfo(701, Bytes("FCPO\\H25", 21), new CTickerPlantBURSAMALAYSIAScripInfo()));
+        }
+
+        [Fact]
+        public void OptionExpiriesAreFoundByStrikePrice()
+        {
+            WriteMaster(Record(701, "FCPO", "OFCPO C4000 H25", 1700, 0, "C", 400000));
+            CBURSAMALAYSIADataInfo objData = new CBURSAMALAYSIADataInfo();
+            Assert.Equal(0, objData.InitialiseBURSAMALAYSIACommodityFAOScripMasterFileInfo(MASTER));
+            ArrayList objExpiries = new ArrayList();
+            Assert.Equal(0, objData.GetBURSAMALYSIACommodityFAOExpiryDateForStrikePrice("FCPO", "C", 1, "400000", ref objExpiries));
+            Assert.Equal(new object[] { 1700 }, objExpiries.ToArray());
         }
 
         [Fact]
