@@ -433,7 +433,7 @@ namespace TickerPlant_BSECOM
                     l_objTickerPlantBSECOMFAOScripInfo.m_objTickerPlantMsgHeader.m_nSegmentId = 69;
                     l_objTickerPlantBSECOMFAOScripInfo.m_objTickerPlantMsgHeader.m_nInstrumentType = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ninsttype"));
                     // Any failure while reading one row, such as a NULL column, a buffer overflow
-                    // in BlockCopy, or a duplicate expiry key in the sorted list, is swallowed
+                    // in BlockCopy, or a duplicate expiry key in the sorted list, is logged
                     // here and only that row is skipped. The rest of the rows are still read.
                     try
                     {
@@ -500,8 +500,9 @@ namespace TickerPlant_BSECOM
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        CErrorLog.WriteLog("BSECOMScripInfo.cs", " GetContractTypeRecordsWithSymbol()", ex.Message, 54);
                     }
                 }
 
@@ -946,7 +947,7 @@ namespace TickerPlant_BSECOM
                         f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nBaseprice = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("nbaseprice"));
                         f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nLastUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("lupdattime"));
                         f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nContractStartDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ncontsdate"));
-                        f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nContractStartDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ncontedate"));
+                        f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nContractEndDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ncontedate"));
                         f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nTenderStartDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ntendsdate"));
                         f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nTenderEndDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ntendedate"));
                         f_objTickerPlantBSECOMScripInfo.m_objTickerPlantScripDetail.m_nDeliveryStartDate = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("ndelisdate"));
@@ -1023,6 +1024,8 @@ namespace TickerPlant_BSECOM
 
             if (l_objDataReader != null)
             {
+                try
+                {
                 while (l_objDataReader.Read())
                 {
                     CTickerPlantBSECOMScripInfo l_objTickerPlantBSECOMFAOScripInfo = new CTickerPlantBSECOMScripInfo();
@@ -1044,11 +1047,15 @@ namespace TickerPlant_BSECOM
 
                     // Unlike the portfolio methods above, no try/catch surrounds the reads, so a
                     // NULL column or an oversized text throws out of this method. In that case the
-                    // reader is left open and the nodes already added stay in the caller's list.
+                    // reader is still closed, and the nodes already added stay in the caller's list.
                     f_objFilteredLinkList.AddNode(l_objTickerPlantBSECOMFAOScripInfo);
                 }
-                l_objDataReader.Close();
-                l_objDataReader.Dispose();
+                }
+                finally
+                {
+                    l_objDataReader.Close();
+                    l_objDataReader.Dispose();
+                }
             }
 
             return DataLayerDefinitions.SUCCESS;
