@@ -20,9 +20,8 @@ namespace TickerPlant_BSECOM
 		private const short BSECOM_SCRIP_MASTER_LOG_CODE	= 53 ;
 
 		/// <summary>
-		/// The scrip master reader. Every call through it in this class, except
-		/// GetContractTypeRecordsWithSymbol(string, bool, ...), is made while holding the lock on
-		/// m_objMREBSECOMFAOScrip.
+		/// The scrip master reader. Every call through it in this class is made while holding the
+		/// lock on m_objMREBSECOMFAOScrip.
 		/// </summary>
 		private BSECOMScripInfo			m_objBSECOMScrip ;
 		/// <summary>
@@ -289,16 +288,19 @@ namespace TickerPlant_BSECOM
 														ref CLINKLIST f_objLinkListBSECOMScripMaster)
 		{
 
-			// This overload takes no lock, unlike the instrument-name overload of
-			// GetContractTypeRecordsWithSymbol. It is also the only failure logged under the scrip
+			// This overload takes the shared lock like the instrument-name overload of
+			// GetContractTypeRecordsWithSymbol. It is the only failure logged under the scrip
 			// master code, 53.
-			if ( m_objBSECOMScrip.GetContractTypeRecordsWithSymbol( f_strSymbol, f_bExactmatch ,ref f_objLinkListBSECOMScripMaster)			
-				== -1 ) 
+			lock ( m_objMREBSECOMFAOScrip )
 			{
-				CErrorLog.WriteLog( "BSECOMDataInfo.cs" , "GetContractTypeRecordsWithSymbol()" ,
-									"GetContractTypeRecordsWithSymbol() Failed." ,
-									BSECOM_SCRIP_MASTER_LOG_CODE) ;
-				return -1 ; 
+				if ( m_objBSECOMScrip.GetContractTypeRecordsWithSymbol( f_strSymbol, f_bExactmatch ,ref f_objLinkListBSECOMScripMaster)			
+					== -1 ) 
+				{
+					CErrorLog.WriteLog( "BSECOMDataInfo.cs" , "GetContractTypeRecordsWithSymbol()" ,
+										"GetContractTypeRecordsWithSymbol() Failed." ,
+										BSECOM_SCRIP_MASTER_LOG_CODE) ;
+					return -1 ; 
+				}
 			}
 			return 0 ;
 		}
@@ -574,8 +576,8 @@ namespace TickerPlant_BSECOM
 		public short GetContractTypeRecordsWithSymbol(string f_strInstrumentName , string f_strSymbol, 
 			bool f_bExactmatch,  ref CLINKLIST f_objLinkListBSECOMFAOScripMaster)
 		{
-			// The instrument-name overload does take the shared lock and logs under code 54,
-			// unlike the symbol-only overload.
+			// The instrument-name overload takes the shared lock and logs under code 54,
+			// unlike the symbol-only overload, which logs under 53.
 			lock ( m_objMREBSECOMFAOScrip )
 			{
 				if ( m_objBSECOMScrip.GetContractTypeRecordsWithSymbol ( 
