@@ -44,8 +44,7 @@ namespace TickerPlant_Global
         }
 
         /// <summary>
-        /// Returns 0 only when the reader is null; an empty table gives a NULL min, which GetInt32
-        /// does not convert to 0.
+        /// Returns 0 when the reader is null or the table is empty (a NULL min).
         /// </summary>
         public int GetCompanyMasterMinLastUpdateTime()
         {
@@ -56,7 +55,8 @@ namespace TickerPlant_Global
             {
                 while (m_objDataReader.Read())
                 {
-                    l_nMinLatestUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
+                    if (!m_objDataReader.IsDBNull(m_objDataReader.GetOrdinal("mintime")))
+                        l_nMinLatestUpdateTime = m_objDataReader.GetInt32(m_objDataReader.GetOrdinal("mintime"));
                 }
                 m_objDataReader.Close();
                 m_objDataReader.Dispose();
@@ -175,7 +175,7 @@ namespace TickerPlant_Global
 
         /// <summary>
         /// Checks the cache first, keyed by the FT code as a string. A miss queries the table and
-        /// caches whatever result comes back.
+        /// caches the name only when a row is found.
         /// </summary>
         public short GetCompanyName(int f_nFTCode, ref string f_strCompanyName)
         {
@@ -187,19 +187,22 @@ namespace TickerPlant_Global
             {
                 m_strQueryString = "select sCompanyNm from CompanyMasterData where nFTCode = " + f_nFTCode;
                 m_objDataReader = (OleDbDataReader)m_objDataLayer.ExecuteQuery(m_strQueryString);
+                bool l_bNameFound = false;
 
                 if (m_objDataReader != null)
                 {
                     while (m_objDataReader.Read())
                     {
                         // If several rows match, the last one wins. If none match, the caller's
-                        // incoming value is kept and that value is what gets cached.
+                        // incoming value is kept and nothing is cached.
                         f_strCompanyName = m_objDataReader.GetValue(m_objDataReader.GetOrdinal("sCompanyNm")).ToString().Trim();
+                        l_bNameFound = true;
                     }
                     m_objDataReader.Close();
                     m_objDataReader.Dispose();
                 }
-                m_objFTCodeCompanyNameHashTable.Add(f_nFTCode.ToString(), f_strCompanyName);
+                if (l_bNameFound)
+                    m_objFTCodeCompanyNameHashTable.Add(f_nFTCode.ToString(), f_strCompanyName);
             }
             return 0;
         }
@@ -264,9 +267,8 @@ namespace TickerPlant_Global
             object obj;
             IntPtr ptrBuffer;
 
-            // Reads one record per pass. A short final read still gets parsed, using the leftover
-            // tail bytes of the previous record.
-            while (fileStream.Read(bytes, 0, bytes.Length) > 0)
+            // Reads one record per pass. A short final read ends the loop without being parsed.
+            while (fileStream.Read(bytes, 0, bytes.Length) == bytes.Length)
             {
                 m_bRecordFound = false;
 
