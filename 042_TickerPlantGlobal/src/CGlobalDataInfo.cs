@@ -741,15 +741,18 @@ namespace TickerPlant_Global
                     Monitor.Exit(objectLock);
                 }
                 // The commodity catalog is tried only when the company master returned success
-                // with an empty name. An empty result from both sources is still cached below.
+                // with an empty name. An empty result from both sources is not cached.
                 if ((f_strCompanyName == "") && (-1 == this.m_objCommodityCatalogMasterInfo.GetCommodityName(f_nFTCode, ref f_strCompanyName)))
                 {
                     return -1;
                 }
                 // Writers are serialised on the table, and an existing key is overwritten.
-                lock (this.m_objHashTableFTCodeCompanyName)
+                if (f_strCompanyName != "")
                 {
-                    this.m_objHashTableFTCodeCompanyName[f_nFTCode.ToString()] = f_strCompanyName;
+                    lock (this.m_objHashTableFTCodeCompanyName)
+                    {
+                        this.m_objHashTableFTCodeCompanyName[f_nFTCode.ToString()] = f_strCompanyName;
+                    }
                 }
             }
             return 0;
