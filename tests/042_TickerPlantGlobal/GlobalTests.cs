@@ -354,6 +354,44 @@ namespace Tests.Global
         }
 
         [Fact]
+        public void CompanyNameLookedUpBeforeItsIncrementalRecordIsFoundOnceTheRecordIsApplied()
+        {
+            Tests.OleDb.MasterTable.Write("CompanyMasterData", "nFTCode N 10 0, sCompanyNm C 35 0, nSecCode N 10 0, nHseCode N 10 0, " +
+                "nMarketLot N 10 0, nFV N 10 0, sFinType C 25 0, nDematInfo N 5 0, nDERStock N 5 0, nADR N 5 0, nGDR N 5 0, sListInfo C 8 0, " +
+                "sCBNMark C 15 0, nIncYear N 5 0, sFinMonth C 5 0, nKeyIdCman N 10 0, nKeyIdCSec N 10 0, sWebUrl C 100 0, nAGMTime N 10 0, " +
+                "nUpdateFlg N 5 0, nCreTim N 10 0, nLstUpdTim N 10 0");
+            Tests.OleDb.MasterTable.OpenDataLayer();
+            string strFile = Tests.OleDb.MasterTable.FOLDER + "\\CompanyMasterIncr.dat";
+            tagTerminalCompanyMaster st = new tagTerminalCompanyMaster();
+            st.FTCode = 2885;
+            st.SecCode = 12;
+            st.CompanyName = Bytes("RELIANCE INDUSTRIES LTD.", 36);
+            st.FinType = Bytes("", 26);
+            st.ListInfo = Bytes("", 9);
+            st.CBNMark = Bytes("", 16);
+            st.FinMonth = Bytes("", 6);
+            st.WebUrl = Bytes("", 101);
+            st.LastUpdateTime = 900;
+            File.WriteAllBytes(strFile, Record(st));
+            try
+            {
+                // A tick asks for the name while the masters download has not applied the record yet.
+                CGlobalDataInfo objGlobal = new CGlobalDataInfo();
+                string strName = "";
+                Assert.Equal(0, objGlobal.GetCompanyName(2885, ref strName));
+                Assert.Equal("", strName);
+                Assert.Equal(0, objGlobal.UpdateScripMasterIncrementalCompanyMasterFileInfo("CompanyMasterIncr.dat"));
+                Assert.Equal(0, objGlobal.GetCompanyName(2885, ref strName));
+                Assert.Equal("RELIANCE INDUSTRIES LTD.", strName);
+            }
+            finally
+            {
+                File.Delete(strFile);
+                File.Delete(Tests.OleDb.MasterTable.FOLDER + "\\CompanyMasterData.dbf");
+            }
+        }
+
+        [Fact]
         public void CompanyCatalogIncrementalFileStoresOnlyItsInstrumentType1Records()
         {
             Tests.OleDb.MasterTable.Write("CompanyCatalogMasterData", "nSegmentId N 5 0, nInstType N 5 0, nFTCode N 10 0, sFTSymbol C 20 0, " +
