@@ -58,9 +58,9 @@ namespace TickerPlant_UI
                     if (nRowCntr == m_objDataSet.Tables[nTableIndex].Rows.Count)
                     {
                         // Daily candles are inserted as each row is read, so only the intraday and
-                        // weekly paths leave a pending candle to flush here; inserting for 1440
-                        // would add a blank row.
-                        if (f_nDuration != 1440)
+                        // weekly paths leave a pending candle to flush here, once one was started;
+                        // inserting for 1440 or before that would add a blank row.
+                        if (f_nDuration != 1440 && !Flag)
                         {
                             // Rows are inserted at index 0, so the candle table ends up in the
                             // reverse of source-row order, with the last-built candle first.
@@ -275,6 +275,11 @@ namespace TickerPlant_UI
                     {
                         DateTime dtCurrTime = DateTime.Now;
                         DateTime dtCurrInterval = new DateTime();
+
+                        if (dtOpenInterval == new DateTime())
+                        {
+                            dtOpenInterval = dtCurrTime.Date.AddDays(-1 * (Int32)dtCurrTime.DayOfWeek);
+                        }
 
                         TimeSpan tsCurrentTimeDiff = dtCurrTime.Subtract(dtOpenInterval);
 
