@@ -620,10 +620,10 @@ namespace TickerPlant_UI
                     int itrn = n;
 
                     int start = 0;
-                    int pstart = 0;
+                    int pstart = i;
 
                     // The seed averages the first i entries; the smoothing loop that follows
-                    // starts again from index 0, so those same entries are smoothed a second time.
+                    // continues from index i, so each entry is smoothed once.
                     for (int j = 1; j <= i; j++)
                     {
                         trn += Convert.ToDouble(arrTR[start]);
@@ -636,7 +636,7 @@ namespace TickerPlant_UI
                     double ptemp = pdmn / i;
                     double ntemp = ndmn / i;
 
-                    for (int j = 1; j <= itrn; j++)
+                    for (int j = i + 1; j <= itrn; j++)
                     {
                         stemp = mult * Convert.ToDouble(arrTR[pstart]) + (1 - mult) * stemp;
                         ptemp = mult * Convert.ToDouble(arrPDM1[pstart]) + (1 - mult) * ptemp;
