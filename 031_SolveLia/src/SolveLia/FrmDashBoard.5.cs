@@ -141,7 +141,7 @@ namespace TickerPlant_UI
                         double m14atrT = 0;
                         int loc46msta = netime1lenght;
                         int eopstaloccounter7 = 0;
-                        int dx14counter = 0;
+                        int dx14counter = p;
                         // Seeds each smoothed series with the plain average of its first p
                         // entries.
                         for (int z = 1; z <= p; z++)
@@ -156,10 +156,10 @@ namespace TickerPlant_UI
                         double u14atr = u14atrT / p;
                         double m14atr = m14atrT / p;
 
-                        // The smoothing then runs over all entries from index 0, including the p
-                        // entries already used for the seed. The final value therefore reflects
-                        // the newest candle.
-                        for (int j1 = 1; j1 <= loc46msta; j1++)
+                        // The smoothing then runs over the entries after the seed, from index p,
+                        // so each entry is used once. The final value therefore reflects the
+                        // newest candle.
+                        for (int j1 = p + 1; j1 <= loc46msta; j1++)
                         {
                             x14atr = a14 * Convert.ToDouble(x14temp[dx14counter]) + (1 - a14) * x14atr;
                             u14atr = a14 * Convert.ToDouble(u14temp[dx14counter]) + (1 - a14) * u14atr;
@@ -495,9 +495,9 @@ namespace TickerPlant_UI
                         double m14atrT = 0;
                         int loc46msta = netime1lenght;
                         int eopstaloccounter7 = 0;
-                        int dx14counter = 0;
+                        int dx14counter = p;
                         // The seed is the plain average of the first p entries, and the smoothing
-                        // below then passes over all entries from index 0.
+                        // below then passes over the entries after them, from index p.
                         for (int z = 1; z <= p; z++)
                         {
                             x14atrT = x14atrT + Convert.ToDouble(x14temp[eopstaloccounter7]);
@@ -510,7 +510,7 @@ namespace TickerPlant_UI
                         double u14atr = u14atrT / p;
                         double m14atr = m14atrT / p;
 
-                        for (int j1 = 1; j1 <= loc46msta; j1++)
+                        for (int j1 = p + 1; j1 <= loc46msta; j1++)
                         {
                             x14atr = a14 * Convert.ToDouble(x14temp[dx14counter]) + (1 - a14) * x14atr;
                             u14atr = a14 * Convert.ToDouble(u14temp[dx14counter]) + (1 - a14) * u14atr;
@@ -846,9 +846,9 @@ namespace TickerPlant_UI
                         double m14atrT = 0;
                         int loc46msta = netime1lenght;
                         int eopstaloccounter7 = 0;
-                        int dx14counter = 0;
+                        int dx14counter = p;
                         // The seed averages the first p entries, and the smoothing below covers
-                        // all entries again from index 0.
+                        // the entries after them, from index p.
                         for (int z = 1; z <= p; z++)
                         {
                             x14atrT = x14atrT + Convert.ToDouble(x14temp[eopstaloccounter7]);
@@ -861,7 +861,7 @@ namespace TickerPlant_UI
                         double u14atr = u14atrT / p;
                         double m14atr = m14atrT / p;
 
-                        for (int j1 = 1; j1 <= loc46msta; j1++)
+                        for (int j1 = p + 1; j1 <= loc46msta; j1++)
                         {
                             x14atr = a14 * Convert.ToDouble(x14temp[dx14counter]) + (1 - a14) * x14atr;
                             u14atr = a14 * Convert.ToDouble(u14temp[dx14counter]) + (1 - a14) * u14atr;
