@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Call Auction (issue 37: no file held it; the main program opens it from the equities menu beside the
+    /// Equity - Call Auction (the main program opens it from the equities menu beside the
     /// market statistics windows). It asks the data web service for the call auction report of the exchange picked
     /// (TERMINAL_EQ_CALL_AUCTION, the cash market) through GetWebServiceDataEvent, as the other equity report windows
     /// do, shows the reply's first table in the grid and asks again each refresh period (CFrmWebServiceAsyncGridReport).

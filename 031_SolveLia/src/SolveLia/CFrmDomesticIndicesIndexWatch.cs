@@ -5,7 +5,7 @@ using TickerPlant_Common;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Indices - Index Watch (issue 37: no file held it; the main program opens it from Market > Indices beside the
+    /// Indices - Index Watch (the main program opens it from Market > Indices beside the
     /// index beta and index chart windows). It asks the data web service for the index watch of the exchange picked
     /// (TERMINAL_INDICES_INDEX_WATCH, on the exchange's cash segment as the index weightage window that details it asks)
     /// through GetWebServiceDataEvent, as the other index report windows do, shows the reply's first table in the grid

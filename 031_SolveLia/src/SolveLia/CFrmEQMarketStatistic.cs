@@ -6,7 +6,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Market Statistics (issue 37: no file held it): the report TERMINAL_EQ_MARKET_STATICTIC_DATA_MSG_CODE of the exchange picked
+    /// Equity - Market Statistics: the report TERMINAL_EQ_MARKET_STATICTIC_DATA_MSG_CODE of the exchange picked
     /// (CFrmEQPriceAnalysisReport). A portfolio picked is handed to the main program (m_eventApplyPorfolioProfile),
     /// which fills m_objProfileKeyCollection with the portfolio's keys (segment|instrument|FT code,
     /// CBSEEQMarketPictureInfo.CreateKey); the grid then keeps those rows.

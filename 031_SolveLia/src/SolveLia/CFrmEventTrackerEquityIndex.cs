@@ -25,7 +25,7 @@ namespace TickerPlant_UI
     /// </summary>
     public partial class CFrmEventTrackerEquityIndex : frmUIBase
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CEventTrackerConfig m_objEventTrackerConfig = new CEventTrackerConfig();
         public CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration(); // public: the main program restores it from a saved worksheet (046, 462.cs)
         private CFrmUIVisualSettings m_objVisualSettings;

@@ -4,7 +4,7 @@ using System.Drawing;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Members the F&amp;O event tracker's pieces use and none declares.
+    /// Members of the F&amp;O event tracker.
     /// </summary>
     public partial class CFrmEventTrackerFAO
     {

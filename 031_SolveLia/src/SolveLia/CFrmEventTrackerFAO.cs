@@ -15,7 +15,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmEventTrackerFAO : frmUIBase
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CEventTrackerConfig m_objEventTrackerConfig = new CEventTrackerConfig();
         private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
         private CFrmUIVisualSettings m_objVisualSettings;

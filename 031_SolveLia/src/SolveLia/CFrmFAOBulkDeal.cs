@@ -16,7 +16,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmFAOBulkDeal : frmUIBaseAsync
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";

@@ -2,7 +2,7 @@ using System;
 
 namespace TickerPlant_UI
 {
-    // Fields this window's pieces use and none declares (its siblings, e.g. CFrmStockScreener, CFrmSectorLosers,
+    // Fields of this window (its siblings, e.g. CFrmStockScreener, CFrmSectorLosers,
     // declare the same ones for themselves).
     public partial class CFrmForexReport
     {

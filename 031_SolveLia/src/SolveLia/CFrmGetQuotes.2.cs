@@ -25,7 +25,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmGetQuotes : frmUIBaseAsync, IGeneralUIWindow
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private m_objFillQuoteInfo im;
         private BcastDeleteRequest io;
         private m_objProcessListviewItem ip;

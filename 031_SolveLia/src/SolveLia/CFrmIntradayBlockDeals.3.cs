@@ -8,7 +8,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIntradayBlockDeals : frmUIBaseAsync
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         // Segment ids and instrument types the deals are sorted by (the TER_MSGSEGMENT_* ids of CCommonConstants; equity
         // is instrument type 1 on BSE and NSE, as the delay checks (IsDelayExists(3, 1), (4, 1)) have it, 3 on MCX-SX
         // (CMCX_SE_Constants.MCXSEInstrumentType.EQUITY)).

@@ -74,7 +74,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIntradayBlockDeals : TickerPlant_UI.frmUIBaseAsync
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";

@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Intraday Bulk Deals (issue 37: no file held it): the report TERMINAL_INTRADAY_BULK_DEALS of the exchange picked, asked and shown as
+    /// Equity - Intraday Bulk Deals: the report TERMINAL_INTRADAY_BULK_DEALS of the exchange picked, asked and shown as
     /// CFrmEQPriceAnalysisReport does.
     /// </summary>
     public class CFrmIntradayBulkDeals : CFrmEQPriceAnalysisReport

@@ -4,7 +4,7 @@ using TickerPlant_Common;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// The display methods FillData routes to and no piece held (Tullett MM/bond/FX option, FIMMDA, SGX, the
+    /// The display methods FillData routes to (Tullett MM/bond/FX option, FIMMDA, SGX, the
     /// general feed's three groups, NMCE, CBOT, CME, ICE Europe softs, SMX, LIFFE, DGCX, GBOT, BFX, BCX). Each
     /// adds one row per listed scrip to m_objDataTable (exchange, symbol info, instrument, series, expiry,
     /// strike, option type, the columns the constructor builds) and the key 046 handed in to

@@ -7,7 +7,7 @@ using TickerPlant_Common;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Members the intraday history's pieces use and none declares.
+    /// Members of the intraday history.
     /// </summary>
     public partial class CFrmIntradayHistory
     {

@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Low Price High Volume (issue 37: no file held it): the report TERMINAL_EQUITY_PRICE_ANALYSIS_LOW_PRICE_HIGH_VOLUME of the exchange picked, asked and shown as
+    /// Equity - Low Price High Volume: the report TERMINAL_EQUITY_PRICE_ANALYSIS_LOW_PRICE_HIGH_VOLUME of the exchange picked, asked and shown as
     /// CFrmEQPriceAnalysisReport does.
     /// </summary>
     public class CFrmLowPriceHighVolume : CFrmEQPriceAnalysisReport

@@ -6,7 +6,7 @@ using TickerPlant_MCX;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Commodities - Mandi Spot Composite Report (issue 37: no file held it; the main program opens it from the
+    /// Commodities - Mandi Spot Composite Report (the main program opens it from the
     /// commodities menu beside the mandi spot market report). It asks the data web service for the composite mandi
     /// report (TERMINAL_COMPOSITE_MANDI_REPORT, on the segment and instrument type the mandi spot market report asks
     /// on) through GetWebServiceDataEvent, narrowed to the commodity and variety typed (the composite report's filter

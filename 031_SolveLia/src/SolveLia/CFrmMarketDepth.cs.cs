@@ -22,7 +22,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmMarketDepth : Form, IGeneralUIWindow
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         // Segment ids the depth window's labels switch on: the exchanges the feed numbers (CCommonConstants.TerminalMessageSegment)
         // keep those ids; the ones no file numbers get ids from 101 up, one each, so each case stays apart.
         private enum enumSegmentNames { MCX = 2, COMEX = 5, DJINDICES = 6, LMEOTC = 7, NYMEX = 8, NCDEX = 9, INTLFOREX = 12, NMCE = 15, GLOBAL_INDICES = 42, SGX = 45, ICEU = 46, CBOT = 48, CME = 49, LIFFE = 54, GBOT = 55, DCE = 57,

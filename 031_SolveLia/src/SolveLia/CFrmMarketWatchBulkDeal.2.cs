@@ -16,7 +16,7 @@ namespace TickerPlant_UI
 
     public partial class CFrmMarketWatchBulkDeal : TickerPlant_UI.frmUIBaseAsync
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private m_DelLinked qs;
         private m_DelUnlinked qt;
         private m_objDelegateMarketWatchBulkDealProfileProcessFromQuickWatch qu;

@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - New Listings (issue 37: no file held it): the report TERMINAL_EQUITY_PRICE_ANALYSIS_NEW_LISTINGS of the exchange picked, asked and shown as
+    /// Equity - New Listings: the report TERMINAL_EQUITY_PRICE_ANALYSIS_NEW_LISTINGS of the exchange picked, asked and shown as
     /// CFrmEQPriceAnalysisReport does.
     /// </summary>
     public class CFrmNewListing : CFrmEQPriceAnalysisReport

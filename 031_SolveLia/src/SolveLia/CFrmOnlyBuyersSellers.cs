@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Only Buyers / Sellers (issue 37: no file held it): the report TERMINAL_EQUITY_PRICE_ANALYSIS_BYUERS_SELLERS of the exchange picked, asked and shown as
+    /// Equity - Only Buyers / Sellers: the report TERMINAL_EQUITY_PRICE_ANALYSIS_BYUERS_SELLERS of the exchange picked, asked and shown as
     /// CFrmEQPriceAnalysisReport does.
     /// </summary>
     public class CFrmOnlyBuyersSellers : CFrmEQPriceAnalysisReport

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Delegates and members of CFrmOptionCalculator that its pieces use and none declared; their shapes are those of the
+    /// Delegates and members of CFrmOptionCalculator; their shapes are those of the
     /// handlers 046 hands them (l_objFrmOptionCalculator_SendEventBCastRequestEvnt, GeneralWindow_BcastDeleteRequestevent,
     /// GeneralWindow_IndicesBcastDeleteRequestevent) and of frmUIBase.OpenExcelOPRC.
     /// </summary>

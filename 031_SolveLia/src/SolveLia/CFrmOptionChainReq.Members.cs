@@ -3,7 +3,7 @@ using System.Drawing;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Members of CFrmOptionChainReq that its pieces use and none declared.
+    /// Members of CFrmOptionChainReq.
     /// </summary>
     public partial class CFrmOptionChainReq
     {

@@ -3,8 +3,8 @@ using System.Drawing;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Members of CFrmOptionIVandGreek that its pieces use and none declared. Values follow the sibling option windows
-    /// of family 05 (CFrmOptionChainReq, CFrmOptionOIAnalysis) where they hold the same thing under a literal.
+    /// Members of CFrmOptionIVandGreek. Values follow the sibling option windows
+    /// (CFrmOptionChainReq, CFrmOptionOIAnalysis) where they hold the same thing under a literal.
     /// </summary>
     public partial class CFrmOptionIVandGreek
     {

@@ -256,7 +256,7 @@ namespace TickerPlant_UI
         /// Public like the checkboxes above, so other classes may fill or read the toolbar list
         /// directly.
         /// The toolbar list is a plain ListView while the base's CListViewControl stays out with the
-        /// market watch family (03) whose windows it casts its parent to; its reorder and sort
+        /// market watch windows whose it casts its parent to; its reorder and sort
         /// settings in InitializeComponentPart3 wait for it.
         /// </summary>
         public CListViewControl m_ListViewToolBars;

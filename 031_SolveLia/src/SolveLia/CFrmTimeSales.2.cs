@@ -562,7 +562,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Runs on the window's thread once ProcessFunctionAsync has filled m_objDataSet: hides the
-        /// loading panel and shows the ticks, as the column-selection handler does (no piece held it).
+        /// loading panel and shows the ticks, as the column-selection handler does.
         /// </summary>
         public override void CallBackOnMainThread()
         {

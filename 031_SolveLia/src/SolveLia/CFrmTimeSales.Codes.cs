@@ -128,6 +128,6 @@ namespace TickerPlant_UI
 
     // Log levels of the time and sales window's errors: the application log (1, as CCommonConstants.ErrorCodes.ERROR).
     public enum EnumLogLevel { LOG_ERROR = 1 }
-    // Medium: the option IV and Greeks window (family 05); SeverityException: the news buzz (010), the UI log.
+    // Medium: the option IV and Greeks window; SeverityException: the news buzz (010), the UI log.
     public enum SeverityLevel { Error = 1, Medium = 1, SeverityException = 3 }
 }

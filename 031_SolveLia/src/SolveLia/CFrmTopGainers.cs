@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Top Gainers (issue 37: no file held it; the main program opens it from the Equities menu in two modes): the report
+    /// Equity - Top Gainers (the main program opens it from the Equities menu in two modes): the report
     /// TERMINAL_EQUITY_PRICE_ANALYSIS_TOP_GAINERS of the exchange picked, and online the live list ranked by % change, highest first
     /// (CFrmEQPriceAnalysisReport).
     /// </summary>

@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Turnover Toppers (issue 37: no file held it): the report TERMINAL_EQUITY_PRICE_ANALYSIS_TURNOVER_TOPPERS of the exchange picked, asked and shown as
+    /// Equity - Turnover Toppers: the report TERMINAL_EQUITY_PRICE_ANALYSIS_TURNOVER_TOPPERS of the exchange picked, asked and shown as
     /// CFrmEQPriceAnalysisReport does.
     /// </summary>
     public class CFrmTurnOverToppers : CFrmEQPriceAnalysisReport

@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Unusual Volume Stocks (issue 37: no file held it): the report TERMINAL_EQUITY_PRICE_ANALYSIS_UNUSUAL_VOLUME_STOCKS of the exchange picked, asked and shown as
+    /// Equity - Unusual Volume Stocks: the report TERMINAL_EQUITY_PRICE_ANALYSIS_UNUSUAL_VOLUME_STOCKS of the exchange picked, asked and shown as
     /// CFrmEQPriceAnalysisReport does.
     /// </summary>
     public class CFrmUnusualVolumeStocks : CFrmEQPriceAnalysisReport

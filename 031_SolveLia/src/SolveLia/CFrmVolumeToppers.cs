@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Volume Toppers (issue 37: no file held it; the main program opens it from the Equities menu in two modes): the report
+    /// Equity - Volume Toppers (the main program opens it from the Equities menu in two modes): the report
     /// TERMINAL_EQUITY_PRICE_ANALYSIS_VOLUME_TOPPERS of the exchange picked, and online the live list ranked by volume, highest first
     /// (CFrmEQPriceAnalysisReport).
     /// </summary>

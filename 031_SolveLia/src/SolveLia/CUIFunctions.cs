@@ -101,7 +101,7 @@ namespace TickerPlant_UI
         /// the check answers FALSE 0 when the user may not export.
         /// </summary>
         public const int EXPORT_TO_EXCEL = 19;
-        // The instrument type the stock trend (family 07) checks a segment's privilege with: equity 1 (NSE, BSE)
+        // The instrument type the stock trend checks a segment's privilege with: equity 1 (NSE, BSE)
         // and MCX-SX equity 3, as the other equity reports check them (IsUserPrivilegesAllowed(4, 1), (34, 3)).
         public enum UserPrivilegeMask { QUERY_ACCESS = 1, Q3_ACCESS_MASK = 3 }
         public const int PRIVILEGE_INDEX_EXPORT_TO_EXCEL = 5;

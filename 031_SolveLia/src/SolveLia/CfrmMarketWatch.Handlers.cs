@@ -4,7 +4,7 @@ using TickerPlant_Common;
 
 namespace TickerPlant_UI
 {
-    // Menu handlers that the designer (CfrmMarketWatch.14.cs) wires and no piece held. Each follows its sibling:
+    // Menu handlers that the designer (CfrmMarketWatch.14.cs) wires. Each follows its sibling:
     // the futures ones m_ToolStripMenuItemNearMonth_Click (raising m_eventAddFAOScrip), the options ones
     // m_TtoolStripMenuItemPut/Call/All_Click (raising m_eventAddOptionsScrip), the link button the bulk deal
     // window's m_ButtonLinkUnlink_Click; the pivot and bond items raise the events 046 attaches for them.

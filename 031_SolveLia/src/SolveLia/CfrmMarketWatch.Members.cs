@@ -4,7 +4,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 
 namespace TickerPlant_UI
 {
-    // Members the market watch's pieces use and none declared; types from their uses (as the market depth and the other
+    // Members of the market watch; types from their uses (as the market depth and the other
     // windows declare the same names: m_objLocation, m_objRestoreSize, m_objWindowTitleSize, m_objDockLocation ...).
     public partial class CfrmMarketWatch
     {

@@ -2,7 +2,7 @@ using System;
 
 namespace TickerPlant_UI
 {
-    // Members the main program (046) uses on the market watch and no piece held.
+    // Members the main program (046) uses on the market watch.
     public partial class CfrmMarketWatch
     {
         /// <summary>

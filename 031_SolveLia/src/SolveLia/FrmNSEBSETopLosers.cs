@@ -5,7 +5,7 @@ using TickerPlant_Global;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Equity - Top Losers (last 15 minutes) (issue 37: no file held it): the report TERMINAL_NSEBSE_LAST15MIN_PRICE_ANALYSIS_TOP_LOSERS of the exchange picked, asked and shown as
+    /// Equity - Top Losers (last 15 minutes): the report TERMINAL_NSEBSE_LAST15MIN_PRICE_ANALYSIS_TOP_LOSERS of the exchange picked, asked and shown as
     /// CFrmEQPriceAnalysisReport does. The main program opens it only in report mode (the constructor's false).
     /// </summary>
     public class FrmNSEBSETopLosers : CFrmEQPriceAnalysisReport

@@ -486,6 +486,6 @@ namespace TickerPlant_UI
         }
     }
 
-    // CArbitrageWatchAttribute: moved to CArbitrageWatchAttribute.cs (the arbitrage watch of family 03 needs it)
+    // CArbitrageWatchAttribute: moved to CArbitrageWatchAttribute.cs (the arbitrage watch needs it)
 
 }

@@ -1,5 +1,5 @@
-// Written for 046 (issue 35): the equity bar reversal report, which the main program opens (Equities menu), links,
-// restores and closes and which no file held. Its request is the equity bar reversal message (MsgCode 121) for the
+// The equity bar reversal report, which the main program opens (Equities menu), links,
+// restores and closes. Its request is the equity bar reversal message (MsgCode 121) for the
 // chosen exchange, segments and instrument types as the equity stock trend report sends them (CFrmStockTrend.2.cs),
 // the reversal direction under FilterCriteria.TERMINAL_EQUITY_BAR_REVERSAL (1110, the tag frmUIBase.BarReversal is
 // kept for). Its portfolio list and keys are the pivot point report's (user market watch portfolios, '#' + index +

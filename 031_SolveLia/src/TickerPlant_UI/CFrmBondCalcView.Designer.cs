@@ -4,7 +4,7 @@ using FennoRel;
 
 namespace TickerPlant_UI
 {
-    // The form's controls, written from the fields and handlers its pieces use (no piece held its designer code):
+    // The form's controls, written from the fields and handlers the window uses:
     // the bond's inputs (day convention, settlement and maturity dates, price or YTM) in the first group, its
     // static data (coupon, frequency, face value, coupon dates) in the second, the computed values in the third,
     // and the buttons; Calculate is the Apply handler (an add request, as OnApplyClick(1)).

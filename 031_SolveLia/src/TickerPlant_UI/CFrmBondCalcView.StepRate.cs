@@ -6,7 +6,7 @@ using TickerPlant_Common;
 namespace TickerPlant_UI
 {
     // CFrmBondCalcView's CalculationForStepRateBond ("STEP CPN BULLET" / "STEP CPN PERP"), which the three
-    // dispatchers of the window queue and no piece held. It reads the window's own key (AddInputParameters:
+    // dispatchers of the window queue. It reads the window's own key (AddInputParameters:
     // 2 day convention, 3 price or yield, 4 redemption %, 5 coupons a year, 6 coupon rate, 7 face value,
     // 8 issue, 9 settlement, 11 last and 12 next coupon, 15 first coupon, 16 maturity, 18 P/Y, 19 TPNT code,
     // 20 step date, 21 step rate) and prices through the window's CalcStepRateYTMProductValue and

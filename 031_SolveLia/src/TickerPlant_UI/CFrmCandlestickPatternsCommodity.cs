@@ -1,6 +1,6 @@
-// Written for 046 (issue 35): the commodity candlestick pattern report (Commodities menu), which the main program
+// The commodity candlestick pattern report (Commodities menu), which the main program
 // opens, links and restores and whose exchanges it allows by the feed privileges (IsMCXPriviledge,
-// IsNCDEXPriviledge), and which no file held. Its request is the commodity candlestick patterns message (MsgCode 310)
+// IsNCDEXPriviledge). Its request is the commodity candlestick patterns message (MsgCode 310)
 // for MCX or NCDEX futures; the reply's rows are shown, kept to the chosen pattern (the equity screener's pattern
 // names, CTerminalConstants) when one is chosen, as CFrmCandleStickPatterns does for equities.
 using System;

@@ -1,6 +1,6 @@
-// Written for 046 (issue 35): the derivative bar reversal report, which the main program opens (Derivatives menu),
+// The derivative bar reversal report, which the main program opens (Derivatives menu),
 // links, restores and whose portfolios it fills (ProcessDervTrendBarRevUserDefinedPortFolio,
-// ProcessDervTrendBarRevPredefinedPortFolio) and which no file held. Its request is the derivative bar reversal message
+// ProcessDervTrendBarRevPredefinedPortFolio). Its request is the derivative bar reversal message
 // (MsgCode 212) for NSE F&O or MCX-SX, segments, instrument types and filter tags as the F&O pivot point report sends
 // them (CFrmFAOPivotPointReport.cs: the instrument under NSE_EQ_FILTER_INSTRUMENT, the real-time market under
 // COMMON_FILTER_MARKET), the reversal direction under FilterCriteria.TERMINAL_EQUITY_BAR_REVERSAL (1110), as the

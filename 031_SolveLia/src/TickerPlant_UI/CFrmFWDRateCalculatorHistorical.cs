@@ -6,7 +6,7 @@ using TickerPlant_Common;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Forex - FWD Rate Calculator (Historical) (issue 37: no file held it; the main program opens it from the forex
+    /// Forex - FWD Rate Calculator (Historical) (the main program opens it from the forex
     /// menu beside CFrmFWDRateCalculator and restores it from a workspace the same way). It asks the data web service
     /// for the forward rates of the currency pair picked as they stood on the date picked
     /// (TERMINAL_FOREX_FWD_RATE_CALCULATOR_HISTORICAL, on the segment and instrument type the live calculator asks on,

@@ -2,7 +2,7 @@ using System;
 
 namespace TickerPlant_UI
 {
-    // Small names that family 10's windows (forex reports, FEDAI, dashboard, alerts) use and no file declares.
+    // Small names that the windows (forex reports, FEDAI, dashboard, alerts) use and no file declares.
     // Log flags: each goes to the UI error log (flag 3 of CErrorLog.WriteLog), as CUILogFlags.cs's do.
 
     public enum ENUM_LOG_LEVEL { ERROR = 3, INFO = 3 }

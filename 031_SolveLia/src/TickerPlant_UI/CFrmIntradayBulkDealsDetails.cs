@@ -8,7 +8,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIntradayBulkDealsDetails : frmUIBase
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CFrmUIVisualSettings m_objVisualSettings;
         #endregion
 

@@ -2,7 +2,7 @@ using System;
 
 namespace TickerPlant_UI
 {
-    // Fields this window's pieces use and none declares (the other report windows declare the same ones for
+    // Fields of this window (the other report windows declare the same ones for
     // themselves): the visual settings dialog it opens, its saved sizes and locations, its flags, timers and formats.
     public partial class CFrmLMEReportMonthlyAvg
     {

@@ -10,7 +10,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmMarketDepth : Form, IGeneralUIWindow
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         // Segment ids of the depth window's key checks: BSE cash, NSE cash and MCX futures are the feed's 3, 4 and 2
         // (CCommonConstants.TerminalMessageSegment); the others no file numbers and get ids from 201 up, one each.
         private enum eSegmentID { BSECM = 3, NSECM = 4, EUREX = 201, MCOC = 202, MCXFUT = 2, MCXINX = 204, MCXSXINX = 205, NCDEXRF = 206, NCDFX = 207, NEWBSECD = 208, NEWBSEFO = 209, NMCEINX = 210, NMCERF = 211, NMCETIK = 212, NSEFUT = 213, NSEINX = 214, NSEIRF = 215, NSEIRX = 216, NSENORF = 217, NSENORX = 218, NSENRF = 219, NYMEXOP = 220 }

@@ -13,11 +13,11 @@ namespace TickerPlant_UI
 {
     public partial class CFrmMarketWatchBulkDeal : frmUIBaseAsync
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private Size bc; // the window's size when it floated (set by the float toggle)
         #endregion
 
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CBulkDealConfig m_objBulkDealConfig = new CBulkDealConfig();
         private CFrmUIVisualSettings m_objVisualSettings;
         #endregion

@@ -14,7 +14,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmOnlineBulkDeal : frmUIBase
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private m_objFilteredScripPortfolioProcess vn;
         private m_objApplyProfile vo;
         private GetDelEventExpiryListForNearNextFar vr;

@@ -13,7 +13,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmOnlineBulkDeal : frmUIBase
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CEventTrackerConfiguration m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
         private CBulkDealConfig m_objBulkDealConfig = new CBulkDealConfig();
         private CFrmUIVisualSettings m_objVisualSettings;

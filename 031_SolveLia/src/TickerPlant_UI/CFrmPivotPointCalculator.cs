@@ -8,7 +8,7 @@ using TickerPlant_Common;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Pivot Point Calculator (issue 37: no file held it; the market watch's "Pivot Point Calculator" row menu raises
+    /// Pivot Point Calculator (the market watch's "Pivot Point Calculator" row menu raises
     /// m_eventPivotPointCalculator and the main program opens this window for the row). It shows the floor pivot levels
     /// of one scrip: P = (High + Low + Close) / 3, R1 = 2P - Low, S1 = 2P - High, R2 = P + (High - Low),
     /// S2 = P - (High - Low), R3 = High + 2(P - Low), S3 = Low - 2(High - P) (the "Avg(P.High + P.Low + P.Close)" formula

@@ -13,7 +13,7 @@ namespace TickerPlant_UI
 
     public partial class CFrmProfileBasedMarketEye : frmUIBase
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CEventTrackerConfig m_objEventTrackerConfigEQ = new CEventTrackerConfig();
         private CEventTrackerConfig m_objEventTrackerConfigFAO = new CEventTrackerConfig();
         private CEventTrackerConfig m_objEventTrackerConfigEQIDX = new CEventTrackerConfig();

@@ -14,7 +14,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmTimeSales : frmUIBaseAsync, IGeneralUIWindow
     {
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CFrmUIVisualSettings m_objVisualSettings;
         #endregion
 

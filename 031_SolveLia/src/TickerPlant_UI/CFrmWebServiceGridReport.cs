@@ -1,5 +1,5 @@
-// Written for 046 (issue 35): the plainest working form that the report windows the main program opens and no file
-// held share (the equity and derivative bar reversal reports, the equity and commodity candlestick pattern reports):
+// The plainest working form that these report windows the main program opens
+// share (the equity and derivative bar reversal reports, the equity and commodity candlestick pattern reports):
 // a header with the exchange list (and, where the window takes one, the portfolio list), Apply, the link button, and
 // a grid (Dock Fill) showing the first table of the web service's reply. The request goes out as the siblings send it
 // (CFrmStockTrend, CFrmEQPivotPointReport: a tagInfoFeedRequestStructure through the base's GetWebServiceDataEvent,

@@ -1,7 +1,7 @@
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// The names the main program (046) reads through CGlobalVariables and no piece held. Its files import both
+    /// The names the main program (046) reads through CGlobalVariables. Its files import both
     /// TickerPlant_Common and TickerPlant_UI, which each hold a CGlobalVariables; 046 means this one, the fuller
     /// (its alias in 046's CGlobalVariables.Alias.cs).
     /// Log flags as this class's MessageType.ERROR (3, the UI log) and Common's WARNING_LOG (1); the windows'

@@ -1,7 +1,7 @@
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Segment and instrument ids that the index drivers window (family 07) names under CGlobalVariables and no
+    /// Segment and instrument ids that the index drivers window names under CGlobalVariables and no
     /// file declared: the cash segments by their feed ids (NSE 4, BSE 3, MCX-SX 34, as
     /// ENUM_TICKERPLANT_SEGMENT_ID numbers them) and the equity instrument type of each (1).
     /// </summary>

@@ -1,6 +1,6 @@
 namespace TickerPlant_UI
 {
-    // Log flags that the bond and rate calculator windows (family 06) hand to CErrorLog.WriteLog under
+    // Log flags that the bond and rate calculator windows hand to CErrorLog.WriteLog under
     // these names, cast or not: each is 3, the UI error log (UIErrorLog.log), where the UI's windows log.
 
     public static class eLogLevel
@@ -9,19 +9,19 @@ namespace TickerPlant_UI
         public const short LOG_FATAL = 3;
         public const short LOG_MAX = 3;
         public const short LOG_HIGH = 3;
-        // The EQ pivot point report's (family 07) names for the same flag.
+        // The EQ pivot point report's names for the same flag.
         public const short LOW = 3;
         public const short DEBUG = 3;
         public const short HIGH = 3;
     }
 
-    // The stock trend's (family 07) name for the same flag.
+    // The stock trend's name for the same flag.
     public static class MESSAGE_TYPE
     {
         public const short ERROR = 3;
     }
 
-    // The research report's (family 07) names for the same flag.
+    // The research report's names for the same flag.
     public static class freeze
     {
         public const short CONSTANT_EXTREAM = 3;
@@ -118,15 +118,15 @@ namespace TickerPlant_UI
         public const short LOG_FILE = 3;
     }
 
-    // The commodity and LME windows' (family 09) names for the same flag.
+    // The commodity and LME windows' names for the same flag.
     public static class LogType
     {
         public const short APPLICATION_LOG = 3;
-        // The scrip watch's (family 03) name for the same flag.
+        // The scrip watch's name for the same flag.
         public const short ErrorLog = 3;
     }
 
-    // The market watch's (family 03) names for the same flag.
+    // The market watch's names for the same flag.
     public static class ErrorTypes
     {
         public const short WARNING = 3;
@@ -136,11 +136,11 @@ namespace TickerPlant_UI
     public static class CErrorType
     {
         public const short Error = 3;
-        // The market watch (family 03) logs its failures as CErrorType.Critical.
+        // The market watch logs its failures as CErrorType.Critical.
         public const short Critical = 3;
         public const short In_Valid_Data = 3;
         public const short Information = 3;
-        // The scrip watch (family 03) logs its data set failures as CErrorType.FatalError.
+        // The scrip watch logs its data set failures as CErrorType.FatalError.
         public const short FatalError = 3;
         // The news buzz (010) logs its failures as CErrorType.ERROR and its traces as CErrorType.TRACE.
         public const short ERROR = 3;
@@ -150,7 +150,7 @@ namespace TickerPlant_UI
         public const short eEXCEPTION = 3;
     }
 
-    // The scrip watch's (family 03) names for the same flag.
+    // The scrip watch's names for the same flag.
     public static class CTPSysErrors
     {
         public const short EXCEPTION_ERROR = 3;
@@ -195,7 +195,7 @@ namespace TickerPlant_UI
     public static class Severity
     {
         public const short Exception = 3;
-        // the parity calculator's (family 05) name for it
+        // the parity calculator's name for it
         public const short Trace = 3;
     }
 
@@ -215,7 +215,7 @@ namespace TickerPlant_UI
         public const short ERROR_E = 3;
     }
 
-    // The option strategy windows' (family 05, CFrmOptionStrategy and CFrmOptionStrategyDetails) names for the same flag.
+    // The option strategy windows' (CFrmOptionStrategy and CFrmOptionStrategyDetails) names for the same flag.
     public static class eErrorType
     {
         public const short ERRORLOGTYPE_NEW = 3;
@@ -238,7 +238,7 @@ namespace TickerPlant_UI
         public const short INFO = 3;
     }
 
-    // The portfolio market eye's (family 04, CFrmProfileBasedMarketEye) names for the same flag.
+    // The portfolio market eye's (CFrmProfileBasedMarketEye) names for the same flag.
     public static class EnumMessageType
     {
         public const short MSGTYPE_ERROR = 3;

@@ -17,7 +17,7 @@ namespace TickerPlant_UI
     /// </summary>
     public class FrmForexQuote : frmUIBase, IGeneralUIWindow                                                     
 	{
-        #region Fields the pieces use and none declared (family 04)
+        #region Fields
         private CFrmUIVisualSettings m_objVisualSettings;
         #endregion
 
