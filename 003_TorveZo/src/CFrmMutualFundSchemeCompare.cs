@@ -7,7 +7,7 @@ using TickerPlant_UI;
 namespace TorveZo
 {
     /// <summary>
-    /// Mutual Fund - Compare Funds (issue 37: no file held it; the main program opens it from the mutual fund menu
+    /// Mutual Fund - Compare Funds (the main program opens it from the mutual fund menu
     /// beside the other mutual fund windows of this part). The benchmark list is the BSE and NSE index names, which the
     /// window asks the main program for through m_eventFillBSENSEIndexNameCombo (key "segment|1|FT code" to name).
     /// Compare asks the data web service for the comparison (TERMINAL_MUTUALFUND_COMPAREFUNDS, on the mutual fund

@@ -7,7 +7,7 @@ using TickerPlant_UI;
 namespace DalvaRix
 {
     /// <summary>
-    /// Debt Money - BPLR (issue 37: no file held it; the main program opens it from the debt money menu beside the base
+    /// Debt Money - BPLR (the main program opens it from the debt money menu beside the base
     /// rate window, FrmDebtMoneyBASERATE). It asks the data web service for the banks' prime lending rates
     /// (TERMINAL_DEBT_MONEY_BPLR_REPORT_INFO, on the BPLR board the base rate window asks on) with the base rate
     /// window's rate enquiry filter for every sector, bank and rate (-1, as its "ALL" sends), through

@@ -6,7 +6,7 @@ using TickerPlant_Common;
 
 namespace DalvaRix
 {
-    // Members this window's pieces use and none of them declares.
+    // Members of this window.
     public partial class CFrmDebtMoneyBenchMarkRates
     {
         private string m_strPreferredExchange = "";

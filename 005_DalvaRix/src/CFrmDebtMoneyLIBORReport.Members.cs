@@ -1,6 +1,6 @@
 namespace DalvaRix
 {
-    // Fields this window's pieces use and none of them declares (its sibling CFrmDebtMoneyTopGainers declares the same).
+    // Fields of this window (its sibling CFrmDebtMoneyTopGainers declares the same).
     public partial class CFrmDebtMoneyLIBORReport
     {
         private TickerPlant_UI.CFrmUIVisualSettings m_objVisualSettings;

@@ -1,6 +1,6 @@
 namespace DalvaRix
 {
-    // Fields this window's pieces use and none of them declares: the backing delegates of its two events (the main
+    // Fields of this window: the backing delegates of its two events (the main
     // piece's accessors add to h and i, .8 raises them) and the window's settings (its siblings declare the same).
     public partial class CFrmDebtMoneyMostActive
     {

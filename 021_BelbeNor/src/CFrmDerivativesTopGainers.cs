@@ -9,7 +9,7 @@ using TickerPlant_MCX_SE;
 namespace BelbeNor
 {
     /// <summary>
-    /// Derivatives top gainers / losers, and the same in open interest (issue 37: no file held it). One window
+    /// Derivatives top gainers / losers, and the same in open interest. One window
     /// serves the four reports, told apart by the IndexName the main program sets before Show, as the commodity
     /// window does (CFrmCommodityTopGainers): "Derivatives Top Losers", "Derivatives Top Gainers in OI",
     /// "Derivatives Top Losers in OI", else the top gainers. It asks the report for the exchange picked and shows

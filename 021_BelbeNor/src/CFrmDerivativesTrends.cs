@@ -12,7 +12,7 @@ using TickerPlant_MCX_SE;
 namespace BelbeNor
 {
     /// <summary>
-    /// Derivatives trends (issue 37: no file held it; the main program names it BelbeNor.CFrmDerivativesTrends).
+    /// Derivatives trends (the main program names it BelbeNor.CFrmDerivativesTrends).
     /// The contracts of one trend of price and open interest (rise in price and rise in OI, open at high …), asked
     /// of the data web service (TERMINAL_DERIVATIVES_TRENDS) through GetWebServiceDataEvent with the trend's code
     /// (CUIConstants.DerivativesTrendsPriceAndOICode) and the number of records, in the filter form of the

@@ -6,7 +6,7 @@ using TickerPlant_UI;
 namespace TordaVia
 {
     /// <summary>
-    /// Insurance - Compare Policies (issue 37: no file held it; the main program opens it from the insurance menu beside
+    /// Insurance - Compare Policies (the main program opens it from the insurance menu beside
     /// the other insurance windows of this part). Compare asks the data web service for the comparison
     /// (TERMINAL_INSURANCE_COMPARE_POLICIES, on the insurance segment and instrument the first-year premium window asks
     /// on) of up to five policies typed as the insurance portfolio names them ("FTCode~PolicyCode"), one in each of the

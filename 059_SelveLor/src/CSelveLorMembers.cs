@@ -2,7 +2,7 @@ using TickerPlant_UI;
 
 namespace SelveLor
 {
-    // Fields the windows' pieces use and none declares (031's report windows and 003's declare the same ones for
+    // Fields of these windows (031's report windows and 003's declare the same ones for
     // themselves): the visual settings dialog a window opens, its title size, its refresh timer.
     partial class CFrmBSEAnnouncementOnline
     {

@@ -1,6 +1,6 @@
-// Written for 046 (issue 35): the equity candlestick pattern screener (Equity -> Stock Screener -> CandleStick
+// The equity candlestick pattern screener (Equity -> Stock Screener -> CandleStick
 // Patterns), which the main program opens as TickerPlant_QueryModule.CFrmCandleStickPatterns, links and restores and
-// whose exchanges it allows by the privileges (IsBSEPriviledge, IsNSEPriviledge), and which no file held. Its
+// whose exchanges it allows by the privileges (IsBSEPriviledge, IsNSEPriviledge). Its
 // request is the candlestick patterns message (MsgCode 297) for BSE or NSE cash, segments and instrument type as the
 // stock screener sends them (CFrmStockScreener.cs, with its empty filter); the rows are kept to the chosen pattern
 // (the screener's pattern names, CTerminalConstants), as the commodity report (CFrmCandlestickPatternsCommodity) does.

@@ -4,7 +4,7 @@ using TickerPlant_Common;
 
 namespace TickerPlant_QueryModule
 {
-    // Members the builder's pieces use and none declares; written from their callers.
+    // Members of the builder, written from their callers.
     public partial class CFrmStrategyBuilder
     {
         // The logged-on user's folder name under the startup path (the constructor sets it; <user id>\Strategy holds

@@ -2,7 +2,7 @@ using System.Data;
 
 namespace TickerPlant_QueryModule
 {
-    // Members the relation dialog's pieces use and none declares; written from their callers.
+    // Members of the relation dialog, written from their callers.
     public partial class CFrmStrategyRelation
     {
         // A builder kept (hidden) for the descriptions of the report's conditions.

@@ -4,7 +4,7 @@ using TickerPlant_UI;
 
 namespace TickerPlant_QueryModule
 {
-    // Members the report's pieces use and none declares; written from their callers.
+    // Members of the report, written from their callers.
     public partial class CFrmStrategyReport
     {
         // The window's size with its title bar shown, restored when the title is shown again.

@@ -4,7 +4,7 @@ using TickerPlant_UI;
 
 namespace TickerPlant_QueryModule
 {
-    // Members the optimizer's pieces use and none declares; written from their callers.
+    // Members of the optimizer, written from their callers.
     public partial class FrmStrategyOptimizer
     {
         // The filter of the optimized-values request is "|tag=value|tag=value|" (as the other windows' filters).
