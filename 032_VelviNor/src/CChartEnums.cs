@@ -1,4 +1,4 @@
-// Written for 032 (no file holds them): the enums and flags the chart windows' pieces use by these names, each
+// The enums and flags the chart windows use by these names, each
 // with the members its callers use. Numbers that a file of the project gives are taken from it (named below);
 // the others are tags of their own, only compared with each other inside these windows.
 namespace VelviNor

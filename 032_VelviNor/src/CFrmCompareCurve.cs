@@ -1,6 +1,6 @@
-// Written for 046 (issue 35): the content viewer's compare curve (Market -> Compare Curve), the content curve
+// The content viewer's compare curve (Market -> Compare Curve), the content curve
 // (CFrmContentCurve) with two segments side by side, which the main program opens, feeds (m_eventGetSymbolData), hides
-// and shows and restores and which no file held. Its page element is "CompareCurve" (inside "Chart").
+// and shows and restores. Its page element is "CompareCurve" (inside "Chart").
 using System;
 using System.Windows.Forms;
 using TickerPlant_Common;

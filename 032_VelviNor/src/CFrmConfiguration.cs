@@ -1,4 +1,4 @@
-// Written for 032 (no file holds it): the formula dialog that CFrmSpreadConfig (CreateSpreadFormula, one dialog per
+// The formula dialog that CFrmSpreadConfig (CreateSpreadFormula, one dialog per
 // formula column "Col1".."Col5") and CFrmCustomIndexChart (m_ToolStripButtonConfig_Click) open over their scrips.
 // It lists the scrips' titles (the keys of the caller's scrip table), lets the user build the formula from them and
 // the operators, and on OK hands the formula back through m_eventProcessSpreadFormula (formula, column) and

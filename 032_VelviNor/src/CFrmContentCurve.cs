@@ -1,6 +1,6 @@
-// Written for 046 (issue 35): the content viewer's forward curve (Market -> Content Viewer), which the main program
+// The content viewer's forward curve (Market -> Content Viewer), which the main program
 // opens, feeds with a segment's contracts (m_eventGetSymbolData: COMEX, NYMEX, LIFFE futures, FIMMDA benchmarks, LIBOR,
-// Tullett bonds), hides and shows on a worksheet switch and restores, and which no file held. The chosen segment's
+// Tullett bonds), hides and shows on a worksheet switch and restores. The chosen segment's
 // contracts (the symbol, and the FT code and exchange symbol the main program hands as "FTCode|ExchSymbol") form the
 // curve: they fill the grid in symbol order, and the page's "Curve" element (inside "Chart") lists them; the main
 // program calls PushVisibilityStatus on both elements.

@@ -1,4 +1,4 @@
-// Written for 032: members of CFrmCustomIndexChart that its pieces and callers use and no piece holds: the
+// Members of CFrmCustomIndexChart that its parts and callers use: the
 // m_objGetContractType delegate (its m_objEventGetContractType event, wired by 046 to IsNearMonthContract; same
 // shape as CFrmSelectChart's); the statics CFrmDataChoser sets (m_nTypeOfData, m_strColumnName) and those its pieces
 // read as the other charts declare them; IChartToolbar.ProcessChartToolbarMsg (as CFrmPerformanceChart.6.cs has it);

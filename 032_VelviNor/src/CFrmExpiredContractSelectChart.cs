@@ -1,6 +1,6 @@
-// Written for 046 (issue 35): the expired contract chart (Market -> Expired Contract Chart), the select chart's sibling
+// The expired contract chart (Market -> Expired Contract Chart), the select chart's sibling
 // (CFrmSelectChart) for contracts past their expiry, which the main program opens, links to its symbol search, hides and
-// shows on a worksheet switch, restores and closes, and which no file held. The contract comes from the main program
+// shows on a worksheet switch, restores and closes. The contract comes from the main program
 // (OpenChartFromQuickWatch, after its symbol search handler has made the key); its data are asked for as the scrip
 // watch asks for a key's history (CFrmScripWatch.3.cs: the key under the requested key tag, the contract type under
 // the contract type tag) with the expired contract chart message (MsgCode 264), and the reply is shown in the grid.

@@ -1,5 +1,5 @@
-// Written for 032: members of CFrmPerformanceChart that its pieces use and no piece holds. They follow the
-// pieces around them (CFrmPerformanceChart.2.cs InitializeChartComponent, .5.cs OpenChartFromQuickWatch and
+// Members of CFrmPerformanceChart that its other parts use. They follow the
+// parts around them (CFrmPerformanceChart.2.cs InitializeChartComponent, .5.cs OpenChartFromQuickWatch and
 // LoadCompareCharts, CFrmCustomIndexChart.6.cs SetFormulabeforeChartTerminate). What they hand the chart page
 // goes through m_objWebBrowserChart.Document (the host: the page and its applet are not in the repository).
 using System;

@@ -1,4 +1,4 @@
-// Written for 032: members of CFrmSelectChart that its callers use and no piece holds
+// Members of CFrmSelectChart that its callers use
 // (IGeneralUIWindow's three methods; GetSelectChartString, called by 046's BroadCastApp; the handlers its
 // designer wires, InitializeChartComponent, LoadChart and the main program's callbacks that CFrmSelectChart.3.cs
 // calls), in the form of CFrmPerformanceChart.2.cs and CFrmCustomIndexChart.3.cs. What they hand the chart page

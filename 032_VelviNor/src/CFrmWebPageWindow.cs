@@ -1,4 +1,4 @@
-// Written for 046 (issue 35): what the page windows the main program opens and no file held (the expired contract
+// What the page windows the main program opens (the expired contract
 // chart, the content curve and the compare curve) share with the select chart (CFrmSelectChart): the events the main
 // program attaches by their own delegate types (z-order on close and on activate, the Window menu), AddPanel and
 // RemovePanel (the worksheet switch takes the page off the window and puts it back), and a web page whose elements the

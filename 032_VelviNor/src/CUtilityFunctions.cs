@@ -1,4 +1,4 @@
-// Written for 032 (no file holds it): the delegate type of CFrmCustomIndexChart's activation event
+// The delegate type of CFrmCustomIndexChart's activation event
 // (CFrmCustomIndexChart.5.cs, `event CUtilityFunctions.MyVoidDelegate ce`, raised with the form itself).
 namespace VelviNor
 {

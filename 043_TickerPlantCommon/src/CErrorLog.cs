@@ -89,7 +89,7 @@ namespace TickerPlant_Common
 		// The level the strategy tracker's (029) ProcessMessage logs an exception with: the unmanaged exception level (47).
 		public enum ErrorCode : short { EXCEPTION_OCCURED = 47 }
 
-		// The same level as the bulk deal windows (031 family 04) name it: ERROR_LEVEL.HIGH, Levels.m_LEV_ERROR.
+		// The same level as the bulk deal windows (031) name it: ERROR_LEVEL.HIGH, Levels.m_LEV_ERROR.
 		public static class ERROR_LEVEL
 		{
 			public const short HIGH = 1;

@@ -22,7 +22,7 @@ namespace TickerPlant_Common
     {
         public const short ERROR = 1;
         public const short EXCEPTION = 1;
-        public const short MAJOR_LEVEL = 1;   // the option IV and Greeks window (031 family 05)
+        public const short MAJOR_LEVEL = 1;   // the option IV and Greeks window (031)
         // the main program's (046) names
         public const short LOG_ERROR = 1;
         public const short LOG_WARNING = 1;
@@ -34,7 +34,7 @@ namespace TickerPlant_Common
         {
             public const short ERROR = 1;
             public const short OTHERS = 1;
-            public const short SCRIP_LIST = 1;   // the online bulk deal window's configuration dialog (031 family 04)
+            public const short SCRIP_LIST = 1;   // the online bulk deal window's configuration dialog (031)
         }
     }
 }

@@ -18,7 +18,7 @@ using VelviNor;
 namespace BriroDor
 {
     /// <summary>
-    /// The methods that the pieces of CMDITerminalApp call and that no piece holds: the joins
+    /// The methods that CMDITerminalApp calls: the joins
     /// between the main window, its child windows and the feed.
     /// </summary>
     public partial class CMDITerminalApp : System.Windows.Forms.Form
