@@ -7,9 +7,9 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Markets > Arbitrage Watch as a user uses it: EQ (issue 65, item 5) pairs a scrip's NSE and BSE legs by one FT code (046
+    // Markets > Arbitrage Watch as a user uses it: EQ pairs a scrip's NSE and BSE legs by one FT code (046
     // ProcessArbitrageWatchKey looks the BSE leg up by the NSE scrip's FT code, and each leg's company name by it); COMDTY
-    // (issue 65, item 4) adds a commodity from the quick watch bar as its current and near month (ProcessArbitrageWatchKey's
+    // adds a commodity from the quick watch bar as its current and near month (ProcessArbitrageWatchKey's
     // two passes), and the watch pairs the two legs.
     public class ArbitrageWatchTests
     {

@@ -222,8 +222,8 @@ namespace Tests.BriroDor
             }
         }
 
-        // Ticker Intelligence -> Option OI Analysis -> OI and Change In OI, NSE OPTSTK RELIANCE 26 DEC 2030, Output Both, Add
-        // (issue 84): the row of the data web service's data set (323, segment 4, operation code 0, 1), the highest and second
+        // Ticker Intelligence -> Option OI Analysis -> OI and Change In OI, NSE OPTSTK RELIANCE 26 DEC 2030, Output Both, Add:
+        // the row of the data web service's data set (323, segment 4, operation code 0, 1), the highest and second
         // highest strikes of the calls' and the puts' open interest or its change; the row's contract (its 2450 call and put)
         // is subscribed, and the feed's next line for it (open interest, touchline) moves the strikes it names.
         [Theory]

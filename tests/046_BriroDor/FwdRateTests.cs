@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // FX > FWD-Rate > FWD-Rate Calc (issue 67, item 9) logged on with FULL's privileges (ReportWindowFaultTests.LogOn: the
+    // FX > FWD-Rate > FWD-Rate Calc logged on with FULL's privileges (ReportWindowFaultTests.LogOn: the
     // feed's and the web services' stand-ins, the data sets run.sh serves) and the shipped masters: the window lays out
     // USDINR's tenors from its data set, subscribes the contributors' spot, then, once the spot has come, the forwards,
     // and shows the feed's forward points and the outright rates. A class of its own (a process of its own in test.sh).

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // COMDTY > LME Report > Evaluation > Daily Official Prices (issue 74, item 8) logged on with FULL's privileges
+    // COMDTY > LME Report > Evaluation > Daily Official Prices logged on with FULL's privileges
     // (ReportWindowFaultTests.LogOn: the feed's and the web services' stand-ins, the data sets run.sh serves) and the shipped
     // masters. A class of its own (a process of its own in test.sh), as FwdRateTests.
     public class LmeFeedTests
@@ -60,7 +60,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // COMDTY > LME Report > Cash Price (issue 79, item 4): a row shows the sums of its 3M contract's and its cash-to-3M
+        // COMDTY > LME Report > Cash Price: a row shows the sums of its 3M contract's and its cash-to-3M
         // spread's prices; appended touchlines of copper's 3M (F2:CA\3M: bid 9449.50, ask 9451.50) and spread (S:CA\C\3M: bid
         // -20.00, ask -21.00) make its cash price 9429.5000/9430.5000.
         [Fact]
@@ -80,7 +80,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // COMDTY > LME Report > Ring, Select and 24 Hours > Composite (issue 87, item 1) and Brokers Quote (issue 90, item 3): the
+        // COMDTY > LME Report > Ring, Select and 24 Hours > Composite and Brokers Quote: the
         // served first row once the feed's touchline of its contract (the feed's LME lines) has reached it: the metal (Composite's
         // and Brokers Quote's from its data set, as Ring's),
         // the touchline's bid and ask with their quantities and its close as the last traded price.
@@ -109,7 +109,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // COMDTY > WareHouse Report, METAL (issue 87, item 2): a touchline of a served row's contract, as the main program
+        // COMDTY > WareHouse Report, METAL: a touchline of a served row's contract, as the main program
         // hands it on (copper's CA3, net change 1275, of a day before today), is taken whole in a grid without the
         // previous-week column.
         [Fact]

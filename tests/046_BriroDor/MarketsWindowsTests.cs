@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // The Markets menu's windows as a user uses them (issue 65), opened from their menu items in the main program.
+    // The Markets menu's windows as a user uses them, opened from their menu items in the main program.
     public class MarketsWindowsTests : IClassFixture<WrittenWindowsTests.MainProgram>
     {
         private readonly WrittenWindowsTests.MainProgram m_objMain;

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Menu items of the main program that failed after a log-on (issue 37), each clicked as a user clicks it in the main
+    // Menu items of the main program that failed after a log-on, each clicked as a user clicks it in the main
     // window started as Main starts it with the log-on's privileges (WrittenWindowsTests.MainProgram): the chart windows
     // on their pages, the bond sensitivity calculator, the alerts portfolio dialog that must close, and the masters'
     // download that must ask the masters' web service and fetch what it serves.

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // The News menu's windows as a user uses them (issue 69, item 3), opened from their menu items in the main window
+    // The News menu's windows as a user uses them, opened from their menu items in the main window
     // logged on with FULL's privileges (PlugInMailTests.Terminal, as ReportWindowFaultTests logs on), with the data sets run.sh serves (046_BriroDor/ReportData).
     public class NewsMenuTests
     {

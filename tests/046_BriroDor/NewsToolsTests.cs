@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // News > Ticker Research and the News Filter Manager as a user uses them (issue 69, item 3), opened from its menu item in the main window logged on
+    // News > Ticker Research and the News Filter Manager as a user uses them, opened from its menu item in the main window logged on
     // with FULL's privileges (ReportWindowFaultTests.LogOn), with the data sets run.sh serves (046_BriroDor/ReportData).
     public class NewsToolsTests
     {

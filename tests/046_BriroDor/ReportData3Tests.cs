@@ -129,7 +129,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // Corp. Info windows (issue 83) over the data sets run.sh serves: each list's item picked in turn as a user picks it (the
+        // Corp. Info windows over the data sets run.sh serves: each list's item picked in turn as a user picks it (the
         // board meetings' view and symbol, a book closure date, the bulk deals' exchange, the DII trades' month) asks for its
         // own data set, and the grid shows that choice's rows.
         [Theory]

@@ -348,7 +348,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // EQ > Pivot Point, BSE, Apply (issue 87, item 3): the served BSE scrips (Data_213_3, latest first) described by
+        // EQ > Pivot Point, BSE, Apply: the served BSE scrips (Data_213_3, latest first) described by
         // symbol and group, as the report's BSE rows read them.
         [Fact]
         public void EquityPivotPointDescribesTheServedBSEScrips()

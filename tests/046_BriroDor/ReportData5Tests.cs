@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Report windows whose requests got no data set, or one in another shape than the window reads (issue 67), opened from
+    // Report windows whose requests got no data set, or one in another shape than the window reads, opened from
     // their menus as ReportData4Tests opens its windows, over the data sets that run.sh serves (046_BriroDor/ReportData):
     // on the exchange picked, each grid shows the rows served in the shape its bind reads.
     public class ReportData5Tests : IClassFixture<WrittenWindowsTests.MainProgram>

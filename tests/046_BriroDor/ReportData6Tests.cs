@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Report windows of issue 67 (items 7-11) whose requests got no data set, or one in another shape than they read,
+    // Report windows whose requests got no data set, or one in another shape than they read,
     // opened from their menus as ReportData4Tests opens its windows, over the data sets run.sh serves: each shows the
     // rows served, and the program's logs gain no line while it opens and subscribes them.
     public class ReportData6Tests : IClassFixture<WrittenWindowsTests.MainProgram>, IClassFixture<ShippedMastersTests.Masters>
@@ -112,7 +112,7 @@ namespace Tests.BriroDor
             Assert.Equal("", strLogged);
         }
 
-        // MF > NAV Report (issue 85, 1 and 2): a fund house applied (SBI: one of each list; HDFC: every item of each) shows
+        // MF > NAV Report: a fund house applied (SBI: one of each list; HDFC: every item of each) shows
         // its schemes, and the first row's Chart opens that scheme's chart.
         [Theory]
         [InlineData("SBI Mutual Fund", "Open Ended", "Regular", "Equity", "Large Cap", "SBI Bluechip Fund - Growth 88.125,SBI Bluechip Fund - IDCW 52.4137")]
@@ -172,7 +172,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // MF > Compare Funds (issue 85, 3): the two scheme codes typed, against NIFTY 50, show those two schemes.
+        // MF > Compare Funds: the two scheme codes typed, against NIFTY 50, show those two schemes.
         [Fact]
         public void CompareFundsShowsTheSchemesTyped()
         {
@@ -204,7 +204,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // MF > Research Report (issue 85, 4): Apply keeps the source and dates chosen (only the opening reply lists the
+        // MF > Research Report: Apply keeps the source and dates chosen (only the opening reply lists the
         // sources), and the attachment chosen from a report's Attachment cell is saved under its name for its viewer.
         [Fact]
         public void ResearchReportKeepsTheChoiceAppliedAndSavesTheAttachmentChosen()

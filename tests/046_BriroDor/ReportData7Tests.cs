@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Report windows of issue 67 (items 8-10) opened from their menus over the data sets run.sh serves, as
+    // Report windows opened from their menus over the data sets run.sh serves, as
     // ReportData6Tests opens its windows: each shows the rows served, and the program's logs gain no line.
     public class ReportData7Tests : IClassFixture<WrittenWindowsTests.MainProgram>, IClassFixture<ShippedMastersTests.Masters>
     {
@@ -135,7 +135,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // FX > Market Statistics of a user who may see USE (36) alone: the window lists USE's instruments (issue 87, 6) and
+        // FX > Market Statistics of a user who may see USE (36) alone: the window lists USE's instruments and
         // shows segment 36's rows, and again once USE is applied.
         [Fact]
         public void ForexMarketStatisticsShowsUSEsRows()
@@ -187,7 +187,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // Issue 90 (5): FX > Market Statistics, OPTCUR with a call or put type picked and applied: the window keeps the reply's
+        // FX > Market Statistics, OPTCUR with a call or put type picked and applied: the window keeps the reply's
         // rows of that instrument and option type (the data sets held futures alone, so the grid stayed empty).
         [Theory]
         [InlineData("MCX-SX", "CE", "USDINR 83 CE,USDINR 84 CE")]
@@ -307,11 +307,11 @@ namespace Tests.BriroDor
             }
         }
 
-        // Issue 87 (5, 7): EconData > India's WPI Monthly (its data set now holds the columns the window shows) and windows
+        // EconData > India's WPI Monthly (its data set now holds the columns the window shows) and windows
         // asked, for the exchange or metal chosen, a request that had no data set (EQ > Quantitative Analysis > Price and
         // Screener > Price Performance, BSE; COMDTY > Commodity Underlyings, NCDEX; LME 24 Hours Brokers Quote, CU; LME
-        // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR; issue 90 (4, 5): WPI, Yearly chosen in
-        // its report list, with each index's YoY change; COMDTY > Pivot Point, NCDEX; issue 94 (3, 4): Price on BSE and MCX-SX
+        // Monthly Average, CU; DERV > Market TurnOver, MCX-SX; FX > Pivot Point, NSE-CUR; WPI, Yearly chosen in
+        // its report list, with each index's YoY change; COMDTY > Pivot Point, NCDEX; Price on BSE and MCX-SX
         // and EQ > Stock Trends on NSE, BSE and MCX-SX, each with the exchange's index portfolio picked): each shows the rows
         // served (of the index's members).
         [Theory]

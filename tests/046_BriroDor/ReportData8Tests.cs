@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Issue 67's report windows (items 5-7, their rest) over the data sets that run.sh serves, each opened from its menu and
+    // Further report windows over the data sets that run.sh serves, each opened from its menu and
     // read as ReportData5Tests opens and reads its windows (its steps, in this class's own process).
     public class ReportData8Tests : IClassFixture<WrittenWindowsTests.MainProgram>, IClassFixture<ShippedMastersTests.Masters>
     {
@@ -119,7 +119,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // Issue 85's FI&MM windows, opened from their menus as the user does, each read when what it shows is f_strShown.
+        // The FI&MM windows, opened from their menus as the user does, each read when what it shows is f_strShown.
         private string Shown(string f_strMenuItem, Func<Form, string> f_objAct, Func<Form, string> f_objShown, string f_strShown)
         {
             ToolStripMenuItem objItem = m_objMain.Get<ToolStripMenuItem>(f_strMenuItem);

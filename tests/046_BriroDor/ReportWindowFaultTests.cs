@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Report windows that showed nothing as a user used them (issue 68), opened from their menu items in the main window
+    // Report windows that showed nothing as a user used them, opened from their menu items in the main window
     // logged on as a user with FULL's privileges (PlugInMailTests.Terminal: the feed's and the web services' stand-ins),
     // with the data sets run.sh serves (046_BriroDor/ReportData) and the shipped masters.
     public class ReportWindowFaultTests
@@ -153,7 +153,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // EQ > Bar Reversal, BSE, the index portfolio #SENSEX.B that its list offers (no file), Apply (issue 87, item 4): the
+        // EQ > Bar Reversal, BSE, the index portfolio #SENSEX.B that its list offers (no file), Apply: the
         // served rows of the index's member stocks (the shipped index master's SENSEX, the served link master's RELIANCE,
         // 3|1|2885).
         [Fact]
@@ -183,7 +183,7 @@ namespace Tests.BriroDor
             }
         }
 
-        // EQ > Bar Reversal, MCX-SX, the index portfolio #SX40.SX that its list then offers, Apply (issue 90, item 5): the
+        // EQ > Bar Reversal, MCX-SX, the index portfolio #SX40.SX that its list then offers, Apply: the
         // served rows of SX40's members (the served MCX-SX index, link and equity scrip masters: RELIANCE, TCS, INFY).
         [Fact]
         public void BarReversalShowsTheRowsOfAnMCXSXIndexPortfolio()
@@ -207,8 +207,8 @@ namespace Tests.BriroDor
         }
 
         // EQ > Quantitative Analysis > Technicals and EQ > Pivot Point, the exchange picked and the index portfolio ('#')
-        // that its list offers, and EQ > Delivery Positions, MCX-SX and the index its list then holds, Apply (issue 94,
-        // items 2 and 5): the served rows of the index's member stocks (NIFTY 50's and SENSEX's RELIANCE, SX40's RELIANCE,
+        // that its list offers, and EQ > Delivery Positions, MCX-SX and the index its list then holds, Apply:
+        // the served rows of the index's member stocks (NIFTY 50's and SENSEX's RELIANCE, SX40's RELIANCE,
         // TCS and INFY), not the others the data set holds.
         [Theory]
         [InlineData("m_MenuItemTechnicalToolStrip", "NSE", "#NIFTY 50.N", "sSymbol", "RELIANCE")]

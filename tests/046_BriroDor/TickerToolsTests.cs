@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // The Tools menu's ticker windows as a user opens them (issue 69, item 5), in the main window logged on with FULL's
+    // The Tools menu's ticker windows as a user opens them, in the main window logged on with FULL's
     // privileges (ReportWindowFaultTests.LogOn), with the start folder and the data sets run.sh serves.
     public class TickerToolsTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.BriroDor
 {
-    // Faults in windows' own code seen by use (issue 68), each window opened from its menu item in the main window
+    // Faults in windows' own code seen by use, each window opened from its menu item in the main window
     // started as Main starts it with the log-on's privileges (WrittenWindowsTests.MainProgram).
     public class WindowFaultTests : IClassFixture<WrittenWindowsTests.MainProgram>
     {

@@ -15,7 +15,7 @@ using MsgCode = TickerPlant_UI.WebServiceConstant.MsgCode;
 
 namespace Tests.BriroDor
 {
-    // The windows that issue 37 wrote (no file held them), each opened as a user opens it: the main window started as
+    // The windows written anew (no file held them), each opened as a user opens it: the main window started as
     // Program.Main starts it, the log-on's answer taken as the program takes it (SetPrivilegesSettings on the log-on
     // response: the exchanges the user may see, the menus they enable), the window's menu item clicked, the window found
     // among the main window's MDI children. Its request goes out through the main program's GetWebServiceDataEvent handler
@@ -53,7 +53,7 @@ namespace Tests.BriroDor
                     bool bUpdateDue;
                     App = StartTests.StartAsMain(out bUpdateDue);
                 }
-                // The log-on's answer, as the post-log-on step takes it (the feed's log-on itself is issue 36's).
+                // The log-on's answer, as the post-log-on step takes it.
                 tagInfoFeedUserLogOnResponse stResponse = Get<tagInfoFeedUserLogOnResponse>("m_stInfoFeedUserLogOnResponse");
                 stResponse.UserId = new byte[16];
                 stResponse.UserPrivilegesResponseInfo.nMaxBroadCastLimit = 100;

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests.SolveLia.MarketProfile
 {
-    // The volume profile's % column (issue 65's walk): each range's share of the volume is drawn as a red bar
+    // The volume profile's % column: each range's share of the volume is drawn as a red bar
     // (DataGridViewBarGraphCell) with its percentage beside it.
     public class MarketProfileBarTests
     {

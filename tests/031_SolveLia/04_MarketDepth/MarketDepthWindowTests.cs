@@ -110,7 +110,7 @@ namespace Tests.SolveLia.MarketDepth
             }
         }
 
-        // Issue 65: RELIANCE's NSE touchline (with its total and 20-level buy and sell quantities), then GOLD (MCX) chosen in
+        // RELIANCE's NSE touchline (with its total and 20-level buy and sell quantities), then GOLD (MCX) chosen in
         // the window's own search, as 046's f_objFrmMarketDepth_m_eventProcessMktDepthOnSymbolSearch hands it over.
         [Fact]
         public void ShowsNSETotalsThenMCXLadderAndTitle()

@@ -82,7 +82,7 @@ namespace Tests.SolveLia.TimeSales
             }
         }
 
-        // Issue 65: Markets > Time & Sales opened with no market watch active (046's 77.cs passes the constants) and its
+        // Markets > Time & Sales opened with no market watch active (046's 77.cs passes the constants) and its
         // history load ended (CallBackOnMainThread): a trade of 7 shows in the grid.
         [Fact]
         public void StandaloneWindowShowsItsTrades()
