@@ -629,7 +629,7 @@ namespace TorveZo
             try
             {
                 // Saved portfolios are read from <startup path>\<user id>\Portfolio\Market Watch.
-                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
+                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Watch";
                 this.Text = m_strTitle;
                 this.Tag = m_strTitle;
 
@@ -713,7 +713,7 @@ namespace TorveZo
                     m_ComboBoxProfiles.Text = Descr;
                 }
             }
-            string strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
+            string strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Watch";
             if (Directory.Exists(strPortFolioFolderPath))
             {
                 string[] lobjFiles = Directory.GetFiles(Path.GetDirectoryName(strPortFolioFolderPath), Path.GetFileName(strPortFolioFolderPath) + "\\*");

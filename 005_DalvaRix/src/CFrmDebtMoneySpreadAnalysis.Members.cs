@@ -8,7 +8,7 @@ namespace DalvaRix
         private System.Drawing.Size m_objWindowTitleSize;
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private string m_strPreferredExchange = "";
-        /// <summary>The logged-on user (the base class's bu), whose Portfolio\Market Watch folder lists the portfolios.</summary>
-        private string m_strUserId { get { return bu; } }
+        /// <summary>The logged-on user (the base class's m_strUserFolderName), whose Portfolio\Market Watch folder lists the portfolios.</summary>
+        private string m_strUserId { get { return m_strUserFolderName; } }
     }
 }

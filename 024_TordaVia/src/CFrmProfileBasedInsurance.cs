@@ -1036,7 +1036,7 @@ namespace TordaVia
 
                     }
                 }
-                string FolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\" + "Market Watch";
+                string FolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\" + "Market Watch";
                 if (Directory.Exists(FolderPath) == true)
                 {
                     string[] MyFiles = Directory.GetFiles(Path.GetDirectoryName(FolderPath), Path.GetFileName(FolderPath) + "\\*");

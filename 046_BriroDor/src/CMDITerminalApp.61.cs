@@ -88,7 +88,7 @@ namespace BriroDor
 			m_objUserPrivilegesInfo.GetUserPrivileges(ref objUserPrivilegesCopyHash);
 
 			CUIFunctions.m_objUserPrivilegesHash = objUserPrivilegesCopyHash;
-			// the windows' user folder (frmUIBase.bu, CUIFunctions.GetUserId) is the logged-on user's
+			// the windows' user folder (frmUIBase.m_strUserFolderName, CUIFunctions.GetUserId) is the logged-on user's
 			CUIFunctions.SetPrivileges(m_stInfoFeedUserLogOnResponse);
 
 			m_nTimeStamp = m_stInfoFeedUserLogOnResponse.InfoFeedMsgHeader.MsgTimeStamp;

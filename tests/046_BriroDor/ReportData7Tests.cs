@@ -395,7 +395,7 @@ namespace Tests.BriroDor
                 using (Form objWindow = m_objMain.App.MdiChildren.Except(lstBefore).Single())
                 {
                     string strFile = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + typeof(TickerPlant_UI.frmUIBase)
-                        .GetProperty("bu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(objWindow) + "\\Econ.pdf";
+                        .GetProperty("m_strUserFolderName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(objWindow) + "\\Econ.pdf";
                     File.Delete(strFile);
                     FormFields.Get<ComboBox>(objWindow, "m_TPComboBoxBangladeshReport").SelectedItem = "Key Economic Indicator";
                     Assert.StartsWith("%PDF", File.Exists(strFile) ? File.ReadAllText(strFile) : "");

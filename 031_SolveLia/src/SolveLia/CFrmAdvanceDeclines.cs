@@ -235,9 +235,9 @@ namespace TickerPlant_UI
 
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
 
-                // bd keeps the restore size. The title toggle puts it back, because hiding the
+                // m_objSavedWindowSize keeps the restore size. The title toggle puts it back, because hiding the
                 // control box changes the window size.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception e)
             {
@@ -1227,16 +1227,16 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    // bb keeps the docked position so that unchecking Float can put the window
+                    // m_objLocationBeforeFloat keeps the docked position so that unchecking Float can put the window
                     // back there.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     this.m_bIsFloatWindow = true;
                     this.FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     this.m_bIsFloatWindow = false;
                     this.FloatChildWindow(false);
                 }
@@ -1265,8 +1265,8 @@ namespace TickerPlant_UI
 
                 }
                 // Hiding or showing the control box changes the window size, so the size saved in
-                // bd is put back.
-                this.Size = bd;
+                // m_objSavedWindowSize is put back.
+                this.Size = m_objSavedWindowSize;
 
             }
             catch (Exception ex)
@@ -1532,7 +1532,7 @@ namespace TickerPlant_UI
             try
             {
                 FormLoadFlag = true;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     this.SetAttributes();
@@ -1682,7 +1682,7 @@ namespace TickerPlant_UI
                         m_ToolStripMenuItemExportExcel.Enabled = false;
                     }
                 }
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
             }
             catch (Exception ex)
             {

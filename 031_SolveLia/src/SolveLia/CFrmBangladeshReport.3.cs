@@ -345,7 +345,7 @@ namespace TickerPlant_UI
                                     {
                                         string f_strData = m_objDataSet.Tables[0].Rows[0]["xPDFData"].ToString();
                                         byte[] l_Document = (byte[])m_objDataSet.Tables[0].Rows[0]["xPDFData"];
-                                        string l_strPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\";
+                                        string l_strPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\";
                                         System.IO.File.WriteAllBytes(l_strPath + "Econ.pdf", l_Document);
                                         // The PDF is wrapped in a small HTML page with a
                                         // full-width iframe, and the browser opens that page
@@ -359,7 +359,7 @@ namespace TickerPlant_UI
                                     {
                                         string f_strData = m_objDataSet.Tables[0].Rows[0]["xPDFData"].ToString();
                                         byte[] l_Document = (byte[])m_objDataSet.Tables[0].Rows[0]["xPDFData"];
-                                        string l_strPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\";
+                                        string l_strPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\";
                                         // The SDR bytes are saved as an .xls file, and the browser
                                         // navigates straight to that file.
                                         System.IO.File.WriteAllBytes(l_strPath + "Econ.xls", l_Document);

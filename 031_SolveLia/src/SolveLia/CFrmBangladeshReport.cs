@@ -278,7 +278,7 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // Attributes are applied only when the panel is not being opened from a workspace
                 // load. For a maximized panel during a workspace load, the restore size and
                 // location fall back to the defaults instead.

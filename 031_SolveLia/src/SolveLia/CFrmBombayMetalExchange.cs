@@ -114,7 +114,7 @@ namespace TickerPlant_UI
             InitializeComponent();
             try
             {
-                // The size comes from base-class fields and is applied before bd records it as the
+                // The size comes from base-class fields and is applied before m_objSavedWindowSize records it as the
                 // restore size.
                 this.Size = new Size(m_nWidth, m_nHeight);
                 // The picker starts on today in upper-case ddMMMyyyy, matching its custom format.
@@ -124,7 +124,7 @@ namespace TickerPlant_UI
                 SetUIChartAndMarketWatchProperties(true, false, false, false);
                 // The starting Y position of the virgin grid is kept for base-class layout use.
                 m_nGridViewStartYLocation = m_dgvGridViewVirginMetals.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception ex)
             {
@@ -571,7 +571,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     // m_bFirstTime tells ValidateDate to take the latest available date from table
@@ -1108,19 +1108,19 @@ namespace TickerPlant_UI
                 {
                     // The docked location is remembered before the form leaves its MDI parent, so
                     // un-floating can put it back.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     this.m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     this.m_bIsFloatWindow = false;
                     FloatChildWindow(false);
-                    // The size is restored from bd, which the constructor, Load and the
+                    // The size is restored from m_objSavedWindowSize, which the constructor, Load and the
                     // context-menu opening keep up to date.
-                    this.Size = bd;
+                    this.Size = m_objSavedWindowSize;
                     
                 }
             }
@@ -1153,7 +1153,7 @@ namespace TickerPlant_UI
                 }
                 // Toggling the control box can change the outer size. The form is set back to the
                 // recorded size.
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception ex)
             {
@@ -2186,7 +2186,7 @@ namespace TickerPlant_UI
             {
                 // The current size is saved as the size to restore to after a float or title
                 // toggle.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // Export is enabled only when the privilege check returns non-zero, the virgin
                 // grid has rows and the global export flag is set. The scrap grid's row count
                 // plays no part.

@@ -207,7 +207,7 @@ namespace TickerPlant_UI
                     }
                 }
 
-                bd = Size;
+                m_objSavedWindowSize = Size;
 
             }
             catch (Exception ex)

@@ -7,9 +7,9 @@ namespace TickerPlant_UI
     public partial class CFrmBondCalculator
     {
         private CFrmUIVisualSettings m_objVisualSettings;
-        // The user's folder under the startup path (frmUIBase.bu).
-        private string m_strProfilePortfolioFolder { get { return bu; } }
-        private string Terminal_Application_Folder_Name { get { return bu; } }
+        // The user's folder under the startup path (frmUIBase.m_strUserFolderName).
+        private string m_strProfilePortfolioFolder { get { return m_strUserFolderName; } }
+        private string Terminal_Application_Folder_Name { get { return m_strUserFolderName; } }
 
         // The blank column of the profile files, as CFrmAdvanceDeclines names it (" ").
         private const string LORVADEX_ADVANCE_DECLINE_COLUMN_BLANK = " ";

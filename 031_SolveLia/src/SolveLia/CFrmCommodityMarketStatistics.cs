@@ -43,8 +43,8 @@ namespace TickerPlant_UI
             set { m_nSegmentId = value; }
         }
         /// <summary>
-        /// The size is fixed before the grid's start position and bd are captured, so both record
-        /// the sized layout. The title toggle later restores this size from bd.
+        /// The size is fixed before the grid's start position and m_objSavedWindowSize are captured, so both record
+        /// the sized layout. The title toggle later restores this size from m_objSavedWindowSize.
         /// </summary>
         public CFrmCommodityMarketStatistics()
         {
@@ -56,7 +56,7 @@ namespace TickerPlant_UI
                 this.Size = new System.Drawing.Size(this.m_nWidth, this.m_nHeight);
 
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 m_dgvGridView.m_dgvGridView.KeyPress += new KeyPressEventHandler(m_dgvGridView_KeyPress);
             }
             catch (Exception Ex)
@@ -132,7 +132,7 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     this.SetAttributes();
@@ -223,14 +223,14 @@ namespace TickerPlant_UI
                 {
                     // The docked location is saved before detaching from the MDI parent, so
                     // un-floating can put the window back where it was.
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     this.MdiParent = null;
                     this.m_bIsFloatWindow = (true);
                     this.FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     this.m_bIsFloatWindow = (false);
                     this.FloatChildWindow(false);
                 }
@@ -257,8 +257,8 @@ namespace TickerPlant_UI
                     m_bIsTitileVisible = false;
                 }
                 // Toggling ControlBox and the caption changes the non-client area, so the saved
-                // size bd is reapplied to keep the window from shrinking or growing.
-                this.Size = bd;
+                // size m_objSavedWindowSize is reapplied to keep the window from shrinking or growing.
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception Ex)
             {

@@ -70,7 +70,7 @@ namespace TickerPlant_UI
                 SetGridProperties(m_dgvGridView, false);
                 this.SetUIChartAndMarketWatchProperties(true, true, true, true);
                 m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception objException)
             {
@@ -255,7 +255,7 @@ namespace TickerPlant_UI
                 // The size is captured again at load, since the designer and base class may have
                 // changed it after the constructor ran.
                 bLoad = true;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 // Attributes are applied only for a normal open; a workspace load restores its own
                 // layout, and a maximized window from a workspace takes its default size and

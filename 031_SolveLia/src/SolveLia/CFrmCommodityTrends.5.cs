@@ -390,7 +390,7 @@ namespace TickerPlant_UI
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
             }
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
 
         }
 

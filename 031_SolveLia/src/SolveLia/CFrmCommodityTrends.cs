@@ -143,7 +143,7 @@ namespace TickerPlant_UI
                 // or panels are shown or hidden. It must be read after InitializeComponent has
                 // placed the grid.
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 SetUIChartAndMarketWatchProperties(true, true, true, true);
                 // New windows start linked.
                 IsLink = true;
@@ -174,7 +174,7 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();
@@ -220,7 +220,7 @@ namespace TickerPlant_UI
             {
                 m_bIsFirstTime = true;
                 this.Tag = "Commodity - Trends";
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // A missing column profile is read from the saved UI settings. An existing one
                 // means the profile came from a workspace, so the workspace-load flag is set.
                 if (m_objColumnInfo == null)

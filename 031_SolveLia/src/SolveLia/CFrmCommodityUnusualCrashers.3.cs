@@ -469,7 +469,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
         // FloatChildWindow runs.
         if (m_ToolStripMenuItemFloat.Checked == true)
         {
-            bb = this.Location;
+            m_objLocationBeforeFloat = this.Location;
             this.MdiParent = null;
             m_bIsFloatWindow = true;
 
@@ -478,7 +478,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
         else
         {
             // The location is restored before FloatChildWindow(false) runs.
-            this.Location = bb;
+            this.Location = m_objLocationBeforeFloat;
             m_bIsFloatWindow = false;
 
             FloatChildWindow(false);
@@ -504,7 +504,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
             m_bIsTitileVisible = false;
         }
 
-        Size = bd;
+        Size = m_objSavedWindowSize;
     }
 
     private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, System.EventArgs e)
@@ -630,7 +630,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
                 m_ToolStripMenuItemTimeAndSales.Enabled = true;
             }
 
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
         catch (Exception ex)
         {

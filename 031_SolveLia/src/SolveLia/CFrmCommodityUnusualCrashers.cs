@@ -51,7 +51,7 @@ namespace TickerPlant_UI
         
         /// <summary>
         /// Sizes the form, configures the grid, chart and market-watch options, and records the
-        /// grid's Y position and the starting size in bd. Any exception is logged and shown rather
+        /// grid's Y position and the starting size in m_objSavedWindowSize. Any exception is logged and shown rather
         /// than thrown, so the form can still be constructed with partial settings.
         /// </summary>
         public CFrmCommodityUnusualCrashers()
@@ -65,7 +65,7 @@ namespace TickerPlant_UI
                 // Captured after SetGridProperties so the stored Y value reflects the grid as it
                 // is configured.
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception wxException)
             {
@@ -88,7 +88,7 @@ namespace TickerPlant_UI
                 // Must be set before the workspace check because the rest of Load depends on the
                 // form being marked as loaded.
                 fired = true;
-                bd = Size;          
+                m_objSavedWindowSize = Size;          
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();

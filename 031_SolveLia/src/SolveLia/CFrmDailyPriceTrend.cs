@@ -1413,7 +1413,7 @@ namespace TickerPlant_UI
             if (m_MenuItemUserDefined.Checked)
             {
                 //File Path
-                string l_strFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
+                string l_strFilePath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Watch";
 
                 string[] l_strFile = null;
                 string l_strFileName = "";

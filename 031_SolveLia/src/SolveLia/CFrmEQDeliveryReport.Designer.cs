@@ -38,7 +38,7 @@ namespace TickerPlant_UI
             }
             if (m_MenuItemUserDefined.Checked == true)
             {
-                string strUserDefinedPortFolioPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
+                string strUserDefinedPortFolioPath = TickerPlant_Common.CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Watch";
                 string[] strArrFilePath = null;
                 string strFileName = "";
                 System.Xml.XmlDocument objXmlDoc = new System.Xml.XmlDocument();

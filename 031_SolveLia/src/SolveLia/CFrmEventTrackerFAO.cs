@@ -197,7 +197,7 @@ namespace TickerPlant_UI
                 // The grid's starting Y position is recorded so that hiding the header or label
                 // can move the grid relative to its designed position.
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                this.bd = Size;
+                this.m_objSavedWindowSize = Size;
                 m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
             }
             catch (Exception ex)
@@ -218,7 +218,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
                 // SetAttributes runs only for a new window. A restored window keeps the geometry
                 // it was given, and when maximized it uses the default size and location as its
                 // restore bounds.

@@ -383,7 +383,7 @@ namespace TickerPlant_UI
 				m_ToolStripMenuItemLinkUnlink.Text = "Link";
 			}
 			// Stores the form size as it was when the menu opened.
-			bd = this.Size;
+			m_objSavedWindowSize = this.Size;
 			
 		}
 

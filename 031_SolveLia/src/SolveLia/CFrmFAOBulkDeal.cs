@@ -799,7 +799,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = Size;
+                m_objSavedWindowSize = Size;
 
                 if (!CheckWorkSpaceLoad)
                     SetAttributes();

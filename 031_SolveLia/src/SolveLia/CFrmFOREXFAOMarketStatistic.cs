@@ -70,7 +70,7 @@ namespace TickerPlant_UI
 
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
 
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception ex)
             {
@@ -156,7 +156,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 // A workspace load supplies its own attributes; a maximized workspace window takes
                 // the defaults as its restore size and location.
                 if (!CheckWorkSpaceLoad)
@@ -241,7 +241,7 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
                     //Saving location before floating the window
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     // Leaving the MDI parent floats the window; its location is saved first and
                     // put back on docking.
                     MdiParent = null;
@@ -252,7 +252,7 @@ namespace TickerPlant_UI
                 else
                 {
                     //Restoring location after floating the window
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -280,8 +280,8 @@ namespace TickerPlant_UI
                     m_bIsTitileVisible = false;
                 }
                 // Changing ControlBox and Text resizes the non-client area, so the size saved in
-                // bd is applied again.
-                Size = bd;
+                // m_objSavedWindowSize is applied again.
+                Size = m_objSavedWindowSize;
             }
             catch (Exception ex)
             {
@@ -1138,7 +1138,7 @@ namespace TickerPlant_UI
                     }
                 }
                 // The current size is recorded so that toggling the title bar can restore it.
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception ex)
             {

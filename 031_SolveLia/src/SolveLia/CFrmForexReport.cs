@@ -114,7 +114,7 @@ namespace TickerPlant_UI
       this.SetGridProperties(this.m_dgvGridView, false);
       this.SetUIChartAndMarketWatchProperties(true, true, true, false);
       this.m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-      this.bd = Size;
+      this.m_objSavedWindowSize = Size;
       this.SetUIForexReportDetailProperties(true);
     }
 
@@ -127,7 +127,7 @@ namespace TickerPlant_UI
     {
       try
       {
-        this.bd = this.Size;
+        this.m_objSavedWindowSize = this.Size;
         // Loading from a workspace skips SetAttributes. A maximised workspace window keeps its
         // default size and location to restore to. The flag is cleared afterwards, so later loads
         // take the normal path.
@@ -973,14 +973,14 @@ namespace TickerPlant_UI
         {
           // The location is stored before the window leaves its MDI parent, so unfloating returns
           // it to the same place.
-          this.bb = this.Location;
+          this.m_objLocationBeforeFloat = this.Location;
           this.MdiParent = null;
           this.m_bIsFloatWindow = true;
           this.FloatChildWindow(true);
         }
         else
         {
-          this.Location = bb;
+          this.Location = m_objLocationBeforeFloat;
           this.m_bIsFloatWindow = false;
           this.FloatChildWindow(false);
         }
@@ -1009,7 +1009,7 @@ namespace TickerPlant_UI
           this.ControlBox = false;
           this.m_bIsTitileVisible = false;
         }
-        this.Size = bd;
+        this.Size = m_objSavedWindowSize;
 
       }
       catch (Exception ex)
@@ -1124,7 +1124,7 @@ namespace TickerPlant_UI
       }
       // The size is recorded whenever the menu opens. The title toggle uses it to put the window
       // back to its size from before.
-      this.bd = this.Size;
+      this.m_objSavedWindowSize = this.Size;
     }
 
     private void m_dgvGridView_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)

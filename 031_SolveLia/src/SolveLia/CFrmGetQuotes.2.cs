@@ -429,7 +429,7 @@ namespace TickerPlant_UI
 
             frmUIBase.ShiftDropDownToThis(this);
             m_nInstanceCount++;
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
 
             m_PanelSymbolSrch.Visible = false;//22Jul2010
         }
@@ -691,7 +691,7 @@ namespace TickerPlant_UI
         {
             m_ListViewGetQuotes.GridLines = false;
             this.ContextMenuStrip = m_ContextMenuStrip;
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
 
             // The prompt title is shown only while no scrip is loaded and the title menu item is
             // checked. Once data arrives, the title is set somewhere else.

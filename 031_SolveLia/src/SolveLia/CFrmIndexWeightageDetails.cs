@@ -31,7 +31,7 @@ namespace TickerPlant_UI
                 InitializeComponent();
 
                 // The size is applied after InitializeComponent, from the base class's width and height,
-                // the designer's (746x273 client size). It is then kept in bd for later title toggles.
+                // the designer's (746x273 client size). It is then kept in m_objSavedWindowSize for later title toggles.
                 Size = new Size(m_nWidth, m_nHeight);
 
                 SetGridProperties(m_dgvGridView, false);
@@ -42,7 +42,7 @@ namespace TickerPlant_UI
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
 
                
-                bd = Size;
+                m_objSavedWindowSize = Size;
 
                 m_nIndexCode=f_nIndexCode;
                 m_nOperationCode=f_nOpearationCode;
@@ -79,7 +79,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 // When a workspace is being restored, SetAttributes is skipped on this load. The
                 // flag is then cleared so later loads run normally.
                 if (!CheckWorkSpaceLoad)
@@ -519,14 +519,14 @@ namespace TickerPlant_UI
                 {
                     // The docked location is saved before the form leaves its MDI parent, so
                     // unchecking Float can put it back.
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -557,7 +557,7 @@ namespace TickerPlant_UI
                 }
                 // Restores the saved size, because changing ControlBox and Text changes the frame
                 // height.
-                Size = bd;
+                Size = m_objSavedWindowSize;
             }
             catch (Exception f_objException)
             {
@@ -883,7 +883,7 @@ namespace TickerPlant_UI
                 m_ToolStripMenuItemExportExcel.Enabled = true;
             else
                 m_ToolStripMenuItemExportExcel.Enabled = false;
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
 
         private void m_dgvGridView_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)

@@ -795,9 +795,9 @@ namespace TickerPlant_UI
             // The grid's starting Y position is recorded after layout so that the base form can
             // reposition the grid later.
             this.m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-            // bd holds the size to restore when the title bar is toggled. It is also refreshed on
+            // m_objSavedWindowSize holds the size to restore when the title bar is toggled. It is also refreshed on
             // load and whenever the menu opens.
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
         #endregion
         #region Get & Set Functions
@@ -820,7 +820,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 // When the form is being restored from a workspace, its attributes have already
                 // been applied, so SetAttributes is skipped once. The flag is then cleared so the
                 // next load runs it.
@@ -1536,7 +1536,7 @@ namespace TickerPlant_UI
 
             // The current size is remembered each time the menu opens, so that toggling the title
             // bar can restore it.
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
 
         private void m_dgvGridView_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
@@ -1853,9 +1853,9 @@ namespace TickerPlant_UI
         {
             if (this.m_ToolStripMenuItemFloat.Checked)
             {
-                // The docked location is kept in bb before the window detaches from its MDI
+                // The docked location is kept in m_objLocationBeforeFloat before the window detaches from its MDI
                 // parent. Unchecking Float moves the window back there.
-                this.bb = Location;
+                this.m_objLocationBeforeFloat = Location;
                 this.MdiParent = null;
                 m_bIsFloatWindow = true;
                 FloatChildWindow(true);
@@ -1863,7 +1863,7 @@ namespace TickerPlant_UI
             else
             {
                 // The window is moved back to the location saved before floating, then reattached.
-                this.Location = this.bb;
+                this.Location = this.m_objLocationBeforeFloat;
                 m_bIsFloatWindow = false;
                 FloatChildWindow(false);
             }
@@ -1889,8 +1889,8 @@ namespace TickerPlant_UI
                 m_bIsTitileVisible = false;
             }
             // Showing or hiding the control box changes the outer size, so the size remembered in
-            // bd is reapplied.
-            this.Size = this.bd;
+            // m_objSavedWindowSize is reapplied.
+            this.Size = this.m_objSavedWindowSize;
         }
         /// <summary>
         /// Function to set/unset Header property of form.

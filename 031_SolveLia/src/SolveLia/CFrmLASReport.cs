@@ -188,7 +188,7 @@ namespace TickerPlant_UI
                 }
                 // Saved portfolios are read from the user's Market Watch portfolio folder under
                 // the startup path.
-                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
+                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Watch";
                 AddInProfileComboBox();
                 // Data is fetched on load only when a workspace supplies both a criterion and a
                 // portfolio.

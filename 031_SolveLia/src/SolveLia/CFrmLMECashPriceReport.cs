@@ -114,7 +114,7 @@ namespace TickerPlant_UI
         private System.Windows.Forms.ToolStripMenuItem m_ToolStripMenuItemCutObject;
 
         /// <summary>
-        /// Sizes the form from the base width and height and records where the grid starts. bd gets
+        /// Sizes the form from the base width and height and records where the grid starts. m_objSavedWindowSize gets
         /// its first restore size here.
         /// </summary>
         public CFrmLMECashPriceReport()
@@ -126,7 +126,7 @@ namespace TickerPlant_UI
                 SetGridProperties(m_dgvGridView, false);
                 SetUIChartAndMarketWatchProperties(true, true, true, true);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception ex)
             {
@@ -547,7 +547,7 @@ namespace TickerPlant_UI
         #region Hide/ Show Menu Funtions
 
         /// <summary>
-        /// Floating detaches the form from its MDI parent. The location is saved first in bb so
+        /// Floating detaches the form from its MDI parent. The location is saved first in m_objLocationBeforeFloat so
         /// that docking again can put it back.
         /// </summary>
         private void m_ToolStripMenuItemFloat_CheckedChanged(object sender, EventArgs e)
@@ -556,14 +556,14 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else if (!m_ToolStripMenuItemFloat.Checked)
                 {
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -575,7 +575,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Changing ControlBox and the title can resize the form, so the saved size bd is applied
+        /// Changing ControlBox and the title can resize the form, so the saved size m_objSavedWindowSize is applied
         /// again afterwards.
         /// </summary>
         private void m_ToolStripMenuItemTitle_CheckedChanged(object sender, EventArgs e)
@@ -592,7 +592,7 @@ namespace TickerPlant_UI
                 this.ControlBox = false;
                 m_bIsTitileVisible = false;
             }
-            this.Size = bd;
+            this.Size = m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
@@ -623,8 +623,8 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                // bd holds the size that the title toggle restores.
-                bd = Size; //save current size for Ctrl +
+                // m_objSavedWindowSize holds the size that the title toggle restores.
+                m_objSavedWindowSize = Size; //save current size for Ctrl +
 
                 if (!base.CheckWorkSpaceLoad)
                 {
@@ -864,7 +864,7 @@ namespace TickerPlant_UI
             {
                 m_ToolStripMenuItemExportToMarketWatch.Enabled = false;
                 m_ToolStripMenuItemChart.Enabled = false;
-                bd = Size;  //save current size for Ctrl +
+                m_objSavedWindowSize = Size;  //save current size for Ctrl +
             }
             catch (Exception ex)
             {

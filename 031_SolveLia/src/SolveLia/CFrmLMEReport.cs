@@ -142,7 +142,7 @@ namespace TickerPlant_UI
                 SetGridProperties(this.m_dgvGridView, false);
                 SetUIChartAndMarketWatchProperties(true, true, true,true);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 #endregion
             }
             catch (Exception obeException)
@@ -560,14 +560,14 @@ namespace TickerPlant_UI
                 // restores that location.
                 if (this.m_ToolStripMenuItemFloat.Checked)
                 {
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -595,8 +595,8 @@ namespace TickerPlant_UI
                 ControlBox = false;
                 m_bIsTitileVisible = false;
             }
-            // Toggling ControlBox can resize the form, so the size saved in bd is put back.
-            Size = bd;
+            // Toggling ControlBox can resize the form, so the size saved in m_objSavedWindowSize is put back.
+            Size = m_objSavedWindowSize;
         }
 
         /// <summary>
@@ -629,7 +629,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 if (CheckWorkSpaceLoad == false)
                     SetAttributes();
                 else
@@ -799,7 +799,7 @@ namespace TickerPlant_UI
             {
                 this.m_ToolStripMenuItemExportExcel.Enabled = true;
             }
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
         }
         /// <summary>
         /// Method to save the column attribute from the grid

@@ -579,7 +579,7 @@ namespace TickerPlant_UI
                 }
 
                 // Records the form size each time the context menu opens.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception ex)
             {

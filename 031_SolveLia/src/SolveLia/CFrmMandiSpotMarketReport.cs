@@ -91,7 +91,7 @@ namespace TickerPlant_UI
                 // The grid's starting Y position and the form size are recorded here, after
                 // InitializeComponent and the resize, so later layout changes can return to them.
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 System.Collections.Specialized.NameValueCollection objAppSettings = ConfigurationSettings.AppSettings;
 
@@ -204,7 +204,7 @@ namespace TickerPlant_UI
             {
                 z = true;
 
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 // The category combo is filled on both paths. It must be filled before the saved
                 // filter text is put into the combos.
@@ -639,14 +639,14 @@ namespace TickerPlant_UI
                 {
                     // The docked location is saved before the window leaves its MDI parent, so
                     // unchecking can put it back.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     this.m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     this.m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -704,7 +704,7 @@ namespace TickerPlant_UI
                 }
                 // Showing or hiding the title bar changes the client area, so the size saved
                 // earlier is applied again to keep the outer size the same.
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception exp)
             {

@@ -233,7 +233,7 @@ namespace TickerPlant_UI
             SetGridProperties(m_dgvGridView, false);
             SetUIChartAndMarketWatchProperties(true, true, true, true, true);
             m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
             m_strFormType = f_strFromName;
         }
         #endregion
@@ -510,9 +510,9 @@ namespace TickerPlant_UI
                     m_ToolStripMenuItemAlwaysOnTop.Enabled = false;
                 }
                 m_ToolStripMenuItemSelectField.Enabled = false;
-                // The size is recorded each time the menu opens, keeping bd in step with any
+                // The size is recorded each time the menu opens, keeping m_objSavedWindowSize in step with any
                 // resizing.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception ex)
             {

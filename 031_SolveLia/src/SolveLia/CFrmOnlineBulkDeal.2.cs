@@ -497,7 +497,7 @@ namespace TickerPlant_UI
                     }
                 }
             }
-            string strPatforlio = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + bu + @"\Portfolio" + @"\Market Watch";
+            string strPatforlio = CCommonConstants.TERMINAL_APP_STARTUP_PATH + @"\" + m_strUserFolderName + @"\Portfolio" + @"\Market Watch";
             if (Directory.Exists(strPatforlio))
             {
                 foreach (string sfile in Directory.GetFiles(Path.GetDirectoryName(strPatforlio), Path.GetFileName(strPatforlio) + "\\*"))

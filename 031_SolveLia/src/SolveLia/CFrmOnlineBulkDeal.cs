@@ -410,7 +410,7 @@ namespace TickerPlant_UI
                 System.Collections.ArrayList l_objFileList = new ArrayList();
                 // The portfolio item is enabled only when the Bulk Deal portfolio folder exists
                 // and holds at least one file.
-                String l_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Bulk Deal";
+                String l_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Bulk Deal";
                 if (System.IO.Directory.Exists(l_strPortFolioFolderPath) == true)
                 {
                     foreach (string l_FileName in System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(l_strPortFolioFolderPath), System.IO.Path.GetFileName(l_strPortFolioFolderPath) + "\\*"))
@@ -486,7 +486,7 @@ namespace TickerPlant_UI
                     m_ToolStripMenuItemPredefinedPortfolio.Enabled = true;
                 }
                 // The form size is captured each time the menu opens.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception ep)
             {

@@ -460,9 +460,9 @@ namespace TickerPlant_UI
             // Height is 60% of the MDI client height, e.g. an MDI height of 900 gives 540; the
             // width is fixed at 650, matching m_objDefaultSize.
             this.Size = new Size(650, Convert.ToInt32(CUIFunctions.MDISize.Height * 0.60));
-            // The starting size is recorded in bd after it is set here, and recorded again in the
+            // The starting size is recorded in m_objSavedWindowSize after it is set here, and recorded again in the
             // Load handler, so both copies match the size the window actually opens with.
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
             // The DataTable is created outside the try block, so it is never null later even if
             // adding the columns fails.
             m_dtOptionCalculator = new DataTable();
@@ -544,7 +544,7 @@ namespace TickerPlant_UI
             {
                 // The size is recorded again here, because between construction and Load the size
                 // may have been changed by a workspace restore or by the parent.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 if (CheckWorkSpaceLoad == false)
                 {

@@ -182,7 +182,7 @@ namespace TickerPlant_UI
         public CFrmOptionChainReq()
         {
             InitializeComponent();
-            this.bd = this.Size;
+            this.m_objSavedWindowSize = this.Size;
 
             m_dtOptionChain = new DataTable();
             m_dtOptionChainmergCall = new DataTable();

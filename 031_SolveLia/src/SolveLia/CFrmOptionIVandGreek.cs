@@ -414,7 +414,7 @@ namespace TickerPlant_UI
             InitializeComponent();
             // Records the size after the designer layout, so the window can be restored to it
             // later.
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
 
             // Four tables with one layout: the full chain, the merged call rows, the put rows and
             // the merged put rows.

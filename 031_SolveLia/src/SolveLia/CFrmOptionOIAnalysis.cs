@@ -654,7 +654,7 @@ namespace TickerPlant_UI
         public CFrmOptionOIAnalysis()
         {
             InitializeComponent();
-            bd = Size;
+            m_objSavedWindowSize = Size;
             // Constructor: the grid setup and the option table with its columns and four-column
             // key are built here; any exception in the column setup is swallowed and leaves the
             // table partly built.
@@ -691,7 +691,7 @@ namespace TickerPlant_UI
         public CFrmOptionOIAnalysis(string f_strSymbolList)
         {
             InitializeComponent();
-            bd = Size;
+            m_objSavedWindowSize = Size;
             m_dtOptionChain = new DataTable();
             SetGridProperties(m_dgvGridView, false);
             try
@@ -973,7 +973,7 @@ namespace TickerPlant_UI
 
         private void m_ContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
 
         private void GetMsgCode(int f_nSegmentId, int f_nInstrumenttype, string f_strEqKey, ref int f_nMsgCode, ref string l_strSeries)
@@ -1886,14 +1886,14 @@ namespace TickerPlant_UI
             {
                 // The docked location is saved before floating so unchecking Float can put the
                 // window back where it was.
-                this.bb = Location;
+                this.m_objLocationBeforeFloat = Location;
                 MdiParent = null;
                 m_bIsFloatWindow = true;
                 FloatChildWindow(true);
             }
             else
             {
-                Location = bb;
+                Location = m_objLocationBeforeFloat;
                 m_bIsFloatWindow = false;
                 FloatChildWindow(false);
             }
@@ -1915,7 +1915,7 @@ namespace TickerPlant_UI
             }
             // The size saved when the context menu opened is put back, since hiding or showing the
             // title bar changes the window height.
-            Size = bd;
+            Size = m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemLabel_CheckedChanged(object sender, EventArgs e)

@@ -82,7 +82,7 @@ namespace TickerPlant_UI
             try
             {
                 this.z = true;
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
                 if (CheckWorkSpaceLoad == false)
                 {
                     SetAttributes();
@@ -686,7 +686,7 @@ namespace TickerPlant_UI
             else
                 m_ToolStripMenuItemExportExcel.Enabled = true;
 
-            this.bd = this.Size;
+            this.m_objSavedWindowSize = this.Size;
         }
 
         private void m_dgvGridView_MouseDown(object sender, MouseEventArgs e)

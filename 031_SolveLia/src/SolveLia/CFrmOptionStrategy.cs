@@ -125,7 +125,7 @@ namespace TickerPlant_UI
                 {
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
             }
             catch (Exception objException)

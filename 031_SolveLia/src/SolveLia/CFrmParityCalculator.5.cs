@@ -438,14 +438,14 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    this.bb = this.Location;
+                    this.m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = this.bb;
+                    this.Location = this.m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -477,7 +477,7 @@ namespace TickerPlant_UI
                     this.ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                this.Size = this.bd;
+                this.Size = this.m_objSavedWindowSize;
             }
             catch (Exception except)
             {

@@ -322,7 +322,7 @@ namespace TickerPlant_UI
                 }
 
                 // The form size is captured each time the menu opens.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                
             }
             catch (Exception err)

@@ -403,9 +403,9 @@ namespace TickerPlant_UI
                 // Default size of window Reset.
                 m_objDefaultSize = this.Size;
                 m_objDefaultLocation = new Point(0, 0);
-                // The current size is recorded in bd here and again on Load, because the workspace
+                // The current size is recorded in m_objSavedWindowSize here and again on Load, because the workspace
                 // may change Size between construction and Load.
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 // The column order and names make up the row layout that the grid binds to. The
                 // named key columns carry the broadcast keys, which link each row back to its live
                 // base, future and currency quotes.
@@ -467,7 +467,7 @@ namespace TickerPlant_UI
 		{
 			try 
 			{
-                bd = Size;
+                m_objSavedWindowSize = Size;
 
                 // A window opened from a saved workspace has its attributes supplied by the
                 // workspace, so SetAttributes runs only for a freshly opened window.

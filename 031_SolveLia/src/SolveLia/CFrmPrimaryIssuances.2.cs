@@ -24,7 +24,7 @@ namespace TickerPlant_UI
                     m_picBoxLoading1.Visible = false;
                 }
                 // The base size is reused when the title is toggled.
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 if (false == CheckWorkSpaceLoad)
                 {
                     m_bFirstTime = true;
@@ -250,7 +250,7 @@ namespace TickerPlant_UI
             }
             // Changing ControlBox and Text can resize the form, so the size captured earlier is
             // restored.
-            this.Size = bd;
+            this.Size = m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
@@ -492,7 +492,7 @@ namespace TickerPlant_UI
                 }
                 // The current size is recorded as the base before a menu action such as the title
                 // toggle uses it.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception f_objException)
             {

@@ -215,7 +215,7 @@ namespace TickerPlant_UI
                 // grid back to this place when the header or label panels are shown or hidden.
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
 
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 // Its built-in columns (ReturnPrimaryIssuancesDefaultProfile) are the default profile that
                 // SetAttributes reads under the window's Name.
                 RegisterDefaultProfile();

@@ -21,8 +21,8 @@ namespace TickerPlant_UI
 			try
 			{
 				
-				// The portfolio folder is rebuilt on every call from the start-up path and bu.
-				m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Eye";
+				// The portfolio folder is rebuilt on every call from the start-up path and m_strUserFolderName.
+				m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Eye";
 				if(PortfolioName != null && PortfolioName != "")
 				{
 					this.Text = m_strTitle + " - " + PortfolioName;

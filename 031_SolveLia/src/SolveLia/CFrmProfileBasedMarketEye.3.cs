@@ -431,9 +431,9 @@ namespace TickerPlant_UI
                 }
             }
 
-            // This second source sits under the startup path in the subfolder given by bu. Its
+            // This second source sits under the startup path in the subfolder given by m_strUserFolderName. Its
             // entries are added only when no item with the same name is already listed.
-            string l_stProfileDirPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + "\\Portfolio\\Market Watch";
+            string l_stProfileDirPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + "\\Portfolio\\Market Watch";
             if (Directory.Exists(l_stProfileDirPath) == true)
             {
 

@@ -157,7 +157,7 @@ namespace TickerPlant_UI
                 }
                 // The window size is captured each time the menu opens. The title handler restores
                 // it after toggling ControlBox and Text, which can otherwise resize the form.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception ex)
             {
@@ -188,7 +188,7 @@ namespace TickerPlant_UI
                 {
                     // The MDI location is saved before MdiParent is cleared, because detaching
                     // changes the coordinate space. Unfloating restores it.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
@@ -196,7 +196,7 @@ namespace TickerPlant_UI
                 else
                 {
                     // Puts the window back where it was before it was floated.
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -226,7 +226,7 @@ namespace TickerPlant_UI
                     m_bIsTitileVisible = false;
                 }
                 // Restores the size captured when the context menu opened.
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception ex)
             {

@@ -129,7 +129,7 @@ namespace TickerPlant_UI
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
 
                 this.Size = new System.Drawing.Size(m_nWidth, m_nHeight);
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 m_objDataTable = new DataTable();
                 m_objDataTable.Columns.Add("Description");
@@ -180,7 +180,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();
@@ -640,18 +640,18 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The docked location is saved in bb before the form leaves its MDI parent, and it
+                // The docked location is saved in m_objLocationBeforeFloat before the form leaves its MDI parent, and it
                 // is restored when the form is docked again.
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -679,7 +679,7 @@ namespace TickerPlant_UI
                 }
                 // Changing ControlBox and Text alters the window frame, so the size captured when
                 // the context menu opened is put back.
-                Size = bd;
+                Size = m_objSavedWindowSize;
             }
             catch (System.Exception ex)
             {
@@ -1668,7 +1668,7 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_ContextMenuStrip_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
         }
         #endregion
     }

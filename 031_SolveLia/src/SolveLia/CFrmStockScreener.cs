@@ -360,7 +360,7 @@ namespace TickerPlant_UI
                 }
 
 
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception l_objException)
             {
@@ -403,7 +403,7 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // A window opened on its own reads its settings through SetAttributes. A window
                 // restored from a workspace skips that step. If it is maximized, its restore size
                 // and location are reset to the defaults.

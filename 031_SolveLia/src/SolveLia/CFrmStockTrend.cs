@@ -526,7 +526,7 @@ namespace TickerPlant_UI
         {
             InitializeComponent();
 
-            // The size comes from the width and height held by the base class, and bd records it
+            // The size comes from the width and height held by the base class, and m_objSavedWindowSize records it
             // as the reference size.
             Size = new Size(m_nWidth, m_nHeight);
             SetGridProperties(m_dgvGridView, true);
@@ -535,7 +535,7 @@ namespace TickerPlant_UI
             // The grid's starting Y position is recorded after layout, before any header panels
             // are shown or hidden.
             m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-            bd = Size;
+            m_objSavedWindowSize = Size;
 
 
 
@@ -557,7 +557,7 @@ namespace TickerPlant_UI
             {
                 z = true;
                 #region Set Window Properties
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 #endregion
 
                 #region SetAttributes

@@ -1480,7 +1480,7 @@ namespace TickerPlant_UI
             // left out of the list.
             if (m_MenuItemUserDefined.Checked == true)
             {
-                string strPortfolioFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + bu + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + @"Portfolio\Market Watch";
+                string strPortfolioFolder = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + m_strUserFolderName + TERMINAL_SEPERATOR_DOUBLE_BACK_SLASH + @"Portfolio\Market Watch";
 
                 strIniFileName = null;
                 strIniFileNameWithExtension = "";

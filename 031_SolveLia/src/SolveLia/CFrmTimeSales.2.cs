@@ -15,7 +15,7 @@ namespace TickerPlant_UI
         {
             // The size is saved each time the menu opens, so the title toggle can restore it after
             // changing ControlBox and Text resizes the form.
-            bd = Size;
+            m_objSavedWindowSize = Size;
             // A privilege result of 0 always disables export. Otherwise export needs rows, more
             // than three columns and the global ExportToExcel flag.
             if (CUIFunctions.IsUserPrivilegesAllowed((int)USERPRIVILEGES.MARKETWATCH_DATASTREAM, (int)MESSAGEACTIONS.EXPORT_TO_EXCEL) == 0)
@@ -227,7 +227,7 @@ namespace TickerPlant_UI
             }
             // Restores the size saved when the menu opened, which undoes the resize caused by
             // changing the title bar.
-            this.Size = bd;
+            this.Size = m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemFloat_Click(object sender, EventArgs e)

@@ -61,7 +61,7 @@ namespace TickerPlant_UI
                 SetGridProperties(m_dgvGridView, true);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
                 SetUIChartAndMarketWatchProperties(true, false, false, false);
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception ex)
             {
@@ -83,7 +83,7 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                bd = Size;
+                m_objSavedWindowSize = Size;
 
                 if (!CheckWorkSpaceLoad)
                 {
@@ -364,7 +364,7 @@ namespace TickerPlant_UI
               
 
         /// <summary>
-        /// Floating detaches the form from the MDI parent and saves its location in bb. Docking it
+        /// Floating detaches the form from the MDI parent and saves its location in m_objLocationBeforeFloat. Docking it
         /// back restores that location.
         /// </summary>
         private void m_ToolStripMenuItemFloat_CheckedChanged(Object sender, EventArgs e)
@@ -374,7 +374,7 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
                     //Remove owner
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
@@ -382,7 +382,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -409,9 +409,9 @@ namespace TickerPlant_UI
                     ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                // Showing or hiding the title bar changes the window size, so the size saved in bd
+                // Showing or hiding the title bar changes the window size, so the size saved in m_objSavedWindowSize
                 // is applied again.
-                Size = bd;
+                Size = m_objSavedWindowSize;
             }
             catch (Exception ex)
             {
@@ -788,7 +788,7 @@ namespace TickerPlant_UI
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
 
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception ex)
             {

@@ -145,7 +145,7 @@ namespace TickerPlant_UI
 
 
                 m_objDefaultLocation = new Point(0, 0);
-                bd = Size;
+                m_objSavedWindowSize = Size;
 
             }
             catch (Exception ex)
@@ -624,7 +624,7 @@ namespace TickerPlant_UI
         /// </summary>
         private void frmFedaiReport_New_Load_1(object sender, EventArgs e)
         {
-            bd = Size;
+            m_objSavedWindowSize = Size;
             DateTime l_objCurrTime = System.DateTime.Today;
             for (int i = 2006; i <= int.Parse(l_objCurrTime.Date.ToString("yyyy")); i++)
             {
@@ -1276,14 +1276,14 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);                    
                 }
                 else
                 {
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }

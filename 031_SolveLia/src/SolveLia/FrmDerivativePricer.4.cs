@@ -684,7 +684,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // With no privilege for this screen, export stays off whatever the grid holds.
                 if (CUIFunctions.IsUserPrivilegesAllowed(19, 21) == 0)
                 {

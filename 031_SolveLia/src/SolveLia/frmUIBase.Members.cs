@@ -74,16 +74,16 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// The window's size as last saved (the zoom, title and header toggles of the windows put it back) and
-        /// its MDI position before it floats (restored when it docks again); the windows name them bd and bb.
+        /// its MDI position before it floats (restored when it docks again).
         /// </summary>
-        protected Size bd;
-        protected Point bb;
+        protected Size m_objSavedWindowSize;
+        protected Point m_objLocationBeforeFloat;
 
         /// <summary>
         /// The logged-on user's folder name under the startup path (CUIFunctions.GetUserId), where the windows
-        /// keep their profiles (Portfolio\Market Eye, Portfolio\Bulk Deals …); the windows name it bu.
+        /// keep their profiles (Portfolio\Market Eye, Portfolio\Bulk Deals …).
         /// </summary>
-        protected string bu
+        protected string m_strUserFolderName
         {
             get
             {

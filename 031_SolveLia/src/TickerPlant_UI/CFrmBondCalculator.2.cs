@@ -280,9 +280,9 @@ namespace TickerPlant_UI
                 m_objDefaultSize = this.Size;
                 m_objDefaultLocation = new Point(265, 56);
 
-                // bd holds the size that the title toggle puts back after hiding or showing the
+                // m_objSavedWindowSize holds the size that the title toggle puts back after hiding or showing the
                 // title bar changes the client area.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 m_TPDateTimePickerSettDate.Value = System.DateTime.Now;
                 m_TPDateTimePickerRedeemDate.Value = System.DateTime.Now;
@@ -430,7 +430,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 // Excel automation is started only when the Excel ProgID is registered. Without
                 // Excel, m_objExcelApplication stays unset, so any code that uses it has to allow for that.
@@ -548,14 +548,14 @@ namespace TickerPlant_UI
                 {
                     // The MDI position is saved before the form leaves its parent, so unchecking
                     // Float can put the window back where it was.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -587,7 +587,7 @@ namespace TickerPlant_UI
                     this.ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
 
             }
             catch (Exception ex)

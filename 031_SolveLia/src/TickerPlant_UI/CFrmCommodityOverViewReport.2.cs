@@ -24,14 +24,14 @@ namespace TickerPlant_UI
                 {
                     // The location is captured before MdiParent is cleared, because clearing it
                     // can move the form.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -140,8 +140,8 @@ namespace TickerPlant_UI
                     m_bIsTitileVisible = false;
                 }
                 // Changing ControlBox can change the form size, so it is reset to the stored size
-                // bd after both branches.
-                this.Size = bd;
+                // m_objSavedWindowSize after both branches.
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception ex)
             {

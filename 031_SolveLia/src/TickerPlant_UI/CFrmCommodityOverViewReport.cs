@@ -199,7 +199,7 @@ namespace TickerPlant_UI
                 SetGridProperties(m_dvgFirstContractView, false);
                 SetGridProperties(m_dgvSecondContractView, false);
                 SetGridProperties(m_dgvThirdContractView, false);
-                // Sets the window size from the base-class width and height before bd captures it
+                // Sets the window size from the base-class width and height before m_objSavedWindowSize captures it
                 // below.
                 this.Size = new Size(m_nWidth, m_nHeight);
 
@@ -236,7 +236,7 @@ namespace TickerPlant_UI
                 m_nGridViewStartYLocation = m_dgvSecondContractView.Location.Y;
                 m_nGridViewStartYLocation = m_dgvThirdContractView.Location.Y;
 
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 NameValueCollection l_objAppSettings = ConfigurationSettings.AppSettings;
                 // ToString is called on the indexer result, so if ChartWebPathURL is missing from
@@ -572,10 +572,10 @@ namespace TickerPlant_UI
             try
             {
                 #region Init
-                // bd is also set in the constructor. It is set again here because the size can
+                // m_objSavedWindowSize is also set in the constructor. It is set again here because the size can
                 // change between construction and load.
                 bFormLoadFlag = true;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 BindViewType();
 
                 // A fresh window with no workspace defaults to the last three months. For example,

@@ -106,7 +106,7 @@ namespace TickerPlant_UI
                 this.Size = new Size(550, 268);
                 m_objDefaultSize = Size;
                 m_objDefaultLocation = new Point(0, 0);
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception objException)
             {
@@ -127,7 +127,7 @@ namespace TickerPlant_UI
             try
             {
 
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 if (CheckWorkSpaceLoad == false)
                 {
                     SetAttributes();
@@ -1335,7 +1335,7 @@ namespace TickerPlant_UI
                     m_ToolStripMenuItemExportExcel.Enabled = false;
                 }
             }
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
 
         private void m_ToolStripMenuItemFloat_CheckedChanged(System.Object sender, System.EventArgs e)
@@ -1344,7 +1344,7 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked == true)
                 {
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     // Clearing MdiParent takes the window out of the parent frame. The location is
                     // saved first so that un-floating can put it back.
                     this.MdiParent = null;
@@ -1353,7 +1353,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -1382,7 +1382,7 @@ namespace TickerPlant_UI
                     this.ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
             catch (System.Exception E)
             {

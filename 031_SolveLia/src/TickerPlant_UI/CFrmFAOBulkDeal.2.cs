@@ -23,7 +23,7 @@ namespace TickerPlant_UI
             {
                 // The docked position is saved before detaching from the MDI parent so unchecking
                 // can restore it.
-                bb = Location;
+                m_objLocationBeforeFloat = Location;
                 MdiParent = null;
                 m_bIsFloatWindow = true;
                 FloatChildWindow(true);
@@ -31,7 +31,7 @@ namespace TickerPlant_UI
             else
             {
                 // Restores the position saved when the window was floated.
-                Location = bb;
+                Location = m_objLocationBeforeFloat;
                 m_bIsFloatWindow = false;
                 FloatChildWindow(false);
             }
@@ -57,7 +57,7 @@ namespace TickerPlant_UI
             }
             // Reapplies the stored size because toggling ControlBox and the caption can change the
             // window size.
-            Size = bd;
+            Size = m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)

@@ -193,12 +193,12 @@ namespace TickerPlant_UI
 
                 this.IsLink = true;
                 
-                // m_nWidth and m_nHeight come from the base form. The resulting size is kept in bd
+                // m_nWidth and m_nHeight come from the base form. The resulting size is kept in m_objSavedWindowSize
                 // after the grid's starting Y position is recorded.
                 this.Size = new Size(this.m_nWidth, this.m_nHeight);
 
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
                 // These defaults, volume 1 and value 5000000, apply until SetAttributes replaces
                 // them with restored values.

@@ -250,11 +250,11 @@ namespace TickerPlant_UI
                 SetUIChartAndMarketWatchProperties(true, true, true, true);
 
                 // The size comes from the base form's stored width and height. It is remembered in
-                // bd so the title toggle can restore it.
+                // m_objSavedWindowSize so the title toggle can restore it.
                 Size = new Size(m_nWidth, m_nHeight);
                 m_DateTimePickerHistoricalDate.Enabled = false;
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = Size;
+                m_objSavedWindowSize = Size;
 
                 //Bind the DataGrid to a DataTable
 
@@ -281,7 +281,7 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();
@@ -1049,7 +1049,7 @@ namespace TickerPlant_UI
                         }
                     }
                 }
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception objException)
             {
@@ -1186,14 +1186,14 @@ namespace TickerPlant_UI
                 {
                     // Floating detaches the form from its MDI parent. The location is remembered
                     // so docking back restores it.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -1222,7 +1222,7 @@ namespace TickerPlant_UI
                 }
                 // Toggling the title changes the non-client area, so the remembered size is
                 // reapplied to keep the window from shrinking or growing.
-                Size = bd;
+                Size = m_objSavedWindowSize;
             }
             catch (Exception objException)
             {

@@ -111,7 +111,7 @@ namespace TickerPlant_UI
                 // The form size is recorded once here and again in Load, because Load may run
                 // after a workspace has resized the form; the second capture is the one that
                 // stands.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 
             }
             catch (Exception e)
@@ -124,7 +124,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // When a workspace is being loaded, the saved layout is already applied, so the
                 // default attributes are skipped to avoid overwriting restored sizes and colours.
                 if (!CheckWorkSpaceLoad)

@@ -355,7 +355,7 @@ namespace TickerPlant_UI
 
             // The current size is recorded each time the menu opens, so the stored window size
             // follows the latest layout.
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }// m_ContextMenuStrip_Opening()
 
         /// <summary>

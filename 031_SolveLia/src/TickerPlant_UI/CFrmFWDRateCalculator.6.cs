@@ -661,9 +661,9 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked == true)
                 {
-                    // The position before floating is kept in bb and restored when floating is
+                    // The position before floating is kept in m_objLocationBeforeFloat and restored when floating is
                     // turned off.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     // The form is detached from its MDI parent before FloatChildWindow is called.
                     this.MdiParent = null;// beacause we can't one window have 2 parents
                     m_bIsFloatWindow = true;
@@ -673,7 +673,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    this.Location = bb;//Restore
+                    this.Location = m_objLocationBeforeFloat;//Restore
                     m_bIsFloatWindow = false;
                     this.FloatChildWindow(false);
                 }

@@ -368,7 +368,7 @@ namespace TickerPlant_UI
                 this.m_dgvGridView.AllowUserToOrderColumns = false;
                 Size = new Size(m_nWidth, m_nHeight);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // Both date-pair tables get the four string columns that the list properties read
                 // and write. The properties depend on these exact column names, so renaming one
                 // here breaks saving and restoring.
@@ -401,7 +401,7 @@ namespace TickerPlant_UI
             {
                 // The current size is captured before anything else, so later resize handling has
                 // a base to compare against.
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();

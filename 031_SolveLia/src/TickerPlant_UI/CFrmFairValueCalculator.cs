@@ -119,8 +119,8 @@ namespace TickerPlant_UI
         {
             try
             {
-                // bd keeps the size at load time. It is set again here after the constructor.
-                bd = this.Size;
+                // m_objSavedWindowSize keeps the size at load time. It is set again here after the constructor.
+                m_objSavedWindowSize = this.Size;
                 // When a workspace is being loaded, the attributes are not reset here. The flag is
                 // then cleared, so later loads do set them.
                 if (!CheckWorkSpaceLoad)
@@ -1658,7 +1658,7 @@ namespace TickerPlant_UI
             // The fixed window size. The Label toggle uses the same width and height.
             this.Size = new Size(INFOFEED_FAIR_VALUE_CALC_WIDTH, INFOFEED_FAIR_VALUE_CALC_HEIGHT);
             //set base defult size
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
            
         }
         #endregion

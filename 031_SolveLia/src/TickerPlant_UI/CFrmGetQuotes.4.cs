@@ -574,7 +574,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// This event is used for stor size in bd
+        /// This event is used for stor size in m_objSavedWindowSize
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -582,7 +582,7 @@ namespace TickerPlant_UI
         {
             // Stores the size only when a user drag-resize ends, so the size saved is the last
             // size set by the user rather than every intermediate one.
-            bd = this.Size; //UPDATES THE CURRENT WINDOW SIZE IN bd
+            m_objSavedWindowSize = this.Size; //UPDATES THE CURRENT WINDOW SIZE IN m_objSavedWindowSize
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace TickerPlant_UI
             // before Load changes anything.
             SetGridProperties(m_dgvGridView.m_dgvGridView, false);
             m_nGridViewStartYLocation = m_dgvGridView.m_dgvGridView.Location.Y;
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
            
             m_dgvGridView.m_dgvGridView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             m_dgvGridView.m_dgvGridView.EnableHeadersVisualStyles = false;
@@ -68,9 +68,9 @@ namespace TickerPlant_UI
 
             try
             {
-                // bd keeps the size to restore after the title bar is toggled, because toggling
+                // m_objSavedWindowSize keeps the size to restore after the title bar is toggled, because toggling
                 // ControlBox changes the window size.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 this.Tag = m_strTitle;
                 m_LabelSymbolName.Text = m_strCommoditySymbol;
                 // The column profile is read from settings only when none has been set beforehand,
@@ -522,7 +522,7 @@ namespace TickerPlant_UI
             }
             // Restores the size captured earlier, which offsets the change caused by toggling
             // ControlBox.
-            this.Size = bd;
+            this.Size = m_objSavedWindowSize;
         }
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
         {
@@ -590,7 +590,7 @@ namespace TickerPlant_UI
                 m_ToolStripMenuItemExportExcel.Enabled = false;
             }
             // Captures the current size so that a title toggle from this menu restores it.
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
 
         }
         private void m_PanelHeader_MouseUp(object sender, MouseEventArgs e)

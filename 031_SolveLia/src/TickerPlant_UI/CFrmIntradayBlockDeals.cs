@@ -135,7 +135,7 @@ namespace TickerPlant_UI
                 // The grid's starting Y position and the form size are recorded before any label
                 // or header visibility changes move them.
                 this.m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
                 // Default filters are volume 1 and value 500000. SetAttributes falls back to the
                 // same numbers, so both places must change together.
                 this.m_TPTextBoxVolume.Text = Convert.ToString(1);

@@ -197,8 +197,8 @@ namespace TickerPlant_UI
             }
             this.ContextMenuStrip = m_ContextMenuStrip;
 
-            // Portfolio files sit under startup path\bu\Portfolio\Market Watch.
-            m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + bu + @"\Portfolio\Market Watch";
+            // Portfolio files sit under startup path\m_strUserFolderName\Portfolio\Market Watch.
+            m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + m_strUserFolderName + @"\Portfolio\Market Watch";
             // Any fill routine returning -1 ends setup early, leaving the later combos, the column
             // order, scroll bars and label unset.
             if (FillTimeComboBoxes() == -1)

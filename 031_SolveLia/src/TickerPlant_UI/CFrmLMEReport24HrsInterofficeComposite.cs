@@ -93,7 +93,7 @@ namespace TickerPlant_UI
                 SetUIChartAndMarketWatchProperties(true, true, true, true);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
                 // The current size is recorded so title toggles restore it.
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch ( Exception ex )
             {
@@ -527,14 +527,14 @@ namespace TickerPlant_UI
                 {
                     // The docked location is saved before leaving the MDI parent, so unchecking
                     // Float can put the window back.
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -567,7 +567,7 @@ namespace TickerPlant_UI
             }
             // Hiding or showing the title bar would change the window size, so the size recorded
             // earlier is restored.
-            Size = bd;
+            Size = m_objSavedWindowSize;
         }
 
         /// <summary>
@@ -598,7 +598,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 // A fresh window reads its column and visual settings. A window restored from a
                 // workspace keeps those already set and only takes the default bounds when it was
                 // maximised.
@@ -787,7 +787,7 @@ namespace TickerPlant_UI
                 m_ToolStripMenuItemExportExcel.Enabled = true;
             }
             // The current size is recorded so that toggling the title can restore it.
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
 
         

@@ -55,7 +55,7 @@ namespace TickerPlant_UI
                 this.Size = new Size(m_nWidth, m_nHeight);
                 SetGridProperties(m_dgvGridView, false);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception e)
             {
@@ -433,7 +433,7 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
 
                     this.MdiParent = null;
 
@@ -443,7 +443,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
 
                     m_bIsFloatWindow = false;
 
@@ -475,8 +475,8 @@ namespace TickerPlant_UI
                 this.ControlBox = false;
                 m_bIsTitileVisible = false;
             }
-            // bd is refreshed in the constructor, on load and on each context menu opening.
-            this.Size = bd;
+            // m_objSavedWindowSize is refreshed in the constructor, on load and on each context menu opening.
+            this.Size = m_objSavedWindowSize;
         }
         #endregion
 
@@ -507,7 +507,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
 
                 if (!CheckWorkSpaceLoad)
                 {
@@ -1102,7 +1102,7 @@ namespace TickerPlant_UI
                 else
                     m_ToolStripMenuItemExportExcel.Enabled = true;
             }
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
         }
 
         private void m_PanelHeader_MouseUp(object sender, MouseEventArgs e)

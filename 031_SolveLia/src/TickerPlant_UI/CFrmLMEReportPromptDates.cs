@@ -531,7 +531,7 @@ namespace TickerPlant_UI
         #region Constructor
         /// <summary>
         /// The window starts at the base class default width and height. Its initial size is saved
-        /// in bd so the title toggle can restore it.
+        /// in m_objSavedWindowSize so the title toggle can restore it.
         /// </summary>
         public CFrmLMEReportPromptDates()
         {
@@ -542,7 +542,7 @@ namespace TickerPlant_UI
                 SetGridProperties(m_dgvGridView,false);
                 this.SetUIChartAndMarketWatchProperties(true, true,true,true);
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                this.bd = Size;
+                this.m_objSavedWindowSize = Size;
             }
             catch (Exception ex)
             {
@@ -901,7 +901,7 @@ namespace TickerPlant_UI
         }
      
         /// <summary>
-        /// Before the window floats out of the MDI parent, its location is saved in bb. Docking
+        /// Before the window floats out of the MDI parent, its location is saved in m_objLocationBeforeFloat. Docking
         /// back restores that location.
         /// </summary>
         private void m_ToolStripMenuItemFloat_CheckedChanged(object sender, EventArgs e)
@@ -910,7 +910,7 @@ namespace TickerPlant_UI
             {
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
-                    this.bb =Location;
+                    this.m_objLocationBeforeFloat =Location;
                     this.MdiParent = null;
                    
                     m_bIsFloatWindow = true;
@@ -918,7 +918,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {                   
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -930,7 +930,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Toggling the title bar changes the window size, so the size saved in bd is put back
+        /// Toggling the title bar changes the window size, so the size saved in m_objSavedWindowSize is put back
         /// afterwards.
         /// </summary>
         private void m_ToolStripMenuItemTitle_CheckedChanged(object sender, EventArgs e)
@@ -947,7 +947,7 @@ namespace TickerPlant_UI
                 ControlBox = false;
                 m_bIsTitileVisible = false;
             }
-            Size = bd;
+            Size = m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
@@ -976,7 +976,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();
@@ -1145,7 +1145,7 @@ namespace TickerPlant_UI
             {
                 m_ToolStripMenuItemExportExcel.Enabled = true;
             }
-            this.bd = Size;
+            this.m_objSavedWindowSize = Size;
         }
 
         /// <summary>

@@ -470,7 +470,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// The base size, grid properties and chart or market-watch options are set after
-        /// InitializeComponent. bd records the starting size for the title toggle.
+        /// InitializeComponent. m_objSavedWindowSize records the starting size for the title toggle.
         /// </summary>
         public CFrmLMEReportRing()
         {
@@ -481,7 +481,7 @@ namespace TickerPlant_UI
                 base.SetGridProperties(this.m_dgvGridView, false);
                 base.SetUIChartAndMarketWatchProperties(true, true, true, true);
                 base.m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-                this.bd = base.Size;
+                this.m_objSavedWindowSize = base.Size;
             }
             catch (Exception ex)
             {
@@ -855,7 +855,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Hiding the title clears the text and the control box. bd is then restored because
+        /// Hiding the title clears the text and the control box. m_objSavedWindowSize is then restored because
         /// changing the control box can resize the form.
         /// </summary>
         private void m_ToolStripMenuItemTitle_CheckedChanged(object sender, EventArgs e)
@@ -872,9 +872,9 @@ namespace TickerPlant_UI
                 this.ControlBox = false;
                 base.m_bIsTitileVisible = false;
             }
-            // bd is refreshed on load and on menu opening, so this restores the size from just
+            // m_objSavedWindowSize is refreshed on load and on menu opening, so this restores the size from just
             // before the toggle.
-            base.Size = this.bd;
+            base.Size = this.m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
@@ -900,7 +900,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                this.bd = base.Size;
+                this.m_objSavedWindowSize = base.Size;
                 if (!base.CheckWorkSpaceLoad)
                 {
                     this.SetAttributes();
@@ -1049,7 +1049,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Export to Excel is enabled only when the user privilege check passes and the grid has
-        /// rows and more than two columns. bd is refreshed here so the title toggle can restore
+        /// rows and more than two columns. m_objSavedWindowSize is refreshed here so the title toggle can restore
         /// the current size.
         /// </summary>
         private void m_ContextMenuStrip_Opening(object sender, CancelEventArgs e)
@@ -1068,7 +1068,7 @@ namespace TickerPlant_UI
             {
                 this.m_ToolStripMenuItemExportExcel.Enabled = true;
             }
-            this.bd = base.Size;
+            this.m_objSavedWindowSize = base.Size;
         }
 
         /// <summary>

@@ -151,7 +151,7 @@ namespace TickerPlant_UI
                 this.SetGridProperties(this.m_dgvGridView, false);
                 this.SetUIChartAndMarketWatchProperties(true, true, true, true);
                 this.m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
             }
             catch (Exception objException)
             {
@@ -1074,7 +1074,7 @@ namespace TickerPlant_UI
                 {
                     // The docked location is saved before detaching from the MDI parent, so
                     // unfloating can put the window back.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow( true );
@@ -1082,7 +1082,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow( false );
                 }
@@ -1108,9 +1108,9 @@ namespace TickerPlant_UI
                 this.ControlBox = false;
                 this.m_bIsTitileVisible = false;
             }
-            // Toggling the title bar changes the client area. The size recorded in bd is reapplied
+            // Toggling the title bar changes the client area. The size recorded in m_objSavedWindowSize is reapplied
             // to keep the window the same.
-            this.Size = bd;
+            this.Size = m_objSavedWindowSize;
         }
 	    
         private void m_ToolStripMenuItemHeader_CheckedChanged( object sender, EventArgs e )
@@ -1136,7 +1136,7 @@ namespace TickerPlant_UI
 			try
             {
                 this.z = true;
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     this.SetAttributes();
@@ -1397,7 +1397,7 @@ namespace TickerPlant_UI
             {
                 this.m_ToolStripMenuItemExportToMarketWatch.Enabled = false;
                 this.m_ToolStripMenuItemChart.Enabled = false;
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
             }
             catch( Exception objException )
             {

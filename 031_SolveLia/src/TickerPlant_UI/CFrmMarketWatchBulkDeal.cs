@@ -224,7 +224,7 @@ namespace TickerPlant_UI
             try
             {
                 Tag = "Bulk Deal";
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 // A fresh default profile is built only on a normal open, and only if none exists
                 // yet. When the window comes from a workspace, the stored column info and layout
                 // are reused instead.
@@ -461,9 +461,9 @@ namespace TickerPlant_UI
                     ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                // The size from bd is reapplied, since showing or hiding the control box and
+                // The size from m_objSavedWindowSize is reapplied, since showing or hiding the control box and
                 // caption would otherwise change the window size.
-                Size = bd;
+                Size = m_objSavedWindowSize;
             }
             catch (Exception Ex)
             {
@@ -503,7 +503,7 @@ namespace TickerPlant_UI
                     // Size and location are saved before detaching from the MDI parent. Only the
                     // location is put back when docking again.
                     bc = Size;
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     // The MDI parent is cleared before FloatChildWindow runs.
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
@@ -511,7 +511,7 @@ namespace TickerPlant_UI
                 }
                 else
                 {
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     this.FloatChildWindow(false);
                 }

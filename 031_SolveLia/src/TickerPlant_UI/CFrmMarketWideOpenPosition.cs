@@ -1816,7 +1816,7 @@ namespace TickerPlant_UI
             if (m_MenuItemUserDefined.Checked)
             {
                 //This will be used in Complete File Path
-                string strTextWorkspace = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_MWPL_SEPERATOR_DOUBLE_BACK_SLASH + bu + "\\Portfolio\\Market Watch";
+                string strTextWorkspace = CCommonConstants.TERMINAL_APP_STARTUP_PATH + TERMINAL_MWPL_SEPERATOR_DOUBLE_BACK_SLASH + m_strUserFolderName + "\\Portfolio\\Market Watch";
                 string[] arrayString = null;
                 string strFileName = "";
                 XmlDocument objDocument = new XmlDocument();

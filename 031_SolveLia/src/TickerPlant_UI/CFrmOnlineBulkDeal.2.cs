@@ -111,7 +111,7 @@ namespace TickerPlant_UI
                 // later layout changes can use them as a reference.
                 this.Size = new Size(m_nWidth, m_nHeight);
                 m_nGridViewStartYLocation = this.m_dgvGridView.Location.Y;
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
                 this.m_objEventTrackerConfiguration = new CEventTrackerConfiguration();
             }
             catch (Exception ex)
@@ -174,7 +174,7 @@ namespace TickerPlant_UI
             {
                 StringBuilder sbData = new StringBuilder();
 
-                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + this.bu + "\\Portfolio\\Bulk Deal";
+                m_strPortFolioFolderPath = CCommonConstants.TERMINAL_APP_STARTUP_PATH + "\\" + this.m_strUserFolderName + "\\Portfolio\\Bulk Deal";
 
                 if (PortfolioName != null && PortfolioName != "")
                 {

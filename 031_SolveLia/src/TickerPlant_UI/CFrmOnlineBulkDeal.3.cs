@@ -24,7 +24,7 @@ namespace TickerPlant_UI
             {
                 // The size is stored here so the title toggle can put it back after changing
                 // ControlBox, which can resize the form.
-                bd = Size;
+                m_objSavedWindowSize = Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     SetAttributes();
@@ -152,14 +152,14 @@ namespace TickerPlant_UI
                 {
                     // The MDI-child location is saved before detaching, so unchecking Float can
                     // return the window to it.
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
                 }
                 else
                 {
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -190,7 +190,7 @@ namespace TickerPlant_UI
                 }
                 // The size captured at load is reapplied, undoing any resize caused by toggling
                 // ControlBox.
-                Size = bd;
+                Size = m_objSavedWindowSize;
             }
             catch (Exception Exp)
             {

@@ -931,7 +931,7 @@ namespace TickerPlant_UI
                 }
                 // Toggling ControlBox and the title can resize the form, so the size saved before
                 // is put back.
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
 
             catch(Exception exExceptionObj)
@@ -951,7 +951,7 @@ namespace TickerPlant_UI
                 {
                     // The location is saved before detaching from the MDI parent, so unfloating
                     // can restore it.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     this.m_bIsFloatWindow = true;
                     this.FloatChildWindow(true);
@@ -960,7 +960,7 @@ namespace TickerPlant_UI
                 {
                     // The saved location is restored only here. It is valid only after the window
                     // has been floated once.
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     this.m_bIsFloatWindow = false;
                     this.FloatChildWindow(false);
                 }

@@ -191,7 +191,7 @@ namespace TickerPlant_UI
                     m_ToolStripMenuItemExportExcel.Enabled = true;
                 else
                     m_ToolStripMenuItemExportExcel.Enabled = false;
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception oException)
             {

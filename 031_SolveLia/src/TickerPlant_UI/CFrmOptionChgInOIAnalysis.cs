@@ -152,7 +152,7 @@ namespace TickerPlant_UI
         public CFrmOptionChgInOIAnalysis()
         {
             InitializeComponent();
-            bd = Size;
+            m_objSavedWindowSize = Size;
             m_dtOptionChain = new DataTable();
             SetGridProperties(m_dgvGridView, false);
             try
@@ -185,7 +185,7 @@ namespace TickerPlant_UI
         public CFrmOptionChgInOIAnalysis(string f_strSymbolList)
         {
             InitializeComponent();
-            bd = Size;
+            m_objSavedWindowSize = Size;
             m_dtOptionChain = new DataTable();
             SetGridProperties(m_dgvGridView, false);
             try
@@ -441,7 +441,7 @@ namespace TickerPlant_UI
 
         private void m_ContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
 
         private void GetMsgCode(int f_nSegmentId, int f_nInstrumenttype, string f_strEqKey, ref int f_nMsgCode, ref string l_strSeries)
@@ -1294,7 +1294,7 @@ namespace TickerPlant_UI
                 ControlBox = false;
                 m_bIsTitileVisible = false;
             }
-            Size = bd;
+            Size = m_objSavedWindowSize;
         }
 
         private void m_ToolStripMenuItemLabel_CheckedChanged(object sender, EventArgs e)

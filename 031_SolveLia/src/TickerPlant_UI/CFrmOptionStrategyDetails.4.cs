@@ -739,7 +739,7 @@ namespace TickerPlant_UI
             {
                 // Any exception while reading the size is swallowed, so opening the menu never
                 // fails.
-                bd = Size;
+                m_objSavedWindowSize = Size;
             }
             catch (Exception)
             {

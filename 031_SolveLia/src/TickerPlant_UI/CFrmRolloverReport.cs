@@ -89,7 +89,7 @@ namespace TickerPlant_UI
 
                 // The grid's starting Y position is recorded before any header or label is hidden.
                 m_nGridViewStartYLocation = m_dgvGridView.Location.Y;
-                this.bd = this.Size;
+                this.m_objSavedWindowSize = this.Size;
                 //Creates a new Thread.
                 m_objOtherThread = new Thread(new ThreadStart(DoTask));
             }
@@ -791,7 +791,7 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemFloat.Checked)
                 {
                     //WDT_1242 Location() stored before changing the maximize property
-                    bb = Location;
+                    m_objLocationBeforeFloat = Location;
                     MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
@@ -799,7 +799,7 @@ namespace TickerPlant_UI
                 else
                 {
                     //WDT_1242 previous Location() restored after changing the maximize property
-                    Location = bb;
+                    Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -836,7 +836,7 @@ namespace TickerPlant_UI
                 }
                 // Toggling the control box changes the form's size, so the size captured when the
                 // menu opened is reapplied.
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception ex)
             {
@@ -955,7 +955,7 @@ namespace TickerPlant_UI
             try
             {
                 //WDT_1242 Size is stored 
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // Visual settings is always disabled whenever the menu opens, so its click handler
                 // cannot be reached from this menu.
                 m_ToolStripMenuItemVisualSettings.Enabled = false;
@@ -2068,7 +2068,7 @@ namespace TickerPlant_UI
             try
             {
                 z = true;
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
                     //Set the form attributes.

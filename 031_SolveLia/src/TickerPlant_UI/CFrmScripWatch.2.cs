@@ -233,7 +233,7 @@ namespace TickerPlant_UI
                 {
                     // Saves the MDI-child location before detaching, so unchecking Float can put
                     // the window back where it was.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
                     FloatChildWindow(true);
@@ -242,7 +242,7 @@ namespace TickerPlant_UI
                 {
                     // Restores the location saved when the window was floated, which is only
                     // meaningful after a float has happened.
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;
                     FloatChildWindow(false);
                 }
@@ -268,7 +268,7 @@ namespace TickerPlant_UI
                     this.ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception exp)
             {
@@ -453,7 +453,7 @@ namespace TickerPlant_UI
             {
                 // Captures the size before any menu item runs, so the title toggle can put the
                 // window back to this size after the frame changes.
-                bd = this.Size;
+                m_objSavedWindowSize = this.Size;
                 // Export needs the privilege check, at least one row and one column, and the
                 // global ExportToExcel switch. If any of these fail, the item is disabled.
                 if (CUIFunctions.IsUserPrivilegesAllowed(19, (int)CPrivilieges.EXPORT_TO_EXCEL) == 0)

@@ -303,7 +303,7 @@ namespace TickerPlant_UI
         {
             InitializeComponent();
 
-            // The form opens at the size held in m_nWidth and m_nHeight, and bd keeps that same
+            // The form opens at the size held in m_nWidth and m_nHeight, and m_objSavedWindowSize keeps that same
             // size once the grid has been set up.
             Size = new Size(m_nWidth, m_nHeight);
             // InitializeComponent must run first, because it creates the paging grid whose inner
@@ -314,7 +314,7 @@ namespace TickerPlant_UI
             // The grid's starting Y position is read after SetGridProperties, so it reflects the
             // layout that call leaves behind.
             m_nGridViewStartYLocation = m_dgvGridView.m_dgvGridView.Location.Y;
-            bd = Size;
+            m_objSavedWindowSize = Size;
             m_objDataSetMain = new DataSet();
 
             // Column headers grow to fit their text. Turning off header visual styles lets the

@@ -567,7 +567,7 @@ namespace TickerPlant_UI
 				}
                 // Changing the caption or control box alters the non-client area, so the stored
                 // size is reapplied to keep the window from shrinking or growing.
-                this.Size = base.bd;
+                this.Size = base.m_objSavedWindowSize;
 			}
 			catch(Exception ex)
 			{

@@ -210,7 +210,7 @@ namespace TickerPlant_UI
         {
             // Remembers the form size at load; toggling the title bar later resets to this size so
             // that adding or removing the caption does not resize the window.
-            bd = this.Size;
+            m_objSavedWindowSize = this.Size;
             if (this.CheckWorkSpaceLoad == false)
             {
                 SetAttributes();
@@ -414,7 +414,7 @@ namespace TickerPlant_UI
                     this.ControlBox = false;
                     m_bIsTitileVisible = false;
                 }
-                this.Size = bd;
+                this.Size = m_objSavedWindowSize;
             }
             catch (Exception exp)
             {
@@ -431,7 +431,7 @@ namespace TickerPlant_UI
                 {
                     // The MDI location is saved before detaching so unfloating can put the window
                     // back where it was.
-                    bb = this.Location;
+                    m_objLocationBeforeFloat = this.Location;
                     this.MdiParent = null;
                     m_bIsFloatWindow = true;
 
@@ -441,7 +441,7 @@ namespace TickerPlant_UI
                 else
                 {
                     // The location is restored before FloatChildWindow(false) runs.
-                    this.Location = bb;
+                    this.Location = m_objLocationBeforeFloat;
                     m_bIsFloatWindow = false;                    
                     FloatChildWindow(false);
                 }

@@ -120,7 +120,7 @@ namespace TickerPlant_UI
             m_nInstanceCount++;
             // Last known size. The title toggle sets Size back to it, because changing ControlBox
             // and Text can resize the form.
-            bd = Size;
+            m_objSavedWindowSize = Size;
             IsLink = true;
             m_objTickerPlantPanelSymblSearch.m_EventDataProcess += new FennoRel.CTickerPlantPanelSymblSearch.m_DelDataProcess(m_objTickerPlantPanelSymblSearch_m_EventDataProcess);
             ShiftDropDownToThis(this);
@@ -564,7 +564,7 @@ namespace TickerPlant_UI
         {
             m_ListViewFOREXQuotes.GridLines = false;
             this.ContextMenuStrip = this.m_ContextMenuStrip;
-            bd = Size;
+            m_objSavedWindowSize = Size;
             // With nothing loaded, the title asks the user to pick a pair.
             if ((m_objMarketPictureHash.Count == 0) && (m_ToolStripMenuItemTitle.Checked))
             {
@@ -1509,7 +1509,7 @@ namespace TickerPlant_UI
                 m_bIsTitileVisible = false;
             }
             // Restores the size captured before the title bar changed.
-            Size = bd;
+            Size = m_objSavedWindowSize;
         }
         private void m_ToolStripMenuItemFloat_Click(object sender, EventArgs e)
         {
@@ -1517,14 +1517,14 @@ namespace TickerPlant_UI
             {
                 // The docked location is kept so that un-floating puts the window back where it
                 // was.
-                bb = Location;
+                m_objLocationBeforeFloat = Location;
                 MdiParent = null;
                 m_bIsFloatWindow = true;
                 FloatChildWindow(true);
             }
             else
             {
-                Location = bb;
+                Location = m_objLocationBeforeFloat;
                 m_bIsFloatWindow = false;
                 FloatChildWindow(false);
             }
@@ -1532,7 +1532,7 @@ namespace TickerPlant_UI
 
         private void CFrmFOREXQuotes_ResizeEnd(object sender, EventArgs e)
         {
-            bd = Size;
+            m_objSavedWindowSize = Size;
         }
         private void m_ToolStripMenuItemVisualSettings_Click(object sender, EventArgs e)
         {
@@ -1782,20 +1782,20 @@ namespace TickerPlant_UI
                 m_bIsTitileVisible = false;
             }
             // Same size restore as in the Click handler.
-            Size = bd;
+            Size = m_objSavedWindowSize;
         }
         private void m_ToolStripMenuItemFloat_CheckedChanged(object sender, EventArgs e)
         {
             if (m_ToolStripMenuItemFloat.Checked == true)
             {
-                bb = Location;
+                m_objLocationBeforeFloat = Location;
                 MdiParent = null;
                 m_bIsFloatWindow = true;
                 FloatChildWindow(true);
             }
             else
             {
-                Location = bb;
+                Location = m_objLocationBeforeFloat;
                 m_bIsFloatWindow = false;
                 FloatChildWindow(false);
             }
@@ -1820,7 +1820,7 @@ namespace TickerPlant_UI
                 this.m_ToolStripMenuItemmonthWiseMonthEnd.Enabled = false;
                 this.m_ToolStripMenuItemChart.Enabled = false;
             }
-            bd = Size;
+            m_objSavedWindowSize = Size;
 
             try
             {
