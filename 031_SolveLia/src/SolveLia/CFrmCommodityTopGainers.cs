@@ -116,7 +116,7 @@ namespace TickerPlant_UI
         // Added to save Locations
         private System.Drawing.Point l_objLocation;
         //Added for chart
-        private m_objApplyChart cd;
+        private m_objApplyChart m_delApplyChart;
 
         /// <summary>
         /// Releases the designer-created components only on an explicit dispose. On the finalizer

@@ -26,12 +26,12 @@ namespace TickerPlant_UI
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                cd += value;
+                m_delApplyChart += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                cd -= value;
+                m_delApplyChart -= value;
             }
         }
         private object m_nLockVar = new object();

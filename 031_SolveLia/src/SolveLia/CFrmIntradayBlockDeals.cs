@@ -204,14 +204,14 @@ namespace TickerPlant_UI
                                 m_nSegmentID = 4;
                                 m_nInstrumentType = 1;
 
-                                pm.Invoke(m_nSegmentID);
+                                m_delSendEventBCastRequest.Invoke(m_nSegmentID);
                                 m_objHashRequest.Add("NSE", "NSE");
                                 break;
 
                             case "BSE":
                                 m_nSegmentID = 3;
                                 m_nInstrumentType = 1;
-                                pm.Invoke(m_nSegmentID);
+                                m_delSendEventBCastRequest.Invoke(m_nSegmentID);
                                 m_objHashRequest.Add("BSE", "BSE");
                               
                                 break;
@@ -219,7 +219,7 @@ namespace TickerPlant_UI
                             case "MCX-SX":
                                 m_nSegmentID = 34;
                                 m_nInstrumentType = 3;
-                                pm.Invoke(m_nSegmentID);
+                                m_delSendEventBCastRequest.Invoke(m_nSegmentID);
                                 m_objHashRequest.Add("MCX-SX", "MCX-SX");
 
                                 break;
@@ -706,21 +706,21 @@ namespace TickerPlant_UI
 
         private void SendDelBCastRequest()
         {
-            // Issues an unsubscribe through pn for each segment the last request subscribed
-            // through pm, using the same ids 4, 3 and 34.
+            // Issues an unsubscribe through m_delSendEventDelBCastRequest for each segment the last request subscribed
+            // through m_delSendEventBCastRequest, using the same ids 4, 3 and 34.
             if (m_objHashRequest.ContainsKey("NSE"))
             {
-                pn.Invoke(4);
+                m_delSendEventDelBCastRequest.Invoke(4);
             }
 
             if (m_objHashRequest.ContainsKey("BSE"))
             {
-                pn.Invoke(3);
+                m_delSendEventDelBCastRequest.Invoke(3);
             }
 
             if (m_objHashRequest.ContainsKey("MCX-SX"))
             {
-                pn.Invoke(34);
+                m_delSendEventDelBCastRequest.Invoke(34);
             }
 
         }

@@ -759,13 +759,13 @@ namespace TickerPlant_UI
         public void m_ButtonLinkUnlink_Click(object sender, EventArgs e)
         {
             #region Check if already Linked
-            // This toggles the link state and raises vs on link or vt on unlink. The button then
+            // This toggles the link state and raises m_delLinked on link or m_delUnlinked on unlink. The button then
             // shows the opposite action.
             if (this.IsLinkOnlineBulkDeal == false) // Link BulkDeal
             {
                 this.IsLinkOnlineBulkDeal = true;
-                if (vs != null)
-                    vs(this);
+                if (m_delLinked != null)
+                    m_delLinked(this);
 
                 ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImage = global::TickerPlant_UI.Properties.Resources.Unlink;
                 ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImageLayout = ImageLayout.Stretch;
@@ -774,8 +774,8 @@ namespace TickerPlant_UI
             else if (this.IsLinkOnlineBulkDeal == true)
             {
                 this.IsLinkOnlineBulkDeal = false;
-                if (vt != null)
-                    vt(this);
+                if (m_delUnlinked != null)
+                    m_delUnlinked(this);
 
                 ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImage = global::TickerPlant_UI.Properties.Resources.Link;
                 ((System.Windows.Forms.Control)this.m_ButtonLinkUnlink).BackgroundImageLayout = ImageLayout.Stretch;

@@ -758,12 +758,12 @@ namespace TickerPlant_UI
         {
             try
             {
-                // The feed is torn down before vt is raised, so the listener sees the form with
+                // The feed is torn down before m_delUnlinked is raised, so the listener sees the form with
                 // its data already released.
                 DeInitializeBulkDeal();
-                if (vt != null)
+                if (m_delUnlinked != null)
                 {
-                    vt(this);
+                    m_delUnlinked(this);
                 }
             }
             catch (Exception ep)

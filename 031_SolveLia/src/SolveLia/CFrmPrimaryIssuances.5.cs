@@ -157,16 +157,16 @@ namespace TickerPlant_UI
                                 {
                                     case (int)CUIFunctions.enumSegment.FIMMDA_FIMMDA:
                                         strDMAG = "FIMMDA";
-                                        // The delegate st is only called when it is set and a
+                                        // The delegate m_delFIMMDAGetChartTitle is only called when it is set and a
                                         // symbol exists; otherwise the title is just "FIMMDA "
                                         // with an empty chart title.
-                                        if (st != null && strStock != "")
+                                        if (m_delFIMMDAGetChartTitle != null && strStock != "")
                                         {
                                             // Only the text after the last '|' of the symbol is
                                             // passed, for example "A|B|C" passes "C". When there
                                             // is no '|', LastIndexOf gives -1 and the whole symbol
                                             // is passed.
-                                            st.Invoke(strStock.Substring(strStock.LastIndexOf('|') + 1), ref strChartTitle);
+                                            m_delFIMMDAGetChartTitle.Invoke(strStock.Substring(strStock.LastIndexOf('|') + 1), ref strChartTitle);
                                         }
                                         strViewTitle = strDMAG + " " + strChartTitle;
                                         break;
@@ -578,7 +578,7 @@ namespace TickerPlant_UI
 
         /// <summary>
         /// Clicking a cell in the first column of a BSE grid with CORPORATE BONDS selected shows
-        /// the bond details through the delegate ss. Every other click returns early.
+        /// the bond details through the delegate m_delCorporateBondDetail. Every other click returns early.
         /// </summary>
         private void m_dgvGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -637,10 +637,10 @@ namespace TickerPlant_UI
                     if (objDataSetLocal.Tables.Count > 0)
                     {
                         objDataTable = objDataSetLocal.Tables[0];
-                        if (ss != null)
+                        if (m_delCorporateBondDetail != null)
                         {
                             objParam = new ArrayList();
-                            // When the scrip is not in the view, ss is still called, but with an
+                            // When the scrip is not in the view, m_delCorporateBondDetail is still called, but with an
                             // empty parameter list.
                             if (objDataView.Count > 0)
                             {
@@ -656,7 +656,7 @@ namespace TickerPlant_UI
                                 objParam.Add(objDataView[0].Row["nLastTradedPrice"].ToString().Trim());//LTP
                                 objParam.Add(objDataView[0].Row["nTradedVolume"].ToString().Trim());//LTT Value
                             }
-                            ss.Invoke(nSegmentId,objDataTable,objParam);
+                            m_delCorporateBondDetail.Invoke(nSegmentId,objDataTable,objParam);
                         }
                     }
                 }

@@ -65,26 +65,26 @@ namespace TickerPlant_UI
         #endregion 
         #region Declare Events
 
-        CFrmPrimaryIssuances.OpenCorporateBondDetail ss;
+        CFrmPrimaryIssuances.OpenCorporateBondDetail m_delCorporateBondDetail;
         public event CFrmPrimaryIssuances.OpenCorporateBondDetail m_EventCorporateBondDetail
         {
             // Synchronized accessors lock on the instance, so handlers can be added or removed
             // from other threads without losing updates to the delegate.
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ss += value; }
+            add { m_delCorporateBondDetail += value; }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ss -= value; }
+            remove { m_delCorporateBondDetail -= value; }
         }
 
-        CFrmPrimaryIssuances.GetFIMMDAChartTitle st;
+        CFrmPrimaryIssuances.GetFIMMDAChartTitle m_delFIMMDAGetChartTitle;
         public event CFrmPrimaryIssuances.GetFIMMDAChartTitle m_EventFIMMDAGetChartTitle
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { st += value; }
+            add { m_delFIMMDAGetChartTitle += value; }
 
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { st -= value; }
+            remove { m_delFIMMDAGetChartTitle -= value; }
         }
         
 

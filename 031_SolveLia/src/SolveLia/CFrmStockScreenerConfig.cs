@@ -146,7 +146,7 @@ namespace TickerPlant_UI
 		/// Only the type of this field is declared here, so nothing is stated about what it holds
 		/// or when it is assigned.
 		/// </summary>
-		private m_objApplyStockScreenerConfig ix;
+		private m_objApplyStockScreenerConfig m_delApplyStockScreenerConfig;
 		/// <summary>
 		/// Holds the screening bounds this dialog edits. Each criterion is a pair of text boxes,
 		/// one for the minimum and one for the maximum.

@@ -263,16 +263,16 @@ namespace TickerPlant_UI
             }
 
 
-            if (pa != null)
+            if (m_delAddPriceAndYield != null)
             {
                 // If the opposite view is already listed, it is selected instead of being added a
                 // second time.
                 if (m_ListViewControl.Items.IndexOfKey(_strSelectedKey) == -1)
                 {
-                    // The flag is raised only while pa runs, so code reached from pa can tell that
+                    // The flag is raised only while m_delAddPriceAndYield runs, so code reached from m_delAddPriceAndYield can tell that
                     // this add came from a price/yield switch.
                     m_bAddingFutureScrip = true;
-                    pa(this, _strSelectedKey);
+                    m_delAddPriceAndYield(this, _strSelectedKey);
                     m_bAddingFutureScrip = false;
                 }
                 else
@@ -402,7 +402,7 @@ namespace TickerPlant_UI
                     }
                 }
 
-                // NSE derivative symbols, marked by "#.NSE", are handed to nx instead of being
+                // NSE derivative symbols, marked by "#.NSE", are handed to m_delAddOptionScripInSymbolSearch instead of being
                 // added here. Contributor 1000 is excluded because it takes the scrip search path.
                 if (f_strSymbol.Contains("#.NSE") && nTPContributorID != 1000)
                 {
@@ -458,11 +458,11 @@ namespace TickerPlant_UI
                         }
                     }
 
-                    if (nx != null)
+                    if (m_delAddOptionScripInSymbolSearch != null)
                     {
-                        nx.Invoke(f_strKey, nTPContributorID, nSearchType, _strOptionType, _strExpiryDate, this);
+                        m_delAddOptionScripInSymbolSearch.Invoke(f_strKey, nTPContributorID, nSearchType, _strOptionType, _strExpiryDate, this);
                     }
-                    // NSE derivatives are never added to the list by this method. nx owns that
+                    // NSE derivatives are never added to the list by this method. m_delAddOptionScripInSymbolSearch owns that
                     // step.
                     return; //To avoid the below process
                 }
@@ -471,24 +471,24 @@ namespace TickerPlant_UI
                     //SCRIP SEARCH
                     if (f_strSymbol.EndsWith("#"))
                     {
-                        // Every '#' in the symbol is removed before it is passed to nv, not only
+                        // Every '#' in the symbol is removed before it is passed to m_delAddPredefinedMktWatch, not only
                         // the trailing one.
                         f_strSymbol = f_strSymbol.Replace("#", "");
                     }
 
-                    if (nv != null)
+                    if (m_delAddPredefinedMktWatch != null)
                     {
-                        nv.Invoke(f_strKey, f_strSymbol, this);
+                        m_delAddPredefinedMktWatch.Invoke(f_strKey, f_strSymbol, this);
                     }
                     return;
                 }
                 else if (nSearchType > 0)
                 {
-                    if (nw != null)
+                    if (m_delProcessContractTypeAndGetKeyForUniqueSymbol != null)
                     {
-                        // nw may rewrite the key for the given search type. An empty key
+                        // m_delProcessContractTypeAndGetKeyForUniqueSymbol may rewrite the key for the given search type. An empty key
                         // afterwards means there is nothing to add.
-                        nw.Invoke(nSearchType, ref f_strKey);
+                        m_delProcessContractTypeAndGetKeyForUniqueSymbol.Invoke(nSearchType, ref f_strKey);
                     }
                     if (f_strKey == "")
                     {
@@ -513,10 +513,10 @@ namespace TickerPlant_UI
                         return;
                     }
 
-                    if (ny != null)
+                    if (m_delCheckMaxLimitInMktWatch != null)
                     {
-                        // A return of -1 from ny vetoes the add.
-                        if (-1 == ny.Invoke(f_strKey))
+                        // A return of -1 from m_delCheckMaxLimitInMktWatch vetoes the add.
+                        if (-1 == m_delCheckMaxLimitInMktWatch.Invoke(f_strKey))
                         {
                             return;
                         }
@@ -646,9 +646,9 @@ namespace TickerPlant_UI
                 ColumnProfile = m_strProfileName;//To be used during Logoff
 
                 FillColumnProfileInfo(_objColumns, ref _objInfo);
-                if (pb != null)
+                if (m_delDefaultColumnProfile != null)
                 {
-                    pb(this, _objInfo, m_strProfileName, null);
+                    m_delDefaultColumnProfile(this, _objInfo, m_strProfileName, null);
                 }
             }
             catch (Exception ex)
@@ -676,9 +676,9 @@ namespace TickerPlant_UI
                 ColumnProfile = m_strProfileName;//To be used during Logoff
 
                 FillColumnProfileInfo(_objColumns, ref _objInfo);
-                if (pb != null)
+                if (m_delDefaultColumnProfile != null)
                 {
-                    pb(this, _objInfo, m_strProfileName, null);
+                    m_delDefaultColumnProfile(this, _objInfo, m_strProfileName, null);
                 }
             }
             catch (Exception ex)
@@ -706,9 +706,9 @@ namespace TickerPlant_UI
                 ColumnProfile = m_strProfileName;//To be used during Logoff
 
                 FillColumnProfileInfo(_objColumns, ref _objInfo);
-                if (pb != null)
+                if (m_delDefaultColumnProfile != null)
                 {
-                    pb(this, _objInfo, m_strProfileName, null);
+                    m_delDefaultColumnProfile(this, _objInfo, m_strProfileName, null);
                 }
             }
             catch (Exception ex)
@@ -737,9 +737,9 @@ namespace TickerPlant_UI
                 ColumnProfile = m_strProfileName;//To be used during Logoff
 
                 FillColumnProfileInfo(_objColumns, ref _objInfo);
-                if (pb != null)
+                if (m_delDefaultColumnProfile != null)
                 {
-                    pb(this, _objInfo, m_strProfileName, null);
+                    m_delDefaultColumnProfile(this, _objInfo, m_strProfileName, null);
                 }
             }
             catch (Exception ex)
@@ -767,9 +767,9 @@ namespace TickerPlant_UI
                 ColumnProfile = m_strProfileName;//To be used during Logoff
 
                 FillColumnProfileInfo(_objColumns, ref _objInfo);
-                if (pb != null)
+                if (m_delDefaultColumnProfile != null)
                 {
-                    pb(this, _objInfo, m_strProfileName, null);
+                    m_delDefaultColumnProfile(this, _objInfo, m_strProfileName, null);
                 }
             }
             catch (Exception ex)
@@ -792,9 +792,9 @@ namespace TickerPlant_UI
                 ColumnProfile = m_strProfileName;//To be used during Logoff
 
                 FillColumnProfileInfo(_objColumns, ref _objInfo);
-                if (pb != null)
+                if (m_delDefaultColumnProfile != null)
                 {
-                    pb(this, _objInfo, m_strProfileName, null);
+                    m_delDefaultColumnProfile(this, _objInfo, m_strProfileName, null);
                 }
             }
             catch (Exception ex)
@@ -858,16 +858,16 @@ namespace TickerPlant_UI
                 {
                     m_strProfileName = sender.ToString();
                     CColumnInfo _objInfo = new CColumnInfo();
-                    if (pc != null)
+                    if (m_delUserDefinedColumnProfile != null)
                     {
-                        // pc fills _objInfo for the named profile, and it may replace it with
+                        // m_delUserDefinedColumnProfile fills _objInfo for the named profile, and it may replace it with
                         // null, which the next check guards against.
-                        pc(m_strProfileName, ref _objInfo);
+                        m_delUserDefinedColumnProfile(m_strProfileName, ref _objInfo);
                     }
                     ColumnProfile = m_strProfileName;//To be used during Logoff
-                    if (_objInfo != null && pb != null)
+                    if (_objInfo != null && m_delDefaultColumnProfile != null)
                     {
-                        pb(this, _objInfo, m_strProfileName, null);
+                        m_delDefaultColumnProfile(this, _objInfo, m_strProfileName, null);
                     }
                 }
             }

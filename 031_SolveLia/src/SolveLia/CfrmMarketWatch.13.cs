@@ -231,13 +231,13 @@ namespace TickerPlant_UI
                 int nInstrumentCode = 0;
                 int nMarketType = 0;
                 CFrmMarketWatchBulkDeal objMarketWatchBulkDeal = new CFrmMarketWatchBulkDeal();
-                if (this.pd != null)
+                if (this.m_delMarketWatchBulkDealProfileProcessFromMarketWatch != null)
                 {
                     // With nothing selected the delegate still runs, with all-zero and empty
                     // arguments; a multiple selection falls through and nothing is launched.
                     if (m_ListViewControl.SelectedIndices.Count == 0)
                     {
-                        this.pd(0, 0, 0, "", 0, 0, 0, null, "", 0, "", "", ref objMarketWatchBulkDeal, 0);
+                        this.m_delMarketWatchBulkDealProfileProcessFromMarketWatch(0, 0, 0, "", 0, 0, 0, null, "", 0, "", "", ref objMarketWatchBulkDeal, 0);
                         return;
                     }
                     else if (m_ListViewControl.SelectedIndices.Count == 1)
@@ -296,7 +296,7 @@ namespace TickerPlant_UI
                         // The value 2 passed here selects the online view, while the exchange
                         // reported handler passes 1; the same form object is passed by ref so the
                         // callee can work with it.
-                        this.pd(nExchangeCode, nSegmentCode, nInstrumentCode, strSymbol, nInstrumentType, nDigitDecimal, dPriceQuotationUnit, byArrISIN, strStockID, 2, strFormToLaunch, TmpKey, ref objMarketWatchBulkDeal, nMarketType);
+                        this.m_delMarketWatchBulkDealProfileProcessFromMarketWatch(nExchangeCode, nSegmentCode, nInstrumentCode, strSymbol, nInstrumentType, nDigitDecimal, dPriceQuotationUnit, byArrISIN, strStockID, 2, strFormToLaunch, TmpKey, ref objMarketWatchBulkDeal, nMarketType);
                     }
                 }
             }
@@ -315,13 +315,13 @@ namespace TickerPlant_UI
                 string strFormToLaunch = "CFrmMarketWatchBulkDealExchangeRepoted";
                 int nMarketType = 0;
                 CFrmMarketWatchBulkDeal objMarketWatchBulkDeal = new CFrmMarketWatchBulkDeal();
-                if (this.pd != null)
+                if (this.m_delMarketWatchBulkDealProfileProcessFromMarketWatch != null)
                 {
                     if (m_ListViewControl.SelectedIndices.Count == 0)
                     {
                         // As in the online handler, an empty selection still calls the delegate
                         // with zero values; two or more selected rows do nothing.
-                        this.pd(0, 0, 0, "", 0, 0, 0, null, "", 0, "", "", ref objMarketWatchBulkDeal, 0);
+                        this.m_delMarketWatchBulkDealProfileProcessFromMarketWatch(0, 0, 0, "", 0, 0, 0, null, "", 0, "", "", ref objMarketWatchBulkDeal, 0);
                         return;
                     }
                     else if (m_ListViewControl.SelectedIndices.Count == 1)
@@ -344,7 +344,7 @@ namespace TickerPlant_UI
 
                         // Symbol, decimals, quotation unit and ISIN are not needed for this view,
                         // so they go out as empty, zero or null.
-                        this.pd(nExchangeCode, nSegmentCode, nFeedCode, "", 0, 0, 0, null, "", 1, strFormToLaunch, TmpKey, ref objMarketWatchBulkDeal, nMarketType);
+                        this.m_delMarketWatchBulkDealProfileProcessFromMarketWatch(nExchangeCode, nSegmentCode, nFeedCode, "", 0, 0, 0, null, "", 1, strFormToLaunch, TmpKey, ref objMarketWatchBulkDeal, nMarketType);
                     }
                 }
             }
@@ -356,7 +356,7 @@ namespace TickerPlant_UI
 
         public void ShowSpreadConfig(object sender, EventArgs e)
         {
-            if (this.pe != null)
+            if (this.m_delOpenSpreadConfig != null)
             {
                 String strKey = "";
                 if (m_ListViewControl.SelectedIndices.Count == 1)
@@ -370,7 +370,7 @@ namespace TickerPlant_UI
                         strKey = Convert.ToString(key[3]);
                     }
                 }
-                this.pe(strKey);
+                this.m_delOpenSpreadConfig(strKey);
             }
         }
 
@@ -396,9 +396,9 @@ namespace TickerPlant_UI
                 }
                 // The message code from the row's header is what is passed on as the scrip code.
                 int nScripCode = ((CMarketWatchDataInfo)this.m_objMarketPictureHash[strKey]).m_objLorvaDexMsgHeader.m_nMsgCode;
-                if (this.ph != null)
+                if (this.m_delProcessNewsConfig != null)
                 {
-                    this.ph(strKey, nScripCode);
+                    this.m_delProcessNewsConfig(strKey, nScripCode);
                 }
             }
         }
@@ -409,7 +409,7 @@ namespace TickerPlant_UI
             // The flag is set only for the duration of the call and reset afterwards.
             m_bAddingFutureScrip = true;
             String CExchangeKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
-            pi(CExchangeKey);
+            m_delFillBseNse(CExchangeKey);
             m_bAddingFutureScrip = false;
         }
 
@@ -442,15 +442,15 @@ namespace TickerPlant_UI
                 {
                     nMarketType = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(new char[] { ':' })[1].ToString());
                 }
-                // "PE", "CE" and "ALLOPTIONS" are the option type strings sent to oq by the three
+                // "PE", "CE" and "ALLOPTIONS" are the option type strings sent to m_delAddOptionsScrip by the three
                 // option chain items.
                 string strOptionType="PE";
                 // The symbol bytes from the hash entry are trimmed of trailing null characters
                 // before use.
                 string strStockID=CCommonFunctions.RemoveTrailingNullChar(((CMarketWatchDataInfo)m_objMarketPictureHash[m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name]).m_btSymbol);
-                if (this.oq != null)
+                if (this.m_delAddOptionsScrip != null)
                 {
-                    this.oq(strKey, nExchangeCode, nMarketType, strOptionType, strStockID);
+                    this.m_delAddOptionsScrip(strKey, nExchangeCode, nMarketType, strOptionType, strStockID);
                 }
             
             }
@@ -470,9 +470,9 @@ namespace TickerPlant_UI
                 }
                 string strOptionType = "ALLOPTIONS";
                 string strStockID=CCommonFunctions.RemoveTrailingNullChar(((CMarketWatchDataInfo)m_objMarketPictureHash[m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name]).m_btSymbol);
-                if (this.oq != null)
+                if (this.m_delAddOptionsScrip != null)
                 {
-                    this.oq(strKey, nExchangeCode, nMarketType, strOptionType, strStockID);
+                    this.m_delAddOptionsScrip(strKey, nExchangeCode, nMarketType, strOptionType, strStockID);
                 }
 
             }
@@ -492,9 +492,9 @@ namespace TickerPlant_UI
                 }
                 string strOptionType = "CE";
                 string strStockID = CCommonFunctions.RemoveTrailingNullChar(((CMarketWatchDataInfo)m_objMarketPictureHash[m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name]).m_btSymbol);
-                if (this.oq != null)
+                if (this.m_delAddOptionsScrip != null)
                 {
-                    this.oq(strKey, nExchangeCode, nMarketType, strOptionType, strStockID);
+                    this.m_delAddOptionsScrip(strKey, nExchangeCode, nMarketType, strOptionType, strStockID);
                 }
 
             }
@@ -602,7 +602,7 @@ namespace TickerPlant_UI
 
         private void toolStripMenuBondSenstivityView_Click(object sender, EventArgs e)
         {
-            if (this.ne != null)
+            if (this.m_delBondCalcView != null)
             {
                 int nMarketType=0;
                 // An empty key is sent whenever the selection cannot be used for this view, so the
@@ -610,7 +610,7 @@ namespace TickerPlant_UI
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
                     String strKeyToSend = "";
-                    this.ne(this, strKeyToSend,nMarketType);
+                    this.m_delBondCalcView(this, strKeyToSend,nMarketType);
                     return;
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
@@ -621,7 +621,7 @@ namespace TickerPlant_UI
                     if (strKeyToSend.StartsWith("Blank"))
                     {
                         strKeyToSend = "";
-                        this.ne(this, strKeyToSend,nMarketType);
+                        this.m_delBondCalcView(this, strKeyToSend,nMarketType);
                         return;
                     }
                     int nExchangeCode;
@@ -641,7 +641,7 @@ namespace TickerPlant_UI
                     if (nExchangeCode == 2)
                     {
                         strKeyToSend = "";
-                        this.ne(this, strKeyToSend,nMarketType);
+                        this.m_delBondCalcView(this, strKeyToSend,nMarketType);
                         return;
                     }
                     // Field 2 of the key is parsed as an int; instruments found in
@@ -650,10 +650,10 @@ namespace TickerPlant_UI
                     if (CCommonFunctions.m_objMBSymbolsHashTable.Contains(nIndexValue))
                     {
                         strKeyToSend = "";
-                        this.ne(this, strKeyToSend,nMarketType);
+                        this.m_delBondCalcView(this, strKeyToSend,nMarketType);
                         return;
                     }
-                    this.ne(this, strKeyToSend,nMarketType);
+                    this.m_delBondCalcView(this, strKeyToSend,nMarketType);
                 }
             }
         }

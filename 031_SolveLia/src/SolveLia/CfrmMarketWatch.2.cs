@@ -414,9 +414,9 @@ namespace TickerPlant_UI
             m_objWindowTitleSize = this.Size;
             m_objDockSize = this.Size;
             m_ToolStripMenuItemTopMostWindow.Enabled = false;
-            if (nl != null)
+            if (m_delProcessMenutItemWindow != null)
             {
-                nl(true);
+                m_delProcessMenutItemWindow(true);
             }
             if (m_eventGetUserId != null)
             {
@@ -628,14 +628,14 @@ namespace TickerPlant_UI
                     {
                         m_bIsMarketWatchMinimised = false;
                         m_bIsMDIMaximised = true;
-                        if (nr != null)
+                        if (m_delGetTouchLine != null)
                         {
                             ArrayList ls = new ArrayList();
                             // The symbol keys are copied into a new list so that InsertMsgCode can
                             // add to the list without changing the hashtable's key collection.
                             ls.AddRange(m_objMarketPictureHashforOwnerDraw.Keys);
                             InsertMsgCode(ref ls);
-                            nr(this, ls);
+                            m_delGetTouchLine(this, ls);
                         }
                     }
                 }

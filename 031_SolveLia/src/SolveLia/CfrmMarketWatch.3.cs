@@ -16,7 +16,7 @@ namespace TickerPlant_UI
         public MarketWatchProperties m_stMarketWatchProperties;
         public MarketWatchProperties m_stLocalMarketWatchProperties;
         public CColumnInfo m_objColumnInfo;
-        private VisualSettingsChanged nz;
+        private VisualSettingsChanged m_delVisualSettingsChanged;
 
         public Brush m_ObjUpTickBrush;
         public Brush m_ObjDownTickBrush;
@@ -454,7 +454,7 @@ namespace TickerPlant_UI
 
             // Saving as default copies only the general colours, fonts, spacing and grid. Band
             // limits, symbol colours, column colours and grid colour stay local. The saved
-            // settings are then passed to the nz callback.
+            // settings are then passed to the m_delVisualSettingsChanged callback.
             if (f_objFrmVisualSettings.SetAsDefault)
             {
                 m_stMarketWatchProperties.m_ObjBackColor = f_objFrmVisualSettings.Backcolor;
@@ -471,7 +471,7 @@ namespace TickerPlant_UI
                 m_stMarketWatchProperties.m_objOddRowColor = f_objFrmVisualSettings.OddRow;
                 m_stMarketWatchProperties.m_objEvenRowColor = f_objFrmVisualSettings.EvenRow;
 
-                nz.Invoke(f_objFrmVisualSettings);
+                m_delVisualSettingsChanged.Invoke(f_objFrmVisualSettings);
                
             }
             #endregion

@@ -79,11 +79,11 @@ namespace TickerPlant_UI
                     // delete from backend
                     if ((Convert.ToInt32(objListViewItem.Tag.ToString().Split(new char[] { ':' })[0].ToString())) == 1)
                     {
-                        nb(strToken, (int)ESubscribeRequestAction.m_Unsubscribe);
+                        m_delBcastDeleteRequest(strToken, (int)ESubscribeRequestAction.m_Unsubscribe);
                     }
                     else
                     {
-                        nc(strToken, (int)ESubscribeRequestAction.m_Unsubscribe);
+                        m_delIndicesBcastDeleteRequest(strToken, (int)ESubscribeRequestAction.m_Unsubscribe);
                     }
                 }
                 // Any deletion, blank rows included, marks the portfolio dirty so closing the form
@@ -287,27 +287,27 @@ namespace TickerPlant_UI
             }
             DeInitializeMarketWatch(true);
             // News is unsubscribed on both feeds only when a handler is attached.
-            if (om != null)
+            if (m_delSendTPNewsDelBCastRequest != null)
             {
-                om((int)EUpdateNewsStatus.m_CloseMarketWatchForm, (int)ESubscribeRequestAction.m_Unsubscribe);
+                m_delSendTPNewsDelBCastRequest((int)EUpdateNewsStatus.m_CloseMarketWatchForm, (int)ESubscribeRequestAction.m_Unsubscribe);
             }
-            if (oo != null)
+            if (m_delSendDJNewsDelBCastRequest != null)
             {
-                oo((int)EUpdateNewsStatus_DJ.m_CloseMarketWatchForm, (int)ESubscribeRequestAction.m_Unsubscribe);
+                m_delSendDJNewsDelBCastRequest((int)EUpdateNewsStatus_DJ.m_CloseMarketWatchForm, (int)ESubscribeRequestAction.m_Unsubscribe);
             }
-            nh(this);
-            if (ou != null)
+            m_delMDIChildrenZOrderChange(this);
+            if (m_delUnlinked != null)
             {
-                ou(this);  
+                m_delUnlinked(this);  
             }
         }//Function Forclosing
 
         private void m_ToolStripMenuItemSelectFields_Click(object sender, EventArgs e)
         {
             CColumnInfo objColumnInfo = FillSelectFields();
-            if (nk != null)
+            if (m_delMarketWatchSelectFieldsProcess != null)
             {
-                nk(this, objColumnInfo, m_objMarketWatchAttribute);
+                m_delMarketWatchSelectFieldsProcess(this, objColumnInfo, m_objMarketWatchAttribute);
             }
             // Choosing fields turns off auto-fit and clears its menu check.
             m_bAutoFitChanged = false;

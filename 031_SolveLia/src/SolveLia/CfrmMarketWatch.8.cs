@@ -85,9 +85,9 @@ namespace TickerPlant_UI
 				l_nContractType = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(':')[1].ToString());
 			}
 			CColumnInfo   l_objColumnInfo = new CColumnInfo();
-			if(oz!=null)
+			if(m_delReadExcelProfile!=null)
 			{
-				oz(ref l_objColumnInfo);
+				m_delReadExcelProfile(ref l_objColumnInfo);
 			}
 			// Field 0 of the Tag must parse as an integer even when no ':' is present, or
 			// Convert.ToInt32 throws.

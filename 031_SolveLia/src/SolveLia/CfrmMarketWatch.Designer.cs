@@ -163,7 +163,7 @@ namespace TickerPlant_UI
             }
             m_bIsItemCut = true;
             m_nCopiedItemIndex = m_ListViewControl.SelectedIndices[0];
-            ob(this);
+            m_delCopy(this);
             foreach (Form _objForm in Application.OpenForms)
             {
                 if (_objForm.GetType().Name == "CfrmMarketWatch")
@@ -192,7 +192,7 @@ namespace TickerPlant_UI
             }
             m_bIsItemCut = false;
             m_nCopiedItemIndex = m_ListViewControl.SelectedIndices[0];
-            ob(this);
+            m_delCopy(this);
             foreach (Form _objForm in Application.OpenForms)
             {
                 if (_objForm.GetType().Name == "CfrmMarketWatch")
@@ -216,7 +216,7 @@ namespace TickerPlant_UI
         {
             if (m_MenuItemPaste.Enabled)
             {
-                oa(this);
+                m_delPaste(this);
             }
 
             foreach (Form _objForm in Application.OpenForms)
@@ -338,9 +338,9 @@ namespace TickerPlant_UI
                     return;
                 }
                 int key = ((CMarketWatchDataInfo)m_objMarketPictureHash[_strMarketPictureHashKey]).m_objLorvaDexMsgHeader.m_nMsgCode;
-                if ((oc != null))
+                if ((m_delProcessAlerts != null))
                 {
-                    oc(_strMarketPictureHashKey, key);
+                    m_delProcessAlerts(_strMarketPictureHashKey, key);
                 }
             }
         }
@@ -365,7 +365,7 @@ namespace TickerPlant_UI
         {
             if (m_ListViewControl.SelectedIndices.Count > 0)
             {
-                if ((oe != null))
+                if ((m_delCallTimeSales != null))
                 {
                     int _nSubIndex = 0;
                     string _strMarketPictureHashKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
@@ -398,7 +398,7 @@ namespace TickerPlant_UI
                     {
                         if (_nInstrumentId == (int)CGlobalVariables.enumInstrumentType.METALS)
                         {
-                            oe(null, "", 0);
+                            m_delCallTimeSales(null, "", 0);
                             return;
                         }
                     }
@@ -414,7 +414,7 @@ namespace TickerPlant_UI
                                                                                                  _nBFXSymbolType == (int)CGlobalVariables.enumBSEINXCalcINDEXTypes.INDEXDERIVATIVES_SUBTYPE_4 ||
                                                                                                  _nBFXSymbolType == (int)CGlobalVariables.enumBSEINXCalcINDEXTypes.INDEXDERIVATIVES_SUBTYPE_7)))
                     {
-                        oe(null, "", 0);
+                        m_delCallTimeSales(null, "", 0);
                         return;
                     }
                     if ((_nMessageType == (int)CGlobalVariables.enumMsgType.MSEIINDEX) ||
@@ -433,7 +433,7 @@ namespace TickerPlant_UI
                         (_nMessageType == (int)CGlobalVariables.enumMsgType.NSEMINIFOCUS) ||
                         (_nMessageType == (int)CGlobalVariables.enumMsgType.INDEXVIX))
                     {
-                        oe(null, "", 0);
+                        m_delCallTimeSales(null, "", 0);
                         return;
                     }
                     //End
@@ -441,7 +441,7 @@ namespace TickerPlant_UI
                     //Fix blocked time n sales feed display for MB scrip (if the scrip is added from F6)
                     if (CCommonFunctions.m_objMBSymbolsHashTable.Contains(_nToken))
                     {
-                        oe(null, "", 0);
+                        m_delCallTimeSales(null, "", 0);
                         return;
                     }
 
@@ -450,7 +450,7 @@ namespace TickerPlant_UI
                     {
                         if (_strDetails[4] == "MB" || _strDetails[4] == "IV")
                         {
-                            oe(null, "", 0);
+                            m_delCallTimeSales(null, "", 0);
                             return;
                         }
                     }
@@ -461,30 +461,30 @@ namespace TickerPlant_UI
                             Convert.ToInt32(_strMarketPictureHashKey.Split('|')[1]) == (int)CGlobalVariables.enumBSEINXCalcINDEXTypes.INDEXDERIVATIVES_SUBTYPE_4 ||
                             Convert.ToInt32(_strMarketPictureHashKey.Split('|')[1]) == (int)CGlobalVariables.enumBSEINXCalcINDEXTypes.INDEXDERIVATIVES_SUBTYPE_7)
                         {
-                            oe(null, "", 0);
+                            m_delCallTimeSales(null, "", 0);
                             return;
                         }
                     }
                     if (_nViewType == (int)CGlobalVariables.enumListViewType.COMPACT)
                     {
                         //blocked for other view type in Market Watch
-                        oe(null, "", 0);
+                        m_delCallTimeSales(null, "", 0);
                         return;
                     }
                     int _nSymbolToken = Convert.ToInt32(_strDetails[2]);
                     if (CCommonFunctions.m_objMBSymbolsHashTable.Contains(_nSymbolToken))
                     {
                         _strMarketPictureHashKey = "";
-                        oe(null, "", 0);
+                        m_delCallTimeSales(null, "", 0);
                         return;
                     }
                     CMarketWatchDataInfo f_objMarketWatchDataInfo = ((CMarketWatchDataInfo)m_objMarketPictureHash[_strMarketPictureHashKey]);
-                    oe(f_objMarketWatchDataInfo, _strMarketPictureHashKey, _nSubIndex);
+                    m_delCallTimeSales(f_objMarketWatchDataInfo, _strMarketPictureHashKey, _nSubIndex);
                 }
             }
             else
             {
-                oe(null, "", 0);
+                m_delCallTimeSales(null, "", 0);
             }
         }
 
@@ -498,14 +498,14 @@ namespace TickerPlant_UI
         /// <param name="e"></param>
         private void m_MenuItemGetQuote_Click(object sender, EventArgs e)
         {
-            if ((ng != null))
+            if ((m_delCallGetQuoteFromMDI != null))
             {
                 string f_strMarketWatchKeys = "";
                 int _nSubIndex = 0;
 
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
-                    ng(this, f_strMarketWatchKeys, _nSubIndex);
+                    m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                     return;
                 }
                 if (m_ListViewControl.SelectedIndices.Count == 1)
@@ -514,14 +514,14 @@ namespace TickerPlant_UI
                     if (f_strMarketWatchKeys.StartsWith("Blank"))
                     {
                         f_strMarketWatchKeys = "";
-                        ng(this, f_strMarketWatchKeys, _nSubIndex);
+                        m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                         return;
                     }
                     if (m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Contains(':'.ToString()))
                     {
                         _nSubIndex = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(':')[1].ToString());
                     }
-                    ng(this, f_strMarketWatchKeys, _nSubIndex);
+                    m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                 }
             }
         }
@@ -531,14 +531,14 @@ namespace TickerPlant_UI
         /// </summary>
         public short ShowGetQuote()
         {
-            if (ng != null)
+            if (m_delCallGetQuoteFromMDI != null)
             {
                 string f_strMarketWatchKeys;
                 int _nSubIndex = 0;
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
                     f_strMarketWatchKeys = "";
-                    ng(this, f_strMarketWatchKeys, _nSubIndex);
+                    m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
                 {
@@ -546,7 +546,7 @@ namespace TickerPlant_UI
                     if (f_strMarketWatchKeys.StartsWith("Blank"))
                     {
                         f_strMarketWatchKeys = "";
-                        ng(this, f_strMarketWatchKeys, _nSubIndex);
+                        m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                         return 0;
                     }
                     string _saTagData = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString();
@@ -558,7 +558,7 @@ namespace TickerPlant_UI
                         if (CCommonFunctions.m_objMBSymbolsHashTable.Contains(_nSymbolToken))
                         {
                             f_strMarketWatchKeys = "";
-                            ng(this, f_strMarketWatchKeys, _nSubIndex);
+                            m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                             return 0;
                         }
                         if (Convert.ToInt32(f_strMarketWatchKeys.Split('|')[0]) == (int)CGlobalVariables.enumMsgType.MF_NAV)
@@ -568,7 +568,7 @@ namespace TickerPlant_UI
                                 if (f_strMarketWatchKeys.Split('|')[4] == "MB" || f_strMarketWatchKeys.Split('|')[4] == "IV")
                                 {
                                     f_strMarketWatchKeys = "";
-                                    ng(this, f_strMarketWatchKeys, _nSubIndex);
+                                    m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                                     return 0;
                                 }
                             }
@@ -577,12 +577,12 @@ namespace TickerPlant_UI
                         {
                             _nSubIndex = Convert.ToInt32(_saTagData.Split(':')[1].ToString());
                         }
-                        ng(this, f_strMarketWatchKeys, _nSubIndex);
+                        m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                     }
                     else
                     {
                         f_strMarketWatchKeys = "";
-                        ng(this, f_strMarketWatchKeys, _nSubIndex);
+                        m_delCallGetQuoteFromMDI(this, f_strMarketWatchKeys, _nSubIndex);
                     }
                 }
             }
@@ -664,7 +664,7 @@ namespace TickerPlant_UI
                 {
                     return;
                 }
-                if (pf == null)
+                if (m_delProcessCustomChartForSpread == null)
                 {
                     return;
                 }
@@ -697,37 +697,37 @@ namespace TickerPlant_UI
                         switch (m_nColumnId)
                         {
                             case (int)CGlobalVariables.enumColumnId.COL_10576:
-                                pf(_strSymbolForCustomVIX, "Col1", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col1", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10577:
-                                pf(_strSymbolForCustomVIX, "Col2", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col2", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10578:
-                                pf(_strSymbolForCustomVIX, "Col3", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col3", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10579:
-                                pf(_strSymbolForCustomVIX, "Col4", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col4", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10580:
-                                pf(_strSymbolForCustomVIX, "Col5", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col5", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10709:
-                                pf(_strSymbolForCustomVIX, "Col6", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col6", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10710:
-                                pf(_strSymbolForCustomVIX, "Col7", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col7", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10711:
-                                pf(_strSymbolForCustomVIX, "Col8", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col8", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10712:
-                                pf(_strSymbolForCustomVIX, "Col9", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col9", this);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10713:
-                                pf(_strSymbolForCustomVIX, "Col10", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col10", this);
                                 break;
                             default:
-                                pf(_strSymbolForCustomVIX, "Col1", this);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col1", this);
                                 break;
                         }
                         break;
@@ -739,13 +739,13 @@ namespace TickerPlant_UI
 
         private void m_MenuItemNormalChart_Click(object sender, EventArgs e)
         {
-            if (od != null)
+            if (m_delCallSelectChart != null)
             {
                 int _nSubIndex = 0;
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
                     string _strMarketPictureHashKey = "";
-                    od(_strMarketPictureHashKey, 0, 0, "", "");
+                    m_delCallSelectChart(_strMarketPictureHashKey, 0, 0, "", "");
                     return;
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
@@ -753,7 +753,7 @@ namespace TickerPlant_UI
                     string _strMarketPictureHashKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
                     if (_strMarketPictureHashKey.StartsWith("Blank"))
                     {
-                        od("", 0, 0, "", "");
+                        m_delCallSelectChart("", 0, 0, "", "");
                         return;
                     }
                     if (m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Contains(':'.ToString()))
@@ -764,19 +764,19 @@ namespace TickerPlant_UI
                     string _Symbolinfo = m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_INFO_POS != -1 ? m_ListViewControl.Items[_strMarketPictureHashKey].SubItems[m_objColumnInfo.m_objColumnPos.MARKETWATCH_SYMBOL_INFO_POS].Text : "";
                     string _strSymbolInfo = _strSymbol + " " + _Symbolinfo;
                     int _nMsgType = ((CMarketWatchDataInfo)m_objMarketPictureHash[_strMarketPictureHashKey]).m_nMsgType;
-                    od(_strMarketPictureHashKey, _nSubIndex, _nMsgType, _strSymbolInfo, "NormalChart");
+                    m_delCallSelectChart(_strMarketPictureHashKey, _nSubIndex, _nMsgType, _strSymbolInfo, "NormalChart");
                 }
             }
         }
         private void m_MenuItemCompactChart_Click(object sender, EventArgs e)
         {
-            if (od != null)
+            if (m_delCallSelectChart != null)
             {
                 int _nSubIndex = 0;
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
                     string _strMarketPictureHashKey = "";
-                    od(_strMarketPictureHashKey, _nSubIndex, 0, "", "CompactChart");
+                    m_delCallSelectChart(_strMarketPictureHashKey, _nSubIndex, 0, "", "CompactChart");
                     return;
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
@@ -785,7 +785,7 @@ namespace TickerPlant_UI
                     if (_strMarketPictureHashKey.StartsWith("Blank"))
                     {
                         _strMarketPictureHashKey = "";
-                        od(_strMarketPictureHashKey, _nSubIndex, 0, "", "CompactChart");
+                        m_delCallSelectChart(_strMarketPictureHashKey, _nSubIndex, 0, "", "CompactChart");
                         return;
                     }
                     if (m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Contains(':'.ToString()))
@@ -800,7 +800,7 @@ namespace TickerPlant_UI
                     if (_nMsgType == (int)CGlobalVariables.enumMsgType.INDEXVIX || _nMsgType == (int)CGlobalVariables.enumMsgType.CUSTOMINDICES)
                     {
                         _strMarketPictureHashKey = "";
-                        od(_strMarketPictureHashKey, _nSubIndex, 0, "", "CompactChart");
+                        m_delCallSelectChart(_strMarketPictureHashKey, _nSubIndex, 0, "", "CompactChart");
                         return;
                     }
                     if ((_nMsgType == (int)CGlobalVariables.enumMsgType.MONEYMARKET && _nBseFocusType == (int)CGlobalVariables.enumBFX_INDEXTypes.MONEYMARKETINDEX_SUBTYPE) ||
@@ -885,7 +885,7 @@ namespace TickerPlant_UI
                     {
                         _strSymbolRnk = _strSymbolInfoForCompactChart + " " + f_strSymbolWithoutExchnage;
                     }
-                    od(_strMarketPictureHashKey, _nSubIndex, _nViewType, _strSymbolRnk, "CompactChart");
+                    m_delCallSelectChart(_strMarketPictureHashKey, _nSubIndex, _nViewType, _strSymbolRnk, "CompactChart");
                 }
             }
         }
@@ -898,7 +898,7 @@ namespace TickerPlant_UI
                 {
                     return;
                 }
-                if (pf == null)
+                if (m_delProcessCustomChartForSpread == null)
                 {
                     return;
                 }
@@ -912,37 +912,37 @@ namespace TickerPlant_UI
                         switch (m_nColumnId)
                         {
                             case (int)CGlobalVariables.enumColumnId.COL_10576:
-                                pf(_strSymbolForCustomVIX, "Col1", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col1", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10577:
-                                pf(_strSymbolForCustomVIX, "Col2", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col2", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10578:
-                                pf(_strSymbolForCustomVIX, "Col3", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col3", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10579:
-                                pf(_strSymbolForCustomVIX, "Col4", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col4", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10580:
-                                pf(_strSymbolForCustomVIX, "Col5", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col5", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10709:
-                                pf(_strSymbolForCustomVIX, "Col6", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col6", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10710:
-                                pf(_strSymbolForCustomVIX, "Col7", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col7", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10711:
-                                pf(_strSymbolForCustomVIX, "Col8", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col8", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10712:
-                                pf(_strSymbolForCustomVIX, "Col9", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col9", null);
                                 break;
                             case (int)CGlobalVariables.enumColumnId.COL_10713:
-                                pf(_strSymbolForCustomVIX, "Col10", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col10", null);
                                 break;
                             default:
-                                pf(_strSymbolForCustomVIX, "Col1", null);
+                                m_delProcessCustomChartForSpread(_strSymbolForCustomVIX, "Col1", null);
                                 break;
                         }
                         break;

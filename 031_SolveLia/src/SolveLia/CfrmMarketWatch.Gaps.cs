@@ -100,7 +100,7 @@ namespace TickerPlant_UI
         /// </summary>
         private void m_ListViewControl_DoubleClick(object sender, EventArgs e)
         {
-            if (os == null || m_ListViewControl.SelectedIndices.Count != 1)
+            if (m_delRowDoubleClick == null || m_ListViewControl.SelectedIndices.Count != 1)
             {
                 return;
             }
@@ -109,7 +109,7 @@ namespace TickerPlant_UI
             {
                 return;
             }
-            os(l_objItem.Name, GetRowDescription(l_objItem.Name), GetRowDescription(l_objItem.Name), Convert.ToString(l_objItem.Tag));
+            m_delRowDoubleClick(l_objItem.Name, GetRowDescription(l_objItem.Name), GetRowDescription(l_objItem.Name), Convert.ToString(l_objItem.Tag));
         }
 
         // The news menu (TNS News, DJ News): raises m_objEventGetNewsFromMarketWatch for the selected scrip with its
@@ -127,7 +127,7 @@ namespace TickerPlant_UI
 
         private void RaiseGetNews(string f_strNewsSource)
         {
-            if (ok == null || m_ListViewControl.SelectedIndices.Count != 1)
+            if (m_delGetNewsFromMarketWatch == null || m_ListViewControl.SelectedIndices.Count != 1)
             {
                 return;
             }
@@ -142,7 +142,7 @@ namespace TickerPlant_UI
             {
                 int.TryParse(l_strFields[2], out l_nFTCode);
             }
-            ok(l_nFTCode, l_strKey, GetRowDescription(l_strKey), f_strNewsSource, this);
+            m_delGetNewsFromMarketWatch(l_nFTCode, l_strKey, GetRowDescription(l_strKey), f_strNewsSource, this);
         }
 
         private string GetRowDescription(string f_strKey)

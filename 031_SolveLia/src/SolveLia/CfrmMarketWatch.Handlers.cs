@@ -34,9 +34,9 @@ namespace TickerPlant_UI
                 m_bAddingFutureScrip = true;
                 string strKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
                 int fcode = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(':')[0].ToString());
-                if (op != null)
+                if (m_delAddFAOScrip != null)
                 {
-                    op(this, strKey, fcode, f_nContractType);
+                    m_delAddFAOScrip(this, strKey, fcode, f_nContractType);
                 }
                 m_bAddingFutureScrip = false;
             }
@@ -59,9 +59,9 @@ namespace TickerPlant_UI
                 string strKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
                 int nExchangeCode = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(new char[] { ':' })[0].ToString());
                 string strStockID = CCommonFunctions.RemoveTrailingNullChar(((CMarketWatchDataInfo)m_objMarketPictureHash[strKey]).m_btSymbol);
-                if (this.oq != null)
+                if (this.m_delAddOptionsScrip != null)
                 {
-                    this.oq(strKey, nExchangeCode, f_nContractType, f_strOptionType, strStockID);
+                    this.m_delAddOptionsScrip(strKey, nExchangeCode, f_nContractType, f_strOptionType, strStockID);
                 }
             }
         }
@@ -73,8 +73,8 @@ namespace TickerPlant_UI
                 if (!IsLinkMktWatch)
                 {
                     IsLinkMktWatch = true;
-                    if (ot != null)
-                        ot(this);
+                    if (m_delLinked != null)
+                        m_delLinked(this);
                     m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Unlink;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_ToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
@@ -82,8 +82,8 @@ namespace TickerPlant_UI
                 else
                 {
                     IsLinkMktWatch = false;
-                    if (ou != null)
-                        ou(this);
+                    if (m_delUnlinked != null)
+                        m_delUnlinked(this);
                     m_ButtonLinkUnlink.BackgroundImage = TickerPlant_UI.Properties.Resources.Link;
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_ToolTip.SetToolTip(m_ButtonLinkUnlink, "Link");
@@ -102,23 +102,23 @@ namespace TickerPlant_UI
 
         private void m_ToolStripPivotCalculatorMenuItem_Click(object sender, EventArgs e)
         {
-            if (m_ListViewControl.SelectedIndices.Count == 1 && ow != null)
+            if (m_ListViewControl.SelectedIndices.Count == 1 && m_delPivotPointCalculator != null)
             {
                 string strKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
                 string[] strTag = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(':');
                 int nMsgType = Convert.ToInt32(strTag[0]);
                 int nContractType = strTag.Length > 1 ? Convert.ToInt32(strTag[1]) : 0;
-                ow((CMarketWatchDataInfo)m_objMarketPictureHash[strKey], strKey, nMsgType, nContractType, this);
+                m_delPivotPointCalculator((CMarketWatchDataInfo)m_objMarketPictureHash[strKey], strKey, nMsgType, nContractType, this);
             }
         }
 
         private void m_ToolStripMenuItemBond_Click(object sender, EventArgs e)
         {
-            if (m_ListViewControl.SelectedIndices.Count == 1 && ox != null)
+            if (m_ListViewControl.SelectedIndices.Count == 1 && m_delBond != null)
             {
                 string strKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
                 CMarketWatchDataInfo objInfo = (CMarketWatchDataInfo)m_objMarketPictureHash[strKey];
-                ox(strKey, objInfo == null ? "" : CCommonFunctions.RemoveTrailingNullChar(objInfo.m_btSymbol));
+                m_delBond(strKey, objInfo == null ? "" : CCommonFunctions.RemoveTrailingNullChar(objInfo.m_btSymbol));
             }
         }
     }

@@ -23,9 +23,9 @@ namespace TickerPlant_UI
             {
                 return;
             }
-            if (this.ph != null)
+            if (this.m_delProcessNewsConfig != null)
             {
-                this.ph(f_strKey, f_nMsgType);
+                this.m_delProcessNewsConfig(f_strKey, f_nMsgType);
             }
         }
     }

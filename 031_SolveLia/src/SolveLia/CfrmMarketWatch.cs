@@ -14,11 +14,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                nu += value;
+                m_delChartBroadCastKey += value;
             }
             remove
             {
-                nu -= value;
+                m_delChartBroadCastKey -= value;
             }
         }
 
@@ -26,11 +26,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                nv += value;
+                m_delAddPredefinedMktWatch += value;
             }
             remove
             {
-                nv -= value;
+                m_delAddPredefinedMktWatch -= value;
             }
         }
 
@@ -38,11 +38,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                nw += value;
+                m_delProcessContractTypeAndGetKeyForUniqueSymbol += value;
             }
             remove
             {
-                nw -= value;
+                m_delProcessContractTypeAndGetKeyForUniqueSymbol -= value;
             }
         }
 
@@ -50,11 +50,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                nx += value;
+                m_delAddOptionScripInSymbolSearch += value;
             }
             remove
             {
-                nx -= value;
+                m_delAddOptionScripInSymbolSearch -= value;
             }
         }
 
@@ -62,11 +62,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ny += value;
+                m_delCheckMaxLimitInMktWatch += value;
             }
             remove
             {
-                ny -= value;
+                m_delCheckMaxLimitInMktWatch -= value;
             }
         }
 
@@ -74,11 +74,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                nz += value;
+                m_delVisualSettingsChanged += value;
             }
             remove
             {
-                nz -= value;
+                m_delVisualSettingsChanged -= value;
             }
         }
 
@@ -86,11 +86,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oa += value;
+                m_delPaste += value;
             }
             remove
             {
-                oa -= value;
+                m_delPaste -= value;
             }
         }
 
@@ -98,11 +98,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ob += value;
+                m_delCopy += value;
             }
             remove
             {
-                ob -= value;
+                m_delCopy -= value;
             }
         }
 
@@ -110,11 +110,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oc += value;
+                m_delProcessAlerts += value;
             }
             remove
             {
-                oc -= value;
+                m_delProcessAlerts -= value;
             }
         }
 
@@ -122,11 +122,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                od += value;
+                m_delCallSelectChart += value;
             }
             remove
             {
-                od -= value;
+                m_delCallSelectChart -= value;
             }
         }
 
@@ -134,11 +134,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oe += value;
+                m_delCallTimeSales += value;
             }
             remove
             {
-                oe -= value;
+                m_delCallTimeSales -= value;
             }
         }
 
@@ -146,11 +146,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                of += value;
+                m_delApplyProfile += value;
             }
             remove
             {
-                of -= value;
+                m_delApplyProfile -= value;
             }
         }
 
@@ -158,11 +158,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                og += value;
+                m_delCopyObject += value;
             }
             remove
             {
-                og -= value;
+                m_delCopyObject -= value;
             }
         }
 
@@ -170,11 +170,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oh += value;
+                m_delCutObject += value;
             }
             remove
             {
-                oh -= value;
+                m_delCutObject -= value;
             }
         }
 
@@ -182,11 +182,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oi += value;
+                m_delCompanyProfileProcessFromMarketWatch += value;
             }
             remove
             {
-                oi -= value;
+                m_delCompanyProfileProcessFromMarketWatch -= value;
             }
         }
 
@@ -194,11 +194,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oj += value;
+                m_delSendKeyToExcel += value;
             }
             remove
             {
-                oj -= value;
+                m_delSendKeyToExcel -= value;
             }
         }
 
@@ -206,11 +206,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ok += value;
+                m_delGetNewsFromMarketWatch += value;
             }
             remove
             {
-                ok -= value;
+                m_delGetNewsFromMarketWatch -= value;
             }
         }
 
@@ -218,11 +218,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ol += value;
+                m_delNewsDetailFromMarketWatch += value;
             }
             remove
             {
-                ol -= value;
+                m_delNewsDetailFromMarketWatch -= value;
             }
         }
 
@@ -230,11 +230,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                om += value;
+                m_delSendTPNewsDelBCastRequest += value;
             }
             remove
             {
-                om -= value;
+                m_delSendTPNewsDelBCastRequest -= value;
             }
         }
 
@@ -242,11 +242,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oo += value;
+                m_delSendDJNewsDelBCastRequest += value;
             }
             remove
             {
-                oo -= value;
+                m_delSendDJNewsDelBCastRequest -= value;
             }
         }
 
@@ -254,11 +254,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                op += value;
+                m_delAddFAOScrip += value;
             }
             remove
             {
-                op -= value;
+                m_delAddFAOScrip -= value;
             }
         }
 
@@ -266,11 +266,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oq += value;
+                m_delAddOptionsScrip += value;
             }
             remove
             {
-                oq -= value;
+                m_delAddOptionsScrip -= value;
             }
         }
 
@@ -278,11 +278,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                os += value;
+                m_delRowDoubleClick += value;
             }
             remove
             {
-                os -= value;
+                m_delRowDoubleClick -= value;
             }
         }
 
@@ -290,11 +290,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ot += value;
+                m_delLinked += value;
             }
             remove
             {
-                ot -= value;
+                m_delLinked -= value;
             }
         }
 
@@ -302,11 +302,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ou += value;
+                m_delUnlinked += value;
             }
             remove
             {
-                ou -= value;
+                m_delUnlinked -= value;
             }
         }
 
@@ -314,11 +314,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ov += value;
+                m_delGetMoneyMarketInstrumentName += value;
             }
             remove
             {
-                ov -= value;
+                m_delGetMoneyMarketInstrumentName -= value;
             }
         }
 
@@ -326,11 +326,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ow += value;
+                m_delPivotPointCalculator += value;
             }
             remove
             {
-                ow -= value;
+                m_delPivotPointCalculator -= value;
             }
         }
 
@@ -338,11 +338,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ox += value;
+                m_delBond += value;
             }
             remove
             {
-                ox -= value;
+                m_delBond -= value;
             }
         }
 
@@ -350,11 +350,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oy += value;
+                m_delProcessPortfolioWithoutBCast += value;
             }
             remove
             {
-                oy -= value;
+                m_delProcessPortfolioWithoutBCast -= value;
             }
         }
 
@@ -362,11 +362,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                oz += value;
+                m_delReadExcelProfile += value;
             }
             remove
             {
-                oz -= value;
+                m_delReadExcelProfile -= value;
             }
         }
 
@@ -374,11 +374,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pa += value;
+                m_delAddPriceAndYield += value;
             }
             remove
             {
-                pa -= value;
+                m_delAddPriceAndYield -= value;
             }
         }
 
@@ -386,11 +386,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pb += value;
+                m_delDefaultColumnProfile += value;
             }
             remove
             {
-                pb -= value;
+                m_delDefaultColumnProfile -= value;
             }
         }
 
@@ -398,11 +398,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pc += value;
+                m_delUserDefinedColumnProfile += value;
             }
             remove
             {
-                pc -= value;
+                m_delUserDefinedColumnProfile -= value;
             }
         }
 
@@ -410,11 +410,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pd += value;
+                m_delMarketWatchBulkDealProfileProcessFromMarketWatch += value;
             }
             remove
             {
-                pd -= value;
+                m_delMarketWatchBulkDealProfileProcessFromMarketWatch -= value;
             }
         }
 
@@ -422,11 +422,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pe += value;
+                m_delOpenSpreadConfig += value;
             }
             remove
             {
-                pe -= value;
+                m_delOpenSpreadConfig -= value;
             }
         }
 
@@ -434,11 +434,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pf += value;
+                m_delProcessCustomChartForSpread += value;
             }
             remove
             {
-                pf -= value;
+                m_delProcessCustomChartForSpread -= value;
             }
         }
 
@@ -446,11 +446,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pg += value;
+                m_delProcessCustomChartForLink += value;
             }
             remove
             {
-                pg -= value;
+                m_delProcessCustomChartForLink -= value;
             }
         }
 
@@ -458,11 +458,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ph += value;
+                m_delProcessNewsConfig += value;
             }
             remove
             {
-                ph -= value;
+                m_delProcessNewsConfig -= value;
             }
         }
 
@@ -470,11 +470,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                pi += value;
+                m_delFillBseNse += value;
             }
             remove
             {
-                pi -= value;
+                m_delFillBseNse -= value;
             }
         }
 
@@ -789,17 +789,17 @@ namespace TickerPlant_UI
                 m_bIsMDIMaximised = IsMaximized;
 
                 // On maximize, the keys of the owner-drawn market picture table are copied into a
-                // new list and given message codes by InsertMsgCode before being passed to nr. The
+                // new list and given message codes by InsertMsgCode before being passed to m_delGetTouchLine. The
                 // table itself is never handed out.
                 if (IsMaximized == true)
                 {
-                    // With no nr handler attached, only the flag is updated.
-                    if (nr != null)
+                    // With no m_delGetTouchLine handler attached, only the flag is updated.
+                    if (m_delGetTouchLine != null)
                     {
                         ArrayList alRealKeys = new ArrayList();
                         alRealKeys.AddRange(this.m_objMarketPictureHashforOwnerDraw.Keys);
                         InsertMsgCode(ref alRealKeys);
-                        this.nr(this, alRealKeys);
+                        this.m_delGetTouchLine(this, alRealKeys);
                     }
                 }
             }
@@ -930,9 +930,9 @@ namespace TickerPlant_UI
                                 // current ones, so a later restore falls back to defaults.
                                 if (this.m_bIscomingFromWorkSpace == true)
                                 {
-                                    if (null != nj)
+                                    if (null != m_delMaximizeWindow)
                                     {
-                                        nj(this);
+                                        m_delMaximizeWindow(this);
                                     }
                                     this.m_bIscomingFromWorkSpace = false;
                                     this.m_bMaximize = true;
@@ -943,7 +943,7 @@ namespace TickerPlant_UI
                                 }
                                 else
                                 {
-                                    // SC_MAXIMIZE toggles. When not maximized it asks the nj
+                                    // SC_MAXIMIZE toggles. When not maximized it asks the m_delMaximizeWindow
                                     // handler to fill the parent. When already maximized it goes
                                     // back to the saved bounds.
                                     if (this.m_bMaximize == false)
@@ -955,11 +955,11 @@ namespace TickerPlant_UI
 
                                         this.m_bMaximize = true;
                                         // m_bMaximize is set even when no handler is attached, but
-                                        // m_bIsMaximized and m_bIsRestored change only once nj has
+                                        // m_bIsMaximized and m_bIsRestored change only once m_delMaximizeWindow has
                                         // been called.
-                                        if (null != nj)
+                                        if (null != m_delMaximizeWindow)
                                         {
-                                            nj(this);
+                                            m_delMaximizeWindow(this);
                                             this.m_bIsMaximized = true;
                                             this.m_bIsRestored = false;
                                         }
@@ -985,7 +985,7 @@ namespace TickerPlant_UI
                             }
                             // Returning here skips base.WndProc, so Windows never sees the
                             // maximize. The window stays in Normal state and its bounds are
-                            // handled only through nj and the saved size and location.
+                            // handled only through m_delMaximizeWindow and the saved size and location.
                             return;
 
                         // A maximize from a caption double-click toggles the same way as
@@ -1001,9 +1001,9 @@ namespace TickerPlant_UI
                                     }
 
                                     this.m_bMaximize = true;
-                                    if (null != nj)
+                                    if (null != m_delMaximizeWindow)
                                     {
-                                        nj(this);
+                                        m_delMaximizeWindow(this);
                                         this.m_bIsMaximized = true;
                                         this.m_bIsRestored = false;
                                     }

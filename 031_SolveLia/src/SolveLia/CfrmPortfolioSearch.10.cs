@@ -470,10 +470,10 @@ namespace TickerPlant_UI
                                 case "BOND":
                                 case "MM":
                                     ArrayList f_nArraySymbol = new System.Collections.ArrayList();
-                                    if (uq != null)
-                                        uq(f_strInstrumentType, ref f_nArraySymbol);
+                                    if (m_delGetTullettCountry != null)
+                                        m_delGetTullettCountry(f_strInstrumentType, ref f_nArraySymbol);
                                     // Clearing again after the delegate call means only the
-                                    // delegate's symbols end up listed. If uq is null or returns
+                                    // delegate's symbols end up listed. If m_delGetTullettCountry is null or returns
                                     // nothing, the combo stays empty and nothing is selected.
                                     m_ComboInstrument.Items.Clear();
 

@@ -711,8 +711,8 @@ namespace TickerPlant_UI
             else if(this.m_ComboExchange.Text.ToString()=="TULLETT")
 			{
                 ArrayList arlProductCode = new ArrayList();
-                if (this.ur != null)
-                    this.ur(this.m_ComboInstrumentType.Text, this.m_ComboInstrument.Text, ref arlProductCode);
+                if (this.m_delGetTullettProductCode != null)
+                    this.m_delGetTullettProductCode(this.m_ComboInstrumentType.Text, this.m_ComboInstrument.Text, ref arlProductCode);
 
                 // Product codes are always cleared. They are added sorted, with the first one
                 // selected, only when the lookup returns any.

@@ -876,12 +876,12 @@ namespace TickerPlant_UI
                 if (m_ComboInsuranceCompany.SelectedIndex > 0)
                 {
                     ArrayList l_ArrPolicynme = new ArrayList();
-                    // For "Mutual Fund" the policy list comes from up; every other
+                    // For "Mutual Fund" the policy list comes from m_delGetMFSchemeNames; every other
                     // exchange uses m_eventGetInsurancePolicyNames. Both callbacks fill the same list.
                     if (m_ComboExchange.Text == "Mutual Fund")
                     {
-                        if (up != null)
-                            up.Invoke(m_ComboInsuranceCompany.Text, ref l_ArrPolicynme);
+                        if (m_delGetMFSchemeNames != null)
+                            m_delGetMFSchemeNames.Invoke(m_ComboInsuranceCompany.Text, ref l_ArrPolicynme);
                     }
                     else
                     {

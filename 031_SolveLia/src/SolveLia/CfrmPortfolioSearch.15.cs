@@ -47,8 +47,8 @@ namespace TickerPlant_UI
             m_ComboInsuranceCompany.Text = "";
             System.Collections.ArrayList f_objInsuranceCompanyarray = new System.Collections.ArrayList();
 
-            if (uo != null)
-                uo(ref f_objInsuranceCompanyarray);
+            if (m_delGetMFCompanyNames != null)
+                m_delGetMFCompanyNames(ref f_objInsuranceCompanyarray);
             if (f_objInsuranceCompanyarray.Count > 0)
             {
                 f_objInsuranceCompanyarray.Sort();
@@ -70,16 +70,16 @@ namespace TickerPlant_UI
             m_ComboBoxCountry.Enabled = true;
             System.Collections.ArrayList f_objCountryarray = new System.Collections.ArrayList();
 
-            // Only the literal "INDIA" uses ux; any other type, including an empty one, uses uu.
+            // Only the literal "INDIA" uses m_delGetECOINDIndicator; any other type, including an empty one, uses m_delGetECOINDCountry.
             if (f_strInstrumentType == "INDIA")
             {
-                if (ux != null)
-                    ux(f_strInstrumentType, ref f_objCountryarray);
+                if (m_delGetECOINDIndicator != null)
+                    m_delGetECOINDIndicator(f_strInstrumentType, ref f_objCountryarray);
             }
             else
             {
-                if (uu != null)
-                    uu(f_strInstrumentType, ref f_objCountryarray);
+                if (m_delGetECOINDCountry != null)
+                    m_delGetECOINDCountry(f_strInstrumentType, ref f_objCountryarray);
             }
 
             if (f_objCountryarray.Count > 0)
@@ -101,15 +101,15 @@ namespace TickerPlant_UI
             m_ComboBoxFrequency.Text = "";
             System.Collections.ArrayList f_objFrequencyArray = new System.Collections.ArrayList();
 
-            // Only the literal "WORLD" routes through uv; every other instrument type, including
-            // an empty one, goes through uy.
+            // Only the literal "WORLD" routes through m_delGetFrequencyName; every other instrument type, including
+            // an empty one, goes through m_delGetECOINDIndiaFrequencyName.
             if (m_ComboInstrumentType.Text == "WORLD")
             {
-                // The " -SELECT- " placeholder is never sent to the lookup; it and a null uv both
+                // The " -SELECT- " placeholder is never sent to the lookup; it and a null m_delGetFrequencyName both
                 // leave the combo holding the placeholder alone.
-                if (uv != null && f_strCountryName != " -SELECT- ")
+                if (m_delGetFrequencyName != null && f_strCountryName != " -SELECT- ")
                 {
-                    uv(f_strCountryName, ref f_objFrequencyArray);
+                    m_delGetFrequencyName(f_strCountryName, ref f_objFrequencyArray);
                     // Count is read before the null test, so the null check never guards this
                     // line.
                     if (f_objFrequencyArray.Count > 0 && f_objFrequencyArray != null)
@@ -130,9 +130,9 @@ namespace TickerPlant_UI
             }
             else
             {
-                if (uy != null && f_strCountryName != " -SELECT- ")
+                if (m_delGetECOINDIndiaFrequencyName != null && f_strCountryName != " -SELECT- ")
                 {
-                    uy(f_strCountryName, ref f_objFrequencyArray);
+                    m_delGetECOINDIndiaFrequencyName(f_strCountryName, ref f_objFrequencyArray);
                     if (f_objFrequencyArray.Count > 0 && f_objFrequencyArray != null)
                     {
                         f_objFrequencyArray.Sort();
@@ -172,8 +172,8 @@ namespace TickerPlant_UI
 
             // The description lookup is keyed on instrument type, instrument and product code, so
             // each must already hold its final text.
-            if (us != null)
-                us(m_ComboInstrumentType.Text, m_ComboInstrument.Text, m_ComboBoxProductCode.Text, ref f_objInstrCodeDescr);
+            if (m_delGetTullettInstrCodeDescr != null)
+                m_delGetTullettInstrCodeDescr(m_ComboInstrumentType.Text, m_ComboInstrument.Text, m_ComboBoxProductCode.Text, ref f_objInstrCodeDescr);
 
             // Cleared after the lookup; setting SelectedIndex below fires the description handler,
             // which cascades into m_ComboDescription.
@@ -192,8 +192,8 @@ namespace TickerPlant_UI
         {
             System.Collections.ArrayList f_objInstrLongDescr = new ArrayList();
 
-            if (ut != null)
-                ut(m_ComboInstrumentType.Text, m_ComboInstrument.Text, m_ComboBoxProductCode.Text, m_ComboBoxInstrumentCodeDescr.Text, ref f_objInstrLongDescr);
+            if (m_delGetTullettLongDescription != null)
+                m_delGetTullettLongDescription(m_ComboInstrumentType.Text, m_ComboInstrument.Text, m_ComboBoxProductCode.Text, m_ComboBoxInstrumentCodeDescr.Text, ref f_objInstrLongDescr);
             m_ComboDescription.Items.Clear();
             if (f_objInstrLongDescr.Count > 0)
             {
@@ -259,8 +259,8 @@ namespace TickerPlant_UI
             m_ComboBoxEventName.Items.Clear();
             m_ComboBoxEventName.Text = "";
 
-            if (uw != null)
-                uw(f_strCountryName, m_ComboInstrumentType.Text, f_strFrequencyName, ref f_objEventArrayList);
+            if (m_delGetECOINDEventName != null)
+                m_delGetECOINDEventName(f_strCountryName, m_ComboInstrumentType.Text, f_strFrequencyName, ref f_objEventArrayList);
 
             if (f_objEventArrayList.Count > 0)
             {

@@ -18,17 +18,17 @@ namespace TickerPlant_UI
         #region Public Declarations
 
         // The delegate fields behind the events below (their add/remove forward here).
-        private m_objGetMFCompanyNames uo;
-        private m_objGetMFSchemeNames up;
-        private m_objGetTullettCountry uq;
-        private m_objGetTullettProductCode ur;
-        private m_objGetTullettInstrCodeDescr us;
-        private m_objGetTullettLongDescription ut;
-        private m_objGetECOINDCountry uu;
-        private m_objGetFrequencyName uv;
-        private m_objGetECOINDEventName uw;
-        private m_objGetECOINDIndicator ux;
-        private m_objGetECOINDIndiaFrequencyName uy;
+        private m_objGetMFCompanyNames m_delGetMFCompanyNames;
+        private m_objGetMFSchemeNames m_delGetMFSchemeNames;
+        private m_objGetTullettCountry m_delGetTullettCountry;
+        private m_objGetTullettProductCode m_delGetTullettProductCode;
+        private m_objGetTullettInstrCodeDescr m_delGetTullettInstrCodeDescr;
+        private m_objGetTullettLongDescription m_delGetTullettLongDescription;
+        private m_objGetECOINDCountry m_delGetECOINDCountry;
+        private m_objGetFrequencyName m_delGetFrequencyName;
+        private m_objGetECOINDEventName m_delGetECOINDEventName;
+        private m_objGetECOINDIndicator m_delGetECOINDIndicator;
+        private m_objGetECOINDIndiaFrequencyName m_delGetECOINDIndiaFrequencyName;
 
         /// <summary>
         /// Company Name Selected Event
@@ -39,11 +39,11 @@ namespace TickerPlant_UI
             // removed there.
             add
             {
-                uo += value;
+                m_delGetMFCompanyNames += value;
             }
             remove
             {
-                uo -= value;
+                m_delGetMFCompanyNames -= value;
             }
         }
         /// <summary>
@@ -53,11 +53,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                up += value;
+                m_delGetMFSchemeNames += value;
             }
             remove
             {
-                up -= value;
+                m_delGetMFSchemeNames -= value;
             }
         }
 
@@ -65,11 +65,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                uq += value;
+                m_delGetTullettCountry += value;
             }
             remove
             {
-                uq -= value;
+                m_delGetTullettCountry -= value;
             }
         }
 
@@ -77,11 +77,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ur += value;
+                m_delGetTullettProductCode += value;
             }
             remove
             {
-                ur -= value;
+                m_delGetTullettProductCode -= value;
             }
         }
 
@@ -89,11 +89,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                us += value;
+                m_delGetTullettInstrCodeDescr += value;
             }
             remove
             {
-                us -= value;
+                m_delGetTullettInstrCodeDescr -= value;
             }
         }
 
@@ -101,11 +101,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ut += value;
+                m_delGetTullettLongDescription += value;
             }
             remove
             {
-                ut -= value;
+                m_delGetTullettLongDescription -= value;
             }
         }
 
@@ -113,11 +113,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                uu += value;
+                m_delGetECOINDCountry += value;
             }
             remove
             {
-                uu -= value;
+                m_delGetECOINDCountry -= value;
             }
         }
         
@@ -125,11 +125,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                uv += value;
+                m_delGetFrequencyName += value;
             }
             remove
             {
-                uv -= value;
+                m_delGetFrequencyName -= value;
             }
         }
         
@@ -137,11 +137,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                uw += value;
+                m_delGetECOINDEventName += value;
             }
             remove
             {
-                uw -= value;
+                m_delGetECOINDEventName -= value;
             }
         }
         
@@ -149,11 +149,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                ux += value;
+                m_delGetECOINDIndicator += value;
             }
             remove
             {
-                ux -= value;
+                m_delGetECOINDIndicator -= value;
             }
         }
         
@@ -161,11 +161,11 @@ namespace TickerPlant_UI
         {
             add
             {
-                uy += value;
+                m_delGetECOINDIndiaFrequencyName += value;
             }
             remove
             {
-                uy -= value;
+                m_delGetECOINDIndiaFrequencyName -= value;
             }
         }
 

@@ -459,11 +459,11 @@ namespace TickerPlant_UI
                 {
                     lDrgIndex = Convert.ToInt32(lDrgName.Split(new Char[] { ':' })[1].ToString());
                 }
-                // Subscribers to jt receive the item key and drag index. With no subscriber the
+                // Subscribers to m_delProcessDashBoardOnDragDrop receive the item key and drag index. With no subscriber the
                 // drop only brings this window to the front.
-                if (jt != null)
+                if (m_delProcessDashBoardOnDragDrop != null)
                 {
-                    jt(this, lstrDragItemKey, lDrgIndex);
+                    m_delProcessDashBoardOnDragDrop(this, lstrDragItemKey, lDrgIndex);
                 }
                 this.BringToFront();
 

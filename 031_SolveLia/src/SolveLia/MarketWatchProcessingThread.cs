@@ -76,11 +76,11 @@ namespace TickerPlant_UI
                     lock (this.root)
                     {
                         this._q.Enqueue(value);
-                        if (eq != null)
+                        if (m_objEnqueueEvent != null)
                         {
                             // Raised while still holding the lock, so handlers run before any
                             // other thread can enqueue.
-                            eq();
+                            m_objEnqueueEvent();
                         }
                     }
                 }
@@ -112,19 +112,19 @@ namespace TickerPlant_UI
                 }
             }
 
-            private EnqueueEvent eq;
+            private EnqueueEvent m_objEnqueueEvent;
 
             public event EnqueueEvent enqueueEvent
             {
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add
                 {
-                    eq += value;
+                    m_objEnqueueEvent += value;
                 }
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove
                 {
-                    eq -= value;
+                    m_objEnqueueEvent -= value;
                 }
             }
 
@@ -148,9 +148,9 @@ namespace TickerPlant_UI
             public override void Enqueue(System.Object o)
             {
                 base.Enqueue(o);
-                if (eq != null)
+                if (m_objEnqueueEvent != null)
                 {
-                    eq();
+                    m_objEnqueueEvent();
                 }
             }
             public static TaskQueue Synchronized(TaskQueue TaskQueue)

@@ -24,7 +24,7 @@ namespace TickerPlant_UI
     private System.Windows.Forms.Label m_LabelConTractsTradedGreaterThan;
     private CTickerPlantTextBoxStrikePrice m_TextBoxContractTrdLessThan;
     private CEventTrackerConfiguration m_objEventTrackerConfiguration;
-    private m_objConfigurationApply sa;
+    private m_objConfigurationApply m_delConfApply;
       private bool m_bIsContractTradedApplicable=false;
  
     public const string STRATEGY_LTP_DISPLAY_TEXT = "LTP range is not correct. Enter a greater LTP";
@@ -243,20 +243,20 @@ namespace TickerPlant_UI
     }
 
     /// <summary>
-    /// Handlers are combined into sa by hand; Apply calls sa directly, so at least one must be
+    /// Handlers are combined into m_delConfApply by hand; Apply calls m_delConfApply directly, so at least one must be
     /// attached before Apply is pressed.
     /// </summary>
     public event m_objConfigurationApply m_EventConfApply 
     {
       add 
       {
-              this.sa =  (m_objConfigurationApply) System.Delegate.Combine(this.sa, value);
+              this.m_delConfApply =  (m_objConfigurationApply) System.Delegate.Combine(this.m_delConfApply, value);
       }
            
       
       remove 
       {
-               this.sa = (m_objConfigurationApply)System.Delegate.Remove(this.sa, value);
+               this.m_delConfApply = (m_objConfigurationApply)System.Delegate.Remove(this.m_delConfApply, value);
       }
       
 
@@ -398,7 +398,7 @@ namespace TickerPlant_UI
        
       // The same configuration object is passed on and mutated in place, so the caller sees the
       // changes even without copying.
-      sa(m_objEventTrackerConfiguration);
+      m_delConfApply(m_objEventTrackerConfiguration);
       this.Close();
     }
 

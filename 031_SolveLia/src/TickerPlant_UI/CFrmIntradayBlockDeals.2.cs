@@ -359,8 +359,8 @@ namespace TickerPlant_UI
     try
     {
                 // The broadcast delete and the unlink are only sent when the main program's delete request
-                // handler is attached (pn, SendEventDelBCastRequestEvnt).
-                if (pn != null)
+                // handler is attached (m_delSendEventDelBCastRequest, SendEventDelBCastRequestEvnt).
+                if (m_delSendEventDelBCastRequest != null)
                 {
                     SendDelBCastRequest();
                     AttachUnLinkEvent(this);

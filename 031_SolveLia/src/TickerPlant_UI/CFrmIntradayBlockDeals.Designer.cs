@@ -106,7 +106,7 @@ namespace TickerPlant_UI
         /// <summary>
         /// Event used to send the broadcast request.
         /// </summary>
-        private SendEventBCastRequest pm;
+        private SendEventBCastRequest m_delSendEventBCastRequest;
 
         /// <summary>
         /// Flag for enable/disable LTP based filteration 
@@ -124,7 +124,7 @@ namespace TickerPlant_UI
         // none is selected
         private bool m_bNone;
 
-        private SendEventDelBCastRequest pn;
+        private SendEventDelBCastRequest m_delSendEventDelBCastRequest;
 
         #region AUCTION_VARIABLES
         /// <summary>

@@ -52,21 +52,21 @@ namespace TickerPlant_UI
         private const short ERROR_SEVERITY_MEDIUM = 3;
 
         /// <summary>
-        /// Subscriptions go straight to the delegate pm. The form keeps no handler list of its own.
+        /// Subscriptions go straight to the delegate m_delSendEventBCastRequest. The form keeps no handler list of its own.
         /// </summary>
         public event SendEventBCastRequest SendEventBCastRequestEvnt
         {
-            add { pm += value; }
-            remove { pm -= value; }
+            add { m_delSendEventBCastRequest += value; }
+            remove { m_delSendEventBCastRequest -= value; }
         }
 
         /// <summary>
-        /// Subscriptions go straight to the delegate pn, the same way as SendEventBCastRequestEvnt.
+        /// Subscriptions go straight to the delegate m_delSendEventDelBCastRequest, the same way as SendEventBCastRequestEvnt.
         /// </summary>
         public event SendEventDelBCastRequest SendEventDelBCastRequestEvnt
         {
-            add { pn += value; }
-            remove { pn -= value; }
+            add { m_delSendEventDelBCastRequest += value; }
+            remove { m_delSendEventDelBCastRequest -= value; }
         }
 
         public string m_strFilterSymbol = "";

@@ -483,7 +483,7 @@ namespace TickerPlant_UI
 
             }
 
-            if (of != null)
+            if (m_delApplyProfile != null)
             {
 
                 // Profile names starting with '#' are never loaded.
@@ -492,7 +492,7 @@ namespace TickerPlant_UI
                     return;
                 }
 
-                of.Invoke(m_ComboBoxProfiles.Text, this);
+                m_delApplyProfile.Invoke(m_ComboBoxProfiles.Text, this);
             }
 
         }
@@ -613,13 +613,13 @@ namespace TickerPlant_UI
         /// <param name="e"></param>
         private void m_ToolStripMenuItemCorpInfo_Click(object sender, EventArgs e)
         {
-            if (oi != null)
+            if (m_delCompanyProfileProcessFromMarketWatch != null)
             {
                 if (m_ListViewControl.SelectedIndices.Count == ZERO_COUNT)
                 {
                     // With no row selected the callback gets 0. With several rows selected it is
                     // not called at all.
-                    oi(0);
+                    m_delCompanyProfileProcessFromMarketWatch(0);
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
                 {
@@ -627,7 +627,7 @@ namespace TickerPlant_UI
 
                     //scrip code is the third part of the key
                     int iScripCode = Convert.ToInt32(Key.Split('|')[2]);
-                    oi(iScripCode);
+                    m_delCompanyProfileProcessFromMarketWatch(iScripCode);
                 }
             }
         }
@@ -763,10 +763,10 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (og != null)
+                if (m_delCopyObject != null)
                 {
 
-                    og(this);
+                    m_delCopyObject(this);
                 }
 
 
@@ -785,10 +785,10 @@ namespace TickerPlant_UI
         {
             try
             {
-                if (oh != null)
+                if (m_delCutObject != null)
                 {
 
-                    oh(this);
+                    m_delCutObject(this);
                 }
 
 
@@ -860,7 +860,7 @@ namespace TickerPlant_UI
             // afterwards returns it to the default size and location.
             if (m_bIscomingFromWorkSpace)
             {
-                if (nj != null)
+                if (m_delMaximizeWindow != null)
                 {
                     Maximise(this);
                 }
@@ -882,7 +882,7 @@ namespace TickerPlant_UI
                     }
                     m_bMaximize = true;
 
-                    if (nj != null)
+                    if (m_delMaximizeWindow != null)
                     {
                         Maximise(this);
                         m_bIsMaximized = true;
@@ -932,7 +932,7 @@ namespace TickerPlant_UI
                     }
                     m_bMaximize = true;
 
-                    if (nj != null)
+                    if (m_delMaximizeWindow != null)
                     {
                         Maximise(this);
                         m_bIsMaximized = true;
@@ -960,7 +960,7 @@ namespace TickerPlant_UI
 
         public void Maximise(object f_objGeneralWindow)
         {
-            nj(f_objGeneralWindow);
+            m_delMaximizeWindow(f_objGeneralWindow);
         }
 
         /// <summary>
@@ -1291,7 +1291,7 @@ namespace TickerPlant_UI
 
                 // The entry is removed after launching, so a second click on another button with
                 // the same code skips launching and only removes buttons.
-                ol (strDateTime, strContent, strHeading, this);
+                m_delNewsDetailFromMarketWatch (strDateTime, strContent, strHeading, this);
 
                     // news closed ,removing  its entry
                     m_objHashTableNewsKey.Remove(strKey);
@@ -1325,9 +1325,9 @@ namespace TickerPlant_UI
                 string strKey = m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Name;
                 // The row Tag starts with the code before ':', which must be an integer.
                 int fcode = Convert.ToInt32(m_ListViewControl.Items[m_ListViewControl.SelectedIndices[0]].Tag.ToString().Split(':')[0].ToString());
-                if (op != null)
+                if (m_delAddFAOScrip != null)
                 {
-                    op(this, strKey, fcode, (int)CCommonConstants.ContractType.NEAR_MONTH);
+                    m_delAddFAOScrip(this, strKey, fcode, (int)CCommonConstants.ContractType.NEAR_MONTH);
                 }
                 m_bAddingFutureScrip = false;
             }

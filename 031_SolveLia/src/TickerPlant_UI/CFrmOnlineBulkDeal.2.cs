@@ -20,8 +20,8 @@ namespace TickerPlant_UI
         private GetDelEventExpiryListForNearNextFar vr;
         private SendEventBCastRequest vp;
         private SendEventDelBCastRequest vq;
-        private m_DelLinked vs;
-        private m_DelUnlinked vt;
+        private m_DelLinked m_delLinked;
+        private m_DelUnlinked m_delUnlinked;
         #endregion
 
         #region //..Declarations..//
@@ -151,17 +151,17 @@ namespace TickerPlant_UI
         public event m_DelLinked m_eventLinked
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { vs += value; }
+            add { m_delLinked += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { vs -= value; }
+            remove { m_delLinked -= value; }
         }
 
         public event m_DelUnlinked m_eventUnlinked
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { vt += value; }
+            add { m_delUnlinked += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { vt -= value; }
+            remove { m_delUnlinked -= value; }
         }
 
         #endregion //..Delegates..//

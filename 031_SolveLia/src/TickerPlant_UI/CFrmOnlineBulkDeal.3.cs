@@ -54,9 +54,9 @@ namespace TickerPlant_UI
                     m_ButtonLinkUnlink.BackgroundImageLayout = ImageLayout.Stretch;
                     m_objToolTip.SetToolTip(m_ButtonLinkUnlink, "Unlink");
                     // This runs only when the window is linked, and only if a handler is attached.
-                    if (vs != null)
+                    if (m_delLinked != null)
                     {
-                        vs(this);
+                        m_delLinked(this);
                     }
                 }
                 else

@@ -183,13 +183,13 @@ namespace TickerPlant_UI
             {
                 // Subscribing the same handler twice adds it twice, and it is then called twice on
                 // OK.
-                ix += value;
+                m_delApplyStockScreenerConfig += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
                 // Removing a handler that was never added leaves the list unchanged.
-                ix -= value;
+                m_delApplyStockScreenerConfig -= value;
             }
         }
         #endregion
@@ -209,7 +209,7 @@ namespace TickerPlant_UI
             {
                 // With no subscriber the new settings object is never built, but the dialog still
                 // closes on valid input, so OK then acts like Cancel.
-                if (ix != null)
+                if (m_delApplyStockScreenerConfig != null)
                 {
 
                     // A fresh object is built instead of writing into the one passed to the
@@ -285,7 +285,7 @@ namespace TickerPlant_UI
 
                     // The handler runs synchronously before Close, so the subscriber sees the new
                     // settings while the dialog is still open.
-                    ix(m_objStockScreenerConfig);
+                    m_delApplyStockScreenerConfig(m_objStockScreenerConfig);
                 }
                 // Closing happens after the handler returns. If the handler throws, the exception
                 // leaves this method and the dialog stays open.

@@ -614,9 +614,9 @@ namespace TickerPlant_UI
         private void m_ToolStripMenuItemColumnProfile_Click(object sender, EventArgs e)
         {
             //Column Profile
-            if (mz != null)
+            if (m_delColumnProfileProcess != null)
             {
-                mz(this, null, e);
+                m_delColumnProfileProcess(this, null, e);
             }
             m_bAutoFitChanged = false;
             m_ToolStripMenuItemSizeTofit.Checked = false;
@@ -747,14 +747,14 @@ namespace TickerPlant_UI
                 // Non-index keys and all other keys go to separate handlers. Each is called only
                 // when subscribed, and always before the tables are cleared, because the keys come
                 // from those tables.
-                if (nb != null)
+                if (m_delBcastDeleteRequest != null)
                 {
-                    nb(lIndexKey, (short)Constants.enumNseDepthMode.DELETE_BCAST);
+                    m_delBcastDeleteRequest(lIndexKey, (short)Constants.enumNseDepthMode.DELETE_BCAST);
                 }
 
-                if (nc != null)
+                if (m_delIndicesBcastDeleteRequest != null)
                 {
-                    nc(lFutindexKey, (short)Constants.enumNseDepthMode.DELETE_BCAST);
+                    m_delIndicesBcastDeleteRequest(lFutindexKey, (short)Constants.enumNseDepthMode.DELETE_BCAST);
                 }
 
                 m_objMarketPictureHash.Clear();

@@ -54,15 +54,15 @@ namespace TickerPlant_UI
         //Depth Button has been clicked
         private void m_ToolStripMenuItemMarketDepth_Click(object sender, EventArgs e)
         {
-            // Every path below calls nd exactly once. An empty item name tells the handler that no
+            // Every path below calls m_delCallMarketDepth exactly once. An empty item name tells the handler that no
             // usable row is selected; nInstrumentId stays 0 unless the row tag carries one.
-            if (nd != null)
+            if (m_delCallMarketDepth != null)
             {
                 int nInstrumentId = 0;
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
                     string marketWatchItemName = "";
-                    nd(this, marketWatchItemName, nInstrumentId);
+                    m_delCallMarketDepth(this, marketWatchItemName, nInstrumentId);
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
                 {
@@ -75,7 +75,7 @@ namespace TickerPlant_UI
                     if (marketWatchItemName.StartsWith("Blank"))
                     {
                         marketWatchItemName = "";
-                        nd(this, marketWatchItemName, nInstrumentId);
+                        m_delCallMarketDepth(this, marketWatchItemName, nInstrumentId);
                         return;
                     }
 
@@ -96,7 +96,7 @@ namespace TickerPlant_UI
                     if (nBuySell == CConstants.SELL)
                     {
                         marketWatchItemName = "";
-                        nd(this, marketWatchItemName, nInstrumentId);
+                        m_delCallMarketDepth(this, marketWatchItemName, nInstrumentId);
                         return;
                     }
                     // Throws if the Name has fewer than three '|' fields or field 2 is not
@@ -106,27 +106,27 @@ namespace TickerPlant_UI
                     if (CCommonFunctions.m_objMBSymbolsHashTable.Contains(nTokenNo))
                     {
                         marketWatchItemName = "";
-                        nd(this, marketWatchItemName, nInstrumentId);
+                        m_delCallMarketDepth(this, marketWatchItemName, nInstrumentId);
                         return;
                     }
-                    nd(this, marketWatchItemName, nInstrumentId);
+                    m_delCallMarketDepth(this, marketWatchItemName, nInstrumentId);
                 }
             }
         }
 
         /// <summary>
-        /// Same selection rules as the depth menu handler, raised through nf instead of nd, with no
-        /// instrument id. It always returns SUCCESS, including when nf has no subscribers.
+        /// Same selection rules as the depth menu handler, raised through m_delCallMarketDepthFromMDI instead of m_delCallMarketDepth, with no
+        /// instrument id. It always returns SUCCESS, including when m_delCallMarketDepthFromMDI has no subscribers.
         /// </summary>
         public short ShowMarketDepth()
         {
             string l_strMarketWatchItemName = "";
-            if (nf != null)
+            if (m_delCallMarketDepthFromMDI != null)
             {
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
                     l_strMarketWatchItemName = "";
-                    nf(this, l_strMarketWatchItemName);
+                    m_delCallMarketDepthFromMDI(this, l_strMarketWatchItemName);
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
                 {
@@ -137,7 +137,7 @@ namespace TickerPlant_UI
                     if (l_strMarketWatchItemName.StartsWith("Blank"))
                     {
                         l_strMarketWatchItemName = "";
-                        nf(this, l_strMarketWatchItemName);
+                        m_delCallMarketDepthFromMDI(this, l_strMarketWatchItemName);
                         return CConstants.SUCCESS;
                     }
 
@@ -153,7 +153,7 @@ namespace TickerPlant_UI
                     else
                     {
                         l_strMarketWatchItemName = "";
-                        nf(this,l_strMarketWatchItemName);
+                        m_delCallMarketDepthFromMDI(this,l_strMarketWatchItemName);
                         return CConstants.SUCCESS;
                     }
 
@@ -162,10 +162,10 @@ namespace TickerPlant_UI
                     if (CCommonFunctions.m_objMBSymbolsHashTable.Contains(nTokenNo))
                     {
                         l_strMarketWatchItemName = "";
-                        nf(this, l_strMarketWatchItemName);
+                        m_delCallMarketDepthFromMDI(this, l_strMarketWatchItemName);
                         return CConstants.SUCCESS;
                     }
-                    nf(this, l_strMarketWatchItemName);
+                    m_delCallMarketDepthFromMDI(this, l_strMarketWatchItemName);
                 }
             }
             return CConstants.SUCCESS;
@@ -173,7 +173,7 @@ namespace TickerPlant_UI
 
 
         /// <summary>
-        /// Raises od with the chart key. An empty name means nothing is charted. A real row is sent
+        /// Raises m_delCallSelectChart with the chart key. An empty name means nothing is charted. A real row is sent
         /// as a "CompactChart", while every empty case is sent as a "NormalChart".
         /// </summary>
         public short ShowChart()
@@ -184,13 +184,13 @@ namespace TickerPlant_UI
             string l_bExchangeAndSymbol = "";
             int l_nInstrumentId = 0;
 
-            if (od != null)
+            if (m_delCallSelectChart != null)
             {
                 if (m_ListViewControl.SelectedIndices.Count == 0)
                 {
                     l_strMarketWatchItemName = "";
                     l_strSelectedTokenNo = "";
-                    od(l_strMarketWatchItemName, l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "NormalChart");
+                    m_delCallSelectChart(l_strMarketWatchItemName, l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "NormalChart");
                 }
                 else if (m_ListViewControl.SelectedIndices.Count == 1)
                 {
@@ -202,7 +202,7 @@ namespace TickerPlant_UI
                     {
                         l_strMarketWatchItemName = "";
                         l_strSelectedTokenNo = "";
-                        od(l_strMarketWatchItemName, l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "NormalChart");
+                        m_delCallSelectChart(l_strMarketWatchItemName, l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "NormalChart");
                         return CConstants.SUCCESS;
                     }
 
@@ -222,7 +222,7 @@ namespace TickerPlant_UI
                     //Admin message tokens have no chart
                     if (l_nTokenNo == 10000 || l_nTokenNo == 10001)
                     {
-                        od("", l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "NormalChart");
+                        m_delCallSelectChart("", l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "NormalChart");
                         return CConstants.SUCCESS;
                     }
                     else
@@ -293,7 +293,7 @@ namespace TickerPlant_UI
                             l_bExchangeAndSymbol = l_strExchangeAbbrv + " " + l_strSelectedTokenNo;
                         }
                         nMsgType = ((CMarketWatchDataInfo)m_objMarketPictureHash[l_strMarketWatchItemName]).m_nMsgType;
-                        od(l_strMarketWatchItemName, l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "CompactChart");
+                        m_delCallSelectChart(l_strMarketWatchItemName, l_nInstrumentId, nMsgType, l_bExchangeAndSymbol, "CompactChart");
 
                     }
                 }
@@ -305,24 +305,24 @@ namespace TickerPlant_UI
         private void CfrmMarketWatch_FormClosed(object sender, FormClosedEventArgs e)
         {
             //Close the Market Watch Window
-            if (nl != null)
+            if (m_delProcessMenutItemWindow != null)
             {
-                nl(false);
+                m_delProcessMenutItemWindow(false);
             }
 
             //Save the Work Space
-            if (nm != null)
+            if (m_delProcessMenuItemSaveWorkSpace != null)
             {
-                nm(this);
+                m_delProcessMenuItemSaveWorkSpace(this);
             }
         }
 
         //Display Visual Settings when Right Click Option item has been selected
         private void m_ToolStripMenuItemVisualSettings_Click(object sender, EventArgs e)
         {
-            if (np != null)
+            if (m_delMarketWatchVisualSettingsProcess != null)
             {
-                np(this);
+                m_delMarketWatchVisualSettingsProcess(this);
             }
         }
 

@@ -16,22 +16,22 @@ namespace TickerPlant_UI
         /// Handlers fill the ref arguments with the selection, date range, times and data, and
         /// return the parameters for the dropped indicator.
         /// </summary>
-        // repeats m_DelProcessDashBoardOnDragDrop of SolveLia/FrmDashBoard.7.cs in another form; the call jt(this, key, index)
+        // repeats m_DelProcessDashBoardOnDragDrop of SolveLia/FrmDashBoard.7.cs in another form; the call m_delProcessDashBoardOnDragDrop(this, key, index)
         // of SolveLia/FrmDashBoard.6.cs fits that one:
         // public delegate FrmDashBoardConfig.DashBoardIndicators m_DelProcessDashBoardOnDragDrop(ref ArrayList p_ArrayList,ref StringBuilder p_StrIndicator, ref DateTime p_DateStart, ref DateTime p_DateEnd, ref string p_strStartTime, 
         //                                                     ref string p_strEndTime, ref System.Data.DataSet p_objDataSet, ref StringBuilder p_strValues);
         public event m_DelProcessDashBoardOnDragDrop m_EvntProcessDashBoardOnDragDrop
         {
-            add { jt += value; }
-            remove { jt -= value; }
+            add { m_delProcessDashBoardOnDragDrop += value; }
+            remove { m_delProcessDashBoardOnDragDrop -= value; }
         }
 
-        // repeats m_objGetChartTitle of SolveLia/FrmDashBoard.7.cs; the call ju(key, ref response) of FrmDashBoard.4.cs fits that one:
+        // repeats m_objGetChartTitle of SolveLia/FrmDashBoard.7.cs; the call m_delGetChartTitle(key, ref response) of FrmDashBoard.4.cs fits that one:
         // public delegate string m_objGetChartTitle();
         public event m_objGetChartTitle m_objEventGetChartTitle
         {
-            add { ju += value; }
-            remove { ju -= value; }
+            add { m_delGetChartTitle += value; }
+            remove { m_delGetChartTitle -= value; }
         }
 
         private FrmDashBoardConfig f_frmDashBoardConfig = new FrmDashBoardConfig();

@@ -421,15 +421,15 @@ namespace TickerPlant_UI
                     if (m_strActualKeyInfo.Contains(Constants.CONSTANT_DoubleAt.ToString()))
                         l_strActual = m_strActualKeyInfo.Split(new string[1]{Constants.CONSTANT_DoubleAt}, StringSplitOptions.None)[1];
                         
-                    // The title is changed only when a handler is attached to ju; otherwise the
+                    // The title is changed only when a handler is attached to m_delGetChartTitle; otherwise the
                     // form keeps its current title.
-                    if (ju != null)
+                    if (m_delGetChartTitle != null)
                     { 
                         // The lookup key has the form "<key>@@<message type>". The handler fills
                         // l_strResponse by ref, and that text is shown after the form title.
                         string l_strTPKey = l_strActual + Constants.CONSTANT_DoubleAt + m_nMsgType;
                         string l_strResponse = "";
-                        ju(l_strTPKey, ref l_strResponse);
+                        m_delGetChartTitle(l_strTPKey, ref l_strResponse);
                         string l_strTitle = m_strFormTitle + " : " + l_strResponse;
                         if (IsTitleVisible)
                             this.Text = l_strTitle;

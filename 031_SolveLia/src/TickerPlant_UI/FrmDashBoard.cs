@@ -151,10 +151,10 @@ namespace TickerPlant_UI
         /// Delegate used to hand a dropped column over to the dashboard handler, so the work can be
         /// marshalled onto the UI thread when needed.
         /// </summary>
-        // repeats m_DelProcessDashBoardOnDragDrop of SolveLia/FrmDashBoard.7.cs (whose form the call jt(this, key, index) fits):
+        // repeats m_DelProcessDashBoardOnDragDrop of SolveLia/FrmDashBoard.7.cs (whose form the call m_delProcessDashBoardOnDragDrop(this, key, index) fits):
         // delegate void m_DelProcessDashBoardOnDragDrop(CUIColumn o_objColumn);
         private System.Data.DataTable m_objDataTablePeriodCount;
-        m_DelProcessDashBoardOnDragDrop jt;
+        m_DelProcessDashBoardOnDragDrop m_delProcessDashBoardOnDragDrop;
         FrmDashBoardConfig.DashBoardIndicators l_DashBoardIndicators;
         FrmDashBoard.FormCandle m_DelFormCandle;
         FrmDashBoard.DelgateSetImage m_DelSetImage;
@@ -178,7 +178,7 @@ namespace TickerPlant_UI
         FrmDashBoard.CalculateCCIIndicator m_DelCCI_EMACalculateIndicator;
         FrmDashBoard.CalculateOnBalanceVolume m_DelOnBalanceVolume;
         FrmDashBoard.CalculateAwesomeOscIndicator m_DelAwesomeOsc;
-        FrmDashBoard.m_objGetChartTitle ju;
+        FrmDashBoard.m_objGetChartTitle m_delGetChartTitle;
         /// <summary>
         /// Previous on-balance volume and its change, held between calculations so the volume trend
         /// can be compared against the last value.
