@@ -28,7 +28,7 @@ namespace TickerPlant_UI
         private Size FormSize;
         private Point currentWindowLocation;
         private bool isClickedOnHeader;
-        private bool z;
+        private bool m_bIsFormLoad;
 
         #region Instance Variables
 
@@ -277,7 +277,7 @@ namespace TickerPlant_UI
             // column profile may not have been applied.
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
                 m_objSavedWindowSize = this.Size;
                 // Attributes are applied only when the panel is not being opened from a workspace
                 // load. For a maximized panel during a workspace load, the restore size and

@@ -9,6 +9,6 @@ namespace TickerPlant_UI
         private CFrmUIVisualSettings m_objVisualSettings;
         private bool IsHeaderAreaVisible;
         private const string LUT_DATE_FORMAT = "dd-MMMM-yyyy HH:mm";
-        private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
     }
 }

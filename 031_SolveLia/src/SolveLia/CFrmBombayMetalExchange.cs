@@ -615,7 +615,7 @@ namespace TickerPlant_UI
             try
             {
                 // The base-class timer object is stopped when the form closes.
-                ab.Stop();
+                m_objRefreshTimer.Stop();
             }
             catch (Exception ex)
             {

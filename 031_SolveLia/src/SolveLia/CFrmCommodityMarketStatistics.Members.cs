@@ -12,7 +12,7 @@ namespace TickerPlant_UI
         private System.Windows.Forms.Timer tmrTimer = new System.Windows.Forms.Timer();
         private bool ac;
         private bool m_bSkipNextVisibleRefresh;
-        private bool z;
+        private bool m_bIsFormLoad;
         private const string LUT_DATE_FORMAT = "dd-MMMM-yyyy HH:mm";
         private System.Drawing.Size m_initialSize;
     }

@@ -131,7 +131,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
                 m_objSavedWindowSize = Size;
                 if (!CheckWorkSpaceLoad)
                 {

@@ -11,7 +11,7 @@ namespace TickerPlant_UI
         private System.Drawing.Point m_pointFormLocation;
         private System.Windows.Forms.Timer m_objTimer = new System.Windows.Forms.Timer();
         private System.Drawing.Size m_sizeForm;
-        private bool z;
+        private bool m_bIsFormLoad;
         private bool ac;
     }
 }

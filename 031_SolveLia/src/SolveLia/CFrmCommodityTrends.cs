@@ -173,7 +173,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
                 m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {

@@ -512,12 +512,12 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
         if (m_ToolStripMenuItemHeader.Checked == true)
         {
             m_PanelHeader.Visible = true;
-            ac = true;
+            m_bIsHeaderVisible = true;
         }
         else
         {
             m_PanelHeader.Visible = false;
-            ac  = false;
+            m_bIsHeaderVisible  = false;
         }
     }
 
@@ -766,7 +766,7 @@ public partial class CFrmCommodityUnusualCrashers : frmUIBaseAsync
 
             this.ContextMenuStrip = m_ContextMenuStrip;
 
-            m_ToolStripMenuItemHeader.Checked = ac;
+            m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
             m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
             
             m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;

@@ -8,9 +8,9 @@ namespace TickerPlant_UI
     {
         private string m_strPreferredExchange = "";
         private CFrmUIVisualSettings m_objVisualSettings;
-        private bool ac;
+        private bool m_bIsHeaderVisible;
         private const string TERMINAL_COLUIMN_UNDERLYING_UNIQUE_IDENTIFIER = "nUnderlyingUniqueIdentifier";
-        private bool z;
+        private bool m_bIsFormLoad;
         private bool fired;
     }
 }

@@ -296,12 +296,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception ex)
@@ -1319,7 +1319,7 @@ namespace TickerPlant_UI
 
                 StartRefreshTimer();
 
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 

@@ -7,8 +7,8 @@ namespace TickerPlant_UI
     public partial class CFrmForexReport
     {
         private const string TERMINAL_SPOT = "SPOT";
-        private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
-        private bool ac = true;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private bool m_bIsHeaderVisible = true;
         private CFrmUIVisualSettings m_objVisualSettings;
     }
 }

@@ -567,8 +567,8 @@ namespace TickerPlant_UI
       {
         // The refresh handler is attached and its interval set here. The first request starts the
         // cycle, and it stops again when the form closes.
-        this.ab.Tick += new EventHandler(this.m_objRefreshTimer_Tick);
-        this.ab.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
+        this.m_objRefreshTimer.Tick += new EventHandler(this.m_objRefreshTimer_Tick);
+        this.m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
       }
       catch (Exception ex)
       {
@@ -581,7 +581,7 @@ namespace TickerPlant_UI
       try
       {
         // Stop here to add the time make a web request
-        this.ab.Stop();
+        this.m_objRefreshTimer.Stop();
         this.FormAndProcessRequest();
       }
       catch (Exception ex)
@@ -592,7 +592,7 @@ namespace TickerPlant_UI
 
     private void StopRefreshTimer()
     {
-      this.ab.Stop();
+      this.m_objRefreshTimer.Stop();
     }
 
     public void CFrmForexReport_FormClosed(object sender, FormClosedEventArgs e)
@@ -1025,12 +1025,12 @@ namespace TickerPlant_UI
         if (m_ToolStripMenuItemHeader.Checked)
         {
           this.m_PanelHeader.Visible = true;
-          this.ac = true;
+          this.m_bIsHeaderVisible = true;
         }
         else
         {
           this.m_PanelHeader.Visible = false;
-          this.ac = false;
+          this.m_bIsHeaderVisible = false;
         }
       }
       catch (Exception ex)
@@ -1368,7 +1368,7 @@ namespace TickerPlant_UI
 
         this.ContextMenuStrip = this.m_ContextMenuStrip;
 
-        this.m_ToolStripMenuItemHeader.Checked = this.ac;
+        this.m_ToolStripMenuItemHeader.Checked = this.m_bIsHeaderVisible;
         this.m_ToolStripMenuItemTitle.Checked = this.m_bIsTitileVisible;
         this.m_ToolStripMenuItemFloat.Checked = this.m_bIsFloatWindow;
         this.SetScrollBars(ScrollBars);
@@ -2106,7 +2106,7 @@ namespace TickerPlant_UI
             // The refresh cycle restarts only here, after a report response has been shown.
             // m_objRefreshTimer_Tick stops it before each request, so the next timed request
             // cannot start while the previous report is still being fetched or bound.
-            this.ab.Start();
+            this.m_objRefreshTimer.Start();
           }
         }
       }

@@ -13,8 +13,8 @@ namespace TickerPlant_UI
     public partial class CFrmIndexWeightageDetails : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
-        private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
-        private bool ac;
+        private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
+        private bool m_bIsHeaderVisible;
 
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
@@ -424,15 +424,15 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Sets the handler and the interval only. Nothing starts here; the first ab.Start() comes
+        /// Sets the handler and the interval only. Nothing starts here; the first m_objRefreshTimer.Start() comes
         /// from CallBackOnMainThread after the first load.
         /// </summary>
         private void StartRefreshTimer()
         {
             try
             {
-                ab.Tick += new EventHandler(m_objRefreshTimer_Tick);
-                ab.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
+                m_objRefreshTimer.Tick += new EventHandler(m_objRefreshTimer_Tick);
+                m_objRefreshTimer.Interval = Convert.ToInt32(LORVADEX_REFRESH_TIMER_FREQUENCY);
 
             }
             catch (Exception f_objException)
@@ -442,14 +442,14 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// Calls ab.Stop() before requesting, so a new request does not start while one is in
-        /// flight. CallBackOnMainThread calls ab.Start() again after binding.
+        /// Calls m_objRefreshTimer.Stop() before requesting, so a new request does not start while one is in
+        /// flight. CallBackOnMainThread calls m_objRefreshTimer.Start() again after binding.
         /// </summary>
         void m_objRefreshTimer_Tick(object sender, EventArgs e)
         {
             try
             {
-                ab.Stop();
+                m_objRefreshTimer.Stop();
                 FormAndProcessRequest();
             }
             catch (Exception f_objException)
@@ -462,7 +462,7 @@ namespace TickerPlant_UI
         {
             try
             {
-               ab.Stop();  
+               m_objRefreshTimer.Stop();  
             }
             catch (Exception f_objException)
             {
@@ -572,12 +572,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
 
                 }
             }
@@ -1052,7 +1052,7 @@ namespace TickerPlant_UI
                 UpdateColumnProfileInGridView(m_objColumnInfo);
                 StartRefreshTimer();
                 ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 
@@ -1507,10 +1507,10 @@ namespace TickerPlant_UI
                     }
                     }
                 }
-                // This runs on both branches. It hides m_PanelFront and calls ab.Start() once the
-                // grid is bound, which pairs with the ab.Stop() in the tick handler.
+                // This runs on both branches. It hides m_PanelFront and calls m_objRefreshTimer.Start() once the
+                // grid is bound, which pairs with the m_objRefreshTimer.Stop() in the tick handler.
                 m_PanelFront.Visible = false;
-                ab.Start(); 
+                m_objRefreshTimer.Start(); 
             }
             catch (Exception)
             {

@@ -12,7 +12,7 @@ namespace TickerPlant_UI
     public partial class CFrmInsuranceHistoricalNAVReport : frmUIBase
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
-        private bool ac;
+        private bool m_bIsHeaderVisible;
 
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
@@ -857,7 +857,7 @@ namespace TickerPlant_UI
             this.ContextMenuStrip = this.m_ContextMenuStrip;
 
             #region Set Header
-            this.m_ToolStripMenuItemHeader.Checked = ac;
+            this.m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
             this.m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
             this.m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
             #endregion
@@ -1901,17 +1901,17 @@ namespace TickerPlant_UI
         {
             if (this.m_ToolStripMenuItemHeader.Checked)
             {
-                // The header panel's visibility and the ac flag change together, so the saved
+                // The header panel's visibility and the m_bIsHeaderVisible flag change together, so the saved
                 // state matches what is shown.
                 m_PanelHeader.Visible = true;
-                // ac stores the header visibility, and SetAttributes reads it back into the menu
+                // m_bIsHeaderVisible stores the header visibility, and SetAttributes reads it back into the menu
                 // check.
-                this.ac = true;
+                this.m_bIsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                this.ac = false;
+                this.m_bIsHeaderVisible = false;
             }
         }
         #endregion

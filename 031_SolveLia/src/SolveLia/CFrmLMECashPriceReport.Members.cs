@@ -7,8 +7,8 @@ namespace TickerPlant_UI
     public partial class CFrmLMECashPriceReport
     {
         private CFrmUIVisualSettings m_objVisualSettings;
-        private bool ac;
-        private bool z;
+        private bool m_bIsHeaderVisible;
+        private bool m_bIsFormLoad;
         private const string INFOFEED_TRADE_DATE_FORMAT = "dd-MMM-yyyy HH:mm:ss";
     }
 }

@@ -600,12 +600,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked)
             {
                 m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else if (!m_ToolStripMenuItemHeader.Checked)
             {
                 m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
             }
         }
 
@@ -622,7 +622,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
                 // m_objSavedWindowSize holds the size that the title toggle restores.
                 m_objSavedWindowSize = Size; //save current size for Ctrl +
 
@@ -1106,7 +1106,7 @@ namespace TickerPlant_UI
 
                 FormAndProcessRequest();
 
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(ScrollBars);
@@ -2130,13 +2130,13 @@ namespace TickerPlant_UI
             }
             try
             {
-                // Load sets z to true, so the first show does not send a second request on top of
+                // Load sets m_bIsFormLoad to true, so the first show does not send a second request on top of
                 // the one from SetAttributes. Every later show sends a new request.
-                if (this.Visible == true && z == false)
+                if (this.Visible == true && m_bIsFormLoad == false)
                 {
                     FormAndProcessRequest();
                 }
-                z = false;
+                m_bIsFormLoad = false;
             }
             catch (Exception)
             {

@@ -7,6 +7,6 @@ namespace TickerPlant_UI
     public partial class CFrmLMEReport
     {
         private CFrmUIVisualSettings m_objVisualSettings;
-        private bool ac;
+        private bool m_bIsHeaderVisible;
     }
 }

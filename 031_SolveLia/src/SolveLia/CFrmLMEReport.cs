@@ -609,12 +609,12 @@ namespace TickerPlant_UI
             if (this.m_ToolStripMenuItemHeader.Checked)
             {
                 m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
             }
         }
         #endregion
@@ -935,7 +935,7 @@ namespace TickerPlant_UI
             }
             this.UpdateColumnProfileInGridView(m_objColumnInfo);
             ContextMenuStrip = m_ContextMenuStrip;
-            m_ToolStripMenuItemHeader.Checked = ac;
+            m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
             m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
             m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
             if (VisualSettings != null)

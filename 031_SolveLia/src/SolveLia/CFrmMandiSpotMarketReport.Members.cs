@@ -9,7 +9,7 @@ namespace TickerPlant_UI
         // Whether the header area is shown (the Header menu item shows it checked).
         private bool Header;
         private CFrmUIVisualSettings m_objVisualSettings;
-        private bool ac;
-        private bool z;
+        private bool m_bIsHeaderVisible;
+        private bool m_bIsFormLoad;
     }
 }

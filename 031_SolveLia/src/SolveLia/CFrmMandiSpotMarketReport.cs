@@ -202,7 +202,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
 
                 m_objSavedWindowSize = this.Size;
 
@@ -719,12 +719,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked)
                 {
                     this.m_PanelHeader.Visible = true;
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     this.m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception exp)

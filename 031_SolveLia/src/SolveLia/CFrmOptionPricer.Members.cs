@@ -6,7 +6,7 @@ namespace TickerPlant_UI
     /// </summary>
     public partial class CFrmOptionPricer
     {
-        private bool z;
+        private bool m_bIsFormLoad;
 
         /// <summary>
         /// Column ids of the option pricer's grid. No file gives the numbers: they follow frmUIBase.UIColumnId,

@@ -81,7 +81,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                this.z = true;
+                this.m_bIsFormLoad = true;
                 this.m_objSavedWindowSize = this.Size;
                 if (CheckWorkSpaceLoad == false)
                 {

@@ -16,7 +16,7 @@ namespace TickerPlant_UI
         private bool m_IsFormStartup;
         private Point m_ptLocationOrig;
         private Size m_sizeOrig;
-        private bool z;
+        private bool m_bIsFormLoad;
 
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private CStockScreenerConfig m_objStockScreenerConfig;
@@ -402,7 +402,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
                 m_objSavedWindowSize = this.Size;
                 // A window opened on its own reads its settings through SetAttributes. A window
                 // restored from a workspace skips that step. If it is maximized, its restore size

@@ -71,7 +71,7 @@ namespace TickerPlant_UI
         private Point OriginalLocation;
         private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
         private Size m_DesigntimeSize;
-        private bool z;
+        private bool m_bIsFormLoad;
 
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
@@ -555,7 +555,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
                 #region Set Window Properties
                 m_objSavedWindowSize = Size;
                 #endregion

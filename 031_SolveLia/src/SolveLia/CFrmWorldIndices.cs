@@ -16,10 +16,10 @@ namespace TickerPlant_UI
     public partial class CFrmWorldIndices : frmUIBaseAsync
     {
         // Members the other pieces of this window use and that no piece declared (as the other report windows declare them):
-        // z is set while the window loads or resizes itself, so that the refresh tick skips one request; ac is the header's
+        // m_bIsFormLoad is set while the window loads or resizes itself, so that the refresh tick skips one request; m_bIsHeaderVisible is the header's
         // visibility.
-        private bool z;
-        private bool ac;
+        private bool m_bIsFormLoad;
+        private bool m_bIsHeaderVisible;
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private CFrmUIVisualSettings m_objVisualSettings;
 
@@ -82,7 +82,7 @@ namespace TickerPlant_UI
         {
             try
             {
-                z = true;
+                m_bIsFormLoad = true;
                 m_objSavedWindowSize = Size;
 
                 if (!CheckWorkSpaceLoad)
@@ -426,12 +426,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception ex)
@@ -1007,7 +1007,7 @@ namespace TickerPlant_UI
                 StartRefreshTimer();
 
                 this.ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;               
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;               
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
 
@@ -1697,14 +1697,14 @@ namespace TickerPlant_UI
         /// <summary>
         /// When the form becomes visible again, data is fetched at once and the timer restarts
         /// after the response is handled.
-        /// When it is hidden, the timer stops. The z flag skips this on the first visibility change
+        /// When it is hidden, the timer stops. The m_bIsFormLoad flag skips this on the first visibility change
         /// after Load, because selecting the combo item already sent a request.
         /// </summary>
         private void m_dgvGridView_VisibleChanged(Object sender, EventArgs e)
         {
             if (this.Visible)
             {
-                if (!z)
+                if (!m_bIsFormLoad)
                 {                    
                     FormAndProcessRequest();
                     // CallBackOnMainThread starts the timer once the response is handled.
@@ -1715,7 +1715,7 @@ namespace TickerPlant_UI
             {
                 m_objRefreshTimer.Stop();
             }
-            z = false;
+            m_bIsFormLoad = false;
 
         }
 

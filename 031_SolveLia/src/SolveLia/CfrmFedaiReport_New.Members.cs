@@ -18,6 +18,6 @@ namespace TickerPlant_UI
         private const string TERMINAL_M8 = "8M";
         private const string TERMINAL_M9 = "9M";
         private const string TERMINAL_SPOT = "SPOT";
-        private bool ac = true;
+        private bool m_bIsHeaderVisible = true;
     }
 }

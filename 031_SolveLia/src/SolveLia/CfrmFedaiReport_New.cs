@@ -177,7 +177,7 @@ namespace TickerPlant_UI
         public void SetAttributes()
         {
             this.ContextMenuStrip = m_ContextMenuStrip;
-            m_ToolStripMenuItemHeader.Checked = ac;
+            m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
             m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
             m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
             if (this.VisualSettings != null)
@@ -1220,7 +1220,7 @@ namespace TickerPlant_UI
         }
 
         /// <summary>
-        /// The flag ac carries the header visibility into the workspace.
+        /// The flag m_bIsHeaderVisible carries the header visibility into the workspace.
         /// </summary>
         private void m_ToolStripMenuItemHeader_CheckedChanged(object sender, EventArgs e)
         {
@@ -1229,12 +1229,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked)
                 {
                     m_PanelHeader.Visible = true;             
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (Exception ex)

@@ -6,7 +6,7 @@ namespace TickerPlant_UI
     // declare the same ones for themselves).
     public partial class CFrmCrossCurrencyMatrix
     {
-        private bool ac = true;
+        private bool m_bIsHeaderVisible = true;
         private CFrmUIVisualSettings m_objVisualSettings;
     }
 }

@@ -170,7 +170,7 @@ namespace TickerPlant_UI
                 }
                 UpdateColumnProfileInGridView(m_objColumnInfo);
                 this.ContextMenuStrip = m_ContextMenuStrip;
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 // When the workspace supplied visual settings, the workspace copy is applied.
@@ -1397,12 +1397,12 @@ namespace TickerPlant_UI
                 if (m_ToolStripMenuItemHeader.Checked == true)
                 {
                     m_PanelHeader.Visible = true;
-                    ac = true;
+                    m_bIsHeaderVisible = true;
                 }
                 else
                 {
                     m_PanelHeader.Visible = false;
-                    ac = false;
+                    m_bIsHeaderVisible = false;
                 }
             }
             catch (System.Exception E)

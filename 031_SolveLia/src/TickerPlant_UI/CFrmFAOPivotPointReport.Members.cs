@@ -15,7 +15,7 @@ namespace TickerPlant_UI
 
         // Load done, the exchange the last Apply asked for (printed and exported after the title), the preferred
         // exchange (none: the first one listed), and the visual settings dialog while it is open.
-        private bool z;
+        private bool m_bIsFormLoad;
         private string m_strExchange = "";
         private string m_strPreferredExchange = "";
         private CFrmUIVisualSettings m_objVisualSettings;

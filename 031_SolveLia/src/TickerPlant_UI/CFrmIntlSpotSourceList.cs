@@ -100,7 +100,7 @@ namespace TickerPlant_UI
 
                 // Restores the header and title visibility from the base state. This fires the
                 // CheckedChanged handlers, which apply the visibility.
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 FillSourceComboBox();
                 FillGridView();
@@ -529,12 +529,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked)
             {
                 m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
             }
         }
         private void m_btnZoomIn_Click(object sender, EventArgs e)

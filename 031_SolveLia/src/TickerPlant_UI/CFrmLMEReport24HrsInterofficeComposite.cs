@@ -580,12 +580,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked == true)
             {
                 this.m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else
             {
                 this.m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
             }
         }
 
@@ -934,7 +934,7 @@ namespace TickerPlant_UI
             //Right Click Menu for Form.
             this.ContextMenuStrip = m_ContextMenuStrip;
             //deciding on placement of header
-            m_ToolStripMenuItemHeader.Checked = ac;
+            m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
             //deciding on placment of Title
             m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
             //deciding on placement of floatwindow

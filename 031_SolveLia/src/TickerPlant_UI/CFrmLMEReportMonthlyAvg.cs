@@ -486,12 +486,12 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked)
             {
                 m_PanelHeader.Visible = true;
-                ac = true;
+                m_bIsHeaderVisible = true;
             }
             else
             {
                 m_PanelHeader.Visible = false;
-                ac = false;
+                m_bIsHeaderVisible = false;
             }
         }
         #endregion
@@ -553,7 +553,7 @@ namespace TickerPlant_UI
             UpdateColumnProfileInGridView(m_objColumnInfo);
 
             this.ContextMenuStrip = m_ContextMenuStrip;
-            m_ToolStripMenuItemHeader.Checked = ac;
+            m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
 
             m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
             m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;

@@ -7,8 +7,8 @@ namespace TickerPlant_UI
     public partial class CFrmLMESummaryReport
     {
         private CFrmUIVisualSettings m_objVisualSettings;
-        private bool z;
-        private bool ac;
+        private bool m_bIsFormLoad;
+        private bool m_bIsHeaderVisible;
         private const string INFOFEED_TRADE_DATE_FORMAT = "dd-MMM-yyyy HH:mm:ss";
     }
 }

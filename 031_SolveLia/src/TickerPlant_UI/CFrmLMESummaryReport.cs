@@ -1118,13 +1118,13 @@ namespace TickerPlant_UI
             if (m_ToolStripMenuItemHeader.Checked)
             {
                 this.m_PanelHeader.Visible = true;
-                this.ac = true;
+                this.m_bIsHeaderVisible = true;
             }
             else
             {
                 this.m_PanelHeader.Visible = false;
                 
-                this.ac = false;
+                this.m_bIsHeaderVisible = false;
             }
         }
 
@@ -1135,7 +1135,7 @@ namespace TickerPlant_UI
 		{
 			try
             {
-                this.z = true;
+                this.m_bIsFormLoad = true;
                 this.m_objSavedWindowSize = this.Size;
                 if (!CheckWorkSpaceLoad)
                 {
@@ -1630,7 +1630,7 @@ namespace TickerPlant_UI
                  this.ContextMenuStrip = m_ContextMenuStrip;  
                  FillSymbolCombo();
                 m_BtnApply_Click(null, null);
-                m_ToolStripMenuItemHeader.Checked = ac;
+                m_ToolStripMenuItemHeader.Checked = m_bIsHeaderVisible;
                 m_ToolStripMenuItemTitle.Checked = m_bIsTitileVisible;
                 m_ToolStripMenuItemFloat.Checked = m_bIsFloatWindow;
                 SetScrollBars(this.ScrollBars);
@@ -2402,13 +2402,13 @@ namespace TickerPlant_UI
             
             try
             {
-                // z is set true in Load, so the first VisibleChanged after loading does not send a
+                // m_bIsFormLoad is set true in Load, so the first VisibleChanged after loading does not send a
                 // second request. Later visibility changes refetch.
-                if (this.Visible && !z)
+                if (this.Visible && !m_bIsFormLoad)
                 {
                     FormAndProcessRequest();
                 }
-                z = false;
+                m_bIsFormLoad = false;
             }
             catch (Exception)
             {

@@ -9,7 +9,7 @@ namespace TickerPlant_UI
     {
         private CFrmUIVisualSettings m_objVisualSettings;
         // Set once the window has loaded (as the stock screener's flag of the same name).
-        private bool z;
+        private bool m_bIsFormLoad;
 
         /// <summary>
         /// The export right: group 19, item 21, the pair the other windows check their export under

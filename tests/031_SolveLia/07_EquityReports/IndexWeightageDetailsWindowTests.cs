@@ -88,7 +88,7 @@ namespace Tests.SolveLia.EquityReports
 
                 // The load ends as with a stamp: the refresh is armed and another index is fetched.
                 Assert.Equal("RELIANCE", Cell(dgvGrid, 0, "sSymbol"));
-                Assert.True(FormFields.Get<Timer>(objForm, "ab").Enabled);
+                Assert.True(FormFields.Get<Timer>(objForm, "m_objRefreshTimer").Enabled);
                 FormFields.Get<ComboBox>(objForm, "m_ComboBoxIndex").Text = "NIFTY BANK";
                 PumpUntil(() => objFilters.Count >= 1 && dgvGrid.Rows.Count == 3);
                 Assert.Equal("1041=1|1151=1|1152=23", objFilters[0]);
