@@ -898,7 +898,7 @@ namespace NorviNor
         // The other version's closing handler: nothing wires it (the designer, CFrmNewsBuzzDetail.7.cs, wires FormClosed,
         // CFrmNewsBuzzDetail.3.cs, which removes the window's temporary file); it asks the main program through
         // m_objEventGetTopNewsFromDeatilWindow in the other version's form (ref bool) and tears down a download browser
-        // (m_objBrowser) that no piece declares. It stays out.
+        // (m_objBrowser) that nothing declares. It stays out.
 #if NEWS_DETAIL_CLOSING_OTHER_VERSION
         private void CFrmNewsBuzzDetail_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {

@@ -21,12 +21,12 @@ namespace TickerPlant_UI
     /// </summary>
     public partial class CFrmAdvanceDeclines : global::TickerPlant_UI.frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool FormLoadFlag;
         private bool m_bIsCmbBxVisible;
         private System.Windows.Forms.Timer m_objFormRefreshTimer = new System.Windows.Forms.Timer();
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";
 

@@ -24,7 +24,7 @@ namespace TickerPlant_UI
     #endregion
     public partial class CFrmBangladeshReport : frmUIBase
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private Size FormSize;
         private Point currentWindowLocation;
         private bool isClickedOnHeader;

@@ -18,12 +18,12 @@ namespace TickerPlant_UI
 {
     public partial class CFrmDailyPriceTrend : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool m_bIsHeaderPanelVisible;
         private Point m_objFormLocation;
         private Size m_objFormSize;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private string m_strPreferredExchange = "";

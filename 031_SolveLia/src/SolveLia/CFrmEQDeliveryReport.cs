@@ -18,11 +18,11 @@ namespace TickerPlant_UI
 
     public partial class CFrmEQDeliveryReport : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private Point m_objDockedLocation;
         private Size m_objFormSize;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";
 

@@ -10,7 +10,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmEQPivotPointReport : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool IsNormal;
         private System.Windows.Forms.Timer m_TimerRefresh = new System.Windows.Forms.Timer();
         private bool m_bHStripVisible;
@@ -18,7 +18,7 @@ namespace TickerPlant_UI
         private Size m_objFormSize;
         private Size m_objSavedSize;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";
 

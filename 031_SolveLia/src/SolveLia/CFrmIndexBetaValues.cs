@@ -19,11 +19,11 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIndexBetaValues : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private Size b_d;
         private Point b_mlocation;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private string m_strPreferredExchange = "";

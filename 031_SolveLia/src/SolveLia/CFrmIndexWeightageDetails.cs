@@ -12,11 +12,11 @@ namespace TickerPlant_UI
 {
     public partial class CFrmIndexWeightageDetails : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private bool m_bIsHeaderVisible;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";
 

@@ -11,10 +11,10 @@ namespace TickerPlant_UI
 {
     public partial class CFrmInsuranceHistoricalNAVReport : frmUIBase
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool m_bIsHeaderVisible;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
 
         #region TEMPLATE

@@ -19,12 +19,12 @@ namespace TickerPlant_UI
 {
     public partial class CFrmLASReport : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         // The header (criteria, portfolio, Apply) starts shown, as the designer checks it and as the base's m_bIsHeaderVisible
         // starts for the other report windows; SetAttributes applies this to the Header item.
         private bool m_bHeaderVisiable = true;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
 
         //constant for passing portfolio name as equity

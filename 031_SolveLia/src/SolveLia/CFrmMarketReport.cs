@@ -19,12 +19,12 @@ namespace TickerPlant_UI
     /// </summary>
     public partial class CFrmMarketReport : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool m_bIsVisibilityChanged;
         private Size m_objOldSize;
         private Point m_objStartLocation;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
 

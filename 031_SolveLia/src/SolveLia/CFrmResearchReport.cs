@@ -18,11 +18,11 @@ namespace TickerPlant_UI
 {
     public partial class CFrmResearchReport : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private Point m_objFloatLocation;
         private Size m_objFormSize;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
 
         #region Events

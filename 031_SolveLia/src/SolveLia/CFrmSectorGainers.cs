@@ -12,10 +12,10 @@ namespace TickerPlant_UI
 
     public partial class CFrmSectorGainers : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool From_Variarion_Station;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";

@@ -13,12 +13,12 @@ namespace TickerPlant_UI
 {
     public partial class CFrmSectorLosers : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool CheckLoad;
         private Point LocationLoc;
         private Size SizeRestored;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";

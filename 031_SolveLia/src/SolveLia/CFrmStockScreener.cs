@@ -12,13 +12,13 @@ namespace TickerPlant_UI
 {
     public partial class CFrmStockScreener : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool m_IsFormStartup;
         private Point m_ptLocationOrig;
         private Size m_sizeOrig;
         private bool m_bIsFormLoad;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CStockScreenerConfig m_objStockScreenerConfig;
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";

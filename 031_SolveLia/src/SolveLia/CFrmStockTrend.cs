@@ -67,13 +67,13 @@ namespace TickerPlant_UI
 {
     public partial class CFrmStockTrend : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private Point OriginalLocation;
         private System.Windows.Forms.Timer ab = new System.Windows.Forms.Timer();
         private Size m_DesigntimeSize;
         private bool m_bIsFormLoad;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private string m_strPreferredExchange = "";
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();

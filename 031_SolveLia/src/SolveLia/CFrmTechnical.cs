@@ -20,7 +20,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmTechnical : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         // Header tooltips of the indicator columns (no file gives their texts: each names its indicator).
         private const string TERMINAL_TOOLTIP_COLUMN_20_DMA = "20 Day Moving Average";
         private const string TERMINAL_TOOLTIP_COLUMN_50_DMA = "50 Day Moving Average";
@@ -37,11 +37,11 @@ namespace TickerPlant_UI
         private const string TERMINAL_TOOLTIP_COLUMN_PSAR = "Parabolic SAR";
         private const string TERMINAL_TOOLTIP_COLUMN_SUPER_TREND = "Super Trend";
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private Point m_objLocationPrevLocWorkSpace;
         private Size m_objSizePrevWorkSpace;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
         private System.Windows.Forms.Timer m_objRefreshTimer = new System.Windows.Forms.Timer();
         private string m_strPreferredExchange = "";

@@ -15,7 +15,7 @@ namespace TickerPlant_UI
 {
     public partial class CFrmWorldIndices : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them):
+        // Members of this window (as the other report windows declare them):
         // m_bIsFormLoad is set while the window loads or resizes itself, so that the refresh tick skips one request; m_bIsHeaderVisible is the header's
         // visibility.
         private bool m_bIsFormLoad;

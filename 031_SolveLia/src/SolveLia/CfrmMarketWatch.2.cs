@@ -43,7 +43,7 @@ namespace TickerPlant_UI
         public string m_strProfileName = "";
 
         public CMarketWatchAttribute m_objMarketWatchAttribute = new CMarketWatchAttribute();
-        // A member the other pieces (and the list view, on a drag or drop of rows) use and that no piece declared:
+        // A member the window (and the list view, on a drag or drop of rows) uses:
         // set when the user changes the watch's scrips, so that closing asks to save the portfolio.
         public bool m_bPortfolioChanged;
         private string m_strPortFolioFolderPath = "";

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace TickerPlant_UI
 {
-    // The controls that InitializeComponent (CfrmMarketWatch.14.cs) creates: no piece declared them.
+    // The controls that InitializeComponent (CfrmMarketWatch.14.cs) creates.
     public partial class CfrmMarketWatch
     {
         private System.ComponentModel.IContainer components = null;

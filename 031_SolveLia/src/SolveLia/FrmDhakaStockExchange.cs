@@ -12,13 +12,13 @@ namespace TickerPlant_UI
 {
     public partial class FrmDhakaStockExchange : frmUIBaseAsync   
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private Point base_FloatLocation;
         private bool base_FormLoad;
         private bool base_HeaderVisible;
         private Size base_WindowSize;
 
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private CFrmUIVisualSettings m_objVisualSettings;
 
         public string m_strFormName = "FrmDhakaStockExchange";        

@@ -26,7 +26,7 @@ namespace TickerPlant_UI
 {
     public partial class FrmStatisticAnalysis : frmUIBaseAsync
     {
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare them).
+        // Members of this window (as the other report windows declare them).
         private bool m_bIsResizable;
         private Size m_objFormSize;
         private Point m_objRestoreLocation;

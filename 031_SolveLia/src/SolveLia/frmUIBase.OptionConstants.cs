@@ -1,8 +1,8 @@
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Constants the option windows (option chain, option calculator, IV and Greeks, their charts) read by bare name
-    /// and no piece declared. The normal-distribution coefficients and e are the ones TickerPlant_Common's
+    /// Constants the option windows (option chain, option calculator, IV and Greeks, their charts) read by bare name.
+    /// The normal-distribution coefficients and e are the ones TickerPlant_Common's
     /// CCommonOptionCalFunctions uses; the method codes and names are plain values picked here (no file gives them):
     /// the short code is what the calculations compare, the full name is what the method combo box shows.
     /// </summary>

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace TickerPlant_UI
 {
     /// <summary>
-    /// Members of frmUIBase that the derived windows call and that no piece declared: the helpers that
+    /// Members of frmUIBase that the derived windows call: the helpers that
     /// raise the base's events (a derived window cannot raise them itself), the grid set-up shared by
     /// the grid windows, the flags of the context menu's actions and the maximise of a child window.
     /// </summary>

@@ -21,7 +21,7 @@ namespace TickerPlant_UI
         private const string TERMINAL_INDICES_COMBOBOX_FIRST_KEY = "0";
 
         #region Private Variables
-        // Members the other pieces of this window use and that no piece declared (as the other report windows declare
+        // Members of this window (as the other report windows declare
         // them): the flag that the refresh tick skips one request while the window sets itself up, the size and the
         // MDI position kept across zoom, header and float changes, the refresh timer and the visual settings dialog.
         private bool m_bIsFormAndProcessCalled;

@@ -453,7 +453,7 @@ namespace TickerPlant_UI
 
         }
 
-        // The handlers these four events keep, which the other pieces raise and no piece declared.
+        // The handlers these four events keep, which the window raises.
         private BcastDeleteRequest m_BcastDeleteRequestHandler;
         private MDIChildrenZOrderChange m_MDIChildrenZOrderChangeHandler;
         private UIPictureChange m_UIPictureChangeHandler;
