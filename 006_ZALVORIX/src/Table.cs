@@ -4,8 +4,8 @@ using System.Collections;
 namespace ZALVORIX
 {
     /// <summary>
-    /// r and c start at -1, so AddRow must come before AddCell. AddRow does not advance r, so the
-    /// caller sets r.
+    /// m_nCurrentRow and m_nCurrentColumn start at -1, so AddRow must come before AddCell. AddRow does not advance m_nCurrentRow, so the
+    /// caller sets m_nCurrentRow.
     /// </summary>
     public class Table
     {
@@ -15,8 +15,8 @@ namespace ZALVORIX
 
         public int cols;
         public int rows;
-        public int c;
-        public int r;
+        public int m_nCurrentColumn;
+        public int m_nCurrentRow;
         public int flag;
         public int intbl, trrh;
 
@@ -28,7 +28,7 @@ namespace ZALVORIX
         public Cell AddCell()
         {
             Cell tc = new Cell();
-            ((ArrayList)arTrow[r]).Add(tc);
+            ((ArrayList)arTrow[m_nCurrentRow]).Add(tc);
 
             return tc;
         }
@@ -43,8 +43,8 @@ namespace ZALVORIX
             arTrow.Clear();
             tmpCell.Clear();
             awidth.Clear();
-            r = -1;
-            c = -1;
+            m_nCurrentRow = -1;
+            m_nCurrentColumn = -1;
             flag = 0;
             intbl = 0;
             cols = 0;
