@@ -68,67 +68,67 @@ namespace BriroDor
     {
         public event m_objGlobalIndicesGetInstrumentType m_eventGetInstrumentType
         {
-            add { k += value; }
-            remove { k -= value; }
+            add { m_delGetInstrumentType += value; }
+            remove { m_delGetInstrumentType -= value; }
         }
 
         public event m_objIssuerList m_eventIssuerList
         {
-            add { l += value; }
-            remove { l -= value; }
+            add { m_delIssuerList += value; }
+            remove { m_delIssuerList -= value; }
         }
 
         public event m_objIssuerTypeList m_eventIssuerTypeList
         {
-            add { n += value; }
-            remove { n -= value; }
+            add { m_delIssuerTypeList += value; }
+            remove { m_delIssuerTypeList -= value; }
         }
 
         public event m_objGetIssuerTypeList m_eventGetIssuerTypeList
         {
-            add { p += value; }
-            remove { p -= value; }
+            add { m_delGetIssuerTypeList += value; }
+            remove { m_delGetIssuerTypeList -= value; }
         }
 
         public event m_objNSEDEBTInstrumentList m_eventNSEDEBTInstrumentList
         {
-            add { r += value; }
-            remove { r -= value; }
+            add { m_delNSEDEBTInstrumentList += value; }
+            remove { m_delNSEDEBTInstrumentList -= value; }
         }
 
         public event m_objNSEDEBTIssuerList m_eventNSEDEBTIssuerList
         {
-            add { s += value; }
-            remove { s -= value; }
+            add { m_delNSEDEBTIssuerList += value; }
+            remove { m_delNSEDEBTIssuerList -= value; }
         }
 
         public event m_objNSEDEBTISINInstrumentList m_eventNSEDEBTISINInstrumentList
         {
-            add { t += value; }
-            remove { t -= value; }
+            add { m_delNSEDEBTISINInstrumentList += value; }
+            remove { m_delNSEDEBTISINInstrumentList -= value; }
         }
         public event m_objGetCountryName m_eventGetCountryName
         {
-            add { u += value; }
-            remove { u -= value; }
+            add { m_delGetCountryName += value; }
+            remove { m_delGetCountryName -= value; }
         }
 
         public event m_objGetFrequencyName m_eventGetFrequencyName
         {
-            add { v += value; }
-            remove { v -= value; }
+            add { m_delGetFrequencyName += value; }
+            remove { m_delGetFrequencyName -= value; }
         }
 
         public event m_objGetECOINDIndiaFrequencyName m_eventGetECOINDIndiaFrequencyName
         {
-            add { w += value; }
-            remove { w -= value; }
+            add { m_delGetECOINDIndiaFrequencyName += value; }
+            remove { m_delGetECOINDIndiaFrequencyName -= value; }
         }
 
         public event m_objGetECOINDIndicatorName m_eventGetECOINDIndicatorName
         {
-            add { z += value; }
-            remove { z -= value; }
+            add { m_delGetECOINDIndicatorName += value; }
+            remove { m_delGetECOINDIndicatorName -= value; }
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace BriroDor
             {
                 // The delegate is copied to a local before the null check so the invoked reference
                 // is the one that was tested.
-                m_objIssuerTypeList l_objIssuerTypelist = n;
+                m_objIssuerTypeList l_objIssuerTypelist = m_delIssuerTypeList;
                 if (l_objIssuerTypelist != null)
                 {                    
                     ArrayList l_objReceivedlist = new ArrayList();
@@ -110,7 +110,7 @@ namespace BriroDor
             {
                 // " -SELECT- " means no issuer is chosen, so the full issuer type list is
                 // requested instead of the list for the current instrument.
-                m_objGetIssuerTypeList l_objGetIssuerTypelist = p;
+                m_objGetIssuerTypeList l_objGetIssuerTypelist = m_delGetIssuerTypeList;
                 if (l_objGetIssuerTypelist != null)
                 {
                     ArrayList l_objReceivedlist = new ArrayList();

@@ -62,16 +62,16 @@ namespace BriroDor
 	{		
 		#region Fill Issuer ComboBox
 		/// <summary>
-		/// Fills the instrument combo with issuers from l, headed by "ALL". Nothing happens when l
+		/// Fills the instrument combo with issuers from m_delIssuerList, headed by "ALL". Nothing happens when m_delIssuerList
 		/// is null.
 		/// </summary>
 		private void FillIssuer()	
 		{
-			if ( l != null )
+			if ( m_delIssuerList != null )
 			{
 				System.Collections.ArrayList f_objIssuerTable = new ArrayList();
 
-				l.Invoke(ref f_objIssuerTable );
+				m_delIssuerList.Invoke(ref f_objIssuerTable );
 				// ArrayList.Sort uses the default comparer, so all entries must be mutually
 				// comparable (for example, all strings), or it throws InvalidOperationException.
 				f_objIssuerTable.Sort();
@@ -87,11 +87,11 @@ namespace BriroDor
 		#region FillNSEDEBTComboInstrumentList
 		public void FillNSEDEBTComboInstrumentList(string f_strISIN, string f_strSymbol)
 		{
-			if( t != null )
+			if( m_delNSEDEBTISINInstrumentList != null )
 			{
 				System.Collections.ArrayList f_arrIssuerIndicesName = new ArrayList();
 
-				t.Invoke( f_strISIN, f_strSymbol, ref f_arrIssuerIndicesName );
+				m_delNSEDEBTISINInstrumentList.Invoke( f_strISIN, f_strSymbol, ref f_arrIssuerIndicesName );
 				f_arrIssuerIndicesName.Sort();
 				// Items are appended without Clear, so entries already in the combo stay ahead of
 				// these.
@@ -115,22 +115,22 @@ namespace BriroDor
 			{
 				if( f_strInstrument != "ALL" )
 				{
-					if( s != null )
+					if( m_delNSEDEBTIssuerList != null )
 					{
 						System.Collections.ArrayList f_objIssuerGroupSeriesTable = new ArrayList();	
-						s.Invoke( f_strInstrument, ref f_objIssuerGroupSeriesTable );
+						m_delNSEDEBTIssuerList.Invoke( f_strInstrument, ref f_objIssuerGroupSeriesTable );
 						f_objIssuerGroupSeriesTable.Sort();
 						m_ComboBoxGroupSeries.Items.Insert( 0, "ALL" );
 						m_ComboBoxGroupSeries.Items.AddRange( f_objIssuerGroupSeriesTable.ToArray() );
 						m_ComboBoxGroupSeries.SelectedIndex = 0 ;
 					}
 				}
-				else if( s != null )
+				else if( m_delNSEDEBTIssuerList != null )
 				{
 					System.Collections.ArrayList f_objIssuerGroupSeriesTable = new ArrayList();	
-					// For the "ALL" instrument, the literal "ALL" is passed to s as the issuer
+					// For the "ALL" instrument, the literal "ALL" is passed to m_delNSEDEBTIssuerList as the issuer
 					// key.
-					s.Invoke( "ALL", ref f_objIssuerGroupSeriesTable );
+					m_delNSEDEBTIssuerList.Invoke( "ALL", ref f_objIssuerGroupSeriesTable );
 					f_objIssuerGroupSeriesTable.Sort();
 					m_ComboBoxGroupSeries.Items.Insert( 0, "ALL" );
 					m_ComboBoxGroupSeries.Items.AddRange( f_objIssuerGroupSeriesTable.ToArray() );
@@ -185,10 +185,10 @@ namespace BriroDor
 		#region FillIndicatorForEconData
 		private void FillIndicatorForEconData()	
 		{
-			if ( z != null )
+			if ( m_delGetECOINDIndicatorName != null )
 			{
 				System.Collections.ArrayList f_arrIndicatorName = new ArrayList();
-				z.Invoke(  "",ref f_arrIndicatorName );
+				m_delGetECOINDIndicatorName.Invoke(  "",ref f_arrIndicatorName );
 
 				// If the result is empty or null, the list is not cleared, so the placeholder goes
 				// in front of any old items.
@@ -212,11 +212,11 @@ namespace BriroDor
 		#region FillCountryForEconData
 		private void FillCountryForEconData()	
 		{
-			if( u != null )
+			if( m_delGetCountryName != null )
 			{
 				System.Collections.ArrayList f_arrCountryName = new ArrayList();
 
-				u.Invoke( "",ref f_arrCountryName );
+				m_delGetCountryName.Invoke( "",ref f_arrCountryName );
 				// The empty-result branch behaves the same as for indicators: the placeholder is
 				// inserted without clearing.
 				if ( f_arrCountryName != null && f_arrCountryName.Count > 0 )
@@ -244,15 +244,15 @@ namespace BriroDor
 			// instead.
 			if( f_strCountryName != " -SELECT- " )
 			{
-				// When the instrument-type text is exactly "INDIA", frequencies come from w; any
-				// other value uses v.
+				// When the instrument-type text is exactly "INDIA", frequencies come from m_delGetECOINDIndiaFrequencyName; any
+				// other value uses m_delGetFrequencyName.
 				if( m_ComboBoxInstrumentType.Text == "INDIA" )
 				{
-					if( w != null )
+					if( m_delGetECOINDIndiaFrequencyName != null )
 					{
 						System.Collections.ArrayList f_arrFrequencyName = new ArrayList();
 
-						w.Invoke( m_ComboBoxInstrument.Text,ref f_arrFrequencyName );
+						m_delGetECOINDIndiaFrequencyName.Invoke( m_ComboBoxInstrument.Text,ref f_arrFrequencyName );
 						// No Count check is made here, so an empty result still clears the list
 						// and leaves only the placeholder.
 						if( f_arrFrequencyName != null )
@@ -267,11 +267,11 @@ namespace BriroDor
 				}
 				else
 				{
-					if( v != null )
+					if( m_delGetFrequencyName != null )
 					{
 						System.Collections.ArrayList f_arrFrequencyName = new ArrayList();
 
-						v.Invoke( m_ComboBoxInstrument.Text,ref f_arrFrequencyName );
+						m_delGetFrequencyName.Invoke( m_ComboBoxInstrument.Text,ref f_arrFrequencyName );
 						if( f_arrFrequencyName != null )
 						{
 							f_arrFrequencyName.Sort();

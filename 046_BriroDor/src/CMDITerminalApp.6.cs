@@ -100,7 +100,7 @@ namespace BriroDor
         /// </summary>
         private bool m_bIsDownloadCanBePossible = true;
         private MyServer server = null;
-        private m_objNSEDEBTISINInstrumentList t;
+        private m_objNSEDEBTISINInstrumentList m_delNSEDEBTISINInstrumentList;
 
         #endregion
 

@@ -334,46 +334,46 @@ namespace BriroDor
                 // Each lookup handler is added only while its event is still null, so switching
                 // the toolbar off and on again does not stack duplicate handlers that would answer
                 // the same request several times.
-                if (null == l)
+                if (null == m_delIssuerList)
                 {
                     m_eventIssuerList += new m_objIssuerList(CMDITerminalApp_m_eventIssuerList);
                 }
-                if (null == n)
+                if (null == m_delIssuerTypeList)
                 {
                     m_eventIssuerTypeList += new m_objIssuerTypeList(CMDITerminalApp_m_eventIssuerTypeList);
                 }
-                if (null == p)
+                if (null == m_delGetIssuerTypeList)
                 {
                     m_eventGetIssuerTypeList += new m_objGetIssuerTypeList(CMDITerminalApp_m_eventGetIssuerTypeList);                                            
                 }
-                if (null == r)
+                if (null == m_delNSEDEBTInstrumentList)
                 {
                     m_eventNSEDEBTInstrumentList += new m_objNSEDEBTInstrumentList(CMDITerminalApp_m_eventNSEDEBTInstrumentList);
                 }
-                if (null == s)
+                if (null == m_delNSEDEBTIssuerList)
                 {
                     m_eventNSEDEBTIssuerList += new m_objNSEDEBTIssuerList(CMDITerminalApp_m_eventNSEDEBTIssuerList);
 
                 }
-                if (null == t)
+                if (null == m_delNSEDEBTISINInstrumentList)
                 {
                     m_eventNSEDEBTISINInstrumentList += new m_objNSEDEBTISINInstrumentList(CMDITerminalApp_m_eventNSEDEBTISINInstrumentList);
 
                 }
-                if (null == u)
+                if (null == m_delGetCountryName)
                 {
                     m_eventGetCountryName += new m_objGetCountryName(GetCountryName);
                 }
-                if (null == v)
+                if (null == m_delGetFrequencyName)
                 {
                     m_eventGetFrequencyName += new m_objGetFrequencyName(GetFrequencyName);
                 }
 
-                if (null == z)
+                if (null == m_delGetECOINDIndicatorName)
                 {
                     m_eventGetECOINDIndicatorName += new m_objGetECOINDIndicatorName(GetIndicatorName);
                 }
-                if (null == w)
+                if (null == m_delGetECOINDIndiaFrequencyName)
                 {
                     m_eventGetECOINDIndiaFrequencyName += new m_objGetECOINDIndiaFrequencyName(GetECOINDIndiaFrequencyName);
                 }

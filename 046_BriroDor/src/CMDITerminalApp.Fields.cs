@@ -41,16 +41,16 @@ namespace BriroDor
     public partial class CMDITerminalApp
     {
         #region Delegates behind the custom events (their add/remove accessors combine into these)
-        private m_objGlobalIndicesGetInstrumentType k;
-        private m_objIssuerList l;
-        private m_objIssuerTypeList n;
-        private m_objGetIssuerTypeList p;
-        private m_objNSEDEBTInstrumentList r;
-        private m_objNSEDEBTIssuerList s;
-        private m_objGetCountryName u;
-        private m_objGetFrequencyName v;
-        private m_objGetECOINDIndiaFrequencyName w;
-        private m_objGetECOINDIndicatorName z;
+        private m_objGlobalIndicesGetInstrumentType m_delGetInstrumentType;
+        private m_objIssuerList m_delIssuerList;
+        private m_objIssuerTypeList m_delIssuerTypeList;
+        private m_objGetIssuerTypeList m_delGetIssuerTypeList;
+        private m_objNSEDEBTInstrumentList m_delNSEDEBTInstrumentList;
+        private m_objNSEDEBTIssuerList m_delNSEDEBTIssuerList;
+        private m_objGetCountryName m_delGetCountryName;
+        private m_objGetFrequencyName m_delGetFrequencyName;
+        private m_objGetECOINDIndiaFrequencyName m_delGetECOINDIndiaFrequencyName;
+        private m_objGetECOINDIndicatorName m_delGetECOINDIndicatorName;
         private m_objSetDataStatusDatedColumn h;
         // the chart data window's loader (437.cs invokes it, 445.cs adds the window's UpdateData)
         private static DataChartWindowLoad aa;
